@@ -1,0 +1,1 @@
+namespace A { internal class AssemblyInfoAttribute : System.Attribute { public AssemblyInfoAttribute(string str) { } } }

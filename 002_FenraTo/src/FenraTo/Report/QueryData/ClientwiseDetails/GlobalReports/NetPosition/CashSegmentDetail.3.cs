@@ -1,0 +1,18 @@
+using DevExpress.Pdf.Native;
+using AldeRia;
+using AldeRia.bll;
+using SolvoRa.Report;
+using Model;
+using static AldeRia.bussinesshelper.Enums;
+
+
+namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
+{
+    /// <summary>
+    /// Adds no members; all behaviour comes from ReportBase.
+    /// </summary>
+    public class CashSegmentDetail : ReportBase
+    {
+
+    }
+}

@@ -1,0 +1,33 @@
+using FenraTo.Web.Extensions;
+using LD.Model;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraCharts;
+using DevExpress.XtraReports.Parameters;
+using FenraTo.Web;
+using FenraTo.Web.Tools;
+using System.Web.Script.Serialization;
+using System.Runtime.Serialization.Json;
+using FenraTo;
+using LD.DataOperate;
+using LD.Operate;
+
+namespace FenraTo.Web.Reports
+{
+    public partial class BasketTradeRpt : SolvoRa.Report.ReportBase
+    {
+        private int testid = 0;
+        private System.ComponentModel.IContainer components = null;
+        public BasketTradeRpt()
+        {
+            InitializeComponent();
+            this.CurrentUser = AppUser.GetUserObj();
+            // Setting this false keeps the parameter dialog from opening when the report starts.
+            this.RequestParameters = false;//启动时是否弹出对话框
+            // The handler is attached before InitReport runs, so any data request raised during
+            // setup is already served by it.
+            this.DataSourceDemanded += StaticPerformReport_DataSourceDemanded;
+            InitReport();
+        }
+
+    }
+}

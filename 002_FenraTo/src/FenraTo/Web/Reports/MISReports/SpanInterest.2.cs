@@ -1,0 +1,22 @@
+using SolvoRa.Report;
+using LD.StaticData;
+using LDAddon.Common;
+using System.Data.Entity.Infrastructure;
+using System.Web;
+using LD.LADB;
+using FenraTo.Web.Reports;
+using LDAddon.BLL;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using DevExpress.XtraReports.UI;
+namespace FenraTo.Web.Reports.MISReports
+{
+    public partial class SpanInterest : ReportBase
+    {
+        /// <summary>
+        /// True only when the row's client code exactly equals the label text; comparison is
+        /// ordinal and case-sensitive, with no trimming.
+        /// </summary>
+        bool MatchesClientCode(Model.SpanInterestCalculationSC calculation) => calculation.CCLIENTCODE == c0e537c5a51554936da7b3009ba77911d.Text;
+    }
+}

@@ -1,0 +1,24 @@
+using DevExpress.Spreadsheet.Commands;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraPrinting.Drawing;
+using DevExpress.XtraReports.UI;
+using LD.Model;
+using LDAddon.bll;
+using LDAddon.eaf;
+using LDAddon.utils;
+using FenraTo.Common;
+using FenraTo.Common.Model;
+using FenraTo.Web;
+using static SolvoRa.Report.ReportService;
+
+namespace FenraTo.Web.Reports
+{
+    public partial class RptFinLedger : SolvoRa.Report.ReportBase
+    {
+        /// <summary>
+        /// Callback signature for reporting that this report's PDF has been generated; the handler
+        /// receives the generation status.
+        /// </summary>
+        public delegate void PDFGenerated(ReportStatusByre ReportStatus);
+    }
+}

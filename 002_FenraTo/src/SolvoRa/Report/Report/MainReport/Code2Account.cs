@@ -1,0 +1,28 @@
+namespace SolvoRa.Report.Report.MainReport
+{
+    using DevExpress.XtraRichEdit;
+    using DevExpress.XtraReports.UI;
+    using WELVAVEX.Model.AttachSys;
+    using WELVAVEX.Model.StoredProcEntity;
+    using WELVAVEX.Model.SysEntity;
+    using Model.MainReport;
+    /// <summary>
+    /// One client group in the printed document: its code, name, address and where it starts.
+    /// </summary>
+    public class Code2Account
+    {
+
+        public string Code { get; set; }
+
+        public string ClientName { get; set; }
+
+        public string ClientAddress { get; set; }
+
+        /// <summary>
+        /// Page index in the full document where this group's bookmark points.
+        /// </summary>
+        public int StartIndex { get; set; }
+
+        public bool IsDelivered { get; set; }
+    }
+}

@@ -1,0 +1,212 @@
+using DevExpress.XtraPrinting;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using DevExpress.XtraReports;
+using DevExpress.XtraReports.UI;
+
+namespace SolvoRa.Report.Report.MainReport
+{
+    public partial class CommonContractCORPN_GALVINIA : DevExpress.XtraReports.UI.XtraReport
+    {
+        private void ContractReportEx_BeforePrint(object sender, CancelEventArgs e)
+        {
+            try
+            {
+                #region ContractSummaryHelper
+
+                c19f388f2f73055e5befa26f0632e41c8.ReportSource = new ContractExchangeHelper(c07a7742a65442d70d6524e516812b207, c204f5f52446b4777f28fd7348532a628);
+                c19f388f2f73055e5befa26f0632e41c8.ReportSource.DataSource = c1f873a68f610673aecfc630823be6e78;
+
+                // Contract level 1 uses the GST summary helpers; pre-bill level 9 leaves the
+                // summary subreport without a new source.
+                if (Convert.ToInt64(@Parameters["ContractLevel"].Value) == 1)
+                {
+                    if (Convert.ToInt64(@Parameters["PreBillContractLevel"].Value) != 9)
+                    {
+                        c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper_GST((Convert.ToString(@Parameters["PreBillContractLevel"].Value)), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, c204f5f52446b4777f28fd7348532a628, "frmContractAccountWise");
+                        // Pre-bill levels 1 and 2 use the master GST details helper; any other
+                        // level except 9 uses the GALVINIA variant.
+                        if (Convert.ToInt16(@Parameters["PreBillContractLevel"].Value) == 1 || Convert.ToInt16(@Parameters["PreBillContractLevel"].Value) == 2)
+                            c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_GSTDetails((Convert.ToString(@Parameters["PreBillContractLevel"].Value)), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
+                        else
+                            c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelper_GSTDetailsGALVINIA((Convert.ToString(@Parameters["PreBillContractLevel"].Value)), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, c204f5f52446b4777f28fd7348532a628);
+                    }
+                }
+                else
+                {
+                    if (Convert.ToInt64(@Parameters["PreBillContractLevel"].Value) != 9)
+                        c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper((Convert.ToString(@Parameters["PreBillContractLevel"].Value)), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, "frmContractAccountWise");
+                }
+
+                IEqualityComparer<SummaryHelper> comparer = new ListComparerGroup();
+                // Duplicate summary lines, as judged by ListComparerGroup, are dropped before
+                // totals are worked out, so each group is summed and rounded once.
+                ca4ae082606e4f9967c14d3ad9e7b901a = ca4ae082606e4f9967c14d3ad9e7b901a.Distinct(comparer).ToList();
+
+                foreach (SummaryHelper S in ca4ae082606e4f9967c14d3ad9e7b901a)
+                {
+                    double TotalWithServiceTax = (S.PayInPayout) + S.IXVATO + S.CTT + S.ServiceTax + S.ExchangeTransferCharge + S.SebiTurnoverChg + S.StampDuty + S.NetTotal + S.Other;
+                    // NECIS is the gap between the total rounded to whole rupees (half away from
+                    // zero) and the total at two decimals, e.g. 1234.56 gives 1235 - 1234.56 =
+                    // 0.44, and -10.50 gives -11 - (-10.50) = -0.50.
+                    double NECIS = Math.Round(Math.Round(TotalWithServiceTax, 0, MidpointRounding.AwayFromZero) - Math.Round(TotalWithServiceTax, 2), 2);
+                    double GSTDeltaRound = 0;
+                    if (Convert.ToInt64(@Parameters["ContractLevel"].Value) == 1)
+                    {
+                        S.TotalPlusGST = TotalWithServiceTax + S.NINSTCGST + S.NINSTSGST + S.NINSTIGST + S.NINSTUGST;
+                        // Only for contract level 1, the GST-inclusive total gets its own delta to
+                        // the nearest whole unit; otherwise the delta stays 0 and only NECIS can
+                        // trigger rounding.
+                        GSTDeltaRound = Math.Round(Math.Round(S.TotalPlusGST, MidpointRounding.AwayFromZero) - S.TotalPlusGST, 2);
+                    }
+                    bool applyRounding = false;
+                    if (NECIS != 0 || GSTDeltaRound != 0)
+                    {
+                        // Rounding is skipped when the current row is flagged not-rounded, is a
+                        // net transfer or is a funds deposit, whatever the size of the delta.
+                        if (!Convert.ToBoolean(GetCurrentColumnValue(GeneralHelper.Col.FlagNotRounded)))
+                        {
+                            if (!Convert.ToBoolean(GetCurrentColumnValue("NetTransferFlag")))
+                            {
+                                if (!Convert.ToBoolean(GetCurrentColumnValue("FundsDeposit")))
+                                {
+                                    // When the filter value is not "ALL" or the row carries a
+                                    // branch code, rounding applies only if that branch code
+                                    // itself is "ALL"; a blank branch code under an "ALL" filter
+                                    // always rounds.
+                                    if (c0645d60316ea7736aab7451be4dd2b5a.Trim() != "ALL" || !string.IsNullOrWhiteSpace(Convert.ToString(GetCurrentColumnValue("BranchCode"))))
+                                        applyRounding = Convert.ToString(GetCurrentColumnValue("BranchCode")).Trim() == "ALL";
+                                    else
+                                        applyRounding = true;
+                                }
+                            }
+                        }
+                    }
+
+                    if (applyRounding)
+                    {
+                        S.TotalAmt = TotalWithServiceTax + NECIS;
+                        S.GSTBFTotal = TotalWithServiceTax;
+                        // The GST delta is added before the GST parts, so the printed
+                        // GST-inclusive total lands on a whole unit.
+                        S.TotalPlusGST = TotalWithServiceTax + GSTDeltaRound + S.NINSTCGST + S.NINSTSGST + S.NINSTIGST + S.NINSTUGST;
+                    }
+                    else
+                    {
+                        S.TotalAmt = TotalWithServiceTax;
+                        S.TotalPlusGST = TotalWithServiceTax + S.NINSTCGST + S.NINSTSGST + S.NINSTIGST + S.NINSTUGST;
+                        S.GSTBFTotal = TotalWithServiceTax;
+                        // For pre-bill level 2, stamp duty is taken out of the unrounded
+                        // before-GST and GST-inclusive totals; the rounded path keeps it.
+                        if (Convert.ToInt16(@Parameters["PreBillContractLevel"].Value) == 2)
+                        {
+                            S.GSTBFTotal = S.GSTBFTotal - S.StampDuty;
+                            S.TotalPlusGST = S.TotalPlusGST - S.StampDuty;
+                        }
+                    }
+                    
+                }
+
+                // The GST details subreport source is only created when contract level is 1 and
+                // pre-bill level is not 9, so its data source must be set under the same
+                // conditions.
+                if (Convert.ToInt64(@Parameters["PreBillContractLevel"].Value) != 9)
+                    if (Convert.ToInt64(@Parameters["ContractLevel"].Value) == 1)
+                        c39f529b6ea9fac148b76371c9d6e345c.ReportSource.DataSource = ca4ae082606e4f9967c14d3ad9e7b901a;
+
+                if (Convert.ToInt64(@Parameters["PreBillContractLevel"].Value) != 9)
+                    c8eea5889209249c10e5aa77ea6002d58.ReportSource.DataSource = ca4ae082606e4f9967c14d3ad9e7b901a;
+                // The accumulator and list are reset after binding so the next contract note
+                // starts from empty.
+                cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
+                ca4ae082606e4f9967c14d3ad9e7b901a = new List<SummaryHelper>();
+
+                c7a0291db730dade24cdf2cfe1e129e63.Visible = false;
+                c186ee280b57685800f3ddc6711f4bda9.Visible = false;
+                // Exactly one of the two flags set shows the first footer; both set shows both
+                // footers; neither set hides both.
+                if ((c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 0) || (cad80754dc922c07bd94f5efdccde931b == 1 && c6937d0996a0122c3e1fc720647c3a34c == 0))
+                    c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
+                if (c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
+                {
+                    c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
+                    c186ee280b57685800f3ddc6711f4bda9.Visible = true;
+                }
+
+                #endregion
+            }
+            catch (Exception exe)
+            {
+                // ignored
+            }
+        }
+
+        private void ContractReportEx_BeforePrint(object @sender, EventArgs @e)
+        {
+            try
+            {
+                double conRef = 0;
+                // MaxBrok is read only when Industry is not a byte array; otherwise conRef stays
+                // 0.
+                if (!((object)GetCurrentColumnValue("Industry")).ToString().Contains("System.Byte[]"))
+                {
+                    double.TryParse(Convert.ToString(GetCurrentColumnValue("MaxBrok")), out conRef);
+                }
+
+                var marketType = ((object)GetCurrentColumnValue("MarketType")).ToString();
+                var contractNo = ((object)GetCurrentColumnValue("ContractNo")).ToString().Trim();
+                var securityName = ((object)GetCurrentColumnValue("SecurityName")).ToString().Trim();
+                var securityType = ((object)GetCurrentColumnValue("SecurityType")).ToString().Trim();
+                var exchangeTran = ((object)GetCurrentColumnValue("ExchangeTran")).ToString();                
+                var clientId = Convert.ToString(GetCurrentColumnValue("CLTDPId")).Trim();
+
+                cf59733b3efb6ed29853746e1c7222745.Exchange = $"{securityType} | {securityName} | {exchangeTran}";
+                cf59733b3efb6ed29853746e1c7222745.ServiceTaxLabel = ce5d42dbee276f5e60e9296a1aa90f6fe;
+                cf59733b3efb6ed29853746e1c7222745.GSTHeader1 = ce6f31f8b30bc92ed99f6712ee8dc51ab;
+                cf59733b3efb6ed29853746e1c7222745.GSTHeader2 = ce8067f3c8c077a720306b15bde572e22;
+                cf59733b3efb6ed29853746e1c7222745.GSTHeader3 = c757741a7df9e9472b61b5372c6a2519d;
+                cf59733b3efb6ed29853746e1c7222745.GSTHeader4 = c401c2fcb277c3eb566263220b1b2a3c0;
+                AddToSummaryHelper(cf59733b3efb6ed29853746e1c7222745, contractNo, conRef, marketType, clientId);
+                // Running net amount for the current exchange group, reset in
+                // ReportExchange_BeforePrint.
+                c30fd0a9ad81669d8c884afc430e597c4 = c30fd0a9ad81669d8c884afc430e597c4 + Convert.ToDouble(GetCurrentColumnValue("NetTotal"));
+            }
+            catch (Exception exe)
+            {
+            }
+        }
+
+        private void ReportExchange_BeforePrint(object sender, EventArgs e)
+        {
+            try
+            {
+                // Clears the running total and starts a fresh summary line for each exchange
+                // group.
+                c30fd0a9ad81669d8c884afc430e597c4 = 0;
+                cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
+            }
+            catch (Exception exe)
+            {
+            }
+        }
+
+        private void Netamount_TextFormatting(object sender, DevExpress.XtraReports.UI.TextFormatEventArgs e)
+        {
+            try
+            {
+                // Trims pay-in/pay-out to two decimals before the line is stored, so later totals
+                // build on the printed value.
+                cf59733b3efb6ed29853746e1c7222745.PayInPayout = Convert.ToDouble(cf59733b3efb6ed29853746e1c7222745.PayInPayout.ToString("0.00"));
+
+                // The same summary object is added each time this formatting event fires;
+                // duplicates are removed later by the Distinct step.
+                ca4ae082606e4f9967c14d3ad9e7b901a.Add(cf59733b3efb6ed29853746e1c7222745);
+            }
+            catch (Exception exe)
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,36 @@
+namespace SolvoRa.Report.Report.MainReport
+{
+    using System.ComponentModel.Design;
+    using System.Drawing.Drawing2D;
+    using DevExpress.XtraPrinting;
+    using DevExpress.XtraReports.UI;
+    using DevExpress.XtraPrinting.BarCode;
+    using DevExpress.XtraPrinting.BarCode.Native;
+    using System.Drawing.Imaging;
+    using DevExpress.Utils;
+    using DevExpress.XtraReports.ScriptUtils;
+    using DevExpress.XtraReports.Parameters;
+    using DevExpress.XtraReports.UI.CrossTab;
+    using DevExpress.XtraCharts;
+    using DevExpress.DataAccess.Objects;
+    using DevExpress.DataAccess.DataView;
+    using DevExpress.XtraReports.UI.CrossTab.Caching;
+    using DevExpress.DataAccess.Sql;
+    using DevExpress.DataAccess.Native.Data;
+    using DevExpress.Data.Filtering;
+    using DevExpress.XtraReports.Native;
+
+    public partial class ContractDrevSummary : XtraReport
+    {
+        /// <summary>
+        /// Report class for contract summaries; its bands, tables and parameters come from
+        /// InitializeComponent rather than code here.
+        /// </summary>
+        public ContractDrevSummary()
+        {
+            // Must run first, since the controls and parameters only exist afterwards and touching
+            // them earlier fails.
+            this.InitializeComponent();
+        }
+    }
+}

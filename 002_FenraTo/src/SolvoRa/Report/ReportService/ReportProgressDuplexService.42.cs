@@ -1,0 +1,279 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.ServiceModel;
+using System.Web;
+using System.Web.ApplicationServices;
+using LD.Model.CAF;
+using FenraTo.Web;
+
+
+
+
+
+namespace SolvoRa.Report.ReportService
+{
+    public partial class ReportProgressDuplexService : IReportProgressService
+    {
+        #region /* Bulk PDF Direct Report */
+
+        private sealed partial class c5e423bac445c5c488e058ec8e709ded4
+        {
+            internal void ExportAnnexureFormat(object state)
+            {
+                FenraTo.Web.RAA_Annexure_Format loSchCP = new FenraTo.Web.RAA_Annexure_Format(c2772e8c47c35c1b087d4aec941f553a8.CurrentUser);
+
+                loSchCP.Parameters["CompanyName"].Value = c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyName;
+
+                // Each address line is trimmed on its own, and a null or blank line becomes an
+                // empty string, so the report parameter is never null.
+                loSchCP.Parameters["CompanyAddr1"].Value = (string.IsNullOrWhiteSpace(c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress1) ? "" : c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress1.Trim());
+
+                loSchCP.Parameters["CompanyAddr2"].Value = (string.IsNullOrWhiteSpace(c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress2) ? "" : c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress2.Trim());
+
+                loSchCP.Parameters["CorrAddr1"].Value = (string.IsNullOrWhiteSpace(c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddres1) ? "" : c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddres1.Trim());
+
+                loSchCP.Parameters["CorrAddr2"].Value = (string.IsNullOrWhiteSpace(c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddress2) ? "" : c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddress2.Trim());
+
+                loSchCP.Parameters["FinancialYear"].Value = c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.FinancialYear;
+
+                loSchCP.Parameters["FromDate"].Value = c239b24d55e6dacfc60241b9bd1c7cca9;
+
+                loSchCP.Parameters["ToDate"].Value = ca97c75dcfdca0c45c0d749cbd3a6ecbc;
+
+                // The filter text ends at "to " with nothing after it. The client value is used
+                // both here and as ClientID below.
+                loSchCP.Parameters["Filter"].Value = "from " + c5c1794f5085f50cd48335f089b067777 + " to ";
+
+                loSchCP.Parameters["ClientID"].Value = c5c1794f5085f50cd48335f089b067777;
+
+                loSchCP.moRpt = ceae91ec1d8bbe4140952467ca39d2371;
+
+                // Each export writes under the same download path plus the same folder value.
+                loSchCP.Folderath = BLL.bllBase.getDownloadPath("") + cb7be31bdd9430b7b968fe40f94827821;
+
+                loSchCP.Attachmentg();
+            }
+        }
+
+        private sealed class QuarterlyStatementWorker
+        {
+            public int DaysBack;
+            public ReportProgressDuplexService.c5e423bac445c5c488e058ec8e709ded4 Owner;
+
+            public QuarterlyStatementWorker()
+            {
+            }
+
+            internal void ExportFinLedger(object state)
+            {
+                // DaysBack is only raised to 90 here, never set to a default. For any other value
+                // it keeps whatever the worker already held: zero on a new instance, or 30 if
+                // ExportDematConf ran first on the same worker.
+                if (Owner.c937694900ab69bcb09c37f5dab18ecd9.Contains("91AQ0100"))
+                    DaysBack = 90;
+
+                FenraTo.Web.Reports.QtrSEBIRptFinLedger loCP = new FenraTo.Web.Reports.QtrSEBIRptFinLedger(Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser, null);
+
+                loCP.Parameters["CompanyName"].Value = Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyName;
+
+                loCP.Parameters["FinancialYear"].Value = Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.FinancialYear;
+
+                // FromDate and the ReportDate heading both step back by the same DaysBack, so the
+                // parameter and the printed period agree. Changing one without the other splits
+                // them.
+                loCP.Parameters["FromDate"].Value = Owner.ce0d795577a9b02435281649cfae10c2d.AddDays(-DaysBack);
+
+                loCP.Parameters["ToDate"].Value = Owner.ce0d795577a9b02435281649cfae10c2d;
+
+                loCP.Parameters["Source"].Value = "CAMS";
+
+                // Empty or whitespace parts become "" rather than null, so the join always yields
+                // text. When both parts are blank, the value is just ", ".
+                loCP.Parameters["CompanyAddr1"].Value = (string.IsNullOrWhiteSpace(Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress1) ? "" : Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress1.Trim()) + ", " + (string.IsNullOrWhiteSpace(Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress2) ? "" : Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress2.Trim());
+
+                loCP.Parameters["CompanyAddr2"].Value = (string.IsNullOrWhiteSpace(Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddres1) ? "" : Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddres1.Trim()) + ", " + (string.IsNullOrWhiteSpace(Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddress2) ? "" : Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddress2.Trim());
+
+                loCP.Parameters["Filter"].Value = Owner.c239b24d55e6dacfc60241b9bd1c7cca9;
+
+                // Both ends are cut to the date with dd-MMM-yyyy, so the time of day on the
+                // statement date never reaches the heading. With DaysBack 90 and a statement date
+                // of 31-Mar-2024, the heading reads STATEMENT AS ON 01-Jan-2024 TO 31-Mar-2024 OF
+                // FY followed by the trimmed financial year.
+                loCP.Parameters["ReportDate"].Value = "STATEMENT AS ON " + Owner.ce0d795577a9b02435281649cfae10c2d.AddDays(-DaysBack).Date.ToString("dd-MMM-yyyy") + " TO " + Owner.ce0d795577a9b02435281649cfae10c2d.Date.ToString("dd-MMM-yyyy") + " OF FY" + Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.FinancialYear.Trim();
+
+                loCP.Parameters["CIN"].Value = Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CINNumber;
+
+                loCP.Parameters["CmpyLev"].Value = true;
+
+                loCP.Parameters["MandaDetails"].Value = true;
+
+                // The prepared-by details have no fallback. Whatever sits at indexes 0 to 2 is
+                // passed as is, null included.
+                loCP.Parameters["reptpreparedby_name"].Value = Owner.cc3d8ccd633b76bd5369d8211d5726a18[0];
+
+                loCP.Parameters["reptpreparedby_email"].Value = Owner.cc3d8ccd633b76bd5369d8211d5726a18[1];
+
+                loCP.Parameters["reptpreparedby_phone"].Value = Owner.cc3d8ccd633b76bd5369d8211d5726a18[2];
+
+                // The approver and authoriser fields each fall back on their own, one index at a
+                // time. A blank name can therefore print beside a supplied email. Indexes 0 to 2
+                // are name, email and phone, so each array needs at least three elements.
+                loCP.Parameters["reptapprovedby_name"].Value = (!string.IsNullOrWhiteSpace(Owner.cea05882ce2f0a43323d934a8b5c83886[0]) ? Owner.cea05882ce2f0a43323d934a8b5c83886[0] : "RAVI KUMAR");
+
+                loCP.Parameters["reptapprovedby_email"].Value = (!string.IsNullOrWhiteSpace(Owner.cea05882ce2f0a43323d934a8b5c83886[1]) ? Owner.cea05882ce2f0a43323d934a8b5c83886[1] : "ravi.kumar@registrar.example");
+
+                loCP.Parameters["reptapprovedby_phone"].Value = (!string.IsNullOrWhiteSpace(Owner.cea05882ce2f0a43323d934a8b5c83886[2]) ? Owner.cea05882ce2f0a43323d934a8b5c83886[2] : "9000000001");
+
+                loCP.Parameters["reportauthorizedby_name"].Value = (!string.IsNullOrWhiteSpace(Owner.c2019f46b27440d1db4fb4fbab5c149a9[0]) ? Owner.c2019f46b27440d1db4fb4fbab5c149a9[0] : "A B SHARMA");
+
+                loCP.Parameters["reportauthorizedby_email"].Value = (!string.IsNullOrWhiteSpace(Owner.c2019f46b27440d1db4fb4fbab5c149a9[1]) ? Owner.c2019f46b27440d1db4fb4fbab5c149a9[1] : "ab.sharma@registrar.example (Sample Registry Services Ltd)");
+
+                loCP.Parameters["reportauthorizedby_phone"].Value = (!string.IsNullOrWhiteSpace(Owner.c2019f46b27440d1db4fb4fbab5c149a9[2]) ? Owner.c2019f46b27440d1db4fb4fbab5c149a9[2] : "9000000002");
+
+                // The authoriser array needs at least five elements, since indexes 3 and 4 feed
+                // SebiNo and Gstin. A blank Gstin stays empty rather than falling back to a
+                // default.
+                loCP.Parameters["SebiNo"].Value = (!string.IsNullOrWhiteSpace(Owner.c2019f46b27440d1db4fb4fbab5c149a9[3]) ? Owner.c2019f46b27440d1db4fb4fbab5c149a9[3] : "IN/RTA/000000");
+
+                loCP.Parameters["Gstin"].Value = (!string.IsNullOrWhiteSpace(Owner.c2019f46b27440d1db4fb4fbab5c149a9[4]) ? Owner.c2019f46b27440d1db4fb4fbab5c149a9[4] : "");
+
+                loCP.loFinPDF = Owner.c78ae5ae18b459a7ab1c053b33abc421c;
+
+                loCP.loClient = Owner.ceae91ec1d8bbe4140952467ca39d2371;
+
+                loCP.Folderath = BLL.bllBase.getDownloadPath("") + Owner.cb7be31bdd9430b7b968fe40f94827821;
+
+                loCP.Attachmentg();
+            }
+
+            internal void ExportDematConf(object state)
+            {
+                // Unlike ExportFinLedger, this method resets the window every time it runs, so the
+                // result does not depend on which export ran earlier.
+                DaysBack = 30;
+
+                if (Owner.c937694900ab69bcb09c37f5dab18ecd9.Contains("91AQ0100"))
+                    DaysBack = 90;
+
+                FenraTo.Web.Reports.QtrDematConf loDematConf001 = new FenraTo.Web.Reports.QtrDematConf(Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser, null);
+
+                // Both the history and the current statement sections are switched on, and
+                // investor mode is switched off further down.
+                loDematConf001.Parameters["p_stmthist"].Value = true;
+
+                loDematConf001.Parameters["p_stmtcurr"].Value = true;
+
+                loDematConf001.Parameters["CompanyName"].Value = Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyName;
+
+                loDematConf001.Parameters["FinancialYear"].Value = Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.FinancialYear;
+
+                loDematConf001.Parameters["FromDate"].Value = Owner.ce0d795577a9b02435281649cfae10c2d.AddDays(-DaysBack);
+
+                loDematConf001.Parameters["ToDate"].Value = Owner.ce0d795577a9b02435281649cfae10c2d;
+
+                loDematConf001.Parameters["CompanyAddr1"].Value = (string.IsNullOrWhiteSpace(Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress1) ? "" : Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress1.Trim()) + ", " + (string.IsNullOrWhiteSpace(Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress2) ? "" : Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress2.Trim());
+
+                loDematConf001.Parameters["CompanyAddr2"].Value = (string.IsNullOrWhiteSpace(Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddres1) ? "" : Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddres1.Trim()) + ", " + (string.IsNullOrWhiteSpace(Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddress2) ? "" : Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddress2.Trim());
+
+                loDematConf001.Parameters["Filter"].Value = Owner.c239b24d55e6dacfc60241b9bd1c7cca9;
+
+                loDematConf001.Parameters["ReportDate"].Value = "";
+
+                loDematConf001.Parameters["P_INVESTOR"].Value = false;
+
+                loDematConf001.Parameters["CIN"].Value = Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CINNumber;
+
+                loDematConf001.Parameters["CmpyLev"].Value = true;
+
+                loDematConf001.Parameters["reptpreparedby_name"].Value = Owner.cc3d8ccd633b76bd5369d8211d5726a18[0];
+
+                loDematConf001.Parameters["reptpreparedby_email"].Value = Owner.cc3d8ccd633b76bd5369d8211d5726a18[1];
+
+                loDematConf001.Parameters["reptpreparedby_phone"].Value = Owner.cc3d8ccd633b76bd5369d8211d5726a18[2];
+
+                loDematConf001.loDematPDF = Owner.cdfd638ac4aae35c258156d9cb04d2fab;
+
+                loDematConf001.loClient = Owner.ceae91ec1d8bbe4140952467ca39d2371;
+
+                loDematConf001.Folderath = BLL.bllBase.getDownloadPath("") + Owner.cb7be31bdd9430b7b968fe40f94827821;
+
+                loDematConf001.Attachmentg();
+            }
+        }
+
+        private sealed partial class cb8b856cf9d240ff19898db799a7b176a
+        {
+            public string FolderName;
+            public string ExportFolder;
+            public ReportProgressDuplexService Service;
+            public string FromDate;
+            public string ToDate;
+            public DateTime StatementDate;
+            public System.Collections.Generic.List<Model.PDFAnnexure> Annexures;
+            public System.Collections.Generic.List<string> ExportedFiles;
+
+            public cb8b856cf9d240ff19898db799a7b176a()
+            {
+            }
+
+            /// <summary>
+            /// Only the row value is trimmed, while FolderName is compared as it stands, so stray
+            /// spaces in FolderName stop every row from matching. A null cell makes Trim throw.
+            /// </summary>
+            internal bool IsFolderMatch(System.Data.DataRow row) =>
+    System.Data.DataRowExtensions.Field<string>(row, "FolderName").Trim() ==
+    FolderName;
+
+            internal void ExportAnnexureDetail(object state)
+            {
+                // The path is built by plain concatenation. ExportFolder has to end with its own
+                // separator, or the folder and file names run together.
+                string opdfExportFIle = BLL.bllBase.getDownloadPath("") + ExportFolder + FolderName + ".pdf";
+
+                FenraTo.Web.DECEMBER200812 rptAnnexureDetail = new FenraTo.Web.DECEMBER200812(Service.CurrentUser);
+
+                rptAnnexureDetail.Parameters["CompanyName"].Value = Service.CurrentUser.CompanyName;
+
+                // The company address is passed untrimmed into the correspondence parameters,
+                // unlike the other reports, which trim and blank-check it.
+                rptAnnexureDetail.Parameters["CorrAddr1"].Value = Service.CurrentUser.CompanyAddress1;
+
+                rptAnnexureDetail.Parameters["CorrAddr2"].Value = Service.CurrentUser.CompanyAddress2;
+
+                rptAnnexureDetail.Parameters["FinancialYear"].Value = Service.CurrentUser.FinancialYear;
+
+                rptAnnexureDetail.Parameters["FromDate"].Value = FromDate;
+
+                rptAnnexureDetail.Parameters["ToDate"].Value = ToDate;
+
+                // ClientID receives the statement date here, not a client code.
+                rptAnnexureDetail.Parameters["ClientID"].Value = StatementDate;
+
+                rptAnnexureDetail.moRpt = Annexures;
+
+                // The log line records the path before the uniqueness check, so it can differ from
+                // the file that is finally written.
+                Service.c2f659109d2c69c2ed2253b34331f6485.Add(
+                    $"Exporting File : {FolderName}; Export Path : {opdfExportFIle}");
+
+                // An existing file is never overwritten. The folder name inside the path gets a
+                // new GUID appended instead. Replace swaps every place the folder name occurs in
+                // the full path, so a download path or export folder that also holds that text
+                // gets changed there too.
+                if (System.IO.File.Exists(opdfExportFIle))
+                    opdfExportFIle = opdfExportFIle.Replace(FolderName, FolderName + Guid.NewGuid().ToString());
+
+                rptAnnexureDetail.ExportToPdf(opdfExportFIle);
+
+                // The chosen path goes back through slot 0 of a list the caller owns. That list
+                // must already hold at least one element, or this assignment throws.
+                ExportedFiles[0] = opdfExportFIle;
+            }
+        }
+        #endregion
+
+    }
+}

@@ -1,0 +1,14 @@
+using ldaddon;
+using System.Windows.Forms;
+
+namespace evlalia
+{
+    /// <summary>
+    /// Declares no members, so an instance carries no state.
+    /// </summary>
+    public class BrokerageReport
+    {
+        public BrokerageReport()
+        { }
+    }
+}

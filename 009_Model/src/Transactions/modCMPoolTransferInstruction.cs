@@ -1,0 +1,146 @@
+using System;
+using Model.Settings;
+using System.ComponentModel.DataAnnotations;
+
+namespace Model.Transactions
+{
+    /// <summary>
+    /// Header of a pool transfer: client, slip, dates, counts and the file names used for output.
+    /// </summary>
+    public class modCMPoolTransferInstruction : modBase<modCMPoolTransferInstruction>
+    {
+        private string _CCLIENTBOID;
+        private string _CCLIENTNAME;
+        private string _STATUSCODE;
+        private string _DORMANT;
+        private string _CLIENTSTATUS;
+        private string _LASTTRAN;
+        private string _LASTBILL;
+        private long? _SLIPNO;
+        private double _DPFINANCE;
+        private double _TOTALQUANTITY;
+        private int _NOOFINSTRUCTION;
+        private string _FINANCIALBALANCEDP;
+        private DateTime? _ENTRYDATE;
+        private DateTime _ISSUEDATE;
+        private DateTime _EXECUTIONDATE;
+        private string _INSTRUCTIONMODE;
+        /// <summary>
+        /// Defaults to 1, so a new instruction has a mode even before one is picked.
+        /// </summary>
+        private int _INSTRUCTIONMODEID = 1;
+        private string[] _totalqty;
+        private int _CLIENTSTATUSCODE;
+        private string _RESULTMESSAGE;
+        private string _CACTION;
+        private int _NTRANCTIONNOEDIT;
+        private string _CONMARKETFILENAME;
+        private string _COFFMARKETFILENAME;
+        private string _CINTERDEPOSITORYFILENAME;
+        private int _NOPTION;
+        /// <summary>
+        /// Public field, not a property, so it raises no change notice through SetValue.
+        /// </summary>
+        public byte[] ScannedImage;
+        private string _CLDCONNECTION;
+        private string _CFILENAME;
+        private int _NFIRMNUMBER;
+        [Display(Name = "cldconnection")]
+        public string CLDCONNECTION { get { return _CLDCONNECTION; } set { SetValue(ref _CLDCONNECTION, value, "CLDCONNECTION"); } }
+        
+        [Display(Name = "Entry Date", AutoGenerateField = false)]
+        public DateTime? ENTRYDATE { get { return _ENTRYDATE; } set { SetValue(ref _ENTRYDATE, value, "ENTRYDATE"); } }
+        public int NOPTION { get { return _NOPTION; } set { SetValue(ref _NOPTION, value, "NOPTION"); } }
+        [Display(Name = "conmarketfilename")]
+        public string CONMARKETFILENAME { get { return "ClientOnMarket"; } set { SetValue(ref _CONMARKETFILENAME, value, "CONMARKETFILENAME"); } }
+        [Display(Name = "coffmarketfilename")]
+        public string COFFMARKETFILENAME { get { return "ClientOffMarket"; }  set { SetValue(ref _COFFMARKETFILENAME, value, "COFFMARKETFILENAME"); } }
+        [Display(Name = "cinterdepositoryfilename")]
+        public string CINTERDEPOSITORYFILENAME { get { return "ClientInterdepository";} set { SetValue(ref _CINTERDEPOSITORYFILENAME, value, "CINTERDEPOSITORYFILENAME"); } }
+        [Display(Name = "caction")]
+        public string CACTION { get { return _CACTION; } set { SetValue(ref _CACTION, value, "CACTION"); } }
+         [Display(Name = "ntranctionnoedit")]
+        public int NTRANCTIONNOEDIT { get { return _NTRANCTIONNOEDIT; } set { SetValue(ref _NTRANCTIONNOEDIT, value, "NTRANCTIONNOEDIT"); } }
+
+         [Display(Name = "INSTRUCTIONMODEID")]
+        public int INSTRUCTIONMODEID { get { return _INSTRUCTIONMODEID; } set { SetValue(ref _INSTRUCTIONMODEID, value, "INSTRUCTIONMODEID"); } }
+        
+        [Display(Name = "RESULTMESSAGE")]
+        public string RESULTMESSAGE{get{return _RESULTMESSAGE;}set{SetValue(ref _RESULTMESSAGE,value,"RESULTMESSAGE");}}
+        
+        [Display(Name = "FINANCIALBALANCEDP")]
+        public string FINANCIALBALANCEDP{get{return _FINANCIALBALANCEDP;}set{SetValue(ref _FINANCIALBALANCEDP,value,"FINANCIALBALANCEDP");}}
+
+        public int CLIENTSTATUSCODE{get{return _CLIENTSTATUSCODE;}set{SetValue(ref _CLIENTSTATUSCODE,value,"CLIENTSTATUSCODE");}}
+
+        [Display(Name = "totalqty")]
+        public string[] TOTALQTYINSTRUCTION { get {return new string[]{}; } set { SetValue(ref _totalqty, value, "totalqty"); } }
+
+        [Display(Name = "INSTRUCTIONMODE")]
+        public string INSTRUCTIONMODE { get { return _INSTRUCTIONMODE; } set { SetValue(ref _INSTRUCTIONMODE, value, "INSTRUCTIONMODE"); } }
+        
+        [Display(Name = "noofinstruction")]
+        public int NOOFINSTRUCTION {get{return _NOOFINSTRUCTION;}set{SetValue(ref _NOOFINSTRUCTION,value,"NOOFINSTRUCTION");}}
+        
+        [Display(Name = "totalquantity")]
+        public double TOTALQUANTITY {get{return _TOTALQUANTITY;}set{SetValue(ref _TOTALQUANTITY,value,"TOTALQUANTITY");}}
+        
+        /// <summary>
+        /// An unset date (DateTime.MinValue) reads as today, and any set date loses its time part.
+        /// </summary>
+        [Display(Name = "entrydate")]
+        public DateTime EXECUTIONDATE { get { return _EXECUTIONDATE == default(DateTime) ? DateTime.Today : _EXECUTIONDATE.Date; } set { SetValue(ref _EXECUTIONDATE, value, "EXECUTIONDATE"); } }
+        
+        [Display(Name = "nfirmnumber")]
+        public int NFIRMNUMBER {get{return _NFIRMNUMBER;}set{SetValue(ref _NFIRMNUMBER,value,"NFIRMNUMBER");}}
+
+        [Display(Name = "cclientboid")]
+        public string CCLIENTBOID {get{return _CCLIENTBOID;}set{SetValue(ref _CCLIENTBOID,value,"CCLIENTBOID");}}
+
+        [Display(Name = "cclientname")]
+        public string CCLIENTNAME { get { return _CCLIENTNAME; } set { SetValue(ref _CCLIENTNAME, value, "CCLIENTNAME"); } }
+
+        [Display(Name = "statuscode")]
+        public string STATUSCODE{get{return _STATUSCODE;}set{SetValue(ref _STATUSCODE,value,"STATUSCODE");}}
+
+        [Display(Name = "DORMANT")]
+        public string DORMANT {get{return _DORMANT;}set{SetValue(ref _DORMANT,value,"DORMANT");}}
+
+        [Display(Name = "clientstatus")]
+        public string CLIENTSTATUS{get{return _CLIENTSTATUS;}set{SetValue(ref _CLIENTSTATUS,value,"CLIENTSTATUS");}}
+
+        [Display(Name = "lasttran")]
+        public string LASTTRAN{get{return _LASTTRAN;}set
+        {
+            // "99/99/9999" is treated as no date and stored as an empty string; LASTBILL below
+            // does the same.
+            if (value == "99/99/9999")
+                value = string.Empty;
+            SetValue(ref _LASTTRAN,value,"LASTTRAN");
+        }}
+
+        [Display(Name = "lastbill")]
+        public string LASTBILL{get{return _LASTBILL;}set
+        {
+            if (value == "99/99/9999")
+                value = string.Empty;
+            SetValue(ref _LASTBILL,value,"LASTBILL");
+        }}
+
+        [Display(Name = "issuedate")]
+        public DateTime ISSUEDATE { get { return _ISSUEDATE == default(DateTime) ? DateTime.Today : _ISSUEDATE.Date; } set { SetValue(ref _ISSUEDATE, value, "ISSUEDATE"); } }
+
+         [Display(Name = "slipno")]
+        public long? SLIPNO{get{return _SLIPNO == 0 || _SLIPNO == null ? null : _SLIPNO;}set{SetValue(ref _SLIPNO,value,"SLIPNO");}}
+
+         [Display(Name = "dpfinance")]
+        public double DPFINANCE{get{return _DPFINANCE;}set{SetValue(ref _DPFINANCE,value,"DPFINANCE");}}
+
+         [Display(Name = "CFILENAME")]
+        public string CFILENAME{get{return _CFILENAME;}set{SetValue(ref _CFILENAME,value,"CFILENAME");}}
+
+         [Display(Name = "cserialnopfx")]
+        public string CSERIALNOPFX { get { return _CSERIALNOPFX; } set { SetValue(ref _CSERIALNOPFX, value, "CSERIALNOPFX"); } }
+        private string _CSERIALNOPFX;
+    }
+}
