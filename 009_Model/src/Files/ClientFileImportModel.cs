@@ -1,4 +1,3 @@
-using Ionic.Zip;
 using Model;
 using Model.Files;
 using Model.Settings;

@@ -2,8 +2,6 @@ using System;
 using System.ServiceModel;
 using System.ComponentModel.DataAnnotations;
 
-using Ionic.Zip;
-using Ionic.Zlib;
 
 using Model;
 using Model.Settings;

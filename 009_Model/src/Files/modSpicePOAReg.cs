@@ -1,6 +1,5 @@
 using System.ServiceModel;
 
-using Model.Attributes;
 
 using System.Runtime.CompilerServices;
 using Model.Settings;

@@ -1,7 +1,6 @@
 using System;
 using System.ServiceModel;
 
-using Model.Attributes;
 
 using System.Runtime.CompilerServices;
 using Model.Settings;

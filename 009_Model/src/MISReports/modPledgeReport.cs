@@ -1,5 +1,4 @@
 using System;
-using LiquidTechnologies.Data.Client;
 using System.ComponentModel.DataAnnotations;
 
 namespace Model.MISReports

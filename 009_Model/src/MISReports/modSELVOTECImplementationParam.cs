@@ -1,4 +1,3 @@
-using LiquidTechnologies.Data.Client;
 using System.ComponentModel.DataAnnotations;
 
 namespace Model.MISReports

@@ -1,11 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Model.ExceptionHandler;
-using Model.RestClient;
-using Model.Utilities;
-using Model.DataEntity;
 using Model.Settings;
-using Model.DataModel;
 
 namespace Model.MainReports
 {

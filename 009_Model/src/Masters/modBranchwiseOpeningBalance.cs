@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using Model.Reports;
 using Model.MainReports;
 
 namespace Model.Masters

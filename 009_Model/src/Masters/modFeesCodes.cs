@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using Model.Masters;
 using Model.Settings;
-using Model.MiscData;
 namespace Model.Masters
 {
     public class modFeesCodes : modBase<modFeesCodes>

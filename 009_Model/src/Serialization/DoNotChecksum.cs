@@ -3,7 +3,6 @@
 using System;
 using System.ServiceModel;
 
-using Ionic.Zip;
 
 using Model;
 #endregion

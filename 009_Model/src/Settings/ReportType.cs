@@ -11,6 +11,8 @@ namespace Model.Settings
         Digital,
         PDF,
         Word,
-        Mail
+        Mail,
+        Client,
+        Consolidated
     }
 }

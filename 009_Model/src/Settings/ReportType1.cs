@@ -11,6 +11,8 @@ namespace Model.Settings
         Report,
         Digital,
         Email,
-        Word        
+        Word,
+        Detailed,
+        MainData
     }
 }

@@ -5,6 +5,8 @@ using System.Linq;
 using System.Reflection;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
+using System.Linq.Expressions;
+using System.Runtime.CompilerServices;
 
 
 namespace Model.Settings
@@ -18,11 +20,13 @@ namespace Model.Settings
         [System.ComponentModel.DataAnnotations.Display(AutoGenerateField = false)]
         [SearchGrid(Visible = false)]
 
-        public object Metadata { get { return _Metadata; } set { SetValue(ref _Metadata, value, "Metadata"); } }
+        public bool Metadata { get { return _Metadata; } set { SetValue(ref _Metadata, value, "Metadata"); } }
         /// <summary>
-        /// Starts as a boxed false rather than null.
+        /// Starts as false.
         /// </summary>
-        private object _Metadata = false;
+        private bool _Metadata = false;
+
+        object IModelBase.Metadata { get { return Metadata; } set { Metadata = (bool)value; } }
 
 
         #region INotifyPropertyChanged Implementation
@@ -35,14 +39,24 @@ namespace Model.Settings
                 PropertyChanged(this,
                 new PropertyChangedEventArgs(propertyName));
         }
+
+        protected virtual void OnPropertyChanged<T0>(Expression<Func<T0>> property)
+        {
+            OnPropertyChanged(((MemberExpression)property.Body).Member.Name);
+        }
         /// <summary>
         /// Always raises PropertyChanged, even when the value is unchanged.
         /// </summary>
-        protected virtual void SetValue<T0>(ref T0 target, T0 value, string propertyName)
+        protected virtual void SetValue<T0>(ref T0 target, T0 value, [CallerMemberName] string propertyName = null)
                                         {
                                             target = value;
                                             OnPropertyChanged(propertyName);
                                         }
+
+        protected virtual void SetValue<T0>(ref T0 target, T0 value, Expression<Func<T0>> property)
+        {
+            SetValue(ref target, value, ((MemberExpression)property.Body).Member.Name);
+        }
 
         #endregion
 

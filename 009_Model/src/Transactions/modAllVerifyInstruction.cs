@@ -1,6 +1,5 @@
 using System;
 using System.ServiceModel;
-using Model.WCF;
 using System.ComponentModel.DataAnnotations;
 using Model.Settings;
 

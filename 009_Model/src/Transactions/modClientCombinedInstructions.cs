@@ -1,7 +1,5 @@
 namespace Model.Transactions
 {
-    using Core.Data;
-    using Model.EntityModel.CustomEntity;
     using Model.Settings;
     using System;
     using System.ComponentModel.DataAnnotations;

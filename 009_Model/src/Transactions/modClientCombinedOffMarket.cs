@@ -1,9 +1,6 @@
 namespace Model.Transactions
 {
-    using Model.EntityModel.CustomEntity;
-    using Core.Data;
     using System.ComponentModel.DataAnnotations;
-    using Model.EntityModel;
 
     /// <summary>
     /// Off-market instruction row that can be marked read-only per row.

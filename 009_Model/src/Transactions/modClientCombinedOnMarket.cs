@@ -1,7 +1,5 @@
 namespace Model.Transactions
 {
-    using Model.EntityModel.CustomEntity;
-    using Core.Data;
     using System.ComponentModel.DataAnnotations;
     using Model.Settings;
 

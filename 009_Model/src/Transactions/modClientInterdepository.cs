@@ -1,10 +1,7 @@
 namespace Model.Transactions
 {
-    using Model.EntityModel;
-    using Model.EntityModel.CustomEntity;
     using System;
     using System.ComponentModel.DataAnnotations;
-    using Core.Data;
 
     /// <summary>
     /// Inter-depository instruction row with its own issue date, execution date and edit flag.

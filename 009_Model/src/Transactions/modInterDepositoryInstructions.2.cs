@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using Model.Settings;
 using Model.Helper;
-using Ionic.Zip;
 
 namespace Model.Transactions
 {

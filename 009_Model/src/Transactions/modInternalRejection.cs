@@ -29,7 +29,7 @@ namespace Model.Transactions
         /// Public field that backs the Action property; assigning it directly bypasses SetValue and
         /// raises no notification.
         /// </summary>
-        public Action _Action;
+        public Model.Settings.Action _Action;
         private string _CBOOKTYPE;
         private string _CREASONDES;
         private string _CPREFIX;
@@ -271,7 +271,7 @@ namespace Model.Transactions
         /// the row without showing in the grid.
         /// </summary>
         [Display(Name = "action", AutoGenerateField = false)]
-        public Action Action
+        public Model.Settings.Action Action
         {
             get
             {

@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Model.Session;
 using Model.Settings;
-using Model.Master;
 
 namespace Model.Transactions
 {

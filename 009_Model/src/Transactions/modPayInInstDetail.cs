@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using Model.Session;
 using Model.Settings;
 
 namespace Model.Transactions

@@ -3,10 +3,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using Model.Settings;
 using Model.MainReports;
-using Model.MenuManager;
 using System.Xml.Serialization;
-using Model.Utility.GetUserRights;
-using Model.Helpers;
 using System.ComponentModel;
 
 namespace Model.Utility

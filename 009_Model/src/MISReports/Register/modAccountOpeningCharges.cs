@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using Model.Settings;
 using Model.MainReports;
 using Serialization;
-using Model.Misc;
 #endregion
 
 namespace Model.MISReports.Register

@@ -6,7 +6,6 @@ using Model.MainReports;
 using Model.MainReports.Letters;
 using Model.Settings;
 using Serialization;
-using Model.Misc;
 #endregion
 namespace Model.MISReports.Register
 {

@@ -8,7 +8,6 @@ using Model.MainReports.Letters;
 
 using Model.Settings;
 using Serialization;
-using Model.Misc;
 #endregion
 
 namespace Model.MISReports.Register

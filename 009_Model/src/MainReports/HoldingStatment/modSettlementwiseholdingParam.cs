@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using Model.Settings;
-using Dematerilization;
 
 
 namespace Model.MainReports.HoldingStatment

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Model.Helper;
 using System.ComponentModel.DataAnnotations;
 using Model.Settings;
-using Model.Request;
-using Model.Response.Base;
 using System.Security.Cryptography;
 
 namespace Model.MainReports.Letters

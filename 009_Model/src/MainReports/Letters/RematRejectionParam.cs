@@ -1,8 +1,6 @@
 using Model.Helper;
 using System.ComponentModel.DataAnnotations;
 using Model.Settings;
-using Model.Request;
-using Model.Response.Base;
 using System.Security.Cryptography;
 
 namespace Model.MainReports.Letters

@@ -2,11 +2,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ServiceModel;
-using Model.Customers.ClientBankMaster;
-using Model.Customers.ClientInformations;
-using Model.Customers.ClientInformations.ClientFile;
-using Model.Customers.ClientInformations.GroupMaster;
-using Model.Customers.CustomerAddress;
 using Model.MainReports.Letters;
 using Model.Settings;
 #endregion

@@ -4,8 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq.Expressions;
 using System.Resources;
 using System.Runtime.CompilerServices;
-using Ionic;
-using Model.UTException;
 
 namespace Model.Masters.Slipbook
 {

@@ -3,8 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq.Expressions;
 using System.Resources;
 using System.Runtime.CompilerServices;
-using Ionic;
-using Model.UTException;
 using Model.Settings;
 
 namespace Model.Masters.Slipbook

@@ -6,8 +6,6 @@ using System.Linq.Expressions;
 using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Security;
-using Ionic;
-using Model.UTException;
 using Model.Settings;
 
 namespace Model.Masters.Slipbook

@@ -1,5 +1,4 @@
 using Model.Settings;
-using VELDEREL.BSL;
 using System;
 using System.ComponentModel.DataAnnotations;
 

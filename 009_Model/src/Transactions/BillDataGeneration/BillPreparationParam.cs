@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ServiceModel;
 using Model.Settings;
 using Model.MainReports;
-using ServiceModelEx;
 using System;
 
 namespace Model.Transactions.BillDataGeneration

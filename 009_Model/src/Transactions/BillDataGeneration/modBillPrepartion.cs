@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using Model.Settings;
-using ServiceModelEx;
 
 namespace Model.Transactions.BillDataGeneration
 {

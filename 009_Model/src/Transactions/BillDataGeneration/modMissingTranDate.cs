@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using Model.Settings;
-using ServiceModelEx;
 
 namespace Model.Transactions.BillDataGeneration
 {

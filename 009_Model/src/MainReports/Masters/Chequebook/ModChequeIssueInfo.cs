@@ -2,8 +2,6 @@ using System;
 using Model.Helper;
 using System.ComponentModel.DataAnnotations;
 using Model.Settings;
-using Model.Request;
-using Model.Response.Base;
 using System.Security.Cryptography;
 
 namespace Model.MainReports.Masters.Chequebook
