@@ -152,6 +152,9 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
                 if (string.Compare(ExchCode,"AAAA") != 0)
                 {
 
+                    Thread ThreadSpan;
+                    Thread Span_Query;
+                    string cQueryToExecute;
                     if (EntireExpiry)
                     {
                         lcQuerySpan = "";
@@ -246,9 +249,6 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
                         // option type and expiry, the same order the single-expiry query names
                         // explicitly.
                         lcQuerySpan += " Order By 1, 2,5,6,4";
-                        Thread ThreadSpan;
-                        Thread Span_Query;
-                        string cQueryToExecute;
                         cQueryToExecute = string.Empty;
                         cQueryToExecute = string.Format("{0}~{1}~{2}~{3}~~FO~{4}~420~{5}~Normal~~2000",mcLoginId,mcPassword,mcDataString,mdTransactionDate.ToString("dd-MMM-yyyy"),ExchCode,lcQuerySpan);
                         // Span runs on a worker thread while this thread polls every 2 seconds.
@@ -359,9 +359,6 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
                     lcQuerySpan += string.Format(" and tblRkScripdetails.cExchcode='{0}'",ExchCode.Trim().Replace("'", "''"));
                     lcQuerySpan += " And nStrikeprice = 0 ";
                     lcQuerySpan += " Order by cclientcode,cscripcode,nstrikeprice,coptiontype,dexpirydate ";
-                    Thread ThreadSpan;
-                    Thread Span_Query;
-                    string cQueryToExecute;
                     cQueryToExecute = string.Empty;
                     cQueryToExecute = string.Format("{0}~{1}~{2}~{3}~~FO~{4}~420~{5}~Normal~~2000",mcLoginId,mcPassword,mcDataString,mdTransactionDate.ToString("dd-MMM-yyyy"),ExchCode,lcQuerySpan);
                     Span_Query = new Thread(new ParameterizedThreadStart((t1) =>Span(Convert.ToString(t1))));

@@ -6,7 +6,7 @@ using System.Data.Common;
 
 namespace TelraVio
 {
-    static class DALDatabase
+    static partial class DALDatabase
     {
         internal static void AddCursor(this DbCommand DbCommand, string CursorName)
         {

@@ -3,7 +3,7 @@ using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 namespace TelraVio
 {
-    public class Import : ValidateConnection
+    public partial class Import : ValidateConnection
     {
         public void UpdateCDSLClientRecords(bool lbReturnError)
         {

@@ -2,7 +2,6 @@ using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
 using Oracle.ManagedDataAccess.Client;
-using ImportData;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Sql;
 using Microsoft.CSharp;

@@ -7,13 +7,8 @@ using System.Threading;
 
 namespace TelraVio
 {
-    public class InspectionRptConnection : ValidateConnection
+    public partial class InspectionRptConnection : ValidateConnection
     {
-        /// <summary>
-        /// One data set is shared by the whole instance, so tables from earlier thread runs stay in
-        /// it. A second run would count those old tables too.
-        /// </summary>
-        DataSet loDataSet = new DataSet();
         /// <summary>
         /// The sort order parameter is accepted but unused here. Rows are always ordered by firm,
         /// client, name and date.
@@ -262,68 +257,6 @@ namespace TelraVio
 
                 return null;
             }
-        }
-
-
-        private void ExecuteQueryUsingThread(List<lcQueryList> lcList)
-        {
-            int lcListCount = lcList.Count;
-            Thread thread;
-            foreach (lcQueryList l in lcList)
-            {
-                string lcNewQuery = l.lcQuery;
-                string lcTableName = l.lcTableName;
-                // Each query runs on its own thread and copies of the query and table name are
-                // taken first, so every lambda captures its own pair and not the loop variable.
-                thread = new Thread(() => ExecuteQuery(lcNewQuery, false, lcTableName));
-                thread.Start();
-            }
-
-            // Busy-waits until one table per query has been added to the shared data set. If any
-            // query throws, its table is never added, so the count is never reached and this loop
-            // never ends.
-            do
-            {
-            } while (loDataSet.Tables.Count != lcListCount);
-
-
-        }
-
-        private void ExecuteQuery(string lcQuery, bool lbReturnError, string lcTableName = null)
-        {
-            string lcErrorMessage = "";
-            try
-            {
-
-
-                DataTable loData = ExecuteDataTable(lcQuery.ToString());
-                loData.TableName = lcTableName;
-                // Every worker thread adds to the same shared data set without a lock. The table
-                // name is set before the add so the caller can look the result up by name.
-                loDataSet.Tables.Add(loData); ;
-                int lnCount = loDataSet.Tables.Count;
-            }
-            catch (Exception ex)
-            {
-
-                lcErrorMessage = "Error : " + ex.StackTrace.ToString();
-                if (lbReturnError)
-                {
-                    lcErrorMessage = lcErrorMessage + System.Environment.NewLine + "Query : " + lcQuery.ToString();
-                }
-                // The exception is rethrown on the worker thread. The message built above is kept
-                // only in a local variable, so it never reaches the caller.
-                throw;
-            }
-        }
-
-        /// <summary>
-        /// Pairs a query with the name its result table gets in the shared data set.
-        /// </summary>
-        private struct lcQueryList
-        {
-            public string lcQuery;
-            public string lcTableName;
         }
     }
 }

@@ -12,7 +12,7 @@ namespace TelraVio
     /// ExecuteDataTable. User-supplied text is passed through EscapeSqlLiteral before it is placed
     /// inside quotes.
     /// </summary>
-    public class InspectionRptConnection : ValidateConnection
+    public partial class InspectionRptConnection : ValidateConnection
     {
 
         /// <summary>

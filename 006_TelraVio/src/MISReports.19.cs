@@ -1,6 +1,5 @@
 using System;
 using Oracle.ManagedDataAccess.Client;
-using Oracle.ManagedDataAccess.Types;
 using System.Data;
 using System.Text;
 
@@ -10,7 +9,7 @@ namespace TelraVio
     /// Report queries for back-office MIS screens. Every value is formatted into the SQL text and
     /// the result is returned as a DataTable.
     /// </summary>
-    public class MISReports : ValidateConnection
+    public partial class MISReports : ValidateConnection
     {
         /// <summary>
         /// Builds one SELECT for the file type in vFiletype (3, 4, 5 or 10) and returns its rows.

@@ -21,15 +21,6 @@ namespace TelraVio
             public string lcQuery;
             public string lcTableName;
         }
-
-        /// <summary>
-        /// Doubles each single quote so the value stays inside one quoted SQL literal. Null comes
-        /// back as null.
-        /// </summary>
-        private static string EscapeSqlLiteral(string vValue)
-        {
-            return vValue == null ? null : vValue.Replace("'", "''");
-        }
         
         public DataSet GetDataForSubbrokertrackerZoom(long vFirmnumber, string Clientcode, DateTime vFromdate, DateTime vTodate, ref string lcErrorMessage, bool lbReturnError = false)
         {

@@ -348,51 +348,6 @@ namespace TelraVio
                 throw;
             }
         }
-        /// <summary>
-        /// Returns the line items of one request reference within a firm. Both joins are inner
-        /// joins, so lines whose ISIN or rejection code has no match in the lookup tables are
-        /// omitted.
-        /// </summary>
-        public DataTable GetDataForDRFDematDetail(long vFirmnumber, string vDrfnumber, ref string lcErrorMessage, bool lbReturnError = false)
-        {
-            StringBuilder lcSQLStrading = new StringBuilder();
-            string lcSQLCommand = string.Empty;
-            string pLocalfromDate = string.Empty;
-            try
-            {
-
-
-                lcSQLStrading.AppendLine(" select tblphysicaltodemat.cdrfnumber, ");
-                lcSQLStrading.AppendLine(" tblphysicaltodemat.cisincode, ");
-                lcSQLStrading.AppendLine(" tblisin.cisinshortname,       ");
-                lcSQLStrading.AppendLine(" DECODE(NVL(tblphysicaltodemat.ndematreqqty, 0),0,'',tblphysicaltodemat.ndematreqqty) AS ndematreqqty, ");
-                lcSQLStrading.AppendLine(" DECODE(NVL(tblphysicaltodemat.ndematacceptedqty, 0),0,'',tblphysicaltodemat.ndematacceptedqty) AS ndematacceptedqty, ");
-                lcSQLStrading.AppendLine(" DECODE(NVL(tblphysicaltodemat.ndematrejectedqty, 0),0,'',tblphysicaltodemat.ndematrejectedqty) AS ndematrejectedqty, ");
-                lcSQLStrading.AppendLine(" tblphytodemrejectioncode.crejectionreason,  ");
-                lcSQLStrading.AppendLine(" tblphysicaltodemat.nnoofcertificates,       ");
-                lcSQLStrading.AppendLine(" tblphysicaltodemat.csecuritydescription     ");
-                lcSQLStrading.AppendLine("  from tblphysicaltodemat, tblphytodemrejectioncode, tblisin ");
-                // Null is treated as an empty reference, and single quotes are doubled so the
-                // value stays inside the SQL string literal.
-                lcSQLStrading.AppendFormat(" where tblphysicaltodemat.cdrfnumber = '{0}' ", (vDrfnumber ?? string.Empty).Replace("'", "''"));
-                lcSQLStrading.AppendFormat(" and tblphysicaltodemat.nfirmnumber = {0} ", vFirmnumber);
-                lcSQLStrading.AppendLine(" and tblphysicaltodemat.cisincode = tblisin.cisincode ");
-                lcSQLStrading.AppendLine(" and tblphysicaltodemat.nrejectioncode = tblphytodemrejectioncode.nrejectioncode ");
-
-                // Unlike the list methods, success here sets just "OK" with no query text.
-                lcErrorMessage = "OK";
-                return ExecuteDataTable(lcSQLStrading.ToString());
-            }
-            catch (Exception excp)
-            {
-                lcErrorMessage = "Error : " + excp.StackTrace.ToString();
-                if (lbReturnError)
-                {
-                    lcErrorMessage = lcErrorMessage + System.Environment.NewLine + "Query : " + lcSQLStrading.ToString();
-                }
-                throw;
-            }
-        }
 
         /// <summary>
         /// Lists the reverse-process requests joined to their detail rows, one output row per

@@ -406,48 +406,5 @@ namespace TelraVio
                 throw;
             }
         }
-
-        /// <summary>
-        /// Doubles single quotes so the value fits inside a '...' literal. Null is returned as
-        /// null, which string.Format renders as an empty string.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? value : value.Replace("'", "''");
-        }
-
-        /// <summary>
-        /// Accepts "A,B", "(A,B)" or "('A','B')" and always returns a fully quoted list. For
-        /// example, "('AB','C''D')" gives ('AB','C''D'). The value must not be null, because Trim
-        /// is called on it.
-        /// </summary>
-        private static string BuildSqlInList(string value)
-        {
-            string list = value.Trim();
-            // Only one pair of outer parentheses is removed.
-            if (list.StartsWith("(") && list.EndsWith(")"))
-            {
-                list = list.Substring(1, list.Length - 2);
-            }
-            StringBuilder result = new StringBuilder("(");
-            foreach (string item in list.Split(','))
-            {
-                string code = item.Trim();
-                // Strips one pair of quotes and undoes doubled quotes, so the re-escape below does
-                // not double them twice. Commas inside quotes still split items.
-                if (code.Length >= 2 && code.StartsWith("'") && code.EndsWith("'"))
-                {
-                    code = code.Substring(1, code.Length - 2).Replace("''", "'");
-                }
-                if (result.Length > 1)
-                {
-                    result.Append(',');
-                }
-                // Empty items are kept. "A,,B" gives ('A','','B'), and "()" gives ('').
-                result.Append('\'').Append(EscapeSqlLiteral(code)).Append('\'');
-            }
-            result.Append(')');
-            return result.ToString();
-        }
     }
 }

@@ -11,14 +11,6 @@ namespace TelraVio
     /// </summary>
     public partial class MISReports : ValidateConnection
     {
-        /// <summary>
-        /// Doubles each single quote so the value can sit inside a quoted Oracle literal without
-        /// ending it early. Null is returned as null.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         /// <summary>
         /// Lists request-type categories for the dropdown, restricted to category code 25 and

@@ -375,15 +375,5 @@ namespace TelraVio
 
         }
 
-        /// <summary>
-        /// Doubles each single quote so that a value containing quotes stays inside its SQL
-        /// literal. Null returns null, which AppendFormat writes as empty text, giving '' (NULL in
-        /// Oracle), so the comparison matches no row.
-        /// </summary>
-        private static String EscapeSqlLiteral(String lcValue)
-        {
-            return lcValue == null ? null : lcValue.Replace("'", "''");
-        }
-
     }
 }

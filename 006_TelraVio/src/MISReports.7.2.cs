@@ -5,7 +5,6 @@ using System.Text;
 using System.Data;
 using System.Security.Cryptography;
 using System.Data.Common;
-using DataAccessLayer;
 
 namespace TelraVio
 {
@@ -14,7 +13,7 @@ namespace TelraVio
    /// ExecuteDataTable. Every option returns one row per client account, ordered by the first
    /// column, with the option's own measure in nextradetails.
    /// </summary>
-   public class MISReports :ValidateConnection
+   public partial class MISReports :ValidateConnection
     {
         /// <summary>
         /// About - Getting data for Execption Report

@@ -13,38 +13,6 @@ namespace TelraVio
 {
     public partial class MISReports : ValidateConnection
     {
-        /// <summary>
-        /// Doubling each single quote lets the value sit inside a '...' literal, so O'Neil becomes
-        /// O''Neil. Null stays null, and String.Format renders it as an empty string.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
-        /// <summary>
-        /// Precondition: list is not null, or Trim throws. It takes a bare comma list or one
-        /// wrapped in a single pair of parentheses. The result always carries its own parentheses.
-        /// </summary>
-        private static string BuildSqlInList(string list)
-        {
-            string body = list.Trim();
-            // Only one outer pair is removed, so "((a))" keeps the inner pair as part of the item.
-            if (body.StartsWith("(") && body.EndsWith(")"))
-            {
-                body = body.Substring(1, body.Length - 2);
-            }
-            // Each item is trimmed and empty items are dropped. One pair of surrounding quotes is
-            // removed and doubled quotes are undone, then the item is quoted and escaped again.
-            // Example: "('A1', B2,,'O''K')" becomes "('A1','B2','O''K')". Items cannot contain
-            // commas. A list with no items yields "()".
-            var items = body.Split(',')
-                .Select(s => s.Trim())
-                .Where(s => s.Length > 0)
-                .Select(s => (s.Length >= 2 && s.StartsWith("'") && s.EndsWith("'")) ? s.Substring(1, s.Length - 2).Replace("''", "'") : s)
-                .Select(s => "'" + EscapeSqlLiteral(s) + "'");
-            return "(" + String.Join(",", items) + ")";
-        }
 
         /// <summary>
         /// Builds one Oracle query for lcOption DEMAT, DESTAT, REMAT or RESTAT. Every option

@@ -11,66 +11,6 @@ namespace TelraVio
 {
    public partial class MISReports : ValidateConnection
     {
-       /// <summary>
-       /// Returns one row per ISIN that the client holds on the given date and whose ISIN status is
-       /// anything other than Active. Quantities are summed across holding rows.
-       /// </summary>
-       public DataTable GetDataForSuspendedIsinHoldreport(long vFirmnumber, DateTime vFromdate, String vClientboid, ref string lcErrorMessage, bool lbReturnError = true)
-       {
-           StringBuilder lcSqlStatement = new StringBuilder();
-
-           try
-           {
-               lcSqlStatement.AppendLine(" Select   ");
-               lcSqlStatement.AppendLine(" tblclmast.cclientboid as cclientboid, ");
-               lcSqlStatement.AppendLine(" tblClmast.cClientname as Clientname,tblboholdingnew.cisincode,tblisin.cisinshortname,   ");
-               lcSqlStatement.AppendLine(" Sum(tblboholdingnew.nholdingqty) as nholdqty       ");
-               lcSqlStatement.AppendLine(" From tblboholdingnew,tblClmast ,tblisin             ");
-               lcSqlStatement.AppendLine(" Where tblboholdingnew.nFirmnumber = tblClmast.nFirmnumber   ");
-               lcSqlStatement.AppendLine("  And tblboholdingnew.cclientboid = tblClmast.cClientboid    ");
-               lcSqlStatement.AppendLine("  And tblboholdingnew.cisincode = tblisin.cisincode    ");
-               lcSqlStatement.AppendFormat("  And tblboholdingnew.nfirmnumber = {0} ", vFirmnumber);
-               lcSqlStatement.AppendFormat(" and tblClmast.nfirmnumber = {0} ", vFirmnumber);
-               // The status is trimmed and upper-cased, so 'active ' and 'ACTIVE' also count as
-               // active. A null status fails the != test, so those ISINs are left out.
-               lcSqlStatement.AppendFormat(" And TRIM(UPPER(tblisin.CISINSTATUSDESC))!=UPPER('Active')        ");
-               // Quotes are doubled so the value stays inside the SQL literal. A null client id
-               // becomes an empty string.
-               lcSqlStatement.AppendFormat(" And tblClmast.cclientboid = '{0}' ", (vClientboid ?? string.Empty).Replace("'", "''"));
-               // The .NET "dd/MM/yyyy" must stay in step with Oracle's 'dd/mm/yyyy' mask. In .NET,
-               // lowercase "mm" means minutes, not month.
-               lcSqlStatement.AppendFormat(" And tblboholdingnew.dholdingdate = to_date('{0}','dd/mm/yyyy')  ", vFromdate.ToString("dd/MM/yyyy"));
-               lcSqlStatement.AppendLine(" Group by tblclmast.cclientboid,              ");
-               lcSqlStatement.AppendLine("      tblClmast.cClientname,tblboholdingnew.cisincode,tblisin.cisinshortname   ");
-               // Sorts by the first select column, the client BO id.
-               lcSqlStatement.AppendLine(" Order by 1 ");
-               lcErrorMessage = "OK";
-
-               if (lbReturnError == true)
-               {
-                   // When lbReturnError is true, the returned message carries the full SQL text
-                   // after "OK".
-                   lcErrorMessage = lcErrorMessage + Environment.NewLine + "Query : " + lcSqlStatement.ToString();
-               }
-               return ExecuteDataTable(lcSqlStatement.ToString());
-
-
-           }
-           catch (Exception ex)
-           {
-               // The message holds only the stack trace, not ex.Message. The exception is still
-               // rethrown, so the caller sees the failure as well as the message.
-               lcErrorMessage = "Error : " + ex.StackTrace.ToString();
-
-               if (lbReturnError == true)
-               {
-                   lcErrorMessage = lcErrorMessage + Environment.NewLine + "Query : " + lcSqlStatement.ToString();
-               }
-
-               throw;
-           }
-
-       }
 
        /// <summary>
        /// Builds one row per client invoice over the period, with bill value and each GST component
@@ -172,49 +112,6 @@ namespace TelraVio
            }
 
 
-       }
-
-
-       /// <summary>
-       /// Lists active clients ('A') of the firm, with status description and account dates. Unlike
-       /// the other reports, a failure here is not rethrown.
-       /// </summary>
-       public DataTable GetClientListForHighValue(int lnFirmNumber, string lcclientboid, ref string lcErrorMessage)
-       {
-           StringBuilder lcSqlStatement = null;
-
-           try
-           {
-               lcSqlStatement = new StringBuilder();
-               lcSqlStatement.AppendLine(" select distinct tblclmast.nfirmnumber as nfirmnumber, ");
-               lcSqlStatement.AppendLine(" tblclmast.cclientboid as cClientBoId,tblclmast.cclientname as cClientName,tblclmast.cbranchcode,tblclmast.CFAMILYCODE,tblclmast.cgroupcode,initcap(tbldpstatus.cdpstatusdescription) as cdpstatusdescription,tblcldetails.daccountopeningdate,tblcldetails.daccountclosingdate,tblclmast.cclientstatus   ");
-               lcSqlStatement.AppendLine(" from tblclmast,   tbldpstatus,tblcldetails ");
-               lcSqlStatement.AppendLine(" where tblclmast.cclientstatus='A' ");
-               // Outer joins keep a client even without a status description or a details row.
-               lcSqlStatement.AppendLine(" and tblclmast.cclientstatus = tbldpstatus.cdpstatus(+) ");
-               lcSqlStatement.AppendLine(" and tblclmast.nfirmnumber = tblcldetails.nfirmnumber(+) ");
-               lcSqlStatement.AppendLine(" and tblclmast.cClientBoId = tblcldetails.cClientBoId(+) ");
-               lcSqlStatement.AppendFormat(" and tblclmast.nfirmnumber = {0} ", lnFirmNumber);
-               // A null, empty or blank client id returns every active client of the firm.
-               if (!string.IsNullOrWhiteSpace(lcclientboid))
-               {
-                   // This filter is on the outer-joined details table, so only a client with a
-                   // details row can match.
-                   lcSqlStatement.AppendFormat(" and tblcldetails.cClientBoId ='{0}' ", lcclientboid.Replace("'", "''"));
-               }
-               lcSqlStatement.AppendLine(" order by tblclmast.cclientboid");
-
-
-               lcErrorMessage = "OK";
-               return ExecuteDataTable(lcSqlStatement.ToString());
-           }
-           catch (Exception ex)
-           {
-               // The error is swallowed and null is returned, so callers must check for null
-               // before using the table.
-               lcErrorMessage = ex.StackTrace.ToString();
-               return null;
-           }
        }
 
     }

@@ -646,15 +646,6 @@ namespace TelraVio
         } 
 
         /// <summary>
-        /// Doubles single quotes for an Oracle string literal, so AB'C becomes AB''C. Null comes
-        /// back as null, which string.Format writes as empty text.
-        /// </summary>
-        private static string EscapeSqlLiteral(string vcValue)
-        {
-            return vcValue == null ? null : vcValue.Replace("'", "''");
-        }
-
-        /// <summary>
         /// Takes an optional outer pair of parentheses around comma-separated items. Each item may
         /// be quoted, with '' standing for one quote, or bare. Every item comes back re-quoted, so
         /// "('A1', B2 ,'C''D')" becomes ('A1','B2','C''D'). An input with no items returns "()".

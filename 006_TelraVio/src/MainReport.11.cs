@@ -2,12 +2,11 @@ using System.Data.Common;
 using System.Text;
 using System.Data.OleDb;
 using Oracle.ManagedDataAccess.Client;
-using Oracle.ManagedDataAccess.Types;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace TelraVio
 {  
-    public class MainReport : ValidateConnection
+    public partial class MainReport : ValidateConnection
     {
          #region New Query as per BillGeneration
         public void ClientTranstquery(StringBuilder vAllTran1, StringBuilder vAllTran2A, StringBuilder vAllTran2B, StringBuilder vAllTran3, StringBuilder vAllTran4, string vAllCond,string vCondQuery, string vDigitalBouncemailFile, long vfirmnumber, string vLedgerdate, string vStartBillDate, string vEndBillDate, bool vAllHold, string vSqlisintrn, string vSqlisinbo, bool vPermenentaddr, bool vIsNoHoldTran,string vSqlisintrnfornohold, string vFinancialyear,bool vIsFilteramt,double nFilteramt, string vBillFromDate, string vBillToDate, string vReportOutput, string vFormName)

@@ -213,11 +213,6 @@ namespace TelraVio
             }
 
         }
-
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
       
         #endregion
     }

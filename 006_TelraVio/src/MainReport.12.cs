@@ -2,7 +2,7 @@ using System.Text;
 
 namespace TelraVio
 {
-public class MainReport : ValidateConnection
+public partial class MainReport : ValidateConnection
 {
 
 

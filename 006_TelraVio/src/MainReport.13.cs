@@ -17,26 +17,6 @@ namespace TelraVio
         }
 
         /// <summary>
-        /// Accepts a comma list with or without surrounding brackets and quotes, and returns a
-        /// bracketed list of quoted, escaped items. Example: " ('A1', B2 ) " gives ('A1','B2').
-        /// Trim('\'') strips every leading and trailing quote of an item.
-        /// </summary>
-        private static string BuildSqlInList(string value)
-        {
-            string lcInner = value.Trim();
-            // Brackets are removed only when both ends have one; a single bracket stays in the
-            // first or last item.
-            if (lcInner.StartsWith("(") && lcInner.EndsWith(")"))
-            {
-                lcInner = lcInner.Substring(1, lcInner.Length - 2);
-            }
-            IEnumerable<string> loItems = lcInner.Split(',')
-                .Select(s => s.Trim().Trim('\'').Trim())
-                .Select(s => "'" + QuoteSqlLiteral(s) + "'");
-            return "(" + string.Join(",", loItems) + ")";
-        }
-
-        /// <summary>
         /// Builds the WHERE and ORDER BY fragments from the filters, reads the firm's valuation
         /// flags, and runs the main and note queries.
         /// </summary>

@@ -7,7 +7,7 @@ using Oracle.ManagedDataAccess.Client;
 using System.Data.OleDb;
 namespace TelraVio
 {
-    public class MainReport : ValidateConnection
+    public partial class MainReport : ValidateConnection
     {
         public void ExceptionalClientholdingquery(StringBuilder vStringHold, StringBuilder vStringNoHold, string vOption, bool vShowValue, string vDigitalBouncemailFile, long vFirmNumber, string vClosingDate, string vHoldingdate, int vExchangeId, string vReportDestination, Boolean vShowPledgeeHolding, Boolean vNohold, Boolean vPermAddr, String vStringCond, String vAddrQuery, string vFormName, string vFinancialyear, bool vIsledger, string vLedgerDate, string vStartTranDate, string vEndTranDate, string vAcOpenFromDate, string vAcOpenToDate, string vGetfaceValue, string vcGetlastclrate)
         {

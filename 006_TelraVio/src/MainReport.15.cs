@@ -2,11 +2,10 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Data.SqlClient;
-using CDSLSLCommonLib;
 
 namespace TelraVio
 {
-    public class MainReport : ValidateConnection
+    public partial class MainReport : ValidateConnection
     {
 
         /// <summary>

@@ -252,14 +252,5 @@ namespace TelraVio
                 throw;
             }
         }
-
-        /// <summary>
-        /// This doubles each single quote so a value can sit inside a quoted SQL literal; for
-        /// example, a'b becomes a''b. Null is returned as null.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

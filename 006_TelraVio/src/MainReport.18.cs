@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.Common;
+using System.Threading;
 
 namespace TelraVio
 {
@@ -11,6 +15,50 @@ namespace TelraVio
         {
             public string lcQuery;
             public string lcTableName;
+        }
+
+        /// <summary>
+        /// Runs each query on its own thread and waits until every result table is in loDataSet.
+        /// </summary>
+        private void ExecuteQueryUsingThread(List<lcQueryList> lcList)
+        {
+            int lnTableCount = lcList.Count;
+
+            Thread loThread;
+            foreach (lcQueryList loQuery in lcList)
+            {
+                string lcNewQuery = loQuery.lcQuery;
+                string lcTableName = loQuery.lcTableName;
+                loThread = new Thread(() => ExecuteQuery(lcNewQuery, false, lcTableName));
+                loThread.Start();
+            }
+
+            while (loDataSet.Tables.Count != lnTableCount)
+            {
+            }
+        }
+
+        private void ExecuteQuery(string lcQuery, bool lbReturnError, string lcTableName = null)
+        {
+            string lcErrorMessage = "";
+
+            try
+            {
+                DataTable loDataTable = this.ExecuteDataTable(lcQuery.ToString());
+                loDataTable.TableName = lcTableName;
+                lock (loDataSet)
+                {
+                    loDataSet.Tables.Add(loDataTable);
+                }
+            }
+            catch (Exception ex)
+            {
+                lcErrorMessage = "Error : " + ex.StackTrace.ToString();
+                if (lbReturnError)
+                {
+                    lcErrorMessage = lcErrorMessage + Environment.NewLine + "Query : " + lcQuery.ToString();
+                }
+            }
         }
     }
 }

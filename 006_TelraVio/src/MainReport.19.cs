@@ -457,15 +457,6 @@ namespace TelraVio
         }
 
         /// <summary>
-        /// Doubles every single quote so the value can sit inside a quoted SQL literal, e.g. O'Neil
-        /// becomes O''Neil. A null input is returned as null, not as an empty string.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// Turns a user-typed list of account codes into an Oracle IN list with each item quoted
         /// and escaped again. For example, "(A1, 'B''C' ,D 2)" gives ('A1','B''C','D2'). Whitespace
         /// outside quotes is dropped, even inside an unquoted item. Whitespace inside quotes is

@@ -9,7 +9,7 @@ using System.Data.Common;
 
 namespace TelraVio
 {
-    public class MainReport : ValidateConnection
+    public partial class MainReport : ValidateConnection
     {
         /// <summary>
         /// Runs the client finance summary procedure and returns its two result sets as named

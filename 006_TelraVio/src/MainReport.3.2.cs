@@ -7,7 +7,7 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace TelraVio
 {
-    public class MainReport : ValidateConnection
+    public partial class MainReport : ValidateConnection
     {
 
         public void ClientTranstquery(StringBuilder vAllTran1, StringBuilder vAllTran2A, StringBuilder vAllTran2B, StringBuilder vAllTran3, StringBuilder vAllTran4, Boolean vIspermenent, String vAllCond, String vCondQuery, String vDigitalBouncemailFile, int vfirmnumber, String vEndBillDate, String vStartBillDate, Boolean vAllHold, String vSqlisintrn, String vSqlisinbo, Boolean vPermenentaddr, String vFinancialyear, Boolean vIsFilteramt, Double nFilteramt, string vBillFromDate, string vBillToDate, string vReportOutput, string vFormName)

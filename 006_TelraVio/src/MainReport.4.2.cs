@@ -1,10 +1,9 @@
 using System.Text;
 using Oracle.ManagedDataAccess.Client;
-using OfflineDLL;
 
 namespace TelraVio
 {
-   public class MainReport: ValidateConnection
+   public partial class MainReport: ValidateConnection
    {
      public void Clientholdingquery
       (System.Text.StringBuilder vStringHold,

@@ -5,7 +5,7 @@ using System.Net.Mail;
 
 namespace TelraVio
 {
-public class MainReport : ValidateConnection
+public partial class MainReport : ValidateConnection
 {
     public void ClientTranstquery(StringBuilder vAllTran1, StringBuilder vAllTran2A, StringBuilder vAllTran2B, StringBuilder vAllTran3, StringBuilder vAllTran4, bool vIspermenent, string vAllCond, string vCondQuery, string vDigitalBouncemailFile, int vfirmnumber, string vEndBillDate, string vStartBillDate, bool vAllHold, string vSqlisintrn, string vSqlisinbo, bool vPermenentaddr, string vFinancialyear, bool vIsFilteramt, double nFilteramt, string vBillFromDate, string vBillToDate, string vReportOutput, string vFormName, string vLoginName)
     {

@@ -5,48 +5,6 @@ namespace TelraVio
 {
     public partial class MainReport : ValidateConnection
     {
-        public void ClientBillFinancialStquery(StringBuilder vLedger, string vDigital, string vCond, string vDigitalBouncemailFile, string vStartBillDate, string vEndBillDate, string vFinancialyear, int vFirmnumber, string vFormName)
-        { 
-           vLedger.AppendFormat(" Select chr(160)||TO_CHAR(dledgerdate,'DD/MM/YYYY') as cdledgerdate,cledgervouchernumber, CBANKCODE, CBANKCHEQUENO,replace(replace(cledgernarration,chr(10), ''),chr(13),' ') as cledgernarration  ,tblclmast.cclientboid,tblclmast.cclientname, "); 
-           vLedger.AppendFormat(" nledgerdebitamt ,nledgercreditamt , ");
-           vLedger.AppendFormat("'E' as CDEBITCREDIT,tblclmast.nfirmnumber as nfirmnumber,dledgerdate as ddate,0 as nBalqty,0 as nbankreco  From tblledger,tblclmast,{0} tblclbackoffdetails ", vDigitalBouncemailFile); 
-           vLedger.AppendFormat(" Where dledgerdate>=to_date('{0}', 'dd/mm/yyyy') and dledgerdate<= to_date('{1}', 'dd/mm/yyyy')    ", vStartBillDate, vEndBillDate); 
-           vLedger.AppendFormat(" and tblledger.caccountcode = tblclmast.cclientboid and tblledger.nfirmnumber = tblclmast.nfirmnumber and Tblledger.nentrycode<>1   ");
-           vLedger.AppendFormat(" and tblclmast.cclientboid = tblclbackoffdetails.cclientboid and tblclmast.nfirmnumber = tblclbackoffdetails.nfirmnumber ");
-           vLedger.AppendFormat(" and (nledgerdebitamt<>0 or nledgercreditamt<>0) ");
-           
-           if (!string.IsNullOrWhiteSpace(vDigital))
-           {
-               vLedger.AppendFormat("{0}", vDigital);
-           }
-           vLedger.AppendFormat(" and tblclmast.nfirmnumber=  {0} and tblledger.cfinancialyear =  '{1}'  ", vFirmnumber, vFinancialyear); 
-           if (!string.IsNullOrWhiteSpace(vCond))
-           {
-               vLedger.AppendFormat("{0}", vCond);
-           }
-          
-               vLedger.AppendFormat(" union all SELECT chr(160)||(to_char(to_date('{0}', 'dd/mm/yyyy') ,'dd/mm/yyyy')) as cDLEDGERDATE,'-A'  as cledgervouchernumber, ", vStartBillDate);  
-               vLedger.AppendFormat(" '' as  cbankcode, '' as cbankchequeno,"); 
-               vLedger.AppendFormat(" 'Opening Balance ' as cledgernarration,tblclmast.cclientboid as cclientboid  , ");
-               vLedger.AppendFormat(" tblclmast.cclientname as cclientname, ");
-               vLedger.AppendFormat(" nvl(DECODE(SIGN(SUM(NLEDGERDEBITAMT-NLEDGERCREDITAMT)),1,SUM(NLEDGERDEBITAMT-NLEDGERCREDITAMT),0),0) as nledgerdebitamt, nvl(DECODE(SIGN(SUM(NLEDGERDEBITAMT-NLEDGERCREDITAMT)),-1,abs(SUM(NLEDGERDEBITAMT-NLEDGERCREDITAMT)),0),0) AS nledgercreditamt, ");
-               vLedger.AppendFormat(" 'A' as CDEBITCREDIT,tblclmast.nfirmnumber as nfirmnumber,to_date('{0}', 'dd/mm/yyyy') as ddate,0 as nBalqty,0 as nbankreco    FROM TBLLEDGER,tblclmast,{1} tblclbackoffdetails  WHERE ", vStartBillDate, vDigitalBouncemailFile); 
-               vLedger.AppendFormat(" ((TBLLEDGER.DLEDGERDATE<to_date('{0}', 'dd/mm/yyyy')  and nentrycode<>1 ) or ( nentrycode=1 and tblledger.cfinancialyear='{1}' )) ", vStartBillDate, vFinancialyear);  
-               vLedger.AppendFormat("  and tblclmast.nfirmnumber= {0} ", vFirmnumber); 
-               if (!string.IsNullOrWhiteSpace(vCond))
-               {
-                   vLedger.AppendFormat("{0}", vCond);
-               }
-               vLedger.AppendFormat(" and tblledger.caccountcode = tblclmast.cclientboid And tblledger.nfirmnumber = tblclmast.nfirmnumber and tblledger.cfinancialyear='{0}' ", vFinancialyear);
-               vLedger.AppendFormat(" and tblclmast.cclientboid = tblclbackoffdetails.cclientboid and tblclmast.nfirmnumber = tblclbackoffdetails.nfirmnumber ");
-               if (!string.IsNullOrWhiteSpace(vDigital))
-               {
-                   vLedger.AppendFormat("{0}", vDigital);
-               }
-               vLedger.AppendFormat(" group by tblclmast.cclientboid ,tblclmast.nfirmnumber,tblclmast.cclientname  ");
-               vLedger.AppendFormat("  having sum(nledgerdebitamt - nledgercreditamt)<>0 ");
-               vLedger.AppendFormat(" Order by cclientboid ,ddate,cledgervouchernumber ,CDEBITCREDIT ");
-        }
 
         public void ClientFinancialStquery(StringBuilder vLedger, string vDigital, string vCond, string vledgertranbr, string vStartBillDate, string vEndBillDate, string vFinancialyear, int vFirmNumber, int vsortno, bool vIsIncludeGeneralAc, double vLedgerbal, string vFormName)
         {

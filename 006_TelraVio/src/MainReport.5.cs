@@ -7,11 +7,6 @@ namespace TelraVio
     public partial class MainReport : ValidateConnection
      {
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         public void Clientholdingquery(StringBuilder vStringHold, StringBuilder vStringNoHold, Boolean vShowValue, string vDigitalBouncemailFile, int vFirmNumber, string vClosingDate, string vHoldingdate, int vExchangeId, string vReportDestination, Boolean vShowPledgeeHolding, bool vNohold, Boolean vPermAddr, string vStringCond, string vAddrQuery, string vFormName, string vFinancialyear, string vLedgerDate, Boolean vExcludeAmc, string vStartDate, string vEndDate, Boolean vIsFilteramt, double vFilteramt, string vdBillFromdate, string vdBillTodate, string vCGETFACEVALUE, string vcgetlastclrate, Boolean vIsnewrate)
         {
             if (vFormName == "HoldingNew" || vFormName == "HoldingNewCLINFO" || vFormName == "BILL")

@@ -412,42 +412,5 @@ namespace TelraVio
 
             return dsclientholding;
         }
-
-        /// <summary>
-        /// Doubles each single quote so a value stays inside a SQL string literal, e.g. O'Neil
-        /// becomes O''Neil. Null passes through as null, which string.Format renders as empty text.
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
-        private static string BuildSqlTextList(string value)
-        {
-            string lcList = value.Trim();
-            if (lcList.StartsWith("(") && lcList.EndsWith(")"))
-            {
-                lcList = lcList.Substring(1, lcList.Length - 2);
-            }
-
-            // Splitting on every comma means a quoted item that itself contains a comma is broken
-            // into two list items. An empty input, or "()", yields "('')", a list holding one
-            // empty string.
-            var items = lcList.Split(',').Select(item =>
-            {
-                string lcItem = item.Trim();
-                // An item already wrapped in single quotes is unwrapped and its doubled quotes
-                // collapsed first, so "'O''Neil'" is not escaped twice. After re-escaping it is
-                // emitted as 'O''Neil' again.
-                if (lcItem.Length >= 2 && lcItem.StartsWith("'") && lcItem.EndsWith("'"))
-                {
-                    lcItem = lcItem.Substring(1, lcItem.Length - 2).Replace("''", "'");
-                }
-                return "'" + EscapeSqlText(lcItem) + "'";
-            });
-
-            // Example: " 12, '34' " becomes ('12','34'), ready to follow an IN keyword.
-            return "(" + string.Join(",", items) + ")";
-        }
     }
 }

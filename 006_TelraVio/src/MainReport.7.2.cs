@@ -9,10 +9,6 @@ namespace TelraVio
 {
     public partial class MainReport : ValidateConnection
     {
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         #region GetBoTranSingle
         public DataTable GetBoTranSingle(int vFirmnumber, string vTranStDate, string vTranEnDate, string vFinancialyear, string vBoid, string vBranchLogin, string vLoginName, ref string lcErrorMessage, bool lbReturnError = false)

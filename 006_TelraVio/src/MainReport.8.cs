@@ -6,12 +6,8 @@ using Oracle.ManagedDataAccess.Client;
 using System.Collections.Generic;
 namespace TelraVio
 {
-    public class MainReport : ValidateConnection
+    public partial class MainReport : ValidateConnection
     {
-        /// <summary>
-        /// Returned as the result; this method never assigns it itself.
-        /// </summary>
-        private DataSet loDataSet;
 
         /// <summary>
         /// Turns a comma list, with or without outer brackets, into a quoted SQL IN list. An empty

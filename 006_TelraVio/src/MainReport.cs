@@ -10,10 +10,6 @@ namespace TelraVio
 {
     public partial class MainReport : ValidateConnection
     {
-        private static string QuoteSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         #region Branch Bill Summary
 

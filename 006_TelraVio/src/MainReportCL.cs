@@ -11,14 +11,6 @@ namespace TelraVio
 {
     public partial class MainReport : ValidateConnection
     {
-        /// <summary>
-        /// Doubles every single quote so the value can sit inside a '...' SQL literal; for example
-        /// AB'C becomes AB''C. Null is returned as null.
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         /// <summary>
         /// Lists voucher numbers and dates for one firm and financial year, from vFromDate through

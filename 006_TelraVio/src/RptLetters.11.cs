@@ -9,42 +9,6 @@ namespace TelraVio
 {
     public partial class RptLetters : ValidateConnection
     {
-        /// <summary>
-        /// Doubles single quotes so the value can sit inside a '...' SQL literal, e.g. O'Neil
-        /// becomes O''Neil. Null stays null, and string.Format writes it as nothing.
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
-        /// <summary>
-        /// Accepts a list written as "(a,b)", "'a','b'" or "a,b". Items already in quotes are
-        /// unquoted and their doubled quotes undone before escaping again, so "('A1','B''C')" comes
-        /// back as "('A1','B''C')" rather than with the quote doubled twice. Empty items stay in as
-        /// '', so "a,,b" gives "('a','','b')".
-        /// </summary>
-        private static string BuildSqlInList(string value)
-        {
-            string lcList = value.Trim();
-            if (lcList.StartsWith("(") && lcList.EndsWith(")"))
-            {
-                lcList = lcList.Substring(1, lcList.Length - 2);
-            }
-            List<string> loItems = new List<string>();
-            foreach (string lcItem in lcList.Split(','))
-            {
-                string lcValue = lcItem.Trim();
-                // The length check keeps a lone quote from being taken as an opening and closing
-                // pair. "'" is escaped to "''''" instead.
-                if (lcValue.Length >= 2 && lcValue.StartsWith("'") && lcValue.EndsWith("'"))
-                {
-                    lcValue = lcValue.Substring(1, lcValue.Length - 2).Replace("''", "'");
-                }
-                loItems.Add("'" + EscapeSqlText(lcValue) + "'");
-            }
-            return "(" + string.Join(",", loItems) + ")";
-        }
 
         /// <summary>
         /// To get data for Report

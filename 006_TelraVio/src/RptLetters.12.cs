@@ -12,10 +12,6 @@ namespace TelraVio
 {
     public partial class RptLetters : ValidateConnection
     {
-        private static string SqlText(string lcValue)
-        {
-            return lcValue == null ? null : lcValue.Replace("'", "''");
-        }
         public DataSet GetDataClientModifyLetterData(long lnFirmNumber, DateTime vFROMDATE, DateTime vTODATE, String vFROMCLIENTNAME, String vTOCLIENTNAME, Boolean vIsALPHA, String vFROMCLIENTID, String vTOCLIENTID, Boolean vIsCODE, String vUDSClients, Boolean vIsNONE, Int32 vSORTORDER, Boolean vIsBranchlogin, String vFinancialyear, String vUsername, ref String lcErrorMessage, Boolean lbReturnError = false)
         {
             string lcWhere = string.Empty;

@@ -5,10 +5,6 @@ using System.Text;
 namespace TelraVio {
 public partial class RptLetters : ValidateConnection {
 
-private static string QuoteSqlText(string vValue) {
-return vValue == null ? null : vValue.Replace("'", "''");
-}
-
 public DataSet GetDataForCommonLetterData(long lnFirmNumber, DateTime vFROMDATE, DateTime vTODATE, bool vIsincludeFinance, DateTime? vDLDBALANCEDATE, string vFinancialYear,double vLedgerBal,
  string vFROMCLIENTNAME, string vTOCLIENTNAME, bool vIsALPHA, string vFROMCLIENTID, string vTOCLIENTID, bool vIsCODE, string vUDSClients, bool vIsNONE, string vBranch, string vGroup, string vFromFamily, string vToFamily, 
  string vEXTRAGROUPCODE, int vSORTORDER, bool vIsBranchlogin,string vFinancialyear, string vUsername, ref string lcErrorMessage, bool lbReturnError = false) {
@@ -21,24 +17,24 @@ lcQuery = new StringBuilder();
 lcReportSigh = new StringBuilder();
 #region FOR CONDITION STRING
 if (!string.IsNullOrWhiteSpace(vBranch)) {
-lcConditionString += string.Format(" And trim(Tblclmast.cbranchcode) = '{0}' ", QuoteSqlText(vBranch));
+lcConditionString += string.Format(" And trim(Tblclmast.cbranchcode) = '{0}' ", EscapeSqlText(vBranch));
 }
 if (!string.IsNullOrWhiteSpace(vGroup)) {
-lcConditionString += string.Format(" And trim(Tblclmast.cgroupcode) = '{0}' ", QuoteSqlText(vGroup));
+lcConditionString += string.Format(" And trim(Tblclmast.cgroupcode) = '{0}' ", EscapeSqlText(vGroup));
 }
 if (!string.IsNullOrWhiteSpace(vFromFamily) && !string.IsNullOrWhiteSpace(vToFamily)) {
-lcConditionString += string.Format(" And ( Tblclmast.cfamilycode >= '{0}' and  Tblclmast.cfamilycode <= '{1}' ) ", QuoteSqlText(vFromFamily), QuoteSqlText(vToFamily));
+lcConditionString += string.Format(" And ( Tblclmast.cfamilycode >= '{0}' and  Tblclmast.cfamilycode <= '{1}' ) ", EscapeSqlText(vFromFamily), EscapeSqlText(vToFamily));
 }
 if(!string.IsNullOrWhiteSpace(vFROMCLIENTNAME) & !string.IsNullOrWhiteSpace(vTOCLIENTNAME)) {
 if (vIsALPHA) {
-lcConditionString +=  string.Format(" And (trim(Tblclmast.cClientname) >= '{0}' ",QuoteSqlText(vFROMCLIENTNAME));
-lcConditionString +=  string.Format(" And trim(Tblclmast.cClientname) <= '{0}' )",QuoteSqlText(vTOCLIENTNAME));
+lcConditionString +=  string.Format(" And (trim(Tblclmast.cClientname) >= '{0}' ",EscapeSqlText(vFROMCLIENTNAME));
+lcConditionString +=  string.Format(" And trim(Tblclmast.cClientname) <= '{0}' )",EscapeSqlText(vTOCLIENTNAME));
 }
 }
 if (!string.IsNullOrWhiteSpace(vFROMCLIENTID) & !string.IsNullOrWhiteSpace(vTOCLIENTID)) {
 if(vIsCODE){
-lcConditionString +=string.Format(" And (Tblclmast.Cclientboid >= '{0}' ",QuoteSqlText(vFROMCLIENTID));
-lcConditionString +=  string.Format(" And Tblclmast.Cclientboid <= '{0}' )",QuoteSqlText(vTOCLIENTID));
+lcConditionString +=string.Format(" And (Tblclmast.Cclientboid >= '{0}' ",EscapeSqlText(vFROMCLIENTID));
+lcConditionString +=  string.Format(" And Tblclmast.Cclientboid <= '{0}' )",EscapeSqlText(vTOCLIENTID));
 }
 }
 if (!string.IsNullOrWhiteSpace(vEXTRAGROUPCODE)) {
@@ -50,8 +46,8 @@ lcConditionString += string.Format(" And  Tblclmast.Cclientboid in {0} ", vUDSCl
 }
 }
 if(vIsBranchlogin){
-lcConditionString += string.Format(" and tblclmast.cbranchcode in  (select cbranchcode from tblInternetUser where tblInternetUser.cfinancialyear='{0}' and tblInternetUser.nfirmnumber={1} and tblInternetUser.cOperator='{2}'    ",QuoteSqlText(vFinancialyear),lnFirmNumber,QuoteSqlText(vUsername));
-lcConditionString += string.Format(" union  select cbranchcode from tbliesubbranch where tbliesubbranch.nfirmnumber={0}  and tbliesubbranch.cOperator='{1}' and tbliesubbranch.Callowdplogin='Y'  ) ",lnFirmNumber,QuoteSqlText(vUsername));
+lcConditionString += string.Format(" and tblclmast.cbranchcode in  (select cbranchcode from tblInternetUser where tblInternetUser.cfinancialyear='{0}' and tblInternetUser.nfirmnumber={1} and tblInternetUser.cOperator='{2}'    ",EscapeSqlText(vFinancialyear),lnFirmNumber,EscapeSqlText(vUsername));
+lcConditionString += string.Format(" union  select cbranchcode from tbliesubbranch where tbliesubbranch.nfirmnumber={0}  and tbliesubbranch.cOperator='{1}' and tbliesubbranch.Callowdplogin='Y'  ) ",lnFirmNumber,EscapeSqlText(vUsername));
 }
 switch (vSORTORDER) {
 case 0: //CLIENT ID
@@ -102,7 +98,7 @@ lcQuery.AppendLine("tblcuststatus,tblcustsubstatus,tblcustomeroccupation,tblcust
 lcQuery.AppendLine(" ( select tblledger.nfirmnumber,tblledger.caccountcode,nvl(sum(tblledger.nledgerdebitamt)-sum(tblledger.nledgercreditamt),0) as nledbal from tblledger   ");
 lcQuery.AppendFormat("where tblledger.nfirmnumber = {0} ",vIsincludeFinance ? lnFirmNumber : -1);
 if(vIsincludeFinance) {
-lcQuery.AppendFormat("and tblledger.cfinancialyear='{0}' ",QuoteSqlText(vFinancialYear));
+lcQuery.AppendFormat("and tblledger.cfinancialyear='{0}' ",EscapeSqlText(vFinancialYear));
 lcQuery.AppendFormat("and tblledger.dledgerdate<=to_date('{0}','dd/mm/yyyy') ",((DateTime)vDLDBALANCEDATE).ToString("dd/MM/yyyy"));
 }
 lcQuery.AppendLine(" group by tblledger.nfirmnumber,tblledger.caccountcode ");
@@ -206,8 +202,8 @@ lcQuery.AppendFormat(" and  tblclientchq.dissuedon <= to_date('{0}', 'dd/mm/yyyy
 lcQuery.AppendFormat(" and tblclmast.nfirmnumber = tblclientchq.nfirmnumber ");
 lcQuery.AppendFormat(" and tblclmast.cclientboid = tblclientchq.cclientboid ");
 if(vIsBranchlogin) {
-lcQuery.AppendFormat(" and tblclmast.cbranchcode in  (select cbranchcode from tblInternetUser where tblInternetUser.cfinancialyear='{0}' and tblInternetUser.nfirmnumber={1} and tblInternetUser.cOperator='{2}'    ",QuoteSqlText(vFinancialyear),vFirmnumber,QuoteSqlText(vUsername));
-lcQuery.AppendFormat(" union  select cbranchcode from tbliesubbranch where tbliesubbranch.nfirmnumber={0}  and tbliesubbranch.cOperator='{1}' and tbliesubbranch.Callowdplogin='Y'  ) ",vFirmnumber,QuoteSqlText(vUsername));
+lcQuery.AppendFormat(" and tblclmast.cbranchcode in  (select cbranchcode from tblInternetUser where tblInternetUser.cfinancialyear='{0}' and tblInternetUser.nfirmnumber={1} and tblInternetUser.cOperator='{2}'    ",EscapeSqlText(vFinancialyear),vFirmnumber,EscapeSqlText(vUsername));
+lcQuery.AppendFormat(" union  select cbranchcode from tbliesubbranch where tbliesubbranch.nfirmnumber={0}  and tbliesubbranch.cOperator='{1}' and tbliesubbranch.Callowdplogin='Y'  ) ",vFirmnumber,EscapeSqlText(vUsername));
 }
 lcQuery.AppendLine(" order by tblclmast.cclientboid");
 lcErrorMessage = "OK";

@@ -12,51 +12,6 @@ namespace TelraVio
 {
     public partial class RptLetters : ValidateConnection
     {
-        /// <summary>
-        /// Doubles single quotes so a value can sit inside a '...' literal; for example, a'b
-        /// becomes a''b. Null stays null, and string.Format then writes nothing between the quotes.
-        /// </summary>
-        private static string EscapeSqlLiteral(string lcValue)
-        {
-            return lcValue == null ? null : lcValue.Replace("'", "''");
-        }
-
-        /// <summary>
-        /// Accepts only a parenthesised, comma-separated list and rebuilds it, so nothing but
-        /// quoted strings and plain numbers reach the IN clause. For example, "( 'A1', 12 )"
-        /// becomes "('A1',12)". An empty list "()" throws, because splitting it yields one empty
-        /// item that is neither quoted nor numeric.
-        /// </summary>
-        private static string BuildInList(string lcList)
-        {
-            string lcTrimmed = lcList.Trim();
-            if (lcTrimmed.Length < 2 || lcTrimmed[0] != '(' || lcTrimmed[lcTrimmed.Length - 1] != ')')
-            {
-                throw new ArgumentException("Invalid selection list.");
-            }
-            List<string> loItems = new List<string>();
-            decimal lnValue;
-            foreach (string lcPart in lcTrimmed.Substring(1, lcTrimmed.Length - 2).Split(','))
-            {
-                string lcItem = lcPart.Trim();
-                // A quoted item keeps its outer quotes and has its inner quotes doubled. Items are
-                // split on every comma first, so a quoted value that itself contains a comma is
-                // broken apart and rejected.
-                if (lcItem.Length >= 2 && lcItem[0] == '\'' && lcItem[lcItem.Length - 1] == '\'')
-                {
-                    loItems.Add("'" + EscapeSqlLiteral(lcItem.Substring(1, lcItem.Length - 2)) + "'");
-                }
-                else if (decimal.TryParse(lcItem, NumberStyles.Float, CultureInfo.InvariantCulture, out lnValue))
-                {
-                    loItems.Add(lcItem);
-                }
-                else
-                {
-                    throw new ArgumentException("Invalid selection list.");
-                }
-            }
-            return "(" + string.Join(",", loItems) + ")";
-        }
 
         /// <summary>
         /// Builds and runs the unpledge letter query and the authorised-signatory query for one

@@ -171,7 +171,7 @@ namespace TelraVio
 
                 // Both queries are handed over together. "OK" is set only after this call returns,
                 // so a failure leaves the stack trace in lcErrorMessage instead.
-                base.ExecuteQueryUsingThread(loLstQuery);
+                this.ExecuteQueryUsingThread(loLstQuery);
                 lcErrorMessage = "OK";
 
                 // When lbReturnError is set, the caller receives the SQL text of both queries
@@ -279,108 +279,6 @@ namespace TelraVio
 
         }
 
-        /// <summary>
-        /// This Method is used to get the Client's data for Rejection Pledge letter
-        /// </summary>
-        public DataTable GetDataForInternalRejectionPledgeLetter(int lnFirmNumber, bool lbCode, string lcClientBoIdFrom, string lcClientBoIdTo, bool lbAlpha, string lcClientNameFrom, string lcClientNameTo, bool lbNone, string lcUdsClients, string lcPrfNoFrom, string lcPrfNoTo, int lnSortOn, DateTime ldDateFrom, DateTime ldDateTo, ref string lcErrorMessage, bool lbReturnError = false)
-        {
-            // This builds the same filters as the demat letter method, with PRF numbers in place
-            // of request numbers. It returns a single table with no signatory data.
-            String lcWhereCondition = String.Empty, groupOrderBy = String.Empty;
-            StringBuilder loSQL = null;
-
-            try
-            {
-                loSQL = new StringBuilder();
-
-                if (!string.IsNullOrWhiteSpace(lcClientNameFrom) & !string.IsNullOrWhiteSpace(lcClientNameTo))
-                {
-                    if (lbAlpha)
-                    {
-                        lcWhereCondition += string.Format(" And (trim(Tblclmast.cClientname) >= '{0}' ", lcClientNameFrom.Replace("'", "''"));
-                        lcWhereCondition += string.Format(" And trim(Tblclmast.cClientname) <= '{0}' )", lcClientNameTo.Replace("'", "''"));
-                    }
-                }
-                if (!string.IsNullOrWhiteSpace(lcClientBoIdFrom) & !string.IsNullOrWhiteSpace(lcClientBoIdTo))
-                {
-                    if (lbCode)
-                    {
-                        lcWhereCondition += string.Format(" And (Tblclmast.Cclientboid >= '{0}' ", lcClientBoIdFrom.Replace("'", "''"));
-                        lcWhereCondition += string.Format(" And Tblclmast.Cclientboid <= '{0}' )", lcClientBoIdTo.Replace("'", "''"));
-                    }
-                }
-                if (!string.IsNullOrWhiteSpace(lcUdsClients))
-                {
-                    if (lbNone)
-                    {
-                        lcWhereCondition += string.Format(" And  Tblclmast.Cclientboid in {0} ", BuildClientInList(lcUdsClients));
-                    }
-                }
-                if (lnSortOn == 0)
-                {
-                    // cclientboid and cclientname are unqualified here. They resolve against the
-                    // select list, which has one column of each name.
-                    groupOrderBy = " order by cclientboid";
-                }
-                else
-                {
-                    groupOrderBy = " order by cclientname,cclientboid";
-                }
-                // PRF numbers are compared as trimmed text, so "100" falls between "1" and "2".
-                if (!string.IsNullOrWhiteSpace(lcPrfNoFrom) && !string.IsNullOrWhiteSpace(lcPrfNoTo))
-                {
-                    lcWhereCondition += string.Format(" And (Rtrim(ltrim(tblpledgereject.cprfnumber))  >= '{0}' ", lcPrfNoFrom.Replace("'", "''"));
-                    lcWhereCondition += string.Format(" And Rtrim(ltrim(tblpledgereject.cprfnumber)) <= '{0}' )", lcPrfNoTo.Replace("'", "''"));
-                }
-
-                loSQL.AppendLine("select tblpledgereject.nfirmnumber,tblpledgereject.cclientboid,nvl(tblclmast.cclientname, ' ') as cclientname, tblclmast.cbranchcode as cbranchcode, ");
-                loSQL.AppendLine(" initcap(nvl(tblcldetails.CCLIENTADDRESS1,'')) as CCLIENTADDRESS1,initcap(nvl(tblcldetails.CCLIENTADDRESS2,'')) as CCLIENTADDRESS2 , initcap(nvl(tblcldetails.CCLIENTADDRESS3,'')) as CCLIENTADDRESS3, ");
-                loSQL.AppendLine(" tblcldetails.CCLIENTCITY,tblcldetails.CCLIENTSTATE,  decode(nvl(tblcldetails.cclientcity,''),'','',initcap(nvl(tblcldetails.cclientcity,''))||', ') || 'Pin : ' || nvl(tblcldetails.cclientpincode,'')  AS cclientcityPin, ");
-                loSQL.AppendLine(" nvl(tblcldetails.CCLIENTTELEPHONENO,' ') as CCLIENTTELEPHONENO, ");
-                loSQL.AppendLine(" nvl(tblcldetails.cclientfaxno,' ') as cclientfaxno, tblcldetails.cemailaddress,  ");
-                loSQL.AppendLine(" tblcldetails.cclientcountry,");
-                loSQL.AppendLine(" tblisin.cisincode,tblisin.cisinshortname, tblpledgereject.cprfnumber as cprfnumber, ");
-                // The rejection reason and the remarks are each trimmed and then joined with no
-                // separator. For example, "Signature mismatch" and "Resubmit" become "Signature
-                // mismatchResubmit".
-                loSQL.AppendLine("tblpledgereject.nquantity,  trim(nvl(tblrejectionmast.crejectiondesc,' '))||trim(nvl(tblpledgereject.cremarks,' ')) as crejectiondesc, ");
-                loSQL.AppendLine("tblbrmast.cbranchname ");
-                loSQL.AppendLine("from tblpledgereject, tblclmast, tblcldetails, tblrejectionmast, tblisin, tblbrmast ");
-                loSQL.AppendFormat("where tblpledgereject.nfirmnumber = {0} ", lnFirmNumber);
-                loSQL.AppendLine("and tblpledgereject.cclientboid = tblclmast.cclientboid  ");
-                loSQL.AppendLine(" and tblpledgereject.nfirmnumber = tblclmast.nfirmnumber ");
-                loSQL.AppendLine(" and tblclmast.nfirmnumber = tblbrmast.nfirmnumber ");
-                loSQL.AppendLine(" and tblclmast.cbranchcode = tblbrmast.cbranchcode ");
-                loSQL.AppendLine(" and tblclmast.nfirmnumber = tblcldetails.nfirmnumber ");
-                loSQL.AppendLine(" and tblclmast.cclientboid = tblcldetails.cclientboid ");
-                // The rejection master and ISIN are outer joined, so a rejection row is kept even
-                // when its code or ISIN has no master entry.
-                loSQL.AppendLine(" and tblpledgereject.nrejectioncode = tblrejectionmast.nrejectioncode(+) ");
-                loSQL.AppendLine(" and tblpledgereject.cisincode = tblisin.cisincode(+) ");
-                loSQL.AppendLine(" and tblpledgereject.drevokeddate is null ");
-                loSQL.AppendFormat(" and ( tblpledgereject.drejectdate  >= to_date('{0}', 'dd/mm/yyyy')   ", ldDateFrom.ToString("dd/MM/yyyy"));
-                loSQL.AppendFormat(" and  tblpledgereject.drejectdate  <= to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
-
-                if (!string.IsNullOrWhiteSpace(lcWhereCondition))
-                {
-                    loSQL.AppendLine(lcWhereCondition);
-                }
-                loSQL.AppendLine(groupOrderBy);
-
-                lcErrorMessage = "OK";
-                if (lbReturnError)
-                {
-                    lcErrorMessage = "OK" + loSQL.ToString();
-                }
-                return ExecuteDataTable(loSQL.ToString());
-            }
-            catch (Exception ex)
-            {
-                lcErrorMessage = ex.StackTrace.ToString();
-                return null;
-            }
-        }
-
 
         /// <summary>
         /// This Method is used to get the Client's data for Rejection Pledge letter
@@ -486,7 +384,7 @@ namespace TelraVio
                 loLstQuery.Add(loQryMain);
                 loLstQuery.Add(loQryRpt);
 
-                base.ExecuteQueryUsingThread(loLstQuery);
+                this.ExecuteQueryUsingThread(loLstQuery);
                 lcErrorMessage = "OK";
 
                 if (lbReturnError)
@@ -579,38 +477,6 @@ namespace TelraVio
 
             }
 
-        }
-
-        /// <summary>
-        /// Rebuilds a client list such as ('a','b') as a quoted SQL IN list
-        /// </summary>
-        private static string BuildClientInList(string lcClientList)
-        {
-            // Callers check the list for blank before calling, so the list is never null here.
-            // Surrounding brackets are optional; "('a','b')" and "a,b" give the same result.
-            string lcList = lcClientList.Trim();
-            if (lcList.StartsWith("(") && lcList.EndsWith(")"))
-            {
-                lcList = lcList.Substring(1, lcList.Length - 2);
-            }
-            List<string> loItems = new List<string>();
-            // Each comma-separated item becomes one IN value, so a value that contains a comma is
-            // split into two.
-            foreach (string lcItem in lcList.Split(','))
-            {
-                string lcValue = lcItem.Trim();
-                // Outer quotes are removed and doubled quotes are undone first, so that quoting
-                // below is applied exactly once. For example, 'O''Neil' becomes O'Neil and then
-                // 'O''Neil' again, not 'O''''Neil'.
-                if (lcValue.Length >= 2 && lcValue.StartsWith("'") && lcValue.EndsWith("'"))
-                {
-                    lcValue = lcValue.Substring(1, lcValue.Length - 2).Replace("''", "'");
-                }
-                // Every item, including an empty one, is quoted. For example, "a,,b" gives
-                // ('a','','b').
-                loItems.Add("'" + lcValue.Replace("'", "''") + "'");
-            }
-            return "(" + string.Join(",", loItems) + ")";
         }
     }
 }

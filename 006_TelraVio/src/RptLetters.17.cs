@@ -1,5 +1,3 @@
-using BOConnect.TelraVio;
-using BOConnect.TelraVio.DataAccess;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System;
 using System.Collections.Generic;
@@ -532,33 +530,6 @@ namespace TelraVio
                 lcErrorMessage = ex.StackTrace.ToString();
                 return null;
             }
-        }
-
-        /// <summary>
-        /// Doubles single quotes so the value stays inside one quoted SQL literal, e.g. O'Neil
-        /// becomes O''Neil. Null becomes an empty literal.
-        /// </summary>
-        private static string EscapeSqlText(string lcValue)
-        {
-            return (lcValue ?? String.Empty).Replace("'", "''");
-        }
-
-        /// <summary>
-        /// Rebuilds a comma-separated registrar id list as an SQL IN list. The outer parentheses
-        /// are optional and are stripped only when both are present.
-        /// </summary>
-        private static string BuildRtaIdList(string lcValue)
-        {
-            string lcList = lcValue.Trim();
-            if (lcList.StartsWith("(") && lcList.EndsWith(")"))
-            {
-                lcList = lcList.Substring(1, lcList.Length - 2);
-            }
-            // Each element must parse as Int64 after spaces and single quotes are trimmed, so only
-            // digits reach the IN list. An empty element, as from "1,2," or "()", throws
-            // FormatException, and the caller's catch returns null. Example: "('12', 7)" becomes
-            // "(12,7)".
-            return "(" + String.Join(",", lcList.Split(',').Select(lcId => Int64.Parse(lcId.Trim().Trim('\'').Trim(), CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture))) + ")";
         }
         #endregion
         #endregion

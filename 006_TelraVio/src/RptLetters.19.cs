@@ -11,11 +11,6 @@ namespace TelraVio
     {
         #region "Destat Rejection"
 
-        private static string EscapeSqlLiteral(string lcValue)
-        {
-            return lcValue == null ? null : lcValue.Replace("'", "''");
-        }
-
         public DataTable GetDataForClientRematSetupLetter(int lnFirmNumber, Boolean lbCode, string lcClientBoIdFrom,
                                                           string lcClientBoIdTo, bool lbAlpha, string lcClientNameFrom,
                                                           string lcClientNameTo, bool lbNone, string lcUdsClients,

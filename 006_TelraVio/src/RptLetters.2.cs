@@ -284,54 +284,6 @@ namespace TelraVio
         }
 
         /// <summary>
-        /// Lists the distinct pending requests for one firm with their RTA, where the setup date is
-        /// between the two dates, inclusive. A null or zero lnSrNo lists every request. Any other
-        /// value limits the list to that request number. Here the RTA is joined on the request's
-        /// own nrtaid, not through the ISIN.
-        /// </summary>
-        public DataTable GetRTADematSetupListSingleDrnData(int lnFirNumber, DateTime vFromDate, DateTime vTodate, Int64? lnSrNo, ref string lcErrorMessage)
-        {
-            string lcQuery = string.Empty;
-            string lcWhere = string.Empty;
-
-            try
-            {
-                lcQuery = "select distinct tblphysicaltodemat.nfirmnumber as nfirmnumber, ";
-                lcQuery += "  tblphysicaltodemat.ndematrequestnumber as NDEMATREQUESTNUMBER,tblrtamast.nrtaid as NRTACODE, ";
-                lcQuery += "  tblrtamast.crtafirstname as CRTANAME ";
-                lcQuery += "  from tblrtamast, tblphysicaltodemat ";
-                lcQuery += "  where tblphysicaltodemat.nrtaid = tblrtamast.nrtaid ";
-                lcQuery += "  and tblphysicaltodemat.cdematpendingstatus is not null ";
-                lcQuery += "  and tblrtamast.crtastatus = 'A' ";
-                lcQuery += String.Format("and (tblphysicaltodemat.cdrnstatus = 'S' or tblphysicaltodemat.cdematpendingstatus = 'Setup')  ");
-
-                // The Oracle mask 'dd/mm/yyyy' means day/month/year because Oracle masks ignore
-                // case. In the .NET pattern, "MM" is the month and "mm" would be minutes. In .NET,
-                // "/" is replaced by the current culture's date separator.
-                lcQuery += String.Format(" and tblphysicaltodemat.ddrnsetupdate >= to_date('{0}', 'dd/mm/yyyy') ", vFromDate.ToString("dd/MM/yyyy"));
-                lcQuery += String.Format(" and tblphysicaltodemat.ddrnsetupdate <= to_date('{0}', 'dd/mm/yyyy') ", vTodate.ToString("dd/MM/yyyy"));
-                lcQuery += String.Format(" and tblphysicaltodemat.nfirmnumber = {0} ", lnFirNumber);
-
-                if (lnSrNo.HasValue == true)
-                {
-                    if (lnSrNo != 0 && lnSrNo != null)
-                    {
-                        lcQuery += String.Format(" and  tblphysicaltodemat.ndematrequestnumber = {0} ", lnSrNo);
-                    }
-                }
-
-                lcErrorMessage = "OK";
-                return ExecuteDataTable(lcQuery.ToString());
-            }
-            catch (Exception lcException)
-            {
-                lcErrorMessage = lcException.StackTrace.ToString();
-                return null;
-            }
-
-        }
-
-        /// <summary>
         /// Turns a user list such as " ('12', 7) " into "(12,7)" so that only parsed integers reach
         /// the IN clause. Outer parentheses and single quotes around items are optional. Any item
         /// that is not a valid Int64, including an empty one from "1,,2", a trailing comma or "()",

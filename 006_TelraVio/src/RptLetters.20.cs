@@ -6,15 +6,15 @@ namespace TelraVio
 {
     public partial class RptLetters : ValidateConnection
     {
-        #region Methods
-
-        private static string EscapeSqlText(string lcValue)
+        /// <summary>
+        /// Sort option of the letter lists: 0 orders by client name, any other value by BO id.
+        /// </summary>
+        private enum enuSortOption
         {
-            // Doubles single quotes so the value can sit inside a '...' SQL literal, so O'Neil
-            // becomes O''Neil. Null is returned as null, and string.Format writes it as an empty
-            // literal.
-            return lcValue == null ? null : lcValue.Replace("'", "''");
+            ByClientName = 0
         }
+
+        #region Methods
 
         private static string FormatSqlNumber(string lcValue)
         {

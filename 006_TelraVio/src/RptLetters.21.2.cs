@@ -15,11 +15,6 @@ namespace TelraVio
 {
     public partial class RptLetters : ValidateConnection
     {
-        /// <summary>
-        /// Shared result set for this instance; ExecuteQueryUsingThread is expected to fill it with
-        /// one table per query, so repeated calls on the same object reuse the same DataSet.
-        /// </summary>
-        private DataSet loDataSet = new DataSet();
 
         /// <summary>
         /// Builds two queries, the rejected rematerialisation rows ("TblMain") and the firm's
@@ -167,33 +162,6 @@ namespace TelraVio
                 return null;
             }
 
-        }
-
-        /// <summary>
-        /// Normalises a user list into a SQL IN list. Example: "(A1, 'B2')" becomes "('A1','B2')".
-        /// Outer quotes are stripped before re-quoting so pre-quoted input is not double-quoted; an
-        /// empty string yields "('')", which matches only an empty id.
-        /// </summary>
-        private static string BuildQuotedInList(string lcValues)
-        {
-            string lcList = lcValues.Trim();
-            if (lcList.StartsWith("(") && lcList.EndsWith(")"))
-            {
-                lcList = lcList.Substring(1, lcList.Length - 2);
-            }
-            IEnumerable<string> loItems = lcList.Split(',')
-                .Select(lcItem => lcItem.Trim().Trim('\''))
-                .Select(lcItem => "'" + lcItem.Replace("'", "''") + "'");
-            return "(" + string.Join(",", loItems) + ")";
-        }
-
-        /// <summary>
-        /// Pairs a query with the DataSet table name its result is loaded into.
-        /// </summary>
-        private struct lcQueryList
-        {
-            public string lcQuery;
-            public string lcTableName;
         }
     }
 }

@@ -8,10 +8,6 @@ namespace TelraVio
 {
     public partial class RptLetters : ValidateConnection
     {
-        private static string EscapeSqlLiteral(string lcValue)
-        {
-            return lcValue == null ? null : lcValue.Replace("'", "''");
-        }
 
         public DataTable GetDataClientDestatSetup(int lnFirmNumber, bool lbCode, string lcClientBoIdFrom, string lcClientBoIdTo, bool lbAlpha, string lcClientNameFrom, string lcClientNameTo, bool lbNone, string lcUdsClients, string lcDRNNoFrom, string lcDRNNoTo, int lnSortOption, DateTime ldDateFrom, DateTime ldDateTo, ref string lcErrorMessage)
         {

@@ -433,7 +433,7 @@ namespace TelraVio
                 list2.lcTableName = "TblAuthSign";
                 loQueryList.Add(item);
                 loQueryList.Add(list2);
-                base.ExecuteQueryUsingThread(loQueryList);
+                this.ExecuteQueryUsingThread(loQueryList);
                 lcErrorMessage = "OK";
                 // With lbReturnError set, the message becomes "OK", a new line, "Query : " and the
                 // main SQL, then a new line and the signatory SQL.

@@ -9,7 +9,6 @@ using System.Security.Cryptography;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;
 using System.Globalization;
-using TelraVio.ViewModels;
 namespace TelraVio
 {
     public partial class RptLetters : ValidateConnection

@@ -16,37 +16,6 @@ namespace TelraVio
         }
 
         /// <summary>
-        /// Turns a comma-separated client list into a parenthesised SQL IN list. The input may
-        /// already be wrapped in one pair of parentheses, and its items may already be quoted. For
-        /// example, "A, 'B'" and "('A','B')" both give "('A','B')". A blank input gives "('')". A
-        /// null input throws at Trim, so callers check for blank text first.
-        /// </summary>
-        private static string BuildInList(string lcValues)
-        {
-            string lcList = lcValues.Trim();
-            if (lcList.StartsWith("(") && lcList.EndsWith(")"))
-            {
-                lcList = lcList.Substring(1, lcList.Length - 2);
-            }
-            return "(" + string.Join(",", lcList.Split(',').Select(lcItem =>
-            {
-                string lcCode = lcItem.Trim();
-                // The length test keeps a lone "'" from counting as both the opening and the
-                // closing quote. Such an item is escaped as data instead.
-                if (lcCode.Length >= 2 && lcCode.StartsWith("'") && lcCode.EndsWith("'"))
-                {
-                    // Doubled quotes inside a quoted item are undone here because EscapeLiteral
-                    // doubles them again below. Without this, "'X''Y'" would come out with its
-                    // quote doubled twice.
-                    lcCode = lcCode.Substring(1, lcCode.Length - 2).Replace("''", "'");
-                }
-                // Every item is re-quoted and escaped whether or not it arrived quoted, so the
-                // list is always well formed.
-                return "'" + EscapeLiteral(lcCode) + "'";
-            }).ToArray()) + ")";
-        }
-
-        /// <summary>
         /// Returns the demat requests set up between the two dates for one firm. Each row carries
         /// client address, holder names and branch, and is ordered for letter printing. Each
         /// optional filter applies only when its bounds are non-blank, and the name, code and list

@@ -635,16 +635,6 @@ namespace TelraVio
         #region -- Private --
 
         /// <summary>
-        /// Doubles single quotes so that a value can be placed inside a quoted SQL literal.
-        /// </summary>
-        private static string EscapeSqlLiteral(string lcValue)
-        {
-            // Null passes through as null, and String.Format writes it as an empty string inside
-            // the quotes.
-            return lcValue == null ? null : lcValue.Replace("'", "''");
-        }
-
-        /// <summary>
         /// Rebuilds a parenthesised list of quoted or alphanumeric values for use in an SQL IN clause.
         /// </summary>
         private static string BuildInList(string lcValues)

@@ -9,11 +9,6 @@ namespace TelraVio
     public partial class RptLetters : ValidateConnection
     {
 
-        private static String EscapeSqlLiteral(String lcValue)
-        {
-            return lcValue == null ? null : lcValue.Replace("'", "''");
-        }
-
         public DataSet GetDataInternalRejectionDISLetterData(int lnFirmNumber, int lnSortOn, Boolean lbCodeWise, String lcClientBoIdFrom, String lcClientBoIdTo, Boolean lbAlpha, String lcClientNameFrom, String lcClientNameTo, Boolean lbNone, String lcUdsClients, String lcSerialNoFrom, String lcSerialNoTo, DateTime ldDateFrom, DateTime ldDateTo, int lnFileType, bool vIsBranchlogin, String vFinancialyear, String vUsername, ref String lcErrorMessage, Boolean lbReturnError = false)
         {
 

@@ -616,37 +616,5 @@ namespace TelraVio
             return lcValue.Replace("'", "''");
         }
 
-        /// <summary>
-        /// Turns a comma list of client ids into a quoted SQL IN list. Outer parentheses and
-        /// per-item single quotes are optional. Doubled quotes inside an item that is already
-        /// quoted are undone first and then escaped again, so each value ends up escaped exactly
-        /// once. Example: " ('AB','O''C'), D " gives "('AB','O''C','D')". Items are split on every
-        /// comma, so no value can contain one. An input of "()" yields "('')". The list must not be
-        /// null; every caller checks it with IsNullOrWhiteSpace first.
-        /// </summary>
-        private static string BuildSqlInList(string lcList)
-        {
-            string lcBody = lcList.Trim();
-            if (lcBody.StartsWith("(") && lcBody.EndsWith(")"))
-            {
-                lcBody = lcBody.Substring(1, lcBody.Length - 2);
-            }
-
-            List<string> lstValues = new List<string>();
-            foreach (string lcItem in lcBody.Split(','))
-            {
-                string lcValue = lcItem.Trim();
-                // Length >= 2 keeps a lone "'" from being taken as both the opening and the
-                // closing quote.
-                if (lcValue.Length >= 2 && lcValue.StartsWith("'") && lcValue.EndsWith("'"))
-                {
-                    lcValue = lcValue.Substring(1, lcValue.Length - 2).Replace("''", "'");
-                }
-                lstValues.Add("'" + EscapeSqlText(lcValue) + "'");
-            }
-
-            return "(" + string.Join(",", lstValues) + ")";
-        }
-
     }
 }

@@ -289,36 +289,6 @@ namespace TelraVio
         }
 
         /// <summary>
-        /// Accepts "(1,2)" or "1,2", with each item optionally single-quoted, and returns "(1,2)".
-        /// For example, " ('12', 7 ) " becomes "(12,7)". Any item that does not parse, including an
-        /// empty one from "1,,2" or "()", makes the whole result null.
-        /// </summary>
-        private static string BuildRtaIdList(string lcRtaIds)
-        {
-            string lcList = lcRtaIds.Trim();
-            if (lcList.StartsWith("(") && lcList.EndsWith(")"))
-            {
-                lcList = lcList.Substring(1, lcList.Length - 2);
-            }
-
-            StringBuilder loList = new StringBuilder();
-            foreach (string lcItem in lcList.Split(','))
-            {
-                long lnRtaId;
-                if (!long.TryParse(lcItem.Trim().Trim('\'').Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out lnRtaId))
-                {
-                    return null;
-                }
-                if (loList.Length > 0)
-                {
-                    loList.Append(",");
-                }
-                loList.Append(lnRtaId.ToString(CultureInfo.InvariantCulture));
-            }
-            return "(" + loList.ToString() + ")";
-        }
-
-        /// <summary>
         /// Lists each active registrar with setup requests for the firm in the date range, for
         /// choosing registrars. No order is applied.
         /// </summary>

@@ -1,17 +1,12 @@
 using System;
 using System.Data;
 using System.Text;
-using LdCDSLSLEntity;
 using System.Collections.Generic;
 
 namespace TelraVio
 {
     public partial class RptLetters : ValidateConnection
     {
-        private static string EscapeSqlLiteral(string lcValue)
-        {
-            return lcValue == null ? null : lcValue.Replace("'", "''");
-        }
 
         #region Destat Reject
         /// <summary>

@@ -423,43 +423,6 @@ namespace TelraVio
             }
             
         }
-
-        /// <summary>
-        /// Doubling single quotes keeps caller text inside its '...' literal, e.g. it's becomes
-        /// it''s. Null is returned as null.
-        /// </summary>
-        private static string EscapeSqlLiteral(string lcValue)
-        {
-            return lcValue == null ? null : lcValue.Replace("'", "''");
-        }
-
-        /// <summary>
-        /// Turns a comma list into a quoted SQL IN list. Outer parentheses and per-item single
-        /// quotes are optional, and doubled quotes inside a quoted item are undone before
-        /// re-escaping, so "('A','B''C')" and "A, B'C" both give ('A','B''C'). Commas split items
-        /// even inside quotes. A null list throws on Trim, so callers check for blank first.
-        /// </summary>
-        private static string BuildSqlInList(string lcList)
-        {
-            string lcInner = lcList.Trim();
-            if (lcInner.StartsWith("(") && lcInner.EndsWith(")"))
-            {
-                lcInner = lcInner.Substring(1, lcInner.Length - 2);
-            }
-            List<string> loItems = new List<string>();
-            foreach (string lcPart in lcInner.Split(','))
-            {
-                string lcItem = lcPart.Trim();
-                // Length >= 2 stops a lone quote character from being read as an empty quoted
-                // item. It is escaped instead and becomes ''''.
-                if (lcItem.Length >= 2 && lcItem.StartsWith("'") && lcItem.EndsWith("'"))
-                {
-                    lcItem = lcItem.Substring(1, lcItem.Length - 2).Replace("''", "'");
-                }
-                loItems.Add("'" + EscapeSqlLiteral(lcItem) + "'");
-            }
-            return "(" + string.Join(",", loItems) + ")";
-        }
         
 
     }

@@ -15,69 +15,6 @@ namespace TelraVio
     public partial class RptLetters : ValidateConnection
     {
         #region To get particular query
-
-        /// <summary>
-        ///  To get particular query
-        /// </summary>
-        ///<param name="lcList">List of lcQueryList</param>
-        private void ExecuteQueryUsingThread(List<lcQueryList> lcList)
-        {
-            // The method returns only once loDataSet holds as many tables as there are queries, so
-            // loDataSet is expected to hold no tables when this is called.
-            int lnQueryCounter = lcList.Count;
-
-            Thread loThread;
-            foreach (lcQueryList lc in lcList)
-            {
-                // The query and table name are copied into locals inside the loop so each thread's
-                // lambda captures its own pair. Under the C# 4 compiler a foreach variable is
-                // shared by all iterations.
-                string lcNewQuery = lc.lcQuery;
-                string lcTableName = lc.lcTableName;
-                loThread = new Thread(new ThreadStart(() =>
-                {
-                    // Errors are not returned to the caller here, because lbReturnError is passed
-                    // as false.
-                    ExecuteQuery(lcNewQuery, false, lcTableName);
-                }));
-                loThread.Start();
-
-
-            }
-            // Waits until every thread has added its table. Reaching the count is the only exit
-            // condition.
-            do
-            {
-            } while (loDataSet.Tables.Count != lnQueryCounter);
-        }
-
-
-        /// <summary>
-        ///  To get particular query
-        /// </summary>
-        ///<param name="lcQuery">string</param>
-        ///<param name="lbReturnError">bool</param>
-        ///<param name="lcTableName">string</param>
-        private void ExecuteQuery(string lcQuery, bool lbReturnError, string lcTableName = null)
-        {
-            string lcLog = "";
-            try
-            {
-                // Each result is named with lcTableName so callers can find it in loDataSet by
-                // name instead of by position, since threads finish in any order.
-                DataTable loDataTable = ExecuteDataTable(lcQuery.ToString());
-                loDataTable.TableName = lcTableName;
-                loDataSet.Tables.Add(loDataTable);
-            }
-            catch (Exception ex)
-            {
-                lcLog = "Error : " + ex.StackTrace.ToString();
-                if (lbReturnError)
-                    lcLog = lcLog + Environment.NewLine + "Query : " + lcQuery.ToString();
-                // A bare throw rethrows the exception with its original stack trace.
-                throw;
-            }
-        }
         #endregion To get particular query
 
         #region For RTA Pending Report
@@ -371,44 +308,6 @@ namespace TelraVio
                 loDataTable = null;
             }
             return loDataTable;
-        }
-
-        /// <summary>
-        /// Get list of active RTAs having pending demat requests
-        /// </summary>
-        /// <param name="lnFirmNumber">long</param>
-        /// <param name="lcErrorMessage">string</param>
-        /// <returns>DataTable</returns>
-        public DataTable GetRTADematPendingListSingleData(long lnFirmNumber, ref string lcErrorMessage)
-        {
-            string lcSql = string.Empty;
-            try
-            {
-                // distinct gives one row per registrar, however many pending requests it has.
-                lcSql = " select distinct  ";
-                // The aliases NRTACODE and CRTANAME name the columns that callers of this lookup
-                // read.
-                lcSql += " tblrtamast.nrtaid as NRTACODE,tblrtamast.crtafirstname as CRTANAME  ";
-                lcSql += " from tblrtamast, tblphysicaltodemat, tblisin ";
-                // This is an inner join on ISIN, so requests whose ISIN is missing from tblisin
-                // give no registrar here.
-                lcSql += " where tblphysicaltodemat.cisincode = tblisin.cisincode ";
-                lcSql += " and tblisin.nrtaid = tblrtamast.nrtaid ";
-                lcSql += " and tblrtamast.crtastatus = 'A' ";
-                lcSql += " and (tblphysicaltodemat.cdrnstatus = 'S' or tblphysicaltodemat.cdematpendingstatus = 'Setup') ";
-                lcSql += string.Format(" and tblphysicaltodemat.cdematpendingstatus is not null  ");
-                lcSql += string.Format(" and tblphysicaltodemat.nfirmnumber = {0} ", lnFirmNumber);
-
-                lcErrorMessage = "OK";
-
-                return ExecuteDataTable(lcSql.ToString());
-            }
-            catch (Exception ex)
-            {
-                string lcError = ex.StackTrace.ToString();
-
-                return null;
-            }
         }
 
         /// <summary>

@@ -294,31 +294,6 @@ namespace TelraVio
             }
         }
 
-
-        /// <summary>
-        /// Turns a comma-separated ID list, optionally wrapped in parentheses and single quotes,
-        /// into an SQL IN list. For example " ('12', 7) " gives "(12,7)". An empty entry, as in
-        /// "1,,2" or a trailing comma, returns false. A signed value such as "-3" is accepted.
-        /// </summary>
-        private static bool TryBuildRtaIdList(string lcIdList, out string lcInList)
-        {
-            lcInList = null;
-            var loIds = new List<string>();
-            foreach (string lcPart in lcIdList.Trim().TrimStart('(').TrimEnd(')').Split(','))
-            {
-                long lnId;
-                // Whitespace is trimmed both outside and inside the quotes, so " ' 5 ' " parses as
-                // 5.
-                if (!long.TryParse(lcPart.Trim().Trim('\'').Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out lnId))
-                {
-                    return false;
-                }
-                loIds.Add(lnId.ToString(CultureInfo.InvariantCulture));
-            }
-            lcInList = "(" + string.Join(",", loIds) + ")";
-            return true;
-        }
-
         /// <summary>
         /// Lists each registrar, once per firm, that has rejected requests closed within the date
         /// range. The registrar is reached through the request's ISIN, and registrar status is not

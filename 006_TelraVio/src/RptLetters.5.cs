@@ -448,31 +448,5 @@ namespace TelraVio
                 return null;
             }
         }
-
-        /// <summary>
-        /// Rebuilds a caller-supplied id list as a parenthesised, comma-separated list of Int64
-        /// values, so only re-rendered numbers reach the IN clause. Example: " ('12', 7 ,'0045') "
-        /// becomes "(12,7,45)". An empty item, as in "()" or "1,,2", or a non-numeric or too-large
-        /// item makes Int64.Parse throw, and the caller's catch then returns null.
-        /// </summary>
-        private static string FormatRtaIdList(string lcRtaIds)
-        {
-            string lcList = lcRtaIds.Trim();
-            // Parentheses are removed only when both are present, so "(1,2" keeps its "(" and
-            // fails to parse.
-            if (lcList.StartsWith("(") && lcList.EndsWith(")"))
-            {
-                lcList = lcList.Substring(1, lcList.Length - 2);
-            }
-            List<string> lstIds = new List<string>();
-            foreach (string lcItem in lcList.Split(','))
-            {
-                // Surrounding spaces and single quotes are stripped before parsing, so quoted and
-                // bare ids give the same output.
-                Int64 lnId = Int64.Parse(lcItem.Trim().Trim('\''), System.Globalization.CultureInfo.InvariantCulture);
-                lstIds.Add(lnId.ToString(System.Globalization.CultureInfo.InvariantCulture));
-            }
-            return "(" + string.Join(",", lstIds) + ")";
-        }
     }
 }

@@ -4,8 +4,6 @@ using System.Text;
 using System.Data;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using CDSL;
-using CDSL.DataAccess;
 namespace TelraVio
 {
     public partial class RptLetters : ValidateConnection

@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 
 namespace TelraVio
 {
-    public class RptLetters : ValidateConnection
+    public partial class RptLetters : ValidateConnection
     {
         /// <summary>
         /// Doubling single quotes keeps the value inside its quoted literal, so O'Neil becomes

@@ -1,4 +1,3 @@
-using TelraVio.Datalayer;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -289,19 +288,6 @@ namespace TelraVio
         #endregion
 
         /// <summary>
-        /// Doubles single quotes so a value can sit inside an Oracle '...' literal. For example,
-        /// O'Neil becomes O''Neil. Null is returned unchanged.
-        /// </summary>
-        private static string EscapeSqlText(string lcValue)
-        {
-            if (lcValue == null)
-            {
-                return null;
-            }
-            return lcValue.Replace("'", "''");
-        }
-
-        /// <summary>
         /// Accepts either a bare value or one already wrapped in quotes, and yields the same
         /// literal for both. For example, 'AB''C' and AB'C both give 'AB''C'. Input must not be
         /// null, since Trim is called first. A lone quote character is not treated as a wrapped
@@ -315,21 +301,6 @@ namespace TelraVio
                 lcText = lcText.Substring(1, lcText.Length - 2).Replace("''", "'");
             }
             return "'" + EscapeSqlText(lcText) + "'";
-        }
-
-        /// <summary>
-        /// Strips one outer pair of parentheses, splits on commas and quotes each item. For
-        /// example, "(A1, 'B2')" gives ('A1','B2'). A comma inside a value is always treated as a
-        /// separator. Input must not be null.
-        /// </summary>
-        private static string QuoteSqlTextList(string lcValues)
-        {
-            string lcList = lcValues.Trim();
-            if (lcList.StartsWith("(") && lcList.EndsWith(")"))
-            {
-                lcList = lcList.Substring(1, lcList.Length - 2);
-            }
-            return "(" + string.Join(",", lcList.Split(',').Select(lcItem => QuoteSqlText(lcItem))) + ")";
         }
     }
 }

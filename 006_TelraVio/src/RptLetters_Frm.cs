@@ -12,15 +12,6 @@ namespace TelraVio
 {
     public partial class RptLetters : ValidateConnection
     {
-        /// <summary>
-        /// Doubles each single quote so the value cannot close the SQL string literal it is placed
-        /// in. For example, a'b becomes a''b. Null is passed through, and string.Format then writes
-        /// nothing between the quotes.
-        /// </summary>
-        private static string EscapeSqlLiteral(string lcValue)
-        {
-            return lcValue == null ? null : lcValue.Replace("'", "''");
-        }
 
         /// <summary>
         /// Accepts only a whole parenthesised, comma-separated list. Each item is either a quoted

@@ -6,7 +6,7 @@ using System.Threading;
 
 namespace TelraVio
 {
-    public class Utility : ValidateConnection
+    public partial class Utility : ValidateConnection
     {
         /// <summary>
         /// Reads TBLFNJVSTATUS entries for one firm whose entry date, with the time cut off by

@@ -1,8 +1,8 @@
 using System;
 using System.Data.SqlClient;
 using System.Web;
-using AldeRia.Model;
-using AldeRia.BLL;
+using Model;
+using BLL;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraPrinting;
 using System.IO;

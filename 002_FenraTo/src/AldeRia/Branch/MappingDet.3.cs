@@ -1,12 +1,11 @@
 using System;
 using System.Linq;
-using AldeRia.bll;
+using BLL;
 using AldeRia.DataAccessLayer;
 using AldeRia.DataAccessLayer.bll;
-using LD.BLL;
-using LD.Model;
+using BLL;
+using Model;
 using LD.InterfaceImp;
-using LD.Model.vo;
 using System.Web.Security;
 using System.Web;
 using System.IO;

@@ -5,7 +5,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using System;
 using System.Linq;
-using LD.Model.Base;
 using System.Data.Common;
 using System.IO;
 using DevExpress.XtraEditors.DXErrorProvider;

@@ -1,6 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.XtraReports.UI;
-using AldeRia.bll;
+using BLL;
 using AldeRia.model;
 using System;
 using System.Linq;

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Data.OleDb;
 using System.Web;
-using LD.Model;
+using Model;
 
 using System.IO;
 using System.Windows.Forms;

@@ -1,10 +1,8 @@
-using LD.Model.CustomClass;
 using System;
 using AldeRia.DataSet;
-using LD.Model;
+using Model;
 using AldeRia.DataSet.dsOrderTableAdapters;
 using AldeRia.DataSet.dsShoppingTableAdapters;
-using LD.Model.CustomClass.B2B;
 using AldeRia.DataSet.dsReportTableAdapters;
 using LD.System;
 

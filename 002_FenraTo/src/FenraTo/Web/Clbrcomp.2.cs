@@ -1,6 +1,6 @@
 using DevExpress.XtraReports.UI;
 using ExtensionMethods;
-using LD.Model;
+using Model;
 using SolvoRa.Report;
 using System;
 using System.ComponentModel;

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
-using AldeRia.bll;
+using BLL;
 
 namespace FenraTo.Web
 {

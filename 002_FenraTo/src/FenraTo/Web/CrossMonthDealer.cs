@@ -13,7 +13,7 @@ namespace FenraTo.Web
     using LDAddon.WebFlows.Helper;
     using FenraTo.Web.Data;
     using FenraTo.Web.Helper;
-    using WELVAVEX.Model;
+    using Model;
     using FenraTo.ACTChk.BLL;
 
 

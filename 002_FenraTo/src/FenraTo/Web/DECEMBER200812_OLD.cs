@@ -10,7 +10,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using ExtensionMethods;
-using AldeRia.bll;
+using BLL;
 using AldeRia.cfg;
 using SolvoRa.Report;
 using Model;
@@ -171,7 +171,7 @@ namespace FenraTo.Web
             string logoImage = ExtensionMethods.HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
             // Firm 180 gets a borderless, wider and shorter logo box; every other firm gets 155 by
             // 55.
-            if (CurrentUser.FirmNumber == 180)
+            if (CurrentUser.FirmNumber == "180")
             {
                 xrPictureBox2.Borders = BorderSide.None;
                 xrPictureBox2.LocationFloat = new DevExpress.Utils.PointFloat(9.999997F, 39.42351F);
@@ -187,7 +187,7 @@ namespace FenraTo.Web
                 xrPictureBox2.Sizing = DevExpress.XtraPrinting.ImageSizeMode.ZoomImage;
                 xrPictureBox2.ImageUrl = logoImage;
             }
-            if (CurrentUser.FirmNumber == 180)
+            if (CurrentUser.FirmNumber == "180")
             {
                 // These standard lines are hidden for firm 180; the rich text box and labels 24 to
                 // 27 shown below take their place.
@@ -222,7 +222,7 @@ namespace FenraTo.Web
                 sb.Append(@"\fs24  }");
                 richTextBox1.Rtf = sb.ToString();
             }
-            else if (CurrentUser.FirmNumber == 118 || CurrentUser.FirmNumber == 131)
+            else if (CurrentUser.FirmNumber == "118" || CurrentUser.FirmNumber == "131")
             {
                 // Firms 118 and 131 hide the same standard lines as firm 180, apart from label
                 // 23's handling, and use the consent text below.

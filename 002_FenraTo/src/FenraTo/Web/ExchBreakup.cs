@@ -10,7 +10,7 @@ using DevExpress.XtraReports;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraCharts;
 using SolvoRa.Report;
-using LD.Model;
+using Model;
 
 namespace FenraTo.Web
 {

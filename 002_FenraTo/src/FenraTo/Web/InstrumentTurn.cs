@@ -227,7 +227,7 @@ namespace FenraTo.Web
         /// </summary>
         private void InstrumentTurn_DataSourceDemanded(object sender, EventArgs e)
 		{
-            string logoUrl = FenraTo.ExtensionMethods.HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
+            string logoUrl = ExtensionMethods.HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
             // With a blank URL the logo keeps whatever image the designer set.
             if (!string.IsNullOrWhiteSpace(logoUrl))
                 this.logoPictureBox.ImageUrl = logoUrl;

@@ -7,7 +7,6 @@ using System.Web;
 
 using DevExpress.XtraReports.UI;
 using System.Data.SqlClient;
-using BLL.WebUserControls;
 using ExtensionMethods;
 using FenraTo.Web;
 

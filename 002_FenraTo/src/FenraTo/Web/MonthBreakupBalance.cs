@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using DevExpress.XtraReports.UI;
 using System.Web;
-using BLL.SP;
 using BLL;
 using DaoBase;
 using System.Runtime.CompilerServices;

@@ -6,7 +6,7 @@ namespace FenraTo.Web
     using DevExpress.XtraPrinting;
     using DevExpress.XtraReports.Parameters;
     using DevExpress.XtraReports.UI;
-    using WELVAVEX.Model;
+    using Model;
     using SolvoRa.Report;
 
     public partial class RefundBrokerage : SolvoRa.Report.ReportBase

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
-using LD.Model;
+using Model;
 using VelmeRa;
 
 namespace FenraTo.Web

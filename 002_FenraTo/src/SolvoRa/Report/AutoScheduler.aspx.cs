@@ -1,9 +1,9 @@
 using System;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
-using WELVAVEX.Model;
+using Model;
 using System.Data;
-using WELVAVEX.BLL;
+using BLL;
 using SolvoRa.Report.ReportService;
 using System.IO;
 

@@ -1,5 +1,5 @@
 using FenraTo.Web.Extensions;
-using LD.Model;
+using Model;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraCharts;
 using DevExpress.XtraReports.Parameters;

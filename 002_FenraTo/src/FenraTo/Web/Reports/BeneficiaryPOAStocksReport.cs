@@ -1,5 +1,4 @@
 using System;
-using BLL.UserBLL;
 using Model;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;

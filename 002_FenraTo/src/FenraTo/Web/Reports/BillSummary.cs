@@ -9,7 +9,7 @@ using SolvoRa.Report;
 using System.Data.SqlClient;
 using DevExpress.XtraReports.Parameters;
 using VelmeRa;
-using AldeRia.bll;
+using BLL;
 using System.Web;
 using System.Web.UI;
 using PelriZa;

@@ -1,5 +1,5 @@
 using ExtensionMethods;
-using LD.Model;
+using Model;
 using System;
 using System.ComponentModel;
 using System.Drawing;

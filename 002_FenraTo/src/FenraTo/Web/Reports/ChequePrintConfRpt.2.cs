@@ -11,7 +11,7 @@ namespace FenraTo.Web.Reports
     {
         private void EftCell_BeforePrint(object sender, CancelEventArgs e)
         {
-            if (CurrentUser.FirmNumber == 100000)
+            if (CurrentUser.FirmNumber == "100000")
             {
                 // BelgeNo "42" prints as "000042". An amount of 1234.5 prints as "1,234.50", and
                 // 0.5 prints as ".50".
@@ -23,7 +23,7 @@ namespace FenraTo.Web.Reports
 
         private void PartialCell_BeforePrint(object sender, CancelEventArgs e)
         {
-            if (CurrentUser.FirmNumber == 100000)
+            if (CurrentUser.FirmNumber == "100000")
             {
                 this.c0f5f063f0d8b71601b65328db1a4ea58.Text = "YALNIZ TANIMLI OLMAYAN CEK - KISMI";
             }
@@ -32,7 +32,7 @@ namespace FenraTo.Web.Reports
         private void TypeCell_BeforePrint(object sender, CancelEventArgs e)
         {
             // This text applies to two firm numbers, unlike the other cells.
-            if (CurrentUser.FirmNumber == 100000 || CurrentUser.FirmNumber==111001)
+            if (CurrentUser.FirmNumber == "100000" || CurrentUser.FirmNumber=="111001")
             {
                 this.c96b2436b5d36c8b832076ec6b744d907.Text = "YALNIZ TANIMLI OLMAYAN CEK - TIPI";
             }
@@ -40,7 +40,7 @@ namespace FenraTo.Web.Reports
 
         private void FirmCell_BeforePrint(object sender, CancelEventArgs e)
         {
-            if (CurrentUser.FirmNumber == 100000)
+            if (CurrentUser.FirmNumber == "100000")
             {
                 this.c330e184b6ac70746b6359a205e20701c.Text = "YALNIZ TANIMLI OLMAYAN CEK - FİRMALI";
             }

@@ -55,7 +55,7 @@ namespace FenraTo.Web.Reports
             // reach a file outside it.
             if (!IsInsideFolder(downloadFolder, filesPath))
                 throw new Exception("Payment details file not found.");
-            List<PaymentDetailsSC> jjj = (List<PaymentDetailsSC>)ServerSerialization.Server.Deserialize(System.IO.File.ReadAllBytes(filesPath));
+            List<PaymentDetailsSC> jjj = (List<PaymentDetailsSC>)Serialization.Server.Deserialize(System.IO.File.ReadAllBytes(filesPath));
             dt = XmlFileWriter.ListToDataTable<PaymentDetailsSC>(jjj);
 
 

@@ -8,7 +8,6 @@ using System.IO;
 using BLL;
 using System.Data;
 using Model;
-using BLL.Extensions;
 using System.Globalization;
 using DevExpress.XtraReports.UI;
 
@@ -113,7 +112,7 @@ namespace FenraTo.Web.Reports
 
             object fileName = FileNameParameter.Value;
             string BinFilename = ResolveFileInFolder(BonPath, fileName == null ? null : fileName.ToString());
-            List<Model.PaymentDetailsSC> scBList = (List<Model.PaymentDetailsSC>)ServerSerialization.Server.Deserialize(System.IO.File.ReadAllBytes(BinFilename));
+            List<Model.PaymentDetailsSC> scBList = (List<Model.PaymentDetailsSC>)Serialization.Server.Deserialize(System.IO.File.ReadAllBytes(BinFilename));
             PresetChqFormat = BLL.XmlFileWriter.ListToDataTable(scBList);
 
             // The setup is looked up by the trimmed ChequeNo of the first payment row only, so

@@ -4,8 +4,8 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraCharts.Printing;
 
 using DevExpress.XtraReports.UI;
-using AldeRia.bll;
-using LD.Model;
+using BLL;
+using Model;
 
 
 namespace FenraTo.Web.Reports

@@ -3,8 +3,8 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Data;
 using DevExpress.XtraReports.UI;
-using LD.Model;
-using LDAddon.bll;
+using Model;
+using BLL;
 using DevExpress.XtraPrinting;
 
 namespace FenraTo.Web.Reports

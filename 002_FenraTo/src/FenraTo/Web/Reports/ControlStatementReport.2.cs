@@ -1,7 +1,5 @@
 using DevExpress.XtraReports.UI;
-using WELVAVEX.bll.Common;
 using LDAddon.bll.B2BReport;
-using LDAddon.bll.PDFExport;
 using SolvoRa.Report;
 using System;
 

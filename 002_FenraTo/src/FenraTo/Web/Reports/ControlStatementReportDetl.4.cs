@@ -55,7 +55,7 @@ namespace FenraTo.Web.Reports
         {
             if (e.PageIndex != 0)
             {
-                this.c8940b1b8535f940ffdb852d3950f9e54.Text = SolvoRa.Model.BusinessPartnerFields.SeqNo.ToString();
+                this.c8940b1b8535f940ffdb852d3950f9e54.Text = Model.BusinessPartnerFields.SeqNo.ToString();
             }
             else
             {

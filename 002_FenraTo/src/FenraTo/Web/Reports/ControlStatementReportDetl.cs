@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Web;
 using DevExpress.Drawing;
 using DevExpress.XtraReports.UI;
-using LDAddon.BLL;
+using BLL;
 using ExtensionMethods;
 using DevExpress.XtraReports.Parameters;
 

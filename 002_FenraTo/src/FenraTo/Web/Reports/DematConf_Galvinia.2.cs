@@ -13,7 +13,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.IO;
 using DevExpress.XtraReports.Parameters;
-using LDAddon.BLL;
+using BLL;
 
 #endregion /* code initialization */
 
@@ -176,7 +176,7 @@ namespace FenraTo.Web.Reports
             {
                 // Logging goes through this catch, so any failure above leaves the report printing
                 // with whatever state was reached.
-                FenraTo.BLL.bllBase.WriteLog("RPT_CMLT_Confirmation_DMAT.cs -- Error row # " + lcClientID + " - File Name - " + FenraTo.BLL.bllBase.getFileName(), e1.Message + Environment.NewLine + e1.StackTrace, "Error Exception", true, true);
+                BLL.bllBase.WriteLog("RPT_CMLT_Confirmation_DMAT.cs -- Error row # " + lcClientID + " - File Name - " + BLL.bllBase.getFileName(), e1.Message + Environment.NewLine + e1.StackTrace, "Error Exception", true, true);
             }
         }
 

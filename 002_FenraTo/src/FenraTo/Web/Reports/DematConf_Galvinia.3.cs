@@ -5,7 +5,7 @@ namespace FenraTo.Web.Reports
   using System.Linq;
   using ExtensionMethods;
   using DevExpress.XtraReports.UI;
-  using WELVAVEX.Model;
+  using Model;
 
     public partial class DematConf_Galvinia : DevExpress.XtraReports.UI.XtraReport
     {

@@ -1,5 +1,4 @@
 using LDAddon.Constants;
-using LDModel.DtoModels.CoaModels;
 using System;
 using System.Data.SqlClient;
 using DevExpress.XtraReports.UI;

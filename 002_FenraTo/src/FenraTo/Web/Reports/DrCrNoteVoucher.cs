@@ -9,13 +9,13 @@ using BLL;
 using System.Data;
 using System.IO;
 using System.Web;
-using LDAddon.bll;
+using BLL;
 using FenraTo.Web.Helper;
 using System.Runtime.Remoting.Contexts;
 using Newtonsoft.Json;
 
 using System.Web.Services.Description;
-using LD.Model;
+using Model;
 
 
 namespace FenraTo.Web.Reports

@@ -6,7 +6,7 @@ using System.Drawing.Printing;
 using System.Linq;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraCharts;
-using LD.BLL;
+using BLL;
 using LD.Web.API;
 using FenraTo.Web;
 using LD.Web.Resources;

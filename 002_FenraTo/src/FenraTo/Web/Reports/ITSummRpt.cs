@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using LD.BLL;
+using BLL;
 using AldeRia.ExtensionMethods;
 using SolvoRa.Report;
 

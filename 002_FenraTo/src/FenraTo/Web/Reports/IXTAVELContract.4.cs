@@ -1,6 +1,6 @@
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using LD.Model;
+using Model;
 using System;
 using System.ComponentModel;
 using System.IO;

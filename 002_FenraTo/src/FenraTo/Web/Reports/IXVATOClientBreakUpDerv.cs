@@ -7,10 +7,9 @@ using System.IO;
 using DevExpress.XtraReports.UI;
 
 using FenraTo.Repository;
-using Model = LD.Model;
 using FenraTo.WebExtension;
 using SolvoRa.Report;
-using LDAddon.bll;
+using BLL;
 using DevExpress.XtraPrinting;
 namespace FenraTo.Web.Reports
 {

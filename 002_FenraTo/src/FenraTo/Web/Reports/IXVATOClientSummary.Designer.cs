@@ -172,7 +172,7 @@ namespace FenraTo.Web.Reports
         private DevExpress.XtraReports.UI.XRLine xrLine2;
 
         MemoryStream moStrLogo = null;
-        AldeRia.Model.modUser moLoginUser = new AldeRia.Model.modUser();
+        Model.modUser moLoginUser = new Model.modUser();
         string msFirmName = string.Empty;
         string msfirmnumber = string.Empty;
         string FinancialYear = string.Empty;
@@ -182,7 +182,7 @@ namespace FenraTo.Web.Reports
         public IXVATOClientSummary()
         {
             InitializeComponent();
-            moLoginUser = AldeRia.Model.AppUser.GetUserObj();
+            moLoginUser = FenraTo.Web.AppUser.GetUserObj();
             FinancialYear = moLoginUser.FinancialYear;
             set_options();
             DataSourceDemanded += new EventHandler<EventArgs>(getData);
@@ -191,7 +191,7 @@ namespace FenraTo.Web.Reports
         public IXVATOClientSummary(DataSet moRpt, string path, MemoryStream logo, string tcFinancialYear)
         {
             InitializeComponent();
-            moLoginUser = AldeRia.Model.AppUser.GetUserObj();
+            moLoginUser = FenraTo.Web.AppUser.GetUserObj();
             moStrLogo = logo;
             this.moRpt = moRpt;
             FinancialYear = tcFinancialYear;

@@ -1,6 +1,5 @@
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using AldeRia.bll.Commom;
 using System;
 using System.ComponentModel;
 using System.Data.SqlClient;

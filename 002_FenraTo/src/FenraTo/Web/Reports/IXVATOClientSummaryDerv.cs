@@ -17,7 +17,6 @@ namespace FenraTo.Web.Reports
     using DevExpress.XtraCharts;
     using DevExpress.XtraReports.UI;
 
-    using Model.Calculations;
 
     public partial class IXVATOClientSummaryDerv : ReportBase
     {

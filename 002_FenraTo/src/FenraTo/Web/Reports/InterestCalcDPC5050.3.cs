@@ -1,10 +1,8 @@
 using DevExpress.XtraReports.UI;
-using LD.BLL;
-using LD.Model;
-using LDAddon.bll.PTaskPackage;
+using BLL;
+using Model;
 using LDAddon.DAL.PTaskPackage;
 using LDAddon.DAL.SystemDb;
-using LDAddon.Model.PTaskPackage;
 using SolvoRa.Report;
 using static LDModule.POPC.POPCCommon;
 

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
-using LD.Model;
+using Model;
 
 namespace FenraTo.Web.Reports
 {

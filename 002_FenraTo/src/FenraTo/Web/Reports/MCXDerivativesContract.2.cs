@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Data;
 using SolvoRa.Report;
-using LDAddOn.BLL;
+using BLL;
 using Model;
 namespace FenraTo.Web.Reports
 {

@@ -6,7 +6,7 @@ using System.IO;
 using System.Linq;
 using DevExpress.XtraReports.UI;
 using ExtensionMethods;
-using LD.Model;
+using Model;
 using BLL;
 
 namespace FenraTo.Web.Reports

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using SolvoRa.Report;
 using SolvoRa.UI;
-using Model=LD.Model;
 
 using System.Data.SqlClient;
 using System.ComponentModel;

@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
-using LD.Model.Common;
-using LDAddon.bll;
-using Model = LD.Model;
+using BLL;
 using IO = System.IO;
 namespace FenraTo.Web.Reports
 {

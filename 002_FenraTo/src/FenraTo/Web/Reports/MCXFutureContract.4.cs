@@ -1,6 +1,6 @@
 using System;
 using DevExpress.XtraReports.UI;
-using LDAddon.bll;
+using BLL;
 using System.Web;
 using SolvoRa.Report;
 

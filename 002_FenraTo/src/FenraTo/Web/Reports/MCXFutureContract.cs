@@ -1,11 +1,10 @@
 using Common;
 using DevExpress.XtraReports.UI;
-using AldeRia.bll;
+using BLL;
 using SolvoRa.Report;
 using AldeRiaServices;
 using System;
 using System.Data;
-using Model=PelriZa;
 using PelriZa;
 using System.Web;
 using CommonLib;
@@ -14,7 +13,7 @@ using PelriZa.MFS;
 using DevExpress.XtraCharts;
 using DevExpress.XtraReports.Parameters;
 using System.Data.SqlClient;
-using FenraTo.bll;
+using BLL;
 using CommonForAll;
 using CommonValidation;
 

@@ -3,7 +3,7 @@ using DevExpress.XtraReports;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using LD.Controller;
-using LD.Model;
+using Model;
 using System.Data.SqlClient;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;

@@ -10,7 +10,7 @@ using System.Web.UI;
 using ExtensionMethods;
 using FenraTo.Web;
 using System.Data.SqlClient;
-using LD.Model;
+using Model;
 using BLL;
 
 namespace FenraTo.Web.Reports

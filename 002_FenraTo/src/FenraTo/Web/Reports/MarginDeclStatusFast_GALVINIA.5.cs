@@ -6,7 +6,7 @@ using System.Drawing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using FenraTo.Web.Classes;
-using WELVAVEX.Model;
+using Model;
 
 #endregion
 

@@ -1,4 +1,3 @@
-using LD.Model.Context;
 using AldeRia.Web.Infrastructure.HelperClasses;
 using AldeRia.Web.Infrastructure.Extensions;
 
@@ -10,8 +9,7 @@ using AldeRia.Web.Infrastructure;
 using System.ServiceModel;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
-using LD.Model;
-using LD.Model.Entites;
+using Model;
 
 namespace FenraTo.Web.Reports
 {

@@ -1,7 +1,7 @@
 using DevExpress.XtraReports.UI;
-using LD.Model;
+using Model;
 using System.Drawing.Printing;
-using AldeRia.bll;
+using BLL;
 
 namespace FenraTo.Web.Reports {
     public partial class MarginDeclStatusFast_GALVINIA : DevExpress.XtraReports.UI.XtraReport {

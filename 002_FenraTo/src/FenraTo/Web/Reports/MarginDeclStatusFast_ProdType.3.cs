@@ -4,8 +4,8 @@ namespace FenraTo.Web.Reports {
 	using System.Linq;
 	using System.Windows.Forms;
 	using DevExpress.XtraReports.UI;
-	using LD.Model;
-	using LDBLL;
+	using Model;
+	using BLL;
 	using System.Data;
 	using System.Data.SqlClient;
 	using DevExpress.XtraReports.Parameters;

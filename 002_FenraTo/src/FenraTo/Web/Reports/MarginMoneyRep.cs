@@ -5,7 +5,7 @@ using System.IO;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
-using AldeRia.bll;
+using BLL;
 
 namespace FenraTo.Web.Reports
 {

@@ -5,7 +5,7 @@ using FenraTo.Web.ServiceReferences;
 using System.Data.SqlClient;
 using System.Web.UI.HtmlControls;
 using System.Data;
-using FenraTo.Web.Model;
+using Model;
 using FenraTo.Web.EF;
 
 namespace FenraTo.Web.Reports

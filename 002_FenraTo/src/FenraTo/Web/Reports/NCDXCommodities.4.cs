@@ -11,7 +11,7 @@ using FenraTo.Web.AldeRia;
 using System.Data.SqlClient;
 using FenraTo.Web.dsTableAdapters;
 using FenraTo.Web.BaseUI;
-using LD.Model;
+using Model;
 
 namespace FenraTo.Web.Reports
 {

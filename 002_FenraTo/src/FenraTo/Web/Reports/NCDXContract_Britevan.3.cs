@@ -2,7 +2,6 @@ namespace FenraTo.Web.Reports {
     using System;
     using System.Drawing;
     using DevExpress.XtraReports.UI;
-    using LDAddon.BLL.Report;
     using SolvoRa.Report;
     using System.Linq;
     using System.Data.Common;

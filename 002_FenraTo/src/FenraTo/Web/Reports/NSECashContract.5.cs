@@ -1,5 +1,5 @@
 using DevExpress.XtraReports.UI;
-using LDAddon.bll;
+using BLL;
 using SolvoRa.Report;
 using System;
 using System.Drawing;

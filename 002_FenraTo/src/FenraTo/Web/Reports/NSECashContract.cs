@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing.Printing;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraCharts;
-using AldeRia.BLL;
+using BLL;
 using Model;
 using System.Drawing;
 

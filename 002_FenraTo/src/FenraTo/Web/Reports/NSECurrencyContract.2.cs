@@ -2,8 +2,8 @@ using System;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
 using System.Web;
-using LD.Model;
-using LDAddon.BLL;
+using Model;
+using BLL;
 using SolvoRa.Report;
 
 namespace FenraTo.Web.Reports

@@ -9,7 +9,7 @@ using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using SolvoRa.Report;
-using LD.Model;
+using Model;
 
 
 namespace FenraTo.Web.Reports

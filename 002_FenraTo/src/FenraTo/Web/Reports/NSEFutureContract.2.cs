@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using LD.Model;
+using Model;
 
 namespace FenraTo.Web.Reports
 {

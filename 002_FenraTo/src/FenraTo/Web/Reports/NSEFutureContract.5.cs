@@ -1,5 +1,5 @@
 using DevExpress.XtraReports.UI;
-using AldeRia.bll;
+using BLL;
 using SolvoRa.Report;
 using System;
 using System.Drawing;

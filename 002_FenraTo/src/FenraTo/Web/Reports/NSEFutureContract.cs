@@ -1,12 +1,11 @@
 using SolvoRa.Report;
-using LDAddon.BLL.Report;
 using System;
 using System.Data;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
 using System.Web;
 using System.Windows.Forms;
-using LD.Model;
+using Model;
 using System.ComponentModel;
 using SolvoRa.Report;
 

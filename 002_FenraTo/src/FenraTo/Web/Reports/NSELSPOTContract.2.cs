@@ -6,7 +6,7 @@ using System.IO;
 using BLL;
 using ExtensionMethods;
 using PelriZa;
-using AldeRia.BLL;
+using BLL;
 using SolvoRa.Report;
 
 #endregion

@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using FenraTo.BLL;
+using BLL;
 using FenraTo.Common;
-using FenraTo.Model;
+using Model;
 using SolvoRa.Report;
 using System.Linq;
 

@@ -1,7 +1,7 @@
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
-using AldeRia.BLL;
-using AldeRia.Model;
+using BLL;
+using Model;
 using SolvoRa.Report;
 using System;
 using System.Collections.Generic;
@@ -111,7 +111,7 @@ namespace FenraTo.Web.Reports
 
         private void NarrationMast_DataSourceDemanded(object sender, EventArgs e)
         {
-            string url = AldeRia.Model.ExtensionMethods.HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
+            string url = ExtensionMethods.HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
             // An empty or blank logo URL leaves the picture box without an image rather than
             // setting an invalid one.
             if (!string.IsNullOrWhiteSpace(url))
@@ -120,7 +120,7 @@ namespace FenraTo.Web.Reports
             // The parameter looked up here is the one declared as paramDataTable, whose Name is
             // "DataTable"; renaming that parameter breaks this lookup. Its value is a file name
             // appended directly to the download path.
-            dt.ReadXml(AldeRia.BLL.bllBase.getDownloadPath("", false) + Parameters[nameof(System.Data.DataTable)].Value);
+            dt.ReadXml(BLL.bllBase.getDownloadPath("", false) + Parameters[nameof(System.Data.DataTable)].Value);
             // The table name is set after ReadXml, so it overrides whatever name the XML file
             // carried; the detail bindings to Field1 through Field5 resolve against this table's
             // columns.

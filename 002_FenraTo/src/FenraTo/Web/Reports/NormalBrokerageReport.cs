@@ -1,6 +1,6 @@
 namespace FenraTo.Web.Reports {
     using BLL;
-    using LD.Model;
+    using Model;
     using System;
     using System.ComponentModel;
     using System.Data;

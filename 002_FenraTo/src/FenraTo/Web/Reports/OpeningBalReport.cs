@@ -1,11 +1,10 @@
-using LDAddon.bll;
+using BLL;
 using System;
 using System.Data;
 using DevExpress.XtraCharts;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using BLL.Shared;
 using SolvoRa.Report;
 using DevExpress.XtraReports.UI;
 using ExtensionMethods;

@@ -2,8 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using DevExpress.XtraReports.UI;
-using LD.Model;
-using LDAddon.bll;
+using Model;
+using BLL;
 using DevExpress.XtraPrinting;
 
 namespace FenraTo.Web.Reports

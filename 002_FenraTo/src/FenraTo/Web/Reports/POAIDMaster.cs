@@ -2,7 +2,7 @@ using AppCode;
 using BLL;
 using ExtensionMethods;
 using LD;
-using AldeRia.bll;
+using BLL;
 using SolvoRa.Report;
 using Model;
 using System;

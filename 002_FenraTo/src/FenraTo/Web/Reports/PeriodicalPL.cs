@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using DevExpress.XtraReports.UI;
 using FenraTo.Web.Reports.ReportInterface;
 using SolvoRa.Report;
-using LD.Model;
+using Model;
 using My.WF;
 
 namespace FenraTo.Web.Reports

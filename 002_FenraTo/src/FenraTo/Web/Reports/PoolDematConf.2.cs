@@ -8,7 +8,7 @@ using static SolvoRa.Common.MethodManager;
 using SolvoRa.Report.ReportService;
 using FenraTo.Web.Models;
 using DevExpress.XtraPrinting;
-using LDAddon.bll;
+using BLL;
 using DevExpress.Drawing;
 
 namespace FenraTo.Web.Reports

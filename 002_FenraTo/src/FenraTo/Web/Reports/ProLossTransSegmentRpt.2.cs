@@ -2,13 +2,13 @@ using System;
 using System.Data;
 using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
-using FenraTo.BLL;
+using BLL;
 using FenraTo.Common.DBUtility;
 using System.Web;
 using LD.Enum;
-using AldeRia.BLL;
+using BLL;
 using AldeRia.Common.Helpers;
-using FenraTo.Model;
+using Model;
 
 namespace FenraTo.Web.Reports
 {

@@ -24,7 +24,7 @@ namespace FenraTo.Web.Reports
             if (!string.IsNullOrWhiteSpace(strPath))
             {
                 this.xrpicLogo.ImageUrl = strPath;
-                if (CurrentUser.FirmNumber == 12591)
+                if (CurrentUser.FirmNumber == "12591")
                 {
                     this.xrpicLogo.LocationFloat = new DevExpress.Utils.PointFloat((float)617.1058, (float)29.52614);
                     this.xrpicLogo.SizeF = new System.Drawing.SizeF((float)181.29, (float)52);
@@ -49,7 +49,7 @@ namespace FenraTo.Web.Reports
             // special-factors note.
             this.subBucketName = GroupBy;
             int pagebreak = System.Convert.ToInt32(TermsdressTerms[1]);
-            if (CurrentUser.FirmNumber == 12402 || CurrentUser.FirmNumber == 269111)
+            if (CurrentUser.FirmNumber == "12402" || CurrentUser.FirmNumber == "269111")
             {
                 this.xr_printed.Visible = true;
             }

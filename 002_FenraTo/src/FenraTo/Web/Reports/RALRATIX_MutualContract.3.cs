@@ -2,7 +2,7 @@ using WELVAVEX.DataAccess;
 using SolvoRa.Report;
 using System;
 using System.Web;
-using LDAddon.BLL;
+using BLL;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraCharts;
 using DevExpress.XtraPrinting;

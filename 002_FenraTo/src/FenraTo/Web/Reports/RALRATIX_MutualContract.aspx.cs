@@ -1,6 +1,6 @@
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.UI.PivotGrid;
-using LDAddon.bll;
+using BLL;
 using SolvoRa.Report;
 using System;
 using System.ComponentModel.Design;

@@ -9,8 +9,6 @@ namespace FenraTo.Web.Reports {
     using System.Data.SqlClient;
     using DevExpress.XtraCharts;
     using System.Windows.Forms;
-    using LD.Model.BO;
-    using LD.Model.Data;
     using SolvoRa.Report;
     
     public partial class RALRATIX_MutualContract : ReportBase {

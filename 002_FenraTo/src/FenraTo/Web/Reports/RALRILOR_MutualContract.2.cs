@@ -1,5 +1,5 @@
-using LD.Model;
-using LDAddon.bll;
+using Model;
+using BLL;
 using DevExpress.XtraReports.UI;
 using System;
 using System.Data;

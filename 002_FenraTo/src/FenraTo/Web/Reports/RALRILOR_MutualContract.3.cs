@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
 using SolvoRa.Report;
-using LDAddon.bll;
+using BLL;
 using ExtensionMethods;
 namespace FenraTo.Web.Reports
 {

@@ -1,6 +1,6 @@
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using LD.Model;
+using Model;
 using FenraTo.Web.Reports;
 using System;
 using System.ComponentModel;

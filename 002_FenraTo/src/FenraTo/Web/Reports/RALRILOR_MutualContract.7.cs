@@ -6,7 +6,7 @@ using System.Linq;
 using DevExpress.XtraReports.UI;
 using System.Data;
 using System.Web;
-using LD.Model;
+using Model;
 using DevExpress.XtraCharts;
 using System.Data.OleDb;
 using SolvoRa.Report;

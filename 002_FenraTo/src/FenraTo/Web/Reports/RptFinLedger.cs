@@ -1,7 +1,7 @@
 #region Using directives
 
 using DevExpress.XtraReports.UI;
-using AldeRia.bll;
+using BLL;
 using System;
 using System.Data;
 using System.Drawing;
@@ -12,8 +12,8 @@ using System.Web;
 using System.Collections.Generic;
 using SolvoRa.Report;
 using DevExpress.XtraReports.Parameters;
-using LD.Model;
-using LD.Model.MainReport;
+using Model;
+using Model.MainReport;
 #endregion
 
 namespace FenraTo.Web.Reports {

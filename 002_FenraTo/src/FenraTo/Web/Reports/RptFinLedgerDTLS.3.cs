@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using DevExpress.XtraReports.UI;
-using WELVAVEX.Model;
+using Model;
 using SolvoRa.Report.Report;
 using System.Data;
 

@@ -24,7 +24,7 @@ namespace FenraTo.Web.Reports {
                 var filePath=GetPathUnderBase(serverPath, serverPath + paramFilePath.Value);
 
                 List<Model.PaymentDetailsSC> listPayment = new List<Model.PaymentDetailsSC>();
-                listPayment = (List<Model.PaymentDetailsSC>)ServerSerialization.Server.Deserialize(System.IO.File.ReadAllBytes(filePath));
+                listPayment = (List<Model.PaymentDetailsSC>)Serialization.Server.Deserialize(System.IO.File.ReadAllBytes(filePath));
 
                 var lnTotalAmount = listPayment.Sum(p=>p.NDEBITAMOUNT);
 

@@ -7,7 +7,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 
-using AldeRia.bll;
+using BLL;
 using Model;
 using SolvoRa.Report;
 using AldeRia.DA.Utility;

@@ -1,15 +1,11 @@
 using DevExpress.XtraReports.UI;
-using SolvoRa.Model.DataModel;
 using System.Web.Services;
 using DevExpress.XtraPrinting;
 using SolvoRa.Constants;
-using SolvoRa.Bll.GeneralFunctions;
 using LD.Constants;
 using SolvoRa.Serives;
-using SolvoRa.Model.SystemModel;
 using System.Web.WebSockets;
 using SolvoRa.Report.ReportService;
-using SolvoRa.Bll.DataClass.Sale;
 using SolvoRa.Report;
 
 namespace FenraTo.Web.Reports

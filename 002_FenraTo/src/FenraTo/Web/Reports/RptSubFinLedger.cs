@@ -9,7 +9,6 @@ using System.Web;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;
-using WELVAVEX.Model.SpecialClass;
 using SolvoRa.Report.ReportService;
 using FenraTo.MasReport;
 using BLL;
@@ -279,7 +278,7 @@ namespace FenraTo.Web.Reports
 
         private void HideDematDetailUCC()
         {
-            if (_CurrentUser != null && _CurrentUser.FirmNumber == 1357)
+            if (_CurrentUser != null && _CurrentUser.FirmNumber == "1357")
             {
                 xrLabel42.Visible = false;
                 xrPageInfo8.Visible = false;

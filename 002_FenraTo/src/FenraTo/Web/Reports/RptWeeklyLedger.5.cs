@@ -3,7 +3,6 @@ using SolvoRa.Report;
 using System;
 using System.ComponentModel;
 using System.IO;
-using BLL = SolvoRa.BLL;
 namespace FenraTo.Web.Reports {
 	public partial class RptWeeklyLedger : ReportBase {
 		private static string Res(int id) {

@@ -4,10 +4,8 @@ using System.Linq;
 using System.Data;
 using System.Globalization;
 
-using LDAddon.bll;
+using BLL;
 using FenraTo.Web.Reports.Common;
-using BLL = LDAddon.bll;
-using DM = LD.Model;
 using FenraTo.Web.Common;
 
 namespace FenraTo.Web.Reports

@@ -4,7 +4,7 @@ using LDAddon.BasePages;
 using DevExpress.XtraReports.UI;
 using LDAddon.BusinessLogic;
 using LDAddon.Models;
-using LD.Model;
+using Model;
 using LDAddon.BusinessLogic.Library;
 
 namespace FenraTo.Web.Reports

@@ -99,7 +99,7 @@ namespace FenraTo.Web.Reports
         {
             // Page numbering and its labels are hidden only for firm 21; a null user leaves them
             // visible.
-            if (CurrentUser != null && CurrentUser.FirmNumber == 21)
+            if (CurrentUser != null && CurrentUser.FirmNumber == "21")
             {
                 xrLabel42.Visible = false;
                 xrPageInfo8.Visible = false;

@@ -16,7 +16,7 @@ namespace FenraTo.Web.Reports
     using System.Web.SessionState;
     using System.Web.UI;
     using System.Globalization;
-    using LD.Model;
+    using Model;
     using BLL;
     using SolvoRa.Report;
 

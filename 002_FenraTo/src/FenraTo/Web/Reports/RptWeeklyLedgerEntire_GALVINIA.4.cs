@@ -4,7 +4,7 @@ using DevExpress.XtraReports.UI;
 using DevExpress.Data;
 using AldeRiaDAL;
 using LD;
-using LD.Model;
+using Model;
 using AldeRia;
 using System.Collections.Generic;
 namespace FenraTo.Web.Reports {

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
-using LDAddon.bll;
+using BLL;
 using ExtensionMethods;
 using System.Data.SqlClient;
 using DevExpress.XtraCharts;

@@ -86,7 +86,7 @@ namespace FenraTo.Web.Reports
             {
                 // Only this firm hides the four footer details; every other firm, and a null user,
                 // keeps them.
-                if (CurrentUser.FirmNumber == 20016)
+                if (CurrentUser.FirmNumber == "20016")
                 {
                     xrF3.Visible = false;
                     xrF4.Visible = false;

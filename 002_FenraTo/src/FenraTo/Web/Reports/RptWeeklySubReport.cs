@@ -5,7 +5,7 @@ using System.Drawing.Text;
 using System.ComponentModel;
 using System.IO;
 using DevExpress.XtraReports.UI;
-using LDAddon.bll;
+using BLL;
 using SolvoRa;
 using SolvoRa.Report;
 

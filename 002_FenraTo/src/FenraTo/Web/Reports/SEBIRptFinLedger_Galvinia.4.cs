@@ -1,6 +1,6 @@
 using System;
 using DevExpress.XtraReports.UI;
-using LDAddon.bll;
+using BLL;
 using System.Data.SqlClient;
 using DevExpress.XtraPrinting;
 using System.Runtime.CompilerServices;

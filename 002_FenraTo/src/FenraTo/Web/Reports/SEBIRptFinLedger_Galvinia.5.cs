@@ -2,7 +2,6 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
-using WELVAVEX.Model.Object.Models.Trails;
 using System.Web;
 
 

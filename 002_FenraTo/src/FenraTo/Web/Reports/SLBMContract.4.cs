@@ -4,7 +4,7 @@ namespace FenraTo.Web.Reports
     using System.ComponentModel;
     using System.Drawing;
     using DevExpress.XtraReports.UI;
-    using WELVAVEX.BLL;
+    using BLL;
 using SolvoRa.Report;
 
     public partial class SLBMContract : SolvoRa.Report.ReportBase

@@ -7,10 +7,8 @@ namespace FenraTo.Web.Reports
     using DevExpress.XtraReports.UI;
     using System.Data.SqlClient;
     using System.Sql;
-    using LD.BLL.SqlLayer;
     using System.Web.UI;
     using DevExpress.XtraReports.Parameters;
-    using LD.BLL.Common;
     using SolvoRa.Report;
     using System.IO;
 

@@ -8,7 +8,7 @@ namespace FenraTo.Web.Reports {
     using DevExpress.XtraReports;
     using DevExpress.XtraReports.Parameters;
     using DevExpress.XtraReports.UI;
-    using AldeRia.BLL;
+    using BLL;
     using SolvoRa.Report;
     using System;
     using System.ComponentModel;

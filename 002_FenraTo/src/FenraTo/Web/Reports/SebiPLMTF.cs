@@ -245,7 +245,7 @@ namespace FenraTo.Web.Reports
         {
             // Only this firm number shows the registration text. Every other firm hides both
             // labels.
-            if (this.CurrentUser.FirmNumber == 195)
+            if (this.CurrentUser.FirmNumber == "195")
             {
                 xrLabel13.Text = "";
                 xrLabel13.Visible = false;

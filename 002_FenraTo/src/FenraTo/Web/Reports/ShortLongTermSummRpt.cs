@@ -1,9 +1,7 @@
 using DevExpress.XtraCharts;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using LD.Model;
-using AldeRia.bll.CashBLL;
-using AldeRia.bll.CashBLL.Model;
+using Model;
 using SolvoRa.Report;
 using FenraTo.Entity;
 using System;

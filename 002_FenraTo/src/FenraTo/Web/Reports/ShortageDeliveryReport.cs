@@ -6,7 +6,7 @@ using DevExpress.XtraReports.UI;
 using System.Collections.Generic;
 using DevExpress.XtraReports.Parameters;
 using LD.Base;
-using LD.Model;
+using Model;
 using ExtensionMethods;
 using System.IO;
 using FenraTo.Admin.Reports;

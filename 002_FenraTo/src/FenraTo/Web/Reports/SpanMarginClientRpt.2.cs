@@ -6,10 +6,10 @@ using System.IO;
 using System.Data.SqlClient;
 
 using DevExpress.XtraReports.UI;
-using FenraTo.Web.Model;
+using Model;
 using System.Data;
 using FenraTo.Web.ExtensionMethods;
-using FenraTo.Web.BLL;
+using BLL;
 using FenraTo.Web.UI;
 
 namespace FenraTo.Web.Reports

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using System.Data.Common;
 using WELVAVEX.Enum;
 using DevExpress.XtraCharts;
-using WELVAVEX.Model;
+using Model;
 using DevExpress.XtraPrinting;
 using FenraTo.Web;
 using SolvoRa.Report;

@@ -6,10 +6,8 @@ namespace FenraTo.Web.Reports {
 	using DevExpress.XtraReports.Parameters;
 	using System.IO;
 	
-	using AldeRia.bll.T;
-	using AldeRia.bll;
+	using BLL;
 	using SolvoRa.Report;
-	using LD.Model.Other;
 
 	public partial class USEContract : SolvoRa.Report.ReportBase {
 

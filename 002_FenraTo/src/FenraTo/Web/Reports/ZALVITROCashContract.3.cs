@@ -1,8 +1,8 @@
 using System;
 using DevExpress.XtraReports.UI;
 using System.ComponentModel;
-using WELVAVEX.Model;
-using WELVAVEX.BLL;
+using Model;
+using BLL;
 
 namespace FenraTo.Web.Reports
 {

@@ -2,7 +2,7 @@ using DevExpress.XtraExport;
 using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraReports.Printing;
 using DevExpress.XtraReports.UI;
-using AldeRia.bll;
+using BLL;
 using FenraTo.Web.Classes;
 using FenraTo.Web.Report.Class;
 using System.Data;

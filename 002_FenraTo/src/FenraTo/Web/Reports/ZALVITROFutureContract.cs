@@ -8,7 +8,7 @@ namespace FenraTo.Web.Reports
     using DevExpress.XtraPrinting.BarCode;
     using System.IO;
     using ExtensionMethods;
-    using LD.Model;
+    using Model;
     using BLL;
 public partial class ZALVITROFutureContract : SolvoRa.Report.ReportBase{
     #region Private Methods

@@ -5,11 +5,10 @@ using System.Linq;
 using System.Web;
 
 using DevExpress.XtraReports.UI;
-using FenraTo.Model;
-using LD.BLL;
+using BLL;
 
 using Model;
-using FenraTo.Web.BLL;
+using BLL;
 using Model.MainReport;
 
 

@@ -47,7 +47,7 @@ namespace SolvoRa.Report.Report
                     bytes = System.IO.File.ReadAllBytes(clentId);
                     // When the file exists, its decompressed list replaces objClientSC as the data
                     // source.
-                    objClientSC = BLL.Compressor.DecompExecute<List<LD.Model.ClientAGTSReportSC>>(bytes);
+                    objClientSC = BLL.Compressor.DecompExecute<List<Model.ClientAGTSReportSC>>(bytes);
                 }
                 string _import1 = "'CM','EQ','BC','BE','BT','BF','IC','BS','C1','C2','C3','C4','C5','C6','C7','C8','C9','EG','GB','GC','GD','GS','GT','IE','IF','IN','N4','NC','ND','NF','NL','NO','NS','NT','P4','RE','T0','TC','TD','TE','TF','TT','NE','NB','ND','DC','DE','DN','DO','DT','YN','YC','YB','YT','ZC','ZE','ZO','OS','M1','IF','BB','OL','IB','FT','BI','IM','FA','SL','SM','II','SF','NA','I6','UN','A0','A9','AJ','A1','A2','A3','A4','A5','A6','A7','NM','FL','FB','FP','FC','AT','AG','AI','AD'";
                 System.Data.DataTable _bllObj = new BLL.bllLDClassLibrary(CurrentUser).getExchangeparameter(1, 0, " Exchange in (" + _import1 + ")", string.Empty, "Exchange, Segment", "Exchange, Segment", "", "");
@@ -263,7 +263,7 @@ namespace SolvoRa.Report.Report
                 {
                     _reqList.Invoke(new SolvoRa.Report.ReportService.ReportStatusByre
                     {
-                        ClientDetails = LD.Serialization.Server.Serialize(_ReStatus)
+                        ClientDetails = Serialization.Server.Serialize(_ReStatus)
                     });
                     _ReStatus = new List<Model.ReportStatus>();
                 }
@@ -274,7 +274,7 @@ namespace SolvoRa.Report.Report
             {
                 _reqList.Invoke(new SolvoRa.Report.ReportService.ReportStatusByre
                 {
-                    ClientDetails = LD.Serialization.Server.Serialize(_ReStatus)
+                    ClientDetails = Serialization.Server.Serialize(_ReStatus)
                 });
                 _ReStatus = new List<Model.ReportStatus>();
             }

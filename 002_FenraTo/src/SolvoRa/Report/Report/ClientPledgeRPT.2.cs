@@ -1,8 +1,6 @@
 #pragma warning disable
 using Bll;
-using Bll.AppAdmin;
 using Model;
-using Model.Security;
 using Serialization;
 using System;
 using System.Collections.Generic;

@@ -11,7 +11,7 @@ namespace SolvoRa.Report.Report {
     using ExtensionMethods;
     using BLL;
     using FenraTo.Web;
-    using LD.Model;
+    using Model;
     
     public partial class DateWiseFirm : ReportBase {
         

@@ -1,5 +1,5 @@
 using VelmeRa;
-using LD.Model;
+using Model;
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;

@@ -1,5 +1,3 @@
-using LDAddon.BLL.Report.MobBO;
-using SolvoRa.Report.PBServer;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Activation;

@@ -1,7 +1,7 @@
 using System;
 using System.Web;
 using System.IO;
-using LD.Model;
+using Model;
 using System.Data;
 using System.Globalization;
 using System.Web.Script.Serialization;

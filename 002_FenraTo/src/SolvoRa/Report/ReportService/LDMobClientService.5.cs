@@ -3,7 +3,7 @@ using System.ServiceModel;
 using System.ServiceModel.Web;
 using System.IO;
 using BLL;
-using LD.Model;
+using Model;
 using System.Data;
 using System.Web;
 using SolvoRa.Report.FenraToService;

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 using System.IO;
-using Model = LD.Model;
 
 
 namespace SolvoRa.Report.ReportService

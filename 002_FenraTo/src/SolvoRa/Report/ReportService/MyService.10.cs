@@ -8,7 +8,6 @@ using Model;
 using BLL;
 using System.IO;
 using LDAPIAddon.ReportPath;
-using LDAPIAddon.BLL.SupportFunctions;
 using System.Diagnostics;
 using System.Threading.Tasks;
 using System.Text.RegularExpressions;

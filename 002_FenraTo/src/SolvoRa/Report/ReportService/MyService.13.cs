@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using FenraTo.Web.Reports;
-using LD.Model;
+using Model;
 using static AldeRia.Common.CommonConstants.Constants;
 using static AldeRia.Common.CommonConstants.GlobalConstants;
 using DevExpress.XtraReports.UI;
@@ -19,7 +19,7 @@ namespace SolvoRa.Report.ReportService
         /// </summary>
         [FaultContract(typeof(string))]
         [OperationContract()]
-        public String ExportNetPositionRpt(LD.Model.CashSegmentClientEntitySC objGlobalReport, LD.Model.CashSegListParam _listParam, string tnReportOutput, bool IncludeCharges, int tnExcludeOptionsbf, int nAccessFrom = 1)
+        public String ExportNetPositionRpt(Model.CashSegmentClientEntitySC objGlobalReport, Model.CashSegListParam _listParam, string tnReportOutput, bool IncludeCharges, int tnExcludeOptionsbf, int nAccessFrom = 1)
         {
             // This must run first. The GLOBALPOS/GLOBALTR/GLOBALCHARGE/CASHGLOBAL branch
             // serializes the whole objGlobalReport into the report parameter, so the option type
@@ -53,7 +53,7 @@ namespace SolvoRa.Report.ReportService
                 report.lcFileName.Value = lcFileName;
                 // The name combines the download path, the owner code and a new Guid, so repeated
                 // runs for the same owner get distinct files.
-                FilePath = string.Format(ConstantStrings.INTERNETPATH + FileExt, AldeRia.bll.bllBase.getDownloadPath("", false), objGlobalReport.OOWNCODE, Guid.NewGuid());
+                FilePath = string.Format(ConstantStrings.INTERNETPATH + FileExt, BLL.bllBase.getDownloadPath("", false), objGlobalReport.OOWNCODE, Guid.NewGuid());
                 // An existing file is deleted before export so the output never mixes with an
                 // older file at the same path.
                 if (System.IO.File.Exists(FilePath))
@@ -87,7 +87,7 @@ namespace SolvoRa.Report.ReportService
                     report.pcCompanyName.Value = ReportCompanyInfo.CompanyName;
                     report.lcFinancialYear.Value = ReportCompanyInfo.FinancialYear;
                     report.lcFileName.Value = lcFileName;
-                    FilePath = string.Format(ConstantStrings.INTERNETPATH + FileExt, AldeRia.bll.bllBase.getDownloadPath("", false), objGlobalReport.OOWNCODE, Guid.NewGuid());
+                    FilePath = string.Format(ConstantStrings.INTERNETPATH + FileExt, BLL.bllBase.getDownloadPath("", false), objGlobalReport.OOWNCODE, Guid.NewGuid());
                     if (System.IO.File.Exists(FilePath))
                     {
                         System.IO.File.Delete(FilePath);
@@ -115,7 +115,7 @@ namespace SolvoRa.Report.ReportService
                 report.hdToDate.Value = _listParam.tdEnddate;
                 report.lcFinancialYear.Value = ReportCompanyInfo.FinancialYear;
                 report.lcFileName.Value = lcFileName;
-                FilePath = string.Format(ConstantStrings.INTERNETPATH + FileExt, AldeRia.bll.bllBase.getDownloadPath("", false), objGlobalReport.OOWNCODE, Guid.NewGuid());
+                FilePath = string.Format(ConstantStrings.INTERNETPATH + FileExt, BLL.bllBase.getDownloadPath("", false), objGlobalReport.OOWNCODE, Guid.NewGuid());
                 if (System.IO.File.Exists(FilePath))
                 {
                     System.IO.File.Delete(FilePath);
@@ -155,7 +155,7 @@ namespace SolvoRa.Report.ReportService
                     report.pcCompanyName.Value = ReportCompanyInfo.CompanyName;
                     report.lcFinancialYear.Value = ReportCompanyInfo.FinancialYear;
                     report.lcFileName.Value = lcFileName;
-                    FilePath = string.Format(ConstantStrings.INTERNETPATH + FileExt, AldeRia.bll.bllBase.getDownloadPath("", false), objGlobalReport.OOWNCODE, Guid.NewGuid());
+                    FilePath = string.Format(ConstantStrings.INTERNETPATH + FileExt, BLL.bllBase.getDownloadPath("", false), objGlobalReport.OOWNCODE, Guid.NewGuid());
                     if (System.IO.File.Exists(FilePath))
                     {
                         System.IO.File.Delete(FilePath);
@@ -190,7 +190,7 @@ namespace SolvoRa.Report.ReportService
                 else
                 {
                     lcFileName = GetCashSegmentReport(objGlobalReport, _listParam, tnReportOutput);
-                    FilePath = string.Format(ConstantStrings.INTERNETPATH + FileExt, AldeRia.bll.bllBase.getDownloadPath("", false), objGlobalReport.OOWNCODE, Guid.NewGuid());
+                    FilePath = string.Format(ConstantStrings.INTERNETPATH + FileExt, BLL.bllBase.getDownloadPath("", false), objGlobalReport.OOWNCODE, Guid.NewGuid());
                 }
                 string ReportType = string.Empty;
                 // Only GLOBALTR passes ALL as the report type. The other global types send an
@@ -304,7 +304,7 @@ namespace SolvoRa.Report.ReportService
                     report.tcBookType.Value = _listParam.tnEntirebooktype == 1 ? ConstantStrings.ALL : _listParam.tcBooktypeCode.PadRight(10, '.');
                     report.Optiontype.Value = lcFileName;
                 }                
-                FilePath = string.Format(ConstantStrings.INTERNETPATH + FileExt, AldeRia.bll.bllBase.getDownloadPath("", false), objGlobalReport.OOWNCODE, Guid.NewGuid());
+                FilePath = string.Format(ConstantStrings.INTERNETPATH + FileExt, BLL.bllBase.getDownloadPath("", false), objGlobalReport.OOWNCODE, Guid.NewGuid());
                 if (System.IO.File.Exists(FilePath))
                 {
                     System.IO.File.Delete(FilePath);
@@ -331,7 +331,7 @@ namespace SolvoRa.Report.ReportService
                 report.lcFileName.Value = lcFileName;
                 // The format "{0}{1}{2}" joins the download path, owner code and Guid with no
                 // separator, so the path returned by getDownloadPath must already end with one.
-                FilePath = string.Format("{0}{1}{2}" + FileExt, AldeRia.bll.bllBase.getDownloadPath("", false), objGlobalReport.OOWNCODE, Guid.NewGuid());
+                FilePath = string.Format("{0}{1}{2}" + FileExt, BLL.bllBase.getDownloadPath("", false), objGlobalReport.OOWNCODE, Guid.NewGuid());
                 if (System.IO.File.Exists(FilePath))
                 {
                     System.IO.File.Delete(FilePath);
@@ -367,7 +367,7 @@ namespace SolvoRa.Report.ReportService
                 report.tcReportType.Value = "STANDARD";
                 // An angle selection of 91 is the only value that turns on charges in this report.
                 report.tcInclCharges.Value = (_listParam.tnAngleselection == 91 ? ConstantStrings.YES : ConstantStrings.NO);
-                FilePath = string.Format("{0}{1}{2}" + FileExt, AldeRia.bll.bllBase.getDownloadPath("", false), objGlobalReport.OOWNCODE, Guid.NewGuid());
+                FilePath = string.Format("{0}{1}{2}" + FileExt, BLL.bllBase.getDownloadPath("", false), objGlobalReport.OOWNCODE, Guid.NewGuid());
                 if (System.IO.File.Exists(FilePath))
                 {
                     System.IO.File.Delete(FilePath);
@@ -394,7 +394,7 @@ namespace SolvoRa.Report.ReportService
                 report.hdFromDate.Value = _listParam.tdStartdate;
                 report.hdToDate.Value = _listParam.tdEnddate;
                 report.lcFileName.Value = lcFileName;
-                FilePath = string.Format("{0}{1}{2}" + FileExt, AldeRia.bll.bllBase.getDownloadPath("", false), objGlobalReport.OOWNCODE, Guid.NewGuid());
+                FilePath = string.Format("{0}{1}{2}" + FileExt, BLL.bllBase.getDownloadPath("", false), objGlobalReport.OOWNCODE, Guid.NewGuid());
                 if (System.IO.File.Exists(FilePath))
                 {
                     System.IO.File.Delete(FilePath);
@@ -421,7 +421,7 @@ namespace SolvoRa.Report.ReportService
         {
             try
             {
-                string baseDir = AldeRia.bll.bllBase.getDownloadPath("", false);
+                string baseDir = BLL.bllBase.getDownloadPath("", false);
                 // An empty download path resolves against the current directory.
                 string root = Path.GetFullPath(string.IsNullOrEmpty(baseDir) ? "." : baseDir);
                 // The trailing separator stops a sibling folder from matching by prefix. Without

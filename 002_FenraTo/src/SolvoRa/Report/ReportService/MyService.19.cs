@@ -4,8 +4,8 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
 using System.Data;
-using LD.Model;
-using LDAddon.BLL;
+using Model;
+using BLL;
 using DevExpress.XtraReports;
 using FenraTo.Web.Reports.Misc;
 using DevExpress.XtraPrinting;
@@ -20,33 +20,33 @@ namespace SolvoRa.Report.ReportService
 
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile getPledgeeInstructionDosFile(string Depositor, string DPID, string FileName, DateTime ExecutionDate, string cOutputFileName, int tnNoOfCopies, string tcCompnayName, string tcAction)
+        public Model.clsZipFile getPledgeeInstructionDosFile(string Depositor, string DPID, string FileName, DateTime ExecutionDate, string cOutputFileName, int tnNoOfCopies, string tcCompnayName, string tcAction)
         {
-            return new AldeRia.BLL.bllInterSettlementTransfer(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getPledgeeInstructionDosFile(Depositor, DPID, FileName, ExecutionDate, cOutputFileName, tnNoOfCopies, tcCompnayName, tcAction);
+            return new BLL.bllInterSettlementTransfer(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getPledgeeInstructionDosFile(Depositor, DPID, FileName, ExecutionDate, cOutputFileName, tnNoOfCopies, tcCompnayName, tcAction);
         }
 
 
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile UnPledgeInstruction(int tnEntireserial, int tnStartserialno, int tnEndserialno, DateTime tdExecutiondate)
+        public Model.clsZipFile UnPledgeInstruction(int tnEntireserial, int tnStartserialno, int tnEndserialno, DateTime tdExecutiondate)
         {
-            return new AldeRia.BLL.bllInterSettlementTransfer(c4d0ff5ecbfc7bbf79a3dea8615a014f2).UnPledgeInstruction(tnEntireserial, tnStartserialno, tnEndserialno, tdExecutiondate);
+            return new BLL.bllInterSettlementTransfer(c4d0ff5ecbfc7bbf79a3dea8615a014f2).UnPledgeInstruction(tnEntireserial, tnStartserialno, tnEndserialno, tdExecutiondate);
         }
 
 
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile getUnPledgeeInstructionDosFile(string Depositor, string DPID, string FileName, DateTime ExecutionDate, string cOutputFileName, int tnNoOfCopies, string tcCompnayName, string tcAction)
+        public Model.clsZipFile getUnPledgeeInstructionDosFile(string Depositor, string DPID, string FileName, DateTime ExecutionDate, string cOutputFileName, int tnNoOfCopies, string tcCompnayName, string tcAction)
         {
-            return new AldeRia.BLL.bllInterSettlementTransfer(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getUnPledgeeInstructionDosFile(Depositor, DPID, FileName, ExecutionDate, cOutputFileName, tnNoOfCopies, tcCompnayName, tcAction);
+            return new BLL.bllInterSettlementTransfer(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getUnPledgeeInstructionDosFile(Depositor, DPID, FileName, ExecutionDate, cOutputFileName, tnNoOfCopies, tcCompnayName, tcAction);
         }
 
 
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile getPoolDetailsRpt(AldeRia.Model.PoolDetailsparam param)
+        public Model.clsZipFile getPoolDetailsRpt(Model.PoolDetailsparam param)
         {
-            return new AldeRia.BLL.bllPoolDetails(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getPoolDetails(param);
+            return new BLL.bllPoolDetails(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getPoolDetails(param);
         }
 
         #endregion "Cash"
@@ -56,27 +56,27 @@ namespace SolvoRa.Report.ReportService
 
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile getDormantDosFile(string TransactionDate, string NoOfDays, string FileName, string cOutputFileName, bool RunDate, bool RunTime, int tnNoOfCopies, string tcCompnayName, string tcAction)
+        public Model.clsZipFile getDormantDosFile(string TransactionDate, string NoOfDays, string FileName, string cOutputFileName, bool RunDate, bool RunTime, int tnNoOfCopies, string tcCompnayName, string tcAction)
         {
-            return new AldeRia.BLL.BLLDormantAcc(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getDormantDosFile(TransactionDate, NoOfDays, FileName, cOutputFileName, RunDate, RunTime, tnNoOfCopies, tcCompnayName, tcAction);
+            return new BLL.BLLDormantAcc(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getDormantDosFile(TransactionDate, NoOfDays, FileName, cOutputFileName, RunDate, RunTime, tnNoOfCopies, tcCompnayName, tcAction);
         }
 
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile getDormantaccountdetails(DateTime ldTranDate, int tnTotaldays, int tnIncludepreviousyear, string OptionType, out string tcDormantAccfile, int tnIncludeInstclient)
+        public Model.clsZipFile getDormantaccountdetails(DateTime ldTranDate, int tnTotaldays, int tnIncludepreviousyear, string OptionType, out string tcDormantAccfile, int tnIncludeInstclient)
         {
-            return new AldeRia.BLL.BLLDormantAcc(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getDormantaccountdetails(ldTranDate, tnTotaldays, tnIncludepreviousyear, OptionType, out tcDormantAccfile, false, tnIncludeInstclient, false);
+            return new BLL.BLLDormantAcc(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getDormantaccountdetails(ldTranDate, tnTotaldays, tnIncludepreviousyear, OptionType, out tcDormantAccfile, false, tnIncludeInstclient, false);
         }
         #endregion " Dormat Account Details Reports "
 
         #region " Bill Summary Information Report "
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile getBillsummaryInformation(int tnEntireexchange, string tcExchangecode, int tnEntirebooktype, string tcBooktypecode, int tnStartvallan, int tnEndvallan, string MainString, DateTime tdStartDate, DateTime tdEndDate, string OptionType)
+        public Model.clsZipFile getBillsummaryInformation(int tnEntireexchange, string tcExchangecode, int tnEntirebooktype, string tcBooktypecode, int tnStartvallan, int tnEndvallan, string MainString, DateTime tdStartDate, DateTime tdEndDate, string OptionType)
         {
             c72a80b6b2898cf9b4efbb45e6de73a9b = new BLL.bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
 
-            AldeRia.Model.clsZipFile response = c72a80b6b2898cf9b4efbb45e6de73a9b.getBillsummaryInformation(tnEntireexchange, tcExchangecode, tnEntirebooktype, tcBooktypecode, tnStartvallan, tnEndvallan, MainString, tdStartDate, tdEndDate, OptionType,1);
+            Model.clsZipFile response = c72a80b6b2898cf9b4efbb45e6de73a9b.getBillsummaryInformation(tnEntireexchange, tcExchangecode, tnEntirebooktype, tcBooktypecode, tnStartvallan, tnEndvallan, MainString, tdStartDate, tdEndDate, OptionType,1);
             GC.Collect();
             return response;
         }
@@ -86,7 +86,7 @@ namespace SolvoRa.Report.ReportService
         {
             c72a80b6b2898cf9b4efbb45e6de73a9b = new BLL.bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
 
-            AldeRia.Model.clsZipFile response = c72a80b6b2898cf9b4efbb45e6de73a9b.getBillsummaryInformation(tnEntireexchange, tcExchangecode, tnEntirebooktype, tcBooktypecode, tnStartvallan, tnEndvallan, "http://localhost:1067" + MainString, tdStartDate, tdEndDate, OptionType, nAccessFrom);
+            Model.clsZipFile response = c72a80b6b2898cf9b4efbb45e6de73a9b.getBillsummaryInformation(tnEntireexchange, tcExchangecode, tnEntirebooktype, tcBooktypecode, tnStartvallan, tnEndvallan, "http://localhost:1067" + MainString, tdStartDate, tdEndDate, OptionType, nAccessFrom);
 
 
             SolvoRa.Report.Report.QueryData.ClientwiseDetails.RPTBillSummary objReport = new SolvoRa.Report.Report.QueryData.ClientwiseDetails.RPTBillSummary(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
@@ -191,56 +191,56 @@ namespace SolvoRa.Report.ReportService
 
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile getRptStockValuation(int tnAngleselection, DateTime tdHoldingupto, int tnFileType, int tncopies, string tcfilename, string OptionType, string tcReportOutput, out string p_OutputType)
+        public Model.clsZipFile getRptStockValuation(int tnAngleselection, DateTime tdHoldingupto, int tnFileType, int tncopies, string tcfilename, string OptionType, string tcReportOutput, out string p_OutputType)
         {
-            return new AldeRia.BLL.bllStockRecoBenToDel(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getDosStockValuation(tnAngleselection, tdHoldingupto, tnFileType, tncopies, tcfilename, OptionType, tcReportOutput, out p_OutputType);
+            return new BLL.bllStockRecoBenToDel(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getDosStockValuation(tnAngleselection, tdHoldingupto, tnFileType, tncopies, tcfilename, OptionType, tcReportOutput, out p_OutputType);
         }
 
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile DosBusinessVolume(int tnEntireexchange, int tnEntireProduct, string tcProductCode, string tcProdDesc, string tcExchangecode, int tnEntrireDate, DateTime tdStartdate, DateTime tdEnddate, int tnFileType, int tncopies, string tcfilename, string OptionType, string tcReportOutput, out string p_OutputType)
+        public Model.clsZipFile DosBusinessVolume(int tnEntireexchange, int tnEntireProduct, string tcProductCode, string tcProdDesc, string tcExchangecode, int tnEntrireDate, DateTime tdStartdate, DateTime tdEnddate, int tnFileType, int tncopies, string tcfilename, string OptionType, string tcReportOutput, out string p_OutputType)
         {
-            return new AldeRia.BLL.bllActualProLoss(c4d0ff5ecbfc7bbf79a3dea8615a014f2).DosBusinessVolume(tnEntireexchange, tnEntireProduct, tcProductCode, tcProdDesc, tcExchangecode, tnEntrireDate, tdStartdate, tdEnddate, tnFileType, tncopies, tcfilename, OptionType, tcReportOutput, out p_OutputType);
+            return new BLL.bllActualProLoss(c4d0ff5ecbfc7bbf79a3dea8615a014f2).DosBusinessVolume(tnEntireexchange, tnEntireProduct, tcProductCode, tcProdDesc, tcExchangecode, tnEntrireDate, tdStartdate, tdEnddate, tnFileType, tncopies, tcfilename, OptionType, tcReportOutput, out p_OutputType);
         }
 
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile getDosInitialmargin(AldeRia.Model.InitialMarginParam tcInitialMarginParam, string tcfilename, int tncopies, int tnFileType, string OptionTyp, out string p_OutputType)
+        public Model.clsZipFile getDosInitialmargin(Model.InitialMarginParam tcInitialMarginParam, string tcfilename, int tncopies, int tnFileType, string OptionTyp, out string p_OutputType)
         {
-            return new AldeRia.BLL.bllIntialMarginStatement(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getDosInitialmargin(tcInitialMarginParam, tcfilename, tncopies, tnFileType, OptionTyp, out p_OutputType,1);
+            return new BLL.bllIntialMarginStatement(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getDosInitialmargin(tcInitialMarginParam, tcfilename, tncopies, tnFileType, OptionTyp, out p_OutputType,1);
         }
 
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile GetMarginStatDatFiles(AldeRia.Model.InitialMarginParam tcInitialMarginParam, string tcFileLocation, DateTime trasdt)
+        public Model.clsZipFile GetMarginStatDatFiles(Model.InitialMarginParam tcInitialMarginParam, string tcFileLocation, DateTime trasdt)
         {
-            return new AldeRia.BLL.bllIntialMarginStatement(c4d0ff5ecbfc7bbf79a3dea8615a014f2).GetMarginStatDatFiles(tcInitialMarginParam, tcFileLocation, trasdt);
+            return new BLL.bllIntialMarginStatement(c4d0ff5ecbfc7bbf79a3dea8615a014f2).GetMarginStatDatFiles(tcInitialMarginParam, tcFileLocation, trasdt);
         }
 
         #endregion " Initial Margin Statment "
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile getDosInternetTradingvolume(int tnEntiredates, DateTime tdStartdate, DateTime tdEnddate, string tcExchangefilter, int tnFileType, int tncopies, string tcfilename, int tnStrikepriceplusprem, out string p_OutputType)
+        public Model.clsZipFile getDosInternetTradingvolume(int tnEntiredates, DateTime tdStartdate, DateTime tdEnddate, string tcExchangefilter, int tnFileType, int tncopies, string tcfilename, int tnStrikepriceplusprem, out string p_OutputType)
         {
-            return new AldeRia.BLL.bllFirmLvlSecurity(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getDosInternetTradingvolume(tnEntiredates, tdStartdate, tdEnddate, tcExchangefilter, tnFileType, tncopies, tcfilename, tnStrikepriceplusprem, out p_OutputType);
+            return new BLL.bllFirmLvlSecurity(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getDosInternetTradingvolume(tnEntiredates, tdStartdate, tdEnddate, tcExchangefilter, tnFileType, tncopies, tcfilename, tnStrikepriceplusprem, out p_OutputType);
         }
         #region "CashBankSummarySC"
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile getCashBankSummarySC(string tcCashbankcode, DateTime tdStartdate, DateTime tdEnddate, int tnParticularexchange, string tcOption, string tcExchangecode, int tnEntirebranch, string tcBranchcode, int tnProductcode, int tnEntireZone, string tcZonefilter, int tnEntireregion, string tcRegionfilter, int tnEntireexchange, string CompanyName, string tcCashbankName, int tnEntFirm, string Firmname, string p_XmlFileName, int tnCopies, string tcproductDisp, int tncopgReportoutpu, string PreFinancialYear, out string p_OutputType)
+        public Model.clsZipFile getCashBankSummarySC(string tcCashbankcode, DateTime tdStartdate, DateTime tdEnddate, int tnParticularexchange, string tcOption, string tcExchangecode, int tnEntirebranch, string tcBranchcode, int tnProductcode, int tnEntireZone, string tcZonefilter, int tnEntireregion, string tcRegionfilter, int tnEntireexchange, string CompanyName, string tcCashbankName, int tnEntFirm, string Firmname, string p_XmlFileName, int tnCopies, string tcproductDisp, int tncopgReportoutpu, string PreFinancialYear, out string p_OutputType)
         {
             return new bllCashBankRegi(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getCashBankSummary(tcCashbankcode, tdStartdate, tdEnddate, tnParticularexchange, tcExchangecode, tnEntirebranch, tcBranchcode, tnProductcode, tcOption, tnEntireZone, tcZonefilter, tnEntireregion, tcRegionfilter, PreFinancialYear, out p_OutputType);
         }
         #endregion "CashBankSummarySC
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile GetMonthlyTradingVolume(int lnEntiredate, DateTime ldStartdate, DateTime ldEnddate, string tcExchangefilter)
+        public Model.clsZipFile GetMonthlyTradingVolume(int lnEntiredate, DateTime ldStartdate, DateTime ldEnddate, string tcExchangefilter)
         {
             return new bllCWNonTradeDays(c4d0ff5ecbfc7bbf79a3dea8615a014f2).GetMonthlyTradingVolume(lnEntiredate, ldStartdate, ldEnddate, tcExchangefilter);
         }
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile GetMonthVolDosFile(int lnEntiredate, DateTime ldStartdate, DateTime ldEnddate, string tcExchangeFilter, string RunDateTime, int tnNoofCopies, string Companyname, string FileName, string UserState)
+        public Model.clsZipFile GetMonthVolDosFile(int lnEntiredate, DateTime ldStartdate, DateTime ldEnddate, string tcExchangeFilter, string RunDateTime, int tnNoofCopies, string Companyname, string FileName, string UserState)
         {
             return new bllCWNonTradeDays(c4d0ff5ecbfc7bbf79a3dea8615a014f2).GetMonthVolDosFile(lnEntiredate, ldStartdate, ldEnddate, tcExchangeFilter, RunDateTime, tnNoofCopies, Companyname, FileName, UserState);
         }
@@ -248,7 +248,7 @@ namespace SolvoRa.Report.ReportService
         #region " Portfolio"
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile getPortfolioDosFile(DateTime tdStartdate, DateTime tdEnddate, int tnIgnorefirmnumber, int tnAngleselection, string tcBackend, string tcMainstring, string tcSubstring,
+        public Model.clsZipFile getPortfolioDosFile(DateTime tdStartdate, DateTime tdEnddate, int tnIgnorefirmnumber, int tnAngleselection, string tcBackend, string tcMainstring, string tcSubstring,
        string tcClientfilter, int tnMarkethistory, DateTime tdMarketdate, string tcFirmfilter, int tnFileType, int tncopies, string tcfilename, string tcOptionType, string tcCriteria, bool Pdf, out string p_OutputType)
         {
 
@@ -303,9 +303,9 @@ namespace SolvoRa.Report.ReportService
         #region " Export demat "
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile getExportdemat(string tcDatacriteria, DateTime tdStartdate, DateTime tdEnddate, int tnIncludebeneficiary, int tnEntireexchange, string tcExchangecode, int tnConfirmationStment, int tnFileType, int tncopies, string tcfilename, string ctxtAlphaSelFrom, string ctxtAlphaSelTo, string ctxtCompNamFrom, string ctxtCompNamTo, string UDSstr, int redAlpha, int redRange, int redUds, int chkEntAcc, int chkAlphaSel, out List<string> p_OutputType, int tnEconfirmFlag = 0)
+        public Model.clsZipFile getExportdemat(string tcDatacriteria, DateTime tdStartdate, DateTime tdEnddate, int tnIncludebeneficiary, int tnEntireexchange, string tcExchangecode, int tnConfirmationStment, int tnFileType, int tncopies, string tcfilename, string ctxtAlphaSelFrom, string ctxtAlphaSelTo, string ctxtCompNamFrom, string ctxtCompNamTo, string UDSstr, int redAlpha, int redRange, int redUds, int chkEntAcc, int chkAlphaSel, out List<string> p_OutputType, int tnEconfirmFlag = 0)
         {
-            return new AldeRia.BLL.BLLClientDematConf(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getExportdemat(tcDatacriteria, tdStartdate, tdEnddate, tnIncludebeneficiary, tnEntireexchange, tcExchangecode, tnConfirmationStment, tnFileType, tncopies, tcfilename, ctxtAlphaSelFrom, ctxtAlphaSelTo, ctxtCompNamFrom, ctxtCompNamTo, UDSstr, redAlpha, redRange, redUds, chkEntAcc, chkAlphaSel, out p_OutputType, tnEconfirmFlag);
+            return new BLL.BLLClientDematConf(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getExportdemat(tcDatacriteria, tdStartdate, tdEnddate, tnIncludebeneficiary, tnEntireexchange, tcExchangecode, tnConfirmationStment, tnFileType, tncopies, tcfilename, ctxtAlphaSelFrom, ctxtAlphaSelTo, ctxtCompNamFrom, ctxtCompNamTo, UDSstr, redAlpha, redRange, redUds, chkEntAcc, chkAlphaSel, out p_OutputType, tnEconfirmFlag);
         }
 
 
@@ -315,24 +315,24 @@ namespace SolvoRa.Report.ReportService
 
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile GetEarlyDpDetails()
+        public Model.clsZipFile GetEarlyDpDetails()
         {
-            return new AldeRia.BLL.bllEarlyPayIn(c4d0ff5ecbfc7bbf79a3dea8615a014f2).GetDpName();
+            return new BLL.bllEarlyPayIn(c4d0ff5ecbfc7bbf79a3dea8615a014f2).GetDpName();
 
         }
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile GetEarlypayIn(int tnLastserialno, string tcDpid, string tcDepository, int tnOptionselected, string tcExchangecode, DateTime tdExecutiondate, int tnEntireserialno, int tnStartserial, int tnEndserial, string tcCashsettlementfilter, string tcExcashsettlementfilter, string tcOperation, int tnReinitialize, int tnClubisin, string tcOrderby, string tcDematsettlementfilter, bool tlPrincipaltoearlypayin, DateTime tdTransactiondate)
+        public Model.clsZipFile GetEarlypayIn(int tnLastserialno, string tcDpid, string tcDepository, int tnOptionselected, string tcExchangecode, DateTime tdExecutiondate, int tnEntireserialno, int tnStartserial, int tnEndserial, string tcCashsettlementfilter, string tcExcashsettlementfilter, string tcOperation, int tnReinitialize, int tnClubisin, string tcOrderby, string tcDematsettlementfilter, bool tlPrincipaltoearlypayin, DateTime tdTransactiondate)
         {
-            return new AldeRia.BLL.bllEarlyPayIn(c4d0ff5ecbfc7bbf79a3dea8615a014f2).GetEarlypayIn(tnLastserialno, tcDpid, tcDepository, tnOptionselected, tcExchangecode, tdExecutiondate, tnEntireserialno, tnStartserial, tnEndserial, tcCashsettlementfilter, tcExcashsettlementfilter, tcOperation, tnReinitialize, tnClubisin, tcOrderby, tcDematsettlementfilter, tlPrincipaltoearlypayin, tdTransactiondate);
+            return new BLL.bllEarlyPayIn(c4d0ff5ecbfc7bbf79a3dea8615a014f2).GetEarlypayIn(tnLastserialno, tcDpid, tcDepository, tnOptionselected, tcExchangecode, tdExecutiondate, tnEntireserialno, tnStartserial, tnEndserial, tcCashsettlementfilter, tcExcashsettlementfilter, tcOperation, tnReinitialize, tnClubisin, tcOrderby, tcDematsettlementfilter, tlPrincipaltoearlypayin, tdTransactiondate);
 
         }
 
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile getEarlypayinDosFile(string DpName, string tcAction, string Address, string DpId, string MarketType, string Vallan, DateTime Executiondate, string SerialNo, int tnNoOfCopies, int lnExtraBlankLine, string tcFilenName, List<EarlyPayinSC> lstEarlypayin, int tnActualDeliveries, out List<EarlyPayinSC> lstNotional)
+        public Model.clsZipFile getEarlypayinDosFile(string DpName, string tcAction, string Address, string DpId, string MarketType, string Vallan, DateTime Executiondate, string SerialNo, int tnNoOfCopies, int lnExtraBlankLine, string tcFilenName, List<EarlyPayinSC> lstEarlypayin, int tnActualDeliveries, out List<EarlyPayinSC> lstNotional)
         {
-            return new AldeRia.BLL.bllEarlyPayIn(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getEarlypayinDosFile(DpName, tcAction, Address, DpId, MarketType, Vallan, Executiondate, SerialNo, tnNoOfCopies, lnExtraBlankLine, tcFilenName, lstEarlypayin, tnActualDeliveries, out lstNotional);
+            return new BLL.bllEarlyPayIn(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getEarlypayinDosFile(DpName, tcAction, Address, DpId, MarketType, Vallan, Executiondate, SerialNo, tnNoOfCopies, lnExtraBlankLine, tcFilenName, lstEarlypayin, tnActualDeliveries, out lstNotional);
 
 
         }
@@ -342,11 +342,11 @@ namespace SolvoRa.Report.ReportService
 
         [FaultContract(typeof(string))]
         [OperationContract]
-        public AldeRia.Model.clsZipFile GenerateCliPwd(int tnEntireclient, string tcStartclient, string tcEndclient, int tnTimeselection, DateTime tdStartDate, DateTime tdEndDate, 
+        public Model.clsZipFile GenerateCliPwd(int tnEntireclient, string tcStartclient, string tcEndclient, int tnTimeselection, DateTime tdStartDate, DateTime tdEndDate, 
                                        int tnResetPwd, int tnCliCodeasPwd, string tcCliCodeSelection, int tnPwdLength, int tnLowercaseChar,
                                        int tnNumericChar, int tnUppercaseChar, int tnSpecialChar, string tcClientcodefilter, string OptionName)
         {
-            return new AldeRia.BLL.bllSegmentClosure(c4d0ff5ecbfc7bbf79a3dea8615a014f2).GenerateCliPwd(tnEntireclient, tcStartclient, tcEndclient, tnTimeselection, tdStartDate, tdEndDate, tnResetPwd, tnCliCodeasPwd, tcCliCodeSelection, tnPwdLength, tnLowercaseChar, tnNumericChar, tnUppercaseChar, tnSpecialChar, tcClientcodefilter, OptionName);
+            return new BLL.bllSegmentClosure(c4d0ff5ecbfc7bbf79a3dea8615a014f2).GenerateCliPwd(tnEntireclient, tcStartclient, tcEndclient, tnTimeselection, tdStartDate, tdEndDate, tnResetPwd, tnCliCodeasPwd, tcCliCodeSelection, tnPwdLength, tnLowercaseChar, tnNumericChar, tnUppercaseChar, tnSpecialChar, tcClientcodefilter, OptionName);
         }
 
         #endregion "ClientPassword"

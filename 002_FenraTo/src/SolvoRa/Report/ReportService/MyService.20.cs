@@ -9,7 +9,6 @@ using System.IO;
 using BLL;
 using Model;
 using System.Web.Security;
-using BLL.AccessRight;
 
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;

@@ -12,7 +12,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Export.Pdf;
 using SolvoRa.Report.Report.MainReport;
 using SolvoRa.Report.Report.Monthly_Statements;
-using Model = LD_Model.Model;
 using static LDAddon_bll.LDAddon_bllClassLibrary;
 using static SolvoRa.Report.ReportService.MyService;
 using System.ServiceModel.Web;
@@ -31,7 +30,7 @@ namespace SolvoRa.Report.ReportService
         [FaultContract(typeof(string))]
         public byte[] getBritevanContractFilePDF(string tcClientcode, DateTime tdStartdate, DateTime tdEnddate, string p_UserName, string p_Password, string p_DataString, string p_FirmNumber, string p_FinancialYear, int tnCommodityMergedContract, int tnPrintsummary, string CalledFrom = "")
         {
-            Model._mod.Model_GeneralUser modUser = BuildModUser(p_UserName, p_Password, p_DataString, p_FirmNumber, p_FinancialYear);
+            Model.modUser modUser = BuildModUser(p_UserName, p_Password, p_DataString, p_FirmNumber, p_FinancialYear);
 
             BLL.bllLDClassLibrary bllLDClassLibrary = new BLL.bllLDClassLibrary(modUser);
             // The firm number and client code are placed in the command text with each single

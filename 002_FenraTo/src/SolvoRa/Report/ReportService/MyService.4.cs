@@ -9,11 +9,9 @@ using System.Data.SqlClient;
 using BLL;
 using Model;
 using GenericToQueryCLassLib;
-using LD.Model;
 using System.Drawing;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using LD.Model.Service;
 
 namespace SolvoRa.Report.ReportService
 {

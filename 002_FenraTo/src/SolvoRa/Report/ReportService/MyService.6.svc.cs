@@ -1,5 +1,4 @@
 using SolvoRa.Report.BLL;
-using SolvoRa.Report.Model;
 using Model;
 using System;
 using System.Collections.Generic;

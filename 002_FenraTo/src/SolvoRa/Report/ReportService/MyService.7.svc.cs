@@ -2,7 +2,7 @@ using System;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
 using System.Data;
-using SolvoRa.Report.Model;
+using Model;
 
 
 namespace SolvoRa.Report.ReportService

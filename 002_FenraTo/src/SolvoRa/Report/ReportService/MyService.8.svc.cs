@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.ServiceModel;
-using SolvoRa.BLL;
-using SolvoRa.Model;
+using BLL;
+using Model;
 using SolvoRa.Report.Report.QueryData.ClientwiseDetails;
 
 namespace SolvoRa.Report.ReportService
@@ -142,7 +142,7 @@ namespace SolvoRa.Report.ReportService
         [FaultContract(typeof(string))]
         public clsZipFile GetClientBillDosReport(int tnEntireexchange, string tcExchangecode, int tnEntirebooktype, string tcBooktypecode, int tnStartsettlement, int tnEndSettlement, int tnIgnorefirmnumber, int tnAngleselection, int tnDatasessionid, string tcClientcode, string tcClientFilter, string tcStartclientname, string tcEndclientname, bool tlStockexchange, string tcDbillCashsettlementfilter, string tcDbillFosettlementfilter, string tcCbillCashsettlementfilter, string tcCbillFosettlementfilter, int tnEntireDates, DateTime tdStartDate, DateTime tdEndDate, out List<GetSebiRegJurisdiction> lstSebiRegino, string ctxtFilename, int tnCopies, string gcCompanyName, string lcReportSelect, bool gcSetupDate, bool gcSetupTime, int tnProductcode, int tnPageSkipPerClient)
         {
-            SolvoRa.BLL.bllClientBill objBllClientBill = new bllClientBill(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+            BLL.bllClientBill objBllClientBill = new bllClientBill(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
             return objBllClientBill.getClientBillForYearDos(tnEntireexchange, tcExchangecode, tnEntirebooktype, tcBooktypecode, tnStartsettlement, tnEndSettlement, tnIgnorefirmnumber, tnAngleselection, tnDatasessionid, tcClientcode, tcClientFilter, tcStartclientname, tcEndclientname, tlStockexchange, tcDbillCashsettlementfilter, tcDbillFosettlementfilter, tcCbillCashsettlementfilter, tcCbillFosettlementfilter, tnEntireDates, tdStartDate, tdEndDate, out lstSebiRegino, ctxtFilename, tnCopies, gcCompanyName, lcReportSelect, gcSetupDate, gcSetupTime, tnProductcode, tnPageSkipPerClient);
         }
 
@@ -209,7 +209,7 @@ namespace SolvoRa.Report.ReportService
         public clsZipFile getDosBankrecoSummary(DateTime tdRecouptodate, int tnRecomade, int tnFileType, int tncopies, string tcFirmname, string tcfilename, out string p_OutputType, int tnDaytodaypledge, string tcCommodityfirmnumber, string PreFinancialYear, int tnMg13varfile)
 
         {
-            SolvoRa.BLL.bllBankRecoSummary objbllBankRecoSummary = new bllBankRecoSummary(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+            BLL.bllBankRecoSummary objbllBankRecoSummary = new bllBankRecoSummary(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
             return objbllBankRecoSummary.getDosBankrecoSummary(tdRecouptodate, tnRecomade, tnFileType, tncopies, tcFirmname, tcfilename, out p_OutputType, tnDaytodaypledge, tcCommodityfirmnumber, PreFinancialYear, tnMg13varfile);
         }
 
@@ -235,7 +235,7 @@ namespace SolvoRa.Report.ReportService
         [FaultContract(typeof(string))]
         public clsZipFile getDosCBankStatement(string tcCashbankcode, DateTime tdStartdate, DateTime tdEnddate, double tnOpeningbalance, string tcBankName, string OptionTyp, int tnFileType, int tncopies, string tcFirmname, string tcfilename, string PreFinancialYear, out string p_OutputType)
         {
-            SolvoRa.BLL.bllCashBankStatement objbllCashBankStatement = new bllCashBankStatement(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+            BLL.bllCashBankStatement objbllCashBankStatement = new bllCashBankStatement(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
             return objbllCashBankStatement.getDosCBankStatement(tcCashbankcode, tdStartdate, tdEnddate, tnOpeningbalance, tcBankName, OptionTyp, tnFileType, tncopies, tcFirmname, tcfilename, PreFinancialYear, out p_OutputType);
         }
 
@@ -244,7 +244,7 @@ namespace SolvoRa.Report.ReportService
         [FaultContract(typeof(string))]
         public clsZipFile getDosReportJournalvoucher(string tcSubstring, int tnIgnorestartdate, int tnIgnorefirmnumber, DateTime tdStartdate, DateTime tdEnddate, int tnParticularexchange, string tcExchangefilter, int tnParticularbranch, string tcBranchfilter, int tnSpecialjv, int tnEntireZone, string tcZonefilter, int tnEntireregion, string tcRegionfilter, string tcFirmfilter, int tncopgReportoutput, int tnFileType, int tncopies, string tcFirmname, string tcfilename, string PreFinancialYear, out string p_OutputType)
         {
-            SolvoRa.BLL.bllJournalRegister objbllJournalRegister = new bllJournalRegister(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+            BLL.bllJournalRegister objbllJournalRegister = new bllJournalRegister(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
             return objbllJournalRegister.getDosReportJournalvoucher(tcSubstring, tnIgnorestartdate, tnIgnorefirmnumber, tdStartdate, tdEnddate, tnParticularexchange, tcExchangefilter, tnParticularbranch, tcBranchfilter, tnSpecialjv, tnEntireZone, tcZonefilter, tnEntireregion, tcRegionfilter, tcFirmfilter, tncopgReportoutput, tnFileType, tncopies, tcFirmname, tcfilename, PreFinancialYear, out p_OutputType);
         }
 
@@ -264,7 +264,7 @@ namespace SolvoRa.Report.ReportService
         public clsZipFile getDerivativeDosFile(string ctxtFilename, string p_OutputType, int tnCopies, string companyName, string lcMainString, int tnFileType)
         {
 
-            SolvoRa.BLL.bllDerivativesMarket objbll = new bllDerivativesMarket(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+            BLL.bllDerivativesMarket objbll = new bllDerivativesMarket(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
 
             return objbll.getbllDerivativeDosFile(ctxtFilename, p_OutputType, tnCopies, companyName, lcMainString, tnFileType);
         }
@@ -275,7 +275,7 @@ namespace SolvoRa.Report.ReportService
         public clsZipFile GetDerivativeMarketLoad(int? RecordNum, bool AllRecords, string tcBrowExcel, out int count, out string[] RoleButton)
         {
 
-            SolvoRa.BLL.bllDerivativesMarket objbll = new bllDerivativesMarket(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+            BLL.bllDerivativesMarket objbll = new bllDerivativesMarket(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
 
             return objbll.GetbllDerivativeLoad(RecordNum, AllRecords, tcBrowExcel, out count, out RoleButton);
         }

@@ -9,7 +9,6 @@ using System.ServiceModel.Activation;
 using System.Diagnostics;
 using System.Web.ApplicationServices;
 using BLL;
-using BLL.Report;
 using Model;
 using System.Configuration;
 using System.Runtime.Remoting;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.ServiceModel;
 using System.Web.Configuration;
 using DevExpress.XtraReports.Extensions;
-using LD.Model;
+using Model;
 using BLL;
 using System.IO;
 using DevExpress.XtraReports.UI;

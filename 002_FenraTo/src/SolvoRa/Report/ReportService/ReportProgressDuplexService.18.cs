@@ -20,22 +20,17 @@ using System.Diagnostics;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Native;
 using DevExpress.XtraReports.Native;
-using Model.Database;
 using DevExpress.Data.Filtering;
-using Model.MetaData;
 using FenraTo.OutSideFunctions;
 using System.Web.Configuration;
-using Model.AML;
 using System.Data.OleDb;
 using System.Collections;
 using System.Net.Mail;
 using static Model.AML.enPepCalltypes;
 using static Model.enAddOns;
-using Model.MVCObjects;
 using DevExpress.XtraPrinting.HtmlExport;
 using ICSharpCode.SharpZipLib.Zip;
 using DevExpress.Data;
-using Model.Custodian;
 
 using DevExpress.Drawing;
 

@@ -1,7 +1,6 @@
 namespace SolvoRa.Report.ReportService
 {
     using BLL;
-    using BLL.Report.Helper;
     using DevExpress.XtraReports.UI;
     using FenraTo.Web;
     using Model;

@@ -20,7 +20,7 @@ using DevExpress.Utils.IoC;
 using System.IO.Compression;
 using DevExpress.DataProcessing;
 using BLL;
-using LD.Model;
+using Model;
 using DebtCollection_BLL;
 using System.Diagnostics.Eventing.Reader;
 using SolvoRa.Report;

@@ -1,5 +1,5 @@
 using DevExpress.XtraReports.UI;
-using LDAddon.bll;
+using BLL;
 using SolvoRa.Report.Report;
 using SolvoRa.Report.Report.MainReport;
 using SolvoRa.Report.Utility.common;

@@ -8,7 +8,6 @@ using Web = System.Web;
 using System.Threading;
 using Model.MainReport;
 using BLL;
-using Model.ValueType;
 
 namespace SolvoRa.Report.ReportService
 {

@@ -6,7 +6,6 @@ using System.Linq;
 using System.ServiceModel;
 using System.Web;
 using System.Web.ApplicationServices;
-using LD.Model.CAF;
 using FenraTo.Web;
 
 

@@ -6,11 +6,8 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
-using LD.Model;
-using Model = LD.Model;
-using BLL = LDAddon.bll;
+using Model;
 using FenraTo.Web;
-using IDtos = LD.Model.Dtos;
 using System.Threading.Tasks;
 using LD.Dtos.ModelDto;
 

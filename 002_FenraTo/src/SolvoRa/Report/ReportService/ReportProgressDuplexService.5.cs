@@ -12,9 +12,6 @@ using System.Xml.Serialization;
 using System.Diagnostics;
 using System.Globalization;
 
-using BLL = LDAddon.bll;
-using Model = LD.Model;
-using Serialization = LD.Model.Serialization;
 using System.Windows.Forms;
 using FenraTo.Web.Reports.MainReport;
 

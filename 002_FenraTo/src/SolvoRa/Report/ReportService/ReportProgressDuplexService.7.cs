@@ -15,10 +15,7 @@ using DevExpress.XtraReports.Serialization;
 using DevExpress.XtraReports.UI;
 using LD.LDBrokerJV;
 using LD.LDClassLibrary;
-using LD.Model;
-using LD.Model.ModuleModels;
-using LD.Model.Reports_Model;
-using LDAddon.BLL.ReportBLL;
+using Model;
 using FenraTo.Web;
 
 namespace SolvoRa.Report.ReportService
@@ -39,7 +36,7 @@ namespace SolvoRa.Report.ReportService
         {
             try
             {
-                LD.Model.modUser User = null;
+                Model.modUser User = null;
                 if (CurrentUser != null) User = CurrentUser;
                 else
                 {

@@ -76,7 +76,7 @@ namespace SolvoRa.Report.ReportService
                         {
                             CallVack(new ReportStatusByre()
                             {
-                                ClientDetails = LD.Encoder.Serialization.Server.Serialize(data)
+                                ClientDetails = Serialization.Server.Serialize(data)
                             });
                             // Start a new list so sent entries are not sent again.
                             data = new List<ReportStatus>();
@@ -92,7 +92,7 @@ namespace SolvoRa.Report.ReportService
                     {
                         CallVack(new ReportStatusByre()
                         {
-                            ClientDetails = LD.Encoder.Serialization.Server.Serialize(data)
+                            ClientDetails = Serialization.Server.Serialize(data)
                         });
                         data = new List<ReportStatus>();
                     }
@@ -106,7 +106,7 @@ namespace SolvoRa.Report.ReportService
             if (data != null && data.Count > 0)
                 CallVack(new ReportStatusByre()
                 {
-                    ClientDetails = LD.Encoder.Serialization.Server.Serialize(data)
+                    ClientDetails = Serialization.Server.Serialize(data)
                 });
 
 

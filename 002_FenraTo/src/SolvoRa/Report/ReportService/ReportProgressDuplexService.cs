@@ -13,7 +13,6 @@ using DevExpress.XtraReports.Service;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
 using Model;
-using Model.DAL;
 using Repository;
 using LDReports.Repository;
 using DevExpress.XtraReports.Serialization;

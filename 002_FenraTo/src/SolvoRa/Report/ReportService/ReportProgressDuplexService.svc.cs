@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using BLL = LDAddon.bll;
 using Model;
 using System.ServiceModel;
 using System.ServiceModel.Activation;

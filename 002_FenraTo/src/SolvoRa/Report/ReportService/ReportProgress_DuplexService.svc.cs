@@ -1,8 +1,6 @@
 using LD;
-using AldeRia.bll;
-using AldeRia.bll.MainScreen;
-using AldeRia.Model;
-using AldeRia.Model.NotionalPrfLoss;
+using BLL;
+using Model;
 using Serialization;
 using System;
 using System.Collections;

@@ -3,7 +3,6 @@ using System.IO;
 using System.Text;
 using System.Web;
 using DevExpress.XtraPrinting;
-using LD.Model.Common;
 using System.Threading.Tasks;
 using System.Net.WebSockets; 
 using System.Threading; 

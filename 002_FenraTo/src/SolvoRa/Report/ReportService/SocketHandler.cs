@@ -4,7 +4,7 @@ using System.Net.WebSockets;
 using System.Threading;
 using System.Text;
 using System.IO;
-using WELVAVEX.Model;
+using Model;
 using System.Web.Script.Serialization;
 using System.Data.SqlClient;
 using System.Data;

@@ -2,10 +2,10 @@ namespace FenraTo.Web.Reports.DayToDay
 {
     #region Using Directives
 
-    using A;
-    using WELVAVEX.BLL;
+    using global::A;
+    using BLL;
     using WELVAVEX.Main.BLL;
-    using WELVAVEX.Model;
+    using Model;
     using WELVAVEX.PAY.BLL;
     using WELVAVEX.SelfService.BLL;
     using System;

@@ -1,6 +1,5 @@
 using DevExpress.XtraReports.UI;
 using SolvoRa.Report;
-using Model = LD.Model;
 
 namespace FenraTo.Web.Reports.DayToDay
 {

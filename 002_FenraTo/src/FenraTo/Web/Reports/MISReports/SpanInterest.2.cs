@@ -5,7 +5,7 @@ using System.Data.Entity.Infrastructure;
 using System.Web;
 using LD.LADB;
 using FenraTo.Web.Reports;
-using LDAddon.BLL;
+using BLL;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using DevExpress.XtraReports.UI;

@@ -2,7 +2,7 @@ using DevExpress.XtraReports.UI;
 using SolvoRa.Report;
 using System.Drawing.Printing;
 using System.Web;
-using LD.Model;
+using Model;
 
 namespace FenraTo.Web.Reports.MISReports
 {

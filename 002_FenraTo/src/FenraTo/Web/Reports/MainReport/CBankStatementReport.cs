@@ -133,7 +133,7 @@ namespace FenraTo.Web.Reports.MainReport
             // the Name given to bankStatementXmlFilePath in InitializeComponent, not the field
             // name. Its value is appended directly to the download folder path, so it must be a
             // relative file name.
-            using (var xmlReader = XmlReader.Create(FenraTo.BLL.bllBase.getDownloadPath("", false) + this.Parameters["BankStatementXmlFilePath"].Value, xmlReaderSettings))
+            using (var xmlReader = XmlReader.Create(BLL.bllBase.getDownloadPath("", false) + this.Parameters["BankStatementXmlFilePath"].Value, xmlReaderSettings))
                 statementDataTable.ReadXml(xmlReader);
             // The table name is set after ReadXml, so it replaces whatever name the XML itself
             // supplied.

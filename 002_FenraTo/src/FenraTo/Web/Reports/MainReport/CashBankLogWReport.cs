@@ -1,8 +1,8 @@
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using ExtensionMethods;
-using LD.Model;
-using LDAddon.bll;
+using Model;
+using BLL;
 using SolvoRa.Report;
 using System;
 using System.ComponentModel;

@@ -10,10 +10,9 @@ using DevExpress.XtraCharts;
 using LDAddon.BLLRepository;
 using System.Data.SqlClient;
 using DevExpress.XtraPrinting;
-using WELVAVEX.Model;
+using Model;
 using System.Web.UI.WebControls;
 using SolvoRa.Report;
-using WELVAVEX.Model.Models;
 using DevExpress.XtraReports.Parameters;
 
 namespace FenraTo.Web.Reports.MainReport

@@ -6,10 +6,9 @@ using DevExpress.XtraCharts.Native;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
 using FenraTo.Web.Code;
-using AldeRia.bll;
+using BLL;
 using SolvoRa.Report;
-using LD.Model;
-using LD.Model.Code;
+using Model;
 #endregion
 
 namespace FenraTo.Web.Reports.MainReport {

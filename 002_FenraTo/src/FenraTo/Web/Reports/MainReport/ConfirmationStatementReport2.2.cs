@@ -7,10 +7,9 @@ using System.Web;
 using ORIGINAL.WEB;
 using DevExpress.Data;
 using System.Web.Hosting;
-using WELVAVEX.Model;
+using Model;
 using DevExpress.Office.Utils;
-using LDAddon.BLL;
-using LDAddon.BLL.CustomDataTableService;
+using BLL;
 
 namespace FenraTo.Web.Reports.MainReport
 {

@@ -9,8 +9,8 @@ namespace FenraTo.Web.Reports.MainReport
     using DevExpress.XtraReports.UI;
     using DevExpress.XtraReports.Parameters;
     using WELVAVEX.ADO.Report;
-    using LDAddon.bll;
-    using WELVAVEX.Model;
+    using BLL;
+    using Model;
     using DevExpress.XtraPrinting;
 
     public partial class ConfirmationStatementReport2 : SolvoRa.Report.ReportBase

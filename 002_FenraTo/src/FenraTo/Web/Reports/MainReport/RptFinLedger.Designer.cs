@@ -11,7 +11,7 @@ using DevExpress.XtraReports.UI.BarCode;
 using AldeRia;
 using FenraTo.Web.DataSource;
 using SolvoRa.Report;
-using LD.Model;
+using Model;
 
 namespace FenraTo.Web.Reports.MainReport
 {

@@ -12,9 +12,7 @@ namespace FenraTo.Web.Reports.SystemSuppport
     using DevExpress.XtraReports.UI;
     using System.Linq;
     using DevExpress.XtraReports.Parameters;
-    using LD.Model.bo;
     using static ExtensionMethods.HelperMethods;
-    using LD.Model.HelperObjects;
 #endregion
 
     /// <summary>
@@ -88,7 +86,7 @@ namespace FenraTo.Web.Reports.SystemSuppport
             InitializeComponent();
             // CurrentUser must be set before setShowPageFlags, which reads it. InitializeComponent
             // must run first because it creates the labels that get hidden.
-            this.CurrentUser = LD.Model.bo.AppUser.GetUserObj();
+            this.CurrentUser = FenraTo.Web.AppUser.GetUserObj();
             setShowPageFlags();
 			// The four parameters are hidden and filled in by the caller, so the viewer must not
 			// prompt for them.

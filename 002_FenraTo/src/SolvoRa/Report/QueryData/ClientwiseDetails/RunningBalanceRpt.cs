@@ -10,7 +10,7 @@ using System.IO;
 using System.Drawing.Drawing2D;
 using BLL;
 using System.ComponentModel;
-using LD.Model;
+using Model;
 
 namespace SolvoRa.Report.QueryData.ClientwiseDetails
 {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.IO;
 using DevExpress.XtraReports.UI;
 using System.Data;
-using WELVAVEX.Model;
+using Model;
 using ExtensionMethods;
 using BLL;
 

@@ -7,7 +7,7 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
-using LD.Model;
+using Model;
 using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;

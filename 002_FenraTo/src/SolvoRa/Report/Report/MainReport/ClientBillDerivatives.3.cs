@@ -3,11 +3,9 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
-using AldeRia.bll.Implimentation.ReportImp;
 using Model;
 using DevExpress.XtraPrinting;
 using System.Globalization;
-using AldeRia.bll.Implimentation.Common;
 
 namespace SolvoRa.Report.Report.MainReport
 {

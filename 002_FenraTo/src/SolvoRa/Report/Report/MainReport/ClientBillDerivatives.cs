@@ -11,7 +11,7 @@ using DevExpress.XtraPrinting;
 using System.Data;
 using DevExpress.XtraReports.Parameters;
 using System.IO;
-using LDAddon.BLL;
+using BLL;
 
 namespace SolvoRa.Report.Report.MainReport
 {

@@ -6,9 +6,8 @@ using System.IO;
 using System.Linq;
 using SolvoRa.Report.Report.MainReport;
 using SolvoRa.Report.ExtensionMethods;
-using SolvoRa.BLL;
+using BLL;
 using FenraTo.Web;
-using Model = AldeRia.Model;
 
 namespace SolvoRa.Report.Report.MainReport
 {

@@ -2,9 +2,6 @@ namespace SolvoRa.Report.Report.MainReport
 {
     using DevExpress.XtraRichEdit;
     using DevExpress.XtraReports.UI;
-    using WELVAVEX.Model.AttachSys;
-    using WELVAVEX.Model.StoredProcEntity;
-    using WELVAVEX.Model.SysEntity;
     using Model.MainReport;
     /// <summary>
     /// One client group in the printed document: its code, name, address and where it starts.

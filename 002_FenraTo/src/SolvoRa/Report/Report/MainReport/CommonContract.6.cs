@@ -10,7 +10,6 @@ using DevExpress.XtraPrinting.BarCode;
 using VelmeRa.Enums;
 using Model.MainReport;
 using System.Windows.Forms;
-using WELVAVEX.Model.Flxmain2Web.Report.MainReport;
 
 #endregion
 

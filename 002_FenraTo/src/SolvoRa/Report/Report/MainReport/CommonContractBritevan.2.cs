@@ -1,5 +1,4 @@
 using DevExpress.XtraReports.UI;
-using LD.Model.MainReport;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

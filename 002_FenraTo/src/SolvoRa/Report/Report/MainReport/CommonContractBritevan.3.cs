@@ -4,9 +4,7 @@ using DevExpress.XtraCharts.Native;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Native;
 using DevExpress.XtraReports.UI;
-using LD.Model.MainReport;
-using LD.Model.MainReport;
-using LDAddon.bll.Report;
+using Model.MainReport;
 using System;
 using System.Web;
 

@@ -4,7 +4,7 @@ using System.Drawing.Printing;
 using System.Linq;
 using DevExpress.XtraReports.UI;
 using Model.MainReport;
-using AldeRia.bll;
+using BLL;
 using Model;
 
 namespace SolvoRa.Report.Report.MainReport

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing.Printing;
 using DevExpress.XtraReports.UI;
-using AldeRia.Bll;
+using BLL;
 
 namespace SolvoRa.Report.Report.MainReport
 {

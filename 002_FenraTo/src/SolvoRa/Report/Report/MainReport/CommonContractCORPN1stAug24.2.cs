@@ -12,7 +12,7 @@ namespace SolvoRa.Report.Report.MainReport
     using DevExpress.XtraCharts;
     using DevExpress.XtraReports.Parameters;
     using DevExpress.XtraReports.UI;
-    using WELVAVEX.Model.MainReport;
+    using Model.MainReport;
     using System.Web.UI;
     using Serialization;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraCharts;
-using Model.ReportEntity;
 using Model.MainReport;
 using DevExpress.XtraPrinting;
 

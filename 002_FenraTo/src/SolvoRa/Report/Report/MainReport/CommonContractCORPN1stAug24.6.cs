@@ -9,7 +9,6 @@ using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI.PivotGrid;
 using System.IO;
 using LDAddon.Util;
-using BLL.Report;
 namespace SolvoRa.Report.Report.MainReport
 {
     /// <summary>

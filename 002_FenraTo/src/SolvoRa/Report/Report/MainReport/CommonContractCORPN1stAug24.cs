@@ -1,6 +1,6 @@
 using DevExpress.XtraReports.UI;
 using VelmeRa;
-using AldeRia.BLL;
+using BLL;
 using SolvoRa.Report.Report.MainReport;
 using LDModels.Report.MainReport;
 using Model;

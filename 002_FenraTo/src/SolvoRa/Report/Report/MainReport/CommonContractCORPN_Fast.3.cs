@@ -1,6 +1,4 @@
 using BLL;
-using BLL.MainReport;
-using BLL.MainReport.Reprot_CORPN;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;

@@ -14,7 +14,6 @@ using SolvoRa.Report.Report.MainReport;
 using Security.Client;
 using Model.MainReport;
 using PelriZa.GetReportData;
-using Model.LawSuit.Report;
 using System.Web;
 using v = A.c93c9090fce146c51ea49e0e5f6e5008f;
 

@@ -63,7 +63,7 @@ namespace SolvoRa.Report.Report.MainReport
                             {
                                 ce31033bd53cd1185b9234a823b55687f(new SolvoRa.Report.ReportService.ReportStatusByre()
                                 {
-                                    ClientDetails = BLL.Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf)
+                                    ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf)
                                 });
                                 cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
                             }
@@ -72,7 +72,7 @@ namespace SolvoRa.Report.Report.MainReport
                     if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
                         ce31033bd53cd1185b9234a823b55687f(new SolvoRa.Report.ReportService.ReportStatusByre()
                         {
-                            ClientDetails = BLL.Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf)
+                            ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf)
                         });
                 }
                 else

@@ -15,8 +15,6 @@ using Model.MainReport;
 using BLL;
 using Model;
 using System.Web.UI.WebControls.WebParts;
-using Model.MainReport.RptSetting;
-using BLL.MainReport;
 using System.Collections.Generic;
 
 #endregion

@@ -6,8 +6,7 @@ using System.IO;
 using System.Linq;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using LD.Model.MainReport;
-using AldeRia.bll.Common;
+using Model.MainReport;
 
 namespace SolvoRa.Report.Report.MainReport
 {

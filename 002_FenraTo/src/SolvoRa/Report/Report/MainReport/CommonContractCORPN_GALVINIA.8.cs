@@ -1,5 +1,5 @@
 using DevExpress.XtraReports.UI;
-using AldeRia.bll;
+using BLL;
 using FenraTo.Web.Reports;
 using Model;
 using Model.MainReport;

@@ -18,7 +18,6 @@ using SolvoRa.Report.Report.MainReport;
 using SolvoRa.Report.Report.ReportDomain;
 using Model;
 using Model.MainReport;
-using Model.ReportDomain;
 using Utility;
 
 namespace SolvoRa.Report.Report.MainReport

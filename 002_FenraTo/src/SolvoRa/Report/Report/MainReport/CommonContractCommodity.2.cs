@@ -16,7 +16,6 @@ using DevExpress.Data.Linq.Helpers;
 using DevExpress.XtraReports.Parameters;
 using System.Data.OleDb;
 using System.Drawing.Imaging;
-using Model.Persistence;
 using System.Web.UI.WebControls;
 using System.Web;
 using Model.MainReport;

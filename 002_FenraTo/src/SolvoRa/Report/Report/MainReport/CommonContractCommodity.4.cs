@@ -1,5 +1,5 @@
 using DevExpress.XtraReports.UI;
-using WELVAVEX.Model.MainReport;
+using Model.MainReport;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -8,13 +8,10 @@ using DevExpress.XtraReports.UI;
 using AldeRia;
 using Logger;
 using System.Data.OleDb;
-using BLL.MainReport;
 using BLL;
-using LD.Model.BrokingReported;
-using Model = LD.Model;
 using DevExpress.Printing.Core.PdfExport.Metafile;
 using LD.Helpers;
-using static LD.Model.MainReport.CpmmonContractEntity;
+using static Model.MainReport.CpmmonContractEntity;
 using SolvoRa.Report.ReportService;
 using LDAddon.Functions;
 using System.IO.Compression;
@@ -31,7 +28,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// True only when the contract's trading code equals the current report row's TradingCode
         /// and NEXCHANGESCRIP is exactly 1; a null column value converts to an empty string.
         /// </summary>
-        private bool AFMapping(LD.Model.MainReport.CpmmonContractEntity contract) { return (contract.TradingCode == Convert.ToString(GetCurrentColumnValue("TradingCode")) && contract.NEXCHANGESCRIP == 1); }
+        private bool AFMapping(Model.MainReport.CpmmonContractEntity contract) { return (contract.TradingCode == Convert.ToString(GetCurrentColumnValue("TradingCode")) && contract.NEXCHANGESCRIP == 1); }
         public delegate void PDFGenerated(SolvoRa.Report.ReportService.ReportStatusByre ReportStatus);
         /// <summary>
         /// Holds one client's details and page range so the output can be split per client.

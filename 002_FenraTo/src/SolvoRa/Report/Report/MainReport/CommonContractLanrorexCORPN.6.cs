@@ -5,7 +5,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using DevExpress.XtraReports.UI;
-using LD.Model.MainReport;
+using Model.MainReport;
 
 namespace SolvoRa.Report.Report.MainReport
 {

@@ -2,8 +2,6 @@ using System.CodeDom;
 using System.Windows.Forms;
 using LDAddon.DAL.Model.Common;
 using LDAddon.DAL.Model.DTO;
-using SolvoRa.bll.DatabaseSettings;
-using SolvoRa.BLL.InstructionSheetModule.ReportServices;
 using SolvoRa.DAL.Model.AssignJobsModel;
 using SolvoRa.DAL.Model.Common;
 using SolvoRa.DAL.Model.DTO;
@@ -12,15 +10,12 @@ using SolvoRa.Report.PDFPrinting;
 using SolvoRa.Report.ReportService;
 using SolvoRa.Report.ReportService.ReportSendService;
 using Model.MainReport;
-using Model.ReportDTO;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using LD.Model.AssignJobsModel;
 using LDApp.Helpers;
 using LDApp.Report.ReportService.ReportSendService;
 using LDApp.Utility;
 using LDApp.Utils;
-using Model.ReportModel;
 
 namespace SolvoRa.Report.Report.MainReport
 {

@@ -13,7 +13,7 @@ using LDAddon.Runtime.Runtime;
 using System.Linq;
 using VelmeRa.Enums;
 using Model.MainReport;
-using LDAddon.bll;
+using BLL;
 
 namespace SolvoRa.Report.Report.MainReport
 {

@@ -15,7 +15,7 @@ using LDAddon.DAL;
 using FenraTo.Web.Reports;
 using Common.Additional;
 using Model.MainReport;
-using LDAddon.BLL;
+using BLL;
 
 namespace SolvoRa.Report.Report.MainReport
 {

@@ -8,7 +8,6 @@ using System.IO;
 using System.Data.SqlClient;
 using A;
 using Model.MainReport;
-using WelsaNex.BLL.MainReport;
 
 namespace SolvoRa.Report.Report.MainReport
 {

@@ -1,17 +1,16 @@
 using DevExpress.XtraReports.UI;
-using LD.Model.MainReport;
+using Model.MainReport;
 
 using System.Drawing.Printing;
 
 
-using AldeRia.BLL;
-using AldeRia.Model;
+using BLL;
+using Model;
 
 using DevExpress.XtraReports.Configuration;
 
 using System.Data;
 using ADataTable = System.Data.DataTable;
-using BLL = AldeRia.BLL;
 using DevExpress.XtraReports.Service;
 using Resource = SolvoRa.Report.Properties.Resources;
 

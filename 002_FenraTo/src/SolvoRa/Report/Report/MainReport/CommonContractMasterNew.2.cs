@@ -15,7 +15,6 @@ using LD.Data.Repository.RepoInterface;
 
 using SolvoRa.UI.Model.ReportDataModel;
 
-using Model.ReportData;
 using Model.MainReport;
 
 namespace SolvoRa.Report.Report.MainReport

@@ -3,9 +3,9 @@ namespace SolvoRa.Report.Report.MainReport;
 using DevExpress.Drawing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using LD.Model;
-using LD.Model.MainReport;
-using AldeRia.BLL;
+using Model;
+using Model.MainReport;
+using BLL;
 using Serialization;
 using System;
 using System.Collections.Generic;
@@ -13,7 +13,7 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using static LD.Model.MainReport.CpmmonContractEntity;
+using static Model.MainReport.CpmmonContractEntity;
 
 public partial class CommonContractMasterNew : XtraReport
 {

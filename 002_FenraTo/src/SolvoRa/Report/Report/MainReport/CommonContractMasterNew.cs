@@ -4,8 +4,8 @@ using System.Windows.Forms;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.UI.PivotGrid;
-using LD.Model;
-using AldeRia.BLL;
+using Model;
+using BLL;
 using static SolvoRa.Report.Report.MainReport.CommonContractMasterNew;
 
 

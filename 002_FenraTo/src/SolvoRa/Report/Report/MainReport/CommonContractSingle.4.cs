@@ -4,9 +4,8 @@ using DevExpress.XtraReports.UI;
 using System.Linq;
 using System.IO;
 using DevExpress.XtraPrinting;
-using SolvoRa.Model.MainReport;
+using Model.MainReport;
 using SolvoRa.Report.Base.Base;
-using AldeRia.bll.Bll.Servieces;
 using SolvoRa.Report.Common.Models;
 
 namespace SolvoRa.Report.Report.MainReport

@@ -3,8 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
-using Model.BillOfReport;
-using SolvoRa.BLL.Repository.PageRedirect;
 using Model.MainReport;
 
 

@@ -4,7 +4,6 @@ using A;
 using A.bb1f900b5b089c299ffe7acf3109d8ce1;
 using DevExpress.XtraPrinting;
 using Model.MainReport;
-using Model.Report;
 using System;
 
 namespace SolvoRa.Report.Report.MainReport

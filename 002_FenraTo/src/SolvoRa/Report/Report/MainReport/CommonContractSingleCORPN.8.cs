@@ -9,7 +9,6 @@ using DevExpress.Data.Filtering;
 using SSCS.Service;
 using Model.MainReport;
 using DevExpress.XtraReports.UI;
-using BLL.MainReportBLL;
 
 namespace SolvoRa.Report.Report.MainReport
 {

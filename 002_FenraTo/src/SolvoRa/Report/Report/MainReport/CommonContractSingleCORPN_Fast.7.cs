@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Web;
 using DevExpress.XtraReports.UI;
-using WELVAVEX.Model;
+using Model;
 using System.Web.Configuration;
 
 

@@ -8,7 +8,6 @@ using System.Web;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using Model.MainReport;
-using Model.ReportMetering;
 using FenraTo.Web;
 using Model;
 using SolvoRa.Report.ReportService;

@@ -7,9 +7,6 @@ using LDAddon.bal.Report.Utils.Engine.SubReport;
 using System.Data.SqlClient;
 using LDAddon.bal.Report.Utils.Exports;
 using System.Web.UI;
-using LDModel.B2BMasters;
-using LDModel.CustomModel;
-using LDModel.CustomModal;
 
 namespace SolvoRa.Report.Report.MainReport
 {

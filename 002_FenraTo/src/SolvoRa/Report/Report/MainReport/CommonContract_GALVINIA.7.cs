@@ -11,8 +11,8 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 using LD.PLFIS;
-using SolvoRa.Report.Model;
-using SolvoRa.Report.Model.MainReport;
+using Model;
+using Model.MainReport;
 using SolvoRa.Report.Report;
 using SolvoRa.Report.Report.MainReport;
 

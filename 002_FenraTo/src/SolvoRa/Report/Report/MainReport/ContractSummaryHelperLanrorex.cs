@@ -3,7 +3,7 @@ using System.ComponentModel;
 using DevExpress.XtraPrinting.BarCode.Native;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;
-using AldeRia.bll;
+using BLL;
 using static AldeRia.bll.TextConvert;
 using static AldeRia.bll.ExtendedMethods;
 

@@ -2,7 +2,7 @@
 using DevExpress.XtraReports.UI;
 using VelmeRa;
 using LD.DataAccess;
-using LD.Model;
+using Model;
 using System;
 using System.ComponentModel;
 using System.Data.SqlClient;

@@ -2,13 +2,12 @@ using DevExpress.Drawing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraReports.UI;
-using LDAddon.bll;
+using BLL;
 using System;
 using System.Drawing;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.XtraRichEdit.Export.OpenXml;
-using EntityNepal = LD.Model;
 using DevExpress.XtraCharts.Printing;
 
 namespace SolvoRa.Report.Report.MainReport

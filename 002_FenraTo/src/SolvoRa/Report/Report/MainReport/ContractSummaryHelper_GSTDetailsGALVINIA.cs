@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
-using LD.Model.ReportResult;
 
 namespace SolvoRa.Report.Report.MainReport
 {

@@ -5,7 +5,7 @@ namespace SolvoRa.Report.Report.MainReport
     using System.Web;
     using A = global::c93c9090fce146c51ea49e0e5f6e5008f;
     using DevExpress.XtraReports.UI;
-    using LD.Model;
+    using Model;
     using DevExpress.Utils;
     using DevExpress.XtraPrinting.BarCode;
 

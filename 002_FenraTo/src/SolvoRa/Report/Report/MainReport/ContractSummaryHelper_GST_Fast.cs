@@ -11,13 +11,12 @@ using LD.Framework.Controllers;
 using LD.BusinessAccess.Business;
 using System.Web.ModelBinding;
 using DevExpress.XtraReports.UI.Native;
-using Ld.Model;
+using Model;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using LD.BusinessAccess.Business.DALView;
 using LD.Framework.ControllerViews;
-using LD.Model;
-using LDAddon.BLL;
+using BLL;
 
 namespace SolvoRa.Report.Report.MainReport
 {

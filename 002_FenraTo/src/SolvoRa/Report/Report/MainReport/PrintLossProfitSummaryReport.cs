@@ -2,7 +2,6 @@
 
 namespace SolvoRa.Report.Report.MainReport
 {
-    using SolvoRa.BLL.NortemexAddon;
     using System;
     using DevExpress.XtraReports.UI;
 

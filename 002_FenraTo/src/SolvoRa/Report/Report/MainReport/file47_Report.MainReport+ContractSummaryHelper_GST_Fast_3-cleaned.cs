@@ -38,7 +38,7 @@ namespace SolvoRa.Report.Report.MainReport {
     using SolvoRa.Report.ASIS.Modules.Config;
     using SolvoRa.Report.ASIS.Models;
     using System.Net.WebSockets;
-    using SolvoRa.BLL;
+    using BLL;
     using DevExpress.Charts.Native;
     using SolvoRa.Report.Data.GL310;
     using SolvoRa.Report.Report;

@@ -4,7 +4,7 @@ using DevExpress.XtraPrinting;
 using ExtensionMethods;
 using BLL;
 using FenraTo.Web.Reports;
-using SolvoRa.BLL;
+using BLL;
 using System.Data;
 using System.IO;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Web;
-using LDAddon.bll;
+using BLL;
 using SolvoRa.Report;
 
 namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details

@@ -29,7 +29,6 @@ using System.Web.UI;
 using HtmlTextWriter = System.Web.UI.HtmlTextWriter;
 using HtmlTextWriterStyle = DevExpress.Compatibility.System.Web.UI.HtmlTextWriterStyle;
 using DevExpress.Data.Extensions;
-using LDModel.Model.Custom.MISReports;
 namespace SolvoRa.Report.Report.MISReports.StampChargesReport
 {
     public partial class CashSegmentRPT : ReportBase

@@ -1,6 +1,6 @@
 using DevExpress.XtraReports.UI;
 using ExtensionMethods;
-using WELVAVEX.Model;
+using Model;
 using A;
 using System.Collections.Generic;
 using System;
@@ -61,7 +61,7 @@ namespace SolvoRa.Report.Report.Master.ClientMaster
             System.Data.DataTable dt = new System.Data.DataTable();
             {
                 {
-                    string downloadPath = WELVAVEX.Model.BLL.bllBase.getDownloadPath(string.Empty, false);
+                    string downloadPath = BLL.bllBase.getDownloadPath(string.Empty, false);
                     // The parameter value is joined to the download path as is, so it must be a
                     // path relative to that folder.
                     string filePath = downloadPath + Parameters[c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(155996)].Value;

@@ -8,7 +8,7 @@ using System.Web;
 using DevExpress.XtraReports.UI;
 using System.Linq.Expressions;
 using FenraTo.Web;
-using FenraTo.Model;
+using Model;
 using FenraTo.Report.QueryData;
 using System.Data;
 using FenraTo.Utility.Extn;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using DevExpress.XtraReports.UI;
 using System.IO;
-using LD.Model;
 using Model;
 using SystemReflection = System.Reflection;
 using DevExpress.XtraReports.Parameters;

@@ -32,7 +32,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition {
                 // A saved serialized list takes precedence. The XML file is read only when that
                 // file is absent.
                 if (File.Exists(FileNamepath)) {
-                    SCCashSegmentCostPriceSC = (List<Model.CashSegmentCostPriceSC>)ServerSerialization.Server
+                    SCCashSegmentCostPriceSC = (List<Model.CashSegmentCostPriceSC>)Serialization.Server
                                    .Deserialize(File.ReadAllBytes(FileNamepath)); 
                 } else { 
                 DataTable dtReportData = new DataTable();

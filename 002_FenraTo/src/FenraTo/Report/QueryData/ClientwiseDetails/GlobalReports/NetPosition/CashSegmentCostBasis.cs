@@ -1,8 +1,8 @@
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using VelmeRa;
-using LD.Model;
-using LDAddon.BLL;
+using Model;
+using BLL;
 using SolvoRa.Report;
 using System;
 using System.ComponentModel;

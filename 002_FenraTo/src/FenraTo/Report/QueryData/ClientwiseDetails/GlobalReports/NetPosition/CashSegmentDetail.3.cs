@@ -1,6 +1,6 @@
 using DevExpress.Pdf.Native;
 using AldeRia;
-using AldeRia.bll;
+using BLL;
 using SolvoRa.Report;
 using Model;
 using static AldeRia.bussinesshelper.Enums;

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using AldeRia.BLL.DataAccess;
 using DevExpress.XtraReports.UI;
 using BLL;
-using BLL.DataAccess;
 using DevExpress.XtraCharts;
 using System.Data;
 

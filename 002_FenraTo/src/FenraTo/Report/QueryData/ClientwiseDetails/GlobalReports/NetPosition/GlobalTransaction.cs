@@ -1,5 +1,5 @@
 using DevExpress.XtraReports.UI;
-using WELVAVEX.Model;
+using Model;
 using SolvoRa.Report;
 
 

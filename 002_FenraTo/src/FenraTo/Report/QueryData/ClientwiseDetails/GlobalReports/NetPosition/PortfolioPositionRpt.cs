@@ -170,7 +170,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
 
                 // The logo is set only when a URL comes back, otherwise the picture box keeps its
                 // designer image.
-                string url = FenraTo.ExtensionMethods.HelperMethods.ClientLogoUrl(objUser.FirmNumber);
+                string url = ExtensionMethods.HelperMethods.ClientLogoUrl(objUser.FirmNumber);
                 if (!string.IsNullOrWhiteSpace(url))
                     xrPictureBox1.ImageUrl = url;
 

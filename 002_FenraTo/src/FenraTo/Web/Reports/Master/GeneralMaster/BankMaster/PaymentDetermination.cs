@@ -6,7 +6,7 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using System.Data.SqlClient;
 using SolvoRa.Report;
-using WELVAVEX.Model;
+using Model;
 
 namespace FenraTo.Web.Reports.Master.GeneralMaster.BankMaster
 {

@@ -1,4 +1,4 @@
-using FenraTo.Web.Model;
+using Model;
 using System;
 using System.ComponentModel;
 using System.IO;

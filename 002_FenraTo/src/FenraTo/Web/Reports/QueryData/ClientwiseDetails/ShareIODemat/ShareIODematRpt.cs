@@ -1,6 +1,6 @@
 using LD.DataAccess;
-using LD.Model;
-using AldeRia.bll;
+using Model;
+using BLL;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -12,7 +12,6 @@ using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Web;
 using Microsoft.SqlServer.Server;
-using static LD.Model.DBTable;
 
 namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat
 {

@@ -10,7 +10,6 @@ using Web;
 using System.Xml;
 using System.Drawing;
 using ExtensionMethods;
-using Model.Dto;
 using SolvoRa.Report;
 
 namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.Transactions

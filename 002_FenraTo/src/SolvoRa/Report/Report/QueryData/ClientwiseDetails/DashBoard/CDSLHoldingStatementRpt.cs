@@ -1,5 +1,5 @@
-using LD.BLL;
-using LD.Model;
+using BLL;
+using Model;
 using SolvoRa.Report.ExtensionMethods;
 using System;
 using System.Collections.Generic;

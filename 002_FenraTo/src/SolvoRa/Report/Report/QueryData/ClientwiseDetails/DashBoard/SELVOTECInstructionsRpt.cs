@@ -8,7 +8,6 @@ using DevExpress.Drawing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
-using Model.DashBoardModels.SELVOTECResponseModels;
 using ExtensionMethods;
 #pragma warning disable CS0108
 

@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using ExtensionMethods;
 using Padding = DevExpress.XtraPrinting.PaddingInfo;
 using PageInfo = DevExpress.XtraPrinting.PageInfo;
-using LD.Model;
+using Model;
 using System.Data;
 using DevExpress.XtraReports.UI;
 using System.Drawing.Printing;

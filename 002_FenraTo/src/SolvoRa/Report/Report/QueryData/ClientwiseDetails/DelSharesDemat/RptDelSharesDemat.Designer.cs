@@ -1,10 +1,9 @@
 namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.DelSharesDemat
 {
     using SolvoRa.Bean;
-    using SolvoRa.BLL;
+    using BLL;
     using SolvoRa.Common.BLL;
-    using SolvoRa.Model;
-    using SolvoRa.Model.Common;
+    using Model;
     using SolvoRa.Report.Report.Master.ScriptSymbol;
     using System;
     using System.Collections.Generic;

@@ -9,7 +9,6 @@ using Serialization;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
 using Model;
-using LD.Model;
 using FenraTo.Web;
 using ExtensionMethods;
 using BLL;

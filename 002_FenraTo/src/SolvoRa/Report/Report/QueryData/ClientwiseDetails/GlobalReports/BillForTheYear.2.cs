@@ -1,12 +1,8 @@
 using DevExpress.XtraRichEdit;
-using AldeRia.bll.Service;
-using AldeRia.bll.Service.ClientwiseDetails.Bill_for_the_year.Parameters;
-using AldeRia.bll.Service.Masters.client;
 using SolvoRa.Report.Dto.Response.Client;
 using SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports.header;
 using SolvoRa.Report.Report.QueryData.ClientwiseDetails.Margin;
 using Model;
-using Model.CustomModel;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -5,7 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
-using LD.Model;
+using Model;
 using SolvoRa.Report.ExtensionMethods;
 
 namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports

@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace Model
+{
+    [Serializable]
+    public class CashSegmentCumulativeDetails
+    {
+        public string Accounts { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace Model
+{
+    [Serializable]
+    public class CashSegmentCumulativeSC
+    {
+        public string XAccountName { get; set; }
+        public string XGroupCode { get; set; }
+        public string XGroupDescription { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace Model
+{
+    [Serializable]
+    public class ReportStatusAdd
+    {
+        public string ReportStatus { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace Model
+{
+    [Serializable]
+    public class SCGetPledgeeMaster
+    {
+    }
+}

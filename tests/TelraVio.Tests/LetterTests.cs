@@ -1,0 +1,92 @@
+using System;
+using System.Data;
+using System.Linq;
+using Xunit;
+
+namespace TelraVio.Tests
+{
+    [Collection("db")]
+    public class LetterTests
+    {
+        string lcError = "";
+
+        [Fact]
+        public void WelcomeLetter_GivesActiveClientsOpenedInPeriodWithAddress()
+        {
+            Db.Clear("tblcompany", "tblclmast", "tblcldetails", "tblbrmast");
+            Db.Exec("insert into tblcompany (nfirmnumber, ndpid) values (:p0, 12060)", Db.Firm);
+            Db.Exec("insert into tblbrmast (nfirmnumber, cbranchcode, cbranchname) values (:p0, 'B1', 'Head Office')", Db.Firm);
+            Db.Client("1206060000000001", "Asha Rao", "B1");
+            Db.Client("1206060000000002", "Old Client", "B1");
+            Db.Exec("insert into tblcldetails (nfirmnumber, cclientboid, cclientaddress1, cclientcity, cclientpincode, daccountopeningdate) values (:p0, '1206060000000001', 'MG ROAD', 'PUNE', '411001', :p1)", Db.Firm, Db.Day);
+            Db.Exec("insert into tblcldetails (nfirmnumber, cclientboid, cclientcity, daccountopeningdate) values (:p0, '1206060000000002', 'PUNE', :p1)", Db.Firm, Db.Day.AddYears(-1));
+
+            DataTable loTable = new RptLetters { OraConnection = Db.goDatabase }.GetReportDataForWelcomeLetter(Db.Firm, "", false, "", "", false, "", "", false, Db.Day, Db.Day, 0, ref lcError);
+
+            Assert.Equal("OK", lcError);
+            DataRow loRow = Assert.Single(loTable.Rows.Cast<DataRow>());
+            Assert.Equal("Mg Road", loRow["cclientaddress1"]);
+            Assert.Equal("Pune, Pin : 411001", loRow["cclientcitypin"]);
+            Assert.Equal("Head Office", loRow["cbranchname"]);
+        }
+
+        [Fact]
+        public void PledgeSingleSrNo_GivesOnlyPledgesNotUnpledged()
+        {
+            Db.Clear("tblclmast", "tblpledgedtl");
+            Db.Client("1206060000000001", "Asha Rao", "B1");
+            Db.Exec("insert into tblpledgedtl (nfirmnumber, nserialno, cpledgorboid, nunpledgequantity, ddateofpledge) values (:p0, 7, '1206060000000001', 0, :p1)", Db.Firm, Db.Day);
+            Db.Exec("insert into tblpledgedtl (nfirmnumber, nserialno, cpledgorboid, nunpledgequantity, ddateofpledge) values (:p0, 8, '1206060000000001', 10, :p1)", Db.Firm, Db.Day);
+
+            DataTable loTable = Db.Open<RptLetters>().GetPledgeSingleSrNo(Db.Firm, Db.Day, Db.Day, null, false, "2024", "OP1", ref lcError);
+
+            DataRow loRow = Assert.Single(loTable.Rows.Cast<DataRow>());
+            Assert.Equal(7m, Convert.ToDecimal(loRow["nserialno"]));
+            Assert.Equal("Asha Rao", loRow["cclientname"]);
+        }
+
+        [Fact]
+        public void RtaDematSetupList_GivesActiveRegistrarsOfSetupRequests()
+        {
+            Db.Clear("tblphysicaltodemat");
+            Db.Exec("delete from tblrtamast where nrtaid in (606, 607)");
+            Db.Exec("delete from tblisin where cisincode in ('INE606A01011', 'INE606A01029')");
+            Db.Exec("insert into tblrtamast (nrtaid, crtafirstname, crtastatus) values (606, 'Karvy', 'A')");
+            Db.Exec("insert into tblrtamast (nrtaid, crtafirstname, crtastatus) values (607, 'Closed Rta', 'C')");
+            Db.Exec("insert into tblisin (cisincode, nrtaid) values ('INE606A01011', 606)");
+            Db.Exec("insert into tblisin (cisincode, nrtaid) values ('INE606A01029', 607)");
+            Db.Exec("insert into tblphysicaltodemat (nfirmnumber, cisincode, cdrnstatus, cdematpendingstatus, ddrnsetupdate) values (:p0, 'INE606A01011', 'S', 'Setup', :p1)", Db.Firm, Db.Day);
+            Db.Exec("insert into tblphysicaltodemat (nfirmnumber, cisincode, cdrnstatus, cdematpendingstatus, ddrnsetupdate) values (:p0, 'INE606A01029', 'S', 'Setup', :p1)", Db.Firm, Db.Day);
+
+            DataTable loTable = Db.Open<RptLetters>().GetRTADematSetupListSingleData(Db.Firm, Db.Day, Db.Day, ref lcError);
+
+            Assert.Equal("Karvy", Assert.Single(loTable.Rows.Cast<DataRow>())["crtaname"]);
+        }
+
+        [Fact]
+        public void ClientDematSetupLetter_GivesTheChosenDrn()
+        {
+            Db.Clear("tblclmast", "tblphysicaltodemat");
+            Db.Client("1206060000000001", "Asha Rao", "B1");
+            foreach (int lnDrn in new[] { 501, 502 })
+                Db.Exec("insert into tblphysicaltodemat (nfirmnumber, cclientboid, ndematrequestnumber, cdrnstatus, ddrnsetupdate) values (:p0, '1206060000000001', :p1, 'S', :p2)", Db.Firm, lnDrn, Db.Day);
+
+            DataTable loTable = Db.Open<RptLetters>().GetDrnSingleClientDematSetupLetter(Db.Firm, Db.Day, Db.Day, 502, false, "2024", "OP1", ref lcError);
+
+            Assert.Equal(502m, Convert.ToDecimal(Assert.Single(loTable.Rows.Cast<DataRow>())["ndematrequestnumber"]));
+        }
+
+        [Fact]
+        public void InternalRejectionDematLetter_SkipsRevokedRejections()
+        {
+            Db.Clear("tblclmast", "tbldematreject");
+            Db.Client("1206060000000001", "Asha Rao", "B1");
+            Db.Exec("insert into tbldematreject (nfirmnumber, cdrfnumber, cclientboid, drejectdate) values (:p0, 'DRF1', '1206060000000001', :p1)", Db.Firm, Db.Day);
+            Db.Exec("insert into tbldematreject (nfirmnumber, cdrfnumber, cclientboid, drejectdate, drevokeddate) values (:p0, 'DRF2', '1206060000000001', :p1, :p2)", Db.Firm, Db.Day, Db.Day);
+
+            DataTable loTable = Db.Open<RptLetters>().GetDRFDetailsForInternalRejectionDematLetter(Db.Firm, Db.Day, Db.Day, null, false, "2024", "OP1", ref lcError);
+
+            Assert.Equal("DRF1", Assert.Single(loTable.Rows.Cast<DataRow>())["cdrfnumber"]);
+        }
+    }
+}

@@ -1,0 +1,113 @@
+using System;
+using System.Data;
+using System.Linq;
+using TelraVio.Excel;
+using Xunit;
+
+namespace TelraVio.Tests
+{
+    [Collection("db")]
+    public class OtherJobTests
+    {
+        string lcError = "";
+
+        [Fact]
+        public void MastersExcel_BranchMst_ListsBranchesWithDpId()
+        {
+            Db.Clear("tblcompany", "tblbrmast");
+            Db.Exec("insert into tblcompany (nfirmnumber, ndpid) values (:p0, 12060)", Db.Firm);
+            Db.Exec("insert into tblbrmast (nfirmnumber, cbranchcode, cbranchname, cbranchcity) values (:p0, 'B2', 'Zonal', 'Pune')", Db.Firm);
+            Db.Exec("insert into tblbrmast (nfirmnumber, cbranchcode, cbranchname, cbranchcity) values (:p0, 'B1', 'Head Office', 'Mumbai')", Db.Firm);
+
+            DataTable loTable = Db.Open<MastersExcel>().BranchMst(Db.Firm, ref lcError);
+
+            Assert.Equal(new[] { "Head Office", "Zonal" }, loTable.Rows.Cast<DataRow>().Select(r => (string)r["Branch Name"]));
+            Assert.Equal(12060m, Convert.ToDecimal(loTable.Rows[0]["DP ID"]));
+        }
+
+        [Fact]
+        public void Inspection_BsdaHolding_GivesHoldingValueOfTheDay()
+        {
+            Db.Clear("tblclmast", "tblclholdingvalue", "tblparameter");
+            Db.Exec("insert into tblparameter (nfirmnumber) values (:p0)", Db.Firm);
+            Db.Client("1206060000000001", "Asha Rao", "B1");
+            Db.Exec("insert into tblclholdingvalue (nfirmnumber, cclientboid, dholdingdate, nholdingvalue, nholdingvaluendebt) values (:p0, '1206060000000001', :p1, 150000, 2500)", Db.Firm, Db.Day);
+            Db.Exec("insert into tblclholdingvalue (nfirmnumber, cclientboid, dholdingdate, nholdingvalue) values (:p0, '1206060000000001', :p1, 90000)", Db.Firm, Db.Day.AddDays(-1));
+
+            DataTable loTable = Db.Open<InspectionRptConnection>().GetDataForBSDAHolding(Db.Firm, Db.Day, Db.Day, 0, false, "", "", "", "", 0, 0, false, "2024", "OP1", ref lcError);
+
+            DataRow loRow = Assert.Single(loTable.Rows.Cast<DataRow>());
+            Assert.Equal(152500m, Convert.ToDecimal(loRow["ntotal"]));
+        }
+
+        [Fact]
+        public void Transaction_DocumentIdPodStatus_LoadsBothListsByThread()
+        {
+            Db.Exec("delete from tbldocument where ndocumentcode in (606, 607)");
+            Db.Exec("delete from tblpodstatuslookup where npodstatus = 606");
+            Db.Exec("insert into tbldocument (ndocumentcode, cdocumentdesc) values (606, 'DRF'), (607, 'DIS')");
+            Db.Exec("insert into tblpodstatuslookup (npodstatus, cpodstatusdesc) values (606, 'Delivered')");
+
+            DataSet loSet = Db.Open<Transaction>().GetListForDoucumentIdPodStatus(Db.Firm, ref lcError);
+
+            Assert.Contains("DIS", loSet.Tables["TblDocId"].Rows.Cast<DataRow>().Select(r => (string)r["cdocumentdesc"]));
+            Assert.Contains("Delivered", loSet.Tables["TblPodStatus"].Rows.Cast<DataRow>().Select(r => (string)r["cpodstatusdesc"]));
+        }
+
+        [Fact]
+        public void Utility_LdFinancialTranData_GivesJvStatusOfThePeriod()
+        {
+            Db.Clear("tblfnjvstatus");
+            Db.Exec("insert into tblfnjvstatus (nfirmnumber, cclientboid, cclientname, dentrydate, cremarks, cstatus) values (:p0, '1206060000000001', 'Asha Rao', :p1, 'posted', 'S')", Db.Firm, Db.Day.AddHours(15));
+            Db.Exec("insert into tblfnjvstatus (nfirmnumber, cclientboid, cclientname, dentrydate, cstatus) values (:p0, '1206060000000002', 'Later', :p1, 'S')", Db.Firm, Db.Day.AddDays(3));
+
+            DataTable loTable = Db.Open<Utility>().GetDataForLdFinancialTranData(Db.Firm, Db.Day, Db.Day, ref lcError);
+
+            Assert.Equal("posted", Assert.Single(loTable.Rows.Cast<DataRow>())["cremarks"]);
+        }
+    }
+
+    [Collection("db")]
+    public class ImportTests
+    {
+        // The merge is one Oracle PL/SQL block (DECLARE BEGIN merge ...; COMMIT; END;), which PostgreSQL
+        // does not run as sent: the job hands the database error on to its caller.
+        [Fact]
+        public void UpdateCDSLClientRecords_HandsTheDatabaseErrorOn()
+        {
+            Assert.ThrowsAny<System.Data.Common.DbException>(() => Db.Open<Import>().UpdateCDSLClientRecords(false));
+        }
+    }
+
+    [Collection("db")]
+    public class ValidateConnectionTests
+    {
+        string lcError = "";
+
+        [Fact]
+        public void CheckBranchAccess_ClientOnlyForItsDpAndBranchNeedsLicence()
+        {
+            Db.Clear("tblinternetuser");
+            ValidateConnection loCheck = Db.Open<ValidateConnection>();
+
+            Assert.Equal("99~Success", loCheck.CheckBranchAccess(Db.Firm, 33500, "Client", "OP1", "2024", ref lcError));
+            Assert.Equal("ER~Failed", loCheck.CheckBranchAccess(Db.Firm, 12060, "Client", "OP1", "2024", ref lcError));
+            Assert.Equal("25~Branch License has not been purchased", loCheck.CheckBranchAccess(Db.Firm, 12060, "Branch", "OP1", "2024", ref lcError));
+            Assert.Equal("ER~Failed", loCheck.CheckBranchAccess(Db.Firm, 12060, "Other", "OP1", "2024", ref lcError));
+            Db.Exec("insert into tblinternetuser (nfirmnumber, cfinancialyear, coperator, cbranchcode, ncdsldiet) values (:p0, '2024', 'OP1', 'B1', 0)", Db.Firm);
+            Assert.Equal("26~Branch License has not been purchased", loCheck.CheckBranchAccess(Db.Firm, 12060, "Branch", "OP1", "2024", ref lcError));
+        }
+
+        [Fact]
+        public void LdConnection_UnreachableLdDatabaseGivesTheFailure()
+        {
+            Db.Exec("delete from tblappsetting");
+            Db.Exec("insert into tblappsetting (cldconnectionstring) values ('LDDB')");
+
+            string lcResult = Db.Open<ValidateConnection>().LdConnection(Db.Firm, "2024", ref lcError);
+
+            Assert.NotEqual("OK", lcResult);
+            Assert.False(string.IsNullOrEmpty(lcError));
+        }
+    }
+}
