@@ -10,7 +10,7 @@ using System.Runtime.CompilerServices;
 using System.Data.Sql;
 using Velmera;
 
-public class BrokerageReport
+public partial class BrokerageReport
 {
     public DataTable Introbrokmth(string tcFirmfilter, System.DateTime tdStartdate, System.DateTime tdEnddate, string tcBranchFilter, string tcProductFilter, Velmera.ldclasslibrary loldclasslibrary, int tnInclstkprice)
     {

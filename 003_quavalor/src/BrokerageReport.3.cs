@@ -8,7 +8,7 @@ using Velmera;
 
 using Oracle.ManagedDataAccess.Client;
 
-public class BrokerageReport
+public partial class BrokerageReport
 {
     public DataTable Introbrokcompmth(string tcFirmfilter, DateTime tdStartdate, DateTime tdEnddate, string tcBranchFilter, string tcProductFilter
                                     , double tnFirstbrok, double tnSecondbrok, double tnThirdbrok, double tnFourthbrok, double tnFifthbrok, double tnSixthbrok, ldclasslibrary	loldclasslibrary)

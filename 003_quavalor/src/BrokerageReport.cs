@@ -1,4 +1,4 @@
-public class BrokerageReport
+public partial class BrokerageReport
 {
     public System.Data.DataTable Robrokmth(string tcFirmfilter, System.DateTime tdStartdate, System.DateTime tdEnddate, string tcBranchFilter, string tcProductFilter, Velmera.ldclasslibrary loldclasslibrary, int tnInclstkprice)
     {

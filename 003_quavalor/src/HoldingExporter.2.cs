@@ -11,7 +11,7 @@ using System.Data.SqlClient;
 using Oracle.ManagedDataAccess.Client;
 
 
-public class HoldingExporter
+public partial class HoldingExporter
 {
     /// <summary>
     /// Writes one client's ledger statement for the date range to a JSON text file and returns its

@@ -5,7 +5,7 @@ using Resources;
 /// <summary>
 /// Exports per-dealer charge totals from Oracle as journal-voucher lines in a text file.
 /// </summary>
-public class HoldingExporter
+public partial class HoldingExporter
 {
     /// <summary>
     /// Writes one journal voucher per dealer group to a text file and returns the fetched rows. It

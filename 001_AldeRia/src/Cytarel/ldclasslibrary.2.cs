@@ -6,7 +6,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace Cytarel
 {
-	public class ldclasslibrary
+	public partial class ldclasslibrary
 	{
 		public DataTable getFamilymaster(int tnDatasessionid, int tnAngleselection, string tcBackend, Velmera.ldclasslibrary loVelmera)
 		{

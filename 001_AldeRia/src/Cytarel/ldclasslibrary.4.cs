@@ -19,7 +19,6 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 
 using Oracle.ManagedDataAccess.Client;
-using Oracle.ManagedDataAccess.Types;
 using Velmera;
 
 

@@ -7,7 +7,7 @@ using System.Reflection;
 
 namespace Cytarel
 {
-    public class ldclasslibrary
+    public partial class ldclasslibrary
     {
         public DataTable getPledgeemaster(Int32 tnAngleselection, Int32 tnDatasessionid, string tcDbfalias, string tcMainstring, string tcSubstring, string tcBackend, Velmera.ldclasslibrary loVelmera)
         {

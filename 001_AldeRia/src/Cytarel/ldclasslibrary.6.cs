@@ -3,7 +3,6 @@ using System.Linq;
 using System.Data;
 using System.Reflection;
 using Oracle.ManagedDataAccess.Client;
-using Oracle.ManagedDataAccess.Types;
 using Velmera;
 using System.Text.RegularExpressions;
 using Microsoft.VisualBasic;

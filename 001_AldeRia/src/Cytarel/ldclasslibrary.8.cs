@@ -12,7 +12,7 @@ using VB = Microsoft.VisualBasic;
 
 namespace Cytarel
 {
-    public class ldclasslibrary
+    public partial class ldclasslibrary
     {
         public DataTable getTeamleadermaster(int tnAngleselection, int tnDatasessionid, string tcDbfalias, string tcMainstring, string tcSubstring, Velmera.ldclasslibrary Velmera)
         {

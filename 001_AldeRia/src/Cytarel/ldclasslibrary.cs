@@ -10,7 +10,7 @@ using Velmera;
 
 namespace Cytarel
 {
-    public class ldclasslibrary
+    public partial class ldclasslibrary
     {
         public ldclasslibrary() { }
 

@@ -8,7 +8,7 @@ using Oracle.ManagedDataAccess.Client;
 
 namespace Bradelin
 {
-  public class HoldingExporter
+  public partial class HoldingExporter
   {
     private static Random randomGenerator = new Random();
 

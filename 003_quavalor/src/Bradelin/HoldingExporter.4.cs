@@ -8,7 +8,7 @@ using Oracle.ManagedDataAccess.Client;
 
 namespace Bradelin
 {
-   public class HoldingExporter
+   public partial class HoldingExporter
    {
         /// <summary>
         /// Returns the trade table, or null with the reason in gcErrormessage. On every path that

@@ -19,7 +19,7 @@ using Oracle.ManagedDataAccess.Client;
 
 namespace Bradelin
     {
-        public class HoldingExporter
+        public partial class HoldingExporter
         {
 
             public DataTable McxOmnesysPosition(int tnEntireexchange, string tcExchangecode,

@@ -11,7 +11,7 @@ using Velmera;
 
 namespace Sydalia
 {
-    public class utinew
+    public partial class utinew
     {
         #region User_Methods
         /// <summary>

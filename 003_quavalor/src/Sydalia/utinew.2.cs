@@ -13,7 +13,7 @@ namespace Sydalia
     /// check passes, every exit closes the shared connection, so the caller must reopen it before
     /// the next call.
     /// </summary>
-    public class utinew
+    public partial class utinew
     {
         public DataTable getWmsdpdetails(string tcClientfilter,Velmera.ldclasslibrary loldclasslibrary)
         {

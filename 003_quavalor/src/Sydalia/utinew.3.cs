@@ -4,7 +4,7 @@ using System.Data;
 using Oracle.ManagedDataAccess.Client;
 namespace Sydalia
 {
-    public class utinew
+    public partial class utinew
     {
         /// <summary>
         /// Reads open, unsettled 103 positions for the firm in gcFirmnumber with automatic

@@ -1,6 +1,6 @@
 namespace Sydalia
 {
-    public class utinew
+    public partial class utinew
     {
         /// <summary>
         /// Returns the applicant rows for gcFirmnumber, or null on any failure with the reason left

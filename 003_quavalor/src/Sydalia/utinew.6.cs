@@ -3,13 +3,11 @@ using System.Text.RegularExpressions;
 using System.Reflection;
 using System.Data;
 using Oracle.ManagedDataAccess.Client;
-using Oracle.ManagedDataAccess.Types;
 using Velmera;
-using Ldaddon;
 
 namespace Sydalia
 {
-    public class utinew
+    public partial class utinew
     {
 
         /// <summary>

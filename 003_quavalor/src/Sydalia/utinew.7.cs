@@ -9,7 +9,6 @@ using System.Diagnostics;
 using Microsoft.VisualBasic;
 using Oracle.ManagedDataAccess.Client;
 using Resources;
-using ldaddon;
 
 namespace Sydalia
 {

@@ -12,7 +12,7 @@ using System.Text.RegularExpressions;
 
 namespace Sydalia
 {
-	public class utinew
+	public partial class utinew
 	{
 
 		/// <summary>

@@ -7,7 +7,7 @@ using StringTable = Resources.StringTable;
 
 namespace Sydalia
 {
-    public class utinew
+    public partial class utinew
     {
         public DataTable globalnetoutstandingposition(int tnEntireexchange, string tcExchangecode, int tnEntirebooktype, string tcBooktypecode, int tnStartsettlement, int tnEndSettlement, DateTime tdStartdate, DateTime tdEnddate, int tnIgnorefirmnumber, int tnAngleselection, int tnDatasessionid, string tcBackend, string tcMainstring, string tcSubstring, int tnIgnoreexchange, string tchavingfilter, string tcTransactiontype, bool tlIgnorebroughtforward, string tcClientfilter, int tnIgnoreExtra, int tnMarkethistory, DateTime tdMarketdate, string tcFirmfilter, Velmera.ldclasslibrary loVelmera, string tcProductfilter, string tcScripfilter, AldeRia.ldclasslibrary loLdAddon, bool tlBrowsedata)
         {

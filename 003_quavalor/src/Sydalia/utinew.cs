@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Reflection;
 using Microsoft.VisualBasic;
-using InitConnect;
 using AldeRia;
 
 using System.Data.SqlClient;
@@ -13,7 +12,7 @@ using System.Text.RegularExpressions;
 using Oracle.ManagedDataAccess.Client;
 namespace Sydalia
 {
-	public class utinew
+	public partial class utinew
 	{
 		/// <summary>
 		/// Returns the premises rows, or null when the connection is not open, the process is

@@ -9,7 +9,7 @@ using StringTable = Resources.StringTable;
 
 namespace Velrevel
 {
-   public class Brisalioexternal
+   public partial class Brisalioexternal
     {
     public DataTable getTurnplusbrok(int tnEntireexchange, string tcExchangecode,
                             int tnEntirebooktype, string tcBooktypecode,

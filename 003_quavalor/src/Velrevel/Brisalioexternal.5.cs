@@ -1,13 +1,12 @@
 using System;
 using System.Data;
 using Oracle.ManagedDataAccess.Client;
-using Oracle.ManagedDataAccess.Types;
 using System.Text.RegularExpressions;
 using System.Reflection;
 using Velmera;
 namespace Velrevel
 {
-    public class Brisalioexternal
+    public partial class Brisalioexternal
     {
         /// <summary>
         /// Returns null on any failure, with the reason in gcErrormessage. On success
@@ -23,7 +22,7 @@ namespace Velrevel
                 // The caller must open the connection, because this method never opens it.
                 if (loVelmera.gcConn.State != ConnectionState.Open)
                 {
-                    loVelmera.gcErrormessage = Velmera.Constants.cConnectionerrmsg;
+                    loVelmera.gcErrormessage = "Database connection not found";
                     return null;
                 }
                 // A 32-bit process on a 64-bit OS is rejected, and the connection is closed before

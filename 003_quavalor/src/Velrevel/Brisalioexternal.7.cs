@@ -2,7 +2,7 @@ using StringTable = global::Resources.StringTable;
 
 namespace Velrevel
 {
-    public class Brisalioexternal
+    public partial class Brisalioexternal
     {
         public System.Data.DataTable getRMreport(System.DateTime tdStartdate, System.DateTime tdEnddate, int tnIgnorefirmnumber, int tnAngleselection, string tcClientfilter, string tcFirmfilter, string tcFirstexchange, string tcSecondexchange, string tcThirdexchange, int tnEntirezone, string tcZonefilter, int tnEntireregion, string tcRegionfilter, int tnEntirebranch, string tcBranchfilter, int tnEntiredealer, string tcDealerfilter, Velmera.ldclasslibrary loVelmera, int tnIgnoresubbroker, System.DateTime tdPoaorIlliquiddate, int tnLoginfirm)
         {

@@ -7,7 +7,7 @@ using Oracle.ManagedDataAccess.Client;
 
 namespace Velrevel
 {
-    public class Brisalioexternal
+    public partial class Brisalioexternal
     {
         public Brisalioexternal()
         {           }

@@ -9,7 +9,7 @@ namespace Velrevel
     using System.Windows.Forms;
     using System.Text.RegularExpressions;
     using System.Reflection;
-    public class Brisalioexternal
+    public partial class Brisalioexternal
     {
         public DataTable getZonalmaster(int tnAngleselection, int tnDatasessionid, string tcDbfalias, string tcMainstring, string tcSubstring, ldclasslibrary loVelmera)
         {

@@ -11,7 +11,7 @@ namespace evlalia
     /// <summary>
     /// Family brokerage report queries, run on the connection held by the passed ldclasslibrary.
     /// </summary>
-    public class BrokerageReport
+    public partial class BrokerageReport
     {
 
 		/// <summary>

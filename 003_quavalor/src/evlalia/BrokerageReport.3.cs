@@ -16,7 +16,7 @@ namespace evlalia
     /// three concatenated blocks. Each block repeats the firm, branch, product and branch-rights
     /// filters for its own source.
     /// </summary>
-    public class BrokerageReport
+    public partial class BrokerageReport
     {
         /// <summary>
         /// Returns null on any failure and a table on success, with gcErrormessage set in both

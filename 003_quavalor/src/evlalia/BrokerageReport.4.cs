@@ -15,7 +15,7 @@ namespace evlalia
     /// Builds the introducer brokerage breakdown by month, with brokerage amounts spread across
     /// seven percentage slab columns.
     /// </summary>
-    public class BrokerageReport
+    public partial class BrokerageReport
     {
         /// <summary>
         /// Returns the report table, or null on any failure with the reason in gcErrormessage. The

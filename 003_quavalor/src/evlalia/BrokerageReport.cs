@@ -1,4 +1,3 @@
-using ldaddon;
 using System.Windows.Forms;
 
 namespace evlalia
@@ -6,7 +5,7 @@ namespace evlalia
     /// <summary>
     /// Declares no members, so an instance carries no state.
     /// </summary>
-    public class BrokerageReport
+    public partial class BrokerageReport
     {
         public BrokerageReport()
         { }

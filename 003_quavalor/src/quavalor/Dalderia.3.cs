@@ -12,7 +12,7 @@ using Resources;
 
 namespace quavalor
 {
-    public class dalderia
+    public partial class dalderia
     {
         #region Method
         #region Autodpcharges

@@ -2,10 +2,11 @@ using System;
 using System.Data;
 using System.IO;
 using System.Text.RegularExpressions;
+using Strings = quavalor.Resources;
 
 namespace quavalor
 {
-	public class dalderia
+	public partial class dalderia
 	{
 		public DataTable Portfolioexport(Velmera.ldclasslibrary loVelmera, string tcXmlfile, out string tcOutputfile, string tcFilepath)
 		{

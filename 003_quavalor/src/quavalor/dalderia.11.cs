@@ -5,12 +5,9 @@ using System.Reflection;
 using System.Diagnostics;
 using Microsoft.VisualBasic;
 using System.Data.SqlClient;
-using initconnect;
 using velmeRa = Velmera;
 using Microsoft.Win32;
-using ldInitConfig = ldAddon.ldInitConfigobj;
 using Oracle.ManagedDataAccess.Client;
-using Oracle.ManagedDataAccess.Types;
 
 namespace quavalor
 {

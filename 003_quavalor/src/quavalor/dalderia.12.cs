@@ -6,7 +6,7 @@ using Resources;
 
 namespace quavalor
 {
-    public class dalderia
+    public partial class dalderia
     {
         public DataTable Regionnationalranking(Velmera.ldclasslibrary loVelmera, DateTime tdStartdate, DateTime tdEnddate, int tnEntireZone, string tcZonefilter, int tnEntireregion, string tcRegionfilter, int tnEntirebranch, string tcBranchfilter, int tnEntirefirm, string tcFirmFilter, int tnEntireExchange, string tcExchangefilter, int tnEntireBooktype, string tcBooktypefilter, string tcProductfilter)
         {

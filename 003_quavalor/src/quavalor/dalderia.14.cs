@@ -6,7 +6,7 @@ using System.Reflection;
 
 namespace quavalor
 {
-    public class dalderia
+    public partial class dalderia
     {
         /// <summary>
         /// Returns the table read from the XML, or null on any failure, with the reason in

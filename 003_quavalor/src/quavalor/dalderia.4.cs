@@ -12,7 +12,7 @@ namespace quavalor
     /// Resets loan payment-request amounts from an XML file, then clears the pending payment
     /// journal rows for the current firm.
     /// </summary>
-    public class dalderia
+    public partial class dalderia
     {
 		
         /// <summary>

@@ -8,7 +8,7 @@ using Resources;
 using IO = System.IO;
 namespace quavalor
 {
-    public class dalderia
+    public partial class dalderia
     {
         /// <summary>
         /// Computes trading-terminal charges for one transaction date with four GST heads, writes

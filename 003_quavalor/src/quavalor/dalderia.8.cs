@@ -15,7 +15,7 @@ using Oracle.ManagedDataAccess.Client;
 
 namespace quavalor
 {
-    public class dalderia
+    public partial class dalderia
     {
         #region " UpdateReverseBankentries "
 

@@ -1,6 +1,5 @@
 using System.Data;
 using Velmera;
-using initconnect;
 using System.Text.RegularExpressions;
 using System.Linq;
 using System;

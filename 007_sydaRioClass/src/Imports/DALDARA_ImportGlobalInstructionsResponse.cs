@@ -14,13 +14,13 @@ namespace sydaRio.Class.Imports
         {
             try
             {
-                this.csUserName = UserName;
-                this.csPassword = Password;
-                this.DataString = DataString;
+                this.OraUserName = UserName;
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
                 this.nFirmNumber = FirmNumber;
                 // A rejected caller gets null, while every other failure returns an empty
                 // ITEM_WISE table, so callers must handle both.
-                bool flag = !this.ValidateFiredFrom(FiredFrom, ref ImportMasterErrorMessage);
+                bool flag = !this.MethodCheck(FiredFrom, ref ImportMasterErrorMessage);
                 if (flag)
                 {
                     return null;

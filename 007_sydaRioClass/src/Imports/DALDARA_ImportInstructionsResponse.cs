@@ -31,12 +31,12 @@ namespace sydaRio.Class.Imports
 
 			try
 			{
-				this.UserName = UserName;
-				this.Password = Password;
-				this.DataString = DataString;
+				this.OraUserName = UserName;
+				this.OraPassword = Password;
+				this.OraDataString = DataString;
 				this.m_FirmNumber = FirmNumber;
 
-				if (AccountValidation(FiredFrom, ref ImportMasterErrorMessage) == false)
+				if (MethodCheck(FiredFrom, ref ImportMasterErrorMessage) == false)
 				{
 					return null;
 				}

@@ -32,13 +32,13 @@ namespace sydaRio.Class.Masters
                 DataTable TheDataTable = new DataTable();
                 string ErrorMessage = string.Empty;
                 string TheSQLString = string.Empty;
-                SetUserName(UserName);
-                SetPassword(Password);
-                SetDataString(DataString);
+                OraUserName = UserName;
+                OraPassword = Password;
+                OraDataString = DataString;
                 string TheXMLString;
                 ArrayList TheParameterList;
 
-                bool IsValidUser=IsValidLoginAndFiredFrom(FiredFrom, ref ClientPasswordMailer_ErrorMessage);
+                bool IsValidUser=MethodCheck(FiredFrom, ref ClientPasswordMailer_ErrorMessage);
                 
                 if (IsValidUser==false)
                 {

@@ -52,12 +52,12 @@ namespace sydaRio.Class.Masters
                 string sXMLResponse = string.Empty;
 
                 string strMessage = string.Empty;
-                this.iAuthId = UserName;
-                this.iAuthPassword = Password;
-                this.iData = DataString;
+                this.OraUserName = UserName;
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
                 iFirmNumber = FirmNumber;
 
-                bool blnResultant = BranchMaster_Request(FiredFrom, ref BranchMaster_ErrorMessage);
+                bool blnResultant = MethodCheck(FiredFrom, ref BranchMaster_ErrorMessage);
                 if (blnResultant == false)
                 {
                     return new DataTable();
@@ -163,9 +163,9 @@ namespace sydaRio.Class.Masters
                 string strMessage = String.Empty;
                 string strResponse = String.Empty;
                 string xmlString;
-                this.iAuthId = UserName;
-                this.iAuthPassword = Password;
-                this.iData = DataString;
+                this.OraUserName = UserName;
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
                 iFirmNumber = FirmNumber;
 
                 ArrayList arrayList = new ArrayList();

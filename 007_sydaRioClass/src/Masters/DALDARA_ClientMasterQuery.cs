@@ -58,13 +58,13 @@ namespace sydaRio.Class.Masters
             {
                 dtResult = new DataTable();
 
-                this.UserName = UserName;
-                this.Password = Password;
-                this.DataString = DataString;
+                this.OraUserName = UserName;
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
 
                 // A failed connection count check returns null rather than an empty table. Callers
                 // must handle both.
-                if (!this.CheckConnectionCount(FiredFrom, ref ClientMasterQuery_ErrorMessage))
+                if (!this.MethodCheck(FiredFrom, ref ClientMasterQuery_ErrorMessage))
                     return null;
 
                 // Lists the columns of the three client tables with a readable caption, for
@@ -156,14 +156,14 @@ namespace sydaRio.Class.Masters
                 string strErr = string.Empty;
                 string strQuery = string.Empty;
 
-                this.UserName = UserName;
-                this.Password = Password;
-                this.DataString = DataString;
+                this.OraUserName = UserName;
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
 
                 DataTable dtSelectionList;
                 string strColumns, strFrom, strWhere, strJoin;
 
-                if (!this.CheckConnectionCount(FiredFrom, ref ClientMasterQuery_ErrorMessage))
+                if (!this.MethodCheck(FiredFrom, ref ClientMasterQuery_ErrorMessage))
                     return null;
 
                 dtSelectionList = SelectionList;

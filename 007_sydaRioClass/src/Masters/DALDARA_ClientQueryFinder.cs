@@ -60,18 +60,17 @@ namespace sydaRio.Class.Masters
                 string Bucket = string.Empty;
 
                 //Establishing connection with LDAS
-                base.DALDARA_UserName = UserName;
-                base.DALDARA_Password = Password;
+                base.OraUserName = UserName;
+                base.OraPassword = Password;
                 // DataString is passed through DALDARA_Data, and every query below refers to it as
                 // :DALDARA_Data rather than putting the text into the SQL. It must be set before
                 // ExecuteQuery runs.
-                base.DALDARA_Data = DataString;
+                base.OraDataString = DataString;
 
                 // The user name and password must be assigned before this call. If it fails, the
                 // handler has already filled the error message and the method returns an empty
                 // table with no columns.
-                bool CanOpenConnectionWithLDAS = base.DALDARA_ConnectionRequestHandler(FiredFrom,
-                                                                     ref ClientQueryFinder_ErrorMessage);
+                bool CanOpenConnectionWithLDAS = base.MethodCheck(FiredFrom, ref ClientQueryFinder_ErrorMessage);
 
                 if(!CanOpenConnectionWithLDAS)
                 {

@@ -32,13 +32,13 @@ namespace sydaRio.Class.Masters
             string _SQLString = string.Empty;
             try
             {
-                this.UserName = UserName;
-                this.Password = Password;
-                this.DataString = DataString;
+                this.OraUserName = UserName;
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
                 this._FirmNumber1 = FirmNumber;
                 // When validation fails, the message set by ValidateLegalEntityForUser is left as
                 // is and an empty table is returned.
-                if (!ValidateLegalEntityForUser(FiredFrom, ref ZonalMaster_ErrorMessage))
+                if (!MethodCheck(FiredFrom, ref ZonalMaster_ErrorMessage))
                 {
                     return _Datatable;
                 }
@@ -80,9 +80,9 @@ namespace sydaRio.Class.Masters
                 string _SQLString = string.Empty;
                 string _ReturnMesssage = string.Empty;
 
-                this.UserName = UserName;
-                this.Password = Password;
-                this.DataString = DataString;
+                this.OraUserName = UserName;
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
                 this._FirmNumber1 = FirmNumber;
                 ArrayList parameters = new ArrayList();
                 // The first entry is the name of the procedure's output message parameter; the

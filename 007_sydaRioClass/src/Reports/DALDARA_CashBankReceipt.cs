@@ -5,7 +5,6 @@ namespace sydaRio.Class.Reports
 {
     #region Oracle.NET Class Declarations
     using Oracle.ManagedDataAccess.Client;
-    using Oracle.ManagedDataAccess.Types;
     #endregion
 
     #region sydaRio::Utility Class Import
@@ -42,12 +41,12 @@ namespace sydaRio.Class.Reports
 
             try
             {
-                m_UserName = UserName;
-                m_PassWord = Password;
-                m_ServerDetails = DataString;
+                OraUserName = UserName;
+                OraPassword = Password;
+                OraDataString = DataString;
                 // The credentials must be stored in the inherited fields before this check,
                 // because the check runs against this instance.
-                bool Success = CheckForConnection(this, FiredFrom, ref CashBankReceipt_ErrorMessage);
+                bool Success = MethodCheck(FiredFrom, ref CashBankReceipt_ErrorMessage);
                 if (!Success)
                 {
                     return null;

@@ -5,7 +5,6 @@ namespace sydaRio.Class.Reports
 {
     #region Oracle.NET Class Declarations
     using Oracle.ManagedDataAccess.Client;
-    using Oracle.ManagedDataAccess.Types;
     #endregion
 
     #region sydaRio::Utility Class Import
@@ -36,11 +35,11 @@ namespace sydaRio.Class.Reports
 
             try
             {
-                m_UserName = UserName;
-                m_PassWord = Password;
-                m_ServerDetails = DataString;
+                OraUserName = UserName;
+                OraPassword = Password;
+                OraDataString = DataString;
 
-                bool Success = CheckForConnection(this, FiredFrom, ref CashBankRegister_ErrorMessage);
+                bool Success = MethodCheck(FiredFrom, ref CashBankRegister_ErrorMessage);
                 if (!Success)
                 {
                     return null;

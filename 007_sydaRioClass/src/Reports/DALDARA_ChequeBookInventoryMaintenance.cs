@@ -27,9 +27,9 @@ namespace sydaRio.Class.Reports
             {
                 // These settings are written on the instance before any query runs. Calls that
                 // share one instance will overwrite each other's credentials.
-                ConfigurationUserName = UserName;
-                ConfigurationPassword = Password;
-                ConfigurationDataString = DataString;
+                OraUserName = UserName;
+                OraPassword = Password;
+                OraDataString = DataString;
 
                 string SQLQuery;
                 string ExecuteQueryErrorMessage;
@@ -37,7 +37,7 @@ namespace sydaRio.Class.Reports
 
                 // When the session check fails, an empty table is returned and the error text
                 // comes from CheckActiveSession.
-                bool SQLResponse = CheckActiveSession(FiredFrom, ref ChequeBookInventoryMaintenance_ErrorMessage);
+                bool SQLResponse = MethodCheck(FiredFrom, ref ChequeBookInventoryMaintenance_ErrorMessage);
                 if (SQLResponse == false)
                 {
                     return DataTable;

@@ -220,9 +220,6 @@ namespace sydaRio.Class.Reports
 
         private sealed partial class BillClosure
         {
-            public string ClientCode;
-            public DALDARA_ClientGobalBill Owner;
-
             public void RunStepOne()
             {
                 Owner.BuildBill(ClientCode);

@@ -4,7 +4,7 @@ using sydaRio.Class.Utility;
 
 namespace sydaRio.Class.Reports
 {
-    public sealed class DALDARA_ClientWiseTransaction : DALDARA_Connection
+    public sealed partial class DALDARA_ClientWiseTransaction : DALDARA_Connection
     {
         public DataTable ClientDetails(
             string UserName,

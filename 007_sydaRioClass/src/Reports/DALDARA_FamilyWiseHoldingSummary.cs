@@ -19,13 +19,13 @@ namespace sydaRio.Class.Reports
         {
             try
             {
-                USERNAME = UserName;
-                PASSWORD = Password;
-                DATASTRING = DataString;
+                OraUserName = UserName;
+                OraPassword = Password;
+                OraDataString = DataString;
                 DataTable dtbl_FamilyWiseHoldingSummary = new DataTable();
                 string qry_FamilyWiseHoldingSummary = string.Empty;
 
-                if (!OtherConnection(FiredFrom, ref FamilyWiseHoldingSummary_ErrorMessage)) { return dtbl_FamilyWiseHoldingSummary; }
+                if (!MethodCheck(FiredFrom, ref FamilyWiseHoldingSummary_ErrorMessage)) { return dtbl_FamilyWiseHoldingSummary; }
 
                 #region ******************* To Get Family Wise Holding ********************
                 qry_FamilyWiseHoldingSummary = "";

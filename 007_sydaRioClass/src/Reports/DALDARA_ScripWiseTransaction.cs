@@ -68,14 +68,14 @@ namespace sydaRio.Class.Reports
         {
             try
             {
-                base.UserName = UserName;
-                base.Password = Password;
-                base.DataString = DataString;
+                base.OraUserName = UserName;
+                base.OraPassword = Password;
+                base.OraDataString = DataString;
 
                 DataTable objDataTable = new DataTable();
                 string SSql = String.Empty;
 
-                bool OperationSucceeded = GetConnectionString(FiredFrom, ref ScripWiseTransaction_ErrorMessage);
+                bool OperationSucceeded = MethodCheck(FiredFrom, ref ScripWiseTransaction_ErrorMessage);
 
                 if (OperationSucceeded == false)
                 {
@@ -325,14 +325,14 @@ namespace sydaRio.Class.Reports
         {
             try
             {
-                base.UserName = UserName;
-                base.Password = Password;
-                base.DataString = DataString;
+                base.OraUserName = UserName;
+                base.OraPassword = Password;
+                base.OraDataString = DataString;
 
                 DataTable objDataTable = new DataTable();
                 string SSql = String.Empty;
 
-                bool OperationSucceeded = GetConnectionString(FiredFrom, ref ScripWiseTransaction_ErrorMessage);
+                bool OperationSucceeded = MethodCheck(FiredFrom, ref ScripWiseTransaction_ErrorMessage);
 
                 if (OperationSucceeded == false)
                 {

@@ -17,7 +17,8 @@ namespace Support
                 byte[] fromBase64StringInfo = Convert.FromBase64String(stringInfo);
                 stringInfo = Encoding.UTF8.GetString(fromBase64StringInfo, 0, fromBase64StringInfo.Length);
                 Stream openReadInfo = Assembly.GetExecutingAssembly().GetManifestResourceStream(stringInfo);
-                stringData = ResourceReader.ReadResource(97L, openReadInfo);
+                // The string resource is not in the repository and is not decoded: every accessor returns "".
+                stringData = new byte[0];
             }
         }
 
@@ -25,9 +26,17 @@ namespace Support
         {
         }
 
+        internal static string ReadString(int offsetInfo)
+        {
+            return GetMessage(offsetInfo);
+        }
+
         internal static string GetMessage(int offsetInfo)
         {
             int loadedInfo = 0;
+
+            if (offsetInfo >= stringData.Length)
+                return string.Empty;
 
             if ((stringData[offsetInfo] & 0x80) == 0)
             {

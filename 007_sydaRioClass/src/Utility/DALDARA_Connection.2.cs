@@ -1,6 +1,5 @@
 using System.Data;
 using System.Net.Mail;
-using static System.Collections.Specialized.BitVector32;
 using System.Data.Common;
 using System.Data.SqlClient;
 using Oracle.ManagedDataAccess.Client;
@@ -26,16 +25,16 @@ namespace sydaRio.Class.Utility
 
             // With no shared connection, a fresh connection string is built from stored settings
             // for this call only.
-            if (myDB_Con == null)
+            if (OraConnection == null)
             {
                 try
                 {
                     EnsureConfigEntry(mySQL);
                     myReader = null;
-                    myReader = new OracleDataAdapter(mySQL, string.Format("Data Source={0};User Id={1};Password={2};", DbDataSource, DbUserId, DbPassword));
+                    myReader = new OracleDataAdapter(mySQL, string.Format("Data Source={0};User Id={1};Password={2};", OraDataString, OraUserName, OraPassword));
                     // Fill opens and closes the connection itself, so no explicit Open is needed.
                     myReader.Fill(myData_Table);
-                    IsErrorMessage = string.Format("Get_DataTable({0}) {1}", (Object)myData_Table.Rows.Count, DbUserId);
+                    IsErrorMessage = string.Format("Get_DataTable({0}) {1}", (Object)myData_Table.Rows.Count, OraUserName);
                     return myData_Table;
                 }
                 catch (Exception ex)
@@ -51,13 +50,13 @@ namespace sydaRio.Class.Utility
                 {
                     EnsureConfigEntry(mySQL);
                     DataSet myDataSet = new DataSet();
-                    DbCommand myCmd = (DbCommand)myDB_Con.Set_Cmd(mySQL);
-                    myDataSet = (DataSet)myDB_Con.Get_DataSet(myCmd);
+                    DbCommand myCmd = (DbCommand)OraConnection.Set_Cmd(mySQL);
+                    myDataSet = (DataSet)OraConnection.Get_DataSet(myCmd);
                     // Only the first result table is kept; a copy is taken so the caller's table
                     // is detached from the returned DataSet.
                     if (myDataSet.Tables.Count > 0)
                         myData_Table = myDataSet.Tables[0].Copy();
-                    IsErrorMessage = string.Format("Get_DataTable({0}) {1}", (Object)myData_Table.Rows.Count, DbUserId);
+                    IsErrorMessage = string.Format("Get_DataTable({0}) {1}", (Object)myData_Table.Rows.Count, OraUserName);
                     return myData_Table;
                 }
                 catch (Exception ex)

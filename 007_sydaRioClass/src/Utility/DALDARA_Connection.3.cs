@@ -19,7 +19,7 @@ namespace sydaRio.Class.Utility
 
             try
             {             
-                    string connectionString = fn_GetADOConnectionString();
+                    string connectionString = string.Format("Data Source={0};User Id={1};Password={2};", OraDataString, OraUserName, OraPassword);
 
 
          

@@ -23,15 +23,15 @@ namespace sydaRio.Class.Utility
             try
             {
                 //check connection
-                if (null == myConnection)
+                if (null == OraConnection)
                 {
                     OracleConnection connection = new OracleConnection();
 
-                    // myConnection is set before Open, so every later call takes the else branch,
+                    // OraConnection is set before Open, so every later call takes the else branch,
                     // even if Open or the command below throws.
-                    myConnection = connection;
+                    OraConnection = connection;
 
-                    connection.ConnectionString = string.Format("Data Source={0};User Id={1};Password={2};", this.GetsV_DataSource(), this.GetsV_UserId(), this.GetsV_Password());
+                    connection.ConnectionString = string.Format("Data Source={0};User Id={1};Password={2};", this.OraDataString, this.OraUserName, this.OraPassword);
 
                     connection.Open();
 
@@ -59,7 +59,7 @@ namespace sydaRio.Class.Utility
                 {
                     // Only the block text is handed over here; nothing is opened or executed in
                     // this branch.
-                    myConnection.SetCommandText(System.Data.CommandType.Text, string.Format("Begin {0}{1} end;", Environment.NewLine, szComments));
+                    OraConnection.SetCommandText(System.Data.CommandType.Text, string.Format("Begin {0}{1} end;", Environment.NewLine, szComments));
                 }
             }
             catch (Exception ex)

@@ -30,7 +30,7 @@ namespace sydaRio.Class.Utility
                 ls_Query = ls_Query + DALDARA_SQLConstants.gc_SelectStar;
                 ldt_MultipleBen= new DataTable();
                 string gc_dsn = string.Empty;
-                DbConnection lc_Connection = bc_Connection as OracleConnection;
+                DbConnection lc_Connection = OraConnection as OracleConnection;
                 bool lb_connopen = false;
 
                 if (lc_Connection.State != ConnectionState.Closed)

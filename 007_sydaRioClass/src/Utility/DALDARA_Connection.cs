@@ -10,10 +10,10 @@ using Oracle.ManagedDataAccess.Client;
 
 namespace sydaRio.Class.Utility
 {
-    public class DALDARA_Connection : DALDARA_FTPConnect
+    public partial class DALDARA_Connection : DALDARA_FTPConnect
     {
         #region Declarations
-        private object oraConnection = null;
+        private dynamic oraConnection = null;
         private string financialYear;
         private string initializeError;
         private string oraUserName;
@@ -37,7 +37,7 @@ namespace sydaRio.Class.Utility
         {            
             try
             {
-                ErrorMessage = string.Empty;
+                InitializeError = string.Empty;
                 if (!System.IO.Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + @"\Log"))
                 {
                     DirectoryInfo directory = Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + @"\Log");
@@ -47,7 +47,7 @@ namespace sydaRio.Class.Utility
             }
             catch (Exception ex)
             {
-                ErrorMessage = string.Format("Error : Failed To Initialize:: {0} :: {1} :: {2}", ex.Message, DateTime.Now, ex.StackTrace);
+                InitializeError = string.Format("Error : Failed To Initialize:: {0} :: {1} :: {2}", ex.Message, DateTime.Now, ex.StackTrace);
             }
         }
         #endregion
@@ -57,7 +57,7 @@ namespace sydaRio.Class.Utility
         /// <summary>
         /// Gets or sets the oracle connection object.
         /// </summary>
-        public object OraConnection        
+        public dynamic OraConnection        
         {
             get { return oraConnection; }
             set { oraConnection = value; }
@@ -239,7 +239,7 @@ namespace sydaRio.Class.Utility
                     //Decrypt data using key which we have created.
                     byte[] myByteData = null;
                     if (!ProcessFile(URLPath, string.Empty,
-                                                                DALDARA_Connection.FileTransferMode.AES,
+                                                                DALDARA_Connection.FileTransferMode.Read,
                                                                 ref myByteData))
                     {
                         ErrorMsg = "Failed to get URL details. Please contact support";

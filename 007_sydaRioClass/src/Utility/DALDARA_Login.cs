@@ -26,7 +26,7 @@ namespace sydaRio.Class.Utility
         {
             get
             {
-                return _UserBranchList;
+                return UserBranch;
             }
         }
 
@@ -34,7 +34,7 @@ namespace sydaRio.Class.Utility
         {
             get
             {
-                return _IsBranchLogin;
+                return IsBranchUser;
             }
         }
 
@@ -42,7 +42,7 @@ namespace sydaRio.Class.Utility
         {
             get
             {
-                return _IsViewOnlyBranch;
+                return IsViewOnly;
             }
         }
 
@@ -50,7 +50,7 @@ namespace sydaRio.Class.Utility
         {
             get
             {
-                return _AMCRemainingDays;
+                return AMCRemainingDay;
             }
         }
 
@@ -58,7 +58,7 @@ namespace sydaRio.Class.Utility
         {
             get
             {
-                return _IsShowSignatureToUser;
+                return IsShowSignature;
             }
         }
         #endregion

@@ -7,11 +7,11 @@ using System.Reflection;
 using Oracle.ManagedDataAccess.Client;
 namespace AldeRia
 {
-    public class branomex
+    public partial class ldclasslibrary
     {
         public DataTable getbooktypelookup (int tnAngleselection,int tnDatasessionid 
 ,            string tcDbfalias,string tcMainstring,string tcSubstring,            
-string tcBackend,int tnOrder,Velmera.branomex Velmera)
+string tcBackend,int tnOrder,Velmera.ldclasslibrary Velmera)
 {
         DataTable lDatatable = new DataTable();
         string lcSql=string.Empty;

@@ -9,7 +9,7 @@ using Velmera;
 
 namespace AldeRia
 {
-    public class ldclasslibrary
+    public partial class ldclasslibrary
     {
         public DataTable getcompanylisttable(Int32 tnAngleselection, Int32 tnDatasessionid, String tcDbfalias, String tcOrdercriteria, String tcMainstring, String tcSubstring, Velmera.ldclasslibrary loVelmera)
         {

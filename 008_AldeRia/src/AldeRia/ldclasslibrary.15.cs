@@ -1,6 +1,4 @@
-using ChilkatDotNet4;
 using AldeRia;
-using LDRakshakDll;
 using System;
 using System.Data;
 using System.Configuration;

@@ -11,7 +11,7 @@ using Oracle.ManagedDataAccess.Client;
 ///
 namespace AldeRia
 {
- public class ldclasslibrary
+ public partial class ldclasslibrary
   {
         public DataTable Clientscripbrokerage(Int32 tnAngleselection, Int32 tnDatasessionid,string tcDbfalias,string tcOrdercriteria,string tcMainstring,string tcSubstring, string tcMainstring1, string tcBackend,DateTime tdStartdate,DateTime tdEnddate, Velmera.ldclasslibrary loVelmera)
         {

@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 using Oracle.ManagedDataAccess.Client;
 namespace AldeRia
 {
-	public class ldclasslibrary 
+	public partial class ldclasslibrary 
 	{
 		public DataTable getBillsummaryInformation(int tnEntireexchange,string tcExchangecode,int tnEntirebooktype,string tcBooktypecode,
 			int tnStartvallan,int tnEndvallan,int tnAngleselection,

@@ -1,6 +1,5 @@
 namespace AldeRia
 {
-    using LDRakshakDll;
     using Velmera;
     using Microsoft.VisualBasic;
     using Microsoft.VisualBasic.CompilerServices;

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using Microsoft.VisualBasic;
 namespace AldeRia
 {
-    public class  ldclasslibrary
+    public partial class  ldclasslibrary
     {
         public  DataTable getClientlisttable(int tnAngleselection, int tnDatasessionid,
                                                     string tcDbfalias,string tcOrdercriteria,

@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Data.Common;
 using Chilkat;
 using System.Text.RegularExpressions;
-using LDRakshakDll;
 
 namespace AldeRia
 {

@@ -10,7 +10,7 @@ using Velmera;
 
 namespace AldeRia
 {
-    public class ldclasslibrary
+    public partial class ldclasslibrary
     {
         public DataTable getServicetaxPayable(DateTime tdFromdate, DateTime tdTodate, string tcScripcharges, string tcTrxcharge, string tcSebiFees,
                                                string tcMultiFirm, string tcFinancialyear, Velmera.ldclasslibrary loVelmera)

@@ -24,6 +24,7 @@ namespace Velmera {
                 this.gnFinancialyear = Convert.ToInt32(tcFinancialyear.Substring(0, 4));
                 this.gdlogindate = tdlogindate;
                 this.gcUserid = tcSqluser;
+                this.gcOwner = tcSqluser;
                 // A null tcBranchid throws on Trim and ends in the general catch, which returns
                 // null. An empty branch is rejected only for OLE-class logins.
                 if (tlOleclass && string.IsNullOrEmpty(tcBranchid.Trim())) {

@@ -14,10 +14,6 @@ namespace Velmera
 {
     public partial class ldclasslibrary
     {
-        public string gcErrormessage;
-        public string gcFirmnumber;
-        public string gcUserid;
-        public string gcLoginipaddress;
 
         public static System.Net.IPAddress GetLocalAddress()
         {

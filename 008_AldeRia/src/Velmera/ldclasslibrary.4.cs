@@ -18,7 +18,6 @@ namespace Velmera
 {
     public partial class ldclasslibrary
     {
-        public string gcErrormessage, gcFirmnumber, gcUserid, gcLoginipaddress;
 
         public DataTable Closingmarketrate(int tndatasessionid, Boolean tlDerivatives, int tnAngleselection)
         {

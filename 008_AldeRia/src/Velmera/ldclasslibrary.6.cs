@@ -1,6 +1,5 @@
 namespace Velmera
 {
-    using LDRakshakDll;
     using Microsoft.VisualBasic;
     using Oracle.ManagedDataAccess.Client;
     using System;
@@ -16,22 +15,6 @@ namespace Velmera
 
     public partial class ldclasslibrary
     {
-        /// <summary>
-        /// Status of the last call: "99~" after success, or "01~" followed by a message after a
-        /// failure or refusal. Callers read the prefix to tell which.
-        /// </summary>
-        public string gcErrormessage;
-        /// <summary>
-        /// Bound as the firm value in the lock lookup. When null it binds as DBNull, and the lookup
-        /// then finds no rows.
-        /// </summary>
-        public string gcFirmnumber;
-        /// <summary>
-        /// Together with gcLoginipaddress, this is joined without a separator into one value in the
-        /// lock check's error log entry.
-        /// </summary>
-        public string gcUserid;
-        public string gcLoginipaddress;
 
         /// <summary>
         /// Returns the printed description for a bill code. The four header codes and "*Interest*"

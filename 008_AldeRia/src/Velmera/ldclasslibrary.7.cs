@@ -11,11 +11,7 @@ namespace Velmera
     public partial class ldclasslibrary
     {
         #region Start of variables used in class
-        public string gcErrormessage = string.Empty;
-        public string gcFirmnumber = string.Empty;
         public string gcFinancialyear = string.Empty;
-        public string gcUserid = string.Empty;
-        public string gcLoginipaddress = string.Empty;
         #endregion End of variables used in class
 
         private static string Escapesqlvalue(string tcValue)

@@ -66,16 +66,8 @@ namespace Velmera
 
         // Order in which Grids to be created
         public string gcReportorder = string.Empty;
-        /// <summary>
-        /// Holds the last failure text, prefixed "01~", set by the catch blocks below.
-        /// </summary>
-        public string gcErrormessage;
 
 
-        /// <summary>
-        /// Passed to the error log by setUserImportFilesstat.
-        /// </summary>
-        public string gcFirmnumber;
 
         public string gcIgnoredecimal = string.Empty;
         // For Displaying running balance

@@ -2,7 +2,6 @@ using System;
 using System.Security.Cryptography;
 using Oracle.ManagedDataAccess.Client;
 using System.Web;
-using Oracle.ManagedDataAccess.Types;
 using System.Net.NetworkInformation;
 using System.Security.Policy;
 using System.Net.Mail;
@@ -19,31 +18,28 @@ namespace Velmera
         /// Until assigned, string and array fields hold null, so readers must check for null before
         /// use.
         /// </summary>
-        public string gcErrormessage;
-        public string gcBranchid;
         public int gnCloudcomputing;
-        public string gcBranchcode;
-        public string gcFirmnumber;
         /// <summary>
         /// Until assigned, int fields hold zero.
         /// </summary>
         public int gnFinancialyear;
-        public string[] gaSubbranchho;
         public string[] gaSubbranchclient;
-        public string[] gaSubbranchcode;
         public string[] gaRegionfilter;
         public string[] gaZonalfilter;
         public string gcOracledmpdir;
-        public string gcFinancialyear;
         public int gnHaspidnumber;
-        public string gcUserid;
         private int lnSubhoctr;
-        public int gnSubho;
         /// <summary>
         /// Until assigned, this holds DateTime.MinValue.
         /// </summary>
         public System.DateTime gdlogindate;
         public string gcGlobalonMarket;
-        public string gcLoginipaddress;
+        /// <summary>
+        /// Schema that owns the tables, put before table names as "owner.table"; Initconnection sets it
+        /// to the login user, the owner of the schema it logs in to.
+        /// </summary>
+        public string gcOwner = "";
+        /// <summary>Culture passed to the resource lookups of the Cytarel classes.</summary>
+        public System.Globalization.CultureInfo gcCultureinfo;
     }
 }

@@ -100,7 +100,7 @@ namespace ftpservertransfer
                 if (lnPortnumber == 22 || lnPortnumber == 999)
                 {
                     CopyFileusingSFTP(tcSourcefile, tcSourcefile, tcFilename, lnPortnumber, lcHostname, lcLoginuser, lcLoginpassword, loldclasslibrary);
-                    if (loldclasslibrary.gcErrormessage.Substring(0, 2) != "99")
+                    if (loldclasslibrary.gcErrormessage.Substring(0, 2) == "99")
                     {
                         loldclasslibrary.gcErrormessage = "99~";
                         return;

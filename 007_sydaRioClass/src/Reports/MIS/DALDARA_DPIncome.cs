@@ -24,12 +24,12 @@ namespace sydaRio.Class.Reports.MIS
 
             try
             {
-                this.USER_NAME = UserName;
-                this.PWD = Password;
-                this.DataString = DataString;
+                this.OraUserName = UserName;
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
                 // The credentials and data string are set before connecting. If Get_Connection
                 // returns false, its own message stays in the ref argument and null is returned.
-                bool _Result = Get_Connection(FiredFrom, ref DPIncomeReport_ErrorMessage);
+                bool _Result = MethodCheck(FiredFrom, ref DPIncomeReport_ErrorMessage);
                 if (_Result == false)
                 {
                     return null;

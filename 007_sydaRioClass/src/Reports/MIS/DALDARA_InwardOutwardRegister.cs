@@ -16,10 +16,10 @@ namespace sydaRio.Class.Reports.MIS
             DataTable reportDT = new DataTable();
             try
             {
-                base.UserName = UserName;
-                base.Password = Password;
-                base.DataString = DataString;
-                if (!base.DALDARA_Validate(FiredFrom, ref InwardOutwardRegister_ErrorMessage))
+                base.OraUserName = UserName;
+                base.OraPassword = Password;
+                base.OraDataString = DataString;
+                if (!base.MethodCheck(FiredFrom, ref InwardOutwardRegister_ErrorMessage))
                 {
                     return reportDT;
                 }

@@ -13,13 +13,13 @@ namespace sydaRio.Class.Reports.MIS
             DataTable dtblReturn = new DataTable();
             try
             {
-                Username = UserName;
-                this.Password = Password;
-                this.DataString = DataString;
+                OraUserName = UserName;
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
 
                 bool Flag;
 
-                Flag = FinalChecks(FiredFrom, ref OverDueRegister_ErrorMessage);
+                Flag = MethodCheck(FiredFrom, ref OverDueRegister_ErrorMessage);
                 if (!Flag)
                 {
                     return null;

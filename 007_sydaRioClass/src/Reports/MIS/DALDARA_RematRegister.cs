@@ -36,13 +36,13 @@ namespace sydaRio.Class.Reports.MIS
             try
             {
 
-                base._UserId = UserName;
-                base._Password = Password;
-                base._ConnitationString = DataString;
+                base.OraUserName = UserName;
+                base.OraPassword = Password;
+                base.OraDataString = DataString;
 
                 bool IsValidRequest;
 
-                IsValidRequest = base.IsValidRequestMIS(FiredFrom, ref RematRegister_ErrorMessage);
+                IsValidRequest = base.MethodCheck(FiredFrom, ref RematRegister_ErrorMessage);
 
                 if (IsValidRequest == false)
                 {

@@ -31,14 +31,14 @@ namespace sydaRio.Class.Reports.MIS
 
                 // The credentials are stored on the base-class properties before the checkpoint
                 // call on the next step.
-                this.Username = UserName;
-                this.Password = Password;
-                this.Datastring = DataString;
+                this.OraUserName = UserName;
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
 
 
                 // When validation fails, the checkpoint fills the ref message itself, and the
                 // method returns the empty table without touching the database.
-                bool m_Return = this.Validate_Checkpoint_1_UserName_Password(FiredFrom,ref SELVOTECOnlineAndOfflineInstructions_ErrorMessage);
+                bool m_Return = this.MethodCheck(FiredFrom, ref SELVOTECOnlineAndOfflineInstructions_ErrorMessage);
 
                 if ( !m_Return )
                 {

@@ -19,12 +19,12 @@ namespace sydaRio.Class.Reports.MIS
             DataTable _ReturnDataTable = new DataTable();
             try
             {
-                this.DALDARA_UserName = UserName;
-                this.DALDARA_Password = Password;
-                this.DALDARA_DataString = DataString;
+                this.OraUserName = UserName;
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
                 bool _Boolean;
 
-                _Boolean = AP_SecurityCheck(FiredFrom, ref ScripWiseHoldingPattern_ErrorMessage);
+                _Boolean = MethodCheck(FiredFrom, ref ScripWiseHoldingPattern_ErrorMessage);
                 if (!_Boolean)
                     return null;
 

@@ -16,10 +16,10 @@ namespace sydaRio.Class.Transactions.Bill
         {
             try
             {
-                GetUserName = UserName;
-                GetPassWord = Password;
-                GetDataString = DataString;
-                bool validInput = ValidateInputParameter(FiredFrom, ref ReBillGenerationErrorMessage);
+                OraUserName = UserName;
+                OraPassword = Password;
+                OraDataString = DataString;
+                bool validInput = MethodCheck(FiredFrom, ref ReBillGenerationErrorMessage);
                 // null means the caller failed validation, unlike the empty "Completed" table
                 // returned on exceptions.
                 if (!validInput) { return null; }
@@ -53,10 +53,10 @@ namespace sydaRio.Class.Transactions.Bill
         {
             try
             {
-                GetUserName = UserName;
-                GetPassWord = Password;
-                GetDataString = DataString;
-                bool validInput = ValidateInputParameter(FiredFrom, ref ReBillGenerationErrorMessage);
+                OraUserName = UserName;
+                OraPassword = Password;
+                OraDataString = DataString;
+                bool validInput = MethodCheck(FiredFrom, ref ReBillGenerationErrorMessage);
                 if (!validInput) { return null; }
 
                 string sqlString = string.Empty;

@@ -2,9 +2,9 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 
-using Finance.Class.Utility;
+using sydaRio.Class.Utility;
 
-namespace Finance.Class.Reports
+namespace sydaRio.Class.Reports
 {
     public sealed partial class DALDARA_ClientGobalBill : DALDARA_Connection
     {

@@ -1,0 +1,47 @@
+// Stand-in for DevExpress.XtraReports.Parameters and DevExpress.XtraReports.Service (DevExpress is not
+// served on NuGet): report parameters, and the report service base that builds a report by its type name.
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Linq;
+using DevExpress.XtraReports.UI;
+
+namespace DevExpress.XtraReports.Parameters
+{
+    public class Parameter : Component
+    {
+        public Parameter() { }
+        public string Name { get; set; }
+        public string Description { get; set; } = "";
+        public Type Type { get; set; } = typeof(string);
+        public object Value { get; set; }
+        public bool Visible { get; set; } = true;
+        public bool MultiValue { get; set; }
+        public bool AllowNull { get; set; }
+        public string ValueInfo { get; set; } = "";
+        public object LookUpSettings { get; set; }
+        public object ValueSourceSettings { get; set; }
+    }
+
+    public class ParameterCollection : Collection<Parameter>
+    {
+        public void AddRange(Parameter[] parameters) { foreach (var p in parameters) Add(p); }
+        public Parameter this[string name] => this.FirstOrDefault(p => p.Name == name);
+    }
+}
+
+namespace DevExpress.XtraReports.Service
+{
+    public class ReportService
+    {
+        /// <summary>Builds the report whose class has this name (full or short) from the loaded assemblies.</summary>
+        protected virtual XtraReport CreateReportByName(string reportName)
+        {
+            var type = AppDomain.CurrentDomain.GetAssemblies()
+                .SelectMany(a => { try { return a.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
+                .Where(t => typeof(XtraReport).IsAssignableFrom(t) && !t.IsAbstract)
+                .FirstOrDefault(t => t.FullName == reportName || t.Name == reportName);
+            return type == null ? null : (XtraReport)Activator.CreateInstance(type);
+        }
+    }
+}

@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.IO.Compression;
+using System.Net;
+using System.Text;
+using System.Threading.Tasks;
+using BLL;
+using Model;
+using Oracle.ManagedDataAccess.Client;
+using Xunit;
+
+namespace FenraTo.BLL.Tests
+{
+    public class BllTests
+    {
+        private static readonly modUser goUser = new modUser { DataString = "LDBO", UserName = "ldbo", Password = "ldbo", FirmNumber = "T" + (Environment.TickCount % 100000), FinancialYear = "2024-2025" };
+
+        private static void Exec(string tcSql, params object[] taParams)
+        {
+            using (OracleConnection loConn = new OracleConnection("Data Source=LDBO;User Id=ldbo;Password=ldbo"))
+            using (OracleCommand loCmd = new OracleCommand(tcSql, loConn) { BindByName = true })
+            {
+                for (int i = 0; i < taParams.Length; i += 2) loCmd.Parameters.Add(new OracleParameter((string)taParams[i], taParams[i + 1]));
+                loConn.Open();
+                loCmd.ExecuteNonQuery();
+            }
+        }
+
+        // Services: Execute a list to a compressed payload, the report side DecompExecutes it; the
+        // files are zipped for download and the XML a report reads back keeps its rows.
+        [Fact]
+        public void Compressor_and_XmlFileWriter_round_trip_as_services_use_them()
+        {
+            List<string> loList = new List<string> { "A01", "B02" };
+            clsZipFile loPayload = Compressor.Execute(loList, true, false, "");
+            Assert.Equal(loList, Compressor.DecompExecute<List<string>>(loPayload.ZipStream, ""));
+
+            DataTable loTable = new DataTable("PRIMINFO");
+            loTable.Columns.Add("FirmEmailID");
+            loTable.Rows.Add("a@b.example");
+            string lcXml = XmlFileWriter.DataTableToXml(loTable, "PRIMINFO" + bllBase.getFileName(), true);
+            DataSet loRead = new DataSet();
+            loRead.ReadXml(lcXml);
+            Assert.Equal("a@b.example", loRead.Tables[0].Rows[0]["FirmEmailID"]);
+
+            clsZipFile loZip = Compressor.createZip(bllBase.getFileName(), new[] { lcXml, "missing.pdf" });
+            Assert.Equal("1", loZip.Records);
+            using (ZipArchive loArchive = ZipFile.OpenRead(bllBase.getDownloadPath("", false) + loZip.ZipName))
+                Assert.Equal(Path.GetFileName(lcXml), loArchive.Entries[0].Name);
+        }
+
+        // Reports: the logo and firm name of the company master; services: plain SQL through Velmera.
+        [Fact]
+        public void ClassLibrary_and_Contracts_read_company_master()
+        {
+            Exec("insert into companymaster (firmnumber, logo, companyname) values (:f, :l, :n)", "f", goUser.FirmNumber, "l", new byte[] { 1, 2, 3 }, "n", "Test Firm");
+            Exec("insert into tbladsreportimage (cfirmnumber, ccardid, ncardnumber, cimagename, dfromdate, dtodate) values (:f, 'C1', 1, 'ad.png', :d1, :d2)", "f", goUser.FirmNumber, "d1", new DateTime(2024, 4, 1), "d2", new DateTime(2024, 4, 30));
+            try
+            {
+                Assert.Equal(new byte[] { 1, 2, 3 }, new bllLDClassLibrary(goUser).GetCompanyLogo(goUser.FirmNumber, goUser.FinancialYear).ToArray());
+                DataTable loTable = new bllLDClassLibrary(goUser).LD_DataTable("select companyname from companymaster where firmnumber = '" + goUser.FirmNumber + "'");
+                Assert.Equal("Test Firm", loTable.Rows[0]["companyname"]);
+
+                string lcName = "";
+                Assert.NotNull(new bllContracts(goUser).GetContractLogo(goUser.FirmNumber, goUser.FinancialYear, ref lcName));
+                Assert.Equal("Test Firm", lcName);
+                Assert.Equal("ad.png", new bllContracts(goUser).getAdsReportImage("15/04/2024", "Print", "XpathInfo")[0].ImageName);
+                Assert.Empty(new bllContracts(goUser).getAdsReportImage("15/05/2024", "Print", "XpathInfo"));
+            }
+            finally
+            {
+                Exec("delete from companymaster where firmnumber = :f", "f", goUser.FirmNumber);
+                Exec("delete from tbladsreportimage where cfirmnumber = :f", "f", goUser.FirmNumber);
+            }
+        }
+
+        // Reports send the PDF to the client's WhatsApp through the gateway of the setting; a
+        // gateway that is down gives "01~".
+        [Fact]
+        public void Whatsapp_posts_the_pdf_to_the_gateway()
+        {
+            string lcPdf = bllBase.getDownloadPath("", false) + bllBase.getFileName() + ".pdf";
+            File.WriteAllBytes(lcPdf, Encoding.ASCII.GetBytes("%PDF-1.4"));
+            string lcBody = null;
+            using (HttpListener loListener = new HttpListener())
+            {
+                loListener.Prefixes.Add("http://127.0.0.1:18931/wa/");
+                loListener.Start();
+                Task loServer = Task.Run(() =>
+                {
+                    HttpListenerContext loCtx = loListener.GetContext();
+                    lcBody = new StreamReader(loCtx.Request.InputStream).ReadToEnd();
+                    byte[] laOk = Encoding.UTF8.GetBytes("SENT");
+                    loCtx.Response.OutputStream.Write(laOk, 0, laOk.Length);
+                    loCtx.Response.Close();
+                });
+                Assert.Equal("SENT", new bllWhatsapp(goUser).SendwhatsApp1("919800000000", lcPdf, "Ledger", "A01", new DateTime(2024, 4, 1), "pw"));
+                loServer.Wait(5000);
+            }
+            Assert.Contains("mobile=919800000000", lcBody);
+            Assert.Contains("file=" + Convert.ToBase64String(Encoding.ASCII.GetBytes("%PDF-1.4")), WebUtility.UrlDecode(lcBody));
+            Assert.StartsWith("01~", new bllWhatsapp(goUser).SendwhatsApp1("919800000000", lcPdf, "Ledger", "A01", DateTime.Today, "pw"));
+        }
+    }
+}
