@@ -518,10 +518,11 @@ namespace DevExpress.XtraReports.UI
         protected override void InsertItem(int index, Band item) { item.Parent = owner; base.InsertItem(index, item); }
     }
 
+    public class MultiColumn { public MultiColumnMode Mode { get; set; } public int ColumnCount { get; set; } public float ColumnWidth { get; set; } public float ColumnSpacing { get; set; } }
     public class DetailBand : Band
     {
         public GroupFieldCollection SortFields { get; } = new GroupFieldCollection();
-        public object MultiColumn { get; set; }
+        public MultiColumn MultiColumn { get; } = new MultiColumn();
         public bool HierarchyPrintOptions { get; set; }
     }
     public class TopMarginBand : Band { }

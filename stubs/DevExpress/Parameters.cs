@@ -39,7 +39,7 @@ namespace DevExpress.XtraReports.Service
         {
             var type = AppDomain.CurrentDomain.GetAssemblies()
                 .SelectMany(a => { try { return a.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
-                .Where(t => typeof(XtraReport).IsAssignableFrom(t) && !t.IsAbstract)
+                .Where(t => { try { return typeof(XtraReport).IsAssignableFrom(t) && !t.IsAbstract; } catch (TypeLoadException) { return false; } })
                 .FirstOrDefault(t => t.FullName == reportName || t.Name == reportName);
             return type == null ? null : (XtraReport)Activator.CreateInstance(type);
         }

@@ -63,6 +63,7 @@ namespace DevExpress.XtraReports.UI
         public XRControlStyleSheet StyleSheet { get; } = new XRControlStyleSheet();
         public FormattingRuleCollection FormattingRuleSheet { get; } = new FormattingRuleCollection();
         public string StyleSheetPath { get; set; } = "";
+        public List<XRCrossBandControl> CrossBandControls { get; } = new List<XRCrossBandControl>();
         public DXMargins Margins { get; set; } = new DXMargins(100, 100, 100, 100);
         public int PageWidth { get; set; } = 850;
         public int PageHeight { get; set; } = 1100;

@@ -4,7 +4,8 @@
 //   bind by position, as Oracle does, else by name;
 // - ArrayBindCount n runs the statement n times, taking element i of every array value;
 // - CommandType.StoredProcedure calls the PostgreSQL function of that name
-//   (SELECT * FROM name(inputs)); its OUT columns fill the Output parameters in order (or by name);
+//   (SELECT * FROM name(inputs), the inputs sent untyped so the function's arguments type them);
+//   its OUT columns fill the Output parameters by name, else in order;
 //   a RefCursor output is fetched (FETCH ALL) into a result set of the reader;
 // - readers are read to the end at once, so several can stay open on one connection as in Oracle;
 //   numbers come back as decimal and unquoted column names in upper case, as Oracle gives them;

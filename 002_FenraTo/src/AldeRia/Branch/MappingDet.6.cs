@@ -14,7 +14,7 @@ using DevExpress.XtraCharts;
 
 namespace AldeRia.Branch
 {
-    public class MappingDet
+    public partial class MappingDet
     {
         /// <summary>
         /// Returns true only for codes in one of two fixed lists, compared exactly and

@@ -1,11 +1,9 @@
-using DAL;
 using System;
 using System.ComponentModel;
 using System.Drawing.Printing;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using System.Windows.Forms;
-using DAL.Addon;
 
 namespace FenraTo.Web.Reports
 {

@@ -9,11 +9,8 @@ using System.Drawing;
 using BLL;
 using System.Data.SqlClient;
 using Model;
-using AldeRia.ModelExtension;
 using SolvoRa.Report;
 using DevExpress.Utils;
-using AldeRia.Report;
-using DevExpress.XtraCharts;
 
 namespace FenraTo.Web.Reports
 {

@@ -1,22 +1,16 @@
-using FenraTo.Web.Extensions;
 using Model;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraCharts;
 using DevExpress.XtraReports.Parameters;
 using FenraTo.Web;
-using FenraTo.Web.Tools;
 using System.Web.Script.Serialization;
 using System.Runtime.Serialization.Json;
 using FenraTo;
-using LD.DataOperate;
-using LD.Operate;
 
 namespace FenraTo.Web.Reports
 {
     public partial class BasketTradeRpt : SolvoRa.Report.ReportBase
     {
         private int testid = 0;
-        private System.ComponentModel.IContainer components = null;
         public BasketTradeRpt()
         {
             InitializeComponent();

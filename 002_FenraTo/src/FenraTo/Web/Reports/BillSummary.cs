@@ -8,12 +8,9 @@ using DevExpress.XtraReports.UI;
 using SolvoRa.Report;
 using System.Data.SqlClient;
 using DevExpress.XtraReports.Parameters;
-using VelmeRa;
 using BLL;
 using System.Web;
 using System.Web.UI;
-using PelriZa;
-using static VelmeRa.ReportHelper;
 
 namespace FenraTo.Web.Reports
 {

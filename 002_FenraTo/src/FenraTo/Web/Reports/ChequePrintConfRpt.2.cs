@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing.Printing;
 using System.Text;
 using DevExpress.XtraReports.UI;
-using AldeRia.Controls;
 
 namespace FenraTo.Web.Reports
 {

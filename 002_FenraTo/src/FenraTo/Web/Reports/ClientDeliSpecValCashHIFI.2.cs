@@ -1,8 +1,4 @@
 using SolvoRa.Report;
-using FenraTo.Web.Controllers;
-using LDModels.db_Entity;
-using LDReport.Reports;
-using LDReport.Utility;
 using Model;
 using System;
 using System.Collections.Generic;

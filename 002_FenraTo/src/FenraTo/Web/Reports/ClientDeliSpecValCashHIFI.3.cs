@@ -7,7 +7,6 @@ using System.Drawing.Printing;
 using System.Data.SqlClient;
 using DevExpress.XtraReports.Parameters;
 using System.Windows.Forms;
-using DevExpress.XtraCharts;
 using System.Drawing.Drawing2D;
 
 namespace FenraTo.Web.Reports

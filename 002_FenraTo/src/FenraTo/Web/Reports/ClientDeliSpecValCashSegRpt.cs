@@ -9,7 +9,6 @@ using DevExpress.XtraPrinting;
 using System.Data;
 using ExtensionMethods;
 using System.Windows.Forms;
-using AttachServiceProxy.WebPortal;
 using DevExpress.XtraReports.Parameters;
 #endregion
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
-using PelriZa;
 using DevExpress.XtraReports;
 using System.Data.SqlClient;
 using System.Net.NetworkInformation;

@@ -6,7 +6,6 @@ using ExtensionMethods;
 using AldeRia;
 using BLL;
 using Model;
-using Protection;
 namespace FenraTo.Web.Reports
 {
   public partial class ClientScripBrokerageReport : SolvoRa.Report.ReportBase

@@ -6,7 +6,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
 using System.Web;
 using DevExpress.Drawing;
-using DevExpress.XtraCharts;
 using System.Web.Configuration;
 
 using ExtensionMethods;

@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel;
-using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Printing;
 
 using DevExpress.XtraReports.UI;
 using BLL;

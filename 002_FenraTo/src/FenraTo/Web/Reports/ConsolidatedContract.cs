@@ -7,7 +7,6 @@ using System.Web;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using System.IO;
-using PackingList;
 namespace FenraTo.Web.Reports
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using DevExpress.XtraReports.UI;
-using LDAddon.bll.B2BReport;
 using SolvoRa.Report;
 using System;
 

@@ -5,7 +5,6 @@ using System.Web;
 using SolvoRa.Report;
 
 using DevExpress.XtraReports.Parameters;
-using DevExpress.XtraPrinting.Shape;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.BarCode;
 using System.Data.SqlClient;

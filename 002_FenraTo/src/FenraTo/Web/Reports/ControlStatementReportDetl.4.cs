@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using LD.DataAccess.Utility;
 using SolvoRa.Report;
 
 namespace FenraTo.Web.Reports

@@ -6,7 +6,6 @@ using System.ServiceModel;
 using System.Web.Script.Serialization;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraCharts;
 using System.IO;
 
 namespace FenraTo.Web.Reports

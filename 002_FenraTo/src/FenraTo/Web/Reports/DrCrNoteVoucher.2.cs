@@ -1,4 +1,3 @@
-using LDAddon.Constants;
 using System;
 using System.Data.SqlClient;
 using DevExpress.XtraReports.UI;

@@ -10,9 +10,7 @@ using System.Data;
 using System.IO;
 using System.Web;
 using BLL;
-using FenraTo.Web.Helper;
 using System.Runtime.Remoting.Contexts;
-using Newtonsoft.Json;
 
 using System.Web.Services.Description;
 using Model;

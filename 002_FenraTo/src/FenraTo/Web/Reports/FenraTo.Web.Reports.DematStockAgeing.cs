@@ -1,6 +1,5 @@
 using ExtensionMethods;
 using System;
-using AldeRia.Cls;
 using System.Web;
 using DevExpress.Drawing;
 using DevExpress.XtraPrinting;

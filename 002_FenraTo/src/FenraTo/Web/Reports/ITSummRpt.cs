@@ -6,7 +6,7 @@ using System.Drawing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using BLL;
-using AldeRia.ExtensionMethods;
+using ExtensionMethods;
 using SolvoRa.Report;
 
 #endregion

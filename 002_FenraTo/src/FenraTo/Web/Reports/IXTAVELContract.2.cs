@@ -6,16 +6,11 @@ using System.Drawing;
 using System.Linq;
 using System.Web;
 using System.Windows.Forms;
-using LD.ExtensionMethods;
 using FenraTo.Web;
-using LDReports;
 using System.Data.SqlClient;
 using System.IO;
 using BLL;
-using LDAddon.HelperMethods;
-using Common;
 using DevExpress.XtraReports.UI;
-using Common.Web;
 using DevExpress.XtraPrinting;
 
 namespace FenraTo.Web.Reports

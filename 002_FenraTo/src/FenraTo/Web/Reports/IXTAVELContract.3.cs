@@ -6,7 +6,6 @@ using SolvoRa.Report;
 
 using System.Collections;
 using System.Web;
-using DevExpress.XtraReports.UserDesigner;
 using System.Data.Common;
 
 

@@ -6,8 +6,6 @@ using System.Drawing;
 using System.IO;
 using DevExpress.XtraReports.UI;
 
-using FenraTo.Repository;
-using FenraTo.WebExtension;
 using SolvoRa.Report;
 using BLL;
 using DevExpress.XtraPrinting;

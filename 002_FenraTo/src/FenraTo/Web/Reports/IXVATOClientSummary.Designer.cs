@@ -10,12 +10,10 @@ using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraPrinting.BarCode;
 using ExtensionMethods;
-using LD4.Addon.CommonLibrary.Base;
 using System.Data.SqlClient;
 using SolvoRa.Report;
 

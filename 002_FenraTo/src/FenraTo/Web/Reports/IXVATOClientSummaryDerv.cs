@@ -8,13 +8,10 @@ namespace FenraTo.Web.Reports
 
     using ExtensionMethods;
 
-    using CalneLor_Base.AddonBase.ExtensionMethods;
 
     using SolvoRa.Report;
 
-    using FenraTo.Web.Entity;
 
-    using DevExpress.XtraCharts;
     using DevExpress.XtraReports.UI;
 
 

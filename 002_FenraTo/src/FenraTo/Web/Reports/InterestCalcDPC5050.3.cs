@@ -1,10 +1,7 @@
 using DevExpress.XtraReports.UI;
 using BLL;
 using Model;
-using LDAddon.DAL.PTaskPackage;
-using LDAddon.DAL.SystemDb;
 using SolvoRa.Report;
-using static LDModule.POPC.POPCCommon;
 
 namespace FenraTo.Web.Reports
 {

@@ -5,7 +5,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraReports.Parameters;
-using DevExpress.XtraReports.Native;
 
 namespace FenraTo.Web.Reports
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
-using FenraTo.Web.COMMON;
 using System.IO;
 
 /*

@@ -1,7 +1,5 @@
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using LDAddon.helper;
-using LDAddon.tables;
 using System;
 using System.IO;
 using System.Drawing;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows;
 
 #if !SILVERLIGHT
-using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
 
 #else

@@ -1,4 +1,3 @@
-using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
 using System;
 

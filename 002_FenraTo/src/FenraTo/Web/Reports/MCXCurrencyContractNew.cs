@@ -9,7 +9,6 @@ namespace FenraTo.Web.Reports
     using System.Web;
 
     #region Using Directives...
-    using DevExpress.XtraCharts;
 
     using DevExpress.XtraReports;
     using DevExpress.XtraReports.UI;
@@ -30,14 +29,6 @@ namespace FenraTo.Web.Reports
             ca5d6d7b2a563df1157062840a24b8f0f = 0.00; cc461b39952a68508cbeab56955d1c1f2 = 0.00; c20518da21b43e93cfa4d49d42b7ee6ea = 0.00; c05e1f9fd0dd2a281ad7d1862665c3e7f = 0.00; cefc0412a5b81acbc17aadf5769bbdba7 = 0.00; cef1a5a202050d1184531e94fc3818c08 = 0.00; cfb672a117a636f815626d073b7a3f8cf = 0.00;
         }
 
-        /// <summary>
-        /// These totals are cleared before printing so a repeated preview does not carry over
-        /// earlier sums.
-        /// </summary>
-        private void MCXCurrencyContractNew_BeforePrint(object sender, CancelEventArgs e)
-        {
-            c2d4a5454d462e142fd492af7b4ae8b37 = 0.00; c381c6e14d88e695b3c4eda2d01c1ce2c = 0.00; c820ad5d688f9487f91910a83fea9f4e8 = 0.00;
-        }
 
         private void MCXCurrencyContractNew_BeforePrint1(object sender, EventArgs e)
         {

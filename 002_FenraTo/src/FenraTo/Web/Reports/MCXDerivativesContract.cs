@@ -5,15 +5,12 @@ using System.Web.UI;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using SolvoRa.Report;
-using SolvoRa.UI;
 
 using System.Data.SqlClient;
 using System.ComponentModel;
 using DevExpress.XtraReports.Parameters;
-using DevExpress.XtraCharts;
 using AldeRia;
 
-using SolvoRa.HelperClasses;
 using System.IO.Compression;
 using DevExpress.XtraPrinting;
 

@@ -5,7 +5,6 @@ namespace FenraTo.Web.Reports {
     using System.Collections.Generic;
     using System.Drawing;
     using System.Linq;
-    using DevExpress.XtraCharts;
     using DevExpress.XtraReports.UI;
     using BLL;
     using System.Data;

@@ -1,21 +1,13 @@
-using Common;
 using DevExpress.XtraReports.UI;
 using BLL;
 using SolvoRa.Report;
-using AldeRiaServices;
 using System;
 using System.Data;
-using PelriZa;
 using System.Web;
-using CommonLib;
 
-using PelriZa.MFS;
-using DevExpress.XtraCharts;
 using DevExpress.XtraReports.Parameters;
 using System.Data.SqlClient;
 using BLL;
-using CommonForAll;
-using CommonValidation;
 
 namespace FenraTo.Web.Reports
 {

@@ -2,7 +2,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
-using LD.Controller;
 using Model;
 using System.Data.SqlClient;
 using System.Drawing.Drawing2D;

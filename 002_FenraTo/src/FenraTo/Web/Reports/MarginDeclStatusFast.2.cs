@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
 using DevExpress.Data.Filtering;
-using DevExpress.Data.Filtering.Helpers;
 using System.Globalization;
 using System.IO;
 using BLL;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using BLL;
-using DevExpress.XtraCharts;
 using DevExpress.XtraReports.Parameters;
 using Model;
 using SolvoRa.Report;

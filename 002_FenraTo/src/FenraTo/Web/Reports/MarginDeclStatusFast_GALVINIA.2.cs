@@ -8,15 +8,10 @@ using System.Linq;
 using System.Collections.Generic;
 using DevExpress.XtraReports.UI;
 using System.ComponentModel.Design;
-using DevExpress.XtraReports.Extensions;
 using DevExpress.XtraPrinting;
 using BLL;
 using Model;
 using DevExpress.XtraPrinting.Drawing;
-using DevExpress.XtraCharts.Native;
-using DevExpress.XtraCharts;
-using DevExpress.XtraPrintingLinks;
-using DevExpress.XtraCharts.Designer;
 
 namespace FenraTo.Web.Reports
 {

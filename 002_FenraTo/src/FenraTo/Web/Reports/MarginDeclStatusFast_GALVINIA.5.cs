@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using FenraTo.Web.Classes;
 using Model;
 
 #endregion
@@ -152,30 +151,6 @@ namespace FenraTo.Web.Reports
             }
         }
 
-        private void Detail_BeforePrint(object sender, CancelEventArgs e)
-        {
-            if (GetCurrentColumnValue("ConsumerID") != null)
-
-                c498f00d65f222413fb74ca8faa827ddd = GetCurrentColumnValue("ConsumerID").ToString();
-
-            // A consumer ID equal to the compared value marks a repeated client and shows the
-            // marker label. Any other ID hides it and restarts the count. A null ID keeps the
-            // previous ID.
-            if (c498f00d65f222413fb74ca8faa827ddd == c74247d7b1a041c7f919f59e76657be9f)
-            {
-                c2b2d5235ab4520a66332ee9205f71ea7++;
-
-                if (c2b2d5235ab4520a66332ee9205f71ea7 >= 1)
-                {
-                    xrLabel120.Visible = true;
-                }
-            }
-            else
-            {
-                xrLabel120.Visible = false;
-                c2b2d5235ab4520a66332ee9205f71ea7 = 0;
-            }
-        }
 
         private void SetrtComapnyLogo()
         {

@@ -1,11 +1,8 @@
-using AldeRia.Web.Infrastructure.HelperClasses;
-using AldeRia.Web.Infrastructure.Extensions;
 
 using System;
 using System.Drawing;
 using System.Linq;
 using System.Web.Script.Serialization;
-using AldeRia.Web.Infrastructure;
 using System.ServiceModel;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;

@@ -10,8 +10,6 @@ namespace FenraTo.Web.Reports {
 	using System.Data.SqlClient;
 	using DevExpress.XtraReports.Parameters;
 	using System.Web;
-	using FenraTo.Models;
-	using FenraTo.Module;
 
     public partial class MarginDeclStatusFast_ProdType : SolvoRa.Report.ReportBase
     {

@@ -7,20 +7,16 @@ using System.Linq;
 using DevExpress.XtraReports.UI;
 using FenraTo.Web;
 using BLL;
-using WELVAVEX.DAL;
 using System.ServiceModel;
 using DevExpress.XtraReports.Parameters;
 using System.IO;
 using SolvoRa.Report;
 using System.IO.Compression;
-using SharedSource.Helper;
 using System.Web.Configuration;
 using DevExpress.XtraPrinting;
 using System.Drawing;
-using DevExpress.XtraCharts;
 using System.Web.Script.Serialization;
 using System.Linq.Expressions;
-using DevExpress.Data.Linq;
 
 namespace FenraTo.Web.Reports
 {

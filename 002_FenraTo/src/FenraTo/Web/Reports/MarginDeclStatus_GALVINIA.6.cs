@@ -158,19 +158,6 @@ namespace FenraTo.Web.Reports
             }
         }
 
-        private void xrTableCell26_BeforePrint(object sender, CancelEventArgs e)
-        {
-            // This is the broker fee total, which excludes fees that the parameter rule treated as
-            // zero.
-            if (c3c194da340daeb28b505dd54106df79a == 0)
-            {
-                c6d496b9c0a5c9e354e35f64f0a5dedce.Text = "";
-            }
-            else
-            {
-                c6d496b9c0a5c9e354e35f64f0a5dedce.Text = c3c194da340daeb28b505dd54106df79a > 0 ? string.Format("{0}", c3c194da340daeb28b505dd54106df79a) + ".00" : string.Format("{0}", c3c194da340daeb28b505dd54106df79a) + " ";
-            }
-        }
 
         private void xrTableCell34_BeforePrint(object sender, CancelEventArgs e)
         {

@@ -3,8 +3,6 @@ namespace FenraTo.Web.Reports
     using System;
     using System.Windows.Forms;
     using DevExpress.XtraReports.UI;
-    using DevExpress.XtraReports.Data;
-    using DevExpress.XtraReports.UI.Native;
     using FenraTo.Web.Reports;
 
     using System.ComponentModel;

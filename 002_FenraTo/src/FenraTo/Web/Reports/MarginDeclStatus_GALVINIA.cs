@@ -1,6 +1,5 @@
 using BLL;
 using DevExpress.Pdf;
-using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
 using System;
 using System.Data;

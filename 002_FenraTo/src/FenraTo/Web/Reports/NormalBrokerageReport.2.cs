@@ -7,12 +7,8 @@ namespace FenraTo.Web.Reports
     using System.ComponentModel;
     using System.Drawing;
     using System.Collections.Generic;
-    using DevExpress.XtraReports.Services;
     using DevExpress.XtraReports.UI;
-    using gartaDex.DS;
-    using gartaDex.Utility;
     using SolvoRa.Report;
-    using gartaDex.Report.Commons;
     using DevExpress.Drawing;
     #endregion
 

@@ -6,9 +6,7 @@ namespace FenraTo.Web.Reports {
     using System.Data;
     using System.Drawing.Printing;
     using System.Web;
-    using DevExpress.XtraCharts;
     using DevExpress.XtraReports.UI;
-    using DevExpress.XtraReports.Web.Internal;
     using ExtensionMethods;
 
     public partial class NormalBrokerageReport : SolvoRa.Report.ReportBase {
@@ -105,26 +103,6 @@ namespace FenraTo.Web.Reports {
         private DevExpress.XtraReports.UI.XRLabel xrLabel57;
         modUser usr = new modUser();
         private System.ComponentModel.IContainer components = null;
-        public NormalBrokerageReport() {
-            InitializeComponent();            
-            // The current user replaces the instance created by the field initializer. The
-            // visibility settings below and the logo lookup both read from it.
-            usr = AppUser.GetUserObj();
-            // Parameters are never prompted for, so the caller must supply SQLResultsId, Filter
-            // and Driver_Grouping before the data source is demanded.
-            this.RequestParameters = false;
-            
-            // Each caption and its value are switched together, so a run date or run time never
-            // shows without its label.
-            xrLabel_RunDate.Visible = xrPageInfo_RunDate.Visible =  usr.ShowRunDate;
-            xrLabel_RunTime.Visible = xrPageInfo_RunTime.Visible = usr.ShowRunTime;
-
-            // The data source is built only when the report asks for it, after the caller has set
-            // the parameters, not in the constructor.
-            DataSourceDemanded += xrCustomReport_DataSourceDemanded;
-        }
-
-
         /// <summary>
         /// Loads the saved results, sets the logo and adds the group fields each time the report
         /// requests its data.

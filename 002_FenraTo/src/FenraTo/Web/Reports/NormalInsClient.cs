@@ -10,7 +10,6 @@ namespace FenraTo.Web.Reports
     using System.IO;
     using System.Web.UI;
     using DevExpress.XtraReports.Parameters;
-    using DevExpress.XtraCharts;
     using DevExpress.XtraReports.UI;
     using DevExpress.XtraPrinting;
 

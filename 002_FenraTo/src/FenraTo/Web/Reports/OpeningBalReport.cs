@@ -1,7 +1,6 @@
 using BLL;
 using System;
 using System.Data;
-using DevExpress.XtraCharts;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;

@@ -1,7 +1,5 @@
-using AppCode;
 using BLL;
 using ExtensionMethods;
-using LD;
 using BLL;
 using SolvoRa.Report;
 using Model;

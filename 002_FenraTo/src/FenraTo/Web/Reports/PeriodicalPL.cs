@@ -6,10 +6,8 @@ using System.IO;
 using System.Drawing.Printing;
 using System.Collections.Generic;
 using DevExpress.XtraReports.UI;
-using FenraTo.Web.Reports.ReportInterface;
 using SolvoRa.Report;
 using Model;
-using My.WF;
 
 namespace FenraTo.Web.Reports
 {

@@ -6,7 +6,6 @@ namespace FenraTo.Web.Reports
     using System.Linq;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraReports.UI;
-    using JsonFx.Serialization;
     using AldeRia;
     using SolvoRa.Report.ReportService;
     using Model;

@@ -1,13 +1,9 @@
 using System;
 using System.Data;
-using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
 using BLL;
-using FenraTo.Common.DBUtility;
 using System.Web;
-using LD.Enum;
 using BLL;
-using AldeRia.Common.Helpers;
 using Model;
 
 namespace FenraTo.Web.Reports

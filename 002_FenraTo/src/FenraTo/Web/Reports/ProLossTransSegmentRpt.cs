@@ -9,7 +9,6 @@ using System.ComponentModel;
 using SolvoRa.Report;
 using SolvoRa.Report.Report;
 using DevExpress.XtraReports.UI;
-using SolvoRa.Report.ReportAccess.BLL;
 
 namespace FenraTo.Web.Reports
 {

@@ -1,5 +1,4 @@
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.Serialization;
 using System.Collections.Generic;
 using System;
 using System.Data;
@@ -18,24 +17,19 @@ namespace FenraTo.Web.Reports
         private XRLabel xrLabel1;
         private Parameter parameter2;
         private XRTableCell xrTableCell3;
-        private XRTableRow xrTableRow1;
         private XRTableCell xrTableCell4;
         private XRTableCell xrTableCell5;
-        private XRTableCell xrTableCell6;
         private XRTableCell xrTableCell7;
         private XRTableCell xrTableCell8;
         private XRPageInfo xrRunDate;
         private XRTableCell xrTableCell9;
-        private XRTableRow xrTableRow2;
         private XRTableCell xrTableCell10;
         private XRTableCell xrTableCell11;
         private XRTableCell xrTableCell12;
         private XRTableCell xrTableCell13;
         private XRTableCell xrTableCell14;
-        private XRLine xrLine1;
         private XRTableCell xrTableCell15;
         private XRTableCell xrTableCell16;
-        private XRTable xrTable1;
         private XRPictureBox cltLogo;
         private XRTableCell xrTableCell17;
         private XRTableCell xrTableCell18;
@@ -44,22 +38,18 @@ namespace FenraTo.Web.Reports
         private XRPageInfo xrPageRunTime;
         private Parameter parameter3;
         private BottomMarginBand BottomMargin;
-        private GroupHeaderBand GroupHeader1;
         private XRLabel xrCostCenter;
         private XRTableCell xrTableCell21;
         private XRTableCell xrTableCell22;
         private Parameter fileName;
         private XRTableCell xrTableCell23;
         private XRTableCell xrTableCell24;
-        private XRTable xrTable2;
-        private XRTableRow xrTableRow3;
         private XRTableCell xrTableCell25;
         private XRTableCell xrTableCell26;
         private XRTableCell xrTableCell27;
         private XRTableCell xrTableCell28;
         private XRTableCell xrTableCell29;
         private XRTable xrTable3;
-        private XRTableRow xrTableRow4;
         private XRTableCell xrTableCell30;
         private XRTableCell xrTableCell31;
         private XRTableCell xrTableCell32;
@@ -69,7 +59,6 @@ namespace FenraTo.Web.Reports
         private XRTableCell xrTableCell36;
         private XRTableCell xrTableCell37;
         private XRLabel xrLabel2;
-        private XRTableRow xrTableRow5;
         private PageHeaderBand PageHeader;
         private XRLabel xrLabel3;
         private Parameter parameter4;
@@ -77,25 +66,16 @@ namespace FenraTo.Web.Reports
         private XRTable xrTable4;
         private XRTableRow xrTableRow6;
         private XRTableCell xrTableCell38;
-        private XRPageInfo xrPageInfo1;
         private XRLabel xrLabel9;
-        private XRLabel xrLabel11;
-        private TopMarginBand TopMargin;
-        private XRLine xrLine2;
         private XRTable xrTable5;
-        private GroupHeaderBand GroupHeader2;
-        private PageFooterBand PageFooter;
         private GroupHeaderBand GHBProbableShortage;
         private Parameter xfrEntity;
-        private DetailBand Detail;
-        private BindingSource bindingSource1;
         private XRTableCell xrTableCell39;
         private XRTableCell xrTableCell40;
         private XRTableCell xrTableCell41;
         private XRTableCell xrTableCell42;
         private XRTableCell xrTableCell43;
         private XRTableCell xrTableCell44;
-        private XRControlStyle xrControlStyle1;
         private XRControlStyle xrControlStyle2;
         private XRControlStyle xrControlStyle3;
         private XRControlStyle xrControlStyle4;
@@ -107,10 +87,8 @@ namespace FenraTo.Web.Reports
         private XRControlStyle xrControlStyle10;
         private GroupFooterBand GroupFooter1;
         private XRPanel xrPanel1;
-        private XRLabel xrLabel5;
         private MemoryStream toLogoMemoryStream = null;
         private String tcCaption = string.Empty;
-        private System.ComponentModel.IContainer components = null;
 
         public ProbableShortageReport()
         {

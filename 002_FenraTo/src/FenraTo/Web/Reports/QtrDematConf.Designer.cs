@@ -7,10 +7,8 @@ namespace FenraTo.Web.Reports
     using System.Linq;
     using System.Web;
     using DevExpress.XtraReports.UI;
-    using FenraTo.Web.Reports.ExtensionMethods;
     using Model;
     using System.IO;
-    using A=DevExpress.UI.Xaml.CodeParser.Messages;
     
     public partial class QtrDematConf : XtraReport
     {

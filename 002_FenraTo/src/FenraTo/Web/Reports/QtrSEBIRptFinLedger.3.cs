@@ -1,12 +1,9 @@
 using System;
-using DevExpress.XtraCharts;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;
 using Model;
-using SolvoRa.Report.Util;
-using ICSharpCode.SharpZipLib.Zip;
 
 namespace FenraTo.Web.Reports {
     public partial class QtrSEBIRptFinLedger : DevExpress.XtraReports.UI.XtraReport {

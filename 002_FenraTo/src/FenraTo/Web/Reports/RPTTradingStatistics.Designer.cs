@@ -20,7 +20,6 @@ namespace FenraTo.Web.Reports
     public partial class RPTTradingStatistics : ReportBase
     {
 
-        private DetailBand Detail;
         private Model.modUser currentUser = new Model.modUser();
         private PageFooterBand PageFooter;
         private PageHeaderBand PageHeader;

@@ -11,8 +11,6 @@ using System.ComponentModel;
 using System.IO;
 using FenraTo.Web;
 using System.Linq;
-using FenraTo.Core.UI.Components.Web.Utility.Security;
-using FenraTo.Service.LD;
 
 namespace FenraTo.Web.Reports
 {

@@ -1,13 +1,8 @@
-using DevExpress.Spreadsheet.Commands;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraReports.UI;
 using Model;
 using BLL;
-using LDAddon.eaf;
-using LDAddon.utils;
-using FenraTo.Common;
-using FenraTo.Common.Model;
 using FenraTo.Web;
 using static SolvoRa.Report.ReportService;
 

@@ -13,9 +13,7 @@ namespace FenraTo.Web.Reports
 	using System.Drawing.Drawing2D;
 	using System.Collections.Generic;
 	using Model.MainReport;
-	using DevExpress.XtraCharts;
 	using BLL;
-	using FenraTo.Web.Reports.Report_BLL;
 	using Model;
 	using SolvoRa.Report;
 	public partial class RptFinLedgerDTLS : ReportBase

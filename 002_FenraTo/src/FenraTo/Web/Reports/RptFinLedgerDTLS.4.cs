@@ -1,11 +1,6 @@
 using DevExpress.XtraReports.UI;
 using SolvoRa.Report;
-using LDAddon.Infrastructure.Utils;
-using FenraTo.Repository.Services;
 using Model;
-using FenraTo.Utility;
-using DevExpress.XtraRichEdit.Commands;
-using LDAddon.Infrastructure.BaseClasses;
 
 namespace FenraTo.Web.Reports
 {

@@ -1,31 +1,14 @@
 namespace FenraTo.Web.Reports {
 	using System;
 	using System.Linq;
-	using Protection;
 	using DevExpress.XtraReports;
 
 	public partial class RptFinLedgerDTLS : SolvoRa.Report.ReportBase {
-		public string lcAAAA;
-		public string lcClientCode;
-		public string lcComplianceOfficer;
-		public string lcComplianceEmailId;
-		public string lcComplianceContact;
-		public string lcCompanayPANNo;
-		public string lcHeader1;
-		public string lcHeader2;
-		public string lcHeader3;
-		public string lcLastLine1;
-		public string lcLastLine2;
-		public string lcLastLine3;
-		public string lcLastLine4;
-		public string lcLastLine5;
 
 		System.Data.DataSet dataSet1;
-		DevExpress.XtraReports.UI.GroupHeaderBand GroupHeader2;
 		DevExpress.XtraReports.Parameters.Parameter prmLedger;
 		internal DevExpress.XtraReports.UI.XRTableCell cell7;
 		internal DevExpress.XtraReports.UI.XRTableCell cell8;
-		private DevExpress.XtraReports.UI.XRLabel xrLabel47;
 		private DevExpress.XtraReports.UI.XRTableCell xrTableCell12;
 		private DevExpress.XtraReports.UI.XRTableCell dtlBalanceForTheDay;
 		private DevExpress.XtraReports.UI.XRTableCell dtlCr;
@@ -33,32 +16,14 @@ namespace FenraTo.Web.Reports {
 		private DevExpress.XtraReports.UI.XRTableCell xrTableCell18;
 		private DevExpress.XtraReports.UI.XRTableCell xrTableCell17;
 		private DevExpress.XtraReports.UI.XRTableCell xrTableCell15;
-		private DevExpress.XtraReports.UI.PageFooterBand PageFooter;
-		private DevExpress.XtraReports.UI.GroupFooterBand GroupFooter2;
-		private DevExpress.XtraReports.UI.XRSubreport xrSubreport2;
 		private DevExpress.XtraReports.Parameters.Parameter prmDPConf;
-		public DevExpress.XtraReports.UI.XRLabel ctxtFooterLine14;
 		private DevExpress.XtraReports.UI.XRPictureBox xrPictureBox1;
-		private DevExpress.XtraReports.UI.XRLabel xrLabel5;
-		public DevExpress.XtraReports.UI.XRLabel xrLabel29;
-		public DevExpress.XtraReports.UI.XRLabel xrLabel24;
-		public DevExpress.XtraReports.UI.XRLabel ctxtMobileNo;
-		public DevExpress.XtraReports.UI.XRLabel ctxtEmailID;
-		public DevExpress.XtraReports.UI.XRLabel xrLabel122;
-		public DevExpress.XtraReports.UI.XRLabel xrLabel73;
-		public DevExpress.XtraReports.UI.XRLabel xrLabel71;
 		private DevExpress.XtraReports.UI.XRLine TopMarginLine;
 		private DevExpress.XtraReports.UI.XRLine BottomMarginLine;
 
 
 		internal DevExpress.XtraReports.UI.XRTableCell cell9;
 		internal DevExpress.XtraReports.UI.XRTableCell cell10;
-		public double lnDrAmount = 0;
-		public double lnCrAmount = 0;
-		public double lnDrBalance = 0;
-		public double lnCrBalance = 0;
-		public double lnNetDrBal = 0;
-		public double lnNetCrBal = 0;
 		private System.Collections.Generic.List<Model.MainReport.AdsReportImage> obj;
 		private System.Drawing.Image captchaImage;
 		private System.IO.MemoryStream msCaptchaImage;
@@ -67,7 +32,6 @@ namespace FenraTo.Web.Reports {
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
-		private System.ComponentModel.IContainer components = null;
 
 		/// <summary> 
 		/// Clean up any resources being used.

@@ -15,7 +15,6 @@ namespace FenraTo.Web.Reports {
     using System.Diagnostics;
     using System.Web;
     using SolvoRa.Report;
-    using DevExpress.XtraPrinting.Native;
     
     /// <summary>
     /// Summary description for RptFinLedgerDTLS

@@ -1,4 +1,3 @@
-using SolvoRa.ADSPortal.Resources;
 using SolvoRa.Report;
 using Model.MainReport;
 using System;

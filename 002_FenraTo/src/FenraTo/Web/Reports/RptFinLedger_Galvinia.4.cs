@@ -5,9 +5,7 @@ using System.Drawing;
 using ExtensionMethods;
 using DevExpress.XtraReports.UI;
 using System.Data.SqlClient;
-using DevExpress.Charts.Model;
 using System.Web;
-using HELPER;
 
 namespace FenraTo.Web.Reports
 {

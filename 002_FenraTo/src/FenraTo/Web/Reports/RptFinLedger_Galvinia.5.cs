@@ -1,6 +1,3 @@
-using DevExpress.DataAccess.Sql;
-using DevExpress.DataAccess.Sql.DataApi;
-using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
 using System.Web;
 using System.Web.UI;

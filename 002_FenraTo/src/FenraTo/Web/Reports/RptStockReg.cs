@@ -10,7 +10,6 @@ using DevExpress.XtraReports.UI;
 using BLL;
 using Model;
 using SolvoRa.Report;
-using AldeRia.DA.Utility;
 
 namespace FenraTo.Web.Reports
 {

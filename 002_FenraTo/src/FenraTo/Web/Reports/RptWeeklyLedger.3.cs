@@ -2,21 +2,16 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraCharts;
 using System.Data;
 using System.IO;
 using System.Windows;
 
 using DevExpress.XtraReports.Parameters;
-using DevExpress.XtraReports.Design;
-using DevExpress.XtraReports.Wizards.ParameterEditors;
-using DevExpress.XtraReports.Wizards;
 using System.Drawing.Imaging;
 using Models = FenraTo.Models;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using SolvoRa.Report;
-using DevExpress.Data.Extensions;
 
 namespace FenraTo.Web.Reports
 {

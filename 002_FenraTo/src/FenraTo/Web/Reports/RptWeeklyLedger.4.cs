@@ -6,8 +6,6 @@ using System.IO;
 using System.Linq;
 using SolvoRa.Report;
 using Model;
-using ObjLib;
-using Helper;
 
 namespace FenraTo.Web.Reports
 {

@@ -3,7 +3,6 @@ using SolvoRa.Report;
 using SolvoRa.Report.ReportService;
 using System.ServiceModel;
 using System.IO.Compression;
-using DevExpress.XtraCharts;
 using System.Drawing.Printing;
 using System.Web.UI;
 

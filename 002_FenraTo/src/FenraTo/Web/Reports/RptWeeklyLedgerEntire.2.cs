@@ -5,15 +5,12 @@ using System.Data;
 using System.Globalization;
 
 using BLL;
-using FenraTo.Web.Reports.Common;
-using FenraTo.Web.Common;
 
 namespace FenraTo.Web.Reports
 {
     using System;
     using System.ComponentModel;
     using DevExpress.XtraReports.UI;
-    using DevExpress.XtraCharts;
     
     public partial class RptWeeklyLedgerEntire : SolvoRa.Report.ReportBase
     {

@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
-using LDAddon.BasePages;
 using DevExpress.XtraReports.UI;
-using LDAddon.BusinessLogic;
-using LDAddon.Models;
 using Model;
-using LDAddon.BusinessLogic.Library;
 
 namespace FenraTo.Web.Reports
 {

@@ -9,12 +9,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using FenraTo.Data;
 using SolvoRa.Report;
 using FenraTo.Web;
-using FenraTo.Web.Helpers;
-using FenraTo.Web.Report;
-using FenraTo.Web.Reports.StockReports;
 
 namespace FenraTo.Web.Reports
 {

@@ -6,7 +6,6 @@ namespace FenraTo.Web.Reports
     using System.Diagnostics;
     using System.Drawing;
     using System.Linq;
-    using DevExpress.XtraCharts;
     using DevExpress.XtraReports.Parameters;
     using DevExpress.XtraReports.UI;
     using System.Web;

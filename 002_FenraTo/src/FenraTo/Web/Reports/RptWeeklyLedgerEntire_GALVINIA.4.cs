@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
 using DevExpress.Data;
-using AldeRiaDAL;
-using LD;
 using Model;
 using AldeRia;
 using System.Collections.Generic;

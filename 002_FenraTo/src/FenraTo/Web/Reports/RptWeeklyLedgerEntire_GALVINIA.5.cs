@@ -4,7 +4,6 @@ using DevExpress.XtraReports.UI;
 using BLL;
 using ExtensionMethods;
 using System.Data.SqlClient;
-using DevExpress.XtraCharts;
 
 namespace FenraTo.Web.Reports
 

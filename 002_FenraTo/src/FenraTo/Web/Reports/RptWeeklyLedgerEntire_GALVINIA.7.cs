@@ -1,7 +1,6 @@
 using System.Web;
 
 using DevExpress.Drawing;
-using DevExpress.Printing.ExportHelpers;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Drawing;
 

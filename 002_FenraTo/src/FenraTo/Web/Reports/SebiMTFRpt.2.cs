@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.Web.Hosting;
 using System.Drawing;
-using DevExpress.XtraCharts;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;

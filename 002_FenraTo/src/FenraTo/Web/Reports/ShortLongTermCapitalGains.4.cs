@@ -1,7 +1,6 @@
 namespace FenraTo.Web.Reports
 {
     using System;
-    using DevExpress.XtraCharts;
     using DevExpress.XtraPrinting;
     using System.Web.UI.WebControls;
     using DevExpress.XtraReports.UI;

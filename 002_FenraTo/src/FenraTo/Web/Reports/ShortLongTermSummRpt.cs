@@ -1,9 +1,7 @@
-using DevExpress.XtraCharts;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using Model;
 using SolvoRa.Report;
-using FenraTo.Entity;
 using System;
 using System.Web.Script.Serialization;
 

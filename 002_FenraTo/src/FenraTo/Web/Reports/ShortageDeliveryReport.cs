@@ -5,16 +5,11 @@ using System.Data;
 using DevExpress.XtraReports.UI;
 using System.Collections.Generic;
 using DevExpress.XtraReports.Parameters;
-using LD.Base;
 using Model;
 using ExtensionMethods;
 using System.IO;
-using FenraTo.Admin.Reports;
 using System.Web;
 using BLL;
-using LDBase;
-using LDAdmin;
-using LDAdmin.Report;
 
 namespace FenraTo.Web.Reports
 {

@@ -8,9 +8,7 @@ using System.Data.SqlClient;
 using DevExpress.XtraReports.UI;
 using Model;
 using System.Data;
-using FenraTo.Web.ExtensionMethods;
 using BLL;
-using FenraTo.Web.UI;
 
 namespace FenraTo.Web.Reports
 {

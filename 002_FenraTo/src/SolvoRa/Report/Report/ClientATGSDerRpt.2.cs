@@ -5,9 +5,7 @@ using DevExpress.XtraReports.UI;
 using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;
-using DevExpress.XtraCharts;
 using System.Drawing.Drawing2D;
-using SerialModel;
 using ExtensionMethods;
 using AldeRia;
 namespace SolvoRa.Report.Report

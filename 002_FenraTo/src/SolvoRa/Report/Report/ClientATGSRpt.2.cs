@@ -13,7 +13,6 @@ using BLL;
 using SolvoRa.Report.ReportService;
 using System.ServiceModel;
 using DevExpress.XtraReports.Parameters;
-using DevExpress.XtraPrinting.Export;
 
 namespace SolvoRa.Report.Report
 {

@@ -6,18 +6,11 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
-using Help = LDAddon.functions.Project.HelpingMethod;
-using LDAddon.functions.Project;
 
 namespace SolvoRa.Report.Report
 {
     public partial class ClientATGSRpt : ReportBase
     {
-        /// <summary>
-        /// Subscribers receive the generated PDF as a stream, so a handler can save or send it
-        /// without reading the report again.
-        /// </summary>
-        public delegate void PDFGenerated(object sender, Stream ms);
 
         /// <summary>
         /// The running totals are doubles and start at zero for every new report instance.

@@ -1,5 +1,4 @@
 #pragma warning disable
-using Bll;
 using Model;
 using Serialization;
 using System;

@@ -9,8 +9,6 @@ using System.Web.Configuration;
 using System.Data.Sql;
 using Model;
 using System.Data;
-using StringEncryption;
-using LD.Reports.Reports.Utility;
 
 namespace SolvoRa.Report.Report {
     public partial class ClientPledgeRPT : ReportBase {

@@ -78,11 +78,6 @@ namespace SolvoRa.Report.ReportService
         }
         #endregion BreakUps
 
-        private static string EscapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         private static void ValidateFileNamePart(string vPart)
         {
             if (!string.IsNullOrEmpty(vPart) && vPart.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)

@@ -26,6 +26,9 @@ namespace SolvoRa.Report.ReportService
     public partial class LDMobClientService : ILDMobClientService
     {
         Model.modUser cmodUser = null;
+        // The pieces name the session user cmodUser, mod_User and c4d0ff5ecbfc7bbf79a3dea8615a014f2: one field.
+        Model.modUser mod_User { get { return cmodUser; } set { cmodUser = value; } }
+        Model.modUser c4d0ff5ecbfc7bbf79a3dea8615a014f2 { get { return cmodUser; } set { cmodUser = value; } }
         Model.modReportToken cModReportToken = null;
 
         public LDMobClientService(string cValue)

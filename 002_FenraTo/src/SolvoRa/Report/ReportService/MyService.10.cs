@@ -67,17 +67,6 @@ namespace SolvoRa.Report.ReportService
             }
         }
 
-        private static bool IsWithinFolder(string baseFolder, string path)
-        {
-            // With no base folder, the current directory plus a trailing separator is the root.
-            // The trailing separator stops a sibling folder that merely shares the prefix from
-            // matching. The comparison ignores case.
-            string root = string.IsNullOrEmpty(baseFolder)
-                ? Directory.GetCurrentDirectory().TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar
-                : Path.GetFullPath(baseFolder);
-            return Path.GetFullPath(path).StartsWith(root, StringComparison.OrdinalIgnoreCase);
-        }
-
         #endregion
 
         /// <summary>

@@ -70,10 +70,6 @@ using FenraTo.Report.Report;
 
 namespace SolvoRa.Report.ReportService
 {
-    [ServiceContract(Namespace = "")]
-    [SilverlightFaultBehavior]
-    [AspNetCompatibilityRequirements(
-    RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
     public partial class MyService
     {
 

@@ -199,12 +199,6 @@ namespace SolvoRa.Report.ReportService
             return new clsZipFile { ZipName = zipfile.ZipName };
         }
 
-        private static bool IsInsideFolder(string folder, string filePath)
-        {
-            string root = Path.GetFullPath(string.IsNullOrEmpty(folder) ? "." + Path.DirectorySeparatorChar : folder);
-            return Path.GetFullPath(filePath).StartsWith(root, StringComparison.OrdinalIgnoreCase);
-        }
-
         private SolvoRa.Report.Report.MISReports.SpanLPCharg getReport(List<modSpanLatePayinCharges> lclisttemp)
         {
             SolvoRa.Report.Report.MISReports.SpanLPCharg objReports = new SolvoRa.Report.Report.MISReports.SpanLPCharg(c4d0ff5ecbfc7bbf79a3dea8615a014f2);

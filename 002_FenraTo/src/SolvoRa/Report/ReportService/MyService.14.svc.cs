@@ -13,9 +13,6 @@ using System.Security.Cryptography;
 
 namespace SolvoRa.Report.ReportService
 {
-    [ServiceContract(Namespace = "")]
-    [SilverlightFaultBehavior]
-    [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
     public partial class MyService
     {
         Model.modUser p_User = null;

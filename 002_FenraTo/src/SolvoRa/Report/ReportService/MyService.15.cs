@@ -21,13 +21,6 @@ namespace SolvoRa.Report.ReportService
     public partial class MyService
     {
 
-        private static bool IsInsideFolder(string tcFolder, string tcFilePath)
-        {
-            string lcBase = System.IO.Path.GetFullPath(string.IsNullOrEmpty(tcFolder) ? "." + System.IO.Path.DirectorySeparatorChar : tcFolder);
-            string lcFull = System.IO.Path.GetFullPath(tcFilePath);
-            return lcFull.Length > lcBase.Length && lcFull.StartsWith(lcBase, StringComparison.OrdinalIgnoreCase);
-        }
-   
         private void MultiThreaded()
         {
             doneEvents = new ManualResetEvent[FileList.Count];

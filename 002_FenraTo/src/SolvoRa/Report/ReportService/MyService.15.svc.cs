@@ -15,15 +15,6 @@ namespace SolvoRa.Report.ReportService
     public partial class MyService
     {
         /// <summary>
-        /// Doubles every single quote so a value stays inside its SQL string literal, for example
-        /// O'Neil becomes O''Neil. Null passes through as null.
-        /// </summary>
-        private static string SqlQuote(string tcValue)
-        {
-            return tcValue == null ? null : tcValue.Replace("'", "''");
-        }
-
-        /// <summary>
         /// Builds the PDF path from a caller-supplied name and refuses any name whose resolved full
         /// path leaves the download root, such as one containing "..\". The returned path is the
         /// unresolved concatenation.

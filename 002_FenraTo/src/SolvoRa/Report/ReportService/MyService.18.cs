@@ -338,16 +338,6 @@ namespace SolvoRa.Report.ReportService
         }
 
 
-        private static bool IsInsideFolder(string folder, string path)
-        {
-            char sep = Path.DirectorySeparatorChar;
-            string root = Path.GetFullPath(string.IsNullOrEmpty(folder) ? "." + sep : folder);
-            if (!root.EndsWith(sep.ToString()) && !root.EndsWith(Path.AltDirectorySeparatorChar.ToString()))
-                root = Path.GetDirectoryName(root) ?? root;
-            root = root.TrimEnd(sep, Path.AltDirectorySeparatorChar) + sep;
-            return Path.GetFullPath(path).StartsWith(root, StringComparison.OrdinalIgnoreCase);
-        }
-
         private DervSegCostBase getCOSTSession(ModTurnoverSC paramData, string OptType, bool PDFTF, out string p_OutputType)
         {
             _objCashCumulative = new bllCashSegmentCumulative(_objUser);

@@ -178,13 +178,6 @@ namespace SolvoRa.Report.ReportService
             return mPdfFileName;
         }
 
-        private static void EnsureInsideFolder(string folderPrefix, string filePath)
-        {
-            string root = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(folderPrefix + "_")).TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
-            if (!System.IO.Path.GetFullPath(filePath).StartsWith(root, StringComparison.OrdinalIgnoreCase))
-                throw new FaultException<string>("Invalid file name.");
-        }
-
         #endregion " Notional Profit and Loss - DER "
 
         #region " Initial Margin Statment "

@@ -437,15 +437,6 @@ namespace SolvoRa.Report.ReportService
             }
         }
 
-        /// <summary>
-        /// Doubles single quotes so that a value inside a quoted SQL literal cannot end it, e.g.
-        /// O'Neil gives O''Neil. Null stays null.
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         private static string GetExportPathInFolder(string tcBasePath, string tcFileName)
         {
             // An empty or null base resolves against the process working directory, so the file

@@ -71,15 +71,6 @@ namespace SolvoRa.Report.ReportService
             return allMessage;
         }
 
-        private static bool IsInsideFolder(string baseDir, string filePath)
-        {
-            string root = string.IsNullOrEmpty(baseDir)
-                ? Directory.GetCurrentDirectory().TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar
-                : Path.GetFullPath(baseDir);
-            string full = Path.GetFullPath(filePath);
-            return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
-        }
-
         [FaultContract(typeof(string))]
         [OperationContract]
         public byte[] getWASpanMarginConc(DateTime tdStartdate, DateTime tdEnddate, string tcOptionType,

@@ -195,13 +195,5 @@ namespace SolvoRa.Report.ReportService
             }
         }
 
-        private static bool IsInsideFolder(string tcBasePath, string tcFilePath)
-        {
-            string lcFolder = Path.GetDirectoryName(Path.GetFullPath((tcBasePath ?? string.Empty) + "x"));
-            if (!lcFolder.EndsWith(Path.DirectorySeparatorChar.ToString()))
-                lcFolder += Path.DirectorySeparatorChar;
-            string lcFull = Path.GetFullPath(tcFilePath);
-            return lcFull.StartsWith(lcFolder, StringComparison.OrdinalIgnoreCase);
-        }
     }
 }

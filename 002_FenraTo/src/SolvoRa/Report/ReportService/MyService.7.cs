@@ -12,10 +12,6 @@ using SolvoRa.Report.ReportService;
 
 namespace SolvoRa.Report.ReportService
 {
-    [ServiceContract(Namespace = "")]
-    [SilverlightFaultBehavior]
-    [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
-
     public partial class MyService
     {
         #region API

@@ -7,9 +7,6 @@ using Model;
 
 namespace SolvoRa.Report.ReportService
 {
-    [ServiceContract(Namespace = "")]
-    [SilverlightFaultBehavior]
-    [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)] 
     public partial class MyService
     {
          [OperationContract]

@@ -19,6 +19,9 @@ namespace SolvoRa.Report.ReportService
         private object pathValue;
         private System.Threading.ManualResetEvent[] waitObjectsValue;
         private Model.modUser mUser = null;
+        // The pieces name the session user mUser, mod_User and c4d0ff5ecbfc7bbf79a3dea8615a014f2: one field.
+        private Model.modUser mod_User { get { return mUser; } set { mUser = value; } }
+        private Model.modUser c4d0ff5ecbfc7bbf79a3dea8615a014f2 { get { return mUser; } set { mUser = value; } }
         private BLL.bllCashSegmentCumulative mBLL = null;
         private string message = string.Empty;
         private string _reportPDFPath = string.Empty;

@@ -12,11 +12,6 @@ namespace SolvoRa.Report.ReportService
 {
     using System.IO;
 
-    [ServiceBehavior(ConcurrencyMode = ConcurrencyMode.Multiple)]
-    [ServiceKnownType("GetKnownTypes", typeof(System.Web.ApplicationServices.KnownTypesProvider))]
-    [AspNetCompatibilityRequirementsAttribute(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
-    [SilverlightFaultBehavior]
-
     public partial class ReportProgressDuplexService : IReportProgressService
     {
         #region PRIVATE METHODS

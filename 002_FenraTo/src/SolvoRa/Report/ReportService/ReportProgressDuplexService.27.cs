@@ -6,9 +6,6 @@ using System.Web.ApplicationServices;
 
 namespace SolvoRa.Report.ReportService
 {
-    [ServiceBehavior(ConcurrencyMode = ConcurrencyMode.Multiple),ServiceKnownType("GetKnownTypes", typeof(KnownTypesProvider))]
-    [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
-    [SilverlightFaultBehavior]
     public partial class ReportProgressDuplexService : IReportProgressService
     {
         #region local functions

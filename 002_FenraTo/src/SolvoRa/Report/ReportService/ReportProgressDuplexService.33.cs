@@ -21,10 +21,6 @@ using System.Text;
 
 namespace SolvoRa.Report.ReportService
 {
-    [ServiceBehavior(ConcurrencyMode = ConcurrencyMode.Multiple)]
-    [ServiceKnownType("GetKnownTypes", typeof(KnownTypesProvider))]
-    [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
-    [SilverlightFaultBehavior]
     public partial class ReportProgressDuplexService : IReportProgressService
     {
         #region DrCrVouchers

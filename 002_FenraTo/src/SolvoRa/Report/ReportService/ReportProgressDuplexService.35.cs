@@ -9,10 +9,6 @@ namespace SolvoRa.Report.ReportService
     /// <summary>
     /// Service Class For Report Progress
     /// </summary>
-    [ServiceBehavior(ConcurrencyMode = ConcurrencyMode.Multiple)]
-    [ServiceKnownType("GetKnownTypes", typeof(KnownTypesProvider))]
-    [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
-    [SilverlightFaultBehavior]
     public partial class ReportProgressDuplexService : IReportProgressService
     {
     }

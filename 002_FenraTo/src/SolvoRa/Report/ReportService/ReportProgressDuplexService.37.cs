@@ -27,11 +27,6 @@ namespace SolvoRa.Report.ReportService
         #endregion
 
     }
-    [ServiceBehavior(ConcurrencyMode = ConcurrencyMode.Multiple)]
-    [ServiceKnownType("GetKnownTypes", typeof(KnownTypesProvider))]
-    [AspNetCompatibilityRequirementsAttribute(RequirementsMode =
-     AspNetCompatibilityRequirementsMode.Allowed)]
-    [SilverlightFaultBehavior]
     public partial class ReportProgressDuplexService : IReportProgressService
     {
         /// <summary>

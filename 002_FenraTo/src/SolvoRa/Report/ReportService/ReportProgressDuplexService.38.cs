@@ -19,10 +19,6 @@ using Model.MainReport;
 
 namespace SolvoRa.Report.ReportService
 {
-    [ServiceBehavior(ConcurrencyMode = ConcurrencyMode.Multiple)]
-    [ServiceKnownType("GetKnownTypes", typeof(KnownTypesProvider))]
-    [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
-    [SilverlightFaultBehavior]
     public partial class ReportProgressDuplexService : BLL.Base.IReportProgressService
     {
         /// <summary>

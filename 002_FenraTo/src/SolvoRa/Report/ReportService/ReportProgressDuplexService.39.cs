@@ -8,10 +8,6 @@ using System.ServiceModel.Activation;
 
 namespace SolvoRa.Report.ReportService
 {
-    [ServiceBehavior(ConcurrencyMode = ConcurrencyMode.Multiple)]
-    [ServiceKnownType("GetKnownTypes", typeof(System.Web.ApplicationServices.KnownTypesProvider))]
-    [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
-    [SilverlightFaultBehavior]
     public partial class ReportProgressDuplexService : IReportProgressService
     {
         /// <summary>

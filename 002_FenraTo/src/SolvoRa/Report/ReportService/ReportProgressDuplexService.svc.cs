@@ -12,11 +12,7 @@ using FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss;
 
 namespace SolvoRa.Report.ReportService
 {
-    [ServiceBehavior(ConcurrencyMode = ConcurrencyMode.Multiple)]
-    [ServiceKnownType("GetKnownTypes", typeof(System.Web.ApplicationServices.KnownTypesProvider))]
-    [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
-    [SilverlightFaultBehavior]
-    public class ReportProgressDuplexService : IReportProgressService
+    public partial class ReportProgressDuplexService : IReportProgressService
     {
         public string DownloadDir;
 

@@ -4,10 +4,7 @@ namespace FenraTo.Web.Reports.DayToDay
 
     using global::A;
     using BLL;
-    using WELVAVEX.Main.BLL;
     using Model;
-    using WELVAVEX.PAY.BLL;
-    using WELVAVEX.SelfService.BLL;
     using System;
     using System.Drawing.Printing;
     using System.Linq;

@@ -1,6 +1,5 @@
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using LDAddon.Classes;
 using SolvoRa.Report;
 using Model;
 using System;

@@ -1,9 +1,5 @@
 using SolvoRa.Report;
-using LD.StaticData;
-using LDAddon.Common;
-using System.Data.Entity.Infrastructure;
 using System.Web;
-using LD.LADB;
 using FenraTo.Web.Reports;
 using BLL;
 using System.Data.OleDb;

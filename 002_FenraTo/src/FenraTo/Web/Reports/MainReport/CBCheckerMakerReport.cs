@@ -5,10 +5,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using LDDbContext.Model;
 using System.Data.SqlClient;
-using LDDbContext.DAO.Impl;
-using LDDbContext.Services;
 
 namespace FenraTo.Web.Reports.MainReport
 {

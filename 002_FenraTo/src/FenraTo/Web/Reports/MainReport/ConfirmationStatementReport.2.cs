@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Runtime;
 using System.Web;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraCharts;
-using LDAddon.BLLRepository;
 using System.Data.SqlClient;
 using DevExpress.XtraPrinting;
 using Model;

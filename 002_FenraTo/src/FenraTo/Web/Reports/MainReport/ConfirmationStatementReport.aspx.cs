@@ -10,7 +10,6 @@ using System.Data.OleDb;
 using System.Drawing;
 using SolvoRa.Report;
 using Model;
-using static BLL.NDFItem.StaticClass;
 using DevExpress.XtraPrinting;
 using ExtensionMethods;
 using DevExpress.XtraReports.UI;

@@ -1,11 +1,8 @@
 #region Using Directives
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
-using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
-using FenraTo.Web.Code;
 using BLL;
 using SolvoRa.Report;
 using Model;

@@ -1,14 +1,10 @@
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraCharts;
-using DevExpress.XtraPrinting.Shape;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraPrinting;
 using System.Web;
-using ORIGINAL.WEB;
 using DevExpress.Data;
 using System.Web.Hosting;
 using Model;
-using DevExpress.Office.Utils;
 using BLL;
 
 namespace FenraTo.Web.Reports.MainReport

@@ -8,7 +8,6 @@ namespace FenraTo.Web.Reports.MainReport
 
     using DevExpress.XtraReports.UI;
     using DevExpress.XtraReports.Parameters;
-    using WELVAVEX.ADO.Report;
     using BLL;
     using Model;
     using DevExpress.XtraPrinting;

@@ -7,13 +7,9 @@ using System.Web;
 using System.Drawing.Printing;
 using System.Security.Cryptography;
 
-using WELVAVEX.AppUtils;
 using System.Web.Security;
-using WELVAVEX.Utils;
-using WELVAVEX.ViewItems;
 using DevExpress.XtraPrinting;
 using BLL;
-using JSON;
 using static ExtensionMethods.HelperMethods;
 using SolvoRa.Report;
 

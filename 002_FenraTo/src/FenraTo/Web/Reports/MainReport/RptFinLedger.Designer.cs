@@ -7,9 +7,7 @@ using System.Drawing.Printing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.UI.BarCode;
 using AldeRia;
-using FenraTo.Web.DataSource;
 using SolvoRa.Report;
 using Model;
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing.Printing;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraCharts;
 using SolvoRa.Report;
 
 namespace FenraTo.Web.Reports.Master

@@ -12,7 +12,6 @@ namespace FenraTo.Web.Reports.SystemSuppport
     using DevExpress.XtraReports.UI;
     using System.Linq;
     using DevExpress.XtraReports.Parameters;
-    using static ExtensionMethods.HelperMethods;
 #endregion
 
     /// <summary>
@@ -109,7 +108,7 @@ namespace FenraTo.Web.Reports.SystemSuppport
         void OnDataSourceDemanded(object sender, EventArgs e) {
             // The picture box keeps no image when the firm has no logo URL. A blank URL is never
             // assigned.
-            var logoImage = ClientLogoUrl(CurrentUser.FirmNumber);
+            var logoImage = ExtensionMethods.HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
             if (!string.IsNullOrWhiteSpace(logoImage))
                 xpbLogo.ImageUrl = logoImage;
             var dt = new DataTable();

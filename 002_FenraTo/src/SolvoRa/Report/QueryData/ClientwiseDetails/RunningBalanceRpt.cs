@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
@@ -14,7 +12,7 @@ using Model;
 
 namespace SolvoRa.Report.QueryData.ClientwiseDetails
 {
-	public class RunningBalanceRpt : reportbase.ReportBase
+	public class RunningBalanceRpt : ReportBase
 	{
 		private DevExpress.XtraReports.UI.DetailBand Detail;
 		private DevExpress.XtraReports.UI.TopMarginBand TopMargin;

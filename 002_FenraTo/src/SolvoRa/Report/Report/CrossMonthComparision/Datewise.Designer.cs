@@ -1646,7 +1646,6 @@ namespace SolvoRa.Report.Report.CrossMonthComparision {
 
         #region Designer Generated Code
 
-        private DevExpress.XtraReports.UI.DetailBand Detail;
         private DevExpress.XtraReports.UI.XRLabel detailChannelLabel;
         private DevExpress.XtraReports.UI.XRLabel detailMonth1Label;
         private DevExpress.XtraReports.UI.XRLabel detailMonth2Label;
@@ -1663,7 +1662,6 @@ namespace SolvoRa.Report.Report.CrossMonthComparision {
         private DevExpress.XtraReports.UI.XRLabel detailColumn1Label;
         private DevExpress.XtraReports.UI.XRLabel detailTotalLabel;
         private DevExpress.XtraReports.UI.XRLabel detailColumn3Label;
-        private DevExpress.XtraReports.UI.TopMarginBand TopMargin;
         private DevExpress.XtraReports.UI.XRLabel outletNameLabel;
         private DevExpress.XtraReports.Parameters.Parameter outletNameParameter;
         private DevExpress.XtraReports.UI.XRLine topMarginLine;
@@ -1685,7 +1683,6 @@ namespace SolvoRa.Report.Report.CrossMonthComparision {
         private DevExpress.XtraReports.UI.XRPageInfo pageNumberInfo;
         private DevExpress.XtraReports.UI.XRLabel printedCaptionLabel;
         private DevExpress.XtraReports.UI.XRPictureBox logoPictureBox;
-        private DevExpress.XtraReports.UI.BottomMarginBand BottomMargin;
         private DevExpress.XtraReports.Parameters.Parameter brandParameter;
         private DevExpress.XtraReports.Parameters.Parameter brandDescriptionParameter;
         private DevExpress.XtraReports.Parameters.Parameter systemTitleParameter;
@@ -1741,14 +1738,12 @@ namespace SolvoRa.Report.Report.CrossMonthComparision {
         private DevExpress.XtraReports.UI.XRLabel currentMonthCaptionLabel;
         private DevExpress.XtraReports.UI.XRLabel outletBrandLabel;
         private DevExpress.XtraReports.UI.XRLabel outletLocationLabel;
-        private DevExpress.XtraReports.UI.XRLabel xrLabel21;
         private DevExpress.XtraReports.UI.XRLabel districtCaptionLabel;
         private DevExpress.XtraReports.UI.XRLabel brandCaptionLabel;
         private DevExpress.XtraReports.UI.XRLabel outletCodeLabel;
         private DevExpress.XtraReports.UI.XRLabel locationCaptionLabel;
         private DevExpress.XtraReports.UI.XRLabel outletCityLabel;
         private DevExpress.XtraReports.UI.XRLabel clientNameLabel;
-        private DevExpress.XtraReports.UI.XRLabel xrLabel16;
         private DevExpress.XtraReports.UI.XRLabel reportStartDateLabel;
         private DevExpress.XtraReports.UI.XRLabel outletChannelLabel;
         private DevExpress.XtraReports.UI.XRLabel distributorCaptionLabel;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 
-using LDData;
 using BLL;
 using FenraTo;
 #endregion using

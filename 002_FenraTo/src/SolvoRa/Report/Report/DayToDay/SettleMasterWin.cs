@@ -12,7 +12,7 @@ using FenraTo.Web;
 
 namespace SolvoRa.Report.Report.DayToDay
 {
-    public partial class SettleMasterWin : TeldeRel.ReportBase
+    public partial class SettleMasterWin : ReportBase
     {
         
         public SettleMasterWin()

@@ -2,7 +2,6 @@ namespace SolvoRa.Report.Report.MISReports
 {
     using BLL;
     using DevExpress.XtraReports.UI;
-    using LD.Models;
     using System;
     using System.ComponentModel;
     using System.Data;

@@ -2,7 +2,6 @@ namespace SolvoRa.Report.Report.MainReport {
     using System;
     using System.Linq;
     using Model;
-    using Report.Footer;
     using DevExpress.XtraReports.UI;
 
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using SolvoRa.Report.Report.MainReport;
-using SolvoRa.Report.ExtensionMethods;
 using BLL;
 using FenraTo.Web;
 

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Web;
-using AldeRia.AddonAttribute;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraPrinting;
-using LD.BLUtitlity;
 using AldeRia;
 
 

@@ -5,9 +5,7 @@ using System.ComponentModel;
 using DevExpress.XtraReports.UI;
 using System.Linq;
 using FenraTo.Web.Reports;
-using FenraTo.Standard.LicenseCheck;
 using DevExpress.XtraPrinting.BarCode;
-using VelmeRa.Enums;
 using Model.MainReport;
 using System.Windows.Forms;
 

@@ -1,8 +1,4 @@
-using DevExpress.Pdf.Native;
-using DevExpress.Pdf.Native;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Native;
 using DevExpress.XtraReports.UI;
 using Model.MainReport;
 using System;

@@ -4,7 +4,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
 using System.IO;
 using System.Data;
-using DevExpress.XtraCharts;
 using Model.MainReport;
 using System.Net.NetworkInformation;
 

@@ -9,7 +9,6 @@ namespace SolvoRa.Report.Report.MainReport
     using System.Linq;
     using System.Windows.Forms;
     using BLL;
-    using DevExpress.XtraCharts;
     using DevExpress.XtraReports.Parameters;
     using DevExpress.XtraReports.UI;
     using Model.MainReport;

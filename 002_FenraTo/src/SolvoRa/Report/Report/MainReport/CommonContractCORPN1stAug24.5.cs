@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraCharts;
 using Model.MainReport;
 using DevExpress.XtraPrinting;
 

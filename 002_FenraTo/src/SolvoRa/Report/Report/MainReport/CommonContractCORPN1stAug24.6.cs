@@ -6,9 +6,7 @@ using System.ComponentModel;
 using System.Linq;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Parameters;
-using DevExpress.XtraReports.UI.PivotGrid;
 using System.IO;
-using LDAddon.Util;
 namespace SolvoRa.Report.Report.MainReport
 {
     /// <summary>

@@ -1,8 +1,6 @@
 using DevExpress.XtraReports.UI;
-using VelmeRa;
 using BLL;
 using SolvoRa.Report.Report.MainReport;
-using LDModels.Report.MainReport;
 using Model;
 using Model.MainReport;
 using System;

@@ -2,7 +2,6 @@ using A;
 using BLL;
 using DevExpress.XtraReports.UI;
 using SolvoRa.Report.ReportService;
-using SolvoRa.Report.StimulsoftReport.DocumentBuilder;
 using Model;
 using System;
 using System.Collections.Generic;
@@ -11,9 +10,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using SolvoRa.Report.Report.MainReport;
-using Security.Client;
 using Model.MainReport;
-using PelriZa.GetReportData;
 using System.Web;
 using v = A.c93c9090fce146c51ea49e0e5f6e5008f;
 

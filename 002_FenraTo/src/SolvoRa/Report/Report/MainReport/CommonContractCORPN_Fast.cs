@@ -1,10 +1,6 @@
 using DevExpress.XtraReports.UI;
-using PelriZa;
-using AldeRia.Common;
-using AldeRia.Common.ExtensionMethods;
 using Model;
 using Model.MainReport;
-using SharpLibrary.WEF;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -6,19 +6,11 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data.Filtering;
-using DevExpress.XtraCharts;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using LD.Report.MainReport;
-using SolvoRa.Report.Report.MainReport.Helper;
-using LD.Report.ReportDomain;
-using LD.Utility;
-using SolvoRa.Report.Helper;
 using SolvoRa.Report.Report.MainReport;
-using SolvoRa.Report.Report.ReportDomain;
 using Model;
 using Model.MainReport;
-using Utility;
 
 namespace SolvoRa.Report.Report.MainReport
 {

@@ -8,7 +8,6 @@ using DevExpress.XtraReports.UI;
 
 using System.Data.SqlClient;
 
-using DevExpress.XtraCharts;
 
 using DevExpress.XtraReports.Parameters;
 

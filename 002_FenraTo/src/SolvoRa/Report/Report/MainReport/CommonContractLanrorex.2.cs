@@ -6,14 +6,10 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;
 using AldeRia;
-using Logger;
 using System.Data.OleDb;
 using BLL;
-using DevExpress.Printing.Core.PdfExport.Metafile;
-using LD.Helpers;
 using static Model.MainReport.CpmmonContractEntity;
 using SolvoRa.Report.ReportService;
-using LDAddon.Functions;
 using System.IO.Compression;
 
 #pragma warning disable CS0675

@@ -10,10 +10,8 @@ namespace SolvoRa.Report.Report.MainReport {
     using System.Linq.Expressions;
     using System.Web;
     using DevExpress.Pdf;
-    using DevExpress.XtraCharts;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraReports.UI;
-    using AldeRia.Business;
     using Model.MainReport;
 
     public partial class CommonContractLanrorex : XtraReport {

@@ -5,9 +5,7 @@ using DevExpress.XtraReports.Parameters;
 using System.IO;
 using Model.MainReport;
 using DevExpress.XtraReports.UI;
-using SolvoRa.FinalReport;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraCharts;
 using System.ComponentModel;
 
 namespace SolvoRa.Report.Report.MainReport

@@ -1,21 +1,9 @@
 using System.CodeDom;
 using System.Windows.Forms;
-using LDAddon.DAL.Model.Common;
-using LDAddon.DAL.Model.DTO;
-using SolvoRa.DAL.Model.AssignJobsModel;
-using SolvoRa.DAL.Model.Common;
-using SolvoRa.DAL.Model.DTO;
-using SolvoRa.DAL.Model.InstructionSheetModule;
-using SolvoRa.Report.PDFPrinting;
 using SolvoRa.Report.ReportService;
-using SolvoRa.Report.ReportService.ReportSendService;
 using Model.MainReport;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using LDApp.Helpers;
-using LDApp.Report.ReportService.ReportSendService;
-using LDApp.Utility;
-using LDApp.Utils;
 
 namespace SolvoRa.Report.Report.MainReport
 {

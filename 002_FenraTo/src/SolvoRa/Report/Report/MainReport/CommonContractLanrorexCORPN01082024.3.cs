@@ -9,9 +9,7 @@ using DevExpress.Data.Filtering;
 using System.IO;
 using DevExpress.XtraReports;
 using Serialization;
-using LDAddon.Runtime.Runtime;
 using System.Linq;
-using VelmeRa.Enums;
 using Model.MainReport;
 using BLL;
 

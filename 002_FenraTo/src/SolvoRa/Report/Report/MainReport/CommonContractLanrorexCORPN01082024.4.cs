@@ -9,20 +9,15 @@ using System.Linq;
 using System.ServiceModel;
 using System.Web;
 using System.Windows.Forms;
-using Utilities;
 using DevExpress.Drawing;
 using DevExpress.Utils;
-using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using Model;
 using Model.MainReport;
-using Framework;
 using SolvoRa.Report.ReportService;
-using SolvoRa.Report.Report.SubReport;
 
 namespace SolvoRa.Report.Report.MainReport
 {

@@ -6,14 +6,10 @@ using System.ComponentModel;
 
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraCharts;
 using DevExpress.XtraPrinting.BarCode;
 using System.Resources;
-using FenraTo.Export;
 using System.Data.SqlClient;
-using LDAddon.DAL;
 using FenraTo.Web.Reports;
-using Common.Additional;
 using Model.MainReport;
 using BLL;
 

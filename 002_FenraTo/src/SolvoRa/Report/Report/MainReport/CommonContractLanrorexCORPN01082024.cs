@@ -1,16 +1,11 @@
-using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.UI;
-using DevExpress.XtraPrinting.Control;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using BLL;
-using LDAccess.Model.ExternalData;
 using Model;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraReports.Parameters;
-using DevExpress.XtraReports.UI.PivotGrid;
 namespace SolvoRa.Report.Report.MainReport
 {
     public partial class CommonContractLanrorexCORPN01082024 : DevExpress.XtraReports.UI.XtraReport

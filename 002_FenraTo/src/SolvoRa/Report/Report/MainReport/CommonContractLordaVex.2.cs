@@ -1,6 +1,4 @@
 using System;
-using DevExpress.Accessibility;
-using DevExpress.XtraCharts;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;

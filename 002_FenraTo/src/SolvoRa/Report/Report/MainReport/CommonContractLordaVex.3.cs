@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Web;
 using BLL;
 using AldeRia;
-using VelmeRa;
 using System.Windows.Forms;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraPrinting;

@@ -1,10 +1,7 @@
 using System;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using SolvoRa.Report.Repository.MainReport;
 using Model.MainReport;
-using Utility;
-using static DevExpress.Pdf.Native.PdfDictionaryKeys;
 
 namespace SolvoRa.Report.Report.MainReport
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data;
 using System.Linq;
-using DevExpress.XtraCharts;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;

@@ -1,8 +1,4 @@
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.UI.Design;
-using SolvoRa.Report.DAL.ReportDAL;
-using SolvoRa.Report.Helper;
-using SolvoRa.Report.Helper.Common;
 using System;
 using System.Data;
 using System.Linq;

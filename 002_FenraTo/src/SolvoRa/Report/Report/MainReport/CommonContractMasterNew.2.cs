@@ -8,12 +8,8 @@ using DevExpress.XtraPrinting;
 using System.Collections.Generic;
 using System.Linq;
 
-using SolvoRa.Report.Helper;
 
-using LD.Data.Repository;
-using LD.Data.Repository.RepoInterface;
 
-using SolvoRa.UI.Model.ReportDataModel;
 
 using Model.MainReport;
 

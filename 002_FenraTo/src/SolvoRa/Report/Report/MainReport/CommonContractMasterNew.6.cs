@@ -2,12 +2,9 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Web;
-using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
-using AldeRia.Report;
 using Model;
 using Model.MainReport;
-using Report.ReportModel;
 
 
 namespace SolvoRa.Report.Report.MainReport

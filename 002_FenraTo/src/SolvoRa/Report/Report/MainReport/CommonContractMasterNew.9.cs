@@ -1,4 +1,3 @@
-using DevExpress.Pdf.Native;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.UI.PivotGrid;
 using Model;
 using BLL;
 using static SolvoRa.Report.Report.MainReport.CommonContractMasterNew;

@@ -1,4 +1,3 @@
-using DevExpress.Data.Extensions;
 using Model;
 using Model.MainReport;
 using Serialization;

@@ -5,8 +5,6 @@ using System.Linq;
 using System.IO;
 using DevExpress.XtraPrinting;
 using Model.MainReport;
-using SolvoRa.Report.Base.Base;
-using SolvoRa.Report.Common.Models;
 
 namespace SolvoRa.Report.Report.MainReport
 {

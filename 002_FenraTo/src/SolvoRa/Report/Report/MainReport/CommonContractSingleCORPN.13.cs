@@ -1,7 +1,6 @@
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
 using A;
-using A.bb1f900b5b089c299ffe7acf3109d8ce1;
 using DevExpress.XtraPrinting;
 using Model.MainReport;
 using System;

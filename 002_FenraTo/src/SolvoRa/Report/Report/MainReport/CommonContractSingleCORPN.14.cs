@@ -6,10 +6,8 @@ using System.Data;
 using System.Linq;
 using System.Web;
 using DevExpress.XtraReports.UI;
-using SolvoRa.Report.ModuleLib;
 using System.IO;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrintingLinks;
 using System.Drawing.Printing;
 using SolvoRa.Report.ReportService;
 #endregion

@@ -11,15 +11,6 @@ using Model.MainReport;
 using DevExpress.XtraReports.Parameters;
 
 #region Using LDADD Reference
-using LDAddon.Connection;
-using LDAddon.Report.DataAccess;
-using LDAddon.Centero;
-using SolvoRa.Report.Helpers;
-using SolvoRa.Report.Report.SubReport;
-using LDAddon.Report.Helpers.Model;
-using LDAddon.Report;
-using LDAddon.Report.Api.DataAccess;
-using SolvoRa.Report.Report.ReportGenerator;
 #endregion
 
 

@@ -2,15 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraCharts.Designer;
 using System.IO;
 using DevExpress.XtraReports.Parameters;
 using Model;
 using Model.MainReport;
-using DevExpress.XtraCharts;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.BarCode;
-using DevExpress.XtraPrinting.BarCode.Native;
 
 
 

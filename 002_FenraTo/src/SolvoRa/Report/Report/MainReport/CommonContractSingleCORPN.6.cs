@@ -7,7 +7,6 @@ using DevExpress.XtraPrinting;
 using Model;
 using System.IO;
 using FenraTo.Web;
-using CommonBLL;
 using System.Linq;
 using System.ServiceModel.PeerResolvers;
 

@@ -6,7 +6,6 @@ using System.ServiceModel;
 using DevExpress.XtraPrinting;
 using System.IO;
 using DevExpress.Data.Filtering;
-using SSCS.Service;
 using Model.MainReport;
 using DevExpress.XtraReports.UI;
 

@@ -9,7 +9,6 @@ namespace SolvoRa.Report.Report.MainReport
     using System.ServiceModel;
     using System.Web;
     using System.Windows.Forms;
-    using DevExpress.XtraCharts;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraPrinting.BarCode;
     using DevExpress.XtraReports.UI;

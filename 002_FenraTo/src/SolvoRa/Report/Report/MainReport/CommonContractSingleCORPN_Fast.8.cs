@@ -3,7 +3,6 @@ using System;
 using DevExpress.XtraPrinting;
 using Model;
 using Model.MainReport;
-using DevExpress.XtraCharts;
 
 using DevExpress.XtraReports.UI;
 

@@ -8,7 +8,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using DevExpress.XtraReports.Parameters;
-using DevExpress.XtraCharts;
 using DevExpress.XtraPrinting;
 namespace SolvoRa.Report.Report.MainReport
 {

@@ -6,7 +6,6 @@ namespace SolvoRa.Report.Report.MainReport {
     using BLL;
     using Serialization;
     using System.IO;
-    using Utilis;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -14,7 +13,6 @@ namespace SolvoRa.Report.Report.MainReport {
     using System.ServiceModel;
     using System.ServiceModel.Web;
     using DevExpress.XtraReports.Service;
-    using DevExpress.XtraReports.Web;
     
     public partial class CommonContractSingleCORPN_Fast01082024 : DevExpress.XtraReports.UI.XtraReport {
         

@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
 using Serialization;
 using System.IO;

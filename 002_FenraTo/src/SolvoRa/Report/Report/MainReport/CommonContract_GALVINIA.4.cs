@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System;
-using WELVAVEX.Report.Report.MainReport.Common_ContractProperties;
 using Model;
 using Model.MainReport;
 using System.Drawing;

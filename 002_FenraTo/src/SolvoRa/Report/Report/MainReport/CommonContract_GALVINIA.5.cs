@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraReports.UI;
-using SolvoRa.Report.B2BMasters;
-using LDAddon.bal.Report.Utils.Engine.SubReport;
 using System.Data.SqlClient;
-using LDAddon.bal.Report.Utils.Exports;
 using System.Web.UI;
 
 namespace SolvoRa.Report.Report.MainReport

@@ -3,7 +3,6 @@ namespace SolvoRa.Report.Report.MainReport
     using System.Drawing.Printing;
     using DevExpress.XtraReports.Parameters;
     using DevExpress.XtraReports.UI;
-    using DevExpress.XtraReports.UI.Crosstab;
 
     public partial class CommonContract_GALVINIA : DevExpress.XtraReports.UI.XtraReport
     {

@@ -5,20 +5,10 @@ namespace SolvoRa.Report.Report.MainReport
     using DevExpress.XtraPrinting;
     using DevExpress.XtraReports.UI;
     using DevExpress.XtraPrinting.BarCode;
-    using DevExpress.XtraPrinting.BarCode.Native;
     using System.Drawing.Imaging;
     using DevExpress.Utils;
-    using DevExpress.XtraReports.ScriptUtils;
     using DevExpress.XtraReports.Parameters;
-    using DevExpress.XtraReports.UI.CrossTab;
-    using DevExpress.XtraCharts;
-    using DevExpress.DataAccess.Objects;
-    using DevExpress.DataAccess.DataView;
-    using DevExpress.XtraReports.UI.CrossTab.Caching;
-    using DevExpress.DataAccess.Sql;
-    using DevExpress.DataAccess.Native.Data;
     using DevExpress.Data.Filtering;
-    using DevExpress.XtraReports.Native;
 
     public partial class ContractDrevSummary : XtraReport
     {

@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Web;
-using Library.BusinessLayer;
 
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;

@@ -1,11 +1,8 @@
 using System;
 using System.ComponentModel;
-using DevExpress.XtraPrinting.BarCode.Native;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;
 using BLL;
-using static AldeRia.bll.TextConvert;
-using static AldeRia.bll.ExtendedMethods;
 
 namespace SolvoRa.Report.Report.MainReport {
     public partial class ContractSummaryHelperLanrorex : DevExpress.XtraReports.UI.XtraReport {

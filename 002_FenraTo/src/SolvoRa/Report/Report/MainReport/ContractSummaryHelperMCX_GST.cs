@@ -1,5 +1,4 @@
 using DevExpress.Drawing;
-using DevExpress.XtraCharts;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using System;

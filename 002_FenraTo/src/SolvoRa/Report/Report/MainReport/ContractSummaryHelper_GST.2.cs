@@ -1,7 +1,5 @@
 #pragma warning disable
 using DevExpress.XtraReports.UI;
-using VelmeRa;
-using LD.DataAccess;
 using Model;
 using System;
 using System.ComponentModel;

@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Web;
-using DevExpress.XtraCharts;
 
 namespace SolvoRa.Report.Report.MainReport
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using SolvoRa.BOL;
 
 namespace SolvoRa.Report.Report.MainReport
 {

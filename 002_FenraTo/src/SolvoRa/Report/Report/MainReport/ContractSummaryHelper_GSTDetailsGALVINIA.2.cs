@@ -7,8 +7,6 @@ using System;
 using System.Drawing;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using DevExpress.XtraRichEdit.Export.OpenXml;
-using DevExpress.XtraCharts.Printing;
 
 namespace SolvoRa.Report.Report.MainReport
 {

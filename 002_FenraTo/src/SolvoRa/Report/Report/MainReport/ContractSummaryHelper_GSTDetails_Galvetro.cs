@@ -6,14 +6,10 @@ using DevExpress.XtraReports.UI;
 using System.Data.SqlClient;
 using System.Web.Script.Serialization;
 using DevExpress.Utils;
-using DevExpress.Export.Xl;
 using System.Web.UI;
 using System.Windows.Forms;
 using System.Runtime.ConstrainedExecution;
-using DevExpress.Utils.Extensions;
 
-using DevExpress.DocumentView;
-using SolvoRa.BusinessLogic.Report.Report.Dmain;
 
 namespace SolvoRa.Report.Report.MainReport
 {

@@ -2,20 +2,12 @@ using System;
 using System.Windows;
 using DevExpress.Data.Filtering;
 using DevExpress.Utils;
-using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraReports.UI;
-using LD.BusinessAccess.Business.DALBase;
 using System.Windows.Forms;
-using LD.Framework.Controllers;
-using LD.BusinessAccess.Business;
 using System.Web.ModelBinding;
-using DevExpress.XtraReports.UI.Native;
 using Model;
 using System.Data.SqlClient;
 using System.Collections.Generic;
-using LD.BusinessAccess.Business.DALView;
-using LD.Framework.ControllerViews;
 using BLL;
 
 namespace SolvoRa.Report.Report.MainReport

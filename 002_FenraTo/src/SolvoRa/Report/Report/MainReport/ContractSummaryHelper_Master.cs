@@ -7,10 +7,7 @@ using System.Drawing;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
 using System.Data.SqlClient;
-using LocationDashboard;
 using Model;
-using LDAddon.Common;
-using LDAddon.BusinessLayer;
     using System.Drawing.Printing;
 
     #endregion

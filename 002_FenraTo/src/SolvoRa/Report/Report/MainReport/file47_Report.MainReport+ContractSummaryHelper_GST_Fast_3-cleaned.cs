@@ -10,42 +10,17 @@ namespace SolvoRa.Report.Report.MainReport {
     using DevExpress.XtraPrinting.BarCode;
     using System.Windows.Forms;
     using DevExpress.Data.Filtering;
-    using DevExpress.XtraReports.Native;
-    using DevExpress.DataAccess.Sql;
-    using DevExpress.DataAccess;
-    using SolvoRa.Report.Configs;
-    using SolvoRa.Report.Report.ReportController;
     using DevExpress.XtraReports.Service;
     using System.ServiceModel;
-    using SolvoRa.Report.Printoos;
     using System.Xml.Serialization;
-    using DevExpress.XtraReports.UserDesigner;
-    using DevExpress.XtraReports.UI.CrossTab;
-    using ReportParams;
     using System.ServiceModel.Activation;
-    using DevExpress.XtraReports.UserDesigner.Native;
     using System.Web.Security;
-    using DevExpress.DataAccess.ConnectionParameters;
-    using DevExpress.DataAccess.DataFederation;
-    using DevExpress.XtraReports.Parameters.DataAccess;
-    using DevExpress.XtraPrinting.Export;
     using DevExpress.Utils;
     using System.Collections.Concurrent;
-    using DevExpress.XtraReports.Scripts;
-    using DevExpress.XtraReports.Security;
-    using SolvoRa.BPL;
-    using SolvoRa.Report.Report.CustomReportParameter;
-    using SolvoRa.Report.ASIS.Modules.Config;
-    using SolvoRa.Report.ASIS.Models;
     using System.Net.WebSockets;
     using BLL;
-    using DevExpress.Charts.Native;
-    using SolvoRa.Report.Data.GL310;
     using SolvoRa.Report.Report;
-    using SolvoRa.Report.Report.Module;
     using System.ServiceModel.Web;
-    using SolvoRa.ViewModels;
-    using SolvoRa.Report.Data.AC170;
 
     public partial class ContractSummaryHelper_GST_Fast : DevExpress.XtraReports.UI.XtraReport {
         private void c694412534ab8aaa5d2b229b6dbf3fc51(string themeName) {

@@ -11,7 +11,6 @@ namespace FenraTo.Web.Reports.Master.CompanyMaster
     using ExtensionMethods;
     using global::SolvoRa.Report;
 
-    using ModelDB;
 
 
 

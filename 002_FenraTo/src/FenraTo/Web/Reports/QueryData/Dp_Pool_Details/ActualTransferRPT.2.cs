@@ -8,7 +8,6 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
     using System.Linq;
     using BLL;
     using Model;
-    using SolvoRa.ChartHelper;
 
     public partial class ActualTransferRPT : ReportBase
     {

@@ -11,7 +11,6 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
     using System.Web;
     using BLL;
     using Model;
-    using SolvoRa.AppCode;
     using System;
 
     public class RPTPledgeInstructionsPrintout : ReportBase

@@ -2,7 +2,6 @@ namespace SolvoRa.Report.Report.MISReports.StampChargesReport
 {
     public partial class CashSegmentRPT : ReportBase
     {
-        private DevExpress.XtraReports.UI.DetailBand Detail;
         private DevExpress.XtraReports.UI.XRTable DetailTable;
         private DevExpress.XtraReports.UI.XRTableRow DetailRow;
         private DevExpress.XtraReports.UI.XRTableCell SerialNoCell;
@@ -18,7 +17,6 @@ namespace SolvoRa.Report.Report.MISReports.StampChargesReport
         private DevExpress.XtraReports.UI.XRTableCell DetailCell11;
         private DevExpress.XtraReports.UI.XRTableCell DetailCell12;
         private DevExpress.XtraReports.UI.XRTableCell DetailCell13;
-        private DevExpress.XtraReports.UI.TopMarginBand TopMargin;
         private DevExpress.XtraReports.UI.XRTable SegmentTable;
         private DevExpress.XtraReports.UI.XRTableRow SegmentRow;
         private DevExpress.XtraReports.UI.XRTableCell SegmentCaptionCell;
@@ -28,10 +26,8 @@ namespace SolvoRa.Report.Report.MISReports.StampChargesReport
         private DevExpress.XtraReports.UI.XRTableRow PeriodRow;
         private DevExpress.XtraReports.UI.XRTableCell FromCaptionCell;
         private DevExpress.XtraReports.UI.XRTableCell FromDateCell;
-        private DevExpress.XtraReports.Parameters.Parameter StartDate;
         private DevExpress.XtraReports.UI.XRTableCell ToCaptionCell;
         private DevExpress.XtraReports.UI.XRTableCell ToDateCell;
-        private DevExpress.XtraReports.Parameters.Parameter EndDate;
         private DevExpress.XtraReports.UI.XRLabel TitleLabel;
         private DevExpress.XtraReports.UI.XRLabel TitleValueLabel;
         private DevExpress.XtraReports.Parameters.Parameter SubTitleParameter;
@@ -61,11 +57,9 @@ namespace SolvoRa.Report.Report.MISReports.StampChargesReport
         private DevExpress.XtraReports.UI.XRLabel HeaderLabel14;
         private DevExpress.XtraReports.UI.XRLabel HeaderLabel15;
         private DevExpress.XtraReports.UI.XRLabel HeaderLabel16;
-        private DevExpress.XtraReports.UI.BottomMarginBand BottomMargin;
         private DevExpress.XtraReports.Parameters.Parameter Parameter1;
         private DevExpress.XtraReports.Parameters.Parameter Parameter2;
         private DevExpress.XtraReports.Parameters.Parameter Parameter3;
-        private DevExpress.XtraReports.UI.GroupFooterBand GroupFooter1;
         private DevExpress.XtraReports.UI.XRTable TotalTable;
         private DevExpress.XtraReports.UI.XRTableRow TotalRow;
         private DevExpress.XtraReports.UI.XRTableCell TotalCaptionCell;
@@ -78,13 +72,11 @@ namespace SolvoRa.Report.Report.MISReports.StampChargesReport
         private DevExpress.XtraReports.UI.XRTableCell TotalCell7;
         private DevExpress.XtraReports.UI.XRTableCell TotalCell8;
         private DevExpress.XtraReports.UI.XRTableCell TotalCell9;
-        private DevExpress.XtraReports.UI.GroupHeaderBand GroupHeader1;
         private DevExpress.XtraReports.UI.XRTable GroupTable;
         private DevExpress.XtraReports.UI.XRTableRow GroupRow;
         private DevExpress.XtraReports.UI.XRTableCell GroupCaptionCell;
         private DevExpress.XtraReports.UI.XRTableCell GroupValueCell;
         private DevExpress.XtraReports.Parameters.Parameter Parameter4;
-        private DevExpress.XtraReports.Parameters.Parameter EntireExchange;
         private DevExpress.XtraReports.UI.XRControlStyle TitleStyle;
         private DevExpress.XtraReports.UI.XRControlStyle CaptionStyle;
         private DevExpress.XtraReports.UI.XRControlStyle ValueStyle;

@@ -5,30 +5,13 @@ using DevExpress.XtraReports.UI;
 using BLL;
 using ExtensionMethods;
 using DevExpress.XtraReports.Parameters;
-using DevExpress.XtraCharts;
 using System.Data;
-using DevExpress.Charts.Native;
-using DevExpress.XtraCharts.Native;
-using DevExpress.XtraReports.UI.CrossTab;
-using DevExpress.XtraPrintingLinks;
-using DevExpress.XtraReports.Web.WebDocumentViewer;
 using System.Web.UI.WebControls;
-using DevExpress.Xpo;
-using DevExpress.Xpo.DB;
-using DevExpress.Xpo.Metadata;
-using DevExpress.Xpo.Metadata.Helpers;
 using System.Data.SqlClient;
-using Utilities;
 using FenraTo;
 using DevExpress.Data;
-using DevExpress.Data.Filtering.Helpers;
-using DevExpress.Data.Filtering.Exceptions;
-using DevExpress.Xpo.DB.Exceptions;
-using DevExpress.Compatibility.System.Web.UI.WebControls;
 using System.Web.UI;
 using HtmlTextWriter = System.Web.UI.HtmlTextWriter;
-using HtmlTextWriterStyle = DevExpress.Compatibility.System.Web.UI.HtmlTextWriterStyle;
-using DevExpress.Data.Extensions;
 namespace SolvoRa.Report.Report.MISReports.StampChargesReport
 {
     public partial class CashSegmentRPT : ReportBase

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Web.Security;
 using System.Xml;
-using DevExpress.XtraCharts;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using ExtensionMethods;

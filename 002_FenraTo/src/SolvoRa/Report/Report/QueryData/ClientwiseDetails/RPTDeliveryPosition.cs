@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraReports.UI;
-using A = DevExpress.XtraPrinting.BarCode.Native;
 namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
 {
 	public partial class RPTDeliveryPosition : ReportBase

@@ -16,15 +16,10 @@ namespace SolvoRa.Report.Report.QueryData.FinancialDetails {
         
         private DevExpress.XtraReports.Parameters.Parameter parameter5;
         
-        private DevExpress.XtraReports.UI.DetailBand Detail;
         
-        private DevExpress.XtraReports.UI.TopMarginBand TopMargin;
         
-        private DevExpress.XtraReports.UI.BottomMarginBand BottomMargin;
         
-        private DevExpress.XtraReports.UI.PageHeaderBand PageHeader;
         
-        private DevExpress.XtraReports.UI.GroupHeaderBand GroupHeader1;
         
         internal DevExpress.XtraReports.UI.XRLabel xrLabel1;
         
@@ -62,7 +57,6 @@ namespace SolvoRa.Report.Report.QueryData.FinancialDetails {
         
         internal DevExpress.XtraReports.UI.XRLabel xrLabel18;
         
-        internal DevExpress.XtraReports.UI.XRPageInfo xrPageInfo1;
         
         internal DevExpress.XtraReports.UI.XRPictureBox logoPictureBox;
         
@@ -149,7 +143,6 @@ namespace SolvoRa.Report.Report.QueryData.FinancialDetails {
         
         private DevExpress.XtraReports.UI.XRControlStyle xrControlStyle10;
         
-        private DevExpress.XtraReports.UI.GroupFooterBand GroupFooter1;
         
         private DevExpress.XtraReports.UI.XRLine xrLine2;
         

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using DevExpress.XtraReports.Parameters;
 using System.ComponentModel;
-using DevExpress.Data.DataProcessing;
 using DevExpress.XtraReports.Service;
 
 namespace SolvoRa.Report.Report.QueryData.FinancialDetails

@@ -11,8 +11,6 @@ using FenraTo.Web;
 using Model;
 using FenraTo.Report.QueryData;
 using System.Data;
-using FenraTo.Utility.Extn;
-using FenraTo.Utility;
 
 #endregion
 

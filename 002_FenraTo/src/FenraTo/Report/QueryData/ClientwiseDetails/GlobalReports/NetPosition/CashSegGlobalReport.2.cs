@@ -5,7 +5,6 @@ using DevExpress.XtraReports.UI;
 using Model;
 using BLL;
 using System.Collections.Generic;
-using AldeRia.Utility;
 using ExtensionMethods;
 using System.Web;
 using System.Drawing;

@@ -1,6 +1,5 @@
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
-using VelmeRa;
 using Model;
 using BLL;
 using SolvoRa.Report;

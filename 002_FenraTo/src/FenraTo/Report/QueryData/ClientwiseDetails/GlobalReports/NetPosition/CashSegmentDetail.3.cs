@@ -1,9 +1,7 @@
-using DevExpress.Pdf.Native;
 using AldeRia;
 using BLL;
 using SolvoRa.Report;
 using Model;
-using static AldeRia.bussinesshelper.Enums;
 
 
 namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
@@ -11,7 +9,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
     /// <summary>
     /// Adds no members; all behaviour comes from ReportBase.
     /// </summary>
-    public class CashSegmentDetail : ReportBase
+    public partial class CashSegmentDetail : ReportBase
     {
 
     }

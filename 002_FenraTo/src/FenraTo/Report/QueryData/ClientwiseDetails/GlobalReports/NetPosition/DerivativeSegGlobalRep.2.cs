@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using BLL;
-using DevExpress.XtraCharts;
 using System.Data;
 
 namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition

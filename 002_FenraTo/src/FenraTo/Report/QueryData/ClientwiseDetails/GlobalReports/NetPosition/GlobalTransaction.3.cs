@@ -1,14 +1,9 @@
-using DevExpress.Charts.Model;
 using DevExpress.Utils;
-using DevExpress.XtraCharts;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using SolvoRa.Report;
-using SolvoRa.Report.ClientParameters;
-using SolvoRa.Report.QueryData.Common;
 using FenraTo.Report;
 using Model;
-using SDadv.QueryData;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,9 +1,7 @@
 using DevExpress.Data.Filtering;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Shape.Native;
 using DevExpress.XtraReports.UI;
 using ExtensionMethods;
-using FenraTo.Web.Models;
 using System;
 using System.Collections;
 using System.Collections.Generic;

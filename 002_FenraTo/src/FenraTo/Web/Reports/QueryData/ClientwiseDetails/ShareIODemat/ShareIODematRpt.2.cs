@@ -5,7 +5,6 @@ using System.Data;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
 using AldeRia;
-using AldeRia.Report;
 using System.Collections.Generic;
 using SolvoRa.Report;
 using System.IO;

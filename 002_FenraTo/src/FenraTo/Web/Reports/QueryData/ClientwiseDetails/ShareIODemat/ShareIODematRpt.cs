@@ -1,4 +1,3 @@
-using LD.DataAccess;
 using Model;
 using BLL;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using System.Data;
 using BLL;
-using Web;
 using System.Xml;
 using System.Drawing;
 using ExtensionMethods;

@@ -1,6 +1,5 @@
 using BLL;
 using Model;
-using SolvoRa.Report.ExtensionMethods;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using BLL;
-using SolvoRa.Report.GeneralClasses;
 using System.Web.UI.WebControls;
 using ExtensionMethods;
 using Padding = DevExpress.XtraPrinting.PaddingInfo;

@@ -1,5 +1,4 @@
 using DevExpress.XtraPrinting;
-using SolvoRa.Report.Report.Splitter;
 using System;
 using System.Drawing;
 

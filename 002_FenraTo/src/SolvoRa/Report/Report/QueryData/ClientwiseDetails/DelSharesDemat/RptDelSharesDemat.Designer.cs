@@ -1,10 +1,7 @@
 namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.DelSharesDemat
 {
-    using SolvoRa.Bean;
     using BLL;
-    using SolvoRa.Common.BLL;
     using Model;
-    using SolvoRa.Report.Report.Master.ScriptSymbol;
     using System;
     using System.Collections.Generic;
     using System.Data;

@@ -1,7 +1,4 @@
 using DevExpress.XtraRichEdit;
-using SolvoRa.Report.Dto.Response.Client;
-using SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports.header;
-using SolvoRa.Report.Report.QueryData.ClientwiseDetails.Margin;
 using Model;
 using System;
 using System.Collections.Generic;

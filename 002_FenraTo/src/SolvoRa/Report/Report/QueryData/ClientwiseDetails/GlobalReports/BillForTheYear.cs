@@ -7,7 +7,6 @@ using System.Linq;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using Model;
-using SolvoRa.Report.ReportsModels;
 using DevExpress.XtraPrinting;
 
 namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports {

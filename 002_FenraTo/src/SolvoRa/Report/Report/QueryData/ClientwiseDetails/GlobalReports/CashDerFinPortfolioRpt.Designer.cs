@@ -1,9 +1,6 @@
-using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraReports;
-using DevExpress.XtraReports.Expressions;
 using DevExpress.XtraReports.UI;
 
 namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Model;
-using SolvoRa.Report.ExtensionMethods;
 
 namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using BLL;
 using SolvoRa.Report.Report.QueryData;
-using SolvoRa.Report.Properties;
 using Model;
 
 namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports

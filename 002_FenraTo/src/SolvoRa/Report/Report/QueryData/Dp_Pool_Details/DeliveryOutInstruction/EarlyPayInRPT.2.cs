@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
 
-using DevExpress.XtraCharts;
 
 namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.DeliveryOutInstruction
 {
@@ -13,10 +12,6 @@ namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.DeliveryOutInstruction
     /// </summary>
     public partial class EarlyPayInRPT : ReportBase
     {
-        public EarlyPayInRPT()
-        {
-            InitializeComponent();
-        }
 
         #region InitializeComponent () 方法
 

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using Model;
 using System;
 using BLL;
+using FenraTo.Web.Reports;
 using System.Linq;
 #endregion //Using Directives
 
@@ -17,16 +18,12 @@ namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.DeliveryOutInstruction
 	public partial class EarlyPayInRPT : ReportBase
 	{
         private DetailBand Detail;
-        private TopMarginBand TopMargin;
-        private BottomMarginBand BottomMargin;
         private PageHeaderBand PageHeader;
         private XRLabel xrLabel1;
         private XRLabel xrLabel12;
-        private XRLabel xrLabel5;
         private XRPictureBox PictureBox1;
         private XRLabel xrLabel2;
         private XRLabel xrLabel3;
-        private XRLabel xrLabel4;
         private XRLabel xrLabel6;
         private XRPageInfo xrPageInfo1;
         private XRPageInfo xrPageInfo2;
@@ -57,7 +54,6 @@ namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.DeliveryOutInstruction
         private XRLabel xrLabel21;
         private XRLabel xrLabel23;
         private XRLabel xrLabel24;
-        private XRLine xrLine1;
         private DevExpress.XtraReports.Parameters.Parameter parameter1;
         private DevExpress.XtraReports.Parameters.Parameter parameter2;
         private DevExpress.XtraReports.Parameters.Parameter parameter3;
@@ -83,7 +79,6 @@ namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.DeliveryOutInstruction
         private XRControlStyle xrControlStyle10;
         private GroupHeaderBand GroupHeaderBand1;
         private XRTable xrTable2;
-        private XRTableRow xrTableRow2;
         private XRTableCell xrTableCell5;
         private XRTableCell xrTableCell6;
         private XRTableCell xrTableCell10;
@@ -91,7 +86,6 @@ namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.DeliveryOutInstruction
         private XRTableCell xrTableCell9;
         private XRTableCell xrTableCell11;
         private XRTable xrTable4;
-        private XRTableRow xrTableRow3;
         private XRTableCell xrTableCell12;
         private XRTableCell xrTableCell13;
         private XRTableCell xrTableCell15;
@@ -99,7 +93,6 @@ namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.DeliveryOutInstruction
         private XRTableCell xrTableCell18;
         private XRTableCell xrTableCell19;
         private XRTable xrTable5;
-        private XRTableRow xrTableRow4;
         private XRTableCell xrTableCell20;
         private XRTableCell xrTableCell22;
         private XRTableCell xrTableCell21;
@@ -107,7 +100,6 @@ namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.DeliveryOutInstruction
         private XRTableCell xrTableCell23;
         private XRTableCell xrTableCell24;
         private XRTableCell xrTableCell8;
-        private XRTableRow xrTableRow6;
         private XRTableCell xrTableCell25;
         private XRTableCell xrTableCell26;
         private XRTableCell xrTableCell27;
@@ -115,11 +107,8 @@ namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.DeliveryOutInstruction
         private XRTableCell xrTableCell29;
         private XRTableCell xrTableCell30;
         private XRPageInfo xrPageInfo4;
-        private XRTableRow xrTableRow7;
         private XRTableCell xrLabel19;
-        private XRTableRow xrTableRow8;
         private XRTableCell xrLabel20;
-        private XRTableRow xrTableRow9;
         private XRTableCell xrLabel22;
         private XRTableCell xrTableCell31;
         private XRTableCell xrTableCell32;

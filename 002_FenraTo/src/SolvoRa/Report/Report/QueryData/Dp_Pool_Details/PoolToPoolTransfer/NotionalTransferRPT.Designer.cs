@@ -1,7 +1,7 @@
 namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.PoolToPoolTransfer
 {
 
-    public partial class NotionalTransferRPT : QB.Report.XtraReportBase.ReportBase
+    public partial class NotionalTransferRPT : ReportBase
     {
         #region Designer generated code
 

@@ -8,7 +8,7 @@ using BLL;
 
 namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.PoolToPoolTransfer
 {
-    public partial class NotionalTransferRPT : QB.Report.XtraReportBase.ReportBase
+    public partial class NotionalTransferRPT : ReportBase
     {
         public NotionalTransferRPT()
         {
