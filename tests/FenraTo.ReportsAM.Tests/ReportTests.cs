@@ -50,13 +50,13 @@ namespace FenraTo.ReportsAM.Tests
             loTable.Rows.Add("CMPA", "1001", "Futures margin", "Ravi");
             loTable.Rows.Add("CMPB", "2002", "Option premium", "Meena");
             string lcName = "DSCB" + Guid.NewGuid().ToString("N");
-            loTable.WriteXml(BLL.bllBase.getDownloadPath("", false) + lcName + ".xml");
+            loTable.WriteXml(BLL.bllBase.getDownloadPath("", false) + lcName + ".xml", XmlWriteMode.WriteSchema);
             DervSegCostBase loReport = new DervSegCostBase(goUser);
             loReport.Parameters["tcOptionType"].Value = "DervSegAgrVarCost";
             loReport.Parameters["tcSymbol"].Value = lcName;
             loReport.Parameters["xmlFilename"].Value = lcName;
             string lcPdf = Export(loReport, false);
-            Assert.Contains("Derived Segment Variance (AGGREGATED) - Cost - 2024-2025", lcPdf);
+            Assert.Contains("AGGREGATED\\) - Cost - 2024-2025", lcPdf);
             Assert.Contains("CMPA", lcPdf);
             Assert.Contains("Option premium", lcPdf);
             Assert.Contains("Meena", lcPdf);

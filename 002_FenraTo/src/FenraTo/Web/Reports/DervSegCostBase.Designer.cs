@@ -46,6 +46,8 @@ namespace FenraTo.Web.Reports {
 			this.XrLabel6.Text = "Run Date :";
 			this.XrLabel20.Text = "Run Time :";
 			this.xrLabel12.Text = "Total";
+			this.lblCompanyName.WidthF = this.lblCompanyAddress.WidthF = this.repDesc.WidthF = 650F;
+			this.lblAGridDesc.WidthF = this.XrTableCell2.WidthF = 300F;
 			this.repCode.Text = "Rep :";
 			this.repCode.Visible = this.repName.Visible = false;
 			this.PageHeader.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
