@@ -14,3 +14,7 @@ CREATE TABLE IF NOT EXISTS tbladsreportimage (cfirmnumber varchar(10), ccardid v
 CREATE TABLE IF NOT EXISTS tbloptionhistory (cfirmnumber varchar(10), cuserid varchar(50), coptionname varchar(200), csearchtext varchar(2000),
   nactioncode numeric, cmodule varchar(100), coldvalue varchar(2000), cnewvalue varchar(2000), nserial numeric, csuccess char(1),
   naccessfrom numeric, dentrydate timestamp);
+-- MyService: report style templates (bllUserConfig.SaveTemplate)
+CREATE TABLE IF NOT EXISTS tblreporttemplate (cfirmnumber varchar(10), ctemplatename varchar(100), cuserid varchar(50), csetting text, dcreated timestamp);
+-- DP instruction slips: serial prefix per key, firm/DP and value (bllSerialPrefix.GetSerialPrefix)
+CREATE TABLE IF NOT EXISTS ldserialprefix (cserial varchar(50), cfirmid varchar(50), cvalue varchar(50), cprefix varchar(20));

@@ -9,6 +9,12 @@ namespace DevExpress.Drawing
     [Flags]
     public enum DXFontStyle { Regular = 0, Bold = 1, Italic = 2, Underline = 4, Strikeout = 8 }
 
+    public class DXImageFormat
+    {
+        public System.Drawing.Imaging.ImageFormat ImageFormat { get; private set; }
+        public static explicit operator DXImageFormat(System.Drawing.Imaging.ImageFormat format) => new DXImageFormat { ImageFormat = format };
+    }
+
     public enum DXGraphicsUnit { World = 0, Display = 1, Pixel = 2, Point = 3, Inch = 4, Document = 5, Millimeter = 6 }
 
     public class DXFontAdditionalProperty

@@ -134,6 +134,7 @@ namespace DevExpress.XtraReports.UI
         public void ExportToXls(Stream stream, XlsExportOptions options) { EnsureDocument(); XlsWriter.Write(stream, Pages, options?.SheetName ?? DisplayName); }
         public void ExportToXlsx(string path) => ExportToXls(path, null);
         public void ExportToXlsx(Stream stream) => ExportToXls(stream, null);
+        public void ExportToImage(string path, ImageExportOptions options) { EnsureDocument(); ImageWriter.Write(path, Pages, options ?? ExportOptions.Image); }
 
         public new void Dispose() { base.Dispose(); }
     }
@@ -142,6 +143,7 @@ namespace DevExpress.XtraReports.UI
     {
         public PdfExportOptions Pdf { get; } = new PdfExportOptions();
         public XlsExportOptions Xls { get; } = new XlsExportOptions();
+        public ImageExportOptions Image { get; } = new ImageExportOptions();
     }
 
     /// <summary>The row position of one report or detail report band while it prints.</summary>

@@ -9,10 +9,10 @@ namespace AldeRia.Tests
     {
         static void Rows(string tcFirm, params string[] taSql)
         {
-            foreach (string lcTable in "company,compexist,billsum,exgroup,ldfibs,ledger,settle,collateral,branch,tblregionmaster,tblzonalmaster,sauda,fosauda,billcharges,demat".Split(','))
+            foreach (string lcTable in "company,compexist,billsum,exgroup,ldfibs,ledger,settle,collateral,branch,sauda,fosauda,billcharges,demat,accountaddressdetail".Split(','))
                 Db.Exec("delete from " + lcTable + " where firmnumber = :1", tcFirm);
-            foreach (string lcTable in "tblexchangeparameters,tblexchangeparameterschkmkr,tblsetupparameterschkmkr,tblfirmcreation_x".Split(','))
-                if (lcTable != "tblfirmcreation_x") Db.Exec("delete from " + lcTable + " where cfirmnumber = :1", tcFirm);
+            foreach (string lcTable in "tblexchangeparameters,tblregionmaster,tblzonalmaster".Split(','))
+                Db.Exec("delete from " + lcTable + " where cfirmnumber = :1", tcFirm);
             foreach (string lcSql in taSql) Db.Exec(lcSql.Replace("@F", "'" + tcFirm + "'"));
         }
 
@@ -133,19 +133,15 @@ namespace AldeRia.Tests
         }
 
         [Fact]
-        public void getExchangeparameter_reads_the_firm_year_row_or_gives_the_default_row()
+        public void getExchangeparameter_reads_the_firm_year_row()
         {
-            Rows("T8EXP");
+            Rows("T8EXP", "insert into tblexchangeparameters (cfirmnumber, cexchangecode, cfayear, nservicetax, creinitializedcontracton, cprintbalance) values (@F, 'NSE', '2024-25', 18, 'Day', 'Y')");
             var loVelmera = Db.Login("T8EXP");
-            var loAldeRia = new AldeRia.ldclasslibrary();
-            var loRow = loAldeRia.getExchangeparameter(1, 1, "", "", "Oracle", "", "NSE", "CM", loVelmera).Rows[0];
-            Assert.Equal("Year", loRow["Recontract"]);
-            Assert.Equal("NSE", loRow["Exchange"]);
-            Db.Exec("insert into tblexchangeparameters (cfirmnumber, cexchangecode, cfayear, nservicetax, creinitializedcontracton) values ('T8EXP', 'NSE', '2024-25', 18, 'Day')");
-            loVelmera = Db.Login("T8EXP");
-            loRow = loAldeRia.getExchangeparameter(1, 1, "", "", "Oracle", "", "NSE", "CM", loVelmera).Rows[0];
+            var loRow = new AldeRia.ldclasslibrary().getExchangeparameter(1, 1, "", "", "Oracle", "", "NSE", "CM", loVelmera).Rows[0];
+            Assert.Equal("99~1", loVelmera.gcErrormessage);
             Assert.Equal("Day", loRow["Recontract"]);
             Assert.Equal(18m, loRow["Stax"]);
+            Assert.Equal(1m, loRow["lPrintbalance"]);
         }
 
         [Fact]

@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.IO;
 using FenraTo.Web.Reports;
+using FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat;
+using Model;
 using Xunit;
 
 namespace FenraTo.ReportsNZ.Tests
@@ -34,6 +36,107 @@ namespace FenraTo.ReportsNZ.Tests
             Assert.Contains("Cash Segment", lcXls);
             Assert.Contains("Derivative Segment", lcXls);
             Assert.Contains("15-May-2024", lcXls);
+        }
+            private static readonly modUser goUser = new modUser { DataString = "LDBO", UserName = "ldbo", Password = "ldbo", FirmNumber = "NZ1", FinancialYear = "2024-2025", CompanyName = "Alpha Broking Ltd", CompanyAddress1 = "1 Main Road", CompanyAddress2 = "Pune" };
+
+        private static DataTable Table(string tcName, string[] taColumns, params object[][] taRows)
+        {
+            DataTable loTable = new DataTable(tcName);
+            foreach (string lcColumn in taColumns) loTable.Columns.Add(lcColumn);
+            foreach (object[] laRow in taRows) loTable.Rows.Add(laRow);
+            return loTable;
+        }
+
+        // ReportProgressDuplexService (MTF pledge invocation): the header joins the fixed heading and
+        // the date, the company lines come from the user.
+        [Fact]
+        public void SebiPLMTF_prints_heading_with_date_and_company()
+        {
+            DataSet loSet = new DataSet();
+            loSet.Tables.Add(Table("TransFilters", new[] { "ClientCode", "PANNo" }, new object[] { "C001", "ABCDE1234F" }));
+            loSet.Tables.Add(Table("TransBankDetTable", new[] { "clCompID", "Active" }, new object[] { "C001", "1" }, new object[] { "C001", "0" }));
+            SebiPLMTF loReport = new SebiPLMTF(loSet, null, goUser);
+            loReport.Parameters["Fixed_Header_MTF"].Value = "Pledge - Invocation Details";
+            loReport.Parameters["Parameter8"].Value = "01-Apr-2024";
+            string lcXls = Export(loReport, true);
+            Assert.Contains("Pledge - Invocation Details 01-Apr-2024", lcXls);
+            Assert.Contains("Alpha Broking Ltd", lcXls);
+            Assert.Contains("1 Main Road", lcXls);
+        }
+
+        // ReportProgressDuplexService (pool demat confirmation): period line, compliance details and
+        // the company's header/footer lines come from the statement's tables; a single client hides
+        // the signature block, "All" keeps it.
+        [Theory]
+        [InlineData("All", true)]
+        [InlineData("C001", false)]
+        public void PoolDematConf_fills_period_compliance_and_footer(string tcClient, bool tlPanShown)
+        {
+            DataSet loSet = new DataSet();
+            loSet.Tables.Add(Table("tbl_DPBO", new[] { "DPBO_ID", "Client_Code" }, new object[] { "1", "C001" }));
+            loSet.Tables.Add(Table("tbl_DPBO_Detail", new[] { "DPBO_Ref_ID" }, new object[] { "1" }));
+            loSet.Tables.Add(Table("tbl_UserDetails", new[] { "ComplianceOfficer", "ComplianceEmailId", "ComplianceContact" }, new object[] { "R. Iyer", "co@alpha.in", "022-5550101" }));
+            loSet.Tables.Add(Table("tbl_Company", new[] { "PAN_No", "Header_Line", "Footer_Line1", "Footer_Line2", "Footer_Line3" }, new object[] { "AAACA1234B", "Holdings as confirmed", "Line one", "Line two", "Line three" }));
+            loSet.Relations.Add("tbl_DPBO_ID", loSet.Tables["tbl_DPBO"].Columns["DPBO_ID"], loSet.Tables["tbl_DPBO_Detail"].Columns["DPBO_Ref_ID"]);
+            PoolDematConf loReport = new PoolDematConf(loSet, "", goUser);
+            loReport.Parameters["p_dt_start_date"].Value = new DateTime(2024, 4, 1);
+            loReport.Parameters["p_dt_end_date"].Value = new DateTime(2024, 6, 30);
+            loReport.Parameters["rstCompanyName"].Value = "Alpha Broking Ltd";
+            loReport.Parameters["param_sClientCode"].Value = tcClient;
+            string lcXls = Export(loReport, true);
+            Assert.Contains("Period From01/04/2024 To 30/06/2024 as on", lcXls);
+            Assert.Contains("R. Iyer", lcXls);
+            Assert.Contains("Holdings as confirmed", lcXls);
+            Assert.Contains("Line two", lcXls);
+            Assert.Equal(tlPanShown, lcXls.Contains("AAACA1234B"));
+        }
+
+        // MyService (share in/out demat): the rows come from the saved query file, grouped by client
+        // and issuer; the detail line marks net-off rows as securities, others as physical.
+        [Fact]
+        public void ShareIODematRpt_reads_saved_rows_grouped_by_client()
+        {
+            string lcName = "nz" + Guid.NewGuid().ToString("N");
+            DataTable loRows = Table("Rows", new[] { "CLIENTID", "NAME1", "CltCode", "ClientCode", "Issuer2", "ISIN2", "EntryBy", "PrflPhy", "SecConverted" },
+                new object[] { "1201", "Meera Shah", "C001", "C001", "Tata Steel", "INE081A01020", "By Receipt", "netoff", "x" });
+            // The path as the report builds it.
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "QueryReportData");
+            string lcFile = AppDomain.CurrentDomain.BaseDirectory + @"QueryReportData\" + lcName + ".xml";
+            loRows.WriteXml(lcFile, XmlWriteMode.WriteSchema);
+            ShareIODematRpt loReport = new ShareIODematRpt(null, goUser);
+            loReport.CustomeParameter.Value = Convert.ToBase64String(Serialization.Server.Serialize(new NotionalPrfLossFilterCriteria { FormType = FormTypeName.Clientwise, PageSkipPerClient = 1 }));
+            loReport.FileName.Value = lcName;
+            loReport.CompanyName.Value = "Alpha Broking Ltd";
+            string lcXls = Export(loReport, true);
+            File.Delete(lcFile);
+            Assert.Contains("Meera Shah", lcXls);
+            Assert.Contains("INE081A01020", lcXls);
+            Assert.Contains("By Receipt", lcXls);
+            Assert.Contains("Sec", lcXls);
+            Assert.Contains("Phy", lcXls);
+            Assert.Contains("Alpha Broking Ltd", lcXls);
+        }
+            // LDMobClientService / MyService (client span margin): the listing is read from the saved file
+        // in the download folder; a file with account classes prints the degraded listing with class
+        // columns, any other file the company listing with stream number and account type.
+        [Theory]
+        [InlineData("Acct_class_desc", "CME CLEARING DEGRADED LISTING", "Acct Name")]
+        [InlineData("Passthru_Nbr", "CME CLEARING COMPANY LISTING", "Stream Number")]
+        public void SpanMarginClientRpt_lists_the_saved_accounts(string tcColumn, string tcTitle, string tcCaption)
+        {
+            string lcName = "span" + Guid.NewGuid().ToString("N") + ".xml";
+            DataTable loRows = Table("SpanMarginClient", new[] { tcColumn, "Acct_type_desc" }, new object[] { "ACC-7781", "House" });
+            string lcFile = BLL.bllBase.getDownloadPath("") + lcName;
+            loRows.WriteXml(lcFile, XmlWriteMode.WriteSchema);
+            SpanMarginClientRpt loReport = new SpanMarginClientRpt(null, goUser);
+            loReport.Parameters["strFullFilePath"].Value = lcName;
+            string lcXls = Export(loReport, true);
+            File.Delete(lcFile);
+            Assert.Contains(tcTitle, lcXls);
+            Assert.Contains(tcCaption, lcXls);
+            Assert.Contains("ACC-7781", lcXls);
+            Assert.Equal(tcColumn == "Passthru_Nbr", lcXls.Contains("House"));
+            Assert.Contains("Alpha Broking Ltd", lcXls);
         }
     }
 }

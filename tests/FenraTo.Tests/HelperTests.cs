@@ -62,5 +62,13 @@ namespace FenraTo.Tests
             Assert.Equal("Admin|pw|DS|HO|101|2024-2025", Protector.DeCodeData(lcCredential));
             Assert.Throws<FormatException>(() => Protector.DeCodeData("not base64!"));
         }
+
+        [Fact]
+        public void ToAmt_GivesDescriptionElseName()
+        {
+            Assert.Equal("_", Enumrations.DesktopFileChar.Underscore.ToAmt());
+            Assert.Equal("CNT", Enumrations.DesktopFileChar.CNT.ToAmt());
+            Assert.Equal("", Enumrations.ReportString.Blank.ToAmt());
+        }
     }
 }

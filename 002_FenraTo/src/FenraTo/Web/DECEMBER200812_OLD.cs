@@ -11,7 +11,6 @@ using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using ExtensionMethods;
 using BLL;
-using AldeRia.cfg;
 using SolvoRa.Report;
 using Model;
 

@@ -1,7 +1,6 @@
 namespace FenraTo.Web.QueryData
 {
     using System;
-    using DevExpress.XtraCharts;
     using DevExpress.XtraReports.UI;
     
     public partial class TransWiseBrokRep : DevExpress.XtraReports.UI.XtraReport

@@ -248,7 +248,7 @@ namespace FenraTo.Web.Reports
                 xrPictureBox1.ImageUrl = lcLogo;
                 // Both placements keep the logo's right edge near 806: 624.71 + 181.29 = 806.0,
                 // and 725.71 + 80.68 = 806.4. The wider box is used for this one firm.
-                if (moUser.FirmNumber == Convert.ToInt32(Model.Constants.FirmNames.LanreRel))
+                if (moUser.FirmNumber == Convert.ToInt32(Model.Constants.FirmNames.LanreRel).ToString())
                 {
                     xrPictureBox1.LocationFloat = new DevExpress.Utils.PointFloat(624.7122F, 38.70831F);
                     xrPictureBox1.SizeF = new System.Drawing.SizeF(181.29F, 52F);

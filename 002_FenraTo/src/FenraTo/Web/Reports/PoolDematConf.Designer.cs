@@ -6,7 +6,7 @@ namespace FenraTo.Web.Reports
 {
     public partial class PoolDematConf : DevExpress.XtraReports.UI.XtraReport
     {
-        private void PoolDematConf_BeforePrint(object sender, System.EventArgs e)
+        private void Reports_DataSourceDemanded(object sender, System.EventArgs e)
         {
             DateTime FromDate = Convert.ToDateTime(c4007bb623318eac17d3df9441ab217be.Value);
             DateTime ToDate = Convert.ToDateTime(c1c5cf8257af8b82728a270a73dc2cdf7.Value);

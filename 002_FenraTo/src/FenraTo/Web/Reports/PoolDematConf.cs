@@ -345,7 +345,7 @@ namespace FenraTo.Web.Reports
                 // and so on).
                 if (PDFNumber % 100 == 0)
                 {
-                    PDFGenerates(new ReportService.ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(_ReportStatus) });
+                    PDFGenerates(new SolvoRa.Report.ReportService.ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(_ReportStatus) });
                     // A fresh list is started after each send so no client is reported twice.
                     _ReportStatus = new List<ReportStatus>();
                 }
@@ -353,7 +353,7 @@ namespace FenraTo.Web.Reports
             }
             // Sends the remainder that did not fill a batch of 100.
             if (_ReportStatus != null && _ReportStatus.Count > 0)
-                PDFGenerates(new ReportService.ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(_ReportStatus) });
+                PDFGenerates(new SolvoRa.Report.ReportService.ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(_ReportStatus) });
         }
     }
 }

@@ -293,7 +293,6 @@ namespace FenraTo.Web.Reports
             DataSourceDemanded += RptPartyWiseILedgerII_DataSourceDemanded;
         }
 
-        public delegate void PDFGenerated();
 
         public event PDFGenerated PDFGenerates;
 

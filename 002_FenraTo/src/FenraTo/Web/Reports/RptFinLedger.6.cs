@@ -4,7 +4,7 @@ using DevExpress.XtraReports.UI;
 using Model;
 using BLL;
 using FenraTo.Web;
-using static SolvoRa.Report.ReportService;
+using SolvoRa.Report.ReportService;
 
 namespace FenraTo.Web.Reports
 {

@@ -41,7 +41,6 @@ namespace FenraTo.Web.Reports
 			if (OptType != System.Convert.ToString(18))
 				this.DataSourceDemanded += new EventHandler<EventArgs>(FinLedgerDTLS_DataSourceDemanded);
 		}
-		public delegate void PDFGenerated(ReportService.ReportStatusByre b);
 
 		public event PDFGenerated PDFGenerates
 		{
@@ -139,7 +138,7 @@ namespace FenraTo.Web.Reports
 				// emptied, so the next batch starts fresh.
 				if (i % 100 == 0 && ce31033bd53cd1185b9234a823b55687f != null)
 				{
-					ce31033bd53cd1185b9234a823b55687f(new ReportService.ReportStatusByre()
+					ce31033bd53cd1185b9234a823b55687f(new SolvoRa.Report.ReportService.ReportStatusByre()
 					{
 						ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf)
 					});
@@ -152,7 +151,7 @@ namespace FenraTo.Web.Reports
 			// multiple of 100 still reach listeners.
 			if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0 && ce31033bd53cd1185b9234a823b55687f != null)
 			{
-				ce31033bd53cd1185b9234a823b55687f(new ReportService.ReportStatusByre()
+				ce31033bd53cd1185b9234a823b55687f(new SolvoRa.Report.ReportService.ReportStatusByre()
 				{
 					ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf)
 				});

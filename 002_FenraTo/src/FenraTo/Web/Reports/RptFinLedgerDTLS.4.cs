@@ -10,7 +10,7 @@ namespace FenraTo.Web.Reports
         /// Callback signature for listeners told when this report's PDF is produced; the status
         /// value is passed unchanged from the caller.
         /// </summary>
-        public delegate void PDFGenerated(ReportService.ReportStatusByre ReportStatus);
+        public delegate void PDFGenerated(SolvoRa.Report.ReportService.ReportStatusByre ReportStatus);
     }
 
 }

@@ -1,10 +1,6 @@
 using DevExpress.XtraReports.UI;
 using System.Web;
 using System.Web.UI;
-using A = Lib.Lingua;
-using U = Lib.Utils;
-using E = Lib.Entities;
-using LD = Lib.LD;
 using SolvoRa.Report;
 
 namespace FenraTo.Web.Reports

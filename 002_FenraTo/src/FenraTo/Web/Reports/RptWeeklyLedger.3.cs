@@ -8,7 +8,6 @@ using System.Windows;
 
 using DevExpress.XtraReports.Parameters;
 using System.Drawing.Imaging;
-using Models = FenraTo.Models;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using SolvoRa.Report;

@@ -9,6 +9,6 @@ namespace FenraTo.Web.Reports
         /// Handler signature: subscribers receive only the ReportStatusByre value, no sender or
         /// arguments.
         /// </summary>
-        public delegate void PDFGenerated(ReportService.ReportStatusByre ReportStatus);
+        public delegate void PDFGenerated(SolvoRa.Report.ReportService.ReportStatusByre ReportStatus);
     }
 }

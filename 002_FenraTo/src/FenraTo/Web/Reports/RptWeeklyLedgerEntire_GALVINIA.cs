@@ -107,38 +107,10 @@ namespace FenraTo.Web.Reports
 
 
 
-        private void AttachDatasource()
-        {
-            // The parameter value is upper-cased as it is converted, with no date formatting; a
-            // null value leaves the title ending in "ON ".
-            string lcDate = Convert.ToString(c8aeb1a41c84454c0842b81258e8fa6d9.Value);
-
-            xrTxtFromDate.Visible = false;
-            xrLabel34.Text = "STATEMENT OF DERIVATIVES TRANSACTIONS FOR THE WEEK ENDED ON " + lcDate.ToUpper();
-            // Replace is case-sensitive, so only lowercase "date" is removed, at every place it
-            // occurs.
-            xrLabel106.Text = xrLabel106.Text.Replace("date", "");
-
-            lblDearSir.Text = "";
-            xrLabel54.Text = "";
-            xrLabel56.Text = "";
-            xrLabel57.Text = "";
-            xrLabel58.Text = "";
-            xrLabel55.Text = xrLabel55.Text.Replace("date", "");
-
-            // Cleared on every demand so the custody header and footer texts never print on this
-            // statement.
-            lcDematHeader1 = "";
-            lcDematHeader2 = "";
-            lcDematFooter1 = "";
-            lcDematFooter2 = "";
-        }
-
         void RptLibraryIssues_DataSourceDemanded(object sender, EventArgs e)
         {
             AttachDatasource();
         }
 
-        public delegate void PDFGenerated(string pdfFile);
     }
 }

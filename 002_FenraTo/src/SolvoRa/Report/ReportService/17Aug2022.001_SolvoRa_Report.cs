@@ -15,8 +15,6 @@ using System.Data.SqlClient;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using SolvoRa.Report.Report.MainReport;
-using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Core;
 
 namespace SolvoRa.Report.ReportService
 {

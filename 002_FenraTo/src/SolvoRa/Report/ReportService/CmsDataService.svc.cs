@@ -5,7 +5,6 @@ using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 using FenraTo.Web;
-using Role;
 
 namespace SolvoRa.Report.ReportService
 {

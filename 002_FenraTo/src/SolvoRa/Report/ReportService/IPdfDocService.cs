@@ -1,4 +1,3 @@
-using VelmeRa;
 using Model;
 using System;
 using System.Collections.Generic;

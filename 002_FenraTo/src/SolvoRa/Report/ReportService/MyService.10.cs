@@ -7,7 +7,6 @@ using System.ServiceModel.Channels;
 using Model;
 using BLL;
 using System.IO;
-using LDAPIAddon.ReportPath;
 using System.Diagnostics;
 using System.Threading.Tasks;
 using System.Text.RegularExpressions;

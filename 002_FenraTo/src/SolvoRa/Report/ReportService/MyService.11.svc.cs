@@ -10,7 +10,6 @@ using BLL;
 using System.IO;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using DevExpress.Data.Utils;
 using System.Linq.Expressions;
 using DevExpress.Utils;
 using FenraTo.Web;

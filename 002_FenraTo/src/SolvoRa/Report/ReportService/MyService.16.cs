@@ -16,31 +16,10 @@ namespace SolvoRa.Report.ReportService
     using System.IO;
     using DevExpress.XtraReports.UI;
     using DevExpress.XtraPrinting;
-    using DevExpress.XtraCharts;
 
     using FenraTo.Web.Reports;
-    using FenraTo.Web.Reports.ReportService;
 
     using SolvoRa.Report.Report;
-    using SolvoRa.Report.Report.Misc;
-    using SolvoRa.Report.Report.Accounting;
-    using SolvoRa.Report.Report.DayToDay.Stampchargesjv;
-    using SolvoRa.Report.Report.DayToDay.StampCharges;
-    using SolvoRa.Report.Report.DayToDay.DematTranfers;
-    using SolvoRa.Report.Report.DayToDay.Miscellaneous;
-    using SolvoRa.Report.Report.BranchtoBranch.DematBillsTrf;
-    using SolvoRa.Report.Report.Accounting.RptLiquidBalConfirm;
-    using SolvoRa.Report.Report.ExchangeIntf.GSTCalc;
-    using SolvoRa.Report.Report.CentralDataBase;
-    using SolvoRa.Report.Report.Admin;
-    using SolvoRa.Report.Report.DayToDay.CashSegment;
-    using SolvoRa.Report.Report.MandSRPT;
-    using SolvoRa.Report.Report.DayToDay.ExchIntf;
-    using SolvoRa.Report.Report.DayToDay.LienFund;
-    using SolvoRa.Report.Report.DayToDay.NBFC_Letters;
-    using SolvoRa.Report.Report.G3b_Misc.POAManagements;
-    using SolvoRa.Report.Report.G3b_Misc.ArbitrageSummary;
-    using SolvoRa.Report.Report.G3b_Misc.ActualProfitLoss;
     using Path = System.IO.Path;
     using BLL;
 

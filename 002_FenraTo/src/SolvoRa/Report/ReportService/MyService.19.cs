@@ -7,7 +7,6 @@ using System.Data;
 using Model;
 using BLL;
 using DevExpress.XtraReports;
-using FenraTo.Web.Reports.Misc;
 using DevExpress.XtraPrinting;
 using FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat;
 

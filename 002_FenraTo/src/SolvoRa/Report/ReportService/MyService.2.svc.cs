@@ -9,10 +9,7 @@ using System.Data;
 using DevExpress.XtraReports.UI;
 using System.Drawing;
 using FenraTo.Web;
-using ZipLib;
 using FenraTo.Web.Reports;
-using VelmeRa;
-using LDGAData;
 using DevExpress.XtraPrinting;
 
 namespace SolvoRa.Report.ReportService

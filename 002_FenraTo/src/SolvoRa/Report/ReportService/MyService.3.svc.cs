@@ -4,23 +4,17 @@ using System.ServiceModel;
 using System.IO;
 using System.Data;
 using System.Net.Mail;
-using ICSharpCode.SharpZipLib.Zip;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraRichEdit;
-using DevExpress.Export;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Export.Pdf;
 using SolvoRa.Report.Report.MainReport;
-using SolvoRa.Report.Report.Monthly_Statements;
 using static LDAddon_bll.LDAddon_bllClassLibrary;
 using static SolvoRa.Report.ReportService.MyService;
 using System.ServiceModel.Web;
-using DevExpress.XtraCharts;
 using SolvoRa.Report.Report;
 using System.Web.Script.Serialization;
 using System.Web;
 using System.Security.Principal;
-using DevExpress.Data.Linq.Helpers;
 using BLL;
 namespace SolvoRa.Report.ReportService
 {

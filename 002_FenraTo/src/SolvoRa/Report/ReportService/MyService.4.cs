@@ -8,7 +8,6 @@ using System.ServiceModel.Web;
 using System.Data.SqlClient;
 using BLL;
 using Model;
-using GenericToQueryCLassLib;
 using System.Drawing;
 using System.Data.OleDb;
 using System.Windows.Forms;

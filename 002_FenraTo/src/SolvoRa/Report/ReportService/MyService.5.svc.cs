@@ -9,13 +9,10 @@ using DevExpress.XtraPrinting;
 using System.Collections.Generic;
 
 
-using SolvoRa.Report.Report.QueryData.GlobalReports;
 using SolvoRa.Report.Report;
 using DevExpress.XtraReports.Parameters;
 using SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports;
 using System.Data;
-using DevExpress.Office.Crypto;
-using DevExpress.XtraReports.Serialization;
 
 
 namespace SolvoRa.Report.ReportService

@@ -10,7 +10,6 @@ using System.ServiceModel;
 using System.ServiceModel.Activation;
 using System.Web;
 using BLL;
-using LD;
 using SolvoRa.Report.ReportService;
 using Model;
 

@@ -1,4 +1,3 @@
-using SolvoRa.Report.BLL;
 using Model;
 using System;
 using System.Collections.Generic;

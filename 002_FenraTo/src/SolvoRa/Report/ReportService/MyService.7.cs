@@ -5,7 +5,6 @@ using System.ServiceModel.Activation;
 using System.Data;
 using System.Data.SqlClient;
 using Model;
-using DataLogic;
 using BLL;
 using System.ServiceModel.Web;
 using SolvoRa.Report.ReportService;

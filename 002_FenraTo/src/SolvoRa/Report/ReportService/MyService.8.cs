@@ -4,11 +4,8 @@ namespace SolvoRa.Report.ReportService
     using DevExpress.XtraPrinting;
     using SolvoRa.Report.Report.QueryData.BrokingStatement;
     using SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports;
-    using SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition;
     using FenraTo.Report.QueryData;
     using FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition;
-    using FenraTo.Report.QueryData.CoverPages;
-    using FenraTo.Report.QueryData.NotionalPositions;
     using FenraTo.Web.Reports;
     using Microsoft.CSharp.RuntimeBinder;
     using Model;

@@ -1,5 +1,4 @@
 using FenraTo.Web.Helper;
-using lddal;
 using Model;
 using System;
 using System.Collections.Generic;

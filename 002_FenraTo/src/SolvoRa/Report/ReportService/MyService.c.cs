@@ -11,7 +11,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraRichEdit;
 using System.Drawing.Printing;
 using BLL;
-using LDFramework.DAL;
 using System.Web.UI.WebControls;
 using System.Web.UI;
 using Model;

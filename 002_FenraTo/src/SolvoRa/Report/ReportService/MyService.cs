@@ -7,7 +7,6 @@ namespace SolvoRa.Report.ReportService
     using FenraTo.Web.Reports;
     using BLL;
     using FenraTo.Web;
-    using FenraTo.Web.Reports.Report;
     
     
     [System.ServiceModel.ServiceContractAttribute(Namespace="")]

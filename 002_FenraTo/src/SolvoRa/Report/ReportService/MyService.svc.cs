@@ -10,7 +10,6 @@ using BLL;
 
 
 using Model;
-using Enumerations;
 
 namespace SolvoRa.Report.ReportService
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using SolvoRa.Report.Helper;
 using System.Diagnostics;
 using System.Diagnostics.Contracts;
 using System.Security.Cryptography;
@@ -9,14 +8,10 @@ using System.ServiceModel;
 using System.ServiceModel.Activation;
 using System.ServiceModel.Web;
 using DevExpress.XtraPrinting;
-using DevExpress.Utils.Extensions;
-using DevExpress.XtraPrinting.Export.Pdf;
 using SolvoRa.Report.ReportService;
 using System.Windows.Forms;
-using SolvoRa.Report.QuoteReports;
 using BLL;
 using Model;
-using ModelServices = Model.Services ;
 
 using System.Web.Script.Services;
 using System.Xml.Serialization;

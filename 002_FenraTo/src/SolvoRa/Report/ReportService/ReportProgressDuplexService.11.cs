@@ -13,7 +13,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Timers;
 using System.Threading;
-using HT_BLL;
 
 namespace SolvoRa.Report.ReportService
 {

@@ -3,16 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using System.Web.Configuration;
-using DevExpress.XtraReports.Extensions;
 using Model;
 using BLL;
 using System.IO;
 using DevExpress.XtraReports.UI;
 using System.ServiceModel.Web;
-using DevExpress.XtraCharts;
 using System.Threading.Tasks;
 using System.Data;
-using DevExpress.Office.Utils;
 
 
 namespace SolvoRa.Report.ReportService

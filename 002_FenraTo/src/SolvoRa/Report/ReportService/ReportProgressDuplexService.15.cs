@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 namespace SolvoRa.Report.ReportService {
     public partial class ReportProgressDuplexService {
         
-        public Model.clsZipFile LANVELIX_LinkDataUpload(string lcFileName, string lcMemberCode, out string lcMessage) {
+        public Model.clsZipFile BEFS_LinkDataUpload(string lcFileName, string lcMemberCode, out string lcMessage) {
             if (CurrentUser == null)
                 CurrentUser = FenraTo.Web.AppUser.GetUserObj();
             int L_AlFA = 65;

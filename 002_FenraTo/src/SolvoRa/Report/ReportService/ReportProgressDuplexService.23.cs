@@ -1,4 +1,3 @@
-using LDAddon.BindingClasses;
 using FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss;
 using FenraTo.Web.Reports.QueryData.ClientwiseDetails.Transactions;
 using Model;

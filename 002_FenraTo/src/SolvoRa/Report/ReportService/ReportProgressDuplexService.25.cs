@@ -10,7 +10,6 @@ using System.Data;
 using System.Linq;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Service;
-using SolvoRa.Report.Helpers;
 using System.Threading;
 using System.Collections.Concurrent;
 using BLL;

@@ -4,14 +4,11 @@ using System.ServiceModel;
 
 using System.Web.Security;
 
-using WebLib;
 
 using Serialization;
 
-using Utility;
 
 using FenraTo.Web;
-using HttpSessionManager;
 
 
 using System.Data;

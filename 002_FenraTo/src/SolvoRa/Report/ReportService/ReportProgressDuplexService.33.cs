@@ -10,8 +10,6 @@ using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
 using System.Web.ApplicationServices;
 using BLL;
-using FenraTo.Models;
-using FenraTo.Views;
 using FenraTo.Web;
 using Model;
 using BLL;

@@ -1,5 +1,4 @@
 using DevExpress.XtraReports.UI;
-using LD.Report.BLL;
 using System;
 using System.Data;
 using System.ServiceModel;
@@ -8,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using System.Linq;
 using DevExpress.XtraReports.Parameters;
-using LD.Report.Model;
 using System.Windows;
 using System.Web.Security;
 using Microsoft.Win32;
@@ -16,12 +14,9 @@ using System.Security.Permissions;
 using System.Security.Principal;
 using System.Security.Claims;
 using System.Collections.Concurrent;
-using DevExpress.Utils.IoC;
 using System.IO.Compression;
-using DevExpress.DataProcessing;
 using BLL;
 using Model;
-using DebtCollection_BLL;
 using System.Diagnostics.Eventing.Reader;
 using SolvoRa.Report;
 

@@ -11,8 +11,6 @@ using SolvoRa.Report.Report.MainReport;
 using DevExpress.Office;
 using BLL;
 using DevExpress.Pdf;
-using ListFromDataSource.Service;
-using SolvoRa.WhatsApp;
 
 namespace SolvoRa.Report.ReportService
 {

@@ -1,5 +1,4 @@
 using SolvoRa.Report.Report;
-using SolvoRa.Report.SilverlightFaultBehaviour;
 using Model.MainReport;
 using System;
 using System.Collections.Generic;

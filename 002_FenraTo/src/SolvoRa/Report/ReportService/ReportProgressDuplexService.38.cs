@@ -9,7 +9,6 @@ using System.Web;
 using System.Web.ApplicationServices;
 using System.Web.Hosting;
 using BLL;
-using Common;
 using DevExpress.XtraReports.UI;
 using BLL;
 using SolvoRa.Report.Report;
@@ -19,7 +18,7 @@ using Model.MainReport;
 
 namespace SolvoRa.Report.ReportService
 {
-    public partial class ReportProgressDuplexService : BLL.Base.IReportProgressService
+    public partial class ReportProgressDuplexService : IReportProgressService
     {
         /// <summary>
         /// Builds one report per entry of oFilesPath in parallel; ReportsToShowToAgent is indexed
@@ -27,7 +26,7 @@ namespace SolvoRa.Report.ReportService
         /// branches. Only Type 0 and 1 do anything; any other value produces nothing and writes no
         /// error.
         /// </summary>
-        void BLL.Base.IReportProgressService.GeneratePDFReportsForEachAgent(ClientDetails oClient, string AppPath, List<string> oFilesPath, int FirmNumber, int Type, List<AdsReportImage> images, List<adxSpecialReportsAlloc> ReportsToShowToAgent, cPrefill prefill, int AuSeqNo, string password)
+        public void GeneratePDFReportsForEachAgent(ClientDetails oClient, string AppPath, List<string> oFilesPath, int FirmNumber, int Type, List<AdsReportImage> images, List<adxSpecialReportsAlloc> ReportsToShowToAgent, cPrefill prefill, int AuSeqNo, string password)
         {
             // Iterations run concurrently and share ClientNo, AdditVars, images, prefill and
             // PDFGeneratedAt, so nothing reached from here may be mutated per file without

@@ -14,7 +14,7 @@ namespace SolvoRa.Report.ReportService
         /// Relays a client's progress report through the current producer, then mirrors it to the
         /// test progress channel when that switch is set.
         /// </summary>
-        void IReportProgressService.Progress(ReportStatusByre reportStatus)
+        public void Progress(ReportStatusByre reportStatus)
         {
             // Skipped while TotalSteps is zero or less, so no step update goes out before a step
             // count exists; the callback below still runs.

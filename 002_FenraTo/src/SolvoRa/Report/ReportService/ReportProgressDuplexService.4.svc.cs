@@ -2,7 +2,6 @@ using DevExpress.XtraReports.UI;
 using BLL;
 using SolvoRa.Report.Report;
 using SolvoRa.Report.Report.MainReport;
-using SolvoRa.Report.Utility.common;
 using Model;
 using Serialization;
 using System;

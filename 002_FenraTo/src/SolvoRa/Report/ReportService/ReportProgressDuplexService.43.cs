@@ -9,7 +9,6 @@ using DevExpress.XtraReports.UI;
 using Model;
 using FenraTo.Web;
 using System.Threading.Tasks;
-using LD.Dtos.ModelDto;
 
 namespace SolvoRa.Report.ReportService
 {

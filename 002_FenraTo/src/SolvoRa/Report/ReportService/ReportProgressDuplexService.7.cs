@@ -9,12 +9,7 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Web;
 using System.Xml.Serialization;
 using BLL;
-using DevExpress.Export;
-using DevExpress.XtraCharts;
-using DevExpress.XtraReports.Serialization;
 using DevExpress.XtraReports.UI;
-using LD.LDBrokerJV;
-using LD.LDClassLibrary;
 using Model;
 using FenraTo.Web;
 

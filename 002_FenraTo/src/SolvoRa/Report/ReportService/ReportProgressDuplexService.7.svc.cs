@@ -11,7 +11,6 @@ using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Service;
 
-using LD.Encoder;
 using Model;
 using FenraTo.Web.Reports;
 using System.Linq;

@@ -9,10 +9,8 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.BarCode;
 using System.Data.OleDb;
 using Model;
-using DataLogic;
 using BLL;
 using System.Web.ApplicationServices;
-using BraroNor.Reports;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;
 namespace SolvoRa.Report.ReportService

@@ -6,19 +6,13 @@ using System.ServiceModel;
 using System.ServiceModel.Activation;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using SolvoRa.Report.ReportService.ErrorHandling;
 using BLL;
 using Model;
 using System.Web.ApplicationServices;
 using Model.MainReport;
 using SolvoRa.Report.Report.MainReport;
-using SolvoRa.Report.Report.FAQReports;
-using SolvoRa.Report.Report.TaxReport;
-using SolvoRa.Report.Report.WageReport;
-using SolvoRa.Report.Report.YearTransferReport;
 using DevExpress.Pdf;
 using System.Drawing.Printing;
-using SolvoRa.Report.Report.MainReport.ReportCore;
 using System.Data.SqlClient;
 
 namespace SolvoRa.Report.ReportService

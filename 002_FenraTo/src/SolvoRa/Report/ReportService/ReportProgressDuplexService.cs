@@ -13,16 +13,9 @@ using DevExpress.XtraReports.Service;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
 using Model;
-using Repository;
-using LDReports.Repository;
-using DevExpress.XtraReports.Serialization;
 using System.Net.Mail;
-using DevExpress.Entity.Model.Metadata;
 using System.Windows.Forms;
 using System.Linq.Expressions;
-using SolvoRa.Report.Repositories;
-using LDReports.Models;
-using SolvoRa.Report.Models;
 
 namespace SolvoRa.Report.ReportService
 {

@@ -14,7 +14,6 @@ namespace SolvoRa.Report.ReportService
 {
     public partial class ReportProgressDuplexService : IReportProgressService
     {
-        public string DownloadDir;
 
         /// <summary>
         /// Produces one PDF per row of dtCompanyInfo and pushes its status to the caller; it needs

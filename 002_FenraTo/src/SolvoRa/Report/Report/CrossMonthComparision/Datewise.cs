@@ -223,6 +223,9 @@ namespace SolvoRa.Report.Report.CrossMonthComparision
         private void xrPictureBox1_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
         }
+        private void ce507083bbf810ed25912ab4be3650b46(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+        }
         #endregion //Designer Controls
 
         /// <summary>

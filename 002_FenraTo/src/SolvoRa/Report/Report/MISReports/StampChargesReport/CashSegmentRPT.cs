@@ -226,6 +226,12 @@ namespace SolvoRa.Report.Report.MISReports.StampChargesReport
             }
         }
 
+        // Handlers the designer half wires, written as in DerivativeSegment: nothing to set in the top
+        // margin, the segment this report covers, and the client code of the row (the fourth column).
+        void TopMargin_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) { }
+        void SegmentValueCell_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) { SegmentValueCell.Text = "Cash"; }
+        void DetailCell4_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) { DetailCell4.Text = Convert.ToString(GetCurrentColumnValue("ClientCode")); }
+
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>

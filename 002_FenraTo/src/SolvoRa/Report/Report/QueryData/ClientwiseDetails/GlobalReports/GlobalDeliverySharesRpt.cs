@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Model;
+using ExtensionMethods;
 
 namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
 {

@@ -340,6 +340,16 @@ namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.DeliveryOutInstruction
             }
         }
 
+        // Handlers the designer half wires; their bodies are not in the repository.
+        private void Detail1_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) { }
+        private void tabLink_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) { }
+        private void tabContactRow1_10_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) { }
+        private void PageHeader1_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) { }
+        private void labSendMsg_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) { }
+        private void txtSumPrint_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) { }
+        private void labUserNameBrf_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) { }
+        private void txtProductCZH_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) { }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)

@@ -5,6 +5,7 @@ using System.Data;
 using DevExpress.XtraReports.UI;
 using FenraTo.Web;
 using BLL;
+using FenraTo.Web.Reports;
 
 namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.PoolToPoolTransfer
 {

@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using Model;
+
+namespace BLL
+{
+    /// <summary>Shortage / probable shortage delivery business class: turns the rows of the shortage
+    /// statements into the grid items the reports bind, and orders them as the user asked.</summary>
+    public partial class bllShortageDelivery : bllBase
+    {
+        public bllShortageDelivery(modUser toUser) : base(toUser) { }
+
+        /// <summary>One ProbableShortageDeliveryGrid per row; each member takes the column of its name
+        /// (any case), members without a column keep their default.</summary>
+        public static List<ProbableShortageDeliveryGrid> fillProbableShortage(DataTable loDataTable)
+        {
+            List<ProbableShortageDeliveryGrid> loList = new List<ProbableShortageDeliveryGrid>();
+            if (loDataTable == null) return loList;
+            PropertyInfo[] laProps = typeof(ProbableShortageDeliveryGrid).GetProperties().Where(p => p.CanWrite && loDataTable.Columns.Contains(p.Name)).ToArray();
+            foreach (DataRow loRow in loDataTable.Rows)
+            {
+                ProbableShortageDeliveryGrid loItem = new ProbableShortageDeliveryGrid();
+                foreach (PropertyInfo loProp in laProps)
+                {
+                    object loValue = loRow[loProp.Name];
+                    if (loValue == DBNull.Value || (loProp.PropertyType != typeof(string) && Convert.ToString(loValue).Trim() == "")) continue;
+                    loProp.SetValue(loItem, loProp.PropertyType == typeof(string) ? Convert.ToString(loValue) : Convert.ChangeType(loValue, Nullable.GetUnderlyingType(loProp.PropertyType) ?? loProp.PropertyType));
+                }
+                loList.Add(loItem);
+            }
+            return loList;
+        }
+
+        /// <summary>Sorts the table's default view by tcOrderBy (a DataView sort string, e.g.
+        /// "CCLIENTCODE, CSCRIPNAME DESC"); a blank order keeps the rows as read.</summary>
+        public DataTable SortDataTable(DataTable loDataTable, string tcOrderBy)
+        {
+            if (loDataTable != null && !string.IsNullOrWhiteSpace(tcOrderBy))
+                loDataTable.DefaultView.Sort = tcOrderBy;
+            return loDataTable;
+        }
+    }
+}

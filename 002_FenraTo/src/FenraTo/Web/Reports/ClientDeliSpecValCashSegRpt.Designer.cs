@@ -1,0 +1,208 @@
+namespace FenraTo.Web.Reports {
+	public partial class ClientDeliSpecValCashSegRpt {
+		/// <summary>
+		/// Designer half in its plainest form: the bands, the controls the report's code uses and
+		/// the parameters the services set.
+		/// </summary>
+		private void InitializeComponent() {
+			this.Detail = new DevExpress.XtraReports.UI.DetailBand();
+			this.TopMargin = new DevExpress.XtraReports.UI.TopMarginBand();
+			this.BottomMargin = new DevExpress.XtraReports.UI.BottomMarginBand();
+			this.PageHeader = new DevExpress.XtraReports.UI.PageHeaderBand();
+			this.xrLine1 = new DevExpress.XtraReports.UI.XRLine();
+			this.xrLabel_Date = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_RundateValue = new DevExpress.XtraReports.UI.XRPageInfo();
+			this.xrLabel_Page = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrPageInfo_Page = new DevExpress.XtraReports.UI.XRPageInfo();
+			this.xrLabel_Time = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrPageInfo_Time = new DevExpress.XtraReports.UI.XRPageInfo();
+			this.xrLabel_CompanyName = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_CompanyAddress = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Title = new DevExpress.XtraReports.UI.XRLabel();
+			this.GHPriceType = new DevExpress.XtraReports.UI.GroupHeaderBand();
+			this.xrLow = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_PriceHeader1 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrOpen = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_PriceHeader2 = new DevExpress.XtraReports.UI.XRLabel();
+			this.GHBond = new DevExpress.XtraReports.UI.GroupHeaderBand();
+			this.xrTable_BondHeader = new DevExpress.XtraReports.UI.XRTable();
+			this.xrTableRow_BondHeader = new DevExpress.XtraReports.UI.XRTableRow();
+			this.xrTableCell_BondHeader1 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_BondHeader2 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_BondHeader3 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_BondHeader4 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_BondHeader5 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_BondHeader6 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_BondHeader7 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_BondHeader8 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_BondHeader9 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_BondHeader10 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_BondHeader11 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_BondHeader12 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_BondHeader13 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_BondHeader14 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.GFAgri = new DevExpress.XtraReports.UI.GroupFooterBand();
+			this.xrTable_Bond = new DevExpress.XtraReports.UI.XRTable();
+			this.xrTableRow_Totals = new DevExpress.XtraReports.UI.XRTableRow();
+			this.xrTableCell_Total1 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Total2 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Total3 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Total4 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Total5 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Total6 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Total7 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.XrLabel28 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Total9 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Total10 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Total11 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Total12 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Total13 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.XrLabel45 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.GroupHeader1 = new DevExpress.XtraReports.UI.GroupHeaderBand();
+			this.xrLabel_Group1 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Group2 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Group3 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Group4 = new DevExpress.XtraReports.UI.XRLabel();
+			this.parameter1 = new DevExpress.XtraReports.Parameters.Parameter();
+			this.xrLabel_Group5 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Group6 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Group7 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Group8 = new DevExpress.XtraReports.UI.XRLabel();
+			this.parameter2 = new DevExpress.XtraReports.Parameters.Parameter();
+			this.parameter3 = new DevExpress.XtraReports.Parameters.Parameter();
+			this.parameter4 = new DevExpress.XtraReports.Parameters.Parameter();
+			this.parameter5 = new DevExpress.XtraReports.Parameters.Parameter();
+			this.parameter6 = new DevExpress.XtraReports.Parameters.Parameter();
+			this.PageFooter = new DevExpress.XtraReports.UI.PageFooterBand();
+			this.XrTableRow13 = new DevExpress.XtraReports.UI.XRTableRow();
+			this.xrTableCell_Row13_1 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Row13_2 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Row13_3 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Row13_4 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Row13_5 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Row13_6 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.XrLabel1 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Row13_8 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Row13_9 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Row13_10 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Row13_11 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Row13_12 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Row13_13 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTotalR = new DevExpress.XtraReports.UI.XRLabel();
+			this.GHAgri = new DevExpress.XtraReports.UI.GroupHeaderBand();
+			this.xrTable_AgriHeader = new DevExpress.XtraReports.UI.XRTable();
+			this.xrTableRow_AgriHeader = new DevExpress.XtraReports.UI.XRTableRow();
+			this.xrTableCell_AgriHeader1 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_AgriHeader2 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_AgriHeader3 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_AgriHeader4 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_AgriHeader5 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_AgriHeader6 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_AgriHeader7 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_AgriHeader8 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_AgriHeader9 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_AgriHeader10 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableRow_AgriHeader2 = new DevExpress.XtraReports.UI.XRTableRow();
+			this.xrTableCell_AgriHeader11 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_AgriHeader12 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_AgriHeader13 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_AgriHeader14 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTable_Special = new DevExpress.XtraReports.UI.XRTable();
+			this.xrTableRow_Special = new DevExpress.XtraReports.UI.XRTableRow();
+			this.xrTableCell_Special1 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Special2 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Special3 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Special4 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Special5 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Special6 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Special7 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Special8 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Special9 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Special10 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrControlStyle1 = new DevExpress.XtraReports.UI.XRControlStyle();
+			this.xrControlStyle2 = new DevExpress.XtraReports.UI.XRControlStyle();
+			this.xrControlStyle3 = new DevExpress.XtraReports.UI.XRControlStyle();
+			this.xrControlStyle4 = new DevExpress.XtraReports.UI.XRControlStyle();
+			this.xrControlStyle5 = new DevExpress.XtraReports.UI.XRControlStyle();
+			this.xrControlStyle6 = new DevExpress.XtraReports.UI.XRControlStyle();
+			this.xrControlStyle7 = new DevExpress.XtraReports.UI.XRControlStyle();
+			this.xrControlStyle8 = new DevExpress.XtraReports.UI.XRControlStyle();
+			this.xrControlStyle9 = new DevExpress.XtraReports.UI.XRControlStyle();
+			this.xrControlStyle10 = new DevExpress.XtraReports.UI.XRControlStyle();
+			this.xrPictureBox_Logo = new DevExpress.XtraReports.UI.XRPictureBox();
+			this.xrLine2 = new DevExpress.XtraReports.UI.XRLine();
+			this.xrLabel_Detail1 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Detail2 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrDate = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrHigh = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Detail5 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Detail6 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Detail7 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Detail8 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Detail9 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Detail10 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Detail11 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Detail12 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Detail13 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Detail14 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Detail15 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Detail16 = new DevExpress.XtraReports.UI.XRLabel();
+			this.parameter7 = new DevExpress.XtraReports.Parameters.Parameter();
+			this.xrLabel_Revaluation = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel_Revaluation2 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrTable_Agri = new DevExpress.XtraReports.UI.XRTable();
+			this.xrTableRow_Agri = new DevExpress.XtraReports.UI.XRTableRow();
+			this.xrTableCell_Agri1 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Agri2 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Agri3 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Agri4 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Agri5 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Agri6 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Agri7 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Agri8 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Agri9 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableCell_Agri10 = new DevExpress.XtraReports.UI.XRTableCell();
+			this.xrTableRow_BondHeader.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] { this.xrTableCell_BondHeader1, this.xrTableCell_BondHeader2, this.xrTableCell_BondHeader3, this.xrTableCell_BondHeader4, this.xrTableCell_BondHeader5, this.xrTableCell_BondHeader6, this.xrTableCell_BondHeader7, this.xrTableCell_BondHeader8, this.xrTableCell_BondHeader9, this.xrTableCell_BondHeader10, this.xrTableCell_BondHeader11, this.xrTableCell_BondHeader12, this.xrTableCell_BondHeader13, this.xrTableCell_BondHeader14 });
+			this.xrTableRow_Totals.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] { this.xrTableCell_Total1, this.xrTableCell_Total2, this.xrTableCell_Total3, this.xrTableCell_Total4, this.xrTableCell_Total5, this.xrTableCell_Total6, this.xrTableCell_Total7, this.XrLabel28, this.xrTableCell_Total9, this.xrTableCell_Total10, this.xrTableCell_Total11, this.xrTableCell_Total12, this.xrTableCell_Total13, this.XrLabel45 });
+			this.XrTableRow13.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] { this.xrTableCell_Row13_1, this.xrTableCell_Row13_2, this.xrTableCell_Row13_3, this.xrTableCell_Row13_4, this.xrTableCell_Row13_5, this.xrTableCell_Row13_6, this.XrLabel1, this.xrTableCell_Row13_8, this.xrTableCell_Row13_9, this.xrTableCell_Row13_10, this.xrTableCell_Row13_11, this.xrTableCell_Row13_12, this.xrTableCell_Row13_13 });
+			this.xrTableRow_AgriHeader.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] { this.xrTableCell_AgriHeader1, this.xrTableCell_AgriHeader2, this.xrTableCell_AgriHeader3, this.xrTableCell_AgriHeader4, this.xrTableCell_AgriHeader5, this.xrTableCell_AgriHeader6, this.xrTableCell_AgriHeader7, this.xrTableCell_AgriHeader8, this.xrTableCell_AgriHeader9, this.xrTableCell_AgriHeader10 });
+			this.xrTableRow_AgriHeader2.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] { this.xrTableCell_AgriHeader11, this.xrTableCell_AgriHeader12, this.xrTableCell_AgriHeader13, this.xrTableCell_AgriHeader14 });
+			this.xrTableRow_Special.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] { this.xrTableCell_Special1, this.xrTableCell_Special2, this.xrTableCell_Special3, this.xrTableCell_Special4, this.xrTableCell_Special5, this.xrTableCell_Special6, this.xrTableCell_Special7, this.xrTableCell_Special8, this.xrTableCell_Special9, this.xrTableCell_Special10 });
+			this.xrTableRow_Agri.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] { this.xrTableCell_Agri1, this.xrTableCell_Agri2, this.xrTableCell_Agri3, this.xrTableCell_Agri4, this.xrTableCell_Agri5, this.xrTableCell_Agri6, this.xrTableCell_Agri7, this.xrTableCell_Agri8, this.xrTableCell_Agri9, this.xrTableCell_Agri10 });
+			this.xrTable_BondHeader.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] { this.xrTableRow_BondHeader });
+			this.xrTable_Bond.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] { this.xrTableRow_Totals, this.XrTableRow13 });
+			this.xrTable_AgriHeader.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] { this.xrTableRow_AgriHeader, this.xrTableRow_AgriHeader2 });
+			this.xrTable_Special.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] { this.xrTableRow_Special });
+			this.xrTable_Agri.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] { this.xrTableRow_Agri });
+			this.PageHeader.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { this.xrLine1, this.xrLabel_Date, this.xrLabel_RundateValue, this.xrLabel_Page, this.xrPageInfo_Page, this.xrLabel_Time, this.xrPageInfo_Time, this.xrLabel_CompanyName, this.xrLabel_CompanyAddress, this.xrLabel_Title });
+			this.GHPriceType.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { this.xrLow, this.xrLabel_PriceHeader1, this.xrOpen, this.xrLabel_PriceHeader2 });
+			this.GHBond.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { this.xrTable_BondHeader });
+			this.GFAgri.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { this.xrTable_Bond });
+			this.GroupHeader1.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { this.xrLabel_Group1, this.xrLabel_Group2, this.xrLabel_Group3, this.xrLabel_Group4, this.xrLabel_Group5, this.xrLabel_Group6, this.xrLabel_Group7, this.xrLabel_Group8 });
+			this.PageFooter.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { this.xrTotalR });
+			this.GHAgri.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { this.xrTable_AgriHeader, this.xrTable_Special, this.xrPictureBox_Logo, this.xrLine2, this.xrLabel_Detail1, this.xrLabel_Detail2, this.xrDate, this.xrHigh, this.xrLabel_Detail5, this.xrLabel_Detail6, this.xrLabel_Detail7, this.xrLabel_Detail8, this.xrLabel_Detail9, this.xrLabel_Detail10, this.xrLabel_Detail11, this.xrLabel_Detail12, this.xrLabel_Detail13, this.xrLabel_Detail14, this.xrLabel_Detail15, this.xrLabel_Detail16, this.xrLabel_Revaluation, this.xrLabel_Revaluation2, this.xrTable_Agri });
+			this.parameter1.Name = "varIsPDF";
+			this.parameter2.Name = "varContractType";
+			this.parameter3.Name = "varFilename";
+			this.parameter4.Name = "Exchange";
+			this.parameter5.Name = "Booktype";
+			this.parameter6.Name = "StartDate";
+			this.parameter7.Name = "EndDate";
+			this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] {
+				this.parameter1,
+				this.parameter2,
+				this.parameter3,
+				this.parameter4,
+				this.parameter5,
+				this.parameter6,
+				this.parameter7,
+				new DevExpress.XtraReports.Parameters.Parameter { Name = "FileName" },
+				new DevExpress.XtraReports.Parameters.Parameter { Name = "Entityname" }});
+			foreach (DevExpress.XtraReports.Parameters.Parameter loParam in this.Parameters) if (loParam.Value == null) loParam.Value = "";
+			this.parameter1.Value = "false";
+			this.XrLabel1.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.XrLabel1_BeforePrint);
+			this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.TopMargin, this.PageHeader, this.GHPriceType, this.GHBond, this.GroupHeader1, this.GHAgri, this.Detail, this.GFAgri, this.PageFooter, this.BottomMargin });
+			foreach (DevExpress.XtraReports.UI.Band loBand in this.Bands) foreach (DevExpress.XtraReports.UI.XRControl loControl in loBand.Controls) loControl.WidthF = 650F;
+		}
+	}
+}

@@ -1,0 +1,12 @@
+using DevExpress.XtraReports.UI;
+
+namespace FenraTo.Web.Reports
+{
+    // The contract note's second page: the contract holds one as a field (like MCXCurrencyContractPage2); nothing is bound on it.
+    public partial class MCXContractPage2 : XtraReport
+    {
+        public MCXContractPage2()
+        {
+        }
+    }
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Data;
+using System.IO;
+using System.ServiceModel;
+using DevExpress.XtraReports.UI;
+using Oracle.ManagedDataAccess.Client;
+
+namespace SolvoRa.Report.ReportService
+{
+    /// <summary>
+    /// MyService's PDF operations that the WhatsApp webhook (005) calls: Form 10DB, financial statement
+    /// (ledger) and CDSL holding of one client. Each logs in with the caller's login, reads the client's
+    /// rows, prints them and writes the PDF under DownLoad/ of the application folder (the webhook links there).
+    /// </summary>
+    public partial class MyService
+    {
+        [FaultContract(typeof(string))]
+        [OperationContract]
+        public byte[] getStanChartForm10DBPDF(string tcClientcode, string tcOperationType, string tcSegment, DateTime tdStartdate, DateTime tdEnddate, string p_UserName, string p_Password, string p_DataString, string p_FirmNumber, string p_FinancialYear, out string tcPDFFileName)
+        {
+            // Form 10DB: the client's traded value per exchange for the period (Cash: sauda, else fosauda).
+            string lcSql = "Select exchcode as cExchcode, sum(quantity * final_rat1) as nTurnover from " + (tcSegment == "Cash" ? "sauda" : "fosauda")
+                + " Where firmnumber = :pFirm and oowncode = :pClient and dtoftran between :pFrom and :pTo Group By exchcode Order By 1";
+            tcPDFFileName = Print005(lcSql, tcClientcode, tdStartdate, tdEnddate, p_UserName, p_Password, p_DataString, p_FirmNumber,
+                "Form No. 10DB", "Form10DB_" + tcClientcode.Trim(), "cExchcode", "nTurnover");
+            return File.ReadAllBytes(tcPDFFileName);
+        }
+
+        [FaultContract(typeof(string))]
+        [OperationContract]
+        public string getFinancialPdfApi(string tcClientcode, DateTime tdStartdate, DateTime tdEnddate, string p_UserName, string p_Password, string p_DataString, string p_FirmNumber, string p_FinancialYear, string tcDefaultFileName = "")
+        {
+            // Financial statement: the client's ledger entries of the period, in date order.
+            string lcSql = "Select Dtoftran, Voucher, Damount, Camount from Ledger Where Firmnumber = :pFirm and Oowncode = :pClient "
+                + "and Dtoftran between :pFrom and :pTo Order By Dtoftran, Voucher";
+            return Print005(lcSql, tcClientcode, tdStartdate, tdEnddate, p_UserName, p_Password, p_DataString, p_FirmNumber,
+                "Financial Statement", string.IsNullOrWhiteSpace(tcDefaultFileName) ? "Ledger_" + tcClientcode.Trim() : tcDefaultFileName, "Dtoftran", "Voucher", "Damount", "Camount");
+        }
+
+        public byte[] getCDSLHoldingPDF(string vClientCode, DateTime tdStartdate, DateTime tdEnddate, string p_UserName, string p_Password, string p_DataString, string ld_FirmNumber, string p_FinancialYear, Boolean vConsiderDefaultDate, Boolean RaiseMessageForkNullData, out string tcPDFFileName, string CalledFrom = "")
+        {
+            if (string.IsNullOrWhiteSpace(vClientCode)) throw new Exception("Client code is either NULL or Empty");
+            // CDSL holding: the BO accounts of the client's code, each ISIN's quantity as on the latest holding date of the period.
+            string lcSql = "Select tblboholdingnew.cClientBoid, tblboholdingnew.cIsinCode, tblboholdingnew.nHoldingQty from tblboholdingnew, tblclmast "
+                + "Where tblclmast.cLdClientCode = :pClient and tblclmast.cClientBoid = tblboholdingnew.cClientBoid and tblclmast.nFirmnumber = tblboholdingnew.nFirmnumber "
+                + "and tblboholdingnew.dHoldingDate = (Select max(h.dHoldingDate) from tblboholdingnew h Where h.cClientBoid = tblboholdingnew.cClientBoid "
+                + "and h.dHoldingDate between :pFrom and :pTo) and :pFirm is not null Order By 1, 2";
+            tcPDFFileName = Print005(lcSql, vClientCode, tdStartdate, tdEnddate, p_UserName, p_Password, p_DataString, ld_FirmNumber,
+                "CDSL Holding Statement", vClientCode.Trim() + "_CDSLHolding", "cClientBoid", "cIsinCode", "nHoldingQty");
+            return string.IsNullOrWhiteSpace(CalledFrom) ? File.ReadAllBytes(tcPDFFileName) : null;
+        }
+
+        private string Print005(string tcSql, string tcClientcode, DateTime tdStartdate, DateTime tdEnddate, string p_UserName, string p_Password, string p_DataString, string p_FirmNumber, string tcTitle, string tcFileName, params string[] taColumns)
+        {
+            DataTable loRows = new DataTable();
+            using (OracleConnection loConn = new OracleConnection(string.Format("Data Source={0};User Id={1};Password={2};Pooling=False;", p_DataString, p_UserName, p_Password)))
+            {
+                OracleCommand loCommand = new OracleCommand(tcSql, loConn) { BindByName = true };
+                loCommand.Parameters.Add("pFirm", p_FirmNumber);
+                loCommand.Parameters.Add("pClient", tcClientcode);
+                loCommand.Parameters.Add("pFrom", tdStartdate.Date);
+                loCommand.Parameters.Add("pTo", tdEnddate.Date);
+                new OracleDataAdapter(loCommand).Fill(loRows);
+            }
+            if (loRows.Rows.Count == 0) throw new Exception("No Records Found");
+            XtraReport loReport = new XtraReport { DataSource = loRows };
+            ReportHeaderBand loHeader = new ReportHeaderBand();
+            loHeader.Controls.Add(new XRLabel { Text = tcTitle + " : " + tcClientcode + " (" + tdStartdate.ToString("dd/MM/yyyy") + " - " + tdEnddate.ToString("dd/MM/yyyy") + ")" });
+            DetailBand loDetail = new DetailBand();
+            foreach (string lcColumn in taColumns)
+            {
+                XRLabel loCell = new XRLabel();
+                loCell.DataBindings.Add(new XRBinding("Text", null, lcColumn));
+                loDetail.Controls.Add(loCell);
+            }
+            loReport.Bands.AddRange(new Band[] { loHeader, loDetail });
+            string lcFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DownLoad");
+            Directory.CreateDirectory(lcFolder);
+            string lcPdfFile = Path.Combine(lcFolder, tcFileName + "_" + DateTime.Now.Ticks + ".pdf");
+            loReport.ExportToPdf(lcPdfFile);
+            return lcPdfFile;
+        }
+    }
+}

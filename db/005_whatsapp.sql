@@ -1,0 +1,38 @@
+-- 005_WhatsAppMessApi: tables the webhook's chat commands read (ValuesController, MelraTec.WhatsAppApi,
+-- MyService.005, bllHolding) and the access log it writes. Plainest form; Oracle NUMBER -> numeric, DATE -> timestamp.
+CREATE TABLE IF NOT EXISTS ldfibs (firmnumber varchar(10));
+ALTER TABLE ldfibs ADD COLUMN IF NOT EXISTS oowncode varchar(20), ADD COLUMN IF NOT EXISTS fibsacct varchar(100), ADD COLUMN IF NOT EXISTS brcode varchar(10), ADD COLUMN IF NOT EXISTS ctermcode varchar(20), ADD COLUMN IF NOT EXISTS code varchar(20), ADD COLUMN IF NOT EXISTS family varchar(20), ADD COLUMN IF NOT EXISTS nfinancialyear numeric;
+CREATE TABLE IF NOT EXISTS accountaddressdetail (firmnumber varchar(10));
+ALTER TABLE accountaddressdetail ADD COLUMN IF NOT EXISTS oowncode varchar(20), ADD COLUMN IF NOT EXISTS mobile varchar(60), ADD COLUMN IF NOT EXISTS coraefincode numeric, ADD COLUMN IF NOT EXISTS prefix varchar(10), ADD COLUMN IF NOT EXISTS cfirstname varchar(60), ADD COLUMN IF NOT EXISTS csecondname varchar(60), ADD COLUMN IF NOT EXISTS clastname varchar(60);
+CREATE TABLE IF NOT EXISTS accountgensplit (firmnumber varchar(10));
+ALTER TABLE accountgensplit ADD COLUMN IF NOT EXISTS oowncode varchar(20), ADD COLUMN IF NOT EXISTS cstatus varchar(30);
+CREATE TABLE IF NOT EXISTS accountgensub (firmnumber varchar(10));
+ALTER TABLE accountgensub ADD COLUMN IF NOT EXISTS oowncode varchar(20), ADD COLUMN IF NOT EXISTS clifomarac varchar(20);
+CREATE TABLE IF NOT EXISTS ledger (firmnumber varchar(10));
+ALTER TABLE ledger ADD COLUMN IF NOT EXISTS oowncode varchar(20), ADD COLUMN IF NOT EXISTS voucher varchar(20), ADD COLUMN IF NOT EXISTS dtoftran timestamp, ADD COLUMN IF NOT EXISTS damount numeric, ADD COLUMN IF NOT EXISTS camount numeric, ADD COLUMN IF NOT EXISTS bankreco numeric, ADD COLUMN IF NOT EXISTS nproductcode numeric;
+CREATE TABLE IF NOT EXISTS tblproduct (cfirmnumber varchar(10));
+ALTER TABLE tblproduct ADD COLUMN IF NOT EXISTS nproductcode numeric, ADD COLUMN IF NOT EXISTS cproductdescription varchar(60);
+CREATE TABLE IF NOT EXISTS contract (firmnumber varchar(10));
+ALTER TABLE contract ADD COLUMN IF NOT EXISTS code varchar(20), ADD COLUMN IF NOT EXISTS exchange varchar(10), ADD COLUMN IF NOT EXISTS vallan varchar(20), ADD COLUMN IF NOT EXISTS contract varchar(20), ADD COLUMN IF NOT EXISTS contractdate timestamp, ADD COLUMN IF NOT EXISTS nfinancialyear numeric, ADD COLUMN IF NOT EXISTS nproductcode numeric, ADD COLUMN IF NOT EXISTS egroup varchar(10);
+CREATE TABLE IF NOT EXISTS exgroup (code varchar(10));
+ALTER TABLE exgroup ADD COLUMN IF NOT EXISTS groupcode varchar(10), ADD COLUMN IF NOT EXISTS booktype varchar(10);
+CREATE TABLE IF NOT EXISTS tblfirmcreation (cuserfirmcode varchar(10));
+ALTER TABLE tblfirmcreation ADD COLUMN IF NOT EXISTS cfirmcode varchar(10), ADD COLUMN IF NOT EXISTS cfirmname varchar(100), ADD COLUMN IF NOT EXISTS caddress1 varchar(100), ADD COLUMN IF NOT EXISTS caddress2 varchar(100), ADD COLUMN IF NOT EXISTS caddress3 varchar(100), ADD COLUMN IF NOT EXISTS cbackupreminder varchar(10), ADD COLUMN IF NOT EXISTS cstartfinancialyear varchar(4), ADD COLUMN IF NOT EXISTS cendfinancialyear varchar(4), ADD COLUMN IF NOT EXISTS cdatadrive varchar(10), ADD COLUMN IF NOT EXISTS cdatadirectory varchar(100), ADD COLUMN IF NOT EXISTS cconnection varchar(100), ADD COLUMN IF NOT EXISTS cdatasourcename varchar(100), ADD COLUMN IF NOT EXISTS cdatastore varchar(100), ADD COLUMN IF NOT EXISTS cshortname varchar(20), ADD COLUMN IF NOT EXISTS cregaddress1 varchar(100), ADD COLUMN IF NOT EXISTS cregaddress2 varchar(100), ADD COLUMN IF NOT EXISTS cregaddress3 varchar(100), ADD COLUMN IF NOT EXISTS ncommodity numeric, ADD COLUMN IF NOT EXISTS cemailid varchar(100), ADD COLUMN IF NOT EXISTS cfaxnumber varchar(30), ADD COLUMN IF NOT EXISTS ctelephonenumber varchar(30), ADD COLUMN IF NOT EXISTS nignorerisktrade numeric, ADD COLUMN IF NOT EXISTS nignoreriskfinancial numeric, ADD COLUMN IF NOT EXISTS nignoreriskbeneficiary numeric, ADD COLUMN IF NOT EXISTS nignoremasterpickup numeric, ADD COLUMN IF NOT EXISTS ccomplianceofficer varchar(60), ADD COLUMN IF NOT EXISTS ccomplianceemailid varchar(100), ADD COLUMN IF NOT EXISTS ccompliancecontact varchar(30), ADD COLUMN IF NOT EXISTS nnbfcfirm numeric, ADD COLUMN IF NOT EXISTS ctechtelnumber varchar(30), ADD COLUMN IF NOT EXISTS ctechemailid varchar(100), ADD COLUMN IF NOT EXISTS ccusttelnumber varchar(30), ADD COLUMN IF NOT EXISTS ccustemailid varchar(100), ADD COLUMN IF NOT EXISTS nclientlevel numeric, ADD COLUMN IF NOT EXISTS nignoreterminalpickup numeric;
+CREATE TABLE IF NOT EXISTS tblsetupparameters (cfirmnumber varchar(10));
+ALTER TABLE tblsetupparameters ADD COLUMN IF NOT EXISTS ccinnumber varchar(30);
+CREATE TABLE IF NOT EXISTS tbloptionaccess (cfirmnumber varchar(10));
+ALTER TABLE tbloptionaccess ADD COLUMN IF NOT EXISTS coperator varchar(30), ADD COLUMN IF NOT EXISTS cmenulevelname varchar(60), ADD COLUMN IF NOT EXISTS cmenuname varchar(60), ADD COLUMN IF NOT EXISTS naspuniqueid numeric, ADD COLUMN IF NOT EXISTS clogincomputer varchar(60), ADD COLUMN IF NOT EXISTS naccessedfrom numeric;
+CREATE TABLE IF NOT EXISTS tblrkmarket (cexchcode varchar(10));
+ALTER TABLE tblrkmarket ADD COLUMN IF NOT EXISTS cscripcode varchar(20), ADD COLUMN IF NOT EXISTS cscripseries varchar(5), ADD COLUMN IF NOT EXISTS dtransactiondate timestamp, ADD COLUMN IF NOT EXISTS nclosingrate numeric, ADD COLUMN IF NOT EXISTS nprvcloseprice numeric, ADD COLUMN IF NOT EXISTS nhighprice numeric, ADD COLUMN IF NOT EXISTS nlowprice numeric, ADD COLUMN IF NOT EXISTS nopenprice numeric, ADD COLUMN IF NOT EXISTS nvoltradedtoday numeric;
+CREATE TABLE IF NOT EXISTS tblrkscrip (cexchcode varchar(10));
+ALTER TABLE tblrkscrip ADD COLUMN IF NOT EXISTS cscripcode varchar(20), ADD COLUMN IF NOT EXISTS cscripseries varchar(5), ADD COLUMN IF NOT EXISTS cscripname varchar(60);
+CREATE TABLE IF NOT EXISTS sauda (firmnumber varchar(10));
+ALTER TABLE sauda ADD COLUMN IF NOT EXISTS oowncode varchar(20), ADD COLUMN IF NOT EXISTS dtoftran date, ADD COLUMN IF NOT EXISTS exchcode varchar(10), ADD COLUMN IF NOT EXISTS quantity numeric, ADD COLUMN IF NOT EXISTS final_rat1 numeric;
+CREATE TABLE IF NOT EXISTS fosauda (firmnumber varchar(10));
+ALTER TABLE fosauda ADD COLUMN IF NOT EXISTS oowncode varchar(20), ADD COLUMN IF NOT EXISTS dtoftran date, ADD COLUMN IF NOT EXISTS exchcode varchar(10), ADD COLUMN IF NOT EXISTS quantity numeric, ADD COLUMN IF NOT EXISTS final_rat1 numeric;
+CREATE TABLE IF NOT EXISTS tblclmast (nfirmnumber numeric);
+ALTER TABLE tblclmast ADD COLUMN IF NOT EXISTS cclientboid varchar(16), ADD COLUMN IF NOT EXISTS cclientname varchar(100), ADD COLUMN IF NOT EXISTS cbranchcode varchar(10), ADD COLUMN IF NOT EXISTS cfamilycode varchar(10), ADD COLUMN IF NOT EXISTS cldclientcode varchar(20);
+CREATE TABLE IF NOT EXISTS tblboholdingnew (nfirmnumber numeric);
+ALTER TABLE tblboholdingnew ADD COLUMN IF NOT EXISTS cclientboid varchar(16), ADD COLUMN IF NOT EXISTS cisincode varchar(12), ADD COLUMN IF NOT EXISTS nholdingqty numeric, ADD COLUMN IF NOT EXISTS dholdingdate timestamp;
+CREATE TABLE IF NOT EXISTS tblisin (cisincode varchar(12));
+ALTER TABLE tblisin ADD COLUMN IF NOT EXISTS cisinshortname varchar(60);
