@@ -18,3 +18,29 @@ CREATE TABLE IF NOT EXISTS tbloptionhistory (cfirmnumber varchar(10), cuserid va
 CREATE TABLE IF NOT EXISTS tblreporttemplate (cfirmnumber varchar(10), ctemplatename varchar(100), cuserid varchar(50), csetting text, dcreated timestamp);
 -- DP instruction slips: serial prefix per key, firm/DP and value (bllSerialPrefix.GetSerialPrefix)
 CREATE TABLE IF NOT EXISTS ldserialprefix (cserial varchar(50), cfirmid varchar(50), cvalue varchar(50), cprefix varchar(20));
+-- DP dash board (bllDashBoard): DP accounts of trading clients, holdings, transactions, ledger, instructions, slip books
+CREATE TABLE IF NOT EXISTS ldclientdp (cfirmnumber varchar(10), oowncode varchar(20), cboid varchar(16), cdpid varchar(16), ndpfirmnumber numeric);
+CREATE TABLE IF NOT EXISTS ldfibs (firmnumber varchar(10));
+ALTER TABLE ldfibs ADD COLUMN IF NOT EXISTS oowncode varchar(20), ADD COLUMN IF NOT EXISTS fibsacct varchar(100);
+CREATE TABLE IF NOT EXISTS tblboholdingnew (nfirmnumber numeric);
+ALTER TABLE tblboholdingnew ADD COLUMN IF NOT EXISTS cclientboid varchar(16), ADD COLUMN IF NOT EXISTS cisincode varchar(12), ADD COLUMN IF NOT EXISTS nholdingqty numeric, ADD COLUMN IF NOT EXISTS nholdingtype numeric, ADD COLUMN IF NOT EXISTS dholdingdate timestamp;
+CREATE TABLE IF NOT EXISTS tblisin (cisincode varchar(12));
+ALTER TABLE tblisin ADD COLUMN IF NOT EXISTS cisinshortname varchar(60);
+CREATE TABLE IF NOT EXISTS tbldptransaction (nfirmnumber numeric, cclientboid varchar(16), dtransactiondate timestamp, ctransno varchar(20), cisincode varchar(12), ctrantype varchar(20), cnarration varchar(200), ncreditqty numeric, ndebitqty numeric);
+CREATE TABLE IF NOT EXISTS tbldpledger (nfirmnumber numeric, cclientboid varchar(16), dvoucherdate timestamp, cvoucherno varchar(20), cnarration varchar(200), ndebit numeric, ncredit numeric);
+CREATE TABLE IF NOT EXISTS tbldpinstruction (nfirmnumber numeric, cclientboid varchar(16), cslipno varchar(20), dexecutiondate timestamp, cisincode varchar(12), ctrantype varchar(20), nqty numeric, cstatus varchar(20), ccounterboid varchar(16));
+CREATE TABLE IF NOT EXISTS tbldpslipbook (nfirmnumber numeric, cclientboid varchar(16), cslipfrom varchar(20), cslipto varchar(20), dissuedate timestamp);
+-- Trading side (bllNotionalProfitLossDer, bllShortageDelivery, bllTransactions, bllTransactionBook, bllBeneficiaryPOAStock, bllRunningBalance)
+CREATE TABLE IF NOT EXISTS sauda (firmnumber varchar(10));
+ALTER TABLE sauda ADD COLUMN IF NOT EXISTS oowncode varchar(20), ADD COLUMN IF NOT EXISTS dtoftran date, ADD COLUMN IF NOT EXISTS exchcode varchar(10), ADD COLUMN IF NOT EXISTS compcode varchar(20), ADD COLUMN IF NOT EXISTS buysell varchar(2), ADD COLUMN IF NOT EXISTS quantity numeric, ADD COLUMN IF NOT EXISTS final_rat1 numeric, ADD COLUMN IF NOT EXISTS vallan varchar(20);
+CREATE TABLE IF NOT EXISTS settle (firmnumber varchar(100));
+ALTER TABLE settle ADD COLUMN IF NOT EXISTS exchcode varchar(100), ADD COLUMN IF NOT EXISTS groupcode varchar(100), ADD COLUMN IF NOT EXISTS vallan numeric, ADD COLUMN IF NOT EXISTS groupname varchar(100), ADD COLUMN IF NOT EXISTS op_date date, ADD COLUMN IF NOT EXISTS cl_date date;
+CREATE TABLE IF NOT EXISTS ledger (firmnumber varchar(10));
+ALTER TABLE ledger ADD COLUMN IF NOT EXISTS oowncode varchar(20), ADD COLUMN IF NOT EXISTS voucher varchar(20), ADD COLUMN IF NOT EXISTS dtoftran timestamp, ADD COLUMN IF NOT EXISTS damount numeric, ADD COLUMN IF NOT EXISTS camount numeric;
+CREATE TABLE IF NOT EXISTS ldclosingrate (firmnumber varchar(10), compcode varchar(20), drate date, nrate numeric);
+CREATE TABLE IF NOT EXISTS ldbenstock (firmnumber varchar(10), oowncode varchar(20), compcode varchar(20), ccategory varchar(20), quantity numeric, dtoftran date);
+CREATE TABLE IF NOT EXISTS ldilliquidscrip (firmnumber varchar(10), compcode varchar(20), cscripname varchar(100), cisincode varchar(12), cstatus varchar(2), dfromdate date, dtodate date);
+CREATE TABLE IF NOT EXISTS ldclientmargin (firmnumber varchar(10), oowncode varchar(20), dtoftran date, nmarginrequired numeric, nmarginavailable numeric);
+CREATE TABLE IF NOT EXISTS ldinterestrate (firmnumber varchar(10), oowncode varchar(20), ndebitrate numeric, ncreditrate numeric);
+ALTER TABLE ledger ADD COLUMN IF NOT EXISTS cnarration varchar(200);
+ALTER TABLE sauda ADD COLUMN IF NOT EXISTS nstt numeric;

@@ -21,3 +21,22 @@ CREATE TABLE IF NOT EXISTS sauda (firmnumber varchar(10), oowncode varchar(20));
 ALTER TABLE sauda ADD COLUMN IF NOT EXISTS dtoftran date, ADD COLUMN IF NOT EXISTS exchcode varchar(10), ADD COLUMN IF NOT EXISTS compcode varchar(20), ADD COLUMN IF NOT EXISTS buysell varchar(2), ADD COLUMN IF NOT EXISTS quantity numeric, ADD COLUMN IF NOT EXISTS final_rat1 numeric;
 CREATE TABLE IF NOT EXISTS fosauda (firmnumber varchar(10), oowncode varchar(20));
 ALTER TABLE fosauda ADD COLUMN IF NOT EXISTS dtoftran date, ADD COLUMN IF NOT EXISTS exchcode varchar(10), ADD COLUMN IF NOT EXISTS compcode varchar(20), ADD COLUMN IF NOT EXISTS buysell varchar(2), ADD COLUMN IF NOT EXISTS quantity numeric, ADD COLUMN IF NOT EXISTS final_rat1 numeric;
+
+-- Receipt span save (dalderia.SaveReceiptentries) and pay request reinitialise (dalderia.Payrequestreinitialize).
+CREATE TABLE IF NOT EXISTS expfrtrecpt (firmname varchar(10), receipt_id varchar(14), code varchar(10), code1 varchar(10), columnname varchar(30), columnvalue varchar(100), fin_year numeric);
+CREATE TABLE IF NOT EXISTS uni_loaninfo (uni_account varchar(10), payrequestamt numeric);
+
+-- Premises export of Sydalia.utinew.getNorkom.
+CREATE TABLE IF NOT EXISTS psparam (pspareg varchar(10), psparkey varchar(15), psparni varchar(20), psparco varchar(5), psparo1 varchar(20), psparch varchar(10), psparpr varchar(10), psparps varchar(10), psparpo varchar(60), psparad varchar(100), psparna varchar(100), psparjo varchar(100), pspardt varchar(10), psparfkt date);
+CREATE TABLE IF NOT EXISTS psparam_gestbrangrp (psparka varchar(10), psbranch varchar(10), psbrangest varchar(60), psregion varchar(10), psregiongest varchar(60), cprocess varchar(10));
+CREATE TABLE IF NOT EXISTS plphon (onoma varchar(100), trima varchar(10));
+CREATE TABLE IF NOT EXISTS plerg (onomaf varchar(100), quest1 varchar(20));
+CREATE TABLE IF NOT EXISTS ptorders (mtrline_v varchar(20));
+
+-- Journal bifurcation of Jaldaro.Ralvono.getJournalacctbifur.
+CREATE TABLE IF NOT EXISTS jv (firmnumber varchar(10), branchid varchar(10), fyear numeric, trncode varchar(10), doccode varchar(10), lineno_ numeric, docnumber numeric, coacode numeric, totallinex numeric, referenceno varchar(20), tdate date, status1 numeric, sgrpcode varchar(10), rpgroup varchar(10), rpfirmnumber varchar(10), rpbranchid varchar(10), rpfyear numeric, rpdocnumber numeric, rpdoccode varchar(10));
+CREATE TABLE IF NOT EXISTS jvd (firmnumber varchar(10), branchid varchar(10), fyear numeric, trncode varchar(10), doccode varchar(10), lineno_ numeric, docnumber numeric, coacode numeric, areacode1 varchar(10), status1 numeric, invoiceno varchar(20), amount1 numeric, vatamt numeric, fmstdoccode varchar(10), id numeric);
+CREATE TABLE IF NOT EXISTS apm (firmnumber varchar(10), branchid varchar(10), fyear numeric, trncode varchar(10), doccode varchar(10), lineno_ numeric, docnumber numeric, coacode numeric, status1 numeric, rpfirmnumber varchar(10), dorc varchar(1), id numeric, groupcode varchar(10));
+CREATE TABLE IF NOT EXISTS rpcashier (firmnumber varchar(10), branchid varchar(10), fyear numeric, doctype varchar(10), docnumber numeric, doccode varchar(10), status1 numeric);
+CREATE TABLE IF NOT EXISTS rpcashierd (firmnumber varchar(10), branchid varchar(10), fyear numeric, doctype varchar(10), docnumber numeric, doccode varchar(10), lineno_ numeric, ticode varchar(10), status1 numeric);
+CREATE TABLE IF NOT EXISTS rpcashiertm (firmnumber varchar(10), branchid varchar(10), fyear numeric, doctype varchar(10), docnumber numeric, doccode varchar(10), lineno_ numeric, ticode varchar(10), status1 numeric);

@@ -1,7 +1,8 @@
+extern alias SolvoRaReport;
 using BusinessLogicLayer;
 using AldeRia;
 using MelraTec;
-using SolvoRa.Report.ReportService;
+using SolvoRaReport::SolvoRa.Report.ReportService;
 using Velmera;
 using sydaRio.Class.Utility;
 using Model;
@@ -25,159 +26,8 @@ using System.Text.RegularExpressions;
 
 namespace WhatsAppMessApi
 {
-    public class ValuesController : ApiController
+    public partial class ValuesController : ApiController
     {
-        private bool HasError(string vErrDetails)
-        {
-            if (!string.IsNullOrWhiteSpace(vErrDetails))
-            {
-                if (vErrDetails.Substring(0, 2) == "99")
-                    return false;
-                else
-                    return true;
-            }
-            return true;
-        }
-
-        private bool FirmCheck(string FirmNumber)
-        {
-            System.IO.File.AppendAllText(AppDomain.CurrentDomain.BaseDirectory + "FirmCode", FirmNumber + "\r\n");
-            if (FirmNumber == "MCS-000001" || FirmNumber == "MAG-000001" || FirmNumber == "GEPL-00001" || FirmNumber == "FOR-000001" || FirmNumber== "NBS-000001"
-                    || FirmNumber== "NSB-000001" || FirmNumber== "PCS-000001" || FirmNumber== "BPL-000004" || FirmNumber== "BEB-000001"
-                    || FirmNumber== "ACML-00001" || FirmNumber== "ACM-000001" || FirmNumber == "SRS-000001" || FirmNumber == "HEMB-00001" || FirmNumber == "IND-000001")
-                return true;
-            else
-            return false;
-        }
-
-        private string Initconnection(string DataString, string FinancialYear, string FirmNumber, string tcuserid, string tcuserpassword, string tcClientcode, Velmera.ldclasslibrary LDClassLib)
-        {
-            try
-            {
-                string lcuserid = tcuserid;
-                string lcuserpassword = tcuserpassword;
-                string lctermcode = "";
-                string lcReturnValue = string.Empty;
-                string lcReturnBranchCode = "";
-                Int16 lnPayoutDOPVal = 0;
-                Boolean lPrintInBranchAccYr = false;
-                string lcprintInBranch = "";
-                string lcprintInBranchAccYrYFYBegYr = "";
-                DateTime ldOpDate = DateTime.Today;
-                int lnOperation = 0;
-
-                if (lcuserid=="LDBO")
-                {
-                    lcReturnValue = LDClassLib.Initconnection(DataString, lcuserid, lcuserpassword, FirmNumber, FinancialYear,
-                                        lctermcode, lcReturnBranchCode, lnPayoutDOPVal, ldOpDate,
-                                        lcprintInBranch, lPrintInBranchAccYr, lcprintInBranchAccYrYFYBegYr, lnOperation);
-                    if (HasError(LDClassLib.gcErrormessage))
-                        throw new FaultException(LDClassLib.gcErrormessage);
-
-                    if (!FirmCheck(FirmNumber))
-                        throw new FaultException("Rights details does not exist");
-
-                    if (!string.IsNullOrWhiteSpace(tcClientcode))
-                    {
-                        System.Data.DataTable ldt = LDClassLib.Ld_Datatable("Select Brcode From Ldfibs Where Firmnumber='" + FirmNumber + "' and Oowncode='" + tcClientcode.ToUpper() + "'");
-
-                        if (ldt != null && ldt.Rows.Count > 0)
-                        {
-                            lcprintInBranch = ldt.Rows[0][0].ToString();
-                            lcReturnValue = LDClassLib.Initconnection(DataString, lcuserid, lcuserpassword, FirmNumber, FinancialYear,
-                                        lctermcode, lcReturnBranchCode, lnPayoutDOPVal, ldOpDate,
-                                        lcprintInBranch, lPrintInBranchAccYr, lcprintInBranchAccYrYFYBegYr, lnOperation);
-                            if (HasError(LDClassLib.gcErrormessage))
-                                throw new FaultException(LDClassLib.gcErrormessage);
-                            return lcprintInBranch;
-                        }
-                    }
-                }
-                else
-                {
-                    lcReturnValue = LDClassLib.Initconnection(DataString, lcuserid, lcuserpassword, FirmNumber, FinancialYear,
-                                        lctermcode, lcReturnBranchCode, lnPayoutDOPVal, ldOpDate,
-                                        lcprintInBranch, lPrintInBranchAccYr, lcprintInBranchAccYrYFYBegYr, lnOperation);
-                    if (HasError(LDClassLib.gcErrormessage))
-                        throw new FaultException(LDClassLib.gcErrormessage);
-
-                    if (!FirmCheck(FirmNumber))
-                        throw new FaultException("Rights details does not exist");
-
-                    System.Data.DataTable ldtbr = LDClassLib.Ld_Datatable("Select tbliebranch.cBranchcode From tbliebranch Where cFirmnumber='" + FirmNumber + "' and cOperator='" + lcuserid.ToUpper() + "' ");
-
-                    if (ldtbr != null && ldtbr.Rows.Count > 0)
-                    {
-                        lcReturnValue = LDClassLib.Initconnection(DataString, lcuserid, lcuserpassword, FirmNumber, FinancialYear,
-                                        lctermcode, lcReturnBranchCode, lnPayoutDOPVal, ldOpDate,
-                                        lcprintInBranch, lPrintInBranchAccYr, lcprintInBranchAccYrYFYBegYr, lnOperation);
-                        if (HasError(LDClassLib.gcErrormessage))
-                            throw new FaultException(LDClassLib.gcErrormessage);
-
-                        return lcprintInBranch;
-                    }
-
-                    lcReturnValue = LDClassLib.Initconnection(DataString, lcuserid, lcuserpassword, FirmNumber, FinancialYear,
-                                            lctermcode, lcReturnBranchCode, lnPayoutDOPVal, ldOpDate,
-                                            lcprintInBranch, lPrintInBranchAccYr, lcprintInBranchAccYrYFYBegYr, lnOperation);
-
-                    if (!string.IsNullOrWhiteSpace(tcClientcode))
-                    {
-                        System.Data.DataTable ldt = LDClassLib.Ld_Datatable("Select Brcode From Ldfibs Where Firmnumber='" + FirmNumber + "' and Oowncode='" + tcClientcode.ToUpper() + "'");
-
-                        if (ldt != null && ldt.Rows.Count > 0)
-                        {
-                            lcprintInBranch = ldt.Rows[0][0].ToString();
-                            lcReturnValue = LDClassLib.Initconnection(DataString, lcuserid, lcuserpassword, FirmNumber, FinancialYear,
-                                        lctermcode, lcReturnBranchCode, lnPayoutDOPVal, ldOpDate,
-                                        lcprintInBranch, lPrintInBranchAccYr, lcprintInBranchAccYrYFYBegYr, lnOperation);
-                            if (HasError(LDClassLib.gcErrormessage))
-                                throw new FaultException(LDClassLib.gcErrormessage);
-                            return lcprintInBranch;
-                        }
-                    }
-                }
-                return lcReturnValue;
-            }
-            catch (Exception e)
-            {
-                throw new FaultException(e.Message);
-            }
-        }
-
-        private bool CheckValidDate(string p_date)
-        {
-            try
-            {
-                DateTime p_validDate = DateTime.ParseExact(p_date, "dd/MM/yy", new System.Globalization.CultureInfo("en-GB"));
-                return true;
-            }
-            catch (Exception)
-            {
-                return false;
-            }
-        }
-
-        private bool CheckFinancialDate(string p_Fromdate, string p_Todate)
-        {
-            try
-            {
-                DateTime FromDate = DateTime.ParseExact(p_Fromdate, "dd/MM/yy", new System.Globalization.CultureInfo("en-GB"));
-                DateTime ToDate = DateTime.ParseExact(p_Todate, "dd/MM/yy", new System.Globalization.CultureInfo("en-GB"));
-                DateTime VStartDate = DateTime.ParseExact(ConfigurationManager.AppSettings["gcFinStartDate"], "dd/MM/yyyy", new System.Globalization.CultureInfo("en-GB"));
-                DateTime VToDate = DateTime.ParseExact(ConfigurationManager.AppSettings["gcFinEndDate"], "dd/MM/yyyy", new System.Globalization.CultureInfo("en-GB"));
-                if (FromDate < VStartDate || ToDate > VToDate)
-                {
-                    return false;
-                }
-                return true;
-            }
-            catch (Exception)
-            {
-                return false;
-            }
-        }
-
         [System.Web.Http.AcceptVerbs("POST", "GET")]
         public IHttpActionResult Get()
         {
@@ -246,7 +96,7 @@ namespace WhatsAppMessApi
                 }
 
                 Velmera.ldclasslibrary LDClassLib = new Velmera.ldclasslibrary();
-                LdAddon.ldclasslibrary LdClassLibAddon = new LdAddon.ldclasslibrary();
+                AldeRia.ldclasslibrary LdClassLibAddon = new AldeRia.ldclasslibrary();
                 MelraTec.WhatsAppApi MelraTec = new MelraTec.WhatsAppApi();
                 string LcResult = string.Empty;
                 string lcMessageOut = string.Empty;
@@ -447,7 +297,7 @@ namespace WhatsAppMessApi
                         {
                             lcMessageOut = "MARKETRATE";
                             dt = new System.Data.DataTable();
-                            dt = MelraTec.getRate(lcClientCode, lcRequestArray[0].Trim().ToUpper(), lcRequestArray[1].Trim().ToUpper(), lcRkUserName, lcRkUserPass, lcRkDataString);
+                            dt = MelraTec.getRate(lcClientCode, lcRequestArray[1].Trim().ToUpper(), lcRkUserName, lcRkUserPass, lcRkDataString);
                             lcMessageOut = string.Empty;
                             if (dt.Rows.Count > 0)
                             {
@@ -587,7 +437,7 @@ namespace WhatsAppMessApi
                         { }
                         DALDARA_Login DALDARA_Login = new DALDARA_Login();
                         string lcLoginMessage = string.Empty;
-                        if (!DALDARA_Login.Login(SELVOTECUser, SELVOTECPass, NSDLDBName, "ASPClient", 2, out lcLoginMessage))
+                        if (!DALDARA_Login.Login(SELVOTECUser, SELVOTECPass, NSDLDBName, "ASPClient", 2, ref lcLoginMessage))
                             return BadRequest(lcLoginMessage);
 
                         dt = new System.Data.DataTable();
@@ -750,7 +600,7 @@ namespace WhatsAppMessApi
                         }
                         else
                         {
-                            dt = MelraTec.getHolding(ltcode, lcRkUserName, lcRkUserPass, lcRkDataString, out lcServerRate);
+                            dt = MelraTec.getHolding(ltcode, lcRkUserName, lcRkUserPass, lcRkDataString);
                         }
                         RptRkHolding R = new RptRkHolding();
                         R.DataSource = dt;
@@ -819,7 +669,7 @@ namespace WhatsAppMessApi
                         {
                             ltcode = dtH1.Rows[0]["cTermCode"].ToString();
                         }
-                        var LdCdslAddon = new SolvoRa.Report.ReportService.MyService();
+                        var LdCdslAddon = new MyService();
                         lcMessageOut = "";
                         try
                         {
@@ -870,7 +720,7 @@ namespace WhatsAppMessApi
                         {
                             ltcode = dtH2.Rows[0]["cTermCode"].ToString();
                         }
-                        var LdHoldingAddon = new SolvoRa.Report.ReportService.MyService();
+                        var LdHoldingAddon = new MyService();
                         lcMessageOut = "";
                         try
                         {
@@ -945,7 +795,7 @@ namespace WhatsAppMessApi
                             }
                             DateTime lcFromDate = DateTime.ParseExact(lcRequestArray[1], "dd/MM/yy", new System.Globalization.CultureInfo("en-GB"));
                             DateTime lcToDate = DateTime.ParseExact(lcRequestArray[2], "dd/MM/yy", new System.Globalization.CultureInfo("en-GB"));
-                            var LdAddon = new SolvoRa.Report.ReportService.MyService();
+                            var LdAddon = new MyService();
                             string lcFileName = string.Empty;
                             string lcParameter = string.Empty;
                             lcParameter = lcClientCode.ToString() + "~" + lcFromDate.ToString("dd/MM/yy") + "~" + lcToDate.ToString("dd/MM/yy") +"~"+ lcUserName +
@@ -1146,176 +996,6 @@ namespace WhatsAppMessApi
                 System.IO.File.AppendAllText(AppDomain.CurrentDomain.BaseDirectory + logFileName, Ex.Message + "\r\n" + Ex.StackTrace + "\r\n");
                 return BadRequest(Ex.Message + Ex.StackTrace);
             }
-        }
-
-        private void CheckDataPosition()
-        {
-            try
-            {
-                MelraTec.WhatsAppApi MelraTec = new MelraTec.WhatsAppApi();
-                string lcRkDataString = ConfigurationManager.AppSettings["LdRkDatastring"];
-                string lcRkUserName = ConfigurationManager.AppSettings["LdRkUserName"];
-                string lcRkUserPass = ConfigurationManager.AppSettings["LdRkUserPass"];
-                string lcFirmNumber = ConfigurationManager.AppSettings["gcFirmNumber"];
-                string lcSebiRegistrationNo = ConfigurationManager.AppSettings["SebiRegistration"];
-                System.Data.DataTable dt = new System.Data.DataTable();
-                dt = MelraTec.getPosition("A106918", lcRkUserName, lcRkUserPass, lcRkDataString);
-                dt.Columns.Add("CBUYSELL");
-                dt.Columns["CBUYSELL"].Expression = "IIf(NBFQTY < 0,'Sell','Buy')";
-
-                RptRkPosition P = new RptRkPosition();
-                P.DataSource = dt;
-                var lcFileName = "PositioneFile" + DateTime.Now.Ticks.ToString() + ".pdf";
-                dt = new System.Data.DataTable();
-                dt = MelraTec.getClientDetails("101R051", lcFirmNumber);
-                if (dt.Rows.Count > 0)
-                {
-                    P.ClientCode.Text = dt.Rows[0]["oowncode"].ToString();
-                    P.ClientName.Text = dt.Rows[0]["fibsacct"].ToString();
-                }
-
-                dt = new System.Data.DataTable();
-                dt = MelraTec.getCompanyDetails(lcFirmNumber);
-                if (dt.Rows.Count > 0)
-                {
-                    P.xrLabel8.Text = dt.Rows[0]["CFIRMNAME"].ToString();
-                    P.CompAddress.Text = dt.Rows[0]["CADDRESS1"].ToString().Trim() + ' ' + dt.Rows[0]["CADDRESS2"].ToString().Trim() + ' ' + dt.Rows[0]["CADDRESS3"].ToString().Trim() + ' ';
-                    P.CompOfficer.Text = dt.Rows[0]["CCOMPLIANCEOFFICER"].ToString();
-                    P.CompTel.Text = dt.Rows[0]["CCOMPLIANCECONTACT"].ToString();
-                    P.CompEmail.Text = dt.Rows[0]["CCOMPLIANCEEMAILID"].ToString();
-                    P.CompCin.Text = dt.Rows[0]["CCINNUMBER"].ToString();
-                }
-
-                P.LblHeader.Text = "Derivative Open Position " + DateTime.Now.ToString("dd/MM/yyyy");
-                P.LblSebiHeader.Text = lcSebiRegistrationNo;
-                P.ExportToPdf(AppDomain.CurrentDomain.BaseDirectory.ToString() + "DownLoad\\" + lcFileName);
-            }
-            catch (Exception Ex)
-            {
-                System.IO.File.AppendAllText(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Download\\Error.txt", Ex.Message + " Stack " + Ex.StackTrace);
-            }
-        }
-
-        private void CheckDataHolding()
-        {
-            try
-            {
-                MelraTec.WhatsAppApi MelraTec = new MelraTec.WhatsAppApi();
-                string lcRkDataString = ConfigurationManager.AppSettings["LdRkDatastring"];
-                string lcRkUserName = ConfigurationManager.AppSettings["LdRkUserName"];
-                string lcRkUserPass = ConfigurationManager.AppSettings["LdRkUserPass"];
-                string lcFirmNumber = ConfigurationManager.AppSettings["gcFirmNumber"];
-                string lcSebiRegistrationNo = ConfigurationManager.AppSettings["SebiRegistration"];
-                System.Data.DataTable dt = new System.Data.DataTable();
-                string lcServerRate = "0";
-                dt = MelraTec.getHolding("R89556", lcRkUserName, lcRkUserPass, lcRkDataString, out lcServerRate);
-
-                RptRkHolding R = new RptRkHolding();
-                R.p_nserate = (lcServerRate);
-                R.DataSource = dt;
-                var lcFileName = "HoldingFile" + DateTime.Now.Ticks.ToString() + ".pdf";
-                dt = new System.Data.DataTable();
-                dt = MelraTec.getClientDetails("013C338", lcFirmNumber);
-                if (dt.Rows.Count > 0)
-                {
-                    R.ClientCode.Text = dt.Rows[0]["oowncode"].ToString();
-                    R.ClientName.Text = dt.Rows[0]["fibsacct"].ToString();
-                }
-
-                dt = new System.Data.DataTable();
-                dt = MelraTec.getCompanyDetails(lcFirmNumber);
-                if (dt.Rows.Count > 0)
-                {
-                    R.xrLabel8.Text = dt.Rows[0]["CFIRMNAME"].ToString();
-                    R.CompAddress.Text = dt.Rows[0]["CADDRESS1"].ToString().Trim() + ' ' + dt.Rows[0]["CADDRESS2"].ToString().Trim() + ' ' + dt.Rows[0]["CADDRESS3"].ToString().Trim() + ' ';
-                    R.CompOfficer.Text = dt.Rows[0]["CCOMPLIANCEOFFICER"].ToString();
-                    R.CompTel.Text = dt.Rows[0]["CCOMPLIANCECONTACT"].ToString();
-                    R.CompEmail.Text = dt.Rows[0]["CCOMPLIANCEEMAILID"].ToString();
-                    R.CompCin.Text = dt.Rows[0]["CCINNUMBER"].ToString();
-                }
-
-                R.LblHeader.Text = "Stock Holiding as on " + DateTime.Now.ToString("dd/MM/yyyy") + " ( POA + Beneficiary Stock)";
-
-                R.LblSebiHeader.Text = lcSebiRegistrationNo;
-                R.ExportToPdf(AppDomain.CurrentDomain.BaseDirectory.ToString() + "DownLoad\\" + lcFileName);
-            }
-            catch (Exception Ex)
-            {
-                System.IO.File.WriteAllText(AppDomain.CurrentDomain.BaseDirectory.ToString() + "Download\\Error.txt", Ex.Message + " Stack " + Ex.StackTrace);
-            }
-        }
-
-        public string getDPClientCode(string cClientCode, string p_FirmNumber, string lcDPId, Velmera.ldclasslibrary LDClassLib)
-        {
-            System.Data.DataTable dtholding = new System.Data.DataTable();
-            try
-            {
-                string lcSql = string.Empty;
-                lcSql = lcSql + "     Select cClientBoid from tblclmast ";
-                lcSql = lcSql + "     Where nFirmnumber = 2";
-                lcSql = lcSql + "     and  cLdClientCode = :cLdClientCode";
-                string lcConnectionString = string.Format("Data Source={0};User Id={1};Password={2};Pooling=False;",
-                                                            ConfigurationManager.AppSettings["NSDLDBName"],
-                                                            ConfigurationManager.AppSettings["SELVOTECUser"],
-                                                            ConfigurationManager.AppSettings["SELVOTECPass"]);
-                OracleDataAdapter loDataadapter = new OracleDataAdapter(lcSql, lcConnectionString);
-                loDataadapter.SelectCommand.Parameters.Add("cLdClientCode", (object)cClientCode ?? DBNull.Value);
-                LDClassLib.moDataadapter = loDataadapter;
-                LDClassLib.moDataadapter.Fill(dtholding);
-
-                string lcErrormessage = LDClassLib.gcErrormessage;
-
-                if (dtholding.Rows.Count > 0)
-                {
-                    if (dtholding != null && dtholding.Rows.Count > 0)
-                        return Convert.ToString(dtholding.Rows[0][0]);
-                    else
-                    {
-                        throw new Exception("Client code does not exist in Master");
-                    }
-                }
-                else
-                {
-                    throw new Exception("Client code does not exist in Master");
-                }
-            }
-            catch (Exception e)
-            {
-                return "2-" + e.Message + "^";
-            }
-        }
-
-
-        private void UpdateApiAccess(string tcFirmNumber, string tcUserName, string tcOptionName)
-        {
-            string lcHostname = HttpContext.Current.Request.UserHostAddress;
-
-            string DataString = ConfigurationManager.AppSettings["DBName"];
-            string UserID = ConfigurationManager.AppSettings["gcUserName"];
-            string Password = ConfigurationManager.AppSettings["gcUserPass"];
-
-            string lcSQL = "Insert into tblOptionaccess (cFirmnumber,cOperator,cMenuLevelname,cMenuname,nAspuniqueid,cLoginComputer,nAccessedfrom) values ";
-            lcSQL = lcSQL + "(:cFirmnumber,:cOperator,' ',:cMenuname,1,nvl(:cLoginComputer,' '),10)";
-
-            string lcConnectionstring = string.Format("Data Source={0};User Id={1};Password={2};Pooling=False;", DataString, UserID, Password);
-
-            OracleConnection lCOracleconnection = new OracleConnection(lcConnectionstring);
-
-            if (lCOracleconnection.State == ConnectionState.Closed)
-            {
-                lCOracleconnection.Open();
-            }
-            OracleCommand loORAcommandORA = lCOracleconnection.CreateCommand();
-            loORAcommandORA.CommandText = lcSQL;
-            loORAcommandORA.Connection = lCOracleconnection;
-            loORAcommandORA.BindByName = true;
-            loORAcommandORA.Parameters.Add("cFirmnumber", (object)tcFirmNumber ?? DBNull.Value);
-            loORAcommandORA.Parameters.Add("cOperator", (object)tcUserName ?? DBNull.Value);
-            loORAcommandORA.Parameters.Add("cMenuname", (object)tcOptionName ?? DBNull.Value);
-            loORAcommandORA.Parameters.Add("cLoginComputer", (object)lcHostname ?? DBNull.Value);
-            loORAcommandORA.ExecuteNonQuery();
-            lCOracleconnection.Close();
-
         }
 
     }

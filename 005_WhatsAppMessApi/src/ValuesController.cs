@@ -1,3 +1,4 @@
+extern alias SolvoRaReport;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,9 +9,8 @@ using System.Text;
 using System.Web;
 using System.Web.Http;
 using System.Data;
-using sydaRio.Class.MainClass;
 using Oracle.ManagedDataAccess.Client;
-using SolvoRa.Report.ReportService;
+using SolvoRaReport::SolvoRa.Report.ReportService;
 using DevExpress.XtraReports.UI;
 using System.Configuration;
 
@@ -22,7 +22,7 @@ namespace WhatsAppMessApi
     /// Shared helpers for the messaging API: session setup, date and year checks, PDF statement
     /// export, and usage logging.
     /// </summary>
-    public class ValuesController : ApiController
+    public partial class ValuesController : ApiController
     {
 
         //===============================================
@@ -519,7 +519,7 @@ namespace WhatsAppMessApi
 
                 DataTable lcTable = new DataTable();
                 string lcNseRate = "0";
-                lcTable = lMsgApi.getHolding("R89556", lcRkToUserName, lcRkToUserPass, lcRkToDataString, ref lcNseRate);
+                lcTable = lMsgApi.getHolding("R89556", lcRkToUserName, lcRkToUserPass, lcRkToDataString);
 
                 RptRkHolding oRpt = new RptRkHolding();
                 (oRpt as RptRkHolding).p_nserate = lcNseRate;

@@ -522,6 +522,8 @@ namespace DevExpress.XtraReports.UI
     public class DetailBand : Band
     {
         public GroupFieldCollection SortFields { get; } = new GroupFieldCollection();
+        /// <summary>The detail rows are sorted on these fields too (the same list as SortFields).</summary>
+        public GroupFieldCollection GroupFields => SortFields;
         public MultiColumn MultiColumn { get; } = new MultiColumn();
         public bool HierarchyPrintOptions { get; set; }
     }

@@ -40,14 +40,22 @@ namespace DevExpress.XtraReports.UI
             if (v is T t) return t;
             return (T)Convert.ChangeType(v, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T), CultureInfo.CurrentCulture);
         }
+        public ReportPrintOptions ReportPrintOptions { get; } = new ReportPrintOptions();
         public object GetCurrentRow() => Context?.Current;
         public int CurrentRowIndex => Context?.Index ?? -1;
         public int RowCount => Context?.Rows.Count ?? 0;
     }
 
-    public class DetailReportBand : XtraReportBase
+    public class DetailReportBand : XtraReportBase { }
+
+    /// <summary>The engine always prints a report whose data source is empty (headers and footers only).</summary>
+    public class ReportPrintOptions { public bool PrintOnEmptyDataSource { get; set; } = true; }
+
+    /// <summary>A named list of rows.</summary>
+    public class ReportDataSource
     {
-        public object ReportPrintOptions { get; set; }
+        public object Source { get; set; }
+        public string Name { get; set; }
     }
 
     public class XtraReport : XtraReportBase, IDisposable
@@ -73,15 +81,22 @@ namespace DevExpress.XtraReports.UI
             set
             {
                 paperKind = value;
-                switch (value)
-                {
-                    case DXPaperKind.A4: PageWidth = 827; PageHeight = 1169; break;
-                    case DXPaperKind.A4Rotated: PageWidth = 1169; PageHeight = 827; break;
-                    case DXPaperKind.A3: PageWidth = 1169; PageHeight = 1654; break;
-                    case DXPaperKind.A5: PageWidth = 583; PageHeight = 827; break;
-                    case DXPaperKind.Legal: PageWidth = 850; PageHeight = 1400; break;
-                    case DXPaperKind.Letter: PageWidth = 850; PageHeight = 1100; break;
-                }
+                var size = PaperSize(value);
+                if (size != null) PageSize = size.Value;
+            }
+        }
+        /// <summary>The page size of a paper kind in hundredths of an inch (null for a custom size).</summary>
+        internal static Size? PaperSize(DXPaperKind kind)
+        {
+            switch (kind)
+            {
+                case DXPaperKind.A4: return new Size(827, 1169);
+                case DXPaperKind.A4Rotated: return new Size(1169, 827);
+                case DXPaperKind.A3: return new Size(1169, 1654);
+                case DXPaperKind.A5: return new Size(583, 827);
+                case DXPaperKind.Legal: return new Size(850, 1400);
+                case DXPaperKind.Letter: return new Size(850, 1100);
+                default: return null;
             }
         }
         public bool Landscape { get; set; }
@@ -103,6 +118,7 @@ namespace DevExpress.XtraReports.UI
         public PdfExportOptions ExportOptionsPdf => ExportOptions.Pdf;
         public ExportOptions ExportOptions { get; } = new ExportOptions();
         public PrintingSystemBase PrintingSystem => printingSystem;
+        public object PageHeaderFooter { get; set; }
         public PageList Pages { get { if (printingSystem.Document.Pages == null) printingSystem.Document.Pages = new PageList(); return printingSystem.Document.Pages; } }
 
         public void CreateDocument() => CreateDocument(false);
@@ -131,7 +147,7 @@ namespace DevExpress.XtraReports.UI
         public void ExportToXls(string path) => ExportToXls(path, null);
         public void ExportToXls(string path, XlsExportOptions options) { using (var fs = File.Create(path)) ExportToXls(fs, options); }
         public void ExportToXls(Stream stream) => ExportToXls(stream, null);
-        public void ExportToXls(Stream stream, XlsExportOptions options) { EnsureDocument(); XlsWriter.Write(stream, Pages, options?.SheetName ?? DisplayName); }
+        public void ExportToXls(Stream stream, XlsExportOptions options) { EnsureDocument(); XlsWriter.Write(stream, Pages, options?.SheetName ?? DisplayName, PrintingSystem); }
         public void ExportToXlsx(string path) => ExportToXls(path, null);
         public void ExportToXlsx(Stream stream) => ExportToXls(stream, null);
         public void ExportToImage(string path, ImageExportOptions options) { EnsureDocument(); ImageWriter.Write(path, Pages, options ?? ExportOptions.Image); }
@@ -189,6 +205,7 @@ namespace DevExpress.XtraReports.UI
             foreach (var pi in pageInfos) pi.Value.Text = PageInfoText((XRPageInfo)pi.Key, pages.IndexOf(FindPage(pi.Value)), total);
             var list = report.Pages;
             for (int i = 0; i < pages.Count; i++) { pages[i].Index = i; list.Add(pages[i]); }
+            foreach (var p in pages) report.PrintingSystem.RaiseCompilePageManually(p);
             report.RaiseAfterPrint();
         }
 

@@ -138,5 +138,40 @@ namespace FenraTo.ReportsNZ.Tests
             Assert.Equal(tcColumn == "Passthru_Nbr", lcXls.Contains("House"));
             Assert.Contains("Alpha Broking Ltd", lcXls);
         }
+            // MyService / ReportProgressDuplexService (cash short and long term capital gains summary):
+        // the cost price rows print one line per client under the company heading.
+        [Fact]
+        public void ShortLongTermSummRpt_lists_the_cost_price_rows()
+        {
+            var loRows = new System.Collections.Generic.List<CashSegmentCostPriceSC> {
+                new CashSegmentCostPriceSC { CCLIENTCODE = "C001", CCLIENTNAME = "Meera Shah" },
+                new CashSegmentCostPriceSC { CCLIENTCODE = "C002", CCLIENTNAME = "Ravi Kumar" } };
+            ShortLongTermSummRpt loReport = new ShortLongTermSummRpt(null, loRows, goUser);
+            loReport.Parameters["SEGMENT"].Value = "ALL";
+            string lcXls = Export(loReport, true);
+            Assert.Contains("Alpha Broking Ltd", lcXls);
+            Assert.Contains("Meera Shah", lcXls);
+            Assert.Contains("C002", lcXls);
+        }
+            // LDMobClientService (voucher print): a sales voucher groups its lines by voucher and ledger,
+        // numbers the ledgers and shows each line's narration details; amount words come from
+        // MyReportExtn.
+        [Fact]
+        public void VoucherPrint_prints_a_sales_voucher()
+        {
+            DataTable loRows = Table("Vousave", new[] { "MaNewPage", "BAName", "SalesAH", "MaDetail1", "MaDetail2", "MaDetail3", "MaDetail4" },
+                new object[] { "V1", "Sales", "Sales Account", "Ref 42", "", "", "" },
+                new object[] { "V1", "Tax", "Output GST", "", "", "", "" });
+            VoucherPrint loReport = new VoucherPrint(loRows, "", null, "2024-2025");
+            loReport.Parameters["cpVouType"].Value = "S";
+            loReport.Parameters["cpBifurcation"].Value = "First";
+            string lcXls = Export(loReport, true);
+            Assert.Contains("Invoice No.", lcXls);
+            Assert.Contains("Total Sales", lcXls);
+            Assert.Contains("Output GST", lcXls);
+            Assert.Contains("Ref 42", lcXls);
+            Assert.Contains(">2<", lcXls);
+            Assert.Equal("One Lakh Twenty Three Thousand Four Hundred Fifty Six and Fifty Paise Only", BLL.MyReportExtn.GetNoInWords(123456.5));
+        }
     }
 }

@@ -3,6 +3,8 @@ using System.Data;
 using System.IO;
 using Model;
 using SolvoRa.Report.Report.Master.ClientMaster;
+using SolvoRa.Report.Report.QueryData.ClientwiseDetails.DashBoard;
+using SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports;
 using Xunit;
 
 namespace FenraTo.SolvoRaReports.Tests
@@ -45,6 +47,60 @@ namespace FenraTo.SolvoRaReports.Tests
             Assert.Contains("DESCRIPTION: Derivatives", lcPdf);
             Assert.Contains("12 Hill Road", lcPdf);
             Assert.Contains("Andheri", lcPdf);
+        }
+
+        // ClsLDMobClient (mobile holding statement): the holding rows go in as the data set's
+        // "HoldingStatement" table; the report groups them by BOID, then DPID, and prints the
+        // address and date parameters in the header.
+        [Fact]
+        public void CDSLHoldingStatementRpt_groups_holdings_by_boid()
+        {
+            DataSet loDs = new DataSet("dsClone");
+            DataTable loTable = loDs.Tables.Add("HoldingStatement");
+            loTable.Columns.Add("BOID"); loTable.Columns.Add("DPID");
+            loTable.Rows.Add("1201090000012345", "12010900");
+            loTable.Rows.Add("1201090000067890", "12010900");
+            CDSLHoldingStatementRpt loRpt = new CDSLHoldingStatementRpt(loDs, goUser);
+            loRpt.DataMember = "HoldingStatement";
+            loRpt.Parameters["pCompanyName"].Value = goUser.CompanyName;
+            loRpt.Parameters["Address"].Value = "12 Hill Road, Mumbai";
+            loRpt.Parameters["Date"].Value = "31/03/2025";
+            string lcPdf = Export(loRpt, false);
+
+            Assert.Contains("1201090000012345", lcPdf);
+            Assert.Contains("1201090000067890", lcPdf);
+            Assert.Contains("12 Hill Road, Mumbai", lcPdf);
+        }
+
+        // MyService (global delivery of shares): the criteria travel Base64-serialised in
+        // CustomeParameter and the rows as an XML file in xmls/; a demat run heads the sales columns
+        // and groups the rows by exchange/segment.
+        [Fact]
+        public void GlobalDeliverySharesRpt_prints_demat_delivery_rows()
+        {
+            DataTable loTable = new DataTable("Delivery");
+            string[] laCols = { "colCCode", "colBCode", "colDmatCode", "colAp", "colFather", "Id", "colCode", "colDpType", "colSegment", "colQty",
+                "colRate", "colAmt", "colTDate", "SubGroup", "Details", "NetPositions", "colSName", "c17", "c18", "c19", "c20", "c21", "colName",
+                "c23", "c24", "c25", "c26", "c27", "col5", "colISIN" };
+            foreach (string lcCol in laCols) loTable.Columns.Add(lcCol);
+            object[] laRow = new object[laCols.Length];
+            for (int i = 0; i < laRow.Length; i++) laRow[i] = "0";
+            laRow[0] = "NSE"; laRow[5] = "1"; laRow[6] = "C01"; laRow[9] = "150"; laRow[11] = "22500.50"; laRow[12] = "2025-03-31";
+            laRow[13] = "NSE CASH"; laRow[16] = "Infosys Ltd"; laRow[22] = "Asha Rao";
+            loTable.Rows.Add(laRow);
+            string lcName = Guid.NewGuid().ToString("N");
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "xmls");
+            loTable.WriteXml(AppDomain.CurrentDomain.BaseDirectory + "xmls/" + lcName + ".xml", XmlWriteMode.WriteSchema);
+
+            GlobalDeliverySharesRpt loRpt = new GlobalDeliverySharesRpt(goUser);
+            loRpt.CustomeParameter.Value = Convert.ToBase64String(Serialization.Server.Serialize(new UltimateStatusDeliveryCriteria { FormType = FormTypeName.Demat }));
+            loRpt.lcFileName.Value = lcName;
+            string lcPdf = Export(loRpt, false);
+
+            Assert.Contains("Sales Value / Trade", lcPdf);
+            Assert.Contains("Asha Rao", lcPdf);
+            Assert.Contains("Infosys Ltd", lcPdf);
+            Assert.Contains("NSE", lcPdf);
         }
     }
 }

@@ -5,7 +5,7 @@ using System.IO;
 
 namespace ExtensionMethods
 {
-    public static class HelperMethods
+    public static partial class HelperMethods
     {
         // Column names of the POA to NBFC beneficiary instruction rows.
         public const string Input_Clientid = "CLIENTID";

@@ -5,7 +5,7 @@ using System.Data;
 namespace Model
 {
     [Serializable]
-    public class ModSegmentClosure
+    public partial class ModSegmentClosure
     {
         public string CCLIENTCODE { get; set; }
         public string CCLIENTNAME { get; set; }

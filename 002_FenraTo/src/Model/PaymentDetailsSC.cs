@@ -5,7 +5,7 @@ using System.Data;
 namespace Model
 {
     [Serializable]
-    public class PaymentDetailsSC
+    public partial class PaymentDetailsSC
     {
         public string CACCEPTEDMODE { get; set; }
     }

@@ -294,7 +294,7 @@ namespace AldeRia
                     loDatarow["nSttexOptjob"] = 0;
                     loDatarow["cIxvatoOptJobheader"] = " ";
                     loDatarow["nStteqOriented"] = 0;
-                    loDatarow["cStteqOrientedheader"] = " ";
+                    loDatarow["cIxvatoEqOrientedheader"] = " ";
                     loDatarow["nAgriFuturescharges"] = 0;
                     loDatarow["nBondjobstampcharges"] = 0;
                     loDatarow["nBonddeliverystampcharges"] = 0;

@@ -348,11 +348,9 @@ namespace AldeRia
                         {
                             // The names written below do not all match the SELECT aliases in case
                             // (AuthSign1, ClubTrade, nDerStampchg, lDerTranrs,
-                            // cStteqOrientedheader, nBondjobstampcharges). Oracle also returns
-                            // unquoted aliases in upper case, so every assignment here depends on
-                            // DataTable column lookup falling back to a case-insensitive match. A
-                            // name that differs by more than case throws ArgumentException, which
-                            // the catch turns into an "01~" message and a null return.
+                            // nBondjobstampcharges). Oracle also returns unquoted aliases in upper
+                            // case, so every assignment here depends on DataTable column lookup
+                            // falling back to a case-insensitive match.
                             dr = dtExchangeparameters.NewRow();
                             // Text settings default to a single space, and numeric settings and
                             // decoded flags default to 0. Character columns returned without
@@ -459,7 +457,7 @@ namespace AldeRia
                             dr["nSttexOptjob"] = 0;
                             dr["cIxvatoOptJobheader"] = " ";
                             dr["nStteqOriented"] = 0;
-                            dr["cStteqOrientedheader"] = " ";
+                            dr["cIxvatoEqorientedheader"] = " ";
                             dr["nAgriFuturescharges"] = 0;
                             dr["nBondjobstampcharges"] = 0;
                             dr["nBonddeliverystampcharges"] = 0;

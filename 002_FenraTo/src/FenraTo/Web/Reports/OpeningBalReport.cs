@@ -22,7 +22,7 @@ namespace FenraTo.Web.Reports
         public OpeningBalReport()
         {
             InitializeComponent();
-            CurrentUser = BLL.AppUser.GetUserObj();
+            CurrentUser = AppUser.GetUserObj();
             RequestParameters = false;
             // Loading waits until the report asks for data, so pXMLFilePath can still be set after
             // the report is constructed.

@@ -479,7 +479,7 @@ namespace FenraTo.Web.Reports {
             this.TopMarginBand1.Name = "TopMarginBand1";
             this.TopMarginBand1.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 100F);
             this.TopMarginBand1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
-            this.TopMarginBand1.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.TRPT_BeforePrint);
+            this.TopMarginBand1.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.RPTTradingStatistics_BeforePrint);
             // 
             // ClientInfo
             // 

@@ -57,7 +57,7 @@ namespace FenraTo.Web.Reports
             this.picLogo = new XRPictureBox();
             this.lblCompanyName = new XRLabel { WidthF = 650F };
             this.lblCompanyAddress = new XRLabel { WidthF = 650F };
-            this.tblDetail = new XRTable();
+            this.tblDetail = new XRTable { WidthF = 450F };
             this.rowDetail = new XRTableRow();
             this.cellClientCode = new XRTableCell { WidthF = 150F };
             this.cellClientName = new XRTableCell { WidthF = 300F };

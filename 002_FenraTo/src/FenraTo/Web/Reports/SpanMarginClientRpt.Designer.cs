@@ -48,7 +48,7 @@ namespace FenraTo.Web.Reports
                 this.c4ecd3fe7aefbfe3fbc35310909a01fe7 = new XRLabel(), this.ce77b15bb4194e572b7cb73ecb4f962d5 = new XRLabel(),
                 this.c6c4c723efbe18f7ed0d80a262df34c01 = new XRLabel(), this.cf08a52e631e49c805c9cc8240cb86f44 = new XRLabel(),
                 this.c1fff1a7838280e1fbe1d5b0724b7d4e8 = new XRLabel(), this.c8c8690484e2e665575e9aa5e3431a303 = new XRLabel() };
-            this.table1 = new XRTable();
+            this.table1 = new XRTable { WidthF = 600F };
             this.tableRow1 = new XRTableRow();
             this.c1524374a93b70825c7640bc9e844ad19 = new XRTableCell { WidthF = 200F };
             this.c492010c9125ac4645c9c7711dba3d8d5 = new XRTableCell { WidthF = 200F };

@@ -25,11 +25,11 @@ namespace FenraTo.Web.Reports
         /// data; all column names used later (MaNewPage, BAName, MaDetail1-4) must exist in
         /// whichever table is chosen here.
         /// </summary>
-        private void vvReport_DataSourceDemanded(object sender, EventArgs e)
+        private void VoucherPrint_DataSourceDemanded(object sender, EventArgs e)
         {
             // Unhooked first so the handler runs only once; a second run would add the same group
             // fields and bindings again.
-            DataSourceDemanded -= new EventHandler<EventArgs>(vvReport_DataSourceDemanded);
+            DataSourceDemanded -= new EventHandler<EventArgs>(VoucherPrint_DataSourceDemanded);
 
             // This firm number gets Verdana 9 in the listing cells, with the value cell bold.
             if (moUser.FirmNumber == "506115")

@@ -9,7 +9,7 @@ namespace SolvoRa.Report.ReportService
     /// fields need the attribute too.
     /// </summary>
     [DataContract]
-    public class ReportStatusByre
+    public partial class ReportStatusByre
     {
         [DataMember]
         public byte[] ClientDetails { get; set; }

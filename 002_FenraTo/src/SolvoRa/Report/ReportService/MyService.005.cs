@@ -44,7 +44,7 @@ namespace SolvoRa.Report.ReportService
             string lcSql = "Select tblboholdingnew.cClientBoid, tblboholdingnew.cIsinCode, tblboholdingnew.nHoldingQty from tblboholdingnew, tblclmast "
                 + "Where tblclmast.cLdClientCode = :pClient and tblclmast.cClientBoid = tblboholdingnew.cClientBoid and tblclmast.nFirmnumber = tblboholdingnew.nFirmnumber "
                 + "and tblboholdingnew.dHoldingDate = (Select max(h.dHoldingDate) from tblboholdingnew h Where h.cClientBoid = tblboholdingnew.cClientBoid "
-                + "and h.dHoldingDate between :pFrom and :pTo) and :pFirm is not null Order By 1, 2";
+                + "and h.dHoldingDate between :pFrom and :pTo) Order By 1, 2";
             tcPDFFileName = Print005(lcSql, vClientCode, tdStartdate, tdEnddate, p_UserName, p_Password, p_DataString, ld_FirmNumber,
                 "CDSL Holding Statement", vClientCode.Trim() + "_CDSLHolding", "cClientBoid", "cIsinCode", "nHoldingQty");
             return string.IsNullOrWhiteSpace(CalledFrom) ? File.ReadAllBytes(tcPDFFileName) : null;
@@ -56,7 +56,7 @@ namespace SolvoRa.Report.ReportService
             using (OracleConnection loConn = new OracleConnection(string.Format("Data Source={0};User Id={1};Password={2};Pooling=False;", p_DataString, p_UserName, p_Password)))
             {
                 OracleCommand loCommand = new OracleCommand(tcSql, loConn) { BindByName = true };
-                loCommand.Parameters.Add("pFirm", p_FirmNumber);
+                if (tcSql.Contains(":pFirm")) loCommand.Parameters.Add("pFirm", p_FirmNumber);
                 loCommand.Parameters.Add("pClient", tcClientcode);
                 loCommand.Parameters.Add("pFrom", tdStartdate.Date);
                 loCommand.Parameters.Add("pTo", tdEnddate.Date);

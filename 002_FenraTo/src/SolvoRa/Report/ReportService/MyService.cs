@@ -22,6 +22,7 @@ namespace SolvoRa.Report.ReportService
         private Model.modUser mod_User { get { return mUser; } set { mUser = value; } }
         private Model.modUser c4d0ff5ecbfc7bbf79a3dea8615a014f2 { get { return mUser; } set { mUser = value; } }
         private BLL.bllCashSegmentCumulative mBLL = null;
+        private BLL.bllCashSegmentCumulative c72a80b6b2898cf9b4efbb45e6de73a9b = null;
         private string message = string.Empty;
         private string _reportPDFPath = string.Empty;
         private List<string> createdFileList = null;

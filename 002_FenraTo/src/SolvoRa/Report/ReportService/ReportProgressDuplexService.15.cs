@@ -165,7 +165,7 @@ namespace SolvoRa.Report.ReportService {
                         BLL.bllBase.WriteLog("#STARTCheckProcess#", arrParallal.Length + "CCCC" + strFile.Length, "LANVELIX_LINK_API", true, true);
                         strFile = System.IO.File.ReadAllLines(BLL.bllBase.getDownloadPath("", false) + "#STARTTask ended" + random_file_string + "LANVELIX_LINK_API");
                         System.Threading.Thread.Sleep(10000);
-                        PDFGenerated(random_file_string, "", "", 0, "");
+                        BroadcastDataAll(random_file_string, "", "", 0, "");
                     }
                 }
 

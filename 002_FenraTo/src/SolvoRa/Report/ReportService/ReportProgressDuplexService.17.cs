@@ -125,7 +125,7 @@ namespace SolvoRa.Report.ReportService
                 byte[] bytes = null;
 
                 if(ce31033bd53cd1185b9234a823b55687f == null)
-                    bytes = new BLL.bllContracts(CurrentUser).GetContractLogo(CurrentUser.FirmNumber, CurrentUser.FinancialYear, ref timediff);
+                    bytes = new BLL.bllContracts(CurrentUser).GetContractLogo(CurrentUser.FirmNumber, CurrentUser.FinancialYear, ref timediff)?.ToArray();
 
                 // The pending status list is reset for each run, so statuses from an earlier run
                 // are never sent again.
@@ -285,10 +285,10 @@ namespace SolvoRa.Report.ReportService
                                 CallbackMessage = CallBackStatusMsg,
                                 CreatedDate = Common.Util.GetDateTimeNow().ToAnsiDateTimeString(),
                                 FirmCreationConfig = null,
-                                ClientDetails = string.Concat(rdr["OClientcode"].ToString(), "$", rdr["ODAT_FILE_LOCATION"].ToString(), "$",
+                                ClientDetails = Encoding.UTF8.GetBytes(string.Concat(rdr["OClientcode"].ToString(), "$", rdr["ODAT_FILE_LOCATION"].ToString(), "$",
                                     rdr["OUcc"].ToString(), "$",
                                     rdr["OCBuyBrokarage"].ToString(), "$",
-                                    rdr["OCSellBrokarage"].ToString()),
+                                    rdr["OCSellBrokarage"].ToString())),
                                 Counter = 0,
                                 MailAttachments = string.Concat(rdr["OcontractPRINTNo"].ToString(), "#",
                                     !string.IsNullOrWhiteSpace(DownloadDir) ? " " : "",

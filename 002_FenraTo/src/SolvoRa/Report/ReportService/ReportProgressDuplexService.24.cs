@@ -57,7 +57,7 @@ namespace SolvoRa.Report.ReportService
                 List<string> allFiles = new List<string>();
                 // A user is loaded only when none is present or it has no name. It is cleared
                 // again before returning.
-                if (CurrentUser == null || String.IsNullOrEmpty(CurrentUser.UserName))
+                if (CurrentUser == null || string.IsNullOrEmpty(CurrentUser.UserName))
                     CurrentUser = AppUser.GetUserObj();
 
                 if (Callback == null)
@@ -152,7 +152,7 @@ namespace SolvoRa.Report.ReportService
             {
                 var commandData = string.Empty;
                 List<string> allFiles = new List<string>();
-                if (CurrentUser == null || String.IsNullOrEmpty(CurrentUser.UserName))
+                if (CurrentUser == null || string.IsNullOrEmpty(CurrentUser.UserName))
                     CurrentUser = AppUser.GetUserObj();
                 string downLoadLocation = new BLL.bllLDClassLibrary(CurrentUser).DownloadLocation();
 
@@ -197,7 +197,7 @@ namespace SolvoRa.Report.ReportService
 
                 List<string> allFiles = new List<string>();
 
-                if (CurrentUser == null || String.IsNullOrWhiteSpace(CurrentUser.DataString))
+                if (CurrentUser == null || string.IsNullOrWhiteSpace(CurrentUser.DataString))
                     CurrentUser = AppUser.GetUserObj();
                 // When another server calls this method, CalledFrom is set and there is no WCF
                 // callback channel to fetch.

@@ -62,7 +62,7 @@ namespace SolvoRa.Report.ReportService
             Thread.CurrentThread.CurrentCulture.NumberFormat.NumberGroupSizes = new int[] { 3, 2, 2, 2, 2, 2 };
         }
 
-        public event PdfGeneratedHandler PdfGeneratedEvent;
+        public event PdfGeneratedHandler PdfGeneratedEvent { add { c931f7650bacab419324040e35abf08ee += value; } remove { c931f7650bacab419324040e35abf08ee -= value; } }
 
         MemoryStream mainStreams = null;
         MemoryStream s2 = null;
@@ -90,7 +90,7 @@ namespace SolvoRa.Report.ReportService
 
         public bool GeneData { get; set; }
 
-        public event PDFGenerated PDFGenerates;
+        public event PDFGenerated PDFGenerates { add { ce31033bd53cd1185b9234a823b55687f += value; } remove { ce31033bd53cd1185b9234a823b55687f -= value; } }
 
         int LoSingle = 0;
         int LoJoint = 0;

@@ -80,7 +80,7 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat
             this.c2be408064126ecb30b7ce1f3c9dc37a2 = new XRLabel();
             this.c7b6b172e73bd87fb15295ca9ec22870a = new XRLabel();
             this.c33526f3a4929d10340c81fdaf015d13c = new XRLabel { Summary = new XRSummary(SummaryRunning.Group, SummaryFunc.Count, "") };
-            this.table1 = new XRTable();
+            this.table1 = new XRTable { WidthF = 600F };
             this.tableRow1 = new XRTableRow();
             this.CustomeParameter = new Parameter { Name = "CustomeParameter" };
             this.CompanyName = new Parameter { Name = "CompanyName" };

@@ -12,6 +12,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.DashBoard {
 			this.xrTableCell220 = new XRTableCell();
 			this.Logo = new XRPictureBox();
 			this.xrLabel17 = new XRLabel();
+			this.xrLabel17.WidthF = 650F;
 			this.Parameters.AddRange(new Parameter[] {
 				this.BOID = new Parameter { Name = "BOID" },
 				this.DPName = new Parameter { Name = "DPName" },

@@ -15,6 +15,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports {
 			this.cpbLogo = new XRPictureBox();
 			this.lblRateEqualsToValuesIncome = new XRLabel();
 			this.lblLessEarlyPayIncome = new XRLabel();
+			this.lblRateEqualsToValuesIncome.WidthF = this.lblLessEarlyPayIncome.WidthF = 200F;
 			this.xtable = new XRLabel();
 			this.xrt36 = new XRLabel();
 			this.xrtblCellCDSL = new XRLabel();
@@ -46,8 +47,9 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports {
 				this.pageFooterBand1 = new PageFooterBand(),
 				this.BottomMargin = new BottomMarginBand() });
 			this.xrLabel17 = new XRLabel(); this.xrLabel18 = new XRLabel(); this.xrLabel19 = new XRLabel();
-			this.xrLabel17.DataBindings.Add(new XRBinding("Text", null, "clientCode"));
+			this.xrLabel17.DataBindings.Add(new XRBinding("Text", null, "partyName"));
 			this.xrLabel18.DataBindings.Add(new XRBinding("Text", null, "securityName"));
+			this.xrLabel17.WidthF = this.xrLabel18.WidthF = 200F;
 			this.xrLabel19.DataBindings.Add(new XRBinding("Text", null, "quantity"));
 			this.xrt36.DataBindings.Add(new XRBinding("Text", null, "securityNetAmountAbs"));
 			this.groupHeaderBand1.Controls.AddRange(new XRControl[] { this.cpbLogo, this.label1, this.xrt1, this.lblReportDate, this.xrt2, this.lblRateEqualsToValuesIncome, this.lblLessEarlyPayIncome });

@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Web.Script.Serialization;
+using Oracle.ManagedDataAccess.Client;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace WhatsAppMessApi.Tests
+{
+    // Starts the webhook as run/start-web does (fastcgi-mono-server4 behind nginx on 127.0.0.1), puts the
+    // client rows into the database and posts each chat command as the WhatsApp gateway posts it.
+    public class WebhookFixture : IDisposable
+    {
+        public const string Url = "http://127.0.0.1:18081/";
+        public const string Firm = "MCS-000001";
+
+        public static string Root()
+        {
+            string lcDir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(lcDir, "BackOffice.slnx"))) lcDir = Path.GetDirectoryName(lcDir.TrimEnd('/'));
+            return lcDir;
+        }
+
+        public static void Run(string tcScript)
+        {
+            var loInfo = new ProcessStartInfo("bash", tcScript + " 005") { WorkingDirectory = Root(), UseShellExecute = false };
+            loInfo.EnvironmentVariables["NO_BUILD"] = "1";
+            loInfo.EnvironmentVariables["WEB_PORT"] = "18081";
+            loInfo.EnvironmentVariables["FCGI_PORT"] = "19001";
+            using (var loProcess = Process.Start(loInfo)) loProcess.WaitForExit();
+        }
+
+        public static void Exec(string tcSql, params object[] taValues)
+        {
+            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
+            {
+                loConn.Open();
+                var loCommand = new OracleCommand(tcSql, loConn);
+                foreach (object loValue in taValues) loCommand.Parameters.Add(new OracleParameter("p", loValue ?? DBNull.Value));
+                loCommand.ExecuteNonQuery();
+            }
+        }
+
+        public WebhookFixture()
+        {
+            Run("run/start-web");
+            try { Rows(); } catch { Dispose(); throw; }
+        }
+
+        static void Rows()
+        {
+            foreach (string lcTable in new[] { "ldfibs", "accountaddressdetail", "accountgensplit", "accountgensub", "ledger", "tblproduct", "tblfirmcreation", "sauda", "contract" })
+                Exec("delete from " + lcTable + " where " + (lcTable == "tblproduct" ? "cfirmnumber" : lcTable == "tblfirmcreation" ? "cuserfirmcode" : "firmnumber") + " = :1", Firm);
+            Exec("delete from tbltempoperationstatistics where nopercode = -1");
+            Exec("insert into tbltempoperationstatistics (nopercode, coperationname) values (-1, '127.0.0.1')");
+            Exec("delete from tblsetupparameters where cfirmnumber = :1", Firm);
+            Exec("insert into tblsetupparameters (cfirmnumber, cfayear, ccinnumber) values (:1, '2024-2025', 'CIN77')", Firm);
+            Exec("insert into tblfirmcreation (cuserfirmcode, cfirmname, caddress1, cstartfinancialyear, cendfinancialyear) values (:1, 'Marvel Shares', 'Fort', '2024', '2025')", Firm);
+            foreach (var loClient in new[] { new[] { "WA001", "9811100001", "Ravi", "Active" }, new[] { "WA002", "9811100002", "Asha", "Active" }, new[] { "WA003", "9811100002", "Asha", "Dormant" } })
+            {
+                Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, brcode, ctermcode) values (:1, :2, :3, '01', :4)", Firm, loClient[0], loClient[2] + " Kumar", loClient[0]);
+                Exec("insert into accountaddressdetail (firmnumber, oowncode, mobile, prefix, cfirstname, clastname) values (:1, :2, :3, 'Mr', :4, 'Kumar')", Firm, loClient[0], loClient[1], loClient[2]);
+                Exec("insert into accountgensplit (firmnumber, oowncode, cstatus) values (:1, :2, :3)", Firm, loClient[0], loClient[3]);
+            }
+            Exec("insert into tblproduct (cfirmnumber, nproductcode) values (:1, 1)", Firm);
+            Exec("insert into ledger (firmnumber, oowncode, voucher, dtoftran, damount, camount, bankreco, nproductcode) values (:1, 'WA001', 'JV01', to_date('10/05/2024','dd/mm/yyyy'), 2500, 0, 1, 1)", Firm);
+            Exec("insert into ledger (firmnumber, oowncode, voucher, dtoftran, damount, camount, bankreco, nproductcode) values (:1, 'WA001', 'RE01', to_date('12/05/2024','dd/mm/yyyy'), 0, 1000, 0, 1)", Firm);
+            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, quantity, final_rat1) values (:1, 'WA001', to_date('15/06/2024','dd/mm/yyyy'), 'NSE', 10, 123.5)", Firm);
+            Exec("delete from tblclmast where cldclientcode = 'WA001'");
+            Exec("delete from tblboholdingnew where cclientboid = '1208160000000077'");
+            Exec("insert into tblclmast (nfirmnumber, cclientboid, cclientname, cldclientcode) values (2, '1208160000000077', 'Ravi Kumar', 'WA001')");
+            Exec("insert into tblboholdingnew (nfirmnumber, cclientboid, cisincode, nholdingqty, dholdingdate) values (2, '1208160000000077', 'INE002A01018', 45, to_date('01/07/2024','dd/mm/yyyy'))");
+            Exec("delete from tblrkmarket where cscripcode = 'WARELI'");
+            Exec("insert into tblrkmarket (cexchcode, cscripcode, cscripseries, dtransactiondate, nclosingrate, nprvcloseprice, nhighprice, nlowprice, nopenprice) values ('NSE', 'WARELI', 'EQ', trunc(sysdate), 2950.25, 2900, 2990, 2890, 2910)");
+        }
+
+        public void Dispose() { Run("run/stop-web"); }
+    }
+
+    public class WebhookTests : IClassFixture<WebhookFixture>
+    {
+        // Posts the gateway's form fields; returns the HTTP status and the reply (message-out of the JSON, or the error text).
+        static (int, Dictionary<string, object>, string) Post(string tcNumber, string tcMessage)
+        {
+            var loRequest = (HttpWebRequest)WebRequest.Create(WebhookFixture.Url + "api/values");
+            loRequest.Method = "POST";
+            loRequest.ContentType = "application/x-www-form-urlencoded";
+            byte[] laBody = Encoding.UTF8.GetBytes("number=" + tcNumber + "&message-in=" + Uri.EscapeDataString(tcMessage) + "&application=1&type=0&unique-id=7");
+            using (var loStream = loRequest.GetRequestStream()) loStream.Write(laBody, 0, laBody.Length);
+            HttpWebResponse loResponse;
+            try { loResponse = (HttpWebResponse)loRequest.GetResponse(); }
+            catch (WebException loEx) { loResponse = (HttpWebResponse)loEx.Response; }
+            string lcBody;
+            using (loResponse) lcBody = new StreamReader(loResponse.GetResponseStream()).ReadToEnd();
+            if ((int)loResponse.StatusCode != 200) return ((int)loResponse.StatusCode, null, lcBody);
+            var loJson = new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(lcBody);
+            return (200, loJson, (string)loJson["message-out"]);
+        }
+
+        // The link's file, fetched from the host, as text.
+        static string Pdf(string tcMessage)
+        {
+            string lcName = tcMessage.Substring(tcMessage.LastIndexOf("DownLoad/") + 9).Split('\r', '\n')[0];
+            byte[] laPdf = new WebClient().DownloadData(WebhookFixture.Url + "DownLoad/" + lcName);
+            Assert.StartsWith("%PDF", Encoding.ASCII.GetString(laPdf, 0, 4));
+            return Encoding.GetEncoding("iso-8859-1").GetString(laPdf);
+        }
+
+        [Fact]
+        public void Hi_Bal_Status_Ledger_AnswerFromTheClientRows()
+        {
+            var (lnCode, loJson, lcOut) = Post("919811100001", "HI");
+            Assert.Equal(200, lnCode);
+            Assert.Contains("Hello WA001 Mr Ravi Kumar", lcOut);
+            Assert.Contains("Type *FORM10DB*", lcOut);
+            Assert.Equal("0", loJson["delay"]);
+            Assert.Contains("Balance is 1500 Dr", Post("919811100001", "BAL 01/04/24 31/03/25").Item3);
+            Assert.Contains("Account Status is *Active*", Post("919811100001", "STATUS").Item3);
+            Assert.Contains("JV01", Pdf(Post("919811100001", "LEDGER 01/04/24 31/03/25").Item3));
+            Assert.Contains("Enter Valid Date in DD/MM/YY Format", Post("919811100001", "LEDGER 31/13/24 31/03/25").Item3);
+            Assert.Contains("Data is Availble Only For Current Financial Year", Post("919811100001", "LEDGER 01/04/23 31/03/24").Item3);
+            Assert.Contains("Contract Details Not found", Post("919811100001", "CON 10/05/24").Item3);
+        }
+
+        [Fact]
+        public void MultipleCodes_PickTheSecondWithSuffix()
+        {
+            string lcOut = Post("919811100002", "STATUS").Item3;
+            Assert.Contains("*Active*", lcOut);
+            Assert.Contains("2 - WA003", lcOut);
+            Assert.Contains("*Dormant*", Post("919811100002", "STATUS_2").Item3);
+        }
+
+        [Fact]
+        public void Reports_Form10DB_Holding_Position_ComeBackAsPdf()
+        {
+            Assert.Contains("1235", Pdf(Post("919811100001", "FORM10DB").Item3));
+            Assert.Contains("INE002A01018", Pdf(Post("919811100001", "CDSLHOLDING").Item3));
+            string lcHolding = Pdf(Post("919811100001", "HOLDING").Item3);
+            Assert.Contains("Marvel Shares", lcHolding);
+            Assert.Contains("Ravi Kumar", lcHolding);
+            // The position engine (004) and the DP login (007) stay behind their licence checks: both refuse.
+            Assert.Equal(400, Post("919811100001", "DERIPOSITION").Item1);
+            Assert.Equal(400, Post("919811100001", "NSDLHOLDING").Item1);
+        }
+
+        [Fact]
+        public void Rates_UnknownCommand_UnregisteredNumber()
+        {
+            string lcRate = Post("919811100001", "NSE WARELI").Item3;
+            Assert.Contains("LTP           : 2950.25", lcRate);
+            Assert.Contains("Invalid Parameters", Post("919811100001", "NSE").Item3);
+            Assert.Contains("Invalid Key word", Post("919811100001", "HELLOO").Item3);
+            Assert.Equal("Mobile Number is Not Registered in Our DataBase", Post("919899999999", "HI").Item3);
+        }
+    }
+}
