@@ -173,5 +173,30 @@ namespace FenraTo.ReportsNZ.Tests
             Assert.Contains(">2<", lcXls);
             Assert.Equal("One Lakh Twenty Three Thousand Four Hundred Fifty Six and Fifty Paise Only", BLL.MyReportExtn.GetNoInWords(123456.5));
         }
+            // MyService / ReportProgressDuplexService (stock register): the saved register file's columns
+        // are renamed to the register's own, the company lines come from its second table, the
+        // address joins street, block and unit, and an unregistered row drops its registration date.
+        [Fact]
+        public void RptStockReg_prints_the_saved_register()
+        {
+            string lcName = "stk" + Guid.NewGuid().ToString("N") + ".xml";
+            DataSet loSet = new DataSet();
+            loSet.Tables.Add(Table("Reg", new[] { "Office", "Reg", "TypeMk", "TypeMdl", "termnumber", "csfc", "SerialNumber", "Address3", "assetnumber", "revregdate", "olddate" },
+                new object[] { "Pune", "REG-501", "Acme", "X200", "T9", "NOT REGISTERED", "12 MG Road", "Block B", "4", "01/02/2024", "Old desc" }));
+            loSet.Tables.Add(Table("Company", new[] { "Name", "A1", "A2", "A3", "A4", "Tel", "Fax", "Mail", "Web", "UTel", "UMail" },
+                new object[] { "Alpha Registry", "1 Main Road", "Camp", "Pune", "", "020-1", "020-9", "a@b.in", "", "", "" }));
+            string lcFile = BLL.bllBase.getDownloadPath("", false) + lcName;
+            loSet.WriteXml(lcFile, XmlWriteMode.WriteSchema);
+            RptStockReg loReport = new RptStockReg(goUser, null, "");
+            loReport.Parameters["ExportResultUrl"].Value = lcName;
+            string lcXls = Export(loReport, true);
+            File.Delete(lcFile);
+            Assert.Contains("Alpha Registry", lcXls);
+            Assert.Contains("1 Main Road, Camp, Pune", lcXls);
+            Assert.Contains("Fax : 020-9", lcXls);
+            Assert.Contains("REG-501", lcXls);
+            Assert.Contains("12 MG Road,Block B  4", lcXls);
+            Assert.DoesNotContain("01/02/2024", lcXls);
+        }
     }
 }

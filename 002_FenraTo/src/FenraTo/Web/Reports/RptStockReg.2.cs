@@ -18,7 +18,7 @@ namespace FenraTo.Web.Reports
                 if (!string.IsNullOrWhiteSpace(logoUrl)) { c8d880851beb67da0973c654eea7491b7.ImageUrl = logoUrl; }
                 else if (c04c629da42b169923cd5cbf44fbacf80 != null) c8d880851beb67da0973c654eea7491b7.Image = c04c629da42b169923cd5cbf44fbacf80;
 
-                initSettings();
+                FormatFields();
 
                 // Export results are only loaded when no data source was assigned beforehand, so a
                 // caller-supplied source skips the renaming and company header below.

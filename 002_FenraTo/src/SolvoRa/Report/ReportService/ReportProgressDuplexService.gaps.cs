@@ -104,5 +104,74 @@ namespace SolvoRa.Report.ReportService
         {
             return new FenraTo.Web.Reports.InterestCalcDPC5050(tdsData, toUser);
         }
+
+        // CmsDataService's name for initialMargin(DataSet, string) of piece .21.
+        private Report.QueryData.BrokingStatement.initialMarginRpt getintmgn(DataSet customDataSource, string SstDt) { return initialMargin(customDataSource, SstDt); }
+
+        // GenerateContractPdf's workers, one per contract-note format: each prints the contract note
+        // of one data file to PDF as GetDataCommon (piece .3.svc) does, the PDF going to CallVack.
+        private void PrintToPdf(string DataFile, string Date, string tcTag, string AlterNateColor, int pMCSFormat, int tnSquence, int tnAscFont, string tcPropertyFileName, string tcDigitalprovider, int tnOriginalCopy) { PrintContractPdf(DataFile, Date); }
+        private void PrintToPdfADS_MAS(string DataFile, string Date, string tcTag, string AlterNateColor, int pMCSFormat, int tnSquence, int tnAscFont, string tcPropertyFileName, string tcDigitalprovider, int tnOriginalCopy) { PrintContractPdf(DataFile, Date); }
+        private void PrintToPdfADSImage(string DataFile, string Date, string tcTag, string AlterNateColor, int pMCSFormat, int tnSquence, int tnAscFont, string tcPropertyFileName, string tcDigitalprovider, int tnOriginalCopy) { PrintContractPdf(DataFile, Date); }
+        private void PrintToPdfADSImageEvenOdd(string DataFile, string Date, string tcTag, string AlterNateColor, int pMCSFormat, int tnSquence, int tnAscFont, string tcPropertyFileName, string tcDigitalprovider, int tnOriginalCopy) { PrintContractPdf(DataFile, Date); }
+        private void PrintToPdfADSImAge(string DataFile, string Date, string tcTag, string AlterNateColor, int pMCSFormat, int tnSquence, int tnAscFont, string tcPropertyFileName, string tcDigitalprovider, int tnOriginalCopy) { PrintContractPdf(DataFile, Date); }
+        private void PrintToPdfRTA(string DataFile, string Date, string tcTag, string AlterNateColor, int pMCSFormat, int tnSquence, int tnAscFont, string tcDigitalprovider, int tnOriginalCopy, string tcPropertyFileName) { PrintContractPdf(DataFile, Date); }
+        private void PrintToPdfRTALR(string DataFile, string Date, string tcTag, string AlterNateColor, int pMCSFormat, int tnSquence, int tnAscFont, string tcDigitalprovider, int tnOriginalCopy, string tcPropertyFileName) { PrintContractPdf(DataFile, Date); }
+        private void PrintToPdfRTALRA(string DataFile, string Date, string tcTag, string AlterNateColor, int pMCSFormat, int tnSquence, int tnAscFont, string tcDigitalprovider, int tnOriginalCopy, string tcPropertyFileName) { PrintContractPdf(DataFile, Date); }
+        private void PrintToPdfRTALRP(string DataFile, string Date, string tcTag, string AlterNateColor, int pMCSFormat, int tnSquence, int tnAscFont, string tcDigitalprovider, int tnOriginalCopy, string tcPropertyFileName) { PrintContractPdf(DataFile, Date); }
+        private void PrintToPdfRTAA(string DataFile, string Date, string tcTag, string AlterNateColor, int pMCSFormat, int tnSquence, int tnAscFont, string tcDigitalprovider, int tnOriginalCopy) { PrintContractPdf(DataFile, Date); }
+        private void PrintToPdfRTAP(string DataFile, string Date, string tcTag, string AlterNateColor, int pMCSFormat, int tnSquence, int tnAscFont, string tcDigitalprovider, int tnOriginalCopy) { PrintContractPdf(DataFile, Date); }
+
+        private void PrintContractPdf(string DataFile, string Date)
+        {
+            Report.MainReport.CommonContract static_report = new Report.MainReport.CommonContract(Date, DataFile, CurrentUser.FirmNumber);
+            static_report.Parameters["MainDataParameter"].Value = Date;
+            static_report.Parameters["FileParameter"].Value = DataFile;
+            static_report.Parameters["PrintToPdf"].Value = true;
+            static_report.Parameters["PrintToPrinter"].Value = false;
+            static_report.PDFGenerates += new Report.MainReport.CommonContract.PDFGenerated(this.CallVack);
+            static_report.AttachDatasource(DataFile, null);
+            static_report.Dispose();
+        }
+
+        // A step of a long job ("PROCESS", "ZIP STARTED"...) sent to the caller.
+        private void updateZipMaintenanceStatus(string tcOperation, string tcStatus)
+        {
+            CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(new List<ReportStatus> { new ReportStatus { OperationType = tcOperation, Status = tcStatus } }) });
+        }
+
+        // Hands a finished file to the web-socket caller (nothing when none is subscribed).
+        private void FileResponse(string tcPath, string tcError)
+        {
+            CallProcessForWebSocket("", File.ReadAllBytes(tcPath), Path.GetFileName(tcPath), !string.IsNullOrEmpty(tcError), tcError);
+        }
+
+        // Weekly ledger (piece .26): the summary table a client without summary rows gets, one line
+        // per generated file, and the per-batch client list and run log.
+        private DataTable GetMainTable()
+        {
+            DataTable ldtMain = new DataTable();
+            ldtMain.Columns.Add("sClientCode", typeof(string));
+            ldtMain.Columns.Add("hClientNote", typeof(string));
+            ldtMain.Columns.Add("OldBal", typeof(decimal));
+            ldtMain.Columns.Add("NewBal", typeof(decimal));
+            ldtMain.Columns.Add("lActiveClient", typeof(int));
+            return ldtMain;
+        }
+
+        private string CreateReportEntry(string tcClientCode, string tcName, DateTime tdDate, string tcEmail, string tcMobile, string tcAddress, string tcPAN, string tcReportType, string tcAutoMail, string tcUrl, string tcReport)
+        {
+            return string.Join("|", tcClientCode, tcName, tdDate.ToString("yyyyMMddHHmmss"), tcEmail, tcMobile, tcAddress, tcPAN, tcReportType, tcAutoMail, tcUrl, tcReport);
+        }
+
+        private void SaveExportClientList(byte[] taClientList, string tcDate, string tcTotalClient, int tnSquence, string tcReport)
+        {
+            File.WriteAllBytes(string.Format(@"{0}{1}_{2}_{3}.dat", BLL.bllBase.getDownloadPath("", false), tcReport, tcDate, tnSquence), taClientList);
+        }
+
+        private void CreateReport(string tcGuid, string tcDate, string tcTotalClient, int tnSquence, string tcReport)
+        {
+            BLL.bllBase.WriteLog(tcReport, string.Join("|", tcGuid, tcDate, tcTotalClient, tnSquence), "ExportLedgerLog", true, true);
+        }
     }
 }
