@@ -198,5 +198,24 @@ namespace FenraTo.ReportsNZ.Tests
             Assert.Contains("12 MG Road,Block B  4", lcXls);
             Assert.DoesNotContain("01/02/2024", lcXls);
         }
+            // ReportProgressDuplexService (quarterly SEBI statement of accounts): one PDF per client file,
+        // named by the account code it carries; a file already there is kept.
+        [Fact]
+        public void QtrSEBIRptFinLedger_writes_one_statement_per_client()
+        {
+            string lcFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(lcFolder);
+            File.WriteAllText(lcFolder + "AC02d.pdf", "kept");
+            QtrSEBIRptFinLedger loReport = new QtrSEBIRptFinLedger(goUser, null);
+            loReport.Folderath = lcFolder;
+            loReport.loClient = new System.Collections.Generic.List<PDFAnnexure> { new PDFAnnexure { cFileName = "F1" }, new PDFAnnexure { cFileName = "F2" } };
+            loReport.loFinPDF = new System.Collections.Generic.List<PDFqfoFin> { new PDFqfoFin { OOWNCODE = "AC01 ", cFileName = "F1" }, new PDFqfoFin { OOWNCODE = "AC02", cFileName = "F2" } };
+            loReport.Attachmentg();
+            string lcPdf = File.ReadAllText(lcFolder + "AC01d.pdf");
+            string lcKept = File.ReadAllText(lcFolder + "AC02d.pdf");
+            Directory.Delete(lcFolder, true);
+            Assert.Contains("AC01", lcPdf);
+            Assert.Equal("kept", lcKept);
+        }
     }
 }

@@ -73,5 +73,58 @@ namespace FenraTo.Web.Tests
             Assert.Equal(50, loEngine.DownloadReportPDF(lcName, 200, 100).Length);
             Assert.Null(loEngine.DownloadReportPDF("../" + lcName, 0, 100));
         }
+
+        private static string PdfTextIn(string tcFolder)
+        {
+            StringBuilder loText = new StringBuilder();
+            foreach (string lcFile in Directory.GetFiles(tcFolder, "*.pdf"))
+                loText.Append(ReadPdf(lcFile));
+            return loText.ToString();
+        }
+
+        // ReportProgressDuplexService (bulk annexure): Attachmentg writes each client's annexure letter
+        // into the folder, with the UCC line built from the depository parameters.
+        [Fact]
+        public void DECEMBER200812_OLD_Attachmentg_writes_client_letters()
+        {
+            string lcFolder = bllBase.getDownloadPath("", false) + Guid.NewGuid() + "/";
+            Directory.CreateDirectory(lcFolder);
+            FenraTo.Web.DECEMBER200812_OLD report = new FenraTo.Web.DECEMBER200812_OLD(new modUser { FirmNumber = "F1", ShowRunDate = true });
+            report.Parameters["CompanyName"].Value = "Test Broking";
+            report.Parameters["pDepositryPAN"].Value = "UCC77";
+            report.moRpt = new System.Collections.Generic.List<PDFAnnexure> { new PDFAnnexure { Id = "1", CCLIENTNAME = "Asha Rao", CPANGIR = "ABCDE1234F" } };
+            report.Folderath = lcFolder;
+            report.Attachmentg();
+
+            string lcText = PdfTextIn(lcFolder);
+            Assert.Contains("(Asha Rao)", lcText);
+            Assert.Contains("Client ID UCC77 from", lcText);
+            Assert.Contains("(Test Broking)", lcText);
+        }
+
+        // ReportProgressDuplexService (R&A annexure): Attachmentg writes each firm's rows; the balance
+        // cells split commission less TDS, a nil net going to the second cell.
+        [Fact]
+        public void RAA_Annexure_Format_Attachmentg_writes_firm_rows_and_balance()
+        {
+            string lcFolder = bllBase.getDownloadPath("", false) + Guid.NewGuid() + "/";
+            Directory.CreateDirectory(lcFolder);
+            FenraTo.Web.RAA_Annexure_Format report = new FenraTo.Web.RAA_Annexure_Format(new modUser { FirmNumber = "F1" });
+            report.Parameters["CompanyName"].Value = "Test Broking";
+            report.Parameters["Filter"].Value = "from C01 to ";
+            report.moRpt = new System.Collections.Generic.List<PDFAnnexure>
+            {
+                new PDFAnnexure { FirmNumber = 5, CCLIENTCODE = "C01", CCLIENTNAME = "Asha Rao" },
+                new PDFAnnexure { FirmNumber = 5, CCLIENTCODE = "C02", CCLIENTNAME = "Vikram Das" }
+            };
+            report.Folderath = lcFolder;
+            report.Attachmentg();
+
+            string lcText = PdfTextIn(lcFolder);
+            Assert.Contains("(Asha Rao)", lcText);
+            Assert.Contains("(Vikram Das)", lcText);
+            Assert.Contains("(from C01 to )", lcText);
+            Assert.Contains("(0.00)", lcText);
+        }
     }
 }

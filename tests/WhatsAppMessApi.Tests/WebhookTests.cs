@@ -26,12 +26,14 @@ namespace WhatsAppMessApi.Tests
             return lcDir;
         }
 
-        public static void Run(string tcScript)
+        // tcRoot: another web root, served by a second host on ports 18082/19002.
+        public static void Run(string tcScript, string tcRoot = null)
         {
             var loInfo = new ProcessStartInfo("bash", tcScript + " 005") { WorkingDirectory = Root(), UseShellExecute = false };
             loInfo.EnvironmentVariables["NO_BUILD"] = "1";
-            loInfo.EnvironmentVariables["WEB_PORT"] = "18081";
-            loInfo.EnvironmentVariables["FCGI_PORT"] = "19001";
+            loInfo.EnvironmentVariables["WEB_PORT"] = tcRoot == null ? "18081" : "18082";
+            loInfo.EnvironmentVariables["FCGI_PORT"] = tcRoot == null ? "19001" : "19002";
+            if (tcRoot != null) loInfo.EnvironmentVariables["WEB_ROOT"] = tcRoot;
             using (var loProcess = Process.Start(loInfo)) loProcess.WaitForExit();
         }
 
@@ -85,9 +87,9 @@ namespace WhatsAppMessApi.Tests
     public class WebhookTests : IClassFixture<WebhookFixture>
     {
         // Posts the gateway's form fields; returns the HTTP status and the reply (message-out of the JSON, or the error text).
-        static (int, Dictionary<string, object>, string) Post(string tcNumber, string tcMessage)
+        static (int, Dictionary<string, object>, string) Post(string tcNumber, string tcMessage, string tcUrl = WebhookFixture.Url)
         {
-            var loRequest = (HttpWebRequest)WebRequest.Create(WebhookFixture.Url + "api/values");
+            var loRequest = (HttpWebRequest)WebRequest.Create(tcUrl + "api/values");
             loRequest.Method = "POST";
             loRequest.ContentType = "application/x-www-form-urlencoded";
             byte[] laBody = Encoding.UTF8.GetBytes("number=" + tcNumber + "&message-in=" + Uri.EscapeDataString(tcMessage) + "&application=1&type=0&unique-id=7");
@@ -157,6 +159,25 @@ namespace WhatsAppMessApi.Tests
             Assert.Contains("Invalid Parameters", Post("919811100001", "NSE").Item3);
             Assert.Contains("Invalid Key word", Post("919811100001", "HELLOO").Item3);
             Assert.Equal("Mobile Number is Not Registered in Our DataBase", Post("919899999999", "HI").Item3);
+        }
+
+        [Fact]
+        public void FirmNotOnTheList_IsRefused()
+        {
+            // The fixture's firm is on FirmCheck's list; a second host gets a copy of the web root whose Web.config names one that is not.
+            string lcSrc = Path.Combine(WebhookFixture.Root(), "005_WhatsAppMessApi/src"), lcRoot = Path.Combine(Path.GetTempPath(), "wa" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(lcRoot);
+            File.WriteAllText(Path.Combine(lcRoot, "Web.config"), File.ReadAllText(Path.Combine(lcSrc, "Web.config")).Replace(WebhookFixture.Firm, "XYZ-000001"));
+            File.Copy(Path.Combine(lcSrc, "Global.asax"), Path.Combine(lcRoot, "Global.asax"));
+            Process.Start("ln", "-s " + Path.Combine(lcSrc, "bin") + " " + Path.Combine(lcRoot, "bin")).WaitForExit();
+            WebhookFixture.Run("run/start-web", lcRoot);
+            try
+            {
+                var (lnCode, _, lcOut) = Post("919811100001", "HI", "http://127.0.0.1:18082/");
+                Assert.Equal(400, lnCode);
+                Assert.StartsWith("{\"Message\":\"Rights details does not exist", lcOut);
+            }
+            finally { WebhookFixture.Run("run/stop-web", lcRoot); Process.Start("rm", "-rf " + lcRoot).WaitForExit(); }
         }
     }
 }

@@ -78,7 +78,7 @@ namespace Model
         public string tcStartclientname { get; set; }
         public string tdVardate { get; set; }
         public bool tlIncludebf { get; set; }
-        public string tlOnMarketRate { get; set; }
+        public bool tlOnMarketRate { get; set; }
         public bool tlOptionsatprevclose { get; set; }
         public int tnInstitutionalDtls { get; set; }
         public int tnOnlyFailure { get; set; }

@@ -11,8 +11,8 @@ namespace Model
         public string CGROUPCODE { get; set; }
         public string CSTATUS { get; set; }
         public string DEFAULTSERIESCODE { get; set; }
-        public string DTSETTDATE { get; set; }
-        public string DTTRADDATE { get; set; }
+        public DateTime DTSETTDATE { get; set; }
+        public DateTime DTTRADDATE { get; set; }
         public string NSETTLEMENT { get; set; }
     }
 }

@@ -55,15 +55,15 @@ namespace sydaRio.Class.Imports
 				#region Parse Input
 				// These assign connection state inherited from the base class, so one instance
 				// should not serve concurrent imports.
-				UserName_ = UserName;
-				Password_ = Password;
-				ClientAuthenticationValue = DataString;
+				OraUserName = UserName;
+				OraPassword = Password;
+				OraDataString = DataString;
 				GlobalFirmNumber = FirmNumber;
 
 				#region ValidateApplicationUser
 				// If validation fails, this returns an unnamed empty table, while later failures
 				// return tables with named failure reasons.
-				if (!fncValidateApplicationUser(FiredFrom, ref ImportBankStatementErrorMessage))
+				if (!MethodCheck(FiredFrom, ref ImportBankStatementErrorMessage))
 				{
 					return new DataTable();
 				}

@@ -9,6 +9,8 @@ namespace sydaRio.Class.Masters
     public sealed class DALDARA_CourierMaster:DALDARA_Connection
     {
         private int firmNumber;
+        // The courier-master base query text is not in the repository (hidden string): empty.
+        private string GetSql() { return string.Empty; }
         public DALDARA_CourierMaster()
         {
         }
@@ -19,11 +21,11 @@ namespace sydaRio.Class.Masters
                 DataTable functionReturnValue = new DataTable();
                 string strSQL = string.Empty;
                 string lstrmessage_1 = string.Empty;
-                UserName_1 = UserName;
-                Password_1 = Password;
-                DataString_4 = DataString;
+                OraUserName = UserName;
+                OraPassword = Password;
+                OraDataString = DataString;
                 firmNumber = FirmNumber;
-                bool booMessage = CheckClientParameter(FiredFrom, ref CourierMaster_ErrorMessage);
+                bool booMessage = MethodCheck(FiredFrom, ref CourierMaster_ErrorMessage);
                 if (!booMessage) {
                     return null;
                 }
@@ -58,9 +60,9 @@ namespace sydaRio.Class.Masters
             try {
                 string lstrmessage_1 = string.Empty;
                 string ProcedureInfo_18 = string.Empty;
-                UserName_1 = UserName;
-                Password_1 = Password;
-                DataString_4 = DataString;
+                OraUserName = UserName;
+                OraPassword = Password;
+                OraDataString = DataString;
                 firmNumber = FirmNumber;
                 var collCourierMaster = new ArrayList();
                 collCourierMaster.Add("P_UT=5");

@@ -29,9 +29,9 @@ namespace sydaRio.Class.Masters
                 String strResult_L = String.Empty;
                 String strSP_L = String.Empty;
 
-                Base_UserName = UserName;
-                Base_Password = Password;
-                Base_DataString = DataString;
+                OraUserName = UserName;
+                OraPassword = Password;
+                OraDataString = DataString;
                 iMC_FirmNumber = FirmNumber;
                 var FCommon = sydaRio.Class.Utility.DALDARA_Common.GetInstance();
                 // The firm check reads the credentials set just above from this instance, so the
@@ -102,9 +102,9 @@ namespace sydaRio.Class.Masters
             {
                 String strResult_L = String.Empty;
                 String strSP_L = String.Empty;
-                Base_UserName = UserName;
-                Base_Password = Password;
-                Base_DataString = DataString;
+                OraUserName = UserName;
+                OraPassword = Password;
+                OraDataString = DataString;
                 iMC_FirmNumber = FirmNumber;
 
                 ArrayList param_L = new System.Collections.ArrayList();

@@ -26,11 +26,11 @@ namespace sydaRio.Class.Masters
                 DataTable dt = new DataTable();
                 string ErrorMsg = string.Empty;
                 string strQuery = string.Empty;
-                this.UserName = UserName;
-                this.Password = Password;
-                this.DataString = DataString;
+                this.OraUserName = UserName;
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
 
-                bool result = ValidateUserCalled(FiredFrom, ref SMSProviderMaster_ErrorMessage);
+                bool result = MethodCheck(FiredFrom, ref SMSProviderMaster_ErrorMessage);
                 if (result == false)
                 {
                     return new DataTable();
@@ -70,11 +70,11 @@ namespace sydaRio.Class.Masters
                 string strQuery = string.Empty;
                 string ErrorMsg = string.Empty;
 
-                this.UserName = UserName;
-                this.Password = Password;
-                this.DataString = DataString;
+                this.OraUserName = UserName;
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
 
-                bool result = ValidateUserCalled(FiredFrom, ref SMSProviderMaster_ErrorMessage);
+                bool result = MethodCheck(FiredFrom, ref SMSProviderMaster_ErrorMessage);
                 if (result == false)
                 {
                     return Globals.Errors.FalseVal;

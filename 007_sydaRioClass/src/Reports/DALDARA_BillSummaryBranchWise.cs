@@ -14,13 +14,13 @@ namespace sydaRio.Class.Reports
 			try
 			{
 				Reports.DALDARA_BillSummaryBranchWise Me = this;
-				Me.UserName = UserName;
-				Me.Password = Password;
-				Me.DataString = DataString;
+				Me.OraUserName = UserName;
+				Me.OraPassword = Password;
+				Me.OraDataString = DataString;
 				string SQLSelect;
 				string DebugString;
 				bool bool_QuerySucceeded;
-				if (this.ValidateProcess(FiredFrom, ref BillSummaryBranchWise_ErrorMessage))
+				if (this.MethodCheck(FiredFrom, ref BillSummaryBranchWise_ErrorMessage))
 				{
 					SQLSelect = string.Empty;
 					DebugString = string.Empty;

@@ -14,13 +14,13 @@ namespace sydaRio.Class.Reports
 			try
 			{
 				Reports.DALDARA_BillSummaryFamilyWise Me = this;
-				Me.UserName = UserName;
-				Me.Password = Password;
-				Me.DataString = DataString;
+				Me.OraUserName = UserName;
+				Me.OraPassword = Password;
+				Me.OraDataString = DataString;
 				string SQLSelect;
 				string DebugString;
 				bool bool_QuerySucceeded;
-				if (this.ValidateProcess(FiredFrom, ref BillSummaryFamilyWise_ErrorMessage))
+				if (this.MethodCheck(FiredFrom, ref BillSummaryFamilyWise_ErrorMessage))
 				{
 					SQLSelect = string.Empty;
 					DebugString = string.Empty;

@@ -17,7 +17,7 @@ namespace sydaRio.Class.Reports
 				{
 					ReceiptSelector = "DALDARA_CashBankPayment"
 				};
-				Me.BranchList = this.BranchList;
+				Me.UserBranch = this.UserBranch;
 				CashBankPayment = Me.CashBankReceipt(UserName, Password, DataString, FirmNumber, FromCBDate, ToCBDate, FromAccountNumber, ToAccountNumber, FromAccountName, ToAccountName, FromVoucherNumber, ToVoucherNumber, UDSAccountNumber, FinancialYear, FiredFrom, ref CashBankPayment_ErrorMessage);
 				CashBankPayment.TableName = "DALDARA_CashBankPayment";
 				CashBankPayment_ErrorMessage = "0";

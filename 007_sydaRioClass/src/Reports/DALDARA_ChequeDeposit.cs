@@ -36,14 +36,14 @@ namespace sydaRio.Class.Reports
             {
                 #region For Sonar Frame
 
-                this.UserName = UserName;
-                this.Password = Password;
-                this.DataString = DataString;
+                this.OraUserName = UserName;
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
                 string spName = string.Empty;
                 string spReturn = string.Empty;
                 #endregion
 
-                if (!IsValidProcedureCalling(FiredFrom, ref ChequeDeposit_ErrorMessage))
+                if (!MethodCheck(FiredFrom, ref ChequeDeposit_ErrorMessage))
                 {
                     return new DataTable();
                 }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using sydaRio.Class.Utility;
-using sydaRio.Class.NDML;
 
 namespace sydaRio.Class.Reports
 {
@@ -38,15 +37,15 @@ namespace sydaRio.Class.Reports
             DataTable dt_return = new DataTable();
             try
             {
-                UserName_Property = UserName;
-                Password_Property = Password;
-                DataString_Property = DataString;
+                OraUserName = UserName;
+                OraPassword = Password;
+                OraDataString = DataString;
 
                 // Here UserName and Password checked for authentication and corresponding ConnectionString fire
                 string SQL;
                 // On failure UserName_Password has already set the error message, so the empty
                 // table is returned as is.
-                bool Flag = UserName_Password(FiredFrom, ref GeneralAccountMaster_ErrorMessage);
+                bool Flag = MethodCheck(FiredFrom, ref GeneralAccountMaster_ErrorMessage);
                 if (Flag == false)
                 {
                     return dt_return;

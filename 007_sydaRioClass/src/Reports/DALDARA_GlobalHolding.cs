@@ -28,13 +28,13 @@ namespace sydaRio.Class.Reports
             DataTable dt_Return = new DataTable();
             try
             {
-                DBUserName = UserName;
-                DBPassword = Password;
-                DBData = DataString;
+                OraUserName = UserName;
+                OraPassword = Password;
+                OraDataString = DataString;
 
                 // Credentials must be set before Login; a failed login leaves its message already
                 // in the ref argument.
-                if (!Login(FiredFrom, ref GlobalHolding_ErrorMessage))
+                if (!MethodCheck(FiredFrom, ref GlobalHolding_ErrorMessage))
                 {
                     return dt_Return;
                 }

@@ -29,13 +29,13 @@ namespace sydaRio.Class.Reports
             string GroupwiseTrialBalance_Result = string.Empty;
             try
             {
-                SetUserName(UserName);
-                SetPassword(Password);
-                SetDataString(DataString);
+                OraUserName = UserName;
+                OraPassword = Password;
+                OraDataString = DataString;
 
                 // A failed login returns an empty table and does not touch the database. The
                 // message is left as IsLoginSuccess set it.
-                if (false == IsLoginSuccess(FiredFrom, ref GroupwiseTrialBalance_ErrorMessage))
+                if (false == MethodCheck(FiredFrom, ref GroupwiseTrialBalance_ErrorMessage))
                     return new DataTable();
 
                 strQuery += " Declare  @pn_rtnVal Int; ";

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Security.Cryptography.X509Certificates;
 using Oracle.ManagedDataAccess.Client;
-using Oracle.ManagedDataAccess.Types;
 using sydaRio.Class.Utility;
 
 namespace sydaRio.Class.Reports
@@ -77,14 +76,14 @@ namespace sydaRio.Class.Reports
             {
                 // The credentials are stored on the connection base before any base method is
                 // called in this request.
-                this.UserName = UserName;
-                this.Password = Password;
-                this.DataString = DataString;
+                this.OraUserName = UserName;
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
 
                 bool ReturnValue = false;
                 // Logging the call must succeed before any query is built. If it fails, an empty
                 // table comes back and the message is set by DALDARA_ILogDetails.
-                ReturnValue = this.DALDARA_ILogDetails(FiredFrom, ref InstructionsStatus_ErrorMessage);
+                ReturnValue = this.MethodCheck(FiredFrom, ref InstructionsStatus_ErrorMessage);
                 if (ReturnValue == false)
                 {
                     return a_DataTable;
@@ -387,7 +386,7 @@ namespace sydaRio.Class.Reports
             {
                 // Any exception, including a null CalledFrom, ends up here. The message carries
                 // the connection string and user name after the exception text.
-                InstructionsStatus_ErrorMessage = string.Concat("1. ", ex.Message, "; DataString: ", this.DataString, "; '", this.UserName, "'");
+                InstructionsStatus_ErrorMessage = string.Concat("1. ", ex.Message, "; DataString: ", this.OraDataString, "; '", this.OraUserName, "'");
                 return a_DataTable;
             }
         }

@@ -29,14 +29,14 @@ namespace sydaRio.Class.Reports
             try
             {
                 //Set Username, Password and DataString.
-                this.SetUserName(UserName);
+                this.OraUserName = UserName;
                 // Credentials and the data string must be set before VerifyLogin and ExecuteQuery,
                 // which work on this instance's state.
-                this.SetPassword(Password);
-                this.SetDataString(DataString);
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
 
                 //Check Firm login or Web login
-                Boolean Res = this.VerifyLogin(FiredFrom, ref NomineeRegister_ErrorMessage);
+                Boolean Res = this.MethodCheck(FiredFrom, ref NomineeRegister_ErrorMessage);
                 // On a failed login the message set by VerifyLogin is left for the caller, and an
                 // empty table is returned.
                 if (!Res) { return DT_Return; }

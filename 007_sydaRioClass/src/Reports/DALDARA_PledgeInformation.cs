@@ -23,11 +23,11 @@ namespace sydaRio.Class.Reports
             DataTable dsReturn = new DataTable();
             try
             {
-                this.UserName = UserName;
-                this.Password = Password;
-                this.DataString = DataString;
+                this.OraUserName = UserName;
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
 
-                bool bytRetVal = InitialiseReportPath(FiredFrom, ref PledgeInformation_ErrorMessage);
+                bool bytRetVal = MethodCheck(FiredFrom, ref PledgeInformation_ErrorMessage);
                 if (bytRetVal == false)
                 {
                     return null;

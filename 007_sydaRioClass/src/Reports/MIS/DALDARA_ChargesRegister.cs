@@ -45,15 +45,15 @@ namespace sydaRio.Class.Reports.MIS
             {
                 #region For Sonar Frame
 
-                this.UserName = UserName;
-                this.Password = Password;
-                this.DataString = DataString;
+                this.OraUserName = UserName;
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
                 string spName = string.Empty;
                 string spReturn = string.Empty;
                 #endregion
 
 
-                if (!IsValidProcedureCalling(FiredFrom, ref ChargesRegister_ErrorMessage))
+                if (!MethodCheck(FiredFrom, ref ChargesRegister_ErrorMessage))
                 {
                     return new DataTable();
                 }

@@ -33,12 +33,12 @@ namespace sydaRio.Class.Reports.MIS
             string FunctionReturnValue = string.Empty;
             try
             {
-                base.LoginName = UserName;
-                base.Password = Password;
-                base.DataString = DataString;
+                base.OraUserName = UserName;
+                base.OraPassword = Password;
+                base.OraDataString = DataString;
                 // Credentials are set first because SetFiredFrom and ExecuteQuery run against this
                 // connection.
-                if (!SetFiredFrom(FiredFrom, ref ClientAccountOpenedClosedDetails_ErrorMessage))
+                if (!MethodCheck(FiredFrom, ref ClientAccountOpenedClosedDetails_ErrorMessage))
                     return objDataTable;
                 // Read uncommitted lets the report read without waiting on locks, though it may
                 // see uncommitted rows. Nocount keeps row-count messages out of the result.

@@ -26,10 +26,10 @@ namespace sydaRio.Class.Reports.MIS
             DataTable objDataTable = new DataTable();
             try
             {
-                base.LoginName = UserName;
-                base.Password = Password;
-                base.DataString = DataString;
-                if (!SetFiredFrom(FiredFrom, ref ClientChargesBifurcation_ErrorMessage))
+                base.OraUserName = UserName;
+                base.OraPassword = Password;
+                base.OraDataString = DataString;
+                if (!MethodCheck(FiredFrom, ref ClientChargesBifurcation_ErrorMessage))
                     return objDataTable;
                 string CommandForSQL = string.Empty;
                 string FunctionReturnValue = string.Empty;

@@ -14,6 +14,9 @@ namespace sydaRio.Class.Reports.MIS
 	/// </summary>
 	public sealed class DALDARA_FilesImportedExportedReport : DALDARA_Connection
     {
+        // Support and version texts of the messages are not in the repository (hidden strings): empty.
+        private static readonly string SupportDetails = string.Empty;
+        private static readonly string Version = string.Empty;
         #region <A> PUBLIC METHODS
         /// <summary>
         /// THIS IS FILES IMPORTED EXPORTED REPORT
@@ -36,15 +39,15 @@ namespace sydaRio.Class.Reports.MIS
             try
             {
                 #region VALIDATIONS
-                base.UserName = UserName;                     //SETTING VALUE OF LOGIN USERNAME(REQUIRED)
-                base.Password = Password;                     //SETTING VALUE OF LOGIN PASSWORD(REQUIRED)
-                base.ConnectionString = DataString;           //SETTING VALUE OF OF DATABASE CONNECTION STRING
+                base.OraUserName = UserName;                     //SETTING VALUE OF LOGIN USERNAME(REQUIRED)
+                base.OraPassword = Password;                     //SETTING VALUE OF LOGIN PASSWORD(REQUIRED)
+                base.OraDataString = DataString;           //SETTING VALUE OF OF DATABASE CONNECTION STRING
 
                 String Query, ErrorMsg;
 
                 // Login is checked before any query is built; on failure the message is already
                 // filled in by LoginRequired and null is returned.
-                Boolean Result = base.LoginRequired(FiredFrom, ref FilesImportedExported_ErrorMessage);
+                Boolean Result = base.MethodCheck(FiredFrom, ref FilesImportedExported_ErrorMessage);
                 if (!Result)
                 {
                     return null;

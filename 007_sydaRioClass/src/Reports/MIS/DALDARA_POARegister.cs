@@ -21,10 +21,10 @@ namespace sydaRio.Class.Reports.MIS
             try
             {
 
-                this.UserName = UserName;
-                this.Password = Password;
-                this.DataString = DataString;
-                if (ValidateDALDARA(FiredFrom, ref POARegister_ErrorMessage) == false)
+                this.OraUserName = UserName;
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
+                if (MethodCheck(FiredFrom, ref POARegister_ErrorMessage) == false)
                 {
                     return null;
                 }

@@ -25,10 +25,10 @@ namespace sydaRio.Class.Transactions.Bill
         {
             try
             {
-                UName = UserName;
-                UPass = Password;
-                UData = DataString;
-                bool b = PrisavoSecurityCheck(FiredFrom, ref BillGenerationErrorMessage);
+                OraUserName = UserName;
+                OraPassword = Password;
+                OraDataString = DataString;
+                bool b = MethodCheck(FiredFrom, ref BillGenerationErrorMessage);
                 if (b == false)
                 {
                     return null;
@@ -216,10 +216,10 @@ namespace sydaRio.Class.Transactions.Bill
             // ClientCode in _BILL_CLIENTS.
             try
             {
-                UName = UserName;
-                UPass = Password;
-                UData = DataString;
-                bool b = PrisavoSecurityCheck(FiredFrom, ref BillGenerationErrorMessage);
+                OraUserName = UserName;
+                OraPassword = Password;
+                OraDataString = DataString;
+                bool b = MethodCheck(FiredFrom, ref BillGenerationErrorMessage);
                 if (b == false)
                 {
                     return null;

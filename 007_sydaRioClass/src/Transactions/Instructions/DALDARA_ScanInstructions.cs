@@ -20,10 +20,10 @@ namespace sydaRio.Class.Transactions.Instructions
         {
             try
             {
-                this.UserName = UserName;
-                this.Password = Password;
-                this.DataString = DataString;
-                if (!ValidateUser(FiredFrom, ref ScanInstructionsErrorMessage))
+                this.OraUserName = UserName;
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
+                if (!MethodCheck(FiredFrom, ref ScanInstructionsErrorMessage))
                 {
                     return (null);
                 }
@@ -82,10 +82,10 @@ namespace sydaRio.Class.Transactions.Instructions
         {
             try
             {
-                this.UserName = UserName;
-                this.Password = Password;
-                this.DataString = DataString;
-                if (!ValidateUser(FiredFrom, ref ScanInstructionsErrorMessage))
+                this.OraUserName = UserName;
+                this.OraPassword = Password;
+                this.OraDataString = DataString;
+                if (!MethodCheck(FiredFrom, ref ScanInstructionsErrorMessage))
                 {
                     return (false);
                 }
@@ -103,7 +103,7 @@ namespace sydaRio.Class.Transactions.Instructions
                 {
                     using (DbConnection DbCon = DALDARA_DBConnection.CreateConnection())
                     {
-                        DbCon.ConnectionString = String.Format("User Id={0};Password={1};Data Source={2};", this.UserName, this.Password, this.DataString);
+                        DbCon.ConnectionString = String.Format("User Id={0};Password={1};Data Source={2};", this.OraUserName, this.OraPassword, this.OraDataString);
                         DbCon.Open();
                         DbTransaction  DbTrans = DbCon.BeginTransaction();
                         try

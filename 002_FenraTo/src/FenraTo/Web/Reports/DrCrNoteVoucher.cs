@@ -146,7 +146,7 @@ namespace FenraTo.Web.Reports
             : base()
         {
             InitializeComponent();            
-            objUser = ExtensionMethods.AppUser.GetUserObj();
+            objUser = FenraTo.Web.AppUser.GetUserObj();
             ApplyRunDate();
             DataSourceDemanded += DrCrNoteVoucher_DataSourceDemanded;
         }

@@ -233,7 +233,7 @@ namespace FenraTo.Web.Reports
                 }
             }
 
-            DataSourceDemanded += RptPartyWiseILedgerII_DataSourceDemanded;
+            DataSourceDemanded += HandlevisViewPerBeforePrint;
         }
         /// <summary>
         /// Takes the user from the caller instead of AppUser; loAdsRptImg may be left null.
@@ -290,7 +290,7 @@ namespace FenraTo.Web.Reports
                     loReportLogo = new BLL.bllContracts(CurrentUser).GetContractLogo(CurrentUser.FirmNumber, CurrentUser.FinancialYear, ref lcSerialNo);
                 }
             }
-            DataSourceDemanded += RptPartyWiseILedgerII_DataSourceDemanded;
+            DataSourceDemanded += HandlevisViewPerBeforePrint;
         }
 
 
@@ -312,7 +312,7 @@ namespace FenraTo.Web.Reports
         public void Attachmentg()
         {
             // Runs once before the loop, so every client's file uses the same layout.
-            PrepareAttachmentLayout();
+            setTextVisible();
             foreach (var item in loClient)
             {        
                 if (loFinPDF != null && loFinPDF.Count > 0)
@@ -329,7 +329,7 @@ namespace FenraTo.Web.Reports
                         // The handler is detached before DataSource is set so it cannot replace
                         // the filtered list. Removing a handler that is not attached does nothing,
                         // so repeating this for every client is harmless.
-                        DataSourceDemanded -= RptPartyWiseILedgerII_DataSourceDemanded;
+                        DataSourceDemanded -= HandlevisViewPerBeforePrint;
                         DataSource = flist;
                         // The file is named from the first matching row's OOWNCODE with
                         // surrounding spaces trimmed, plus "d.pdf". For example, Folderath "Out\"
@@ -340,7 +340,7 @@ namespace FenraTo.Web.Reports
                         // The second of two clients sharing a file name is skipped.
                         if (!File.Exists(Path))
                             ExportToPdf(Path);
-                        DataSourceDemanded -= RptPartyWiseILedgerII_DataSourceDemanded;
+                        DataSourceDemanded -= HandlevisViewPerBeforePrint;
                         // Discards this client's generated pages so they are not carried into the
                         // next client's export.
                         Pages.Clear();

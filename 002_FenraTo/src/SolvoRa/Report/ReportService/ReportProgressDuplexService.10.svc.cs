@@ -136,7 +136,7 @@ namespace SolvoRa.Report.ReportService
         {
             if (CurrentUser.FirmNumber == DecemberReportFirmNumber)
             {
-                FenraTo.Web.DECEMBER200812 report = new FenraTo.Web.DECEMBER200812(CurrentUser);
+                FenraTo.Web.DECEMBER200812_OLD report = new FenraTo.Web.DECEMBER200812_OLD(CurrentUser);
                 report.Parameters["CompanyName"].Value = CurrentUser.CompanyName;
                 // Blank or null addresses become an empty string so that the report never receives
                 // null, and other addresses are trimmed.

@@ -6,10 +6,11 @@ using BLL;
 using FenraTo.Web;
 using Model;
 using Serialization;
-using A = LDAddon.Properties.Resources;
 
 namespace SolvoRa.Report.ReportService
 {
+    using A = LDAddon.Properties.Resources;
+
     public partial class ReportProgressDuplexService : IReportProgressService
     {
         public void Myportfoliotransfer(int tnTrfsettlement, int tnOnlyPortclient, string tcExportcriteria,

@@ -232,7 +232,7 @@ namespace SolvoRa.Report.ReportService
                 // separator, or the folder and file names run together.
                 string opdfExportFIle = BLL.bllBase.getDownloadPath("") + ExportFolder + FolderName + ".pdf";
 
-                FenraTo.Web.DECEMBER200812 rptAnnexureDetail = new FenraTo.Web.DECEMBER200812(Service.CurrentUser);
+                FenraTo.Web.DECEMBER200812_OLD rptAnnexureDetail = new FenraTo.Web.DECEMBER200812_OLD(Service.CurrentUser);
 
                 rptAnnexureDetail.Parameters["CompanyName"].Value = Service.CurrentUser.CompanyName;
 

@@ -213,7 +213,7 @@ namespace SolvoRa.Report.ReportService
                     {
                         if (lstReportStatuses != null && lstReportStatuses.Count > 0)
                         {
-                            string xmlStr = Serialization.Server.Serialize(lstReportStatuses);
+                            byte[] xmlStr = Serialization.Server.Serialize(lstReportStatuses);
                             CallVack(new ReportStatusByre { ClientDetails = xmlStr });
                             // A new list starts the next batch so no status is sent twice.
                             lstReportStatuses = new List<ReportStatus>();
@@ -224,7 +224,7 @@ namespace SolvoRa.Report.ReportService
                 // Sends the remainder that did not fill a batch of 50.
                 if (lstReportStatuses != null && lstReportStatuses.Count > 0)
                 {
-                    string xmlStr = Serialization.Server.Serialize(lstReportStatuses);
+                    byte[] xmlStr = Serialization.Server.Serialize(lstReportStatuses);
                     CallVack(new ReportStatusByre { ClientDetails = xmlStr });
                     lstReportStatuses = new List<ReportStatus>();
                 }

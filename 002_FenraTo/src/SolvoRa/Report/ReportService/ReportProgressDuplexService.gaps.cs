@@ -173,5 +173,12 @@ namespace SolvoRa.Report.ReportService
         {
             BLL.bllBase.WriteLog(tcReport, string.Join("|", tcGuid, tcDate, tcTotalClient, tnSquence), "ExportLedgerLog", true, true);
         }
+
+        // Zips the folder's files into <folder>.zip beside it and removes the folder.
+        private void CreateZipAndDeleteFolder(string tcFolder)
+        {
+            BLL.Compressor.createZip(tcFolder.TrimEnd('\\', '/') + ".zip", Directory.GetFiles(tcFolder));
+            Directory.Delete(tcFolder, true);
+        }
     }
 }

@@ -21,8 +21,6 @@ namespace SolvoRa.Report.Report.MainReport {
             }
         }
 
-        private void ContractSummaryHelper_GSTDetails_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {
-        }
         
         private void GroupFooter1_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {
             

@@ -24,7 +24,7 @@ namespace SolvoRa.Report.Report.MainReport
                     subReport.ReportSource = new ContractSummaryHelper_GST(Parameters["cmbsegment"].Value.ToString(), Branch, rCurr, "", "");
                     if (Convert.ToInt16(this.Parameters["cmbsegment"].Value) == (int)Segments.ENUM.Equity || Convert.ToInt16(this.Parameters["cmbsegment"].Value) == (int)Segments.ENUM.Fixed)
                     {
-                        subReportMaster.ReportSource = new ContractSummaryHelperMaster_GSTDetails(Parameters["cmbsegment"].Value.ToString(), Branch, rCurr);
+                        subReportMaster.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(Parameters["cmbsegment"].Value.ToString(), Branch, rCurr);
                     }
                     else
                     {

@@ -262,13 +262,6 @@ namespace SolvoRa.Report.Report.MainReport
             if (Convert.ToDouble(GetCurrentColumnValue("isDeliveryProject")) == 1)
                 c6937d0996a0122c3e1fc720647c3a34c = 1;
         }
-        private void CommonContract_BeforePrint(object sender, CancelEventArgs e)
-        {
-            // Reset both regulation flags at the start of each report print. The subreport
-            // handlers below only ever set them to 1, so without this reset a value from an
-            // earlier run would carry over.
-            cad80754dc922c07bd94f5efdccde931b = c6937d0996a0122c3e1fc720647c3a34c = 0;
-        }
 
         private void xrSubreport3_BeforePrint_1(object sender, CancelEventArgs e)
         {

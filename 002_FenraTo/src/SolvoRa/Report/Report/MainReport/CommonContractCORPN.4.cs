@@ -18,7 +18,7 @@ namespace SolvoRa.Report.Report.MainReport
                     c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper_GST(Parameters["CONTRACTYEAR"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, "", ce5d42dbee276f5e60e9296a1aa90f6fe);
 
                     if (Convert.ToInt16(Parameters["CONTRACTYEAR"].Value) == 1 || Convert.ToInt16(Parameters["CONTRACTYEAR"].Value) == 2)
-                        c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_GSTDetails(Parameters["CONTRACTYEAR"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
+                        c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(Parameters["CONTRACTYEAR"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
                     else
                         c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelper_GSTDetails(Parameters["CONTRACTYEAR"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, "", "");
                 }

@@ -50,7 +50,7 @@ public partial class CommonContractCORPN1stAug24 : DevExpress.XtraReports.UI.Xtr
                     if ((System.Convert.ToString(this.Parameters["brcd1"].Value).ToUpper() == "BSEAPIPO")) {
                         if (((System.Convert.ToInt16(this.Parameters["cotclientid"].Value) == 1) 
                                     || (System.Convert.ToInt16(this.Parameters["cotclientid"].Value) == 2))) {
-                            this.c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_GSTDetails(this.Parameters["cotclientid"].Value.ToString(), this.cd02b111e549d55b0b303e8ac4eff0313, this.c07a7742a65442d70d6524e516812b207);
+                            this.c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(this.Parameters["cotclientid"].Value.ToString(), this.cd02b111e549d55b0b303e8ac4eff0313, this.c07a7742a65442d70d6524e516812b207);
                         }
                         else {
                             this.c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelper_GSTDetails_Fast(this.Parameters["cotclientid"].Value.ToString(), this.cd02b111e549d55b0b303e8ac4eff0313, this.c07a7742a65442d70d6524e516812b207, "");
@@ -59,7 +59,7 @@ public partial class CommonContractCORPN1stAug24 : DevExpress.XtraReports.UI.Xtr
                     else {
                         if (((System.Convert.ToInt16(this.Parameters["cotclientid"].Value) == 1) 
                                     || (System.Convert.ToInt16(this.Parameters["cotclientid"].Value) == 2))) {
-                            this.c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_GSTDetails(this.Parameters["cotclientid"].Value.ToString(), this.cd02b111e549d55b0b303e8ac4eff0313, this.c07a7742a65442d70d6524e516812b207);
+                            this.c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(this.Parameters["cotclientid"].Value.ToString(), this.cd02b111e549d55b0b303e8ac4eff0313, this.c07a7742a65442d70d6524e516812b207);
                         }
                         else {
                             this.c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelper_GSTDetails(this.Parameters["cotclientid"].Value.ToString(), this.cd02b111e549d55b0b303e8ac4eff0313, this.c07a7742a65442d70d6524e516812b207, "", "");

@@ -298,7 +298,7 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     ContractSummaryHelper_GST.ReportSource = new ContractSummaryHelper_GST_Fast(Convert.ToString(this.Parameters["ZALVITRO"].Value), CUCCNumber, IsPlain, "", DefaultBeginDate);
                     if (Convert.ToInt16(this.Parameters["ZALVITRO"].Value) == 1 || Convert.ToInt16(this.Parameters["ZALVITRO"].Value) == 2)
-                        ContractSummaryHelperMaster_GSTDetails.ReportSource = new ContractSummaryHelperMaster_GSTDetails(Convert.ToString(this.Parameters["ZALVITRO"].Value), CUCCNumber, IsPlain);
+                        ContractSummaryHelperMaster_GSTDetails.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(Convert.ToString(this.Parameters["ZALVITRO"].Value), CUCCNumber, IsPlain);
                     else
                         ContractSummaryHelperMaster_GSTDetails.ReportSource = new ContractSummaryHelper_GSTDetails_Fast(Convert.ToString(this.Parameters["ZALVITRO"].Value), CUCCNumber, IsPlain, "");
                 }

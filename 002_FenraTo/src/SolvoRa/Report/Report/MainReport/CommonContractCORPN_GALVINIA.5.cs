@@ -29,7 +29,7 @@ namespace SolvoRa.Report.Report.MainReport
                         // Pre-bill levels 1 and 2 use the master GST details helper; any other
                         // level except 9 uses the GALVINIA variant.
                         if (Convert.ToInt16(@Parameters["PreBillContractLevel"].Value) == 1 || Convert.ToInt16(@Parameters["PreBillContractLevel"].Value) == 2)
-                            c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_GSTDetails((Convert.ToString(@Parameters["PreBillContractLevel"].Value)), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
+                            c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails((Convert.ToString(@Parameters["PreBillContractLevel"].Value)), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
                         else
                             c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelper_GSTDetailsGALVINIA((Convert.ToString(@Parameters["PreBillContractLevel"].Value)), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, c204f5f52446b4777f28fd7348532a628);
                     }

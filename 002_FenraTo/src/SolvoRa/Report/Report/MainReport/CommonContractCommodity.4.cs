@@ -26,7 +26,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // These four exchange codes use the master GST details layout; any other code uses
                 // the per-exchange GST details report.
                 if (c07a7742a65442d70d6524e516812b207 == "MCX" || c07a7742a65442d70d6524e516812b207 == "NSX" || c07a7742a65442d70d6524e516812b207 == "SEBI" || c07a7742a65442d70d6524e516812b207 == "ENTITY4")
-                    c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_GSTDetails(Parameters["BrokerID"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
+                    c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(Parameters["BrokerID"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
                 else
                     c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelper_GSTDetails(Parameters["BrokerID"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, "", "");
             }

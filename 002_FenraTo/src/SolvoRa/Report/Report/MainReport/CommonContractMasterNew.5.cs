@@ -34,7 +34,7 @@ namespace SolvoRa.Report.Report.MainReport
                                                     .ccd1c3805b5781de7957985d36787f8bd(251985)]
                                             .Value) == 2)
                         c39f529b6ea9fac148b76371c9d6e345c.ReportSource =
-                            new SolvoRa.Report.Report.MainReport.ContractSummaryHelperMaster_GSTDetails(Parameters
+                            new SolvoRa.Report.Report.MainReport.ContractSummaryHelperMaster_NewGSTDetails(Parameters
                                 [A.c93c9090fce146c51ea49e0e5f6e5008f
                                   .ccd1c3805b5781de7957985d36787f8bd
                                   (251985)].Value

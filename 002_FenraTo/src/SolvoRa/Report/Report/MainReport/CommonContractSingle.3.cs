@@ -17,7 +17,7 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 ContractSummaryHelper_GST1.ReportSource = new SolvoRa.Report.Report.MainReport.ContractSummaryHelper_GST((this.Parameters["BranchCode"].Value).ToString(), SelectedColumns, ContractCode, "", "false");
                 if (Convert.ToInt16(this.Parameters["BranchCode"].Value) == 1 || Convert.ToInt16(this.Parameters["BranchCode"].Value) == 2)
-                    ContractSummaryHelperGSTDetailsReport.ReportSource = new SolvoRa.Report.Report.MainReport.ContractSummaryHelperMaster_GSTDetails((this.Parameters["BranchCode"].Value).ToString(), SelectedColumns, ContractCode);
+                    ContractSummaryHelperGSTDetailsReport.ReportSource = new SolvoRa.Report.Report.MainReport.ContractSummaryHelperMaster_NewGSTDetails((this.Parameters["BranchCode"].Value).ToString(), SelectedColumns, ContractCode);
                 else
                     ContractSummaryHelperGSTDetailsReport.ReportSource = new SolvoRa.Report.Report.MainReport.ContractSummaryHelper_GSTDetails((this.Parameters["BranchCode"].Value).ToString(), SelectedColumns, ContractCode, "", "");
             }

@@ -61,7 +61,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                 if (Convert.ToInt16(Parameters[AppConst.c_ReportType].Value) == (Int16)AppConst.Contract_Report_Type.A_E_Contract || Convert.ToInt16(Parameters[AppConst.c_ReportType].Value) == (Int16)AppConst.Contract_Report_Type.K_E_Contract)
                 {
-                    c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_GSTDetails(Parameters[AppConst.c_ReportType].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
+                    c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(Parameters[AppConst.c_ReportType].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
                 }
                 else
                 {

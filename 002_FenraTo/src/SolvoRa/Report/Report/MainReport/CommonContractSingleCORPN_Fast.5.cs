@@ -197,7 +197,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // Only the value 1 reaches this check, since the enclosing branch requires
                 // ShowParts to be 1.
                 if (Convert.ToInt16(this.Parameters["ShowParts"].Value) == 1 || Convert.ToInt16(this.Parameters["ShowParts"].Value) == 2)
-                    this.c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_GSTDetails(this.Parameters["ShowParts"].Value.ToString(), this.cd02b111e549d55b0b303e8ac4eff0313, this.c07a7742a65442d70d6524e516812b207);
+                    this.c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(this.Parameters["ShowParts"].Value.ToString(), this.cd02b111e549d55b0b303e8ac4eff0313, this.c07a7742a65442d70d6524e516812b207);
                 else
                     this.c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelper_GSTDetails_Fast(this.Parameters["ShowParts"].Value.ToString(), this.cd02b111e549d55b0b303e8ac4eff0313, this.c07a7742a65442d70d6524e516812b207, string.Empty);
             }

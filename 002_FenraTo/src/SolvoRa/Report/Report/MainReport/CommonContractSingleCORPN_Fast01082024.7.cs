@@ -30,7 +30,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // Modes 1 and 2 use the master tax-detail helper; every other mode uses the fast
                 // one.
                 if (Convert.ToInt16(Parameters["cbc4005b2ce40b0be2267acccb3183fa5"].Value) == 1 || Convert.ToInt16(Parameters["cbc4005b2ce40b0be2267acccb3183fa5"].Value) == 2)
-                    c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_GSTDetails(Parameters["cbc4005b2ce40b0be2267acccb3183fa5"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
+                    c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(Parameters["cbc4005b2ce40b0be2267acccb3183fa5"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
                 else c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelper_GSTDetails_Fast(Parameters["cbc4005b2ce40b0be2267acccb3183fa5"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, "");
             }
             else

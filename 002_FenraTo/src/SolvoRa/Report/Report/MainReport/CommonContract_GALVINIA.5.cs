@@ -161,7 +161,7 @@ namespace SolvoRa.Report.Report.MainReport
                     // uses the per-exchange one.
                     if (Convert.ToInt16(Parameters["BranchId"].Value) == 1 || Convert.ToInt16(Parameters["BranchId"].Value) == 2)
                     {
-                        c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_GSTDetails(Parameters["BranchId"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
+                        c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(Parameters["BranchId"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
                     }
                     else
                     {

@@ -2,7 +2,6 @@
 using System;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
-using A = SolvoRa.Report.Report.MainReport.ContractSummaryHelper_GSTDetails__;
 namespace SolvoRa.Report.Report.MainReport
 {
     public partial class ContractSummaryHelper_GSTDetails : DevExpress.XtraReports.UI.XtraReport

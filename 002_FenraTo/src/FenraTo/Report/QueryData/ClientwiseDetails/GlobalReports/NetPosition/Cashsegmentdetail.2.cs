@@ -44,7 +44,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
             }
         
         System.Collections.Generic.List<Model.CashSegmentCumulativeSC> _lstCashSegment = null;
-        List<AccountsSC> lstAccount = null;
+        List<getClientlisttable> lstAccount = null;
         // With two or more tables, table 0 holds accounts and table 1 holds the cash segment rows.
         // With one table the rows come from table 0 and lstAccount stays null. "Br Wise" and the
         // standard layout later index Tables[1] directly, so they need the two-table export.

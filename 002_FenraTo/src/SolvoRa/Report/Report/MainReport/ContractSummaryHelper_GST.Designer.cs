@@ -1,0 +1,190 @@
+namespace SolvoRa.Report.Report.MainReport
+{
+    // Designer half of ContractSummaryHelper_GST (its .Designer.cs is not in the repository): the plainest
+    // form, with the bands and the controls the code pieces use, under the names they use.
+    public partial class ContractSummaryHelper_GST
+    {
+        private DevExpress.XtraReports.UI.XRTableCell XRnumber_AllocationRate9;
+        private DevExpress.XtraReports.UI.XRTableCell XRnumber_TypeRateTitle;
+        private string allocationRateType;
+        private string reportThemeName;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabelCustomPlainText;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_Approved;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_Availability;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_Budget;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_Compensation;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_CorrectiveMeasures;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_Currency;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_Duration;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_Frequency;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_NonStandardContract;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_NonStandardPayment;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_Notes;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_OverallRating;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_PaymentRelevantPerformance;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_PaymentType;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_Penalty;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_PerformanceRating;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_Preventive_Actions;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_Remaining;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_RootCause;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_SLA;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_Severity;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_Status;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_Term;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_Header_Type;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputApproved;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputAvailability;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputBudget;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputCompensation;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputContractType;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputCorrectiveMeasures;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputCurrency;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputDuration;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputFrequency;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputNonStandardPayment;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputNonStandardSLA;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputNotices;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputOverallRating;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputPaymentRelevantPerformance;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputPaymentType;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputPenalty;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputPerformanceRating;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputPreventiveActions;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputRemaining;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputRootCause;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputSLA;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputSeverity;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputStatus;
+        private DevExpress.XtraReports.UI.XRTableCell xrLabel_InputTerm;
+
+        private void InitializeComponent()
+        {
+            this.Detail = new DevExpress.XtraReports.UI.DetailBand();
+            this.TopMargin = new DevExpress.XtraReports.UI.TopMarginBand();
+            this.BottomMargin = new DevExpress.XtraReports.UI.BottomMarginBand();
+            this.GroupHeader1 = new DevExpress.XtraReports.UI.GroupHeaderBand();
+            this.xrTable1 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow1 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell1 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell26 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell12 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell5 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell8 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell50 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell14 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.GroupFooter1 = new DevExpress.XtraReports.UI.GroupFooterBand();
+            this.xrTable2 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow4 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell40 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell30 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell36 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell45 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell35 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell42 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell13 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable3 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow2 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell23 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell2 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell32 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell7 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell17 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell9 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell10 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableRow3 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell38 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell54 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell63 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell44 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell29 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell60 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell64 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell53 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell51 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell61 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell48 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableRow5 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell49 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell59 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell58 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell56 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell55 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.OddStyle = new DevExpress.XtraReports.UI.XRControlStyle();
+            this.xrLabel28 = new DevExpress.XtraReports.UI.XRLabel();
+            this.ReportFooter = new DevExpress.XtraReports.UI.ReportFooterBand();
+            this.xrLabel16 = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrTableCell6 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell46 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell33 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell34 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell3 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell4 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell43 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell41 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell24 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell16 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell31 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell27 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.XRnumber_AllocationRate9 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.XRnumber_TypeRateTitle = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabelCustomPlainText = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_Approved = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_Availability = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_Budget = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_Compensation = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_CorrectiveMeasures = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_Currency = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_Duration = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_Frequency = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_NonStandardContract = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_NonStandardPayment = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_Notes = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_OverallRating = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_PaymentRelevantPerformance = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_PaymentType = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_Penalty = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_PerformanceRating = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_Preventive_Actions = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_Remaining = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_RootCause = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_SLA = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_Severity = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_Status = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_Term = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_Header_Type = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputApproved = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputAvailability = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputBudget = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputCompensation = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputContractType = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputCorrectiveMeasures = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputCurrency = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputDuration = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputFrequency = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputNonStandardPayment = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputNonStandardSLA = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputNotices = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputOverallRating = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputPaymentRelevantPerformance = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputPaymentType = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputPenalty = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputPerformanceRating = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputPreventiveActions = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputRemaining = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputRootCause = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputSLA = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputSeverity = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputStatus = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel_InputTerm = new DevExpress.XtraReports.UI.XRTableCell();
+            this.Detail.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { this.xrTableCell1, this.xrTableCell26, this.xrTableCell12, this.xrTableCell5, this.xrTableCell8, this.xrTableCell50, this.xrTableCell14, this.xrTableCell40, this.xrTableCell30, this.xrTableCell36, this.xrTableCell45, this.xrTableCell35, this.xrTableCell42, this.xrTableCell13, this.xrTableCell23, this.xrTableCell2, this.xrTableCell32, this.xrTableCell7, this.xrTableCell17, this.xrTableCell9, this.xrTableCell10, this.xrTableCell38, this.xrTableCell54, this.xrTableCell63, this.xrTableCell44, this.xrTableCell29, this.xrTableCell60, this.xrTableCell64, this.xrTableCell53, this.xrTableCell51, this.xrTableCell61, this.xrTableCell48, this.xrTableCell49, this.xrTableCell59, this.xrTableCell58, this.xrTableCell56, this.xrTableCell55, this.xrLabel28, this.xrLabel16, this.xrTableCell6, this.xrTableCell46, this.xrTableCell33, this.xrTableCell34, this.xrTableCell3, this.xrTableCell4, this.xrTableCell43, this.xrTableCell41, this.xrTableCell24, this.xrTableCell16, this.xrTableCell31, this.xrTableCell27, this.XRnumber_AllocationRate9, this.XRnumber_TypeRateTitle, this.xrLabelCustomPlainText, this.xrLabel_Header_Approved, this.xrLabel_Header_Availability, this.xrLabel_Header_Budget, this.xrLabel_Header_Compensation, this.xrLabel_Header_CorrectiveMeasures, this.xrLabel_Header_Currency, this.xrLabel_Header_Duration, this.xrLabel_Header_Frequency, this.xrLabel_Header_NonStandardContract, this.xrLabel_Header_NonStandardPayment, this.xrLabel_Header_Notes, this.xrLabel_Header_OverallRating, this.xrLabel_Header_PaymentRelevantPerformance, this.xrLabel_Header_PaymentType, this.xrLabel_Header_Penalty, this.xrLabel_Header_PerformanceRating, this.xrLabel_Header_Preventive_Actions, this.xrLabel_Header_Remaining, this.xrLabel_Header_RootCause, this.xrLabel_Header_SLA, this.xrLabel_Header_Severity, this.xrLabel_Header_Status, this.xrLabel_Header_Term, this.xrLabel_Header_Type, this.xrLabel_InputApproved, this.xrLabel_InputAvailability, this.xrLabel_InputBudget, this.xrLabel_InputCompensation, this.xrLabel_InputContractType, this.xrLabel_InputCorrectiveMeasures, this.xrLabel_InputCurrency, this.xrLabel_InputDuration, this.xrLabel_InputFrequency, this.xrLabel_InputNonStandardPayment, this.xrLabel_InputNonStandardSLA, this.xrLabel_InputNotices, this.xrLabel_InputOverallRating, this.xrLabel_InputPaymentRelevantPerformance, this.xrLabel_InputPaymentType, this.xrLabel_InputPenalty, this.xrLabel_InputPerformanceRating, this.xrLabel_InputPreventiveActions, this.xrLabel_InputRemaining, this.xrLabel_InputRootCause, this.xrLabel_InputSLA, this.xrLabel_InputSeverity, this.xrLabel_InputStatus, this.xrLabel_InputTerm });
+            this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.Detail, this.TopMargin, this.BottomMargin, this.GroupHeader1, this.GroupFooter1, this.ReportFooter });
+        }
+
+        // Called by the constructor and held by no piece; the columns it would add are not known,
+        // so the table keeps the columns of the layout above.
+        private void AddDynamicColumns(string tcFINITYorGALVINIA)
+        {
+        }
+    }
+}
