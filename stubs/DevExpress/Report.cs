@@ -62,7 +62,6 @@ namespace DevExpress.XtraReports.UI
     {
         public XtraReport() { Font = new DXFont("Times New Roman", 9.75f); }
         readonly PrintingSystemBase printingSystem = new PrintingSystemBase { };
-        bool documentCreated;
         DXPaperKind paperKind = DXPaperKind.Letter;
 
         public ParameterCollection Parameters { get; } = new ParameterCollection();
@@ -127,10 +126,10 @@ namespace DevExpress.XtraReports.UI
             Pages.Clear();
             PrintingSystem.Document.BookmarkNodes.Clear();
             new Engine(this).Run();
-            documentCreated = true;
         }
 
-        void EnsureDocument() { if (!documentCreated && Pages.Count == 0) CreateDocument(); }
+        // As in the real library, cleared pages (Pages.Clear()) are built anew on the next export.
+        void EnsureDocument() { if (Pages.Count == 0) CreateDocument(); }
 
         public void ExportToPdf(string path) => ExportToPdf(path, null);
         public void ExportToPdf(string path, PdfExportOptions options)
@@ -661,7 +660,8 @@ namespace DevExpress.XtraReports.UI
         {
             var root = rb as XtraReport ?? rb.RootReport;
             var ctx = rb.Context;
-            if (ctx == null) return null;
+            // Outside rendering the real library reads the current (first) row of the DataSource.
+            if (ctx == null) { ctx = new RowContext { Owner = rb, Rows = Data.Rows(rb, null) }; if (ctx.Rows.Count == 0) return null; ctx.Index = 0; }
             object v = Data.Value(root, ctx, ctx.Current, name, out bool found);
             return v;
         }

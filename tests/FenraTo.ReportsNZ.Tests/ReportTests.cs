@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using FenraTo.Web.Reports;
 using FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat;
+using FenraTo.Web.Reports.QueryData.ClientwiseDetails.Transactions;
 using Model;
 using Xunit;
 
@@ -216,6 +217,22 @@ namespace FenraTo.ReportsNZ.Tests
             Directory.Delete(lcFolder, true);
             Assert.Contains("AC01", lcPdf);
             Assert.Equal("kept", lcKept);
+        }
+
+        // ReportProgressDuplexService (transaction statement per client): the client's rows are given,
+        // the EPCA form sets its heading and groups by clearing member.
+        [Fact]
+        public void TransactionReport_prints_the_clients_rows_by_clearing_member()
+        {
+            DataTable loRows = Table("Rows", new[] { "TITLE", "clmemno", "allocationdate", "Alloc_DateAD", "accno", "accname", "DealerOrCustomerCode", "Clearing" },
+                new object[] { "Member One", "CM0042", "01-Apr-2024", "2024-04-01", "C001", "Meera Shah", "D1", "ICCL Clearing" });
+            TransactionReport loReport = new TransactionReport(loRows) { CurrentUser = goUser };
+            loReport.CustomeParameter.Value = Convert.ToBase64String(Serialization.Server.Serialize(new NotionalPrfLossFilterCriteria { FormType = FormTypeName.ForEPCA }));
+            loReport.FileName.Value = string.Empty;
+            string lcXls = Export(loReport, true);
+            Assert.Contains("CBOT (Remote Clearing Members) dmibiob", lcXls);
+            Assert.Contains("CM0042", lcXls);
+            Assert.Contains("ICCL Clearing", lcXls);
         }
     }
 }

@@ -74,14 +74,6 @@ namespace FenraTo.Web.Tests
             Assert.Null(loEngine.DownloadReportPDF("../" + lcName, 0, 100));
         }
 
-        private static string PdfTextIn(string tcFolder)
-        {
-            StringBuilder loText = new StringBuilder();
-            foreach (string lcFile in Directory.GetFiles(tcFolder, "*.pdf"))
-                loText.Append(ReadPdf(lcFile));
-            return loText.ToString();
-        }
-
         // ReportProgressDuplexService (bulk annexure): Attachmentg writes each client's annexure letter
         // into the folder, with the UCC line built from the depository parameters.
         [Fact]
@@ -92,12 +84,20 @@ namespace FenraTo.Web.Tests
             FenraTo.Web.DECEMBER200812_OLD report = new FenraTo.Web.DECEMBER200812_OLD(new modUser { FirmNumber = "F1", ShowRunDate = true });
             report.Parameters["CompanyName"].Value = "Test Broking";
             report.Parameters["pDepositryPAN"].Value = "UCC77";
-            report.moRpt = new System.Collections.Generic.List<PDFAnnexure> { new PDFAnnexure { Id = "1", CCLIENTNAME = "Asha Rao", CPANGIR = "ABCDE1234F" } };
+            report.moRpt = new System.Collections.Generic.List<PDFAnnexure>
+            {
+                new PDFAnnexure { Id = "1", CCLIENTNAME = "Asha Rao", CPANGIR = "ABCDE1234F" },
+                new PDFAnnexure { Id = "2", CCLIENTNAME = "Vikram Das", CPANGIR = "PQRST5678K" }
+            };
             report.Folderath = lcFolder;
             report.Attachmentg();
 
-            string lcText = PdfTextIn(lcFolder);
+            // One file per client, named after the PAN of the client's row.
+            Assert.Equal(2, Directory.GetFiles(lcFolder, "*.pdf").Length);
+            string lcText = ReadPdf(lcFolder + "ABCDE1234F.pdf");
             Assert.Contains("(Asha Rao)", lcText);
+            Assert.DoesNotContain("(Vikram Das)", lcText);
+            Assert.Contains("(Vikram Das)", ReadPdf(lcFolder + "PQRST5678K.pdf"));
             Assert.Contains("Client ID UCC77 from", lcText);
             Assert.Contains("(Test Broking)", lcText);
         }
@@ -115,12 +115,17 @@ namespace FenraTo.Web.Tests
             report.moRpt = new System.Collections.Generic.List<PDFAnnexure>
             {
                 new PDFAnnexure { FirmNumber = 5, CCLIENTCODE = "C01", CCLIENTNAME = "Asha Rao" },
-                new PDFAnnexure { FirmNumber = 5, CCLIENTCODE = "C02", CCLIENTNAME = "Vikram Das" }
+                new PDFAnnexure { FirmNumber = 5, CCLIENTCODE = "C02", CCLIENTNAME = "Vikram Das" },
+                new PDFAnnexure { FirmNumber = 7, CCLIENTCODE = "C03", CCLIENTNAME = "Meena Iyer" }
             };
             report.Folderath = lcFolder;
             report.Attachmentg();
 
-            string lcText = PdfTextIn(lcFolder);
+            // One file per firm, named after the firm number, holding that firm's rows only.
+            Assert.Equal(2, Directory.GetFiles(lcFolder, "*.pdf").Length);
+            Assert.Contains("(Meena Iyer)", ReadPdf(lcFolder + "7.pdf"));
+            string lcText = ReadPdf(lcFolder + "5.pdf");
+            Assert.DoesNotContain("(Meena Iyer)", lcText);
             Assert.Contains("(Asha Rao)", lcText);
             Assert.Contains("(Vikram Das)", lcText);
             Assert.Contains("(from C01 to )", lcText);

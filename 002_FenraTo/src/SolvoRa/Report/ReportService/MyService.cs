@@ -21,6 +21,14 @@ namespace SolvoRa.Report.ReportService
         // The pieces name the session user mUser, mod_User and c4d0ff5ecbfc7bbf79a3dea8615a014f2: one field.
         private Model.modUser mod_User { get { return mUser; } set { mUser = value; } }
         private Model.modUser c4d0ff5ecbfc7bbf79a3dea8615a014f2 { get { return mUser; } set { mUser = value; } }
+        // ... and loggedInUser, _objUser, UserProfile, mParameter, m_objBllLDClassLibrary, loModUser, LdUser.
+        private Model.modUser loggedInUser { get { return mUser; } set { mUser = value; } }
+        private Model.modUser _objUser { get { return mUser; } set { mUser = value; } }
+        private Model.modUser UserProfile { get { return mUser; } set { mUser = value; } }
+        private Model.modUser mParameter { get { return mUser; } set { mUser = value; } }
+        private Model.modUser m_objBllLDClassLibrary { get { return mUser; } set { mUser = value; } }
+        private Model.modUser loModUser { get { return mUser; } set { mUser = value; } }
+        private Model.modUser LdUser { get { return mUser; } set { mUser = value; } }
         private BLL.bllCashSegmentCumulative mBLL = null;
         private BLL.bllCashSegmentCumulative c72a80b6b2898cf9b4efbb45e6de73a9b = null;
         private string message = string.Empty;

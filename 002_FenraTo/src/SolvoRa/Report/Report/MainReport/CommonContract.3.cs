@@ -26,7 +26,7 @@ namespace SolvoRa.Report.Report.MainReport
                     IEnumerable<string> mainList = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(s => s.TradingCode).Distinct().ToList();
                     List<CpmmonContractEntity> data2 = new List<CpmmonContractEntity>();
 
-                    Log("CommonContract", string.Format("{0}-{1}", mainList.Count(), DateTime.Now));
+                    bllBase.WriteLog("CommonContract", string.Format("{0}-{1}", mainList.Count(), DateTime.Now));
 
                     int TotalLength = 0;
                     // Print appends to this list, so it must be created before the first client is
@@ -100,7 +100,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // The settlement date is formatted as "MMM-dd", so the file name holds the month
                 // abbreviation and day but no year.
                 string filename = string.Format("{0}_{1}_{2}.pdf", Convert.ToDateTime(data[0].SettlementDate).ToString("MMM-dd"), tradingCode.Trim(), "Contract");
-                Log(tradingCode, string.Format("{0}_{1}_{2}_{3}_{4}_{5}", filename, c7ddf0de92368c40cdf09c40c077aec11.Value.ToString(), c07a7742a65442d70d6524e516812b207, tradingCode, cf9c2ba9951cd83287ab3340bd25bf6f0[0].Exchange, cf9c2ba9951cd83287ab3340bd25bf6f0[0].ContractNumber + "_#"));
+                bllBase.WriteLog(tradingCode, string.Format("{0}_{1}_{2}_{3}_{4}_{5}", filename, c7ddf0de92368c40cdf09c40c077aec11.Value.ToString(), c07a7742a65442d70d6524e516812b207, tradingCode, cf9c2ba9951cd83287ab3340bd25bf6f0[0].Exchange, cf9c2ba9951cd83287ab3340bd25bf6f0[0].ContractNumber + "_#"));
                 
                 // The Substring offsets assume the parameter text is laid out as dd?MM?yyyy, and
                 // they reorder it to yyyyMMdd. Shorter text throws ArgumentOutOfRangeException.
@@ -183,7 +183,7 @@ namespace SolvoRa.Report.Report.MainReport
             catch (Exception ex)
             {
                 this.Pages.Clear();
-                Log(tradingCode, String.Format("{0}_{1}_{2}_{3}_{4}_{5}", "Law_", c7ddf0de92368c40cdf09c40c077aec11.Value.ToString(), c07a7742a65442d70d6524e516812b207, tradingCode, cf9c2ba9951cd83287ab3340bd25bf6f0[0].Exchange, cf9c2ba9951cd83287ab3340bd25bf6f0[0].ContractNumber + "_#" + ex.Message + "\n" + ex.StackTrace));
+                bllBase.WriteLog(tradingCode, String.Format("{0}_{1}_{2}_{3}_{4}_{5}", "Law_", c7ddf0de92368c40cdf09c40c077aec11.Value.ToString(), c07a7742a65442d70d6524e516812b207, tradingCode, cf9c2ba9951cd83287ab3340bd25bf6f0[0].Exchange, cf9c2ba9951cd83287ab3340bd25bf6f0[0].ContractNumber + "_#" + ex.Message + "\n" + ex.StackTrace));
                 // A failed status carries no file name or location, only the exception message.
                 cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { ClientID = tradingCode, OptionName = c07a7742a65442d70d6524e516812b207, Status = "Failed", ErrorDescription = ex.Message, TRDATE = data[0].SettlementDate});
             }

@@ -7,6 +7,7 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraPrinting;
 using AldeRia;
+using Model.MainReport;
 
 
 namespace SolvoRa.Report.Report.MainReport
