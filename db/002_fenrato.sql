@@ -44,3 +44,17 @@ CREATE TABLE IF NOT EXISTS ldclientmargin (firmnumber varchar(10), oowncode varc
 CREATE TABLE IF NOT EXISTS ldinterestrate (firmnumber varchar(10), oowncode varchar(20), ndebitrate numeric, ncreditrate numeric);
 ALTER TABLE ledger ADD COLUMN IF NOT EXISTS cnarration varchar(200);
 ALTER TABLE sauda ADD COLUMN IF NOT EXISTS nstt numeric;
+-- BLL issue 11 (wave 2): finance screen, request tokens, cheque setup, user audit, firm process, settlement master
+ALTER TABLE companymaster ADD COLUMN IF NOT EXISTS cinnumber varchar(30);
+ALTER TABLE ldfibs ADD COLUMN IF NOT EXISTS ctermcode varchar(20), ADD COLUMN IF NOT EXISTS emailid varchar(100);
+CREATE TABLE IF NOT EXISTS collateral (firmnumber varchar(100));
+ALTER TABLE collateral ADD COLUMN IF NOT EXISTS oowncode varchar(100), ADD COLUMN IF NOT EXISTS exchcode varchar(100), ADD COLUMN IF NOT EXISTS instrumenttype varchar(100), ADD COLUMN IF NOT EXISTS instnumber varchar(100),
+  ADD COLUMN IF NOT EXISTS instdate date, ADD COLUMN IF NOT EXISTS expirydate date, ADD COLUMN IF NOT EXISTS issuebank varchar(100), ADD COLUMN IF NOT EXISTS collvalue numeric, ADD COLUMN IF NOT EXISTS colrecdate date;
+CREATE TABLE IF NOT EXISTS tblreportrequesttoken (cfirmnumber varchar(10), cclientcode varchar(20), csoftwaretype varchar(20), creportname varchar(100), crequesttoken varchar(200), dexpiry timestamp);
+CREATE TABLE IF NOT EXISTS tblprechqsetup (cfirmnumber varchar(10), cbinno varchar(50), cbranchcode varchar(20));
+ALTER TABLE tblprechqsetup ADD COLUMN IF NOT EXISTS caccountpayableprint varchar(10), ADD COLUMN IF NOT EXISTS caccountpayablexposition varchar(10), ADD COLUMN IF NOT EXISTS caccountpayableyposition varchar(10),
+  ADD COLUMN IF NOT EXISTS cchequeamtxposition varchar(10), ADD COLUMN IF NOT EXISTS cchequeamtyposition varchar(10), ADD COLUMN IF NOT EXISTS cchequeamtinwordxposition varchar(10),
+  ADD COLUMN IF NOT EXISTS cchequeamtinwordxposition1 varchar(10), ADD COLUMN IF NOT EXISTS cchequeamtinwordyposition varchar(10), ADD COLUMN IF NOT EXISTS cchequeamtinwordyposition1 varchar(10),
+  ADD COLUMN IF NOT EXISTS cchequebearerprint varchar(10), ADD COLUMN IF NOT EXISTS cchequebearerxposition varchar(10), ADD COLUMN IF NOT EXISTS cchequebeareryposition varchar(10),
+  ADD COLUMN IF NOT EXISTS cchequedtxposition varchar(10), ADD COLUMN IF NOT EXISTS cchequedtyposition varchar(10), ADD COLUMN IF NOT EXISTS cchequeheight varchar(10),
+  ADD COLUMN IF NOT EXISTS cchequepayeexposition varchar(10), ADD COLUMN IF NOT EXISTS cchequepayeeyposition varchar(10), ADD COLUMN IF NOT EXISTS cchequewidth varchar(10);

@@ -319,7 +319,7 @@ namespace DevExpress.XtraReports.UI
         public ProcessDuplicatesMode ProcessDuplicatesMode { get; set; }
         public ValueSuppressType ProcessNullValues { get; set; }
         public bool LockedInUserDesigner { get; set; }
-        public StringTrimming TextTrimming { get; set; }
+        public DXStringTrimming TextTrimming { get; set; }
         public Color GetEffectiveBackColor() => BackColor;
         public XRSummary Summary { get => summary; set { summary = value; if (value != null) value.Control = this; } }
         XRSummary summary;

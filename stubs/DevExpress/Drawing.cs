@@ -6,6 +6,8 @@ using System.Drawing;
 
 namespace DevExpress.Drawing
 {
+    public enum DXStringTrimming { None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
+
     [Flags]
     public enum DXFontStyle { Regular = 0, Bold = 1, Italic = 2, Underline = 4, Strikeout = 8 }
 

@@ -81,5 +81,52 @@ namespace FenraTo.ReportsAM.Tests
             Assert.Contains("20.00", lcPdf);
             Assert.DoesNotContain("170.50", lcPdf);
         }
+
+        private static DataSet InterestData()
+        {
+            DataSet loSet = new DataSet();
+            DataTable loRows = loSet.Tables.Add("Table");
+            foreach (string lcCol in new[] { "ClientCode", "Client_Name", "Client_Address1", "Client_CompanyName", "Client_Address0", "Client_Add1", "Client_Add2", "IntOverAmt" })
+                loRows.Columns.Add(lcCol);
+            loRows.Rows.Add("C01 ", "Asha Rao", "12 Hill Road", "Rao Exports", "", "Pune", "MH", "1234.5");
+            loRows.Rows.Add("C02", "Vikram Das", "4 Lake View", "Das & Co", "Unit 7", "Kolkata", "WB", "88");
+            DataTable loClients = loSet.Tables.Add("Clients");
+            loClients.Columns.Add("ClientCode");
+            loClients.Rows.Add("C01 "); loClients.Rows.Add("C02"); loClients.Rows.Add("C09");
+            return loSet;
+        }
+
+        // ReportProgressDuplexService.InterestCalcReport: one block per client, built from its columns,
+        // with the overdue amount in the demand paragraph.
+        [Fact]
+        public void InterestCalcDPC5050_prints_each_client_block_and_overdue_amount()
+        {
+            InterestCalcDPC5050 loReport = new InterestCalcDPC5050(InterestData(), goUser);
+            loReport.Parameters["Fixed_Header_Trans"].Value = goUser.CompanyName;
+            loReport.Parameters["Parameter6"].Value = new DateTime(2024, 4, 1);
+            string lcPdf = Export(loReport);
+            Assert.Contains("Asha Rao", lcPdf);
+            Assert.Contains("4 Lake View", lcPdf);
+            Assert.Contains("1234.50", lcPdf);
+            Assert.Contains("88.00", lcPdf);
+        }
+
+        // Service.AttachmentDER: one PDF per client of the second table that has rows, named by date and code.
+        [Fact]
+        public void InterestCalcDPC5050_Attachmentg_writes_one_file_per_client_with_rows()
+        {
+            string lcFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(lcFolder);
+            InterestCalcDPC5050 loReport = new InterestCalcDPC5050(null, goUser);
+            loReport.Parameters["parameter1"].Value = new DateTime(2024, 3, 31);
+            loReport.Folderath = lcFolder + "/";
+            loReport.dsRpt = InterestData();
+            loReport.Attachmentg();
+            string[] laFiles = Directory.GetFiles(lcFolder);
+            Directory.Delete(lcFolder, true);
+            Assert.Equal(2, laFiles.Length);
+            Assert.Contains(laFiles, f => f.EndsWith("IC_31032024_C01.pdf"));
+            Assert.Contains(laFiles, f => f.EndsWith("IC_31032024_C02.pdf"));
+        }
     }
 }

@@ -60,6 +60,97 @@ namespace FenraTo.Web.Tests
             Assert.Contains("(Test Broking)", lcText);
         }
 
+        // MyService (net position summaries, MyService.13): the service writes accounts and rows to
+        // Export/<name>.xml; the report groups the rows by Model and prints each row's columns.
+        [Fact]
+        public void DerivativeSegGlobalRep_prints_net_position_rows()
+        {
+            DataSet loDs = new DataSet();
+            DataTable loClients = loDs.Tables.Add("Clients");
+            loClients.Columns.Add("CID"); loClients.Columns.Add("FIBSACCT"); loClients.Columns.Add("BRCODE");
+            loClients.Rows.Add("C01", "Asha Rao", "BR1");
+            DataTable loRows = loDs.Tables.Add("Rows");
+            foreach (string lcCol in new[] { "Model", "ClientCode", "ExpoMargin", "CashMargin", "ModelOld", "OrderId", "uQty" }) loRows.Columns.Add(lcCol);
+            loRows.Rows.Add("NIFTY FUT", "C01", "1250.50", "300.25", "", "0", "-75");
+            string lcName = bllBase.getFileNameWithoutExt();
+            Directory.CreateDirectory(bllBase.getDownloadPath() + "Export");
+            loDs.WriteXml(bllBase.getDownloadPath() + "Export/" + lcName + ".xml", XmlWriteMode.WriteSchema);
+
+            DerivativeSegGlobalRep report = new DerivativeSegGlobalRep(new modUser { FirmNumber = "F1", CompanyName = "Test Broking" });
+            report.CustomeParameter.Value = "FOSUMMARY|OWN|ACC109110070";
+            report.pcCompanyName.Value = "Test Broking";
+            report.lcFinancialYear.Value = "2024-2025";
+            report.lcFileName.Value = lcName;
+            string lcPdf = bllBase.getDownloadPath("", false) + Guid.NewGuid() + ".pdf";
+            report.ExportToPdf(lcPdf);
+
+            string lcText = ReadPdf(lcPdf);
+            Assert.Contains("(NIFTY FUT)", lcText);
+            Assert.Contains("(1250.50)", lcText);
+            Assert.Contains("(300.25)", lcText);
+            Assert.Contains("(-75)", lcText);
+            Assert.Contains("(% of Unrealised M2M Profit to MTM Loss)", lcText);
+        }
+
+        // MyService (cumulative P&L, MyService.13): accounts and rows from <name>.xml, one group per
+        // client, the date range of the request in the criteria line.
+        [Fact]
+        public void CashSegCumReport_prints_cumulative_rows_and_criteria()
+        {
+            DataSet loDs = new DataSet();
+            DataTable loClients = loDs.Tables.Add("Clients");
+            loClients.Columns.Add("CID"); loClients.Columns.Add("FIBSACCT");
+            loClients.Rows.Add("C01", "Asha Rao");
+            DataTable loRows = loDs.Tables.Add("Rows");
+            loRows.Columns.Add("XGroupCode"); loRows.Columns.Add("XAccountName"); loRows.Columns.Add("XGroupDescription");
+            loRows.Rows.Add("C01", "Asha Rao", "INFY");
+            loRows.Rows.Add("C01", "Asha Rao", "TCS");
+            string lcName = bllBase.getFileNameWithoutExt();
+            loDs.WriteXml(bllBase.getDownloadPath("") + lcName + ".xml", XmlWriteMode.WriteSchema);
+
+            CashSegCumReport report = new CashSegCumReport(new modUser { FirmNumber = "F1" });
+            report.CustomeParameter.Value = "PLCUMSUM|C01|Asha Rao109110070";
+            report.hdFromDate.Value = new DateTime(2024, 4, 1);
+            report.hdToDate.Value = new DateTime(2025, 3, 31);
+            report.pcCompanyName.Value = "Test Broking";
+            report.lcFileName.Value = lcName;
+            string lcPdf = bllBase.getDownloadPath("", false) + Guid.NewGuid() + ".pdf";
+            report.ExportToPdf(lcPdf);
+
+            string lcText = ReadPdf(lcPdf);
+            Assert.Contains("(INFY)", lcText);
+            Assert.Contains("(TCS)", lcText);
+            Assert.Contains("(Asha Rao)", lcText);
+            Assert.Contains("(From Date : " + new DateTime(2024, 4, 1).ToString("dd/MM/yyyy") + " To Date : " + new DateTime(2025, 3, 31).ToString("dd/MM/yyyy") + ")", lcText);
+        }
+
+        // MyService (cost basis, MyService.13), Transaction view: rows grouped by transaction type,
+        // opening cost printed with thousands separators and negatives in parentheses.
+        [Fact]
+        public void CashSegmentCostBasis_prints_transaction_view()
+        {
+            DataTable loRows = new DataTable("CostBasis");
+            foreach (string lcCol in new[] { "ReportingEntity", "TransactionType", "FundDescription", "Borrower", "TransactionDate", "ExDate", "OpeningCost", "Quantity" }) loRows.Columns.Add(lcCol);
+            loRows.Rows.Add("Entity A", "BUY", "Growth Fund", "Bank X", "01/04/2024", "05/04/2024", "-1234.5", "10");
+            string lcName = bllBase.getFileNameWithoutExt();
+            loRows.WriteXml(bllBase.getDownloadPath("", false) + lcName, XmlWriteMode.WriteSchema);
+
+            CashSegmentCostBasis report = new CashSegmentCostBasis(new modUser { FirmNumber = "F1" });
+            report.CustomeParameter.Value = "Transaction";
+            report.tcOptionType.Value = "Transaction";
+            report.tcFileName.Value = lcName;
+            report.pcCompanyName.Value = "Test Broking";
+            string lcPdf = bllBase.getDownloadPath("", false) + Guid.NewGuid() + ".pdf";
+            report.ExportToPdf(lcPdf);
+
+            string lcText = ReadPdf(lcPdf);
+            Assert.Contains("(BUY)", lcText);
+            Assert.Contains("(Entity A)", lcText);
+            Assert.Contains("(Bank X)", lcText);
+            Assert.Contains("(\\(1,234.5\\))", lcText);
+            Assert.Contains("(Trade Date)", lcText);
+        }
+
         // MyService hands a finished PDF to the client in chunks; the last chunk is trimmed and a
         // name that climbs out of the download folder gets nothing.
         [Fact]

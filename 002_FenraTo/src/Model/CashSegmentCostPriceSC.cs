@@ -5,7 +5,7 @@ using System.Data;
 namespace Model
 {
     [Serializable]
-    public class CashSegmentCostPriceSC
+    public partial class CashSegmentCostPriceSC
     {
         public string BrokPlusPL { get; set; }
         public string CBOOKTYPE { get; set; }

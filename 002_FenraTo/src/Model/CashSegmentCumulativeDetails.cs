@@ -7,6 +7,6 @@ namespace Model
     [Serializable]
     public class CashSegmentCumulativeDetails
     {
-        public string Accounts { get; set; }
+        public List<getClientlisttable> Accounts { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using System.Data;
 namespace Model
 {
     [Serializable]
-    public class CashSegmentCumulativeSC
+    public partial class CashSegmentCumulativeSC
     {
         public string XAccountName { get; set; }
         public string XGroupCode { get; set; }

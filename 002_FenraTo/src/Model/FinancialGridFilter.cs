@@ -29,7 +29,7 @@ namespace Model
         public bool ShowPageNumber { get; set; }
         public string SortingBy { get; set; }
         public DateTime StartDate { get; set; }
-        public string lstList { get; set; }
+        public List<string> lstList { get; set; }
         public List<string> lstpOutPutLst { get; set; }
         public string strBackEnd { get; set; }
         public string strDbFalias { get; set; }

@@ -14,7 +14,7 @@ namespace Model
         public int EntireAccounts { get; set; }
         public string FIBSACCT { get; set; }
         public string FileName { get; set; }
-        public int FirmNumber { get; set; }
+        public string FirmNumber { get; set; }
         public FormTypeName FormType { get; set; }
         public bool IsDashBoad { get; set; }
         public string OOWNCODE { get; set; }
@@ -22,7 +22,7 @@ namespace Model
         public int OpCriteria { get; set; }
         public DateTime POADate { get; set; }
         public int PageSkipPerClient { get; set; }
-        public int ProductCode { get; set; }
+        public string ProductCode { get; set; }
         public string ReportType { get; set; }
         public string ScripFilter { get; set; }
         public string TermCode { get; set; }

@@ -9,6 +9,7 @@ namespace Model
     {
         public string BranchID { get; set; }
         public string CINNumber { get; set; }
+        public string ClientCode { get; set; }
         public int Commodity { get; set; }
         public string CompanyAddress1 { get; set; }
         public string CompanyAddress2 { get; set; }

@@ -5,7 +5,7 @@ using System.Data;
 namespace Model.MainReport
 {
     [Serializable]
-    public class SummaryHelper
+    public partial class SummaryHelper
     {
         public double BROKERAGEAMOUNT { get; set; }
         public double CGSTPERCENT { get; set; }
@@ -22,7 +22,7 @@ namespace Model.MainReport
         public double NINSTUGST { get; set; }
         public double NSUMTAXABLEVALUE { get; set; }
         public double NTOTGSTTAXABLE { get; set; }
-        public string NetTotal { get; set; }
+        public double NetTotal { get; set; }
         public double Other { get; set; }
         public double PayInPayout { get; set; }
         public double SGSTPERCENT { get; set; }

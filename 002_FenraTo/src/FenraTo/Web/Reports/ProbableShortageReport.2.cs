@@ -1422,7 +1422,17 @@ namespace FenraTo.Web.Reports
             this.PageHeight = 1169;
             this.PageWidth = 827;
             this.PaperKind = DevExpress.Drawing.Printing.DXPaperKind.A4;
+            this.xfrEntity = new DevExpress.XtraReports.Parameters.Parameter { Name = "xfrEntity" };
+            this.fileName = new DevExpress.XtraReports.Parameters.Parameter { Name = "fileName" };
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] {
+            this.xfrEntity,
+            this.fileName,
+            new DevExpress.XtraReports.Parameters.Parameter { Name = "CompanyLogo" },
+            new DevExpress.XtraReports.Parameters.Parameter { Name = "CompanyName" },
+            new DevExpress.XtraReports.Parameters.Parameter { Name = "CompanyAddress1" },
+            new DevExpress.XtraReports.Parameters.Parameter { Name = "CompanyAddress2" },
+            new DevExpress.XtraReports.Parameters.Parameter { Name = "CompanyAddress3" },
+            new DevExpress.XtraReports.Parameters.Parameter { Name = "CompanyAddress4" },
             this.xrCLIENTCODE,
             this.cBOOKTYPE,
             this.xCSCRIPCODE,

@@ -1,4 +1,5 @@
 using FenraTo.Web.Reports.QueryData;
+using ClientwiseDetails = FenraTo.Web.Reports.QueryData.ClientwiseDetails;
 using DevExpress.XtraReports.UI;
 using System;
 using System.ServiceModel;

@@ -127,7 +127,7 @@ namespace SolvoRa.Report.ReportService
 
                 // The criteria object goes to the report as base64 text, because report parameters
                 // hold strings.
-                byte[] serializedData = LD_Library.Serialization.Server.Serialize(objUltimate);
+                byte[] serializedData = Serialization.Server.Serialize(objUltimate);
 
                 lcReport.CustomeParameter.Value = Convert.ToBase64String(serializedData);
                 lcReport.Address1.Value = this.LdUser.CompanyAddress1;
@@ -269,7 +269,7 @@ namespace SolvoRa.Report.ReportService
 
             UltimateStatusDeliveryRpt lcReport = new UltimateStatusDeliveryRpt(LdUser);
 
-            byte[] serializedData = LD_Library.Serialization.Server.Serialize(obj);
+            byte[] serializedData = Serialization.Server.Serialize(obj);
 
             lcReport.CustomeParameter.Value = Convert.ToBase64String(serializedData);
             lcReport.Address1.Value = this.LdUser.CompanyAddress1;
@@ -441,7 +441,7 @@ namespace SolvoRa.Report.ReportService
             {
                 string localdatafilename = this.GetGlobalDelSharesReportName(objGlobal, tcProductFilter);
                 GlobalDeliverySharesRpt lcreport = new GlobalDeliverySharesRpt(this.LdUser);
-                byte[] serializedData = LD_Library.Serialization.Server.Serialize(objGlobal);
+                byte[] serializedData = Serialization.Server.Serialize(objGlobal);
 
                 lcreport.CustomeParameter.Value = Convert.ToBase64String(serializedData);
                 lcreport.CompanyAdd1.Value = this.LdUser.CompanyAddress1 + System.Environment.NewLine + this.LdUser.CompanyAddress2;

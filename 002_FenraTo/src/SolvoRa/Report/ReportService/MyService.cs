@@ -21,7 +21,7 @@ namespace SolvoRa.Report.ReportService
         // The pieces name the session user mUser, mod_User and c4d0ff5ecbfc7bbf79a3dea8615a014f2: one field.
         private Model.modUser mod_User { get { return mUser; } set { mUser = value; } }
         private Model.modUser c4d0ff5ecbfc7bbf79a3dea8615a014f2 { get { return mUser; } set { mUser = value; } }
-        // ... and loggedInUser, _objUser, UserProfile, mParameter, m_objBllLDClassLibrary, loModUser, LdUser.
+        // ... and loggedInUser, _objUser, UserProfile, mParameter, m_objBllLDClassLibrary, loModUser, LdUser, userModel, _loUser, _ouser, u.
         private Model.modUser loggedInUser { get { return mUser; } set { mUser = value; } }
         private Model.modUser _objUser { get { return mUser; } set { mUser = value; } }
         private Model.modUser UserProfile { get { return mUser; } set { mUser = value; } }
@@ -29,8 +29,20 @@ namespace SolvoRa.Report.ReportService
         private Model.modUser m_objBllLDClassLibrary { get { return mUser; } set { mUser = value; } }
         private Model.modUser loModUser { get { return mUser; } set { mUser = value; } }
         private Model.modUser LdUser { get { return mUser; } set { mUser = value; } }
+        private Model.modUser userModel { get { return mUser; } set { mUser = value; } }
+        private Model.modUser _loUser { get { return mUser; } set { mUser = value; } }
+        private Model.modUser _ouser { get { return mUser; } set { mUser = value; } }
+        private Model.modUser u { get { return mUser; } set { mUser = value; } }
+        // The firm logo bytes (set by ExportFinancialReport, read by the mail-merge logo provider) under both names.
+        private byte[] firmlogo = null;
+        private byte[] c3aa289815a1826144d6b1f8dc90d1a86 { get { return firmlogo; } set { firmlogo = value; } }
         private BLL.bllCashSegmentCumulative mBLL = null;
-        private BLL.bllCashSegmentCumulative c72a80b6b2898cf9b4efbb45e6de73a9b = null;
+        // The cash-segment business object is named mBLL, c72a80b6b2898cf9b4efbb45e6de73a9b, _objCashCumulative, ObjblCashSegmentCum, loBllConnection and _lobllMarketNetPosition: one field.
+        private BLL.bllCashSegmentCumulative _objCashCumulative { get { return mBLL; } set { mBLL = value; } }
+        private BLL.bllCashSegmentCumulative ObjblCashSegmentCum { get { return mBLL; } set { mBLL = value; } }
+        private BLL.bllCashSegmentCumulative loBllConnection { get { return mBLL; } set { mBLL = value; } }
+        private BLL.bllCashSegmentCumulative _lobllMarketNetPosition { get { return mBLL; } set { mBLL = value; } }
+        private BLL.bllCashSegmentCumulative c72a80b6b2898cf9b4efbb45e6de73a9b { get { return mBLL; } set { mBLL = value; } }
         private string message = string.Empty;
         private string _reportPDFPath = string.Empty;
         private List<string> createdFileList = null;

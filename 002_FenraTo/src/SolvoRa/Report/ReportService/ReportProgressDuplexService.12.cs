@@ -127,7 +127,7 @@ namespace SolvoRa.Report.ReportService
                         Threaded = true;
                         // ThreadPdf receives only the index i, and each task is one entry of the
                         // threshold setting. The block it handles is derived from that index.
-                        tasks.Add(System.Threading.Tasks.Task.Factory.StartNew(ThreadPdf, i));
+                        tasks.Add(System.Threading.Tasks.Task.Factory.StartNew(state => ThreadPdf(state, blockSizeOfInvoices, FileName, Date, DataFile, AlterNateColor, pMCSFormat, Parameters, vFinanceBalFilePath, tnGSTContract, tcExchange, tnOriginalCopy, tnSingleHeader, tcDigitalprovider, p_UserName, p_Password, p_DataString, p_FirmNumber, p_FinancialYear, Path.GetFileName(digitalprovider), cFileGuidName, Threshold), i));
                     }
                     BLL.bllBase.WriteLog("Path\t:" + cFileGuidName, "", "", false, false);
                     // The first i * blockSizeOfInvoices entries are not handled here; this call

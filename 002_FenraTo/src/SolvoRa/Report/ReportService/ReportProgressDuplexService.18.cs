@@ -161,7 +161,7 @@ namespace SolvoRa.Report.ReportService
                         }
                         // The handler is attached before each merge and detached after each
                         // export, so it stays subscribed only once per client.
-                        richServerTemp.CalculateDocumentVariable += new DevExpress.XtraRichEdit.CalculateDocumentVariableEventHandler(ReportLetter_CalculateDocumentVariable);
+                        richServerTemp.CalculateDocumentVariable += new DevExpress.XtraRichEdit.CalculateDocumentVariableEventHandler(ReportLetter_CalculateDocumentVariable); moDocRows = lstSTCISS;
                         richServer.Options.MailMerge.DataSource = ClientSS.Select(c => c).ToList();
 
 
@@ -245,7 +245,7 @@ namespace SolvoRa.Report.ReportService
                 {
                     bllBase.WriteLog("Duplex Service", "Letter PDF " + DateTime.Now.ToString(), "Duplex Service", true);
 
-                    richServerTemp.CalculateDocumentVariable += new DevExpress.XtraRichEdit.CalculateDocumentVariableEventHandler(ReportLetter_CalculateDocumentVariable);
+                    richServerTemp.CalculateDocumentVariable += new DevExpress.XtraRichEdit.CalculateDocumentVariableEventHandler(ReportLetter_CalculateDocumentVariable); moDocRows = lstSTCISS;
                     richServer.Options.MailMerge.DataSource = lstSTCISS;
 
 

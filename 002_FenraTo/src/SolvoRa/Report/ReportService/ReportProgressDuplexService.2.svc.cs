@@ -142,7 +142,7 @@ namespace SolvoRa.Report.ReportService
                     // state object.
                     for (int i = 0; i < objFinanceGridCriteria.lstList.Count; i++)
                     {
-                        taskList.Add(Task.Factory.StartNew(ExtractFinancialDematPDF, i));
+                        taskList.Add(Task.Factory.StartNew(state => ExtractFinancialDematPDF(state, objFinanceFilterCriteria, objFinanceGridCriteria, LoggedInUser), i));
                     }
 
                     // Blocks until every PDF task finishes; a failure in any task surfaces here as

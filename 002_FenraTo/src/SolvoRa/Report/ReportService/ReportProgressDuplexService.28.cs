@@ -154,7 +154,7 @@ namespace SolvoRa.Report.ReportService
                 var lnTotalCount = tdsTradeConfClients.Count;
 
                 var InsertLogDetails = $"{"Transaction from "}{tdStartDate.ToString("u")}{" to "}{tdEndDate.ToString("u")}";
-                new bllLDClassLibrary(CurrentUser).OptionHistory("Downloaded Transaction statement", InsertLogDetails, 2943, "Automatic", "", "", 0, true, ActionId: 1);
+                new bllLDClassLibrary(CurrentUser).OptionHistory("Downloaded Transaction statement", InsertLogDetails, 2943, "Automatic", "", "", 0, true, 1);
 
 
                 var clientfilename = BLL.bllBase.getFileName();
@@ -195,7 +195,7 @@ namespace SolvoRa.Report.ReportService
                     for (int i = 0; i < tdsTradeConfClients.Count; i++)
                     {
                         lstStatementName.Add($"T_{i.ToString()}_{clientfilename}");
-                        concurrentTasks.Add(Task.Factory.StartNew(ClientStatementTask, i));
+                        concurrentTasks.Add(Task.Factory.StartNew(state => ClientStatementTask(state, tdsTradeConfClients, lstStatementName), i));
                     }
 
                     Task.WaitAll(concurrentTasks.ToArray());
@@ -245,8 +245,8 @@ namespace SolvoRa.Report.ReportService
                         BLL.bllBase.FolderCreater(lcFolder);
 
                         ExportPdf(tdsTradeConfClients[ds].Tables[1], tdsTradeConfClients[ds].Tables[0], tdsData, tdsClientInv.Tables[0],
-                            tdStartDate, tdEndDate, CurrentUser, clientsummary, lnBatchCount,
-                            lnACBatchWaitTime, lcFolder, lcFinYear, ds, clientfilename,
+                            tdStartDate, tdEndDate, CurrentUser, clientsummary, (short)lnBatchCount,
+                            (short)lnACBatchWaitTime, lcFolder, lcFinYear, ds, clientfilename,
                             0, CalledFrom, totalPageCount, lcTotalClient);
                     }
                 }
@@ -257,7 +257,7 @@ namespace SolvoRa.Report.ReportService
                     {
                         if (lstStatementName.Count > 0 && lstStatementName.Count > lnIndex)
                             BLL.bllBase.WriteLog("Concurrent statements", lstStatementName[lnIndex], "", true, true);
-                        lcExportTasks.Add(Task.Factory.StartNew(ExportStatementTask, lnIndex));
+                        lcExportTasks.Add(Task.Factory.StartNew(state => ExportStatementTask(state, tdsTradeConfClients, tdsData, tdsClientInv, tdStartDate, tdEndDate, clientsummary, lnBatchCount, lnACBatchWaitTime, !string.IsNullOrWhiteSpace(FileLocation) ? FileLocation : BLL.bllBase.getDownloadPath(lcServerDownloadPath.ToLower().Replace(@"\transaction\", @"\web"), false), lcFinYear, clientfilename, CalledFrom, totalPageCount, lcTotalClient), lnIndex));
                     }
                     try
                     {
@@ -308,7 +308,7 @@ namespace SolvoRa.Report.ReportService
                 InsertLogDetails =
                   $"{"Transaction from "}{tdStartDate.ToString("u")}{" to "}{tdEndDate.ToString("u")}";
                 bllLDClassLibrary lcClassLibrary = new bllLDClassLibrary(CurrentUser);
-                lcClassLibrary.OptionHistory("Downloaded Transaction statement", InsertLogDetails, 2943, "Automatic", "", "", 0, true, ActionId: 1);
+                lcClassLibrary.OptionHistory("Downloaded Transaction statement", InsertLogDetails, 2943, "Automatic", "", "", 0, true, 1);
 
                 if (lstTask != null && lstTask.Count() > 0)
                     Task.WaitAll(lstTask.ToArray());

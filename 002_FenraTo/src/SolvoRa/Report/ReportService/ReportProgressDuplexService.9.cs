@@ -81,7 +81,7 @@ namespace SolvoRa.Report.ReportService
                 List<Task> tskAll = new List<Task>();
                 for (int i = 0; i < svCDoneCnt; i++)
                 {
-                    tskAll.Add(Task.Factory.StartNew(threadCallback, i));
+                    tskAll.Add(Task.Factory.StartNew(state => threadCallback(state, _Param, mLogo, loRptImg), i));
                 }
 
                 Task.WaitAll(tskAll.ToArray());

@@ -200,7 +200,7 @@ namespace SolvoRa.Report.ReportService
                                     int index = (int)i1;
                                     var ClientDetails = DatasetListClient[index];
 
-                                    var xtraRpt = SolvoRa.Report.Report.ClientATGSDer.getReport(DatasetClient, CurrentUser, dtpFromDate, dtpToDate, tcBasis);
+                                    var xtraRpt = FormReport(DatasetClient, null, dtpFromDate, dtpToDate, tcBasis);
                                     xtraRpt.DataSource = reportDataSet;
                                     xtraRpt.Parameters["parClientReportName"].Value = "ClientATGS";
                                     xtraRpt.Parameters["parFromClient"].Value = index;

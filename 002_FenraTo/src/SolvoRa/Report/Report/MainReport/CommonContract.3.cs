@@ -152,7 +152,7 @@ namespace SolvoRa.Report.Report.MainReport
                         Model.modUser objUser = FenraTo.Web.AppUser.GetUserObj();
                         // Numbers of 10 characters or fewer get "91" put in front; longer numbers
                         // are passed unchanged.
-                        Status = new BLL.bllWhatsapp(objUser).SendwhatsApp1(data[0].ClientTelephone.Length > 10 ? data[0].ClientTelephone : "91" + data[0].ClientTelephone, pdfpath, c07a7742a65442d70d6524e516812b207, tradingCode, cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettleDate, data[0].ClientName);
+                        Status = new BLL.bllWhatsapp(objUser).SendwhatsApp1(data[0].ClientTelephone.Length > 10 ? data[0].ClientTelephone : "91" + data[0].ClientTelephone, pdfpath, c07a7742a65442d70d6524e516812b207, tradingCode, Convert.ToDateTime(cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettleDate), data[0].ClientName);
                     }
                     if (Directory.Exists(c8ade9df384f518c8b93dc42a8ce00c31))
                     {

@@ -127,7 +127,7 @@ namespace SolvoRa.Report.Report.MainReport
             tmpSummaryHelper.GSTHeader2 = GSTHeader2;
             tmpSummaryHelper.GSTHeader3 = GSTHeader3;
             tmpSummaryHelper.GSTHeader4 = GSTHeader4;
-            SummaryHelperHelper(tmpSummaryHelper, Sett, BrokrAmount, Party, PartyType);
+            calculateTaxes(tmpSummaryHelper, Sett, BrokrAmount, Party, PartyType);
 
             commonTotal = commonTotal + Convert.ToDouble(GetCurrentColumnValue("NetTotal"));
         }

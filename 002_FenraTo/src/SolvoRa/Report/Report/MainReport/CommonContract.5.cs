@@ -205,7 +205,7 @@ namespace SolvoRa.Report.Report.MainReport
             System.IO.File.AppendAllText(filename, string.Format("command : {0}\n", c7ddf0de92368c40cdf09c40c077aec11.Value));
             // Distinct removes repeated client rows, because anonymous types compare by value.
             // Null rows become an entry with all fields null.
-            var myList = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(d => new { TradingCode = d?.ClientCode, ClientName = d?.Name, ClientAddress = d?.address }).Distinct().ToList();
+            var myList = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(d => new { TradingCode = d?.ClientCode, ClientName = d?.ClientName, ClientAddress = d?.ClientAddress }).Distinct().ToList();
             foreach (var mylist in myList)
             {
                 // Only clients with code, name and address all present are written. The "<br>"

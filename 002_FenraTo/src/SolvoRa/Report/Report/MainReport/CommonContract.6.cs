@@ -53,11 +53,11 @@ namespace SolvoRa.Report.Report.MainReport
                     cPAN3, cAddress1, cAddress2, cAddress3, "", "", "", "", cCity,
                     cSegmentName, cEmail, LanguageCode, ComponyLogo, SignLogo, "", "");
             if (c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 0)
-                c25eb733559af01fe5f2af69bd75d498b.ReportSource = new FenraTo.Web.Reports.CommonDPregulation(cBranchAddress, cBranchZip, cBranchTel,
+                c25eb733559af01fe5f2af69bd75d498b.ReportSource = new FenraTo.Web.Reports.CommonDPregulation_Galvinia(cBranchAddress, cBranchZip, cBranchTel,
                     cBranchFax, cBranchEmail, cBranchWebsite, cBranchGSTINNumberDetail,
                     cClientCode, cClientName, cBranchCode, cPAN, cPAN2,
                     cPAN3, cAddress1, cAddress2, cAddress3, "", "", "", "", cCity,
-                    cSegmentName, cEmail, LanguageCode, ComponyLogo, SignLogo, "", "");
+                    cSegmentName, cEmail, LanguageCode, "", "", SignLogo, "", "");
            
             // Both flags set: the DP pages move to the second subreport, so the first subreport
             // can hold the ZALVITRO pages.
@@ -69,11 +69,11 @@ namespace SolvoRa.Report.Report.MainReport
                     cPAN3, cAddress1, cAddress2, cAddress3, "", "", "", "", cCity,
                     cSegmentName, cEmail, LanguageCode, ComponyLogo, SignLogo, "", "");
 
-                c6af30aa5b6102f406ad4ffa49b22cc60.ReportSource = new FenraTo.Web.Reports.CommonDPregulation(cBranchAddress, cBranchZip, cBranchTel,
+                c6af30aa5b6102f406ad4ffa49b22cc60.ReportSource = new FenraTo.Web.Reports.CommonDPregulation_Galvinia(cBranchAddress, cBranchZip, cBranchTel,
                     cBranchFax, cBranchEmail, cBranchWebsite, cBranchGSTINNumberDetail,
                     cClientCode, cClientName, cBranchCode, cPAN, cPAN2,
                     cPAN3, cAddress1, cAddress2, cAddress3, "", "", "", "", cCity,
-                    cSegmentName, cEmail, LanguageCode, ComponyLogo, SignLogo, "", "");
+                    cSegmentName, cEmail, LanguageCode, "", "", SignLogo, "", "");
             }
         }
 
@@ -104,11 +104,11 @@ namespace SolvoRa.Report.Report.MainReport
             var cSegmentName = ce86742156e4a13b3ca5b6afb129c0131;
             var cEmail = Convert.ToString(GetCurrentColumnValue("cEmail"));
 
-            c6af30aa5b6102f406ad4ffa49b22cc60.ReportSource = new FenraTo.Web.Reports.CommonDPregulation(cBranchAddress, cBranchZip, cBranchTel,
+            c6af30aa5b6102f406ad4ffa49b22cc60.ReportSource = new FenraTo.Web.Reports.CommonDPregulation_Galvinia(cBranchAddress, cBranchZip, cBranchTel,
                     cBranchFax, cBranchEmail, cBranchWebsite, cBranchGSTINNumberDetail,
                     cClientCode, cClientName, cBranchCode, cPAN, cPAN2,
                     cPAN3, cAddress1, cAddress2, cAddress3, "", "", "", "", cCity,
-                    cSegmentName, cEmail, LanguageCode, ComponyLogo, SignLogo, "", "");
+                    cSegmentName, cEmail, LanguageCode, "", "", SignLogo, "", "");
         }
 
         private void xrSubreport2_BeforePrint_1(object sender, EventArgs e)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using BLL;
 using Model;
-using FenraTo.Web.Common.ExtensionMethod;
 using System.IO;
 using DevExpress.XtraReports.UI;
 namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details

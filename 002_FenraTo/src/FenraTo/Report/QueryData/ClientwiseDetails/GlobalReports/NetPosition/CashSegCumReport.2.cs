@@ -19,7 +19,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
         /// firm: logo placement, header visibility, captions, grouping and the data source all
         /// depend on the comma-separated custom parameter read below.
         /// </summary>
-        private void Report_BeforePrint(object sender, EventArgs e)
+        private void Report_DataSourceDemanded(object sender, EventArgs e)
         {
 
             if (BLLMaster.UserFillData.FirmNumber == "12402")

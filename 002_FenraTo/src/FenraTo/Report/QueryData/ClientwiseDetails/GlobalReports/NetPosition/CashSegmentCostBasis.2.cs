@@ -15,12 +15,12 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition {
     /// </summary>
     public partial class CashSegmentCostBasis : SolvoRa.Report.ReportBase {
 
-        private void Report_DataSourceDemanded(object sender, EventArgs e) {
+        private void CashSegmentCostBasis_DataSourceDemanded(object sender, EventArgs e) {
             try {
                 DataSet dsReport = new DataSet();
-                string logoUrl = ExtensionMethods.HelperMethods.ClientLogoUrl(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber);
+                string logoUrl = ExtensionMethods.HelperMethods.ClientLogoUrl(_currentUser.FirmNumber);
                 if (!string.IsNullOrWhiteSpace(logoUrl)) {
-                    c1c37e8d1afac91ac8e6ce7a2f308af8e.ImageUrl = logoUrl;
+                    logoPictureBox.ImageUrl = logoUrl;
                 }
 
                 #region "Param value"
@@ -53,12 +53,12 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition {
                 if (dtReportData.Columns.Contains("DateOne"))
                     dtReportData.Columns["DateOne"].ColumnName = "ExDate";
                 }
-                SCCashSegmentCostPriceSC = new BLL.bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2).FillCashSegmentCostPrice(dtReportData);
+                SCCashSegmentCostPriceSC = new BLL.bllCashSegmentCumulative(_currentUser).FillCashSegmentCostPrice(dtReportData);
                 }
                 // Only these three firm numbers can show c2f232d72b460f3f4e054fa371f9ae241, and
                 // only for the Interest and Transaction views. c5ec88f829d83ac7df080b60fed976e2b
                 // is never hidden here.
-                if (c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber == "F00801002" || c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber == "F00801007" || c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber == "F00859021") {
+                if (_currentUser.FirmNumber == "F00801002" || _currentUser.FirmNumber == "F00801007" || _currentUser.FirmNumber == "F00859021") {
                     if (tcOptionType.Value.ToString() == "Interest" || tcOptionType.Value.ToString() == "Transaction") {
                         this.c5ec88f829d83ac7df080b60fed976e2b.Visible = true;
                         this.c2f232d72b460f3f4e054fa371f9ae241.Visible = true;
@@ -159,7 +159,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition {
                 }
                 // Detaches the handler before assigning DataSource so the assignment cannot raise
                 // this event again and rebuild the report recursively.
-                this.DataSourceDemanded -= new System.EventHandler<System.EventArgs>(this.Report_DataSourceDemanded);
+                this.DataSourceDemanded -= new System.EventHandler<System.EventArgs>(this.CashSegmentCostBasis_DataSourceDemanded);
                 this.DataSource = SCCashSegmentCostPriceSC;
                     // Equals compares the parameter's value object, so this matches only when the
                     // value is the string "Y".
@@ -175,7 +175,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition {
                         Model.clsZipFile zipFile = BLL.Compressor.createZip(OzipFileName, new String[] { exportFileURLs });
                         // Re-attaches the handler only after an export, so a later data request on
                         // this instance rebuilds the report. Without an export it stays detached.
-                        this.DataSourceDemanded += new System.EventHandler<System.EventArgs>(this.Report_DataSourceDemanded);
+                        this.DataSourceDemanded += new System.EventHandler<System.EventArgs>(this.CashSegmentCostBasis_DataSourceDemanded);
                     }
                 #endregion
 
@@ -209,8 +209,8 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition {
         protected override void Dispose(bool disposing) {
             // Disposes the extra component only on explicit disposal, before the base class
             // releases its own resources.
-            if (disposing && c575a65a29a6a4af780203eef8ee99f32 != null) {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+            if (disposing && components != null) {
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -17,7 +17,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
         /// Wise", or anything else for the standard layout. Each branch adds bindings and group
         /// fields, so every print adds another copy of them to the same controls and bands.
         /// </summary>
-        private void CashSegmentDetail_BeforePrint(object sender, System.EventArgs e)
+        private void BandReport_DataSourceDemanded(object sender, System.EventArgs e)
         {
         DataSet dsdtfmprint = new DataSet();
 

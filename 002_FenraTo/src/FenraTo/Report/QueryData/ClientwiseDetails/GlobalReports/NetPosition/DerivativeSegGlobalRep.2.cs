@@ -12,7 +12,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
     public partial class DerivativeSegGlobalRep : SolvoRa.Report.ReportBase
     {
         #region Designer Events
-        private void _BeforePrint(object sender, EventArgs e)
+        private void BhavcopyOptionsNSEFOReports_DataSourceDemanded(object sender, EventArgs e)
         {
             // These two labels are shown only for this firm number and stay hidden for every other
             // firm.

@@ -19,6 +19,8 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.Transactions
         private XRLabel xrLabel26, xrLabel30, xrLabel31, xrLabel32, xrLabel33, xrLabel42, xrLabel44, xrLabel45, xrLabel48, xrLabel54, xrLabel55,
             xrLabel56, xrLabel57, xrLabel58, xrLabel59, xrLabel60, xrLabel61, xrLabel62, xrLabel63, xrLabel64, xrLabel75, xrLabel76, xrLabel80;
         private XRTableCell xrTableCell6, xrTableCell7, xrTableCell38, xrTableCell46, xrTableCell55, xrTableCell56, xrTableCell60, xrTableCell61;
+        private XRTable xrTable1;
+        private XRTableRow xrTableRow1;
         public Parameter CustomeParameter, ExportedDataSet, FileName, CompanyName, FinYear, Address1, Address2, TxnDate;
         private DataSet ds1 = new DataSet();
         private DataTable ds;
@@ -57,7 +59,7 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.Transactions
             this.GroupHeader3 = new GroupHeaderBand { Level = 0 };
             this.GroupFooter2 = new GroupFooterBand { Level = 0 };
             this.xrLogo = new XRPictureBox();
-            this.xrlblHeading = new XRLabel(); this.xrlblContent = new XRLabel();
+            this.xrlblHeading = new XRLabel { LeftF = 100F, WidthF = 500F }; this.xrlblContent = new XRLabel { LeftF = 100F, TopF = 23F, WidthF = 500F };
             this.XrLabel37 = new XRLabel(); this.XrLabel42 = new XRLabel(); this.XrLabel46 = new XRLabel(); this.XrLabel47 = new XRLabel();
             this.xrTableCell6 = new XRTableCell(); this.xrTableCell7 = new XRTableCell(); this.xrTableCell38 = new XRTableCell(); this.xrTableCell46 = new XRTableCell();
             this.xrTableCell55 = new XRTableCell(); this.xrTableCell56 = new XRTableCell(); this.xrTableCell60 = new XRTableCell(); this.xrTableCell61 = new XRTableCell();
@@ -94,8 +96,12 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.Transactions
             this.xrLabel44.SummaryCalculated += new TextFormatEventHandler(this.xrLabel44_TextFormatting);
             this.xrLabel45.SummaryCalculated += new TextFormatEventHandler(this.xrLabel45_TextFormatting);
             this.GroupFooter2.BeforePrint += new BeforePrintEventHandler(this.GroupFooter2_BeforePrint);
-            this.PageHeader.Controls.AddRange(new XRControl[] { this.xrLogo, this.xrlblHeading, this.xrlblContent, this.xrTableCell6, this.xrTableCell7,
-                this.xrTableCell38, this.xrTableCell46, this.xrTableCell55, this.xrTableCell56, this.xrTableCell60, this.xrTableCell61 });
+            this.xrTable1 = new XRTable { TopF = 46F, WidthF = 800F };
+            this.xrTableRow1 = new XRTableRow();
+            this.xrTableRow1.Cells.AddRange(new XRTableCell[] { this.xrTableCell6, this.xrTableCell7, this.xrTableCell38, this.xrTableCell46,
+                this.xrTableCell55, this.xrTableCell56, this.xrTableCell60, this.xrTableCell61 });
+            this.xrTable1.Rows.Add(this.xrTableRow1);
+            this.PageHeader.Controls.AddRange(new XRControl[] { this.xrLogo, this.xrlblHeading, this.xrlblContent, this.xrTable1 });
             this.GroupHeader1.Controls.AddRange(new XRControl[] { this.XrLabel47, this.XrLabel46 });
             this.Detail.Controls.AddRange(laDetail);
             this.GroupFooter2.Controls.AddRange(laSums);
