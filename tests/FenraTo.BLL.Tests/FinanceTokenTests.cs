@@ -52,6 +52,10 @@ namespace FenraTo.BLL.Tests
             DataTable loTrial = Compressor.DecompExecute<DataTable>(new BLLTrialBalance(goUser).getMultiFirmTrial(0, new DateTime(2024, 4, 1), new DateTime(2024, 5, 31), 0, "", "", "", 0, "", "", "", "", 0, "", 0, "", 0, "", "", "", "").ZipStream);
             Assert.Equal(300m, Convert.ToDecimal(loTrial.Rows[0]["Balance"]));
             Assert.Equal("Dr", loTrial.Rows[0]["BalanceType"]);
+            string lcType;
+            modUser loNextYear = new modUser { DataString = "LDBO", UserName = "ldbo", Password = "ldbo", FirmNumber = f, FinancialYear = "2025-2026" };
+            DataTable loOpening = Compressor.DecompExecute<DataTable>(new bllOpeningBalances(loNextYear).GetDosOpbalMaster("", "", "", 1, 1, 1, 1, "", out lcType).ZipStream);
+            Assert.Equal(300m, Convert.ToDecimal(loOpening.Rows[0]["Balance"]));
         }
 
         // LDMobClientService: only a token issued for this firm, client, software and report, not expired, passes.
@@ -72,7 +76,7 @@ namespace FenraTo.BLL.Tests
             Assert.False(bllService1.VerifyRequestToken(goUser, null));
         }
 
-        // Confirmation statement / cash cumulative: the buy-sell choice narrows the notional P&L, positions net the sides.
+        // Confirmation statement / cash cumulative / delivery / margin: the buy-sell choice narrows the notional P&L, positions net the sides.
         [Fact]
         public void Notional_and_cash_cumulative_from_trades()
         {
@@ -92,6 +96,11 @@ namespace FenraTo.BLL.Tests
             DataTable loCum = new bllCashSegmentCumulative(goUser).getCashCumulativeReport(0, "NSE", 1, "", 0, 0, new DateTime(2024, 6, 1), new DateTime(2024, 6, 30), 0, 0, 0, "", "", "", 0, "", "", false, "", 0, 0, DateTime.Today, "", "", "", "", 0, false, 0, 1);
             Assert.Equal(6m, Convert.ToDecimal(loCum.Rows[0]["NetQty"]));
             Assert.Equal("INFY", new bllCashSegmentCumulative(goUser).FillCashSegment(loCum)[0].XGroupDescription);
+            Exec("insert into ldclientmargin values (:f, 'C1', :d, 1000, 400)", "f", f, "d", new DateTime(2024, 6, 3));
+            string lcType;
+            DataTable loMargin = Compressor.DecompExecute<DataTable>(new bllIntialMarginStatement(goUser).getDosInitialmargin(new InitialMarginParam { tdTransactiondate = new DateTime(2024, 6, 3) }, "", 1, 1, "", out lcType, 1).ZipStream);
+            Assert.Equal(600m, Convert.ToDecimal(loMargin.Rows[0]["Shortfall"]));
+            Assert.Equal(10m, Convert.ToDecimal(new bllUltimateStatusDelivery(goUser).getNetFinalDeliverydt(0, f, new DateTime(2024, 6, 3), 0, "", "", 0, "", 0).Rows[0]["NetQty"]));
         }
 
         // Cheque print reports read the setup of the BIN and branch; the admin audit reports the users' option history.

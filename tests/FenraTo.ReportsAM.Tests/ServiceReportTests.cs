@@ -92,5 +92,46 @@ namespace FenraTo.ReportsAM.Tests
             Assert.Contains("Alpha Securities", lcPdf);
             Assert.Contains("FINANCIAL YEAR 2024-2025", lcPdf);
         }
+
+        // ReportProgressDuplexService (IXVATO 3.0, DER report 30): the firm from the first table,
+        // the year the service passes, one client group from the client table.
+        [Fact]
+        public void IXVATOClientSummary_prints_the_firm_and_year_ending()
+        {
+            DataSet loData = new DataSet();
+            DataTable loLines = loData.Tables.Add("Lines");
+            foreach (string lcColumn in new[] { "firmName", "clientID", "ref", "form_code", "description" })
+                loLines.Columns.Add(lcColumn);
+            loLines.Rows.Add(" Beta Capital ", "C1", "R1", "F1", "Brokerage");
+            loData.Tables.Add("client").Columns.Add("clientID");
+            loData.Tables["client"].Rows.Add("C1");
+            IXVATOClientSummary loReport = new IXVATOClientSummary(loData, "", null, "2024-2025");
+            foreach (string lcName in new[] { "orgid", "Month", "clientid", "mode", "StrReceiptNumber", "PaymentRefno", "Year", "Quarter" })
+                loReport.Parameters[lcName].Value = "";
+            loReport.Parameters["txtFrom"].Value = loReport.Parameters["txtTo"].Value = new DateTime(2024, 4, 1);
+            string lcPdf = Pdf(loReport);
+            Assert.Contains("Beta Capital", lcPdf);
+            Assert.DoesNotContain(" Beta Capital ", lcPdf);
+            Assert.Contains("For the year ending : 2024-2025", lcPdf);
+        }
+
+        // MyService.10 (span interest mail): each client code gets its own header, built again
+        // for every group rather than added beside the one before.
+        [Fact]
+        public void SpanInterest_prints_one_header_per_client()
+        {
+            SpanInterest loReport = new SpanInterest(goUser, null, "", null);
+            loReport.Parameters[SolvoRa.Report.clsAddonConstants.PROPERTY_COMPANY_NAME].Value = "Gamma Stock Broking";
+            loReport.Parameters[SolvoRa.Report.clsAddonConstants.PROPERTY_FROM_TO_DATE].Value = "From 01-Apr-2024 To 30-Apr-2024";
+            loReport.DataSource = new List<SpanInterestCalculationSC>
+            {
+                new SpanInterestCalculationSC { CCLIENTCODE = "C100", CCLIENTCID = "ID-100" },
+                new SpanInterestCalculationSC { CCLIENTCODE = "C200", CCLIENTCID = "ID-200" }
+            };
+            string lcPdf = Pdf(loReport);
+            Assert.Equal(2, lcPdf.Split(new[] { "Gamma Stock Broking" }, StringSplitOptions.None).Length - 1);
+            Assert.Contains("From 01-Apr-2024 To 30-Apr-2024", lcPdf);
+            Assert.True(lcPdf.IndexOf("ID-100") < lcPdf.IndexOf("ID-200"));
+        }
     }
 }

@@ -234,5 +234,41 @@ namespace FenraTo.ReportsNZ.Tests
             Assert.Contains("CM0042", lcXls);
             Assert.Contains("ICCL Clearing", lcXls);
         }
+
+        // MyService.2.svc (SEBI ledger) and the duplex service: the firm's header, footer and PAN come
+        // from tblLDAdmin; a blank header falls back to the fixed wording.
+        [Fact]
+        public void RptFinLedger_prints_header_and_pan_from_the_admin_row()
+        {
+            DataSet loSet = new DataSet();
+            loSet.Tables.Add(Table("tblMasterVoucher", new[] { "EntryID" }, new object[] { "E1" }));
+            loSet.Tables.Add(Table("tblLDAdmin", new[] { "TaxNumber", "Header1", "Header2", "Header3", "Message1", "Message2", "Message3", "Message4", "Message5" },
+                new object[] { "AAACA1234B", "Ledger of NZ", " ", "", "Write to nz@alpha", "", "", "", "" }));
+            string lcXls = Export(new RptFinLedger(loSet, goUser, null, "", null), true);
+            Assert.Contains("Ledger of NZ", lcXls);
+            Assert.Contains("Periodic update of application progress", lcXls);
+            Assert.Contains("Write to nz@alpha", lcXls);
+            Assert.Contains("PAN NUMBER : AAACA1234B", lcXls);
+        }
+
+        // ReportProgressDuplexService.26 (weekly ledger, one account): the period end the service sets
+        // heads the confirmation lines; the all-accounts heading replaces the letterhead (detail layout).
+        [Fact]
+        public void RptWeeklyLedger_heads_the_confirmation_with_the_period_end()
+        {
+            DataSet loSet = new DataSet();
+            loSet.Tables.Add(Table("act_mst", new[] { "StrHoldAcNo", "dpid" }, new object[] { "H1", "IN300123" }));
+            loSet.Tables.Add(Table("company_mst", new[] { "PANNO", "letterheadline1", "letterheadline2", "letterheadline3", "lastline1", "lastline2", "lastline3", "lastline4", "lastline5", "heading1", "heading2", "FootNote1", "FootNote2" },
+                new object[] { "AAACA1234B", "", "", "", "", "", "", "", "", "", "", "", "" }));
+            for (int lnTable = 2; lnTable < 7; lnTable++) loSet.Tables.Add(new DataTable("t" + lnTable));
+            RptWeeklyLedger loReport = new RptWeeklyLedger(loSet, new DataTable(), goUser);
+            loReport.Parameters["enddate"].Value = new DateTime(2024, 3, 31);
+            loReport.Parameters["pcDetail"].Value = true;
+            string lcXls = Export(loReport, true);
+            Assert.Contains("ALL ACCOUNTS", lcXls);
+            string lcEnd = new DateTime(2024, 3, 31).ToString("dd/MM/yyyy");
+            Assert.Contains("Confirmation of Account or " + lcEnd + "-Debit(Receipt", lcXls);
+            Assert.Contains("Confirmation of Account or " + lcEnd + "-Credit(Delivery", lcXls);
+        }
     }
 }

@@ -102,5 +102,79 @@ namespace FenraTo.SolvoRaReports.Tests
             Assert.Contains("Infosys Ltd", lcPdf);
             Assert.Contains("NSE", lcPdf);
         }
+        // ReportProgressDuplexService (portfolio PDF): the sections come as one XML data set whose
+        // tables stand in a fixed order (portfolio, ELM, bill age, VAR, F&O bill, cash bill, open
+        // trade, exchange-wise, MTM, gross, top five); only sections with rows print.
+        [Fact]
+        public void CashDerFinPortfolioRpt_prints_gross_and_top_five_sections()
+        {
+            DataSet loDs = new DataSet("Portfolio");
+            for (int i = 0; i < 11; i++)
+            {
+                DataTable loTable = loDs.Tables.Add("T" + i);
+                loTable.Columns.Add("Column"); loTable.Columns.Add("Column1");
+                foreach (string lcCol in new[] { "Column2", "Column3", "Column4", "Column5" }) loTable.Columns.Add(lcCol, typeof(decimal));
+            }
+            loDs.Tables[9].Rows.Add("", "", 125000.5m, 2500m, 0m, -300.25m);
+            loDs.Tables[10].Rows.Add("+", "Reliance", 0m, 0m, 0m, 0m);
+            string lcFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            loDs.WriteXml(lcFile, XmlWriteMode.WriteSchema);
+
+            CashDerFinPortfolioRpt loRpt = new CashDerFinPortfolioRpt();
+            loRpt.CurrentUser = goUser;
+            loRpt.Parameters["XMLReport"].Value = lcFile;
+            string lcPdf = Export(loRpt, false);
+            File.Delete(lcFile);
+
+            Assert.Contains("(Test Broking)", lcPdf);
+            Assert.Contains("(2,500.00)", lcPdf);
+            Assert.Contains("(-300.25)", lcPdf);
+            Assert.Contains("(Reliance)", lcPdf);
+        }
+        // MyService (ultimate delivery status): the criteria travel Base64-serialised in
+        // CustomeParameter and the rows as the XML file FileName names in ReportFiles/; the common
+        // status form groups the cheques by client.
+        [Fact]
+        public void UltimateStatusDeliveryRpt_groups_cheques_by_client()
+        {
+            DataTable loTable = new DataTable("Ultimate");
+            foreach (string lcCol in new[] { "ACCTYPE", "ACNO", "CHECKNAME", "CLIENTNO", "DTSENT", "NAME", "BRID", "FIBSACCT", "CHECKNO", "DEPID" })
+                loTable.Columns.Add(lcCol);
+            loTable.Rows.Add("SB", "A100", "Ravi", "C01", "01/04/2025", "Ravi Kumar", "B1", "F1", "1001", "D1");
+            loTable.Rows.Add("CA", "A200", "Meena", "C02", "02/04/2025", "Meena Shah", "B1", "F2", "1002", "D1");
+            string lcName = Guid.NewGuid().ToString("N");
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "ReportFiles");
+            loTable.WriteXml(AppDomain.CurrentDomain.BaseDirectory + "ReportFiles/" + lcName + ".xml", XmlWriteMode.WriteSchema);
+
+            UltimateStatusDeliveryRpt loRpt = new UltimateStatusDeliveryRpt(goUser);
+            loRpt.CustomeParameter.Value = Convert.ToBase64String(Serialization.Server.Serialize(new UltimateStatusDeliveryCriteria { FormType = FormTypeName.UltimateStatusCommon }));
+            loRpt.FileName.Value = lcName;
+            loRpt.CompanyName.Value = "Broking";
+            string lcPdf = Export(loRpt, false);
+
+            Assert.Contains("(Broking)", lcPdf);
+            Assert.Contains("(C01)", lcPdf);
+            Assert.Contains("(Meena)", lcPdf);
+            Assert.Contains("(02/04/2025)", lcPdf);
+        }
+        // ClsLDMobClient (mobile holding statement, PDF or Excel): the holdings go in as the data
+        // source, the header values as parameters.
+        [Fact]
+        public void HoldingStatementRpt_lists_holdings_under_the_header()
+        {
+            var laHoldings = new System.Collections.Generic.List<modHoldingXReport> {
+                new modHoldingXReport { BOID = "1201090000012345", ISIN = "INE009A01021", ScripName = "Infosys", Quantity = 150m },
+                new modHoldingXReport { BOID = "1201090000012345", ISIN = "INE002A01018", ScripName = "Reliance", Quantity = 40m } };
+            HoldingStatementRpt loRpt = new HoldingStatementRpt(null);
+            loRpt.DataSource = laHoldings;
+            loRpt.Parameters["pCompanyName"].Value = "Broking";
+            loRpt.Parameters["pBoId"].Value = "1201090000012345";
+            string lcXls = Export(loRpt, true);
+
+            Assert.Contains("Broking", lcXls);
+            Assert.Contains("INE002A01018", lcXls);
+            Assert.Contains("Infosys", lcXls);
+            Assert.Contains("150", lcXls);
+        }
     }
 }

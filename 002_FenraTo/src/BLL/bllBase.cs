@@ -17,7 +17,7 @@ namespace BLL
     /// Base of the business layer: download folder, logs, converters, Web.config values, mail,
     /// and the database access of every bll class (the session's modUser names the login).
     /// </summary>
-    public class bllBase : IDisposable
+    public partial class bllBase : IDisposable
     {
         public static string datefmt = "dd/MM/yyyy";
         public static string moduleName = "Report";

@@ -8,7 +8,7 @@ using Model.MainReport;
 namespace BLL
 {
     /// <summary>Contract-note data: the firm's logo and the advertisement images printed on the notes.</summary>
-    public class bllContracts : bllLDClassLibrary
+    public partial class bllContracts : bllLDClassLibrary
     {
         public bllContracts(modUser toUser) : base(toUser) { }
 

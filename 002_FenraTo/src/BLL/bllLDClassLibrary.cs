@@ -10,7 +10,7 @@ namespace BLL
     /// Hands the session's calls on to 008's class library (Velmera.ldclasslibrary for the session
     /// and plain queries, AldeRia.ldclasslibrary for the masters), logged in as the session's user.
     /// </summary>
-    public class bllLDClassLibrary : bllBase
+    public partial class bllLDClassLibrary : bllBase
     {
         public bllLDClassLibrary(modUser toUser) : base(toUser) { }
 

@@ -9,7 +9,7 @@ namespace FenraTo.Web.Reports
 {
     public partial class DematConf : DevExpress.XtraReports.UI.XtraReport
     {
-        private void c95b6350053d58156b871edcdc805dc59(System.Object sender, System.EventArgs e)
+        private void InvoiceForm_DataSourceDemanded(System.Object sender, System.EventArgs e)
         {
 
             var currentReport = "";

@@ -168,6 +168,56 @@ namespace FenraTo.Web.Reports
         private DevExpress.XtraReports.UI.XRControlStyle Total2;
         private DevExpress.XtraReports.UI.XRControlStyle Total3;
         private DevExpress.XtraReports.UI.XRLine xrLine2;
+        private DevExpress.XtraReports.UI.XRTableCell ccb43f057ce1072df24070ac47f6e9af8, c6f33678354cacf5a69a3c9678fbbb2cc, cbc7a331071c11a81f4f9a3de2c760e8c, cbba278825a2f3819f369029234d99dc8, ca59b5a1ea899e5d9e9a35c8191ed04c5;
+        private DevExpress.XtraReports.UI.XRTableCell c05ad50b18283245b2e3af9b5ed58d8f4, c6628f48f0026b3bc2b4d238380a9272b, c92872db99585ac020d80a8fa712a4c92, c7274ce5ac512ed8ed59c9538f571538f, cfa196ddb8d0b53b6c5a267c1efe237a3, cf6bd0c7d56e06a7453b02832256d4647;
+        private Double ccdbd0534f292038f7dee348fd735fdef, c3ffc63de519260f261d7c931a9743819, c2f87a7ffc52fa0c8e9f355ada9931756, cebdbd7399ac68656b557efef25e67044, cbb2663fad3e9fcca8ceca254f583e561, c3aba34fcc36293bece2352bc2712d6eb, c9df3e2e03ca034da052b58356c0cdea1;
+        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 => components;
+
+        // The cell text as it is shown; the callers parse it as the amount.
+        private string c3b3df31caf4444a72a26d6b0f058ddec(string tcText)
+        {
+            return tcText;
+        }
+
+        private void InitializeComponent()
+        {
+            Detail = new DetailBand(); TopMargin = new TopMarginBand(); BottomMargin = new BottomMarginBand(); PageHeader = new PageHeaderBand();
+            GroupHeader1 = new GroupHeaderBand { Level = 3 }; GroupHeader2 = new GroupHeaderBand { Level = 2 }; GroupHeader3 = new GroupHeaderBand { Level = 1 }; GroupHeader4 = new GroupHeaderBand();
+            GroupFooter1 = new GroupFooterBand { Level = 3 }; GroupFooter3 = new GroupFooterBand { Level = 1 };
+            DetailReport = new DetailReportBand(); Detail1 = new DetailBand();
+            xrPictureBox1 = new XRPictureBox(); xrLabel9 = new XRLabel { WidthF = 600F }; xrLblFinancialYear = new XRLabel { WidthF = 400F };
+            xrLblRunDate = new XRLabel(); xrLblRunTime = new XRLabel(); xrPageInfo1 = new XRPageInfo(); xrTime = new XRPageInfo();
+            xrPageInfo1.PageInfo = xrTime.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
+            xrTable1 = new XRTable(); xrTableRow1 = new XRTableRow(); xrTable2 = new XRTable(); xrTableRow2 = new XRTableRow(); xrTable3 = new XRTable(); xrTableRow6 = new XRTableRow();
+            xrTableCell6 = new XRTableCell(); xrTableCell7 = new XRTableCell(); xrTableCell60 = new XRTableCell(); xrTableCell71 = new XRTableCell();
+            ccb43f057ce1072df24070ac47f6e9af8 = new XRTableCell(); c6f33678354cacf5a69a3c9678fbbb2cc = new XRTableCell(); cbc7a331071c11a81f4f9a3de2c760e8c = new XRTableCell();
+            cbba278825a2f3819f369029234d99dc8 = new XRTableCell(); ca59b5a1ea899e5d9e9a35c8191ed04c5 = new XRTableCell();
+            c05ad50b18283245b2e3af9b5ed58d8f4 = new XRTableCell(); c6628f48f0026b3bc2b4d238380a9272b = new XRTableCell(); c92872db99585ac020d80a8fa712a4c92 = new XRTableCell();
+            c7274ce5ac512ed8ed59c9538f571538f = new XRTableCell(); cfa196ddb8d0b53b6c5a267c1efe237a3 = new XRTableCell(); cf6bd0c7d56e06a7453b02832256d4647 = new XRTableCell();
+            Parameters.AddRange(new[] { cbxFilename = new Parameter { Name = "cbxFilename", Value = "" }, xrBoolPageBreak = new Parameter { Name = "xrBoolPageBreak", Value = false } });
+            foreach (string lcName in new[] { "orgid", "Month", "clientid", "mode", "StrReceiptNumber", "PaymentRefno", "Year", "Quarter", "txtFrom", "txtTo" })
+                Parameters.Add(new Parameter { Name = lcName, Value = "" });
+            xrTableRow1.Cells.AddRange(new[] { xrTableCell6, xrTableCell7, ccb43f057ce1072df24070ac47f6e9af8, c6f33678354cacf5a69a3c9678fbbb2cc, cbc7a331071c11a81f4f9a3de2c760e8c, cbba278825a2f3819f369029234d99dc8, ca59b5a1ea899e5d9e9a35c8191ed04c5 });
+            xrTable1.Rows.Add(xrTableRow1);
+            xrTableRow6.Cells.AddRange(new[] { xrTableCell71, c6628f48f0026b3bc2b4d238380a9272b, c7274ce5ac512ed8ed59c9538f571538f, cf6bd0c7d56e06a7453b02832256d4647 });
+            xrTable3.Rows.Add(xrTableRow6);
+            xrTableRow2.Cells.AddRange(new[] { xrTableCell60, c05ad50b18283245b2e3af9b5ed58d8f4, c92872db99585ac020d80a8fa712a4c92, cfa196ddb8d0b53b6c5a267c1efe237a3 });
+            xrTable2.Rows.Add(xrTableRow2);
+            xrTable1.WidthF = xrTable2.WidthF = xrTable3.WidthF = 750F;
+            GroupHeader2.BeforePrint += c963e7450004685d10d609bfe7a087663;
+            GroupHeader3.BeforePrint += GroupHeader3_BeforePrint;
+            xrTableCell6.BeforePrint += xrTableCell92_BeforePrint;
+            ccb43f057ce1072df24070ac47f6e9af8.BeforePrint += c6fae4fa78a80ddb4d47d6d67c9d720e9;
+            cbba278825a2f3819f369029234d99dc8.BeforePrint += c59b0a7f7d3c82ee4bc8031a4a0c7958c;
+            ca59b5a1ea899e5d9e9a35c8191ed04c5.BeforePrint += cdf6a6d9c7a419261b11db8cd3c63a71d;
+            BeforePrint += IXVATOClientSummary_BeforePrint;
+            PageHeader.Controls.AddRange(new XRControl[] { xrPictureBox1, xrLabel9, xrLblFinancialYear, xrLblRunDate, xrPageInfo1, xrLblRunTime, xrTime });
+            Detail1.Controls.Add(xrTable1);
+            DetailReport.Bands.Add(Detail1);
+            GroupFooter3.Controls.Add(xrTable3);
+            GroupFooter1.Controls.Add(xrTable2);
+            Bands.AddRange(new Band[] { TopMargin, PageHeader, GroupHeader1, GroupHeader2, GroupHeader3, GroupHeader4, Detail, DetailReport, GroupFooter3, GroupFooter1, BottomMargin });
+        }
 
         MemoryStream moStrLogo = null;
         Model.modUser moLoginUser = new Model.modUser();
@@ -214,7 +264,7 @@ namespace FenraTo.Web.Reports
             if (!String.IsNullOrWhiteSpace(picpath))
             {
                 xrPictureBox1.ImageUrl = picpath;
-                if (moLoginUser.FirmNumber == AS.pCOClientID)
+                if (moLoginUser.FirmNumber == SoftwareDefaultCategoryForms.Default_ClientID)
                 {
                     xrPictureBox1.LocationFloat = new DevExpress.Utils.PointFloat(626.1059F, 8.708309F);
                     xrPictureBox1.SizeF = new System.Drawing.SizeF(181.29F, 52F);

@@ -16,7 +16,7 @@ namespace FenraTo.Web.Reports
         /// With a client id it reads the file at the given path and keeps that client's rows.
         /// Without one it reads the file from the download folder unfiltered.
         /// </summary>
-        private void c95b6350053d58156b871edcdc805dc59(object sender, System.EventArgs e)
+        private void PoolDematConf_Galvinia_DataSourceDemanded(object sender, System.EventArgs e)
         {
 
             DateTime ldtStartDt = Convert.ToDateTime(c4007bb623318eac17d3df9441ab217be.Value);
@@ -211,9 +211,9 @@ namespace FenraTo.Web.Reports
             // status, including an empty one, is passed "Pending".
             this.c204f5f52446b4777f28fd7348532a628 = Convert.ToString(this.GetCurrentColumnValue("REC_vchStatus")).Trim();
             if (this.c204f5f52446b4777f28fd7348532a628.ToUpper() == "INACTIVE")
-                this.c694412534ab8aaa5d2b229b6dbf3fc51("INACTIVE");
+                this.ApplyBrandColors("INACTIVE");
             else
-                this.c694412534ab8aaa5d2b229b6dbf3fc51("Pending");
+                this.ApplyBrandColors("Pending");
         }
 
         private void c815879f1827b6c05d3f0fc2f9dfca412(object sender, System.ComponentModel.CancelEventArgs e)

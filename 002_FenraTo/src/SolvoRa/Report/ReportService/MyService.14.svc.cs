@@ -336,7 +336,7 @@ namespace SolvoRa.Report.ReportService
             return lcPath;
         }
 
-        private string que(DateTime tdDate, out string tcCashString, out string tcfnoString, string tcMainString, string tcSubSTring)
+        private string getCondition(DateTime tdDate, out string tcCashString, out string tcfnoString, string tcMainString, string tcSubSTring)
         {
             tcCashString = "";
             tcfnoString = "";

@@ -116,7 +116,7 @@ namespace SolvoRa.Report.ReportService
                         BatchReportList.AddRange(ReportPropertiesSubList);
                         // The chunk is passed as task state rather than captured, so each task
                         // keeps its own list although the loop variable changes.
-                        MainTask.Add(Task.Factory.StartNew(t => RenderTaskTwo((List<PDFAnnexure>)t), ReportPropertiesSubList));
+                        MainTask.Add(Task.Factory.StartNew(t => RenderTaskTwo((List<PDFAnnexure>)t, ToFileName), ReportPropertiesSubList));
 
 
                         foreach (PDFAnnexure Object in ReportPropertiesSubList)

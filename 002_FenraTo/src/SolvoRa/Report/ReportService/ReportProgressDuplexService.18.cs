@@ -121,7 +121,7 @@ namespace SolvoRa.Report.ReportService
                 }
 
                 IUriStreamService UriStreamService = richServer.GetService<IUriStreamService>();
-                UriStreamService.RegisterProvider(new GetLogoForMailMerge(imgByte));
+                UriStreamService.RegisterProvider(new MyService.GetLogoForMailMerge(imgByte));
 
                 // Only "Bank" and "Standard Bank" get one PDF per client. Any other bank value
                 // merges every row into a single PDF.

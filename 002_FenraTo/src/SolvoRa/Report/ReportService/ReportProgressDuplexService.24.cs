@@ -1,6 +1,7 @@
 namespace SolvoRa.Report.ReportService
 {
     using BLL;
+    using BLL.Report.Helper;
     using DevExpress.XtraReports.UI;
     using FenraTo.Web;
     using Model;

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Threading;
 using System.ServiceModel;
 using BLL;
+using BLL.Report.Helper;
 using Model;
 using System.Data.SqlClient;
 using System.Xml.Serialization;

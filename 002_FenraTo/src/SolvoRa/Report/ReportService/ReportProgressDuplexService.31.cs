@@ -304,7 +304,7 @@ namespace SolvoRa.Report.ReportService
                 IUriStreamService uriStreamService = documentServer.GetService<IUriStreamService>();
                 // The logo provider is registered even when no logo exists. It then receives null
                 // bytes.
-                uriStreamService.RegisterProvider(new GetLogoForMailMerge(logoBytes));
+                uriStreamService.RegisterProvider(new MyService.GetLogoForMailMerge(logoBytes));
 
                 if (lcSelectedText.Equals("SELECTED_TEXT_OPTION") || lcSelectedText.Equals("Both"))
                 {

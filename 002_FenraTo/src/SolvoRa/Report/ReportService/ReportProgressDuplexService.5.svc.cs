@@ -124,7 +124,7 @@ namespace SolvoRa.Report.ReportService
             IUriStreamService service = richEdit.GetService<IUriStreamService>();
             // The provider is registered on the template document so image references in it are
             // served from the logo bytes during the merge.
-            service.RegisterProvider(new GetLogoForMailMerge(img));
+            service.RegisterProvider(new MyService.GetLogoForMailMerge(img));
 
             if (SelectedText.Equals("Send Opening Letter") || SelectedText.Equals("Exchange Opening Letter"))
             {

@@ -1,5 +1,6 @@
 #pragma warning disable CS1591
 using BLL;
+using BLL.Report.Helper;
 using DevExpress.XtraReports.UI;
 using Model;
 using Serialization;

@@ -599,5 +599,27 @@ namespace SolvoRa.Report.ReportService
         {
             BLL.bllBase.WriteLog(tcReport, string.Join("|", tcRequestID, tcDate, tcPath, tnBatches), "ExportLedgerLog", true, true);
         }
+    
+        // GeneratePdfFiles: the statement of account of each client of the chunk, its annexure record
+        // as <download>\<folder><client>_SOA.pdf (the file the batch's status names).
+        private void RenderTaskTwo(List<PDFAnnexure> taClients, string tcFolder)
+        {
+            foreach (PDFAnnexure loClient in taClients)
+            {
+                DataTable ldtSoa = new DataTable("SOA");
+                System.ComponentModel.PropertyDescriptorCollection loProps = System.ComponentModel.TypeDescriptor.GetProperties(loClient);
+                foreach (System.ComponentModel.PropertyDescriptor loProp in loProps) ldtSoa.Columns.Add(loProp.Name, typeof(string));
+                DataRow loRow = ldtSoa.NewRow();
+                foreach (System.ComponentModel.PropertyDescriptor loProp in loProps) loRow[loProp.Name] = Convert.ToString(loProp.GetValue(loClient));
+                ldtSoa.Rows.Add(loRow);
+                DataSet ldsSoa = new DataSet();
+                ldsSoa.Tables.Add(ldtSoa);
+                using (DevExpress.XtraReports.UI.XtraReport loReport = new DevExpress.XtraReports.UI.XtraReport())
+                {
+                    FenraTo.Web.Reports.DuplexReportLayout.Build(loReport, ldsSoa, "SOA");
+                    loReport.ExportToPdf(BLL.bllBase.getDownloadPath("", false) + tcFolder + loClient.CCLIENTCODE + "_SOA.pdf");
+                }
+            }
+        }
     }
 }

@@ -11,6 +11,99 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
 {
 	public partial class RPTDeliveryPosition : ReportBase
 	{
+		private DevExpress.XtraReports.UI.DetailBand c84c2de18c434843e8e4fbb88f71ce638;
+		private DevExpress.XtraReports.UI.XRTable caec5721492dbc6fc725421799a431a60;
+		private DevExpress.XtraReports.UI.XRTableRow cb8a35686b0bae15b529a4fce04c31c32;
+		private DevExpress.XtraReports.UI.XRTableCell ce2225eaa7f9260159dba7bf2053237d5;
+		private DevExpress.XtraReports.UI.XRTableCell cc8badf510e09b30bc76f3cf8e24c377e;
+		private DevExpress.XtraReports.UI.XRTableCell cd0e24116deb7c888fab9703ad84037b2;
+		private DevExpress.XtraReports.UI.XRTableCell cc70810498ed7d1765b70efd4770085fc;
+		private DevExpress.XtraReports.UI.XRTableCell cf6d0428e249508961088da69c06fd994;
+		private DevExpress.XtraReports.UI.XRTableCell cddd9529085a81580bf8c3d75fe0fdd2d;
+		private DevExpress.XtraReports.UI.XRTableCell c2e647cf4bb7d257c339b076ae461bd0b;
+		private DevExpress.XtraReports.UI.XRTableCell c106328620d8e150d71153192ef8567ee;
+		private DevExpress.XtraReports.UI.XRTableCell c1df0cb706a12216c9ae192f5e4046fdd;
+		private DevExpress.XtraReports.UI.XRTableCell c0e1b8e1f913f10bf42874114bc18fb9f;
+		private DevExpress.XtraReports.UI.XRTableCell c55a74872897d18ba5a2bf58cbd34e8fd;
+		private DevExpress.XtraReports.UI.XRTableCell c39b039767443098c154e0a7cfa8b871d;
+		private DevExpress.XtraReports.UI.XRTableCell c01f7f5347d59b7ad846fca08890fd6af;
+		private DevExpress.XtraReports.UI.XRTableCell c433f963f59bc7a72faccc6563d39dfa9;
+		private DevExpress.XtraReports.UI.XRTableCell c0c2cc38e94bea450ba0a81bb6870d52d;
+		private DevExpress.XtraReports.UI.TopMarginBand ccc11624532f7fa1c0fafb2e143a24bc9;
+		private DevExpress.XtraReports.UI.BottomMarginBand c7f4a597312cd0a66fba213b67bf8af57;
+		private DevExpress.XtraReports.UI.PageHeaderBand c53f4b70da7e5dabf0b11ce3e02b54d28;
+		private DevExpress.XtraReports.UI.XRLabel c6f1db9144c1d00f25cf36fd369ae7e92;
+		private DevExpress.XtraReports.Parameters.Parameter ReportHeader;
+		private DevExpress.XtraReports.UI.XRLabel c26cb548325ae042ac81873e9172a515e;
+		private DevExpress.XtraReports.UI.XRLine c6e0072e53dadeafad89f2dfa1a554c66;
+		private DevExpress.XtraReports.UI.XRLabel cea2312d14e87790b7d8f05344a95fef2;
+		private DevExpress.XtraReports.Parameters.Parameter Address2;
+		private DevExpress.XtraReports.UI.XRLabel ccecdd00b7adec0defe6f0cc140664eec;
+		private DevExpress.XtraReports.Parameters.Parameter CompanyName;
+		private DevExpress.XtraReports.UI.XRLabel c74166b62a9caecf9c43126d0d951c643;
+		private DevExpress.XtraReports.Parameters.Parameter Address1;
+		private DevExpress.XtraReports.UI.XRPageInfo c7a3f61402480614edf35ba55600813f4;
+		private DevExpress.XtraReports.UI.XRLabel c646f5d50630e49a020634d09128b4cb6;
+		private DevExpress.XtraReports.UI.XRPageInfo ccc0f83c6646c7bf038123a4004ec92d4;
+		private DevExpress.XtraReports.UI.XRLabel cc5ce78cb74af5520e2e133e69e145dd3;
+		private DevExpress.XtraReports.UI.XRPageInfo c4605937b7285b350d525e2b6ac7600d8;
+		private DevExpress.XtraReports.UI.XRLabel c6edd778d5dc1b1d24f1ac5e2f9613acf;
+		private DevExpress.XtraReports.UI.XRPictureBox c1c37e8d1afac91ac8e6ce7a2f308af8e;
+		private DevExpress.XtraReports.UI.XRLabel c06403f7d10f001bc186c982dcbe802a4;
+		private DevExpress.XtraReports.UI.XRLabel cbd85dbd89257b1f67094c025b0171d24;
+		private DevExpress.XtraReports.Parameters.Parameter TxnDate;
+		private DevExpress.XtraReports.Parameters.Parameter ExchBookType;
+		private DevExpress.XtraReports.Parameters.Parameter FinYear;
+		private DevExpress.XtraReports.UI.GroupHeaderBand cc868f79ab1c0cc18dc902a1a9386d5c8;
+		private DevExpress.XtraReports.UI.XRLine c8e626c8b8375c1642681fbb05d3290ca;
+		private DevExpress.XtraReports.UI.XRTable cd57bc88a1ce2751c6ba6ecdf4ac37a29;
+		private DevExpress.XtraReports.UI.XRTableRow cd4fa34f5f9a8555018948c2899bdcb69;
+		private DevExpress.XtraReports.UI.XRTableCell cb35effec94a8f922e719d77725c7d4e7;
+		private DevExpress.XtraReports.UI.XRTableCell c19f907a0b6c6a87cd4bb1692bea54158;
+		private DevExpress.XtraReports.UI.XRTableCell c60e655c1485df56955ed75614525aaf1;
+		private DevExpress.XtraReports.UI.XRTableCell c54e8a49681366d252b6e1aeb11406360;
+		private DevExpress.XtraReports.UI.XRTableCell c138fd84712fb3c1b6671d3d13da1da94;
+		private DevExpress.XtraReports.UI.XRTableCell c50b635b2577d0867a6de39a1c1582720;
+		private DevExpress.XtraReports.UI.XRTableCell cd374da589d94770951cb87e0fc7a62a3;
+		private DevExpress.XtraReports.UI.XRTableCell c763fc2a050f82380cbf2bab379e24c4e;
+		private DevExpress.XtraReports.UI.GroupHeaderBand c9be709545d68f90b324abedf75bb58da;
+		private DevExpress.XtraReports.UI.XRLabel cc5d13990003759a309fbbf27a5ba75da;
+		private DevExpress.XtraReports.UI.XRLabel c213e031e6fbdbc5b7b9cb2b2b99a0e4c;
+		private DevExpress.XtraReports.UI.XRLabel c792df3cc54ba4c931b29e1d2aa8ca366;
+		private DevExpress.XtraReports.UI.XRLabel ca8cfe2b2f1088c95080ac74093ae7c31;
+		private DevExpress.XtraReports.UI.XRLabel c6bf906f99b09a0b2ed6d8a80db52a237;
+		private DevExpress.XtraReports.UI.XRLabel cbe0847511f1007ea4f57e95ea8dbe924;
+		private DevExpress.XtraReports.UI.XRLabel c608501b82d8893ca39ecc25faca90ab7;
+		private DevExpress.XtraReports.UI.XRLabel c34d36efac4409fc95cec46b5714698b0;
+		private DevExpress.XtraReports.UI.XRLabel cc14be3192c523b4bc6a6d6bb84cf3ffa;
+		private DevExpress.XtraReports.UI.XRLabel c0545612ec84e7e6901e10f09f7350883;
+		private DevExpress.XtraReports.UI.XRLabel c01102aa502e277562496d8e4cbf591b0;
+		private DevExpress.XtraReports.UI.XRLabel c539a0b4f69513fda92c92aff753847ad;
+		private DevExpress.XtraReports.UI.XRLabel ca632c4b21afc16d87a5f96e627d7ecc2;
+		private DevExpress.XtraReports.UI.XRLabel cd91d347ea5355a09e448f4e64818f0c0;
+		private DevExpress.XtraReports.UI.XRLabel cfade56afc5d8e9d260e16a462b8d891f;
+		private DevExpress.XtraReports.UI.XRLabel ca7ab205c6de43ade529576f5c38e69b3;
+		private DevExpress.XtraReports.UI.XRLabel cee64c0912655ee17acd2e883923b03e0;
+		private DevExpress.XtraReports.UI.XRLabel c67bd0dd4b388165200e301afa8677d33;
+		private DevExpress.XtraReports.Parameters.Parameter FileName;
+		private DevExpress.XtraReports.Parameters.Parameter c19eb0bdff3fb611409d63174a38acefc;
+		private DevExpress.XtraReports.Parameters.Parameter DeliveryStatus;
+		private DevExpress.XtraReports.Parameters.Parameter cf392f0deee09e3ef171e9e1c72081944;
+		private DevExpress.XtraReports.UI.GroupFooterBand c5ec88f829d83ac7df080b60fed976e2b;
+		private DevExpress.XtraReports.UI.XRLine c5b9259ff4ed4e568ac0a456f7bdb6e49;
+		private DevExpress.XtraReports.UI.XRControlStyle c6fc8c7a13687f12e0390ef058109a1b4;
+		private DevExpress.XtraReports.UI.XRControlStyle cf0793a2cc676861449ab66d0a3abbd8c;
+		private DevExpress.XtraReports.UI.XRControlStyle c7d4cbd52bd4ef9c28bcd073c813ad1e3;
+		private DevExpress.XtraReports.UI.XRControlStyle cc2b0aaf4ecca8ea7f75c25048025187e;
+		private DevExpress.XtraReports.UI.XRControlStyle c9c09168d2fa79a7335c53875ec48ee08;
+		private DevExpress.XtraReports.UI.XRControlStyle ccbf086207b865b0deeb555258eb01fe2;
+		private DevExpress.XtraReports.UI.XRControlStyle c70459f691cf4429abc3c944f61e5afc1;
+		private DevExpress.XtraReports.UI.XRControlStyle cb742850fc53c82aa719993ec8fe6a0e9;
+		private DevExpress.XtraReports.UI.XRControlStyle c7223c0aed4aaf8c129ff93faf630efd6;
+		private DevExpress.XtraReports.UI.XRControlStyle c5cfc612629ab2618f7438093e94f77f5;
+		private DevExpress.XtraReports.UI.GroupFooterBand c07bdd37dd3fd40a3ab1412969e56a856;
+		private DevExpress.Drawing.DXMargins Margins;
+
 		#region "Designer generated code"
 
 		/// <summary>
@@ -732,7 +825,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             this.c4605937b7285b350d525e2b6ac7600d8.LocationFloat = new DevExpress.Utils.PointFloat(517.9037F, 0F);
             this.c4605937b7285b350d525e2b6ac7600d8.Name = "XRPageInfo1";
             this.c4605937b7285b350d525e2b6ac7600d8.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.c4605937b7285b350d525e2b6ac7600d8.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
+            this.c4605937b7285b350d525e2b6ac7600d8.PageInfo = DevExpress.XtraPrinting.PageInfo.NumberOfTotal;
             this.c4605937b7285b350d525e2b6ac7600d8.SizeF = new System.Drawing.SizeF(58.33337F, 17F);
             this.c4605937b7285b350d525e2b6ac7600d8.StylePriority.UseFont = false;
             // "{0} of {1}" is formatted with the values supplied by the PageInfo kind set above.

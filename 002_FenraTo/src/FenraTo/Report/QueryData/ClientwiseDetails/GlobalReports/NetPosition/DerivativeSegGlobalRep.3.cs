@@ -9,13 +9,13 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
         /// <summary>The user the report prints for (the company of the heading and logo).</summary>
         private modUser ReportHeader { get { return _modUser; } }
 
-        /// <summary>Finds the row's client in the account list and sets the client's name and branch on the row.</summary>
+        /// <summary>Finds the row's client in the account list and sets the client's code and name on the row.</summary>
         private void FindMatchandSetPercentage(CashSegmentCumulativeSC toRow, List<getClientlisttable> toAccounts)
         {
             getClientlisttable loAccount = toAccounts.FirstOrDefault(a => (a.CID ?? "").Trim() == (toRow.ClientCode ?? "").Trim());
             if (loAccount == null) return;
             toRow.XAccountName = loAccount.FIBSACCT;
-            toRow.XGroupCode = loAccount.BRCODE;
+            toRow.XGroupCode = loAccount.CID;
         }
 
         /// <summary>Total layout: the client column holds the Model, so the match is on Model.</summary>
@@ -24,7 +24,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
             getClientlisttable loAccount = toAccounts.FirstOrDefault(a => (a.CID ?? "").Trim() == (toRow.Model ?? "").Trim());
             if (loAccount == null) return;
             toRow.XAccountName = loAccount.FIBSACCT;
-            toRow.XGroupCode = loAccount.BRCODE;
+            toRow.XGroupCode = loAccount.CID;
         }
     }
 }

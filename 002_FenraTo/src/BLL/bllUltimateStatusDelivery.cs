@@ -1,0 +1,30 @@
+using System;
+using System.Data;
+using Model;
+
+namespace BLL
+{
+    /// <summary>Ultimate status of delivery: per client and scrip the net delivery of the trades (sauda) of the firm and POA
+    /// date (bought - sold; positive = receivable by the client). The other choices of the
+    /// callers (operation criteria, debit/credit filters, product, mismatch only) show nothing more and are not used.</summary>
+    public partial class bllUltimateStatusDelivery : bllBase
+    {
+        public bllUltimateStatusDelivery(modUser toUser) : base(toUser) { }
+
+        public DataTable getNetFinalDeliverydt(int tnAngleSelection, string tcFirmNumber, DateTime tdPOADate, int tnOpCriteria, string tcDrFilter, string tcCrFilter, int tnCurrentFirm,
+            string tcProductCode, int tnOnlymismatch)
+        {
+            return getDataTable("SELECT s.oowncode AS ClientCode, max(f.fibsacct) AS ClientName, s.compcode AS ScripCode, sum(CASE WHEN s.buysell = 'B' THEN s.quantity ELSE -s.quantity END) AS NetQty"
+                + " FROM sauda s LEFT JOIN ldfibs f ON f.firmnumber = s.firmnumber AND f.oowncode = s.oowncode WHERE s.firmnumber = :firm AND s.dtoftran = :poadate"
+                + " GROUP BY s.oowncode, s.compcode ORDER BY s.oowncode, s.compcode",
+                ":firm", tcFirmNumber ?? "", ":poadate", tdPOADate.Date);
+        }
+
+        public clsZipFile getNetFinalDelivery(int tnAngleSelection, string tcFirmNumber, DateTime tdPOADate, int tnOpCriteria, string tcDrFilter, string tcCrFilter, int tnCurrentFirm,
+            string tcProductCode, int tnOnlymismatch, bool tlFlag)
+        {
+            string p;
+            return bllRowMapper.ZipTable(getNetFinalDeliverydt(tnAngleSelection, tcFirmNumber, tdPOADate, tnOpCriteria, tcDrFilter, tcCrFilter, tnCurrentFirm, tcProductCode, tnOnlymismatch), "NetFinalDelivery", out p);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+// Shared date format the weekly-ledger subreports print their period with (RptWeeklyLedger.4); held nowhere
+// in the repository: the day/month/year form the same report uses for its other dates.
+namespace FenraTo.Web.Reports
+{
+    public static class Shared
+    {
+        public const string cDateFmTgrp = "dd/MM/yyyy";
+    }
+}

@@ -1,0 +1,17 @@
+using DevExpress.XtraReports.UI;
+
+namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
+{
+    // Subreport of CashDerFinPortfolioRpt for the cash bill charges table (written from its caller: the
+    // portfolio report sets its DataSource to that table). Plainest form: one detail band per row.
+    public partial class CashBillChargeSubRpt : XtraReport
+    {
+        private DetailBand Detail;
+
+        public CashBillChargeSubRpt()
+        {
+            this.Detail = new DetailBand();
+            this.Bands.Add(this.Detail);
+        }
+    }
+}

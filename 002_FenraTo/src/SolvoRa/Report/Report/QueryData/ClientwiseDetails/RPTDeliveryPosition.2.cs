@@ -1,0 +1,25 @@
+using System;
+using System.Data;
+
+namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
+{
+    // Constructor and data handler of the delivery position report (the file holds only its designer
+    // code; both are named there but written nowhere): MyService.ExportDeliveryPosition sets the
+    // parameters, FileName names the rows' XML file in the download folder.
+    public partial class RPTDeliveryPosition : ReportBase
+    {
+        public RPTDeliveryPosition()
+        {
+            c5845645691e21f008a7dd1580ae7b029();
+        }
+
+        private void c9d788b154591ce0e8bd95f28deaef5af(object sender, EventArgs e)
+        {
+            DataTable dtReport = new DataTable();
+            string lcFile = BLL.bllBase.getDownloadPath() + Convert.ToString(FileName.Value);
+            if (System.IO.File.Exists(lcFile))
+                dtReport.ReadXml(lcFile);
+            DataSource = dtReport;
+        }
+    }
+}

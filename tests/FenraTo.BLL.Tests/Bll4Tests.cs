@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using BLL;
+using BLL.Report.Helper;
+using Model;
+using Oracle.ManagedDataAccess.Client;
+using Xunit;
+
+namespace FenraTo.BLL.Tests
+{
+    // The bll classes the duplex service calls, as it calls them.
+    public class Bll4Tests
+    {
+        private static readonly modUser goUser = new modUser { DataString = "LDBO", UserName = "ldbo", Password = "ldbo", FirmNumber = "Q" + (Environment.TickCount % 100000), FinancialYear = "2024-2025" };
+
+        private static void Exec(string tcSql, params object[] taParams)
+        {
+            using (OracleConnection loConn = new OracleConnection("Data Source=LDBO;User Id=ldbo;Password=ldbo"))
+            using (OracleCommand loCmd = new OracleCommand(tcSql, loConn) { BindByName = true })
+            {
+                for (int i = 0; i < taParams.Length; i += 2) loCmd.Parameters.Add(new OracleParameter((string)taParams[i], taParams[i + 1]));
+                loConn.Open();
+                loCmd.ExecuteNonQuery();
+            }
+        }
+
+        // A one-mail SMTP listener on 127.0.0.1:18925 (appSettings SmtpPort); returns the DATA text.
+        private static Task<string> ReceiveOneMail()
+        {
+            TcpListener loListener = new TcpListener(IPAddress.Loopback, 18925);
+            loListener.Start();
+            return Task.Run(() =>
+            {
+                using (TcpClient loClient = loListener.AcceptTcpClient())
+                using (StreamReader loIn = new StreamReader(loClient.GetStream()))
+                using (StreamWriter loOut = new StreamWriter(loClient.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+                {
+                    StringBuilder loData = new StringBuilder();
+                    loOut.WriteLine("220 test");
+                    for (string lcLine; (lcLine = loIn.ReadLine()) != null;)
+                    {
+                        if (lcLine.StartsWith("DATA")) { loOut.WriteLine("354 go"); for (string d; (d = loIn.ReadLine()) != "."; ) loData.AppendLine(d); loOut.WriteLine("250 ok"); }
+                        else if (lcLine.StartsWith("QUIT")) { loOut.WriteLine("221 bye"); break; }
+                        else loOut.WriteLine(lcLine.StartsWith("EHLO") ? "250 test" : "250 ok");
+                    }
+                    loListener.Stop();
+                    return loData.ToString();
+                }
+            });
+        }
+
+        // Mail merge letters: templates by serial order; the merged letter is mailed with its file, cc and bcc.
+        [Fact]
+        public void Letters_by_serial_and_mailed_with_attachment()
+        {
+            Exec("insert into ldletter (cfirmnumber, cgroupname, nserial, bletter) values (:f, 'OPENING', 2, :b2), (:f, 'OPENING', 1, :b1), (:f, 'CLOSURE', 1, :b3)",
+                "f", goUser.FirmNumber, "b1", new byte[] { 1 }, "b2", new byte[] { 2 }, "b3", new byte[] { 3 });
+            Assert.Equal(new[] { 1, 2 }, new bllAccountOpeningLetter(goUser).getLetters().Select(b => (int)b[0]));
+            Assert.Equal(3, new bllSegmentClosure(goUser).getLettersForClosing().Single()[0]);
+
+            string lcFile = Path.Combine(bllBase.getDownloadPath(""), "A01.pdf");
+            File.WriteAllText(lcFile, "letter");
+            Task<string> loMail = ReceiveOneMail();
+            string lcResult = new bllAccountOpeningLetter(goUser).SendAccountEmail(lcFile, "A01", "a01@client.example", "Opening Letter", "", null, "bcc@firm.example", "cc@firm.example", "Welcome");
+            Assert.Equal("99~", lcResult);
+            string lcData = loMail.Result;
+            Assert.Contains("Subject: Opening Letter", lcData);
+            Assert.Contains("cc@firm.example", lcData);
+            Assert.Contains("A01.pdf", lcData);
+            Assert.DoesNotContain("bcc@firm.example", lcData);
+        }
+
+        // Chunks: clients in chunks of the size given, the other tables keep the chunk's clients' rows.
+        [Fact]
+        public void SplitDeault_chunks_clients_and_filters_tables()
+        {
+            DataSet loData = new DataSet();
+            DataTable loAcc = loData.Tables.Add("accounts"); loAcc.Columns.Add("ClientID");
+            DataTable loPos = loData.Tables.Add("chootmast"); loPos.Columns.Add("clientID"); loPos.Columns.Add("Qty");
+            foreach (string c in new[] { "C3", "C1", "C2" }) { loAcc.Rows.Add(c); loPos.Rows.Add(c, c + "q"); }
+            List<DataSet> loChunks = new ReportHelper().SplitDeault(loData, "accounts", "chootmast", "", "", "", "ClientID", "clientID", 2, "ClientID");
+            Assert.Equal(2, loChunks.Count);
+            Assert.Equal(new[] { "C1", "C2" }, loChunks[0].Tables[0].Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            Assert.Equal(new[] { "C3q" }, loChunks[1].Tables[1].Rows.Cast<DataRow>().Select(r => (string)r["Qty"]));
+        }
+
+        // Files: portfolio transfer keeps open positions of the exchange; the client list gives the exchanges traded;
+        // digital clients filter by the code range.
+        [Fact]
+        public void Trade_files_and_digital_client_filters()
+        {
+            DateTime ldDay = new DateTime(2024, 5, 2);
+            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, cdigital) values (:f, 'P1', 'Client One', 'Y'), (:f, 'P2', 'Client Two', 'N'), (:f, 'P3', 'Client Three', 'Y')", "f", goUser.FirmNumber);
+            Exec("insert into sauda (firmnumber, oowncode, compcode, buysell, quantity, final_rat1, exchcode, dtoftran) values"
+                + " (:f, 'P1', 'INFY', 'B', 10, 100, 'NSE', :d), (:f, 'P1', 'INFY', 'S', 4, 110, 'NSE', :d), (:f, 'P2', 'TCS', 'B', 5, 10, 'NSE', :d), (:f, 'P2', 'TCS', 'S', 5, 10, 'NSE', :d),"
+                + " (:f, 'P3', 'SBIN', 'B', 1, 5, 'BSE', :d)", "f", goUser.FirmNumber, "d", ldDay);
+            clsZipFile loFile = new bllPortfolioPosition(goUser).Myportfoliotransfer(0, 0, "", "NSE", "", 0, true);
+            Assert.Equal(new[] { "CLIENTCODE|SCRIPCODE|NETQTY", "P1|INFY|6" }, File.ReadAllLines(loFile.Path));
+
+            string lcExchange = "";
+            clsZipFile loList = new bllNotionalProfitLossDer(goUser).getClientList(1, goUser.FirmNumber, "", "", "P1", "P3", "", "", "", 0, 0, 0, ldDay, ref lcExchange);
+            Assert.Equal("3", loList.Records);
+            Assert.Equal(new[] { "BSE", "NSE" }, lcExchange.Split(',').OrderBy(x => x));
+
+            Assert.Equal("'P1'", new bllContracts(goUser).Globaldigitalclientfilter(ldDay, 1, "P1", "P2", ""));
+            Assert.Equal("'P1','P3'", new bllContracts(goUser).Globaldigitalclientfilter(ldDay, 0, "", "", ""));
+        }
+
+        // Run statistics: the start row, then its end counts on the same name and start time.
+        [Fact]
+        public void MISDash_records_start_then_end_of_a_run()
+        {
+            DateTime ldStart = new DateTime(2024, 5, 2, 10, 0, 0);
+            bllMISDash loDash = new bllMISDash(goUser);
+            Assert.Equal(1, loDash.UpdateReportgenstats(true, "ldbo", ldStart, 7, 0, 0, 0, "Bill"));
+            Assert.Equal(1, loDash.UpdateReportgenstats(false, "ldbo", ldStart, 7, 3, 0, 1, "Bill"));
+            using (OracleConnection loConn = new OracleConnection("Data Source=LDBO;User Id=ldbo;Password=ldbo"))
+            using (OracleCommand loCmd = new OracleCommand("select ninvalid from ldreportgenstats where cfirmnumber = :f and dendtime is not null", loConn) { BindByName = true })
+            {
+                loCmd.Parameters.Add(new OracleParameter("f", goUser.FirmNumber));
+                loConn.Open();
+                Assert.Equal(3m, Convert.ToDecimal(loCmd.ExecuteScalar()));
+            }
+        }
+
+        // Client bills: one report per client row, exported and merged into one PDF as the service does.
+        [Fact]
+        public void Client_bill_reports_exported_and_merged()
+        {
+            Exec("insert into ldclientbill (firmnumber, oowncode, cclientname, cbillnumber, dbilldate, cexch, namount) values (:f, 'B1', 'Bill One', 'BN-11', :d, 'NSE', 250), (:f, 'B2', 'Bill Two', 'BN-22', :d, 'BSE', 75)",
+                "f", goUser.FirmNumber, "d", new DateTime(2024, 5, 3));
+            DataTable loRows = new DataTable(); loRows.Columns.Add("CCLIENTCODE"); loRows.Rows.Add("B1"); loRows.Rows.Add("B2");
+            List<string> laFiles = new List<string>();
+            foreach (DataRow loRow in loRows.Rows)
+            {
+                string lcTime;
+                DevExpress.XtraReports.UI.XtraReport loReport = new bllClientBill(goUser).GetClientBillReport(loRow, new List<string>(), "", "", "", "", "", new List<string>(), 0, 0, 0, null, out lcTime);
+                loReport.CreateDocument();
+                laFiles.Add(bllBase.getDownloadPath("") + loRow[0] + bllBase.getFileName() + ".pdf");
+                loReport.ExportToPdf(laFiles.Last());
+            }
+            string lcMerged = "merge" + bllBase.getFileName() + ".pdf";
+            new bllTransactionBook(goUser).MergePDF(laFiles, lcMerged);
+            string lcText = Encoding.ASCII.GetString(File.ReadAllBytes(bllBase.getDownloadPath("") + lcMerged));
+            Assert.Contains("BN-11", lcText);
+            Assert.Contains("BN-22", lcText);
+        }
+
+        // Link API: a token for the member code, then the file posted with it; each step reported.
+        [Fact]
+        public void Holding_file_uploaded_with_token()
+        {
+            string lcFile = Path.Combine(bllBase.getDownloadPath(""), "hold.txt");
+            File.WriteAllText(lcFile, "H|1");
+            using (HttpListener loListener = new HttpListener())
+            {
+                loListener.Prefixes.Add("http://127.0.0.1:18932/link/");
+                loListener.Start();
+                string lcAuth = null;
+                Task loServer = Task.Run(() =>
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        HttpListenerContext loCtx = loListener.GetContext();
+                        string lcBody = new StreamReader(loCtx.Request.InputStream).ReadToEnd();
+                        byte[] laAnswer = Encoding.UTF8.GetBytes(loCtx.Request.Url.AbsolutePath.EndsWith("token") ? (lcBody == "membercode=M1" ? "TOK" : "") : "accepted " + lcBody.Contains("H|1"));
+                        if (i == 1) lcAuth = loCtx.Request.Headers["Authorization"];
+                        loCtx.Response.OutputStream.Write(laAnswer, 0, laAnswer.Length);
+                        loCtx.Response.Close();
+                    }
+                });
+                List<string> laSteps = new List<string>();
+                bllBeneficiaryHolding loHolding = new bllBeneficiaryHolding(goUser);
+                loHolding.FileUploadProgress += new bllBeneficiaryHolding.FileUploadStatus(laSteps.Add);
+                string lcMessage;
+                clsZipFile loResult = loHolding.CallLANVELIXApi(lcFile, "M1~###X", out lcMessage, false);
+                loServer.Wait(5000);
+                Assert.Equal("99~accepted True", lcMessage);
+                Assert.Equal("Bearer TOK", lcAuth);
+                Assert.Equal("accepted True", File.ReadAllText(loResult.Path));
+                Assert.Equal("Completed", laSteps.Last());
+            }
+        }
+    }
+}
