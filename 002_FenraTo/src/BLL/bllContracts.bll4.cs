@@ -29,7 +29,7 @@ namespace BLL
 
         private static string Codes(DataTable toTable)
         {
-            return string.Join(",", toTable.Rows.Cast<DataRow>().Select(r => "'" + String(r[0]) + "'"));
+            return string.Join(",", toTable.Rows.Cast<DataRow>().Select(r => "'" + String(r[0]).Replace("'", "''") + "'"));
         }
     }
 }

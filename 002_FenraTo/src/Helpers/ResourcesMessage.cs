@@ -4,6 +4,6 @@ namespace Resources
 {
     public static class Message
     {
-        public const string WithOutDetails = "WithOutDetails";
+        public const string WithOutDetails = "";
     }
 }

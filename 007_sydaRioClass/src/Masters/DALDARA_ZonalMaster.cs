@@ -36,7 +36,7 @@ namespace sydaRio.Class.Masters
                 this.OraPassword = Password;
                 this.OraDataString = DataString;
                 this._FirmNumber1 = FirmNumber;
-                // When validation fails, the message set by ValidateLegalEntityForUser is left as
+                // When validation fails, the message set by MethodCheck is left as
                 // is and an empty table is returned.
                 if (!MethodCheck(FiredFrom, ref ZonalMaster_ErrorMessage))
                 {

@@ -36,7 +36,7 @@ namespace sydaRio.Class.Reports
                 decimal DocType;
 
                 // When the session check fails, an empty table is returned and the error text
-                // comes from CheckActiveSession.
+                // comes from MethodCheck.
                 bool SQLResponse = MethodCheck(FiredFrom, ref ChequeBookInventoryMaintenance_ErrorMessage);
                 if (SQLResponse == false)
                 {

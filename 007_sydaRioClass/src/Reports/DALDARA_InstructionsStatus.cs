@@ -82,7 +82,7 @@ namespace sydaRio.Class.Reports
 
                 bool ReturnValue = false;
                 // Logging the call must succeed before any query is built. If it fails, an empty
-                // table comes back and the message is set by DALDARA_ILogDetails.
+                // table comes back and the message is set by MethodCheck.
                 ReturnValue = this.MethodCheck(FiredFrom, ref InstructionsStatus_ErrorMessage);
                 if (ReturnValue == false)
                 {

@@ -27,10 +27,10 @@ namespace sydaRio.Class.Utility
     internal static class DALDARA_RuleMasterConstant
     {
         internal const string PMSTR_VC_ID = "{0}";
-        internal const string NoParaFound = "No parameter found ({0} rows).";
-        internal const string ErrorNoParaNotFound = "Parameter not found or not unique ({0} rows).";
-        internal const string Message = "Parameter id missing ({0} rows).";
-        internal const string PMSTR_Function_Nd_GetSELVOTECRule = "Error : Failed to get SELVOTEC rule : ";
+        internal const string NoParaFound = "";
+        internal const string ErrorNoParaNotFound = "";
+        internal const string Message = "";
+        internal const string PMSTR_Function_Nd_GetSELVOTECRule = "";
     }
 
     internal static class DALDARA_MessageConstant

@@ -36,7 +36,7 @@ namespace sydaRio.Class.Reports.MIS
                 this.OraDataString = DataString;
 
 
-                // When validation fails, the checkpoint fills the ref message itself, and the
+                // When validation fails, MethodCheck fills the ref message itself, and the
                 // method returns the empty table without touching the database.
                 bool m_Return = this.MethodCheck(FiredFrom, ref SELVOTECOnlineAndOfflineInstructions_ErrorMessage);
 
