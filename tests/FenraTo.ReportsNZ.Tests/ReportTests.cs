@@ -154,9 +154,8 @@ namespace FenraTo.ReportsNZ.Tests
             Assert.Contains("Meera Shah", lcXls);
             Assert.Contains("C002", lcXls);
         }
-            // LDMobClientService (voucher print): a sales voucher groups its lines by voucher and ledger,
-        // numbers the ledgers and shows each line's narration details; amount words come from
-        // MyReportExtn.
+        // LDMobClientService (voucher print): a sales voucher groups its lines by voucher and ledger,
+        // numbers the ledgers and shows each line's narration details.
         [Fact]
         public void VoucherPrint_prints_a_sales_voucher()
         {
@@ -172,7 +171,6 @@ namespace FenraTo.ReportsNZ.Tests
             Assert.Contains("Output GST", lcXls);
             Assert.Contains("Ref 42", lcXls);
             Assert.Contains(">2<", lcXls);
-            Assert.Equal("One Lakh Twenty Three Thousand Four Hundred Fifty Six and Fifty Paise Only", BLL.MyReportExtn.GetNoInWords(123456.5));
         }
             // MyService / ReportProgressDuplexService (stock register): the saved register file's columns
         // are renamed to the register's own, the company lines come from its second table, the

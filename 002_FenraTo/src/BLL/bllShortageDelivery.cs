@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using Model;
 
 namespace BLL
@@ -17,21 +16,7 @@ namespace BLL
         /// (any case), members without a column keep their default.</summary>
         public static List<ProbableShortageDeliveryGrid> fillProbableShortage(DataTable loDataTable)
         {
-            List<ProbableShortageDeliveryGrid> loList = new List<ProbableShortageDeliveryGrid>();
-            if (loDataTable == null) return loList;
-            PropertyInfo[] laProps = typeof(ProbableShortageDeliveryGrid).GetProperties().Where(p => p.CanWrite && loDataTable.Columns.Contains(p.Name)).ToArray();
-            foreach (DataRow loRow in loDataTable.Rows)
-            {
-                ProbableShortageDeliveryGrid loItem = new ProbableShortageDeliveryGrid();
-                foreach (PropertyInfo loProp in laProps)
-                {
-                    object loValue = loRow[loProp.Name];
-                    if (loValue == DBNull.Value || (loProp.PropertyType != typeof(string) && Convert.ToString(loValue).Trim() == "")) continue;
-                    loProp.SetValue(loItem, loProp.PropertyType == typeof(string) ? Convert.ToString(loValue) : Convert.ChangeType(loValue, Nullable.GetUnderlyingType(loProp.PropertyType) ?? loProp.PropertyType));
-                }
-                loList.Add(loItem);
-            }
-            return loList;
+            return bllRowMapper.Fill<ProbableShortageDeliveryGrid>(loDataTable) ?? new List<ProbableShortageDeliveryGrid>();
         }
 
         /// <summary>Sorts the table's default view by tcOrderBy (a DataView sort string, e.g.
