@@ -380,6 +380,7 @@ namespace DevExpress.XtraReports.UI
     public class XRTableCellCollection : XRControlCollection
     {
         internal XRTableCellCollection(XRControl owner) : base(owner) { }
+        public int Add(XRTableCell cell) { base.Add(cell); return Count - 1; }
         public void AddRange(XRTableCell[] cells) { foreach (var c in cells) Add(c); }
         public new XRTableCell this[int index] => (XRTableCell)base[index];
     }
@@ -396,6 +397,7 @@ namespace DevExpress.XtraReports.UI
     public class XRTableRowCollection : XRControlCollection
     {
         internal XRTableRowCollection(XRControl owner) : base(owner) { }
+        public int Add(XRTableRow row) { base.Add(row); return Count - 1; }
         public void AddRange(XRTableRow[] rows) { foreach (var r in rows) Add(r); }
         public new XRTableRow this[int index] => (XRTableRow)base[index];
         public XRTableRow FirstRow => Count > 0 ? this[0] : null;

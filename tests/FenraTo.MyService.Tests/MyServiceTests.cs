@@ -105,5 +105,41 @@ namespace FenraTo.MyService.Tests
             }
             Assert.Throws<ArgumentException>(() => loService.SaveReportTemplate(loSetting, "../../Blue"));
         }
+
+        // Client-wise brokerage (MyService.7.svc): each client's turnover and brokerage of the period, of the chosen exchange only.
+        [Fact]
+        public void getBrokerage_sums_each_clients_turnover_and_brokerage_of_the_exchange()
+        {
+            Exec("delete from sauda where firmnumber = @F");
+            Exec("delete from ldfibs where firmnumber = @F");
+            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, brcode) values (@F, 'C1', 'Client One', 'B01'), (@F, 'C2', 'Client Two', 'B01')");
+            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, egroup, compcode, buysell, quantity, final_rat1, nbrokerage) values " +
+                 "(@F, 'C1', date '2024-04-02', 'NSE', 'N', 'INFY', 'B', 10, 100, 5), (@F, 'C1', date '2024-04-03', 'NSE', 'N', 'INFY', 'S', 4, 110, 2), " +
+                 "(@F, 'C1', date '2024-04-03', 'BSE', 'N', 'TCS', 'B', 1, 900, 9), (@F, 'C2', date '2024-05-09', 'NSE', 'N', 'INFY', 'B', 1, 100, 1)");
+
+            Model.clsZipFile loZip = new SolvoRa.Report.ReportService.MyService().getBrokerage(0, "NSE", 1, "", 1, 9999999, new DateTime(2024, 4, 1), new DateTime(2024, 4, 30), 0, 0,
+                1, "Oracle", "", "", "", "", 1, "", 1, "", 1, "", "", 1, "", "", "", "", "");
+
+            DataTable loTable = BLL.Compressor.DecompExecute<DataTable>(loZip.ZipStream);
+            Assert.Equal("1", loZip.Records);              // C2 traded after the period
+            Assert.Equal(1440m, loTable.Rows[0]["Turnover"]);  // 10 x 100 + 4 x 110; the BSE trade is left out
+            Assert.Equal(7m, loTable.Rows[0]["Brokerage"]);
+        }
+
+        // NBFC exposure (MyService.7.svc): each client's stock per scrip valued at the last closing rate up to the market date.
+        [Fact]
+        public void getNbfcExpo_values_the_stock_at_the_last_closing_rate_before_the_market_date()
+        {
+            Exec("delete from ldbenstock where firmnumber = @F");
+            Exec("delete from ldclosingrate where firmnumber = @F");
+            Exec("insert into ldbenstock (firmnumber, oowncode, compcode, quantity, dtoftran) values (@F, 'C1', 'INFY', 10, date '2024-04-01'), (@F, 'C1', 'INFY', 5, date '2024-04-10'), (@F, 'C1', 'INFY', 7, date '2024-06-01')");
+            Exec("insert into ldclosingrate (firmnumber, compcode, drate, nrate) values (@F, 'INFY', date '2024-04-29', 100), (@F, 'INFY', date '2024-04-30', 120), (@F, 'INFY', date '2024-05-02', 130)");
+
+            Model.clsZipFile loZip = new SolvoRa.Report.ReportService.MyService().getNbfcExpo(1, new DateTime(2024, 4, 1), new DateTime(2024, 4, 30), new DateTime(2024, 5, 1), 1, "", 1, "", 1, "", "", "");
+
+            DataRow loRow = BLL.Compressor.DecompExecute<DataTable>(loZip.ZipStream).Rows[0];
+            Assert.Equal(15m, loRow["Quantity"]);          // the June stock is after the end date
+            Assert.Equal(1800m, loRow["MarketValue"]);     // at the 30 April rate
+        }
     }
 }

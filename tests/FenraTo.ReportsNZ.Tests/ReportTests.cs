@@ -268,5 +268,23 @@ namespace FenraTo.ReportsNZ.Tests
             Assert.Contains("Confirmation of Account or " + lcEnd + "-Debit(Receipt", lcXls);
             Assert.Contains("Confirmation of Account or " + lcEnd + "-Credit(Delivery", lcXls);
         }
+        // MyService (actual profit/loss by transaction segment, MyService.18/.23): the rows the service wrote to
+        // <download>/<name>.xml.gz are read back; the heading carries the user's company and financial year.
+        [Fact]
+        public void ProLossTransSegmentRpt_reads_the_segment_rows_and_prints_the_heading()
+        {
+            string lcName = BLL.bllBase.getFileNameWithoutExt();
+            DataTable loRows = new DataTable("tmp_TransSegment");
+            loRows.Columns.Add("Bucket"); loRows.Columns.Add("SubBucket");
+            loRows.Rows.Add("Equity", "Other");
+            loRows.WriteXml(BLL.bllBase.getDownloadPath("", false) + lcName + ".xml.gz", XmlWriteMode.WriteSchema);
+
+            ProLossTransSegmentRpt loReport = new ProLossTransSegmentRpt(null, new modUser { FirmNumber = "NZ1", FinancialYear = "2024-2025", CompanyName = "Alpha Broking Ltd" });
+            loReport.Parameters["pGroupBy"].Value = "Client,0";
+            loReport.Parameters["SourceFileName"].Value = lcName;
+            string lcPdf = Export(loReport, false);
+            Assert.Contains("(Alpha Broking Ltd)", lcPdf);
+            Assert.Contains("(For the period ending 2024-2025)", lcPdf);
+        }
     }
 }

@@ -222,5 +222,82 @@ namespace FenraTo.Web.Tests
             Assert.Contains("(from C01 to )", lcText);
             Assert.Contains("(0.00)", lcText);
         }
+        // MyService (cash segment global report, MyService.20): the rows come with the report; the CashSegment
+        // type groups them by group code and client and captions the client total.
+        [Fact]
+        public void CashSegGlobalReport_groups_cash_segment_rows()
+        {
+            DataSet loDs = new DataSet();
+            DataTable loRows = loDs.Tables.Add("Rows");
+            foreach (string lcCol in new[] { "SPU_GROUPCODE", "SPU_CLTCODE", "GROUPCODE", "TOCLSCASH" }) loRows.Columns.Add(lcCol);
+            loRows.Rows.Add("GRP9", "C01", "GRP9", "1500.5");
+            loRows.Rows.Add("GRP9", "C02", "GRP9", "20");
+
+            CashSegGlobalReport report = new CashSegGlobalReport(loDs, "", null, "2024-2025", new modUser { FirmNumber = "F1" });
+            report.CustomeParameter.Value = "CashSegment";
+            report.pcCompanyName.Value = "Test Broking";
+            string lcPdf = bllBase.getDownloadPath("", false) + Guid.NewGuid() + ".pdf";
+            report.ExportToPdf(lcPdf);
+
+            string lcText = ReadPdf(lcPdf);
+            Assert.Contains("(GRP9)", lcText);
+            Assert.Contains("(C01)", lcText);
+            Assert.Contains("(C02)", lcText);
+            Assert.Contains("Total Cash along with MTM of scrip)", lcText);
+            Assert.Contains("(Test Broking)", lcText);
+        }
+
+        // MyService (running balance, angle 3): the ledger rows from Addon/ExportedData/<name>.xml are summed
+        // to one interest line per branch.
+        [Fact]
+        public void RunningBalanceRpt_sums_interest_per_branch()
+        {
+            DataTable loRows = new DataTable("RunningBalance");
+            loRows.Columns.Add("Branch"); loRows.Columns.Add("EntityName"); loRows.Columns.Add("Interest", typeof(decimal));
+            loRows.Rows.Add("BR1", "E1", 10.5m);
+            loRows.Rows.Add("BR1", "E2", 4.25m);
+            loRows.Rows.Add("BR2", "E3", 3m);
+            string lcName = bllBase.getFileNameWithoutExt();
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Addon/ExportedData");
+            loRows.WriteXml(AppDomain.CurrentDomain.BaseDirectory + "Addon/ExportedData/" + lcName + ".xml", XmlWriteMode.WriteSchema);
+
+            SolvoRa.Report.QueryData.ClientwiseDetails.RunningBalanceRpt report = new SolvoRa.Report.QueryData.ClientwiseDetails.RunningBalanceRpt();
+            report.CustomeParameter.Value = Convert.ToBase64String(Serialization.Server.Serialize(new RunningBalanceCriteria { AngleSelection = 3, SortingBy = "Date" }));
+            report.FileName.Value = lcName;
+            string lcPdf = bllBase.getDownloadPath("", false) + Guid.NewGuid() + ".pdf";
+            report.ExportToPdf(lcPdf);
+
+            string lcText = ReadPdf(lcPdf);
+            Assert.Contains("(BR1)", lcText);
+            Assert.Contains("(14.75)", lcText);
+            Assert.Contains("(3)", lcText);
+            Assert.Contains("( Branch Selected)", lcText);
+        }
+        // MyService (global transactions, MyService.13): the filter travels serialized in CustomeParameter, the rows
+        // in the XML named by FileName; the Trading option groups by client and prints each scrip line.
+        [Fact]
+        public void GlobalTransaction_prints_trading_rows_per_client()
+        {
+            DataTable loRows = new DataTable("Transactions");
+            foreach (string lcCol in new[] { "CLIENTNUMBER", "TRADEDATE", "SYMBOL", "SERIES" }) loRows.Columns.Add(lcCol);
+            loRows.Rows.Add("C01", "01/04/2024", "INFY", "EQ");
+            loRows.Rows.Add("C02", "02/04/2024", "TCS", "BE");
+            string lcXml = bllBase.getDownloadPath("", false) + bllBase.getFileNameWithoutExt() + ".xml";
+            loRows.WriteXml(lcXml, XmlWriteMode.WriteSchema);
+
+            GlobalTransaction report = new GlobalTransaction(new modUser { FirmNumber = "F1", ShowRunDate = true });
+            report.CustomeParameter.Value = Convert.ToBase64String(Serialization.Server.Serialize(new CashSegmentClientEntitySC { OptionType = "Trading" }));
+            report.FileName.Value = lcXml + ",";
+            report.CompanyName.Value = "Test Broking";
+            string lcPdf = bllBase.getDownloadPath("", false) + Guid.NewGuid() + ".pdf";
+            report.ExportToPdf(lcPdf);
+
+            string lcText = ReadPdf(lcPdf);
+            Assert.Contains("(INFY)", lcText);
+            Assert.Contains("(BE)", lcText);
+            Assert.Contains("(C02)", lcText);
+            Assert.Contains("(Show Scrip-Wise Details)", lcText);
+            Assert.Contains("(Test Broking)", lcText);
+        }
     }
 }

@@ -7,7 +7,7 @@ namespace Model
     [Serializable]
     public partial class CashSegmentCostPriceSC
     {
-        public string BrokPlusPL { get; set; }
+        public double BrokPlusPL { get; set; }
         public string CBOOKTYPE { get; set; }
         public string CBOOKTYPECODE { get; set; }
         public string CBRANCHCODE { get; set; }
@@ -55,7 +55,7 @@ namespace Model
         public double NBUYQUANTITY { get; set; }
         public double NCHARGES { get; set; }
         public double NCUTOFFLONGPRLOTOTAL { get; set; }
-        public int NERRORFLAG { get; set; }
+        public double NERRORFLAG { get; set; }
         public double NGENERALDENOMINATOR { get; set; }
         public double NGENERALNUMERATOR { get; set; }
         public double NGROSSBOOKEDLOSS { get; set; }

@@ -5,7 +5,7 @@ using System.Data;
 namespace Model
 {
     [Serializable]
-    public class CashTransactionSegSC
+    public partial class CashTransactionSegSC
     {
         public string CBOOKTYPECODE { get; set; }
     }

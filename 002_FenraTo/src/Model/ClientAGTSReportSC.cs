@@ -5,7 +5,7 @@ using System.Data;
 namespace Model
 {
     [Serializable]
-    public class ClientAGTSReportSC
+    public partial class ClientAGTSReportSC
     {
         public string CADDRESS1 { get; set; }
         public string CADDRESS2 { get; set; }

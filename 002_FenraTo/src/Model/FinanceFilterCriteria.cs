@@ -15,7 +15,7 @@ namespace Model
         public string ClientNameTo { get; set; }
         public int ConfirmStatement { get; set; }
         public string Criteria { get; set; }
-        public string CriteriaEnum { get; set; }
+        public ClientCriteria CriteriaEnum { get; set; }
         public Model.modUser CurrentUser { get; set; }
         public string DatFilePath { get; set; }
         public string DataCriteria { get; set; }

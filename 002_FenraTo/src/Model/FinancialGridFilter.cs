@@ -30,7 +30,7 @@ namespace Model
         public string SortingBy { get; set; }
         public DateTime StartDate { get; set; }
         public List<string> lstList { get; set; }
-        public List<string> lstpOutPutLst { get; set; }
+        public List<string> lstpOutPutLst;
         public string strBackEnd { get; set; }
         public string strDbFalias { get; set; }
         public string strMain { get; set; }

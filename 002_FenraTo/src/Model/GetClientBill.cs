@@ -96,7 +96,7 @@ namespace Model
         public string fSdamt { get; set; }
         public string ibooknumber { get; set; }
         public string interestpaid { get; set; }
-        public string listbyte { get; set; }
+        public byte[] listbyte { get; set; }
         public string ndrrate { get; set; }
         public string partyContno { get; set; }
     }

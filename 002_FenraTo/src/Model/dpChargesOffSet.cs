@@ -24,7 +24,7 @@ namespace Model
         public string CTHIRDNAME { get; set; }
         public string DTRANSDATE { get; set; }
         public string NDPAMOUNT { get; set; }
-        public string NGRNO { get; set; }
+        public int NGRNO { get; set; }
         public bool NOTPAYNOTRCV { get; set; }
         public string NPINCODE { get; set; }
         public double NTOTALVALUE { get; set; }

@@ -98,6 +98,13 @@ namespace FenraTo.Web
             return mToken;
         }
 
+        // Without a parent: only the service instance is disposed.
+        public static void DisposeService<T>(T oClassInstance)
+        {
+            MethodInfo objMethod = oClassInstance.GetType().GetMethod("Dispose");
+            if (objMethod != null) objMethod.Invoke(oClassInstance, null);
+        }
+
         //hàm dùng để disposer service
         public static void DisposeService<T>(T oClassInstance, object cParent)
         {

@@ -9,7 +9,6 @@ using DevExpress.XtraReports.Parameters;
 using System.Web.Security;
 using DevExpress.XtraReports.Service;
 using FenraTo.Web;
-using SolvoRa.UI.Shared.ExtensionMethods;
 using BLL;
 using System.ServiceModel;
 using Model;
@@ -17,7 +16,6 @@ using System.ServiceModel.Web;
 using System.ServiceModel.Activation;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using WELVAVEX.Lib;
 using System.Globalization;
 using SolvoRa.Report;
 

@@ -5,15 +5,12 @@ namespace FenraTo.Web
     using System.Data;
     using System.Drawing.Printing;
     using DevExpress.Spreadsheet;
-    using DevExpress.XtraCharts;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraReports.Parameters;
     using DevExpress.XtraReports.UI;
     using ExtensionMethods;
     using SolvoRa.Report;
     using FenraTo.Web;
-    using ListHelper;
-    using WebModel;
 
     public partial class CrossMonth : ReportBase
     {

@@ -2,10 +2,7 @@ using System;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraCharts;
 using System.Data.SqlClient;
-using DevExpress.XtraReports.Design;
-using DevExpress.DataProcessing;
 using System.Web;
 
 namespace FenraTo.Web

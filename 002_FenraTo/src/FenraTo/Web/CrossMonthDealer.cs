@@ -3,18 +3,11 @@ namespace FenraTo.Web
     using System;
     using System.ComponentModel;
     using DevExpress.Drawing;
-    using WebFlows;
-    using DevExpress.XtraCharts;
     using DevExpress.XtraReports;
-    using DevExpress.XtraReports.Configuration;
     using DevExpress.XtraReports.UI;
     using SolvoRa.Report;
-    using global::Data.SQLite.Helper;
-    using LDAddon.WebFlows.Helper;
-    using FenraTo.Web.Data;
     using FenraTo.Web.Helper;
     using Model;
-    using FenraTo.ACTChk.BLL;
 
 
     public partial class CrossMonthDealer : ReportBase

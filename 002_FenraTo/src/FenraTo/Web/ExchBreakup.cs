@@ -8,7 +8,6 @@ using System.Web.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.Parameters;
-using DevExpress.XtraCharts;
 using SolvoRa.Report;
 using Model;
 

@@ -5,12 +5,10 @@ using System.IO;
 using DevExpress.XtraReports.UI;
 using System.Web;
 using BLL;
-using DaoBase;
 using System.Runtime.CompilerServices;
 
 namespace FenraTo.Web
 {
-    using SolvoRa.LoginNamespace;
     using SolvoRa.Report;
 
     public partial class MonthBreakupBalance : ReportBase

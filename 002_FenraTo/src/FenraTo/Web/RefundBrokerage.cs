@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using ClientMgmt;
 
 namespace FenraTo.Web
 {

@@ -7,7 +7,6 @@ namespace FenraTo.Web
     using DevExpress.XtraReports.Parameters;
     using System.Data;
     using System.IO;
-    using DevExpress.XtraReports.UserDesigner;
 
     public partial class TerminalTurn : SolvoRa.Report.ReportBase
     {

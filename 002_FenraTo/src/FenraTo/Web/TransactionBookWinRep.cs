@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
 using Model;
-using VelmeRa;
 
 namespace FenraTo.Web
 {

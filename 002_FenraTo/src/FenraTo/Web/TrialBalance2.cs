@@ -7,7 +7,6 @@ using DevExpress.XtraReports.Parameters;
 
 using ExtensionMethods;
 
-using AldeRia.gClass;
 
 namespace FenraTo.Web
 {

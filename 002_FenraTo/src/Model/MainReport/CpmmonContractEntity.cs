@@ -5,7 +5,7 @@ using System.Data;
 namespace Model.MainReport
 {
     [Serializable]
-    public class CpmmonContractEntity
+    public partial class CpmmonContractEntity
     {
         public string ADDRESS { get; set; }
         public string AGE_AUTHORITY { get; set; }

@@ -163,9 +163,9 @@ namespace FenraTo.Web.Reports
         {
             // Only the one held field is disposed here, and only on an explicit dispose. The base
             // class is always called afterwards.
-            if (disposing && (c575a65a29a6a4af780203eef8ee99f32 != null))
+            if (disposing && (components != null))
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

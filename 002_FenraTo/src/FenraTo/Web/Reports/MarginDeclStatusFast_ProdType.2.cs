@@ -34,24 +34,24 @@ namespace FenraTo.Web.Reports
 
 				}
 
-				if (this.CompanyDetails.FirmNumber == "14441" || this.CompanyDetails.FirmNumber == "269111")
+				if (this.CurrentUser.FirmNumber == "14441" || this.CurrentUser.FirmNumber == "269111")
 				{
 					xrLabel6.Text = "Broking Division";
 
 					this.trAuthorizedPerson.Visible = true;
 				}
 
-				if (this.CompanyDetails.FirmNumber == "12591" || this.CompanyDetails.FirmNumber == "392712")
+				if (this.CurrentUser.FirmNumber == "12591" || this.CurrentUser.FirmNumber == "392712")
 				{
 					this.picQrCode.Visible = true;
 					this.xrCompanyLogo.Visible = false;
 				}
-				var ClientLogoUrl = ExtensionMethods.HelperMethods.ClientLogoUrl(this.CompanyDetails.FirmNumber);
+				var ClientLogoUrl = ExtensionMethods.HelperMethods.ClientLogoUrl(this.CurrentUser.FirmNumber);
 				if (!String.IsNullOrWhiteSpace(ClientLogoUrl))
 				{
 					// These two firms show the client logo in picQrCode at a fixed size with zoom.
 					// All others stretch it into xrCompanyLogo.
-					if (this.CompanyDetails.FirmNumber == "12591" || this.CompanyDetails.FirmNumber == "392712")
+					if (this.CurrentUser.FirmNumber == "12591" || this.CurrentUser.FirmNumber == "392712")
 					{
 						this.picQrCode.SizeF = new System.Drawing.SizeF(185.4995F, 61F);
 						this.picQrCode.ImageUrl = ClientLogoUrl;
@@ -66,8 +66,8 @@ namespace FenraTo.Web.Reports
 
 				if (this.CompanyDetails != null)
 				{
-					this.ctxtRegOff.Text = this.CompanyDetails.CompanyAddress1 + " " + this.CompanyDetails.CompanyAddress2;
-					this.ctxtCorrAdd.Text = this.CompanyDetails.CorrAddres1 + " " + this.CompanyDetails.CorrAddress2;
+					this.ctxtRegOff.Text = this.CurrentUser.CompanyAddress1 + " " + this.CurrentUser.CompanyAddress2;
+					this.ctxtCorrAdd.Text = this.CurrentUser.CorrAddres1 + " " + this.CurrentUser.CorrAddress2;
 
 				}
 
@@ -111,7 +111,7 @@ namespace FenraTo.Web.Reports
 
 				// Both branches set all five controls, so the result does not depend on any
 				// earlier visibility.
-				if (this.CompanyDetails.FirmNumber == "13895" || this.CompanyDetails.FirmNumber == "13916")
+				if (this.CurrentUser.FirmNumber == "13895" || this.CurrentUser.FirmNumber == "13916")
 				{
 					this.xrLabelMobile2B.Visible = true;
 					this.ctxtMobileNo2B.Visible = true;
@@ -230,7 +230,7 @@ namespace FenraTo.Web.Reports
 				// and 11 plus the first non-blank ProductCode, and all others show index 4.
 				if (!string.IsNullOrEmpty(strCustomtext[11]))
 				{
-					if (this.CompanyDetails.FirmNumber == "14420" || this.CompanyDetails.FirmNumber == "10715" || this.CompanyDetails.FirmNumber == "10964")
+					if (this.CurrentUser.FirmNumber == "14420" || this.CurrentUser.FirmNumber == "10715" || this.CurrentUser.FirmNumber == "10964")
 					{
 						string ExcInfo = "";
 						if (ObjDsHelperMethodsForDataMember != null && ObjDsHelperMethodsForDataMember.Tables.Contains("MstProductCode"))
@@ -319,7 +319,7 @@ namespace FenraTo.Web.Reports
 				// GetCultureInfo("") is the invariant culture, whose IetfLanguageTag is empty, so
 				// every table is switched to invariant whenever TableSchema is not already
 				// invariant, and always for the listed firms.
-				if (this.CompanyDetails.FirmNumber == "522269" || this.CompanyDetails.FirmNumber == "10206" || this.CompanyDetails.FirmNumber == "10227" || this.CompanyDetails.FirmNumber == "12402"
+				if (this.CurrentUser.FirmNumber == "522269" || this.CurrentUser.FirmNumber == "10206" || this.CurrentUser.FirmNumber == "10227" || this.CurrentUser.FirmNumber == "12402"
 					|| ObjDsHelperMethodsForDataMember.Tables["TableSchema"].Locale.IetfLanguageTag != "")
 				{
 					foreach (DataTable mytable in ObjDsHelperMethodsForDataMember.Tables)
@@ -519,7 +519,7 @@ namespace FenraTo.Web.Reports
 				// WriteAllText replaces the file, so only the latest failure is kept. The name is
 				// built from the base directory, the prefix and the assembly name.
 				System.IO.File.WriteAllText(AppDomain.CurrentDomain.BaseDirectory + "522867" + this.AssemblyName.Trim() + "_server_Err" +
-					".txt", ex.Message + System.Environment.NewLine + ex.StackTrace + System.Environment.NewLine + FilePath + "XML_Filter" + this.CompanyDetails.FirmNumber);
+					".txt", ex.Message + System.Environment.NewLine + ex.StackTrace + System.Environment.NewLine + FilePath + "XML_Filter" + this.CurrentUser.FirmNumber);
 			}
 		}
 

@@ -23,8 +23,8 @@ namespace FenraTo.Web.Reports
         {
                     // Owned field is released only on explicit disposal, never from the finalizer
                     // path.
-                    if (disposing && (c575a65a29a6a4af780203eef8ee99f32!=null)) {
-                    c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                    if (disposing && (components!=null)) {
+                    components.Dispose();
                     }
                     base.Dispose(disposing);
         }

@@ -1,12 +1,9 @@
 using System;
 using System.IO;
-using FenraTo.Web.Library;
-using FenraTo.Web.ServiceReferences;
 using System.Data.SqlClient;
 using System.Web.UI.HtmlControls;
 using System.Data;
 using Model;
-using FenraTo.Web.EF;
 
 namespace FenraTo.Web.Reports
 {

@@ -10,7 +10,6 @@ using DevExpress.Drawing.Printing;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using BLL;
-using DevExpress.XtraCharts;
 using System.Collections.Generic;
 using ExtensionMethods;
 using Model;

@@ -2,15 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using DevExpress.XtraReports.UI;
-using FenraTo.Web.Core;
 using System.Windows;
 using System.Windows.Forms;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraPrinting.Drawing;
-using FenraTo.Web.AldeRia;
 using System.Data.SqlClient;
-using FenraTo.Web.dsTableAdapters;
-using FenraTo.Web.BaseUI;
 using Model;
 
 namespace FenraTo.Web.Reports

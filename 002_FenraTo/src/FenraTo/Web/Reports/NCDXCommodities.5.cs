@@ -8,8 +8,6 @@ using DevExpress.XtraReports.UI;
 using System.Data.SqlClient;
 using System.Web;
 using System.IO;
-using DevExpress.XtraCharts.Native;
-using DevExpress.XtraCharts;
 
 namespace FenraTo.Web.Reports
 {

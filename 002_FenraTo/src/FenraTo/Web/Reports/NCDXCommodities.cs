@@ -1,18 +1,10 @@
-using DevExpress.XtraCharts;
 using System.Web;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
-using DAL = AldeRia.dal.DAL.Common;
-using bll = AldeRia.bll.Common;
 using System.Data.SqlClient;
-using Commodity.Web.Common;
 using Model;
-using Commodity.Web.Reports.Trans;
-using AlreTo;
-using RentaVel.Web.Common;
-using Commodity.Web;
 namespace FenraTo.Web.Reports {
     public partial class NCDXCommodities : DevExpress.XtraReports.UI.XtraReport  {
         modUser objModUser;

@@ -3,7 +3,6 @@ using FenraTo.Web.Reports;
 using System.Data;
 using System.Drawing.Printing;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraCharts;
 using BLL;
 using Model;
 using System.Drawing;

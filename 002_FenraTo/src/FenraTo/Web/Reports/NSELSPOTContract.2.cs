@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.IO;
 using BLL;
 using ExtensionMethods;
-using PelriZa;
 using BLL;
 using SolvoRa.Report;
 

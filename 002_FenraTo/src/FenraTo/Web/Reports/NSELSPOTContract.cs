@@ -6,7 +6,6 @@ using System.Drawing;
 using System.IO;
 	using System.Windows.Forms;
 using Model;
-using LD.Report;
 
 namespace FenraTo.Web.Reports
 {

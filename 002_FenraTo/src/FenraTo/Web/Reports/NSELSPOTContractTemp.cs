@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using BLL;
-using FenraTo.Common;
 using Model;
 using SolvoRa.Report;
 using System.Linq;

@@ -10,7 +10,6 @@ using System.Net.NetworkInformation;
 using DevExpress.XtraPrinting;
 using System.Drawing.Printing;
 using Model;
-using DevExpress.XtraCharts;
 using ExtensionMethods;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;

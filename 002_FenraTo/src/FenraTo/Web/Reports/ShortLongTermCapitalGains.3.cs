@@ -83,7 +83,7 @@ namespace FenraTo.Web.Reports
             return lqCSC;
         }
 
-        private double Calcualte(DataRow loRow, DataTable loDataTable, string psColumn1, string psColumn2)
+        private double CalculateBrokersAndProfitLoss(DataRow loRow, DataTable loDataTable, string psColumn1, string psColumn2)
         {
             // If either column is absent from the table, the result is 0 rather than an exception.
             if (loDataTable.Columns.Contains(psColumn2) && loDataTable.Columns.Contains(psColumn1))

@@ -1,4 +1,5 @@
 using System;
+using ExtensionMethods;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using BLL;

@@ -33,7 +33,7 @@ namespace FenraTo.Web.Reports
         /// set, the data comes from the downloaded file; otherwise it stays as
         /// b_CreateReportingData left it in moRpt.
         /// </summary>
-        private void XtraReport_DataSourceDemanded(object sender, EventArgs e)
+        private void RptFinanceDematConf_DataSourceDemanded(object sender, EventArgs e)
         {
             b_CreateReportingData();
 

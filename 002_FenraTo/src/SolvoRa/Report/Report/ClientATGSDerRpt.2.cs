@@ -28,7 +28,7 @@ namespace SolvoRa.Report.Report
 				}
 				// The container is emptied only when it holds exactly rowCount controls. With any
 				// other count, the new table is added beside whatever is already there.
-				int iColumn = crossTabContainer.Controls.Add(this.GetCrossTab());
+				crossTabContainer.Controls.Add(this.GetCrossTab());
 			}
 			catch (Exception ex)
 			{
@@ -51,7 +51,7 @@ namespace SolvoRa.Report.Report
 			ctProposal.BeginInit();
 			for (int i = 0; i < rowCount; i++)
 			{
-				var vRows = ctProposal.Rows.Add(SwapRecProdRows(arrCommon[i], arrUnitPrice[i], arrTotalPrem[i], db[i], arrABC[i]));
+				ctProposal.Rows.Add(SwapRecProdRows(arrCommon[i], arrUnitPrice[i], arrTotalPrem[i], db[i], arrABC[i]));
 			}
 			ctProposal.BeforePrint += ctProposal_BeforePrint;
 			ctProposal.AdjustSize();
@@ -73,12 +73,12 @@ namespace SolvoRa.Report.Report
 			XRTableRow myReursiveRow;
 			myReursiveRow = new XRTableRow();
 			((XRControl)(myReursiveRow)).HeightF = 10;
-			var myRecursiveCell = myReursiveRow.Cells.Add(GetRecCellLngth(25, DevExpress.XtraPrinting.TextAlignment.MiddleLeft, Resource.GetString("mlpetこの保険会社をご面談いただく機会のないご家族とされます。")));
-			var myRecursiveCell1 = myReursiveRow.Cells.Add(GetRecCellLngth(42, DevExpress.XtraPrinting.TextAlignment.MiddleLeft, arrCommon));
-			var myRecursiveCell2 = myReursiveRow.Cells.Add(GetRecCellLngth(78, DevExpress.XtraPrinting.TextAlignment.MiddleLeft, arrUnitPrice));
-			var myRecursiveCell3 = myReursiveRow.Cells.Add(GetRecCellLngth(260, DevExpress.XtraPrinting.TextAlignment.MiddleLeft, arrTotalPrem));
-			var myRecursiveCell4 = myReursiveRow.Cells.Add(GetRecCellLngth(242, DevExpress.XtraPrinting.TextAlignment.MiddleLeft, db));
-			var myRecursiveCell5 = myReursiveRow.Cells.Add(GetRecCellLngth(147, DevExpress.XtraPrinting.TextAlignment.MiddleLeft, arrABC));
+			myReursiveRow.Cells.Add(GetRecCellLngth(25, DevExpress.XtraPrinting.TextAlignment.MiddleLeft, Resource.GetString("mlpetこの保険会社をご面談いただく機会のないご家族とされます。")));
+			myReursiveRow.Cells.Add(GetRecCellLngth(42, DevExpress.XtraPrinting.TextAlignment.MiddleLeft, arrCommon));
+			myReursiveRow.Cells.Add(GetRecCellLngth(78, DevExpress.XtraPrinting.TextAlignment.MiddleLeft, arrUnitPrice));
+			myReursiveRow.Cells.Add(GetRecCellLngth(260, DevExpress.XtraPrinting.TextAlignment.MiddleLeft, arrTotalPrem));
+			myReursiveRow.Cells.Add(GetRecCellLngth(242, DevExpress.XtraPrinting.TextAlignment.MiddleLeft, db));
+			myReursiveRow.Cells.Add(GetRecCellLngth(147, DevExpress.XtraPrinting.TextAlignment.MiddleLeft, arrABC));
 			return myReursiveRow;
 		}
 		/// <summary>

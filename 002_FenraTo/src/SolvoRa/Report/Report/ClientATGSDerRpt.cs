@@ -21,7 +21,7 @@ namespace SolvoRa.Report.Report
 
                 ctxtCompanyName.Text = CurrentUser.CompanyName;
                 string clentId = string.Empty;
-                string logoURL = AldeRia.ExtensionMethods.HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
+                string logoURL = ExtensionMethods.HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
                 if (!string.IsNullOrWhiteSpace(logoURL))
                 {
                     xrPictureBox2.ImageUrl = logoURL;
@@ -84,7 +84,7 @@ namespace SolvoRa.Report.Report
                 // xrTable4.
                 if (CurrentUser.FirmNumber == "000010000000" || CurrentUser.FirmNumber == "000050000000")
                 {
-                    PageHeaderCode(Exchange_Chk);
+                    MaybeSetForAio(Exchange_Chk);
                     xrLabel35.Text = "CONTRACT SCHEDULE";
                     ctxtCompanyName2.Text = CurrentUser.CompanyName.ToUpper();
                     txtCompanyAddress.Text = CurrentUser.CompanyAddress1 + ", " + CurrentUser.CompanyAddress2;
@@ -102,7 +102,7 @@ namespace SolvoRa.Report.Report
                 // row rather than the earlier value.
                 if (CurrentUser.FirmNumber == "000010000000" || CurrentUser.FirmNumber == "000050000000")
                 {
-                    PageHeaderCode(Exchange_Chk);
+                    MaybeSetForAio(Exchange_Chk);
                 }
             }
             else
@@ -115,7 +115,7 @@ namespace SolvoRa.Report.Report
 
                 ctxtCompanyName.Text = CurrentUser.CompanyName;
                 string clentId = string.Empty;
-                string logoURL = AldeRia.ExtensionMethods.HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
+                string logoURL = ExtensionMethods.HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
                 if (!string.IsNullOrWhiteSpace(logoURL))
                     xrPictureBox2.ImageUrl = logoURL;
 
@@ -156,7 +156,7 @@ namespace SolvoRa.Report.Report
                 xrLabel1.Text = "CIN NO : " + CurrentUser.CINNumber + (!string.IsNullOrWhiteSpace(altPhoneNo) ? " Phone :" + Convert.ToString(dsdata.Tables["Table1"].Rows[0]["EDI Alt Tel No"]) : string.Empty);
                 if (CurrentUser.FirmNumber == "000010000000" || CurrentUser.FirmNumber == "000050000000")
                 {
-                    PageHeaderCode(Exchange_Chk);
+                    MaybeSetForAio(Exchange_Chk);
                     xrLabel35.Text = "CONTRACT SCHEDULE";
                     ctxtCompanyName2.Text = CurrentUser.CompanyName.ToUpper();
                     txtCompanyAddress.Text = CurrentUser.CompanyAddress1 + ", " + CurrentUser.CompanyAddress2;
@@ -170,7 +170,7 @@ namespace SolvoRa.Report.Report
                 Exchange_Chk = Convert.ToString(GetCurrentColumnValue("Exchange")).Trim();
                 if (CurrentUser.FirmNumber == "000010000000" || CurrentUser.FirmNumber == "000050000000")
                 {
-                    PageHeaderCode(Exchange_Chk);
+                    MaybeSetForAio(Exchange_Chk);
                 }
             }
         }

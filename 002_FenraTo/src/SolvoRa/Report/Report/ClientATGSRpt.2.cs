@@ -18,7 +18,7 @@ namespace SolvoRa.Report.Report
 {
     public partial class ClientATGSRpt : ReportBase
     {
-        private void ClientATGSRpt_BeforePrint(object sender, EventArgs e)
+        private void ClientATGSRpt_DataSourceDemanded(object sender, EventArgs e)
         {
             try
             {
@@ -305,7 +305,7 @@ namespace SolvoRa.Report.Report
             // filled in BeforePrint. If BeforePrint found no rows, the table is empty.
             for (var i = 0; i < c99e2c646b2cead35b17a583ca3971421; i++)
             {
-                table.Rows.Add(Getrows(c1a9a10a479588f1185790cf95e8e624b[i], cc2969cf025c6f7edee77c900f1525ae6[i], ced3827955229c63eb2625c137ce6ba73[i], cc9cbd177e44a57c99cbc2999eab77085[i], c52e8eff6b05713dbcffd0a224fae2a30[i]));
+                table.Rows.Add(GenerateRow(c1a9a10a479588f1185790cf95e8e624b[i], cc2969cf025c6f7edee77c900f1525ae6[i], ced3827955229c63eb2625c137ce6ba73[i], cc9cbd177e44a57c99cbc2999eab77085[i], c52e8eff6b05713dbcffd0a224fae2a30[i]));
             }
             table.BeforePrint += this.XrTable_BeforePrint;
             table.AdjustSize();

@@ -17,12 +17,12 @@ namespace SolvoRa.Report.Report
         {
             // The fixed height of 10 matches the 6 pt font set in GenerateCell.
             var tr = new XRTableRow() { HeightF = 10 };
-            var cell0 = tr.Cells.Add(GenerateCell(25, TextAlignment.MiddleLeft, 156690.ResourceManagerString()));
-            var cell1 = tr.Cells.Add(GenerateCell(42, TextAlignment.MiddleLeft, perc));
-            var cell2 = tr.Cells.Add(GenerateCell(78, TextAlignment.MiddleLeft, forGiven));
-            var cell3 = tr.Cells.Add(GenerateCell(260, TextAlignment.MiddleLeft, recvGiven));
-            var cell4 = tr.Cells.Add(GenerateCell(242, TextAlignment.MiddleLeft, forLag));
-            var cell5 = tr.Cells.Add(GenerateCell(147, TextAlignment.MiddleLeft, recvLag));
+            tr.Cells.Add(GenerateCell(25, TextAlignment.MiddleLeft, 156690.ResourceManagerString()));
+            tr.Cells.Add(GenerateCell(42, TextAlignment.MiddleLeft, perc));
+            tr.Cells.Add(GenerateCell(78, TextAlignment.MiddleLeft, forGiven));
+            tr.Cells.Add(GenerateCell(260, TextAlignment.MiddleLeft, recvGiven));
+            tr.Cells.Add(GenerateCell(242, TextAlignment.MiddleLeft, forLag));
+            tr.Cells.Add(GenerateCell(147, TextAlignment.MiddleLeft, recvLag));
 
             return tr;
         }
@@ -81,7 +81,7 @@ namespace SolvoRa.Report.Report
                     topMargin.Controls.RemoveAt(0);
                 }
             }
-            var tblrow3 = topMargin.Controls.Add(GenerateTable());
+            topMargin.Controls.Add(GetXrTable());
         }
 
         /// <summary>

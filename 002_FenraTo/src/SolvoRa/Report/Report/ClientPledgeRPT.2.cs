@@ -157,7 +157,7 @@ namespace SolvoRa.Report.Report
             {
                 XRTableRow row = this.CreateTableRow(this.c1a9a10a479588f1185790cf95e8e624b[i], this.cc2969cf025c6f7edee77c900f1525ae6[i],
                     this.ced3827955229c63eb2625c137ce6ba73[i], this.cc9cbd177e44a57c99cbc2999eab77085[i], this.c52e8eff6b05713dbcffd0a224fae2a30[i]);
-                int _ = table.Rows.Add(row);
+                table.Rows.Add(row);
             }
             table.AdjustSize();
             table.EndInit();
@@ -207,27 +207,27 @@ namespace SolvoRa.Report.Report
             XRTableRow tableRow1 = new XRTableRow();
             tableRow1.HeightF = 10F;
             //---------Col1-----------  
-            int _ = tableRow1.Cells.Add(this.CreateTableCell(25F, TextAlignment.MiddleLeft,
+            tableRow1.Cells.Add(this.CreateTableCell(25F, TextAlignment.MiddleLeft,
                 "")
             );
             //---------Col2----------- 
-            int _2 = tableRow1.Cells.Add(this.CreateTableCell(45F, TextAlignment.MiddleLeft,
+            tableRow1.Cells.Add(this.CreateTableCell(45F, TextAlignment.MiddleLeft,
                 Col1)
             );
             //---------Col3-----------
-            int _3 = tableRow1.Cells.Add(this.CreateTableCell(90F, TextAlignment.MiddleLeft,
+            tableRow1.Cells.Add(this.CreateTableCell(90F, TextAlignment.MiddleLeft,
                 Col2)
             );
             //---------Col4-----------
-            int _4 = tableRow1.Cells.Add(this.CreateTableCell(250F, TextAlignment.MiddleLeft,
+            tableRow1.Cells.Add(this.CreateTableCell(250F, TextAlignment.MiddleLeft,
                 Col3)
             );
             //---------Col5-----------
-            int _5 = tableRow1.Cells.Add(this.CreateTableCell(240F, TextAlignment.MiddleLeft,
+            tableRow1.Cells.Add(this.CreateTableCell(240F, TextAlignment.MiddleLeft,
                 Col4)
             );
             //---------Col6-----------
-            int _6 = tableRow1.Cells.Add(this.CreateTableCell(147F, TextAlignment.MiddleLeft,
+            tableRow1.Cells.Add(this.CreateTableCell(147F, TextAlignment.MiddleLeft,
                 Col5)
             );
             return tableRow1;

@@ -1514,7 +1514,7 @@ namespace SolvoRa.Report.ReportService
 
                 Model.clsZipFile cntresult = objLDReportLocalService.GenerateBillPDF(MergedContract, MutualFundContract, _tcTransactiondate.ToString("yyyyMMdd"), 0, 1, tnSegment, tcExchang, cKey, cclientselect, cclientselect1, cclientselect2, cclientselect3, cclientselect4, cclientselect5, Geclientselect, cclientselect6, cclientselect7, CommContract, "","ListList", 0, false);
 
-                string datfiless = ((from c in cntresult.EmailId select c.DataText.Trim()).FirstOrDefault());
+                string datfiless = ((from c in cntresult.EmailId.Split(new[] { Environment.NewLine }, StringSplitOptions.None) select c.Trim()).FirstOrDefault());
 
                 string[] arrLocl = datfiless.Split('~');
 

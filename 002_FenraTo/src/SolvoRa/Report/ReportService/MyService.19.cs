@@ -107,75 +107,8 @@ namespace SolvoRa.Report.ReportService
         #endregion " Bill Summary Information Report" 
 
         #region " Notional Profit and Loss - DER "
-        [FaultContract(typeof(string))]
-        [OperationContract]
-        public string GetShareIOReportName(NotionalPrfLossFilterCriteria objNotionalProfitLoss)
-        {
-            string PdfFileName = string.Format(@"ShareIODemat_{0}.xml", Guid.NewGuid());
-            DataTable objShareIODemat = new DataTable();
-            int lnOption = objNotionalProfitLoss.FormType == FormTypeName.Notional ? 1 : 4;
-            int tnpickidd = 0;
-            if (objNotionalProfitLoss.Pickltp)
-            {
-                tnpickidd = 1;
-            }
-            string ctxtClientCode = objNotionalProfitLoss.OOWNCODE;
-            if (objNotionalProfitLoss.EntireAccounts == 1)
-                ctxtClientCode = string.Empty;
-
-            bllNotionalProfitLossDer bLLNotionalProfitLossDer = new bllNotionalProfitLossDer(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
-            objShareIODemat = bLLNotionalProfitLossDer.getShareIODemat(lnOption, objNotionalProfitLoss.StartDate, objNotionalProfitLoss.EndDate, ctxtClientCode, "", "", "", "", tnpickidd, objNotionalProfitLoss.TransactionDate, objNotionalProfitLoss.tnProductbreakup ? 1 : 0, objNotionalProfitLoss.tdVardate);
-
-            objShareIODemat.TableName = "myTable";
-            if (objShareIODemat.Rows.Count > 0 && objShareIODemat != null)
-            {
-                string tempPath = string.Format(@"{0}\", BLL.bllBase.getDownloadPath("", false));
-                objShareIODemat.WriteXml(tempPath + @"\" + PdfFileName, XmlWriteMode.WriteSchema);
-            }
-            else
-            {
-                PdfFileName = "";
-            }
-            return PdfFileName;
-        }
-        [FaultContract(typeof(string))]
-        [OperationContract]
-        public string ExportShareIOReportName(NotionalPrfLossFilterCriteria objNotionalProfitLoss)
-        {
-            string mPdfFileName = string.Empty;
-            ShareIODematRpt objShareIODemat = new ShareIODematRpt(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
-            string mFilename = GetShareIOReportName(objNotionalProfitLoss);
-            if (mFilename != "")
-            {
-                byte[] filtercriteria = Serialization.Server.Serialize(objNotionalProfitLoss);
-                objShareIODemat.CustomeParameter.Value = Convert.ToBase64String(filtercriteria);
-                objShareIODemat.Address1.Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress1;
-                objShareIODemat.Address2.Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress2;
-                objShareIODemat.CompanyName.Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyName;
-                objShareIODemat.FinYear.Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.FinancialYear;
-                objShareIODemat.StartDate.Value = objNotionalProfitLoss.StartDate.ToString("dd-MMM-yyyy");
-                objShareIODemat.EndDate.Value = objNotionalProfitLoss.EndDate.ToString("dd-MMM-yyyy");
-                objShareIODemat.MarketDate.Value = objNotionalProfitLoss.TransactionDate.ToString("dd-MMM-yyyy");
-
-                objShareIODemat.FileName.Value = mFilename;
-                objShareIODemat.PickupLtp.Value = objNotionalProfitLoss.Pickltp ? "Yes" : "No"; ;
-
-                mPdfFileName = string.Format(@"{0}_ShareIODemat_{1}.pdf", objNotionalProfitLoss.OOWNCODE, Guid.NewGuid());
-                mPdfFileName = BLL.bllBase.getDownloadPath("", false) + mPdfFileName;
-                EnsureInsideFolder(BLL.bllBase.getDownloadPath("", false), mPdfFileName);
-
-                if (!string.IsNullOrWhiteSpace(FileExt) && FileExt.ToUpper() == "XLS")
-                    mPdfFileName = mPdfFileName.ToLower().Replace(".pdf", ".xlsx");
-                if (string.IsNullOrWhiteSpace(FileExt)) FileExt = "PDF";
-                if (System.IO.File.Exists(mPdfFileName))
-                    System.IO.File.Delete(mPdfFileName);
-                if (!string.IsNullOrWhiteSpace(FileExt) && FileExt.ToUpper() == "XLS")
-                    objShareIODemat.ExportToXls(mPdfFileName);
-                else
-                    objShareIODemat.ExportToPdf(mPdfFileName); //Pdf file load  here                    
-            }
-            return mPdfFileName;
-        }
+        // GetShareIOReportName: in MyService.duplex.cs (the duplex service calls ExportShareIOReportName; this piece waits for more).
+        // ExportShareIOReportName: in MyService.duplex.cs.
 
         #endregion " Notional Profit and Loss - DER "
 

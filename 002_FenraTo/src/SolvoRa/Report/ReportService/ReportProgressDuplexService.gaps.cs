@@ -181,13 +181,13 @@ namespace SolvoRa.Report.ReportService
             Directory.Delete(tcFolder, true);
         }
     
-        // The login token of ExportReportSummaryPrivate is encrypted with a key that is not part of
-        // this source: without it no token can be read, so Decrypt refuses every token (returns "").
+        // The login token of ExportReportSummaryPrivate: read by Model.Encryption.EncryptionAlgorithm (whose key is not part of
+        // this source, so it refuses every token).
         static class Encryption
         {
             internal static class EncryptionAlgorithm
             {
-                internal static string Decrypt<T>(string tcCipher) where T : System.Security.Cryptography.SymmetricAlgorithm, new() { return string.Empty; }
+                internal static string Decrypt<T>(string tcCipher) where T : System.Security.Cryptography.SymmetricAlgorithm, new() { return Model.Encryption.EncryptionAlgorithm.Decrypt<T>(tcCipher); }
             }
         }
 
@@ -620,6 +620,52 @@ namespace SolvoRa.Report.ReportService
                     loReport.ExportToPdf(BLL.bllBase.getDownloadPath("", false) + tcFolder + loClient.CCLIENTCODE + "_SOA.pdf");
                 }
             }
+        }
+
+        // GeneratePdfFiles: started beside the batches of a run, the index of the statements written so
+        // far (StatementIndex.xml in the download folder: folder, file, size of each _SOA.pdf of STMT<n+1>
+        // onward).
+        private void StatementGenerator(int tnFolder)
+        {
+            string lcPath = BLL.bllBase.getDownloadPath("", false);
+            DataTable ldtIndex = new DataTable("Statement");
+            ldtIndex.Columns.Add("cFolder"); ldtIndex.Columns.Add("cFileName"); ldtIndex.Columns.Add("nSize", typeof(long));
+            for (int lnFolder = tnFolder + 1; Directory.Exists(lcPath + "STMT" + lnFolder); lnFolder++)
+                foreach (string lcFile in Directory.GetFiles(lcPath + "STMT" + lnFolder, "*_SOA.pdf"))
+                    ldtIndex.Rows.Add("STMT" + lnFolder, Path.GetFileName(lcFile), new FileInfo(lcFile).Length);
+            ldtIndex.WriteXml(lcPath + "StatementIndex.xml");
+        }
+
+        // getWeeklyLedgerFinalPDF (first call of a run): the firm's logo copied from the company master
+        // into mstream, then (MyMethod, beside the statement tasks) saved as Logo_<firm>.png in the
+        // download folder for the statements.
+        private void CopyFromDatabase(modUser toUser)
+        {
+            mstream = new BLL.bllContracts(toUser).GetContractLogo(toUser.FirmNumber, toUser.FinancialYear, out string lcCompanyName);
+        }
+        private void MyMethod(object toState)
+        {
+            if (mstream != null)
+                File.WriteAllBytes(BLL.bllBase.getDownloadPath("", false) + "Logo_" + CurrentUser.FirmNumber + ".png", mstream.ToArray());
+        }
+
+        // LDMirorelService.AutoContractGeneration: the contract data of the date (yyyyMMdd) for the export server, one line per
+        // client "code~name~email~exchange~date~buy~sell~brokerage~stt~gst" (the caller reads the GST at [9] of the first
+        // line), in EmailId and in the dat file ZipName; the invoice-number SQL fragments (tcKey, tcSelect..) are SQL Server's
+        // and are not run.
+        public Model.clsZipFile GenerateBillPDF(int tnMergedContract, int tnMutualFundContract, string tcDate, int tnOption, int tnCopies, int tnSegment, string tcExchange, string tcKey,
+            string tcSelect, string tcSelect1, string tcSelect2, string tcSelect3, string tcSelect4, string tcSelect5, string tcGroupList, string tcSelect6, string tcSelect7,
+            int tnCommContract, string tcClient, string tcListType, int tnFlag, bool tlEmail)
+        {
+            DateTime ldDate = DateTime.ParseExact(tcDate, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
+            List<string> laLines = new List<string>();
+            foreach (DataRow loRow in new BLL.bllContracts(CurrentUser).getContractBillData(ldDate, tcExchange).Rows)
+                laLines.Add(string.Join("~", Convert.ToString(loRow["CCLIENTCODE"]).Trim(), Convert.ToString(loRow["CCLIENTNAME"]).Trim(), Convert.ToString(loRow["CEMAIL"]).Trim(),
+                    Convert.ToString(loRow["CEXCH"]).Trim(), tcDate, Convert.ToString(loRow["NBUYVALUE"]), Convert.ToString(loRow["NSELLVALUE"]), Convert.ToString(loRow["NBROKERAGE"]),
+                    Convert.ToString(loRow["NSTT"]), Convert.ToString(loRow["NGST"])));
+            string lcName = "Contract_" + tcDate + "_" + BLL.bllBase.getFileName() + ".dat";
+            File.WriteAllLines(BLL.bllBase.getDownloadPath("", false) + lcName, laLines);
+            return new Model.clsZipFile { ZipName = lcName, Path = BLL.bllBase.getDownloadPath("", false) + lcName, Records = laLines.Count.ToString(), EmailId = string.Join(Environment.NewLine, laLines) };
         }
     }
 }

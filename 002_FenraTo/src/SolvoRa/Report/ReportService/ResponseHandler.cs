@@ -124,18 +124,18 @@ namespace SolvoRa.Report.ReportService
                                 if (paramType == "BankSum" || paramType == "BankSumReport")
                                 {
                                     
-                                    listbyte = Serialization.Client.Deserialize(zip.ZipStream) as List<ModBankSumParamSC>;
+                                    listbyte = Serialization.Server.Deserialize(zip.ZipStream) as List<ModBankSumParamSC>;
                                     jsonData = listbyte[0].loginUserDet;
                                 }
                                 else if(paramType == "Notional")
                                 {
-                                    listbyte1 = Serialization.Client.Deserialize(zip.ZipStream)  as List<NotionalPrfLossFilterCriteria>;
+                                    listbyte1 = Serialization.Server.Deserialize(zip.ZipStream)  as List<NotionalPrfLossFilterCriteria>;
                                     jsonData = listbyte1[0].FIBSACCT;
                                 }
                                 else if(paramType == "GC")
                                 {
-                                    listbyte2 = Serialization.Client.Deserialize(zip.ZipStream) as List<GetClientBill>;
-                                    listbyte1 = Serialization.Client.Deserialize(listbyte2[0].listbyte) as List<NotionalPrfLossFilterCriteria>;
+                                    listbyte2 = Serialization.Server.Deserialize(zip.ZipStream) as List<GetClientBill>;
+                                    listbyte1 = Serialization.Server.Deserialize(listbyte2[0].listbyte) as List<NotionalPrfLossFilterCriteria>;
                                     jsonData = listbyte2[0].ParamVal;
                                 }
                                 else  

@@ -134,8 +134,8 @@ namespace FenraTo.Web.Reports.DayToDay
         {
             // The letter layout and header are set from this group's header text before the
             // document is built, so each letter matches its own group.
-            PageLayout(c74247d7b1a041c7f919f59e76657be9f[index]);
-            PageHeaderHr(c74247d7b1a041c7f919f59e76657be9f[index]);
+            GetGeneratedTablesFields(c74247d7b1a041c7f919f59e76657be9f[index]);
+            GetGeneratedTableData(c74247d7b1a041c7f919f59e76657be9f[index]);
 
             c979cdfa17e73f68e11e86bf4e1cc642e.CreateDocument();
 
@@ -175,7 +175,7 @@ namespace FenraTo.Web.Reports.DayToDay
                     c676f047d03876fbfe5687519d5d985e4.Controls.RemoveAt(0);
                 }
             }
-            c676f047d03876fbfe5687519d5d985e4.Controls.Add(PageHeaderWage());
+            c676f047d03876fbfe5687519d5d985e4.Controls.Add(DyanamicTable());
         }
 
         protected override void Dispose(bool disposing)

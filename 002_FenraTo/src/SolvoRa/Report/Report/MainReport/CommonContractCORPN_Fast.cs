@@ -46,7 +46,6 @@ namespace SolvoRa.Report.Report.MainReport
         private System.ComponentModel.IContainer components = null;
         #region DataClass Event
 
-        public delegate void PDFGenerated();
         /// <summary>
         /// Handlers are stored on the report's own delegate field, which add and remove combine
         /// with and detach from.

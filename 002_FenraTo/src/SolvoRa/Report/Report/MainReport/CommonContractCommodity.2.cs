@@ -250,7 +250,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // 2024-03-05 prints as "2024年3月5日". The list must not be empty.
                 cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate).ToString("yyyy年M月d日");
 
-                BindAttachParam();
+                InitializeReportDetails();
             }
             #endregion
         }
@@ -345,7 +345,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                         //单个PDF放入集合
                         c925a95a1b81359dcb10cb6b1c6aa9f14.Add(pdfFileName);
-                        c925a95a1b81359dcb10cb6b1c6aa9f14.Add(copyShareCompanyContractFile());
+                        c925a95a1b81359dcb10cb6b1c6aa9f14.Add(LoggerDist());
                     }                   
                     // The pages are cleared so the next CreateDocument starts empty instead of
                     // appending to the previous contract.

@@ -159,7 +159,7 @@ namespace SolvoRa.Report.Report.MainReport
                     new ReportStatus
                     {
                         ClientID = param1,
-                        OptionName = _reportFlag,
+                        OptionName = _ContractFlag,
                         Status = "Generated",
                         FileName = fileName,
                         FileLocation = _pdfFilepath,
@@ -177,7 +177,7 @@ namespace SolvoRa.Report.Report.MainReport
                     new ReportStatus
                     {
                         ClientID = param1,
-                        OptionName = _reportFlag,
+                        OptionName = _ContractFlag,
                         Status = "Not Generated",
                         ErrorDescription = ex.Message,
                         TRDATE = param[0].SettlementDate,

@@ -116,7 +116,7 @@ namespace SolvoRa.Report.Report.MainReport
             cf59733b3efb6ed29853746e1c7222745.GSTHeader2 = ce8067f3c8c077a720306b15bde572e22;
             cf59733b3efb6ed29853746e1c7222745.GSTHeader3  = c757741a7df9e9472b61b5372c6a2519d;
             cf59733b3efb6ed29853746e1c7222745.GSTHeader4  = c401c2fcb277c3eb566263220b1b2a3c0;
-            GSTHelper(cf59733b3efb6ed29853746e1c7222745, exchangeCode, totalPayInPayout, strValue);
+            getHelperAmount(cf59733b3efb6ed29853746e1c7222745, exchangeCode, totalPayInPayout, strValue);
             // The running total adds every row, including "By" rows that were excluded above. The
             // conversion throws on a value it cannot convert.
             c30fd0a9ad81669d8c884afc430e597c4 += Convert.ToDouble(GetCurrentColumnValue("TotalPayInPayoutAmt"));

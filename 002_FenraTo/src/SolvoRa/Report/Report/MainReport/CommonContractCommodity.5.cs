@@ -173,11 +173,11 @@ namespace SolvoRa.Report.Report.MainReport
                 // The words are built from the absolute value, with the text ".00" removed, and
                 // the sign is shown through the wording instead. For example, -1500 is written as
                 // 1500 in words with "From us".
-                bool success = double.TryParse(string.Format("{0}", TotalAmount).Replace("-", "").Replace(".00", ""), out result);
+                bool success = double.TryParse(string.Format("{0}", c30fd0a9ad81669d8c884afc430e597c4).Replace("-", "").Replace(".00", ""), out result);
 
                 // A positive total is payable by the client. Zero or negative is payable to the
                 // client.
-                if (TotalAmount > 0)
+                if (c30fd0a9ad81669d8c884afc430e597c4 > 0)
                 {
                     e.Result = string.Format("Only {0} From you", result.GetNoInWords());
                     e.Handled = true;
@@ -213,7 +213,7 @@ namespace SolvoRa.Report.Report.MainReport
             File.AppendAllText(filepath, string.Format("ContractID -- {0}", par.Value));
              // Distinct on the anonymous type compares all three string values, so a row is
              // dropped only when code, name and address all repeat.
-             var distResult = ConResult.Select(args => new
+             var distResult = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(args => new
             {
                 TradingCode = args.TradingCode.ToString(),
                 ClientName = args.ClientName.ToString(),

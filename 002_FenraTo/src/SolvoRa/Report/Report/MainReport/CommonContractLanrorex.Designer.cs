@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Model.MainReport;
 
 namespace SolvoRa.Report.Report.MainReport
 {

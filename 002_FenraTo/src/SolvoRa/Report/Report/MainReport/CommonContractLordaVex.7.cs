@@ -11,7 +11,6 @@ using Model;
 using System.Data;
 using ADataTable = System.Data.DataTable;
 using DevExpress.XtraReports.Service;
-using Resource = SolvoRa.Report.Properties.Resources;
 
 
 using DevExpress.XtraPrinting;

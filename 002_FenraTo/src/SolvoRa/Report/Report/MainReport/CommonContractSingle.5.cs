@@ -9,6 +9,7 @@ namespace SolvoRa.Report.Report.MainReport
 	using System.Drawing;
 	using System.IO;
 	using System.Linq;
+	using Model.MainReport;
 	using System.Timers;
 	using System.Windows.Forms;
 

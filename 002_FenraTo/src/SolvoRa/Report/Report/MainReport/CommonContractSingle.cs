@@ -15,7 +15,6 @@ namespace SolvoRa.Report.Report.MainReport
     public partial class CommonContractSingle : DevExpress.XtraReports.UI.XtraReport
     {
 
-        public delegate void PDFGenerated(MemoryStream vStream);
         public event PDFGenerated PDFGenerates;
 
         double ClauseMargin = 0;

@@ -1,3 +1,4 @@
+using Model.MainReport;
 using System;
 using System.Collections.Generic;
 using System.Data;

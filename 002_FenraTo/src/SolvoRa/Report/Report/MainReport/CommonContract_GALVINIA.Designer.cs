@@ -106,29 +106,6 @@ namespace SolvoRa.Report.Report.MainReport
             c8e626c8b8375c1642681fbb05d3290ca.BackColor = tableBackColor;
         }
 
-        private void ReportHeader_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-        }
-
-        private void xrPictureBox2_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            this.c204f5f52446b4777f28fd7348532a628 = Convert.ToString(GetCurrentColumnValue(StringLiteral.DBField.ClientUniqueValue)).Trim();
-            this.c5bb0eccd3b0df82a533de01cdb8e86df = ExtensionMethods.HelperMethods.ClientLogoUrl1(this.c07a7742a65442d70d6524e516812b207);
-            this.c35b0928d1fd0575c7f1093346e6cc61f = ExtensionMethods.HelperMethods.ClientLogoUrl2(this.c07a7742a65442d70d6524e516812b207);
-            this.ca16ecf1cc113a2d5107608faaae78518 = ExtensionMethods.HelperMethods.ClientLogoUrl3(this.c07a7742a65442d70d6524e516812b207);
-
-            if (c204f5f52446b4777f28fd7348532a628.ToUpper() == StringLiteral.NEXUSGROUP)
-            {
-                c2ba1406944dee48200de6fae988c06b1.ImageUrl = c35b0928d1fd0575c7f1093346e6cc61f;
-                c2ba1406944dee48200de6fae988c06b1.Sizing = ImageSizeMode.ZoomImage;
-            }
-            else
-            {
-                c2ba1406944dee48200de6fae988c06b1.ImageUrl = c5bb0eccd3b0df82a533de01cdb8e86df;
-                c2ba1406944dee48200de6fae988c06b1.Sizing = ImageSizeMode.ZoomImage;
-            }
-
-        }
 
         //Write column specific script below
         private void CommonContract_GALVINIA_PrintOnPage(object sender, DevExpress.XtraReports.UI.PrintOnPageEventArgs e)

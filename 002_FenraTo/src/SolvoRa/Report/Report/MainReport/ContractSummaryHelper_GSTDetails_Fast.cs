@@ -3,7 +3,6 @@ namespace SolvoRa.Report.Report.MainReport
     using System;
     using System.Drawing;
     using System.Web;
-    using A = global::c93c9090fce146c51ea49e0e5f6e5008f;
     using DevExpress.XtraReports.UI;
     using Model;
     using DevExpress.Utils;

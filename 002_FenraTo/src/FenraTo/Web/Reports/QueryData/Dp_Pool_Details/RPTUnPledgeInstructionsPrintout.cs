@@ -8,9 +8,8 @@ using DevExpress.XtraPrinting.Drawing;
 using FenraTo.Web;
 using System.Data;
 using Model;
-using static FenraTo.Web.ExtensionMethods.HelperMethods;
+using static ExtensionMethods.HelperMethods;
 using BLL;
-using DevExpress.XtraCharts;
 
 namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
 {

@@ -34,7 +34,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
             }
             // Firm 304 gets its own logo position and AutoSize. Every other firm gets a fixed box
             // with ZoomImage, which keeps the aspect ratio inside 155 x 54.
-            if (this.CurrentUserProfile.FirmNumber == 304)
+            if (this.CurrentUserProfile.FirmNumber == "304")
             {
                 xrPictureBox1.LocationFloat = new DevExpress.Utils.PointFloat(928.7105F, 8F);
                 xrPictureBox1.SizeF = new System.Drawing.SizeF(181.29F, 52F);
@@ -64,13 +64,13 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
 
             // Rows 14 to 16 are switched per firm. For firms 12969, 12990 and 269111, row 15 shows
             // only for the CashSegment type. Everyone else has row 15 hidden.
-            if (this.CurrentUserProfile.FirmNumber == 12402)
+            if (this.CurrentUserProfile.FirmNumber == "12402")
             {
                 xrTableRow16.Visible = true;
                 xrTableRow15.Visible = true;
                 xrTableRow14.Visible = false;
             }
-            else if (this.CurrentUserProfile.FirmNumber == 12969 || this.CurrentUserProfile.FirmNumber == 12990 || this.CurrentUserProfile.FirmNumber == 269111)
+            else if (this.CurrentUserProfile.FirmNumber == "12969" || this.CurrentUserProfile.FirmNumber == "12990" || this.CurrentUserProfile.FirmNumber == "269111")
             {
                 if (sParameter.GetValue(0).ToString() == DownloadFileType.CashSegment)
                 {
@@ -371,7 +371,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
                         this.xrHeader2.DataBindings.Add("Text", null, "HEADING2");
                         this.GroupHeader1.GroupFields.Add(new GroupField("GROUPCODE"));
                     }
-                    else if (ReportType == DownloadFileType.CashFile && this.CurrentUserProfile.FirmNumber == 356420)
+                    else if (ReportType == DownloadFileType.CashFile && this.CurrentUserProfile.FirmNumber == "356420")
                     {
                         // Only for firm 356420's cash file, xParam10 is taken from the calling
                         // page's hdRelease value.
@@ -445,7 +445,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
                     // Once ReportType is "LD", it no longer equals CashSegment. The column hiding
                     // below is then skipped even for a CashSegment request.
                     ReportType = "LD";
-                    if (this.CurrentUserProfile.FirmNumber == 382262)
+                    if (this.CurrentUserProfile.FirmNumber == "382262")
                     {
                         // Firm 382262 hides three cells in the lot layout only.
                         this.xrTableCell3.Visible = this.xrTableCell5.Visible = this.xrTableCell8.Visible = false;

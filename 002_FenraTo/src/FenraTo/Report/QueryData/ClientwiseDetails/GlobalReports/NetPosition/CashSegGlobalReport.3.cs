@@ -8,7 +8,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
     /// </summary>
     public partial class CashSegGlobalReport : SolvoRa.Report.ReportBase
     {
-        private void CashWiseGlobalReport_DataSourceDemanded(object sender, System.ComponentModel.CancelEventArgs e)
+        private void CashSegClientQryData_DataSourceDemanded(object sender, System.EventArgs e)
         {
         }
         
@@ -22,9 +22,9 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && ((c575a65a29a6a4af780203eef8ee99f32 != null)))
+            if (disposing && ((components != null)))
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
             // Called last and unconditionally, so the base report always gets its own cleanup.
             base.Dispose(disposing);

@@ -9,7 +9,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
     {
         private void GlobalTransaction_DataSourceDemanded(object sender, System.EventArgs e)
         {
-            reportFilter = new FenraTo.Model.CashSegmentClientEntitySC();
+            reportFilter = new Model.CashSegmentClientEntitySC();
             byte[] bytes = System.Convert.FromBase64String(System.Convert.ToString(CustomeParameter.Value));
             var data = Serialization.Server.Deserialize(bytes);
             reportFilter = (Model.CashSegmentClientEntitySC)data;

@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+
+namespace SolvoRa.Report.Report.MainReport
+{
+    // Members of CommonContractCommodity its pieces call and no piece holds.
+    public partial class CommonContractCommodity
+    {
+        // Value of the FilterEntity setting that lets a normal run overwrite its PDFs (WebConfigParameter).
+        static class Utilitys
+        {
+            internal const string Set = "Set";
+        }
+
+        /// <summary>Appends a line to the report's log in the download folder.</summary>
+        private void WriteLog(string tcType, string tcMessage)
+        {
+            BLL.bllBase.WriteLog(tcType, tcMessage, "CommonContractCommodity", true, true);
+        }
+
+        /// <summary>A new batch starts with no PDFs collected for the archive.</summary>
+        private void BindContractInfoAndAttach()
+        {
+            c925a95a1b81359dcb10cb6b1c6aa9f14 = new List<string>();
+            c1e42415df0309e7d322239e0d61ed6b1 = new List<string>();
+        }
+
+        /// <summary>The exchange's seal (SignLogo) goes on the contract's pages as the watermark.</summary>
+        private void addExchangeImageWaterMarker()
+        {
+            if (SignLogo != null)
+                Watermark.Image = byteArrayToImage(SignLogo);
+        }
+    }
+}

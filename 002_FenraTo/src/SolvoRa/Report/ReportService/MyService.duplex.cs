@@ -1,0 +1,272 @@
+using System;
+using System.Data;
+using System.IO;
+using System.ServiceModel;
+using BLL;
+using FenraTo.Web;
+using FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat;
+using Model;
+using SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports;
+
+namespace SolvoRa.Report.ReportService
+{
+    // The MyService operations ReportProgressDuplexService calls, moved here unchanged from the pieces that hold the
+    // rest of their group (those pieces still wait for business-layer and report classes): getCashDerFinPortRpt
+    // (from MyService.11.svc.cs), GetShareIOReportName/ExportShareIOReportName (.19), EnsureInsideFolder
+    // (.12), ToFileNamePart/GetUltimateReportName/ExportUltimateRpt (.5.svc).
+    public partial class MyService
+    {
+        [OperationContract]
+        [FaultContract(typeof(string))]
+        public clsZipFile getCashDerFinPortRpt(CashDerFinPortfolioSC _Param, FinanceFilterCriteria objmod, FinancialGridFilter objFilterOfGrid, out string tcXMLFileName)
+        {
+            tcXMLFileName = null;
+            bllCashDerFinPortfolio ow = new bllCashDerFinPortfolio(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+            try
+            {
+                return ow.getCashDerFinPortRpt(_Param, objmod,
+                   objFilterOfGrid, out tcXMLFileName);
+            }
+            catch (Exception xException)
+            {
+                throw xException;
+            }
+            finally
+            {
+                AppUser.DisposeService(ow);
+            }
+        }
+            [FaultContract(typeof(string))]
+        [OperationContract]
+        public string GetShareIOReportName(NotionalPrfLossFilterCriteria objNotionalProfitLoss)
+        {
+            string PdfFileName = string.Format(@"ShareIODemat_{0}.xml", Guid.NewGuid());
+            DataTable objShareIODemat = new DataTable();
+            int lnOption = objNotionalProfitLoss.FormType == FormTypeName.Notional ? 1 : 4;
+            int tnpickidd = 0;
+            if (objNotionalProfitLoss.Pickltp)
+            {
+                tnpickidd = 1;
+            }
+            string ctxtClientCode = objNotionalProfitLoss.OOWNCODE;
+            if (objNotionalProfitLoss.EntireAccounts == 1)
+                ctxtClientCode = string.Empty;
+
+            bllNotionalProfitLossDer bLLNotionalProfitLossDer = new bllNotionalProfitLossDer(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+            objShareIODemat = bLLNotionalProfitLossDer.getShareIODemat(lnOption, objNotionalProfitLoss.StartDate, objNotionalProfitLoss.EndDate, ctxtClientCode, "", "", "", "", tnpickidd, objNotionalProfitLoss.TransactionDate, objNotionalProfitLoss.tnProductbreakup ? 1 : 0, objNotionalProfitLoss.tdVardate);
+
+            objShareIODemat.TableName = "myTable";
+            if (objShareIODemat.Rows.Count > 0 && objShareIODemat != null)
+            {
+                string tempPath = string.Format(@"{0}\", BLL.bllBase.getDownloadPath("", false));
+                objShareIODemat.WriteXml(tempPath + @"\" + PdfFileName, XmlWriteMode.WriteSchema);
+            }
+            else
+            {
+                PdfFileName = "";
+            }
+            return PdfFileName;
+        }
+
+        [FaultContract(typeof(string))]
+        [OperationContract]
+        public string ExportShareIOReportName(NotionalPrfLossFilterCriteria objNotionalProfitLoss)
+        {
+            string mPdfFileName = string.Empty;
+            ShareIODematRpt objShareIODemat = new ShareIODematRpt(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+            string mFilename = GetShareIOReportName(objNotionalProfitLoss);
+            if (mFilename != "")
+            {
+                byte[] filtercriteria = Serialization.Server.Serialize(objNotionalProfitLoss);
+                objShareIODemat.CustomeParameter.Value = Convert.ToBase64String(filtercriteria);
+                objShareIODemat.Address1.Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress1;
+                objShareIODemat.Address2.Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress2;
+                objShareIODemat.CompanyName.Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyName;
+                objShareIODemat.FinYear.Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.FinancialYear;
+                objShareIODemat.StartDate.Value = objNotionalProfitLoss.StartDate.ToString("dd-MMM-yyyy");
+                objShareIODemat.EndDate.Value = objNotionalProfitLoss.EndDate.ToString("dd-MMM-yyyy");
+                objShareIODemat.MarketDate.Value = objNotionalProfitLoss.TransactionDate.ToString("dd-MMM-yyyy");
+
+                objShareIODemat.FileName.Value = mFilename;
+                objShareIODemat.PickupLtp.Value = objNotionalProfitLoss.Pickltp ? "Yes" : "No"; ;
+
+                mPdfFileName = string.Format(@"{0}_ShareIODemat_{1}.pdf", objNotionalProfitLoss.OOWNCODE, Guid.NewGuid());
+                mPdfFileName = BLL.bllBase.getDownloadPath("", false) + mPdfFileName;
+                EnsureInsideFolder(BLL.bllBase.getDownloadPath("", false), mPdfFileName);
+
+                if (!string.IsNullOrWhiteSpace(FileExt) && FileExt.ToUpper() == "XLS")
+                    mPdfFileName = mPdfFileName.ToLower().Replace(".pdf", ".xlsx");
+                if (string.IsNullOrWhiteSpace(FileExt)) FileExt = "PDF";
+                if (System.IO.File.Exists(mPdfFileName))
+                    System.IO.File.Delete(mPdfFileName);
+                if (!string.IsNullOrWhiteSpace(FileExt) && FileExt.ToUpper() == "XLS")
+                    objShareIODemat.ExportToXls(mPdfFileName);
+                else
+                    objShareIODemat.ExportToPdf(mPdfFileName); //Pdf file load  here                    
+            }
+            return mPdfFileName;
+        }
+
+        private static string EnsureInsideFolder(string folder, string path)
+        {
+            string root = Path.GetFullPath(String.IsNullOrEmpty(folder) ? "." : folder);
+            if (!root.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                root += Path.DirectorySeparatorChar;
+            string fullPath = Path.GetFullPath(path);
+            if (!fullPath.StartsWith(root, StringComparison.OrdinalIgnoreCase))
+                throw new UnauthorizedAccessException("The requested file is outside the download folder.");
+            return path;
+        }
+
+        /// <summary>
+        /// Turns a value into something usable as part of a file name by splitting on every
+        /// character Path.GetInvalidFileNameChars reports and rejoining the pieces with
+        /// underscores. A run of invalid characters becomes one underscore each, so "A/B:C" gives
+        /// "A_B_C". Null and empty are returned unchanged, and string.Format then prints null as an
+        /// empty string, so the name just loses that part.
+        /// </summary>
+        private static string ToFileNamePart(string value)
+        {
+            if (string.IsNullOrEmpty(value))
+                return value;
+
+            // Each invalid character is a split point, so a leading or trailing invalid character
+            // leaves a leading or trailing underscore.
+            return string.Join("_", value.Split(Path.GetInvalidFileNameChars()));
+        }
+
+        [OperationContract()]
+        [FaultContract(typeof(string))]
+        public string GetUltimateReportName(UltimateStatusDeliveryCriteria objUltimateStatus)
+        {
+            // A new GUID names each snapshot file, so concurrent requests never share one. The
+            // caller gets back only this relative name, not the full path.
+            string lcDataPath = string.Format(@"{0}.xml", System.Guid.NewGuid());
+
+            DataTable ldtSelected = new DataTable();
+
+            String cdrbtrnumset1 = string.Empty;
+            String csdrbtrnumset1 = string.Empty;
+
+
+            // Security trap added to see only authorised selections are passed
+            if (objUltimateStatus.FormType == FormTypeName.Client ||
+               objUltimateStatus.FormType == FormTypeName.DPDRBTRN)
+            {
+                cdrbtrnumset1 = objUltimateStatus.ClientFilter;
+                csdrbtrnumset1 = string.Empty;
+            }
+            else if (objUltimateStatus.FormType == FormTypeName.Scrip)
+            {
+                csdrbtrnumset1 = objUltimateStatus.ScripFilter;
+                cdrbtrnumset1 = string.Empty;
+            }
+
+            // Security trap added to see only authorised selections are passed
+            if (objUltimateStatus.EntireAccounts == 1)
+                cdrbtrnumset1 = csdrbtrnumset1 = string.Empty;
+
+            BLL.bllUltimateStatusDelivery obllUltimateStatus = new BLL.bllUltimateStatusDelivery(this.LdUser);
+
+
+            ldtSelected = obllUltimateStatus.getNetFinalDeliverydt(objUltimateStatus.AngleSelection,
+                                                                                   objUltimateStatus.FirmNumber,
+                                                                                   objUltimateStatus.POADate,
+                                                                                   objUltimateStatus.OpCriteria,
+                                                                                   cdrbtrnumset1,
+                                                                                   csdrbtrnumset1,
+                                                                                   objUltimateStatus.CurrentFirm,
+                                                                                   Convert.ToString(objUltimateStatus.ProductCode),
+                                                                                   objUltimateStatus.Onlymismatch
+                                                                                   );
+
+
+
+
+            // The table name has to match the one the report's data source expects when it reloads
+            // the XML.
+            ldtSelected.TableName = "rtbltrecordset1";
+
+            // A file is only written when rows exist. An empty result returns "", which tells
+            // ExportUltimateRpt to skip the export.
+            if (ldtSelected != null && ldtSelected.Rows.Count > 0)
+            {
+
+                String lcoutputpath = string.Format(@"{0}", BLL.bllBase.getDownloadPath("", false));
+
+                // The schema is written with the data so the report can rebuild column types when
+                // it reads the snapshot back.
+                ldtSelected.WriteXml(lcoutputpath + @"\" + lcDataPath, System.Data.XmlWriteMode.WriteSchema);
+            }
+            else
+                lcDataPath = "";
+
+            
+
+            return lcDataPath;
+        }
+
+        [OperationContract()]
+        [FaultContract(typeof(string))]
+        public string ExportUltimateRpt(UltimateStatusDeliveryCriteria objUltimate)
+        {
+
+            string lcMainStr = string.Empty;
+            string localdatafilename = this.GetUltimateReportName(objUltimate);
+
+            // An empty snapshot name means there were no rows. In that case no PDF is made and ""
+            // is returned.
+            if (localdatafilename != "")
+            {
+                UltimateStatusDeliveryRpt lcReport = new UltimateStatusDeliveryRpt();
+
+                // The criteria object goes to the report as base64 text, because report parameters
+                // hold strings.
+                byte[] serializedData = Serialization.Server.Serialize(objUltimate);
+
+                lcReport.CustomeParameter.Value = Convert.ToBase64String(serializedData);
+                lcReport.Address1.Value = this.LdUser.CompanyAddress1;
+                lcReport.Address2.Value = this.LdUser.CompanyAddress2;
+                lcReport.CompanyName.Value = this.LdUser.CompanyName;
+                lcReport.FinYear.Value = this.LdUser.FinancialYear;
+
+                lcReport.TxnDate.Value = objUltimate.POADate.ToString("dd/MM/yyyy");
+                lcReport.FileName.Value = localdatafilename;
+                lcReport.FirmSelected.Value = objUltimate.FirmNumber;
+                if (objUltimate.OpCriteria == 0)
+                {
+                    lcReport.OutputCriteria.Value = "Summarised";
+                }
+                else
+                {
+                    lcReport.OutputCriteria.Value = "Entire";
+                }
+
+                lcReport.TermCode.Value = objUltimate.TermCode;
+                lcReport.BrCode.Value = objUltimate.BrCode;
+                lcReport.FIBSACCT.Value = objUltimate.FIBSACCT;
+                lcReport.IsDashBoard.Value = true;
+
+                // The mismatch caption is only set for dashboard calls. Other calls leave the
+                // report's default value.
+                if (objUltimate.IsDashBoad == true)
+                {
+                    lcReport.OnlyMismatch.Value = objUltimate.Onlymismatch == 0 ? "All Records" : "Mismatch Only";
+                }
+
+                // The GUID in the file name keeps output files unique, so the delete below only
+                // matters if a name is reused.
+                string fileaname = string.Format("BOUltimateStatus {0} {1}.pdf", ToFileNamePart(objUltimate.OOWNCODE), System.Guid.NewGuid());
+
+                lcMainStr = BLL.bllBase.getDownloadPath("", false) + fileaname;
+                if (System.IO.File.Exists(lcMainStr))
+                    System.IO.File.Delete(lcMainStr);
+
+                lcReport.ExportToPdf(lcMainStr);
+
+            }
+
+            return lcMainStr;
+        }
+    }
+}
