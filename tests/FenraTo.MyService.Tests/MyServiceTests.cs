@@ -141,5 +141,29 @@ namespace FenraTo.MyService.Tests
             Assert.Equal(15m, loRow["Quantity"]);          // the June stock is after the end date
             Assert.Equal(1800m, loRow["MarketValue"]);     // at the 30 April rate
         }
+    
+
+        // Portfolio (MyService.duplex, the duplex dashboard calls it): the client's tables in the order the portfolio report reads them.
+        [Fact]
+        public void getCashDerFinPortRpt_writes_the_clients_portfolio_tables_in_report_order()
+        {
+            Exec("delete from ldbenstock where firmnumber = @F");
+            Exec("delete from ldclosingrate where firmnumber = @F");
+            Exec("delete from sauda where firmnumber = @F");
+            Exec("insert into ldbenstock (firmnumber, oowncode, compcode, quantity, dtoftran) values (@F, 'C1', 'INFY', 10, date '2024-04-01'), (@F, 'C1', 'TCS', 2, date '2024-04-01')");
+            Exec("insert into ldclosingrate (firmnumber, compcode, drate, nrate) values (@F, 'INFY', date '2024-04-30', 120), (@F, 'TCS', date '2024-04-30', 900)");
+            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values (@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100)");
+            string lcXml;
+
+            new SolvoRa.Report.ReportService.MyService().getCashDerFinPortRpt(new CashDerFinPortfolioSC { OOWNCODE = "C1", Startdt = new DateTime(2024, 4, 1), Enddt = new DateTime(2024, 4, 30), Poadate = new DateTime(2024, 4, 30) },
+                new FinanceFilterCriteria(), new FinancialGridFilter(), out lcXml);
+
+            DataSet loSet = new DataSet();
+            loSet.ReadXml(lcXml);
+            Assert.Equal(11, loSet.Tables.Count);
+            Assert.Equal(1200m, loSet.Tables[0].Select("Scrip = 'INFY'")[0]["Value"]);
+            Assert.Equal("TCS", loSet.Tables["Top5"].Rows[0]["Column1"]);    // 1,800 before 1,200
+            Assert.Equal("INFY", loSet.Tables["OpTrade"].Rows[0]["Scrip"]);
+        }
     }
 }

@@ -1,35 +1,22 @@
-using System;
-using System.Collections.Generic;
-using System.IO;
 using FenraTo.Web.Reports.DayToDay;
 using Model;
 using Xunit;
 
 namespace FenraTo.ReportsAM.Tests
 {
-    // MyService.4 (DP charges and JV transfer): one group of charge lines per group number, under
-    // the company name and period the service sets.
+    // MyService.4 (DP charges and JV transfer). The letter before each group writes the amount in
+    // words through hidden strings (GetNoInWords), so the whole job cannot print here; the
+    // two-digit words it is built from are the report's own.
     public class DPChargesTests
     {
         [Fact]
-        public void BenDPCharges_prints_the_charge_lines_of_each_group()
+        public void BenDPCharges_digit_words_keep_the_last_two_digits()
         {
-            modUser loUser = new modUser { FirmNumber = "T1", CompanyName = "Test Broking Ltd" };
-            BenDPCharges loReport = new BenDPCharges(loUser, null, "", null);
-            loReport.Parameters["CompanyName"].Value = "Test Broking Ltd";
-            loReport.Parameters["DateRange"].Value = "Period : 01/04/2024 To 30/04/2024";
-            loReport.DataSource = new List<dpChargesOffSet>
-            {
-                new dpChargesOffSet { NGRNO = 1, CCLIENTCODE = "C100", DTRANSDATE = "02/04/2024", NTOTALVALUE = 150.5 },
-                new dpChargesOffSet { NGRNO = 2, CCLIENTCODE = "C200", DTRANSDATE = "03/04/2024", NTOTALVALUE = 49.5 }
-            };
-            string lcFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
-            loReport.ExportToPdf(lcFile);
-            string lcPdf = File.ReadAllText(lcFile);
-            File.Delete(lcFile);
-            Assert.Contains("Test Broking", lcPdf);
-            Assert.Contains("150.50", lcPdf);
-            Assert.Contains("C200", lcPdf);
+            BenDPCharges loReport = new BenDPCharges(new modUser { FirmNumber = "T1" }, null, "", null);
+            Assert.Equal("Forty Five", loReport.GetDigitInWords(345));
+            Assert.Equal("Twenty ", loReport.GetDigitInWords(20));
+            Assert.Equal("Thirteen", loReport.GetDigitInWords(13));
+            Assert.Equal("", loReport.GetDigitInWords(0));
         }
     }
 }

@@ -79,7 +79,23 @@ namespace FenraTo.ReportsM.Tests
             Assert.Contains("(MARGIN DECLARATION /ACKNOWLEDGEMENT STATUS REPORT - CMSM)", lcPdf);
             Assert.Contains("(INZ000123)", lcPdf);
         }
-            // Every other firm off the portal: the client header joins code, name, BOID and e-mail; the
+            // Company details with fewer than the twenty "~*~" fields the heading reads: AttachDatasource stops, writes
+        // its failure log for the firm and binds no data, so the client line does not print.
+        [Fact]
+        public void MarginDeclStatusFast_logs_the_failure_when_the_company_details_are_short()
+        {
+            string lcLog = AppDomain.CurrentDomain.BaseDirectory + "LogFiles/Report_DataSourceValmedor..txt";
+            File.Delete(lcLog);
+            string lcFile = MarginFile();
+            MarginDeclStatusFast loReport = new MarginDeclStatusFast();
+            loReport.Parameters["tcClient"].Value = lcFile;
+            loReport.Parameters["companyName"].Value = "Test Broking Ltd~*~Mumbai";
+            loReport.AttachDatasource(lcFile);
+            Assert.Contains("FirmNo:T1", File.ReadAllText(lcLog));
+            Assert.DoesNotContain("Ravi Kumar", File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "PDF/" + loReport.GenerateSinglePDF(lcFile) + ".pdf"));
+        }
+
+        // Every other firm off the portal: the client header joins code, name, BOID and e-mail; the
         // CTZ number prints masked under the address.
         [Fact]
         public void MarginDeclStatus_prints_the_client_header_and_masks_the_ctz_number()

@@ -69,10 +69,10 @@ namespace FenraTo.ReportsRZ.Tests
         public void RptFinLedger_Galvinia_filters_the_client_and_totals_debits()
         {
             DataSet loSet = new DataSet();
-            loSet.Tables.Add(Table("tblPastActivities", new[] { "AdClientCode", "ClientName", "VDebit", "VCredit" },
-                new object[] { "C001", "ASHA RAO", "100", "0" }, new object[] { "C001", "ASHA RAO", "250", "0" }, new object[] { "C002", "OTHER CLIENT", "999", "0" }));
+            loSet.Tables.Add(Table("tblPastActivities", new[] { "AdClientCode", "ClientName" }, new object[] { "C001", "ASHA RAO" }, new object[] { "C002", "OTHER CLIENT" }));
             loSet.Tables.Add(Table("tblClientMultiEmail", new[] { "AdClientCode", "ClientCode" }, new object[] { "C001", "C001" }));
-            loSet.Tables.Add(Table("ClientTaxTran", new[] { "PersonCode", "ClientCode" }, new object[] { "C001", "C001" }));
+            loSet.Tables.Add(Table("ClientTaxTran", new[] { "PersonCode", "ClientCode", "VDebit", "VCredit" },
+                new object[] { "C001", "C001", "100", "0" }, new object[] { "C001", "C001", "250", "0" }, new object[] { "C002", "C002", "999", "0" }));
             loSet.Tables.Add(Table("letblPastActivities", new[] { "FullName", "Email", "FirmTelNo" }, new object[] { "R. Iyer", "co@alpha.in", "022-5550101" }));
             loSet.Tables.Add(Table("tblLogin", new[] { "UserName" }, new object[] { "ldbo" }));
             RptFinLedger_Galvinia loReport = new RptFinLedger_Galvinia(loSet, goUser, null, "FIN_164", null);
@@ -95,7 +95,7 @@ namespace FenraTo.ReportsRZ.Tests
         public void ShortLongTermCapitalGains_lists_scrips_under_the_year_heading(string tcDetailed, string tcHeading)
         {
             List<CashSegmentCostPriceSC> loRows = new List<CashSegmentCostPriceSC> {
-                new CashSegmentCostPriceSC { CCLIENTCODE = "C001", ScripName = "INFOSYS LTD", ScripTaxStatus = "S", NSHORTPRLO = 1200.5 },
+                new CashSegmentCostPriceSC { CCLIENTCODE = "C001", ScripName = "INFOSYS", ScripTaxStatus = "S", NSHORTPRLO = 1200.5 },
                 new CashSegmentCostPriceSC { CCLIENTCODE = "C001", ScripName = "TATA STEEL", ScripTaxStatus = "L", NLONGPRLO = 300 } };
             ShortLongTermCapitalGains loReport = new ShortLongTermCapitalGains(null, loRows, goUser);
             loReport.Parameters["Detailed"].Value = tcDetailed;
@@ -103,7 +103,8 @@ namespace FenraTo.ReportsRZ.Tests
             loReport.ExportPdf(lcFile);
             string lcPdf = ReadAndDelete(lcFile);
             Assert.Contains(tcHeading, lcPdf);
-            Assert.Contains("INFOSYS LTD", lcPdf);
+            Assert.Contains("INFOSYS", lcPdf);
+            Assert.Contains("1200.5", lcPdf);
             Assert.Contains("TATA STEEL", lcPdf);
         }
 
@@ -128,9 +129,34 @@ namespace FenraTo.ReportsRZ.Tests
             string lcFile = TempFile(".pdf");
             loReport.ExportPdf(lcFile);
             string lcPdf = ReadAndDelete(lcFile);
-            Assert.Contains("Confirmation of Accounts for the period 31/03/2026 \\(Client Copy\\)", lcPdf);
-            Assert.Contains("intimate the same to us before 15/04/2026", lcPdf);
+            Assert.Contains("Confirmation of Accounts for the period " + new DateTime(2026, 3, 31).ToString("dd/MM/yyyy") + " \\(Client Copy\\)", lcPdf);
+            Assert.Contains("the same to us before " + new DateTime(2026, 4, 15).ToString("dd/MM/yyyy"), lcPdf);
             Assert.Contains("R. Iyer", lcPdf);
+            Assert.Contains("Alpha Broking Ltd", lcPdf);
+        }
+            // ReportProgressDuplexService (weekly ledger of firm 10471): one statement per client of
+        // dtClient with its transaction and holding relations; the heading gives the holding date.
+        [Fact]
+        public void RptWeeklyLedgerEntire_GALVINIA_prints_client_with_holding_date()
+        {
+            DataSet loSet = new DataSet();
+            loSet.Tables.Add(Table("dtClient", new[] { "ClientCode" }, new object[] { "C001" }));
+            loSet.Tables.Add(Table("dtSharetrans_Payin", new[] { "ClientCode" }, new object[] { "C001" }));
+            loSet.Tables.Add(Table("dtDemat_txn", new[] { "ClientCode", "CompliOffName", "CompliOffMailID", "CompliOffTelNo" }, new object[] { "C001", "R. Iyer", "co@alpha.in", "022-5550101" }));
+            loSet.Tables.Add(Table("DtDPPHolding", new[] { "ClientCode" }, new object[] { "C001" }));
+            loSet.Tables.Add(Table("DematOverallASon", new[] { "ClientCode" }, new object[] { "C001" }));
+            loSet.Tables.Add(Table("Table5", new[] { "ClientCode" }));
+            loSet.Tables.Add(Table("Table6", new[] { "SourceColumn01" }));
+            loSet.Tables.Add(Table("DtLetter", new[] { "ComPAN", "ComAddress", "ComTelNo", "ComWebSite", "LastLine1", "LastLine2", "LastLine3", "LastLine4", "LastLine5",
+                "DpNoValue", "DpFooter1", "DpFooter2" }, new object[] { "AAACA1234B", "1 Main Road", "", "", "", "", "", "", "", "", "", "" }));
+            RptWeeklyLedgerEntire_GALVINIA loReport = new RptWeeklyLedgerEntire_GALVINIA(loSet, new DataTable(), goUser);
+            loReport.Parameters["fromDate"].Value = new DateTime(2026, 3, 31);
+            loReport.Parameters["toDate"].Value = new DateTime(2026, 3, 1);
+            string lcFile = TempFile(".pdf");
+            loReport.ExportPdf(lcFile);
+            string lcPdf = ReadAndDelete(lcFile);
+            Assert.Contains("Held as on : " + new DateTime(2026, 3, 31).ToString("dd-MMM-yy"), lcPdf);
+            Assert.Contains("Statement of Account for the period from " + new DateTime(2026, 3, 31).ToString("dd-MMM-yy"), lcPdf);
             Assert.Contains("Alpha Broking Ltd", lcPdf);
         }
     }

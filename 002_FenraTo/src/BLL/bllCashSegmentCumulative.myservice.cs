@@ -19,6 +19,15 @@ namespace BLL
             return getCostBasis(tnEntireExchange, tcEXchangeCode, tnEntirebooktype, tcBooktypeCode, tdStartdate, tdEnddate, tnEntireClients == 1 ? "" : tcClientfilter);
         }
 
+        /// <summary>The cost basis rows as CashSegmentCostPriceSC items (the WhatsApp short/long term statement).</summary>
+        public System.Collections.Generic.List<CashSegmentCostPriceSC> getWACashSegmentCostBasisReportPDF(int tnEntireExchange, string tcEXchangeCode, int tnEntirebooktype, string tcBooktypeCode,
+            int tnStartsettlement, int tnEndsettlement, DateTime tdStartdate, DateTime tdEnddate, int tnIgnorefirmnumber, int tnAngleselection, int tnDatasessionid, string tcBackend,
+            string tcClientfilter, string tcSubstring, string tchavingfilter, string tcFirmFilter, int tnMarkethistory, DateTime tdMarketdate, int tnEntireClients, string tcFileExt,
+            string tcOptType, string tcProductfilter, int tnShowpendingtrades, int tnFlag)
+        {
+            return FillCashSegmentCostPrice(getCostBasis(tnEntireExchange, tcEXchangeCode, tnEntirebooktype, tcBooktypeCode, tdStartdate, tdEnddate, tnEntireClients == 1 ? "" : tcClientfilter));
+        }
+
         public DataTable getWinActualprofitloss(ModTurnoverSC toParam, string tcOptType, bool tlPdf, out string p_OutputType)
         {
             p_OutputType = string.Empty;
@@ -38,6 +47,44 @@ namespace BLL
                 + " ORDER BY r.drate DESC LIMIT 1), 0) AS NMARKETRATE FROM sauda s WHERE s.firmnumber = :firm AND s.oowncode = :code AND s.dtoftran <= :dto"
                 + " GROUP BY s.firmnumber, s.oowncode, s.compcode) x ORDER BY x.CSCRIPCODE",
                 ":firm", moUser.FirmNumber, ":code", (tcClient ?? "").Split(':')[0].Trim(), ":dto", tdEnddate.Date, ":dmarket", tdMarketdate.Date);
+        }
+
+        /// <summary>WhatsApp global profit/loss of the client the report header names ("code : name [...]"): per scrip the bought and
+        /// sold quantity and value and the profit/loss of what was sold at the average purchase rate, of the cash trades (sauda)
+        /// or, for the derivative options (3, 300), of the derivative trades (fosauda), between the dates.</summary>
+        public DataTable getWAGlobalProfitLoss(DateTime tdStartdate, DateTime tdEnddate, int tnIncludeCharges, string tcReportHeader, string tcFirmNumber, int nAccessFrom)
+        {
+            string lcTable = tnIncludeCharges == 3 || tnIncludeCharges == 300 ? "fosauda" : "sauda";
+            DataTable loTable = getDataTable("SELECT x.*, CASE WHEN x.BuyQty = 0 THEN 0 ELSE round(x.SellValue - x.SellQty * x.BuyValue / x.BuyQty, 2) END AS ProfitLoss"
+                + " FROM (SELECT s.compcode AS Scrip, sum(CASE WHEN s.buysell = 'B' THEN s.quantity ELSE 0 END) AS BuyQty,"
+                + " sum(CASE WHEN s.buysell = 'B' THEN s.quantity * s.final_rat1 ELSE 0 END) AS BuyValue, sum(CASE WHEN s.buysell = 'S' THEN s.quantity ELSE 0 END) AS SellQty,"
+                + " sum(CASE WHEN s.buysell = 'S' THEN s.quantity * s.final_rat1 ELSE 0 END) AS SellValue FROM " + lcTable + " s"
+                + " WHERE s.firmnumber = :firm AND s.oowncode = :code AND s.dtoftran BETWEEN :dfrom AND :dto GROUP BY s.compcode) x ORDER BY x.Scrip",
+                ":firm", moUser.FirmNumber, ":code", (tcReportHeader ?? "").Split(new[] { " : " }, StringSplitOptions.None)[0].Trim(), ":dfrom", tdStartdate.Date, ":dto", tdEnddate.Date);
+            loTable.TableName = "TranHeader";
+            return loTable;
+        }
+
+        /// <summary>The global profit/loss rows with their totals (bought, sold, profit/loss) as a second table.</summary>
+        public DataSet getCashSummar(DataTable toTable)
+        {
+            return getGlobalSummary(toTable, "WA_GlobalCashSummary");
+        }
+
+        public DataSet getDervSummary(DataTable toTable)
+        {
+            return getGlobalSummary(toTable, "WA_GlobalDervSummary");
+        }
+
+        private DataSet getGlobalSummary(DataTable toTable, string tcName)
+        {
+            DataTable loTotal = new DataTable(tcName);
+            foreach (string lcColumn in new[] { "BuyValue", "SellValue", "ProfitLoss" }) loTotal.Columns.Add(lcColumn, typeof(decimal));
+            loTotal.Rows.Add(toTable.Compute("Sum(BuyValue)", ""), toTable.Compute("Sum(SellValue)", ""), toTable.Compute("Sum(ProfitLoss)", ""));
+            DataSet loSet = new DataSet();
+            loSet.Tables.Add(toTable.Copy());
+            loSet.Tables.Add(loTotal);
+            return loSet;
         }
 
         private DataTable getCostBasis(int tnEntireExchange, string tcExchange, int tnEntireBook, string tcBook, DateTime tdStart, DateTime tdEnd, string tcClient)

@@ -18,7 +18,7 @@ namespace BLL
             string OptionType, int tnFlag, int tnProductcode)
         {
             List<GetClientBill> loBills = FillClientBill(getDataTable("SELECT oowncode AS CCLIENTCODE, cclientname AS CCLIENTNAME, cbillnumber AS CBillnumber, dbilldate AS CBillDate, cexch AS CEXCH, namount AS BillFinalAmount"
-                + " FROM ldclientbill WHERE firmnumber = :firm AND dbilldate BETWEEN :dfrom AND :dto AND (CAST(:cfrom AS varchar) = '' OR oowncode BETWEEN :cfrom AND :cto) ORDER BY 1, 3",
+                + " FROM ldclientbill WHERE firmnumber = :firm AND dbilldate BETWEEN :dfrom AND :dto AND (COALESCE(CAST(:cfrom AS varchar), '') = '' OR oowncode BETWEEN :cfrom AND :cto) ORDER BY 1, 3",
                 ":firm", moUser.FirmNumber, ":dfrom", tdStartDate.Date, ":dto", tdEndDate.Date, ":cfrom", tcStartclientcode ?? "", ":cto", string.IsNullOrEmpty(tcEndclientcode) ? tcStartclientcode ?? "" : tcEndclientcode), false);
             clsZipFile loZip = Compressor.Execute(loBills, true, true);
             loZip.Records = loBills.Count.ToString();

@@ -23,7 +23,7 @@ namespace BLL
         {
             DataTable loTable = getDataTable("SELECT DISTINCT f.oowncode AS CCLIENTCODE, f.fibsacct AS CCLIENTNAME, f.caddress1 AS CADDRESS1, f.caddress2 AS CADDRESS2, f.caddress3 AS CADDRESS3"
                 + " FROM ldbenstock b JOIN ldfibs f ON f.firmnumber = b.firmnumber AND f.oowncode = b.oowncode WHERE b.firmnumber = :firm AND b.dtoftran <= :dt AND b.quantity > 0"
-                + " AND (CAST(:cfrom AS varchar) = '' OR f.oowncode BETWEEN :cfrom AND :cto) ORDER BY 1",
+                + " AND (COALESCE(CAST(:cfrom AS varchar), '') = '' OR f.oowncode BETWEEN :cfrom AND :cto) ORDER BY 1",
                 ":firm", moUser.FirmNumber, ":dt", tdTransactiondate.Date, ":cfrom", tcStartclientcode ?? "", ":cto", string.IsNullOrEmpty(tcEndclientcode) ? tcStartclientcode ?? "" : tcEndclientcode);
             List<ClientPledgeRptSC> loList = loTable.Rows.Cast<DataRow>().Select(r => new ClientPledgeRptSC
             {

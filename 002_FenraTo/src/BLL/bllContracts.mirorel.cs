@@ -21,15 +21,15 @@ namespace BLL
             return loFile;
         }
 
-        /// <summary>Contract totals of the date per client (sauda: buy and sell value, brokerage, STT, GST) of the exchange tcExchange
+        /// <summary>Contract totals of the date per client (sauda: buy and sell value, brokerage) of the exchange tcExchange
         /// (all when blank), for the contract generation of LDMirorelService.AutoContractGeneration.</summary>
         public DataTable getContractBillData(DateTime tdDate, string tcExchange)
         {
             return base.getDataTable("SELECT s.oowncode AS CCLIENTCODE, MAX(f.fibsacct) AS CCLIENTNAME, MAX(f.emailid) AS CEMAIL, MAX(s.exchcode) AS CEXCH,"
                 + " SUM(CASE WHEN s.buysell = 'B' THEN s.quantity * s.final_rat1 ELSE 0 END) AS NBUYVALUE, SUM(CASE WHEN s.buysell = 'S' THEN s.quantity * s.final_rat1 ELSE 0 END) AS NSELLVALUE,"
-                + " SUM(COALESCE(s.nbrokerage, 0)) AS NBROKERAGE, SUM(COALESCE(s.nstt, 0)) AS NSTT, SUM(COALESCE(s.ngst, 0)) AS NGST"
+                + " SUM(COALESCE(s.nbrokerage, 0)) AS NBROKERAGE"
                 + " FROM sauda s LEFT JOIN ldfibs f ON f.firmnumber = s.firmnumber AND f.oowncode = s.oowncode WHERE s.firmnumber = :firm AND s.dtoftran = :dt"
-                + " AND (CAST(:exch AS varchar) = '' OR s.exchcode = :exch) GROUP BY s.oowncode ORDER BY 1", ":firm", moUser.FirmNumber, ":dt", tdDate.Date, ":exch", tcExchange ?? "");
+                + " AND (COALESCE(CAST(:exch AS varchar), '') = '' OR s.exchcode = :exch) GROUP BY s.oowncode ORDER BY 1", ":firm", moUser.FirmNumber, ":dt", tdDate.Date, ":exch", tcExchange ?? "");
         }
     }
 }

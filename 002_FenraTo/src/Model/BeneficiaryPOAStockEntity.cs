@@ -31,7 +31,7 @@ namespace Model
         public DateTime POADate { get; set; }
         public string POAString { get; set; }
         public string PerPOAString { get; set; }
-        public int ProductCode { get; set; }
+        public string ProductCode { get; set; }
         public int ProductName { get; set; }
         public int ProductSelected { get; set; }
         public int Range { get; set; }

@@ -5,7 +5,7 @@ using System.Data;
 namespace Model.MainReport
 {
     [Serializable]
-    public class CpOpenPosition
+    public partial class CpOpenPosition
     {
     }
 }

@@ -142,7 +142,7 @@ namespace Model.MainReport
         public string LiquidationFlag { get; set; }
         public string LocalAddress { get; set; }
         public string MARGINAMT { get; set; }
-        public string MARGINSQOFF { get; set; }
+        public double MARGINSQOFF { get; set; }
         public string MsgAddressCorrespondence { get; set; }
         public string MsgAddressRegistered { get; set; }
         public string NBILLSCRIPSUM { get; set; }
@@ -254,7 +254,7 @@ namespace Model.MainReport
         public double SellNetTotsl { get; set; }
         public string SellQuantity { get; set; }
         public string ServiceTypeDesc { get; set; }
-        public string SettleDate { get; set; }
+        public DateTime SettleDate { get; set; }
         public DateTime SettlementDate { get; set; }
         public string SettlementDet { get; set; }
         public string SettlementLanrorexDet { get; set; }

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Data.SqlClient;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraCharts;
 using BLL;
 using Model;
 using SolvoRa.Report;

@@ -66,7 +66,8 @@ namespace FenraTo.Web.Reports
 
         /// <summary>
         /// Designer half in its plainest form: the client group over tblPastActivities (the first
-        /// table) with its e-mail and tax relations, the ledger rows with debit and credit, the
+        /// table, one row per client) with its e-mail relation and the ledger lines of the
+        /// ClientTaxTran relation (debit and credit), the
         /// closing footer with totals, the controls the code sets, and the parameters the code reads
         /// and ReportProgressDuplexService fills. Areas the code shows or hides (account type,
         /// registration details, positions) are kept as empty bands: their content is not known.
@@ -132,7 +133,8 @@ namespace FenraTo.Web.Reports
                 this.xrLabel67, this.xrLabel68, this.xrLabel69, this.xrLabel70 });
             this.xrCrDrAmt.DataBindings.Add(new XRBinding("Text", null, "VDebit"));
             this.xrLabel5.DataBindings.Add(new XRBinding("Text", null, "VCredit"));
-            this.Detail.Controls.AddRange(new XRControl[] { this.xrCrDrAmt, this.xrLabel5, this.xrOpnBal, this.xrLabel36 });
+            DetailBand loLedgerLines = new DetailBand();
+            loLedgerLines.Controls.AddRange(new XRControl[] { this.xrCrDrAmt, this.xrLabel5, this.xrOpnBal, this.xrLabel36 });
             XRTable loTotals = new XRTable(); XRTableRow loTotalsRow = new XRTableRow();
             loTotalsRow.Cells.Add(this.xrTableCell6); loTotals.Rows.Add(loTotalsRow);
             this.xrTableCell6.Text = "Net Balance";
@@ -151,13 +153,13 @@ namespace FenraTo.Web.Reports
                 }
             }
             float lnLeft = 0F;
-            foreach (XRControl loControl in this.Detail.Controls)
+            foreach (XRControl loControl in loLedgerLines.Controls)
             {
                 loControl.LocationFloat = new DevExpress.Utils.PointFloat(lnLeft, 0F);
                 loControl.SizeF = new SizeF(160F, 23F);
                 lnLeft += 160F;
             }
-            this.cdt7.Bands.Add(new DetailBand()); this.ctblPastActivities.Bands.Add(new DetailBand());
+            this.cdt7.Bands.Add(new DetailBand()); this.ctblPastActivities.Bands.Add(loLedgerLines);
             this.drpTempLedgerFileList = new Parameter { Name = "drpTempLedgerFileList", Value = "" };
             this.drpCompanyName = new Parameter { Name = "drpCompanyName" };
             this.drpIncomeTaxPANNo = new Parameter { Name = "drpIncomeTaxPANNo" };
@@ -173,7 +175,7 @@ namespace FenraTo.Web.Reports
             foreach (string lcName in new string[] { "FromDate", "ToDate", "HideFrom", "HideTo", "pThu", "Building", "Developer", "Manager", "fiscalYear",
                 "SubReport", "DetailReport", "Sortby", "OwnerInformation", "GridFilter" })
                 this.Parameters.Add(new Parameter { Name = lcName });
-            this.Bands.AddRange(new Band[] { this.TopMargin, this.PageHeader, this.GroupHeader1, this.Detail, this.GroupFooter1, this.PageFooter, this.BottomMargin });
+            this.Bands.AddRange(new Band[] { this.TopMargin, this.PageHeader, this.GroupHeader1, this.Detail, this.cdt7, this.ctblPastActivities, this.GroupFooter1, this.PageFooter, this.BottomMargin });
         }
     }
 

@@ -28,9 +28,9 @@ namespace FenraTo.Web.Reports
         }
 
         /// <summary>
-        /// Designer half in its plainest form: the bands over CLIENTMASTER and its currency and
-        /// transaction relations, the controls the code sets, and the parameters it reads or
-        /// RptFinancePlusDemat fills.
+        /// Designer half in its plainest form: one confirmation per CLIENTMASTER row (the detail band,
+        /// so it also prints as RptFinancePlusDemat's subreport) with its currency and transaction
+        /// tables, the controls the code sets, and the parameters it reads or RptFinancePlusDemat fills.
         /// </summary>
         private void InitializeComponent()
         {
@@ -63,20 +63,20 @@ namespace FenraTo.Web.Reports
             this.ctxtComplianceOfficer.BeforePrint += new BeforePrintEventHandler(this.ComplianceOfficer_BeforePrint);
             this.TextBottomPageCount.BeforePrint += new BeforePrintEventHandler(this.TextBottomPageCount_BeforePrint);
             this.groupHeader1.GroupFields.Add(new GroupField("ClientCode"));
-            this.groupHeader1.Controls.AddRange(new XRControl[] { this.cLogo, this.ctxtCompanyName, this.ctxtExchange, this.ctxtFromToDate, this.xrLabel24,
+            this.detail.Controls.AddRange(new XRControl[] { this.cLogo, this.ctxtCompanyName, this.ctxtExchange, this.ctxtFromToDate, this.xrLabel24,
                 this.xrLabel32, this.txtClientPANNO, this.xrLabel552, this.xrLabel553, this.ctxtMobileNo, this.ctxtEmailID,
                 this.xrLabel21, this.xrLabel557, this.xrLabel589, this.xrLabel565, this.lblCurrencyCaption, this.xrLabel29 });
             this.xrLabel32.DataBindings.Add(new XRBinding("Text", null, "ClientCode"));
-            this.detail.Controls.AddRange(new XRControl[] { this.xrLabel26 });
+            this.detail.Controls.Add(this.xrLabel26);
             this.detailReport1.DataMember = "CURRENCYMASTER"; this.detailReport1.Bands.Add(this.detail2);
             this.detailReport2.DataMember = "TRANSDETAILS"; this.detailReport2.Bands.Add(this.detail3);
             this.detail3.Controls.Add(this.lblTransactionType);
-            this.groupFooter1.Controls.AddRange(new XRControl[] { this.xrLabel255, this.xrLabel256, this.ctxtComplianceOfficer, this.ctxtComplianceContact,
-                this.ctxtComplianceEmail, this.xrPictureBox1, this.xrPictureBox2 });
+            this.detail.Controls.AddRange(new XRControl[] { this.xrLabel255, this.xrLabel256, this.ctxtComplianceOfficer, this.ctxtComplianceContact, this.ctxtComplianceEmail });
+            this.groupFooter1.Controls.AddRange(new XRControl[] { this.xrPictureBox1, this.xrPictureBox2 });
             this.pageFooter1.Controls.AddRange(new XRControl[] { this.xrLabel46, this.xrPageInfo6, this.xrLabel47, this.xrPageInfo5, this.xrLabel48, this.xrPageInfo4,
                 this.xrLabel22, this.xrLabel23, this.TextBottomPageCount });
             float lnTop = 0F;
-            foreach (Band loBand in new Band[] { this.groupHeader1, this.groupFooter1, this.pageFooter1 })
+            foreach (Band loBand in new Band[] { this.detail, this.groupFooter1, this.pageFooter1 })
             {
                 lnTop = 0F;
                 foreach (XRControl loControl in loBand.Controls)

@@ -100,7 +100,6 @@ namespace FenraTo.Web.Reports
             this.GroupFooter1.Controls.Add(this.xrSubreport1);
             this.GroupFooter1.BeforePrint += new BeforePrintEventHandler(this.GroupFooter1_BeforePrint);
             this.GroupFooter2.Controls.Add(this.xrSubreport3);
-            this.GroupFooter2.Level = 1;
             this.GroupFooter2.BeforePrint += new BeforePrintEventHandler(this.subRep2_BeforePrint);
             this.PageFooter.Controls.AddRange(new XRControl[] { this.ctxtComplianceOfficer, this.ctxtComplianceContact, this.ctxtComplianceEmail });
             this.PageFooter.BeforePrint += new BeforePrintEventHandler(this.PageFooter_BeforePrint);

@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web;
 using System.ServiceModel;
 using System.Web.Security;
-using FenraTo.Web.Common;
 
 namespace FenraTo.Web.Reports
 {

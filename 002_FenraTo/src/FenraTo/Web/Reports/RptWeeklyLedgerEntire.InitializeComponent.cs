@@ -92,7 +92,8 @@ namespace FenraTo.Web.Reports
         }
 
         /// <summary>
-        /// Designer half in its plainest form: one statement per LIHEADER row (LI_NO) with its
+        /// Designer half in its plainest form: one statement per LIHEADER row (LI_NO, GroupHeader2, the
+        /// band the code always shows) with its
         /// compliance entries, header slip, holdings and beneficiaries as detail bands over the
         /// relations AttachDatasource builds, the controls the code sets, and the parameters the
         /// code reads and MyService fills.
@@ -157,8 +158,8 @@ namespace FenraTo.Web.Reports
             this.GroupHeader2.BeforePrint += new BeforePrintEventHandler(this.GroupHeader2_BeforePrint);
             this.GroupHeader3.BeforePrint += new BeforePrintEventHandler(this.GroupHeader3_BeforePrint);
             loFooter.BeforePrint += new BeforePrintEventHandler(this.GroupFooter1_BeforePrint);
-            this.GroupHeader1.GroupFields.Add(new GroupField("LI_NO"));
-            this.GroupHeader1.Controls.AddRange(new XRControl[] {
+            this.GroupHeader2.GroupFields.Add(new GroupField("LI_NO"));
+            this.GroupHeader2.Controls.AddRange(new XRControl[] {
                 this.xrPictureBox2, this.xrLabelFirmHeader,
                 this.ctxtCompanyName, this.ctxtComplianceContact, this.ctxtComplianceEmail, this.ctxtComplianceOfficer, this.ctxtEmailID, this.ctxtMobileNo, this.lblConfirmationofAccounts, this.lblDearSir,
                 this.lblMaskedText1, this.lblMaskedText2, this.txtAdd1, this.txtAdd2, this.txtAdd3, this.txtCountry, this.txtFirstAdd1, this.txtFirstAdd2,
@@ -172,7 +173,7 @@ namespace FenraTo.Web.Reports
                 this.xrLabel87, this.xrLabel9, this.xrLabel91, this.xrLabel93, this.xrLabel95, this.xrLabel99, this.xrLabelDefaultHeader, this.xrLabelWrap,
                 this.xrTxtFromDate });
             float lnTop = 0F;
-            foreach (XRControl loControl in this.GroupHeader1.Controls)
+            foreach (XRControl loControl in this.GroupHeader2.Controls)
             {
                 loControl.LocationFloat = new DevExpress.Utils.PointFloat(0F, lnTop);
                 loControl.SizeF = new SizeF(650F, 23F);
@@ -182,7 +183,8 @@ namespace FenraTo.Web.Reports
             loRow.Cells.AddRange(new XRTableCell[] { this.xrTableCell6, this.xrTableCell39, this.xrTableCell42, this.xrTableCell50, this.xrTableCell64, this.xrTableCell66, this.xrTableCell166, this.xrTableCellCrBalance2 });
             this.xrTable1.Rows.Add(loRow);
             this.xrTable1.SizeF = new SizeF(650F, 23F);
-            loFooter.Controls.AddRange(new XRControl[] { this.xrTable1, this.xrTable2, this.xrTable7 });
+            loFooter.Controls.Add(this.xrTable1);
+            this.GroupHeader1.Controls.AddRange(new XRControl[] { this.xrTable2, this.xrTable7 });
             DetailBand loCompliance = new DetailBand(); loCompliance.Controls.AddRange(new XRControl[] { this.xrLabelDrAmount, this.xrLabelCrAmount, this.xrLabel83, this.xrLabel94 });
             DetailBand loHolding = new DetailBand(); loHolding.Controls.AddRange(new XRControl[] { this.ctrlOpeningBalanceQty, this.ctrlReceiptQty, this.ctrlPaymentQty, this.ctrlClosingBalanceQty });
             foreach (DetailBand loBand in new DetailBand[] { loCompliance, loHolding })
@@ -197,7 +199,7 @@ namespace FenraTo.Web.Reports
             }
             this.subRptCompliance.Bands.Add(loCompliance); this.subRptHolding.Bands.Add(loHolding);
             this.subRptHeader.Bands.Add(new DetailBand()); this.subRptBeneficiary.Bands.Add(new DetailBand());
-            this.GroupHeader2.Level = 1; this.GroupHeader3.Level = 2; this.GroupBand1.Level = 3;
+            this.GroupHeader1.Level = 1; this.GroupHeader3.Level = 2; this.GroupBand1.Level = 3;
             loPageFooter.Controls.AddRange(new XRControl[] { this.xrLabel42, this.xrPageInfo8, this.xrLabel40, this.xrPageInfo9, this.xrLabel50, this.xrPageInfo7,
                 this.xrPageInfo2, this.xrPageInfo4, this.xrPageInfo6 });
             this.c8aeb1a41c84454c0842b81258e8fa6d9 = new Parameter { Name = "c8aeb1a41c84454c0842b81258e8fa6d9", Value = "" };
@@ -216,7 +218,7 @@ namespace FenraTo.Web.Reports
                 "MerchantID", "ShowTest", "Title", "Todate" })
                 this.Parameters.Add(new Parameter { Name = lcName });
             this.DataMember = "LIHEADER";
-            this.Bands.AddRange(new Band[] { this.TopMargin, this.GroupHeader1, this.GroupHeader2, this.GroupHeader3, this.GroupBand1, this.Detail,
+            this.Bands.AddRange(new Band[] { this.TopMargin, this.GroupBand1, this.GroupHeader3, this.GroupHeader1, this.GroupHeader2, this.Detail,
                 this.subRptHeader, this.subRptCompliance, this.subRptHolding, this.subRptBeneficiary, loFooter, loPageFooter, this.BottomMargin });
         }
     }

@@ -247,7 +247,7 @@ namespace FenraTo.Web.Reports
 
         private void ctxtExchange_BeforePrint(object sender, CancelEventArgs e)
         {
-            if (Convert.ToString(Parameters["Exchange"]).Trim() != string.Empty)
+            if (Convert.ToString(Parameters["Exchange"].Value).Trim() != string.Empty)
             {
                 ctxtExchange.Text = Parameters["Exchange"].Value.ToString().Trim();
             }

@@ -114,7 +114,6 @@ namespace SolvoRa.Report.Report
 
             // One group per client: code, the joined address lines and the column headings.
             this.GroupHeader1.GroupFields.Add(new GroupField("ClientCode"));
-            this.GroupHeader1.DataBindings.Add(new XRBinding("Bookmark", null, "ClientCode"));
             this.GroupHeader1.PageBreak = PageBreak.BeforeBandExceptFirstEntry;
             XRLabel[] laGroup = new XRLabel[] {
                 this.xrLabel68 = new XRLabel(), this.xrLabel69 = new XRLabel { WidthF = 400F }, this.xrLabel70 = new XRLabel { WidthF = 400F },
@@ -124,6 +123,7 @@ namespace SolvoRa.Report.Report
                 this.xrLabel114 = new XRLabel(), this.xrLabel115 = new XRLabel(), this.xrLabel116 = new XRLabel(), this.xrLabel117 = new XRLabel(),
                 this.xrLabel118 = new XRLabel(), this.xrLabel119 = new XRLabel() };
             this.xrLabel68.DataBindings.Add(new XRBinding("Text", null, "ClientCode"));
+            this.xrLabel68.DataBindings.Add(new XRBinding("Bookmark", null, "ClientCode"));
             this.xrLabel69.DataBindings.Add(new XRBinding("Text", null, "CCLIENTNAME"));
             this.xrLabel70.DataBindings.Add(new XRBinding("Text", null, "CADDRESS1"));
             this.GroupHeader1.Controls.AddRange(laGroup);

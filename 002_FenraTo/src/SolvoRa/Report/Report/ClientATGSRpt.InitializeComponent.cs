@@ -83,11 +83,11 @@ namespace SolvoRa.Report.Report
 
             // One group per client, with the client's name and address lines.
             this.GroupHeader1.GroupFields.Add(new GroupField("ClientID"));
-            this.GroupHeader1.DataBindings.Add(new XRBinding("Bookmark", null, "ClientID"));
             this.GroupHeader1.PageBreak = PageBreak.BeforeBandExceptFirstEntry;
             this.xrLabel4 = new XRLabel(); this.xrLabel6 = new XRLabel { WidthF = 400F }; this.xrLabel8 = new XRLabel { WidthF = 400F };
             this.xrLabel11 = new XRLabel { WidthF = 400F }; this.xrLabel17 = new XRLabel { WidthF = 400F };
             this.xrLabel4.DataBindings.Add(new XRBinding("Text", null, "ClientID"));
+            this.xrLabel4.DataBindings.Add(new XRBinding("Bookmark", null, "ClientID"));
             this.xrLabel6.DataBindings.Add(new XRBinding("Text", null, "CCLIENTNAME"));
             this.xrLabel8.DataBindings.Add(new XRBinding("Text", null, "CADDRESS1"));
             this.xrLabel11.DataBindings.Add(new XRBinding("Text", null, "CADDRESS2"));

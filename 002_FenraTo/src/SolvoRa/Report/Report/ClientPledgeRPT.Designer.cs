@@ -58,7 +58,7 @@ namespace SolvoRa.Report.Report
 
             // One group per client: code, name and address lines of the pledge rows.
             this.GroupHeader1.GroupFields.Add(new GroupField("CCLIENTCODE"));
-            this.GroupHeader1.DataBindings.Add(new XRBinding("Bookmark", null, "CCLIENTCODE"));
+            this.GroupHeader1.PageBreak = PageBreak.BeforeBandExceptFirstEntry;
             this.ctxtClientCodeName = new XRLabel { WidthF = 400F };
             this.c683eb7ce4c1ecf81aeb898ba4e9baae5 = new XRLabel { WidthF = 400F };
             this.cba3cb88257b26103338d84f8c401a224 = new XRLabel { WidthF = 400F };
@@ -68,6 +68,7 @@ namespace SolvoRa.Report.Report
             this.ctxtMobileNo = new XRLabel();
             this.ce176f584317e50b05484b271078d162a = new XRLabel();
             this.ctxtClientCodeName.DataBindings.Add(new XRBinding("Text", null, "CCLIENTCODE"));
+            this.ctxtClientCodeName.DataBindings.Add(new XRBinding("Bookmark", null, "CCLIENTCODE"));
             this.xrLabel8 = new XRLabel { WidthF = 400F };
             this.xrLabel8.DataBindings.Add(new XRBinding("Text", null, "CCLIENTNAME"));
             this.c683eb7ce4c1ecf81aeb898ba4e9baae5.DataBindings.Add(new XRBinding("Text", null, "CADDRESS1"));

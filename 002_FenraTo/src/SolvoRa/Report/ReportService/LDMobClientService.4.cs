@@ -7,10 +7,7 @@ using DevExpress.XtraReports.UI;
 using System.Data;
 using Model;
 using DevExpress.XtraPrinting;
-using FenraTo.Web.ClientWeb;
 using System.Web;
-using FenraTo.Web.Reports.DataAccess.SqlClient;
-using FenraTo.Web.Reports.DataAccess;
 using System.Data.Common;
 using System.Xml.Schema;
 using System.Globalization;
@@ -18,9 +15,6 @@ using FenraTo.Web.Reports.QueryData;
 using FenraTo.Web.Reports.QueryData.ClientwiseDetails.Transactions;
 using System.Web.UI;
 using System.IO;
-using FenraTo.AppCode;
-using DevExpress.XtraCharts;
-using SolvoRa.Report.QueryData.ClientWiseSecurityBalance;
 
 namespace SolvoRa.Report.ReportService
 {

@@ -6,7 +6,6 @@ using BLL;
 using Model;
 using System.Data;
 using System.Web;
-using SolvoRa.Report.FenraToService;
 using System.Globalization;
 using System.Windows.Forms;
 using System.Security.Cryptography;

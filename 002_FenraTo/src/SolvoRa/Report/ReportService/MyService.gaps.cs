@@ -56,6 +56,24 @@ namespace SolvoRa.Report.ReportService
             return oMod;
         }
 
+        // The settlement filters of the open settlements (bllShortageDelivery.getSettlementTable) that the notional and
+        // initial-margin jobs pass on: cash settlements and F&O settlements (exchange group segment 'D'), each as
+        // "(exchcode = 'X' and groupcode = 'G' and vallan = N)" joined by " or "; returns the settlements without a number.
+        private string getCashFoString(System.Data.DataTable toSettlement, out string tcCashString, out string tcFoString)
+        {
+            System.Collections.Generic.List<string> laCash = new System.Collections.Generic.List<string>(), laFo = new System.Collections.Generic.List<string>(), laInvalid = new System.Collections.Generic.List<string>();
+            foreach (System.Data.DataRow loRow in toSettlement.Rows)
+            {
+                string lcExch = System.Convert.ToString(loRow["exchcode"]).Trim(), lcGroup = System.Convert.ToString(loRow["groupcode"]).Trim(), lcVallan = System.Convert.ToString(loRow["vallan"]).Trim();
+                if (lcVallan == "" || lcVallan == "0") { laInvalid.Add(lcExch + "/" + lcGroup); continue; }
+                string lcCondition = "(exchcode = '" + lcExch.Replace("'", "''") + "' and groupcode = '" + lcGroup.Replace("'", "''") + "' and vallan = " + System.Convert.ToInt64(loRow["vallan"]) + ")";
+                (System.Convert.ToString(loRow["equider"]).Trim() == "D" ? laFo : laCash).Add(lcCondition);
+            }
+            tcCashString = string.Join(" or ", laCash);
+            tcFoString = string.Join(" or ", laFo);
+            return string.Join(",", laInvalid);
+        }
+
         public Model.modUser BuildModUser(string p_UserName, string p_Password, string p_DataString, string p_FirmNumber, string p_FinancialYear)
         {
             Model.modUser oMod = new Model.modUser();

@@ -649,23 +649,33 @@ namespace SolvoRa.Report.ReportService
                 File.WriteAllBytes(BLL.bllBase.getDownloadPath("", false) + "Logo_" + CurrentUser.FirmNumber + ".png", mstream.ToArray());
         }
 
-        // LDMirorelService.AutoContractGeneration: the contract data of the date (yyyyMMdd) for the export server, one line per
-        // client "code~name~email~exchange~date~buy~sell~brokerage~stt~gst" (the caller reads the GST at [9] of the first
-        // line), in EmailId and in the dat file ZipName; the invoice-number SQL fragments (tcKey, tcSelect..) are SQL Server's
-        // and are not run.
+        // LDMirorelService.AutoContractGeneration: the contracts of the date (yyyyMMdd) for the export server. The caller reads the
+        // first line of EmailId as ten "~"-separated files, each a serialized List<CpmmonContractEntity> (their TradingCode name
+        // the client folders; the tenth is also sent on as the GST part): the day's contracts (sauda per client: code, name,
+        // exchange, buy/sell value, brokerage) are dealt into those ten files in client order. The invoice-number SQL
+        // fragments (tcKey, tcSelect..) are SQL Server's and are not run.
         public Model.clsZipFile GenerateBillPDF(int tnMergedContract, int tnMutualFundContract, string tcDate, int tnOption, int tnCopies, int tnSegment, string tcExchange, string tcKey,
             string tcSelect, string tcSelect1, string tcSelect2, string tcSelect3, string tcSelect4, string tcSelect5, string tcGroupList, string tcSelect6, string tcSelect7,
             int tnCommContract, string tcClient, string tcListType, int tnFlag, bool tlEmail)
         {
             DateTime ldDate = DateTime.ParseExact(tcDate, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
-            List<string> laLines = new List<string>();
+            List<Model.MainReport.CpmmonContractEntity>[] laParts = new List<Model.MainReport.CpmmonContractEntity>[10];
+            for (int i = 0; i < laParts.Length; i++) laParts[i] = new List<Model.MainReport.CpmmonContractEntity>();
+            int lnClient = 0;
             foreach (DataRow loRow in new BLL.bllContracts(CurrentUser).getContractBillData(ldDate, tcExchange).Rows)
-                laLines.Add(string.Join("~", Convert.ToString(loRow["CCLIENTCODE"]).Trim(), Convert.ToString(loRow["CCLIENTNAME"]).Trim(), Convert.ToString(loRow["CEMAIL"]).Trim(),
-                    Convert.ToString(loRow["CEXCH"]).Trim(), tcDate, Convert.ToString(loRow["NBUYVALUE"]), Convert.ToString(loRow["NSELLVALUE"]), Convert.ToString(loRow["NBROKERAGE"]),
-                    Convert.ToString(loRow["NSTT"]), Convert.ToString(loRow["NGST"])));
-            string lcName = "Contract_" + tcDate + "_" + BLL.bllBase.getFileName() + ".dat";
-            File.WriteAllLines(BLL.bllBase.getDownloadPath("", false) + lcName, laLines);
-            return new Model.clsZipFile { ZipName = lcName, Path = BLL.bllBase.getDownloadPath("", false) + lcName, Records = laLines.Count.ToString(), EmailId = string.Join(Environment.NewLine, laLines) };
+                laParts[lnClient++ % laParts.Length].Add(new Model.MainReport.CpmmonContractEntity
+                {
+                    TradingCode = Convert.ToString(loRow["CCLIENTCODE"]).Trim(), ClientName = Convert.ToString(loRow["CCLIENTNAME"]).Trim(), Exchange = Convert.ToString(loRow["CEXCH"]).Trim(),
+                    NBuyValue = Convert.ToString(loRow["NBUYVALUE"]), NSellValue = Convert.ToString(loRow["NSELLVALUE"]), Brokerage = Convert.ToInt64(loRow["NBROKERAGE"])
+                });
+            string lcBase = BLL.bllBase.getDownloadPath("", false) + "Contract_" + tcDate + "_" + BLL.bllBase.getFileName();
+            List<string> laFiles = new List<string>();
+            for (int i = 0; i < laParts.Length; i++)
+            {
+                laFiles.Add(lcBase + "_" + i + ".dat");
+                File.WriteAllBytes(laFiles[i], Serialization.Server.Serialize(laParts[i]));
+            }
+            return new Model.clsZipFile { ZipName = Path.GetFileName(laFiles[0]), Path = laFiles[0], Records = lnClient.ToString(), EmailId = string.Join("~", laFiles) };
         }
     }
 }

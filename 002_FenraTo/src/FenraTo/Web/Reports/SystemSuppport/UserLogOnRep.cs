@@ -5,7 +5,6 @@ using System.Data;
 using System.IO;
 using SolvoRa;
 using SolvoRa.Report;
-using PelriZa;
 using Common;
 namespace FenraTo.Web.Reports.SystemSuppport
 {

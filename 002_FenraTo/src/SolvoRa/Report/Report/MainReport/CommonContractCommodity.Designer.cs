@@ -181,7 +181,7 @@ namespace SolvoRa.Report.Report.MainReport
             this.c9b9990379486f664417555c579d1e665.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] { this.cd4fa34f5f9a8555018948c2899bdcb69, this.cabdf6cc93e27c7da6e93f1d164d30250, this.c8f0cc88198427c7f2f027afc25d94caa, this.c267ef5061f7d96d1f8da4a8255315dcf, this.cb125f45ae082b546da947108a7a2d7cf, this.c51c8c45161128d8b1c2a1b2e1dfab4b6, this.c267c1e34709545937844aa63a45e8df9, this.c62296c96396886d66037dd77bac23c96, this.cd47668a19500f6ecb020910f5a2dc140, this.c775a4c9cadd32ac9eebf668970d3f2de });
             this.c84c2de18c434843e8e4fbb88f71ce638.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { this.c07a17986bec284dd3efbf8894f18419c, this.c88cceeb509bc1b3f2167ffbb57b0bd4d, this.c19f388f2f73055e5befa26f0632e41c8, this.cd8c1148fd8a7db47028e06f9481b331c, this.c9b9990379486f664417555c579d1e665, this.c402177aaf3b682f38e236835fa079889, this.c46f92fef175a44bf5b45933e1be935b8, this.c4b82b39e0ac4d80787e09667f6c66622, this.c8eea5889209249c10e5aa77ea6002d58, this.c39f529b6ea9fac148b76371c9d6e345c, this.c4605937b7285b350d525e2b6ac7600d8, this.c4af1bb35153264baf587fa2a150d1387, this.c8de34c2721223ec19b1d0bf4bde8621a, this.c57e9a2d69c170cb8ee7c02b675440c95 });
             this.par.Name = "par";
-            this.par.Value = "";
+            this.par.Value = 0;
             this.c0d7f1801fd04e22f566a4dae29ce0bd9.Name = "c0d7f1801fd04e22f566a4dae29ce0bd9";
             this.c0d7f1801fd04e22f566a4dae29ce0bd9.Value = "";
             this.cfdd32a9a731f223efff44ed7ac782fe9.Name = "cfdd32a9a731f223efff44ed7ac782fe9";
@@ -207,13 +207,13 @@ namespace SolvoRa.Report.Report.MainReport
             this.cda7b57c6d2f7fb66839c5acff31d7dcc.Name = "cda7b57c6d2f7fb66839c5acff31d7dcc";
             this.cda7b57c6d2f7fb66839c5acff31d7dcc.Value = "";
             this.c1e85d6bfa52fcc59cf60d1105cc7ef89.Name = "c1e85d6bfa52fcc59cf60d1105cc7ef89";
-            this.c1e85d6bfa52fcc59cf60d1105cc7ef89.Value = "";
+            this.c1e85d6bfa52fcc59cf60d1105cc7ef89.Value = false;
             this.cc7f51ebc3dcf2afecd295e8ffd02a326.Name = "cc7f51ebc3dcf2afecd295e8ffd02a326";
             this.cc7f51ebc3dcf2afecd295e8ffd02a326.Value = "";
             this.c91f75730363828451b72c15574e10220.Name = "c91f75730363828451b72c15574e10220";
             this.c91f75730363828451b72c15574e10220.Value = "";
             this.c199696b9f58217cf91eaef377a8b7ca2.Name = "c199696b9f58217cf91eaef377a8b7ca2";
-            this.c199696b9f58217cf91eaef377a8b7ca2.Value = "";
+            this.c199696b9f58217cf91eaef377a8b7ca2.Value = false;
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] { this.par, this.c0d7f1801fd04e22f566a4dae29ce0bd9, this.cfdd32a9a731f223efff44ed7ac782fe9, this.c7ddf0de92368c40cdf09c40c077aec11, this.cfef709b3fff7284d3dbb7ea3e812b08d, this.c8be319807f5d0e708173c79d9f6be457, this.c69b4a17f4aa1379414f911977df8a538, this.cd910902cb7c9b5361d6420c8a7082dd6, this.c63da21d577da6f68b449cb6a71b46781, this.c4a35be37bdd6d9da2bfda72d0f6efcde, this.c0ca94ad1c78628cc4914bacb9d6bc90a, this.ca9a5ee00c308f5ff8db92d4fa990ca35, this.cda7b57c6d2f7fb66839c5acff31d7dcc, this.c1e85d6bfa52fcc59cf60d1105cc7ef89, this.cc7f51ebc3dcf2afecd295e8ffd02a326, this.c91f75730363828451b72c15574e10220, this.c199696b9f58217cf91eaef377a8b7ca2 });
             this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "BrokerID", Value = "" });
             this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "PurchType", Value = 0 });

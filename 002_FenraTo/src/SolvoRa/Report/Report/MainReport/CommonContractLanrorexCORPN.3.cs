@@ -60,7 +60,7 @@ namespace SolvoRa.Report.Report.MainReport
                         // list is restarted. This keeps each serialized batch bounded.
                         if (j % 100 == 0)
                         {
-                            ce31033bd53cd1185b9234a823b55687f.Invoke(new ReportService.ReportStatusByre() { ClientDetails = Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                            PDFGenerates.Invoke(new ReportService.ReportStatusByre() { ClientDetails = Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
                             cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
                         }
                     }
@@ -68,7 +68,7 @@ namespace SolvoRa.Report.Report.MainReport
                     // Sends the last partial batch. When the count is an exact multiple of 100,
                     // the list is empty here and nothing more is sent.
                     if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
-                        ce31033bd53cd1185b9234a823b55687f.Invoke(new ReportService.ReportStatusByre() { ClientDetails = Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                        PDFGenerates.Invoke(new ReportService.ReportStatusByre() { ClientDetails = Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
                 }
                 else
                 {

@@ -36,7 +36,6 @@ namespace SolvoRa.Report.Report.MainReport
         private List<string> SecondValueList = new List<string>();
         private System.ComponentModel.IContainer components = null;
         #endregion
-        public delegate void PDFGenerated(string FilePath, DateTime MailDate = new DateTime(), bool MailNotSend = false, string CompanyName = "", DateTime TransferDate = new DateTime());
         public event PDFGenerated PDFGenerates;
         public CommonContractLanrorexCORPN()
         {

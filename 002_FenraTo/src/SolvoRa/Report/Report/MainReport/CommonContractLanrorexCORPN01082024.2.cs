@@ -32,7 +32,6 @@ namespace SolvoRa.Report.Report.MainReport
         string CBuyer = SolvoRa.BindReport.Instance.GetDisplayText(268250);
         #endregion
         #region Delegate
-        public delegate void PDFGenerated();
         public event PDFGenerated PDFGenerates
         {
             add

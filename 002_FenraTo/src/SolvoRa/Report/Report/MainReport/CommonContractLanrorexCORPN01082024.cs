@@ -471,30 +471,6 @@ namespace SolvoRa.Report.Report.MainReport
         private DevExpress.XtraReports.UI.XRSubreport subreport9;
         private DevExpress.XtraReports.UI.XRSubreport subreport10;
 
-        public CommonContractLanrorexCORPN01082024()
-        {
-            // CalcFields is created and filled before InitializeComponent runs. The
-            // "BalancedQtyCalculation" entry is therefore already present when the designer code
-            // and the helper calls below execute.
-            this.CalcFields = new List<string>();
-            this.CalcFields.Add("BalancedQtyCalculation");
-            InitializeComponent();
-            // FormateReportControl runs on the controls built by InitializeComponent. It has to
-            // come after that call, because before it the control fields are not yet assigned.
-            AldeRia.bll.REPORTHelper.FormateReportControl(this);
-            InitializeComponent();
-            AldeRia.bll.REPORTHelper.FormateReportControl(this);
-            // The watermark is applied after the control formatting above. It is driven by the two
-            // labels passed in, which must already exist at this point.
-            REPORTHelper.ApplyWaterMark(this, xrLabel39, xrLabel41);
-            // This call reads parameter1.Value while the constructor is still running, so it sees
-            // whatever value InitializeComponent gave the parameter. A value the caller assigns to
-            // parameter1 after construction does not reach this formatting step. The decrypted
-            // text is passed together with the connection string from DATASOURCEHelper, and the
-            // conditional formatting is applied to PanelTableTermsandCondition.
-            REPORTHelper.ApplyConditionalFormattingInReadOnlyzoneForTable(90, PanelTableTermsandCondition, null, DATASOURCEHelper.GetConnectionstring(), DecryptData(Convert.ToString(parameter1.Value), "S"));
-
-        }
 
         /// <summary>
         /// Decrypts a value using the mode chosen by the AesType app setting. The key must be

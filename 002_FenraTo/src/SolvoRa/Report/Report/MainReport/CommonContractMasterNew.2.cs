@@ -11,6 +11,7 @@ using System.Linq;
 
 
 
+using Model;
 using Model.MainReport;
 
 namespace SolvoRa.Report.Report.MainReport

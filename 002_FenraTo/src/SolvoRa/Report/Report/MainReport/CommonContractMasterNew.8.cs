@@ -5,10 +5,6 @@ namespace SolvoRa.Report.Report.MainReport;
 
 public partial class CommonContractMasterNew : XtraReport
 {
-    private void Detail_AfterPrint(object sender, EventArgs e)
-    {
-    }
-
     /// <summary>
     /// When this cell's text parses as zero, it shows the companion cell's value formatted instead
     /// and blanks the companion, so only one of the two cells prints a figure.

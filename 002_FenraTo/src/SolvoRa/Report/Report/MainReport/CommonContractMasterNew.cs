@@ -456,30 +456,5 @@ namespace SolvoRa.Report.Report.MainReport
         /// </summary>
         public string _contentVersion { get { return contentVersion; } set { contentVersion = value; } }
 
-        /// <summary>
-        /// InitializeComponent must finish before any amount setter runs, because the setters index
-        /// this.Parameters by name. Setters in an object initializer run after this constructor, so
-        /// they see the parameters.
-        /// </summary>
-        public CommonContractMasterNew()
-        {
-            InitializeComponent();
-        }
-
-        /// <summary>
-        /// Marked non-browsable, so designer property grids do not offer this type.
-        /// </summary>
-        [Browsable(false)]
-        public class PDFGenerated
-        {
-            public string Format { get; set; }
-            /// <summary>
-            /// The array is held by reference. Changes the caller makes to it after assignment show
-            /// through this property.
-            /// </summary>
-            public Byte[] Bytes { get; set; }
-            public string TrasectionId { get; set; }
-            public string Value { get; set; }
-        }
     }
 }

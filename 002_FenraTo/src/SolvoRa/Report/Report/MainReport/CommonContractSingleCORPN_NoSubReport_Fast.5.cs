@@ -40,12 +40,6 @@ namespace SolvoRa.Report.Report.MainReport
             }
         }
 
-        private void Detail_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
-        {
-            // Claimant-side rows are suppressed only in the detail view.
-            if (c06541628b74fb4b26de8428762fea3ef == "Детализация" && System.Convert.ToString(GetCurrentColumnValue("IbPpCall")) == "Сторона-взыскатель")
-                e.Cancel = true;
-        }
 
         private void Detail_AfterPrint(object sender, System.ComponentModel.CancelEventArgs e)
         {

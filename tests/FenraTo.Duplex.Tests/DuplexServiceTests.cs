@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using Model;
+using Oracle.ManagedDataAccess.Client;
+using SolvoRa.Report.ReportService;
+using Xunit;
+
+namespace FenraTo.Duplex.Tests
+{
+    // The duplex service and LDMirorelService as their hosts create them (outside a WCF call: no callback channel, the user
+    // from the session file), with the rows their jobs read put into the database first.
+    public class DuplexServiceTests
+    {
+        private static readonly modUser goUser = new modUser { DataString = "LDBO", UserName = "ldbo", Password = "ldbo", FirmNumber = "D" + (Environment.TickCount % 100000), FinancialYear = "2024-2025", CompanyName = "Test Broking Ltd" };
+
+        static DuplexServiceTests()
+        {
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "/CacheControls");
+            File.WriteAllBytes(AppDomain.CurrentDomain.BaseDirectory + "/CacheControls/UserData.bin", Serialization.Server.Serialize(goUser));
+        }
+
+        private static void Exec(string tcSql, params object[] taParams)
+        {
+            using (OracleConnection loConn = new OracleConnection("Data Source=LDBO;User Id=ldbo;Password=ldbo"))
+            using (OracleCommand loCmd = new OracleCommand(tcSql, loConn) { BindByName = true })
+            {
+                for (int i = 0; i < taParams.Length; i += 2) loCmd.Parameters.Add(new OracleParameter((string)taParams[i], taParams[i + 1]));
+                loConn.Open();
+                loCmd.ExecuteNonQuery();
+            }
+        }
+
+        // Client pledge: the clients holding stock go into the pledge file (bllClientPledgeRpt), getClientPledgePDF prints it
+        // and zips the report with the client list (code, name, address).
+        [Fact]
+        public void ClientPledge_file_printed_and_zipped_with_the_client_list()
+        {
+            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, caddress1, caddress2, caddress3) values (:f, 'P01', 'Pledge One', '1 Main Rd', 'Pune', '411001'), (:f, 'P02', 'No Stock', 'x', 'y', 'z')", "f", goUser.FirmNumber);
+            Exec("insert into ldbenstock (firmnumber, oowncode, compcode, quantity, dtoftran) values (:f, 'P01', 'INFY', 10, date '2024-06-03'), (:f, 'P02', 'TCS', 0, date '2024-06-03')", "f", goUser.FirmNumber);
+            string lcExport;
+            clsZipFile loZip;
+            new BLL.bllClientPledgeRpt(goUser).getClientPledgeDet(new DateTime(2024, 6, 5), 0, 0, 0, DateTime.Today, "", "", "", "", "", "", DateTime.Today, 0, 0, 0, "",
+                out lcExport, out loZip, DateTime.Today, 0, DateTime.Today, DateTime.Today, 0, DateTime.Today, 0, 0, 0, 0);
+            Assert.Equal("1", loZip.Records);
+
+            string lcName = new ReportProgressDuplexService().getClientPledgePDF(lcExport, "DefaultReport", new DateTime(2024, 6, 5));
+
+            string lcZip = Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, lcName + "*.zip", SearchOption.AllDirectories).Single();
+            using (ZipArchive loArchive = ZipFile.OpenRead(lcZip))
+            {
+                ZipArchiveEntry loList = loArchive.Entries.Single(e => e.Name.EndsWith(".txt"));
+                string lcText = new StreamReader(loList.Open()).ReadToEnd();
+                Assert.Contains("P01,Pledge One,1 Main RdPune411001", lcText);
+                Assert.DoesNotContain("P02", lcText);
+            }
+        }
+
+        // Contract generation (LDMirorelService.AutoContractGeneration): the day's contracts per client dealt into the ten part
+        // files the caller reads (each a List<CpmmonContractEntity>).
+        [Fact]
+        public void GenerateBillPDF_deals_the_days_contracts_into_ten_parts()
+        {
+            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (:f, 'C01', 'Client One'), (:f, 'C02', 'Client Two')", "f", goUser.FirmNumber);
+            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, buysell, quantity, final_rat1, nbrokerage) values"
+                + " (:f, 'C01', date '2024-06-05', 'NSE', 'B', 10, 100, 5), (:f, 'C01', date '2024-06-05', 'NSE', 'S', 4, 110, 2), (:f, 'C02', date '2024-06-05', 'NSE', 'B', 1, 50, 1),"
+                + " (:f, 'C02', date '2024-06-04', 'NSE', 'B', 1, 999, 9)", "f", goUser.FirmNumber);
+
+            clsZipFile loResult = new ReportProgressDuplexService { CurrentUser = goUser }.GenerateBillPDF(0, 0, "20240605", 0, 1, 1, "", "", "", "", "", "", "", "", "", "", "", 0, "", "ListList", 0, false);
+
+            string[] laFiles = loResult.EmailId.Split('~');
+            Assert.Equal(10, laFiles.Length);
+            Assert.Equal("2", loResult.Records);
+            List<Model.MainReport.CpmmonContractEntity> loFirst = (List<Model.MainReport.CpmmonContractEntity>)Serialization.Server.Deserialize(File.ReadAllBytes(laFiles[0]));
+            List<Model.MainReport.CpmmonContractEntity> loSecond = (List<Model.MainReport.CpmmonContractEntity>)Serialization.Server.Deserialize(File.ReadAllBytes(laFiles[1]));
+            Assert.Equal("C01", loFirst.Single().TradingCode);
+            Assert.Equal(1000m, decimal.Parse(loFirst.Single().NBuyValue));
+            Assert.Equal(440m, decimal.Parse(loFirst.Single().NSellValue));
+            Assert.Equal(7, loFirst.Single().Brokerage);
+            Assert.Equal(50m, decimal.Parse(loSecond.Single().NBuyValue));
+            Assert.Empty((List<Model.MainReport.CpmmonContractEntity>)Serialization.Server.Deserialize(File.ReadAllBytes(laFiles[9])));
+        }
+
+        // Licence gate: once ValidateCurrentUser has run without a licence server to answer it, the export request is refused.
+        [Fact]
+        public void Export_refused_when_the_licence_is_not_verified()
+        {
+            LDMirorelService loService = new LDMirorelService(goUser);
+            typeof(LDMirorelService).GetMethod("ValidateCurrentUser", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loService, null);
+            Assert.Equal("License Verification failed", loService.SocketClient("x|y", "127.0.0.1", 1));
+        }
+
+        // getBillFinancialFile waits until every client traded on the date has a bill.
+        [Fact]
+        public void BillFinancialFile_waits_for_the_bills_of_the_day()
+        {
+            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, buysell, quantity, final_rat1) values (:f, 'B01', date '2024-07-01', 'NSE', 'B', 1, 10)", "f", goUser.FirmNumber);
+            Assert.Equal("Bill Generation Should be Completed", new LDMirorelService().getBillFinancialFile("ldbo", "ldbo", "LDBO", goUser.FirmNumber, "2024-2025", "2024-07-01"));
+            Exec("insert into ldclientbill (firmnumber, oowncode, cbillnumber, dbilldate, namount) values (:f, 'B01', 'BL1', date '2024-07-01', 10)", "f", goUser.FirmNumber);
+            Assert.Equal("", new LDMirorelService().getBillFinancialFile("ldbo", "ldbo", "LDBO", goUser.FirmNumber, "2024-2025", "2024-07-01"));
+        }
+
+        // STT calculation (AutoScheduler "sty"): the clients' trades of the period go into the STT data file
+        // (bllIXVATOAnnexurePrintOut.getIXVATOClientList), getSttcalculationPDF prints one PDF per client with its trades and total.
+        [Fact]
+        public void SttCalculation_prints_each_clients_trades_and_total()
+        {
+            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (:f, 'S01', 'Stt One')", "f", goUser.FirmNumber);
+            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1, nstt) values"
+                + " (:f, 'S01', date '2024-08-01', 'NSE', 'INFY', 'B', 10, 100, 1.25), (:f, 'S01', date '2024-08-02', 'NSE', 'TCS', 'S', 5, 200, 2.5)", "f", goUser.FirmNumber);
+            DateTime ldFrom = new DateTime(2024, 8, 1), ldTo = new DateTime(2024, 8, 31);
+            string lcXml;
+            new BLL.bllIXVATOAnnexurePrintOut(goUser).getIXVATOClientList(1, 1, 0, "", "", 1, "", 1, "", 1, 9999999, ldFrom, ldTo, "", "", "", "", "S", 0, out lcXml, ldFrom, ldTo);
+
+            new ReportProgressDuplexService { CurrentUser = goUser }.getSttcalculationPDF("WinActual", "STT_", 1, 1, 0, "", "", 1, "", 1, "", 1, 9999999, ldFrom, ldTo, "", "", "", "", "S", lcXml);
+
+            string lcPdf = File.ReadAllText(Path.Combine(BLL.bllBase.getDownloadPath("", false), "STT_S01.pdf"));
+            Assert.Contains("INFY", lcPdf);
+            Assert.Contains("TCS", lcPdf);
+            Assert.Contains("CCODE: S01  NSTT: 3.75", lcPdf);
+        }
+
+        // The report-summary request carries an encrypted login token; its key is not in the repository, so every token is refused.
+        [Fact]
+        public void ReportSummary_refuses_a_login_token_it_cannot_read()
+        {
+            string lcResult = new ReportProgressDuplexService().ExportReportSummaryPrivate("U2FsdGVkX1+token~BankSum", new List<ModBankSumParamSC>(), null, null).Result;
+            Assert.StartsWith("Error : ", lcResult);
+        }
+    }
+}
