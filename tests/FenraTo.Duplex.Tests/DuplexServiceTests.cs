@@ -130,5 +130,27 @@ namespace FenraTo.Duplex.Tests
             string lcResult = new ReportProgressDuplexService().ExportReportSummaryPrivate("U2FsdGVkX1+token~BankSum", new List<ModBankSumParamSC>(), null, null).Result;
             Assert.StartsWith("Error : ", lcResult);
         }
+
+        // AutoScheduler "emailBounce": the mails of today logged for the report that did not go out are listed in the bounce file.
+        [Fact]
+        public void AutoScheduler_lists_the_mails_that_did_not_go_out()
+        {
+            string lcToday = DateTime.Today.ToString("dd-MM-yyyy");
+            Exec("insert into ldemaillogger (cfirmnumber, cclientcode, cemail, creportcode, csendstatus, dmailerdate) values (:f, 'E01', 'e01@client.example', 'CashSegment', 'Sent', :d),"
+                + " (:f, 'E02', 'e02@client.example', 'CashSegment', 'Failed', :d)", "f", goUser.FirmNumber, "d", lcToday);
+            string lcCredential = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("ldbo|ldbo|LDBO|B|" + goUser.FirmNumber + "|2024-2025"));
+            // The page as the host runs it, given its request and response (as the host's ProcessRequest sets them; under Mono a
+            // current HttpContext would make the configuration reads look for a web.config).
+            SolvoRa.Report.AutoScheduler loPage = new SolvoRa.Report.AutoScheduler();
+            System.Web.HttpContext loContext = new System.Web.HttpContext(new System.Web.HttpRequest("AutoScheduler.aspx", "http://127.0.0.1/AutoScheduler.aspx",
+                "Method=CashSegment&Type=emailBounce&Credential=" + Uri.EscapeDataString(lcCredential)), new System.Web.HttpResponse(new StringWriter()));
+            foreach (var laField in new[] { Tuple.Create("_context", (object)loContext), Tuple.Create("_request", (object)loContext.Request), Tuple.Create("_response", (object)loContext.Response) })
+                typeof(System.Web.UI.Page).GetField(laField.Item1, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loPage, laField.Item2);
+            typeof(SolvoRa.Report.AutoScheduler).GetMethod("Page_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loPage, new object[] { null, EventArgs.Empty });
+
+            string lcXml = File.ReadAllText(Path.Combine(BLL.bllBase.getDownloadPath("", false), "BounceRec_CashSegment_" + DateTime.Today.ToString("yyyyMMdd") + ".xml"));
+            Assert.Contains("E02", lcXml);
+            Assert.DoesNotContain("E01", lcXml);
+        }
     }
 }

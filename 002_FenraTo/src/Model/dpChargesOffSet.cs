@@ -15,7 +15,7 @@ namespace Model
         public string CCLIENTCODE { get; set; }
         public string CCLIENTID { get; set; }
         public string CCLIENTNAME { get; set; }
-        public string CDPAccounType { get; set; }
+        public int CDPAccounType { get; set; }
         public string CDPID { get; set; }
         public string CFIRSTNAME { get; set; }
         public string CHILDLEVELGROUPNAME { get; set; }

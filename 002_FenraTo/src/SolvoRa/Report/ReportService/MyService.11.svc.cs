@@ -16,7 +16,6 @@ using FenraTo.Web;
 using SolvoRa.Report.Report;
 using SolvoRa.Report.Report.Master.ClientMaster;
 using SolvoRa.Report.Report.Master;
-using static SolvoRa.Report.Reports.libReports;
 namespace SolvoRa.Report.ReportService
 {
     public partial class MyService

@@ -8,7 +8,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraPrinting;
 using SolvoRa.Report.Report.MainReport;
-using static LDAddon_bll.LDAddon_bllClassLibrary;
 using static SolvoRa.Report.ReportService.MyService;
 using System.ServiceModel.Web;
 using SolvoRa.Report.Report;

@@ -17,8 +17,6 @@ namespace SolvoRa.Report.ReportService
     using System.Runtime.CompilerServices;
     using System.ServiceModel.Activation;
     using System.Web;
-    using static BLL.bllClientBillMgmt;
-    using static Model.ModFileFormat;
 
     public partial class MyService
     {

@@ -106,7 +106,7 @@ namespace SolvoRa.Report.Report.MainReport
 
             // Load runs after the fields are set and before the format checks. Any captions or
             // bindings added below are applied on top of what Load leaves in place.
-            this.Load(tcFINITYorGALVINIA);
+            this.SetColor(tcFINITYorGALVINIA);
 
             // For MCS0047 and CB0041, each amount is shown in a pair of cells. The first cell uses
             // the "${0:C2}" format string and the second binds the raw field value. Changing a
