@@ -8,7 +8,7 @@ namespace BLL
 {
     /// <summary>POA to NBFC and beneficiary to client instructions: the DP instructions (tbldpinstruction) of the instruction type
     /// executed on the day (within the serial range unless the entire range is asked) in slip order; the DOS file prints the given
-    /// beneficiary rows. The other choices of the callers show nothing more and are not used.</summary>
+    /// beneficiary rows; stock ageing below. The other choices of the callers show nothing more and are not used.</summary>
     public partial class bllBeneficiaryHolding
     {
         public clsZipFile GetPoaToNbfcInstruction(string tcDpid, string tcDepository, DateTime tdExecutiondate, int tnEntireserialno, long tnStartserial, long tnEndserial, string tcTransfertype, string tcInstructiontype, string tcExchangecode, bool tlInterdepository, string tcOperation, string OptionType, int tnReinitialize, out string tcXMLFileName)
@@ -36,11 +36,22 @@ namespace BLL
             return WriteDatFile(ldt, System.IO.Path.GetFileName(string.IsNullOrWhiteSpace(tcFileName) ? getFileName() + ".txt" : tcFileName));
         }
 
+        /// <summary>Stock ageing: per beneficiary account and ISIN the holding on the holding date (ldbenholding, the firm's depository
+        /// accounts, or the chosen depository) and its age in days to the market date; the branch/region/zone filters show nothing more.</summary>
+        public clsZipFile getStockAgeing(int tnEntireexchange, string tcExchange, DateTime tdHoldingdate, string tcBeneficiaryfilter, int tnEntirebranch, string tcBranchfilter,
+            int tnEntireregion, string tcRegionfilter, int tnEntirezone, string tcZonefilter, DateTime tdMarketdate)
+        {
+            string p;
+            return bllRowMapper.ZipTable(getDataTable("SELECT cbenaccount, oowncode, cisincode, nquantity, dholdingdate, (:market - dholdingdate) AS nagedays FROM ldbenholding"
+                + " WHERE cfirmnumber = :firm AND dholdingdate = :holding AND (:entire = 1 OR cdepository = :exchange) ORDER BY cbenaccount, cisincode",
+                ":market", tdMarketdate.Date, ":firm", moUser.FirmNumber ?? "", ":holding", tdHoldingdate.Date, ":entire", tnEntireexchange, ":exchange", tcExchange ?? ""), "StockAgeing", out p);
+        }
+
         private DataTable getInstructions(string tcTranType, DateTime tdExecutiondate, int tnEntireserialno, long tnStartserial, long tnEndserial)
         {
-            return getDataTable("SELECT cslipno, cclientboid, ccounterboid, cisincode, nqty FROM tbldpinstruction WHERE nfirmnumber = :firm AND ctrantype = :type"
+            return getDataTable("SELECT cslipno, cclientboid, ccounterboid, cisincode, nqty FROM tbldpinstruction WHERE nfirmnumber::text = :firm AND ctrantype = :type"
                 + " AND dexecutiondate::date = :exec AND (:entire = 1 OR cslipno::numeric BETWEEN :startno AND :endno) ORDER BY cslipno",
-                ":firm", Convert.ToDecimal(moUser.FirmNumber), ":type", tcTranType ?? "", ":exec", tdExecutiondate.Date, ":entire", tnEntireserialno, ":startno", tnStartserial, ":endno", tnEndserial);
+                ":firm", moUser.FirmNumber ?? "", ":type", tcTranType ?? "", ":exec", tdExecutiondate.Date, ":entire", tnEntireserialno, ":startno", tnStartserial, ":endno", tnEndserial);
         }
     }
 }

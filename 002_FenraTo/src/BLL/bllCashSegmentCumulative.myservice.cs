@@ -19,6 +19,16 @@ namespace BLL
             return getCostBasis(tnEntireExchange, tcEXchangeCode, tnEntirebooktype, tcBooktypeCode, tdStartdate, tdEnddate, tnEntireClients == 1 ? "" : tcClientfilter);
         }
 
+        /// <summary>The cost basis of the cost-and-ETR options (MyService.14): the same rows; the scrip, strike, option and sort
+        /// choices show nothing more and are not used.</summary>
+        public DataTable getRealCashSegmentCostBasisReport(int tnEntireExchange, string tcEXchangeCode, int tnEntirebooktype, string tcBooktypeCode, int tnStartsettlement, int tnEndsettlement,
+            DateTime tdStartdate, DateTime tdEnddate, int tnIgnorefirmnumber, int tnAngleselection, int tnDatasessionid, string tcBackend, string tcClientfilter, string tcSubstring,
+            string tchavingfilter, string tcFirmFilter, int tnMarkethistory, DateTime tdMarketdate, int tnEntireClients, string tcFileExt, string tcOptType, string tcProductfilter,
+            int tnShowpendingtrades, string tcScripFilter, int tnStrikeprice, string tcOptiontype, string tcSortorder, int tnAscdesc)
+        {
+            return getCostBasis(tnEntireExchange, tcEXchangeCode, tnEntirebooktype, tcBooktypeCode, tdStartdate, tdEnddate, tnEntireClients == 1 ? "" : tcClientfilter);
+        }
+
         /// <summary>The cost basis rows as CashSegmentCostPriceSC items (the WhatsApp short/long term statement).</summary>
         public System.Collections.Generic.List<CashSegmentCostPriceSC> getWACashSegmentCostBasisReportPDF(int tnEntireExchange, string tcEXchangeCode, int tnEntirebooktype, string tcBooktypeCode,
             int tnStartsettlement, int tnEndsettlement, DateTime tdStartdate, DateTime tdEnddate, int tnIgnorefirmnumber, int tnAngleselection, int tnDatasessionid, string tcBackend,

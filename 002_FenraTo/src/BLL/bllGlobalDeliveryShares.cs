@@ -27,7 +27,7 @@ namespace BLL
                 + " ''::text AS colDetails, ''::text AS colNetPositions, s.compcode::text AS colSName, ''::text AS colISIN, ''::text AS col1, ''::text AS col2, ''::text AS col3, ''::text AS col4,"
                 + " max(f.fibsacct)::text AS colName, ''::text AS col6, ''::text AS col7, ''::text AS col8, ''::text AS col9, ''::text AS col10, '0'::text AS col5"
                 + " FROM sauda s LEFT JOIN ldfibs f ON f.firmnumber = s.firmnumber AND f.oowncode = s.oowncode WHERE s.firmnumber = :firm AND s.dtoftran <= :closedate"
-                + " AND (:client = '' OR s.oowncode = :client) AND (:scrip = '' OR s.compcode = :scrip) GROUP BY s.oowncode, s.compcode ORDER BY s.oowncode, s.compcode",
+                + " AND (coalesce(:client, '') = '' OR s.oowncode = :client) AND (coalesce(:scrip, '') = '' OR s.compcode = :scrip) GROUP BY s.oowncode, s.compcode ORDER BY s.oowncode, s.compcode",
                 ":firm", tcFirmNumber ?? "", ":closedate", tdClosingDate.Date, ":client", lcClient, ":scrip", tcScripFilter ?? "");
         }
     }

@@ -18,7 +18,7 @@ namespace Model
         public int PageSkipPerClient { get; set; }
         public string ScripFilter { get; set; }
         public string SortingBy { get; set; }
-        public string TransactionDate { get; set; }
+        public DateTime TransactionDate { get; set; }
         public string cDeliveryStatus { get; set; }
         public string tdPoadate { get; set; }
     }

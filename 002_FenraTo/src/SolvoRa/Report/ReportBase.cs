@@ -7,7 +7,7 @@ using BLL;
 using FenraTo.Web;
 namespace SolvoRa.Report
 {
-    public class ReportBase : XtraReport
+    public partial class ReportBase : XtraReport
     {
         private TopMarginBand TopMargin;
         private DetailBand Detail;

@@ -255,14 +255,7 @@ namespace SolvoRa.Report.ReportService
             return null;
         }
 
-        /// <summary>
-        /// Doubles single quotes so a value cannot end its SQL string literal; null becomes an
-        /// empty literal.
-        /// </summary>
-        private static string SqlQuote(string value)
-        {
-            return (value ?? string.Empty).Replace("'", "''");
-        }
+        // SqlQuote: in MyService.svcgaps.cs (.15.svc uses it too).
 
         /// <summary>
         /// Sends one ASCII message and reads one reply of at most 1024 bytes, so a longer reply is

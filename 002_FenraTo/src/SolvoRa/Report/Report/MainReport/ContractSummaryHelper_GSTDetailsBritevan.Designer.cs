@@ -2,6 +2,7 @@ namespace SolvoRa.Report.Report.MainReport {
     
     public partial class ContractSummaryHelper_GSTDetailsBritevan : DevExpress.XtraReports.UI.XtraReport {
         private void InitializeComponent() {
+            CreateFormatCells();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ContractSummaryHelper_GSTDetailsBritevan));
             DevExpress.XtraReports.UI.XRSummary xrSummary1 = new DevExpress.XtraReports.UI.XRSummary();
             DevExpress.XtraReports.UI.XRSummary xrSummary2 = new DevExpress.XtraReports.UI.XRSummary();

@@ -14,6 +14,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// </summary>
         private void InitializeComponent()
         {
+            CreateFormatCells();
             System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(ContractSummaryHelper_GSTDetailsGALVINIA));
             DevExpress.XtraReports.UI.XRSummary xrSummary1 = new DevExpress.XtraReports.UI.XRSummary();
             DevExpress.XtraReports.UI.XRSummary xrSummary2 = new DevExpress.XtraReports.UI.XRSummary();

@@ -6,7 +6,7 @@ namespace SolvoRa.Report.Report.MainReport
     public partial class ContractSummaryHelper_GST_Fast
     {
         // The layout .3 builds (c5845…) under its generated names: the controls it creates, the
-        // handlers it wires joined onto the report's own methods, and the firm number the .2 piece
+        // handlers it wires joined onto the report's own methods, and the format the .2 piece
         // compares.
         private BottomMarginBand c7f4a597312cd0a66fba213b67bf8af57;
         private CalculatedField c73301239c9c29ae1839c7540a299728f;
@@ -34,7 +34,7 @@ namespace SolvoRa.Report.Report.MainReport
         private XRTableRow c41892954203033d2657a6003d712080c, c561ad99b226bb698947af92853b5d1da, cb8a35686b0bae15b529a4fce04c31c32,
             cbd14d2aee9826d5bd6000d82739c72d5, cd47668a19500f6ecb020910f5a2dc140;
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
-        private string c905c7ccedfee721be6edbb618f7f7954 { get { return msFirmNumber; } }
+        private string c905c7ccedfee721be6edbb618f7f7954 { get { return msMCSFormat; } }
         private void cf8cfd5b788d60770480ea4b504c94de1(object sender, System.ComponentModel.CancelEventArgs e) { xrTableCellTotalSumPlusDefAmnt_BeforePrint(sender, e); }
         private void c8cfc7d276e2e4589438f82e7970c1e9c(object sender, System.ComponentModel.CancelEventArgs e) { xrTableCell2_BeforePrint(sender, e); }
         private void c2979207b95dfb8fd7f3c1989c5c1b208(object sender, TextFormatEventArgs e) { xrTableCell11_TextFormatting(sender, e); }

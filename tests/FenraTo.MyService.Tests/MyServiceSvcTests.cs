@@ -1,0 +1,102 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Text;
+using Oracle.ManagedDataAccess.Client;
+using Xunit;
+
+namespace FenraTo.MyService.Tests
+{
+    /// <summary>MyService's *.svc.cs pieces (build/MyServiceSvc.props) as the web host creates the service, over rows in the database;
+    /// the session user (firm T2MYS) is the one MyServiceTests writes.</summary>
+    public class MyServiceSvcTests
+    {
+        const string cFirm = "T2MYS";
+
+        static MyServiceSvcTests()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
+        }
+
+        static void Exec(string tcSql)
+        {
+            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
+            {
+                loConn.Open();
+                new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
+            }
+        }
+
+        // Ultimate status of delivery (MyService.5.svc, the mobile service's call): the PDF carries the firm master's company name and address.
+        [Fact]
+        public void getUltimateDeliveryPDFFile_prints_the_firms_company_to_a_pdf()
+        {
+            Exec("delete from ldfirmmst where mfirmno = @F");
+            Exec("delete from sauda where firmnumber = @F");
+            Exec("delete from companymaster where firmnumber = @F");
+            Exec("insert into companymaster (firmnumber, companyname, logo) values (@F, 'Logo Co', decode('ffd8ffd9', 'hex'))");
+            Exec("insert into ldfirmmst (mfirmno, mcompname, mcompaddrl1, mcompaddrl2) values (@F, 'Ultimate Broking Ltd', 'Line One', 'Line Two')");
+            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values (@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100)");
+
+            string lcPdf;
+            new SolvoRa.Report.ReportService.MyService().getUltimateDeliveryPDFFile(new DateTime(2024, 4, 2), "C1", "Client One", "B01", "T1", "ldbo", "ldbo", "LD", cFirm, "2024-25", out lcPdf);
+
+            Assert.True(File.Exists(lcPdf));
+            string lcText = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(lcPdf));
+            Assert.Contains("(Broking Ltd)", lcText);        // the name wraps after "Ultimate"
+            Assert.Contains("(Line One)", lcText);
+        }
+
+        // Schedule (MyService.5.svc): each ledger account's debits, credits and balance of the period, also written as XML.
+        [Fact]
+        public void getSchedule_balances_each_account_of_the_period()
+        {
+            Exec("delete from ledger where firmnumber = @F");
+            Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount, voucher) values (@F, 'A1', date '2024-04-01', 500, 0, 'JV1'), " +
+                 "(@F, 'A1', date '2024-04-10', 0, 120, 'RE1'), (@F, 'A1', date '2024-05-10', 0, 50, 'RE2')");
+            string lcXml;
+
+            Model.clsZipFile loZip = new SolvoRa.Report.ReportService.MyService().getSchedule(1, 0, "", "", new DateTime(2024, 4, 1), new DateTime(2024, 4, 30), "", "", 1, "", 1, "", 1, "", 1, "", 0, out lcXml);
+
+            DataTable loTable = BLL.Compressor.DecompExecute<DataTable>(loZip.ZipStream);
+            Assert.Equal(380m, loTable.Rows[0]["Balance"]);  // 500 - 120; the May receipt is after the period
+            Assert.True(File.Exists(BLL.bllBase.getDownloadPath("") + lcXml));
+        }
+
+        // Commodity turnover DOS file (MyService.5.svc): each client's traded value on the commodity exchanges.
+        [Fact]
+        public void GetDosCommodityTurnOver_writes_each_clients_commodity_turnover()
+        {
+            Exec("delete from sauda where firmnumber = @F");
+            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
+                 "(@F, 'C1', date '2024-04-02', 'MCX', 'GOLD', 'B', 2, 100), (@F, 'C1', date '2024-04-03', 'MCX', 'GOLD', 'S', 1, 110), (@F, 'C1', date '2024-04-03', 'NSE', 'INFY', 'B', 5, 10)");
+            string lcType;
+
+            Model.clsZipFile loZip = new SolvoRa.Report.ReportService.MyService().GetDosCommodityTurnOver("", "ComTurn.txt", 1, 1, "C0", "C9", out lcType);
+
+            Assert.Equal("1", loZip.Records);
+            Assert.Contains("C1|MCX|310", File.ReadAllText(loZip.Path));  // 2 x 100 + 1 x 110; the NSE trade is left out
+        }
+
+        // WhatsApp span margin break-up (MyService.15.svc): the client's margin of the day, printed with the firm master's name.
+        [Fact]
+        public void getWASpanMarginBreakUp_prints_the_clients_margin_of_the_day()
+        {
+            Exec("delete from ldfirmmaster where firm = @F");
+            Exec("delete from ldclientmargin where firmnumber = @F");
+            Exec("delete from companymaster where firmnumber = @F");
+            Exec("insert into companymaster (firmnumber, companyname, logo) values (@F, 'Logo Co', decode('ffd8ffd9', 'hex'))");
+            Exec("insert into ldfirmmaster (firm, clientcode, alias, telephone, fax, firmname, firmaddress, firmaddress2, bdeleted) values (@F, 'C1', 'C1', '555', '', 'Span Firm', 'Addr 1', 'Addr 2', 0)");
+            Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values (@F, 'C1', date '2024-04-02', 1000, 1250), (@F, 'C1', date '2024-04-03', 9, 9)");
+            Directory.CreateDirectory(BLL.bllBase.getDownloadPath() + "Downloads");
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Downloads");
+            string lcPdf;
+
+            byte[] laPdf = new SolvoRa.Report.ReportService.MyService().getWASpanMarginBreakUp("C1", new DateTime(2024, 4, 2), "ldbo", "ldbo", "LD", cFirm, "2024-25", out lcPdf);
+
+            string lcText = Encoding.GetEncoding(28591).GetString(laPdf);
+            Assert.Contains("Span Firm", lcText);
+            Assert.Contains("1000  1250  250", lcText);   // required, available, excess (available - required), of 2 April only
+        }
+    }
+}
