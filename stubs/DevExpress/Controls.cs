@@ -101,6 +101,13 @@ namespace DevExpress.XtraReports.UI
         internal XRBindingCollection(XRControl owner) { this.owner = owner; }
         public void AddRange(XRBinding[] bindings) { foreach (var b in bindings) Add(b); }
         public XRBinding this[string propertyName] => this.FirstOrDefault(b => b.PropertyName == propertyName);
+        public XRBinding Add(string propertyName, object dataSource, string dataMember) => Add(propertyName, dataSource, dataMember, "");
+        public XRBinding Add(string propertyName, object dataSource, string dataMember, string formatString)
+        {
+            var binding = new XRBinding(propertyName, dataSource, dataMember, formatString);
+            Add(binding);
+            return binding;
+        }
         protected override void InsertItem(int index, XRBinding item)
         {
             var old = this[item.PropertyName];

@@ -61,7 +61,7 @@ namespace DevExpress.XtraReports.UI
             switch (o)
             {
                 case null: return new List<object>();
-                case DataTable t: return t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Cast<object>().ToList();
+                case DataTable t: return List(t.DefaultView);
                 case DataView v: return v.Cast<DataRowView>().Select(r => (object)r.Row).ToList();
                 case string s: return new List<object> { s };
                 case IEnumerable e: return e.Cast<object>().ToList();

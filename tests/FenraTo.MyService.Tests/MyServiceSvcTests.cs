@@ -98,5 +98,21 @@ namespace FenraTo.MyService.Tests
             Assert.Contains("Span Firm", lcText);
             Assert.Contains("1000  1250  250", lcText);   // required, available, excess (available - required), of 2 April only
         }
+
+        // Delivery position (MyService.10.svc): each client's net delivery per scrip, of the client code range.
+        [Fact]
+        public void DeliveryPosition_nets_each_clients_scrips_within_the_code_range()
+        {
+            Exec("delete from sauda where firmnumber = @F");
+            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
+                 "(@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'C1', date '2024-04-03', 'NSE', 'INFY', 'S', 4, 110), (@F, 'C9', date '2024-04-03', 'NSE', 'INFY', 'B', 5, 10)");
+            string lcOrderBy;
+
+            Model.clsZipFile loZip = new SolvoRa.Report.ReportService.MyService().DeliveryPosition("", "", "", "", "", "", "", "", "", "", "", "", "C0", "C5", "", "", "", "", out lcOrderBy);
+
+            DataTable loTable = BLL.Compressor.DecompExecute<DataTable>(loZip.ZipStream);
+            Assert.Equal("1", loZip.Records);               // C9 is outside the range
+            Assert.Equal(6m, loTable.Rows[0]["NET_QTY"]);   // 10 bought - 4 sold
+        }
     }
 }

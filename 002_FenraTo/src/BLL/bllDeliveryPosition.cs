@@ -34,10 +34,10 @@ namespace BLL
         {
             return getDataTable("SELECT s.oowncode AS CLIENT_CODE, max(f.fibsacct) AS CLIENT_NAME, s.compcode AS SCRIP_CODE,"
                 + " sum(CASE WHEN s.buysell = 'B' THEN s.quantity ELSE -s.quantity END) AS NET_QTY FROM sauda s"
-                + " LEFT JOIN ldfibs f ON f.firmnumber = s.firmnumber AND f.oowncode = s.oowncode WHERE s.firmnumber = :firm AND (:trans IS NULL OR s.dtoftran = :trans)"
+                + " LEFT JOIN ldfibs f ON f.firmnumber = s.firmnumber AND f.oowncode = s.oowncode WHERE s.firmnumber = :firm" + (tdTrans.HasValue ? " AND s.dtoftran = :trans" : "")
                 + " AND (coalesce(:startcode, '') = '' OR s.oowncode >= :startcode) AND (coalesce(:endcode, '') = '' OR s.oowncode <= :endcode)"
                 + " AND (coalesce(:startscrip, '') = '' OR s.compcode >= :startscrip) AND (coalesce(:endscrip, '') = '' OR s.compcode <= :endscrip) GROUP BY s.oowncode, s.compcode ORDER BY s.oowncode, s.compcode",
-                ":firm", moUser.FirmNumber ?? "", ":trans", tdTrans.HasValue ? (object)tdTrans.Value.Date : null, ":startcode", tcStartclientcode ?? "", ":endcode", tcEndclientcode ?? "",
+                ":firm", moUser.FirmNumber ?? "", ":trans", tdTrans.GetValueOrDefault().Date, ":startcode", tcStartclientcode ?? "", ":endcode", tcEndclientcode ?? "",
                 ":startscrip", tcStartscripcode ?? "", ":endscrip", tcEndscripcode ?? "");
         }
     }

@@ -91,29 +91,29 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 xrTableCell22.Text = "Amount";
                 xrTableCell37.Text = " GST IN %";
-                xrTableCell26.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "cgst", "{0:0.00}"));
-                cmgstTotal.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "cgst"));
+                xrTableCell26.DataBindings.Add("Text", null, "cgst", "{0:0.00}");
+                cmgstTotal.DataBindings.Add("Text", null, "cgst");
                 xrTableCell23.Text = "CGST @";
                 xrTableCell36.Text = "";
-                xrTableCell11.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "sgst", "{0:0.00}"));
-                xrTableCell38.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "sgst"));
+                xrTableCell11.DataBindings.Add("Text", null, "sgst", "{0:0.00}");
+                xrTableCell38.DataBindings.Add("Text", null, "sgst");
                 xrTableCell24.Text = "SGST @";
                 xrTableCell35.Text = "";
-                xrTableCell12.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "igst", "{0:0.00}"));
-                xrTableCell39.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "igst"));
+                xrTableCell12.DataBindings.Add("Text", null, "igst", "{0:0.00}");
+                xrTableCell39.DataBindings.Add("Text", null, "igst");
                 xrTableCell25.Text = "IGST @";
                 xrTableCell34.Text = "";
-                xrTableCell13.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "gstTotal", "{0:0.00}"));
-                xrTableCell42.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "gstTotal"));
+                xrTableCell13.DataBindings.Add("Text", null, "gstTotal", "{0:0.00}");
+                xrTableCell42.DataBindings.Add("Text", null, "gstTotal");
                 xrTableCell28.Text = "GST Amount";
                 xrTableCell33.Text = "";
-                xrTableCell18.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "Contract_Total_WO_Amount", "{0:0.00}"));
-                xrTableCell19.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "Contract_Total_WO_Amount"));
+                xrTableCell18.DataBindings.Add("Text", null, "Contract_Total_WO_Amount", "{0:0.00}");
+                xrTableCell19.DataBindings.Add("Text", null, "Contract_Total_WO_Amount");
                 xrRichText2.Visible = false;
                 xrTableCell16.Text = "Rupees  ";
                 xrTableCell8.Text = "GST (5%) Amount Pyrl.";
-                xrTableCell9.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "sbTotal", "{0:0.00}"));
-                xrTableCell4.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "sbTotal"));
+                xrTableCell9.DataBindings.Add("Text", null, "sbTotal", "{0:0.00}");
+                xrTableCell4.DataBindings.Add("Text", null, "sbTotal");
             }
             if(MCSFormat == A.MCSFormat.MCS_Format269 || MCSFormat == A.MCSFormat.MCS_Format317 || MCSFormat == A.MCSFormat.MCS_Format271 || MCSFormat == A.MCSFormat.MCS_Format210)
             {
@@ -133,12 +133,12 @@ namespace SolvoRa.Report.Report.MainReport
                 SetFormatLayout(pMCSFormat);
             if (pMCSFormat == A.MCSFormat.MCS_Format317 || pMCSFormat == A.MCSFormat.MCS_Format271)
             {
-                xrTableCell6.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "gst_st_Total", "{0:0.00}"));
-                xrTableCell30.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "gst_st_Total", "{0:0.00}"));
-                xrTableCell18.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "gst_st_Total", "{0:0.00}"));
-                xrTableCell19.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "gst_st_Total", "{0:0.00}"));
-                xrTableCell18.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "kbTotal", "{0:0.00}"));
-                xrTableCell19.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "kbTotal", "{0:0.00}"));
+                xrTableCell6.DataBindings.Add("Text", null, "gst_st_Total", "{0:0.00}");
+                xrTableCell30.DataBindings.Add("Text", null, "gst_st_Total", "{0:0.00}");
+                xrTableCell18.DataBindings.Add("Text", null, "gst_st_Total", "{0:0.00}");
+                xrTableCell19.DataBindings.Add("Text", null, "gst_st_Total", "{0:0.00}");
+                xrTableCell18.DataBindings.Add("Text", null, "kbTotal", "{0:0.00}");
+                xrTableCell19.DataBindings.Add("Text", null, "kbTotal", "{0:0.00}");
             }
             if (pMCSFormat == A.MCSFormat.MCS_Format317)
                 xrLabel2.Text = "Note: Interest @ 24% per annum will be charged on delayed payments on monthly resting basis.Cheque Received will be subject to realisation only.";

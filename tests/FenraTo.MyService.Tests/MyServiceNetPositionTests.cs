@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using System.Text;
+using Model;
+using Oracle.ManagedDataAccess.Client;
+using Xunit;
+
+namespace FenraTo.MyService.Tests
+{
+    /// <summary>MyService.ExportNetPositionRpt (MyService.13, the duplex service calls it) as the web host creates the service,
+    /// over rows in the database; the session user (firm T2MYS) is the one MyServiceTests writes.</summary>
+    public class MyServiceNetPositionTests
+    {
+        const string cFirm = "T2MYS";
+
+        static MyServiceNetPositionTests()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
+        }
+
+        static void Exec(string tcSql)
+        {
+            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
+            {
+                loConn.Open();
+                new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
+            }
+        }
+
+        // Cumulative P&L summary (PLCUMSUM): the clients' trades of the period gathered per scrip into an XML file, printed by CashSegCumReport.
+        [Fact]
+        public void ExportNetPositionRpt_prints_the_cumulative_positions_of_the_period()
+        {
+            Exec("delete from sauda where firmnumber = @F");
+            Exec("delete from ldfibs where firmnumber = @F");
+            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, brcode) values (@F, 'C1', 'Client One', 'B01')");
+            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
+                 "(@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'C1', date '2024-04-03', 'NSE', 'INFY', 'S', 4, 110), (@F, 'C1', date '2024-05-02', 'NSE', 'TCS', 'B', 1, 900)");
+
+            string lcPdf = new SolvoRa.Report.ReportService.MyService().ExportNetPositionRpt(new CashSegmentClientEntitySC { OOWNCODE = "C1", FIBSACCT = "Client One" },
+                new CashSegListParam { OptType = "PLCUMSUM", tnEntireExchange = 1, tcEXchangeCode = "", tnEntirebooktype = 1, tcBooktypeCode = "", tdStartdate = new DateTime(2024, 4, 1),
+                    tdEnddate = new DateTime(2024, 4, 30), tdMarketDate = new DateTime(2024, 4, 30), tcClientfilter = "", tcFirmFilter = cFirm }, "", false, 0);
+
+            string lcText = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(lcPdf));
+            Assert.StartsWith("%PDF", lcText);
+            Assert.Contains("(INFY)", lcText);
+            Assert.DoesNotContain("(TCS)", lcText);        // traded after the period
+        }
+    }
+}
