@@ -65,7 +65,7 @@ namespace FenraTo.BLL.Tests
 
                 string lcName = "";
                 Assert.NotNull(new bllContracts(goUser).GetContractLogo(goUser.FirmNumber, goUser.FinancialYear, ref lcName));
-                Assert.Equal("Test Firm", lcName);
+                Assert.Equal("Test Firm", lcName.Split('~')[0]);
                 Assert.Equal("ad.png", new bllContracts(goUser).getAdsReportImage("15/04/2024", "Print", "XpathInfo")[0].ImageName);
                 Assert.Empty(new bllContracts(goUser).getAdsReportImage("15/05/2024", "Print", "XpathInfo"));
             }

@@ -17,7 +17,7 @@ namespace BLL
         {
             DataTable loTable = getDataTable("SELECT l.voucher AS VoucherNo, l.dtoftran AS VoucherDate, l.oowncode AS ClientCode, f.fibsacct AS ClientName, l.cnarration AS Narration, l.damount AS Debit, l.camount AS Credit"
                 + " FROM ledger l LEFT JOIN ldfibs f ON f.firmnumber = l.firmnumber AND f.oowncode = l.oowncode WHERE l.firmnumber = :firm AND l.dtoftran BETWEEN :dfrom AND :dto"
-                + " AND (:vfrom = '' OR l.voucher BETWEEN :vfrom AND :vto) AND (:code = '' OR l.oowncode = :code)"
+                + " AND (COALESCE(CAST(:vfrom AS varchar), '') = '' OR l.voucher BETWEEN :vfrom AND :vto) AND (COALESCE(CAST(:code AS varchar), '') = '' OR l.oowncode = :code)"
                 + " AND (:opt NOT IN (1, 2) OR (:opt = 1 AND coalesce(l.damount, 0) > 0) OR (:opt = 2 AND coalesce(l.camount, 0) > 0)) ORDER BY l.voucher, l.dtoftran",
                 ":firm", moUser.FirmNumber, ":dfrom", tdStartDate.Date, ":dto", tdEndDate.Date.AddDays(1).AddSeconds(-1), ":vfrom", tcFromVoucher ?? "", ":vto", string.IsNullOrEmpty(tcToVoucher) ? tcFromVoucher ?? "" : tcToVoucher,
                 ":code", tcClientCode ?? "", ":opt", tnOption);

@@ -111,7 +111,7 @@ namespace BLL
                 + " sum(CASE WHEN s.buysell = 'S' THEN s.quantity * s.final_rat1 ELSE 0 END) AS NSOLDAMOUNT"
                 + " FROM sauda s LEFT JOIN ldfibs f ON f.firmnumber = s.firmnumber AND f.oowncode = s.oowncode"
                 + " WHERE s.firmnumber = :firm AND s.dtoftran BETWEEN :dfrom AND :dto AND (:allexch = 1 OR s.exchcode = :exch)"
-                + " AND (:allbook = 1 OR s.egroup = :book) AND (:code = '' OR s.oowncode = :code)"
+                + " AND (:allbook = 1 OR s.egroup = :book) AND (COALESCE(CAST(:code AS varchar), '') = '' OR s.oowncode = :code)"
                 + " GROUP BY s.oowncode, s.exchcode, s.compcode) x ORDER BY x.CCLIENTCODE, x.CSCRIPCODE",
                 ":firm", moUser.FirmNumber, ":dfrom", tdStart.Date, ":dto", tdEnd.Date, ":allexch", tnEntireExchange, ":exch", (tcExchange ?? "").Trim(),
                 ":allbook", tnEntireBook, ":book", (tcBook ?? "").Trim(), ":code", lcClient);

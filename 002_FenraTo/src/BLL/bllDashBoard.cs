@@ -29,7 +29,7 @@ namespace BLL
         /// <summary>DP accounts of the client tcClientCode (tcDpId, when given, picks one DP).</summary>
         public List<modReportBase> GetCDSLDPDetails(string tcDpId, string tcClientCode)
         {
-            return toParams(getDataTable("SELECT ndpfirmnumber, cdpid, cboid FROM ldclientdp WHERE cfirmnumber = :firm AND oowncode = :code AND (:dpid = '' OR cdpid = :dpid)",
+            return toParams(getDataTable("SELECT ndpfirmnumber, cdpid, cboid FROM ldclientdp WHERE cfirmnumber = :firm AND oowncode = :code AND (COALESCE(CAST(:dpid AS varchar), '') = '' OR cdpid = :dpid)",
                 ":firm", moUser.FirmNumber, ":code", tcClientCode ?? "", ":dpid", tcDpId ?? ""));
         }
 
@@ -44,7 +44,7 @@ namespace BLL
         /// <summary>True when the BO id is a DP account of the firm (with tcDpId, of that DP).</summary>
         public bool GetSelvotecAuthention(string tcBoid, string tcDpId)
         {
-            return getDataTable("SELECT 1 FROM ldclientdp WHERE cfirmnumber = :firm AND cboid = :boid AND (:dpid = '' OR cdpid = :dpid)",
+            return getDataTable("SELECT 1 FROM ldclientdp WHERE cfirmnumber = :firm AND cboid = :boid AND (COALESCE(CAST(:dpid AS varchar), '') = '' OR cdpid = :dpid)",
                 ":firm", moUser.FirmNumber, ":boid", tcBoid ?? "", ":dpid", tcDpId ?? "").Rows.Count > 0;
         }
 
@@ -175,7 +175,7 @@ namespace BLL
         {
             DataTable loTable = getDataTable("SELECT n.cclientboid, n.cslipno, n.dexecutiondate, n.cisincode, i.cisinshortname, n.ctrantype, n.nqty, n.cstatus, n.ccounterboid FROM tbldpinstruction n"
                 + " JOIN ldclientdp d ON d.cboid = n.cclientboid AND d.cfirmnumber = :firm LEFT JOIN tblisin i ON i.cisincode = n.cisincode"
-                + " WHERE n.nfirmnumber = :dpfirm AND (d.oowncode = :code OR d.cboid = :code) AND n.dexecutiondate BETWEEN :dfrom AND :dto AND (:status = '' OR n.cstatus = :status) ORDER BY n.dexecutiondate, n.cslipno",
+                + " WHERE n.nfirmnumber = :dpfirm AND (d.oowncode = :code OR d.cboid = :code) AND n.dexecutiondate BETWEEN :dfrom AND :dto AND (COALESCE(CAST(:status AS varchar), '') = '' OR n.cstatus = :status) ORDER BY n.dexecutiondate, n.cslipno",
                 ":firm", moUser.FirmNumber, ":dpfirm", tnFirm, ":code", tcClientCode ?? "", ":dfrom", tdStartDate.Date, ":dto", tdEndDate.Date.AddDays(1).AddSeconds(-1), ":status", tcStatus ?? "");
             List<modGridDataSource> loList = new List<modGridDataSource>();
             foreach (DataRow loRow in loTable.Rows)

@@ -32,7 +32,7 @@ namespace BLL
                 + " sum(CASE WHEN s.buysell = 'S' THEN s.quantity * s.final_rat1 ELSE -s.quantity * s.final_rat1 END) + sum(CASE WHEN s.buysell = 'B' THEN s.quantity ELSE -s.quantity END) * coalesce(max(r.nrate), 0) AS Notional"
                 + " FROM sauda s LEFT JOIN ldfibs f ON f.firmnumber = s.firmnumber AND f.oowncode = s.oowncode"
                 + " LEFT JOIN ldclosingrate r ON r.firmnumber = s.firmnumber AND r.compcode = s.compcode AND r.drate = (SELECT max(x.drate) FROM ldclosingrate x WHERE x.firmnumber = s.firmnumber AND x.compcode = s.compcode)"
-                + " WHERE s.firmnumber = :firm AND (:code = '' OR s.oowncode = :code) GROUP BY s.oowncode, s.compcode ORDER BY s.oowncode, s.compcode",
+                + " WHERE s.firmnumber = :firm AND (COALESCE(CAST(:code AS varchar), '') = '' OR s.oowncode = :code) GROUP BY s.oowncode, s.compcode ORDER BY s.oowncode, s.compcode",
                 ":firm", moUser.FirmNumber, ":code", tcClientcode ?? "");
         }
     }

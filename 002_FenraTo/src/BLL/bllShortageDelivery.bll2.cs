@@ -11,7 +11,7 @@ namespace BLL
         public List<getSettlementMaster> getSettlementDetailsList(int tnAngle, int tnExchangeGroup, string tcExchange, string tcBookType, int tnSettlement, DateTime tdDate, string tcOption)
         {
             List<getSettlementMaster> loList = new List<getSettlementMaster>();
-            DataTable loTable = getDataTable("SELECT exchcode, groupcode, groupname, vallan FROM settle WHERE firmnumber = :firm AND :dt BETWEEN op_date AND cl_date AND (:exch = '' OR exchcode = :exch) ORDER BY exchcode, groupcode, vallan",
+            DataTable loTable = getDataTable("SELECT exchcode, groupcode, groupname, vallan FROM settle WHERE firmnumber = :firm AND :dt BETWEEN op_date AND cl_date AND (COALESCE(CAST(:exch AS varchar), '') = '' OR exchcode = :exch) ORDER BY exchcode, groupcode, vallan",
                 ":firm", moUser.FirmNumber, ":dt", tdDate.Date, ":exch", tcExchange ?? "");
             int lnRow = 0;
             foreach (DataRow loRow in loTable.Rows)

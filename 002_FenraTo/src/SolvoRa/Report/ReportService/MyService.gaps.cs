@@ -12,7 +12,9 @@ namespace SolvoRa.Report.ReportService
 
         private void DisposeModUser() { mUser = null; }
 
-        private void LogOutfunc() { DisposeModUser(); }
+        // LogOutfunc ends the cash-segment data steps (MyService.7.svc): it releases their business object only; the session user
+        // stays, since the caller (ExportNetPositionRpt) prints the company heading from it right after.
+        private void LogOutfunc() { DisposeCashCumulative(); }
 
         private void CloseConnections() { DisposeCashCumulative(); }
 
