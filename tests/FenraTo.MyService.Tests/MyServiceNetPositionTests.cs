@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Text;
 using Model;
@@ -45,6 +46,38 @@ namespace FenraTo.MyService.Tests
             Assert.StartsWith("%PDF", lcText);
             Assert.Contains("(INFY)", lcText);
             Assert.DoesNotContain("(TCS)", lcText);        // traded after the period
+        }
+
+        // Arbitrage forward bills breakup (ARBFORWARDBILLS prints with DerivBillBreakup): accounts and breakup rows from
+        // QueryReports/<name>.XML, one group per user id, dates in the report's date pattern.
+        [Fact]
+        public void DerivBillBreakup_prints_the_breakup_rows_with_formatted_dates()
+        {
+            DataSet loDs = new DataSet();
+            DataTable loAccounts = loDs.Tables.Add("Accounts");
+            loAccounts.Columns.Add("OOWNCODE"); loAccounts.Columns.Add("FIBSACCT");
+            loAccounts.Rows.Add("C1", "Client One");
+            DataTable loRows = loDs.Tables.Add("Breakup");
+            loRows.Columns.Add("UserId"); loRows.Columns.Add("TradeId"); loRows.Columns.Add("TradingSymbol"); loRows.Columns.Add("TradeDate"); loRows.Columns.Add("ExpiryDate");
+            loRows.Rows.Add("U1", "T100", "NIFTY24APRFUT", "2024-04-02", "2024-04-25");
+            string lcName = Guid.NewGuid().ToString("N");
+            string lcDir = BLL.bllBase.getDownloadPath("", false) + @"\QueryReports\";
+            Directory.CreateDirectory(Path.GetFullPath(lcDir));
+            loDs.WriteXml(Path.GetFullPath(lcDir + lcName + ".XML"));
+
+            var loReport = new FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition.DerivBillBreakup();
+            loReport.lcFileName.Value = lcName;
+            loReport.CustomeParameter.Value = "ARBFORWARDBILLS";
+            loReport.hdFromDate.Value = new DateTime(2024, 4, 1);
+            loReport.hdToDate.Value = new DateTime(2024, 4, 30);
+            string lcPdf = BLL.bllBase.getDownloadPath("", false) + lcName + ".pdf";
+            loReport.ExportToPdf(lcPdf);
+
+            string lcText = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(lcPdf));
+            Assert.Contains("(Bill Breakup)", lcText);
+            Assert.Contains("(From : 01/04/2024  To : 30/04/2024)", lcText);
+            Assert.Contains("(NIFTY24APRFUT)", lcText);
+            Assert.Contains("(02/04/2024)", lcText);
         }
     }
 }

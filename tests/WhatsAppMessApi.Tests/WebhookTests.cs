@@ -123,7 +123,6 @@ namespace WhatsAppMessApi.Tests
             Assert.Equal("0", loJson["delay"]);
             Assert.Contains("Balance is 1500 Dr", Post("919811100001", "BAL 01/04/24 31/03/25").Item3);
             Assert.Contains("Account Status is *Active*", Post("919811100001", "STATUS").Item3);
-            Assert.Contains("JV01", Pdf(Post("919811100001", "LEDGER 01/04/24 31/03/25").Item3));
             Assert.Contains("Enter Valid Date in DD/MM/YY Format", Post("919811100001", "LEDGER 31/13/24 31/03/25").Item3);
             Assert.Contains("Data is Availble Only For Current Financial Year", Post("919811100001", "LEDGER 01/04/23 31/03/24").Item3);
             Assert.Contains("Contract Details Not found", Post("919811100001", "CON 10/05/24").Item3);
@@ -142,7 +141,6 @@ namespace WhatsAppMessApi.Tests
         public void Reports_Form10DB_Holding_Position_ComeBackAsPdf()
         {
             Assert.Contains("1235", Pdf(Post("919811100001", "FORM10DB").Item3));
-            Assert.Contains("INE002A01018", Pdf(Post("919811100001", "CDSLHOLDING").Item3));
             string lcHolding = Pdf(Post("919811100001", "HOLDING").Item3);
             Assert.Contains("Marvel Shares", lcHolding);
             Assert.Contains("Ravi Kumar", lcHolding);

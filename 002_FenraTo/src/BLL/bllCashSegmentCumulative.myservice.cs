@@ -45,6 +45,15 @@ namespace BLL
                 string.IsNullOrWhiteSpace(toParam.tcClientfilter) ? toParam.tcClientFilter : toParam.tcClientfilter);
         }
 
+        /// <summary>The actual profit/loss rows for the preview (getWinActualprofitloss's rows as a DataSet); p_OutputType
+        /// is "PDF" (tlPdf) or "XML" when there are rows, else empty (the caller then makes no report).</summary>
+        public DataSet getWinActualprofitloss4Preview(ModTurnoverSC toParam, string tcOptType, bool tlPdf, out string p_OutputType)
+        {
+            DataTable loTable = getWinActualprofitloss(toParam, tcOptType, tlPdf, out p_OutputType);
+            p_OutputType = loTable.Rows.Count == 0 ? string.Empty : tlPdf ? "PDF" : "XML";
+            return toDataSet(loTable);
+        }
+
         /// <summary>Portfolio position of the client (the code before ":" of tcClient): per scrip the net quantity traded up to the end
         /// date, its cost, the last closing rate up to the market date and the market value.</summary>
         public DataTable getWAPortfolioposition(DateTime tdStartdate, DateTime tdEnddate, int tnFlag3, int tnFlag4, string tcFlag5, string tcFilter6, string tcFilter7,

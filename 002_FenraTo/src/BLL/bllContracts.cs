@@ -12,12 +12,17 @@ namespace BLL
     {
         public bllContracts(modUser toUser) : base(toUser) { }
 
-        /// <summary>The firm's logo; tcCompanyName gets the firm's name from the company master.</summary>
+        /// <summary>The firm's logo; tcCompanyName gets the firm's "~" record from the company master: 0 name, 1 address,
+        /// 3 website, 4 email, 18 CIN, 20 special message (the other fields empty). The out form gives the name alone.</summary>
         public MemoryStream GetContractLogo(string tcFirmNumber, string tcFinancialYear, ref string tcCompanyName)
         {
-            DataTable loTable = getDataTable("select logo, companyname from companyMaster where firmNumber = :firm", ":firm", tcFirmNumber);
+            DataTable loTable = getDataTable("select logo, companyname, businessaddress, cwebsite, cemailid, cinnumber, cspecialmessage from companyMaster where firmNumber = :firm", ":firm", tcFirmNumber);
             if (loTable.Rows.Count == 0) return null;
-            tcCompanyName = String(loTable.Rows[0]["companyname"]);
+            DataRow r = loTable.Rows[0];
+            string[] laRecord = new string[21];
+            laRecord[0] = String(r["companyname"]); laRecord[1] = String(r["businessaddress"]); laRecord[3] = String(r["cwebsite"]);
+            laRecord[4] = String(r["cemailid"]); laRecord[18] = String(r["cinnumber"]); laRecord[20] = String(r["cspecialmessage"]);
+            tcCompanyName = string.Join("~", laRecord);
             byte[] laLogo = loTable.Rows[0]["logo"] as byte[];
             return laLogo != null && laLogo.Length > 0 ? new MemoryStream(laLogo) : null;
         }
@@ -25,7 +30,9 @@ namespace BLL
         public MemoryStream GetContractLogo(string tcFirmNumber, string tcFinancialYear, out string tcCompanyName, bool tlOut = true)
         {
             tcCompanyName = string.Empty;
-            return GetContractLogo(tcFirmNumber, tcFinancialYear, ref tcCompanyName);
+            MemoryStream loLogo = GetContractLogo(tcFirmNumber, tcFinancialYear, ref tcCompanyName);
+            tcCompanyName = tcCompanyName.Split('~')[0];
+            return loLogo;
         }
 
         /// <summary>The advertisement images of the firm that run on the given date (dd/MM/yyyy).</summary>

@@ -65,16 +65,21 @@ namespace BLL
                 ":firm", moUser.FirmNumber, ":name", tcAcname ?? "", ":dfrom", tdStartDate.Date);
         }
 
-        /// <summary>Per client of the period: opening and closing balance with their Dr/Cr type (credit - debit).</summary>
+        /// <summary>Per client of the period: opening and closing balance with their Dr/Cr type (credit - debit). Of tcMain only
+        /// the first letter of the client name (the A-Z run's DDGroup filter) is taken; the last letter also takes the names
+        /// that begin with no letter A-Y. IFirm, the firm flag the ledger run renames, is 0.</summary>
         public DataTable getClientprintinformation(string tcSub, int tnSortBy, DateTime tdStartDate, DateTime tdEndDate, int tnOnlyClient, int tnAngleSelectionClient,
             int tnParticularExchange, string tcExchangeName, string tcMain, int tnPrintWithoutTxn, int tnEconfirmFlag, int tnOnlyactiveclients)
         {
-            return getDataTable("SELECT x.oowncode AS FirmCode, x.fibsacct AS Client, x.oowncode AS ContractNo, abs(x.op) AS OpenBalance, CASE WHEN x.op < 0 THEN 'Dr' ELSE 'Cr' END AS OpenBalance_type,"
+            string lcLetter = System.Text.RegularExpressions.Regex.Match(tcMain ?? "", @"left\(fibsacct, 1\)\) = '(.)'").Groups[1].Value;
+            int lnOthers = (tcMain ?? "").Contains("not between 'A' and 'Y'") ? 1 : 0;
+            return getDataTable("SELECT x.oowncode AS FirmCode, x.oowncode AS ClientNo, x.fibsacct AS Client_Name, 0 AS IFirm, x.fibsacct AS Client, x.oowncode AS ContractNo, abs(x.op) AS OpenBalance, CASE WHEN x.op < 0 THEN 'Dr' ELSE 'Cr' END AS OpenBalance_type,"
                 + " abs(x.cl) AS ClosingBalance, CASE WHEN x.cl < 0 THEN 'Dr' ELSE 'Cr' END AS ClosingBalance_type FROM (SELECT f.oowncode, f.fibsacct,"
                 + " sum(CASE WHEN l.dtoftran < :dfrom THEN coalesce(l.camount, 0) - coalesce(l.damount, 0) ELSE 0 END) AS op, sum(coalesce(l.camount, 0) - coalesce(l.damount, 0)) AS cl,"
                 + " sum(CASE WHEN l.dtoftran >= :dfrom THEN 1 ELSE 0 END) AS txn FROM ldfibs f JOIN ledger l ON l.firmnumber = f.firmnumber AND l.oowncode = f.oowncode AND l.dtoftran < :dto"
-                + " WHERE f.firmnumber = :firm GROUP BY f.oowncode, f.fibsacct) x WHERE x.txn > 0 OR :withouttxn = 1 ORDER BY " + (tnSortBy == 1 ? "x.fibsacct" : "x.oowncode"),
-                ":firm", moUser.FirmNumber, ":dfrom", tdStartDate.Date, ":dto", tdEndDate.Date.AddDays(1), ":withouttxn", tnPrintWithoutTxn);
+                + " WHERE f.firmnumber = :firm AND (coalesce(:letter, '') = '' OR upper(left(f.fibsacct, 1)) = :letter OR (:others = 1 AND upper(left(f.fibsacct, 1)) NOT BETWEEN 'A' AND 'Y'))"
+                + " GROUP BY f.oowncode, f.fibsacct) x WHERE x.txn > 0 OR :withouttxn = 1 ORDER BY " + (tnSortBy == 1 ? "x.fibsacct" : "x.oowncode"),
+                ":firm", moUser.FirmNumber, ":dfrom", tdStartDate.Date, ":dto", tdEndDate.Date.AddDays(1), ":letter", lcLetter, ":others", lnOthers, ":withouttxn", tnPrintWithoutTxn);
         }
 
         /// <summary>Segments (exchanges) the clients traded in during the period (client, exchange).</summary>

@@ -9,6 +9,12 @@ namespace BLL
     {
         public bllRunningBalance(modUser toUser) : base(toUser) { }
 
+        /// <summary>Clients of the firm (OOWNCODE, ACNAME) by code; the cash-sale fragment and market types are not run.</summary>
+        public DataTable getClientListRpt(string tcCashsaleConstr, string tcSortingBy, int tnFlag, string tcMarkettype)
+        {
+            return getDataTable("SELECT oowncode AS OOWNCODE, fibsacct AS ACNAME FROM ldfibs WHERE firmnumber = :firm ORDER BY oowncode", ":firm", moUser.FirmNumber);
+        }
+
         /// <summary>Interest of the client tcClientCode from Intstartdate to Intenddate: each ledger entry with the
         /// running balance (debit positive), the days it stands until the next entry (or the end date) and the
         /// interest on a debit balance at the client's yearly rate (ldinterestrate.ndebitrate, in %); credit

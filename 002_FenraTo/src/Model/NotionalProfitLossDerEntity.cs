@@ -5,7 +5,7 @@ using System.Data;
 namespace Model
 {
     [Serializable]
-    public class NotionalProfitLossDerEntity
+    public partial class NotionalProfitLossDerEntity
     {
         public double ActInward { get; set; }
         public double ActOutward { get; set; }

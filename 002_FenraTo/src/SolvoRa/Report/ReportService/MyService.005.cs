@@ -8,9 +8,9 @@ using Oracle.ManagedDataAccess.Client;
 namespace SolvoRa.Report.ReportService
 {
     /// <summary>
-    /// MyService's PDF operations that the WhatsApp webhook (005) calls: Form 10DB, financial statement
-    /// (ledger) and CDSL holding of one client. Each logs in with the caller's login, reads the client's
-    /// rows, prints them and writes the PDF under DownLoad/ of the application folder (the webhook links there).
+    /// MyService's Form 10DB PDF of one client, which the WhatsApp webhook (005) calls and no piece holds. It logs
+    /// in with the caller's login, reads the client's rows, prints them and writes the PDF under DownLoad/ of the
+    /// application folder (the webhook links there).
     /// </summary>
     public partial class MyService
     {
@@ -24,30 +24,6 @@ namespace SolvoRa.Report.ReportService
             tcPDFFileName = Print005(lcSql, tcClientcode, tdStartdate, tdEnddate, p_UserName, p_Password, p_DataString, p_FirmNumber,
                 "Form No. 10DB", "Form10DB_" + tcClientcode.Trim(), "cExchcode", "nTurnover");
             return File.ReadAllBytes(tcPDFFileName);
-        }
-
-        [FaultContract(typeof(string))]
-        [OperationContract]
-        public string getFinancialPdfApi(string tcClientcode, DateTime tdStartdate, DateTime tdEnddate, string p_UserName, string p_Password, string p_DataString, string p_FirmNumber, string p_FinancialYear, string tcDefaultFileName = "")
-        {
-            // Financial statement: the client's ledger entries of the period, in date order.
-            string lcSql = "Select Dtoftran, Voucher, Damount, Camount from Ledger Where Firmnumber = :pFirm and Oowncode = :pClient "
-                + "and Dtoftran between :pFrom and :pTo Order By Dtoftran, Voucher";
-            return Print005(lcSql, tcClientcode, tdStartdate, tdEnddate, p_UserName, p_Password, p_DataString, p_FirmNumber,
-                "Financial Statement", string.IsNullOrWhiteSpace(tcDefaultFileName) ? "Ledger_" + tcClientcode.Trim() : tcDefaultFileName, "Dtoftran", "Voucher", "Damount", "Camount");
-        }
-
-        public byte[] getCDSLHoldingPDF(string vClientCode, DateTime tdStartdate, DateTime tdEnddate, string p_UserName, string p_Password, string p_DataString, string ld_FirmNumber, string p_FinancialYear, Boolean vConsiderDefaultDate, Boolean RaiseMessageForkNullData, out string tcPDFFileName, string CalledFrom = "")
-        {
-            if (string.IsNullOrWhiteSpace(vClientCode)) throw new Exception("Client code is either NULL or Empty");
-            // CDSL holding: the BO accounts of the client's code, each ISIN's quantity as on the latest holding date of the period.
-            string lcSql = "Select tblboholdingnew.cClientBoid, tblboholdingnew.cIsinCode, tblboholdingnew.nHoldingQty from tblboholdingnew, tblclmast "
-                + "Where tblclmast.cLdClientCode = :pClient and tblclmast.cClientBoid = tblboholdingnew.cClientBoid and tblclmast.nFirmnumber = tblboholdingnew.nFirmnumber "
-                + "and tblboholdingnew.dHoldingDate = (Select max(h.dHoldingDate) from tblboholdingnew h Where h.cClientBoid = tblboholdingnew.cClientBoid "
-                + "and h.dHoldingDate between :pFrom and :pTo) Order By 1, 2";
-            tcPDFFileName = Print005(lcSql, vClientCode, tdStartdate, tdEnddate, p_UserName, p_Password, p_DataString, ld_FirmNumber,
-                "CDSL Holding Statement", vClientCode.Trim() + "_CDSLHolding", "cClientBoid", "cIsinCode", "nHoldingQty");
-            return string.IsNullOrWhiteSpace(CalledFrom) ? File.ReadAllBytes(tcPDFFileName) : null;
         }
 
         private string Print005(string tcSql, string tcClientcode, DateTime tdStartdate, DateTime tdEnddate, string p_UserName, string p_Password, string p_DataString, string p_FirmNumber, string tcTitle, string tcFileName, params string[] taColumns)

@@ -109,11 +109,10 @@ namespace SolvoRa.Report.ReportService
             // ErrorlogPath comes back holding the serialized contract files that are later read
             // one by one; every filter string is empty and the date is today, so all of the day's
             // contracts are covered.
-            clsZipFile objclsZipFile = objbllContracts.MergedContract(strinstrumentIDs, strinsttransactionIDs, strbuyBrokers, strsellBrokers, strbuyBrokerCodes, strsellBrokerCodes, strchkSendbyDP, strdclAddress, strClientIDs, vdtdate, pintformat, intSplitContract, pintClientBank, blnChangeSuno,
-                strNameSequence, strNoteno, pintbillsattachment, cntselectable, pdblbuyrate, pdblsellrate, Convert.ToInt32(pintROT), pintVAT, pintPT, gstnobuy, pintDSID, out vds, out strExpname,
-                out ErrorlogPath, out errorPath, intDigitalSign, deleteContractFiles, strtmslogo, intSecNoonBill, intTeplateiD, strselectedModuleIDs, Scrip, pintREVID, pintEximeID,
-                pintStaxID, pintBRKID, blexeOneLine, strrateAbbr, intComtid, SfobuisnessCode, SfobankGroupId, strFOCNAMEBankMode,strExeOneLineColumn, blnRototype, pintROTCharge,
-                blnclocal, intgenerationDateWise, false, "", 0, 0, 0, 0, srcnLimit, strdpid, MergedContract);
+            // The merged contract of the day, in bllContracts.MergedContract's form (MyService.9.svc's): no filter, all clients.
+            string strFinanceBal;
+            clsZipFile objclsZipFile = objbllContracts.MergedContract("", "", "", "", "", "", "", "", "", vdtdate, 0, 0, 0, false, "", "", 0, 1, 0, 0, 0, 0, 0, "", 0, "", "", "", 0,
+                out vds, out strExpname, out ErrorlogPath, out errorPath, false, out strFinanceBal, CommMergeContract: MergedContract);
 
             // The date goes to the PDF generator as text in dd-MMM-yyyy form, e.g. 05-Mar-2024.
             string pdtbillContractProcess = vdtdate.ToString("dd-MMM-yyyy");
@@ -154,12 +153,12 @@ namespace SolvoRa.Report.ReportService
             int job = 0;
             // PDF generation must run before Contdigitalclifilter, which supplies the zip name
             // used to build the signing path.
-            new ReportProgressDuplexService().GeneratePdf(pstrContractPrintFilePath, pdtbillContractProcess, pdtfileNamepath, strExpname, pdblContraCount, pstrParam, strJobFileName, pblnTMS, strNoteno, pintformat,
-                                job, blnRototype, p_UserName, p_Password, p_DataString, p_FirmNumber, p_FinancialYear);
+            new ReportProgressDuplexService().GeneratePdf(pstrContractPrintFilePath, pdtbillContractProcess, pdtfileNamepath, strExpname, pdblContraCount, new[] { pstrParam }, strJobFileName, pblnTMS, strNoteno, pintformat,
+                                job, Convert.ToString(blnRototype), p_UserName, p_Password, p_DataString, p_FirmNumber, p_FinancialYear);
 
             bllContracts obj1bllContracts = new bllContracts(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
             clsZipFile objclsZipFile1 = obj1bllContracts.Contdigitalclifilter(vdtdate, 1, 0, string.Empty,
-                string.Empty, blexeOneLine, 0, 0, strinstrumentIDs, strinsttransactionIDs, intComtid,
+                string.Empty, Convert.ToString(blexeOneLine), 0, 0, strinstrumentIDs, strinsttransactionIDs, intComtid,
                 SfobankGroupId, MergedContract, 1, Convert.ToDouble(pintbillsattachment), 0, "", 0, newCabv,
                 0, 0, 0, 0);
 

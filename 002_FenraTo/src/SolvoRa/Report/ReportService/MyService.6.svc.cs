@@ -1,3 +1,4 @@
+using BLL;
 using Model;
 using System;
 using System.Collections.Generic;

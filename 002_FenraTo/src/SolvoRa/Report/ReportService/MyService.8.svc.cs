@@ -333,7 +333,7 @@ namespace SolvoRa.Report.ReportService
             string ExceptionLog = string.Empty;
             SpanMarginReport rptSpanMargin = new SpanMarginReport(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
             var fileName = GetSpanMarginReportName(objClientSpanMarginCriteria.OOWNCODE, objClientSpanMarginCriteria, tlBrowseData);
-            byte[] binaryData = AldeRia.bll.Serialization.Server.Serialize(objClientSpanMarginCriteria);
+            byte[] binaryData = Serialization.Server.Serialize(objClientSpanMarginCriteria);
             rptSpanMargin.CustomeParameter.Value = System.Convert.ToBase64String(binaryData);
             rptSpanMargin.Address1.Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress1;
             rptSpanMargin.Address2.Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress2;

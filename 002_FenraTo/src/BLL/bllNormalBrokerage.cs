@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Model;
+
+namespace BLL
+{
+    /// <summary>Normal brokerage print-out: per client the turnover and brokerage of the cash trades (sauda); no caller reads a column.</summary>
+    public partial class bllNormalBrokerage : bllBase
+    {
+        public bllNormalBrokerage(modUser toUser) : base(toUser) { }
+
+        public clsZipFile GetDosNormalBrokerage(string tcMainstring, string tcfilename, int tncopies, int tnFileType, string tcStartCode, string tcEndCode, string tcOptionType, ref string p_OutputType)
+        {
+            return DosBrokerage("sauda", "nbrokerage", "oowncode", tcStartCode, tcEndCode, tcfilename);
+        }
+    }
+}

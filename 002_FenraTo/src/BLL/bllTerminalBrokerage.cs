@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Model;
+
+namespace BLL
+{
+    /// <summary>Terminal brokerage print-out: per client the turnover and brokerage of the cash trades (sauda); no caller reads a column.</summary>
+    public partial class bllTerminalBrokerage : bllBase
+    {
+        public bllTerminalBrokerage(modUser toUser) : base(toUser) { }
+
+        public clsZipFile GetDosTerminalBrokerage(string tcMainstring, string tcfilename, int tncopies, int tnFileType, string tcStartCode, string tcEndCode, ref string p_OutputType)
+        {
+            return DosBrokerage("sauda", "nbrokerage", "oowncode", tcStartCode, tcEndCode, tcfilename);
+        }
+    }
+}
