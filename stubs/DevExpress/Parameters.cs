@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraReports.Parameters and DevExpress.XtraReports.Service (DevExpress is not
-// served on NuGet): report parameters, and the report service base that builds a report by its type name.
+// served on NuGet): report parameters, and the report service base that builds a report by its type name;
+// its one operation (IReportService, the contract Web.config names) hands the built report back as PDF.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -32,8 +33,23 @@ namespace DevExpress.XtraReports.Parameters
 
 namespace DevExpress.XtraReports.Service
 {
-    public class ReportService
+    [System.ServiceModel.ServiceContract]
+    public interface IReportService
     {
+        [System.ServiceModel.OperationContract]
+        byte[] ExportReportToPdf(string reportName);
+    }
+
+    public class ReportService : IReportService
+    {
+        /// <summary>Builds the report the client names (CreateReportByName) and returns its PDF; null for an unknown name.</summary>
+        public byte[] ExportReportToPdf(string reportName)
+        {
+            XtraReport loReport = CreateReportByName(reportName);
+            if (loReport == null) return null;
+            using (var loStream = new System.IO.MemoryStream()) { loReport.ExportToPdf(loStream); return loStream.ToArray(); }
+        }
+
         /// <summary>Builds the report whose class has this name (full or short) from the loaded assemblies.</summary>
         protected virtual XtraReport CreateReportByName(string reportName)
         {

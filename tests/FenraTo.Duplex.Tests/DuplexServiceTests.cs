@@ -84,12 +84,11 @@ namespace FenraTo.Duplex.Tests
             Assert.Empty((List<Model.MainReport.CpmmonContractEntity>)Serialization.Server.Deserialize(File.ReadAllBytes(laFiles[9])));
         }
 
-        // Licence gate: once ValidateCurrentUser has run without a licence server to answer it, the export request is refused.
+        // Licence gate: SocketClient runs ValidateCurrentUser; with no licence server to answer it, the export request is refused.
         [Fact]
         public void Export_refused_when_the_licence_is_not_verified()
         {
             LDMirorelService loService = new LDMirorelService(goUser);
-            typeof(LDMirorelService).GetMethod("ValidateCurrentUser", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loService, null);
             Assert.Equal("License Verification failed", loService.SocketClient("x|y", "127.0.0.1", 1));
         }
 

@@ -49,7 +49,7 @@ namespace FenraTo.MyService.Tests
         }
 
         // Arbitrage forward bills breakup (ARBFORWARDBILLS prints with DerivBillBreakup): accounts and breakup rows from
-        // QueryReports/<name>.XML, one group per user id, dates in the report's date pattern.
+        // <name>.XML in the download folder (where getCashSegmentDetails writes it), one group per user id, dates in the report's date pattern.
         [Fact]
         public void DerivBillBreakup_prints_the_breakup_rows_with_formatted_dates()
         {
@@ -61,7 +61,7 @@ namespace FenraTo.MyService.Tests
             loRows.Columns.Add("UserId"); loRows.Columns.Add("TradeId"); loRows.Columns.Add("TradingSymbol"); loRows.Columns.Add("TradeDate"); loRows.Columns.Add("ExpiryDate");
             loRows.Rows.Add("U1", "T100", "NIFTY24APRFUT", "2024-04-02", "2024-04-25");
             string lcName = Guid.NewGuid().ToString("N");
-            string lcDir = BLL.bllBase.getDownloadPath("", false) + @"\QueryReports\";
+            string lcDir = BLL.bllBase.getDownloadPath("", false);
             Directory.CreateDirectory(Path.GetFullPath(lcDir));
             loDs.WriteXml(Path.GetFullPath(lcDir + lcName + ".XML"));
 

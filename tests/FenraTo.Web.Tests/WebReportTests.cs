@@ -61,7 +61,7 @@ namespace FenraTo.Web.Tests
         }
 
         // MyService (net position summaries, MyService.13): the service writes accounts and rows to
-        // Export/<name>.xml; the report groups the rows by Model and prints each row's columns.
+        // <name>.xml in the download folder; the report groups the rows by Model and prints each row's columns.
         [Fact]
         public void DerivativeSegGlobalRep_prints_net_position_rows()
         {
@@ -73,8 +73,7 @@ namespace FenraTo.Web.Tests
             foreach (string lcCol in new[] { "Model", "ClientCode", "ExpoMargin", "CashMargin", "ModelOld", "OrderId", "uQty" }) loRows.Columns.Add(lcCol);
             loRows.Rows.Add("NIFTY FUT", "C01", "1250.50", "300.25", "", "0", "-75");
             string lcName = bllBase.getFileNameWithoutExt();
-            Directory.CreateDirectory(bllBase.getDownloadPath() + "Export");
-            loDs.WriteXml(bllBase.getDownloadPath() + "Export/" + lcName + ".xml", XmlWriteMode.WriteSchema);
+            loDs.WriteXml(bllBase.getDownloadPath() + lcName + ".xml", XmlWriteMode.WriteSchema);
 
             DerivativeSegGlobalRep report = new DerivativeSegGlobalRep(new modUser { FirmNumber = "F1", CompanyName = "Test Broking" });
             report.CustomeParameter.Value = "FOSUMMARY|OWN|ACC109110070";

@@ -53,6 +53,16 @@ namespace BLL
             string tcFirmCodes, int tnEconfirmFlag, int tnPageSkip, string tcPreFinancialYear, int tnFlag)
         {
             DataTable loTable = getLedgerRows(tdStartDate, tdEndDate, "");
+            // The ledger run (MyService.GetFinancialReportName_PDF) renames these and ties the rows to its clients by ClientNo.
+            DataTable loCompany = getCompanyDetails().Tables[0];
+            foreach (string lcName in new[] { "ClientNo", "CLIENTNUMBER", "CLIENTNAME", "FIRM_NAME", "BRANCH_CODE", "FIRM_ADR", "LTD_NAME", "LD_ADR" }) loTable.Columns.Add(lcName);
+            foreach (DataRow loRow in loTable.Rows)
+            {
+                loRow["ClientNo"] = loRow["CLIENTNUMBER"] = loRow["Scheme_Code"];
+                loRow["CLIENTNAME"] = loRow["FIRM_NAME"] = loRow["Client_Name"];
+                loRow["BRANCH_CODE"] = loRow["BranchCode"];
+                if (loCompany.Rows.Count > 0) { loRow["LTD_NAME"] = loCompany.Rows[0]["CompanyName"]; loRow["LD_ADR"] = loCompany.Rows[0]["ADDRESS1"]; }
+            }
             loTable.TableName = "FinalTxnTbl";
             return toDataSet(loTable);
         }
@@ -82,11 +92,11 @@ namespace BLL
                 ":firm", moUser.FirmNumber, ":dfrom", tdStartDate.Date, ":dto", tdEndDate.Date.AddDays(1), ":letter", lcLetter, ":others", lnOthers, ":withouttxn", tnPrintWithoutTxn);
         }
 
-        /// <summary>Segments (exchanges) the clients traded in during the period (client, exchange).</summary>
+        /// <summary>Segments (exchanges) the clients traded in during the period (client, also as firm_cd and FirmCode, the names the ledger runs key on; exchange).</summary>
         public DataTable getclientsegactivate(int tnSegmentFlag, int tnFlag, string tcFilter3, string tcMain, string tcFilter5, string tcHaving, DateTime tdStartDate, DateTime tdEndDate,
             int tnParticularExchange, string tcExchangeName, int tnEconfirmFlag, int tnPrintWithoutTxn, int tnOnlyactiveclients)
         {
-            return getDataTable("SELECT DISTINCT oowncode AS ClientCode, exchcode AS Exchange FROM sauda WHERE firmnumber = :firm AND dtoftran BETWEEN :dfrom AND :dto"
+            return getDataTable("SELECT DISTINCT oowncode AS ClientCode, oowncode AS firm_cd, oowncode AS FirmCode, exchcode AS Exchange FROM sauda WHERE firmnumber = :firm AND dtoftran BETWEEN :dfrom AND :dto"
                 + " AND (:particular = 0 OR exchcode = :exch) ORDER BY oowncode, exchcode",
                 ":firm", moUser.FirmNumber, ":dfrom", tdStartDate.Date, ":dto", tdEndDate.Date, ":particular", tnParticularExchange, ":exch", tcExchangeName ?? "");
         }

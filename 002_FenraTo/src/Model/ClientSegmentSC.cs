@@ -7,5 +7,8 @@ namespace Model
     [Serializable]
     public class ClientSegmentSC
     {
+        // The client, under the names the ledger runs key their relations on (MyService.4: firm_cd, MyService.6: FirmCode).
+        public string firm_cd { get; set; }
+        public string FirmCode { get; set; }
     }
 }

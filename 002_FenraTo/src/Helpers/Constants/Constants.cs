@@ -5,7 +5,7 @@ namespace SolvoRa.Report
 {
     public static class Constants
     {
-        public const string Pipe = "|";
+        public const string Pipe = ",";   // the reports MyService joins with it (CashSegGlobalReport, GlobalTransaction, ...) split on ','
         public const string strDownloadFileFolder = @"Download\";
         public const string sReportDataset = "ScripMaster";
         public const string sReportPrintFalse = "False";

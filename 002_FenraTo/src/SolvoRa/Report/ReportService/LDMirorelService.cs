@@ -778,6 +778,7 @@ namespace SolvoRa.Report.ReportService
         {
             string lcConnectionStatus = string.Empty;
 
+            ValidateCurrentUser();
             if (!bLicenseVerified) return "License Verification failed";
 
             BLL.bllBase.WriteLog("", "SocketClient : " + lcIPAddress + "," + Convert.ToString(lnPort), "ErrorLog", true, true);

@@ -371,8 +371,12 @@ namespace SolvoRa.Report.ReportService
                 proLossTransSegmentRpt.Parameters["param3"].Value = paramData.tdStartdate.ToString("dd/MM/yyyy");
                 proLossTransSegmentRpt.Parameters["param4"].Value = paramData.tdEnddate.ToString("dd/MM/yyyy");
                 proLossTransSegmentRpt.Parameters["param5"].Value = p_OutputType;
-                proLossTransSegmentRpt.Parameters["param6"].Value = OptType + "," + paramData.tnPageSkip.ToString();
+                proLossTransSegmentRpt.Parameters["pGroupBy"].Value = OptType + "," + paramData.tnPageSkip.ToString();
                 proLossTransSegmentRpt.DataSource = dset;
+                // The report reads its rows from the file SourceFileName names in the download folder.
+                string lcSourceFileName = Guid.NewGuid().ToString("N");
+                dset.WriteXml(BLL.bllBase.getDownloadPath("", false) + lcSourceFileName + ".xml.gz", XmlWriteMode.WriteSchema);
+                proLossTransSegmentRpt.Parameters["SourceFileName"].Value = lcSourceFileName;
                 DisposeCashCumulative();
                 return proLossTransSegmentRpt;
             }

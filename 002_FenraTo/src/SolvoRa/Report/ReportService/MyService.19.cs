@@ -79,31 +79,7 @@ namespace SolvoRa.Report.ReportService
             GC.Collect();
             return response;
         }
-        [FaultContract(typeof(string))]
-        [OperationContract]
-        public string getBillsummaryInformationMail(int tnEntireexchange, string tcExchangecode, int tnEntirebooktype, string tcBooktypecode, int tnStartvallan, int tnEndvallan, string MainString, DateTime tdStartDate, DateTime tdEndDate, string OptionType,int nAccessFrom = 1)
-        {
-            c72a80b6b2898cf9b4efbb45e6de73a9b = new BLL.bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
-
-            Model.clsZipFile response = c72a80b6b2898cf9b4efbb45e6de73a9b.getBillsummaryInformation(tnEntireexchange, tcExchangecode, tnEntirebooktype, tcBooktypecode, tnStartvallan, tnEndvallan, "http://localhost:1067" + MainString, tdStartDate, tdEndDate, OptionType, nAccessFrom);
-
-
-            SolvoRa.Report.Report.QueryData.ClientwiseDetails.RPTBillSummary objReport = new SolvoRa.Report.Report.QueryData.ClientwiseDetails.RPTBillSummary(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
-
-            objReport.Address1.Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress1;
-            objReport.Address2.Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress2;
-            objReport.CompanyName.Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyName;
-            objReport.ExchBookType.Value = tcExchangecode;
-            objReport.FileName.Value = response.ZipName;
-            objReport.FinYear.Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.FinancialYear;
-            if (OptionType == "blp") objReport.ReportHeader.Value = "Profit/Loss on Settlement"; else objReport.TxnDate.Value = tdStartDate;
-            string PdfFilePath = string.Format(@"{0}\{1}_BillSummary_{2}.pdf", BLL.bllBase.getDownloadPath("", false), MainString, Guid.NewGuid());
-            EnsureInsideFolder(BLL.bllBase.getDownloadPath("", false) + @"\", PdfFilePath);
-            if (System.IO.File.Exists(PdfFilePath)) System.IO.File.Delete(PdfFilePath);
-            objReport.ExportToPdf(PdfFilePath); //Pdf file load  here                    
-            GC.Collect();
-            return PdfFilePath;
-        }
+        // getBillsummaryInformationMail: in MyService.duplex.cs (getGlobalReport, MyService.8, calls it).
         #endregion " Bill Summary Information Report" 
 
         #region " Notional Profit and Loss - DER "

@@ -101,7 +101,7 @@ namespace SolvoRa.Report.ReportService
                 DataSet ds = dataMember == "WA_GlobalCashSummary" ? bllCashSegmentCumulative.getCashSummar(Data) : bllCashSegmentCumulative.getDervSummary(Data);
 
 
-                ds.WriteXml(lcPath + @"\" + defaultFileName + ".xml", XmlWriteMode.WriteSchema);
+                ds.WriteXml(lcPath + @"\" + defaultFileName + ".xml.gz", XmlWriteMode.WriteSchema);
 
                 bllLDClassLibrary = new bllLDClassLibrary(userModel);
 
@@ -133,7 +133,7 @@ namespace SolvoRa.Report.ReportService
                 ProLossTransSegmentRpt xtraReport;
                 xtraReport = new ProLossTransSegmentRpt(ContractLogo, userModel);
 
-                xtraReport.Parameters["ldContractUsageGUID"].Value = defaultFileName;
+                xtraReport.Parameters["SourceFileName"].Value = defaultFileName;
                 xtraReport.Parameters["dtFromDate"].Value = tdStartdate.ToString(BLL.bllBase.datefmt);
                 xtraReport.Parameters["dtToDate"].Value = tdEnddate.ToString(BLL.bllBase.datefmt);
                 xtraReport.Parameters["PrintSrno"].Value = "";

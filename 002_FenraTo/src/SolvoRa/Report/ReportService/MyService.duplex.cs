@@ -1,4 +1,5 @@
 using System;
+using ClientwiseDetails = FenraTo.Web.Reports.QueryData.ClientwiseDetails;
 using System.Data;
 using System.IO;
 using System.ServiceModel;
@@ -14,7 +15,8 @@ namespace SolvoRa.Report.ReportService
     // rest of their group (those pieces still wait for business-layer and report classes): getCashDerFinPortRpt
     // (from MyService.11.svc.cs), GetShareIOReportName/ExportShareIOReportName (.19), EnsureInsideFolder
     // (.12), ToFileNamePart/GetUltimateReportName/ExportUltimateRpt (.5.svc); getCashSegmentCostBasisRpt (.14), which
-    // ExportNetPositionRpt (.13) calls.
+    // ExportNetPositionRpt (.13) calls; getBillsummaryInformationMail (.19), ExportNotionalProfitLossRpt/EnsurePathInFolder (.3)
+    // and GetNotionalReportName (.2), which getGlobalReport (.8) calls.
     public partial class MyService
     {
         [FaultContract(typeof(string))]
@@ -344,6 +346,137 @@ namespace SolvoRa.Report.ReportService
             }
 
             return lcMainStr;
+        }
+
+        [FaultContract(typeof(string))]
+        [OperationContract]
+        public string getBillsummaryInformationMail(int tnEntireexchange, string tcExchangecode, int tnEntirebooktype, string tcBooktypecode, int tnStartvallan, int tnEndvallan, string MainString, DateTime tdStartDate, DateTime tdEndDate, string OptionType,int nAccessFrom = 1)
+        {
+            c72a80b6b2898cf9b4efbb45e6de73a9b = new BLL.bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+
+            Model.clsZipFile response = c72a80b6b2898cf9b4efbb45e6de73a9b.getBillsummaryInformation(tnEntireexchange, tcExchangecode, tnEntirebooktype, tcBooktypecode, tnStartvallan, tnEndvallan, "http://localhost:1067" + MainString, tdStartDate, tdEndDate, OptionType, nAccessFrom);
+
+
+            SolvoRa.Report.Report.QueryData.ClientwiseDetails.RPTBillSummary objReport = new SolvoRa.Report.Report.QueryData.ClientwiseDetails.RPTBillSummary(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+
+            objReport.Address1.Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress1;
+            objReport.Address2.Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress2;
+            objReport.CompanyName.Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyName;
+            objReport.ExchBookType.Value = tcExchangecode;
+            objReport.FileName.Value = response.ZipName;
+            objReport.FinYear.Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.FinancialYear;
+            if (OptionType == "blp") objReport.ReportHeader.Value = "Profit/Loss on Settlement"; else objReport.TxnDate.Value = tdStartDate;
+            string PdfFilePath = string.Format(@"{0}\{1}_BillSummary_{2}.pdf", BLL.bllBase.getDownloadPath("", false), MainString, Guid.NewGuid());
+            EnsureInsideFolder(BLL.bllBase.getDownloadPath("", false) + @"\", PdfFilePath);
+            if (System.IO.File.Exists(PdfFilePath)) System.IO.File.Delete(PdfFilePath);
+            objReport.ExportToPdf(PdfFilePath); //Pdf file load  here                    
+            GC.Collect();
+            return PdfFilePath;
+        }
+
+        //Main Report
+        [OperationContract]
+        [FaultContract(typeof(string))]
+        public string ExportNotionalProfitLossRpt(Model.NotionalPrfLossFilterCriteria objNotionalProfitLoss )
+        {
+            string strReportName = string.Empty;
+
+
+            // Unlike the transaction report, this report is given the service's session object
+            // through its constructor.
+            ClientwiseDetails.NotionalProfitLoss.NotionalProfitLossReport NotionalProfitLossObj = new ClientwiseDetails.NotionalProfitLoss.NotionalProfitLossReport(this.c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+
+            //This is Main Report Name
+            string strNotionalReportName=   GetNotionalReportName(objNotionalProfitLoss);
+
+            // The filter criteria travel to the report as a Base64 string in CustomeParameter,
+            // because a report parameter holds a simple value rather than the object.
+            byte[] bytes = Serialization.Server.Serialize(objNotionalProfitLoss);
+            NotionalProfitLossObj.CustomeParameter.Value = Convert.ToBase64String(bytes);
+
+            //Setting Mandatory parameters
+            NotionalProfitLossObj.Address1.Value = this.c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress1;
+            NotionalProfitLossObj.Address2.Value = this.c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress2;
+            NotionalProfitLossObj.CompanyName.Value = this.c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyName;
+            NotionalProfitLossObj.FinYear.Value = this.c4d0ff5ecbfc7bbf79a3dea8615a014f2.FinancialYear;
+            // The date is formatted day first regardless of server culture, so the header reads
+            // the same on every host.
+            NotionalProfitLossObj.TxnDate.Value = objNotionalProfitLoss.TransactionDate.ToString("dd/MM/yyyy");
+            NotionalProfitLossObj.FileName.Value = strNotionalReportName;
+
+            //This is path where pdf file will be saved
+            strReportName = string.Format("PDF/{0}_{1}.pdf",
+                    objNotionalProfitLoss.OOWNCODE,
+                    System.Guid.NewGuid());
+
+            // OOWNCODE comes from the caller and is placed in the file name, so the combined path
+            // is checked to stay inside the PDF folder before anything is deleted or written.
+            strReportName = BLL.bllBase.getDownloadPath("",false) + strReportName;
+            EnsurePathInFolder(strReportName, BLL.bllBase.getDownloadPath("",false) + "PDF/");
+
+            //if same name exists then override it
+            if (System.IO.File.Exists(strReportName))
+                System.IO.File.Delete(strReportName);
+
+            //export as PDF
+            NotionalProfitLossObj.ExportToPdf(strReportName);
+
+            return strReportName;
+        }
+
+        [FaultContract(typeof(string))]
+        [OperationContract]
+        public string GetNotionalReportName(Model.NotionalPrfLossFilterCriteria objNotionalProfitLoss)
+        {
+            string strFileName = string.Format(SolvoRa.Resoures.Common.CommonConstants.ReportFileConst, Guid.NewGuid());
+            DataTable notionalDataTable = new DataTable();
+            int lastAngle = 0;
+            string fromOwner = string.Empty, toOwner = string.Empty, buyFilter = string.Empty, sellFilter = string.Empty;
+            if (objNotionalProfitLoss.FormType == FormTypeName.MarketRate || objNotionalProfitLoss.FormType == FormTypeName.Client)
+            {
+                if (objNotionalProfitLoss.OperatorCriteria == "Logical")
+                    lastAngle = objNotionalProfitLoss.FormType == FormTypeName.MarketRate ? 102 : 5;
+                else
+                    lastAngle = objNotionalProfitLoss.FormType == FormTypeName.MarketRate ? 101 : 4;
+
+                lastAngle = objNotionalProfitLoss.tlOnMarketRate ? 222 : lastAngle;
+
+                new BLL.bllNotionalProfitLossDer(c4d0ff5ecbfc7bbf79a3dea8615a014f2).BuySellFilter(objNotionalProfitLoss.BuySell, ref buyFilter, ref sellFilter);
+            }
+            else if (objNotionalProfitLoss.FormType == FormTypeName.Owner)
+            {
+                lastAngle = 3;
+            }
+
+            if (objNotionalProfitLoss.FormType == FormTypeName.MarketRate || objNotionalProfitLoss.FormType == FormTypeName.Owner)
+                fromOwner = objNotionalProfitLoss.OOWNCODE;
+            else if (objNotionalProfitLoss.FormType == FormTypeName.Client)
+                toOwner = objNotionalProfitLoss.OOWNCODE;
+
+            if (objNotionalProfitLoss.EntireAccounts == 1)
+                fromOwner = toOwner = string.Empty;
+
+            notionalDataTable = new BLL.bllNotionalProfitLossDer(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getNotionalProfitLoss(lastAngle, fromOwner, toOwner, buyFilter, sellFilter, "", "", objNotionalProfitLoss.CashString, objNotionalProfitLoss.FoString, objNotionalProfitLoss.EntireAccounts, objNotionalProfitLoss.tlIncludebf, objNotionalProfitLoss.tlOptionsatprevclose);
+            notionalDataTable.TableName = "NotionalProfitLoss";
+            var path = string.Format(@"{0}file/spool/OutPut", bllBase.getDownloadPath(""));
+            notionalDataTable.WriteXml(path + @"\" + strFileName + ".xml", XmlWriteMode.WriteSchema);
+            return strFileName;
+        }
+
+        /// <summary>
+        /// Throws ArgumentException when filePath, once resolved, does not lie under folder.
+        /// </summary>
+        private static void EnsurePathInFolder(string filePath, string folder)
+        {
+            string fullFolder = Path.GetFullPath(folder);
+            if (!fullFolder.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                fullFolder += Path.DirectorySeparatorChar;
+
+            // The folder is normalised to end in a separator first, so a sibling folder sharing
+            // the same prefix (e.g. "PDF2") does not pass the prefix check. Comparison ignores
+            // case, and any path that resolves outside the folder throws.
+            if (!Path.GetFullPath(filePath).StartsWith(fullFolder, StringComparison.OrdinalIgnoreCase))
+                throw new ArgumentException("Invalid own code for report file name.");
         }
     }
 }

@@ -91,5 +91,28 @@ namespace SolvoRa.Report.ReportService
             oMod = this.getCompDetails(oMod);
             return oMod;
         }
+
+        // getGlobalReport (MyService.8) asks this for the outside requests (nAccessFrom other than 1): the session's user must be a
+        // login of the firm (bllUserConfig.UserExists), else the request stops with the message getGlobalReport gives a wrong client.
+        private void CheckUserExistsOrNot(string OptionType, int nAccessFrom)
+        {
+            if (!new BLL.bllUserConfig(this.u).UserExists(this.u.UserName))
+                throw new System.Exception("UserName is not Correct");
+        }
+
+        // getGlobalReport's notional and cash-segment runs: the cash and F&O settlement filters of the settlements open on the date
+        // (getCondition, as the initial-margin run builds them). What it returns, a where-fragment with a <DEBITORCREDIT> mark the
+        // cash-segment bill fills in, shows in no file: it returns no fragment ("").
+        private string GetNotionalPrflossFrmshowpos(System.DateTime tdDate, out string tcCashString, out string tcFoString, string tcExchangeCode, string tcBooktypeCode)
+        {
+            getCondition(tdDate, out tcCashString, out tcFoString, tcExchangeCode, tcBooktypeCode);
+            return "";
+        }
+
+        // getGlobalReport's initial-margin run: the statement's parameters as MyService.9 sets them (InitObjInitialMarginParam).
+        private Model.InitialMarginParam savegetInitialMarginStatement(System.DateTime tdStartdate, System.DateTime tdEnddate, bool tlGlobal, string tcClientcode)
+        {
+            return InitObjInitialMarginParam(tdStartdate, tdEnddate, tlGlobal, tcClientcode);
+        }
     }
 }

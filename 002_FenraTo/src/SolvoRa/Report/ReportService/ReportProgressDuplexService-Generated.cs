@@ -431,7 +431,7 @@ namespace SolvoRa.Report.ReportService
                                     SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports.CashDerFinPortfolioRpt xtraRptStat = new SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports.CashDerFinPortfolioRpt();
                                     xtraRptStat.PaperKind = DevExpress.Drawing.Printing.DXPaperKind.A4;
 
-                                    xtraRptStat.Parameters["PortfolioReportPassValue"].Value = ExchangeName;
+                                    xtraRptStat.Parameters["XMLReport"].Value = ExchangeName;
                                     xtraRptStat.Parameters["_ComplinceCode"].Value = _getClientListTable.OOWNCODE;
                                     xtraRptStat.Parameters["_Client1"].Value = _getClientListTable.FIBSACCT;
                                     xtraRptStat.Parameters["_BrCode"].Value = _getClientListTable.BRCODE;
@@ -1400,7 +1400,7 @@ namespace SolvoRa.Report.ReportService
                                 SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports.CashDerFinPortfolioRpt xtraRptStat = new SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports.CashDerFinPortfolioRpt();
                                 xtraRptStat.PaperKind = DevExpress.Drawing.Printing.DXPaperKind.A4;
 
-                                xtraRptStat.Parameters["PortfolioReportPassValue"].Value = ExchangeName;
+                                xtraRptStat.Parameters["XMLReport"].Value = ExchangeName;
                                 xtraRptStat.Parameters["_ComplinceCode"].Value = _getClientListTable.OOWNCODE;
                                 xtraRptStat.Parameters["_Client1"].Value = _getClientListTable.FIBSACCT;
                                 xtraRptStat.Parameters["_BrCode"].Value = _getClientListTable.BRCODE;

@@ -48,10 +48,10 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
             }
 
             // The file name comes from a report parameter. The XML is looked for as <download
-            // path>ClientNetPosition\<name>.xml.
+            // path><name>.xml (getCashSegmentDetails writes it there).
             string strFileName = lcFileName.Value.ToString();
 
-            string sFilePath = BLL.bllBase.getDownloadPath("", false) + "ClientNetPosition\\" + Convert.ToString(strFileName) + ".xml";
+            string sFilePath = BLL.bllBase.getDownloadPath("", false) + Convert.ToString(strFileName) + ".xml";
 
             // CustomeParameter is a comma-separated list. Item 0 is the report type (a
             // DownloadFileType value) and item 3, if present, is the page-break flag. An empty

@@ -169,11 +169,11 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
             // name without the ".XML" extension.
             string[] strParaValue = (lcFileName.Value.ToString()).Split(',');
             string[] CustomeParaValue = (CustomeParameter.Value.ToString()).Split(',');
-            string szBaseDir = BLL.bllBase.getDownloadPath("", false) + @"\QueryReports\";
+            string szBaseDir = BLL.bllBase.getDownloadPath("", false) + @"\";
             string szFilePath = szBaseDir + Convert.ToString(strParaValue.GetValue(0)) + ".XML";
             string szFullBaseDir = Path.GetFullPath(szBaseDir);
             string szFullFilePath = Path.GetFullPath(szFilePath);
-            // The combined path is resolved to its full form and must stay under the QueryReports
+            // The combined path is resolved to its full form and must stay under the download
             // folder; a first value in lcFileName that climbs out with ".." or names a rooted path
             // fails this test and throws before any file is read.
             if (!szFullFilePath.StartsWith(szFullBaseDir, StringComparison.OrdinalIgnoreCase))

@@ -28,8 +28,8 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
             // else for the default. Entry 3 equal to "True" turns on page breaks per group.
             string[] customValue = CustomeParameter.Value.ToString().Split(',');
             // Only the first comma-separated entry of lcFileName is used. It names an XML file in
-            // the Export folder under the download path, so "abc,xyz" reads "...\Export\abc.xml".
-            string strFilePath = BLL.bllBase.getDownloadPath() + "\\Export\\" + Convert.ToString(filePath.GetValue(0)) + ".xml";
+            // the download folder (getCashSegmentDetails writes it there), so "abc,xyz" reads "...\abc.xml".
+            string strFilePath = BLL.bllBase.getDownloadPath() + "\\" + Convert.ToString(filePath.GetValue(0)) + ".xml";
             ds.ReadXml(strFilePath);
 
             string strimgLogoPath = ExtensionMethods.HelperMethods.ClientLogoUrl(ReportHeader.FirmNumber);

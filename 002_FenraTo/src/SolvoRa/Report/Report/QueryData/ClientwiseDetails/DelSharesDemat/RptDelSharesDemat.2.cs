@@ -1401,18 +1401,18 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.DelSharesDemat
     /// Report parameters here are all hidden, so the caller must set them before printing, since
     /// the viewer never prompts for them. Labels bind to them through XRBinding.
     /// </summary>
-    private DevExpress.XtraReports.Parameters.Parameter OperatorCriteria;
+    public DevExpress.XtraReports.Parameters.Parameter OperatorCriteria;
     private DevExpress.XtraReports.UI.XRLabel xrLabelCriteriaCaption;
     private DevExpress.XtraReports.UI.XRLabel xrLabelReportHeader;
-    private DevExpress.XtraReports.Parameters.Parameter ReportHeader;
+    public DevExpress.XtraReports.Parameters.Parameter ReportHeader;
     private DevExpress.XtraReports.UI.XRLabel xrLabelHeader1;
     private DevExpress.XtraReports.UI.XRLine xrLineHeader;
     private DevExpress.XtraReports.UI.XRLabel xrLabelAddress2;
-    private DevExpress.XtraReports.Parameters.Parameter Address2;
+    public DevExpress.XtraReports.Parameters.Parameter Address2;
     private DevExpress.XtraReports.UI.XRLabel xrLabelCompanyName;
-    private DevExpress.XtraReports.Parameters.Parameter CompanyName;
+    public DevExpress.XtraReports.Parameters.Parameter CompanyName;
     private DevExpress.XtraReports.UI.XRLabel xrLabelAddress1;
-    private DevExpress.XtraReports.Parameters.Parameter Address1;
+    public DevExpress.XtraReports.Parameters.Parameter Address1;
     private DevExpress.XtraReports.UI.XRPageInfo xrPageInfo1;
     private DevExpress.XtraReports.UI.XRLabel xrLabelHeader2;
     private DevExpress.XtraReports.UI.XRPageInfo xrPageInfo2;
@@ -1421,9 +1421,9 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.DelSharesDemat
     private DevExpress.XtraReports.UI.XRLabel xrLabelHeader4;
     private DevExpress.XtraReports.UI.XRLabel xrLabelTxnDateCaption;
     private DevExpress.XtraReports.UI.XRLabel xrLabelTxnDate;
-    private DevExpress.XtraReports.Parameters.Parameter TxnDate;
+    public DevExpress.XtraReports.Parameters.Parameter TxnDate;
     private DevExpress.XtraReports.Parameters.Parameter ExchBookType;
-    private DevExpress.XtraReports.Parameters.Parameter FinYear;
+    public DevExpress.XtraReports.Parameters.Parameter FinYear;
     /// <summary>
     /// The three group headers sit at levels 0, 1 and 2 and each repeats on every page, so a group
     /// that spans a page break still shows its heading and column captions.
@@ -1470,8 +1470,8 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.DelSharesDemat
     private DevExpress.XtraReports.UI.XRLabel xrLabelColumn15;
     private DevExpress.XtraReports.UI.GroupFooterBand GroupFooter1;
     private DevExpress.XtraReports.UI.XRLine xrLineFooter;
-    private DevExpress.XtraReports.Parameters.Parameter FileName;
-    private DevExpress.XtraReports.Parameters.Parameter CustomeParameter;
+    public DevExpress.XtraReports.Parameters.Parameter FileName;
+    public DevExpress.XtraReports.Parameters.Parameter CustomeParameter;
     /// <summary>
     /// Controls find these styles by name through StyleName, EvenStyleName and OddStyleName.
     /// Renaming a style leaves those controls unstyled.

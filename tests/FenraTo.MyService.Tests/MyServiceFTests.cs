@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using Oracle.ManagedDataAccess.Client;
+using Xunit;
+
+namespace FenraTo.MyService.Tests
+{
+    /// <summary>MyService's pieces of build/MyServiceF.props as the web host creates the service, over rows in the database;
+    /// the session user (firm T2MYS) is the one MyServiceTests writes.</summary>
+    public class MyServiceFTests
+    {
+        const string cFirm = "T2MYS";
+
+        static MyServiceFTests()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
+        }
+
+        static void Exec(string tcSql)
+        {
+            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
+            {
+                loConn.Open();
+                new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
+            }
+        }
+
+        // Stock register (MyService.15): the demat holdings of the period go to a data file, which the DOS file prints and the zip carries.
+        [Fact]
+        public void StockRegister_data_file_feeds_the_dos_file_and_the_zip()
+        {
+            Exec("delete from demat where firmnumber = @F");
+            Exec("delete from ldfibs where firmnumber = @F");
+            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One')");
+            Exec("insert into demat (firmnumber, clientocode, compcode, isincode, dpcode, dpid, dtoftran) values " +
+                 "(@F, 'C1', 'INFY', 'INE009A01021', 'D1', 'IN300', date '2024-04-05'), (@F, 'C1', 'TCS', 'INE467B01029', 'D1', 'IN300', date '2024-06-05')");
+            var loService = new SolvoRa.Report.ReportService.MyService();
+            List<string> loFiles;
+
+            Model.clsZipFile loData = loService.StockRegisterData(1, 1, 1, "", "", "", "", "", new DateTime(2024, 4, 1), new DateTime(2024, 4, 30), 0, "", 1, "", out loFiles);
+            Model.clsZipFile loDos = loService.DosStockRegister(loFiles[0], "", 1, "Co", "", "");
+            string lcZip = loService.CreateZip(new List<string> { loDos.Path });
+
+            Assert.Equal("1", loData.Records);                          // the June holding is after the period
+            Assert.Contains("C1|Client One|INE009A01021|INFY", File.ReadAllText(loDos.Path));
+            Assert.Contains(Path.GetFileName(loDos.Path), Encoding.ASCII.GetString(File.ReadAllBytes(lcZip)));  // the entry's name
+        }
+
+        // Demat confirmation (MyService.17): the clients with demat movements of the period and those movements, for PoolDematConf.
+        [Fact]
+        public void getWindowRptdemattrans_finds_the_movements_of_the_period()
+        {
+            Exec("delete from demat where firmnumber = @F");
+            Exec("delete from ldfibs where firmnumber = @F");
+            Exec("delete from companymaster where firmnumber = @F");
+            Exec("insert into companymaster (firmnumber, companyname, pan) values (@F, 'Demat Co', 'AAACD1234F')");
+            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One'), (@F, 'C2', 'Client Two')");
+            Exec("insert into demat (firmnumber, clientocode, compcode, isincode, exchcode, givqty, recqty, dtoftran) values " +
+                 "(@F, 'C1', 'INFY', 'INE009A01021', 'NSE', 0, 5, date '2024-04-05'), (@F, 'C2', 'TCS', 'INE467B01029', 'NSE', 3, 0, date '2024-06-05')");
+            List<string> loOutput;
+
+            string lcPdf = new SolvoRa.Report.ReportService.MyService().getWindowRptdemattrans("", new DateTime(2024, 4, 1), new DateTime(2024, 4, 30), 0, 1, "", 0, 0, 1, "",
+                "", "", "", "", "", 0, 0, 0, 1, 0, false, out loOutput);
+
+            Assert.Equal("", lcPdf);                                   // no PDF asked for
+            Assert.Equal("Demat Co", loOutput[0]);
+        }
+
+        // DOS files of MyService.17: margin of the period, client turnover plus brokerage, dishonoured cheques of a client.
+        [Fact]
+        public void Dos_files_print_the_rows_of_the_period()
+        {
+            Exec("delete from ldclientmargin where firmnumber = @F");
+            Exec("delete from sauda where firmnumber = @F");
+            Exec("delete from ldchequedishonour where firmnumber = @F");
+            Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values (@F, 'C1', date '2024-04-02', 1000, 400)");
+            Exec("insert into sauda (firmnumber, oowncode, dtoftran, compcode, buysell, quantity, final_rat1, nbrokerage) values " +
+                 "(@F, 'C1', date '2024-04-02', 'INFY', 'B', 10, 100, 5), (@F, 'C1', date '2024-04-03', 'INFY', 'S', 4, 110, 2), (@F, 'C1', date '2024-05-03', 'INFY', 'S', 1, 1, 1)");
+            Exec("insert into ldchequedishonour (firmnumber, oowncode, cchequeno, ddishonourdate, namount) values (@F, 'C1', '000123', date '2024-04-04', 750), (@F, 'C2', '000124', date '2024-04-04', 20)");
+            var loService = new SolvoRa.Report.ReportService.MyService();
+            string lcType;
+
+            Model.clsZipFile loMargin = loService.getDosMargin(new DateTime(2024, 4, 1), new DateTime(2024, 4, 30), 1, 1, "Margin.txt", "", out lcType);
+            List<Model.clsZipFile> loTurn = loService.getDosClientTurnplusbrok(new Model.ModTurnoverSC { tdStartdate = new DateTime(2024, 4, 1), tdEnddate = new DateTime(2024, 4, 30) },
+                "Turn.txt", 1, 1, "", out lcType);
+            Model.clsZipFile loCheque = loService.getChequeDishonourDosFile(new DateTime(2024, 4, 1), new DateTime(2024, 4, 30), "", 1, "", "Cheque.txt", "", "", "", "C1");
+
+            Assert.Contains("|C1|1000|400", File.ReadAllText(loMargin.Path));
+            Assert.Contains("C1|1440|7", File.ReadAllText(loTurn[0].Path));   // 10 x 100 + 4 x 110, brokerage 5 + 2; the May trade is after the period
+            Assert.Equal("1", loCheque.Records);                                  // C2's cheque is left out
+        }
+
+        // Delivery of shares to demat (MyService.17): the trades of the date per client, scrip and side are saved for the report.
+        [Fact]
+        public void GetDelSharesDematName_saves_the_days_deliveries()
+        {
+            Exec("delete from sauda where firmnumber = @F");
+            Exec("delete from ldfibs where firmnumber = @F");
+            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One')");
+            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
+                 "(@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 5, 100)");
+            var loCriteria = new Model.DelSharesDematCriteria { TransactionDate = new DateTime(2024, 4, 2), OOWNCODE = "C1", FormType = Model.FormTypeName.Debitnote };
+
+            string lcName = new SolvoRa.Report.ReportService.MyService().GetDelSharesDematName(loCriteria);
+
+            var loSaved = new System.Data.DataTable();
+            loSaved.ReadXml(BLL.bllBase.getDownloadPath("", false) + "/" + lcName + "_XMDATA");
+            Assert.Equal("15", Convert.ToString(loSaved.Rows[0]["DelQty"]));   // 10 + 5 bought
+        }
+
+        // Actual profit/loss by transaction segment (MyService.18): the rows of the period go to ProLossTransSegmentRpt as a PDF.
+        [Fact]
+        public void getWinActualprofitloss_exports_the_transaction_segment_pdf()
+        {
+            Exec("delete from sauda where firmnumber = @F");
+            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values (@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100)");
+            var loParam = new Model.ModTurnoverSC { tnEntireexchange = 1, tnEntirebooktype = 1, tcExchangecode = "", tcBooktypecode = "", tdStartdate = new DateTime(2024, 4, 1), tdEnddate = new DateTime(2024, 4, 30) };
+            string lcType;
+
+            string lcPdf = new SolvoRa.Report.ReportService.MyService().getWinActualprofitloss(loParam, Model.enumReportName.PL_TRAN_SEGMENT.ToString(), true, out lcType);
+
+            Assert.Equal("PDF", lcType);
+            Assert.StartsWith("%PDF", File.ReadAllText(lcPdf));
+        }
+
+        // NBFC control DOS file (MyService.18): each client's ledger balance to the finance date beside the stock held to the POA date.
+        [Fact]
+        public void DosNbfcctrl_prints_each_clients_balance_and_stock()
+        {
+            Exec("delete from ledger where firmnumber = @F");
+            Exec("delete from ldbenstock where firmnumber = @F");
+            Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount) values (@F, 'C1', date '2024-04-01', 500, 0), (@F, 'C1', date '2024-04-10', 0, 120), (@F, 'C1', date '2024-05-10', 0, 50)");
+            Exec("insert into ldbenstock (firmnumber, oowncode, compcode, quantity, dtoftran) values (@F, 'C1', 'INFY', 7, date '2024-04-05')");
+            string lcType;
+
+            Model.clsZipFile loDos = new SolvoRa.Report.ReportService.MyService().DosNbfcctrl(0, 0, "", "", new DateTime(2024, 4, 30), new DateTime(2024, 4, 30), new DateTime(2024, 4, 30),
+                1, 1, "Nbfc.txt", 0, out lcType, 0);
+
+            Assert.Contains("C1|380|7", File.ReadAllText(loDos.Path));   // 500 - 120; the May receipt is after the finance date
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using Oracle.ManagedDataAccess.Client;
+using Xunit;
+
+namespace FenraTo.MyService.Tests
+{
+    /// <summary>MyService.3 (build/MyService.props) through the service over rows in the database; the session user (firm T2MYS) is
+    /// the one MyServiceTests writes.</summary>
+    public class MyServiceMobClientTests
+    {
+        static MyServiceMobClientTests()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
+        }
+
+        static void Exec(string tcSql)
+        {
+            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
+            {
+                loConn.Open();
+                new OracleCommand(tcSql.Replace("@F", "'T2MYS'"), loConn).ExecuteNonQuery();
+            }
+        }
+
+        // Brokerage tally: the data file of the day's brokerage per exchange and settlement, as the tally report reads it back.
+        [Fact]
+        public void GetBrokTallyReportName_writes_the_brokerage_of_the_day()
+        {
+            Exec("delete from sauda where firmnumber = @F");
+            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, vallan, quantity, final_rat1, nbrokerage) values " +
+                 "(@F, 'C1', date '2024-04-02', 'NSE', '5', 10, 100, 12.5), (@F, 'C2', date '2024-04-02', 'NSE', '5', 1, 100, 7.5), " +
+                 "(@F, 'C1', date '2024-04-02', 'BSE', '9', 1, 100, 3), (@F, 'C1', date '2024-04-03', 'NSE', '5', 1, 100, 100)");
+            Directory.CreateDirectory(BLL.bllBase.getDownloadPath("", false) + "Report/DAT");
+
+            string lcName = new SolvoRa.Report.ReportService.MyService().GetBrokTallyReportName(new Model.BrokTallyCriteria { TransactionDate = "2024-04-02" });
+
+            DataTable loRows = new DataTable();
+            loRows.ReadXml(BLL.bllBase.getDownloadPath("", false) + "Report//" + lcName);
+            var loTally = new BLL.bllBrokTally(null).FillBrokTally(loRows);
+            Assert.Equal(new[] { "BSE", "NSE" }, loTally.Select(t => t.ExchangeName).ToArray());
+            Assert.Equal(20, loTally[1].CrAmt);                                   // the trade of the 3rd is left out
+        }
+    }
+}
