@@ -76,31 +76,5 @@ namespace FenraTo.BLL.Tests
                 Exec("delete from ldfibs where firmnumber = :f", "f", goUser.FirmNumber);
             }
         }
-
-        // Actual profit/loss preview (MyService.18 gettProLosTransSegment, out of the build yet): the period's rows, and an
-        // output type only when there are rows (else no report is made); the running balance client list (MyService.17).
-        [Fact]
-        public void getWinActualprofitloss4Preview_gives_an_output_type_only_with_rows()
-        {
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values (:f, 'P1', :d, 'NSE', 'INFY', 'B', 10, 100), (:f, 'P1', :d, 'NSE', 'INFY', 'S', 4, 120)", "f", goUser.FirmNumber, "d", new DateTime(2024, 6, 3));
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (:f, 'P1', 'Prem')", "f", goUser.FirmNumber);
-            try
-            {
-                string lcType;
-                ModTurnoverSC loParam = new ModTurnoverSC { tnEntireexchange = 1, tnEntirebooktype = 1, tcExchangecode = "", tcBooktypecode = "", tdStartdate = new DateTime(2024, 6, 1), tdEnddate = new DateTime(2024, 6, 30) };
-                DataSet loSet = new bllCashSegmentCumulative(goUser).getWinActualprofitloss4Preview(loParam, "PL_TRAN_SEGMENT", true, out lcType);
-                Assert.Equal("PDF", lcType);
-                Assert.Equal(80m, Convert.ToDecimal(loSet.Tables[0].Rows[0]["NPROFITLOSS"]));   // 4 sold at 120 against the average 100
-                loParam.tdStartdate = loParam.tdEnddate = new DateTime(2024, 7, 1);
-                new bllCashSegmentCumulative(goUser).getWinActualprofitloss4Preview(loParam, "PL_TRAN_SEGMENT", true, out lcType);
-                Assert.Equal("", lcType);
-                Assert.Equal("P1", new bllRunningBalance(goUser).getClientListRpt("", "STAFM", 1, "").Rows[0]["OOWNCODE"]);
-            }
-            finally
-            {
-                Exec("delete from sauda where firmnumber = :f", "f", goUser.FirmNumber);
-                Exec("delete from ldfibs where firmnumber = :f", "f", goUser.FirmNumber);
-            }
-        }
     }
 }

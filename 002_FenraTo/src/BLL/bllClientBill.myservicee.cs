@@ -23,7 +23,7 @@ namespace BLL
         {
             listSebiRegno = new List<GetSebiRegJurisdiction>();
             listSummaryInfo = new List<CashTransactionSegSC>();
-            DataTable loTable = getDataTable("SELECT :sess AS DATASESSIONID, oowncode AS OOWNCODE, cclientname, cbillnumber, dbilldate, cexch, namount FROM ldclientbill WHERE firmnumber = :firm"
+            DataTable loTable = getDataTable("SELECT :sess AS DATASESSIONID, oowncode AS OOWNCODE, oowncode AS ccode, oowncode AS CCLIENTCODE, csegment AS SEGMENT, namount AS NBILLAMOUNT, dbilldate AS CBillDate, cclientname, cbillnumber, dbilldate, cexch, namount FROM ldclientbill WHERE firmnumber = :firm"
                 + " AND dbilldate BETWEEN :dfrom AND :dto AND (COALESCE(CAST(:codes AS varchar), '') = '' OR oowncode = ANY(string_to_array(:codes, ','))) ORDER BY oowncode, dbilldate",
                 ":sess", tnDatasessionid, ":firm", moUser.FirmNumber, ":dfrom", tdStartDate.Date, ":dto", tdEndDate.Date, ":codes", (tcClientcode ?? "").Replace(" ", ""));
             CashBill = loTable.Rows.Count > 0;

@@ -23,11 +23,11 @@ namespace Model
         public string Shares { get; set; }
         public string Subject { get; set; }
         public string TBillCode { get; set; }
-        public string TBillNo { get; set; }
+        public object TBillNo { get; set; }
         public string TBillTemplate { get; set; }
         public string Token { get; set; }
         public string TradeDate { get; set; }
         public string clientf { get; set; }
-        public string ogrpserial { get; set; }
+        public object ogrpserial { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using System.Data;
 namespace Model
 {
     [Serializable]
-    public class GetClientBill
+    public partial class GetClientBill
     {
         public bool BILLMATCH { get; set; }
         public int BROKERAGE { get; set; }
@@ -44,7 +44,7 @@ namespace Model
         public string CVOUCHERTYPE { get; set; }
         public string City { get; set; }
         public string Cterminalcode { get; set; }
-        public string DEXPIRYDATE { get; set; }
+        public DateTime? DEXPIRYDATE { get; set; }
         public DateTime DSAUDA { get; set; }
         public string GSTNUMBER { get; set; }
         public short LBrkType { get; set; }

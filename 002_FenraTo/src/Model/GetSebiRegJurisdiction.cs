@@ -5,7 +5,7 @@ using System.Data;
 namespace Model
 {
     [Serializable]
-    public class GetSebiRegJurisdiction
+    public partial class GetSebiRegJurisdiction
     {
         public string CCINNUMBER { get; set; }
         public string CLEARINGNO { get; set; }

@@ -162,7 +162,7 @@ namespace SolvoRa.Report.ReportService
 
             BLL.XmlFileWriter.DataTableToXml(loDataExchangeTable, "B2CRenamePending", true);
             if (objClientBillFilterCriteria.ReportType == "EDT")
-                loXMLFile = BLL.ServerZip.fnZipData(lcFilename + ".xml");
+                loXMLFile = BLL.Compressor.createZip(lcFilename, new string[] { lcPath + @"\" + lcFilename + ".xml" });
             return (lcFilename);
         }
 

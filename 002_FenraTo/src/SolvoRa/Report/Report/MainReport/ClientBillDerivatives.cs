@@ -228,7 +228,7 @@ namespace SolvoRa.Report.Report.MainReport
 			goLogo = logo;
 			// A firm logo URL takes priority over the supplied stream; the stream is only decoded
 			// when no URL exists and it holds at least one byte.
-			string logoURL = FenraTo.Web.ExtensionMethods.HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
+			string logoURL = ExtensionMethods.HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
 			if (!string.IsNullOrWhiteSpace(logoURL)) xrCompanyLogo.ImageUrl = logoURL;
 			else if(logo != null && logo.Length > 0)
             {
