@@ -246,7 +246,7 @@ namespace FenraTo.Web.Tests
             Assert.Contains("(Test Broking)", lcText);
         }
 
-        // MyService (running balance, angle 3): the ledger rows from Addon/ExportedData/<name>.xml are summed
+        // MyService (running balance, angle 3): the ledger rows from <download>\<name>_XMDATA are summed
         // to one interest line per branch.
         [Fact]
         public void RunningBalanceRpt_sums_interest_per_branch()
@@ -257,8 +257,7 @@ namespace FenraTo.Web.Tests
             loRows.Rows.Add("BR1", "E2", 4.25m);
             loRows.Rows.Add("BR2", "E3", 3m);
             string lcName = bllBase.getFileNameWithoutExt();
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Addon/ExportedData");
-            loRows.WriteXml(AppDomain.CurrentDomain.BaseDirectory + "Addon/ExportedData/" + lcName + ".xml", XmlWriteMode.WriteSchema);
+            loRows.WriteXml(bllBase.getDownloadPath("", false) + @"\" + lcName + "_XMDATA", XmlWriteMode.WriteSchema);
 
             SolvoRa.Report.QueryData.ClientwiseDetails.RunningBalanceRpt report = new SolvoRa.Report.QueryData.ClientwiseDetails.RunningBalanceRpt();
             report.CustomeParameter.Value = Convert.ToBase64String(Serialization.Server.Serialize(new RunningBalanceCriteria { AngleSelection = 3, SortingBy = "Date" }));

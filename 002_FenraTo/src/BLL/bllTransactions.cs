@@ -18,7 +18,8 @@ namespace BLL
             string lcFrom = tnForm == 1 && !string.IsNullOrWhiteSpace(tcStartclientcode) ? tcStartclientcode : tcClientfilter ?? "";
             string lcTo = tnForm == 1 && !string.IsNullOrWhiteSpace(tcEndclientcode) ? tcEndclientcode : tcClientfilter ?? "";
             return getDataTable("SELECT s.oowncode AS ClientCode, f.fibsacct AS ClientName, s.dtoftran AS TransactionDate, s.exchcode AS ExchangeCode, s.compcode AS ScripCode, s.buysell AS BuySell,"
-                + " s.quantity AS Quantity, s.final_rat1 AS Rate, s.quantity * s.final_rat1 AS Amount FROM sauda s LEFT JOIN ldfibs f ON f.firmnumber = s.firmnumber AND f.oowncode = s.oowncode"
+                + " s.quantity AS Quantity, s.final_rat1 AS Rate, s.quantity * s.final_rat1 AS Amount,"
+                + " s.oowncode AS contractno, f.emailid AS EmailID, (SELECT max(c.companyname) FROM companymaster c WHERE c.firmnumber = :firm) AS CompanyName FROM sauda s LEFT JOIN ldfibs f ON f.firmnumber = s.firmnumber AND f.oowncode = s.oowncode"
                 + " WHERE s.firmnumber = :firm AND (:entire = 1 OR s.oowncode BETWEEN :cfrom AND :cto) AND (COALESCE(CAST(:scrip AS varchar), '') = '' OR s.compcode = :scrip) AND (:exch = '0' OR s.exchcode = :exch)"
                 + " ORDER BY s.oowncode, s.dtoftran, s.compcode",
                 ":firm", moUser.FirmNumber, ":entire", tnEntireAccounts, ":cfrom", lcFrom, ":cto", lcTo, ":scrip", tcScripcode ?? "", ":exch", Convert.ToString(tnStockExchange));

@@ -119,7 +119,7 @@ namespace SolvoRa.Report.QueryData.ClientwiseDetails
 
 			DataTable FinalDataTable = new DataTable();
 
-			string filepath = string.Format(@"{0}", AppDomain.CurrentDomain.BaseDirectory) + @"Addon/ExportedData/" + Convert.ToString(FileName.Value) + ".xml";
+			string filepath = string.Format(@"{0}", bllBase.getDownloadPath("", false)) + @"\" + Convert.ToString(FileName.Value) + "_XMDATA";
 			if (File.Exists(filepath))
 			{
 				var response = FinalDataTable.ReadXml(filepath);

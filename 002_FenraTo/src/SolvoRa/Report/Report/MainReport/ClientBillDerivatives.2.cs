@@ -29,11 +29,10 @@ namespace SolvoRa.Report.Report.MainReport
 
                 string lcFile = lcFileName.Value.ToString();
                 string[] aDate = CustomeParameter.Value.ToString().Split(',');
-                string cBasePath = BLL.bllBase.getDownloadPath("", false) + @"\xml\BillReports\BillReports\";
+                string cBasePath = BLL.bllBase.getDownloadPath("", false) + @"\";
                 string cPath = cBasePath + Convert.ToString(lcFile);
-                // A name that already contains ".xml" anywhere is used as given; otherwise the
-                // extension is appended, so "A1" becomes "A1.xml".
-                cPath = (cPath.Contains(".xml")) ? cPath : cPath + ".xml";
+                // MyService.getClientBillRpt returns "<guid>.xml" and saves the data as "<guid>.xml.xml".
+                cPath = cPath + ".xml";
                 string cFullBasePath = Path.GetFullPath(cBasePath);
                 string cFullPath = Path.GetFullPath(cPath);
                 // Rejects any name that resolves outside the bill reports folder after "..",

@@ -102,7 +102,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.DelSharesDemat
                 GrpClientWiseFooter.PageBreak = PageBreak.None;
 
             DataTable dt = new DataTable();
-            string strpath = string.Format(@"{0}", AppDomain.CurrentDomain.BaseDirectory) + @"Temp\Xml\" + Convert.ToString(FileName.Value) + ".xml";
+            string strpath = string.Format(@"{0}", BLL.bllBase.getDownloadPath("", false)) + @"\" + Convert.ToString(FileName.Value) + "_XMDATA";
             if (File.Exists(strpath))
             {
                 dt.ReadXml(strpath);
