@@ -11,22 +11,6 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
     public partial class BillForTheYear : ReportBase
     {
 
-        public dynamic DataSource
-        {
-            get
-            {
-                // Builds the rows on every read, so each access runs the queries again.
-                var result = BIBillForTheYear();
-                if (result == null)
-                {
-                    return new List<Model.BibillfortheYear>();
-                }
-                else
-                {
-                    return result;
-                }
-            }
-        }
         private DataTable BIBillForTheYear()
         {
             try

@@ -282,27 +282,27 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports {
                         || m.CNARRATION.Trim() == "Cess on Service Tax @0.5%" || m.CNARRATION.Trim() == "Cess on Service Tax @14.0%")
                     return;
                 else if (m.CVOUCHERTYPE == "PIN" || m.CVOUCHERTYPE == "BLT")
-                    CGetClientStatementListByAccountNo.CDEBITAMT += m.CDEBITAMT;
+                    CGetClientStatementListByAccountNo.CDEBITAMT += Convert.ToDouble(m.CDEBITAMT);
                 else if (m.CVOUCHERTYPE == "RCT")
-                    CGetClientStatementListByAccountNo.CCREDITAMT += m.CREDITAMT;
+                    CGetClientStatementListByAccountNo.CCREDITAMT += Convert.ToDouble(m.CREDITAMT);
                 else if (m.CNARRATION.ToUpper().Contains("BROKERAGE"))
-                    CGetClientStatementListByAccountNo.CDEBITAMT += m.BROKERAGE;
+                    CGetClientStatementListByAccountNo.CDEBITAMT += Convert.ToDouble(m.BROKERAGE);
                 else if (m.CNARRATION.Trim() == "EXCHANGE CHARGES")
-                    CGetClientStatementListByAccountNo.CDEBITAMT += m.CDEBITAMT;
+                    CGetClientStatementListByAccountNo.CDEBITAMT += Convert.ToDouble(m.CDEBITAMT);
                 else if (m.CNARRATION.Trim() == "SEBI CHARGES")
-                    CGetClientStatementListByAccountNo.CDEBITAMT += m.CDEBITAMT;
+                    CGetClientStatementListByAccountNo.CDEBITAMT += Convert.ToDouble(m.CDEBITAMT);
                 else if (m.CNARRATION.Trim() == "Securities Transaction Tax")
-                    CGetClientStatementListByAccountNo.CDEBITAMT += m.CDEBITAMT;
+                    CGetClientStatementListByAccountNo.CDEBITAMT += Convert.ToDouble(m.CDEBITAMT);
                 else if (m.CNARRATION.Trim() == "BROKER NOTE CHARGES")
-                    CGetClientStatementListByAccountNo.CDEBITAMT += m.CDEBITAMT;
+                    CGetClientStatementListByAccountNo.CDEBITAMT += Convert.ToDouble(m.CDEBITAMT);
                 else if (m.CNARRATION.Trim() == "Stamp Duty Charges")
-                    CGetClientStatementListByAccountNo.CDEBITAMT += m.CDEBITAMT;
+                    CGetClientStatementListByAccountNo.CDEBITAMT += Convert.ToDouble(m.CDEBITAMT);
                 else if (m.BROKERAGE > 0 || m.CNARRATION.Trim() == "Securities Transaction Tax" || m.CNARRATION.Trim() == "GST PAYABLE ON S.TRANS TAX")
-                    CGetClientStatementListByAccountNo.CDEBITAMT += m.CDEBITAMT;
+                    CGetClientStatementListByAccountNo.CDEBITAMT += Convert.ToDouble(m.CDEBITAMT);
 
                 // Every entry that is not skipped adds to the balance, including entries that
                 // matched none of the branches above.
-                CGetClientStatementListByAccountNo.CMBILLBALAMT += m.BillFinalAmount;
+                CGetClientStatementListByAccountNo.CMBILLBALAMT += Convert.ToDouble(m.BillFinalAmount);
             });
 
 
