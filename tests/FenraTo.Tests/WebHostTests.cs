@@ -78,7 +78,7 @@ namespace FenraTo.Tests
         [Fact]
         public void Services_answer_their_help_page()
         {
-            foreach (string lcService in new[] { "LDMobBOService", "MyService", "LDMirorelService", "LDReportService", "ReportProgressDuplexService" })
+            foreach (string lcService in new[] { "LDMobBOService", "MyService", "LDMirorelService", "LDMobClientService", "LDReportService", "ReportProgressDuplexService" })
                 Assert.Contains("Service " + lcService, new WebClient().DownloadString(WebHost.Url + "ReportService/" + lcService + ".svc"));
         }
 
