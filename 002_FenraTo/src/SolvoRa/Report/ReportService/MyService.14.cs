@@ -72,8 +72,81 @@ namespace SolvoRa.Report.ReportService
             #endregion
         }
 
-        // getCashSegmentCostBasisRpt: in MyService.duplex.cs (ExportNetPositionRpt of MyService.13, which the duplex service calls,
-        // needs it; this piece waits for ClientBillReport/ClientBillDerivatives, CostBaseEtrReport and more).
+        [FaultContract(typeof(string))]
+        [OperationContract]
+        public string getCashSegmentCostBasisRpt(
+            int tnEntireExchange,
+            string tcEXchangeCode,
+            int tnEntirebooktype,
+            string tcBooktypeCode,
+            int tnStartsettlement,
+            int tnEndsettlement,
+            DateTime tdStartdate,
+            DateTime tdEnddate,
+            int tnIgnorefirmnumber,
+            int tnAngleselection,
+            int tnDatasessionid,
+            string tcBackend,
+            string tcMainstring,
+            string tcSubstring,
+            int tnIgnoreexchange,
+            string tchavingfilter,
+            string tcTransactiontype,
+            bool tlIgnorebroughtforward,
+            string tcClientfilter,
+            int tnIgnoreExtra,
+            int tnMarkethistory,
+            DateTime tdMarketdate,
+            string tcFirmFilter,
+            string tcProductfilter,
+            string tcScripFilter,
+            string OptType,
+            int EntireClients,
+            int tnShowPendingTrades,
+            out string FileExt,
+            int tnStrikeprice = 0, string tcOptiontype = "",
+            string tcSortorder = "", int tnAscdesc = 0)
+        {
+            int tnProfilenumber = 0;
+            if (OptType == CommonConstants.pcFinalExercise || OptType == CommonConstants.pcSportTransaction || OptType == CommonConstants.pcSportAdjustment)
+            {
+                tnProfilenumber = 20;
+            }
+            if (OptType == CommonConstants.pcAssignExercise || OptType == CommonConstants.pcAssignSpotAdj)
+            {
+                tnProfilenumber = 18;
+            }
+            if (OptType == CommonConstants.pcAssignmentToExercise)
+            {
+                tnProfilenumber = 19;
+            }
+            #region Variables
+            DataTable loDataTable = new DataTable();
+            DataTable loDataExchangeTable = new DataTable();
+            DataTable loDataBooktypeTable = new DataTable();
+            DataSet ds = new DataSet();
+            loBllConnection = new BLL.bllCashSegmentCumulative(this.loModUser);
+            if (OptType != CommonConstants.pcAssignExercise && OptType != CommonConstants.pcAssignAdjustSubrogate && OptType != CommonConstants.pcAssignmentToExercise && OptType != CommonConstants.pc_FnoCulmative_AssignmentToSpot && OptType != CommonConstants.pcAssignSpotAdj && OptType != CommonConstants.pcSportAdjustmentByBillNo && OptType != CommonConstants.pcCostandEtr && OptType != CommonConstants.pcCostandEtrByBillNo)
+            {
+                loDataTable = loBllConnection.getClientList(tnProfilenumber, string.Empty, string.Empty, tcFirmFilter);
+            }
+
+            FileExt = Guid.NewGuid().ToString();
+            #endregion
+            loBllConnection = new BLL.bllCashSegmentCumulative(this.loModUser);
+            if (OptType == CommonConstants.pcCostandEtr || OptType == CommonConstants.pcCostandEtrByBillNo)
+            {
+              loDataExchangeTable = loBllConnection.getRealCashSegmentCostBasisReport(tnEntireExchange, tcEXchangeCode, tnEntirebooktype, tcBooktypeCode, tnStartsettlement, tnEndsettlement, tdStartdate, tdEnddate, tnIgnorefirmnumber, tnAngleselection, tnDatasessionid, tcBackend, tcClientfilter, tcSubstring, tchavingfilter, tcFirmFilter, tnMarkethistory, tdMarketdate, EntireClients, FileExt, OptType, tcProductfilter, tnShowPendingTrades,tcScripFilter,tnStrikeprice,tcOptiontype , tcSortorder, tnAscdesc);
+            }
+            else
+            {
+                loDataExchangeTable = loBllConnection.getCashSegmentCostBasisReport(tnEntireExchange, tcEXchangeCode, tnEntirebooktype, tcBooktypeCode, tnStartsettlement, tnEndsettlement, tdStartdate, tdEnddate, tnIgnorefirmnumber, tnAngleselection, tnDatasessionid, tcBackend, tcClientfilter, tcSubstring, tchavingfilter, tcFirmFilter, tnMarkethistory, tdMarketdate, EntireClients, FileExt, OptType, tcProductfilter, tnShowPendingTrades, 1);
+            }
+            BLL.XmlFileWriter.DataTableToXml(loDataExchangeTable, FileExt, true);
+            // CostBaseEtrPdf(); -- names none of the eleven arguments CostBaseEtrPdf (MyService.14.cs) takes and its result is
+            // unused; it cannot compile, so it is left as a comment.
+            return FileExt;
+        }
 
         [FaultContract(typeof(string))]
         [OperationContract]

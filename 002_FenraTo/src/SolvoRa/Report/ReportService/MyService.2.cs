@@ -221,7 +221,44 @@ namespace SolvoRa.Report.ReportService
 
             return new BLL.bllContracts(c4d0ff5ecbfc7bbf79a3dea8615a014f2).confdigitalclientfilter(TransactionDate, clientListAngleSelection, sortingBy, exportFilename, _OOWNCODEFilter, clientSubHeadingString, tdContractNoFrom, tdContractNoTo, digitalCashString, digitalFoString, digitalBillingType, cashToDerivative, printOption, exportOption, minDynamicCharge, minDynamicPercent, reportOption, zeroBrokerage, fileLocation, "");
         }
-        // GetNotionalReportName: in MyService.duplex.cs (ExportNotionalProfitLossRpt, which getGlobalReport calls, uses it).
+        [FaultContract(typeof(string))]
+        [OperationContract]
+        public string GetNotionalReportName(Model.NotionalPrfLossFilterCriteria objNotionalProfitLoss)
+        {
+            string strFileName = string.Format(SolvoRa.Resoures.Common.CommonConstants.ReportFileConst, Guid.NewGuid());
+            DataTable notionalDataTable = new DataTable();
+            int lastAngle = 0;
+            string fromOwner = string.Empty, toOwner = string.Empty, buyFilter = string.Empty, sellFilter = string.Empty;
+            if (objNotionalProfitLoss.FormType == FormTypeName.MarketRate || objNotionalProfitLoss.FormType == FormTypeName.Client)
+            {
+                if (objNotionalProfitLoss.OperatorCriteria == "Logical")
+                    lastAngle = objNotionalProfitLoss.FormType == FormTypeName.MarketRate ? 102 : 5;
+                else
+                    lastAngle = objNotionalProfitLoss.FormType == FormTypeName.MarketRate ? 101 : 4;
+
+                lastAngle = objNotionalProfitLoss.tlOnMarketRate ? 222 : lastAngle;
+
+                new BLL.bllNotionalProfitLossDer(c4d0ff5ecbfc7bbf79a3dea8615a014f2).BuySellFilter(objNotionalProfitLoss.BuySell, ref buyFilter, ref sellFilter);
+            }
+            else if (objNotionalProfitLoss.FormType == FormTypeName.Owner)
+            {
+                lastAngle = 3;
+            }
+
+            if (objNotionalProfitLoss.FormType == FormTypeName.MarketRate || objNotionalProfitLoss.FormType == FormTypeName.Owner)
+                fromOwner = objNotionalProfitLoss.OOWNCODE;
+            else if (objNotionalProfitLoss.FormType == FormTypeName.Client)
+                toOwner = objNotionalProfitLoss.OOWNCODE;
+
+            if (objNotionalProfitLoss.EntireAccounts == 1)
+                fromOwner = toOwner = string.Empty;
+
+            notionalDataTable = new BLL.bllNotionalProfitLossDer(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getNotionalProfitLoss(lastAngle, fromOwner, toOwner, buyFilter, sellFilter, "", "", objNotionalProfitLoss.CashString, objNotionalProfitLoss.FoString, objNotionalProfitLoss.EntireAccounts, objNotionalProfitLoss.tlIncludebf, objNotionalProfitLoss.tlOptionsatprevclose);
+            notionalDataTable.TableName = "NotionalProfitLoss";
+            var path = string.Format(@"{0}file/spool/OutPut", bllBase.getDownloadPath(""));
+            notionalDataTable.WriteXml(path + @"\" + strFileName + ".xml", XmlWriteMode.WriteSchema);
+            return strFileName;
+        }
 
         /// <summary>  
         /// To get notional profit & loss file to sent mail

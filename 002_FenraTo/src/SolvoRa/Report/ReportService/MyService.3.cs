@@ -12,7 +12,54 @@ namespace SolvoRa.Report.ReportService
 {
     public partial class MyService
     {
-        // ExportNotionalProfitLossRpt: in MyService.duplex.cs (getGlobalReport, MyService.8, calls it).
+        [OperationContract]
+        [FaultContract(typeof(string))]
+        public string ExportNotionalProfitLossRpt(Model.NotionalPrfLossFilterCriteria objNotionalProfitLoss )
+        {
+            string strReportName = string.Empty;
+
+
+            // Unlike the transaction report, this report is given the service's session object
+            // through its constructor.
+            ClientwiseDetails.NotionalProfitLoss.NotionalProfitLossReport NotionalProfitLossObj = new ClientwiseDetails.NotionalProfitLoss.NotionalProfitLossReport(this.c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+
+            //This is Main Report Name
+            string strNotionalReportName=   GetNotionalReportName(objNotionalProfitLoss);
+
+            // The filter criteria travel to the report as a Base64 string in CustomeParameter,
+            // because a report parameter holds a simple value rather than the object.
+            byte[] bytes = Serialization.Server.Serialize(objNotionalProfitLoss);
+            NotionalProfitLossObj.CustomeParameter.Value = Convert.ToBase64String(bytes);
+
+            //Setting Mandatory parameters
+            NotionalProfitLossObj.Address1.Value = this.c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress1;
+            NotionalProfitLossObj.Address2.Value = this.c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress2;
+            NotionalProfitLossObj.CompanyName.Value = this.c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyName;
+            NotionalProfitLossObj.FinYear.Value = this.c4d0ff5ecbfc7bbf79a3dea8615a014f2.FinancialYear;
+            // The date is formatted day first regardless of server culture, so the header reads
+            // the same on every host.
+            NotionalProfitLossObj.TxnDate.Value = objNotionalProfitLoss.TransactionDate.ToString("dd/MM/yyyy");
+            NotionalProfitLossObj.FileName.Value = strNotionalReportName;
+
+            //This is path where pdf file will be saved
+            strReportName = string.Format("PDF/{0}_{1}.pdf",
+                    objNotionalProfitLoss.OOWNCODE,
+                    System.Guid.NewGuid());
+
+            // OOWNCODE comes from the caller and is placed in the file name, so the combined path
+            // is checked to stay inside the PDF folder before anything is deleted or written.
+            strReportName = BLL.bllBase.getDownloadPath("",false) + strReportName;
+            EnsurePathInFolder(strReportName, BLL.bllBase.getDownloadPath("",false) + "PDF/");
+
+            //if same name exists then override it
+            if (System.IO.File.Exists(strReportName))
+                System.IO.File.Delete(strReportName);
+
+            //export as PDF
+            NotionalProfitLossObj.ExportToPdf(strReportName);
+
+            return strReportName;
+        }
 
         //Txn Report
         [OperationContract]
@@ -159,6 +206,20 @@ namespace SolvoRa.Report.ReportService
             return new BLL.bllFinanceScreen(this.c4d0ff5ecbfc7bbf79a3dea8615a014f2).getFinStatmntDatFiles(objFinanceFilterCriteria, objFinanceGridCriteria, tcFileLocation);
         }
 
-        // EnsurePathInFolder: in MyService.duplex.cs.
+        /// <summary>
+        /// Throws ArgumentException when filePath, once resolved, does not lie under folder.
+        /// </summary>
+        private static void EnsurePathInFolder(string filePath, string folder)
+        {
+            string fullFolder = Path.GetFullPath(folder);
+            if (!fullFolder.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                fullFolder += Path.DirectorySeparatorChar;
+
+            // The folder is normalised to end in a separator first, so a sibling folder sharing
+            // the same prefix (e.g. "PDF2") does not pass the prefix check. Comparison ignores
+            // case, and any path that resolves outside the folder throws.
+            if (!Path.GetFullPath(filePath).StartsWith(fullFolder, StringComparison.OrdinalIgnoreCase))
+                throw new ArgumentException("Invalid own code for report file name.");
+        }
     }
 }

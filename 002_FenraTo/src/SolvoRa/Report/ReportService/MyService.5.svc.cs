@@ -19,15 +19,160 @@ namespace SolvoRa.Report.ReportService
 {
     public partial class MyService
     {
-        // ToFileNamePart: in MyService.duplex.cs.
+        /// <summary>
+        /// Turns a value into something usable as part of a file name by splitting on every
+        /// character Path.GetInvalidFileNameChars reports and rejoining the pieces with
+        /// underscores. A run of invalid characters becomes one underscore each, so "A/B:C" gives
+        /// "A_B_C". Null and empty are returned unchanged, and string.Format then prints null as an
+        /// empty string, so the name just loses that part.
+        /// </summary>
+        private static string ToFileNamePart(string value)
+        {
+            if (string.IsNullOrEmpty(value))
+                return value;
 
-        // GetUltimateReportName: in MyService.duplex.cs (the duplex service calls ExportUltimateRpt; this piece waits for more).
+            // Each invalid character is a split point, so a leading or trailing invalid character
+            // leaves a leading or trailing underscore.
+            return string.Join("_", value.Split(Path.GetInvalidFileNameChars()));
+        }
+
+        [OperationContract()]
+        [FaultContract(typeof(string))]
+        public string GetUltimateReportName(UltimateStatusDeliveryCriteria objUltimateStatus)
+        {
+            // A new GUID names each snapshot file, so concurrent requests never share one. The
+            // caller gets back only this relative name, not the full path.
+            string lcDataPath = string.Format(@"{0}.xml", System.Guid.NewGuid());
+
+            DataTable ldtSelected = new DataTable();
+
+            String cdrbtrnumset1 = string.Empty;
+            String csdrbtrnumset1 = string.Empty;
+
+
+            // Security trap added to see only authorised selections are passed
+            if (objUltimateStatus.FormType == FormTypeName.Client ||
+               objUltimateStatus.FormType == FormTypeName.DPDRBTRN)
+            {
+                cdrbtrnumset1 = objUltimateStatus.ClientFilter;
+                csdrbtrnumset1 = string.Empty;
+            }
+            else if (objUltimateStatus.FormType == FormTypeName.Scrip)
+            {
+                csdrbtrnumset1 = objUltimateStatus.ScripFilter;
+                cdrbtrnumset1 = string.Empty;
+            }
+
+            // Security trap added to see only authorised selections are passed
+            if (objUltimateStatus.EntireAccounts == 1)
+                cdrbtrnumset1 = csdrbtrnumset1 = string.Empty;
+
+            BLL.bllUltimateStatusDelivery obllUltimateStatus = new BLL.bllUltimateStatusDelivery(this.LdUser);
+
+
+            ldtSelected = obllUltimateStatus.getNetFinalDeliverydt(objUltimateStatus.AngleSelection,
+                                                                                   objUltimateStatus.FirmNumber,
+                                                                                   objUltimateStatus.POADate,
+                                                                                   objUltimateStatus.OpCriteria,
+                                                                                   cdrbtrnumset1,
+                                                                                   csdrbtrnumset1,
+                                                                                   objUltimateStatus.CurrentFirm,
+                                                                                   Convert.ToString(objUltimateStatus.ProductCode),
+                                                                                   objUltimateStatus.Onlymismatch
+                                                                                   );
+
+
+
+
+            // The table name has to match the one the report's data source expects when it reloads
+            // the XML.
+            ldtSelected.TableName = "rtbltrecordset1";
+
+            // A file is only written when rows exist. An empty result returns "", which tells
+            // ExportUltimateRpt to skip the export.
+            if (ldtSelected != null && ldtSelected.Rows.Count > 0)
+            {
+
+                String lcoutputpath = string.Format(@"{0}", BLL.bllBase.getDownloadPath("", false));
+
+                // The schema is written with the data so the report can rebuild column types when
+                // it reads the snapshot back.
+                ldtSelected.WriteXml(lcoutputpath + @"\" + lcDataPath, System.Data.XmlWriteMode.WriteSchema);
+            }
+            else
+                lcDataPath = "";
+
+            
+
+            return lcDataPath;
+        }
 
 
 
 
 
-        // ExportUltimateRpt: in MyService.duplex.cs.
+        [OperationContract()]
+        [FaultContract(typeof(string))]
+        public string ExportUltimateRpt(UltimateStatusDeliveryCriteria objUltimate)
+        {
+
+            string lcMainStr = string.Empty;
+            string localdatafilename = this.GetUltimateReportName(objUltimate);
+
+            // An empty snapshot name means there were no rows. In that case no PDF is made and ""
+            // is returned.
+            if (localdatafilename != "")
+            {
+                UltimateStatusDeliveryRpt lcReport = new UltimateStatusDeliveryRpt();
+
+                // The criteria object goes to the report as base64 text, because report parameters
+                // hold strings.
+                byte[] serializedData = Serialization.Server.Serialize(objUltimate);
+
+                lcReport.CustomeParameter.Value = Convert.ToBase64String(serializedData);
+                lcReport.Address1.Value = this.LdUser.CompanyAddress1;
+                lcReport.Address2.Value = this.LdUser.CompanyAddress2;
+                lcReport.CompanyName.Value = this.LdUser.CompanyName;
+                lcReport.FinYear.Value = this.LdUser.FinancialYear;
+
+                lcReport.TxnDate.Value = objUltimate.POADate.ToString("dd/MM/yyyy");
+                lcReport.FileName.Value = localdatafilename;
+                lcReport.FirmSelected.Value = objUltimate.FirmNumber;
+                if (objUltimate.OpCriteria == 0)
+                {
+                    lcReport.OutputCriteria.Value = "Summarised";
+                }
+                else
+                {
+                    lcReport.OutputCriteria.Value = "Entire";
+                }
+
+                lcReport.TermCode.Value = objUltimate.TermCode;
+                lcReport.BrCode.Value = objUltimate.BrCode;
+                lcReport.FIBSACCT.Value = objUltimate.FIBSACCT;
+                lcReport.IsDashBoard.Value = true;
+
+                // The mismatch caption is only set for dashboard calls. Other calls leave the
+                // report's default value.
+                if (objUltimate.IsDashBoad == true)
+                {
+                    lcReport.OnlyMismatch.Value = objUltimate.Onlymismatch == 0 ? "All Records" : "Mismatch Only";
+                }
+
+                // The GUID in the file name keeps output files unique, so the delete below only
+                // matters if a name is reused.
+                string fileaname = string.Format("BOUltimateStatus {0} {1}.pdf", ToFileNamePart(objUltimate.OOWNCODE), System.Guid.NewGuid());
+
+                lcMainStr = BLL.bllBase.getDownloadPath("", false) + fileaname;
+                if (System.IO.File.Exists(lcMainStr))
+                    System.IO.File.Delete(lcMainStr);
+
+                lcReport.ExportToPdf(lcMainStr);
+
+            }
+
+            return lcMainStr;
+        }
 
 
         public byte[] getUltimateDeliveryPDF(DateTime dtPOA, string ClientCode, string ClientName, string BRcode, string TermCode, string p_UserName, string p_Password, string p_DataString, string ld_FirmNumber, string p_FinancialYear, out string tcPDFFileName, string CalledFrom = "")
