@@ -13,7 +13,7 @@ namespace BLL
     public static class Compressor
     {
         /// <summary>Zips the files into tcZipName (".zip" added; in the download folder unless rooted).</summary>
-        public static clsZipFile createZip(string tcZipName, string[] taFiles)
+        public static clsZipFile createZip(string tcZipName, params string[] taFiles)
         {
             string lcZip = tcZipName.EndsWith(".zip", StringComparison.OrdinalIgnoreCase) ? tcZipName : tcZipName + ".zip";
             string lcPath = Path.IsPathRooted(lcZip) ? lcZip : bllBase.getDownloadPath("", false) + lcZip;

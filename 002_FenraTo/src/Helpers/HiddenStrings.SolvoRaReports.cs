@@ -11,7 +11,7 @@ namespace ExtensionMethods
 
 namespace SolvoRa.Report.Report
 {
-    public static class Resource
+    public static partial class Resource
     {
         public static string GetString(string n) { return ""; }
     }

@@ -5,7 +5,7 @@ using System.Data;
 namespace Model
 {
     [Serializable]
-    public class modUser
+    public partial class modUser
     {
         public string BranchID { get; set; }
         public string CINNumber { get; set; }

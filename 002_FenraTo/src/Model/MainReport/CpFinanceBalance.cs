@@ -5,7 +5,7 @@ using System.Data;
 namespace Model.MainReport
 {
     [Serializable]
-    public class CpFinanceBalance
+    public partial class CpFinanceBalance
     {
         public string FinanceBalance { get; set; }
     }

@@ -25,7 +25,7 @@ namespace Model.MainReport
         public string BranchAdress { get; set; }
         public string BranchCode { get; set; }
         public string BranchNameAccount { get; set; }
-        public long? Brokerage { get; set; }
+        public double Brokerage { get; set; }
         public string BulkValues { get; set; }
         public double BuyNetTotsl { get; set; }
         public string BuyQuantity { get; set; }
@@ -238,7 +238,7 @@ namespace Model.MainReport
         public string Result { get; set; }
         public string RndIdd { get; set; }
         public string SALT_NAME { get; set; }
-        public long? SAMT { get; set; }
+        public double SAMT { get; set; }
         public string SDPO_CREATED_DATE { get; set; }
         public string SDPO_ID { get; set; }
         public string SELLSTT { get; set; }
@@ -264,7 +264,7 @@ namespace Model.MainReport
         public string SumDrevAmountEstimateTot { get; set; }
         public string SumDrevDebtOutstandTot { get; set; }
         public string SumSubQuotaAmountTot { get; set; }
-        public long? TAMT { get; set; }
+        public double TAMT { get; set; }
         public string TRADEABLELOT { get; set; }
         public string TermsConditions { get; set; }
         public string TradeNUmber { get; set; }

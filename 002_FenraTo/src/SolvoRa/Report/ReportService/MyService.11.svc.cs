@@ -322,7 +322,26 @@ namespace SolvoRa.Report.ReportService
             return objBL.getNBFCLedgerStock(_Param, out tcXMLFileName);
         }
 
-        // getCashDerFinPortRpt: in MyService.duplex.cs (the duplex service calls it; this piece waits for more).
+        [OperationContract]
+        [FaultContract(typeof(string))]
+        public clsZipFile getCashDerFinPortRpt(CashDerFinPortfolioSC _Param, FinanceFilterCriteria objmod, FinancialGridFilter objFilterOfGrid, out string tcXMLFileName)
+        {
+            tcXMLFileName = null;
+            bllCashDerFinPortfolio ow = new bllCashDerFinPortfolio(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+            try
+            {
+                return ow.getCashDerFinPortRpt(_Param, objmod,
+                   objFilterOfGrid, out tcXMLFileName);
+            }
+            catch (Exception xException)
+            {
+                throw xException;
+            }
+            finally
+            {
+                AppUser.DisposeService(ow);
+            }
+        }
 
 
 

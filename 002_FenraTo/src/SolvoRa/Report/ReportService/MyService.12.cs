@@ -269,7 +269,16 @@ namespace SolvoRa.Report.ReportService
 
         #region " Common Method "
 
-        // EnsureInsideFolder: in MyService.duplex.cs.
+        private static string EnsureInsideFolder(string folder, string path)
+        {
+            string root = Path.GetFullPath(String.IsNullOrEmpty(folder) ? "." : folder);
+            if (!root.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                root += Path.DirectorySeparatorChar;
+            string fullPath = Path.GetFullPath(path);
+            if (!fullPath.StartsWith(root, StringComparison.OrdinalIgnoreCase))
+                throw new UnauthorizedAccessException("The requested file is outside the download folder.");
+            return path;
+        }
 
         private string FormatEmail(String emailFeild)
         {

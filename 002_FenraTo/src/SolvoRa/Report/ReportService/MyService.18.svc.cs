@@ -12,8 +12,18 @@ namespace SolvoRa.Report.ReportService
 {
     public partial class MyService
     {
+        // The current user under the name the job classes below read it by (as the other names of mUser in MyService.cs).
+        private Model.modUser Firm { get { return mUser; } set { mUser = value; } }
+
         private sealed partial class ce7c4dc2aec93613f2b5bf4c22bde5e56
         {
+            // Declared from their uses: the data sets, the service, the report parameters, logo and ad images the ledger is printed with.
+            public List<DataSet> ccb61fdbc30c6d5723534d7260cdeafb9;
+            public MyService c2772e8c47c35c1b087d4aec941f553a8;
+            public List<string> cccb742cd2bc6ceb10bda89566589896e;
+            public System.Drawing.Image c04c629da42b169923cd5cbf44fbacf80;
+            public List<Model.MainReport.AdsReportImage> c5c47aee0225eedb2b145ec6322cd4094;
+
             internal void GenerateLedger(object state)
             {
                 // The state passed in must be a boxed int that is a valid index into the list, or
@@ -159,7 +169,7 @@ namespace SolvoRa.Report.ReportService
                 {
                     try
                     {
-                        SpanInterest spanInterest = report.Service.CreateSpanInterestReport(leadPath, Clients, report.FromDate, report.ToDate, report.BranchCodes, report.SubBranchCodes, report.Brokers, Data.LogoStream, Data.ImagePath, Data.SummaryTable, report.Heading, Data.Caption, Data.DetailTable);
+                        SpanInterest spanInterest = report.Service.GetSpanReport(leadPath, Clients, report.FromDate, report.ToDate, report.BranchCodes, report.SubBranchCodes, report.Brokers, Data.LogoStream, Data.ImagePath, Data.SummaryTable, report.Heading, Data.Caption, Data.DetailTable);
                         spanInterest.ExportToPdf(leadPath, null);
                     }
                     catch (Exception ex)
@@ -172,7 +182,7 @@ namespace SolvoRa.Report.ReportService
                 else
                 {
                     // Unlike the branch above, a failure here is not caught.
-                    SpanInterestCalRpt spanInterestCalRpt = report.Service.CreateSpanInterestCalReport(leadPath, Clients, report.FromDate, report.ToDate, report.BranchCodes, report.SubBranchCodes, report.Brokers, Data.LogoStream, Data.ImagePath, Data.SummaryTable, report.Heading);
+                    SpanInterestCalRpt spanInterestCalRpt = report.Service.SpanInterestCalculation(leadPath, Clients, report.FromDate, report.ToDate, report.BranchCodes, report.SubBranchCodes, report.Brokers, Data.LogoStream, Data.ImagePath, Data.SummaryTable, report.Heading);
                     spanInterestCalRpt.ExportToPdf(leadPath, null);
                 }
             }

@@ -288,6 +288,16 @@ namespace SolvoRa.Report.ReportService
                 throw new ArgumentException("Invalid file name.");
         }
 
+        /// <summary>
+        /// Written from its call sites (GetBenificiaryClientPDF): the charge rows of the clients the user picked in ListCode.
+        /// RangeType "A" takes a range of client names (first letters of the first two entries), "O" the listed DP accounts;
+        /// both through GetCompareSpanInterestFilters (.10), the project's filter of dpChargesOffSet rows by such a list.
+        /// </summary>
+        private List<dpChargesOffSet> SendOffsetChargesDetails(List<dpChargesOffSet> Listdp, List<dpChargesOffSet> ListCode, string RangeType)
+        {
+            return GetCompareSpanInterestFilters(Listdp, ListCode, RangeType == "A" ? clsAddonConstants.COMPARE_SPAN_INTEREST_CLIENT_FILTER : clsAddonConstants.COMPARE_SPAN_INTEREST_BOID_FILTER);
+        }
+
         private FenraTo.Web.Reports.DayToDay.BenDPCharges CreateBenDPChargesReport(string downloadPath, List<dpChargesOffSet> ListItem, DateTime tdStartdate, DateTime tdEnddate, string companyName, string Address1, string address2, string cBothSide, bool bBenToPool, bool bOffMkt, bool bIntSettle, DateTime tdEntryDate, MemoryStream HeadImage, string cLogin, DataTable dtAddress, string ContractFileName, DataTable dtCompExch)
         {
             try

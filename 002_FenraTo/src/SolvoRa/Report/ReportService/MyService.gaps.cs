@@ -28,36 +28,6 @@ namespace SolvoRa.Report.ReportService
 
         private void ___Delete___() { DisposeObject(); }
 
-        // BuildModUser (with getCompDetails and QuoteTableName) as MyService.svc.cs has them; that piece stays out of the
-        // build: its getLedgerPdf prints over an old print framework (myJin, OldCommConfigPrint*, LDBPO.*) that exists nowhere.
-        private static string QuoteTableName(string name)
-        {
-            return "[" + (name ?? string.Empty).Replace("]", "]]") + "]";
-        }
-
-        private Model.modUser getCompDetails(Model.modUser oMod)
-        {
-            string compQuery = "Select Top 1 * From " + QuoteTableName("CompanyInfo_" + oMod.FirmNumber) + " ";
-            System.Data.DataTable dtComp = new BLL.bllLDClassLibrary(oMod).LD_DataTable(compQuery);
-            System.Data.DataTable dtFinYear = new BLL.bllLDClassLibrary(oMod).LD_DataTable("Select Top 1 * From " + QuoteTableName("FinancialYearInfo_" + oMod.FirmNumber + "_" + oMod.FinancialYear) + " ");
-            if (dtFinYear != null && dtFinYear.Rows.Count > 0)
-            {
-                oMod.CINNumber = System.Convert.ToString(dtComp.Rows[0]["vchCompanyAdd1"]);
-                oMod.ShowRunDate = System.Convert.ToString(dtComp.Rows[0]["vchCompanyAdd2"]) == "Y";
-                oMod.ShowRunTime = System.Convert.ToString(dtComp.Rows[0]["vchCompanyAdd3"]) == "Y";
-                oMod.cWebsite = System.Convert.ToString(dtComp.Rows[0]["vchWebsite"]);
-            }
-            if (dtComp != null && dtComp.Rows.Count > 0)
-            {
-                oMod.CompanyName = System.Convert.ToString(dtComp.Rows[0]["vchCompanyName"]);
-                oMod.CompanyAddress1 = System.Convert.ToString(dtComp.Rows[0]["vchCompanyAdd1"]);
-                oMod.CompanyAddress2 = System.Convert.ToString(dtComp.Rows[0]["vchCompanyAdd2"]) + " " + System.Convert.ToString(dtComp.Rows[0]["vchCompanyAdd3"]);
-                oMod.CorrAddres1 = System.Convert.ToString(dtComp.Rows[0]["vchCorrAdd1"]) + " " + System.Convert.ToString(dtComp.Rows[0]["vchCorrAdd2"]);
-                oMod.CorrAddress2 = System.Convert.ToString(dtComp.Rows[0]["vchCorrAdd3"]);
-            }
-            return oMod;
-        }
-
         // The settlement filters of the open settlements (bllShortageDelivery.getSettlementTable) that the notional and
         // initial-margin jobs pass on: cash settlements and F&O settlements (exchange group segment 'D'), each as
         // "(exchcode = 'X' and groupcode = 'G' and vallan = N)" joined by " or "; returns the settlements without a number.
@@ -74,22 +44,6 @@ namespace SolvoRa.Report.ReportService
             tcCashString = string.Join(" or ", laCash);
             tcFoString = string.Join(" or ", laFo);
             return string.Join(",", laInvalid);
-        }
-
-        public Model.modUser BuildModUser(string p_UserName, string p_Password, string p_DataString, string p_FirmNumber, string p_FinancialYear)
-        {
-            Model.modUser oMod = new Model.modUser();
-            if (mod_User != null && !string.IsNullOrWhiteSpace(mod_User.UserName) && !string.IsNullOrWhiteSpace(mod_User.Password) && !string.IsNullOrWhiteSpace(mod_User.DataString))
-                return mod_User;
-            oMod.UserName = p_UserName;
-            oMod.Password = p_Password;
-            oMod.DataString = p_DataString;
-            oMod.FirmNumber = p_FirmNumber;
-            oMod.FinancialYear = p_FinancialYear;
-            oMod.IISDownloadPath = "";
-            oMod.OleClass = false;
-            oMod = this.getCompDetails(oMod);
-            return oMod;
         }
 
         // getGlobalReport (MyService.8) asks this for the outside requests (nAccessFrom other than 1): the session's user must be a

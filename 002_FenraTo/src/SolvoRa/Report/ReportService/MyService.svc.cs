@@ -24,10 +24,10 @@ namespace SolvoRa.Report.ReportService
         {
             bllLDClassLibrary oDataClass = new bllLDClassLibrary(mod_User); 
             string downloadAppPath = oDataClass.DownloadLocation();
-            byte[] imgLog = new ReportProgressDuplexService().getLogo(null);
+            byte[] imgLog = ImageBytes(new ReportProgressDuplexService().getLogo(null));
 
             BLL.bllContracts bllContracts = new BLL.bllContracts(mod_User);
-            byte[] adImage = bllContracts.getAdsReportImage(providerTag, "445", "dd/MM/yyyy");
+            byte[] adImage = Serialization.Server.Serialize(bllContracts.getAdsReportImage(providerTag, "445", "dd/MM/yyyy"));
 
             List<DataSet> FinalDataSet = new List<DataSet>();
             BLL.XmlFileWriter.FileWrite("T3.txt", "LDLedger1:- " + DateTime.Now.ToString());

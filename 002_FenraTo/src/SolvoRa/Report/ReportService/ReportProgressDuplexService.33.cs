@@ -217,7 +217,7 @@ namespace SolvoRa.Report.ReportService
 
         #region getDownloadPath
 
-        public string getDownloadPath(string Key, bool lastSlash, string budget)
+        public string getDownloadPath(string Key, bool lastSlash = true, string budget = null)
         {
             return BLL.bllBase.getDownloadPath(Key, lastSlash);
         }

@@ -138,7 +138,7 @@ namespace SolvoRa.Report.Report.MainReport {
                         if (!string.IsNullOrWhiteSpace(email)) {
                             List<string> bcc = new List<string>();
                             bcc.Add(Convert.ToString(this.c7db45d62a90fa67be62ce1a83e67fde2.Value));
-                            string returnString = new bllContractEmail(this.c4d0ff5ecbfc7bbf79a3dea8615a014f2).SendAccountEmail(sFileName, tradingCode, email, "Client Statement of Account", clientName, bcc, emailbc, emailcc, "Please find your contract notes in the attachment");
+                            string returnString = new bllAccountOpeningLetter(this.c4d0ff5ecbfc7bbf79a3dea8615a014f2).SendAccountEmail(sFileName, tradingCode, email, "Client Statement of Account", clientName, bcc, emailbc, emailcc, "Please find your contract notes in the attachment");
                         }
 
                     }

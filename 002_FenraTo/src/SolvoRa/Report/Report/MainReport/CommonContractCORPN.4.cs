@@ -4,6 +4,7 @@ using System.Linq;
 using System.Drawing.Printing;
 using DevExpress.XtraReports.UI;
 using BLL;
+using Model.MainReport;
 
 namespace SolvoRa.Report.Report.MainReport
 {

@@ -29,7 +29,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // Makes number and date formatting follow the current thread culture, so the
                 // amounts and the settlement date print in that culture's format.
                 FormatInfo.AlwaysUseThreadFormat = true;
-                xrPictureBox2.Size = new System.Drawing.Size(150, 150);
+                xrPictureBox2.SizeF = new System.Drawing.SizeF(150, 150);
                 xrPictureBox2.BringToFront();
                 signPictureBox.BringToFront();
 

@@ -22,7 +22,7 @@ namespace SolvoRa.Report.Report.MainReport
             try
             {
                 DevExpress.Utils.FormatInfo.AlwaysUseThreadFormat = true;
-                xrpcofircontract1.Size = new System.Drawing.Size(150, 150);
+                xrpcofircontract1.SizeF = new System.Drawing.SizeF(150, 150);
                 // The table is shown only when at least one ad image exists. It is never hidden
                 // here, so a value set elsewhere stays.
                 if (AdsImage != null && AdsImage.Count() > 0)

@@ -129,7 +129,7 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         List<string> bccLst = new List<string>();
                         bccLst.Add(Convert.ToString(c7db45d62a90fa67be62ce1a83e67fde2.Value));
-                        string res = new BLL.bllContractEmail(c4d0ff5ecbfc7bbf79a3dea8615a014f2).SendAccountEmail(archivePath, tradingCode, cEmail, Enumrations.ReportString.AccountEmailReport.ToAmt(), clientName, bccLst, cEmailbc, cEmailcc, Enumrations.ReportString.InstructionFlag.ToAmt());
+                        string res = new BLL.bllAccountOpeningLetter(c4d0ff5ecbfc7bbf79a3dea8615a014f2).SendAccountEmail(archivePath, tradingCode, cEmail, Enumrations.ReportString.AccountEmailReport.ToAmt(), clientName, bccLst, cEmailbc, cEmailcc, Enumrations.ReportString.InstructionFlag.ToAmt());
                     }
                 }
                 this.DataSourceDemanded += ReportEvent_DataSourceDemanded;

@@ -23,7 +23,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // dates below follow that culture.
                 DevExpress.Utils.FormatInfo.AlwaysUseThreadFormat = true;
 
-                xrBarCode1.Size = new Size(150, 150);
+                xrBarCode1.SizeF = new SizeF(150, 150);
 
                 if (QRCodeLogo != null && QRCodeLogo.Count() > 0) {
                     xrAdsImages.Visible = true;

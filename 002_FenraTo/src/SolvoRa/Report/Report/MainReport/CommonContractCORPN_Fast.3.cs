@@ -66,8 +66,8 @@ namespace SolvoRa.Report.Report.MainReport
                         {
                             ((SubreportBase)cbcd90c0c7109a1cdd0fcd0272dfb5286).ReportSource = new ContractEquitySummary("", "");
                             //here we assign a parameter to the passed object
-                            ((SubreportBase)cbcd90c0c7109a1cdd0fcd0272dfb5286).ParameterBindings.Add(new ParameterBinding("mainReportparameter", null, "MainReportPar"));
-                            ((SubreportBase)cbcd90c0c7109a1cdd0fcd0272dfb5286).ParameterBindings.Add(new ParameterBinding("par_ReportType", null, "ReportType"));
+                            ((XRSubreport)cbcd90c0c7109a1cdd0fcd0272dfb5286).ParameterBindings.Add(new ParameterBinding("mainReportparameter", null, "MainReportPar"));
+                            ((XRSubreport)cbcd90c0c7109a1cdd0fcd0272dfb5286).ParameterBindings.Add(new ParameterBinding("par_ReportType", null, "ReportType"));
 
                             ((XtraReportBase)((SubreportBase)cbcd90c0c7109a1cdd0fcd0272dfb5286).ReportSource).DataSource = ExclusionData;
                         }
@@ -86,7 +86,7 @@ namespace SolvoRa.Report.Report.MainReport
                         {
                             ((SubreportBase)c1b47bb15b008bdfb0c633d4f3a2cf71a).ReportSource = new ContractDrevSummary("", "", "");
                             //here we assign a parameter to the passed object
-                            ((SubreportBase)c1b47bb15b008bdfb0c633d4f3a2cf71a).ParameterBindings.Add(new ParameterBinding("mainReportparameter", null, "MainReportPar"));
+                            ((XRSubreport)c1b47bb15b008bdfb0c633d4f3a2cf71a).ParameterBindings.Add(new ParameterBinding("mainReportparameter", null, "MainReportPar"));
 
                             ((XtraReportBase)((SubreportBase)c1b47bb15b008bdfb0c633d4f3a2cf71a).ReportSource).DataSource = AppNumSummarizeList;
                         }

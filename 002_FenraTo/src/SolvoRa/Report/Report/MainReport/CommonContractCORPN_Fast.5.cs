@@ -139,7 +139,7 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         List<string> BCCName = new List<string>();
                         BCCName.Add(Convert.ToString(CCFromMailId.Value));
-                        var responsectcl = new bllContractEmail(DBCONN).SendAccountEmail(location1, Trcode, cMail, "Account Statement", ClientName, BCCName, cMailBCC, cMailCC, "Position");
+                        var responsectcl = new bllAccountOpeningLetter(DBCONN).SendAccountEmail(location1, Trcode, cMail, "Account Statement", ClientName, BCCName, cMailBCC, cMailCC, "Position");
                     }
                 }
 

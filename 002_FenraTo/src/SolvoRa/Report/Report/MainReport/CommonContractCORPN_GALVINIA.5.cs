@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Linq;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
+using Model.MainReport;
 
 namespace SolvoRa.Report.Report.MainReport
 {

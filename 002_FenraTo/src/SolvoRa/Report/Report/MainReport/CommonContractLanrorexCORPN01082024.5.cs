@@ -292,7 +292,7 @@ namespace SolvoRa.Report.Report.MainReport
                 cf59733b3efb6ed29853746e1c7222745.SettleDate = cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate;
                 cf59733b3efb6ed29853746e1c7222745.ServiceTaxLabel = ce5d42dbee276f5e60e9296a1aa90f6fe;
 
-                Summary_Calculation(cf59733b3efb6ed29853746e1c7222745, LedgerName, QuantityRS, LegalIdType);
+                AddToSummary(cf59733b3efb6ed29853746e1c7222745, LedgerName, QuantityRS, LegalIdType);
             }
             catch (Exception ex)
             {

@@ -1,5 +1,6 @@
 using DevExpress.XtraReports.UI;
 using System;
+using Model.MainReport;
 using System.Data;
 using System.Linq;
 

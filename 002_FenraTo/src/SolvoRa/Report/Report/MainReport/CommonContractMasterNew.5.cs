@@ -64,7 +64,7 @@ namespace SolvoRa.Report.Report.MainReport
                                                                                       A.c93c9090fce146c51ea49e0e5f6e5008f
                                                                                        .ccd1c3805b5781de7957985d36787f8bd(
                                                                                             2006));
-            System.Collections.Generic.IEqualityComparer<SolvoRa.Report.Report.MainReport.SummaryHelper>
+            System.Collections.Generic.IEqualityComparer<Model.MainReport.SummaryHelper>
                 comparer = new ListComparerGroup();
             // The rows are collapsed with ListComparerGroup before the totals are worked out.
             // Without this step, a row added more than once would be totalled and printed twice.
@@ -193,10 +193,10 @@ namespace SolvoRa.Report.Report.MainReport
             // reference to the old list, so replacing the field here does not empty what they
             // print.
             cf59733b3efb6ed29853746e1c7222745 =
-                new SolvoRa.Report.Report.MainReport.SummaryHelper();
+                new Model.MainReport.SummaryHelper();
 
             ca4ae082606e4f9967c14d3ad9e7b901a =
-                new System.Collections.Generic.List<SolvoRa.Report.Report.MainReport.SummaryHelper>
+                new System.Collections.Generic.List<Model.MainReport.SummaryHelper>
                     ();
 
             c7a0291db730dade24cdf2cfe1e129e63.Visible = false;
@@ -285,7 +285,7 @@ namespace SolvoRa.Report.Report.MainReport
             // next.
             c30fd0a9ad81669d8c884afc430e597c4 = 0;
             cf59733b3efb6ed29853746e1c7222745 =
-                new SolvoRa.Report.Report.MainReport.SummaryHelper();
+                new Model.MainReport.SummaryHelper();
         }
 
         private void PayInPayout_TextFormat(object sender, TextFormatEventArgs e)

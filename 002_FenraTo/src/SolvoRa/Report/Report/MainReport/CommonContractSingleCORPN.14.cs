@@ -23,10 +23,6 @@ namespace SolvoRa.Report.Report.MainReport {
 		public ModuleLib.ReportPageSettingDal.HeaderTable headerTable = new ModuleLib.ReportPageSettingDal.HeaderTable();
 		public ModuleLib.ReportPageSettingDal.PageLayoutTable pageLayoutTable = new ModuleLib.ReportPageSettingDal.PageLayoutTable();
 
-		public CommonContractSingleCORPN() {
-			InitializeComponent();
-		}
-
 		void CMEComcontract_PolarFillEmpty(DevExpress.XtraReports.UI.XRPolarChart cht)
 		{
 			// This hides the chart when it has no data, so no blank chart area is printed.

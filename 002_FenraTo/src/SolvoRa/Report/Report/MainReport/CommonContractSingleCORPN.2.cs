@@ -112,7 +112,7 @@ namespace SolvoRa.Report.Report.MainReport
             c199696b9f58217cf91eaef377a8b7ca2.Value = true;
         }
 
-        public CommonContractSingleCORPN(string Date, string[] param, string vFirmNumber, List<Model.MainReport.AdsReportImage> loAdsRpt, List<Model.WhatsApp> loWhatsApp, string lcMultiFold)
+        public CommonContractSingleCORPN(string Date, string[] param, string vFirmNumber, List<Model.MainReport.AdsReportImage> loAdsRpt, List<Model.WhatsApp> loWhatsApp, string lcMultiFold = null)
         {
             InitializeComponent();
             ArrReportParam = param;

@@ -26,7 +26,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // Data-source requests are unhooked during the batch so that the report is not
                 // rebound while it exports. The handler is attached again only on the success
                 // path.
-                DataSourceDemanded -= new EventHandler<System.EventArgs>(this.XtraReport1_DataSourceDemanded);
+                DataSourceDemanded -= new EventHandler<System.EventArgs>(this.CommonContract_GALVINIA_DataSourceDemanded);
 
 
 
@@ -107,7 +107,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // GeneratedFIleName, which is also the return value.
                 c1e42415df0309e7d322239e0d61ed6b1.AddRange(c925a95a1b81359dcb10cb6b1c6aa9f14);
                 clsZipFile zf = BLL.Compressor.createZip(GeneratedFIleName, c1e42415df0309e7d322239e0d61ed6b1.ToArray());
-                DataSourceDemanded += new EventHandler<System.EventArgs>(this.XtraReport1_DataSourceDemanded);
+                DataSourceDemanded += new EventHandler<System.EventArgs>(this.CommonContract_GALVINIA_DataSourceDemanded);
                 return GeneratedFIleName;
             }
             catch (Exception ex)
@@ -278,7 +278,7 @@ namespace SolvoRa.Report.Report.MainReport
 
 
                 string errormessage = string.Empty;
-                DataSourceDemanded -= new EventHandler<System.EventArgs>(this.XtraReport1_DataSourceDemanded);
+                DataSourceDemanded -= new EventHandler<System.EventArgs>(this.CommonContract_GALVINIA_DataSourceDemanded);
                 string StrfileFormat = @"{0}_{1}";
                 DateTime TT = Convert.ToDateTime(clientData[0].SettlementDate);
                 // Default name is settlement date in yyyyMMdd plus the trimmed trading code, for
@@ -370,7 +370,7 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     errormessage = "File already exists for : " + nclientcode;
                 }
-                DataSourceDemanded += new EventHandler<System.EventArgs>(this.XtraReport1_DataSourceDemanded);
+                DataSourceDemanded += new EventHandler<System.EventArgs>(this.CommonContract_GALVINIA_DataSourceDemanded);
                 // One status row is added per group on both paths: Status "2" when the export ran
                 // or the file already existed, and Status "3" from the catch block below.
                 cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus

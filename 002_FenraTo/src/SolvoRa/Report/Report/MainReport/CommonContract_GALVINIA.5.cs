@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Model.MainReport;
 using DevExpress.XtraReports.UI;
 using System.Data.SqlClient;
 using System.Web.UI;
@@ -291,7 +292,7 @@ namespace SolvoRa.Report.Report.MainReport
             cf59733b3efb6ed29853746e1c7222745.GSTHeader2 = ce8067f3c8c077a720306b15bde572e22;
             cf59733b3efb6ed29853746e1c7222745.GSTHeader3 = c757741a7df9e9472b61b5372c6a2519d;
             cf59733b3efb6ed29853746e1c7222745.GSTHeader4 = c401c2fcb277c3eb566263220b1b2a3c0;
-            AssignObject(cf59733b3efb6ed29853746e1c7222745, Exchange, Amount, NetAmount, ExchangesettNo);
+            AddToTotals(cf59733b3efb6ed29853746e1c7222745, Exchange, Amount, NetAmount, ExchangesettNo);
             c30fd0a9ad81669d8c884afc430e597c4 += Convert.ToDouble(GetCurrentColumnValue("PAYIN"));
         }
 

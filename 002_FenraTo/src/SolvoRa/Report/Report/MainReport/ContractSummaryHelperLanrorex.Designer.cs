@@ -35,6 +35,7 @@ namespace SolvoRa.Report.Report.MainReport
             this.XRTableRow3.Cells.AddRange(new XRTableCell[] { this.cPrimaryDackageName = new XRTableCell(), this.cRenewCode = new XRTableCell(),
                 this.cChangedType = new XRTableCell(), this.cMonthlyRental = new XRTableCell() });
             this.XrSummary1 = new XRSummary { Running = SummaryRunning.Report, Func = SummaryFunc.Count };
+            this.lblCount.DataBindings.Add(new XRBinding("Text", null, "Exchange"));
             this.lblCount.Summary = this.XrSummary1;
             this.lblCount.SummaryGetResult += new SummaryGetResultHandler(this.XrSummary1_GetResult);
             this.lblCount.SummaryCalculated += new TextFormatEventHandler(this.Page_SummaryCalculated);

@@ -2,7 +2,7 @@ using System;
 
 namespace SolvoRa.Report.Report.MainReport
 {
-    public static class ExtendedMethods
+    public static partial class ExtendedMethods
     {
         /// <summary>
         /// Sign is dropped, so a loss and a profit of the same size read alike. Example: -1234.5

@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using BLL;
+using DevExpress.XtraReports.UI;
+using Model.MainReport;
+
+namespace SolvoRa.Report.Report.MainReport
+{
+    // Members of CommonContractMCX its caller (MyService.GenerateEntirePdf) uses and no piece holds (CommonContractMCX.cs is its
+    // one piece in the repository): the plainest designer half (a header per client, one line per contract row: contract,
+    // scrip, quantity, net amount; the net total in the client's footer), the parameters the caller sets, and the
+    // constructor, AttachDatasource and GenerateSinglePDF as its sibling CommonContractBritevan has them.
+    public partial class CommonContractMCX
+    {
+        private string c07a7742a65442d70d6524e516812b207 = "";
+        private string[] c2adcb73f3edb7117ed16e8d5e04327fc;
+        private List<CpmmonContractEntity> cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<CpmmonContractEntity>();
+        private DetailBand Detail;
+        private GroupHeaderBand groupHeaderBand1;
+        private GroupFooterBand groupFooterBand1;
+        private XRLabel lblClient, lblNetTotal;
+
+        private void InitializeComponent()
+        {
+            this.Detail = new DetailBand();
+            this.groupHeaderBand1 = new GroupHeaderBand();
+            this.groupFooterBand1 = new GroupFooterBand();
+            this.lblClient = new XRLabel { WidthF = 650F };
+            this.lblNetTotal = new XRLabel();
+            this.lblClient.DataBindings.Add(new XRBinding("Text", null, "ClientName"));
+            this.lblNetTotal.DataBindings.Add(new XRBinding("Text", null, "NPRINTNETVALUE"));
+            this.lblNetTotal.Summary = new XRSummary { Running = SummaryRunning.Group, Func = SummaryFunc.Sum };
+            XRTable loTable = new XRTable();
+            XRTableRow loRow = new XRTableRow();
+            foreach (string lcField in new[] { "ContractNumber", "ScripName", "Quantity", "NPRINTNETVALUE" })
+            {
+                XRTableCell loCell = new XRTableCell();
+                loCell.DataBindings.Add(new XRBinding("Text", null, lcField));
+                loRow.Cells.Add(loCell);
+            }
+            loTable.Rows.Add(loRow);
+            this.groupHeaderBand1.GroupFields.Add(new GroupField("TradingCode"));
+            this.groupHeaderBand1.Controls.Add(this.lblClient);
+            this.Detail.Controls.Add(loTable);
+            this.groupFooterBand1.Controls.Add(this.lblNetTotal);
+            foreach (string lcName in new[] { "printdate", "SecDocFileName", "AlterNateColor", "tcExchange" })
+                this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = lcName, Value = "" });
+            foreach (string lcName in new[] { "pMCSFormat", "tnGSTContract", "tnOriginalCopy" })
+                this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = lcName, Value = 0 });
+            foreach (string lcName in new[] { "IsAboveAdv", "isCustomerCopy", "printInlandletter" })
+                this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = lcName, Value = false });
+            this.Bands.AddRange(new Band[] { this.groupHeaderBand1, this.Detail, this.groupFooterBand1 });
+        }
+
+        public CommonContractMCX(string Date, string[] param, string vFirmNumber)
+        {
+            InitializeComponent();
+            c2adcb73f3edb7117ed16e8d5e04327fc = param;
+            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            Parameters["printdate"].Value = Date;
+        }
+
+        /// <summary>Binds the client rows (ClientList, else none).</summary>
+        public void AttachDatasource(string FilePath, List<CpmmonContractEntity> ClientList = null)
+        {
+            cf9c2ba9951cd83287ab3340bd25bf6f0 = ClientList ?? new List<CpmmonContractEntity>();
+            DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+        }
+
+        /// <summary>One PDF per data file (a serialized list of contract rows), all zipped; returns the zip name.</summary>
+        public string GenerateSinglePDF(List<string> DataFile)
+        {
+            try
+            {
+                string lcZipName = "Contract" + Guid.NewGuid().ToString();
+                List<string> lstPdf = new List<string>();
+                foreach (string lcFile in DataFile)
+                {
+                    AttachDatasource(lcFile, Serialization.Server.Deserialize(File.ReadAllBytes(lcFile)) as List<CpmmonContractEntity>);
+                    string lcPdfFileName = string.Format("{0}{1}.pdf", bllBase.getDownloadPath("", false), Guid.NewGuid().ToString());
+                    ExportToPdf(lcPdfFileName);
+                    lstPdf.Add(lcPdfFileName);
+                    Pages.Clear();
+                }
+                Compressor.createZip(lcZipName, lstPdf.ToArray());
+                return lcZipName;
+            }
+            catch (Exception ex)
+            {
+                File.AppendAllText(string.Format("{0}log.txt", AppDomain.CurrentDomain.BaseDirectory), ex.Message);
+                return "";
+            }
+        }
+    }
+}

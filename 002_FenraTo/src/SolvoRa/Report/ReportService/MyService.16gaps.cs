@@ -1,0 +1,9 @@
+namespace SolvoRa.Report.ReportService
+{
+    public partial class MyService
+    {
+        /// <summary>The file name MyService.16 getDOSPercOfExch hands to BLLPercOfExchTurn; declared nowhere and set by nothing
+        /// (BLLPercOfExchTurn reads the period again).</summary>
+        private string clientmasterexcelfilename;
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Text;
+using BLL;
+using Model.MainReport;
+using Xunit;
+
+namespace FenraTo.MyService.Tests
+{
+    /// <summary>MyService.GenerateEntirePdf (build/EntirePdf.props) with the Lanrorex contract note (build/ContractsLanrorex.props),
+    /// as the web host creates the service; the session user (firm T2MYS) is the one MyServiceTests writes.</summary>
+    public class ContractsLanrorexTests
+    {
+        static ContractsLanrorexTests()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
+        }
+
+        static CpmmonContractEntity Row(string tcSegment, double tnNet)
+        {
+            return new CpmmonContractEntity { ClientCode = "C1", TradingCode = "C1", ClientName = "Client One", Segment = tcSegment, TranType = "CONTRACT NOTE",
+                ChargeName = "BROKERAGE", NetTotsl = tnNet, NPRINTNETVALUE = tnNet, SettleDate = new DateTime(2024, 4, 8), SettlementDate = new DateTime(2024, 4, 8) };
+        }
+
+        // The client's rows in two segments: the summary sub-report gets one line per segment and prints their count in figures and words.
+        [Fact]
+        public void Lanrorex_note_summarises_the_client_per_segment()
+        {
+            string lcData = bllBase.getDownloadPath("", false) + Guid.NewGuid() + ".bin";
+            Directory.CreateDirectory(Path.GetDirectoryName(lcData));
+            File.WriteAllBytes(lcData, Serialization.Server.Serialize(new List<CpmmonContractEntity> { Row("NSE CASH", 100), Row("NSE CASH", 50), Row("BSE CASH", 25) }));
+
+            string lcZip = new SolvoRa.Report.ReportService.MyService().GenerateEntirePdf("", "05/04/2024", new List<string> { lcData }, false, "NO",
+                (int)Model.Contracts.MCS.Lanrorex, new[] { "", "", "", "", "", "", "", "", "", "" }, "", 0, "NSE", 0, 0);
+
+            using (ZipArchive loZip = ZipFile.OpenRead(bllBase.getDownloadPath("", false) + lcZip + ".zip"))
+            using (StreamReader loReader = new StreamReader(loZip.Entries.Single().Open(), Encoding.GetEncoding(28591)))
+            {
+                string lcText = loReader.ReadToEnd();
+                Assert.Contains("(2)", lcText);        // NSE and BSE
+                Assert.Contains("Two", lcText);
+            }
+        }
+    }
+}

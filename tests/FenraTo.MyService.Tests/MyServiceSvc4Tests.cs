@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Text;
+using Oracle.ManagedDataAccess.Client;
+using Xunit;
+
+namespace FenraTo.MyService.Tests
+{
+    /// <summary>MyService.4.svc (shortage report, DP charges and JV transfer) as the web host creates the service, over rows in
+    /// the database; the session user (firm T2MYS) is the one MyServiceTests writes.</summary>
+    public class MyServiceSvc4Tests
+    {
+        const string cFirm = "T2MYS";
+
+        static MyServiceSvc4Tests()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
+        }
+
+        static void Exec(string tcSql)
+        {
+            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
+            {
+                loConn.Open();
+                new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
+            }
+        }
+
+        // DP charges: the refresh saves the clients' charges and a CSV (zipped for download); the PDF job reads the saved file
+        // back and keeps the listed DP accounts ("O") that can be settled. Its letter writes the amount in words through hidden
+        // strings (BenDPCharges.GetNoInWords), so the PDFs stop there; the clients counted before printing are checked.
+        [Fact]
+        public void DP_charges_refresh_feeds_the_csv_zip_and_the_client_pdf_job()
+        {
+            Exec("delete from ldbencharges where cfirmnumber = @F");
+            Exec("delete from ldfibs where firmnumber = @F");
+            Exec("delete from ldregistersetup where cfirmnumber = @F");
+            Exec("insert into ldregistersetup (cfirmnumber, cname) values (@F, 'DP Co')");
+            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One')");
+            Exec("insert into ldbencharges (cfirmnumber, cclientcode, cclientname, cdpid, cclientid, ndpaccounttype, ccity, npincode, dtransdate, ndpamount) values " +
+                 "(@F, 'C1', 'Client One', 'IN300', '1001', 1, 'Pune', '411001', date '2024-04-05', 150.5), (@F, 'C1', 'Client One', 'IN300', '1001', 1, 'Pune', '411001', date '2024-04-09', 49.5)," +
+                 " (@F, 'C2', 'Client Two', 'IN300', '1002', 1, 'Pune', '411001', date '2024-04-05', 20)");
+            Directory.CreateDirectory(BLL.bllBase.getDownloadPath("DPChargesAndJVTransfer"));
+            var loService = new SolvoRa.Report.ReportService.MyService();
+            string lcOutput, lcJvMsg, lcDpMsg, lcCsv;
+            Model.clsZipFile loSaved;
+
+            loService.RefreshBenChgParam(new Model.BenCharParam(), "BEN CHARGES UPDATION", "", out lcOutput, out loSaved, out lcJvMsg, out lcDpMsg, out lcCsv);
+            Model.clsZipFile loCsvZip = loService.BenChgCSV(lcCsv, "BEN CHARGES UPDATION");
+            var loCodes = new List<Model.dpChargesOffSet> { new Model.dpChargesOffSet { CDPAccounType = 1, CDPID = "IN300", CCLIENTID = "1001" }, new Model.dpChargesOffSet { CDPAccounType = 1, CDPID = "IN300", CCLIENTID = "1002" } };
+
+            Assert.Equal("3", loSaved.Records);
+            Assert.Equal("01~" + lcCsv, lcDpMsg);
+            Assert.Contains("C1,Client One,20240409,49.5", File.ReadAllText(BLL.bllBase.getDownloadPath("CSV") + lcCsv));
+            Assert.Contains(lcCsv, Encoding.ASCII.GetString(File.ReadAllBytes(loCsvZip.Path)));   // the entry's name
+            Assert.Throws<AggregateException>(() => loService.GetBenificiaryClientPDF(new DateTime(2024, 4, 1), new DateTime(2024, 4, 30), "DP Co", lcOutput, 0, "Firm", "Addr", "Yes",
+                false, false, false, new DateTime(2024, 4, 30), loCodes, "O"));
+            Assert.Equal("1", File.ReadAllText(BLL.bllBase.getDownloadPath("") + "count.txt"));   // C2 has no trading account: not settled
+        }
+
+        // Shortage in delivery: what a client sold in the settlement and has not delivered, in the XML file the service names.
+        [Fact]
+        public void Shortage_report_file_holds_the_undelivered_sales()
+        {
+            Exec("delete from sauda where firmnumber = @F");
+            Exec("delete from demat where firmnumber = @F");
+            Exec("insert into sauda (firmnumber, oowncode, exchcode, compcode, vallan, buysell, quantity) values (@F, 'C1', 'NSE', 'INFY', 5, 'S', 10), (@F, 'C1', 'NSE', 'TCS', 5, 'S', 2)");
+            Exec("insert into demat (firmnumber, clientocode, compcode, exchcode, recqty) values (@F, 'C1', 'INFY', 'NSE', 4), (@F, 'C1', 'TCS', 'NSE', 2)");
+
+            string lcFile = new SolvoRa.Report.ReportService.MyService().GetShortageReportName(new Model.ShortageDeliveryEntity { ExchangeCode = "NSE", Settlement = 5 });
+            DataTable loTable = new DataTable();
+            loTable.ReadXml(BLL.bllBase.getDownloadPath("") + lcFile);
+
+            Assert.Equal(1, loTable.Rows.Count);                       // TCS is delivered in full
+            Assert.Equal(6m, Convert.ToDecimal(loTable.Rows[0]["NSHORTQTY"]));
+        }
+
+        // A file name that leads out of the download folder is refused before anything is read.
+        [Fact]
+        public void Client_pdf_refuses_a_file_outside_the_download_folder()
+        {
+            Assert.Throws<ArgumentException>(() => new SolvoRa.Report.ReportService.MyService().GetBenificiaryClientPDF(DateTime.Today, DateTime.Today, "", "../../secret", 0, "", "", "", false, false, false,
+                DateTime.Today, new List<Model.dpChargesOffSet>(), "O"));
+        }
+    }
+}
