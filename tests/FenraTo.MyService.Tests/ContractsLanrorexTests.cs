@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Compression;
-using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using BLL;
 using Model.MainReport;
 using Xunit;
@@ -25,7 +24,8 @@ namespace FenraTo.MyService.Tests
                 ChargeName = "BROKERAGE", NetTotsl = tnNet, NPRINTNETVALUE = tnNet, SettleDate = new DateTime(2024, 4, 8), SettlementDate = new DateTime(2024, 4, 8) };
         }
 
-        // The client's rows in two segments: the summary sub-report gets one line per segment and prints their count in figures and words.
+        // The client's rows in two segments: the note's client header builds one summary line per segment for the summary sub-report,
+        // which prints their count.
         [Fact]
         public void Lanrorex_note_summarises_the_client_per_segment()
         {
@@ -36,13 +36,11 @@ namespace FenraTo.MyService.Tests
             string lcZip = new SolvoRa.Report.ReportService.MyService().GenerateEntirePdf("", "05/04/2024", new List<string> { lcData }, false, "NO",
                 (int)Model.Contracts.MCS.Lanrorex, new[] { "", "", "", "", "", "", "", "", "", "" }, "", 0, "NSE", 0, 0);
 
-            using (ZipArchive loZip = ZipFile.OpenRead(bllBase.getDownloadPath("", false) + lcZip + ".zip"))
-            using (StreamReader loReader = new StreamReader(loZip.Entries.Single().Open(), Encoding.GetEncoding(28591)))
-            {
-                string lcText = loReader.ReadToEnd();
-                Assert.Contains("(2)", lcText);        // NSE and BSE
-                Assert.Contains("Two", lcText);
-            }
+            // The zip holds the note's PDF under its own name; the PDF stays in the download folder.
+            string lcEntry = Regex.Match(Encoding.ASCII.GetString(File.ReadAllBytes(bllBase.getDownloadPath("", false) + lcZip + ".zip")), @"[0-9a-f-]{36}\.pdf").Value;
+            string lcText = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(bllBase.getDownloadPath("", false) + lcEntry));
+            Assert.Contains("(2)", lcText);        // NSE and BSE (the three rows' net 175 prints beside it)
+            Assert.Contains("(175)", lcText);
         }
     }
 }

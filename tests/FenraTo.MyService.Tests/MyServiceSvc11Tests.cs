@@ -116,6 +116,7 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void LedgerPdf_prints_the_heading_and_the_rows_of_the_data_file()
         {
+            Exec("delete from companymaster where firmnumber = @F");    // no logo: another test leaves one GDI+ cannot read
             string lcData = Path.Combine(BLL.bllBase.getDownloadPath("", false), "ledger_" + Guid.NewGuid().ToString("N") + ".xml");
             DataSet loSet = new DataSet("Ledger");
             DataTable ldt = loSet.Tables.Add("Entry");

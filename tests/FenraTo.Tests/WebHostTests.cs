@@ -120,13 +120,15 @@ namespace FenraTo.Tests
             Assert.Contains("Bill Generation Should be Completed", lcReply);
         }
 
-        // The pages: AutoScheduler without a request answers an empty page; WebForm1's fixed Admin/Admin login is refused.
+        // The pages: AutoScheduler without a request answers an empty page; WebForm1's fixed Admin/Admin login is refused;
+        // SchedulerCheck shows its form.
         [Fact]
         public void Pages_answer()
         {
             var loClient = new WebClient();
             Assert.DoesNotContain("Error", loClient.DownloadString(WebHost.Url + "AutoScheduler.aspx"));
             Assert.Contains("Data Export failed.ORA-01017", loClient.DownloadString(WebHost.Url + "WebForm1.aspx"));
+            Assert.Contains("id=\"Submit\"", loClient.DownloadString(WebHost.Url + "SchedulerCheck.aspx"));
         }
     }
 }

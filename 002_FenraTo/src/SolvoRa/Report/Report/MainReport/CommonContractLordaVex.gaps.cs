@@ -114,7 +114,7 @@ namespace SolvoRa.Report.Report.MainReport
             this.c460f50605688035a36aec569ca5f5e7b.BeforePrint += new BeforePrintEventHandler(this.lblPerMillion_BeforePrint);
             this.BeforePrint += new BeforePrintEventHandler(this.CommonContractLordaVex_BeforePrint);
             this.Parameters.AddRange(new Parameter[] { this.c199696b9f58217cf91eaef377a8b7ca2, this.c1e85d6bfa52fcc59cf60d1105cc7ef89, this.c7ddf0de92368c40cdf09c40c077aec11, this.cb6a20250b92af95299947ec08dac916e });
-            foreach (string lcName in new[] { "printdate", "SecDocFileName", "AlterNateColor", "tcExchange" })
+            foreach (string lcName in new[] { "printdate", "SecDocFileName", "AlterNateColor", "tcExchange", "FinBalFileName", "pMCSBookName", "pMCSBotName" })
                 this.Parameters.Add(new Parameter { Name = lcName, Value = "" });
             foreach (string lcName in new[] { "pMCSFormat", "tnGSTContract", "tnOriginalCopy", "pCtype" })
                 this.Parameters.Add(new Parameter { Name = lcName, Value = 0 });
@@ -131,10 +131,14 @@ namespace SolvoRa.Report.Report.MainReport
             Parameters["printdate"].Value = Date;
         }
 
-        /// <summary>Binds the client rows (ClientList, else none) through SetData.</summary>
+        /// <summary>Binds the client rows (ClientList, else those the file FilePath holds) through SetData; with neither, nothing
+        /// is bound yet (GenerateSinglePDF binds each data file).</summary>
         public void AttachDatasource(string FilePath, List<CpmmonContractEntity> ClientList = null)
         {
-            cf9c2ba9951cd83287ab3340bd25bf6f0 = ClientList ?? new List<CpmmonContractEntity>();
+            if (ClientList == null && File.Exists(FilePath))
+                ClientList = Serialization.Server.Deserialize(File.ReadAllBytes(FilePath)) as List<CpmmonContractEntity>;
+            if (ClientList == null) return;
+            cf9c2ba9951cd83287ab3340bd25bf6f0 = ClientList;
             SetData();
         }
 

@@ -90,7 +90,7 @@ namespace SolvoRa.Report.Report.MainReport
                         }
                         else
                         {
-                            var fileName = string.Format(@"{0}{1}", AppDomain.CurrentDomain.BaseDirectory, GeneratedFIleName);
+                            var fileName = GeneratedFIleName;
                             if (!File.Exists(fileName))
                                 ExportToPdf(fileName);
                             c925a95a1b81359dcb10cb6b1c6aa9f14.Add(fileName);

@@ -9,369 +9,99 @@ using Model.MainReport;
 
 namespace SolvoRa.Report.Report.MainReport
 {
-    // Designer half of CommonContract_GALVINIA that no piece holds: the plainest form, the fields its pieces use (typed from their uses),
-    // each control created in a band, every parameter the pieces read, and the members written from their calls below.
+    // Designer half of CommonContract_GALVINIA that no piece holds, in the plainest form: the fields its pieces use and
+    // no piece declares (typed from their uses), the controls, bands and parameters created by ReportDesignerGaps (labels and
+    // tables in the detail, sub-reports in the footer), every parameter the pieces read, and below the members written from
+    // their calls.
     public partial class CommonContract_GALVINIA
     {
         private DetailBand gapsDetail;
         private GroupHeaderBand gapsGroupHeader;
         private ReportFooterBand gapsReportFooter;
-        private XRLabel c00a70f0c5e728d4a8e646bc44af65710;
-        private XRLabel c013fa4be402703eb73bf3efd4493ec50;
-        private XRLabel c03e985a9da56a368c1a5b0615dce223d;
+        private XRLabel c00a70f0c5e728d4a8e646bc44af65710, c013fa4be402703eb73bf3efd4493ec50, c03e985a9da56a368c1a5b0615dce223d,
+            c0ffadf7cb516adc7d1badfa4206146ec, c118d8733144608ede81bda4f4a389726, c186ee280b57685800f3ddc6711f4bda9,
+            c1d3e2ee67f197512cd47075a607aca10, c2652c04bd530db2c273430a9941c7096, c267c1e34709545937844aa63a45e8df9,
+            c267ef5061f7d96d1f8da4a8255315dcf, c2baac41e60e5501ca4e9dc5d640459dc, c2e03dbd76285545cc481426e4c8ffc30,
+            c364327cef6050595793d329b81e19e92, c38aff2a056ccd27e6a84059c8395f18a, c402177aaf3b682f38e236835fa079889,
+            c410025bd6fc8458532bd6ea4f212dfb4, c41892954203033d2657a6003d712080c, c4401cd2c94bf00127598a8bafb61f69d,
+            c460f50605688035a36aec569ca5f5e7b, c46f92fef175a44bf5b45933e1be935b8, c49a443ac233bf6ec5f7139e5b90386df,
+            c49b5f6e087ebb481bd9a3ec2e7706bcb, c4af1bb35153264baf587fa2a150d1387, c4b82b39e0ac4d80787e09667f6c66622,
+            c51c8c45161128d8b1c2a1b2e1dfab4b6, c528e9cdf4461363896d68d4be991a311, c5404aa4f6389397dc3591f8b4f28511c,
+            c5dc69227f206c72d0ada0fb058a54265, c5dcb2e3141097026b7d8d46bd54e935b, c62296c96396886d66037dd77bac23c96,
+            c62cbb6f1409fe37854ea97afb12005a3, c633768996f10963cadc37f31551f5d99, c6453b4c75181e460e144309683c57ae5,
+            c6870e8c6a3edc7b4feb7f0a81cfd02b7, c6987d92fd0bcbc616448f7fe1ec6a948, c6c5267c52db22ddfa8b9dbe4546edac3,
+            c6d496b9c0a5c9e354e35f64f0a5dedce, c6eec162947604b4f8429863b5edfb011, c6f1db9144c1d00f25cf36fd369ae7e92,
+            c74070eff9e2d2f40d7bef69a0a099c22, c775a4c9cadd32ac9eebf668970d3f2de, c7a0291db730dade24cdf2cfe1e129e63,
+            c7b75eff602becbeec4e9e8c50194f1c4, c81676c1b6d4bf2a2b339c4ec1eb41b6a, c81d1ce11cdb122353a0be93348700697,
+            c84c2de18c434843e8e4fbb88f71ce638, c870b748b9429611145b4f0d877d82f2f, c8e626c8b8375c1642681fbb05d3290ca,
+            c8f0cc88198427c7f2f027afc25d94caa, c8f5015a927dc705aa00fab25c8a7f8ff, c93ee70be54b329fb3f461299abf1bdd7,
+            c9743598347c0577148e16f4aad51b137, c9b9990379486f664417555c579d1e665, ca72a6863c3401ee31299d808900daf72,
+            cad7a114da34096b6c0740a837768ec95, cb125f45ae082b546da947108a7a2d7cf, cb618aeae2182bf2e761498f25cd89a13,
+            cb8851b1535a7ee43dd20b21bc167fd93, cba4f3e87655b6e2cb489f815f99f8798, cc14486ac6cd390815e0f21c23899ddf1,
+            cc41f67371326dd816978abc565f7d443, ccc8b9567d4e4472c7c8267bc8bc814bd, cce27be91616e4b42c68489dcefd0b907,
+            cd47668a19500f6ecb020910f5a2dc140, cd4fa34f5f9a8555018948c2899bdcb69, cd673b987edcf0eded803cfde401b2800,
+            cd7279ba37678f01dbfad230209a514d2, cd885907bbcb911ea90345e55202cc1f4, cdd3218f6193fba09f5e58b4d38ae5864,
+            ce00a919896baf719a5642e43cab25b5a, ce458b9bd71e30430a6c5e45421928d43, ce7002701277fcfd2d13769880e6ab70c,
+            cebe2eebb142dc1e07d3f75b20f3e5bcd, cedb8839154f958d3ed3e5558bb0674c2, cef202221fefdeb3e49ebcca467b6b2ff,
+            cf7cb03ceaf156e7f313187cfbe3e8438, cf7f31f13d4416a33374c4dcf6c09bd06, cff75569197a91eb69632a3d7f0474619;
+        private XRPictureBox c0b074c300b056780f0f3ad048994983e, c2ba1406944dee48200de6fae988c06b1, c88cceeb509bc1b3f2167ffbb57b0bd4d,
+            c91acfe19b027334c617e07f27a7b80ee, cbf54657b4f7e917873b9ab6e112a09fc;
+        private Parameter c0ca94ad1c78628cc4914bacb9d6bc90a, c0d7f1801fd04e22f566a4dae29ce0bd9, c199696b9f58217cf91eaef377a8b7ca2,
+            c1e85d6bfa52fcc59cf60d1105cc7ef89, c4a35be37bdd6d9da2bfda72d0f6efcde, c63da21d577da6f68b449cb6a71b46781,
+            c69b4a17f4aa1379414f911977df8a538, c7ddf0de92368c40cdf09c40c077aec11, c8be319807f5d0e708173c79d9f6be457,
+            c91f75730363828451b72c15574e10220, ca9a5ee00c308f5ff8db92d4fa990ca35, cb6a20250b92af95299947ec08dac916e,
+            cc7f51ebc3dcf2afecd295e8ffd02a326, cd910902cb7c9b5361d6420c8a7082dd6, cda7b57c6d2f7fb66839c5acff31d7dcc,
+            cfdd32a9a731f223efff44ed7ac782fe9, cfef709b3fff7284d3dbb7ea3e812b08d;
+        private XRSubreport c19f388f2f73055e5befa26f0632e41c8, c25eb733559af01fe5f2af69bd75d498b, c39f529b6ea9fac148b76371c9d6e345c,
+            c6af30aa5b6102f406ad4ffa49b22cc60, c8eea5889209249c10e5aa77ea6002d58;
+        private int c1a9bb0baef1bec082441b214f33f9faa, c242f301b6e7966ea1b266fbe6c2788ab, c3cf9e1df5d48753d5e90892e6045ea70,
+            c6937d0996a0122c3e1fc720647c3a34c, cad80754dc922c07bd94f5efdccde931b, cc897005ee3f3117335026063cc6751ea,
+            cda74e56dcf06edf7f64a6bb058ac8abb;
+        private string[] c2adcb73f3edb7117ed16e8d5e04327fc;
+        private double c2cfec0f4d13c80443f50d4a9fd10add4, c30fd0a9ad81669d8c884afc430e597c4, c45141edafc3a54b6847576e19063a431,
+            c6b4774bff2dba830ca0c5235f1669d77, c727f09eadab5f3de0401df38f8c95608, c8fbbc0ebd505a2af3a20d435ea8eabb1,
+            c97276ee184439033aefc5c186fc4ce8a, ca0809c0835f33006ef3ba30dd1c7c233, ca759cc511185499ff37f9e49fa6c5957,
+            ce102b62da3e0d9976b22311e1bd776ca;
+        private List<CpFinanceBalance> c2df4adf7d763dad7646f1774199f1539;
+        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32;
+        private List<AdsReportImage> c5c47aee0225eedb2b145ec6322cd4094;
+        private BeforePrintEventHandler c74e67a49d24d62d6cf693c0a5f60aba4;
+        private bool c89390da3aa0774901e7429f1a0ab6054;
+        private Action c9fc3cdaab6d4cd61285c667a552e9fe7, cd36f9955d94a850df718f448e471bc37;
+        private PDFGenerated ce31033bd53cd1185b9234a823b55687f;
         private string c0645d60316ea7736aab7451be4dd2b5a = "";
         private string c07a7742a65442d70d6524e516812b207 = "";
-        private XRPictureBox c0b074c300b056780f0f3ad048994983e;
-        private Parameter c0ca94ad1c78628cc4914bacb9d6bc90a;
-        private Parameter c0d7f1801fd04e22f566a4dae29ce0bd9;
-        private XRLabel c0ffadf7cb516adc7d1badfa4206146ec;
-        private XRLabel c118d8733144608ede81bda4f4a389726;
-        private XRLabel c186ee280b57685800f3ddc6711f4bda9;
-        private Parameter c199696b9f58217cf91eaef377a8b7ca2;
-        private XRSubreport c19f388f2f73055e5befa26f0632e41c8;
-        private int c1a9bb0baef1bec082441b214f33f9faa;
-        private XRLabel c1d3e2ee67f197512cd47075a607aca10;
         private List<string> c1e42415df0309e7d322239e0d61ed6b1 = new List<string>();
-        private Parameter c1e85d6bfa52fcc59cf60d1105cc7ef89;
         private DataTable c1f873a68f610673aecfc630823be6e78 = new DataTable();
         private string c204f5f52446b4777f28fd7348532a628 = "";
-        private int c242f301b6e7966ea1b266fbe6c2788ab;
-        private XRSubreport c25eb733559af01fe5f2af69bd75d498b;
-        private XRLabel c2652c04bd530db2c273430a9941c7096;
-        private XRLabel c267c1e34709545937844aa63a45e8df9;
-        private XRLabel c267ef5061f7d96d1f8da4a8255315dcf;
-        private string[] c2adcb73f3edb7117ed16e8d5e04327fc;
-        private XRPictureBox c2ba1406944dee48200de6fae988c06b1;
-        private XRLabel c2baac41e60e5501ca4e9dc5d640459dc;
-        private double c2cfec0f4d13c80443f50d4a9fd10add4;
-        private List<CpFinanceBalance> c2df4adf7d763dad7646f1774199f1539;
-        private XRLabel c2e03dbd76285545cc481426e4c8ffc30;
-        private double c30fd0a9ad81669d8c884afc430e597c4;
         private string c35b0928d1fd0575c7f1093346e6cc61f = "";
-        private XRLabel c364327cef6050595793d329b81e19e92;
-        private XRLabel c38aff2a056ccd27e6a84059c8395f18a;
-        private XRSubreport c39f529b6ea9fac148b76371c9d6e345c;
-        private int c3cf9e1df5d48753d5e90892e6045ea70;
         private string c401c2fcb277c3eb566263220b1b2a3c0 = "";
-        private XRLabel c402177aaf3b682f38e236835fa079889;
-        private XRLabel c410025bd6fc8458532bd6ea4f212dfb4;
-        private XRLabel c41892954203033d2657a6003d712080c;
-        private XRLabel c4401cd2c94bf00127598a8bafb61f69d;
-        private double c45141edafc3a54b6847576e19063a431;
-        private XRLabel c460f50605688035a36aec569ca5f5e7b;
-        private XRLabel c46f92fef175a44bf5b45933e1be935b8;
         private string c48433bd22168f51e905915a7bb755202 = "";
-        private XRLabel c49a443ac233bf6ec5f7139e5b90386df;
-        private XRLabel c49b5f6e087ebb481bd9a3ec2e7706bcb;
-        private Parameter c4a35be37bdd6d9da2bfda72d0f6efcde;
-        private XRLabel c4af1bb35153264baf587fa2a150d1387;
-        private XRLabel c4b82b39e0ac4d80787e09667f6c66622;
-        private XRLabel c51c8c45161128d8b1c2a1b2e1dfab4b6;
-        private XRLabel c528e9cdf4461363896d68d4be991a311;
-        private XRLabel c5404aa4f6389397dc3591f8b4f28511c;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32;
         private string c5bb0eccd3b0df82a533de01cdb8e86df = "";
-        private List<AdsReportImage> c5c47aee0225eedb2b145ec6322cd4094;
-        private XRLabel c5dc69227f206c72d0ada0fb058a54265;
-        private XRLabel c5dcb2e3141097026b7d8d46bd54e935b;
-        private XRLabel c62296c96396886d66037dd77bac23c96;
-        private XRLabel c62cbb6f1409fe37854ea97afb12005a3;
-        private XRLabel c633768996f10963cadc37f31551f5d99;
-        private Parameter c63da21d577da6f68b449cb6a71b46781;
-        private XRLabel c6453b4c75181e460e144309683c57ae5;
-        private XRLabel c6870e8c6a3edc7b4feb7f0a81cfd02b7;
-        private int c6937d0996a0122c3e1fc720647c3a34c;
-        private XRLabel c6987d92fd0bcbc616448f7fe1ec6a948;
-        private Parameter c69b4a17f4aa1379414f911977df8a538;
-        private XRSubreport c6af30aa5b6102f406ad4ffa49b22cc60;
-        private double c6b4774bff2dba830ca0c5235f1669d77;
-        private XRLabel c6c5267c52db22ddfa8b9dbe4546edac3;
-        private XRLabel c6d496b9c0a5c9e354e35f64f0a5dedce;
         private DataTable c6de172d189ed1ace8ca3c81d834d553d = new DataTable();
-        private XRLabel c6eec162947604b4f8429863b5edfb011;
-        private XRLabel c6f1db9144c1d00f25cf36fd369ae7e92;
-        private double c727f09eadab5f3de0401df38f8c95608;
-        private XRLabel c74070eff9e2d2f40d7bef69a0a099c22;
-        private BeforePrintEventHandler c74e67a49d24d62d6cf693c0a5f60aba4;
         private string c757741a7df9e9472b61b5372c6a2519d = "";
-        private XRLabel c775a4c9cadd32ac9eebf668970d3f2de;
-        private XRLabel c7a0291db730dade24cdf2cfe1e129e63;
-        private XRLabel c7b75eff602becbeec4e9e8c50194f1c4;
-        private Parameter c7ddf0de92368c40cdf09c40c077aec11;
         private string c806089392f6f7b4229cf3e1ca1170e05 = "";
-        private XRLabel c81676c1b6d4bf2a2b339c4ec1eb41b6a;
-        private XRLabel c81d1ce11cdb122353a0be93348700697;
-        private XRLabel c84c2de18c434843e8e4fbb88f71ce638;
-        private XRLabel c870b748b9429611145b4f0d877d82f2f;
-        private XRPictureBox c88cceeb509bc1b3f2167ffbb57b0bd4d;
-        private bool c89390da3aa0774901e7429f1a0ab6054;
         private string c8ade9df384f518c8b93dc42a8ce00c31 = "";
-        private Parameter c8be319807f5d0e708173c79d9f6be457;
-        private XRLabel c8e626c8b8375c1642681fbb05d3290ca;
-        private XRSubreport c8eea5889209249c10e5aa77ea6002d58;
-        private XRLabel c8f0cc88198427c7f2f027afc25d94caa;
-        private XRLabel c8f5015a927dc705aa00fab25c8a7f8ff;
-        private double c8fbbc0ebd505a2af3a20d435ea8eabb1;
-        private XRPictureBox c91acfe19b027334c617e07f27a7b80ee;
-        private Parameter c91f75730363828451b72c15574e10220;
         private List<string> c925a95a1b81359dcb10cb6b1c6aa9f14 = new List<string>();
-        private XRLabel c93ee70be54b329fb3f461299abf1bdd7;
-        private double c97276ee184439033aefc5c186fc4ce8a;
-        private XRLabel c9743598347c0577148e16f4aad51b137;
-        private XRLabel c9b9990379486f664417555c579d1e665;
-        private Action c9fc3cdaab6d4cd61285c667a552e9fe7;
-        private double ca0809c0835f33006ef3ba30dd1c7c233;
         private string ca16ecf1cc113a2d5107608faaae78518 = "";
         private List<SummaryHelper> ca4ae082606e4f9967c14d3ad9e7b901a = new List<SummaryHelper>();
         private string ca66405c977e8bc481e9ff5863b0c8a8d = "";
-        private XRLabel ca72a6863c3401ee31299d808900daf72;
-        private double ca759cc511185499ff37f9e49fa6c5957;
-        private Parameter ca9a5ee00c308f5ff8db92d4fa990ca35;
-        private XRLabel cad7a114da34096b6c0740a837768ec95;
-        private int cad80754dc922c07bd94f5efdccde931b;
-        private XRLabel cb125f45ae082b546da947108a7a2d7cf;
-        private XRLabel cb618aeae2182bf2e761498f25cd89a13;
-        private Parameter cb6a20250b92af95299947ec08dac916e;
-        private XRLabel cb8851b1535a7ee43dd20b21bc167fd93;
-        private XRLabel cba4f3e87655b6e2cb489f815f99f8798;
-        private XRPictureBox cbf54657b4f7e917873b9ab6e112a09fc;
-        private XRLabel cc14486ac6cd390815e0f21c23899ddf1;
-        private XRLabel cc41f67371326dd816978abc565f7d443;
-        private Parameter cc7f51ebc3dcf2afecd295e8ffd02a326;
-        private int cc897005ee3f3117335026063cc6751ea;
-        private XRLabel ccc8b9567d4e4472c7c8267bc8bc814bd;
-        private XRLabel cce27be91616e4b42c68489dcefd0b907;
         private string cd02b111e549d55b0b303e8ac4eff0313 = "";
-        private Action cd36f9955d94a850df718f448e471bc37;
-        private XRLabel cd47668a19500f6ecb020910f5a2dc140;
-        private XRLabel cd4fa34f5f9a8555018948c2899bdcb69;
-        private XRLabel cd673b987edcf0eded803cfde401b2800;
-        private XRLabel cd7279ba37678f01dbfad230209a514d2;
-        private XRLabel cd885907bbcb911ea90345e55202cc1f4;
-        private Parameter cd910902cb7c9b5361d6420c8a7082dd6;
-        private int cda74e56dcf06edf7f64a6bb058ac8abb;
-        private Parameter cda7b57c6d2f7fb66839c5acff31d7dcc;
-        private XRLabel cdd3218f6193fba09f5e58b4d38ae5864;
         private List<Model.ReportStatus> cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
-        private XRLabel ce00a919896baf719a5642e43cab25b5a;
-        private double ce102b62da3e0d9976b22311e1bd776ca;
-        private PDFGenerated ce31033bd53cd1185b9234a823b55687f;
         private string ce4324a18046a5910a6851dd277ed2c6e = "";
-        private XRLabel ce458b9bd71e30430a6c5e45421928d43;
         private string ce5d42dbee276f5e60e9296a1aa90f6fe = "";
         private string ce6f31f8b30bc92ed99f6712ee8dc51ab = "";
-        private XRLabel ce7002701277fcfd2d13769880e6ab70c;
         private string ce8067f3c8c077a720306b15bde572e22 = "";
         private string ce86742156e4a13b3ca5b6afb129c0131 = "";
-        private XRLabel cebe2eebb142dc1e07d3f75b20f3e5bcd;
-        private XRLabel cedb8839154f958d3ed3e5558bb0674c2;
-        private XRLabel cef202221fefdeb3e49ebcca467b6b2ff;
         private SummaryHelper cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
-        private XRLabel cf7cb03ceaf156e7f313187cfbe3e8438;
-        private XRLabel cf7f31f13d4416a33374c4dcf6c09bd06;
         private List<CpmmonContractEntity> cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<CpmmonContractEntity>();
-        private Parameter cfdd32a9a731f223efff44ed7ac782fe9;
-        private Parameter cfef709b3fff7284d3dbb7ea3e812b08d;
-        private XRLabel cff75569197a91eb69632a3d7f0474619;
 
         private void InitializeComponent()
         {
-            this.gapsDetail = new DetailBand();
-            this.gapsGroupHeader = new GroupHeaderBand();
-            this.gapsReportFooter = new ReportFooterBand();
-            this.c00a70f0c5e728d4a8e646bc44af65710 = new XRLabel();
-            this.c013fa4be402703eb73bf3efd4493ec50 = new XRLabel();
-            this.c03e985a9da56a368c1a5b0615dce223d = new XRLabel();
-            this.c0b074c300b056780f0f3ad048994983e = new XRPictureBox();
-            this.c0ca94ad1c78628cc4914bacb9d6bc90a = new Parameter { Name = "c0ca94ad1c78628cc4914bacb9d6bc90a", Value = "" };
-            this.c0d7f1801fd04e22f566a4dae29ce0bd9 = new Parameter { Name = "c0d7f1801fd04e22f566a4dae29ce0bd9", Value = "" };
-            this.c0ffadf7cb516adc7d1badfa4206146ec = new XRLabel();
-            this.c118d8733144608ede81bda4f4a389726 = new XRLabel();
-            this.c186ee280b57685800f3ddc6711f4bda9 = new XRLabel();
             this.c199696b9f58217cf91eaef377a8b7ca2 = new Parameter { Name = "c199696b9f58217cf91eaef377a8b7ca2", Value = false };
-            this.c19f388f2f73055e5befa26f0632e41c8 = new XRSubreport();
-            this.c1d3e2ee67f197512cd47075a607aca10 = new XRLabel();
-            this.c1e85d6bfa52fcc59cf60d1105cc7ef89 = new Parameter { Name = "c1e85d6bfa52fcc59cf60d1105cc7ef89", Value = "" };
-            this.c25eb733559af01fe5f2af69bd75d498b = new XRSubreport();
-            this.c2652c04bd530db2c273430a9941c7096 = new XRLabel();
-            this.c267c1e34709545937844aa63a45e8df9 = new XRLabel();
-            this.c267ef5061f7d96d1f8da4a8255315dcf = new XRLabel();
-            this.c2ba1406944dee48200de6fae988c06b1 = new XRPictureBox();
-            this.c2baac41e60e5501ca4e9dc5d640459dc = new XRLabel();
-            this.c2e03dbd76285545cc481426e4c8ffc30 = new XRLabel();
-            this.c364327cef6050595793d329b81e19e92 = new XRLabel();
-            this.c38aff2a056ccd27e6a84059c8395f18a = new XRLabel();
-            this.c39f529b6ea9fac148b76371c9d6e345c = new XRSubreport();
-            this.c402177aaf3b682f38e236835fa079889 = new XRLabel();
-            this.c410025bd6fc8458532bd6ea4f212dfb4 = new XRLabel();
-            this.c41892954203033d2657a6003d712080c = new XRLabel();
-            this.c4401cd2c94bf00127598a8bafb61f69d = new XRLabel();
-            this.c460f50605688035a36aec569ca5f5e7b = new XRLabel();
-            this.c46f92fef175a44bf5b45933e1be935b8 = new XRLabel();
-            this.c49a443ac233bf6ec5f7139e5b90386df = new XRLabel();
-            this.c49b5f6e087ebb481bd9a3ec2e7706bcb = new XRLabel();
-            this.c4a35be37bdd6d9da2bfda72d0f6efcde = new Parameter { Name = "c4a35be37bdd6d9da2bfda72d0f6efcde", Value = "" };
-            this.c4af1bb35153264baf587fa2a150d1387 = new XRLabel();
-            this.c4b82b39e0ac4d80787e09667f6c66622 = new XRLabel();
-            this.c51c8c45161128d8b1c2a1b2e1dfab4b6 = new XRLabel();
-            this.c528e9cdf4461363896d68d4be991a311 = new XRLabel();
-            this.c5404aa4f6389397dc3591f8b4f28511c = new XRLabel();
-            this.c5dc69227f206c72d0ada0fb058a54265 = new XRLabel();
-            this.c5dcb2e3141097026b7d8d46bd54e935b = new XRLabel();
-            this.c62296c96396886d66037dd77bac23c96 = new XRLabel();
-            this.c62cbb6f1409fe37854ea97afb12005a3 = new XRLabel();
-            this.c633768996f10963cadc37f31551f5d99 = new XRLabel();
-            this.c63da21d577da6f68b449cb6a71b46781 = new Parameter { Name = "c63da21d577da6f68b449cb6a71b46781", Value = "" };
-            this.c6453b4c75181e460e144309683c57ae5 = new XRLabel();
-            this.c6870e8c6a3edc7b4feb7f0a81cfd02b7 = new XRLabel();
-            this.c6987d92fd0bcbc616448f7fe1ec6a948 = new XRLabel();
-            this.c69b4a17f4aa1379414f911977df8a538 = new Parameter { Name = "c69b4a17f4aa1379414f911977df8a538", Value = "" };
-            this.c6af30aa5b6102f406ad4ffa49b22cc60 = new XRSubreport();
-            this.c6c5267c52db22ddfa8b9dbe4546edac3 = new XRLabel();
-            this.c6d496b9c0a5c9e354e35f64f0a5dedce = new XRLabel();
-            this.c6eec162947604b4f8429863b5edfb011 = new XRLabel();
-            this.c6f1db9144c1d00f25cf36fd369ae7e92 = new XRLabel();
-            this.c74070eff9e2d2f40d7bef69a0a099c22 = new XRLabel();
-            this.c775a4c9cadd32ac9eebf668970d3f2de = new XRLabel();
-            this.c7a0291db730dade24cdf2cfe1e129e63 = new XRLabel();
-            this.c7b75eff602becbeec4e9e8c50194f1c4 = new XRLabel();
-            this.c7ddf0de92368c40cdf09c40c077aec11 = new Parameter { Name = "c7ddf0de92368c40cdf09c40c077aec11", Value = "" };
-            this.c81676c1b6d4bf2a2b339c4ec1eb41b6a = new XRLabel();
-            this.c81d1ce11cdb122353a0be93348700697 = new XRLabel();
-            this.c84c2de18c434843e8e4fbb88f71ce638 = new XRLabel();
-            this.c870b748b9429611145b4f0d877d82f2f = new XRLabel();
-            this.c88cceeb509bc1b3f2167ffbb57b0bd4d = new XRPictureBox();
-            this.c8be319807f5d0e708173c79d9f6be457 = new Parameter { Name = "c8be319807f5d0e708173c79d9f6be457", Value = "" };
-            this.c8e626c8b8375c1642681fbb05d3290ca = new XRLabel();
-            this.c8eea5889209249c10e5aa77ea6002d58 = new XRSubreport();
-            this.c8f0cc88198427c7f2f027afc25d94caa = new XRLabel();
-            this.c8f5015a927dc705aa00fab25c8a7f8ff = new XRLabel();
-            this.c91acfe19b027334c617e07f27a7b80ee = new XRPictureBox();
-            this.c91f75730363828451b72c15574e10220 = new Parameter { Name = "c91f75730363828451b72c15574e10220", Value = "" };
-            this.c93ee70be54b329fb3f461299abf1bdd7 = new XRLabel();
-            this.c9743598347c0577148e16f4aad51b137 = new XRLabel();
-            this.c9b9990379486f664417555c579d1e665 = new XRLabel();
-            this.ca72a6863c3401ee31299d808900daf72 = new XRLabel();
-            this.ca9a5ee00c308f5ff8db92d4fa990ca35 = new Parameter { Name = "ca9a5ee00c308f5ff8db92d4fa990ca35", Value = "" };
-            this.cad7a114da34096b6c0740a837768ec95 = new XRLabel();
-            this.cb125f45ae082b546da947108a7a2d7cf = new XRLabel();
-            this.cb618aeae2182bf2e761498f25cd89a13 = new XRLabel();
-            this.cb6a20250b92af95299947ec08dac916e = new Parameter { Name = "cb6a20250b92af95299947ec08dac916e", Value = "" };
-            this.cb8851b1535a7ee43dd20b21bc167fd93 = new XRLabel();
-            this.cba4f3e87655b6e2cb489f815f99f8798 = new XRLabel();
-            this.cbf54657b4f7e917873b9ab6e112a09fc = new XRPictureBox();
-            this.cc14486ac6cd390815e0f21c23899ddf1 = new XRLabel();
-            this.cc41f67371326dd816978abc565f7d443 = new XRLabel();
-            this.cc7f51ebc3dcf2afecd295e8ffd02a326 = new Parameter { Name = "cc7f51ebc3dcf2afecd295e8ffd02a326", Value = "" };
-            this.ccc8b9567d4e4472c7c8267bc8bc814bd = new XRLabel();
-            this.cce27be91616e4b42c68489dcefd0b907 = new XRLabel();
-            this.cd47668a19500f6ecb020910f5a2dc140 = new XRLabel();
-            this.cd4fa34f5f9a8555018948c2899bdcb69 = new XRLabel();
-            this.cd673b987edcf0eded803cfde401b2800 = new XRLabel();
-            this.cd7279ba37678f01dbfad230209a514d2 = new XRLabel();
-            this.cd885907bbcb911ea90345e55202cc1f4 = new XRLabel();
-            this.cd910902cb7c9b5361d6420c8a7082dd6 = new Parameter { Name = "cd910902cb7c9b5361d6420c8a7082dd6", Value = "" };
-            this.cda7b57c6d2f7fb66839c5acff31d7dcc = new Parameter { Name = "cda7b57c6d2f7fb66839c5acff31d7dcc", Value = "" };
-            this.cdd3218f6193fba09f5e58b4d38ae5864 = new XRLabel();
-            this.ce00a919896baf719a5642e43cab25b5a = new XRLabel();
-            this.ce458b9bd71e30430a6c5e45421928d43 = new XRLabel();
-            this.ce7002701277fcfd2d13769880e6ab70c = new XRLabel();
-            this.cebe2eebb142dc1e07d3f75b20f3e5bcd = new XRLabel();
-            this.cedb8839154f958d3ed3e5558bb0674c2 = new XRLabel();
-            this.cef202221fefdeb3e49ebcca467b6b2ff = new XRLabel();
-            this.cf7cb03ceaf156e7f313187cfbe3e8438 = new XRLabel();
-            this.cf7f31f13d4416a33374c4dcf6c09bd06 = new XRLabel();
-            this.cfdd32a9a731f223efff44ed7ac782fe9 = new Parameter { Name = "cfdd32a9a731f223efff44ed7ac782fe9", Value = "" };
-            this.cfef709b3fff7284d3dbb7ea3e812b08d = new Parameter { Name = "cfef709b3fff7284d3dbb7ea3e812b08d", Value = "" };
-            this.cff75569197a91eb69632a3d7f0474619 = new XRLabel();
-            this.gapsDetail.Controls.Add(this.c00a70f0c5e728d4a8e646bc44af65710);
-            this.gapsDetail.Controls.Add(this.c013fa4be402703eb73bf3efd4493ec50);
-            this.gapsDetail.Controls.Add(this.c03e985a9da56a368c1a5b0615dce223d);
-            this.gapsDetail.Controls.Add(this.c0ffadf7cb516adc7d1badfa4206146ec);
-            this.gapsDetail.Controls.Add(this.c118d8733144608ede81bda4f4a389726);
-            this.gapsDetail.Controls.Add(this.c186ee280b57685800f3ddc6711f4bda9);
-            this.gapsDetail.Controls.Add(this.c1d3e2ee67f197512cd47075a607aca10);
-            this.gapsDetail.Controls.Add(this.c2652c04bd530db2c273430a9941c7096);
-            this.gapsDetail.Controls.Add(this.c267c1e34709545937844aa63a45e8df9);
-            this.gapsDetail.Controls.Add(this.c267ef5061f7d96d1f8da4a8255315dcf);
-            this.gapsDetail.Controls.Add(this.c2baac41e60e5501ca4e9dc5d640459dc);
-            this.gapsDetail.Controls.Add(this.c2e03dbd76285545cc481426e4c8ffc30);
-            this.gapsDetail.Controls.Add(this.c364327cef6050595793d329b81e19e92);
-            this.gapsDetail.Controls.Add(this.c38aff2a056ccd27e6a84059c8395f18a);
-            this.gapsDetail.Controls.Add(this.c402177aaf3b682f38e236835fa079889);
-            this.gapsDetail.Controls.Add(this.c410025bd6fc8458532bd6ea4f212dfb4);
-            this.gapsDetail.Controls.Add(this.c41892954203033d2657a6003d712080c);
-            this.gapsDetail.Controls.Add(this.c4401cd2c94bf00127598a8bafb61f69d);
-            this.gapsDetail.Controls.Add(this.c460f50605688035a36aec569ca5f5e7b);
-            this.gapsDetail.Controls.Add(this.c46f92fef175a44bf5b45933e1be935b8);
-            this.gapsDetail.Controls.Add(this.c49a443ac233bf6ec5f7139e5b90386df);
-            this.gapsDetail.Controls.Add(this.c49b5f6e087ebb481bd9a3ec2e7706bcb);
-            this.gapsDetail.Controls.Add(this.c4af1bb35153264baf587fa2a150d1387);
-            this.gapsDetail.Controls.Add(this.c4b82b39e0ac4d80787e09667f6c66622);
-            this.gapsDetail.Controls.Add(this.c51c8c45161128d8b1c2a1b2e1dfab4b6);
-            this.gapsDetail.Controls.Add(this.c528e9cdf4461363896d68d4be991a311);
-            this.gapsDetail.Controls.Add(this.c5404aa4f6389397dc3591f8b4f28511c);
-            this.gapsDetail.Controls.Add(this.c5dc69227f206c72d0ada0fb058a54265);
-            this.gapsDetail.Controls.Add(this.c5dcb2e3141097026b7d8d46bd54e935b);
-            this.gapsDetail.Controls.Add(this.c62296c96396886d66037dd77bac23c96);
-            this.gapsDetail.Controls.Add(this.c62cbb6f1409fe37854ea97afb12005a3);
-            this.gapsDetail.Controls.Add(this.c633768996f10963cadc37f31551f5d99);
-            this.gapsDetail.Controls.Add(this.c6453b4c75181e460e144309683c57ae5);
-            this.gapsDetail.Controls.Add(this.c6870e8c6a3edc7b4feb7f0a81cfd02b7);
-            this.gapsDetail.Controls.Add(this.c6987d92fd0bcbc616448f7fe1ec6a948);
-            this.gapsDetail.Controls.Add(this.c6c5267c52db22ddfa8b9dbe4546edac3);
-            this.gapsDetail.Controls.Add(this.c6d496b9c0a5c9e354e35f64f0a5dedce);
-            this.gapsDetail.Controls.Add(this.c6eec162947604b4f8429863b5edfb011);
-            this.gapsDetail.Controls.Add(this.c6f1db9144c1d00f25cf36fd369ae7e92);
-            this.gapsDetail.Controls.Add(this.c74070eff9e2d2f40d7bef69a0a099c22);
-            this.gapsDetail.Controls.Add(this.c775a4c9cadd32ac9eebf668970d3f2de);
-            this.gapsDetail.Controls.Add(this.c7a0291db730dade24cdf2cfe1e129e63);
-            this.gapsDetail.Controls.Add(this.c7b75eff602becbeec4e9e8c50194f1c4);
-            this.gapsDetail.Controls.Add(this.c81676c1b6d4bf2a2b339c4ec1eb41b6a);
-            this.gapsDetail.Controls.Add(this.c81d1ce11cdb122353a0be93348700697);
-            this.gapsDetail.Controls.Add(this.c84c2de18c434843e8e4fbb88f71ce638);
-            this.gapsDetail.Controls.Add(this.c870b748b9429611145b4f0d877d82f2f);
-            this.gapsDetail.Controls.Add(this.c8e626c8b8375c1642681fbb05d3290ca);
-            this.gapsDetail.Controls.Add(this.c8f0cc88198427c7f2f027afc25d94caa);
-            this.gapsDetail.Controls.Add(this.c8f5015a927dc705aa00fab25c8a7f8ff);
-            this.gapsDetail.Controls.Add(this.c93ee70be54b329fb3f461299abf1bdd7);
-            this.gapsDetail.Controls.Add(this.c9743598347c0577148e16f4aad51b137);
-            this.gapsDetail.Controls.Add(this.c9b9990379486f664417555c579d1e665);
-            this.gapsDetail.Controls.Add(this.ca72a6863c3401ee31299d808900daf72);
-            this.gapsDetail.Controls.Add(this.cad7a114da34096b6c0740a837768ec95);
-            this.gapsDetail.Controls.Add(this.cb125f45ae082b546da947108a7a2d7cf);
-            this.gapsDetail.Controls.Add(this.cb618aeae2182bf2e761498f25cd89a13);
-            this.gapsDetail.Controls.Add(this.cb8851b1535a7ee43dd20b21bc167fd93);
-            this.gapsDetail.Controls.Add(this.cba4f3e87655b6e2cb489f815f99f8798);
-            this.gapsDetail.Controls.Add(this.cc14486ac6cd390815e0f21c23899ddf1);
-            this.gapsDetail.Controls.Add(this.cc41f67371326dd816978abc565f7d443);
-            this.gapsDetail.Controls.Add(this.ccc8b9567d4e4472c7c8267bc8bc814bd);
-            this.gapsDetail.Controls.Add(this.cce27be91616e4b42c68489dcefd0b907);
-            this.gapsDetail.Controls.Add(this.cd47668a19500f6ecb020910f5a2dc140);
-            this.gapsDetail.Controls.Add(this.cd4fa34f5f9a8555018948c2899bdcb69);
-            this.gapsDetail.Controls.Add(this.cd673b987edcf0eded803cfde401b2800);
-            this.gapsDetail.Controls.Add(this.cd7279ba37678f01dbfad230209a514d2);
-            this.gapsDetail.Controls.Add(this.cd885907bbcb911ea90345e55202cc1f4);
-            this.gapsDetail.Controls.Add(this.cdd3218f6193fba09f5e58b4d38ae5864);
-            this.gapsDetail.Controls.Add(this.ce00a919896baf719a5642e43cab25b5a);
-            this.gapsDetail.Controls.Add(this.ce458b9bd71e30430a6c5e45421928d43);
-            this.gapsDetail.Controls.Add(this.ce7002701277fcfd2d13769880e6ab70c);
-            this.gapsDetail.Controls.Add(this.cebe2eebb142dc1e07d3f75b20f3e5bcd);
-            this.gapsDetail.Controls.Add(this.cedb8839154f958d3ed3e5558bb0674c2);
-            this.gapsDetail.Controls.Add(this.cef202221fefdeb3e49ebcca467b6b2ff);
-            this.gapsDetail.Controls.Add(this.cf7cb03ceaf156e7f313187cfbe3e8438);
-            this.gapsDetail.Controls.Add(this.cf7f31f13d4416a33374c4dcf6c09bd06);
-            this.gapsDetail.Controls.Add(this.cff75569197a91eb69632a3d7f0474619);
-            this.gapsReportFooter.Controls.Add(this.c0b074c300b056780f0f3ad048994983e);
-            this.gapsReportFooter.Controls.Add(this.c19f388f2f73055e5befa26f0632e41c8);
-            this.gapsReportFooter.Controls.Add(this.c25eb733559af01fe5f2af69bd75d498b);
-            this.gapsReportFooter.Controls.Add(this.c2ba1406944dee48200de6fae988c06b1);
-            this.gapsReportFooter.Controls.Add(this.c39f529b6ea9fac148b76371c9d6e345c);
-            this.gapsReportFooter.Controls.Add(this.c6af30aa5b6102f406ad4ffa49b22cc60);
-            this.gapsReportFooter.Controls.Add(this.c88cceeb509bc1b3f2167ffbb57b0bd4d);
-            this.gapsReportFooter.Controls.Add(this.c8eea5889209249c10e5aa77ea6002d58);
-            this.gapsReportFooter.Controls.Add(this.c91acfe19b027334c617e07f27a7b80ee);
-            this.gapsReportFooter.Controls.Add(this.cbf54657b4f7e917873b9ab6e112a09fc);
+
+            ReportDesignerGaps.CreateDeclared(this);
+            ReportDesignerGaps.Place(this, this.detail, this.reportFooter);
             this.Parameters.Add(new Parameter { Name = "AlterNateColor", Value = "" });
             this.Parameters.Add(new Parameter { Name = "FinBalFileName", Value = "" });
             this.Parameters.Add(new Parameter { Name = "IsAboveAdv", Value = false });
@@ -393,7 +123,7 @@ namespace SolvoRa.Report.Report.MainReport
             this.Parameters.Add(new Parameter { Name = "pi_ReportSource", Value = 0 });
             this.Parameters.Add(new Parameter { Name = "trtype", Value = 0 });
             InitializeGaps();
-            this.Bands.AddRange(new Band[] { this.gapsGroupHeader, this.gapsDetail, this.gapsReportFooter });
+            this.Bands.AddRange(new Band[] { this.gapsGroupHeader, this.detail, this.reportFooter, this.topMargin, this.bottomMargin, this.pageFooter });
         }
 
         // Codes, group names and field/caption names the pieces compare with or read: they stand nowhere, so each holds its own name.
