@@ -23,8 +23,12 @@ namespace BLL
         public clsZipFile getNetFinalDelivery(int tnAngleSelection, string tcFirmNumber, DateTime tdPOADate, int tnOpCriteria, string tcDrFilter, string tcCrFilter, int tnCurrentFirm,
             string tcProductCode, int tnOnlymismatch, bool tlFlag)
         {
-            string p;
-            return bllRowMapper.ZipTable(getNetFinalDeliverydt(tnAngleSelection, tcFirmNumber, tdPOADate, tnOpCriteria, tcDrFilter, tcCrFilter, tnCurrentFirm, tcProductCode, tnOnlymismatch), "NetFinalDelivery", out p);
+            DataTable loTable = getNetFinalDeliverydt(tnAngleSelection, tcFirmNumber, tdPOADate, tnOpCriteria, tcDrFilter, tcCrFilter, tnCurrentFirm, tcProductCode, tnOnlymismatch);
+            loTable.TableName = "NetFinalDelivery";
+            // saved in the download folder: the caller (duplex DuplexMethod "NetReport") sends the file by its ZipName
+            clsZipFile loZip = Compressor.Execute(loTable, true, true);
+            loZip.Records = loTable.Rows.Count.ToString();
+            return loZip;
         }
     }
 }

@@ -5,7 +5,7 @@ using System.Data;
 namespace Model
 {
     [Serializable]
-    public class tblSubBrokDtl
+    public partial class tblSubBrokDtl
     {
     }
 }

@@ -32,6 +32,7 @@ namespace SolvoRa.Report.ReportService
                     FileName = arrFileName[0];
                     tnAscFont = Convert.ToInt32(arrFileName[1]);
                 }
+                mcContractDataSet = FileName;
                 string tcFunctionalityName = "REPORT_DILIVERY_SECTION";
                 if (getFunctionalityDetails == null)
                     new bllLDClassLibrary(CurrentUser).OptionHistory("REPORT", tcFunctionalityName, 2111, "GENERATE_CONTRACT_PDF_METHOD", "", "", 0, true, 1);

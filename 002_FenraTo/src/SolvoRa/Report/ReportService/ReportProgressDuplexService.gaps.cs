@@ -109,7 +109,7 @@ namespace SolvoRa.Report.ReportService
         private Report.QueryData.BrokingStatement.initialMarginRpt getintmgn(DataSet customDataSource, string SstDt) { return initialMargin(customDataSource, SstDt); }
 
         // GenerateContractPdf's workers, one per contract-note format: each prints the contract note
-        // of one data file to PDF as GetDataCommon (piece .3.svc) does, the PDF going to CallVack.
+        // of one client data file against the data set file as GeneratePdfOrg (piece .3.svc) does, the PDF going to CallVack.
         private void PrintToPdf(string DataFile, string Date, string tcTag, string AlterNateColor, int pMCSFormat, int tnSquence, int tnAscFont, string tcPropertyFileName, string tcDigitalprovider, int tnOriginalCopy) { PrintContractPdf(DataFile, Date); }
         private void PrintToPdfADS_MAS(string DataFile, string Date, string tcTag, string AlterNateColor, int pMCSFormat, int tnSquence, int tnAscFont, string tcPropertyFileName, string tcDigitalprovider, int tnOriginalCopy) { PrintContractPdf(DataFile, Date); }
         private void PrintToPdfADSImage(string DataFile, string Date, string tcTag, string AlterNateColor, int pMCSFormat, int tnSquence, int tnAscFont, string tcPropertyFileName, string tcDigitalprovider, int tnOriginalCopy) { PrintContractPdf(DataFile, Date); }
@@ -122,6 +122,9 @@ namespace SolvoRa.Report.ReportService
         private void PrintToPdfRTAA(string DataFile, string Date, string tcTag, string AlterNateColor, int pMCSFormat, int tnSquence, int tnAscFont, string tcDigitalprovider, int tnOriginalCopy) { PrintContractPdf(DataFile, Date); }
         private void PrintToPdfRTAP(string DataFile, string Date, string tcTag, string AlterNateColor, int pMCSFormat, int tnSquence, int tnAscFont, string tcDigitalprovider, int tnOriginalCopy) { PrintContractPdf(DataFile, Date); }
 
+        // The contract data set (GenerateContractPdf's FileName) the workers print their client data file against.
+        string mcContractDataSet;
+
         private void PrintContractPdf(string DataFile, string Date)
         {
             Report.MainReport.CommonContract static_report = new Report.MainReport.CommonContract(Date, DataFile, CurrentUser.FirmNumber);
@@ -130,7 +133,7 @@ namespace SolvoRa.Report.ReportService
             static_report.Parameters["PrintToPdf"].Value = true;
             static_report.Parameters["PrintToPrinter"].Value = false;
             static_report.PDFGenerates += new Report.MainReport.CommonContract.PDFGenerated(this.CallVack);
-            static_report.AttachDatasource(DataFile, null);
+            static_report.AttachDatasource(mcContractDataSet, null);
             static_report.Dispose();
         }
 

@@ -59,7 +59,7 @@ namespace SolvoRa.Report.ReportService
                 DataSet ds = new DataSet();
                 string lcPassword = "0,0";
                 lcPassword = getPassProtect(CurrentUser);
-                    string[] lrespass = lcPassword.Split(',');
+                    string[] lrespass = lcPassword.Split('-');
                     Int16 iPassStyle = Int16.Parse(lrespass[0]);
                     Int16 iProtection = Int16.Parse(lrespass[1]);
                     var logo = new bllLDClassLibrary(CurrentUser).GetCompanyLogo(CurrentUser.FirmNumber,CurrentUser.FinancialYear);

@@ -33,7 +33,7 @@ namespace FenraTo.Web.Reports
                 DuplexReportLayout.Build(loReport, ldsRow, "PlRow");
                 loReport.ExportToPdf(lcFile);
             }
-            if (!string.IsNullOrWhiteSpace(mcDownloadDir) && Directory.Exists(mcDownloadDir))
+            if (!string.IsNullOrWhiteSpace(mcDownloadDir) && Directory.Exists(mcDownloadDir) && Path.GetFullPath(Path.Combine(mcDownloadDir, "x")) != Path.GetFullPath(Path.Combine(Path.GetDirectoryName(lcFile), "x")))
                 File.Copy(lcFile, Path.Combine(mcDownloadDir, Path.GetFileName(lcFile)), true);
         }
     }

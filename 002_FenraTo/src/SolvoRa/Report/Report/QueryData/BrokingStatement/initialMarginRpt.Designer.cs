@@ -62,7 +62,8 @@ namespace SolvoRa.Report.Report.QueryData.BrokingStatement
             }
             this.xrParameter2 = new Parameter { Name = "xrParameter2", Value = "0" };
             this.Parameters.AddRange(new Parameter[] { this.xrParameter2, new Parameter { Name = "GroupWiseMargin", Value = "0" },
-                new Parameter { Name = "CurrentDataSource", Value = "" }, new Parameter { Name = "Custodian", Value = "" }, new Parameter { Name = "FromDt", Value = "" } });
+                new Parameter { Name = "CurrentDataSource", Value = "" }, new Parameter { Name = "Custodian", Value = "" }, new Parameter { Name = "FromDt", Value = "" },
+                new Parameter { Name = "ClearingParticipant", Value = "" }, new Parameter { Name = "SstDt", Value = "" } });
             this.Bands.AddRange(new Band[] { this.TopMargin, this.ReportHeader, this.Detail, this.BottomMargin });
             this.Bands.AddRange(laReports);
         }

@@ -1,0 +1,110 @@
+using System;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
+using Oracle.ManagedDataAccess.Client;
+using SolvoRa.Report.ReportService;
+using Xunit;
+
+namespace FenraTo.Duplex.Tests
+{
+    // The mobile service's jobs (LDMobClientService as its web host creates it, outside a call: no request token), each on
+    // rows put into the database first, reading back the file the job writes.
+    public class MobClientJobsTests
+    {
+        private static readonly string gcFirm = "H6" + (Environment.TickCount % 100000);
+
+        private static void Exec(string tcSql, params object[] taParams)
+        {
+            using (OracleConnection loConn = new OracleConnection("Data Source=LDBO;User Id=ldbo;Password=ldbo"))
+            using (OracleCommand loCmd = new OracleCommand(tcSql, loConn) { BindByName = true })
+            {
+                for (int i = 0; i < taParams.Length; i += 2) loCmd.Parameters.Add(new OracleParameter((string)taParams[i], taParams[i + 1]));
+                loConn.Open();
+                loCmd.ExecuteNonQuery();
+            }
+        }
+
+        // The depository calls carry the user and client encrypted with the data string as IV (no AesKey configured here).
+        private static string Encrypt(string tcValue)
+        {
+            using (Aes loAes = Aes.Create())
+            {
+                byte[] laIv = new byte[16];
+                Encoding.UTF8.GetBytes("LDBO").CopyTo(laIv, 0);
+                loAes.Key = new byte[32];
+                loAes.IV = laIv;
+                byte[] laBytes = Encoding.UTF8.GetBytes(tcValue);
+                using (ICryptoTransform loEnc = loAes.CreateEncryptor())
+                    return Convert.ToBase64String(loEnc.TransformFinalBlock(laBytes, 0, laBytes.Length));
+            }
+        }
+
+        private static int DpAccount(string tcClient, string tcBoid, string tcIsin, int tnQty)
+        {
+            int lnDp = 79000 + Environment.TickCount % 1000;
+            Exec("insert into ldclientdp values (:f, :c, :b, 'IN300', :d)", "f", gcFirm, "c", tcClient, "b", tcBoid, "d", lnDp);
+            Exec("insert into tblboholdingnew (nfirmnumber, cclientboid, cisincode, nholdingqty, nholdingtype, dholdingdate) values (:d, :b, :i, :q, 1, :dt)",
+                "d", lnDp, "b", tcBoid, "i", tcIsin, "q", tnQty, "dt", new DateTime(2024, 5, 2));
+            return lnDp;
+        }
+
+        // NSDL holding statement (getSELVOTECReportPDF "HOLDINGSTMT"): the client's DP account is found from its trading code,
+        // its holdings of the period are printed; an empty client code is answered with a message.
+        [Fact]
+        public void SelvotecHolding_prints_the_clients_dp_holdings()
+        {
+            DpAccount("N01", "BON" + gcFirm, "INE0N1", 25);
+
+            string lcUrl = new LDMobClientService().getSELVOTECReportPDF(Encrypt("N01"), "01-05-2024", "31-05-2024", Encrypt("ldbo"), "ldbo", "LDBO", gcFirm, "2024-2025", "", "HOLDINGSTMT", "P");
+
+            Assert.EndsWith("/AldeRiaReport/ClientStatementN01.pdf", lcUrl);
+            string lcPdf = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "ClientStatementN01.pdf");
+            Assert.Contains("(BON" + gcFirm + ")", lcPdf);
+            Assert.Contains("(INE0N1)", lcPdf);
+            Assert.Contains("(25)", lcPdf);
+            Assert.Equal("Client Code is not available", new LDMobClientService().getSELVOTECReportPDF("", "01-05-2024", "31-05-2024", Encrypt("ldbo"), "ldbo", "LDBO", gcFirm, "2024-2025", "", "HOLDINGSTMT", "P"));
+        }
+
+        // CDSL holding statement (getCDSLReportPDF, option "HoldingStatement"): the BO account's holding statement file.
+        [Fact]
+        public void CdslHolding_prints_the_bo_account()
+        {
+            int lnDp = DpAccount("C01", "BOC" + gcFirm, "INE0C1", 7);
+
+            string lcResult = new LDMobClientService().getCDSLReportPDF(Encrypt("C01"), "BOC" + gcFirm, "01-05-2024", "31-05-2024", Encrypt("ldbo"), "ldbo", "LDBO", gcFirm, "2024-2025", "", lnDp, "CDSLHOLD", "HoldingStatement");
+
+            Assert.Equal("File¿Documents/C01_HoldingStatement.pdf", lcResult);
+            string lcPdf = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "C01_HoldingStatement.pdf"));
+            Assert.Contains("(BOC" + gcFirm + ")", lcPdf);
+            Assert.Contains("(IN300)", lcPdf);
+        }
+
+        // The client lookup of the interest/ageing statement refuses a client the client master does not hold.
+        [Fact]
+        public void AgeingRunningBalance_refuses_an_unknown_client()
+        {
+            Exception loError = Assert.ThrowsAny<Exception>(() => new LDMobClientService().getAgeingRunningBalPDF("NOSUCH", new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), 0, 0, 0, 0, 0, 0, 0,
+                "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "", "INTCALC", "PDF"));
+            Assert.Equal("Client code Not found", loError.Message);
+        }
+
+        // Span margin accepts only the normal ("NRML") and out-of-window ("OOW") options; the illiquid scrip and stock
+        // across categories reports refuse a period with no rows.
+        [Fact]
+        public void Margin_and_scrip_reports_refuse_a_bad_option_or_an_empty_period()
+        {
+            LDMobClientService loService = new LDMobClientService();
+            Assert.Equal("Invalid Report Option", Assert.ThrowsAny<Exception>(() => loService.getSpanMarginConc(new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), "XYZ", "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "")).Message);
+            Assert.Equal("No orders available for the criteria provided", Assert.ThrowsAny<Exception>(() => loService.getIlliquidScrip("01-May-2024", "31-May-2024", "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "", "", "PDF")).Message);
+            Assert.Equal("No Scrip details for the criteria provided", Assert.ThrowsAny<Exception>(() => loService.getStockAcrossCategories("NOSUCH", new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "", "", "PDF")).Message);
+        }
+
+        // test: the value back with its URL-encoded and decoded forms.
+        [Fact]
+        public void Test_echoes_the_value_encoded_and_decoded()
+        {
+            Assert.Equal("a b&c////////////a+b%26c ///////////a b&c", new LDMobClientService().test("a b&c"));
+        }
+    }
+}
