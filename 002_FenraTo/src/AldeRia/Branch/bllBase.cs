@@ -1,10 +1,5 @@
 using System;
-using AldeRia.DataSet;
 using Model;
-using AldeRia.DataSet.dsOrderTableAdapters;
-using AldeRia.DataSet.dsShoppingTableAdapters;
-using AldeRia.DataSet.dsReportTableAdapters;
-using LD.System;
 
 namespace AldeRia.Branch
 {
