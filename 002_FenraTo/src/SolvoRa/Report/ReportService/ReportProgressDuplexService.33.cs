@@ -217,7 +217,7 @@ namespace SolvoRa.Report.ReportService
 
         #region getDownloadPath
 
-        public string getDownloadPath(string Key, bool lastSlash = true, string budget = null)
+        public string getDownloadPath(string Key, bool lastSlash, string budget)
         {
             return BLL.bllBase.getDownloadPath(Key, lastSlash);
         }
