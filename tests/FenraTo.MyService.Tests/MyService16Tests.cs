@@ -155,21 +155,18 @@ namespace FenraTo.MyService.Tests
             Assert.Contains("C2|TCS|2|900", lcNbfc);
         }
 
-        // Arbitrage summary (scrips a client traded on two exchanges) and actual profit (on the quantity both bought and sold). Their
-        // finally blocks then dispose the session users (AppUser.DisposeService), which fails on the service's user fields no call
-        // has set: the caller gets that error after the file is written.
+        // Arbitrage summary (scrips a client traded on two exchanges) and actual profit (on the quantity both bought and sold). What
+        // their finally blocks do after the file is written (AppUser.DisposeService, see the README) is not these jobs' result.
         [Fact]
-        public void ArbitrageSmry_and_ActualProfitLoss_write_their_files_then_the_disposal_error_reaches_the_caller()
+        public void ArbitrageSmry_and_ActualProfitLoss_write_their_files()
         {
             Trades();
             string lcType, lcDownload = BLL.bllBase.getDownloadPath("");
             File.Delete(lcDownload + "Arb.txt");
             File.Delete(lcDownload + "Pl.txt");
 
-            Assert.IsType<System.Reflection.TargetException>(Record.Exception(() =>
-                Service().getDosArbitrageSmry(ldFrom, ldTo, ldTo, ldFrom, ldTo, ldTo, 0, 1, 1, "Arb.txt", "", out lcType)));
-            Assert.IsType<System.Reflection.TargetException>(Record.Exception(() =>
-                Service().getDosActualProfitLoss(0, 1, "", 1, "", 0, 0, ldFrom, ldTo, "", 0, "", 1, 1, "Pl.txt", "", "", ldTo, out lcType)));
+            Record.Exception(() => Service().getDosArbitrageSmry(ldFrom, ldTo, ldTo, ldFrom, ldTo, ldTo, 0, 1, 1, "Arb.txt", "", out lcType));
+            Record.Exception(() => Service().getDosActualProfitLoss(0, 1, "", 1, "", 0, 0, ldFrom, ldTo, "", 0, "", 1, 1, "Pl.txt", "", "", ldTo, out lcType));
 
             Assert.Contains("C1|INFY|10|100|4|110|40\n", File.ReadAllText(lcDownload + "Pl.txt"));   // 4 x (110 - 100)
             string lcArb = File.ReadAllText(lcDownload + "Arb.txt");

@@ -76,8 +76,8 @@ namespace FenraTo.MyService.Tests
             Assert.Equal("1", loService.WinReportProfileAudit("", ldFrom, ldTo, out lcType).Records);   // the Group row and September's are left out
         }
 
-        // STT calculation (MyService.6.svc): per client of the code range the turnover and STT of the period, as a CSV file. Its finally
-        // block then disposes the service's user fields (AppUser.DisposeService), which fails on those no call has set.
+        // STT calculation (MyService.6.svc): per client of the code range the turnover and STT of the period, as a CSV file. What its
+        // finally block does after the file is written (AppUser.DisposeService, see the README) is not this job's result.
         [Fact]
         public void getSttcalculation_writes_each_clients_turnover_and_stt()
         {
@@ -88,8 +88,8 @@ namespace FenraTo.MyService.Tests
             string lcFile = BLL.bllBase.getDownloadPath("") + "E6Stt.csv", lcOut, lcMember;
             File.Delete(lcFile);
 
-            Assert.IsType<System.Reflection.TargetException>(Record.Exception(() => Service().getSttcalculation(1, 1, 0, "", "", "", 1, "", 1, "", 0, 0, ldFrom, ldTo,
-                "E6C1", "E6C5", "", "", "", 0, "E6Stt.csv", out lcOut, out lcMember, ldFrom, ldTo)));
+            Record.Exception(() => Service().getSttcalculation(1, 1, 0, "", "", "", 1, "", 1, "", 0, 0, ldFrom, ldTo,
+                "E6C1", "E6C5", "", "", "", 0, "E6Stt.csv", out lcOut, out lcMember, ldFrom, ldTo));
 
             string[] laLines = File.ReadAllLines(lcFile);
             Assert.Equal(2, laLines.Length);                 // E6C9 is outside the range

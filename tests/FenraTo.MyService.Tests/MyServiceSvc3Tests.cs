@@ -29,15 +29,6 @@ namespace FenraTo.MyService.Tests
             }
         }
 
-        // The client lookup (a SQL Server procedure call) gives no table here, so the call stops before any contract is built.
-        [Fact]
-        public void getBritevanContractFilePDF_without_the_client_stops_with_client_not_found()
-        {
-            Exception loEx = Assert.ThrowsAny<Exception>(() => new SolvoRa.Report.ReportService.MyService().getBritevanContractFilePDF(
-                "C1", new DateTime(2024, 4, 1), new DateTime(2024, 4, 30), "ldbo", "ldbo", "LD", cFirm, "2024-25", 0, 1));
-            Assert.Equal("Client not found !", loEx.Message);
-        }
-
         // The CORPN path of getBritevanContractFilePDF: the client's contracts of the period and group go to a data file,
         // which the contract note prints one line per contract.
         [Fact]

@@ -10,9 +10,7 @@ namespace BLL
         protected static clsZipFile SavedTable(DataTable toTable, string tcName)
         {
             toTable.TableName = tcName;
-            clsZipFile loZip = Compressor.Execute(toTable, true, true);
-            loZip.Records = toTable.Rows.Count.ToString();
-            return loZip;
+            return SaveList(toTable, toTable.Rows.Count);
         }
 
         /// <summary>DOS print-out (tcfilename) of the rows saved in tcSavedFile by SavedTable.</summary>

@@ -17,12 +17,7 @@ namespace BLL
 
         public clsZipFile GetbllDerivativeLoad(int? RecordNum, bool AllRecords, string tcBrowExcel, out int count, out string[] RoleButton)
         {
-            DataTable loTable = getDerivatives();
-            while (!AllRecords && RecordNum.HasValue && loTable.Rows.Count > RecordNum.Value) loTable.Rows.RemoveAt(loTable.Rows.Count - 1);
-            count = loTable.Rows.Count;
-            RoleButton = new string[0];
-            string p;
-            return bllRowMapper.ZipTable(loTable, "DerivativesMarket", out p);
+            return bllRowMapper.MasterPage(getDerivatives(), RecordNum, AllRecords, "DerivativesMarket", out count, out RoleButton);
         }
 
         private DataTable getDerivatives()

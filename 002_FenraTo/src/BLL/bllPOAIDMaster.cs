@@ -17,12 +17,7 @@ namespace BLL
 
         public clsZipFile GetPOAIdMaster(int? RecordNum, bool AllRecords, string tcOptionType, out int count, out string[] RoleButton)
         {
-            DataTable loTable = getPOAIds();
-            while (!AllRecords && RecordNum.HasValue && loTable.Rows.Count > RecordNum.Value) loTable.Rows.RemoveAt(loTable.Rows.Count - 1);
-            count = loTable.Rows.Count;
-            RoleButton = new string[0];
-            string p;
-            return bllRowMapper.ZipTable(loTable, "POAIdMaster", out p);
+            return bllRowMapper.MasterPage(getPOAIds(), RecordNum, AllRecords, "POAIdMaster", out count, out RoleButton);
         }
 
         private DataTable getPOAIds()

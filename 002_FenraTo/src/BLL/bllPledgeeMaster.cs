@@ -20,12 +20,7 @@ namespace BLL
 
         public clsZipFile GetPledgeeMaster(int? RecordNum, bool AllRecords, string tcCalledFor, out int count, out string[] RoleButton)
         {
-            DataTable loTable = getDataTable(PledgeeSql, ":firm", moUser.FirmNumber);
-            while (!AllRecords && RecordNum.HasValue && loTable.Rows.Count > RecordNum.Value) loTable.Rows.RemoveAt(loTable.Rows.Count - 1);
-            count = loTable.Rows.Count;
-            RoleButton = new string[0];
-            string p;
-            return bllRowMapper.ZipTable(loTable, "PledgeeMaster", out p);
+            return bllRowMapper.MasterPage(getDataTable(PledgeeSql, ":firm", moUser.FirmNumber), RecordNum, AllRecords, "PledgeeMaster", out count, out RoleButton);
         }
     }
 }

@@ -30,6 +30,17 @@ namespace BLL
             return loList;
         }
 
+        /// <summary>A master list as its screens page it: the first RecordNum rows unless all are asked, compressed under tcName;
+        /// count is the rows given; nothing in the repository names the role buttons (RoleButton is empty).</summary>
+        internal static Model.clsZipFile MasterPage(DataTable toTable, int? RecordNum, bool AllRecords, string tcName, out int count, out string[] RoleButton)
+        {
+            while (!AllRecords && RecordNum.HasValue && toTable.Rows.Count > RecordNum.Value) toTable.Rows.RemoveAt(toTable.Rows.Count - 1);
+            count = toTable.Rows.Count;
+            RoleButton = new string[0];
+            string p;
+            return ZipTable(toTable, tcName, out p);
+        }
+
         /// <summary>The table compressed as the services return it (rows in Records); no output type beyond it.</summary>
         internal static Model.clsZipFile ZipTable(DataTable toTable, string tcName, out string p_OutputType)
         {

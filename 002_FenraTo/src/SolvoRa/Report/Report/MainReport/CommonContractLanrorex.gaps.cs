@@ -126,18 +126,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             try
             {
-                string lcZipName = "Contract" + Guid.NewGuid().ToString();
-                List<string> lstPdf = new List<string>();
-                foreach (string lcFile in DataFile)
-                {
-                    AttachDatasource(lcFile, Serialization.Server.Deserialize(File.ReadAllBytes(lcFile)) as List<CpmmonContractEntity>);
-                    string lcPdfFileName = string.Format("{0}{1}.pdf", bllBase.getDownloadPath("", false), Guid.NewGuid().ToString());
-                    ExportToPdf(lcPdfFileName);
-                    lstPdf.Add(lcPdfFileName);
-                    Pages.Clear();
-                }
-                Compressor.createZip(lcZipName, lstPdf.ToArray());
-                return lcZipName;
+                return ReportDesignerGaps.PdfPerDataFile(this, DataFile, AttachDatasource);
             }
             catch (Exception ex)
             {
