@@ -87,17 +87,7 @@ namespace SolvoRa.Report.Report.MainReport
 
             ReportDesignerGaps.CreateDeclared(this);
             ReportDesignerGaps.Place(this, this.gapsDetail, this.gapsReportFooter);
-            this.Parameters.Add(new Parameter { Name = "AlterNateColor", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "FinBalFileName", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "IsAboveAdv", Value = false });
-            this.Parameters.Add(new Parameter { Name = "SecDocFileName", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "isCustomerCopy", Value = false });
-            this.Parameters.Add(new Parameter { Name = "pMCSFormat", Value = 0 });
-            this.Parameters.Add(new Parameter { Name = "printInlandletter", Value = false });
-            this.Parameters.Add(new Parameter { Name = "printdate", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "tcExchange", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "tnGSTContract", Value = 0 });
-            this.Parameters.Add(new Parameter { Name = "tnOriginalCopy", Value = 0 });
+            ReportDesignerGaps.AddEntirePdfParameters(this);
             this.Parameters.Add(new Parameter { Name = "FormatType", Value = 0 });
             this.Parameters.Add(new Parameter { Name = "Sumby", Value = 0 });
             this.Parameters.Add(new Parameter { Name = "p_TypeOfReport", Value = "" });
