@@ -436,17 +436,7 @@ namespace SolvoRa.Report.Report.MainReport
             this.xrV1.Name = "xrV1";
             this.xrV1.Value = "";
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] { this.ClientId, this.ClientInternalId, this.ComponyAddress, this.ComponyAddress2, this.ComponyName, this.Date, this.IsOnlySummaryOnly, this.SignName, this.SignTitle, this.bool_Multy, this.c199696b9f58217cf91eaef377a8b7ca2, this.c480b94c4c69775d7f10f3cf5dced0abb, this.c7db45d62a90fa67be62ce1a83e67fde2, this.c7ddf0de92368c40cdf09c40c077aec11, this.c933405fd82487f633b297b09c3a5332b, this.cb6a20250b92af95299947ec08dac916e, this.cc7f51ebc3dcf2afecd295e8ffd02a326, this.cfdd32a9a731f223efff44ed7ac782fe9, this.margsn, this.rptEmailTo, this.txtclientAlternetNo, this.xrData, this.xrData1, this.xrV1 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "printdate", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "SecDocFileName", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsAboveAdv", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "isCustomerCopy", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "printInlandletter", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "AlterNateColor", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "pMCSFormat", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "FinBalFileName", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "tnGSTContract", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "tcExchange", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "tnOriginalCopy", Value = "" });
+            ReportDesignerGaps.AddEntirePdfParameters(this);
             this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "MCXCloseOut", Value = "" });
             this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "Format2024", Value = "" });
             this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "FastFormat", Value = "" });

@@ -359,17 +359,7 @@ namespace SolvoRa.Report.Report.MainReport
             this.paramSeparateFiles.Name = "paramSeparateFiles";
             this.paramSeparateFiles.Value = false;
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] { this.BankAccount, this.CCFromMailId, this.CEmailFlag, this.CFromDate, this.ClientFile, this.CompanyAddress, this.CompanyEmail, this.CompanyName, this.CompanyNip, this.CompanyPhone, this.CompanyRegistration, this.CompanyWebsite, this.ExchangeRateDate, this.ExchangeRateDate2, this.FooterDataFile, this.IsMailSent, this.IsNewApp, this.XmlDataFile, this._Cost0, this.c199696b9f58217cf91eaef377a8b7ca2, this.c7ddf0de92368c40cdf09c40c077aec11, this.cb6a20250b92af95299947ec08dac916e, this.cc7f51ebc3dcf2afecd295e8ffd02a326, this.cfdd32a9a731f223efff44ed7ac782fe9, this.paramSeparateFiles });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "printdate", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "SecDocFileName", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsAboveAdv", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "isCustomerCopy", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "printInlandletter", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "AlterNateColor", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "pMCSFormat", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "FinBalFileName", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "tnGSTContract", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "tcExchange", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "tnOriginalCopy", Value = "" });
+            ReportDesignerGaps.AddEntirePdfParameters(this);
             this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "MCXCloseOut", Value = "" });
             this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "CONSOL", Value = "" });
             this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "sgstcgst", Value = "" });

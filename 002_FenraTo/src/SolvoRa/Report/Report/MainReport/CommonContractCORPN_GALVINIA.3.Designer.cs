@@ -220,17 +220,7 @@ namespace SolvoRa.Report.Report.MainReport
             this.txtHtmlPath.Name = "txtHtmlPath";
             this.txtHtmlPath.Value = "";
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] { this.IsFinanceReportNeeded, this.ReportLicense, this.paramFileName, this.txtHtmlPath });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "printdate", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "SecDocFileName", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsAboveAdv", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "isCustomerCopy", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "printInlandletter", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "AlterNateColor", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "pMCSFormat", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "FinBalFileName", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "tnGSTContract", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "tcExchange", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "tnOriginalCopy", Value = "" });
+            ReportDesignerGaps.AddEntirePdfParameters(this);
             this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "CFId", Value = 0 });
             this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "ContractLevel", Value = "" });
             this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsPerpetualInheritanceAcquisition", Value = "" });

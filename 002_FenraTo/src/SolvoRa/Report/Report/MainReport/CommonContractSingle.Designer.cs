@@ -284,17 +284,7 @@ namespace SolvoRa.Report.Report.MainReport
             this.xrInstrument1.Name = "xrInstrument1";
             this.xrInstrument1.Value = "";
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] { this.BuyerCName, this.BuyerName, this.BuyerPhone, this.ContractName, this.CreditFilePath, this.CurrencyName, this.CurrencyType, this.DataFile, this.ExchangeRate, this.IncludePriceValue, this.Seller, this.SettlementDate, this.SupplierCompanyAddress, this.XmlDataFile, this.c199696b9f58217cf91eaef377a8b7ca2, this.c7ddf0de92368c40cdf09c40c077aec11, this.cb6a20250b92af95299947ec08dac916e, this.cc7f51ebc3dcf2afecd295e8ffd02a326, this.factBillno, this.xrInstrument1 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "printdate", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "SecDocFileName", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsAboveAdv", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "isCustomerCopy", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "printInlandletter", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "AlterNateColor", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "pMCSFormat", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "FinBalFileName", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "tnGSTContract", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "tcExchange", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "tnOriginalCopy", Value = "" });
+            ReportDesignerGaps.AddEntirePdfParameters(this);
             this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "BranchCode", Value = 0 });
             this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "Condition", Value = 0 });
             this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "GST", Value = 0 });
