@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Reflection;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
 using Model;
@@ -174,18 +173,11 @@ namespace SolvoRa.Report.Report.MainReport
 
         private void InitializeComponent()
         {
-            foreach (FieldInfo loField in typeof(CommonContractSingleCORPN).GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
-                if (loField.GetValue(this) == null && (typeof(XRControl).IsAssignableFrom(loField.FieldType) || loField.FieldType == typeof(Parameter)))
-                {
-                    object loValue = Activator.CreateInstance(loField.FieldType);
-                    loField.SetValue(this, loValue);
-                    if (loValue is Parameter loParam)
-                    {
-                        loParam.Name = loField.Name;
-                        loParam.Value = loParam == ValidLogo || loParam == párametro1 || loParam == cb6a20250b92af95299947ec08dac916e ? (object)false : "";
-                        Parameters.Add(loParam);
-                    }
-                }
+            ValidLogo = new Parameter { Name = nameof(ValidLogo), Value = false };
+            párametro1 = new Parameter { Name = nameof(párametro1), Value = false };
+            cb6a20250b92af95299947ec08dac916e = new Parameter { Name = nameof(cb6a20250b92af95299947ec08dac916e), Value = false };
+            Parameters.AddRange(new[] { ValidLogo, párametro1, cb6a20250b92af95299947ec08dac916e });
+            ReportDesignerGaps.CreateDeclared(this);
             // Parameters read by name; the hidden names read as "" and take a number.
             Parameters.Add(new Parameter { Name = "", Value = 0 });
             foreach (string lcName in new[] { "AgremntType", "IsCustomised", "IsTestPrint", "PAGE_REPEAT", "PrintOption", "WE_ServerCD", "YearMode", "TransFlag" })
