@@ -52,3 +52,10 @@ CREATE TABLE IF NOT EXISTS tbldocument (ndocumentcode numeric, cdocumentdesc var
 CREATE TABLE IF NOT EXISTS tblpodstatuslookup (npodstatus numeric, cpodstatusdesc varchar(60));
 CREATE TABLE IF NOT EXISTS tblfnjvstatus (nfirmnumber numeric);
 ALTER TABLE tblfnjvstatus ADD COLUMN IF NOT EXISTS cclientboid varchar(16), ADD COLUMN IF NOT EXISTS cclientname varchar(100), ADD COLUMN IF NOT EXISTS dentrydate timestamp, ADD COLUMN IF NOT EXISTS cremarks varchar(200), ADD COLUMN IF NOT EXISTS cstatus varchar(10);
+
+-- Masters for the spreadsheets: the family's address (FamilyMst), the financial year's dates and the holidays (MastersHoliday)
+ALTER TABLE tblfamily ADD COLUMN IF NOT EXISTS caddress1 varchar(60), ADD COLUMN IF NOT EXISTS caddress2 varchar(60), ADD COLUMN IF NOT EXISTS caddress3 varchar(60), ADD COLUMN IF NOT EXISTS ccountry varchar(40), ADD COLUMN IF NOT EXISTS cstate varchar(40), ADD COLUMN IF NOT EXISTS ccity varchar(40), ADD COLUMN IF NOT EXISTS cpin varchar(10);
+CREATE TABLE IF NOT EXISTS tblsetup (nfirmnumber numeric);
+ALTER TABLE tblsetup ADD COLUMN IF NOT EXISTS cfinancialyear varchar(10), ADD COLUMN IF NOT EXISTS dstartdate timestamp, ADD COLUMN IF NOT EXISTS denddate timestamp;
+CREATE TABLE IF NOT EXISTS tblholiday (nfirmnumber numeric);
+ALTER TABLE tblholiday ADD COLUMN IF NOT EXISTS dholidaydate timestamp, ADD COLUMN IF NOT EXISTS cholidaydescription varchar(60), ADD COLUMN IF NOT EXISTS coperator varchar(30), ADD COLUMN IF NOT EXISTS dlastmodifieddate timestamp;

@@ -52,6 +52,13 @@ CREATE TABLE IF NOT EXISTS invsys.isinmaster (isinno varchar(20));
 ALTER TABLE invsys.isinmaster ADD COLUMN IF NOT EXISTS isinid numeric, ADD COLUMN IF NOT EXISTS margincalculation numeric, ADD COLUMN IF NOT EXISTS category varchar(20), ADD COLUMN IF NOT EXISTS instrument varchar(20), ADD COLUMN IF NOT EXISTS symbol varchar(20), ADD COLUMN IF NOT EXISTS series varchar(5), ADD COLUMN IF NOT EXISTS settflag numeric;
 CREATE TABLE IF NOT EXISTS invsys.exchprodmaster (isinno varchar(20));
 ALTER TABLE invsys.exchprodmaster ADD COLUMN IF NOT EXISTS settmode numeric, ADD COLUMN IF NOT EXISTS rangefrom varchar(10), ADD COLUMN IF NOT EXISTS rangeto varchar(10);
+-- Cytarel.getdpreason (the reasons not deactivated) and getBillprefix (bill prefixes of the firm's branches for the financial year).
+CREATE TABLE IF NOT EXISTS invsys.dpreason (dpreason varchar(100));
+ALTER TABLE invsys.dpreason ADD COLUMN IF NOT EXISTS deactive numeric;
+CREATE TABLE IF NOT EXISTS invsys.billprefix (firmnumber varchar(10));
+ALTER TABLE invsys.billprefix ADD COLUMN IF NOT EXISTS billprefix varchar(20), ADD COLUMN IF NOT EXISTS branchcode varchar(10), ADD COLUMN IF NOT EXISTS billtype numeric, ADD COLUMN IF NOT EXISTS deactive numeric, ADD COLUMN IF NOT EXISTS exchangecode varchar(10), ADD COLUMN IF NOT EXISTS fromdate numeric, ADD COLUMN IF NOT EXISTS todate numeric;
+CREATE TABLE IF NOT EXISTS invsys.client_accounts (firmnumber varchar(10));
+ALTER TABLE invsys.client_accounts ADD COLUMN IF NOT EXISTS branchcode varchar(10), ADD COLUMN IF NOT EXISTS clientname varchar(100), ADD COLUMN IF NOT EXISTS sebiregayear varchar(10), ADD COLUMN IF NOT EXISTS seboregcode varchar(20), ADD COLUMN IF NOT EXISTS sharebrokerfirmcode varchar(20);
 
 -- Masters and reports of AldeRia.ldclasslibrary and Velmera.CompanyForExchange_Booktype (tests/AldeRia.Tests/JobTests.cs): the columns their SQL reads.
 CREATE TABLE IF NOT EXISTS accountaddressdetail (firmnumber varchar(10));
@@ -82,6 +89,9 @@ CREATE TABLE IF NOT EXISTS ldfibs (firmnumber varchar(100));
 ALTER TABLE ldfibs ADD COLUMN IF NOT EXISTS firmnumber varchar(100), ADD COLUMN IF NOT EXISTS subfamily varchar(100), ADD COLUMN IF NOT EXISTS dealercode varchar(100), ADD COLUMN IF NOT EXISTS cteamleader varchar(100), ADD COLUMN IF NOT EXISTS cintroducercode varchar(100), ADD COLUMN IF NOT EXISTS crelationshipcode varchar(100), ADD COLUMN IF NOT EXISTS nstockexchange numeric;
 CREATE TABLE IF NOT EXISTS ledger (firmnumber varchar(100));
 ALTER TABLE ledger ADD COLUMN IF NOT EXISTS firmnumber varchar(100);
+-- getBillsummaryInformation views 1 and 9 (Billsum.Lastnumber) and 2, getClientlisttable views 8, 10 and 23 (Ldfibs.Subcode).
+ALTER TABLE billsum ADD COLUMN IF NOT EXISTS lastnumber numeric;
+ALTER TABLE ldfibs ADD COLUMN IF NOT EXISTS subcode varchar(100);
 CREATE TABLE IF NOT EXISTS sauda (firmnumber varchar(10));
 ALTER TABLE sauda ADD COLUMN IF NOT EXISTS firmnumber varchar(10), ADD COLUMN IF NOT EXISTS saudatype varchar(100), ADD COLUMN IF NOT EXISTS parentbroker varchar(100), ADD COLUMN IF NOT EXISTS market numeric, ADD COLUMN IF NOT EXISTS oldrate numeric, ADD COLUMN IF NOT EXISTS brokpercontract numeric, ADD COLUMN IF NOT EXISTS orignalno numeric;
 CREATE TABLE IF NOT EXISTS settle (firmnumber varchar(100));
@@ -171,3 +181,16 @@ ALTER TABLE tblfirmcreation ADD COLUMN IF NOT EXISTS cfirmcode varchar(10), ADD 
 CREATE TABLE IF NOT EXISTS tblscannedimage (cfirmnumber varchar(10));
 ALTER TABLE tblscannedimage ADD COLUMN IF NOT EXISTS cclientcode varchar(20), ADD COLUMN IF NOT EXISTS cfilename varchar(100), ADD COLUMN IF NOT EXISTS pscannedimage bytea;
 DO $$ BEGIN IF NOT EXISTS (SELECT 1 FROM pg_roles WHERE rolname = 'cllvl') THEN CREATE ROLE cllvl LOGIN PASSWORD 'cllvl'; END IF; END $$;
+-- WhatsAppApi.getPosition on a weekend or a tblrkholidaymaster day: the last trading day on or before the date, weekends and
+-- ldholiday's days skipped. The callers pass 1, 2 after the date; nothing shows what they choose, so they are not read.
+CREATE TABLE IF NOT EXISTS ldholiday (firmnumber varchar(10), dholiday date, cdescription varchar(100));
+CREATE OR REPLACE FUNCTION ldbo.fn_rklasttradedate(tdDate timestamp, tnOption1 numeric, tnOption2 numeric) RETURNS timestamp AS $$
+DECLARE
+  ldDate date := tdDate::date;
+BEGIN
+  WHILE extract(isodow FROM ldDate) IN (6, 7) OR EXISTS (SELECT 1 FROM ldholiday WHERE dholiday = ldDate) LOOP
+    ldDate := ldDate - 1;
+  END LOOP;
+  RETURN ldDate;
+END;
+$$ LANGUAGE plpgsql;

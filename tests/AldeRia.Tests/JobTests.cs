@@ -53,12 +53,17 @@ namespace AldeRia.Tests
         [Fact]
         public void getBillsummaryInformation_lists_the_bills_of_a_settlement_range()
         {
-            Rows("T8BSI", cBill, cGroup);
+            Rows("T8BSJ", "insert into ldfibs (firmnumber, oowncode, subcode) values (@F, 'C1', 'SB9')");
+            Rows("T8BSI", cBill, cGroup, "update billsum set lastnumber = 17 where firmnumber = @F and code = 'C1'",
+                 "insert into ldfibs (firmnumber, oowncode, fibsacct, subcode) values (@F, 'C1', 'Client One', 'SB1'), (@F, 'C2', 'Client Two', 'SB2')");
             var loVelmera = Db.Login("T8BSI");
             var loTable = new AldeRia.ldclasslibrary().getBillsummaryInformation(0, "NSE", 0, "N", 5, 5, 5, 1, "Oracle", "", "", loVelmera, DateTime.Today, DateTime.Today);
             Assert.Equal("99~1", loVelmera.gcErrormessage);
             Assert.Equal("NORMAL", loTable.Rows[0]["Booktype"]);
             Assert.Equal(120m, loTable.Rows[0]["Billdamount"]);
+            var loSubcode = Assert.Single(new AldeRia.ldclasslibrary().getBillsummaryInformation(0, "NSE", 0, "N", 5, 5, 2, 1, "Oracle", "", "", loVelmera, DateTime.Today, DateTime.Today).Select());
+            Assert.Equal("SB1", loSubcode["Subcode"]);
+            Assert.Equal(17m, new AldeRia.ldclasslibrary().getBillsummaryInformation(0, "NSE", 0, "N", 5, 5, 1, 1, "Oracle", "", "", loVelmera, DateTime.Today, DateTime.Today).Rows[0]["Lastnumber"]);
         }
 
         [Fact]
@@ -147,7 +152,7 @@ namespace AldeRia.Tests
         [Fact]
         public void Masters_list_clients_companies_branches_and_settlements_of_the_firm()
         {
-            Rows("T8MST", "insert into ldfibs (firmnumber, oowncode, fibsacct, code, brcode) values (@F, 'C1', 'Client One', 'In0001', 'B01'), (@F, 'A1', 'Bank account', 'Ac0001', 'B01')",
+            Rows("T8MST", "insert into ldfibs (firmnumber, oowncode, fibsacct, code, brcode, subcode) values (@F, 'C1', 'Client One', 'In0001', 'B01', 'SB1'), (@F, 'A1', 'Bank account', 'Ac0001', 'B01', null)",
                  "insert into company (firmnumber, oowncode, fibsacct, category) values (@F, 'INFY', 'Infosys', 'EQUITY'), (@F, 'GOLD', 'Gold', 'COMMODITY')",
                  "insert into branch (firmnumber, branchcode, branchname, active, defaultcode) values (@F, 'B01', 'Main', 'Y', 'N')",
                  "insert into settle (firmnumber, exchcode, groupcode, vallan, nfinancialyear) values (@F, 'NSE', 'N', 5, 2024), (@F, 'NSE', 'N', 0, 2024)");
@@ -156,6 +161,8 @@ namespace AldeRia.Tests
             var loClients = loAldeRia.getClientlisttable(1, 1, "", "", "", "", "Oracle", loVelmera);
             Assert.Equal("C1", loClients.Rows[0]["Oowncode"]);
             Assert.Single(loClients.Rows);
+            loVelmera = Db.Login("T8MST");
+            Assert.Equal("SB1", loAldeRia.getClientlisttable(10, 1, "", "", "", "", "Oracle", loVelmera).Select("Oowncode = 'C1'")[0]["Subcode"]);
             loVelmera = Db.Login("T8MST");
             var loCompanies = loAldeRia.getcompanylisttable(1, 1, "", "", "", "", loVelmera);
             Assert.Equal("INFY", loCompanies.Rows[0]["Oowncode"]);

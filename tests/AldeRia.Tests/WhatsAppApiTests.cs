@@ -1,6 +1,8 @@
 using System;
+using System.Data;
 using System.IO;
 using System.IO.Compression;
+using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
 namespace AldeRia.Tests
@@ -66,6 +68,20 @@ namespace AldeRia.Tests
         {
             Assert.Equal(0, moApi.getPosition("C1", Db.User, Db.Password, Db.Source).Rows.Count);
             Assert.Equal(0, moApi.getHolding("C1", Db.User, Db.Password, Db.Source).Rows.Count);
+        }
+
+        [Fact]
+        public void Fn_Rklasttradedate_as_getPosition_calls_it_skips_weekends_and_holidays()
+        {
+            Db.Exec("delete from ldholiday where firmnumber = :1", cFirm);
+            Db.Exec("insert into ldholiday (firmnumber, dholiday) values (:1, date '2024-04-15'), (:2, date '2024-04-12')", cFirm, cFirm);
+            // getPosition's statement, with a Monday that is a holiday in place of Trunc(SYSDATE): its result goes only to 004's
+            // refused report, and getPosition answers every failure with an empty table.
+            var loCommand = new OracleCommand("Select Ldbo.Fn_Rklasttradedate(:pDate, 1,2) as dDate  from dual  ", new OracleConnection("User Id=" + Db.User + ";Password=" + Db.Password + ";Data Source=" + Db.Source));
+            loCommand.Parameters.Add("pDate", new DateTime(2024, 4, 15));
+            var loTable = new DataTable();
+            new OracleDataAdapter(loCommand).Fill(loTable);
+            Assert.Equal(new DateTime(2024, 4, 11), loTable.Rows[0].Field<DateTime>("dDate"));
         }
 
         [Fact]

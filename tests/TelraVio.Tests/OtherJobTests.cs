@@ -26,6 +26,38 @@ namespace TelraVio.Tests
         }
 
         [Fact]
+        public void MastersExcel_FamilyMst_ListsFamiliesWithAddress()
+        {
+            Db.Clear("tblcompany", "tblfamily");
+            Db.Exec("insert into tblcompany (nfirmnumber, ndpid) values (:p0, 12060)", Db.Firm);
+            Db.Exec("insert into tblfamily (nfirmnumber, cfamilycode, cfamilyname, cbranchcode, caddress1, ccity, cstate, ccountry, cpin) values (:p0, 'F2', 'Shah', 'B1', '4 Hill Road', 'Pune', 'MH', 'India', '411001')", Db.Firm);
+            Db.Exec("insert into tblfamily (nfirmnumber, cfamilycode, cfamilyname, cbranchcode) values (:p0, 'F1', 'Rao', 'B1')", Db.Firm);
+
+            DataTable loTable = Db.Open<MastersExcel>().FamilyMst(Db.Firm, ref lcError);
+
+            Assert.Equal(new[] { "Rao", "Shah" }, loTable.Rows.Cast<DataRow>().Select(r => (string)r["Family Name"]));
+            Assert.Equal("4 Hill Road", loTable.Rows[1]["Address 1"]);
+            Assert.Equal("Pune", loTable.Rows[1]["City"]);
+            Assert.Equal("411001", loTable.Rows[1]["Pin Code"]);
+        }
+
+        [Fact]
+        public void MastersExcel_MastersHoliday_ListsHolidaysOfTheFinancialYear()
+        {
+            Db.Clear("tblcompany", "tblsetup", "tblholiday");
+            Db.Exec("insert into tblcompany (nfirmnumber, ndpid) values (:p0, 12060)", Db.Firm);
+            Db.Exec("insert into tblsetup (nfirmnumber, cfinancialyear, dstartdate, denddate) values (:p0, '2024', :p1, :p2)", Db.Firm, new DateTime(2024, 4, 1), new DateTime(2025, 3, 31));
+            Db.Exec("insert into tblholiday (nfirmnumber, dholidaydate, cholidaydescription) values (:p0, :p1, 'Diwali')", Db.Firm, new DateTime(2024, 11, 1));
+            Db.Exec("insert into tblholiday (nfirmnumber, dholidaydate, cholidaydescription) values (:p0, :p1, 'Good Friday')", Db.Firm, new DateTime(2024, 4, 1));
+            Db.Exec("insert into tblholiday (nfirmnumber, dholidaydate, cholidaydescription) values (:p0, :p1, 'Holi')", Db.Firm, new DateTime(2024, 3, 25));
+
+            DataTable loTable = Db.Open<MastersExcel>().MastersHoliday(Db.Firm, "2024", ref lcError);
+
+            Assert.Equal(new[] { "Good Friday", "Diwali" }, loTable.Rows.Cast<DataRow>().Select(r => (string)r["Holiday  Desc"]));
+            Assert.Equal(new DateTime(2024, 11, 1), loTable.Rows[1]["Holiday Date"]);
+        }
+
+        [Fact]
         public void Inspection_BsdaHolding_GivesHoldingValueOfTheDay()
         {
             Db.Clear("tblclmast", "tblclholdingvalue", "tblparameter");
@@ -99,15 +131,16 @@ namespace TelraVio.Tests
         }
 
         [Fact]
-        public void LdConnection_UnreachableLdDatabaseGivesTheFailure()
+        public void LdConnection_RefusedLdLoginGivesItsMessageAndStackTrace()
         {
-            Db.Exec("delete from tblappsetting");
+            Db.Exec("delete from tblappsetting where cldconnectionstring = 'LDDB'");
             Db.Exec("insert into tblappsetting (cldconnectionstring) values ('LDDB')");
 
             string lcResult = Db.Open<ValidateConnection>().LdConnection(Db.Firm, "2024", ref lcError);
 
-            Assert.NotEqual("OK", lcResult);
-            Assert.False(string.IsNullOrEmpty(lcError));
+            // The stored data source reaches this machine's database, which has no login lddpuser: the job returns the stack trace.
+            Assert.Equal("ORA-01017: password authentication failed for user \"lddpuser\"", lcError);
+            Assert.Contains("at TelraVio.ValidateConnection.OpenLdConnection", lcResult);
         }
     }
 }
