@@ -48,12 +48,12 @@ namespace TelraVio.Tests
             Db.Exec("insert into tblcompany (nfirmnumber, ndpid) values (:p0, 12060)", Db.Firm);
             Db.Exec("insert into tblsetup (nfirmnumber, cfinancialyear, dstartdate, denddate) values (:p0, '2024', :p1, :p2)", Db.Firm, new DateTime(2024, 4, 1), new DateTime(2025, 3, 31));
             Db.Exec("insert into tblholiday (nfirmnumber, dholidaydate, cholidaydescription) values (:p0, :p1, 'Diwali')", Db.Firm, new DateTime(2024, 11, 1));
-            Db.Exec("insert into tblholiday (nfirmnumber, dholidaydate, cholidaydescription) values (:p0, :p1, 'Good Friday')", Db.Firm, new DateTime(2024, 4, 1));
+            Db.Exec("insert into tblholiday (nfirmnumber, dholidaydate, cholidaydescription) values (:p0, :p1, 'Bank closing')", Db.Firm, new DateTime(2024, 4, 1));
             Db.Exec("insert into tblholiday (nfirmnumber, dholidaydate, cholidaydescription) values (:p0, :p1, 'Holi')", Db.Firm, new DateTime(2024, 3, 25));
 
             DataTable loTable = Db.Open<MastersExcel>().MastersHoliday(Db.Firm, "2024", ref lcError);
 
-            Assert.Equal(new[] { "Good Friday", "Diwali" }, loTable.Rows.Cast<DataRow>().Select(r => (string)r["Holiday  Desc"]));
+            Assert.Equal(new[] { "Bank closing", "Diwali" }, loTable.Rows.Cast<DataRow>().Select(r => (string)r["Holiday  Desc"]));
             Assert.Equal(new DateTime(2024, 11, 1), loTable.Rows[1]["Holiday Date"]);
         }
 
