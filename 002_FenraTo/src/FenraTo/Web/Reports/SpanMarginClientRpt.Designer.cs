@@ -66,7 +66,7 @@ namespace FenraTo.Web.Reports
             this.detailBand.Controls.Add(this.table1);
             this.Parameters.AddRange(new Parameter[] { new Parameter { Name = "reportUIShow", Value = "" }, new Parameter { Name = "strFullFilePath", Value = "" } });
             // Parameters LDMobClientService and MyService fill.
-            foreach (string lcName in new string[] { "paLogo", "paFromDate", "paToDate", "paExchange", "tcXMLFilename", "tdStartdate", "tdEnddate" })
+            foreach (string lcName in new string[] { "paFromDate", "paToDate", "paExchange", "tdStartdate", "tdEnddate", "p_StartDate", "p_EndDate" })
                 this.Parameters.Add(new Parameter { Name = lcName });
             this.Bands.AddRange(new Band[] {
                 this.topMarginBand, this.pageHeaderBand, this.cc868f79ab1c0cc18dc902a1a9386d5c8, this.c9be709545d68f90b324abedf75bb58da,

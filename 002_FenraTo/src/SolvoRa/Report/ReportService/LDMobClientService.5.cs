@@ -165,7 +165,7 @@ namespace SolvoRa.Report.ReportService
                 lcTable.TableName = "GetMargins";
                 string lcTempFileName = string.Format("SMP{0}", Guid.NewGuid().ToString());
                 string lcDownPath = string.Format(@"{0}", bllBase.getDownloadPath("",false));
-                lcTable.WriteXml(lcDownPath + @"\" + lcTempFileName + @"\" + @"GetMargins.xml", XmlWriteMode.WriteSchema);
+                lcTable.WriteXml(bllBase.getDownloadPath(lcTempFileName) + @"GetMargins.xml", XmlWriteMode.WriteSchema);
                 DataTable CompanyDT = (new BLL.bllLDClassLibrary(c4d0ff5ecbfc7bbf79a3dea8615a014f2)).LD_DataTable("SELECT * FROM SETUP_TABLE_BIT_B1_" + c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber + " WITH (NOLOCK)");
 
                 if (CompanyDT != null && CompanyDT.Rows.Count > 0)
@@ -189,7 +189,7 @@ namespace SolvoRa.Report.ReportService
                 }
 
                 FenraTo.Web.Reports.SpanMarginClientRpt rpt = new FenraTo.Web.Reports.SpanMarginClientRpt(toLogoStream, c4d0ff5ecbfc7bbf79a3dea8615a014f2);
-                rpt.Parameters["pDataPath"].Value = lcTempFileName;
+                rpt.Parameters["strFullFilePath"].Value = lcTempFileName + @"\GetMargins.xml";
                 rpt.Parameters["p_StartDate"].Value = tdStartdate.ToString("dd/MM/yyyy");
                 rpt.Parameters["p_EndDate"].Value = tdEnddate.ToString("dd/MM/yyyy");
                 rpt.ExportToPdf(lcFullPath);

@@ -132,7 +132,7 @@ namespace SolvoRa.Report.ReportService
                     lcLogoPath = bllBase.getDownloadPath("") + tcDefaultFileName + "." + FileExt;
 
                 SpanMarginClientRpt lRpt = new SpanMarginClientRpt(lDataMemoryStream, c4d0ff5ecbfc7bbf79a3dea8615a014f2);
-                lRpt.Parameters["paLogo"].Value = lcTempReportFileName;
+                lRpt.Parameters["strFullFilePath"].Value = lcTempReportFileName + ".xml";
                 lRpt.Parameters["paFromDate"].Value = ldTempStartdate.ToString("dd-MMM-yyyy");
                 lRpt.Parameters["paToDate"].Value = ldTempEnddate.ToString("dd-MMM-yyyy");
                 lRpt.Parameters["paExchange"].Value = "I";
@@ -248,6 +248,7 @@ namespace SolvoRa.Report.ReportService
 
                 byte[] lSerializedEntity = Serialization.Server.Serialize(lStockEntity);
                 ldRpt.Parameters["paEntity"].Value = Convert.ToBase64String(lSerializedEntity);
+                ldRpt.Parameters["xmlData"].Value = lcTempReportFileName + ".xml";
 
                 ldRpt.ExportToPdf(lcLogoPath);
 

@@ -101,8 +101,8 @@ namespace SolvoRa.Report.ReportService
                 dtShtInfo.TableName = "dtbXMLUpload";
 
                 string xmlFileName = string.Format("WA_SpanMarginXML{0}", Guid.NewGuid().ToString());
-                string ExportDirPath = string.Format("{0}FileDownload\\", BLL.bllBase.getDownloadPath("", false));
-                dtShtInfo.WriteXml(ExportDirPath + @"temp\" + xmlFileName + ".xml", XmlWriteMode.WriteSchema);
+                string ExportDirPath = BLL.bllBase.getDownloadPath(@"FileDownload\temp\");
+                dtShtInfo.WriteXml(ExportDirPath + xmlFileName + ".xml", XmlWriteMode.WriteSchema);
 
                 bllLDClassLibrary cfobj = new bllLDClassLibrary(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
                 DataTable dtContractMst = cfobj.LD_DataTable("select CompanyName, OfficeAddr1,OfficeAddr2 from contractmst where FirmNumber = " + ("" + c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber).Replace("'", "''") + "");
@@ -132,7 +132,7 @@ namespace SolvoRa.Report.ReportService
                 tcPDFFileName = lctempFilePath;
 
                 SpanMarginClientRpt xrptObj = new SpanMarginClientRpt(memstr, c4d0ff5ecbfc7bbf79a3dea8615a014f2);
-                xrptObj.Parameters["tcXMLFilename"].Value = xmlFileName;
+                xrptObj.Parameters["strFullFilePath"].Value = @"FileDownload\temp\" + xmlFileName + ".xml";
                 xrptObj.Parameters["tdStartdate"].Value = tdStartdate.ToString("dd/MM/yyyy");
                 xrptObj.Parameters["tdEnddate"].Value = tdEnddate.ToString("dd/MM/yyyy");
 
