@@ -48,7 +48,7 @@ namespace SolvoRa.Report.ReportService
                     tDataSet.WriteXml(vPdfFilePath, XmlWriteMode.WriteSchema);
 
                     DataSet pdsHolding = new DataSet("Holding_PDF");
-                    pdsHolding.Tables.Add(tDataSet.Tables["Client_Holding"].Copy());
+                    pdsHolding.Tables.Add(tDataSet.Tables[DataTableNames.HoldingStmtForDemat].Copy());
                     
 
 

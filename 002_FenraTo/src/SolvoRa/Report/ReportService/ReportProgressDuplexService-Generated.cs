@@ -530,9 +530,9 @@ namespace SolvoRa.Report.ReportService
                                     // generated XML file under the download path.
                                     dsHolding.WriteXml(tbStatementXMLFileDownloadLocation, System.Data.XmlWriteMode.WriteSchema);
                                     DataSet dsCDSLHoldingMulti = new DataSet("DashBoardCDSLHolding");
-                                    // The set must contain "HoldingReportSummary". A missing table
+                                    // The set must contain the holding statement table. A missing table
                                     // gives null and Copy throws.
-                                    dsCDSLHoldingMulti.Tables.Add(dsHolding.Tables["HoldingReportSummary"].Copy());
+                                    dsCDSLHoldingMulti.Tables.Add(dsHolding.Tables[DataTableNames.HoldingStmtForDemat].Copy());
                                     SolvoRa.Report.Report.QueryData.ClientwiseDetails.DashBoard.CDSLHoldingStatementRpt CDSLHoldingStatementRpt = new SolvoRa.Report.Report.QueryData.ClientwiseDetails.DashBoard.CDSLHoldingStatementRpt(dsCDSLHoldingMulti, _objmoduser);
                                     CDSLHoldingStatementRpt.DataMember = "HoldingReportSummary";
                                     CDSLHoldingStatementRpt.Parameters["_ScripName"].Value = Filename;
@@ -1099,7 +1099,7 @@ namespace SolvoRa.Report.ReportService
                                 String tbStatementXMLFileDownloadLocation = string.Format(@"{0}{1}{2}", BLL.bllBase.getDownloadPath("", false), BLL.bllBase.getFileName(), ".xml");
                                 dsHolding.WriteXml(tbStatementXMLFileDownloadLocation, System.Data.XmlWriteMode.WriteSchema);
                                 DataSet dsCDSLHoldingMulti = new DataSet("DashBoardCDSLHolding");
-                                dsCDSLHoldingMulti.Tables.Add(dsHolding.Tables["HoldingReportSummary"].Copy());
+                                dsCDSLHoldingMulti.Tables.Add(dsHolding.Tables[DataTableNames.HoldingStmtForDemat].Copy());
                                 SolvoRa.Report.Report.QueryData.ClientwiseDetails.DashBoard.CDSLHoldingStatementRpt CDSLHoldingStatementRpt = new SolvoRa.Report.Report.QueryData.ClientwiseDetails.DashBoard.CDSLHoldingStatementRpt(dsCDSLHoldingMulti, _objmoduser);
                                 CDSLHoldingStatementRpt.DataMember = "HoldingReportSummary";
                                 CDSLHoldingStatementRpt.Parameters["_ScripName"].Value = Filename;
@@ -1479,7 +1479,7 @@ namespace SolvoRa.Report.ReportService
                                 String tbStatementXMLFileDownloadLocation = string.Format(@"{0}{1}{2}", BLL.bllBase.getDownloadPath("", false), BLL.bllBase.getFileName(), ".xml");
                                 dsHolding.WriteXml(tbStatementXMLFileDownloadLocation, System.Data.XmlWriteMode.WriteSchema);
                                 DataSet dsCDSLHoldingMulti = new DataSet("DashBoardCDSLHolding");
-                                dsCDSLHoldingMulti.Tables.Add(dsHolding.Tables["HoldingReportSummary"].Copy());
+                                dsCDSLHoldingMulti.Tables.Add(dsHolding.Tables[DataTableNames.HoldingStmtForDemat].Copy());
                                 SolvoRa.Report.Report.QueryData.ClientwiseDetails.DashBoard.CDSLHoldingStatementRpt CDSLHoldingStatementRpt = new SolvoRa.Report.Report.QueryData.ClientwiseDetails.DashBoard.CDSLHoldingStatementRpt(dsCDSLHoldingMulti, _objmoduser);
                                 CDSLHoldingStatementRpt.DataMember = "HoldingReportSummary";
                                 CDSLHoldingStatementRpt.Parameters["_ScripName"].Value = Filename;
