@@ -238,12 +238,11 @@ namespace SolvoRa.Report.ReportService
 
             _lorptCashSegment.Parameters["Booktype"].Value = lodbParam.tnEntirebooktype == 1 ? "All Book type" : tcBooktype.Count() > 3 ? tcBooktype[0] + "','" + tcBooktype[1] + "','" + tcBooktype[2] + "..." : lodbParam.tcBooktypecode;
 
-            _lorptCashSegment.Parameters["FileName"].Value = tcDownloadfilename;
+            _lorptCashSegment.Parameters["lcFileName"].Value = tcDownloadfilename;
 
-            // The parts are joined with '_' into one string: entity, client code, client name,
-            // page skip flag. This layout has to match whatever splits Filterpara inside the
-            // report.
-            _lorptCashSegment.Parameters["Filterpara"].Value =   pcEntityname + '_' + lodbParam.tcClientCode + '_' + lodbParam.tcClientName + '_' + lodbParam.tcPageSkip;
+            // The parts are joined with ',' into one string, as the report splits it: entity,
+            // client code, client name, page skip flag.
+            _lorptCashSegment.Parameters["CustomeParameter"].Value = pcEntityname + ',' + lodbParam.tcClientCode + ',' + lodbParam.tcClientName + ',' + lodbParam.tcPageSkip;
             _lorptCashSegment.DataSource = ldtbl;
 
 

@@ -225,12 +225,12 @@ namespace SolvoRa.Report.ReportService
                         report.Parameters["parameter6"].Value = CurrentUser1.CompanyAddress1.Trim();
                         report.Parameters["parameter7"].Value = CurrentUser1.CompanyAddress2.Trim();
 
-                        report.Parameters["parameter8"].Value =
+                        report.Parameters["CustomeParameter"].Value =
                             OptType + "','" + firmNumber + "','" + client_code + "','_DateFilter";
 
                         report.Parameters["parameter10"].Value = tdStartdate;
                         report.Parameters["parameter11"].Value = tdEnddate;
-                        report.Parameters["parameter9"].Value = fileguid;
+                        report.Parameters["lcFileName"].Value = "CashSegDetails" + fileguid;
 
                         report.ExportToPdf(filename);
                         report.Dispose();
