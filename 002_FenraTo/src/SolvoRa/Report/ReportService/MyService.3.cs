@@ -138,7 +138,7 @@ namespace SolvoRa.Report.ReportService
             string strReportName = string.Empty;
 
             // This writes the transaction data file before the report is built, and its returned
-            // name is passed to the report through FileName.
+            // name is passed to the report through ExportedDataSet.
             string strNotionalReportName = GetTxnReportName(objNotionalProfitLoss);
 
             ClientwiseDetails.Transactions.TransactionReport NotionalProfitLossObj = new ClientwiseDetails.Transactions.TransactionReport();
@@ -152,7 +152,7 @@ namespace SolvoRa.Report.ReportService
             NotionalProfitLossObj.CompanyName.Value = this.c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyName;
             NotionalProfitLossObj.FinYear.Value = this.c4d0ff5ecbfc7bbf79a3dea8615a014f2.FinancialYear;
             NotionalProfitLossObj.TxnDate.Value = objNotionalProfitLoss.TransactionDate.ToString("dd/MM/yyyy");
-            NotionalProfitLossObj.FileName.Value = strNotionalReportName;
+            NotionalProfitLossObj.ExportedDataSet.Value = "Report//" + strNotionalReportName;
 
             //This is path where pdf file will be saved
             strReportName = string.Format("PDF/{0}_{1}.pdf",

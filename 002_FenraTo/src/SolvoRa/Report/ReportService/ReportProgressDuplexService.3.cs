@@ -128,7 +128,7 @@ namespace SolvoRa.Report.ReportService
                                         string path1 = string.Format("{0}{1}", bllBase.getDownloadPath("", false), @"\"); ;
                                         // The schema is written with the data so the file can be
                                         // read back into a typed table by name. The report
-                                        // receives that name through the "xmlname" parameter.
+                                        // receives that name through the "ExportedDataSet" parameter.
                                         clientMasterTbl.WriteXml(path1 + @"\" + tguid + ".XML", XmlWriteMode.WriteSchema);
 
 
@@ -148,8 +148,8 @@ namespace SolvoRa.Report.ReportService
                                         // The whole filter object travels to the report as Base64
                                         // text, because report parameters carry strings here.
                                         byte[] filterBinary = Server.Serialize(objNotionalProfitLoss);
-                                        dtReport.Parameters["NotionalProfitLoss"].Value = Convert.ToBase64String(filterBinary);
-                                        dtReport.Parameters["xmlname"].Value = tguid;
+                                        dtReport.Parameters["CustomeParameter"].Value = Convert.ToBase64String(filterBinary);
+                                        dtReport.Parameters["ExportedDataSet"].Value = tguid + ".XML";
                                         // The PDF is first written to the service base directory.
                                         // The same file name is reused for every run on the same
                                         // date for the same client.
