@@ -29,7 +29,7 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat
 
             if(obj_filcrit.PageSkipPerClient == 0) c082bf5c395233ec6c465c8a5d9e199a9.PageBreak = DevExpress.XtraReports.UI.PageBreak.None;
             DataTable data = new DataTable();
-            string cp2 = AppDomain.CurrentDomain.BaseDirectory + @"QueryReportData\" + Convert.ToString(FileName.Value) + ".xml";
+            string cp2 = BLL.bllBase.getDownloadPath("") + Convert.ToString(FileName.Value);
             if (File.Exists(cp2))
             {
                 XmlReadMode result = data.ReadXml(cp2);
