@@ -240,7 +240,7 @@ namespace SolvoRa.Report.ReportService
 
                 string mDestXmlFile = String.Format(@"{0}", BLL.bllBase.getDownloadPath(""));
 
-                dtGreaterthen30.WriteXml(GetPathInFolder(mDestXmlFile, lcAccFileName + ".xml"), XmlWriteMode.WriteSchema);
+                dtGreaterthen30.WriteXml(GetPathInFolder(mDestXmlFile, lcAccFileName + "_XMDATA"), XmlWriteMode.WriteSchema);
 
                 if (dtGreaterthen30 != null && dtGreaterthen30.Rows.Count > 0)
                 {
@@ -259,18 +259,18 @@ namespace SolvoRa.Report.ReportService
 
                     SolvoRa.Report.QueryData.ClientwiseDetails.RunningBalanceRpt accReport = new SolvoRa.Report.QueryData.ClientwiseDetails.RunningBalanceRpt();
 
-                    accReport.Parameters["CompName"].Value = this.c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyName;
-                    accReport.Parameters["RepYear"].Value = this.c4d0ff5ecbfc7bbf79a3dea8615a014f2.FinancialYear;
-                    accReport.Parameters["Add1"].Value = this.c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress1.Trim();
-                    accReport.Parameters["Add2"].Value = this.c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress2.Trim();
-                    accReport.Parameters["SubTitle"].Value = "Interest Calc Detailed Dated " + toRunningBalanceCriteria.Intstartdate.ToString("dd/MM/yyyy") +
+                    accReport.Parameters["CompanyName"].Value = this.c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyName;
+                    accReport.Parameters["FinYear"].Value = this.c4d0ff5ecbfc7bbf79a3dea8615a014f2.FinancialYear;
+                    accReport.Parameters["Address1"].Value = this.c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress1.Trim();
+                    accReport.Parameters["Address2"].Value = this.c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress2.Trim();
+                    accReport.Parameters["DateCriteria"].Value = "Interest Calc Detailed Dated " + toRunningBalanceCriteria.Intstartdate.ToString("dd/MM/yyyy") +
                             " to  " + toRunningBalanceCriteria.Intenddate.ToString("dd/MM/yyyy");
 
                     byte[] bytes = Serialization.Server.Serialize(toRunningBalanceCriteria);
-                    accReport.Parameters[24].Value = Convert.ToBase64String(bytes);
-                    accReport.Parameters[23].Value = lcAccFileName;
-                    accReport.Parameters["Sort"].Value = toRunningBalanceCriteria.SortingBy;
-                    accReport.Parameters["RepTitle"].Value = toRunningBalanceCriteria.SelectionCriteria;
+                    accReport.Parameters["CustomeParameter"].Value = Convert.ToBase64String(bytes);
+                    accReport.Parameters["FileName"].Value = lcAccFileName;
+                    accReport.Parameters["Sorting"].Value = toRunningBalanceCriteria.SortingBy;
+                    accReport.Parameters["SelectionCriteria1"].Value = toRunningBalanceCriteria.SelectionCriteria;
 
                     if (tcOption == "XLSX")
                     {
