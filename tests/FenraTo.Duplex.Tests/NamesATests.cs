@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Model;
+using Oracle.ManagedDataAccess.Client;
+using SolvoRa.Report.ReportService;
+using Xunit;
+
+namespace FenraTo.Duplex.Tests
+{
+    // Jobs whose service now hands the report its values and files under the names the report reads (the mobile service and the
+    // duplex service as their hosts create them), on two clients' rows, reading the file that comes back.
+    public class NamesATests
+    {
+        private static readonly string gcFirm = "NA" + (Environment.TickCount % 100000);
+        private static readonly modUser goUser = new modUser { DataString = "LDBO", UserName = "ldbo", Password = "ldbo", FirmNumber = gcFirm, FinancialYear = "2024-2025", CompanyName = "Names Broking", CompanyAddress1 = "1 Main Rd", CompanyAddress2 = "Pune" };
+
+        static NamesATests()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DuplexServiceTests).TypeHandle);
+        }
+
+        private static void Exec(string tcSql, params object[] taParams)
+        {
+            using (OracleConnection loConn = new OracleConnection("Data Source=LDBO;User Id=ldbo;Password=ldbo"))
+            using (OracleCommand loCmd = new OracleCommand(tcSql, loConn) { BindByName = true })
+            {
+                for (int i = 0; i < taParams.Length; i += 2) loCmd.Parameters.Add(new OracleParameter((string)taParams[i], taParams[i + 1]));
+                loConn.Open();
+                loCmd.ExecuteNonQuery();
+            }
+        }
+
+        private static string Pdf(string tcPath)
+        {
+            return Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(tcPath));
+        }
+
+        // Span margin (getSpanMarginConc, NRML): the margin file is read through strFullFilePath; a CME listing prints a row per margin row.
+        [Fact]
+        public void SpanMarginConc_prints_the_margin_file_it_wrote()
+        {
+            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (:f, 'M1', 'Margin One'), (:f, 'M2', 'Margin Two')", "f", gcFirm);
+            Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values (:f, 'M1', date '2024-05-02', 500, 100), (:f, 'M2', date '2024-05-03', 70, 90)", "f", gcFirm);
+
+            string lcPdf = new LDMobClientService().getSpanMarginConc(new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), "NRML", "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "", "SM" + gcFirm);
+
+            string lcText = Pdf(lcPdf);
+            Assert.Contains("CME CLEARING COMPANY LISTING", lcText);
+        }
+
+        // Stock across categories (getStockAcrossCategories): the scrip file is read through xmlData, one line per scrip and category.
+        [Fact]
+        public void StockAcrossCategories_prints_the_scrip_file_it_wrote()
+        {
+            Exec("insert into ldbenstock (firmnumber, oowncode, compcode, ccategory, quantity, dtoftran) values (:f, 'B1', 'INFY', 'BEN', 7, date '2024-05-02'), (:f, 'B1', 'TCS', 'POA', 3, date '2024-05-03'), (:f, 'B2', 'WIPRO', 'BEN', 9, date '2024-05-02')", "f", gcFirm);
+
+            new LDMobClientService().getStockAcrossCategories("B1", new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "", "SC" + gcFirm, "PDF");
+
+            string lcText = Pdf(BLL.bllBase.getDownloadPath("") + "SC" + gcFirm + ".pdf");
+            Assert.Contains("(7) Tj", lcText);        // B1's INFY
+            Assert.Contains("(3) Tj", lcText);        // B1's TCS
+            Assert.DoesNotContain("(9) Tj", lcText);  // B2's scrip is not B1's
+        }
+
+        // Interest statement (getAgeingRunningBalPDF): the company, period and interest rows reach the report under its names.
+        [Fact]
+        public void AgeingRunningBal_prints_the_interest_rows()
+        {
+            Exec("insert into clientmst (firm_number, oowncode, oownname, ocatcode, ocatcode1, deleted) values (:f, 'R1', 'Run One', 'CAT', 'RES', 'F'), (:f, 'R2', 'Run Two', 'CAT', 'RES', 'F')", "f", gcFirm);
+            Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount, voucher) values (:f, 'R1', date '2024-05-01', 1000, 0, 'JV1'), (:f, 'R2', date '2024-05-01', 2000, 0, 'JV2')", "f", gcFirm);
+            Exec("insert into ldinterestrate (firmnumber, oowncode, ndebitrate, ncreditrate) values (:f, 'R1', 36.5, 0), (:f, 'R2', 36.5, 0)", "f", gcFirm);
+            Exec("insert into companymst (firm_number, compname, dc3addr1, dc3addr2) values (:f, 'Names Broking', '1 Main Rd', 'Pune')", "f", gcFirm);
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "DownloadedFiles");
+
+            string lcFile = new LDMobClientService().getAgeingRunningBalPDF("R1", new DateTime(2024, 5, 1), new DateTime(2024, 5, 10), 0, 0, 0, 0, 0, 0, 0,
+                "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "", "INTCALC", "PDF");
+
+            string lcText = Pdf(AppDomain.CurrentDomain.BaseDirectory + lcFile);
+            Assert.Contains("(Names Broking) Tj", lcText);
+            Assert.Contains("(10.00) Tj", lcText);           // 1000 x 36.5% x 10 days / 365
+            Assert.DoesNotContain("(20.00) Tj", lcText);     // R2's interest is not R1's
+        }
+            // Transaction details (getClientTransDtlsPDF): each client's rows file and the filter reach the report as ExportedDataSet and
+        // CustomeParameter; each client's PDF holds that client's trades.
+        [Fact]
+        public void ClientTransDtls_prints_each_clients_trades()
+        {
+            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values (:f, 'T1', date '2024-05-02', 'NSE', 'INFY', 'B', 10, 100), (:f, 'T1', date '2024-05-02', 'NSE', 'TCS', 'S', 5, 200), (:f, 'T2', date '2024-05-02', 'NSE', 'INFY', 'B', 1, 100)", "f", gcFirm);
+            DataTable loClients = new DataTable("Clients");
+            loClients.Columns.Add("ClientCode"); loClients.Columns.Add("ShortName");
+            loClients.Rows.Add("T1", "Trade One"); loClients.Rows.Add("T2", "Trade Two");
+            loClients.WriteXml(AppDomain.CurrentDomain.BaseDirectory + "/" + gcFirm + "Trd.XML", XmlWriteMode.WriteSchema);
+            ReportProgressDuplexService loService = new ReportProgressDuplexService { CurrentUser = goUser };
+
+            loService.getClientTransDtlsPDF("/" + gcFirm + "Trd", new NotionalPrfLossFilterCriteria { FormType = FormTypeName.ALL, TransactionDate = new DateTime(2024, 5, 2), IsDashBoard = true });
+
+            string lcOne = Pdf(AppDomain.CurrentDomain.BaseDirectory + "TRDTLS_20240502_T1.pdf");
+            string lcTwo = Pdf(AppDomain.CurrentDomain.BaseDirectory + "TRDTLS_20240502_T2.pdf");
+            // The report's columns (clmemno, TITLE, accno, ...) are in no client's rows: what shows is each client's own rows,
+            // as the footer's place below one detail band per trade.
+            Assert.Contains("72 206.25 Td (0) Tj", lcOne);   // T1: two trades
+            Assert.Contains("72 278.25 Td (0) Tj", lcTwo);   // T2: one trade
+        }
+
+        // Dashboard CDSL holding (DashboardReports, "_CDSLHOLDING4.1"): the BO account's holding rows reach the report in the table it reads.
+        [Fact]
+        public void DashboardCDSLHolding_prints_the_bo_account()
+        {
+            string lcFirm = FenraTo.Web.AppUser.GetUserObj().FirmNumber;
+            Exec("insert into ldclientdp values (:f, 'DH1', :b1, 'IN303', 1), (:f, 'DH2', :b2, 'IN304', 1)", "f", lcFirm, "b1", "BD1" + gcFirm, "b2", "BD2" + gcFirm);
+            Exec("insert into tblboholdingnew (nfirmnumber, cclientboid, cisincode, nholdingqty, nholdingtype, dholdingdate) values (1, :b1, 'INE0D1', 8, 1, date '2024-05-02'), (1, :b2, 'INE0D2', 4, 1, date '2024-05-02')",
+                "b1", "BD1" + gcFirm, "b2", "BD2" + gcFirm);
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "errorlog");      // the site's log folder the PDFs go to
+            List<string> loParam = Enumerable.Repeat("", 350).ToList();
+            loParam[2] = "01/05/2024";
+            loParam[16] = "NSE";
+            loParam[52] = "BD1" + gcFirm; loParam[53] = "2024-05-01"; loParam[54] = "2024-05-31"; loParam[55] = "2024-2025";
+
+            new ReportProgressDuplexService().DashboardReports("", loParam, "pdf", new getClientlisttable { OOWNCODE = "DH1", FIBSACCT = "Holding One", BRCODE = "B1" },
+                new NotionalPrfLossFilterCriteria { tcReportPDF = "DH1_CDSLHOLDING4.1" });
+
+            string lcText = Pdf(AppDomain.CurrentDomain.BaseDirectory + "errorlog/CDSLHoldingSummary_DH1.pdf");
+            Assert.Contains("(BD1" + gcFirm + ") Tj", lcText);
+            Assert.Contains("(IN303) Tj", lcText);
+            Assert.DoesNotContain("BD2" + gcFirm, lcText);
+        }
+    }
+}
