@@ -52,6 +52,17 @@ namespace FenraTo.Duplex.Tests
             Assert.Contains("CME CLEARING COMPANY LISTING", lcText);
         }
 
+        // Illiquid scrips (getIlliquidScrip): the scrip file is read through strFullFilePath.
+        [Fact]
+        public void IlliquidScrip_prints_the_scrip_file_it_wrote()
+        {
+            Exec("insert into ldilliquidscrip (firmnumber, compcode, cscripname, cisincode, cstatus, dfromdate) values (:f, 'IL1', 'Illiquid One', 'INE0I1', 'I', date '2024-04-01'), (:f, 'IL2', 'Illiquid Two', 'INE0I2', 'I', date '2024-05-02')", "f", gcFirm);
+
+            new LDMobClientService().getIlliquidScrip("01-May-2024", "31-May-2024", "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "", "IS" + gcFirm, "PDF");
+
+            Assert.Contains("(CME CLEARING COMPANY LISTING) Tj", Pdf(BLL.bllBase.getDownloadPath("") + "IS" + gcFirm + ".PDF"));
+        }
+
         // Stock across categories (getStockAcrossCategories): the scrip file is read through xmlData, one line per scrip and category.
         [Fact]
         public void StockAcrossCategories_prints_the_scrip_file_it_wrote()
