@@ -92,7 +92,7 @@ namespace FenraTo.ReportsNZ.Tests
             Assert.Equal(tlPanShown, lcXls.Contains("AAACA1234B"));
         }
 
-        // MyService (share in/out demat): the rows come from the saved query file, grouped by client
+        // MyService (share in/out demat): the rows come from the saved rows file, grouped by client
         // and issuer; the detail line marks net-off rows as securities, others as physical.
         [Fact]
         public void ShareIODematRpt_reads_saved_rows_grouped_by_client()
@@ -100,13 +100,12 @@ namespace FenraTo.ReportsNZ.Tests
             string lcName = "nz" + Guid.NewGuid().ToString("N");
             DataTable loRows = Table("Rows", new[] { "CLIENTID", "NAME1", "CltCode", "ClientCode", "Issuer2", "ISIN2", "EntryBy", "PrflPhy", "SecConverted" },
                 new object[] { "1201", "Meera Shah", "C001", "C001", "Tata Steel", "INE081A01020", "By Receipt", "netoff", "x" });
-            // The path as the report builds it.
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "QueryReportData");
-            string lcFile = AppDomain.CurrentDomain.BaseDirectory + @"QueryReportData\" + lcName + ".xml";
+            // In the download folder, where GetShareIOReportName writes it.
+            string lcFile = BLL.bllBase.getDownloadPath("") + lcName + ".xml";
             loRows.WriteXml(lcFile, XmlWriteMode.WriteSchema);
             ShareIODematRpt loReport = new ShareIODematRpt(null, goUser);
             loReport.CustomeParameter.Value = Convert.ToBase64String(Serialization.Server.Serialize(new NotionalPrfLossFilterCriteria { FormType = FormTypeName.Clientwise, PageSkipPerClient = 1 }));
-            loReport.FileName.Value = lcName;
+            loReport.FileName.Value = lcName + ".xml";
             loReport.CompanyName.Value = "Alpha Broking Ltd";
             string lcXls = Export(loReport, true);
             File.Delete(lcFile);
