@@ -25,12 +25,12 @@ namespace BLL
         /// <summary>Clients of the firm (code, name).</summary>
         public DataTable getClientList(int tnBookTypeFilter, string tcSortBy, string tcQuery, string tcFirmFilter)
         {
-            return getDataTable("SELECT oowncode AS OOWNCODE, fibsacct AS FIBSACCT, oowncode AS tcClientcode, oowncode AS CCLIENT, firmnumber AS CFIRMNUMBER FROM ldfibs WHERE firmnumber = :firm ORDER BY oowncode", ":firm", moUser.FirmNumber);
+            return getDataTable("SELECT oowncode AS OOWNCODE, fibsacct AS FIBSACCT, oowncode AS CLIENTCODE, oowncode AS OWNERCODE, oowncode AS tcClientcode, oowncode AS CCLIENT, firmnumber AS CFIRMNUMBER FROM ldfibs WHERE firmnumber = :firm ORDER BY oowncode", ":firm", moUser.FirmNumber);
         }
 
         private DataTable getCumulative(int tnEntireExchange, string tcExchange, DateTime tdStart, DateTime tdEnd, string tcClient)
         {
-            return getDataTable("SELECT s.oowncode AS XGroupCode, s.oowncode AS tcClientcode, s.oowncode AS CCLIENT, max(f.fibsacct) AS XAccountName, s.compcode AS XGroupDescription, s.exchcode AS Exchange,"
+            return getDataTable("SELECT s.oowncode AS XGroupCode, s.oowncode AS CLIENTCODE, s.oowncode AS tcClientcode, s.oowncode AS CCLIENT, max(f.fibsacct) AS XAccountName, s.compcode AS XGroupDescription, s.exchcode AS Exchange,"
                 + " sum(CASE WHEN s.buysell = 'B' THEN s.quantity ELSE 0 END) AS BuyQty, sum(CASE WHEN s.buysell = 'B' THEN s.quantity * s.final_rat1 ELSE 0 END) AS BuyValue,"
                 + " sum(CASE WHEN s.buysell = 'S' THEN s.quantity ELSE 0 END) AS SellQty, sum(CASE WHEN s.buysell = 'S' THEN s.quantity * s.final_rat1 ELSE 0 END) AS SellValue,"
                 + " sum(CASE WHEN s.buysell = 'B' THEN s.quantity ELSE -s.quantity END) AS NetQty"
