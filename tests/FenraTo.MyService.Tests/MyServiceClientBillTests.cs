@@ -41,7 +41,7 @@ namespace FenraTo.MyService.Tests
                  "(@F, 'C2', 'Client Two', 'MB3', date '2024-04-06', 'MCX', -30, 'COM'), (@F, 'C2', 'Client Two', 'NB1', date '2024-04-06', 'NSE', 1000, 'CASH')");
             var loCriteria = new NotionalPrfLossFilterCriteria { OOWNCODE = "C1", OptionParam = "B2BDownload", TransactionDate = new DateTime(2024, 4, 6), FinEndDate = new DateTime(2025, 3, 31) };
             Directory.CreateDirectory(BLL.bllBase.getDownloadPath("") + "~/Downloads/b2bdownload");   // the web root's download folder of the bills
-            var loService = new SolvoRa.Report.ReportService.MyService { FileExt = "{0}_{1}.pdf" };
+            var loService = new SolvoRa.Report.ReportService.MyService { FileExt = ".PDF" };   // as the mobile service sets it
             List<GetSebiRegJurisdiction> loSebi; List<CashTransactionSegSC> loSummary; bool llCash, llDer;
 
             string lcPdf = loService.ExportClientBillRpt(1, "", 1, "", 0, 0, 0, 1, 7, "", "", "", "", false, "", "", "", "", "", "", 1, loCriteria, 0,

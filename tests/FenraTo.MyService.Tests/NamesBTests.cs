@@ -56,5 +56,33 @@ namespace FenraTo.MyService.Tests
             Assert.Equal(7m, Convert.ToDecimal(Assert.Single(loClient.GetChildRows("Relation1"))["NetQty"]));
             Assert.Equal(6m, Convert.ToDecimal(Assert.Single(loData.Tables["FILLCLIENTCOMBO"].Rows.Find("N1").GetChildRows("Relation1"))["NetQty"]));   // 10 bought - 4 sold
         }
+
+        // Client bill over WCF (ExportClientBillRpt, FileExt unset): each client's commodity bill goes to its own file with its bill total.
+        [Fact]
+        public void ExportClientBillRpt_writes_each_clients_bill_with_its_total()
+        {
+            foreach (string lcTable in "ldclientbill,ldfibs,billsum".Split(','))
+                Exec("delete from " + lcTable + " where firmnumber = @F");
+            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, cbranchcode) values (@F, 'N1', 'Client One', 'B01'), (@F, 'N2', 'Client Two', 'B01')");
+            Exec("insert into ldclientbill (firmnumber, oowncode, cclientname, cbillnumber, dbilldate, cexch, namount, csegment) values " +
+                 "(@F, 'N1', 'Client One', 'MB1', date '2024-04-05', 'MCX', 120, 'COM'), (@F, 'N1', 'Client One', 'MB2', date '2024-04-06', 'MCX', 80, 'COM'), " +
+                 "(@F, 'N2', 'Client Two', 'MB3', date '2024-04-06', 'MCX', -30, 'COM')");
+            Directory.CreateDirectory(BLL.bllBase.getDownloadPath("") + "~/Downloads/b2bdownload");
+            var loService = new SolvoRa.Report.ReportService.MyService();
+            System.Collections.Generic.List<Model.GetSebiRegJurisdiction> loSebi; System.Collections.Generic.List<Model.CashTransactionSegSC> loSummary; bool llCash, llDer;
+            string[] laFile = new string[2];
+            foreach (int i in new[] { 0, 1 })
+            {
+                var loCriteria = new Model.NotionalPrfLossFilterCriteria { OOWNCODE = "N" + (i + 1), tcClientfilter = "N" + (i + 1), OptionParam = "B2BDownload", TransactionDate = new DateTime(2024, 4, 6), FinEndDate = new DateTime(2025, 3, 31) };
+                laFile[i] = loService.ExportClientBillRpt(1, "", 1, "", 0, 0, 0, 1, 7, "N" + (i + 1), "", "", "", false, "", "", "", "", "", "", 1, loCriteria, 0,
+                    new DateTime(2024, 4, 1), new DateTime(2024, 4, 30), out loSebi, out loSummary, 0, "", out llCash, out llDer, loCriteria, 0);
+            }
+            string lcOne = File.ReadAllText(laFile[0]), lcTwo = File.ReadAllText(laFile[1]);
+            Assert.Contains("MB2", lcOne);
+            Assert.Contains("200.00", lcOne);       // 120 + 80
+            Assert.DoesNotContain("MB3", lcOne);
+            Assert.Contains("Total (Cr)\n₹30.00", lcTwo);
+            Assert.DoesNotContain("MB1", lcTwo);
+        }
     }
 }

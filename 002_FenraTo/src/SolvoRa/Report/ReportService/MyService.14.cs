@@ -284,7 +284,7 @@ namespace SolvoRa.Report.ReportService
                 objReport.tcPageSkip.Value = objClientBillFilterCriteria.PageSkipPerClient;
                 objReport.DSettlementDate.Value = ldDateTime;
 
-                lcFilename = string.Format(@"~\Downloads\b2bdownload\" + FileExt, objBillFilterCriteria.OOWNCODE.Trim(), lcGuid);
+                lcFilename = string.Format(@"~\Downloads\b2bdownload\{0}_{1}." + FileExt.TrimStart('.'), objBillFilterCriteria.OOWNCODE.Trim(), lcGuid);
                 filenameToExport = BLL.bllBase.getDownloadPath("", false) + @"\" + lcFilename;
                 if (System.IO.File.Exists(@filenameToExport))
                     System.IO.File.Delete(@filenameToExport);
@@ -311,7 +311,7 @@ namespace SolvoRa.Report.ReportService
                 objReport.lcFileName.Value = string.Empty;
                 objReport.lcFileName.Value = lcfileok1;
                 objReport.DerSettlementDate.Value = ldDateTime;
-                lcFilename1 = string.Format(@"~\Downloads\b2bdownload\" + FileExt, objBillFilterCriteria.OOWNCODE.Trim(), lcGuid);
+                lcFilename1 = string.Format(@"~\Downloads\b2bdownload\{0}_{1}." + FileExt.TrimStart('.'), objBillFilterCriteria.OOWNCODE.Trim(), lcGuid);
                 filenameToExport = BLL.bllBase.getDownloadPath("", false) + @"\" + lcFilename1;
                 if (System.IO.File.Exists(@filenameToExport))
                     System.IO.File.Delete(@filenameToExport);
