@@ -103,13 +103,14 @@ namespace FenraTo.Duplex.Tests
         }
 
         // STT calculation (AutoScheduler "sty"): the clients' trades of the period go into the STT data file
-        // (bllIXVATOAnnexurePrintOut.getIXVATOClientList), getSttcalculationPDF prints one PDF per client with its trades and total.
+        // (bllIXVATOAnnexurePrintOut.getIXVATOClientList), getSttcalculationPDF prints one PDF per client with its own trades and total.
         [Fact]
         public void SttCalculation_prints_each_clients_trades_and_total()
         {
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (:f, 'S01', 'Stt One')", "f", goUser.FirmNumber);
+            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (:f, 'S01', 'Stt One'), (:f, 'S02', 'Stt Two')", "f", goUser.FirmNumber);
             Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1, nstt) values"
-                + " (:f, 'S01', date '2024-08-01', 'NSE', 'INFY', 'B', 10, 100, 1.25), (:f, 'S01', date '2024-08-02', 'NSE', 'TCS', 'S', 5, 200, 2.5)", "f", goUser.FirmNumber);
+                + " (:f, 'S01', date '2024-08-01', 'NSE', 'INFY', 'B', 10, 100, 1.25), (:f, 'S01', date '2024-08-02', 'NSE', 'TCS', 'S', 5, 200, 2.5),"
+                + " (:f, 'S02', date '2024-08-02', 'NSE', 'WIPRO', 'B', 4, 50, 0.5)", "f", goUser.FirmNumber);
             DateTime ldFrom = new DateTime(2024, 8, 1), ldTo = new DateTime(2024, 8, 31);
             string lcXml;
             new BLL.bllIXVATOAnnexurePrintOut(goUser).getIXVATOClientList(1, 1, 0, "", "", 1, "", 1, "", 1, 9999999, ldFrom, ldTo, "", "", "", "", "S", 0, out lcXml, ldFrom, ldTo);
@@ -120,6 +121,10 @@ namespace FenraTo.Duplex.Tests
             Assert.Contains("INFY", lcPdf);
             Assert.Contains("TCS", lcPdf);
             Assert.Contains("CCODE: S01  NSTT: 3.75", lcPdf);
+            Assert.DoesNotContain("S02", lcPdf);
+            lcPdf = File.ReadAllText(Path.Combine(BLL.bllBase.getDownloadPath("", false), "STT_S02.pdf"));
+            Assert.Contains("CCODE: S02  NSTT: 0.5", lcPdf);
+            Assert.DoesNotContain("S01", lcPdf);
         }
 
         // The report-summary request carries an encrypted login token; its key is not in the repository, so every token is refused.

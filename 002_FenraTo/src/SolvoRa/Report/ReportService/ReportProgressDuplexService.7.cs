@@ -144,8 +144,8 @@ namespace SolvoRa.Report.ReportService
                     dt.Relations.Add(relation);
 
 
-                    // Charges table is copied whole, not filtered by client, so every statement
-                    // carries the full charges set.
+                    // Charges table is copied whole; CreateFinalHTMLContentPart2 prints only this
+                    // client's rows of it.
                     dt.Tables.Add(XmlDataSet.Tables["sttcalculationCharges"].Copy());
                     CreateFinalHTMLContentPart2(dt, loLogoStream, treeViewDetails, lcSchemeFile, lnOrderNo, lcPanNo, lbftClientNames, User);
                 }

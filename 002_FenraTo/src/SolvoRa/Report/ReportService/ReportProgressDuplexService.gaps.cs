@@ -557,6 +557,8 @@ namespace SolvoRa.Report.ReportService
             {
                 foreach (DataRow loRow in ldtTable.Rows)
                 {
+                    if (ldtTable.Columns.Contains("ccode") && Convert.ToString(loRow["ccode"]).Trim().ToUpper() != lcCode)
+                        continue;
                     List<string> laCells = new List<string>();
                     foreach (DataColumn loCol in ldtTable.Columns) laCells.Add(loCol.ColumnName + ": " + Convert.ToString(loRow[loCol]).Trim());
                     loText.AppendLine(string.Join("  ", laCells));
