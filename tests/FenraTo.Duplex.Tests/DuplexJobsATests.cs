@@ -21,7 +21,7 @@ namespace FenraTo.Duplex.Tests
         }
 
         // Initial margin (getWinInitialmargin): the margin data file's tables are split per client (column CM, Client_Code renamed)
-        // and one statement PDF per client is written to ReportOutput, named after the transaction date and the client.
+        // and one statement PDF per client is written to ReportOutput, named after the transaction date and the client, printing the client.
         [Fact]
         public void WinInitialmargin_prints_one_statement_per_client_of_the_data_file()
         {
@@ -43,8 +43,11 @@ namespace FenraTo.Duplex.Tests
             Assert.Null(new ReportProgressDuplexService { CurrentUser = goUser }.getWinInitialmargin(lcFile, "20240902", out lcMail));
 
             Assert.EndsWith("IM_02Sep24M02.pdf", lcMail);
-            Assert.True(File.Exists(AppDomain.CurrentDomain.BaseDirectory + "/ReportOutput/IM_02Sep24M01.pdf"));
-            Assert.StartsWith("%PDF", File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "/ReportOutput/IM_02Sep24M02.pdf"));
+            string lcOne = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "/ReportOutput/IM_02Sep24M01.pdf");
+            string lcTwo = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "/ReportOutput/IM_02Sep24M02.pdf");
+            Assert.Contains("(M01)", lcOne);      // the client's row of the statement's client table (tablClientTotal, docid)
+            Assert.DoesNotContain("M02", lcOne);
+            Assert.Contains("(M02)", lcTwo);
         }
 
         // Cash segment details (getCashSegmentDetailsPDF, AutoScheduler "PROFIT_LOSS_ACTUAL"): a client of the client file with no

@@ -108,6 +108,9 @@ namespace SolvoRa.Report.ReportService
                     DataRelation relation = new DataRelation(relationNames[tableIndex - 1], new DataColumn[] { dsClient.Tables["InitialMarginReport"].Columns["CM"] }, new DataColumn[] { dsClient.Tables[tableIndex].Columns["CM"] }, tableIndex <= 3);
                     dsClient.Relations.Add(relation);
                 }
+                dsClient.Tables["InitialMarginReport"].TableName = "tablClientTotal";
+                foreach (DataTable loTable in dsClient.Tables)
+                    loTable.Columns["CM"].ColumnName = "docid";
                 SolvoRa.Report.Report.QueryData.BrokingStatement.initialMarginRpt rptInitialMargin = getintmgn(dsClient, dtTransaction);
                 rptInitialMargin.ExportPdf(pdfFileName);
                 if (!string.IsNullOrWhiteSpace(DownloadDir) && !System.IO.File.Exists(DownloadDir + System.IO.Path.GetFileName(pdfFileName)))
