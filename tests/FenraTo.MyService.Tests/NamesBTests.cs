@@ -84,5 +84,30 @@ namespace FenraTo.MyService.Tests
             Assert.Contains("Total (Cr)\n₹30.00", lcTwo);
             Assert.DoesNotContain("MB1", lcTwo);
         }
+
+        // Ledger of every client, letter by letter (GetFinancialReportName_PDF): letter B's data set holds B's client and only its
+        // ledger rows, related to it; the run then stops in RptFinLedgerDTLS, which reads tables no file gives (README).
+        [Fact]
+        public void GetFinancialReportName_PDF_relates_each_letters_ledger_to_its_clients()
+        {
+            Exec("delete from ldfibs where firmnumber = @F");
+            Exec("delete from ledger where firmnumber = @F");
+            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'B1', 'Bala'), (@F, 'C1', 'Chitra')");
+            Exec("insert into ledger (firmnumber, oowncode, voucher, dtoftran, damount) values (@F, 'B1', 'V1', date '2024-05-02', 100), (@F, 'C1', 'V2', date '2024-05-03', 250)");
+            string lcFolder = AppDomain.CurrentDomain.BaseDirectory + "userprofile";
+            Directory.CreateDirectory(lcFolder);
+            string[] laBefore = Directory.GetFiles(lcFolder);
+            Model.clsZipFile loZip;
+
+            Assert.ThrowsAny<Exception>(() => new SolvoRa.Report.ReportService.MyService().GetFinancialReportName_PDF(new Model.FinanceFilterCriteria { EntireAccounts = 1, StartDate = new DateTime(2024, 5, 1), EndDate = new DateTime(2024, 5, 31), SortingBy = "Client Name" },
+                new Model.FinancialGridFilter { StartDate = new DateTime(2024, 5, 1), EndDate = new DateTime(2024, 5, 31), strSub = "", strMain = "" }, true, out loZip));
+
+            DataSet loData = new DataSet();
+            loData.ReadXml(Directory.GetFiles(lcFolder, "Xml_B_*").Except(laBefore).First());   // before printing, and again in its catch
+            DataRow loLedger = Assert.Single(loData.Tables["objclientbalance"].Select());
+            Assert.Equal("B1", loLedger["ClientNo"]);
+            Assert.Equal(100m, Convert.ToDecimal(loLedger["Debit_Amt"]));
+            Assert.Single(loData.Tables["dtcust"].Rows[0].GetChildRows("firstToSecond"));
+        }
     }
 }

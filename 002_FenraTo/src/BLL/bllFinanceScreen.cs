@@ -53,6 +53,11 @@ namespace BLL
             string tcFirmCodes, int tnEconfirmFlag, int tnPageSkip, string tcPreFinancialYear, int tnFlag)
         {
             DataTable loTable = getLedgerRows(tdStartDate, tdEndDate, "");
+            // Only the clients of tcMain's letter (as getClientprintinformation reads it): the ledger run relates these rows to its clients.
+            List<string> laClients = getClientprintinformation("", 2, tdStartDate, tdEndDate, 0, 0, 0, "", tcMain, 1, 0, 0).Rows.Cast<DataRow>().Select(r => String(r["ClientNo"])).ToList();
+            foreach (DataRow loRow in loTable.Select())
+                if (!laClients.Contains(String(loRow["Scheme_Code"])))
+                    loTable.Rows.Remove(loRow);
             // The ledger run (MyService.GetFinancialReportName_PDF) renames these and ties the rows to its clients by ClientNo.
             DataTable loCompany = getCompanyDetails().Tables[0];
             foreach (string lcName in new[] { "ClientNo", "CLIENTNUMBER", "CLIENTNAME", "FIRM_NAME", "BRANCH_CODE", "FIRM_ADR", "LTD_NAME", "LD_ADR" }) loTable.Columns.Add(lcName);

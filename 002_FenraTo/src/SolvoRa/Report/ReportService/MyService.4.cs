@@ -323,16 +323,16 @@ namespace SolvoRa.Report.ReportService
                         objXtraRepDataset.Relations.Add(relation1);
                         #region Printing
                         List<string> pflist = new List<string>();
-                        pflist.Add(UserProfile.CompanyName);
-                        pflist.Add(UserProfile.FinancialYear);
                         pflist.Add(objFinanceGridCriteria.StartDate.ToString("dd-MMM-yyyy"));
                         pflist.Add(objFinanceGridCriteria.EndDate.ToString("dd-MMM-yyyy"));
+                        pflist.Add(objFinanceGridCriteria.StartDate.ToString("dd/MM/yyyy", new System.Globalization.CultureInfo("en-CA")));
+                        pflist.Add(objFinanceGridCriteria.EndDate.ToString("dd/MM/yyyy", new System.Globalization.CultureInfo("en-CA")));
                         pflist.Add(UserProfile.CompanyAddress1 + " " + UserProfile.CompanyAddress2);
                         pflist.Add(objFinanceFilterCriteria.SebiNumber);
 
                         pflist.Add("Ledger from " + objFinanceGridCriteria.StartDate.ToString("dd-MMM-yyyy") + " to " + objFinanceGridCriteria.EndDate.ToString("dd-MMM-yyyy") + " FY " + UserProfile.FinancialYear);
 
-                        pflist.Add(UserProfile.CINNumber);
+                        pflist.Add(UserProfile.FinancialYear);
                         pflist.Add((objFinanceFilterCriteria.FinConfirmation == 0) ? false.ToString() : true.ToString());
                         pflist.Add(objFinanceGridCriteria.ShowPageNumber.ToString());
                         pflist.Add(objFinanceFilterCriteria.ReportType);
