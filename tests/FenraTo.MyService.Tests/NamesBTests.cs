@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Text;
 using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
@@ -27,8 +26,6 @@ namespace FenraTo.MyService.Tests
                 new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
             }
         }
-
-        static string Text(byte[] taPdf) { return Encoding.GetEncoding(28591).GetString(taPdf); }
 
         // WhatsApp cash cumulative (MyService.15.svc, option 1): the client list keyed on CLIENTCODE is related to each client's
         // cumulative rows and written as the report's data file; the job then stops at the SQL Server text of SP_REFRESH (README).
@@ -69,7 +66,9 @@ namespace FenraTo.MyService.Tests
                  "(@F, 'N2', 'Client Two', 'MB3', date '2024-04-06', 'MCX', -30, 'COM')");
             Directory.CreateDirectory(BLL.bllBase.getDownloadPath("") + "~/Downloads/b2bdownload");
             var loService = new SolvoRa.Report.ReportService.MyService();
-            System.Collections.Generic.List<Model.GetSebiRegJurisdiction> loSebi; System.Collections.Generic.List<Model.CashTransactionSegSC> loSummary; bool llCash, llDer;
+            System.Collections.Generic.List<Model.GetSebiRegJurisdiction> loSebi;
+            System.Collections.Generic.List<Model.CashTransactionSegSC> loSummary;
+            bool llCash, llDer;
             string[] laFile = new string[2];
             foreach (int i in new[] { 0, 1 })
             {
