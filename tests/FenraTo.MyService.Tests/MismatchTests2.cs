@@ -37,7 +37,6 @@ namespace FenraTo.MyService.Tests
             Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One')");
             Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount, voucher) values (@F, 'C1', date '2024-04-01', 1000, 0, 'JV1')");
             Exec("insert into ldinterestrate (firmnumber, oowncode, ndebitrate, ncreditrate) values (@F, 'C1', 36.5, 0)");
-            Directory.CreateDirectory(BLL.bllBase.getDownloadPath("") + "~/Export");
 
             string lcPdf = new SolvoRa.Report.ReportService.MyService().ExportRunningBalance(new RunningBalanceCriteria { OOWNCODE = "C1", AngleSelection = 3, SortingBy = "Date",
                 Intstartdate = new DateTime(2024, 4, 1), Intenddate = new DateTime(2024, 4, 10) });

@@ -40,7 +40,6 @@ namespace FenraTo.MyService.Tests
                  "(@F, 'C1', 'Client One', 'MB1', date '2024-04-05', 'MCX', 120, 'COM'), (@F, 'C1', 'Client One', 'MB2', date '2024-04-06', 'MCX', 80, 'COM'), " +
                  "(@F, 'C2', 'Client Two', 'MB3', date '2024-04-06', 'MCX', -30, 'COM'), (@F, 'C2', 'Client Two', 'NB1', date '2024-04-06', 'NSE', 1000, 'CASH')");
             var loCriteria = new NotionalPrfLossFilterCriteria { OOWNCODE = "C1", OptionParam = "B2BDownload", TransactionDate = new DateTime(2024, 4, 6), FinEndDate = new DateTime(2025, 3, 31) };
-            Directory.CreateDirectory(BLL.bllBase.getDownloadPath("") + "~/Downloads/b2bdownload");   // the web root's download folder of the bills
             var loService = new SolvoRa.Report.ReportService.MyService { FileExt = "{0}_{1}.pdf" };
             List<GetSebiRegJurisdiction> loSebi; List<CashTransactionSegSC> loSummary; bool llCash, llDer;
 

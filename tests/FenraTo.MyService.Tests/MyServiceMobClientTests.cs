@@ -33,7 +33,6 @@ namespace FenraTo.MyService.Tests
             Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, vallan, quantity, final_rat1, nbrokerage) values " +
                  "(@F, 'C1', date '2024-04-02', 'NSE', '5', 10, 100, 12.5), (@F, 'C2', date '2024-04-02', 'NSE', '5', 1, 100, 7.5), " +
                  "(@F, 'C1', date '2024-04-02', 'BSE', '9', 1, 100, 3), (@F, 'C1', date '2024-04-03', 'NSE', '5', 1, 100, 100)");
-            Directory.CreateDirectory(BLL.bllBase.getDownloadPath("", false) + "Report/DAT");
 
             string lcName = new SolvoRa.Report.ReportService.MyService().GetBrokTallyReportName(new Model.BrokTallyCriteria { TransactionDate = "2024-04-02" });
 

@@ -88,8 +88,6 @@ namespace FenraTo.MyService.Tests
             Exec("insert into companymaster (firmnumber, companyname, logo) values (@F, 'Logo Co', decode('ffd8ffd9', 'hex'))");
             Exec("insert into ldfirmmaster (firm, clientcode, alias, telephone, fax, firmname, firmaddress, firmaddress2, bdeleted) values (@F, 'C1', 'C1', '555', '', 'Span Firm', 'Addr 1', 'Addr 2', 0)");
             Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values (@F, 'C1', date '2024-04-02', 1000, 1250), (@F, 'C1', date '2024-04-03', 9, 9)");
-            Directory.CreateDirectory(BLL.bllBase.getDownloadPath() + "Downloads");
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Downloads");
             string lcPdf;
 
             byte[] laPdf = new SolvoRa.Report.ReportService.MyService().getWASpanMarginBreakUp("C1", new DateTime(2024, 4, 2), "ldbo", "ldbo", "LD", cFirm, "2024-25", out lcPdf);

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Specialized;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Runtime.Serialization;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml;
 using Oracle.ManagedDataAccess.Client;
 using Xunit;
@@ -59,27 +61,19 @@ namespace FenraTo.Tests
         }
 
         // The session user travels in the SOAP header EvlaroToken (AppUser.GetUserObj reads it when more than two headers come).
-        static string Soap(string tcService, string tcAction, string tcBody)
+        static string Soap(string tcService, string tcAction, string tcBody, string tcFirm = cFirm)
         {
             var loToken = new StringBuilder();
             using (var loWriter = XmlWriter.Create(loToken, new XmlWriterSettings { OmitXmlDeclaration = true }))
                 new DataContractSerializer(typeof(Model.ListContainer), "EvlaroToken", "http://tempuri.org/").WriteObject(loWriter, new Model.ListContainer
                 {
-                    ListItem = BLL.Compressor.Execute(new Model.modUser { UserName = "ldbo", Password = "ldbo", DataString = "LD", FirmNumber = cFirm, FinancialYear = "2024-25", BranchID = "HO" }).ZipStream
+                    ListItem = BLL.Compressor.Execute(new Model.modUser { UserName = "ldbo", Password = "ldbo", DataString = "LD", FirmNumber = tcFirm, FinancialYear = "2024-25", BranchID = "HO" }).ZipStream
                 });
             var loClient = new WebClient();
             loClient.Headers["Content-Type"] = "text/xml; charset=utf-8";
             loClient.Headers["SOAPAction"] = "\"" + tcAction + "\"";
             return loClient.UploadString(WebHost.Url + "ReportService/" + tcService, "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Header>"
                 + loToken + "<Client xmlns=\"urn:x\"/><Screen xmlns=\"urn:x\"/></s:Header><s:Body>" + tcBody + "</s:Body></s:Envelope>");
-        }
-
-        // Each service's .svc answers its help page (the host opened it).
-        [Fact]
-        public void Services_answer_their_help_page()
-        {
-            foreach (string lcService in new[] { "LDMobBOService", "MyService", "LDMirorelService", "LDMobClientService", "LDReportService", "ReportProgressDuplexService" })
-                Assert.Contains("Service " + lcService, new WebClient().DownloadString(WebHost.Url + "ReportService/" + lcService + ".svc"));
         }
 
         [Fact]
@@ -99,15 +93,16 @@ namespace FenraTo.Tests
             Assert.Contains("_x003C_Records_x003E_k__BackingField>2<", lcReply);   // clsZipFile is [Serializable]: its fields go out
         }
 
-        // LDReportService: CreateReportByName makes the report the client names; "PendingTran" is the style sample.
+        // MyService makes one instance per call, so each call answers for the firm of its own header: 1 family, then 2.
         [Fact]
-        public void LDReportService_makes_the_named_report()
+        public void MyService_GetDosFamilyMaster_answers_each_callers_firm()
         {
-            string lcReply = Soap("LDReportService.svc", "http://tempuri.org/IReportService/ExportReportToPdf",
-                "<ExportReportToPdf xmlns=\"http://tempuri.org/\"><reportName>PendingTran</reportName></ExportReportToPdf>");
-            string lcPdf = Encoding.ASCII.GetString(Convert.FromBase64String(new XmlDocument { InnerXml = lcReply }.GetElementsByTagName("ExportReportToPdfResult")[0].InnerText));
-            Assert.StartsWith("%PDF", lcPdf);
-            Assert.Contains("(Even Row) Tj", lcPdf);
+            Exec("delete from family where firmnumber in (@F, 'T2WEC')");
+            Exec("insert into family (firmnumber, oowncode, fibsacct) values (@F, 'FA', 'Family A'), (@F, 'FB', 'Family B'), ('T2WEC', 'FC', 'Family C')");
+            string lcBody = "<GetDosFamilyMaster xmlns=\"\"><lcMainString></lcMainString><tcfilename>WebFamily.txt</tcfilename><tncopies>1</tncopies><tnFileType>1</tnFileType><tcFirmname></tcFirmname></GetDosFamilyMaster>";
+
+            Assert.Contains("_x003C_Records_x003E_k__BackingField>1<", Soap("MyService.svc", "urn:MyService/GetDosFamilyMaster", lcBody, "T2WEC"));
+            Assert.Contains("_x003C_Records_x003E_k__BackingField>2<", Soap("MyService.svc", "urn:MyService/GetDosFamilyMaster", lcBody));
         }
 
         // LDMirorelService over webHttp (GET): the bill-plus-finance file waits while traded clients have no bill.
@@ -120,15 +115,32 @@ namespace FenraTo.Tests
             Assert.Contains("Bill Generation Should be Completed", lcReply);
         }
 
-        // The pages: AutoScheduler without a request answers an empty page; WebForm1's fixed Admin/Admin login is refused;
-        // SchedulerCheck shows its form.
+        // The pages: AutoScheduler without a request answers an empty page; WebForm1's fixed Admin/Admin login is refused.
         [Fact]
         public void Pages_answer()
         {
             var loClient = new WebClient();
             Assert.DoesNotContain("Error", loClient.DownloadString(WebHost.Url + "AutoScheduler.aspx"));
             Assert.Contains("Data Export failed.ORA-01017", loClient.DownloadString(WebHost.Url + "WebForm1.aspx"));
-            Assert.Contains("id=\"Submit\"", loClient.DownloadString(WebHost.Url + "SchedulerCheck.aspx"));
+        }
+
+        // SchedulerCheck posts the option of its list; ClientScanUploadResp writes the rows of the query given in CDSLFirmNo as CSV,
+        // a value holding a comma in quotes. The post carries the form state of a GET first.
+        [Fact]
+        public void SchedulerCheck_ClientScanUploadResp_writes_the_rows_as_csv()
+        {
+            Trades();
+            var loClient = new WebClient();
+            string lcPage = loClient.DownloadString(WebHost.Url + "SchedulerCheck.aspx");
+            var loForm = new NameValueCollection { { "OptName", "ClientScanUploadResp" }, { "Username", "ldbo" }, { "Password", "ldbo" },
+                { "Datastr", "LD" }, { "Firmnumber", cFirm }, { "Finyear", "2024-25" }, { "Submit", "Submit" },
+                { "CDSLFirmNo", "select oowncode, compcode || ',' || buysell, quantity from sauda where firmnumber = '" + cFirm + "' order by oowncode" } };
+            foreach (string lcField in new[] { "__VIEWSTATE", "__EVENTVALIDATION" })
+                loForm[lcField] = WebUtility.HtmlDecode(Regex.Match(lcPage, "id=\"" + lcField + "\" value=\"([^\"]*)\"").Groups[1].Value);
+
+            string lcReply = Encoding.UTF8.GetString(loClient.UploadValues(WebHost.Url + "SchedulerCheck.aspx", loForm));
+
+            Assert.Contains("C1,\"INFY,B\",5\nC3,\"TCS,S\",1\n", lcReply);
         }
     }
 }

@@ -26,6 +26,7 @@ using System.Net.Security;
 namespace SolvoRa.Report.ReportService
 {
     [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
     public class LDMirorelService : ILDMirorelService  
     {
 

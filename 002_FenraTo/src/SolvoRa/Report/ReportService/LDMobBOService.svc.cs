@@ -18,6 +18,7 @@ namespace SolvoRa.Report.ReportService
     /// Allowed lets the service run with or without ASP.NET compatibility mode in the host.
     /// </summary>
     [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
     public class LDMobBOService : ILDMobBOService
     {
         public void DoWork()

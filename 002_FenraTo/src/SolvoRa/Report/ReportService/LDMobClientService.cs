@@ -23,6 +23,7 @@ using BLL;
 namespace SolvoRa.Report.ReportService
 {
     [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
     public partial class LDMobClientService : ILDMobClientService
     {
         Model.modUser cmodUser = null;

@@ -11,6 +11,7 @@ namespace SolvoRa.Report.ReportService
     
     [System.ServiceModel.ServiceContractAttribute(Namespace="")]
     [SilverlightFaultBehavior()]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall)]
     [System.ServiceModel.Activation.AspNetCompatibilityRequirementsAttribute(RequirementsMode=System.ServiceModel.Activation.AspNetCompatibilityRequirementsMode.Allowed)]    
     public partial class MyService
     {
