@@ -40,7 +40,6 @@ namespace FenraTo.MyService.Tests
             Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
                  "(@F, 'N1', date '2024-08-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'N1', date '2024-08-03', 'NSE', 'INFY', 'S', 4, 110), (@F, 'N2', date '2024-08-03', 'NSE', 'TCS', 'B', 7, 50)");
             string lcFolder = BLL.bllBase.getDownloadPath() + "Downloads";
-            Directory.CreateDirectory(lcFolder);
             string[] laBefore = Directory.GetFiles(lcFolder, "*.xml");
             string lcPdf;
 
