@@ -15,7 +15,8 @@ namespace SolvoRa.Report.NetTcpHost
     {
         public static void Main(string[] args)
         {
-            string lcRoot = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ".."));
+            // The web root with a closing separator, as the site's base directory ends (the code joins names onto it).
+            string lcRoot = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..")) + Path.DirectorySeparatorChar;
             AppDomainSetup loSetup = new AppDomainSetup { ApplicationBase = lcRoot, ConfigurationFile = Path.Combine(lcRoot, "Web.config"), PrivateBinPath = "bin" };
             AppDomain.CreateDomain("SolvoRa.Report", null, loSetup).DoCallBack(Open);
         }

@@ -137,6 +137,8 @@ namespace DevExpress.XtraRichEdit
         public bool LoadDocument(string path) => LoadDocument(path, DocumentFormat.Undefined);
         public bool LoadDocument(Stream stream, DocumentFormat format)
         {
+            // A seekable stream is read from its start (a .doc file is read by its offsets), so a template stream loads again.
+            if (stream.CanSeek) stream.Position = 0;
             var text = new StreamReader(stream, System.Text.Encoding.GetEncoding(28591)).ReadToEnd();
             if (text.StartsWith("{\\rtf"))
             {

@@ -132,5 +132,127 @@ namespace FenraTo.Duplex.Tests
 
             Assert.Equal(new[] { "CLIENTCODE|SCRIPCODE|NETQTY", "P1|INFY|6" }, File.ReadAllLines(loStatus.FileName));
         }
+        // Master file transmission: the firm's clients go into the master file the status names.
+        [Fact]
+        public void MasterFileTransmission_status_names_the_file_of_the_firms_clients()
+        {
+            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, cpanno, emailid) values (:f, 'F1', 'File One', 'ABCDE1234F', 'f1@client.example'), (:f, 'F2', 'File Two', '', '')", "f", goUser.FirmNumber);
+
+            ReportStatus loStatus = Statuses(Call(s => s.GetMasterFileTransmissionUpdate(new MasterFileTransmissionPara())).Single()).Single();
+
+            Assert.Equal("The Report has been Generated.", loStatus.Status);
+            string[] laLines = File.ReadAllLines(loStatus.FileName);
+            Assert.Equal("CLIENTCODE|CLIENTNAME|PAN|EMAIL", laLines[0]);
+            Assert.Contains("F1|File One|ABCDE1234F|f1@client.example", laLines);
+            Assert.Contains("F2|File Two||", laLines);
+        }
+
+        private string Download(string tcName)
+        {
+            return BLL.bllBase.getDownloadPath("", false).Replace(AppDomain.CurrentDomain.BaseDirectory, moHost.WebRoot + "/") + tcName;
+        }
+
+        private static byte[] Packed<T>(T toData) { return BLL.Compressor.Execute(toData).ZipStream; }
+
+        // Opening letters sent: one PDF per depository code (taken from the fifth list's row with the same PAN), the PAN
+        // masked, each announced through the callback.
+        [Fact]
+        public void SendOpeningLetter_announces_one_letter_per_dp_code()
+        {
+            Exec("insert into ldletter (cfirmnumber, cgroupname, nserial, bletter) select :f, 'OPENING', g, :b from generate_series(1, 9) g", "f", goUser.FirmNumber, "b", Encoding.GetEncoding(28591).GetBytes("To «SNAME» «CDPCODE» PAN «PANGIR»"));
+            List<ListContainer> loLists = Enumerable.Range(0, 7).Select(i => new ListContainer { ListItem = Packed(new List<modOpeningLetter>()) }).ToList();
+            loLists[0].ListItem = Packed(new List<modOpeningLetter> { new modOpeningLetter { SNAME = "Shah", CDPCODE = "", PANGIR = "ABCDE1234F" }, new modOpeningLetter { SNAME = "Rao", CDPCODE = "", PANGIR = "PQRST6789K" } });
+            loLists[4].ListItem = Packed(new List<modOpeningLetter> { new modOpeningLetter { CDPCODE = goUser.FirmNumber + "A", PANGIR = "ABCDE1234F" }, new modOpeningLetter { CDPCODE = goUser.FirmNumber + "B", PANGIR = "PQRST6789K" } });
+            File.WriteAllBytes(Download(goUser.FirmNumber + "open.bin"), Packed(loLists));
+            Directory.CreateDirectory(Download("PDF"));
+
+            List<ReportStatus> loStatus = Statuses(Call(s => s.getDocument(goUser.FirmNumber + "open.bin", "Send Opening Letter", "", 0, 0, 0, 0, "", "")).Single());
+
+            Assert.Equal(new[] { goUser.FirmNumber + "A", goUser.FirmNumber + "B" }, loStatus.Select(x => x.ClientID));
+            Assert.Contains("To Shah " + goUser.FirmNumber + "A PAN AB-4F", File.ReadAllText(Download(loStatus[0].FileName)));
+            Assert.Contains("To Rao " + goUser.FirmNumber + "B PAN PQ-9K", File.ReadAllText(Download(loStatus[1].FileName)));
+        }
+
+        // Account closing letters printed: one PDF per client, with all the segments of the client, each announced.
+        [Fact]
+        public void PrintClosingLetter_announces_one_letter_per_client()
+        {
+            Exec("insert into ldletter (cfirmnumber, cgroupname, nserial, bletter) values (:f, 'CLOSURE', 1, :b)", "f", goUser.FirmNumber, "b", Encoding.GetEncoding(28591).GetBytes("Closed «CCLIENTNAME»: «SEGMENT»"));
+            File.WriteAllBytes(Download(goUser.FirmNumber + "close.bin"), Packed(new List<ModSegmentClosure> { new ModSegmentClosure { CCLIENTCODE = goUser.FirmNumber + "K1", CCLIENTNAME = "Kay One", SEGMENT = "NSE" },
+                new ModSegmentClosure { CCLIENTCODE = goUser.FirmNumber + "K1", CCLIENTNAME = "Kay One", SEGMENT = "BSE" }, new ModSegmentClosure { CCLIENTCODE = goUser.FirmNumber + "K2", CCLIENTNAME = "Kay Two", SEGMENT = "MCX" } }));
+            Directory.CreateDirectory(Download("_clientbackup_"));
+
+            List<ReportStatus> loStatus = Call(s => s.getDocumentForAccClosing(goUser.FirmNumber + "close.bin", "Print", ""), 2).SelectMany(Statuses).ToList();
+
+            Assert.Equal(new[] { goUser.FirmNumber + "K1", goUser.FirmNumber + "K2" }, loStatus.Select(x => x.ClientID));
+            Assert.Contains("Closed Kay One: NSE,BSE", File.ReadAllText(Download(loStatus[0].FileName)));
+            Assert.Contains("Closed Kay Two: MCX", File.ReadAllText(Download(loStatus[1].FileName)));
+        }
+
+        // Velvoro letters, selection 2, printed and mailed ("Both"; no mail address, so no mail): one letter per risk
+        // monitor client, announced.
+        [Fact]
+        public void VelvoroLetters_announce_one_letter_per_client()
+        {
+            Exec("insert into ldletter (cfirmnumber, cgroupname, nserial, bletter) values (:f, 'SELECTION_2', 1, :b)", "f", goUser.FirmNumber, "b", Encoding.GetEncoding(28591).GetBytes("Dear «ClientName», code «ClientCode»."));
+            List<ModelMarRiskMonitor> loRows = new List<ModelMarRiskMonitor> { new ModelMarRiskMonitor { ClientCode = goUser.FirmNumber + "R1", ClientName = "Risk One" }, new ModelMarRiskMonitor { ClientCode = goUser.FirmNumber + "R2", ClientName = "Risk Two" } };
+
+            List<ReportStatus> loStatus = Statuses(Call(s => s.getVelvoroLetters(null, loRows, null, "", "Both", "SELECTION_2")).Single());
+
+            Assert.Equal(new[] { goUser.FirmNumber + "R1", goUser.FirmNumber + "R2" }, loStatus.Select(x => x.ClientID));
+            Assert.Contains("Dear Risk One, code " + goUser.FirmNumber + "R1.", File.ReadAllText(loStatus[0].FileLocation));
+            Assert.Contains("Dear Risk Two, code " + goUser.FirmNumber + "R2.", File.ReadAllText(loStatus[1].FileLocation));
+        }
+        // Super saver letters of a bank, term policy: one PDF per client of the uploaded file, its term code masked, announced.
+        [Fact]
+        public void SuperSaverLetter_announces_one_term_policy_per_client()
+        {
+            Exec("insert into ldletter (cfirmnumber, cgroupname, nserial, bletter) select :f, 'SUPERSAVER', g, :b from generate_series(1, 3) g", "f", goUser.FirmNumber, "b", Encoding.GetEncoding(28591).GetBytes("Policy of «CLIENTCODE»: «CTERMCODE»"));
+            System.Data.DataTable ldtSaver = new System.Data.DataTable("SuperSaver");
+            ldtSaver.Columns.Add("CLIENTCODE");
+            ldtSaver.Columns.Add("CTERMCODE");
+            ldtSaver.Columns.Add("EMAIL");
+            ldtSaver.Rows.Add(goUser.FirmNumber + "S1", "TP1234", "");
+            ldtSaver.Rows.Add(goUser.FirmNumber + "S2", "TQ99", "");
+            ldtSaver.WriteXml(Download(goUser.FirmNumber + "saver.xml"), System.Data.XmlWriteMode.WriteSchema);
+            Directory.CreateDirectory(Download("SS Term Policy"));
+
+            List<ReportStatus> loStatus = Statuses(Call(s => s.getSuperSaverLetter(goUser.FirmNumber + "saver.xml", "Bank\r\nTerm Policy", "")).Single());
+
+            Assert.Equal(new[] { goUser.FirmNumber + "S1", goUser.FirmNumber + "S2" }, loStatus.Select(x => x.ClientID));
+            Assert.Contains("Policy of " + goUser.FirmNumber + "S1: TP****", File.ReadAllText(Download(loStatus[0].FileName)));
+            Assert.Contains("Policy of " + goUser.FirmNumber + "S2: TQ**", File.ReadAllText(Download(loStatus[1].FileName)));
+        }
+
+        // NBFC ledger stock statements: one PDF per client of the data file with that client's stock rows, announced.
+        [Fact]
+        public void NBFCLedgerStock_announces_one_statement_per_client()
+        {
+            System.Data.DataSet ldsData = new System.Data.DataSet("NBFC");
+            System.Data.DataTable ldtClients = ldsData.Tables.Add("Clients");
+            ldtClients.Columns.Add("ClientID");
+            ldtClients.Columns.Add("ClientName");
+            ldtClients.Rows.Add(goUser.FirmNumber + "N1", "Nbfc One");
+            ldtClients.Rows.Add(goUser.FirmNumber + "N2", "Nbfc Two");
+            System.Data.DataTable ldtStock = ldsData.Tables.Add("Stock");
+            ldtStock.Columns.Add("ClientID");
+            ldtStock.Columns.Add("Scrip");
+            ldtStock.Columns.Add("Quantity");
+            ldtStock.Rows.Add(goUser.FirmNumber + "N1", "INFY", "15");
+            ldtStock.Rows.Add(goUser.FirmNumber + "N2", "WIPRO", "4");
+            ldsData.Tables.Add("Beneficiary").Columns.Add("Account");
+            ldsData.WriteXml(Download(goUser.FirmNumber + "nbfc.xml"), System.Data.XmlWriteMode.WriteSchema);
+
+            List<ReportStatus> loStatus = Statuses(Call(s => s.getNBFCLedgerStockPDF("Download/" + goUser.FirmNumber + "nbfc.xml", new ModBankSumParamSC { tdTransaction = "05/06/2024" })).Single());
+
+            Assert.Equal(new[] { goUser.FirmNumber + "N1", goUser.FirmNumber + "N2" }, loStatus.Select(x => x.ClientID));
+            string lcFirst = File.ReadAllText(Path.Combine(moHost.WebRoot, loStatus[0].FileName));
+            string lcSecond = File.ReadAllText(Path.Combine(moHost.WebRoot, loStatus[1].FileName));
+            foreach (ReportStatus loOne in loStatus)
+                File.Delete(Path.Combine(moHost.WebRoot, loOne.FileName));
+            Assert.Contains("INFY", lcFirst);
+            Assert.DoesNotContain("WIPRO", lcFirst);
+            Assert.Contains("WIPRO", lcSecond);
+        }
     }
 }

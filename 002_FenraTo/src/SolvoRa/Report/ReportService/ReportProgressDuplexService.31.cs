@@ -42,7 +42,7 @@ namespace SolvoRa.Report.ReportService
                 myUser.DownloadDirec = new bllLDClassLibrary(myUser).DownloadLocation();
                 
                 if((lcSelectedText.Equals("WhatsApp") || lcSelectedText.Equals("Both")) && callbackForNotification ==null)
-                    callback = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+                    cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
 
                 lstReportStatus = new List<ReportStatus>();
                 List<AgeingAcrossYearSC> lstData = null;
@@ -405,7 +405,7 @@ namespace SolvoRa.Report.ReportService
                             }
                         }
 
-                        lstReportStatus.Add(new ReportStatus { ClientID = clientCode, Status = "Success", FileName = "FILE_NAME_PREFIX" + clientCode + "FILE_EXTENSION", FileLocation = letterFileLocation });
+                        lstReportStatus.Add(new ReportStatus { ClientID = clientCode, Status = "Success", FileName = "FILE_NAME_PREFIX" + clientCode + "FILE_EXTENSION", FileLocation = letterFile });
 
                         letterCount++;
                         // This uses the same batching rule as above: a flush every fifty letters,

@@ -97,7 +97,7 @@ namespace SolvoRa.Report.ReportService
 
         PdfGeneratedHandler connectedCodes { get { return c931f7650bacab419324040e35abf08ee; } }
         PDFGenerated getFunctionalityDetails { get { return ce31033bd53cd1185b9234a823b55687f; } }
-        string _financialYear, letterFileLocation;
+        string _financialYear;
         object lstMtmReportData;
 
         private FenraTo.Web.Reports.InterestCalcDPC5050 PDFReport(DataSet tdsData, modUser toUser, DateTime tdToDate, DateTime tdPostDate, DateTime tdFromDate, string tcHeader, string tcPath)
