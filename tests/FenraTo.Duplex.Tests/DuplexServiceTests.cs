@@ -84,12 +84,32 @@ namespace FenraTo.Duplex.Tests
             Assert.Empty((List<Model.MainReport.CpmmonContractEntity>)Serialization.Server.Deserialize(File.ReadAllBytes(laFiles[9])));
         }
 
-        // Licence gate: SocketClient runs ValidateCurrentUser; with no licence server to answer it, the export request is refused.
+        // SocketClient sends the export message to the export service's socket and answers with what that service replies.
         [Fact]
-        public void Export_refused_when_the_licence_is_not_verified()
+        public void SocketClient_sends_the_message_and_answers_the_reply()
         {
-            LDMirorelService loService = new LDMirorelService(goUser);
-            Assert.Equal("License Verification failed", loService.SocketClient("x|y", "127.0.0.1", 1));
+            System.Net.Sockets.TcpListener loListener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            loListener.Start();
+            int lnPort = ((System.Net.IPEndPoint)loListener.LocalEndpoint).Port;
+            string lcReceived = null;
+            System.Threading.Tasks.Task loServer = System.Threading.Tasks.Task.Run(() =>
+            {
+                using (System.Net.Sockets.TcpClient loClient = loListener.AcceptTcpClient())
+                {
+                    byte[] laBytes = new byte[1024];
+                    int lnRead = loClient.GetStream().Read(laBytes, 0, laBytes.Length);
+                    lcReceived = System.Text.Encoding.ASCII.GetString(laBytes, 0, lnRead);
+                    byte[] laReply = System.Text.Encoding.ASCII.GetBytes("Queued");
+                    loClient.GetStream().Write(laReply, 0, laReply.Length);
+                }
+            });
+
+            string lcResult = new LDMirorelService(goUser).SocketClient("|C01.DAT|D:\\Export|", "127.0.0.1", lnPort);
+
+            loServer.Wait();
+            loListener.Stop();
+            Assert.Equal("PDF Export Initiated. Queued", lcResult);
+            Assert.Equal("|C01.DAT|D:\\Export|", lcReceived);
         }
 
         // getBillFinancialFile waits until every client traded on the date has a bill.

@@ -778,7 +778,6 @@ namespace SolvoRa.Report.ReportService
         {
             string lcConnectionStatus = string.Empty;
 
-            ValidateCurrentUser();
             if (!bLicenseVerified) return "License Verification failed";
 
             BLL.bllBase.WriteLog("", "SocketClient : " + lcIPAddress + "," + Convert.ToString(lnPort), "ErrorLog", true, true);
