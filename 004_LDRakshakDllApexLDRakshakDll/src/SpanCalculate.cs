@@ -56,7 +56,7 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
         /// else the day's F&amp;O positions of Mv_Rkfotransaction are taken, for one client and
         /// exchange when given. Segment CASH takes no F&amp;O position.
         /// </summary>
-        public void Span(string pcParameters)
+        protected void Span(string pcParameters)
         {
             SpanErrorMessage = string.Empty;
             try
@@ -158,7 +158,7 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
         /// pcParameters: LoginId~Password~DataString~dd-MMM-yyyy~Exchange (or All). Fills
         /// ClientWisePreviousSpan with the margins saved in Tblrkprevmargin for that date.
         /// </summary>
-        public void PreviouSpanMargin(string pcParameters)
+        protected void PreviouSpanMargin(string pcParameters)
         {
             PreviousSpanErrorMessage = string.Empty;
             try
@@ -190,7 +190,7 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
         /// pcParameters: LoginId~Password~DataString~dd/MM/yyyy~. Option premium per client for
         /// the day: today's buy value minus sell value of the option rows.
         /// </summary>
-        public void Premium(string pcParameters)
+        protected void Premium(string pcParameters)
         {
             PremiumErrorMessage = string.Empty;
             try
@@ -221,7 +221,7 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
         /// and scrip (SummaryWiseFomtm) and per client (ClientWiseFomtm): quantity (Ncomqty, or
         /// Nnetqty when that is 0) times closing rate less net value; strike 0 is a future.
         /// </summary>
-        public void MtmForSquareOff(string pcParameters)
+        protected void MtmForSquareOff(string pcParameters)
         {
             MtmForSquareOffWErrorMessage = string.Empty;
             try
@@ -273,7 +273,7 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
         /// Gathers the results of Span: "SpanClient" (all ClientWiseSpan tables), "SpanSumm" (all
         /// SummaryWiseSpan tables) and "Fomtm" (ClientWiseFomtm), each when its flag is set.
         /// </summary>
-        public DataSet MergeSpanDtataTable(bool pbClientWise, bool pbSummaryWise, bool pbFomtm)
+        protected DataSet MergeSpanDtataTable(bool pbClientWise, bool pbSummaryWise, bool pbFomtm)
         {
             DataSet loDataSet = new DataSet();
             if (pbClientWise)

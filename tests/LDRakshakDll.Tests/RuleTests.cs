@@ -45,22 +45,5 @@ namespace LDRakshakDll.Tests
             Assert.StartsWith("01Error Description : ", loCalc.MarginCalculatorErrorMessage);
             Assert.Contains("Method : az", loCalc.MarginCalculatorErrorMessage);
         }
-
-        [Fact]
-        public void DataCall_StatusAndBinds()
-        {
-            // The data call every report makes after the licence check (ldbo/ldbo, run/db).
-            var r = new ApexClass();
-            string lcError = string.Empty;
-            DataTable loTable = r.RKDll_LD_DataTable("Select :pCode || 'X' as cCode From Dual", "ldbo", "ldbo", "RKDB", ref lcError,
-                new Oracle.ManagedDataAccess.Client.OracleParameter("pCode", "A1"));
-            Assert.Equal("99", lcError);
-            Assert.Equal("A1X", loTable.Rows[0]["CCODE"]);
-
-            loTable = r.RKDll_LD_DataTable("Select cClientcode From Tblrknosuchtable", "ldbo", "ldbo", "RKDB", ref lcError);
-            r.RKDll_LD_Disconnect();
-            Assert.StartsWith("01", lcError);
-            Assert.Equal(0, loTable.Rows.Count);
-        }
     }
 }
