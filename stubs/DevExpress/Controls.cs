@@ -51,21 +51,15 @@ namespace DevExpress.XtraReports.UI
         public object Value { get; set; }
     }
 
-    public enum SummaryFunc { Avg, Count, Max, Min, Median, Percentage, RecordNumber, Sum, DAvg, DCount, DSum, StdDev, StdDevP, Var, VarP, Custom }
+    public enum SummaryFunc { Avg, Count, Max, Min, RecordNumber, Sum, DAvg, DCount, DSum, Custom }
     public enum SummaryRunning { None, Group, Page, Report }
     public enum XRColumnSortOrder { None, Ascending, Descending }
     public enum PageBreak { None, BeforeBand, AfterBand, BeforeBandExceptFirstEntry, AfterBandExceptLastEntry }
     public enum VerticalAnchorStyles { None = 0, Top = 1, Bottom = 2, Both = 3 }
-    public enum HorizontalAnchorStyles { None = 0, Left = 1, Right = 2, Both = 3 }
     public enum GroupUnion { None, WholePage, WithFirstDetail }
     public enum GroupFooterUnion { None, WithLastDetail }
-    public enum PageFooterPrintOn { AllPages }
-    [Flags] public enum PrintOnPages { AllPages = 0, NotWithReportHeader = 1, NotWithReportFooter = 2, NotWithReportHeaderAndFooter = 3 }
-    public enum LineDirection { Horizontal, Vertical, Slant, BackSlant }
-    public enum FieldType { None, String, DateTime, TimeSpan, Byte, Int16, Int32, Float, Double, Decimal, Boolean, Guid, Object }
-    public enum ReportUnit { HundredthsOfAnInch, TenthsOfAMillimeter, Pixels }
-    public enum MultiColumnMode { None, UseColumnCount, UseColumnWidth }
-    public enum ColumnDirection { DownThenAcross, AcrossThenDown }
+    [Flags] public enum PrintOnPages { AllPages = 0, NotWithReportFooter = 2 }
+    public enum MultiColumnMode { None, UseColumnWidth }
 
     public class StylePriority
     {
@@ -138,11 +132,9 @@ namespace DevExpress.XtraReports.UI
         public SummaryFunc Func { get; set; } = SummaryFunc.Sum;
         public string FormatString { get; set; } = "";
         public bool IgnoreNullValues { get; set; }
-        public bool TreatStringsAsNumerics { get; set; } = true;
         internal object LastResult;
         internal XRControl Control;
         public object GetResult() => LastResult;
-        public void Reset() { LastResult = null; }
     }
 
     public class XRControlStyle : Component
@@ -155,15 +147,13 @@ namespace DevExpress.XtraReports.UI
         public Color BorderColor { get; set; }
         public BorderSide Borders { get; set; }
         public float BorderWidth { get; set; }
-        public BorderDashStyle BorderDashStyle { get; set; }
         public PaddingInfo Padding { get; set; }
         public TextAlignment TextAlignment { get; set; }
-        public StylePriority StylePriority { get; } = new StylePriority();
         public BorderLineStyle BorderStyle { get; set; }
         public void ResetBackColor() { BackColor = Color.Empty; }
     }
 
-    public enum ValueSuppressType { Leave, Suppress, SuppressAndShrink }
+    public enum ValueSuppressType { Leave, Suppress }
 
     public class XRControlStyles
     {
@@ -176,15 +166,12 @@ namespace DevExpress.XtraReports.UI
     {
         public void AddRange(XRControlStyle[] styles) { foreach (var s in styles) Add(s); }
         public XRControlStyle this[string name] => this.FirstOrDefault(s => s.Name == name);
-        public void SaveXmlToFile(string path) { }
         public void SaveToFile(string path) { }
     }
 
     public class Formatting : BrickStyle
     {
         public DefaultBoolean Visible { get; set; } = DefaultBoolean.Default;
-        public Color BorderColor { get; set; }
-        public BorderSide? Borders { get; set; }
         public DXFont Font { get; set; }
         public TextAlignment? TextAlignment { get; set; }
     }
@@ -206,13 +193,11 @@ namespace DevExpress.XtraReports.UI
     public class CalculatedField : Component
     {
         public CalculatedField() { }
-        public CalculatedField(object dataSource, string dataMember) { DataSource = dataSource; DataMember = dataMember; }
         public string Name { get; set; }
         public string DisplayName { get; set; }
         public string Expression { get; set; } = "";
         public object DataSource { get; set; }
         public string DataMember { get; set; } = "";
-        public FieldType FieldType { get; set; }
     }
 
     public class CalculatedFieldCollection : Collection<CalculatedField>
@@ -239,7 +224,6 @@ namespace DevExpress.XtraReports.UI
     {
         public ParameterBinding() { }
         public ParameterBinding(string parameterName, object dataSource, string dataMember) { ParameterName = parameterName; DataSource = dataSource; DataMember = dataMember; }
-        public ParameterBinding(string parameterName, Parameter parameter) { ParameterName = parameterName; Parameter = parameter; }
         public string ParameterName { get; set; }
         public object DataSource { get; set; }
         public string DataMember { get; set; }
@@ -248,7 +232,6 @@ namespace DevExpress.XtraReports.UI
 
     public class ParameterBindingCollection : Collection<ParameterBinding>
     {
-        public void AddRange(ParameterBinding[] items) { foreach (var i in items) Add(i); }
     }
 
     public class XRControlCollection : Collection<XRControl>
@@ -256,7 +239,6 @@ namespace DevExpress.XtraReports.UI
         readonly XRControl owner;
         internal XRControlCollection(XRControl owner) { this.owner = owner; }
         public void AddRange(XRControl[] controls) { foreach (var c in controls) Add(c); }
-        public XRControl this[string name] => this.FirstOrDefault(c => c.Name == name);
         protected override void InsertItem(int index, XRControl item) { item.Parent = owner; base.InsertItem(index, item); }
     }
 
@@ -287,8 +269,6 @@ namespace DevExpress.XtraReports.UI
         public int Height { get => (int)HeightF; set => HeightF = value; }
         public float LeftF { get => LocationFloat.X; set => LocationFloat = new PointFloat(value, LocationFloat.Y); }
         public float TopF { get => LocationFloat.Y; set => LocationFloat = new PointFloat(LocationFloat.X, value); }
-        public float RightF => LeftF + WidthF;
-        public float BottomF => TopF + HeightF;
         public bool Visible { get; set; } = true;
         public bool CanGrow { get; set; } = true;
         public bool CanShrink { get; set; }
@@ -305,20 +285,15 @@ namespace DevExpress.XtraReports.UI
         public string TextFormatString { get; set; } = "";
         public string NullValueText { get; set; } = "";
         public string Bookmark { get; set; } = "";
-        public XRControl ParentBookmark { get; set; }
         public string NavigateUrl { get; set; } = "";
-        public string Target { get; set; } = "";
         public object Tag { get; set; }
-        public TextExportMode XlsxFormatString { get; set; }
         public VerticalAnchorStyles AnchorVertical { get; set; }
-        public HorizontalAnchorStyles AnchorHorizontal { get; set; }
         public StylePriority StylePriority { get; } = new StylePriority();
         public XRBindingCollection DataBindings { get; }
         public ExpressionBindingCollection ExpressionBindings { get; } = new ExpressionBindingCollection();
         public FormattingRuleCollection FormattingRules { get; } = new FormattingRuleCollection();
         public virtual XRControlCollection Controls { get; }
         public XRControl Parent { get; internal set; }
-        public Band Band { get { XRControl c = this; while (c != null && !(c is Band)) c = c.Parent; return (Band)c; } }
         public XtraReport RootReport { get { XRControl c = this; while (c != null && !(c is XtraReport)) c = c.Parent; return (XtraReport)c; } }
         public XtraReportBase Report { get { XRControl c = Parent; while (c != null && !(c is XtraReportBase)) c = c.Parent; return (XtraReportBase)c; } }
         public XRControlStyles Styles { get; } = new XRControlStyles();
@@ -355,16 +330,6 @@ namespace DevExpress.XtraReports.UI
 
         public void BeginInit() { }
         public void EndInit() { }
-        public XRControl FindControl(string name, bool ignoreCase)
-        {
-            foreach (XRControl c in Controls)
-            {
-                if (string.Equals(c.Name, name, ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal)) return c;
-                var f = c.FindControl(name, ignoreCase);
-                if (f != null) return f;
-            }
-            return null;
-        }
         internal IEnumerable<XRControl> AllControls()
         {
             foreach (XRControl c in Controls) { yield return c; foreach (var d in c.AllControls()) yield return d; }
@@ -381,7 +346,6 @@ namespace DevExpress.XtraReports.UI
     {
         public double Weight { get; set; } = 1;
         public int RowSpan { get; set; } = 1;
-        public XRTableRow Row => Parent as XRTableRow;
     }
 
     public class XRTableCellCollection : XRControlCollection
@@ -398,7 +362,6 @@ namespace DevExpress.XtraReports.UI
         public XRTableCellCollection Cells { get; }
         public override XRControlCollection Controls => Cells;
         public double Weight { get; set; } = 1;
-        public XRTable Table => Parent as XRTable;
     }
 
     public class XRTableRowCollection : XRControlCollection
@@ -406,9 +369,6 @@ namespace DevExpress.XtraReports.UI
         internal XRTableRowCollection(XRControl owner) : base(owner) { }
         public int Add(XRTableRow row) { base.Add(row); return Count - 1; }
         public void AddRange(XRTableRow[] rows) { foreach (var r in rows) Add(r); }
-        public new XRTableRow this[int index] => (XRTableRow)base[index];
-        public XRTableRow FirstRow => Count > 0 ? this[0] : null;
-        public XRTableRow LastRow => Count > 0 ? this[Count - 1] : null;
     }
 
     public class XRTable : XRControl
@@ -431,8 +391,6 @@ namespace DevExpress.XtraReports.UI
     public class XRLine : XRControl
     {
         public int LineWidth { get; set; } = 1;
-        public LineDirection LineDirection { get; set; }
-        public System.Drawing.Drawing2D.DashStyle LineStyle { get; set; }
     }
 
     public class XRPictureBox : XRControl
@@ -440,8 +398,6 @@ namespace DevExpress.XtraReports.UI
         public Image Image { get; set; }
         public string ImageUrl { get; set; } = "";
         public ImageSizeMode Sizing { get; set; }
-        public object ImageSource { get; set; }
-        public ContentAlignment ImageAlignment { get; set; }
     }
 
     public class XRPanel : XRControl { }
@@ -449,18 +405,12 @@ namespace DevExpress.XtraReports.UI
     public class XRCheckBox : XRLabel
     {
         public bool Checked { get; set; }
-        public CheckState CheckState { get => Checked ? CheckState.Checked : CheckState.Unchecked; set => Checked = value == CheckState.Checked; }
-        public CheckState CheckBoxState { get => CheckState; set => CheckState = value; }
     }
-
-    public enum CheckState { Unchecked, Checked, Indeterminate }
 
     public class XRRichText : XRLabel
     {
         public string Rtf { get; set; } = "";
-        public string Html { get; set; } = "";
         public string SerializableRtfString { get => Rtf; set => Rtf = value; }
-        public void LoadFile(string path) { Rtf = System.IO.File.ReadAllText(path); }
         public override string Text { get => base.Text; set => base.Text = value; }
     }
 
@@ -471,16 +421,11 @@ namespace DevExpress.XtraReports.UI
 
     public class XRSubreport : SubreportBase
     {
-        public string ReportSourceUrl { get; set; } = "";
         public ParameterBindingCollection ParameterBindings { get; } = new ParameterBindingCollection();
-        public bool GenerateOwnPages { get; set; }
     }
 
     public class XRShape : XRControl
     {
-        public object Shape { get; set; }
-        public Color FillColor { get; set; }
-        public int LineWidth { get; set; }
     }
 
     public class XRPageBreak : XRControl { }
@@ -495,10 +440,6 @@ namespace DevExpress.XtraReports.UI
 
     public class XRBarCode : XRLabel
     {
-        public object Symbology { get; set; }
-        public bool ShowText { get; set; }
-        public bool AutoModule { get; set; }
-        public float Module { get; set; }
     }
 
     public class XRWatermark : DevExpress.XtraPrinting.Drawing.Watermark { }
@@ -510,11 +451,9 @@ namespace DevExpress.XtraReports.UI
         public Band() { SizeF = new SizeF(650, 100); }
         public PageBreak PageBreak { get; set; }
         public bool Expanded { get; set; } = true;
-        public bool KeepTogetherWithDetailReports { get; set; }
         public bool RepeatEveryPage { get; set; }
         public bool PrintAtBottom { get; set; }
         public int Level { get; set; }
-        public XRSummary RunningSummary { get; set; }
     }
 
     public class BandCollection : Collection<Band>
@@ -522,23 +461,18 @@ namespace DevExpress.XtraReports.UI
         readonly XRControl owner;
         internal BandCollection(XRControl owner) { this.owner = owner; }
         public void AddRange(Band[] bands) { foreach (var b in bands) Add(b); }
-        public Band this[string name] => this.FirstOrDefault(b => b.Name == name);
-        public Band GetBandByType(Type type) => this.FirstOrDefault(b => type.IsInstanceOfType(b));
         protected override void InsertItem(int index, Band item) { item.Parent = owner; base.InsertItem(index, item); }
     }
 
-    public class MultiColumn { public MultiColumnMode Mode { get; set; } public int ColumnCount { get; set; } public float ColumnWidth { get; set; } public float ColumnSpacing { get; set; } }
+    public class MultiColumn { public MultiColumnMode Mode { get; set; } }
     public class DetailBand : Band
     {
         public GroupFieldCollection SortFields { get; } = new GroupFieldCollection();
-        /// <summary>The detail rows are sorted on these fields too (the same list as SortFields).</summary>
-        public GroupFieldCollection GroupFields => SortFields;
         public MultiColumn MultiColumn { get; } = new MultiColumn();
-        public bool HierarchyPrintOptions { get; set; }
     }
     public class TopMarginBand : Band { }
     public class BottomMarginBand : Band { }
-    public class PageHeaderBand : Band { public PrintOnPages PrintOn { get; set; } }
+    public class PageHeaderBand : Band { }
     public class PageFooterBand : Band { public PrintOnPages PrintOn { get; set; } }
     public class ReportHeaderBand : Band { }
     public class ReportFooterBand : Band { }
@@ -548,5 +482,4 @@ namespace DevExpress.XtraReports.UI
         public GroupUnion GroupUnion { get; set; }
     }
     public class GroupFooterBand : GroupBand { public GroupFooterUnion GroupUnion { get; set; } }
-    public class SubBand : Band { }
 }

@@ -6,10 +6,10 @@ using System.Drawing;
 
 namespace DevExpress.Drawing
 {
-    public enum DXStringTrimming { None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
+    public enum DXStringTrimming { None }
 
     [Flags]
-    public enum DXFontStyle { Regular = 0, Bold = 1, Italic = 2, Underline = 4, Strikeout = 8 }
+    public enum DXFontStyle { Regular = 0, Bold = 1, Italic = 2, Underline = 4 }
 
     public class DXImageFormat
     {
@@ -17,7 +17,7 @@ namespace DevExpress.Drawing
         public static explicit operator DXImageFormat(System.Drawing.Imaging.ImageFormat format) => new DXImageFormat { ImageFormat = format };
     }
 
-    public enum DXGraphicsUnit { World = 0, Display = 1, Pixel = 2, Point = 3, Inch = 4, Document = 5, Millimeter = 6 }
+    public enum DXGraphicsUnit { World = 0, Pixel = 2, Point = 3 }
 
     public class DXFontAdditionalProperty
     {
@@ -32,21 +32,15 @@ namespace DevExpress.Drawing
         public DXFont(string name, float size, DXFontStyle style) : this(name, size, style, DXGraphicsUnit.Point) { }
         public DXFont(string name, float size, DXFontStyle style, DXGraphicsUnit unit, params DXFontAdditionalProperty[] properties)
         { Name = name; Size = size; Style = style; Unit = unit; }
-        public DXFont(DXFont prototype, DXFontStyle style) : this(prototype.Name, prototype.Size, style, prototype.Unit) { }
         public string Name { get; }
         public float Size { get; }
         public float SizeInPoints => Unit == DXGraphicsUnit.Point ? Size : Unit == DXGraphicsUnit.Pixel ? Size * 0.75f : Size;
         public DXFontStyle Style { get; }
         public DXGraphicsUnit Unit { get; }
         public bool Bold => (Style & DXFontStyle.Bold) != 0;
-        public bool Italic => (Style & DXFontStyle.Italic) != 0;
-        public bool Underline => (Style & DXFontStyle.Underline) != 0;
-        public bool Strikeout => (Style & DXFontStyle.Strikeout) != 0;
 
         public static implicit operator DXFont(Font font)
             => font == null ? null : new DXFont(font.Name, font.Size, (DXFontStyle)(int)font.Style, (DXGraphicsUnit)(int)font.Unit);
-        public static implicit operator Font(DXFont font)
-            => font == null ? null : new Font(font.Name, font.Size, (FontStyle)(int)font.Style, (GraphicsUnit)(int)font.Unit);
     }
 
     public class DXMargins
@@ -60,8 +54,6 @@ namespace DevExpress.Drawing
 
         public static implicit operator DXMargins(System.Drawing.Printing.Margins m)
             => m == null ? null : new DXMargins(m.Left, m.Right, m.Top, m.Bottom);
-        public static implicit operator System.Drawing.Printing.Margins(DXMargins m)
-            => m == null ? null : new System.Drawing.Printing.Margins((int)Math.Round(m.Left), (int)Math.Round(m.Right), (int)Math.Round(m.Top), (int)Math.Round(m.Bottom));
     }
 }
 
@@ -77,11 +69,8 @@ namespace DevExpress.Utils
         public PointFloat(float x, float y) { X = x; Y = y; }
         public float X { get; set; }
         public float Y { get; set; }
-        public static implicit operator PointF(PointFloat p) => new PointF(p.X, p.Y);
         public static implicit operator PointFloat(PointF p) => new PointFloat(p.X, p.Y);
     }
 
-    public enum DefaultBoolean { True = 0, False = 1, Default = 2 }
-    public enum HorzAlignment { Default = 0, Near = 1, Center = 2, Far = 3 }
-    public enum VertAlignment { Default = 0, Top = 1, Center = 2, Bottom = 3 }
+    public enum DefaultBoolean { True = 0, Default = 2 }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the smaller DevExpress pieces that 002 calls (DevExpress is not served on NuGet):
 // the PDF document processor (merge and encrypt PDFs this stand-in wrote), the rich-text mail merge
-// over plain or RTF text, the streaming PDF exporter and the few XtraCharts / Filtering / Office names.
+// over plain or RTF text, the streaming PDF exporter and the few Office names.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -19,13 +19,10 @@ namespace DevExpress.XtraPrinting
         readonly XtraReport report;
         public PdfStreamingExporter(XtraReport report, bool useFileCache) { this.report = report; }
         public void Export(string path, PdfExportOptions options) { report.CreateDocument(); report.ExportToPdf(path, options); }
-        public void Export(Stream stream, PdfExportOptions options) { report.CreateDocument(); report.ExportToPdf(stream, options); }
     }
 
     public class PrintProgressEventArgs : EventArgs
     {
-        public int PageIndex { get; set; }
-        public bool Cancel { get; set; }
     }
 
     public class BrickStyle
@@ -34,24 +31,16 @@ namespace DevExpress.XtraPrinting
         public System.Drawing.Color ForeColor { get; set; }
     }
 
-    public enum BorderLineStyle { Solid, Dash, Dot, DashDot, DashDotDot, Double }
-    public enum PdfJpegImageQuality { Lowest, Low, Medium, High, Highest }
+    public enum BorderLineStyle { Solid }
+    public enum PdfJpegImageQuality { Lowest, Low, Highest }
 }
 
 namespace DevExpress.XtraReports.UI
 {
-    public enum ProcessDuplicatesMode { Leave, Merge, Suppress, SuppressAndShrink }
+    public enum ProcessDuplicatesMode { Leave, Merge }
     public class GroupBand : Band { }
     public class XRCrossBandControl : XRControl { }
-    public class XRChart : XRControl { public object Series { get; set; } public object DataSource { get; set; } }
-}
-
-namespace DevExpress.XtraReports.Parameters
-{
-    public class ParametersRequestEventArgs : EventArgs
-    {
-        public IList ParametersInformation { get; } = new List<object>();
-    }
+    public class XRChart : XRControl { public object DataSource { get; set; } }
 }
 
 namespace DevExpress.Utils
@@ -62,30 +51,12 @@ namespace DevExpress.Utils
     }
 }
 
-namespace DevExpress.Data.Filtering
-{
-    public abstract class CriteriaOperator
-    {
-        public static CriteriaOperator Parse(string criteria, params object[] parameters) => new OperandValue(criteria);
-    }
-    public class OperandValue : CriteriaOperator
-    {
-        public OperandValue(object value) { Value = value; }
-        public object Value { get; set; }
-        public override string ToString() => Convert.ToString(Value);
-    }
-}
-
-namespace DevExpress.XtraCharts { }
-namespace DevExpress.XtraCharts.Native { }
-
 namespace DevExpress.Office.Services
 {
-    public interface IUriStreamProvider { Stream GetStream(string uri); }
+    public interface IUriStreamProvider { }
     public interface IUriStreamService
     {
         void RegisterProvider(IUriStreamProvider provider);
-        void UnregisterProvider(IUriStreamProvider provider);
     }
 }
 
@@ -106,7 +77,7 @@ namespace DevExpress.XtraRichEdit
     using DevExpress.Office.Services;
     using DevExpress.XtraRichEdit.API.Native;
 
-    public enum DocumentFormat { Undefined, PlainText, Rtf, Html, OpenXml, Doc, Mht, WordML, OpenDocument }
+    public enum DocumentFormat { Undefined, Doc }
 
     public delegate void CalculateDocumentVariableEventHandler(object sender, CalculateDocumentVariableEventArgs e);
 
@@ -119,7 +90,6 @@ namespace DevExpress.XtraRichEdit
         public ReadOnlyCollection<Argument> Arguments { get; }
         public object Value { get; set; }
         public bool Handled { get; set; }
-        public bool KeepLastParagraph { get; set; }
     }
 
     public class RichEditMailMergeOptions { public object DataSource { get; set; } public string DataMember { get; set; } }
@@ -133,8 +103,6 @@ namespace DevExpress.XtraRichEdit
         public RichEditDocumentServerOptions Options { get; } = new RichEditDocumentServerOptions();
         public event CalculateDocumentVariableEventHandler CalculateDocumentVariable;
 
-        public bool LoadDocument(string path, DocumentFormat format) { using (var fs = File.OpenRead(path)) return LoadDocument(fs, format); }
-        public bool LoadDocument(string path) => LoadDocument(path, DocumentFormat.Undefined);
         public bool LoadDocument(Stream stream, DocumentFormat format)
         {
             var text = new StreamReader(stream, System.Text.Encoding.GetEncoding(28591)).ReadToEnd();
@@ -150,7 +118,6 @@ namespace DevExpress.XtraRichEdit
 
         public T GetService<T>() where T : class => this as T;
         public void RegisterProvider(IUriStreamProvider provider) => providers.Add(provider);
-        public void UnregisterProvider(IUriStreamProvider provider) => providers.Remove(provider);
 
         public MailMergeOptions CreateMailMergeOptions() => new MailMergeOptions();
 
@@ -204,11 +171,11 @@ namespace DevExpress.XtraRichEdit
 
 namespace DevExpress.Pdf
 {
-    public enum PdfEncryptionAlgorithm { RC4, AES128, AES256 }
-    public enum PdfDocumentPrintingPermissions { NotAllowed, LowQuality, Allowed }
-    public enum PdfDocumentDataExtractionPermissions { NotAllowed, Accessibility, Allowed }
-    public enum PdfDocumentModificationPermissions { NotAllowed, DocumentAssembling, Allowed }
-    public enum PdfDocumentInteractivityPermissions { NotAllowed, FormFillingAndSigning, Allowed }
+    public enum PdfEncryptionAlgorithm { RC4, AES128 }
+    public enum PdfDocumentPrintingPermissions { NotAllowed, Allowed }
+    public enum PdfDocumentDataExtractionPermissions { NotAllowed }
+    public enum PdfDocumentModificationPermissions { NotAllowed, DocumentAssembling }
+    public enum PdfDocumentInteractivityPermissions { NotAllowed, Allowed }
 
     public class PdfEncryptionOptions
     {
@@ -231,13 +198,11 @@ namespace DevExpress.Pdf
         string detachedPath;
         public PdfDocument Document { get; private set; }
         public void CreateEmptyDocument(string path) { Document = new PdfDocument(); detachedPath = path; Flush(); }
-        public void CreateEmptyDocument() { Document = new PdfDocument(); detachedPath = null; }
         public void LoadDocument(string path) { Document = new PdfDocument(); foreach (var p in PdfWriter.Read(path)) Document.Pages.Add(p); detachedPath = null; }
         public void AppendDocument(string path) { foreach (var p in PdfWriter.Read(path)) Document.Pages.Add(p); Flush(); }
         public void SaveDocument(string path) => SaveDocument(path, null);
         public void SaveDocument(string path, PdfSaveOptions options) => PdfWriter.Write(path, Document.Pages, options?.EncryptionOptions?.UserPasswordString);
         void Flush() { if (detachedPath != null) PdfWriter.Write(detachedPath, Document.Pages, null); }
-        public void CloseDocument() { Document = null; }
         public void Dispose() { }
     }
 }
@@ -249,7 +214,7 @@ namespace DevExpress.XtraReports.UI
 
 namespace DevExpress.XtraReports.Parameters
 {
-    public enum Orientation { Horizontal, Vertical }
+    public enum Orientation { Horizontal }
     public class ParameterPanelLayoutItem { }
     public class ParameterLayoutItem : ParameterPanelLayoutItem
     {
@@ -265,13 +230,12 @@ namespace DevExpress.XtraReports.Parameters
 
 namespace DevExpress.Spreadsheet
 {
-    public enum FillType { None, Solid, Pattern, Gradient }
-    public enum BorderLineStyle { None, Thin, Medium, Dashed, Dotted, Thick, Double, Hair }
+    public enum FillType { None, Solid }
+    public enum BorderLineStyle { None, Thin }
     public class Fill
     {
         public FillType FillType { get; set; }
         public System.Drawing.Color ForeColor { get; set; }
-        public System.Drawing.Color BackgroundColor { get; set; }
         public byte Transparency { get; set; }
     }
 }

@@ -17,11 +17,7 @@ namespace DevExpress.XtraReports.Parameters
         public Type Type { get; set; } = typeof(string);
         public object Value { get; set; }
         public bool Visible { get; set; } = true;
-        public bool MultiValue { get; set; }
-        public bool AllowNull { get; set; }
         public string ValueInfo { get; set; } = "";
-        public object LookUpSettings { get; set; }
-        public object ValueSourceSettings { get; set; }
     }
 
     public class ParameterCollection : Collection<Parameter>

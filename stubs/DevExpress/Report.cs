@@ -26,20 +26,12 @@ namespace DevExpress.XtraReports.UI
         public BandCollection Bands { get; }
         public object DataSource { get; set; }
         public string DataMember { get; set; } = "";
-        public object DataAdapter { get; set; }
         public string FilterString { get; set; } = "";
         public event EventHandler<EventArgs> DataSourceDemanded;
         internal void RaiseDataSourceDemanded() => DataSourceDemanded?.Invoke(this, EventArgs.Empty);
         internal RowContext Context;
 
         public object GetCurrentColumnValue(string columnName) => Engine.ColumnValue(this, columnName);
-        public T GetCurrentColumnValue<T>(string columnName)
-        {
-            object v = GetCurrentColumnValue(columnName);
-            if (v == null || v is DBNull) return default(T);
-            if (v is T t) return t;
-            return (T)Convert.ChangeType(v, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T), CultureInfo.CurrentCulture);
-        }
         public ReportPrintOptions ReportPrintOptions { get; } = new ReportPrintOptions();
         public object GetCurrentRow() => Context?.Current;
         public int CurrentRowIndex => Context?.Index ?? -1;
@@ -50,13 +42,6 @@ namespace DevExpress.XtraReports.UI
 
     /// <summary>The engine always prints a report whose data source is empty (headers and footers only).</summary>
     public class ReportPrintOptions { public bool PrintOnEmptyDataSource { get; set; } = true; }
-
-    /// <summary>A named list of rows.</summary>
-    public class ReportDataSource
-    {
-        public object Source { get; set; }
-        public string Name { get; set; }
-    }
 
     public class XtraReport : XtraReportBase, IDisposable
     {
@@ -102,19 +87,10 @@ namespace DevExpress.XtraReports.UI
         public Size PageSize { get => new Size(PageWidth, PageHeight); set { PageWidth = value.Width; PageHeight = value.Height; } }
         /// <summary>Layout files (.repx) are not read by this stand-in.</summary>
         public void LoadLayout(string fileName) { throw new NotSupportedException("Report layout files are not read by the DevExpress stand-in: " + fileName); }
-        public ReportUnit ReportUnit { get; set; }
         public string Version { get; set; } = "";
         public bool RequestParameters { get; set; } = true;
-        public bool ShowPrintMarginsWarning { get; set; } = true;
-        public bool ShowPreviewMarginLines { get; set; }
         public string DisplayName { get; set; } = "";
-        public bool DrawGrid { get; set; }
-        public bool SnapToGrid { get; set; }
-        public float SnapGridSize { get; set; }
-        public bool RollPaper { get; set; }
-        public string ScriptLanguage { get; set; }
         public XRWatermark Watermark { get; } = new XRWatermark();
-        public PdfExportOptions ExportOptionsPdf => ExportOptions.Pdf;
         public ExportOptions ExportOptions { get; } = new ExportOptions();
         public PrintingSystemBase PrintingSystem => printingSystem;
         public object PageHeaderFooter { get; set; }
@@ -147,8 +123,6 @@ namespace DevExpress.XtraReports.UI
         public void ExportToXls(string path, XlsExportOptions options) { using (var fs = File.Create(path)) ExportToXls(fs, options); }
         public void ExportToXls(Stream stream) => ExportToXls(stream, null);
         public void ExportToXls(Stream stream, XlsExportOptions options) { EnsureDocument(); XlsWriter.Write(stream, Pages, options?.SheetName ?? DisplayName, PrintingSystem); }
-        public void ExportToXlsx(string path) => ExportToXls(path, null);
-        public void ExportToXlsx(Stream stream) => ExportToXls(stream, null);
         public void ExportToImage(string path, ImageExportOptions options) { EnsureDocument(); ImageWriter.Write(path, Pages, options ?? ExportOptions.Image); }
 
         public new void Dispose() { base.Dispose(); }
@@ -157,7 +131,6 @@ namespace DevExpress.XtraReports.UI
     public class ExportOptions
     {
         public PdfExportOptions Pdf { get; } = new PdfExportOptions();
-        public XlsExportOptions Xls { get; } = new XlsExportOptions();
         public ImageExportOptions Image { get; } = new ImageExportOptions();
     }
 

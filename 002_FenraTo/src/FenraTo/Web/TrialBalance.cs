@@ -5,7 +5,6 @@ namespace FenraTo.Web
     using System.Data;
     using System.Drawing.Printing;
     using DevExpress.XtraPrinting;
-    using DevExpress.XtraPrinting.BarCode;
     using DevExpress.XtraReports.UI;
 
     using BLL;

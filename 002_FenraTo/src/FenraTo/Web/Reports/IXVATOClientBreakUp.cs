@@ -8,7 +8,6 @@ namespace FenraTo.Web.Reports
     using System.Drawing.Printing;
     using System.IO;
     using DevExpress.XtraPrinting;
-    using DevExpress.XtraPrinting.BarCode;
     using DevExpress.XtraReports.Parameters;
     using DevExpress.XtraReports.UI;
     using ExtensionMethods;

@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
-using DevExpress.XtraPrinting.BarCode;
 using ExtensionMethods;
 using System.Data.SqlClient;
 using SolvoRa.Report;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
-using DevExpress.Data.Filtering;
 using System.Globalization;
 using System.IO;
 using BLL;

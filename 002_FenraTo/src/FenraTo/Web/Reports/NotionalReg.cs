@@ -13,8 +13,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using DevExpress.XtraReports.UI;
-using DevExpress.Data;
-using DevExpress.Data.Filtering;
 using BLL;
 using System.Data;
 using DevExpress.Drawing;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode;
 using System.Drawing;
 namespace FenraTo.Web.Reports
 {

@@ -8,7 +8,6 @@ namespace FenraTo.Web.Reports {
     using DevExpress.XtraReports.UI;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraReports.Parameters;
-    using DevExpress.XtraPrinting.BarCode;
     using System.Data;
     using System.IO;
     

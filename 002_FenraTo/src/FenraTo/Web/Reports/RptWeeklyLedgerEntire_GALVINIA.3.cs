@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Web;
 
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
-using DevExpress.Data;
 using Model;
 using AldeRia;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ namespace FenraTo.Web.Reports {
     using System.Security.Cryptography;
     using DevExpress.Drawing;
     using DevExpress.XtraPrinting;
-    using DevExpress.XtraPrinting.BarCode;
     using DevExpress.XtraReports.Parameters;
     using DevExpress.XtraReports.UI;
     using SolvoRa.Report;

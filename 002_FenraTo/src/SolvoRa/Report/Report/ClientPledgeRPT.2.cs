@@ -10,7 +10,6 @@ using System.IO;
 using System.Linq;
 using System.ServiceModel;
 
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;

@@ -15,12 +15,10 @@ using DevExpress.Office;
 using DevExpress.Office.Services;
 using System.Diagnostics;
 using DevExpress.XtraPrinting;
-using DevExpress.Data.Filtering;
 using System.Web.Configuration;
 using System.Data.OleDb;
 using System.Collections;
 using System.Net.Mail;
-using DevExpress.Data;
 
 using DevExpress.Drawing;
 

@@ -6,7 +6,6 @@ using System.ServiceModel.Activation;
 using System.ServiceModel.Web;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode;
 using System.Data.OleDb;
 using Model;
 using BLL;

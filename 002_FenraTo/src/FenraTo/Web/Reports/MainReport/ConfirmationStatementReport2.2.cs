@@ -2,7 +2,6 @@ using DevExpress.XtraReports.UI;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraPrinting;
 using System.Web;
-using DevExpress.Data;
 using System.Web.Hosting;
 using Model;
 using BLL;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;
 using AldeRia;
 using SolvoRa.Report;

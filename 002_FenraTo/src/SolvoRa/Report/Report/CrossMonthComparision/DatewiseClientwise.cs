@@ -9,7 +9,6 @@ using System.Web.UI;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
-using DevExpress.Data.Filtering;
 using DevExpress.Drawing;
 using DevExpress.XtraPrinting;
 using BLL;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Web;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraPrinting;
 using AldeRia;
 using Model.MainReport;

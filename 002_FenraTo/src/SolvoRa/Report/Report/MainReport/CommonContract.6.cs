@@ -5,7 +5,6 @@ using System.ComponentModel;
 using DevExpress.XtraReports.UI;
 using System.Linq;
 using FenraTo.Web.Reports;
-using DevExpress.XtraPrinting.BarCode;
 using Model.MainReport;
 using System.Windows.Forms;
 

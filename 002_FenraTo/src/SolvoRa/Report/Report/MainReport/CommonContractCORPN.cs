@@ -7,7 +7,6 @@ using System.Web;
 using BLL;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;
 using Model;
 using Model.MainReport;

@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using System.Web;
 using DevExpress.XtraReports.Parameters;
 using System.Data;
-using DevExpress.Data.Filtering;
 using System.IO;
 using DevExpress.XtraReports;
 using Serialization;

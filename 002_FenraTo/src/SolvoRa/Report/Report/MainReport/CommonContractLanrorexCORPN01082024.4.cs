@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using DevExpress.Drawing;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using Model;

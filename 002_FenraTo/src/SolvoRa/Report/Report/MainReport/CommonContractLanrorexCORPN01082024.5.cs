@@ -6,7 +6,6 @@ using System.ComponentModel;
 
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraPrinting.BarCode;
 using System.Resources;
 using System.Data.SqlClient;
 using FenraTo.Web.Reports;

@@ -1,5 +1,4 @@
 using BLL;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraReports.UI;
 using Model;
 using Model.MainReport;

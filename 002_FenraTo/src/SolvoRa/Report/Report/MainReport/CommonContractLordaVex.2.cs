@@ -1,6 +1,5 @@
 using System;
 using Model.MainReport;
-using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Data;
 using System.Linq;
 using DevExpress.XtraReports.Parameters;
-using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;
 using Model.MainReport;
 

@@ -14,7 +14,6 @@ using DevExpress.XtraReports.Service;
 
 
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode;
 
 using System.Reflection.Emit;
 using System.Runtime.CompilerServices;

@@ -7,7 +7,6 @@ using DevExpress.XtraReports.Parameters;
 using Model;
 using Model.MainReport;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode;
 
 
 

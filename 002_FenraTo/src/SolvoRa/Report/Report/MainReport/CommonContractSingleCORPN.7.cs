@@ -1,4 +1,3 @@
-using DevExpress.Data.Filtering;
 using DevExpress.XtraReports.UI;
 using Model;
 using Model.MainReport;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.ServiceModel;
 using DevExpress.XtraPrinting;
 using System.IO;
-using DevExpress.Data.Filtering;
 using Model.MainReport;
 using DevExpress.XtraReports.UI;
 

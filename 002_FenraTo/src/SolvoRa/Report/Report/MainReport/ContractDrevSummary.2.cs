@@ -4,11 +4,9 @@ namespace SolvoRa.Report.Report.MainReport
     using System.Drawing.Drawing2D;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraReports.UI;
-    using DevExpress.XtraPrinting.BarCode;
     using System.Drawing.Imaging;
     using DevExpress.Utils;
     using DevExpress.XtraReports.Parameters;
-    using DevExpress.Data.Filtering;
 
     public partial class ContractDrevSummary : XtraReport
     {

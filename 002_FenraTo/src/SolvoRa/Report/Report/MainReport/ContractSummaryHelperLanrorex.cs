@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.UI;
 using BLL;
 

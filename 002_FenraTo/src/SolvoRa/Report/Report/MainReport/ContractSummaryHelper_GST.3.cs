@@ -5,7 +5,6 @@ using System.Web;
 using System.ServiceModel;
 using System.Data.SqlClient;
 using System.Runtime.Serialization.Json;
-using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraReports.Service;
 namespace SolvoRa.Report.Report.MainReport
 {

@@ -6,7 +6,6 @@ namespace SolvoRa.Report.Report.MainReport
     using DevExpress.XtraReports.UI;
     using Model;
     using DevExpress.Utils;
-    using DevExpress.XtraPrinting.BarCode;
 
     public partial class ContractSummaryHelper_GSTDetails_Fast : DevExpress.XtraReports.UI.XtraReport
     {

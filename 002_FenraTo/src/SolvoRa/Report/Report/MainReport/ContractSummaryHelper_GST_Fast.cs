@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraReports.UI;
 using System.Windows.Forms;

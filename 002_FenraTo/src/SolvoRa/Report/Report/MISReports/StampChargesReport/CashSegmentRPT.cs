@@ -9,7 +9,6 @@ using System.Data;
 using System.Web.UI.WebControls;
 using System.Data.SqlClient;
 using FenraTo;
-using DevExpress.Data;
 using System.Web.UI;
 using HtmlTextWriter = System.Web.UI.HtmlTextWriter;
 namespace SolvoRa.Report.Report.MISReports.StampChargesReport

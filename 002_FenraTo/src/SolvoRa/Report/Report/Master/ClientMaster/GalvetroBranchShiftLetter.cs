@@ -19,7 +19,6 @@ using DevExpress.XtraPrinting;
 
 using Model;
 using System.Collections.Generic;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraPrinting.Drawing;
 
 namespace SolvoRa.Report.Report.Master.ClientMaster

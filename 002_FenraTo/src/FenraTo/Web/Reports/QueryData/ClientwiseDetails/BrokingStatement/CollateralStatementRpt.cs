@@ -1,4 +1,3 @@
-using DevExpress.Data.Filtering;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using ExtensionMethods;
