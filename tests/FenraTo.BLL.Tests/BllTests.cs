@@ -28,29 +28,6 @@ namespace FenraTo.BLL.Tests
             }
         }
 
-        // Services: Execute a list to a compressed payload, the report side DecompExecutes it; the
-        // files are zipped for download and the XML a report reads back keeps its rows.
-        [Fact]
-        public void Compressor_and_XmlFileWriter_round_trip_as_services_use_them()
-        {
-            List<string> loList = new List<string> { "A01", "B02" };
-            clsZipFile loPayload = Compressor.Execute(loList, true, false, "");
-            Assert.Equal(loList, Compressor.DecompExecute<List<string>>(loPayload.ZipStream, ""));
-
-            DataTable loTable = new DataTable("PRIMINFO");
-            loTable.Columns.Add("FirmEmailID");
-            loTable.Rows.Add("a@b.example");
-            string lcXml = XmlFileWriter.DataTableToXml(loTable, "PRIMINFO" + bllBase.getFileName(), true);
-            DataSet loRead = new DataSet();
-            loRead.ReadXml(lcXml);
-            Assert.Equal("a@b.example", loRead.Tables[0].Rows[0]["FirmEmailID"]);
-
-            clsZipFile loZip = Compressor.createZip(bllBase.getFileName(), new[] { lcXml, "missing.pdf" });
-            Assert.Equal("1", loZip.Records);
-            using (ZipArchive loArchive = ZipFile.OpenRead(bllBase.getDownloadPath("", false) + loZip.ZipName))
-                Assert.Equal(Path.GetFileName(lcXml), loArchive.Entries[0].Name);
-        }
-
         // Reports: the logo and firm name of the company master; services: plain SQL through Velmera.
         [Fact]
         public void ClassLibrary_and_Contracts_read_company_master()

@@ -147,7 +147,7 @@ namespace FenraTo.Duplex.Tests
         public void ReportSummary_refuses_a_login_token_it_cannot_read()
         {
             string lcResult = new ReportProgressDuplexService().ExportReportSummaryPrivate("U2FsdGVkX1+token~BankSum", new List<ModBankSumParamSC>(), null, null).Result;
-            Assert.StartsWith("Error : ", lcResult);
+            Assert.Equal("Error : Index was outside the bounds of the array.", lcResult);
         }
 
         // AutoScheduler "emailBounce": the mails of today logged for the report that did not go out are listed in the bounce file.

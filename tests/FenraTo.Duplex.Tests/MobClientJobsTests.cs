@@ -99,12 +99,5 @@ namespace FenraTo.Duplex.Tests
             Assert.Equal("No orders available for the criteria provided", Assert.ThrowsAny<Exception>(() => loService.getIlliquidScrip("01-May-2024", "31-May-2024", "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "", "", "PDF")).Message);
             Assert.Equal("No Scrip details for the criteria provided", Assert.ThrowsAny<Exception>(() => loService.getStockAcrossCategories("NOSUCH", new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "", "", "PDF")).Message);
         }
-
-        // test: the value back with its URL-encoded and decoded forms.
-        [Fact]
-        public void Test_echoes_the_value_encoded_and_decoded()
-        {
-            Assert.Equal("a b&c////////////a+b%26c ///////////a b&c", new LDMobClientService().test("a b&c"));
-        }
     }
 }

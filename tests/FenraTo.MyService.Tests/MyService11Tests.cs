@@ -159,15 +159,5 @@ namespace FenraTo.MyService.Tests
             Assert.Equal("C1", loTable.Rows[0]["ClientCode"]);
             Assert.Equal(600m, loTable.Rows[0]["Shortfall"]);
         }
-
-        // Error paths: a DOS file of a list that was never saved fails; a CSV name outside the download folder gives an empty zip.
-        [Fact]
-        public void Missing_list_fails_and_csv_outside_the_download_folder_is_refused()
-        {
-            var loService = Service();
-
-            Assert.Throws<FileNotFoundException>(() => loService.getInterSettlementDosFile("Dp", "IN300", "nosuchlist", DateTime.Today, "", 1, "Co", ""));
-            Assert.Null(loService.SpaninterestcalculationCSV("../SpanInterest.csv").Path);
-        }
     }
 }

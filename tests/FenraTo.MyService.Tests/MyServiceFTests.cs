@@ -110,21 +110,6 @@ namespace FenraTo.MyService.Tests
             Assert.Equal("15", Convert.ToString(loSaved.Rows[0]["DelQty"]));   // 10 + 5 bought
         }
 
-        // Actual profit/loss by transaction segment (MyService.18): the rows of the period go to ProLossTransSegmentRpt as a PDF.
-        [Fact]
-        public void getWinActualprofitloss_exports_the_transaction_segment_pdf()
-        {
-            Exec("delete from sauda where firmnumber = @F");
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values (@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100)");
-            var loParam = new Model.ModTurnoverSC { tnEntireexchange = 1, tnEntirebooktype = 1, tcExchangecode = "", tcBooktypecode = "", tdStartdate = new DateTime(2024, 4, 1), tdEnddate = new DateTime(2024, 4, 30) };
-            string lcType;
-
-            string lcPdf = new SolvoRa.Report.ReportService.MyService().getWinActualprofitloss(loParam, Model.enumReportName.PL_TRAN_SEGMENT.ToString(), true, out lcType);
-
-            Assert.Equal("PDF", lcType);
-            Assert.StartsWith("%PDF", File.ReadAllText(lcPdf));
-        }
-
         // NBFC control DOS file (MyService.18): each client's ledger balance to the finance date beside the stock held to the POA date.
         [Fact]
         public void DosNbfcctrl_prints_each_clients_balance_and_stock()

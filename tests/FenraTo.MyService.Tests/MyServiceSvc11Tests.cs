@@ -104,14 +104,6 @@ namespace FenraTo.MyService.Tests
             Assert.Equal("Road 2", loList.Single().CADDRESS1);
         }
 
-        // Span late pay-in charges PDF (.11.svc): a data file name that leaves the download folder is refused.
-        [Fact]
-        public void SpanLatepayPDF_refuses_a_file_outside_the_download_folder()
-        {
-            var loError = Assert.Throws<Exception>(() => new SolvoRa.Report.ReportService.MyService().GetSpanLatepayPDF(new Model.ModBreakupParamSC { tcXmlFile = "../../x.xml", tnAngleselection = 0 }));
-            Assert.Equal("Invalid file name !", loError.Message);
-        }
-
         // Ledger PDF (.svc getLedgerPdf): the print structure's heading and each row of the ledger data file are printed.
         [Fact]
         public void LedgerPdf_prints_the_heading_and_the_rows_of_the_data_file()

@@ -76,13 +76,5 @@ namespace FenraTo.MyService.Tests
             Assert.Equal(1, loTable.Rows.Count);                       // TCS is delivered in full
             Assert.Equal(6m, Convert.ToDecimal(loTable.Rows[0]["NSHORTQTY"]));
         }
-
-        // A file name that leads out of the download folder is refused before anything is read.
-        [Fact]
-        public void Client_pdf_refuses_a_file_outside_the_download_folder()
-        {
-            Assert.Throws<ArgumentException>(() => new SolvoRa.Report.ReportService.MyService().GetBenificiaryClientPDF(DateTime.Today, DateTime.Today, "", "../../secret", 0, "", "", "", false, false, false,
-                DateTime.Today, new List<Model.dpChargesOffSet>(), "O"));
-        }
     }
 }

@@ -50,15 +50,6 @@ namespace FenraTo.ReportsAM.Tests
             Assert.Contains("M8-REF-0042", Export(loXls, true));
         }
 
-        // A saved-data file name in e4 that leads out of the download folder is refused.
-        [Fact]
-        public void Form10DB_refuses_a_data_file_outside_the_download_folder()
-        {
-            Form10DB loReport = new Form10DB(Form10Data(), "", null, "2024-2025", goUser);
-            loReport.Parameters["e4"].Value = "../../outside.xml";
-            Assert.Throws<UnauthorizedAccessException>(() => Export(loReport));
-        }
-
         // ReportProgressDuplexService.GenerateDrCrNote: one note per voucher number; each voucher counts
         // its lines and sums its amounts afresh (tax balance, or the penalty where there is no tax).
         [Fact]

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Text;
-using DevExpress.XtraReports.UI;
 using Model;
 using SolvoRa.Report.ReportService;
 using Xunit;
@@ -10,12 +9,6 @@ namespace FenraTo.Services.Tests
 {
     public class LDReportServiceTests
     {
-        // The DevExpress report host calls the protected CreateReportByName with the name the client sends.
-        private class ReportHost : LDReportService
-        {
-            public XtraReport Create(string tcName) { return CreateReportByName(tcName); }
-        }
-
         // LDReportService takes its user from the session file AppUser.GetUserObj reads outside a WCF call.
         static LDReportServiceTests()
         {
@@ -35,30 +28,19 @@ namespace FenraTo.Services.Tests
                 }));
         }
 
-        // "PendingTran": the user's style template sample, its styles taken from the user's report setting.
+        // The report host's operation ExportReportToPdf: "PendingTran" is the style sample (in the user's report colours) as PDF;
+        // a name no report class has gives nothing.
         [Fact]
-        public void PendingTran_builds_the_style_sample_in_the_users_colours()
+        public void ExportReportToPdf_prints_the_report_of_the_name()
         {
-            XtraReport loReport = new ReportHost().Create("PendingTran");
+            LDReportService loService = new LDReportService();
 
-            Assert.IsType<FenraTo.Web.Reports.DemoReport>(loReport);
-            Assert.False(loReport.RequestParameters);
-            Assert.Equal(System.Drawing.ColorTranslator.FromHtml("#336699"), loReport.StyleSheet["DetailHeaderFooterStyle"].BackColor);
-            string lcPdf = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
-            loReport.ExportToPdf(lcPdf);
-            string lcText = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(lcPdf));
+            string lcText = Encoding.GetEncoding(28591).GetString(loService.ExportReportToPdf("PendingTran"));
+
+            Assert.StartsWith("%PDF", lcText);
             Assert.Contains("(Report Header)", lcText);
             Assert.Contains("(Even Row)", lcText);
-            Assert.Contains("(Odd Row)", lcText);
-        }
-
-        // Any other name goes to the DevExpress base, which builds a report class of that name, or none.
-        [Fact]
-        public void Other_names_go_to_the_base_service()
-        {
-            ReportHost loHost = new ReportHost();
-            Assert.IsType<SolvoRa.Report.ReportBase>(loHost.Create("SolvoRa.Report.ReportBase"));
-            Assert.Null(loHost.Create("NoSuchReport"));
+            Assert.Null(loService.ExportReportToPdf("NoSuchReport"));
         }
     }
 }

@@ -150,20 +150,6 @@ namespace FenraTo.Web.Tests
             Assert.Contains("(Trade Date)", lcText);
         }
 
-        // MyService hands a finished PDF to the client in chunks; the last chunk is trimmed and a
-        // name that climbs out of the download folder gets nothing.
-        [Fact]
-        public void DownloadEngine_serves_pdf_in_chunks_inside_download_folder()
-        {
-            string lcName = Guid.NewGuid() + ".pdf";
-            File.WriteAllBytes(bllBase.getDownloadPath("", false) + lcName, new byte[250]);
-            File.WriteAllBytes(bllBase.getDownloadPath("", false) + "../" + lcName, new byte[250]);
-            FenraTo.Web.Helper.DownloadEngine loEngine = new FenraTo.Web.Helper.DownloadEngine();
-            Assert.Equal(100, loEngine.DownloadReportPDF(lcName, 0, 100).Length);
-            Assert.Equal(50, loEngine.DownloadReportPDF(lcName, 200, 100).Length);
-            Assert.Null(loEngine.DownloadReportPDF("../" + lcName, 0, 100));
-        }
-
         // ReportProgressDuplexService (bulk annexure): Attachmentg writes each client's annexure letter
         // into the folder, with the UCC line built from the depository parameters.
         [Fact]

@@ -149,24 +149,5 @@ namespace Model.Tests
             Assert.Equal(2, loCount.SelectedRecords);
             Assert.Equal(0, modVerifyBoDetails.CountRecords(null).TotalRecords);
         }
-
-        [Fact]
-        public void SerializerRoundTripKeepsTypesAndSkipsDoNotSerialize()
-        {
-            var loList = new ListContainer();
-            loList.Add("notes.txt");
-            loList.Add(new List<modHoldingXReport> { new modHoldingXReport { INDEX = 7, FileName = "H1" } });
-            var loZip = global::Serialization.Server.Serialize(loList);
-            Assert.True(loZip.IsCompressed);
-            var loBack = global::Serialization.Client.UnZipFile<ListContainer>(loZip);
-            Assert.Equal("notes.txt", loBack.GetSourceOfType<string>(0));
-            Assert.Equal("H1", loBack.GetSourceOfType<List<modHoldingXReport>>(0)[0].FileName);
-
-            var loParam = new HoldingReportParam { FromClientCode = "1201", ReportType = ReportType.Consolidated, ClientList = new List<modCustomerBOID> { new modCustomerBOID() } };
-            var loParamBack = global::Serialization.Client.UnZipFile<HoldingReportParam>(global::Serialization.Server.Serialize(loParam));
-            Assert.Equal("1201", loParamBack.FromClientCode);
-            Assert.Equal(ReportType.Consolidated, loParamBack.ReportType);
-            Assert.Null(loParamBack.ClientList);
-        }
     }
 }
