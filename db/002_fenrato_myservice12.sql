@@ -1,3 +1,6 @@
 -- 002_FenraTo, MyService.12 (bllCashCollateral): the status of a collateral, which GetCashEquivalents chooses by.
 CREATE TABLE IF NOT EXISTS collateral (firmnumber varchar(100));
 ALTER TABLE collateral ADD COLUMN IF NOT EXISTS ccollateralstatus varchar(20);
+-- BLLCrossMonth (extra levies): the GST of each trade.
+CREATE TABLE IF NOT EXISTS sauda (firmnumber varchar(10));
+ALTER TABLE sauda ADD COLUMN IF NOT EXISTS ngst numeric;
