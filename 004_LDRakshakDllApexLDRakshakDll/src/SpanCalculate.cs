@@ -38,11 +38,19 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
             PreviousSpanErrorMessage = string.Empty;
             PremiumErrorMessage = string.Empty;
             MtmForSquareOffWErrorMessage = string.Empty;
-            ClientWiseSpanNSEC = new DataTable(); ClientWiseSpanNSEF = new DataTable(); ClientWiseSpanMCX = new DataTable();
-            ClientWiseSpanNCDX = new DataTable(); ClientWiseSpanMCXC = new DataTable();
-            SummaryWiseSpanNSE = new DataTable(); SummaryWiseSpanZALVITRO = new DataTable(); SummaryWiseSpanNSEC = new DataTable();
-            SummaryWiseSpanNSEF = new DataTable(); SummaryWiseSpanMCX = new DataTable(); SummaryWiseSpanNCDX = new DataTable();
-            SummaryWiseSpanMCXC = new DataTable(); SummaryWiseSpanMCXD = new DataTable();
+            ClientWiseSpanNSEC = new DataTable();
+            ClientWiseSpanNSEF = new DataTable();
+            ClientWiseSpanMCX = new DataTable();
+            ClientWiseSpanNCDX = new DataTable();
+            ClientWiseSpanMCXC = new DataTable();
+            SummaryWiseSpanNSE = new DataTable();
+            SummaryWiseSpanZALVITRO = new DataTable();
+            SummaryWiseSpanNSEC = new DataTable();
+            SummaryWiseSpanNSEF = new DataTable();
+            SummaryWiseSpanMCX = new DataTable();
+            SummaryWiseSpanNCDX = new DataTable();
+            SummaryWiseSpanMCXC = new DataTable();
+            SummaryWiseSpanMCXD = new DataTable();
             ClientWisePreviousSpan = new DataTable();
             ClientWisePremium = new DataTable();
             ClientWiseFomtm = new DataTable();
@@ -78,14 +86,26 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
                     lcSql += "  Where Fo.cClientcode = Cl.cClientcode(+)";
                     lcSql += "    And Fo.dTransactiondate = :pDate";
                     laParameter.Add(new OracleParameter("pDate", ldDate));
-                    if (lcClientCode != "") { lcSql += " And Fo.cClientcode = :pClient"; laParameter.Add(new OracleParameter("pClient", lcClientCode)); }
-                    if (lcExchange != "") { lcSql += " And Fo.cExchcode = :pExch"; laParameter.Add(new OracleParameter("pExch", lcExchange)); }
+                    if (lcClientCode != "")
+                    {
+                        lcSql += " And Fo.cClientcode = :pClient";
+                        laParameter.Add(new OracleParameter("pClient", lcClientCode));
+                    }
+                    if (lcExchange != "")
+                    {
+                        lcSql += " And Fo.cExchcode = :pExch";
+                        laParameter.Add(new OracleParameter("pExch", lcExchange));
+                    }
                     lcSql += gcUserExchangeFilter.Replace("EXCHANGECODE", "Fo.cExchcode");
                     if (string.Compare(lcSegment, "CASH", true) == 0) lcSql += " And 1 = 0";
                     lcQuery = lcSql;
                 }
                 DataTable loPosition = RKDll_LD_DataTable(lcQuery, lcLoginId, lcPassword, lcDataString, ref lcErr, laParameter.ToArray());
-                if (lcErr.Substring(0, 2) != "99") { SpanErrorMessage = "01Span " + lcErr.Substring(2); return; }
+                if (lcErr.Substring(0, 2) != "99")
+                {
+                    SpanErrorMessage = "01Span " + lcErr.Substring(2);
+                    return;
+                }
 
                 lcSql = " Select cClientcode, cExchcode, cScripcode,";
                 lcSql += "        Sum(To_Number(Ldbo.Fn_Decrypt(cSpanmargin, :pKey))) as nSpan,";
@@ -93,18 +113,34 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
                 lcSql += "   From Tblrksp";
                 lcSql += "  Group By cClientcode, cExchcode, cScripcode";
                 DataTable loMargin = RKDll_LD_DataTable(lcSql, lcLoginId, lcPassword, lcDataString, ref lcErr, new OracleParameter("pKey", _PS));
-                if (lcErr.Substring(0, 2) != "99") { SpanErrorMessage = "01Span " + lcErr.Substring(2); return; }
+                if (lcErr.Substring(0, 2) != "99")
+                {
+                    SpanErrorMessage = "01Span " + lcErr.Substring(2);
+                    return;
+                }
 
                 lcSql = " Select cExchcode, cScripcode, dExpirydate, nStrikeprice, cOptiontype, nClosingrate";
                 lcSql += "   From Tblrkmarket Where dTransactiondate = :pDate";
                 DataTable loRate = RKDll_LD_DataTable(lcSql, lcLoginId, lcPassword, lcDataString, ref lcErr, new OracleParameter("pDate", ldDate));
-                if (lcErr.Substring(0, 2) != "99") { SpanErrorMessage = "01Span " + lcErr.Substring(2); return; }
+                if (lcErr.Substring(0, 2) != "99")
+                {
+                    SpanErrorMessage = "01Span " + lcErr.Substring(2);
+                    return;
+                }
 
-                ClientWiseSpanNSEC = NewClientTable(); ClientWiseSpanNSEF = NewClientTable(); ClientWiseSpanMCX = NewClientTable();
-                ClientWiseSpanNCDX = NewClientTable(); ClientWiseSpanMCXC = NewClientTable();
-                SummaryWiseSpanNSE = NewSummaryTable(); SummaryWiseSpanZALVITRO = NewSummaryTable(); SummaryWiseSpanNSEC = NewSummaryTable();
-                SummaryWiseSpanNSEF = NewSummaryTable(); SummaryWiseSpanMCX = NewSummaryTable(); SummaryWiseSpanNCDX = NewSummaryTable();
-                SummaryWiseSpanMCXC = NewSummaryTable(); SummaryWiseSpanMCXD = NewSummaryTable();
+                ClientWiseSpanNSEC = NewClientTable();
+                ClientWiseSpanNSEF = NewClientTable();
+                ClientWiseSpanMCX = NewClientTable();
+                ClientWiseSpanNCDX = NewClientTable();
+                ClientWiseSpanMCXC = NewClientTable();
+                SummaryWiseSpanNSE = NewSummaryTable();
+                SummaryWiseSpanZALVITRO = NewSummaryTable();
+                SummaryWiseSpanNSEC = NewSummaryTable();
+                SummaryWiseSpanNSEF = NewSummaryTable();
+                SummaryWiseSpanMCX = NewSummaryTable();
+                SummaryWiseSpanNCDX = NewSummaryTable();
+                SummaryWiseSpanMCXC = NewSummaryTable();
+                SummaryWiseSpanMCXD = NewSummaryTable();
 
                 foreach (DataRow loRow in loPosition.Rows)
                 {
@@ -173,11 +209,19 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
                 lcSql += "    And Pm.dTransactiondate = :pDate";
                 System.Collections.Generic.List<OracleParameter> laParameter = new System.Collections.Generic.List<OracleParameter>();
                 laParameter.Add(new OracleParameter("pDate", DateTime.Parse(laPart[3]).Date));
-                if (lcExchange != "" && string.Compare(lcExchange, "All", true) != 0) { lcSql += " And Pm.cExchcode = :pExch"; laParameter.Add(new OracleParameter("pExch", lcExchange)); }
+                if (lcExchange != "" && string.Compare(lcExchange, "All", true) != 0)
+                {
+                    lcSql += " And Pm.cExchcode = :pExch";
+                    laParameter.Add(new OracleParameter("pExch", lcExchange));
+                }
                 lcSql += gcUserExchangeFilter.Replace("EXCHANGECODE", "Pm.cExchcode");
                 lcSql += "  Group By Pm.cClientcode";
                 DataTable loTable = RKDll_LD_DataTable(lcSql, laPart[0], laPart[1], laPart[2], ref lcErr, laParameter.ToArray());
-                if (lcErr.Substring(0, 2) != "99") { PreviousSpanErrorMessage = "01PrevSpan " + lcErr.Substring(2); return; }
+                if (lcErr.Substring(0, 2) != "99")
+                {
+                    PreviousSpanErrorMessage = "01PrevSpan " + lcErr.Substring(2);
+                    return;
+                }
                 ClientWisePreviousSpan = loTable;
             }
             catch (Exception ex)
@@ -207,7 +251,11 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
                 lcSql += "  Group By Fo.cClientcode";
                 DataTable loTable = RKDll_LD_DataTable(lcSql, laPart[0], laPart[1], laPart[2], ref lcErr,
                     new OracleParameter("pDate", ParseDay(laPart[3])));
-                if (lcErr.Substring(0, 2) != "99") { PremiumErrorMessage = "01Premium " + lcErr.Substring(2); return; }
+                if (lcErr.Substring(0, 2) != "99")
+                {
+                    PremiumErrorMessage = "01Premium " + lcErr.Substring(2);
+                    return;
+                }
                 ClientWisePremium = loTable;
             }
             catch (Exception ex)
@@ -245,13 +293,20 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
                 lcSql += "  Group By Fo.cClientcode, Fo.cExchcode, Fo.cScripcode";
                 DataTable loTable = RKDll_LD_DataTable(lcSql, laPart[0], laPart[1], laPart[2], ref lcErr,
                     new OracleParameter("pDate", ParseDay(laPart[3])));
-                if (lcErr.Substring(0, 2) != "99") { MtmForSquareOffWErrorMessage = "01Fomtm " + lcErr.Substring(2); return; }
+                if (lcErr.Substring(0, 2) != "99")
+                {
+                    MtmForSquareOffWErrorMessage = "01Fomtm " + lcErr.Substring(2);
+                    return;
+                }
                 loTable.Columns.Add("MTM", typeof(decimal), "FUTMTM + OPMTM");
                 SummaryWiseFomtm = loTable;
 
                 DataTable loClient = new DataTable();
-                loClient.Columns.Add("CLIENT"); loClient.Columns.Add("CLIENTNAME"); loClient.Columns.Add("BRANCHCODE");
-                loClient.Columns.Add("FUTMTM", typeof(decimal)); loClient.Columns.Add("OPMTM", typeof(decimal));
+                loClient.Columns.Add("CLIENT");
+                loClient.Columns.Add("CLIENTNAME");
+                loClient.Columns.Add("BRANCHCODE");
+                loClient.Columns.Add("FUTMTM", typeof(decimal));
+                loClient.Columns.Add("OPMTM", typeof(decimal));
                 loClient.Columns.Add("MTM", typeof(decimal), "FUTMTM + OPMTM");
                 loClient.PrimaryKey = new DataColumn[] { loClient.Columns["CLIENT"] };
                 foreach (DataRow loRow in loTable.Rows)
@@ -333,8 +388,11 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
         private static DataTable NewClientTable()
         {
             DataTable loTable = new DataTable();
-            loTable.Columns.Add("CLIENT"); loTable.Columns.Add("CLIENTNAME"); loTable.Columns.Add("BRANCHCODE");
-            loTable.Columns.Add("SPAN", typeof(decimal)); loTable.Columns.Add("MVM", typeof(decimal));
+            loTable.Columns.Add("CLIENT");
+            loTable.Columns.Add("CLIENTNAME");
+            loTable.Columns.Add("BRANCHCODE");
+            loTable.Columns.Add("SPAN", typeof(decimal));
+            loTable.Columns.Add("MVM", typeof(decimal));
             loTable.PrimaryKey = new DataColumn[] { loTable.Columns["CLIENT"] };
             return loTable;
         }
@@ -342,7 +400,9 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
         private static DataTable NewSummaryTable()
         {
             DataTable loTable = new DataTable();
-            loTable.Columns.Add("CLIENT"); loTable.Columns.Add("SCRIPCODE"); loTable.Columns.Add("EXPIRYDATE", typeof(object));
+            loTable.Columns.Add("CLIENT");
+            loTable.Columns.Add("SCRIPCODE");
+            loTable.Columns.Add("EXPIRYDATE", typeof(object));
             foreach (string lcName in new[] { "NETPOSITION", "ComQty", "MARKETRATE", "SPANMARGIN", "MTMMARGIN", "NADDITIONALMARGIN", "NSPECIALMARGIN", "NELMMARGIN" })
                 loTable.Columns.Add(lcName, typeof(decimal));
             loTable.PrimaryKey = new DataColumn[] { loTable.Columns["CLIENT"], loTable.Columns["SCRIPCODE"] };

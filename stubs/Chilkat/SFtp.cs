@@ -25,8 +25,17 @@ namespace Chilkat
 
         bool Try(Action toWork)
         {
-            try { toWork(); LastErrorText = ""; return true; }
-            catch (Exception ex) { LastErrorText = ex.GetType().Name + ": " + ex.Message; return false; }
+            try
+            {
+                toWork();
+                LastErrorText = "";
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LastErrorText = ex.GetType().Name + ": " + ex.Message;
+                return false;
+            }
         }
 
         /// <summary>Checks that the host answers on the port; the SSH login follows in AuthenticatePw.</summary>
@@ -83,9 +92,17 @@ namespace Chilkat
 
         public bool CloseHandle(string handle)
         {
-            return Try(() => { moHandles[handle].Dispose(); moHandles.Remove(handle); });
+            return Try(() =>
+            {
+                moHandles[handle].Dispose();
+                moHandles.Remove(handle);
+            });
         }
 
-        public void Disconnect() { moClient?.Dispose(); moClient = null; }
+        public void Disconnect()
+        {
+            moClient?.Dispose();
+            moClient = null;
+        }
     }
 }

@@ -18,8 +18,16 @@ namespace Chilkat
 
         public bool OpenZip(string zipPath)
         {
-            try { moArchive = ZipFile.OpenRead(zipPath); return true; }
-            catch (Exception ex) { LastErrorText = ex.Message; return false; }
+            try
+            {
+                moArchive = ZipFile.OpenRead(zipPath);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LastErrorText = ex.Message;
+                return false;
+            }
         }
 
         /// <summary>Extracts every entry under dirPath (overwriting); returns the count, or -1 on failure.</summary>
@@ -31,16 +39,28 @@ namespace Chilkat
                 foreach (ZipArchiveEntry loEntry in moArchive.Entries)
                 {
                     string lcTarget = Path.Combine(dirPath, loEntry.FullName);
-                    if (loEntry.Name.Length == 0) { Directory.CreateDirectory(lcTarget); continue; }
+                    if (loEntry.Name.Length == 0)
+                    {
+                        Directory.CreateDirectory(lcTarget);
+                        continue;
+                    }
                     Directory.CreateDirectory(Path.GetDirectoryName(lcTarget));
                     loEntry.ExtractToFile(lcTarget, true);
                     lnCount++;
                 }
                 return lnCount;
             }
-            catch (Exception ex) { LastErrorText = ex.Message; return -1; }
+            catch (Exception ex)
+            {
+                LastErrorText = ex.Message;
+                return -1;
+            }
         }
 
-        public void CloseZip() { moArchive?.Dispose(); moArchive = null; }
+        public void CloseZip()
+        {
+            moArchive?.Dispose();
+            moArchive = null;
+        }
     }
 }

@@ -23,7 +23,11 @@ namespace DevExpress.XtraReports.UI
 
     public class PrintOnPageEventArgs : EventArgs
     {
-        public PrintOnPageEventArgs(int pageIndex, int pageCount) { PageIndex = pageIndex; PageCount = pageCount; }
+        public PrintOnPageEventArgs(int pageIndex, int pageCount)
+        {
+            PageIndex = pageIndex;
+            PageCount = pageCount;
+        }
         public int PageIndex { get; }
         public int PageCount { get; }
         public bool Cancel { get; set; }
@@ -38,7 +42,12 @@ namespace DevExpress.XtraReports.UI
 
     public class TextFormatEventArgs : EventArgs
     {
-        public TextFormatEventArgs(string format, object value, string text) { Format = format; Value = value; Text = text; }
+        public TextFormatEventArgs(string format, object value, string text)
+        {
+            Format = format;
+            Value = value;
+            Text = text;
+        }
         public string Format { get; set; }
         public object Value { get; set; }
         public string Text { get; set; }
@@ -46,7 +55,11 @@ namespace DevExpress.XtraReports.UI
 
     public class BindingEventArgs : EventArgs
     {
-        public BindingEventArgs(XRBinding binding, object value) { Binding = binding; Value = value; }
+        public BindingEventArgs(XRBinding binding, object value)
+        {
+            Binding = binding;
+            Value = value;
+        }
         public XRBinding Binding { get; }
         public object Value { get; set; }
     }
@@ -78,9 +91,18 @@ namespace DevExpress.XtraReports.UI
     {
         public XRBinding(string propertyName, object dataSource, string dataMember) : this(propertyName, dataSource, dataMember, "") { }
         public XRBinding(string propertyName, object dataSource, string dataMember, string formatString)
-        { PropertyName = propertyName; DataSource = dataSource; DataMember = dataMember; FormatString = formatString; }
+        {
+            PropertyName = propertyName;
+            DataSource = dataSource;
+            DataMember = dataMember;
+            FormatString = formatString;
+        }
         public XRBinding(Parameter parameter, string propertyName, string formatString)
-        { Parameter = parameter; PropertyName = propertyName; FormatString = formatString; }
+        {
+            Parameter = parameter;
+            PropertyName = propertyName;
+            FormatString = formatString;
+        }
         public string PropertyName { get; set; }
         public object DataSource { get; set; }
         public string DataMember { get; set; }
@@ -105,15 +127,25 @@ namespace DevExpress.XtraReports.UI
         protected override void InsertItem(int index, XRBinding item)
         {
             var old = this[item.PropertyName];
-            if (old != null) { index = IndexOf(old); RemoveAt(index); }
-            item.Control = owner; base.InsertItem(index, item);
+            if (old != null)
+            {
+                index = IndexOf(old);
+                RemoveAt(index);
+            }
+            item.Control = owner;
+            base.InsertItem(index, item);
         }
     }
 
     public class ExpressionBinding
     {
         public ExpressionBinding(string propertyName, string expression) : this("BeforePrint", propertyName, expression) { }
-        public ExpressionBinding(string eventName, string propertyName, string expression) { EventName = eventName; PropertyName = propertyName; Expression = expression; }
+        public ExpressionBinding(string eventName, string propertyName, string expression)
+        {
+            EventName = eventName;
+            PropertyName = propertyName;
+            Expression = expression;
+        }
         public string EventName { get; set; }
         public string PropertyName { get; set; }
         public string Expression { get; set; }
@@ -127,7 +159,12 @@ namespace DevExpress.XtraReports.UI
     public class XRSummary
     {
         public XRSummary() { }
-        public XRSummary(SummaryRunning running, SummaryFunc func, string formatString) { Running = running; Func = func; FormatString = formatString; }
+        public XRSummary(SummaryRunning running, SummaryFunc func, string formatString)
+        {
+            Running = running;
+            Func = func;
+            FormatString = formatString;
+        }
         public SummaryRunning Running { get; set; }
         public SummaryFunc Func { get; set; } = SummaryFunc.Sum;
         public string FormatString { get; set; } = "";
@@ -210,7 +247,11 @@ namespace DevExpress.XtraReports.UI
     {
         public GroupField() { }
         public GroupField(string fieldName) : this(fieldName, XRColumnSortOrder.Ascending) { }
-        public GroupField(string fieldName, XRColumnSortOrder sortOrder) { FieldName = fieldName; SortOrder = sortOrder; }
+        public GroupField(string fieldName, XRColumnSortOrder sortOrder)
+        {
+            FieldName = fieldName;
+            SortOrder = sortOrder;
+        }
         public string FieldName { get; set; }
         public XRColumnSortOrder SortOrder { get; set; } = XRColumnSortOrder.Ascending;
     }
@@ -223,7 +264,12 @@ namespace DevExpress.XtraReports.UI
     public class ParameterBinding
     {
         public ParameterBinding() { }
-        public ParameterBinding(string parameterName, object dataSource, string dataMember) { ParameterName = parameterName; DataSource = dataSource; DataMember = dataMember; }
+        public ParameterBinding(string parameterName, object dataSource, string dataMember)
+        {
+            ParameterName = parameterName;
+            DataSource = dataSource;
+            DataMember = dataMember;
+        }
         public string ParameterName { get; set; }
         public object DataSource { get; set; }
         public string DataMember { get; set; }
@@ -239,7 +285,11 @@ namespace DevExpress.XtraReports.UI
         readonly XRControl owner;
         internal XRControlCollection(XRControl owner) { this.owner = owner; }
         public void AddRange(XRControl[] controls) { foreach (var c in controls) Add(c); }
-        protected override void InsertItem(int index, XRControl item) { item.Parent = owner; base.InsertItem(index, item); }
+        protected override void InsertItem(int index, XRControl item)
+        {
+            item.Parent = owner;
+            base.InsertItem(index, item);
+        }
     }
 
     public class XRControl : Component, ISupportInitialize
@@ -294,8 +344,24 @@ namespace DevExpress.XtraReports.UI
         public FormattingRuleCollection FormattingRules { get; } = new FormattingRuleCollection();
         public virtual XRControlCollection Controls { get; }
         public XRControl Parent { get; internal set; }
-        public XtraReport RootReport { get { XRControl c = this; while (c != null && !(c is XtraReport)) c = c.Parent; return (XtraReport)c; } }
-        public XtraReportBase Report { get { XRControl c = Parent; while (c != null && !(c is XtraReportBase)) c = c.Parent; return (XtraReportBase)c; } }
+        public XtraReport RootReport
+        {
+            get
+            {
+                XRControl c = this;
+                while (c != null && !(c is XtraReport)) c = c.Parent;
+                return (XtraReport)c;
+            }
+        }
+        public XtraReportBase Report
+        {
+            get
+            {
+                XRControl c = Parent;
+                while (c != null && !(c is XtraReportBase)) c = c.Parent;
+                return (XtraReportBase)c;
+            }
+        }
         public XRControlStyles Styles { get; } = new XRControlStyles();
         public object Value { get; set; }
         public ProcessDuplicatesMode ProcessDuplicatesMode { get; set; }
@@ -303,7 +369,15 @@ namespace DevExpress.XtraReports.UI
         public bool LockedInUserDesigner { get; set; }
         public DXStringTrimming TextTrimming { get; set; }
         public Color GetEffectiveBackColor() => BackColor;
-        public XRSummary Summary { get => summary; set { summary = value; if (value != null) value.Control = this; } }
+        public XRSummary Summary
+        {
+            get => summary;
+            set
+            {
+                summary = value;
+                if (value != null) value.Control = this;
+            }
+        }
         XRSummary summary;
 
         public event BeforePrintEventHandler BeforePrint;
@@ -316,11 +390,26 @@ namespace DevExpress.XtraReports.UI
         public event EventHandler SummaryRowChanged;
         public event EventHandler SummaryReset;
 
-        internal bool RaiseBeforePrint() { var e = new CancelEventArgs(); OnBeforePrint(e); return !e.Cancel; }
+        internal bool RaiseBeforePrint()
+        {
+            var e = new CancelEventArgs();
+            OnBeforePrint(e);
+            return !e.Cancel;
+        }
         protected virtual void OnBeforePrint(CancelEventArgs e) { BeforePrint?.Invoke(this, e); }
         internal void RaiseAfterPrint() => AfterPrint?.Invoke(this, EventArgs.Empty);
-        internal bool RaisePrintOnPage(int index, int count) { var e = new PrintOnPageEventArgs(index, count); PrintOnPage?.Invoke(this, e); return !e.Cancel; }
-        internal object RaiseEvaluateBinding(XRBinding b, object value) { var e = new BindingEventArgs(b, value); EvaluateBinding?.Invoke(this, e); return e.Value; }
+        internal bool RaisePrintOnPage(int index, int count)
+        {
+            var e = new PrintOnPageEventArgs(index, count);
+            PrintOnPage?.Invoke(this, e);
+            return !e.Cancel;
+        }
+        internal object RaiseEvaluateBinding(XRBinding b, object value)
+        {
+            var e = new BindingEventArgs(b, value);
+            EvaluateBinding?.Invoke(this, e);
+            return e.Value;
+        }
         internal void RaiseSummaryReset() => SummaryReset?.Invoke(this, EventArgs.Empty);
         internal void RaiseSummaryRowChanged() => SummaryRowChanged?.Invoke(this, EventArgs.Empty);
         internal bool HasSummaryGetResult => SummaryGetResult != null;
@@ -332,14 +421,29 @@ namespace DevExpress.XtraReports.UI
         public void EndInit() { }
         internal IEnumerable<XRControl> AllControls()
         {
-            foreach (XRControl c in Controls) { yield return c; foreach (var d in c.AllControls()) yield return d; }
+            foreach (XRControl c in Controls)
+            {
+                yield return c;
+                foreach (var d in c.AllControls()) yield return d;
+            }
         }
     }
 
     public class XRLabel : XRControl
     {
         public XRLabel() { CanGrow = true; }
-        public override string Text { get => base.Text; set { if (base.Text != value) { base.Text = value; RaiseTextChanged(); } } }
+        public override string Text
+        {
+            get => base.Text;
+            set
+            {
+                if (base.Text != value)
+                {
+                    base.Text = value;
+                    RaiseTextChanged();
+                }
+            }
+        }
     }
 
     public class XRTableCell : XRLabel
@@ -351,7 +455,11 @@ namespace DevExpress.XtraReports.UI
     public class XRTableCellCollection : XRControlCollection
     {
         internal XRTableCellCollection(XRControl owner) : base(owner) { }
-        public int Add(XRTableCell cell) { base.Add(cell); return Count - 1; }
+        public int Add(XRTableCell cell)
+        {
+            base.Add(cell);
+            return Count - 1;
+        }
         public void AddRange(XRTableCell[] cells) { foreach (var c in cells) Add(c); }
         public new XRTableCell this[int index] => (XRTableCell)base[index];
     }
@@ -367,7 +475,11 @@ namespace DevExpress.XtraReports.UI
     public class XRTableRowCollection : XRControlCollection
     {
         internal XRTableRowCollection(XRControl owner) : base(owner) { }
-        public int Add(XRTableRow row) { base.Add(row); return Count - 1; }
+        public int Add(XRTableRow row)
+        {
+            base.Add(row);
+            return Count - 1;
+        }
         public void AddRange(XRTableRow[] rows) { foreach (var r in rows) Add(r); }
     }
 
@@ -461,7 +573,11 @@ namespace DevExpress.XtraReports.UI
         readonly XRControl owner;
         internal BandCollection(XRControl owner) { this.owner = owner; }
         public void AddRange(Band[] bands) { foreach (var b in bands) Add(b); }
-        protected override void InsertItem(int index, Band item) { item.Parent = owner; base.InsertItem(index, item); }
+        protected override void InsertItem(int index, Band item)
+        {
+            item.Parent = owner;
+            base.InsertItem(index, item);
+        }
     }
 
     public class MultiColumn { public MultiColumnMode Mode { get; set; } }

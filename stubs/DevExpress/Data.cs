@@ -84,7 +84,11 @@ namespace DevExpress.XtraReports.UI
                 else if (r is DataRow dr && member.StartsWith(dr.Table.TableName + ".")) rest = member.Substring(dr.Table.TableName.Length + 1);
                 var v = FromRow(root, c, r, rest, out found);
                 if (found) return v;
-                if (rest != member) { v = FromRow(root, c, r, member, out found); if (found) return v; }
+                if (rest != member)
+                {
+                    v = FromRow(root, c, r, member, out found);
+                    if (found) return v;
+                }
             }
             if (member.Contains("."))
             {
@@ -117,7 +121,11 @@ namespace DevExpress.XtraReports.UI
             if (row == null) return null;
             if (row is DataRow dr)
             {
-                if (dr.Table.Columns.Contains(path)) { found = true; return dr[path]; }
+                if (dr.Table.Columns.Contains(path))
+                {
+                    found = true;
+                    return dr[path];
+                }
                 int dot = path.IndexOf('.');
                 if (dot < 0) return null;
                 string rel = path.Substring(0, dot), rest = path.Substring(dot + 1);
@@ -125,13 +133,21 @@ namespace DevExpress.XtraReports.UI
                 if (dr.Table.ParentRelations.Contains(rel)) next = dr.GetParentRow(rel);
                 else if (dr.Table.ChildRelations.Contains(rel)) next = dr.GetChildRows(rel).FirstOrDefault();
                 else return null;
-                if (next == null) { found = true; return null; }
+                if (next == null)
+                {
+                    found = true;
+                    return null;
+                }
                 return FromRow(root, ctx, next, rest, out found);
             }
             object o = row;
             foreach (var seg in path.Split('.'))
             {
-                if (o == null) { found = true; return null; }
+                if (o == null)
+                {
+                    found = true;
+                    return null;
+                }
                 var prop = TypeDescriptor.GetProperties(o).Find(seg, true);
                 if (prop == null) return null;
                 o = prop.GetValue(o);
@@ -159,12 +175,17 @@ namespace DevExpress.XtraReports.UI
         List<string> toks;
         int pos;
 
-        public Expr(XtraReport root, RowContext ctx) { this.root = root; this.ctx = ctx; }
+        public Expr(XtraReport root, RowContext ctx)
+        {
+            this.root = root;
+            this.ctx = ctx;
+        }
 
         public object Eval(string text)
         {
             if (string.IsNullOrWhiteSpace(text)) return null;
-            toks = Lex(text); pos = 0;
+            toks = Lex(text);
+            pos = 0;
             var v = Or();
             if (pos < toks.Count) throw new FormatException("Unexpected " + toks[pos]);
             return v;
@@ -177,12 +198,33 @@ namespace DevExpress.XtraReports.UI
             while (i < s.Length)
             {
                 char c = s[i];
-                if (char.IsWhiteSpace(c)) { i++; continue; }
+                if (char.IsWhiteSpace(c))
+                {
+                    i++;
+                    continue;
+                }
                 int st = i;
-                if (c == '[') { i = s.IndexOf(']', i) + 1; if (i == 0) throw new FormatException("]"); }
-                else if (c == '\'' || c == '"') { i++; while (i < s.Length && (s[i] != c || (i + 1 < s.Length && s[i + 1] == c && ++i > 0))) i++; i++; }
-                else if (char.IsDigit(c) || c == '.' && i + 1 < s.Length && char.IsDigit(s[i + 1])) { while (i < s.Length && (char.IsDigit(s[i]) || s[i] == '.')) i++; if (i < s.Length && "mMdDfF".IndexOf(s[i]) >= 0) i++; }
-                else if (char.IsLetter(c) || c == '_' || c == '?') { i++; while (i < s.Length && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '.')) i++; }
+                if (c == '[')
+                {
+                    i = s.IndexOf(']', i) + 1;
+                    if (i == 0) throw new FormatException("]");
+                }
+                else if (c == '\'' || c == '"')
+                {
+                    i++;
+                    while (i < s.Length && (s[i] != c || (i + 1 < s.Length && s[i + 1] == c && ++i > 0))) i++;
+                    i++;
+                }
+                else if (char.IsDigit(c) || c == '.' && i + 1 < s.Length && char.IsDigit(s[i + 1]))
+                {
+                    while (i < s.Length && (char.IsDigit(s[i]) || s[i] == '.')) i++;
+                    if (i < s.Length && "mMdDfF".IndexOf(s[i]) >= 0) i++;
+                }
+                else if (char.IsLetter(c) || c == '_' || c == '?')
+                {
+                    i++;
+                    while (i < s.Length && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '.')) i++;
+                }
                 else if (i + 1 < s.Length && new[] { "==", "!=", "<>", "<=", ">=", "&&", "||" }.Contains(s.Substring(i, 2))) i += 2;
                 else i++;
                 list.Add(s.Substring(st, i - st));
@@ -191,10 +233,36 @@ namespace DevExpress.XtraReports.UI
         }
 
         string Peek => pos < toks.Count ? toks[pos] : null;
-        bool Take(params string[] ops) { if (Peek != null && ops.Any(o => string.Equals(o, Peek, StringComparison.OrdinalIgnoreCase))) { pos++; return true; } return false; }
+        bool Take(params string[] ops)
+        {
+            if (Peek != null && ops.Any(o => string.Equals(o, Peek, StringComparison.OrdinalIgnoreCase)))
+            {
+                pos++;
+                return true;
+            }
+            return false;
+        }
 
-        object Or() { var a = And(); while (Take("or", "||")) { var b = And(); a = Bool(a) || Bool(b); } return a; }
-        object And() { var a = Not(); while (Take("and", "&&")) { var b = Not(); a = Bool(a) && Bool(b); } return a; }
+        object Or()
+        {
+            var a = And();
+            while (Take("or", "||"))
+            {
+                var b = And();
+                a = Bool(a) || Bool(b);
+            }
+            return a;
+        }
+        object And()
+        {
+            var a = Not();
+            while (Take("and", "&&"))
+            {
+                var b = Not();
+                a = Bool(a) && Bool(b);
+            }
+            return a;
+        }
         object Not() => Take("not", "!") ? (object)!Bool(Not()) : Cmp();
 
         object Cmp()
@@ -204,7 +272,15 @@ namespace DevExpress.XtraReports.UI
             if (!Take("=", "==", "!=", "<>", "<", ">", "<=", ">=")) return a;
             var b = Add();
             int c = Data.Compare(a, b);
-            switch (op) { case "=": case "==": return c == 0; case "!=": case "<>": return c != 0; case "<": return c < 0; case ">": return c > 0; case "<=": return c <= 0; default: return c >= 0; }
+            switch (op)
+            {
+                case "=": case "==": return c == 0;
+                case "!=": case "<>": return c != 0;
+                case "<": return c < 0;
+                case ">": return c > 0;
+                case "<=": return c <= 0;
+                default: return c >= 0;
+            }
         }
 
         object Add()
@@ -212,7 +288,8 @@ namespace DevExpress.XtraReports.UI
             var a = Mul();
             while (Peek == "+" || Peek == "-")
             {
-                var op = toks[pos++]; var b = Mul();
+                var op = toks[pos++];
+                var b = Mul();
                 if (op == "+" && (a is string || b is string)) a = Convert.ToString(a) + Convert.ToString(b);
                 else a = Num(a, b, (x, y) => op == "+" ? x + y : x - y);
             }
@@ -224,7 +301,8 @@ namespace DevExpress.XtraReports.UI
             var a = Unary();
             while (Peek == "*" || Peek == "/" || Peek == "%")
             {
-                var op = toks[pos++]; var b = Unary();
+                var op = toks[pos++];
+                var b = Unary();
                 a = Num(a, b, (x, y) => op == "*" ? x * y : op == "/" ? x / y : x % y);
             }
             return a;
@@ -236,7 +314,12 @@ namespace DevExpress.XtraReports.UI
         {
             var t = Peek ?? throw new FormatException("end");
             pos++;
-            if (t == "(") { var v = Or(); Expect(")"); return v; }
+            if (t == "(")
+            {
+                var v = Or();
+                Expect(")");
+                return v;
+            }
             if (t[0] == '\'' || t[0] == '"') return t.Substring(1, t.Length - 2).Replace(new string(t[0], 2), t[0].ToString());
             if (char.IsDigit(t[0]) || t[0] == '.') return decimal.Parse(t.TrimEnd('m', 'M', 'd', 'D', 'f', 'F'), CultureInfo.InvariantCulture);
             if (t[0] == '?') return root?.Parameters[t.Substring(1)]?.Value;
@@ -250,10 +333,20 @@ namespace DevExpress.XtraReports.UI
             {
                 pos++;
                 var args = new List<object>();
-                if (!Take(")")) { do args.Add(Or()); while (Take(",")); Expect(")"); }
+                if (!Take(")"))
+                {
+                    do args.Add(Or());
+                    while (Take(","));
+                    Expect(")");
+                }
                 return Call(t.ToLowerInvariant(), args);
             }
-            switch (t.ToLowerInvariant()) { case "true": return true; case "false": return false; case "null": case "?": return null; }
+            switch (t.ToLowerInvariant())
+            {
+                case "true": return true;
+                case "false": return false;
+                case "null": case "?": return null;
+            }
             return Field(t);
         }
 
@@ -282,7 +375,12 @@ namespace DevExpress.XtraReports.UI
                 case "isnullorempty": return string.IsNullOrEmpty(Convert.ToString(a[0]));
                 case "abs": return a[0] == null ? null : (object)Math.Abs(Convert.ToDecimal(a[0]));
                 case "round": return a[0] == null ? null : (object)Math.Round(Convert.ToDecimal(a[0]), a.Count > 1 ? Convert.ToInt32(a[1]) : 0, MidpointRounding.AwayFromZero);
-                case "substring": { var s = Convert.ToString(a[0]); int st = Convert.ToInt32(a[1]); return a.Count > 2 ? s.Substring(st, Convert.ToInt32(a[2])) : s.Substring(st); }
+                case "substring":
+                {
+                    var s = Convert.ToString(a[0]);
+                    int st = Convert.ToInt32(a[1]);
+                    return a.Count > 2 ? s.Substring(st, Convert.ToInt32(a[2])) : s.Substring(st);
+                }
                 case "contains": return Convert.ToString(a[0]).Contains(Convert.ToString(a[1]));
                 case "startswith": return Convert.ToString(a[0]).StartsWith(Convert.ToString(a[1]));
                 case "today": return DateTime.Today;

@@ -21,7 +21,11 @@ namespace DevExpress.Drawing
 
     public class DXFontAdditionalProperty
     {
-        public DXFontAdditionalProperty(string name, object value) { Name = name; Value = value; }
+        public DXFontAdditionalProperty(string name, object value)
+        {
+            Name = name;
+            Value = value;
+        }
         public string Name { get; }
         public object Value { get; }
     }
@@ -31,7 +35,12 @@ namespace DevExpress.Drawing
         public DXFont(string name, float size) : this(name, size, DXFontStyle.Regular) { }
         public DXFont(string name, float size, DXFontStyle style) : this(name, size, style, DXGraphicsUnit.Point) { }
         public DXFont(string name, float size, DXFontStyle style, DXGraphicsUnit unit, params DXFontAdditionalProperty[] properties)
-        { Name = name; Size = size; Style = style; Unit = unit; }
+        {
+            Name = name;
+            Size = size;
+            Style = style;
+            Unit = unit;
+        }
         public string Name { get; }
         public float Size { get; }
         public float SizeInPoints => Unit == DXGraphicsUnit.Point ? Size : Unit == DXGraphicsUnit.Pixel ? Size * 0.75f : Size;
@@ -46,7 +55,13 @@ namespace DevExpress.Drawing
     public class DXMargins
     {
         public DXMargins() : this(100, 100, 100, 100) { }
-        public DXMargins(float left, float right, float top, float bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
+        public DXMargins(float left, float right, float top, float bottom)
+        {
+            Left = left;
+            Right = right;
+            Top = top;
+            Bottom = bottom;
+        }
         public float Left { get; set; }
         public float Right { get; set; }
         public float Top { get; set; }
@@ -66,7 +81,11 @@ namespace DevExpress.Utils
 {
     public struct PointFloat
     {
-        public PointFloat(float x, float y) { X = x; Y = y; }
+        public PointFloat(float x, float y)
+        {
+            X = x;
+            Y = y;
+        }
         public float X { get; set; }
         public float Y { get; set; }
         public static implicit operator PointFloat(PointF p) => new PointFloat(p.X, p.Y);

@@ -18,7 +18,11 @@ namespace DevExpress.XtraPrinting
     {
         readonly XtraReport report;
         public PdfStreamingExporter(XtraReport report, bool useFileCache) { this.report = report; }
-        public void Export(string path, PdfExportOptions options) { report.CreateDocument(); report.ExportToPdf(path, options); }
+        public void Export(string path, PdfExportOptions options)
+        {
+            report.CreateDocument();
+            report.ExportToPdf(path, options);
+        }
     }
 
     public class PrintProgressEventArgs : EventArgs
@@ -85,7 +89,11 @@ namespace DevExpress.XtraRichEdit
 
     public class CalculateDocumentVariableEventArgs : EventArgs
     {
-        public CalculateDocumentVariableEventArgs(string name, IList<Argument> args) { VariableName = name; Arguments = new ReadOnlyCollection<Argument>(args); }
+        public CalculateDocumentVariableEventArgs(string name, IList<Argument> args)
+        {
+            VariableName = name;
+            Arguments = new ReadOnlyCollection<Argument>(args);
+        }
         public string VariableName { get; }
         public ReadOnlyCollection<Argument> Arguments { get; }
         public object Value { get; set; }
@@ -197,9 +205,23 @@ namespace DevExpress.Pdf
     {
         string detachedPath;
         public PdfDocument Document { get; private set; }
-        public void CreateEmptyDocument(string path) { Document = new PdfDocument(); detachedPath = path; Flush(); }
-        public void LoadDocument(string path) { Document = new PdfDocument(); foreach (var p in PdfWriter.Read(path)) Document.Pages.Add(p); detachedPath = null; }
-        public void AppendDocument(string path) { foreach (var p in PdfWriter.Read(path)) Document.Pages.Add(p); Flush(); }
+        public void CreateEmptyDocument(string path)
+        {
+            Document = new PdfDocument();
+            detachedPath = path;
+            Flush();
+        }
+        public void LoadDocument(string path)
+        {
+            Document = new PdfDocument();
+            foreach (var p in PdfWriter.Read(path)) Document.Pages.Add(p);
+            detachedPath = null;
+        }
+        public void AppendDocument(string path)
+        {
+            foreach (var p in PdfWriter.Read(path)) Document.Pages.Add(p);
+            Flush();
+        }
         public void SaveDocument(string path) => SaveDocument(path, null);
         public void SaveDocument(string path, PdfSaveOptions options) => PdfWriter.Write(path, Document.Pages, options?.EncryptionOptions?.UserPasswordString);
         void Flush() { if (detachedPath != null) PdfWriter.Write(detachedPath, Document.Pages, null); }
@@ -218,7 +240,11 @@ namespace DevExpress.XtraReports.Parameters
     public class ParameterPanelLayoutItem { }
     public class ParameterLayoutItem : ParameterPanelLayoutItem
     {
-        public ParameterLayoutItem(Parameter parameter, Orientation labelOrientation) { Parameter = parameter; LabelOrientation = labelOrientation; }
+        public ParameterLayoutItem(Parameter parameter, Orientation labelOrientation)
+        {
+            Parameter = parameter;
+            LabelOrientation = labelOrientation;
+        }
         public Parameter Parameter { get; }
         public Orientation LabelOrientation { get; }
     }

@@ -43,15 +43,27 @@ namespace DevExpress.XtraReports.Service
         {
             XtraReport loReport = CreateReportByName(reportName);
             if (loReport == null) return null;
-            using (var loStream = new System.IO.MemoryStream()) { loReport.ExportToPdf(loStream); return loStream.ToArray(); }
+            using (var loStream = new System.IO.MemoryStream())
+            {
+                loReport.ExportToPdf(loStream);
+                return loStream.ToArray();
+            }
         }
 
         /// <summary>Builds the report whose class has this name (full or short) from the loaded assemblies.</summary>
         protected virtual XtraReport CreateReportByName(string reportName)
         {
             var type = AppDomain.CurrentDomain.GetAssemblies()
-                .SelectMany(a => { try { return a.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
-                .Where(t => { try { return typeof(XtraReport).IsAssignableFrom(t) && !t.IsAbstract; } catch (TypeLoadException) { return false; } })
+                .SelectMany(a =>
+                {
+                    try { return a.GetTypes(); }
+                    catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
+                })
+                .Where(t =>
+                {
+                    try { return typeof(XtraReport).IsAssignableFrom(t) && !t.IsAbstract; }
+                    catch (TypeLoadException) { return false; }
+                })
                 .FirstOrDefault(t => t.FullName == reportName || t.Name == reportName);
             return type == null ? null : (XtraReport)Activator.CreateInstance(type);
         }

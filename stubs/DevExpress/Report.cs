@@ -84,7 +84,15 @@ namespace DevExpress.XtraReports.UI
             }
         }
         public bool Landscape { get; set; }
-        public Size PageSize { get => new Size(PageWidth, PageHeight); set { PageWidth = value.Width; PageHeight = value.Height; } }
+        public Size PageSize
+        {
+            get => new Size(PageWidth, PageHeight);
+            set
+            {
+                PageWidth = value.Width;
+                PageHeight = value.Height;
+            }
+        }
         /// <summary>Layout files (.repx) are not read by this stand-in.</summary>
         public void LoadLayout(string fileName) { throw new NotSupportedException("Report layout files are not read by the DevExpress stand-in: " + fileName); }
         public string Version { get; set; } = "";
@@ -94,7 +102,14 @@ namespace DevExpress.XtraReports.UI
         public ExportOptions ExportOptions { get; } = new ExportOptions();
         public PrintingSystemBase PrintingSystem => printingSystem;
         public object PageHeaderFooter { get; set; }
-        public PageList Pages { get { if (printingSystem.Document.Pages == null) printingSystem.Document.Pages = new PageList(); return printingSystem.Document.Pages; } }
+        public PageList Pages
+        {
+            get
+            {
+                if (printingSystem.Document.Pages == null) printingSystem.Document.Pages = new PageList();
+                return printingSystem.Document.Pages;
+            }
+        }
 
         public void CreateDocument() => CreateDocument(false);
         public void CreateDocument(bool buildPagesInBackground)
@@ -122,8 +137,16 @@ namespace DevExpress.XtraReports.UI
         public void ExportToXls(string path) => ExportToXls(path, null);
         public void ExportToXls(string path, XlsExportOptions options) { using (var fs = File.Create(path)) ExportToXls(fs, options); }
         public void ExportToXls(Stream stream) => ExportToXls(stream, null);
-        public void ExportToXls(Stream stream, XlsExportOptions options) { EnsureDocument(); XlsWriter.Write(stream, Pages, options?.SheetName ?? DisplayName, PrintingSystem); }
-        public void ExportToImage(string path, ImageExportOptions options) { EnsureDocument(); ImageWriter.Write(path, Pages, options ?? ExportOptions.Image); }
+        public void ExportToXls(Stream stream, XlsExportOptions options)
+        {
+            EnsureDocument();
+            XlsWriter.Write(stream, Pages, options?.SheetName ?? DisplayName, PrintingSystem);
+        }
+        public void ExportToImage(string path, ImageExportOptions options)
+        {
+            EnsureDocument();
+            ImageWriter.Write(path, Pages, options ?? ExportOptions.Image);
+        }
 
         public new void Dispose() { base.Dispose(); }
     }
@@ -164,8 +187,14 @@ namespace DevExpress.XtraReports.UI
 
         public void Run()
         {
-            width = report.PageWidth; height = report.PageHeight;
-            if (report.Landscape && width < height) { var t = width; width = height; height = t; }
+            width = report.PageWidth;
+            height = report.PageHeight;
+            if (report.Landscape && width < height)
+            {
+                var t = width;
+                width = height;
+                height = t;
+            }
             report.RaiseDataSourceDemanded();
             if (!report.RaiseBeforePrint()) return;
             var pf = report.Bands.OfType<PageFooterBand>().FirstOrDefault(b => b.Visible);
@@ -176,7 +205,11 @@ namespace DevExpress.XtraReports.UI
             int total = pages.Count;
             foreach (var pi in pageInfos) pi.Value.Text = PageInfoText((XRPageInfo)pi.Key, pages.IndexOf(FindPage(pi.Value)), total);
             var list = report.Pages;
-            for (int i = 0; i < pages.Count; i++) { pages[i].Index = i; list.Add(pages[i]); }
+            for (int i = 0; i < pages.Count; i++)
+            {
+                pages[i].Index = i;
+                list.Add(pages[i]);
+            }
             foreach (var p in pages) report.PrintingSystem.RaiseCompilePageManually(p);
             report.RaiseAfterPrint();
         }
@@ -214,8 +247,17 @@ namespace DevExpress.XtraReports.UI
 
         void ClosePage()
         {
-            foreach (var pf in report.Bands.OfType<PageFooterBand>()) { y = contentBottom - footerHeight; PrintBand(pf, report.Context, true); }
-            foreach (var m in report.Bands.OfType<BottomMarginBand>()) { var c = contentBottom; y = c; PlaceBand(m, null, c, false); }
+            foreach (var pf in report.Bands.OfType<PageFooterBand>())
+            {
+                y = contentBottom - footerHeight;
+                PrintBand(pf, report.Context, true);
+            }
+            foreach (var m in report.Bands.OfType<BottomMarginBand>())
+            {
+                var c = contentBottom;
+                y = c;
+                PlaceBand(m, null, c, false);
+            }
         }
 
         // ---------- bands over rows ----------
@@ -247,7 +289,11 @@ namespace DevExpress.XtraReports.UI
                     {
                         ctx.GroupRange[groups[k].Level] = new[] { i, GroupEnd(ctx, groups, k, i) };
                         PrintBand(groups[k], ctx, false);
-                        if (groups[k].RepeatEveryPage) { repeatHeaders.RemoveAll(p => p.Key == groups[k]); repeatHeaders.Add(new KeyValuePair<Band, RowContext>(groups[k], ctx)); }
+                        if (groups[k].RepeatEveryPage)
+                        {
+                            repeatHeaders.RemoveAll(p => p.Key == groups[k]);
+                            repeatHeaders.Add(new KeyValuePair<Band, RowContext>(groups[k], ctx));
+                        }
                     }
                     break;
                 }
@@ -301,7 +347,11 @@ namespace DevExpress.XtraReports.UI
 
         // ---------- one band ----------
 
-        class Placed { public XRControl Control; public PageItem Item; }
+        class Placed
+        {
+            public XRControl Control;
+            public PageItem Item;
+        }
         List<KeyValuePair<XRSubreport, PointF>> subreports = new List<KeyValuePair<XRSubreport, PointF>>();
 
         void PrintBand(Band band, RowContext ctx, bool fixedPlace)
@@ -311,7 +361,8 @@ namespace DevExpress.XtraReports.UI
             if (!band.RaiseBeforePrint()) return;
             if (!band.Visible) return;
             var placed = new List<Placed>();
-            var saveSubs = subreports; subreports = new List<KeyValuePair<XRSubreport, PointF>>();
+            var saveSubs = subreports;
+            subreports = new List<KeyValuePair<XRSubreport, PointF>>();
             float grow = 0;
             foreach (XRControl c in band.Controls.ToList()) grow = Math.Max(grow, PrintControl(c, ctx, band, 0, 0, placed));
             float h = Math.Max(band.HeightF, grow);
@@ -319,13 +370,21 @@ namespace DevExpress.XtraReports.UI
             {
                 bool first = printedOnce.Add(band);
                 if (band.PageBreak == PageBreak.BeforeBand && !pageEmpty || band.PageBreak == PageBreak.BeforeBandExceptFirstEntry && !first)
-                { ClosePage(); NewPage(); }
-                if (y + h > contentBottom - footerHeight && !pageEmpty) { ClosePage(); NewPage(); }
+                {
+                    ClosePage();
+                    NewPage();
+                }
+                if (y + h > contentBottom - footerHeight && !pageEmpty)
+                {
+                    ClosePage();
+                    NewPage();
+                }
             }
             float top = y;
             foreach (var p in placed)
             {
-                p.Item.X += report.Margins.Left + xOffset; p.Item.Y += top;
+                p.Item.X += report.Margins.Left + xOffset;
+                p.Item.Y += top;
                 if (!p.Control.RaisePrintOnPage(pages.Count - 1, pages.Count)) continue;
                 page.Items.Add(p.Item);
                 if (p.Control is XRPageInfo pi && (pi.PageInfo == PageInfo.Number || pi.PageInfo == PageInfo.NumberOfTotal || pi.PageInfo == PageInfo.Total))
@@ -336,16 +395,29 @@ namespace DevExpress.XtraReports.UI
             if (!string.IsNullOrEmpty(band.Bookmark)) report.PrintingSystem.Document.BookmarkNodes.Add(new BookmarkNode(band.Bookmark, pages.Count - 1) { Page = page });
             y = top + h;
             if (!fixedPlace) pageEmpty = false;
-            var subs = subreports; subreports = saveSubs;
+            var subs = subreports;
+            subreports = saveSubs;
             float after = y;
             var basePage = page;
-            foreach (var sp in subs) { PrintSubreport(sp.Key, ctx, sp.Value.X, page == basePage ? top + sp.Value.Y : y); after = page == basePage ? Math.Max(after, y) : y; }
+            foreach (var sp in subs)
+            {
+                PrintSubreport(sp.Key, ctx, sp.Value.X, page == basePage ? top + sp.Value.Y : y);
+                after = page == basePage ? Math.Max(after, y) : y;
+            }
             y = after;
             band.RaiseAfterPrint();
-            if (!fixedPlace && band.PageBreak == PageBreak.AfterBand) { ClosePage(); NewPage(); }
+            if (!fixedPlace && band.PageBreak == PageBreak.AfterBand)
+            {
+                ClosePage();
+                NewPage();
+            }
         }
 
-        void PlaceBand(Band band, RowContext ctx, float top, bool unused) { y = top; PrintBand(band, ctx, true); }
+        void PlaceBand(Band band, RowContext ctx, float top, bool unused)
+        {
+            y = top;
+            PrintBand(band, ctx, true);
+        }
 
         /// <summary>Prints a control and its children; returns the bottom it needs inside its container.</summary>
         float PrintControl(XRControl c, RowContext ctx, Band band, float ox, float oy, List<Placed> placed)
@@ -357,7 +429,11 @@ namespace DevExpress.XtraReports.UI
             if (c.Summary != null && c.Summary.Running != SummaryRunning.None) ApplySummary(c, ctx, band);
             if (!c.RaiseBeforePrint() || !c.Visible) return 0;
             float x = ox + c.LocationFloat.X, top = oy + c.LocationFloat.Y, bottom = top + c.HeightF;
-            if (c is XRSubreport sr) { subreports.Add(new KeyValuePair<XRSubreport, PointF>(sr, new PointF(x, top))); return 0; }
+            if (c is XRSubreport sr)
+            {
+                subreports.Add(new KeyValuePair<XRSubreport, PointF>(sr, new PointF(x, top)));
+                return 0;
+            }
             if (c is XRTable t)
             {
                 double rowWeights = t.Rows.Cast<XRTableRow>().Sum(r => r.Weight);
@@ -365,7 +441,11 @@ namespace DevExpress.XtraReports.UI
                 foreach (XRTableRow r in t.Rows.ToList())
                 {
                     float rh = rowWeights > 0 ? (float)(t.HeightF * r.Weight / rowWeights) : r.HeightF;
-                    if (!r.Visible || !r.RaiseBeforePrint()) { ry += rh; continue; }
+                    if (!r.Visible || !r.RaiseBeforePrint())
+                    {
+                        ry += rh;
+                        continue;
+                    }
                     double w = r.Cells.Cast<XRTableCell>().Sum(cl => cl.Weight);
                     float cx = x, need = rh;
                     foreach (XRTableCell cell in r.Cells.ToList())
@@ -439,11 +519,19 @@ namespace DevExpress.XtraReports.UI
             int max = Math.Max(1, (int)(width * 0.72f / (size * 0.5f)));
             foreach (var line in text.Replace("\r\n", "\n").Split('\n'))
             {
-                if (!wrap || line.Length <= max) { result.Add(line); continue; }
+                if (!wrap || line.Length <= max)
+                {
+                    result.Add(line);
+                    continue;
+                }
                 var cur = "";
                 foreach (var word in line.Split(' '))
                 {
-                    if (cur.Length > 0 && cur.Length + 1 + word.Length > max) { result.Add(cur); cur = word; }
+                    if (cur.Length > 0 && cur.Length + 1 + word.Length > max)
+                    {
+                        result.Add(cur);
+                        cur = word;
+                    }
                     else cur = cur.Length == 0 ? word : cur + " " + word;
                 }
                 result.Add(cur);
@@ -489,7 +577,9 @@ namespace DevExpress.XtraReports.UI
             var groups = sub.Bands.OfType<GroupHeaderBand>().OrderByDescending(g => g.Level).ToList();
             var detail = sub.Bands.OfType<DetailBand>().FirstOrDefault();
             ctx.Rows = Sort(ctx, groups, detail);
-            var old = sub.Context; sub.Context = ctx; active.Add(ctx);
+            var old = sub.Context;
+            sub.Context = ctx;
+            active.Add(ctx);
             ctx.Index = 0;
             foreach (var h in sub.Bands.OfType<ReportHeaderBand>()) PrintBand(h, ctx, false);
             for (int i = 0; i < ctx.Rows.Count; i++)
@@ -500,7 +590,8 @@ namespace DevExpress.XtraReports.UI
             }
             ctx.Index = Math.Max(0, ctx.Rows.Count - 1);
             foreach (var f in sub.Bands.OfType<ReportFooterBand>()) PrintBand(f, ctx, false);
-            active.Remove(ctx); sub.Context = old;
+            active.Remove(ctx);
+            sub.Context = old;
             sub.RaiseAfterPrint();
         }
 
@@ -519,7 +610,8 @@ namespace DevExpress.XtraReports.UI
             foreach (var e in c.ExpressionBindings.ToList())
             {
                 object v;
-                try { v = new Expr(report, ctx).Eval(e.Expression); } catch { v = null; }
+                try { v = new Expr(report, ctx).Eval(e.Expression); }
+                catch { v = null; }
                 SetProperty(c, e.PropertyName, v, c.TextFormatString);
             }
         }
@@ -528,16 +620,24 @@ namespace DevExpress.XtraReports.UI
         {
             switch (name)
             {
-                case "Text": c.Text = Format(v, format, c.NullValueText); return;
-                case "Tag": c.Tag = v; return;
-                case "Bookmark": c.Bookmark = Format(v, format, ""); return;
-                case "NavigateUrl": c.NavigateUrl = Format(v, "", ""); return;
+                case "Text": c.Text = Format(v, format, c.NullValueText);
+                return;
+                case "Tag": c.Tag = v;
+                return;
+                case "Bookmark": c.Bookmark = Format(v, format, "");
+                return;
+                case "NavigateUrl": c.NavigateUrl = Format(v, "", "");
+                return;
             }
             var prop = c.GetType().GetProperty(name);
             if (prop == null || !prop.CanWrite) return;
             try
             {
-                if (v == null || v is DBNull) { if (!prop.PropertyType.IsValueType) prop.SetValue(c, null); return; }
+                if (v == null || v is DBNull)
+                {
+                    if (!prop.PropertyType.IsValueType) prop.SetValue(c, null);
+                    return;
+                }
                 if (prop.PropertyType == typeof(string)) prop.SetValue(c, Format(v, format, ""));
                 else if (prop.PropertyType.IsInstanceOfType(v)) prop.SetValue(c, v);
                 else if (prop.PropertyType.IsEnum) prop.SetValue(c, Enum.Parse(prop.PropertyType, v.ToString(), true));
@@ -552,7 +652,8 @@ namespace DevExpress.XtraReports.UI
             if (v == null || v is DBNull) return nullText ?? "";
             if (string.IsNullOrEmpty(format)) return Convert.ToString(v);
             if (!format.Contains("{")) format = "{0:" + format + "}";
-            try { return string.Format(format, v); } catch (FormatException) { return Convert.ToString(v); }
+            try { return string.Format(format, v); }
+            catch (FormatException) { return Convert.ToString(v); }
         }
 
         bool? ApplyRules(XRControl c, RowContext ctx)
@@ -561,7 +662,8 @@ namespace DevExpress.XtraReports.UI
             foreach (var r in c.FormattingRules)
             {
                 object ok;
-                try { ok = new Expr(report, ctx).Eval(r.Condition); } catch { ok = null; }
+                try { ok = new Expr(report, ctx).Eval(r.Condition); }
+                catch { ok = null; }
                 if (!(ok is bool b) || !b) continue;
                 var f = r.Formatting;
                 if (f.Visible != Utils.DefaultBoolean.Default) visible = f.Visible == Utils.DefaultBoolean.True;
@@ -584,9 +686,17 @@ namespace DevExpress.XtraReports.UI
                 int[] range = null;
                 if (band is GroupHeaderBand || band is GroupFooterBand) ctx.GroupRange.TryGetValue(band.Level, out range);
                 else if (ctx.GroupRange.Count > 0) range = ctx.GroupRange[ctx.GroupRange.Keys.Min()];
-                if (range != null) { start = range[0]; end = range[1]; }
+                if (range != null)
+                {
+                    start = range[0];
+                    end = range[1];
+                }
             }
-            else if (s.Running == SummaryRunning.Page) { start = Math.Min(ctx.PageStart, ctx.Index); end = ctx.Index + 1; }
+            else if (s.Running == SummaryRunning.Page)
+            {
+                start = Math.Min(ctx.PageStart, ctx.Index);
+                end = ctx.Index + 1;
+            }
             if (inDetail) end = ctx.Index + 1;
             var binding = c.DataBindings["Text"];
             var values = new List<object>();
@@ -603,7 +713,11 @@ namespace DevExpress.XtraReports.UI
             ctx.Index = save;
             object result;
             var e = new SummaryGetResultEventArgs { CalculatedValues = values };
-            if (s.Func == SummaryFunc.Custom || c.HasSummaryGetResult) { c.RaiseSummaryGetResult(e); result = e.Handled || s.Func == SummaryFunc.Custom ? e.Result : Compute(s.Func, values); }
+            if (s.Func == SummaryFunc.Custom || c.HasSummaryGetResult)
+            {
+                c.RaiseSummaryGetResult(e);
+                result = e.Handled || s.Func == SummaryFunc.Custom ? e.Result : Compute(s.Func, values);
+            }
             else result = Compute(s.Func, values);
             s.LastResult = result;
             string fmt = !string.IsNullOrEmpty(s.FormatString) ? s.FormatString : !string.IsNullOrEmpty(c.TextFormatString) ? c.TextFormatString : binding?.FormatString;
@@ -614,7 +728,11 @@ namespace DevExpress.XtraReports.UI
 
         static object Compute(SummaryFunc f, List<object> values)
         {
-            var nums = values.Where(v => v != null && !(v is DBNull)).Select(v => { decimal d; return decimal.TryParse(Convert.ToString(v, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out d) ? (decimal?)d : null; }).Where(d => d.HasValue).Select(d => d.Value).ToList();
+            var nums = values.Where(v => v != null && !(v is DBNull)).Select(v =>
+            {
+                decimal d;
+                return decimal.TryParse(Convert.ToString(v, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out d) ? (decimal?)d : null;
+            }).Where(d => d.HasValue).Select(d => d.Value).ToList();
             switch (f)
             {
                 case SummaryFunc.Count: return values.Count(v => v != null && !(v is DBNull));
@@ -634,7 +752,12 @@ namespace DevExpress.XtraReports.UI
             var root = rb as XtraReport ?? rb.RootReport;
             var ctx = rb.Context;
             // Outside rendering the real library reads the current (first) row of the DataSource.
-            if (ctx == null) { ctx = new RowContext { Owner = rb, Rows = Data.Rows(rb, null) }; if (ctx.Rows.Count == 0) return null; ctx.Index = 0; }
+            if (ctx == null)
+            {
+                ctx = new RowContext { Owner = rb, Rows = Data.Rows(rb, null) };
+                if (ctx.Rows.Count == 0) return null;
+                ctx.Index = 0;
+            }
             object v = Data.Value(root, ctx, ctx.Current, name, out bool found);
             return v;
         }

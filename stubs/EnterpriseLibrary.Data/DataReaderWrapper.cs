@@ -17,7 +17,11 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
         public IDataReader InnerReader { get { return loInnerReader; } }
 
         public virtual void Close() { if (!loInnerReader.IsClosed) loInnerReader.Close(); }
-        public void Dispose() { Close(); loInnerReader.Dispose(); }
+        public void Dispose()
+        {
+            Close();
+            loInnerReader.Dispose();
+        }
         public virtual int Depth { get { return loInnerReader.Depth; } }
         public virtual bool IsClosed { get { return loInnerReader.IsClosed; } }
         public virtual int RecordsAffected { get { return loInnerReader.RecordsAffected; } }

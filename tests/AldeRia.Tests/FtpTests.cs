@@ -51,7 +51,8 @@ namespace AldeRia.Tests
             public MiniFtpServer(string tcRoot, string tcUser, string tcPassword)
             {
                 mcDir = Directory.CreateDirectory(Path.Combine(tcRoot, "srv")).FullName;
-                mcUser = tcUser; mcPassword = tcPassword;
+                mcUser = tcUser;
+                mcPassword = tcPassword;
                 moListener.Start();
                 new Thread(Serve) { IsBackground = true }.Start();
             }
@@ -86,12 +87,15 @@ namespace AldeRia.Tests
                         string lcArg = lcLine.Length > lcVerb.Length ? lcLine.Substring(lcVerb.Length + 1) : "";
                         switch (lcVerb)
                         {
-                            case "USER": lcUser = lcArg; loWriter.WriteLine("331 password"); break;
+                            case "USER": lcUser = lcArg;
+                            loWriter.WriteLine("331 password");
+                            break;
                             case "PASS":
                                 llLogged = lcUser == mcUser && lcArg == mcPassword;
                                 loWriter.WriteLine(llLogged ? "230 logged in" : "530 login incorrect");
                                 break;
-                            case "PWD": loWriter.WriteLine("257 \"/\""); break;
+                            case "PWD": loWriter.WriteLine("257 \"/\"");
+                            break;
                             case "PASV":
                                 loData = new TcpListener(IPAddress.Loopback, 0);
                                 loData.Start();
@@ -100,9 +104,17 @@ namespace AldeRia.Tests
                                 break;
                             case "STOR":
                             case "RETR":
-                                if (!llLogged) { loWriter.WriteLine("530 not logged in"); break; }
+                                if (!llLogged)
+                                {
+                                    loWriter.WriteLine("530 not logged in");
+                                    break;
+                                }
                                 string lcFile = Path.Combine(mcDir, Path.GetFileName(lcArg.Replace('\\', '/')));
-                                if (lcVerb == "RETR" && !File.Exists(lcFile)) { loWriter.WriteLine("550 not found"); break; }
+                                if (lcVerb == "RETR" && !File.Exists(lcFile))
+                                {
+                                    loWriter.WriteLine("550 not found");
+                                    break;
+                                }
                                 loWriter.WriteLine("150 opening data connection");
                                 using (TcpClient loConn = loData.AcceptTcpClient())
                                 using (NetworkStream loStream = loConn.GetStream())
@@ -111,8 +123,10 @@ namespace AldeRia.Tests
                                 loData.Stop();
                                 loWriter.WriteLine("226 transfer complete");
                                 break;
-                            case "QUIT": loWriter.WriteLine("221 bye"); return;
-                            default: loWriter.WriteLine(llLogged || lcVerb == "OPTS" ? "200 ok" : "530 not logged in"); break;
+                            case "QUIT": loWriter.WriteLine("221 bye");
+                            return;
+                            default: loWriter.WriteLine(llLogged || lcVerb == "OPTS" ? "200 ok" : "530 not logged in");
+                            break;
                         }
                     }
                 }

@@ -35,8 +35,10 @@ namespace AldeRia.Tests
             foreach (string lcCol in "cServicetaxheader,cOtherheader,cStampheader,cTurnoverdeltaxheader".Split(',')) loFirm.Columns.Add(lcCol);
             loFirm.Rows.Add("GST", " ", "Stamp duty", "");
             var loCharges = new DataTable();
-            loCharges.Columns.Add("cChargecode"); loCharges.Columns.Add("cExtradescription");
-            loCharges.Rows.Add("*1CGST*", "Central GST"); loCharges.Rows.Add("*RMSFEE*", " ");
+            loCharges.Columns.Add("cChargecode");
+            loCharges.Columns.Add("cExtradescription");
+            loCharges.Rows.Add("*1CGST*", "Central GST");
+            loCharges.Rows.Add("*RMSFEE*", " ");
             var loVelmera = new Velmera.ldclasslibrary();
             Assert.Equal("GST", loVelmera.getdescription("*Service*", loFirm, loCharges));
             Assert.Equal("[ Other charges ]", loVelmera.getdescription("*Other*", loFirm, loCharges));
@@ -122,7 +124,8 @@ namespace AldeRia.Tests
                  "insert into tblregionmaster (cfirmnumber, crocode, croname, czocode) values (@F, 'R1', 'West', 'Z1')",
                  "insert into tblzonalmaster (cfirmnumber, czocode, czoname) values (@F, 'Z1', 'Zone One')",
                  "insert into collateral (firmnumber, oowncode, exchcode, egroup, ncoltype, colrecdate, instrumenttype, collvalue) values (@F, 'C1', 'NSE', 'N', 0, date '2024-04-03', 'FD', 50000), (@F, 'C1', 'NSE', 'N', 1, date '2024-04-03', 'BG', 1)");
-            Db.Exec("delete from tblregionmaster where cfirmnumber = 'T8COL'"); Db.Exec("delete from tblzonalmaster where cfirmnumber = 'T8COL'");
+            Db.Exec("delete from tblregionmaster where cfirmnumber = 'T8COL'");
+            Db.Exec("delete from tblzonalmaster where cfirmnumber = 'T8COL'");
             Db.Exec("insert into tblregionmaster (cfirmnumber, crocode, croname, czocode) values ('T8COL', 'R1', 'West', 'Z1')");
             Db.Exec("insert into tblzonalmaster (cfirmnumber, czocode, czoname) values ('T8COL', 'Z1', 'Zone One')");
             var loVelmera = Db.Login("T8COL");

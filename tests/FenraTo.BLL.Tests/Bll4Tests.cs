@@ -46,8 +46,17 @@ namespace FenraTo.BLL.Tests
                     loOut.WriteLine("220 test");
                     for (string lcLine; (lcLine = loIn.ReadLine()) != null;)
                     {
-                        if (lcLine.StartsWith("DATA")) { loOut.WriteLine("354 go"); for (string d; (d = loIn.ReadLine()) != "."; ) loData.AppendLine(d); loOut.WriteLine("250 ok"); }
-                        else if (lcLine.StartsWith("QUIT")) { loOut.WriteLine("221 bye"); break; }
+                        if (lcLine.StartsWith("DATA"))
+                        {
+                            loOut.WriteLine("354 go");
+                            for (string d; (d = loIn.ReadLine()) != "."; ) loData.AppendLine(d);
+                            loOut.WriteLine("250 ok");
+                        }
+                        else if (lcLine.StartsWith("QUIT"))
+                        {
+                            loOut.WriteLine("221 bye");
+                            break;
+                        }
                         else loOut.WriteLine(lcLine.StartsWith("EHLO") ? "250 test" : "250 ok");
                     }
                     loListener.Stop();
@@ -82,9 +91,16 @@ namespace FenraTo.BLL.Tests
         public void SplitDeault_chunks_clients_and_filters_tables()
         {
             DataSet loData = new DataSet();
-            DataTable loAcc = loData.Tables.Add("accounts"); loAcc.Columns.Add("ClientID");
-            DataTable loPos = loData.Tables.Add("chootmast"); loPos.Columns.Add("clientID"); loPos.Columns.Add("Qty");
-            foreach (string c in new[] { "C3", "C1", "C2" }) { loAcc.Rows.Add(c); loPos.Rows.Add(c, c + "q"); }
+            DataTable loAcc = loData.Tables.Add("accounts");
+            loAcc.Columns.Add("ClientID");
+            DataTable loPos = loData.Tables.Add("chootmast");
+            loPos.Columns.Add("clientID");
+            loPos.Columns.Add("Qty");
+            foreach (string c in new[] { "C3", "C1", "C2" })
+            {
+                loAcc.Rows.Add(c);
+                loPos.Rows.Add(c, c + "q");
+            }
             List<DataSet> loChunks = new ReportHelper().SplitDeault(loData, "accounts", "chootmast", "", "", "", "ClientID", "clientID", 2, "ClientID");
             Assert.Equal(2, loChunks.Count);
             Assert.Equal(new[] { "C1", "C2" }, loChunks[0].Tables[0].Rows.Cast<DataRow>().Select(r => (string)r[0]));
@@ -136,7 +152,10 @@ namespace FenraTo.BLL.Tests
         {
             Exec("insert into ldclientbill (firmnumber, oowncode, cclientname, cbillnumber, dbilldate, cexch, namount) values (:f, 'B1', 'Bill One', 'BN-11', :d, 'NSE', 250), (:f, 'B2', 'Bill Two', 'BN-22', :d, 'BSE', 75)",
                 "f", goUser.FirmNumber, "d", new DateTime(2024, 5, 3));
-            DataTable loRows = new DataTable(); loRows.Columns.Add("CCLIENTCODE"); loRows.Rows.Add("B1"); loRows.Rows.Add("B2");
+            DataTable loRows = new DataTable();
+            loRows.Columns.Add("CCLIENTCODE");
+            loRows.Rows.Add("B1");
+            loRows.Rows.Add("B2");
             List<string> laFiles = new List<string>();
             foreach (DataRow loRow in loRows.Rows)
             {

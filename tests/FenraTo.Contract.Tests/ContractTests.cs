@@ -36,10 +36,12 @@ namespace FenraTo.Contract.Tests
 
             DataSet loDs = new DataSet("Contract");
             DataTable loFix = loDs.Tables.Add("FIXITEMS");
-            loFix.Columns.Add("DRLabelName1", typeof(double)); loFix.Columns.Add("DRLabelName1_LINENO");
+            loFix.Columns.Add("DRLabelName1", typeof(double));
+            loFix.Columns.Add("DRLabelName1_LINENO");
             loFix.Rows.Add(1, "1");
             DataTable loEnt = loDs.Tables.Add("FPm09_Step10_CompanyEntity");
-            loEnt.Columns.Add("Usage"); loEnt.Rows.Add("1");
+            loEnt.Columns.Add("Usage");
+            loEnt.Rows.Add("1");
             loDs.Tables.Add("lblCompanyInfo").Columns.Add("Company");
             string lcXml = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
             loDs.WriteXml(lcXml, XmlWriteMode.WriteSchema);
@@ -50,9 +52,12 @@ namespace FenraTo.Contract.Tests
             Assert.All(loStatus, s => Assert.Equal("Success", s.Status));
             string lcPdfA = File.ReadAllText(loStatus[0].FileLocation), lcPdfB = File.ReadAllText(loStatus[1].FileLocation);
             Assert.Equal("Dec-11_" + lcA + "_Contract.pdf", loStatus[0].FileName);
-            Assert.Contains("T1001", lcPdfA); Assert.Contains("TATASTEEL", lcPdfA); Assert.Contains("-2975.25", lcPdfA);
+            Assert.Contains("T1001", lcPdfA);
+            Assert.Contains("TATASTEEL", lcPdfA);
+            Assert.Contains("-2975.25", lcPdfA);
             Assert.DoesNotContain("RELIANCE", lcPdfA);
-            Assert.Contains("RELIANCE", lcPdfB); Assert.Contains("-12009.00", lcPdfB);
+            Assert.Contains("RELIANCE", lcPdfB);
+            Assert.Contains("-12009.00", lcPdfB);
 
             // A second run keeps the PDFs already made and says so.
             File.WriteAllText(loStatus[0].FileLocation, "kept");
@@ -60,7 +65,8 @@ namespace FenraTo.Contract.Tests
             Assert.All(loAgain, s => Assert.Equal("PDF Already generated", s.ErrorDescription));
             Assert.Equal("kept", File.ReadAllText(loStatus[0].FileLocation));
             foreach (ReportStatus s in loStatus) File.Delete(s.FileLocation);
-            File.Delete(lcXml); File.Delete(BLL.bllBase.getDownloadPath() + lcDataFile);
+            File.Delete(lcXml);
+            File.Delete(BLL.bllBase.getDownloadPath() + lcDataFile);
         }
 
         // As PrintContractPdf / GeneratePdfOrg of the duplex service: the statuses come back through PDFGenerates.

@@ -53,7 +53,8 @@ namespace FenraTo.Duplex.Tests
         public void CashSegmentDetails_reports_no_transaction_found_for_a_client_without_trades()
         {
             DataTable loClients = new DataTable("Clients");
-            loClients.Columns.Add("CFIRMNUMBER"); loClients.Columns.Add("CCLIENT1");
+            loClients.Columns.Add("CFIRMNUMBER");
+            loClients.Columns.Add("CCLIENT1");
             loClients.Rows.Add("Z01", "Z01");
             string lcFile = goUser.FirmNumber + "CashSeg.xml";
             loClients.WriteXml(BLL.bllBase.getDownloadPath("") + lcFile, XmlWriteMode.WriteSchema);

@@ -31,7 +31,11 @@ namespace FenraTo.Duplex.Tests
             byte[] laOld = File.Exists(lcFile) ? File.ReadAllBytes(lcFile) : null;
             File.WriteAllBytes(lcFile, Serialization.Server.Serialize(goUser));
             try { toJob(); }
-            finally { if (laOld != null) File.WriteAllBytes(lcFile, laOld); else File.Delete(lcFile); }
+            finally
+            {
+                if (laOld != null) File.WriteAllBytes(lcFile, laOld);
+                else File.Delete(lcFile);
+            }
         }
 
         private static string WriteXml(DataTable toTable, string tcName)
@@ -46,12 +50,17 @@ namespace FenraTo.Duplex.Tests
         public void Invoices_print_each_clients_own_lines()
         {
             DataTable ldtClients = new DataTable("clients");
-            ldtClients.Columns.Add("ICLIENTID"); ldtClients.Columns.Add("ICLIENTNAME");
-            ldtClients.Rows.Add("IV1", "Inv One"); ldtClients.Rows.Add("IV2", "Inv Two");
+            ldtClients.Columns.Add("ICLIENTID");
+            ldtClients.Columns.Add("ICLIENTNAME");
+            ldtClients.Rows.Add("IV1", "Inv One");
+            ldtClients.Rows.Add("IV2", "Inv Two");
             DataSet ldsInvoices = new DataSet("invoices");
             DataTable ldtLines = ldsInvoices.Tables.Add("lines");
-            ldtLines.Columns.Add("ICLIENTID"); ldtLines.Columns.Add("INVOICENO"); ldtLines.Columns.Add("AMOUNT");
-            ldtLines.Rows.Add("IV1", "GST-0101", "118.00"); ldtLines.Rows.Add("IV2", "GST-0202", "59.00");
+            ldtLines.Columns.Add("ICLIENTID");
+            ldtLines.Columns.Add("INVOICENO");
+            ldtLines.Columns.Add("AMOUNT");
+            ldtLines.Rows.Add("IV1", "GST-0101", "118.00");
+            ldtLines.Rows.Add("IV2", "GST-0202", "59.00");
             ldsInvoices.Tables.Add("firm").Columns.Add("GSTIN");
             string lcInvoices = BLL.bllBase.getDownloadPath() + "h6b_invoices.xml";
             ldsInvoices.WriteXml(lcInvoices, XmlWriteMode.WriteSchema);
@@ -79,14 +88,20 @@ namespace FenraTo.Duplex.Tests
         public void DrCrDifferences_one_pdf_a_client_and_no_mail_without_an_address()
         {
             DataTable ldtLedger = new DataTable("ledger");
-            ldtLedger.Columns.Add("RepName"); ldtLedger.Columns.Add("DRAMOUNT"); ldtLedger.Columns.Add("CRAMOUNT");
-            ldtLedger.Rows.Add("DC1", "1500.75", "0"); ldtLedger.Rows.Add("DC2", "0", "320.40");
+            ldtLedger.Columns.Add("RepName");
+            ldtLedger.Columns.Add("DRAMOUNT");
+            ldtLedger.Columns.Add("CRAMOUNT");
+            ldtLedger.Rows.Add("DC1", "1500.75", "0");
+            ldtLedger.Rows.Add("DC2", "0", "320.40");
             DataTable ldtClients = new DataTable("clients");
             foreach (string lcCol in new[] { "ClientID", "REPNAME", "CEMAIL", "CEMAILCC", "CEMAILBCC" }) ldtClients.Columns.Add(lcCol);
-            ldtClients.Rows.Add("DC1", "Drcr One", "", "", ""); ldtClients.Rows.Add("DC2", "Drcr Two", "", "", "");
+            ldtClients.Rows.Add("DC1", "Drcr One", "", "", "");
+            ldtClients.Rows.Add("DC2", "Drcr Two", "", "", "");
             WriteXml(ldtClients, "h6b_NSetBankcli.xml");
             string lcLedger = Path.GetFileName(WriteXml(ldtLedger, "h6b_NDrCrDiffRef.xml"));
-            DataTable ldtPrim = new DataTable("PRIMINFO"); ldtPrim.Columns.Add("FirmEmailID"); ldtPrim.Rows.Add("bo@firm.example");
+            DataTable ldtPrim = new DataTable("PRIMINFO");
+            ldtPrim.Columns.Add("FirmEmailID");
+            ldtPrim.Rows.Add("bo@firm.example");
             WriteXml(ldtPrim, "PRIMINFO.xml");
             DateTime ldTo = new DateTime(2024, 9, 30);
 
@@ -105,7 +120,11 @@ namespace FenraTo.Duplex.Tests
             loService = new ReportProgressDuplexService { CurrentUser = goUser };
             loStatus = Statuses(loService);
             loService.getDrCrDup(lcLedger, "Debit", new DateTime(2024, 9, 1), ldTo, true, out lcMail);
-            Assert.All(loStatus, s => { Assert.Equal("NotSent", s.Status); Assert.Equal("Investor Email Not Found", s.ErrorDescription); });
+            Assert.All(loStatus, s =>
+            {
+                Assert.Equal("NotSent", s.Status);
+                Assert.Equal("Investor Email Not Found", s.ErrorDescription);
+            });
         }
         // GeneratePdf (contract notes): the data set file and the client data files the caller names, one contract note
         // a client, each with its own trades.
@@ -121,8 +140,11 @@ namespace FenraTo.Duplex.Tests
             File.WriteAllBytes(BLL.bllBase.getDownloadPath() + lcDataFile, Serialization.Server.Serialize(loRows));
             DataSet ldsContract = new DataSet("Contract");
             DataTable ldtFix = ldsContract.Tables.Add("FIXITEMS");
-            ldtFix.Columns.Add("DRLabelName1", typeof(double)); ldtFix.Columns.Add("DRLabelName1_LINENO"); ldtFix.Rows.Add(1, "1");
-            ldsContract.Tables.Add("FPm09_Step10_CompanyEntity").Columns.Add("Usage"); ldsContract.Tables[1].Rows.Add("1");
+            ldtFix.Columns.Add("DRLabelName1", typeof(double));
+            ldtFix.Columns.Add("DRLabelName1_LINENO");
+            ldtFix.Rows.Add(1, "1");
+            ldsContract.Tables.Add("FPm09_Step10_CompanyEntity").Columns.Add("Usage");
+            ldsContract.Tables[1].Rows.Add("1");
             ldsContract.Tables.Add("lblCompanyInfo").Columns.Add("Company");
             string lcXml = BLL.bllBase.getDownloadPath() + "h6b_contract.xml";
             ldsContract.WriteXml(lcXml, XmlWriteMode.WriteSchema);
@@ -156,7 +178,11 @@ namespace FenraTo.Duplex.Tests
             AsSessionUser(() =>
             {
                 ReportProgressDuplexService loService = new ReportProgressDuplexService(goUser);
-                loService.PdfGeneratedEvent += (o, e) => { lock (loSent) loSent.Add(System.Text.Encoding.UTF8.GetString(e.CurrentReponse)); return System.Threading.Tasks.Task.FromResult(0); };
+                loService.PdfGeneratedEvent += (o, e) =>
+                {
+                    lock (loSent) loSent.Add(System.Text.Encoding.UTF8.GetString(e.CurrentReponse));
+                    return System.Threading.Tasks.Task.FromResult(0);
+                };
                 List<string> loClients;
                 loService.GenerateClientBillPDF(1, "", 1, "", 0, 0, 0, 1, 0, "", "", "", "", false, "", "", "", "", "", "", 1,
                     new NotionalPrfLossFilterCriteria { TransactionDate = new DateTime(2024, 10, 4) }, "h6b_billclients.xml", new List<GetClientBill>(), "", out loClients);

@@ -41,7 +41,10 @@ namespace FenraTo.Duplex.Tests
             List<string> loParam = Enumerable.Repeat("", 350).ToList();
             loParam[2] = "01/04/2024";
             loParam[16] = "NSE";
-            loParam[18] = "2024-04-01"; loParam[19] = "2024-04-30"; loParam[20] = "2024-04-30"; loParam[21] = "2024-04-30";
+            loParam[18] = "2024-04-01";
+            loParam[19] = "2024-04-30";
+            loParam[20] = "2024-04-30";
+            loParam[21] = "2024-04-30";
 
             new ReportProgressDuplexService().DashboardReports("", loParam, "pdf", new getClientlisttable { OOWNCODE = "PF1", FIBSACCT = "Portfolio One", BRCODE = "B1" },
                 new NotionalPrfLossFilterCriteria { tcReportPDF = "PF1_PortflolioCashDer" });

@@ -38,11 +38,18 @@ namespace FenraTo.MyService.Tests
             DataTable loHead = loDs.Tables.Add("HeaderAndFooter");
             foreach (string lcColumn in "CompanyName,CompanyAddress,CompanyPhone,CompanyEmail,Website,HeaderText,NIP,RegistrationNo,BankAccount,FooterNote,Country".Split(','))
                 loHead.Columns.Add(lcColumn);
-            loHead.Columns.Add("CompanyLogo", typeof(byte[])); loHead.Columns.Add("SignLogo", typeof(byte[]));
-            loHead.Columns.Add("HeaderHeight", typeof(short)); loHead.Columns.Add("FooterHeight", typeof(short));
+            loHead.Columns.Add("CompanyLogo", typeof(byte[]));
+            loHead.Columns.Add("SignLogo", typeof(byte[]));
+            loHead.Columns.Add("HeaderHeight", typeof(short));
+            loHead.Columns.Add("FooterHeight", typeof(short));
             DataRow loRow = loHead.NewRow();
-            loRow["CompanyName"] = "Test Broking"; loRow["Country"] = "Poland"; loRow["HeaderText"] = "Contract note";
-            loRow["CompanyLogo"] = Png(); loRow["SignLogo"] = Png(); loRow["HeaderHeight"] = (short)10; loRow["FooterHeight"] = (short)10;
+            loRow["CompanyName"] = "Test Broking";
+            loRow["Country"] = "Poland";
+            loRow["HeaderText"] = "Contract note";
+            loRow["CompanyLogo"] = Png();
+            loRow["SignLogo"] = Png();
+            loRow["HeaderHeight"] = (short)10;
+            loRow["FooterHeight"] = (short)10;
             loHead.Rows.Add(loRow);
             loDs.Tables.Add("Settings").Columns.Add("Language");
             loDs.Tables["Settings"].Rows.Add(tcLanguage);

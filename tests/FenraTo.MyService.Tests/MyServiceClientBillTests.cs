@@ -42,7 +42,9 @@ namespace FenraTo.MyService.Tests
             var loCriteria = new NotionalPrfLossFilterCriteria { OOWNCODE = "C1", OptionParam = "B2BDownload", TransactionDate = new DateTime(2024, 4, 6), FinEndDate = new DateTime(2025, 3, 31) };
             Directory.CreateDirectory(BLL.bllBase.getDownloadPath("") + "~/Downloads/b2bdownload");   // the web root's download folder of the bills
             var loService = new SolvoRa.Report.ReportService.MyService { FileExt = "{0}_{1}.pdf" };
-            List<GetSebiRegJurisdiction> loSebi; List<CashTransactionSegSC> loSummary; bool llCash, llDer;
+            List<GetSebiRegJurisdiction> loSebi;
+            List<CashTransactionSegSC> loSummary;
+            bool llCash, llDer;
 
             string lcPdf = loService.ExportClientBillRpt(1, "", 1, "", 0, 0, 0, 1, 7, "", "", "", "", false, "", "", "", "", "", "", 1, loCriteria, 0,
                 new DateTime(2024, 4, 1), new DateTime(2024, 4, 30), out loSebi, out loSummary, 0, "", out llCash, out llDer, loCriteria, 0);

@@ -55,10 +55,15 @@ namespace FenraTo.MyService.Tests
         {
             DataSet loDs = new DataSet();
             DataTable loAccounts = loDs.Tables.Add("Accounts");
-            loAccounts.Columns.Add("OOWNCODE"); loAccounts.Columns.Add("FIBSACCT");
+            loAccounts.Columns.Add("OOWNCODE");
+            loAccounts.Columns.Add("FIBSACCT");
             loAccounts.Rows.Add("C1", "Client One");
             DataTable loRows = loDs.Tables.Add("Breakup");
-            loRows.Columns.Add("UserId"); loRows.Columns.Add("TradeId"); loRows.Columns.Add("TradingSymbol"); loRows.Columns.Add("TradeDate"); loRows.Columns.Add("ExpiryDate");
+            loRows.Columns.Add("UserId");
+            loRows.Columns.Add("TradeId");
+            loRows.Columns.Add("TradingSymbol");
+            loRows.Columns.Add("TradeDate");
+            loRows.Columns.Add("ExpiryDate");
             loRows.Rows.Add("U1", "T100", "NIFTY24APRFUT", "2024-04-02", "2024-04-25");
             string lcName = Guid.NewGuid().ToString("N");
             string lcDir = BLL.bllBase.getDownloadPath("", false);

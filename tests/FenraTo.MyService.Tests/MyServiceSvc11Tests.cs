@@ -112,7 +112,8 @@ namespace FenraTo.MyService.Tests
             string lcData = Path.Combine(BLL.bllBase.getDownloadPath("", false), "ledger_" + Guid.NewGuid().ToString("N") + ".xml");
             DataSet loSet = new DataSet("Ledger");
             DataTable ldt = loSet.Tables.Add("Entry");
-            ldt.Columns.Add("Voucher"); ldt.Columns.Add("Amount");
+            ldt.Columns.Add("Voucher");
+            ldt.Columns.Add("Amount");
             ldt.Rows.Add("JV77", "1234.50");
             loSet.WriteXml(lcData, XmlWriteMode.WriteSchema);
             DateTime ldStart = DateTime.Now.AddSeconds(-1);

@@ -15,7 +15,8 @@ namespace FenraTo.ReportsAM.Tests
         private static string Export(DevExpress.XtraReports.UI.XtraReport toReport, bool tlXls = false)
         {
             string lcFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + (tlXls ? ".xls" : ".pdf"));
-            if (tlXls) toReport.ExportToXls(lcFile); else toReport.ExportToPdf(lcFile);
+            if (tlXls) toReport.ExportToXls(lcFile);
+            else toReport.ExportToPdf(lcFile);
             string lcText = File.ReadAllText(lcFile);
             File.Delete(lcFile);
             return lcText;
@@ -25,7 +26,8 @@ namespace FenraTo.ReportsAM.Tests
         {
             DataSet loSet = new DataSet();
             DataTable loMain = loSet.Tables.Add("Table");
-            loMain.Columns.Add("mark8"); loMain.Columns.Add("WorksheetYear");
+            loMain.Columns.Add("mark8");
+            loMain.Columns.Add("WorksheetYear");
             loMain.Rows.Add("M8-REF-0042", "2024");
             DataTable loGroup = loSet.Tables.Add("H_GroupByTaxpayerType");
             loGroup.Columns.Add("TaxpayerType");
@@ -83,7 +85,9 @@ namespace FenraTo.ReportsAM.Tests
             loRows.Rows.Add("C02", "Vikram Das", "4 Lake View", "Das & Co", "Unit 7", "Kolkata", "WB", "88");
             DataTable loClients = loSet.Tables.Add("Clients");
             loClients.Columns.Add("ClientCode");
-            loClients.Rows.Add("C01 "); loClients.Rows.Add("C02"); loClients.Rows.Add("C09");
+            loClients.Rows.Add("C01 ");
+            loClients.Rows.Add("C02");
+            loClients.Rows.Add("C09");
             return loSet;
         }
 

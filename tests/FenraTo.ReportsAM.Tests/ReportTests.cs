@@ -15,7 +15,8 @@ namespace FenraTo.ReportsAM.Tests
         private static string Export(DevExpress.XtraReports.UI.XtraReport toReport, bool tlXls)
         {
             string lcFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + (tlXls ? ".xls" : ".pdf"));
-            if (tlXls) toReport.ExportToXls(lcFile); else toReport.ExportToPdf(lcFile);
+            if (tlXls) toReport.ExportToXls(lcFile);
+            else toReport.ExportToPdf(lcFile);
             string lcText = File.ReadAllText(lcFile);
             File.Delete(lcFile);
             return lcText;

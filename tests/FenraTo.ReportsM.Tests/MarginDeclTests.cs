@@ -53,7 +53,12 @@ namespace FenraTo.ReportsM.Tests
         {
             string[] laInfo = new string[20];
             for (int i = 0; i < laInfo.Length; i++) laInfo[i] = "";
-            laInfo[3] = "www.test.in"; laInfo[4] = "info@test.in"; laInfo[11] = "bank@test.in"; laInfo[13] = "NSE CM"; laInfo[18] = "U67120MH"; laInfo[19] = "AAACT1234Q";
+            laInfo[3] = "www.test.in";
+            laInfo[4] = "info@test.in";
+            laInfo[11] = "bank@test.in";
+            laInfo[13] = "NSE CM";
+            laInfo[18] = "U67120MH";
+            laInfo[19] = "AAACT1234Q";
             return string.Join("~*~", laInfo);
         }
 

@@ -15,7 +15,8 @@ namespace FenraTo.ReportsNZ.Tests
         private static string Export(DevExpress.XtraReports.UI.XtraReport toReport, bool tlXls)
         {
             string lcFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + (tlXls ? ".xls" : ".pdf"));
-            if (tlXls) toReport.ExportToXls(lcFile); else toReport.ExportToPdf(lcFile);
+            if (tlXls) toReport.ExportToXls(lcFile);
+            else toReport.ExportToPdf(lcFile);
             string lcText = File.ReadAllText(lcFile);
             File.Delete(lcFile);
             return lcText;
@@ -275,7 +276,8 @@ namespace FenraTo.ReportsNZ.Tests
         {
             string lcName = BLL.bllBase.getFileNameWithoutExt();
             DataTable loRows = new DataTable("tmp_TransSegment");
-            loRows.Columns.Add("Bucket"); loRows.Columns.Add("SubBucket");
+            loRows.Columns.Add("Bucket");
+            loRows.Columns.Add("SubBucket");
             loRows.Rows.Add("Equity", "Other");
             loRows.WriteXml(BLL.bllBase.getDownloadPath("", false) + lcName + ".xml.gz", XmlWriteMode.WriteSchema);
 

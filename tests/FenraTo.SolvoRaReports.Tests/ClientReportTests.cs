@@ -37,7 +37,11 @@ namespace FenraTo.SolvoRaReports.Tests
             loRpt.tcCompanyName.Value = goUser.CompanyName;
             List<ReportStatus> laStatus = new List<ReportStatus>();
             int lnBatches = 0;
-            loRpt.PDFGenerates += s => { lnBatches++; laStatus.AddRange((List<ReportStatus>)Serialization.Server.Deserialize(s.ClientDetails)); };
+            loRpt.PDFGenerates += s =>
+            {
+                lnBatches++;
+                laStatus.AddRange((List<ReportStatus>)Serialization.Server.Deserialize(s.ClientDetails));
+            };
             string lcDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(lcDir, "tempPDF"));
             Directory.CreateDirectory(Path.Combine(lcDir, "ClientReport"));
@@ -67,7 +71,8 @@ namespace FenraTo.SolvoRaReports.Tests
             DataTable loPara = loDs.Tables.Add("Table1");
             foreach (string lcCol in new[] { "exparacode", "exnum1", "exnum2", "exnum3" }) loPara.Columns.Add(lcCol);
             DataTable loSetup = loDs.Tables.Add("setupparameters");
-            loSetup.Columns.Add("websitename"); loSetup.Columns.Add("vat");
+            loSetup.Columns.Add("websitename");
+            loSetup.Columns.Add("vat");
             loSetup.Rows.Add("www.testbroking.example", "27AAACT1234A1Z5");
             string lcName = "ATGS_" + Guid.NewGuid().ToString("N") + ".xml";
             loDs.WriteXml(BLL.bllBase.getDownloadPath() + lcName, XmlWriteMode.WriteSchema);

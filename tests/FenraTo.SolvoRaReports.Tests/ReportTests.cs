@@ -17,7 +17,8 @@ namespace FenraTo.SolvoRaReports.Tests
         private static string Export(DevExpress.XtraReports.UI.XtraReport toReport, bool tlXls)
         {
             string lcFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + (tlXls ? ".xls" : ".pdf"));
-            if (tlXls) toReport.ExportToXls(lcFile); else toReport.ExportToPdf(lcFile);
+            if (tlXls) toReport.ExportToXls(lcFile);
+            else toReport.ExportToPdf(lcFile);
             string lcText = File.ReadAllText(lcFile);
             File.Delete(lcFile);
             return lcText;
@@ -57,7 +58,8 @@ namespace FenraTo.SolvoRaReports.Tests
         {
             DataSet loDs = new DataSet("dsClone");
             DataTable loTable = loDs.Tables.Add("HoldingStatement");
-            loTable.Columns.Add("BOID"); loTable.Columns.Add("DPID");
+            loTable.Columns.Add("BOID");
+            loTable.Columns.Add("DPID");
             loTable.Rows.Add("1201090000012345", "12010900");
             loTable.Rows.Add("1201090000067890", "12010900");
             CDSLHoldingStatementRpt loRpt = new CDSLHoldingStatementRpt(loDs, goUser);
@@ -85,8 +87,15 @@ namespace FenraTo.SolvoRaReports.Tests
             foreach (string lcCol in laCols) loTable.Columns.Add(lcCol);
             object[] laRow = new object[laCols.Length];
             for (int i = 0; i < laRow.Length; i++) laRow[i] = "0";
-            laRow[0] = "NSE"; laRow[5] = "1"; laRow[6] = "C01"; laRow[9] = "150"; laRow[11] = "22500.50"; laRow[12] = "2025-03-31";
-            laRow[13] = "NSE CASH"; laRow[16] = "Infosys Ltd"; laRow[22] = "Asha Rao";
+            laRow[0] = "NSE";
+            laRow[5] = "1";
+            laRow[6] = "C01";
+            laRow[9] = "150";
+            laRow[11] = "22500.50";
+            laRow[12] = "2025-03-31";
+            laRow[13] = "NSE CASH";
+            laRow[16] = "Infosys Ltd";
+            laRow[22] = "Asha Rao";
             loTable.Rows.Add(laRow);
             string lcName = Guid.NewGuid().ToString("N");
             Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "xmls");
@@ -112,7 +121,8 @@ namespace FenraTo.SolvoRaReports.Tests
             for (int i = 0; i < 11; i++)
             {
                 DataTable loTable = loDs.Tables.Add("T" + i);
-                loTable.Columns.Add("Column"); loTable.Columns.Add("Column1");
+                loTable.Columns.Add("Column");
+                loTable.Columns.Add("Column1");
                 foreach (string lcCol in new[] { "Column2", "Column3", "Column4", "Column5" }) loTable.Columns.Add(lcCol, typeof(decimal));
             }
             loDs.Tables[9].Rows.Add("", "", 125000.5m, 2500m, 0m, -300.25m);

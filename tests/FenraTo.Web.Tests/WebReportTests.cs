@@ -38,11 +38,15 @@ namespace FenraTo.Web.Tests
         {
             DataSet loDs = new DataSet();
             DataTable loClients = loDs.Tables.Add("Clients");
-            loClients.Columns.Add("CID"); loClients.Columns.Add("FIBSACCT"); loClients.Columns.Add("BRCODE");
+            loClients.Columns.Add("CID");
+            loClients.Columns.Add("FIBSACCT");
+            loClients.Columns.Add("BRCODE");
             loClients.Rows.Add("C01", "Asha Rao", "BR1");
             loClients.Rows.Add("C02", "Vikram Das", "BR2");
             DataTable loPos = loDs.Tables.Add("Positions");
-            loPos.Columns.Add("CCLIENTID"); loPos.Columns.Add("CCLIENTNAME"); loPos.Columns.Add("CBRANCHCODE");
+            loPos.Columns.Add("CCLIENTID");
+            loPos.Columns.Add("CCLIENTNAME");
+            loPos.Columns.Add("CBRANCHCODE");
             loPos.Rows.Add("C01", "", "");
             loPos.Rows.Add("C02", "", "");
 
@@ -67,7 +71,9 @@ namespace FenraTo.Web.Tests
         {
             DataSet loDs = new DataSet();
             DataTable loClients = loDs.Tables.Add("Clients");
-            loClients.Columns.Add("CID"); loClients.Columns.Add("FIBSACCT"); loClients.Columns.Add("BRCODE");
+            loClients.Columns.Add("CID");
+            loClients.Columns.Add("FIBSACCT");
+            loClients.Columns.Add("BRCODE");
             loClients.Rows.Add("C01", "Asha Rao", "BR1");
             DataTable loRows = loDs.Tables.Add("Rows");
             foreach (string lcCol in new[] { "Model", "ClientCode", "ExpoMargin", "CashMargin", "ModelOld", "OrderId", "uQty" }) loRows.Columns.Add(lcCol);
@@ -98,10 +104,13 @@ namespace FenraTo.Web.Tests
         {
             DataSet loDs = new DataSet();
             DataTable loClients = loDs.Tables.Add("Clients");
-            loClients.Columns.Add("CID"); loClients.Columns.Add("FIBSACCT");
+            loClients.Columns.Add("CID");
+            loClients.Columns.Add("FIBSACCT");
             loClients.Rows.Add("C01", "Asha Rao");
             DataTable loRows = loDs.Tables.Add("Rows");
-            loRows.Columns.Add("XGroupCode"); loRows.Columns.Add("XAccountName"); loRows.Columns.Add("XGroupDescription");
+            loRows.Columns.Add("XGroupCode");
+            loRows.Columns.Add("XAccountName");
+            loRows.Columns.Add("XGroupDescription");
             loRows.Rows.Add("C01", "Asha Rao", "INFY");
             loRows.Rows.Add("C01", "Asha Rao", "TCS");
             string lcName = bllBase.getFileNameWithoutExt();
@@ -238,7 +247,9 @@ namespace FenraTo.Web.Tests
         public void RunningBalanceRpt_sums_interest_per_branch()
         {
             DataTable loRows = new DataTable("RunningBalance");
-            loRows.Columns.Add("Branch"); loRows.Columns.Add("EntityName"); loRows.Columns.Add("Interest", typeof(decimal));
+            loRows.Columns.Add("Branch");
+            loRows.Columns.Add("EntityName");
+            loRows.Columns.Add("Interest", typeof(decimal));
             loRows.Rows.Add("BR1", "E1", 10.5m);
             loRows.Rows.Add("BR1", "E2", 4.25m);
             loRows.Rows.Add("BR2", "E3", 3m);

@@ -51,7 +51,12 @@ namespace WhatsAppMessApi.Tests
         public WebhookFixture()
         {
             Run("run/start-web");
-            try { Rows(); } catch { Dispose(); throw; }
+            try { Rows(); }
+            catch
+            {
+                Dispose();
+                throw;
+            }
         }
 
         static void Rows()
@@ -175,7 +180,11 @@ namespace WhatsAppMessApi.Tests
                 Assert.Equal(400, lnCode);
                 Assert.StartsWith("{\"Message\":\"Rights details does not exist", lcOut);
             }
-            finally { WebhookFixture.Run("run/stop-web", lcRoot); Process.Start("rm", "-rf " + lcRoot).WaitForExit(); }
+            finally
+            {
+                WebhookFixture.Run("run/stop-web", lcRoot);
+                Process.Start("rm", "-rf " + lcRoot).WaitForExit();
+            }
         }
     }
 }

@@ -37,7 +37,8 @@ namespace BLL
                 + " FROM companymaster WHERE firmnumber = :firm", ":firm", moUser.FirmNumber);
             loCompany.TableName = "tbl_Company";
             DataTable loAccess = new DataTable("tbl_DPBO_Access");
-            loAccess.Columns.Add("Access_DPBO_ID"); loAccess.Columns.Add("Access_Client_Code");
+            loAccess.Columns.Add("Access_DPBO_ID");
+            loAccess.Columns.Add("Access_Client_Code");
             loSet.Tables.AddRange(new[] { loClients, loDetail, loUser, loCompany, loAccess });
             string lcCompany = loCompany.Rows.Count > 0 ? String(loCompany.Rows[0]["Header_Line"]) : string.Empty;
             p_OutputType = new List<string> { lcCompany, string.Empty, lcCompany };

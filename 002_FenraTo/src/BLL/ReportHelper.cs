@@ -33,7 +33,8 @@ namespace BLL.Report.Helper
                 List<DataRow> laPart = laRows.Skip(i).Take(lnChunk).ToList();
                 HashSet<string> loKeys = new HashSet<string>(laPart.Select(r => Convert.ToString(r[tcMainKey]).Trim()), StringComparer.OrdinalIgnoreCase);
                 DataSet loSet = new DataSet();
-                DataTable loPart = loMain.Clone(); foreach (DataRow r in laPart) loPart.ImportRow(r);
+                DataTable loPart = loMain.Clone();
+                foreach (DataRow r in laPart) loPart.ImportRow(r);
                 loSet.Tables.Add(loPart);
                 foreach (string lcName in new[] { tc2, tc3, tc4, tc5 })
                 {

@@ -23,8 +23,12 @@ namespace BLL
                 using (SmtpClient loSmtp = new SmtpClient(WebConfigDirectVal("SmtpHost") ?? "127.0.0.1", Convert.ToInt32(WebConfigDirectVal("SmtpPort") ?? "25")))
                 {
                     loMail.From = new MailAddress(string.IsNullOrWhiteSpace(tcFrom) ? (WebConfigDirectVal("SmtpFrom") ?? "noreply@localhost") : tcFrom.Trim());
-                    AddAll(loMail.To, tcTo); AddAll(loMail.CC, tcCc); AddAll(loMail.Bcc, tcBcc);
-                    loMail.Subject = tcSubject; loMail.Body = tcBody; loMail.IsBodyHtml = tlIsHtml;
+                    AddAll(loMail.To, tcTo);
+                    AddAll(loMail.CC, tcCc);
+                    AddAll(loMail.Bcc, tcBcc);
+                    loMail.Subject = tcSubject;
+                    loMail.Body = tcBody;
+                    loMail.IsBodyHtml = tlIsHtml;
                     if (taAttachment != null) loMail.Attachments.Add(new Attachment(new MemoryStream(taAttachment), string.IsNullOrEmpty(tcAttachName) ? "attachment" : tcAttachName));
                     else if (!string.IsNullOrEmpty(tcAttachPath) && File.Exists(tcAttachPath)) loMail.Attachments.Add(new Attachment(tcAttachPath));
                     loSmtp.Send(loMail);

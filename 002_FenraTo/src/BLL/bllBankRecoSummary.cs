@@ -27,7 +27,9 @@ namespace BLL
                 + " FROM ledger l JOIN ldbankaccount b ON b.cfirmnumber = l.firmnumber AND b.cbankcode = l.oowncode WHERE l.firmnumber = :firm AND l.dclearingdate IS NULL"
                 + " AND l.dtoftran <= to_date(:dt, 'DD/MM/YYYY') ORDER BY l.oowncode, l.dtoftran", ":firm", moUser.FirmNumber, ":dt", toParam.tdTransaction);
             clsZipFile loFile = WriteDatFile(loTable, "BankRecoSummary_" + getFileName() + ".txt");
-            tcFileName = loFile.Path; tcSegregation = ""; tcTaskStatus = "99~" + loFile.Records;
+            tcFileName = loFile.Path;
+            tcSegregation = "";
+            tcTaskStatus = "99~" + loFile.Records;
             return loFile;
         }
     }

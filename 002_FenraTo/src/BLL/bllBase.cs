@@ -139,7 +139,8 @@ namespace BLL
                 string lcName = Path.GetFileNameWithoutExtension(tcLogName ?? "Log") + (tlDateWise ? "_" + System.DateTime.Now.ToString("yyyyMMdd") : "") + ".txt";
                 string lcFile = getDownloadPath("Logs") + lcName;
                 string lcLine = System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " " + tcTitle + " : " + tcMessage + Environment.NewLine;
-                if (tlAppend) File.AppendAllText(lcFile, lcLine); else File.WriteAllText(lcFile, lcLine);
+                if (tlAppend) File.AppendAllText(lcFile, lcLine);
+                else File.WriteAllText(lcFile, lcLine);
             }
             catch { }
         }

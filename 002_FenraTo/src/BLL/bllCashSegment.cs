@@ -34,9 +34,14 @@ namespace BLL
         {
             DataTable ldtCharges = getStampCharges(tnEntireexchange, tcExchcode, "", tdStartdate, tdEnddate);
             DataTable ldtJv = new DataTable("StampChargesJv");
-            ldtJv.Columns.Add("CCLIENTCODE"); ldtJv.Columns.Add("DJOURNALDATE", typeof(DateTime)); ldtJv.Columns.Add("CSERIES"); ldtJv.Columns.Add("NAMOUNT", typeof(decimal)); ldtJv.Columns.Add("CNARRATION");
+            ldtJv.Columns.Add("CCLIENTCODE");
+            ldtJv.Columns.Add("DJOURNALDATE", typeof(DateTime));
+            ldtJv.Columns.Add("CSERIES");
+            ldtJv.Columns.Add("NAMOUNT", typeof(decimal));
+            ldtJv.Columns.Add("CNARRATION");
             DataTable ldtState = new DataTable("StateStampCharges");
-            ldtState.Columns.Add("CSTATE"); ldtState.Columns.Add("NSTAMPDUTY", typeof(decimal));
+            ldtState.Columns.Add("CSTATE");
+            ldtState.Columns.Add("NSTAMPDUTY", typeof(decimal));
             foreach (DataRow ldr in ldtCharges.Rows)
             {
                 if (Decimal(ldr["NSTAMPDUTY"]) == 0) continue;

@@ -20,8 +20,12 @@ namespace BLL
             if (loTable.Rows.Count == 0) return null;
             DataRow r = loTable.Rows[0];
             string[] laRecord = new string[21];
-            laRecord[0] = String(r["companyname"]); laRecord[1] = String(r["businessaddress"]); laRecord[3] = String(r["cwebsite"]);
-            laRecord[4] = String(r["cemailid"]); laRecord[18] = String(r["cinnumber"]); laRecord[20] = String(r["cspecialmessage"]);
+            laRecord[0] = String(r["companyname"]);
+            laRecord[1] = String(r["businessaddress"]);
+            laRecord[3] = String(r["cwebsite"]);
+            laRecord[4] = String(r["cemailid"]);
+            laRecord[18] = String(r["cinnumber"]);
+            laRecord[20] = String(r["cspecialmessage"]);
             tcCompanyName = string.Join("~", laRecord);
             byte[] laLogo = loTable.Rows[0]["logo"] as byte[];
             return laLogo != null && laLogo.Length > 0 ? new MemoryStream(laLogo) : null;

@@ -139,8 +139,18 @@ namespace BLL
             DataTable loOpening = getOpening(tnFirm, tcFromBoid, tdStartDate);
             tcMessage = loTrans.Rows.Count > 0 || loOpening.Rows.Count > 0 ? string.Empty : "No Record Found!";
             DataSet loDs = new DataSet();
-            foreach (string lcName in new[] { "Statement", "dtClientTransactions", "TransactionDetails" }) { DataTable loCopy = loTrans.Copy(); loCopy.TableName = lcName; loDs.Tables.Add(loCopy); }
-            foreach (string lcName in new[] { "Details", "dtJointHolders", "BalanceHeader" }) { DataTable loCopy = loOpening.Copy(); loCopy.TableName = lcName; loDs.Tables.Add(loCopy); }
+            foreach (string lcName in new[] { "Statement", "dtClientTransactions", "TransactionDetails" })
+            {
+                DataTable loCopy = loTrans.Copy();
+                loCopy.TableName = lcName;
+                loDs.Tables.Add(loCopy);
+            }
+            foreach (string lcName in new[] { "Details", "dtJointHolders", "BalanceHeader" })
+            {
+                DataTable loCopy = loOpening.Copy();
+                loCopy.TableName = lcName;
+                loDs.Tables.Add(loCopy);
+            }
             return loDs;
         }
 

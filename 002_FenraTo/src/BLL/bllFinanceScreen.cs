@@ -61,7 +61,11 @@ namespace BLL
                 loRow["ClientNo"] = loRow["CLIENTNUMBER"] = loRow["Scheme_Code"];
                 loRow["CLIENTNAME"] = loRow["FIRM_NAME"] = loRow["Client_Name"];
                 loRow["BRANCH_CODE"] = loRow["BranchCode"];
-                if (loCompany.Rows.Count > 0) { loRow["LTD_NAME"] = loCompany.Rows[0]["CompanyName"]; loRow["LD_ADR"] = loCompany.Rows[0]["ADDRESS1"]; }
+                if (loCompany.Rows.Count > 0)
+                {
+                    loRow["LTD_NAME"] = loCompany.Rows[0]["CompanyName"];
+                    loRow["LD_ADR"] = loCompany.Rows[0]["ADDRESS1"];
+                }
             }
             loTable.TableName = "FinalTxnTbl";
             return toDataSet(loTable);

@@ -35,7 +35,9 @@ namespace BLL
 
             string lcNarration = "Span interest " + tdStartdate.ToString(datefmt) + " to " + tdEnddate.ToString(datefmt);
             DataTable loJv = new DataTable("JvImport");
-            loJv.Columns.Add("oowncode"); loJv.Columns.Add("amount"); loJv.Columns.Add("narration");
+            loJv.Columns.Add("oowncode");
+            loJv.Columns.Add("amount");
+            loJv.Columns.Add("narration");
             foreach (DataRow loRow in loTable.Rows) loJv.Rows.Add(loRow["CCLIENTCODE"], loRow["NINTEREST"], lcNarration);
             JvImport = WriteDatFile(loJv, "JvImport" + getFileName() + ".txt");
 

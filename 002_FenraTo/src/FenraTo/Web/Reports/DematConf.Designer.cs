@@ -22,14 +22,38 @@ namespace FenraTo.Web.Reports
         /// </summary>
         private void InitializeComponent()
         {
-            TopMargin = new TopMarginBand(); BottomMargin = new BottomMarginBand(); Detail = new DetailBand(); GroupHeader1 = new GroupHeaderBand(); PageFooter = new PageFooterBand();
-            cf49403adbff186e337169e9a4f2f37b8 = new DetailReportBand(); c6f26446da851b90a5b98a79873f2c24b = new DetailReportBand { Level = 1 };
-            Detail1 = new DetailBand(); Detail2 = new DetailBand();
-            xrPictureBox1 = new XRPictureBox(); ctxtCompanyName = new XRLabel(); ctxtCompAdd = new XRLabel(); ctxtCorrAdd = new XRLabel(); ctxtExchange = new XRLabel(); ctxtFromToDate = new XRLabel();
-            ctxtComplianceOfficer = new XRLabel(); ctxtComplianceEmail = new XRLabel(); ctxtComplianceContact = new XRLabel(); ctxtSplMsg = new XRLabel();
-            xrLabel22 = new XRLabel(); xrLabel23 = new XRLabel(); xrLabel24 = new XRLabel(); xrLabel25 = new XRLabel(); xrLabel26 = new XRLabel(); xrLabel46 = new XRLabel(); xrLabel47 = new XRLabel(); xrLabel48 = new XRLabel();
-            xrPageInfo4 = new XRPageInfo(); xrPageInfo5 = new XRPageInfo(); xrPageInfo6 = new XRPageInfo();
-            cc41f67371326dd816978abc565f7d443 = new XRLabel(); c51c1f58c87c5d56acdaf7508893aab7e = new XRLabel();
+            TopMargin = new TopMarginBand();
+            BottomMargin = new BottomMarginBand();
+            Detail = new DetailBand();
+            GroupHeader1 = new GroupHeaderBand();
+            PageFooter = new PageFooterBand();
+            cf49403adbff186e337169e9a4f2f37b8 = new DetailReportBand();
+            c6f26446da851b90a5b98a79873f2c24b = new DetailReportBand { Level = 1 };
+            Detail1 = new DetailBand();
+            Detail2 = new DetailBand();
+            xrPictureBox1 = new XRPictureBox();
+            ctxtCompanyName = new XRLabel();
+            ctxtCompAdd = new XRLabel();
+            ctxtCorrAdd = new XRLabel();
+            ctxtExchange = new XRLabel();
+            ctxtFromToDate = new XRLabel();
+            ctxtComplianceOfficer = new XRLabel();
+            ctxtComplianceEmail = new XRLabel();
+            ctxtComplianceContact = new XRLabel();
+            ctxtSplMsg = new XRLabel();
+            xrLabel22 = new XRLabel();
+            xrLabel23 = new XRLabel();
+            xrLabel24 = new XRLabel();
+            xrLabel25 = new XRLabel();
+            xrLabel26 = new XRLabel();
+            xrLabel46 = new XRLabel();
+            xrLabel47 = new XRLabel();
+            xrLabel48 = new XRLabel();
+            xrPageInfo4 = new XRPageInfo();
+            xrPageInfo5 = new XRPageInfo();
+            xrPageInfo6 = new XRPageInfo();
+            cc41f67371326dd816978abc565f7d443 = new XRLabel();
+            c51c1f58c87c5d56acdaf7508893aab7e = new XRLabel();
             Parameters.AddRange(new[] {
                 parameter1 = new Parameter { Name = "parameter1" }, parameter2 = new Parameter { Name = "parameter2" }, parameter3 = new Parameter { Name = "parameter3" },
                 ccece819277272959676005d525cfbe8b = new Parameter { Name = "ccece819277272959676005d525cfbe8b" }, c6c6aa017fe386c1ca269733daa6fc8cf = new Parameter { Name = "c6c6aa017fe386c1ca269733daa6fc8cf" },

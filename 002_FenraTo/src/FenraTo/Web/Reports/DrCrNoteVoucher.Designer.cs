@@ -17,15 +17,44 @@ namespace FenraTo.Web.Reports
         /// </summary>
         private void InitializeComponent()
         {
-            TopMargin = new TopMarginBand(); BottomMargin = new BottomMarginBand(); Detail = new DetailBand();
-            xrGroupFields = new GroupHeaderBand { Level = 1 }; mGroupHeader = new GroupHeaderBand(); GroupFooter1 = new GroupFooterBand();
-            pictureBoxLogo = new XRPictureBox(); lblRptTitle = new XRLabel(); lblRptSubTitle = new XRLabel(); lblCheckReplacement = new XRLabel();
-            lblRunDate = new XRLabel(); lblRunTime = new XRPageInfo(); lblDtTmCaption = new XRLabel(); lblDtTm = new XRPageInfo();
-            xrLabel12 = new XRLabel(); xrLabel17 = new XRLabel(); xrLabel18 = new XRLabel(); xrLabel19 = new XRLabel(); xrLabel20 = new XRLabel(); xrLabel13 = new XRLabel();
-            txtRemarks = new XRRichText { Visible = false }; lblTaxHead = new XRLabel(); txtPrevTax = new XRLabel();
-            xrTable1 = new XRTable(); xrTableRow1 = new XRTableRow(); txtCount = new XRTableCell(); xrTableCell2 = new XRTableCell(); xrTableCell3 = new XRTableCell(); txtTax = new XRTableCell();
-            xrLabel_accountCode = new XRLabel(); xrLabel_CostCenter = new XRLabel(); xrLabel_Project_CostCenter = new XRLabel(); xrLabel_Remarks = new XRLabel();
-            xrTable2 = new XRTable(); xrTableRow2 = new XRTableRow(); lblAmtWords = new XRTableCell(); xrTableCell6 = new XRTableCell(); txtSubTot = new XRTableCell();
+            TopMargin = new TopMarginBand();
+            BottomMargin = new BottomMarginBand();
+            Detail = new DetailBand();
+            xrGroupFields = new GroupHeaderBand { Level = 1 };
+            mGroupHeader = new GroupHeaderBand();
+            GroupFooter1 = new GroupFooterBand();
+            pictureBoxLogo = new XRPictureBox();
+            lblRptTitle = new XRLabel();
+            lblRptSubTitle = new XRLabel();
+            lblCheckReplacement = new XRLabel();
+            lblRunDate = new XRLabel();
+            lblRunTime = new XRPageInfo();
+            lblDtTmCaption = new XRLabel();
+            lblDtTm = new XRPageInfo();
+            xrLabel12 = new XRLabel();
+            xrLabel17 = new XRLabel();
+            xrLabel18 = new XRLabel();
+            xrLabel19 = new XRLabel();
+            xrLabel20 = new XRLabel();
+            xrLabel13 = new XRLabel();
+            txtRemarks = new XRRichText { Visible = false };
+            lblTaxHead = new XRLabel();
+            txtPrevTax = new XRLabel();
+            xrTable1 = new XRTable();
+            xrTableRow1 = new XRTableRow();
+            txtCount = new XRTableCell();
+            xrTableCell2 = new XRTableCell();
+            xrTableCell3 = new XRTableCell();
+            txtTax = new XRTableCell();
+            xrLabel_accountCode = new XRLabel();
+            xrLabel_CostCenter = new XRLabel();
+            xrLabel_Project_CostCenter = new XRLabel();
+            xrLabel_Remarks = new XRLabel();
+            xrTable2 = new XRTable();
+            xrTableRow2 = new XRTableRow();
+            lblAmtWords = new XRTableCell();
+            xrTableCell6 = new XRTableCell();
+            txtSubTot = new XRTableCell();
             Parameters.AddRange(new[] {
                 prmFirmName = new Parameter { Name = "prmFirmName", Value = "" }, prmDataFileName = new Parameter { Name = "prmDataFileName", Value = "" },
                 prmFromDate = new Parameter { Name = "prmFromDate", Value = "" }, prmToDate = new Parameter { Name = "prmToDate", Value = "" },
@@ -38,9 +67,12 @@ namespace FenraTo.Web.Reports
                 NamePara = new Parameter { Name = "NamePara", Value = "" }, Consolidated = new Parameter { Name = "Consolidated", Value = "" } });
             lblRunTime.PageInfo = lblDtTm.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
             lblRptTitle.WidthF = lblCheckReplacement.WidthF = xrLabel12.WidthF = xrLabel20.WidthF = xrLabel_Remarks.WidthF = 400F;
-            xrTableRow1.Cells.AddRange(new[] { txtCount, xrTableCell2, xrTableCell3, txtTax }); xrTable1.Rows.Add(xrTableRow1);
-            xrTableRow2.Cells.AddRange(new[] { lblAmtWords, xrTableCell6, txtSubTot }); xrTable2.Rows.Add(xrTableRow2);
-            xrTable1.WidthF = xrTable2.WidthF = 750F; lblAmtWords.Weight = 4;
+            xrTableRow1.Cells.AddRange(new[] { txtCount, xrTableCell2, xrTableCell3, txtTax });
+            xrTable1.Rows.Add(xrTableRow1);
+            xrTableRow2.Cells.AddRange(new[] { lblAmtWords, xrTableCell6, txtSubTot });
+            xrTable2.Rows.Add(xrTableRow2);
+            xrTable1.WidthF = xrTable2.WidthF = 750F;
+            lblAmtWords.Weight = 4;
             mGroupHeader.BeforePrint += mGroupHeader_BeforePrint;
             xrLabel19.BeforePrint += xrLabel19_BeforePrint;
             xrLabel13.BeforePrint += xrLabel13_BeforePrint;

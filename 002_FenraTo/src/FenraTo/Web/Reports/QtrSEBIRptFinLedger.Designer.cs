@@ -40,7 +40,10 @@ namespace FenraTo.Web.Reports
             this.xrPageInfo8 = new XRPageInfo { PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime };
             this.xrLabel40 = new XRLabel { Text = "Run Time :" };
             this.xrPageInfo9 = new XRPageInfo { PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime };
-            this.xrLabel50 = new XRLabel(); this.xrPageInfo7 = new XRPageInfo(); this.xrLabel41 = new XRLabel(); this.xrLabel43 = new XRLabel();
+            this.xrLabel50 = new XRLabel();
+            this.xrPageInfo7 = new XRPageInfo();
+            this.xrLabel41 = new XRLabel();
+            this.xrLabel43 = new XRLabel();
             this.xrLabel24 = new XRLabel { WidthF = 200F };
             this.xrLabel26 = new XRLabel();
             this.txtCityPinCodeState = new XRLabel { WidthF = 300F };

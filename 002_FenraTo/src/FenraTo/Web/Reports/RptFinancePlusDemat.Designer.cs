@@ -75,7 +75,12 @@ namespace FenraTo.Web.Reports
         /// </summary>
         public class BookMarkList
         {
-            public BookMarkList(BookmarkNode node, int page, string name) { Node = node; Page = page; Name = name; }
+            public BookMarkList(BookmarkNode node, int page, string name)
+            {
+                Node = node;
+                Page = page;
+                Name = name;
+            }
             public BookmarkNode Node { get; set; }
             public int Page { get; set; }
             public string Name { get; set; }
@@ -88,11 +93,25 @@ namespace FenraTo.Web.Reports
         /// </summary>
         private void InitializeComponent()
         {
-            this.Detail = new DetailBand(); this.TopMargin = new TopMarginBand(); this.BottomMargin = new BottomMarginBand();
-            this.GroupHeader1 = new GroupHeaderBand(); this.GroupFooter1 = new GroupFooterBand(); this.GroupFooter2 = new GroupFooterBand(); this.PageFooter = new PageFooterBand();
-            this.xrSubreport1 = new XRSubreport(); this.xrSubreport3 = new XRSubreport(); this.xrPictureBox1 = new XRPictureBox();
-            this.xrLabel1 = new XRLabel(); this.xrLabel24 = new XRLabel(); this.txtAdd1 = new XRLabel(); this.txtAdd2 = new XRLabel(); this.txtAdd3 = new XRLabel(); this.txtPinCode = new XRLabel();
-            this.ctxtComplianceOfficer = new XRLabel(); this.ctxtComplianceContact = new XRLabel(); this.ctxtComplianceEmail = new XRLabel();
+            this.Detail = new DetailBand();
+            this.TopMargin = new TopMarginBand();
+            this.BottomMargin = new BottomMarginBand();
+            this.GroupHeader1 = new GroupHeaderBand();
+            this.GroupFooter1 = new GroupFooterBand();
+            this.GroupFooter2 = new GroupFooterBand();
+            this.PageFooter = new PageFooterBand();
+            this.xrSubreport1 = new XRSubreport();
+            this.xrSubreport3 = new XRSubreport();
+            this.xrPictureBox1 = new XRPictureBox();
+            this.xrLabel1 = new XRLabel();
+            this.xrLabel24 = new XRLabel();
+            this.txtAdd1 = new XRLabel();
+            this.txtAdd2 = new XRLabel();
+            this.txtAdd3 = new XRLabel();
+            this.txtPinCode = new XRLabel();
+            this.ctxtComplianceOfficer = new XRLabel();
+            this.ctxtComplianceContact = new XRLabel();
+            this.ctxtComplianceEmail = new XRLabel();
             this.GroupHeader1.GroupFields.Add(new GroupField("OOWNCODE"));
             this.xrLabel24.DataBindings.Add(new XRBinding("Text", null, "OOWNCODE"));
             this.xrLabel24.BeforePrint += new BeforePrintEventHandler(this.rptDPPlus_BeforePrint);

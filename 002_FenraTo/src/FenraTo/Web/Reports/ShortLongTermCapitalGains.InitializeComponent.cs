@@ -47,22 +47,61 @@ namespace FenraTo.Web.Reports
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.Detail = new DetailBand(); this.TopMargin = new TopMarginBand(); this.BottomMargin = new BottomMarginBand(); this.PageHeader = new PageHeaderBand();
-            this.GroupHeader1 = new GroupHeaderBand(); this.GroupFooter1 = new GroupFooterBand(); this.PageFooter = new PageFooterBand();
-            this.xrPictureBox1 = new XRPictureBox(); this.xrSubreportCashSeg = new XRSubreport(); this.xrTableCell87 = new GroupFooterBand();
-            this.xrLabel15 = new XRLabel(); this.xrPageInfo3 = new XRPageInfo(); this.xrLabel5 = new XRLabel(); this.xrPageInfo1 = new XRPageInfo();
-            this.lblShortTermProfit = new XRLabel(); this.lblShortTermLoss = new XRLabel(); this.lblLongTermProfit = new XRLabel(); this.lblLongTermLoss = new XRLabel();
-            this.lblShortTermProfitPer = new XRLabel(); this.xrlabelBOWPercentText = new XRLabel(); this.xrlabelBOWPercent = new XRLabel(); this.xrlShortTermHoldingPeriod = new XRLabel();
-            this.xrlLongTermHoldingPeriod = new XRLabel(); this.lblLicense = new XRLabel(); this.lblFinancialYear = new XRLabel(); this.lblDateTimeUT = new XRLabel();
-            this.lblDateTimeUN = new XRLabel(); this.lblBOW_PCT = new XRLabel(); this.lbGeneratedonTP = new XRLabel(); this.lbBOW_PCT = new XRLabel();
-            this.xrlShortTermProfit = new XRLabel(); this.xrlShortTermOldFormat = new XRLabel(); this.xrlShortTermLoss = new XRLabel(); this.xrlLongTermProfit = new XRLabel();
-            this.xrlLongTermLoss = new XRLabel(); this.xrFirmName = new XRLabel(); this.xrFirmAddress = new XRLabel(); this.lblShortTermHoldingValue = new XRLabel();
-            this.lblLongTermHoldingValue = new XRLabel(); this.lblFinancialyearheading = new XRLabel(); this.lbTotal25 = new XRLabel(); this.lbShortTerm15 = new XRLabel();
-            this.lbMarketValueHoldings = new XRLabel(); this.lbLongTerm10 = new XRLabel(); this.lblScripName = new XRLabel();
-            this.cd673b987edcf0eded803cfde401b2800 = new XRLabel(); this.c4f582a998fdf8f5d13d7c723beeeeed0 = new XRLabel(); this.ceb36cdc991e1c2265b7238be1901f5af = new XRLabel();
-            this.c1f8ef1aa7ba442ca76ff122dccbc1ff7 = new XRLabel(); this.c6d496b9c0a5c9e354e35f64f0a5dedce = new XRLabel(); this.c5ac0ab9460187c8c7e70ef36a7d2765a = new XRLabel();
-            this.xrLabel15.Text = "Run Date :"; this.xrPageInfo3.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
-            this.xrLabel5.Text = "Run Time :"; this.xrPageInfo1.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
+            this.Detail = new DetailBand();
+            this.TopMargin = new TopMarginBand();
+            this.BottomMargin = new BottomMarginBand();
+            this.PageHeader = new PageHeaderBand();
+            this.GroupHeader1 = new GroupHeaderBand();
+            this.GroupFooter1 = new GroupFooterBand();
+            this.PageFooter = new PageFooterBand();
+            this.xrPictureBox1 = new XRPictureBox();
+            this.xrSubreportCashSeg = new XRSubreport();
+            this.xrTableCell87 = new GroupFooterBand();
+            this.xrLabel15 = new XRLabel();
+            this.xrPageInfo3 = new XRPageInfo();
+            this.xrLabel5 = new XRLabel();
+            this.xrPageInfo1 = new XRPageInfo();
+            this.lblShortTermProfit = new XRLabel();
+            this.lblShortTermLoss = new XRLabel();
+            this.lblLongTermProfit = new XRLabel();
+            this.lblLongTermLoss = new XRLabel();
+            this.lblShortTermProfitPer = new XRLabel();
+            this.xrlabelBOWPercentText = new XRLabel();
+            this.xrlabelBOWPercent = new XRLabel();
+            this.xrlShortTermHoldingPeriod = new XRLabel();
+            this.xrlLongTermHoldingPeriod = new XRLabel();
+            this.lblLicense = new XRLabel();
+            this.lblFinancialYear = new XRLabel();
+            this.lblDateTimeUT = new XRLabel();
+            this.lblDateTimeUN = new XRLabel();
+            this.lblBOW_PCT = new XRLabel();
+            this.lbGeneratedonTP = new XRLabel();
+            this.lbBOW_PCT = new XRLabel();
+            this.xrlShortTermProfit = new XRLabel();
+            this.xrlShortTermOldFormat = new XRLabel();
+            this.xrlShortTermLoss = new XRLabel();
+            this.xrlLongTermProfit = new XRLabel();
+            this.xrlLongTermLoss = new XRLabel();
+            this.xrFirmName = new XRLabel();
+            this.xrFirmAddress = new XRLabel();
+            this.lblShortTermHoldingValue = new XRLabel();
+            this.lblLongTermHoldingValue = new XRLabel();
+            this.lblFinancialyearheading = new XRLabel();
+            this.lbTotal25 = new XRLabel();
+            this.lbShortTerm15 = new XRLabel();
+            this.lbMarketValueHoldings = new XRLabel();
+            this.lbLongTerm10 = new XRLabel();
+            this.lblScripName = new XRLabel();
+            this.cd673b987edcf0eded803cfde401b2800 = new XRLabel();
+            this.c4f582a998fdf8f5d13d7c723beeeeed0 = new XRLabel();
+            this.ceb36cdc991e1c2265b7238be1901f5af = new XRLabel();
+            this.c1f8ef1aa7ba442ca76ff122dccbc1ff7 = new XRLabel();
+            this.c6d496b9c0a5c9e354e35f64f0a5dedce = new XRLabel();
+            this.c5ac0ab9460187c8c7e70ef36a7d2765a = new XRLabel();
+            this.xrLabel15.Text = "Run Date :";
+            this.xrPageInfo3.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
+            this.xrLabel5.Text = "Run Time :";
+            this.xrPageInfo1.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
             this.lblFinancialyearheading.Text = "Short Term and Long Term Capital Gains";
             this.PageHeader.Controls.AddRange(new XRControl[] { this.xrPictureBox1, this.xrFirmName, this.xrFirmAddress, this.lblFinancialyearheading, this.lblFinancialYear,
                 this.lblLicense, this.lbGeneratedonTP, this.lblDateTimeUT, this.lblDateTimeUN, this.xrLabel15, this.xrPageInfo3, this.xrLabel5, this.xrPageInfo1,
@@ -102,10 +141,18 @@ namespace FenraTo.Web.Reports
                     lnTop += 23F;
                 }
             }
-            this.tcBookType = new Parameter { Name = "tcBookType" }; this.tcExchange = new Parameter { Name = "tcExchange" }; this.tdTodate = new Parameter { Name = "tdTodate" };
-            this.tdFromdate = new Parameter { Name = "tdFromdate" }; this.tcReportType = new Parameter { Name = "tcReportType" }; this.tcTermcode = new Parameter { Name = "tcTermcode" };
-            this.tcBranchcode = new Parameter { Name = "tcBranchcode" }; this.XMLCLIENTSPEC = new Parameter { Name = "XMLCLIENTSPEC" }; this.tcOptionType = new Parameter { Name = "tcOptionType" };
-            this.tlPageSkip = new Parameter { Name = "tlPageSkip" }; this.pcTradeType = new Parameter { Name = "pcTradeType" }; this.llMRF = new Parameter { Name = "llMRF" };
+            this.tcBookType = new Parameter { Name = "tcBookType" };
+            this.tcExchange = new Parameter { Name = "tcExchange" };
+            this.tdTodate = new Parameter { Name = "tdTodate" };
+            this.tdFromdate = new Parameter { Name = "tdFromdate" };
+            this.tcReportType = new Parameter { Name = "tcReportType" };
+            this.tcTermcode = new Parameter { Name = "tcTermcode" };
+            this.tcBranchcode = new Parameter { Name = "tcBranchcode" };
+            this.XMLCLIENTSPEC = new Parameter { Name = "XMLCLIENTSPEC" };
+            this.tcOptionType = new Parameter { Name = "tcOptionType" };
+            this.tlPageSkip = new Parameter { Name = "tlPageSkip" };
+            this.pcTradeType = new Parameter { Name = "pcTradeType" };
+            this.llMRF = new Parameter { Name = "llMRF" };
             this.Parameters.AddRange(new Parameter[] { this.tcBookType, this.tcExchange, this.tdTodate, this.tdFromdate, this.tcReportType, this.tcTermcode,
                 this.tcBranchcode, this.XMLCLIENTSPEC, this.tcOptionType, this.tlPageSkip, this.pcTradeType, this.llMRF,
                 new Parameter { Name = "IsGLAC", Value = 0 }, new Parameter { Name = "PageBreak", Value = false }, new Parameter { Name = "Detailed", Value = "1" },

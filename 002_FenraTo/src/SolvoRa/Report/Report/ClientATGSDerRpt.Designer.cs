@@ -101,7 +101,10 @@ namespace SolvoRa.Report.Report
                 this.xrAzaleaFax = new XRLabel { Visible = false }, this.xrAzaleaFaxHeader = new XRLabel { Visible = false }, this.xrAzaleaAIO = new XRLabel(), this.xrAzaleaFaxDot1 = new XRLabel() };
             this.xrLabel1100 = new XRPageInfo { PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime };
             this.xrLabel14 = new XRPageInfo { PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime };
-            this.xrPictureBox2 = new XRPictureBox(); this.xrPictureBox4 = new XRPictureBox(); this.coverLogo = new XRPictureBox(); this.pageLogo = new XRPictureBox();
+            this.xrPictureBox2 = new XRPictureBox();
+            this.xrPictureBox4 = new XRPictureBox();
+            this.coverLogo = new XRPictureBox();
+            this.pageLogo = new XRPictureBox();
             this.xrLine13 = new XRLine { WidthF = 650F, Visible = false };
             this.crossTabContainer = new XRPanel { WidthF = 794F };
             this.crossTabContainer.BeforePrint += new BeforePrintEventHandler(this.crossTabContainer_BeforePrint);

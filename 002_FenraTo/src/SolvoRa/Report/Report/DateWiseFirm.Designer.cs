@@ -49,7 +49,10 @@ namespace SolvoRa.Report.Report {
 				this.GroupFooter1 = new GroupFooterBand(),
 				this.GroupFooter2 = new GroupFooterBand(),
 				this.BottomMargin = new BottomMarginBand() });
-			this.xrTable1 = new XRLabel(); this.xrTable2 = new XRLabel(); this.xrTable3 = new XRLabel(); this.xrTable4 = new XRLabel();
+			this.xrTable1 = new XRLabel();
+			this.xrTable2 = new XRLabel();
+			this.xrTable3 = new XRLabel();
+			this.xrTable4 = new XRLabel();
 			this.xrLabel.DataBindings.Add(new XRBinding("Text", null, "MktType"));
 			this.xrTable1.DataBindings.Add(new XRBinding("Text", null, "folio_code"));
 			this.xrTable2.DataBindings.Add(new XRBinding("Text", null, "TradesDesc"));

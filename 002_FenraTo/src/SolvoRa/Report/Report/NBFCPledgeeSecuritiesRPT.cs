@@ -15,7 +15,10 @@ namespace SolvoRa.Report.Report
 
         public NBFCPledgeeSecuritiesRPT() : base("CompanyName", "PANNumber", "DateToday", "FileName")
         {
-            CompanyName = Parameters["CompanyName"]; PANNumber = Parameters["PANNumber"]; DateToday = Parameters["DateToday"]; FileName = Parameters["FileName"];
+            CompanyName = Parameters["CompanyName"];
+            PANNumber = Parameters["PANNumber"];
+            DateToday = Parameters["DateToday"];
+            FileName = Parameters["FileName"];
             this.DataSourceDemanded += NBFCPledgeeSecuritiesRPT_DataSourceDemanded;
         }
 

@@ -18,7 +18,11 @@ namespace SolvoRa.Report.ReportService
 
         private void CloseConnections() { DisposeCashCumulative(); }
 
-        private void DisposeObject() { DisposeCashCumulative(); DisposeModUser(); }
+        private void DisposeObject()
+        {
+            DisposeCashCumulative();
+            DisposeModUser();
+        }
 
         private void DisposeRefObject() { DisposeObject(); }
 
@@ -37,7 +41,11 @@ namespace SolvoRa.Report.ReportService
             foreach (System.Data.DataRow loRow in toSettlement.Rows)
             {
                 string lcExch = System.Convert.ToString(loRow["exchcode"]).Trim(), lcGroup = System.Convert.ToString(loRow["groupcode"]).Trim(), lcVallan = System.Convert.ToString(loRow["vallan"]).Trim();
-                if (lcVallan == "" || lcVallan == "0") { laInvalid.Add(lcExch + "/" + lcGroup); continue; }
+                if (lcVallan == "" || lcVallan == "0")
+                {
+                    laInvalid.Add(lcExch + "/" + lcGroup);
+                    continue;
+                }
                 string lcCondition = "(exchcode = '" + lcExch.Replace("'", "''") + "' and groupcode = '" + lcGroup.Replace("'", "''") + "' and vallan = " + System.Convert.ToInt64(loRow["vallan"]) + ")";
                 (System.Convert.ToString(loRow["equider"]).Trim() == "D" ? laFo : laCash).Add(lcCondition);
             }

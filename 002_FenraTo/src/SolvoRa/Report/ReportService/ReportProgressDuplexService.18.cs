@@ -159,7 +159,8 @@ namespace SolvoRa.Report.ReportService
                         }
                         // The handler is attached before each merge and detached after each
                         // export, so it stays subscribed only once per client.
-                        richServerTemp.CalculateDocumentVariable += new DevExpress.XtraRichEdit.CalculateDocumentVariableEventHandler(ReportLetter_CalculateDocumentVariable); moDocRows = lstSTCISS;
+                        richServerTemp.CalculateDocumentVariable += new DevExpress.XtraRichEdit.CalculateDocumentVariableEventHandler(ReportLetter_CalculateDocumentVariable);
+                        moDocRows = lstSTCISS;
                         richServer.Options.MailMerge.DataSource = ClientSS.Select(c => c).ToList();
 
 
@@ -243,7 +244,8 @@ namespace SolvoRa.Report.ReportService
                 {
                     bllBase.WriteLog("Duplex Service", "Letter PDF " + DateTime.Now.ToString(), "Duplex Service", true);
 
-                    richServerTemp.CalculateDocumentVariable += new DevExpress.XtraRichEdit.CalculateDocumentVariableEventHandler(ReportLetter_CalculateDocumentVariable); moDocRows = lstSTCISS;
+                    richServerTemp.CalculateDocumentVariable += new DevExpress.XtraRichEdit.CalculateDocumentVariableEventHandler(ReportLetter_CalculateDocumentVariable);
+                    moDocRows = lstSTCISS;
                     richServer.Options.MailMerge.DataSource = lstSTCISS;
 
 

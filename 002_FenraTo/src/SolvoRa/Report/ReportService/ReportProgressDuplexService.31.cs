@@ -344,7 +344,8 @@ namespace SolvoRa.Report.ReportService
                         // The variable handler is attached before each merge and detached after
                         // the export. It is therefore attached exactly once per merge and never
                         // stacks across clients.
-                        mergedServer.CalculateDocumentVariable += documentServer_CalculateDocumentVariable; moDocRows = lstData;
+                        mergedServer.CalculateDocumentVariable += documentServer_CalculateDocumentVariable;
+                        moDocRows = lstData;
 
                         if (lcSelection == "SELECTION_1")
                             documentServer.Options.MailMerge.DataSource = lstData.Where(x => x.ClientCode == clientCode).ToList();
@@ -431,7 +432,8 @@ namespace SolvoRa.Report.ReportService
                 {
                     // With no per-client split, all rows are merged into one document. Every row
                     // becomes its own section in a single PDF.
-                    mergedServer.CalculateDocumentVariable += documentServer_CalculateDocumentVariable; moDocRows = lstData;
+                    mergedServer.CalculateDocumentVariable += documentServer_CalculateDocumentVariable;
+                    moDocRows = lstData;
 
                     if (lcSelection == "SELECTION_1")
                         documentServer.Options.MailMerge.DataSource = lstData;

@@ -17,7 +17,10 @@ namespace FenraTo.Web.Reports
 
         public PlRow(DataRow toRow, string tcDownloadDir, string tcFromDate, string tcFilePath)
         {
-            moRow = toRow; mcDownloadDir = tcDownloadDir; mcFromDate = tcFromDate; mcFilePath = tcFilePath;
+            moRow = toRow;
+            mcDownloadDir = tcDownloadDir;
+            mcFromDate = tcFromDate;
+            mcFilePath = tcFilePath;
         }
 
         public void Generate()

@@ -48,9 +48,13 @@ namespace SolvoRa.Report.Report.CrossMonthComparision {
 				this.Detail = new DetailBand(),
 				this.GroupFooter1 = new GroupFooterBand(),
 				this.BottomMargin = new BottomMarginBand() });
-			this.xrTable1 = new XRTable(); this.xrTableRow1 = new XRTableRow();
-			this.xrTableCell1 = new XRTableCell(); this.xrTableCell2 = new XRTableCell(); this.xrTableCell3 = new XRTableCell();
-			this.xrTableCell4 = new XRTableCell(); this.xrTableCell5 = new XRTableCell();
+			this.xrTable1 = new XRTable();
+			this.xrTableRow1 = new XRTableRow();
+			this.xrTableCell1 = new XRTableCell();
+			this.xrTableCell2 = new XRTableCell();
+			this.xrTableCell3 = new XRTableCell();
+			this.xrTableCell4 = new XRTableCell();
+			this.xrTableCell5 = new XRTableCell();
 			this.xrTableCell1.DataBindings.Add(new XRBinding("Text", null, "Type"));
 			this.xrTableCell2.DataBindings.Add(new XRBinding("Text", null, "SaleQtyThisMonth"));
 			this.xrTableCell3.DataBindings.Add(new XRBinding("Text", null, "SaleAmtThisMonth"));

@@ -75,20 +75,48 @@ namespace SolvoRa.Report.Report.MainReport
                 this.xrRichText3, this.xrRichText5 });
             this.CalculatedFields.AddRange(new CalculatedField[] { this.calculatedField1 = new CalculatedField { Name = "calculatedField1" } });
             this.Bands.AddRange(new Band[] { this.Detail, this.TopMargin, this.BottomMargin, this.GroupHeader1, this.GroupFooter1, this.ReportFooter });
-            c0b51c5d4761249fbf7faa39844fb1530 = new XRTableCell(); c0b9a56a510ac1cc25531abc697b5830c = new XRTableCell(); c0fd129243fcbd24cc1daef300ca56d83 = new
-            XRTableCell(); c0ffadf7cb516adc7d1badfa4206146ec = new XRTableCell(); c213a07108e8100f1a444eaf0eef908d0 = new XRTableCell();
-            c23da66acbec437e2b9b641ba9eb3c0e5 = new XRTableCell(); c264028115bd34f4b3c6d3704e5a0fdbf = new XRTableCell(); c311d421b9b9dbf0356bd640d7affbdcb = new
-            XRTableCell(); c40266170cc085a72060cc012000330b8 = new XRTableCell(); c4fab0f85161d06eccbab8ace13b7b7de = new XRTableCell();
-            c52ccc7c5e0c20551cbb2d6e127a4474b = new XRTableCell(); c5ac0ab9460187c8c7e70ef36a7d2765a = new XRTableCell(); c5cb986a8ba116d0f5ec5dbdfd93045fe = new
-            XRTableCell(); c6937483495cde0547abab66ca59c30a4 = new XRTableCell(); c6cdf9cd6d3c196f4e54f2e292302d7ba = new XRTableCell();
-            c6d496b9c0a5c9e354e35f64f0a5dedce = new XRTableCell(); c710254d80f9d4d4ed253bccd57145b39 = new XRTableCell(); c73645ad6d27f8890e2e687b5a18cd5c5 = new
-            XRTableCell(); c77c54fc84d93abe45d72783b75446a23 = new XRTableCell(); c7bc341db2eb3f9441d861b704562cc22 = new XRTableCell();
-            c7be2eb486ff0e1a9f68b73fe18dc53fd = new XRTableCell(); c82faacfb8e4a84a1e65d583de6bd3b92 = new XRTableCell(); c8429e6d595489210b9649562fc87ad6a = new
-            XRTableCell(); c876d81bc5ac69f1ba46c4f42aa8c11ec = new XRTableCell(); c9742623b7e8b45683b6bd5a7f0a76d31 = new XRTableCell();
-            c9a7937e8d01e7500d6cea0aaf038f940 = new XRTableCell(); c9bd877b81f84710345834414d09b6c09 = new XRTableCell(); ca60811d28a03502bfe33003c75e1b203 = new
-            XRTableCell(); cadc995edbe5b57fbb34b40cc6e25af75 = new XRTableCell(); cbc852c4d7d950f1364c70af44cc60b35 = new XRTableCell();
-            cbce1fedb762b50d7296109233e6f9ade = new XRTableCell(); ccad5b6bb7faa6ef40487bba2e7f367fc = new XRTableCell(); cd2b00c3816dca2fb8c269ba6f7893e08 = new
-            XRTableCell(); cdcdbf37888357673bccdef4a191b09c7 = new XRTableCell(); cf8624f5ba56c70af7bd1ee906754fa1f = new XRTableCell();
+            c0b51c5d4761249fbf7faa39844fb1530 = new XRTableCell();
+            c0b9a56a510ac1cc25531abc697b5830c = new XRTableCell();
+            c0fd129243fcbd24cc1daef300ca56d83 = new
+            XRTableCell();
+            c0ffadf7cb516adc7d1badfa4206146ec = new XRTableCell();
+            c213a07108e8100f1a444eaf0eef908d0 = new XRTableCell();
+            c23da66acbec437e2b9b641ba9eb3c0e5 = new XRTableCell();
+            c264028115bd34f4b3c6d3704e5a0fdbf = new XRTableCell();
+            c311d421b9b9dbf0356bd640d7affbdcb = new
+            XRTableCell();
+            c40266170cc085a72060cc012000330b8 = new XRTableCell();
+            c4fab0f85161d06eccbab8ace13b7b7de = new XRTableCell();
+            c52ccc7c5e0c20551cbb2d6e127a4474b = new XRTableCell();
+            c5ac0ab9460187c8c7e70ef36a7d2765a = new XRTableCell();
+            c5cb986a8ba116d0f5ec5dbdfd93045fe = new
+            XRTableCell();
+            c6937483495cde0547abab66ca59c30a4 = new XRTableCell();
+            c6cdf9cd6d3c196f4e54f2e292302d7ba = new XRTableCell();
+            c6d496b9c0a5c9e354e35f64f0a5dedce = new XRTableCell();
+            c710254d80f9d4d4ed253bccd57145b39 = new XRTableCell();
+            c73645ad6d27f8890e2e687b5a18cd5c5 = new
+            XRTableCell();
+            c77c54fc84d93abe45d72783b75446a23 = new XRTableCell();
+            c7bc341db2eb3f9441d861b704562cc22 = new XRTableCell();
+            c7be2eb486ff0e1a9f68b73fe18dc53fd = new XRTableCell();
+            c82faacfb8e4a84a1e65d583de6bd3b92 = new XRTableCell();
+            c8429e6d595489210b9649562fc87ad6a = new
+            XRTableCell();
+            c876d81bc5ac69f1ba46c4f42aa8c11ec = new XRTableCell();
+            c9742623b7e8b45683b6bd5a7f0a76d31 = new XRTableCell();
+            c9a7937e8d01e7500d6cea0aaf038f940 = new XRTableCell();
+            c9bd877b81f84710345834414d09b6c09 = new XRTableCell();
+            ca60811d28a03502bfe33003c75e1b203 = new
+            XRTableCell();
+            cadc995edbe5b57fbb34b40cc6e25af75 = new XRTableCell();
+            cbc852c4d7d950f1364c70af44cc60b35 = new XRTableCell();
+            cbce1fedb762b50d7296109233e6f9ade = new XRTableCell();
+            ccad5b6bb7faa6ef40487bba2e7f367fc = new XRTableCell();
+            cd2b00c3816dca2fb8c269ba6f7893e08 = new
+            XRTableCell();
+            cdcdbf37888357673bccdef4a191b09c7 = new XRTableCell();
+            cf8624f5ba56c70af7bd1ee906754fa1f = new XRTableCell();
         }
     }
 }

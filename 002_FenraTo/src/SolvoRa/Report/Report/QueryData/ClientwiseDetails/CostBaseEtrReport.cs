@@ -17,9 +17,17 @@ namespace SolvoRa.Report
             "lcFileName", "DashBoardObj", "CustomeParameter")
         {
             if (toUser != null) CurrentUser = toUser;
-            pcCompanyName = Parameters["pcCompanyName"]; lcFinancialYear = Parameters["lcFinancialYear"]; CompanyAdd1 = Parameters["CompanyAdd1"]; CompanyAdd2 = Parameters["CompanyAdd2"];
-            tcExchange = Parameters["tcExchange"]; tcBookType = Parameters["tcBookType"]; tdFromdate = Parameters["tdFromdate"]; tdTodate = Parameters["tdTodate"];
-            lcFileName = Parameters["lcFileName"]; DashBoardObj = Parameters["DashBoardObj"]; CustomeParameter = Parameters["CustomeParameter"];
+            pcCompanyName = Parameters["pcCompanyName"];
+            lcFinancialYear = Parameters["lcFinancialYear"];
+            CompanyAdd1 = Parameters["CompanyAdd1"];
+            CompanyAdd2 = Parameters["CompanyAdd2"];
+            tcExchange = Parameters["tcExchange"];
+            tcBookType = Parameters["tcBookType"];
+            tdFromdate = Parameters["tdFromdate"];
+            tdTodate = Parameters["tdTodate"];
+            lcFileName = Parameters["lcFileName"];
+            DashBoardObj = Parameters["DashBoardObj"];
+            CustomeParameter = Parameters["CustomeParameter"];
             this.DataSourceDemanded += CostBaseEtrReport_DataSourceDemanded;
         }
 

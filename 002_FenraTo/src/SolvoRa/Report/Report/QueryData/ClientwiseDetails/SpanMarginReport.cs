@@ -19,8 +19,13 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
         public SpanMarginReport(modUser toUser) : base("pcCompanyName", "pcAddress", "pcAddress1", "pCFinancialYear", "pdFromDate", "pcCriteria", "pdownloadname")
         {
             if (toUser != null) CurrentUser = toUser;
-            CompanyName = Parameters["pcCompanyName"]; Address1 = Parameters["pcAddress"]; Address2 = Parameters["pcAddress1"]; FinYear = Parameters["pCFinancialYear"];
-            TxnDate = Parameters["pdFromDate"]; CustomeParameter = Parameters["pcCriteria"]; FileName = Parameters["pdownloadname"];
+            CompanyName = Parameters["pcCompanyName"];
+            Address1 = Parameters["pcAddress"];
+            Address2 = Parameters["pcAddress1"];
+            FinYear = Parameters["pCFinancialYear"];
+            TxnDate = Parameters["pdFromDate"];
+            CustomeParameter = Parameters["pcCriteria"];
+            FileName = Parameters["pdownloadname"];
             lcFolder = BLL.bllBase.getDownloadPath("");
             this.DataSourceDemanded += SpanMarginReport_DataSourceDemanded;
         }

@@ -58,13 +58,22 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
             this.lblFilteredCriteria = NewLabel(0F, 36F, 450F);
             this.lblCriteria = NewLabel(0F, 52F, 450F);
             this.topLine = new XRLine { LocationFloat = new DevExpress.Utils.PointFloat(0F, 70F), SizeF = new System.Drawing.SizeF(630F, 2F), Visible = false };
-            this.totalHeader = NewLabel(0F, 0F, 200F, "Total"); this.totalHeader.Visible = false;
+            this.totalHeader = NewLabel(0F, 0F, 200F, "Total");
+            this.totalHeader.Visible = false;
             this.panel1 = new XRPanel { LocationFloat = new DevExpress.Utils.PointFloat(0F, 72F), SizeF = new System.Drawing.SizeF(630F, 16F) };
             this.panel1.Controls.Add(this.totalHeader);
-            this.lbl1 = NewLabel(0F, 0F, 100F, "Scrip"); this.lbl2 = NewLabel(100F, 0F, 100F, "Name"); this.lbl3 = NewLabel(200F, 0F, 100F, "Client");
-            this.lbl4 = NewLabel(300F, 0F, 100F); this.lbl5 = NewLabel(400F, 0F, 100F); this.lbl6 = NewLabel(500F, 0F, 100F);
-            this.lbl7 = NewLabel(0F, 0F, 100F); this.lbl8 = NewLabel(100F, 0F, 100F); this.lbl9 = NewLabel(200F, 0F, 100F);
-            this.lbl10 = NewLabel(300F, 0F, 100F); this.lbl11 = NewLabel(400F, 0F, 100F); this.lbl12 = NewLabel(500F, 0F, 100F);
+            this.lbl1 = NewLabel(0F, 0F, 100F, "Scrip");
+            this.lbl2 = NewLabel(100F, 0F, 100F, "Name");
+            this.lbl3 = NewLabel(200F, 0F, 100F, "Client");
+            this.lbl4 = NewLabel(300F, 0F, 100F);
+            this.lbl5 = NewLabel(400F, 0F, 100F);
+            this.lbl6 = NewLabel(500F, 0F, 100F);
+            this.lbl7 = NewLabel(0F, 0F, 100F);
+            this.lbl8 = NewLabel(100F, 0F, 100F);
+            this.lbl9 = NewLabel(200F, 0F, 100F);
+            this.lbl10 = NewLabel(300F, 0F, 100F);
+            this.lbl11 = NewLabel(400F, 0F, 100F);
+            this.lbl12 = NewLabel(500F, 0F, 100F);
             this.panel2 = new XRPanel { LocationFloat = new DevExpress.Utils.PointFloat(0F, 88F), SizeF = new System.Drawing.SizeF(630F, 16F) };
             this.panel2.Controls.AddRange(new XRControl[] { this.lbl1, this.lbl2, this.lbl3, this.lbl4, this.lbl5, this.lbl6 });
             this.panel3 = new XRPanel { LocationFloat = new DevExpress.Utils.PointFloat(0F, 104F), SizeF = new System.Drawing.SizeF(630F, 0F) };
@@ -73,10 +82,12 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
             this.xrLabel1 = NewLabel(630F, 72F, 60F);
             this.PageHeader.Controls.AddRange(new XRControl[] { this.picCompLogo, this.xrLabel2, this.xrLabel3, this.objRunDateStr, this.objRunDate, this.objRuntimeStr, this.objRuntime, this.lblFilteredCriteria, this.lblCriteria, this.topLine, this.panel1, this.panel2, this.panel3, this.lblTrades, this.xrLabel1 });
 
-            this.groupHeader1 = NewLabel(0F, 0F, 200F); this.groupHeader1.Visible = false;
+            this.groupHeader1 = NewLabel(0F, 0F, 200F);
+            this.groupHeader1.Visible = false;
             this.GroupHeader1.Controls.Add(this.groupHeader1);
             this.GroupHeader1.GroupFields.Add(new GroupField("XGroupCode"));
-            this.groupHeader2 = NewLabel(0F, 0F, 200F); this.groupHeader2.Visible = false;
+            this.groupHeader2 = NewLabel(0F, 0F, 200F);
+            this.groupHeader2.Visible = false;
             this.xrLabel15 = NewLabel(200F, 0F, 150F);
             this.xrLabel12 = NewLabel(350F, 0F, 280F);
             this.GroupHeader2.Controls.AddRange(new XRControl[] { this.groupHeader2, this.xrLabel15, this.xrLabel12 });
@@ -91,8 +102,11 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
 
             this.topLine2 = new XRLine { LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F), SizeF = new System.Drawing.SizeF(630F, 2F) };
             this.xrLabel11 = NewLabel(0F, 2F, 300F);
-            this.totalRow = NewLabel(300F, 2F, 0F); this.totalRow.Visible = false;
-            this.totalCol = NewLabel(0F, 0F, 0F); this.totalCol1 = NewLabel(0F, 0F, 0F); this.totalCol2 = NewLabel(0F, 0F, 0F);
+            this.totalRow = NewLabel(300F, 2F, 0F);
+            this.totalRow.Visible = false;
+            this.totalCol = NewLabel(0F, 0F, 0F);
+            this.totalCol1 = NewLabel(0F, 0F, 0F);
+            this.totalCol2 = NewLabel(0F, 0F, 0F);
             this.totalPanel = new XRPanel { LocationFloat = new DevExpress.Utils.PointFloat(300F, 2F), SizeF = new System.Drawing.SizeF(330F, 16F) };
             this.totalPanel.Controls.AddRange(new XRControl[] { this.totalCol, this.totalCol1, this.totalCol2 });
             this.GroupFooter1.Controls.AddRange(new XRControl[] { this.topLine2, this.xrLabel11, this.totalRow, this.totalPanel });

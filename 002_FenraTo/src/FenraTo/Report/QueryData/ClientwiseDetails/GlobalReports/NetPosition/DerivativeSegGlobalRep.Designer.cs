@@ -60,8 +60,10 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
             this.xrPageInfo10 = new XRPageInfo { LocationFloat = new DevExpress.Utils.PointFloat(600F, 0F), SizeF = new System.Drawing.SizeF(90F, 16F), PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime, TextFormatString = "{0:dd/MM/yyyy}" };
             this.xrLabel2 = NewLabel(560F, 16F, 40F, "Time :");
             this.xrPageInfo14 = new XRPageInfo { LocationFloat = new DevExpress.Utils.PointFloat(600F, 16F), SizeF = new System.Drawing.SizeF(90F, 16F), PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime, TextFormatString = "{0:HH:mm}" };
-            this.xrLabel115 = NewLabel(90F, 48F, 200F); this.xrLabel115.Visible = false;
-            this.xrLabel116 = NewLabel(290F, 48F, 200F); this.xrLabel116.Visible = false;
+            this.xrLabel115 = NewLabel(90F, 48F, 200F);
+            this.xrLabel115.Visible = false;
+            this.xrLabel116 = NewLabel(290F, 48F, 200F);
+            this.xrLabel116.Visible = false;
             this.lblOrderNoCaption = NewLabel(0F, 80F, 110F, "Model");
             this.xrLabel12 = NewLabel(110F, 80F, 110F, "Client");
             this.xrLabel11 = NewLabel(220F, 80F, 110F);
@@ -69,7 +71,8 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
             this.xrLabel80 = NewLabel(440F, 80F, 110F, "Qty");
             this.PageHeader.Controls.AddRange(new XRControl[] { this.xrPictureBox1, this.xrLabel1, this.xrLabel3, this.xrLabel4, this.xrLabel28, this.xrPageInfo10, this.xrLabel2, this.xrPageInfo14, this.xrLabel115, this.xrLabel116, this.lblOrderNoCaption, this.xrLabel12, this.xrLabel11, this.xrLabel41, this.xrLabel80 });
 
-            this.lblGroupTitle = NewLabel(0F, 0F, 150F); this.lblGroupTitle.Visible = false;
+            this.lblGroupTitle = NewLabel(0F, 0F, 150F);
+            this.lblGroupTitle.Visible = false;
             this.lblTotalcolumn = NewLabel(150F, 0F, 150F);
             this.lblshare = NewLabel(300F, 0F, 100F);
             this.lblOrderDate = NewLabel(400F, 0F, 100F);

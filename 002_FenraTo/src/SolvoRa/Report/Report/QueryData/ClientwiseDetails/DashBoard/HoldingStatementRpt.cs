@@ -52,8 +52,14 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.DashBoard
                 this.PageHeader.Controls.Add(loLabel);
             }
             // Header values PrePrintedHeader clears for pre-printed stationery.
-            TradingAccNo = new Parameter(); FromDate = new Parameter(); ToDate = new Parameter(); BoAcNo = new Parameter();
-            ClientType = new Parameter(); Tel = new Parameter(); Fax = new Parameter(); Email = new Parameter();
+            TradingAccNo = new Parameter();
+            FromDate = new Parameter();
+            ToDate = new Parameter();
+            BoAcNo = new Parameter();
+            ClientType = new Parameter();
+            Tel = new Parameter();
+            Fax = new Parameter();
+            Email = new Parameter();
             XRTableRow loRow = new XRTableRow();
             foreach (string lcField in new[] { "BOID", "ISIN", "ScripName", "Quantity" })
             {

@@ -46,7 +46,9 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports {
 				this.groupFooterBand2 = new GroupFooterBand(),
 				this.pageFooterBand1 = new PageFooterBand(),
 				this.BottomMargin = new BottomMarginBand() });
-			this.xrLabel17 = new XRLabel(); this.xrLabel18 = new XRLabel(); this.xrLabel19 = new XRLabel();
+			this.xrLabel17 = new XRLabel();
+			this.xrLabel18 = new XRLabel();
+			this.xrLabel19 = new XRLabel();
 			this.xrLabel17.DataBindings.Add(new XRBinding("Text", null, "partyName"));
 			this.xrLabel18.DataBindings.Add(new XRBinding("Text", null, "securityName"));
 			this.xrLabel17.WidthF = this.xrLabel18.WidthF = 200F;
