@@ -218,7 +218,6 @@ namespace DevExpress.XtraReports.UI
         public string Name { get; set; }
         public string Condition { get; set; } = "";
         public object DataSource { get; set; }
-        public string DataMember { get; set; } = "";
         public Formatting Formatting { get; } = new Formatting();
     }
 
@@ -231,10 +230,7 @@ namespace DevExpress.XtraReports.UI
     {
         public CalculatedField() { }
         public string Name { get; set; }
-        public string DisplayName { get; set; }
         public string Expression { get; set; } = "";
-        public object DataSource { get; set; }
-        public string DataMember { get; set; } = "";
     }
 
     public class CalculatedFieldCollection : Collection<CalculatedField>
@@ -326,7 +322,6 @@ namespace DevExpress.XtraReports.UI
         public bool Multiline { get; set; }
         public bool AutoWidth { get; set; }
         public bool KeepTogether { get; set; }
-        public float Dpi { get; set; } = 100;
         public PaddingInfo SnapLineMargin { get; set; }
         public float Angle { get; set; }
         public string StyleName { get; set; } = "";

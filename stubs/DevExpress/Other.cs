@@ -72,7 +72,6 @@ namespace DevExpress.XtraRichEdit.API.Native
         public MergeMode MergeMode { get; set; } = MergeMode.NewParagraph;
         public bool HeaderFooterLinkToPrevious { get; set; } = true;
         public object DataSource { get; set; }
-        public string DataMember { get; set; }
     }
 }
 
@@ -100,7 +99,7 @@ namespace DevExpress.XtraRichEdit
         public bool Handled { get; set; }
     }
 
-    public class RichEditMailMergeOptions { public object DataSource { get; set; } public string DataMember { get; set; } }
+    public class RichEditMailMergeOptions { public object DataSource { get; set; } }
     public class RichEditDocumentServerOptions { public RichEditMailMergeOptions MailMerge { get; } = new RichEditMailMergeOptions(); }
 
     /// <summary>A document held as text; mail merge fills «Field» / MERGEFIELD Field / DOCVARIABLE name markers.</summary>

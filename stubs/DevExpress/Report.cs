@@ -136,7 +136,6 @@ namespace DevExpress.XtraReports.UI
         }
         public void ExportToXls(string path) => ExportToXls(path, null);
         public void ExportToXls(string path, XlsExportOptions options) { using (var fs = File.Create(path)) ExportToXls(fs, options); }
-        public void ExportToXls(Stream stream) => ExportToXls(stream, null);
         public void ExportToXls(Stream stream, XlsExportOptions options)
         {
             EnsureDocument();
