@@ -41,7 +41,9 @@ namespace FenraTo.MyService.Tests
                  "(@F, 'C2', 'Client Two', 'MB3', date '2024-04-06', 'MCX', -30, 'COM'), (@F, 'C2', 'Client Two', 'NB1', date '2024-04-06', 'NSE', 1000, 'CASH')");
             var loCriteria = new NotionalPrfLossFilterCriteria { OOWNCODE = "C1", OptionParam = "B2BDownload", TransactionDate = new DateTime(2024, 4, 6), FinEndDate = new DateTime(2025, 3, 31) };
             var loService = new SolvoRa.Report.ReportService.MyService { FileExt = ".PDF" };   // as the mobile service sets it
-            List<GetSebiRegJurisdiction> loSebi; List<CashTransactionSegSC> loSummary; bool llCash, llDer;
+            List<GetSebiRegJurisdiction> loSebi;
+            List<CashTransactionSegSC> loSummary;
+            bool llCash, llDer;
 
             string lcPdf = loService.ExportClientBillRpt(1, "", 1, "", 0, 0, 0, 1, 7, "", "", "", "", false, "", "", "", "", "", "", 1, loCriteria, 0,
                 new DateTime(2024, 4, 1), new DateTime(2024, 4, 30), out loSebi, out loSummary, 0, "", out llCash, out llDer, loCriteria, 0);
