@@ -164,7 +164,6 @@ namespace FenraTo.Duplex.Tests
             loLists[0].ListItem = Packed(new List<modOpeningLetter> { new modOpeningLetter { SNAME = "Shah", CDPCODE = "", PANGIR = "ABCDE1234F" }, new modOpeningLetter { SNAME = "Rao", CDPCODE = "", PANGIR = "PQRST6789K" } });
             loLists[4].ListItem = Packed(new List<modOpeningLetter> { new modOpeningLetter { CDPCODE = goUser.FirmNumber + "A", PANGIR = "ABCDE1234F" }, new modOpeningLetter { CDPCODE = goUser.FirmNumber + "B", PANGIR = "PQRST6789K" } });
             File.WriteAllBytes(Download(goUser.FirmNumber + "open.bin"), Packed(loLists));
-            Directory.CreateDirectory(Download("PDF"));
 
             List<ReportStatus> loStatus = Statuses(Call(s => s.getDocument(goUser.FirmNumber + "open.bin", "Send Opening Letter", "", 0, 0, 0, 0, "", "")).Single());
 

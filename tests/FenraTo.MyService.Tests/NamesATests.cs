@@ -75,8 +75,6 @@ namespace FenraTo.MyService.Tests
             Exec("delete from sauda where firmnumber = @F");
             Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
                  "(@F, 'C1', date '2024-05-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'C1', date '2024-05-02', 'NSE', 'TCS', 'S', 5, 200), (@F, 'C2', date '2024-05-02', 'NSE', 'INFY', 'B', 1, 100)");
-            Directory.CreateDirectory(BLL.bllBase.getDownloadPath("", false) + "Report/DAT");
-            Directory.CreateDirectory(BLL.bllBase.getDownloadPath("", false) + "PDF");
 
             string lcPdf = new SolvoRa.Report.ReportService.MyService().ExporttransactionRpt(new NotionalPrfLossFilterCriteria { FormType = FormTypeName.ALL, EntireAccounts = 1, TransactionDate = new DateTime(2024, 5, 2) });
 

@@ -63,7 +63,6 @@ namespace FenraTo.MyService.Tests
             Exec("insert into ldclientbill (firmnumber, oowncode, cclientname, cbillnumber, dbilldate, cexch, namount, csegment) values " +
                  "(@F, 'N1', 'Client One', 'MB1', date '2024-04-05', 'MCX', 120, 'COM'), (@F, 'N1', 'Client One', 'MB2', date '2024-04-06', 'MCX', 80, 'COM'), " +
                  "(@F, 'N2', 'Client Two', 'MB3', date '2024-04-06', 'MCX', -30, 'COM')");
-            Directory.CreateDirectory(BLL.bllBase.getDownloadPath("") + "~/Downloads/b2bdownload");
             var loService = new SolvoRa.Report.ReportService.MyService();
             System.Collections.Generic.List<Model.GetSebiRegJurisdiction> loSebi;
             System.Collections.Generic.List<Model.CashTransactionSegSC> loSummary;
