@@ -9,7 +9,7 @@ CREATE TABLE IF NOT EXISTS tbliesubbranch (nfirmnumber numeric);
 ALTER TABLE tbliesubbranch ADD COLUMN IF NOT EXISTS coperator varchar(30), ADD COLUMN IF NOT EXISTS cbranchcode varchar(10), ADD COLUMN IF NOT EXISTS callowdplogin char(1);
 
 CREATE TABLE IF NOT EXISTS tblcompany (nfirmnumber numeric);
-ALTER TABLE tblcompany ADD COLUMN IF NOT EXISTS ndpid numeric, ADD COLUMN IF NOT EXISTS cdptype varchar(5);
+ALTER TABLE tblcompany ADD COLUMN IF NOT EXISTS ndpid integer, ADD COLUMN IF NOT EXISTS cdptype varchar(5);
 CREATE TABLE IF NOT EXISTS tblbrmast (nfirmnumber numeric);
 ALTER TABLE tblbrmast ADD COLUMN IF NOT EXISTS cbranchcode varchar(10), ADD COLUMN IF NOT EXISTS cbranchname varchar(60), ADD COLUMN IF NOT EXISTS cbranchaddress1 varchar(60), ADD COLUMN IF NOT EXISTS cbranchaddress2 varchar(60), ADD COLUMN IF NOT EXISTS cbranchaddress3 varchar(60), ADD COLUMN IF NOT EXISTS cbranchcity varchar(40), ADD COLUMN IF NOT EXISTS cbranchstate varchar(40), ADD COLUMN IF NOT EXISTS cbranchcountry varchar(40), ADD COLUMN IF NOT EXISTS cbranchzip varchar(10), ADD COLUMN IF NOT EXISTS cbranchphone1 varchar(20), ADD COLUMN IF NOT EXISTS cbranchfax varchar(20), ADD COLUMN IF NOT EXISTS cbranchemail varchar(60), ADD COLUMN IF NOT EXISTS crocode varchar(10);
 CREATE TABLE IF NOT EXISTS tblfamily (nfirmnumber numeric);

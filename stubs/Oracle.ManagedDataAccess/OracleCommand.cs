@@ -8,7 +8,8 @@
 //   its OUT columns fill the Output parameters by name, else in order;
 //   a RefCursor output is fetched (FETCH ALL) into a result set of the reader;
 // - readers are read to the end at once, so several can stay open on one connection as in Oracle;
-//   numbers come back as decimal and unquoted column names in upper case, as Oracle gives them;
+//   whole numbers (smallint, integer, bigint) come back as Int16/Int32/Int64, as Oracle gives NUMBER(p,0) of
+//   p < 5/10/19, other numbers as decimal, and unquoted column names in upper case, as Oracle gives them;
 // - the words SYSDATE and MINUS become orafce's oracle.sysdate() and EXCEPT, UTL_INADDR.GET_HOST_ADDRESS
 //   the server's address host(inet_server_addr()); other Oracle SQL is
 //   sent as written (orafce gives nvl, decode, dual, to_date, add_months, ...).
@@ -141,14 +142,14 @@ namespace Oracle.ManagedDataAccess.Client
                     if (lcName == lcName.ToLowerInvariant()) lcName = lcName.ToUpperInvariant();
                     string lcUnique = lcName;
                     for (int j = 1; loTable.Columns.Contains(lcUnique); j++) lcUnique = lcName + j;
-                    loTable.Columns.Add(lcUnique, IsNumber(toReader.GetFieldType(i)) ? typeof(decimal) : toReader.GetFieldType(i));
+                    loTable.Columns.Add(lcUnique, IsNumber(toReader.GetFieldType(i)) && !IsWhole(toReader.GetFieldType(i)) ? typeof(decimal) : toReader.GetFieldType(i));
                 }
                 var laValues = new object[toReader.FieldCount];
                 while (toReader.Read())
                 {
                     toReader.GetValues(laValues);
                     for (int i = 0; i < laValues.Length; i++)
-                        if (!(laValues[i] is DBNull) && IsNumber(laValues[i].GetType())) laValues[i] = Convert.ToDecimal(laValues[i], CultureInfo.InvariantCulture) / 1.000000000000000000000000000000000m; // no trailing zeros, as Oracle's NUMBER
+                        if (!(laValues[i] is DBNull) && IsNumber(laValues[i].GetType()) && !IsWhole(laValues[i].GetType())) laValues[i] = Convert.ToDecimal(laValues[i], CultureInfo.InvariantCulture) / 1.000000000000000000000000000000000m; // no trailing zeros, as Oracle's NUMBER
                     loTable.Rows.Add(laValues);
                 }
                 loTable.AcceptChanges();
@@ -166,6 +167,8 @@ namespace Oracle.ManagedDataAccess.Client
                 default: return false;
             }
         }
+
+        static bool IsWhole(Type toType) => toType == typeof(short) || toType == typeof(int) || toType == typeof(long);
 
         /// <summary>The Npgsql command for one run: SQL with binds renamed @p0.., values converted.</summary>
         NpgsqlCommand Build(int tnRow)
@@ -190,7 +193,8 @@ namespace Oracle.ManagedDataAccess.Client
             }
 
             var laNames = new List<string>();
-            string lcSql = Rewrite(CommandText ?? "", laNames);
+            var laText = new HashSet<int>();
+            string lcSql = Rewrite(CommandText ?? "", laNames, laText);
             if (!BindByName && laItems.Count > 0 && laItems.Count != laNames.Count)
                 throw new OracleException(1008, "ORA-01008: not all variables bound");
             var loDistinct = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
@@ -207,22 +211,29 @@ namespace Oracle.ManagedDataAccess.Client
                 loText.Replace("\u0001" + i + "\u0001", "@" + lcName);
             }
             if (!BindByName && laItems.Count > 0)
-                for (int i = 0; i < laItems.Count; i++) loCommand.Parameters.Add(ToNpgsql("p" + i, laItems[i], tnRow));
+                for (int i = 0; i < laItems.Count; i++) loCommand.Parameters.Add(ToNpgsql("p" + i, laItems[i], tnRow, laText.Contains(i)));
             else
                 foreach (var loPair in loDistinct)
                 {
                     int lnIndex = moParameters.IndexOf(loPair.Key);
                     if (lnIndex < 0) throw new OracleException(1008, "ORA-01008: not all variables bound");
-                    loCommand.Parameters.Add(ToNpgsql("n" + loPair.Value, laItems[lnIndex], tnRow));
+                    bool lbText = false;
+                    for (int i = 0; i < laNames.Count; i++) lbText |= laText.Contains(i) && string.Equals(laNames[i], loPair.Key, StringComparison.OrdinalIgnoreCase);
+                    loCommand.Parameters.Add(ToNpgsql("n" + loPair.Value, laItems[lnIndex], tnRow, lbText));
                 }
             loCommand.CommandText = loText.ToString();
             return loCommand;
         }
 
-        /// <summary>Marks every ':name' bind outside literals and comments as \u0001i\u0001.</summary>
-        static string Rewrite(string tcSql, List<string> taNames)
+        /// <summary>
+        /// Marks every ':name' bind outside literals and comments as \u0001i\u0001; taText gets the binds
+        /// that stand as arguments of nvl, nvl2 or decode.
+        /// </summary>
+        static string Rewrite(string tcSql, List<string> taNames, HashSet<int> taText)
         {
             var loOut = new StringBuilder();
+            var laCalls = new Stack<bool>();
+            string lcLast = "";
             int n = tcSql.Length;
             for (int i = 0; i < n; i++)
             {
@@ -239,6 +250,7 @@ namespace Oracle.ManagedDataAccess.Client
                 {
                     int j = i + 1;
                     while (j < n && (char.IsLetterOrDigit(tcSql[j]) || tcSql[j] == '_' || tcSql[j] == '$' || tcSql[j] == '#')) j++;
+                    if (laCalls.Count > 0 && laCalls.Peek()) taText.Add(taNames.Count);
                     loOut.Append('\u0001').Append(taNames.Count).Append('\u0001');
                     taNames.Add(tcSql.Substring(i + 1, j - i - 1));
                     i = j - 1;
@@ -257,12 +269,21 @@ namespace Oracle.ManagedDataAccess.Client
                         i = j + 16;
                         continue;
                     }
+                    lcLast = lcWord;
                     loOut.Append(lcWord.Equals("SYSDATE", StringComparison.OrdinalIgnoreCase) && (j >= n || tcSql[j] != '(') ? "oracle.sysdate()"
                         : lcWord.Equals("MINUS", StringComparison.OrdinalIgnoreCase) ? "EXCEPT" : lcWord);
                     i = j - 1;
                     continue;
                 }
-                else { loOut.Append(c); continue; }
+                else
+                {
+                    // Which call each open bracket belongs to: the binds of nvl/decode go as text.
+                    if (c == '(') laCalls.Push(lcLast.Equals("nvl", StringComparison.OrdinalIgnoreCase) || lcLast.Equals("nvl2", StringComparison.OrdinalIgnoreCase) || lcLast.Equals("decode", StringComparison.OrdinalIgnoreCase));
+                    if (c == ')' && laCalls.Count > 0) laCalls.Pop();
+                    if (!char.IsWhiteSpace(c)) lcLast = "";
+                    loOut.Append(c);
+                    continue;
+                }
                 if (lnEnd < 0) lnEnd = n - 1;
                 loOut.Append(tcSql, i, lnEnd - i + 1);
                 i = lnEnd;
@@ -271,14 +292,15 @@ namespace Oracle.ManagedDataAccess.Client
         }
 
         /// <summary>
-        /// Text goes untyped, so PostgreSQL types it from where it stands (as Oracle converts it);
+        /// Text goes untyped, so PostgreSQL types it from where it stands (as Oracle converts it), but as text
+        /// where it is an argument of nvl/decode (tbText), which PostgreSQL cannot pick over untyped values;
         /// numbers go as numeric, dates as timestamp, raw bytes as bytea. An empty string is NULL.
         /// </summary>
-        NpgsqlParameter ToNpgsql(string tcName, OracleParameter toParam, int tnRow)
+        NpgsqlParameter ToNpgsql(string tcName, OracleParameter toParam, int tnRow, bool tbText = false)
         {
             object loValue = toParam.Value;
             if (ArrayBindCount > 0 && loValue is Array laArray && !(loValue is byte[])) loValue = laArray.GetValue(tnRow);
-            var loParam = new NpgsqlParameter(tcName, NpgsqlDbType.Unknown);
+            var loParam = new NpgsqlParameter(tcName, tbText && toParam.OracleDbType == OracleDbType.Varchar2 ? NpgsqlDbType.Text : NpgsqlDbType.Unknown);
             if (loValue == null || loValue is DBNull || loValue is string lcEmpty && lcEmpty.Length == 0) { loParam.Value = DBNull.Value; return loParam; }
             // A procedure's inputs go untyped too: PostgreSQL picks the function by name and count
             // and takes each value as the type of its argument, as Oracle converts to the declared type.
@@ -302,6 +324,7 @@ namespace Oracle.ManagedDataAccess.Client
                     loParam.Value = loValue;
                     break;
                 default:
+                    if (tbText) loParam.NpgsqlDbType = NpgsqlDbType.Text;
                     loParam.Value = loValue is DateTime ldDate ? ldDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) : Convert.ToString(loValue, CultureInfo.InvariantCulture);
                     break;
             }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Compression;
 using System.Net;
 using System.Text;
 using System.Web.Script.Serialization;
@@ -65,7 +66,7 @@ namespace WhatsAppMessApi.Tests
             Exec("insert into tblfirmcreation (cuserfirmcode, cfirmname, caddress1, cstartfinancialyear, cendfinancialyear) values (:1, 'Marvel Shares', 'Fort', '2024', '2025')", Firm);
             foreach (var loClient in new[] { new[] { "WA001", "9811100001", "Ravi", "Active" }, new[] { "WA002", "9811100002", "Asha", "Active" }, new[] { "WA003", "9811100002", "Asha", "Dormant" } })
             {
-                Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, brcode, ctermcode) values (:1, :2, :3, '01', :4)", Firm, loClient[0], loClient[2] + " Kumar", loClient[0]);
+                Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, brcode, ctermcode) values (:1, :2, :3, '01', :4)", Firm, loClient[0], loClient[2] + " Kumar", "T" + loClient[0]);
                 Exec("insert into accountaddressdetail (firmnumber, oowncode, mobile, prefix, cfirstname, clastname) values (:1, :2, :3, 'Mr', :4, 'Kumar')", Firm, loClient[0], loClient[1], loClient[2]);
                 Exec("insert into accountgensplit (firmnumber, oowncode, cstatus) values (:1, :2, :3)", Firm, loClient[0], loClient[3]);
             }
@@ -147,6 +148,43 @@ namespace WhatsAppMessApi.Tests
             // The position engine (004) and the DP login (007) stay behind their licence checks: both refuse.
             Assert.Equal(400, Post("919811100001", "DERIPOSITION").Item1);
             Assert.Equal(400, Post("919811100001", "NSDLHOLDING").Item1);
+        }
+
+        [Fact]
+        public void Con_AnswersALinkToTheStoredNoteOfTheDay()
+        {
+            // The day's contract and its note as the firm stores it: a zip holding the PDF of the same name.
+            var loZip = new MemoryStream();
+            using (var loArchive = new ZipArchive(loZip, ZipArchiveMode.Create, true))
+            using (var loWriter = new StreamWriter(loArchive.CreateEntry("CN_20240514_WA001_NSE88_1.pdf").Open()))
+                loWriter.Write("%PDF-1.4 contract 88");
+            WebhookFixture.Exec("delete from exgroup where firmnumber = :1", WebhookFixture.Firm);
+            WebhookFixture.Exec("delete from tblscannedimage where cfirmnumber = :1", WebhookFixture.Firm);
+            WebhookFixture.Exec("insert into exgroup (firmnumber, code, groupcode, booktype) values (:1, 'NSE', 'N', 'NORMAL')", WebhookFixture.Firm);
+            WebhookFixture.Exec("insert into contract (firmnumber, code, exchange, egroup, vallan, contract, contractdate, nfinancialyear, nproductcode) values (:1, 'WA001', 'NSE', 'N', '5', '88', to_date('14/05/2024','dd/mm/yyyy'), 2024, 1)", WebhookFixture.Firm);
+            WebhookFixture.Exec("insert into tblscannedimage (cfirmnumber, cclientcode, cfilename, pscannedimage) values (:1, 'WA001', 'CN_20240514_WA001_NSE88_1.zip', :2)", WebhookFixture.Firm, loZip.ToArray());
+
+            string lcLink = WebhookFixture.Url + "DownLoad/CN_20240514_WA001_NSE88_1.pdf";
+            Assert.Equal("*Click Below Link to Download Contract*" + Environment.NewLine + lcLink + Environment.NewLine, Post("919811100001", "CON 14/05/24").Item3);
+            Assert.Equal("%PDF-1.4 contract 88", new WebClient().DownloadString(lcLink));
+        }
+
+        [Fact]
+        public void Command_LeavesItsRowInTheAccessLog()
+        {
+            WebhookFixture.Exec("delete from tbloptionaccess where cfirmnumber = :1 and coperator = 'WA001' and cmenuname = 'Account Status'", WebhookFixture.Firm);
+            Post("919811100001", "STATUS");
+            var loTable = new System.Data.DataTable();
+            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
+            {
+                loConn.Open();
+                var loCommand = new OracleCommand("select clogincomputer, naccessedfrom from tbloptionaccess where cfirmnumber = :1 and coperator = 'WA001' and cmenuname = 'Account Status'", loConn);
+                loCommand.Parameters.Add(new OracleParameter("p", WebhookFixture.Firm));
+                new OracleDataAdapter(loCommand).Fill(loTable);
+            }
+            Assert.Single(loTable.Rows);
+            Assert.Equal("127.0.0.1", loTable.Rows[0]["clogincomputer"]);
+            Assert.Equal(10m, loTable.Rows[0]["naccessedfrom"]);
         }
 
         [Fact]

@@ -25,9 +25,9 @@ namespace BusinessLogicLayer
             string lcSql = "Select tblclmast.cClientBoid, tblclmast.cClientName, nvl(tblclmast.cBranchCode,' ') as cBranchCode, "
                 + "nvl(tblclmast.cFamilyCode,' ') as cFamilyCode, tblclmast.cLdClientCode, tblboholdingnew.cIsinCode, "
                 + "nvl(tblisin.cIsinShortName,' ') as cIsinShortName, tblboholdingnew.nHoldingQty, tblboholdingnew.dHoldingDate "
-                + "from tblboholdingnew, tblclmast, tblisin "
+                + "from tblboholdingnew left join tblisin on tblisin.cIsinCode = tblboholdingnew.cIsinCode, tblclmast "
                 + "Where tblboholdingnew.nFirmnumber = :pFirm and tblclmast.nFirmnumber = tblboholdingnew.nFirmnumber "
-                + "and tblclmast.cClientBoid = tblboholdingnew.cClientBoid and tblisin.cIsinCode(+) = tblboholdingnew.cIsinCode "
+                + "and tblclmast.cClientBoid = tblboholdingnew.cClientBoid "
                 + "and tblboholdingnew.cClientBoid between :pFromClient and :pToClient "
                 + "and trunc(tblboholdingnew.dHoldingDate) = :pHoldingDate Order By 1, 6";
             // The login carries the password as Base64 of its UTF-16 bytes (ValuesController).

@@ -18,9 +18,11 @@ namespace SolvoRa.Report.ReportService
         [OperationContract]
         public byte[] getStanChartForm10DBPDF(string tcClientcode, string tcOperationType, string tcSegment, DateTime tdStartdate, DateTime tdEnddate, string p_UserName, string p_Password, string p_DataString, string p_FirmNumber, string p_FinancialYear, out string tcPDFFileName)
         {
-            // Form 10DB: the client's traded value per exchange for the period (Cash: sauda, else fosauda).
+            // Form 10DB: the traded value per exchange for the period (Cash: sauda, else fosauda) of the client whose
+            // terminal code (ldfibs.cTermCode, what the webhook passes) is tcClientcode.
             string lcSql = "Select exchcode as cExchcode, sum(quantity * final_rat1) as nTurnover from " + (tcSegment == "Cash" ? "sauda" : "fosauda")
-                + " Where firmnumber = :pFirm and oowncode = :pClient and dtoftran between :pFrom and :pTo Group By exchcode Order By 1";
+                + " Where firmnumber = :pFirm and oowncode in (Select oowncode From ldfibs Where firmnumber = :pFirm and ctermcode = :pClient)"
+                + " and dtoftran between :pFrom and :pTo Group By exchcode Order By 1";
             tcPDFFileName = Print005(lcSql, tcClientcode, tdStartdate, tdEnddate, p_UserName, p_Password, p_DataString, p_FirmNumber,
                 "Form No. 10DB", "Form10DB_" + tcClientcode.Trim(), "cExchcode", "nTurnover");
             return File.ReadAllBytes(tcPDFFileName);
