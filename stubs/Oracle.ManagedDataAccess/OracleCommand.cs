@@ -8,16 +8,18 @@
 //   its OUT columns fill the Output parameters by name, else in order;
 //   a RefCursor output is fetched (FETCH ALL) into a result set of the reader;
 // - readers are read to the end at once, so several can stay open on one connection as in Oracle;
-//   whole numbers (smallint, integer, bigint) come back as Int16/Int32/Int64, as Oracle gives NUMBER(p,0) of
-//   p < 5/10/19, other numbers as decimal, and unquoted column names in upper case, as Oracle gives them;
+//   whole-number columns (smallint, integer, bigint) come back as Int16/Int32/Int64, as Oracle gives NUMBER(p,0)
+//   of p < 5/10/19, other numbers (and computed values) as decimal, and unquoted column names in upper case, as Oracle gives them;
 // - the words SYSDATE and MINUS become orafce's oracle.sysdate() and EXCEPT, UTL_INADDR.GET_HOST_ADDRESS
 //   the server's address host(inet_server_addr()); other Oracle SQL is
 //   sent as written (orafce gives nvl, decode, dual, to_date, add_months, ...).
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Globalization;
+using System.Reflection;
 using System.Text;
 using Npgsql;
 using NpgsqlTypes;
@@ -136,20 +138,22 @@ namespace Oracle.ManagedDataAccess.Client
             do
             {
                 var loTable = new DataTable();
+                var laWhole = new bool[toReader.FieldCount];
                 for (int i = 0; i < toReader.FieldCount; i++)
                 {
+                    laWhole[i] = IsWhole(toReader.GetFieldType(i)) && IsColumn(toReader, i);
                     string lcName = toReader.GetName(i);
                     if (lcName == lcName.ToLowerInvariant()) lcName = lcName.ToUpperInvariant();
                     string lcUnique = lcName;
                     for (int j = 1; loTable.Columns.Contains(lcUnique); j++) lcUnique = lcName + j;
-                    loTable.Columns.Add(lcUnique, IsNumber(toReader.GetFieldType(i)) && !IsWhole(toReader.GetFieldType(i)) ? typeof(decimal) : toReader.GetFieldType(i));
+                    loTable.Columns.Add(lcUnique, IsNumber(toReader.GetFieldType(i)) && !laWhole[i] ? typeof(decimal) : toReader.GetFieldType(i));
                 }
                 var laValues = new object[toReader.FieldCount];
                 while (toReader.Read())
                 {
                     toReader.GetValues(laValues);
                     for (int i = 0; i < laValues.Length; i++)
-                        if (!(laValues[i] is DBNull) && IsNumber(laValues[i].GetType()) && !IsWhole(laValues[i].GetType())) laValues[i] = Convert.ToDecimal(laValues[i], CultureInfo.InvariantCulture) / 1.000000000000000000000000000000000m; // no trailing zeros, as Oracle's NUMBER
+                        if (!(laValues[i] is DBNull) && IsNumber(laValues[i].GetType()) && !laWhole[i]) laValues[i] = Convert.ToDecimal(laValues[i], CultureInfo.InvariantCulture) / 1.000000000000000000000000000000000m; // no trailing zeros, as Oracle's NUMBER
                     loTable.Rows.Add(laValues);
                 }
                 loTable.AcceptChanges();
@@ -169,6 +173,18 @@ namespace Oracle.ManagedDataAccess.Client
         }
 
         static bool IsWhole(Type toType) => toType == typeof(short) || toType == typeof(int) || toType == typeof(long);
+
+        /// <summary>
+        /// Whether field tnField is a table's column (Oracle gives computed numbers, such as count(*) or
+        /// decode(..,1,0), as NUMBER, that is decimal). Npgsql 4.1 keeps a field's table internal.
+        /// </summary>
+        static bool IsColumn(NpgsqlDataReader toReader, int tnField)
+        {
+            const BindingFlags lnFlags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+            object loRows = typeof(NpgsqlDataReader).GetField("RowDescription", lnFlags).GetValue(toReader);
+            object loField = ((IList)loRows.GetType().GetProperty("Fields", lnFlags).GetValue(loRows))[tnField];
+            return (uint)loField.GetType().GetProperty("TableOID", lnFlags).GetValue(loField) != 0;
+        }
 
         /// <summary>The Npgsql command for one run: SQL with binds renamed @p0.., values converted.</summary>
         NpgsqlCommand Build(int tnRow)
