@@ -22,7 +22,7 @@ namespace FenraTo.MyService.Tests
             File.WriteAllBytes(AppDomain.CurrentDomain.BaseDirectory + "/CacheControls/UserData.bin",
                 Serialization.Server.Serialize(new modUser
                 {
-                    UserName = "ldbo", Password = "ldbo", DataString = "LD", FirmNumber = cFirm, FinancialYear = "2024-25", BranchID = "HO",
+                    UserName = "ldbo", Password = "ldbo", DataString = "LD", FirmNumber = cFirm, FinancialYear = "2024-25", BranchID = "HO", CompanyAddress1 = "", CompanyAddress2 = "",
                     gRptSetting = new Model.Login.ReportSetting
                     {
                         Mode = "", PageTitleFC = "#000080", PageHeaderLableFC = "#000000", PageHeaderLableBC = "#C0C0C0",

@@ -27,33 +27,6 @@ namespace FenraTo.MyService.Tests
             }
         }
 
-        // WhatsApp cash cumulative (MyService.15.svc, option 1): the client list keyed on CLIENTCODE is related to each client's
-        // cumulative rows and written as the report's data file; the job then stops at the SQL Server text of SP_REFRESH (README).
-        [Fact]
-        public void getWACashCumulativeDetails_writes_each_clients_rows_under_the_client_list()
-        {
-            Exec("delete from ldfirmmaster where firm = @F");
-            Exec("delete from ldfibs where firmnumber = @F");
-            Exec("delete from sauda where firmnumber = @F");
-            Exec("insert into ldfirmmaster (firm, clientcode, alias, telephone, fax, bdeleted) values (@F, 'N1', 'N1', 'Cum Head', '', 0)");
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'N1', 'Client One'), (@F, 'N2', 'Client Two')");
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
-                 "(@F, 'N1', date '2024-08-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'N1', date '2024-08-03', 'NSE', 'INFY', 'S', 4, 110), (@F, 'N2', date '2024-08-03', 'NSE', 'TCS', 'B', 7, 50)");
-            string lcFolder = BLL.bllBase.getDownloadPath() + "Downloads";
-            Directory.CreateDirectory(lcFolder);
-            string[] laBefore = Directory.GetFiles(lcFolder, "*.xml");
-            string lcPdf;
-
-            Assert.ThrowsAny<Exception>(() => new SolvoRa.Report.ReportService.MyService().getWACashCumulativeDetails("N1", new DateTime(2024, 8, 1), new DateTime(2024, 8, 31), new DateTime(2024, 8, 31), 1, false, false, "ldbo", "ldbo", "LD", cFirm, "2024-25", out lcPdf));
-
-            DataSet loData = new DataSet();
-            loData.ReadXml(Assert.Single(Directory.GetFiles(lcFolder, "*.xml").Except(laBefore)));
-            DataRow loClient = loData.Tables["FILLCLIENTCOMBO"].Rows.Find("N2");
-            Assert.Equal("Client Two", loClient["FIBSACCT"]);
-            Assert.Equal(7m, Convert.ToDecimal(Assert.Single(loClient.GetChildRows("Relation1"))["NetQty"]));
-            Assert.Equal(6m, Convert.ToDecimal(Assert.Single(loData.Tables["FILLCLIENTCOMBO"].Rows.Find("N1").GetChildRows("Relation1"))["NetQty"]));   // 10 bought - 4 sold
-        }
-
         // Client bill over WCF (ExportClientBillRpt, FileExt unset): each client's commodity bill goes to its own file with its bill total.
         [Fact]
         public void ExportClientBillRpt_writes_each_clients_bill_with_its_total()

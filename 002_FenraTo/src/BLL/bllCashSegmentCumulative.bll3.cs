@@ -30,7 +30,7 @@ namespace BLL
 
         private DataTable getCumulative(int tnEntireExchange, string tcExchange, DateTime tdStart, DateTime tdEnd, string tcClient)
         {
-            return getDataTable("SELECT s.oowncode AS XGroupCode, s.oowncode AS CLIENTCODE, s.oowncode AS tcClientcode, s.oowncode AS CCLIENT, max(f.fibsacct) AS XAccountName, s.compcode AS XGroupDescription, s.exchcode AS Exchange,"
+            return getDataTable("SELECT s.oowncode AS XGroupCode, s.oowncode AS CLIENTCODE, s.oowncode AS tcClientcode, s.oowncode AS CCLIENT, max(f.fibsacct) AS XAccountName, max(f.fibsacct) AS xXAccountName, CAST(NULL AS varchar) AS xFAccountName, s.compcode AS XGroupDescription, s.exchcode AS Exchange,"
                 + " sum(CASE WHEN s.buysell = 'B' THEN s.quantity ELSE 0 END) AS BuyQty, sum(CASE WHEN s.buysell = 'B' THEN s.quantity * s.final_rat1 ELSE 0 END) AS BuyValue,"
                 + " sum(CASE WHEN s.buysell = 'S' THEN s.quantity ELSE 0 END) AS SellQty, sum(CASE WHEN s.buysell = 'S' THEN s.quantity * s.final_rat1 ELSE 0 END) AS SellValue,"
                 + " sum(CASE WHEN s.buysell = 'B' THEN s.quantity ELSE -s.quantity END) AS NetQty"

@@ -38,9 +38,19 @@ namespace BLL
             return FillCashSegmentCostPrice(getCostBasis(tnEntireExchange, tcEXchangeCode, tnEntirebooktype, tcBooktypeCode, tdStartdate, tdEnddate, tnEntireClients == 1 ? "" : tcClientfilter));
         }
 
+        /// <summary>The cost basis rows; for the net position (PL_TRAN_NETPOSITION) the client list and the cumulative rows are also
+        /// written as "p_OutputType.xml" (with schema) in the download folder, the file its report reads.</summary>
         public DataTable getWinActualprofitloss(ModTurnoverSC toParam, string tcOptType, bool tlPdf, out string p_OutputType)
         {
             p_OutputType = string.Empty;
+            if (tcOptType == enumReportName.PL_TRAN_NETPOSITION.ToString())
+            {
+                DataSet loSet = new DataSet();
+                loSet.Tables.Add(getClientList(0, "", "", ""));
+                loSet.Tables.Add(getCumulative(toParam.tnEntireexchange, toParam.tcExchangecode, toParam.tdStartdate, toParam.tdEnddate, ""));
+                p_OutputType = getFileNameWithoutExt();
+                loSet.WriteXml(getDownloadPath("", false) + p_OutputType + ".xml", XmlWriteMode.WriteSchema);
+            }
             return getCostBasis(toParam.tnEntireexchange, toParam.tcExchangecode, toParam.tnEntirebooktype, toParam.tcBooktypecode, toParam.tdStartdate, toParam.tdEnddate,
                 string.IsNullOrWhiteSpace(toParam.tcClientfilter) ? toParam.tcClientFilter : toParam.tcClientfilter);
         }

@@ -10,5 +10,7 @@ namespace Model
         public string XAccountName { get; set; }
         public string XGroupCode { get; set; }
         public string XGroupDescription { get; set; }
+        public string xXAccountName { get; set; }
+        public string xFAccountName { get; set; }
     }
 }

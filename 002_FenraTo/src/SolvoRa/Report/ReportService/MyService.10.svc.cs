@@ -224,14 +224,14 @@ namespace SolvoRa.Report.ReportService
             string[] tcBooktype = lodbParam.tcBooktypecode.Split(',');
 
 
-            _lorptCashSegment.Parameters["Company"].Value = _loUser.CompanyName;
+            _lorptCashSegment.Parameters["pcCompanyName"].Value = _loUser.CompanyName;
 
             // Trim is called on both address lines, so a null address in the session throws here.
-            _lorptCashSegment.Parameters["CompanyAddress1"].Value = _loUser.CompanyAddress1.Trim();
+            _lorptCashSegment.Parameters["CompanyAdd1"].Value = _loUser.CompanyAddress1.Trim();
 
-            _lorptCashSegment.Parameters["CompanyAddress2"].Value = _loUser.CompanyAddress2.Trim();
+            _lorptCashSegment.Parameters["CompanyAdd2"].Value = _loUser.CompanyAddress2.Trim();
 
-            _lorptCashSegment.Parameters["FinancialYear"].Value = _loUser.FinancialYear;
+            _lorptCashSegment.Parameters["lcFinancialYear"].Value = _loUser.FinancialYear;
 
 
             _lorptCashSegment.Parameters["Exchange"].Value = lodbParam.tnEntireexchange == 1 ? "All Exchange" : lcExchange.Count() > 3 ? lcExchange[0] + "','" + lcExchange[1] + "','" + lcExchange[2] + "..." : lodbParam.tcExchangecode;

@@ -160,7 +160,7 @@ namespace SolvoRa.Report.ReportService
 
                 // A fresh GUID per call names the XML data file, so concurrent requests never
                 // overwrite each other's data. The same value is passed to the report as
-                // pDownloadName.
+                // lcFileName.
                 string dd = "";
                 if (tnOptionType == 1)
                     dd = string.Format("{0}", Guid.NewGuid());
@@ -205,7 +205,7 @@ namespace SolvoRa.Report.ReportService
                 // WACashCumulativeReport, not REPORTSEGMENTCUMULATIVE.
                 ldtReport.TableName = "WACashCumulativeReport";
 
-                string lcDownLoadPhysicalPath = String.Format(@"{0}Downloads\", bllBase.getDownloadPath());
+                string lcDownLoadPhysicalPath = bllBase.getDownloadPath();
 
                 // The schema is written with the data so that the reader can rebuild the column
                 // types and the relation.
@@ -248,7 +248,7 @@ namespace SolvoRa.Report.ReportService
                     oCashSegGlobalReport.Parameters["pCAddress"].Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress1.Trim();
                     oCashSegGlobalReport.Parameters["pCAddress1"].Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress2.Trim();
                     oCashSegGlobalReport.Parameters["pClientCodeAndName"].Value = lcModelType + " SETTLED INT REPORT OF CLIENT " + tcClientcode + "*" + lcHeader2 + "*";
-                    oCashSegGlobalReport.Parameters["pDownloadName"].Value = dd;
+                    oCashSegGlobalReport.Parameters["lcFileName"].Value = dd;
                     oCashSegGlobalReport.Parameters["pdFromDate"].Value = tdStartdate;
                     oCashSegGlobalReport.Parameters["pdToDate"].Value = tdEnddate;
                     oCashSegGlobalReport.Parameters["pcFlag"].Value = "";
@@ -295,7 +295,7 @@ namespace SolvoRa.Report.ReportService
                     oCashSegGlobalReport.Parameters["pCAddress"].Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress1.Trim();
                     oCashSegGlobalReport.Parameters["pCAddress1"].Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress2.Trim();
                     oCashSegGlobalReport.Parameters["pClientCodeAndName"].Value = lcModelType + " SETTLED INT REPORT OF CLIENT " + tcClientcode + "*" + lcHeader2 + "*";
-                    oCashSegGlobalReport.Parameters["pDownloadName"].Value = dd;
+                    oCashSegGlobalReport.Parameters["lcFileName"].Value = dd;
                     oCashSegGlobalReport.Parameters["pdFromDate"].Value = tdStartdate;
                     oCashSegGlobalReport.Parameters["pdToDate"].Value = tdEnddate;
                     if (File.Exists(lcFileNameServer))

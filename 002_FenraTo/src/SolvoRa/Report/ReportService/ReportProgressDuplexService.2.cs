@@ -220,10 +220,10 @@ namespace SolvoRa.Report.ReportService
                     else if (OptType == "CashSegment_Cum" || OptType == "CashSegmentWith_Cum")
                     {
                         CashSegmentDetail report = new CashSegmentDetail(CurrentUser1);
-                        report.Parameters["parameter4"].Value = CurrentUser1.CompanyName;
-                        report.Parameters["parameter5"].Value = CurrentUser1.FinancialYear;
-                        report.Parameters["parameter6"].Value = CurrentUser1.CompanyAddress1.Trim();
-                        report.Parameters["parameter7"].Value = CurrentUser1.CompanyAddress2.Trim();
+                        report.Parameters["pcCompanyName"].Value = CurrentUser1.CompanyName;
+                        report.Parameters["lcFinancialYear"].Value = CurrentUser1.FinancialYear;
+                        report.Parameters["CompanyAdd1"].Value = CurrentUser1.CompanyAddress1.Trim();
+                        report.Parameters["CompanyAdd2"].Value = CurrentUser1.CompanyAddress2.Trim();
 
                         report.Parameters["CustomeParameter"].Value =
                             OptType + "','" + firmNumber + "','" + client_code + "','_DateFilter";
