@@ -34,8 +34,7 @@ namespace FenraTo.MyService.Tests
         }
 
         // WhatsApp cash cumulative (MyService.15.svc, option 1): the service writes the client list related to each client's
-        // cumulative rows in the download folder and stops at the SQL Server text of SP_REFRESH (README); the report, made as the
-        // service makes it with the service's file name in lcFileName, prints those rows.
+        // cumulative rows in the download folder, and its report (CashSegGlobalReport) prints those rows from that file.
         [Fact]
         public void getWACashCumulativeDetails_file_prints_in_the_cash_report()
         {
@@ -50,19 +49,14 @@ namespace FenraTo.MyService.Tests
             string[] laBefore = Directory.GetFiles(lcFolder, "*.xml");
             string lcPdf;
 
-            Assert.ThrowsAny<Exception>(() => new SolvoRa.Report.ReportService.MyService().getWACashCumulativeDetails("N1", new DateTime(2024, 8, 1), new DateTime(2024, 8, 31), new DateTime(2024, 8, 31), 1, false, false, "ldbo", "ldbo", "LD", cFirm, "2024-25", out lcPdf));
+            byte[] laPdf = new SolvoRa.Report.ReportService.MyService().getWACashCumulativeDetails("N1", new DateTime(2024, 8, 1), new DateTime(2024, 8, 31), new DateTime(2024, 8, 31), 1, false, false, "ldbo", "ldbo", "LD", cFirm, "2024-25", out lcPdf);
 
             string lcFile = Assert.Single(Directory.GetFiles(lcFolder, "*.xml").Except(laBefore));
             DataSet loData = new DataSet();
             loData.ReadXml(lcFile);
             Assert.Equal(6m, Convert.ToDecimal(Assert.Single(loData.Tables["FILLCLIENTCOMBO"].Rows.Find("N1").GetChildRows("Relation1"))["NetQty"]));   // 10 bought - 4 sold
             Assert.Equal(7m, Convert.ToDecimal(Assert.Single(loData.Tables["FILLCLIENTCOMBO"].Rows.Find("N2").GetChildRows("Relation1"))["NetQty"]));
-            var loUser = new Model.modUser { UserName = "ldbo", Password = "ldbo", DataString = "LD", FirmNumber = cFirm, FinancialYear = "2024-25", CompanyName = "Cum Co", CompanyAddress1 = "", CompanyAddress2 = "" };
-            var loReport = new FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition.CashSegGlobalReport(loUser);
-            loReport.Parameters["lcFileName"].Value = Path.GetFileNameWithoutExtension(lcFile);
-            string lcOut = lcFolder + "WACum" + cFirm + ".pdf";
-            loReport.ExportToPdf(lcOut);
-            string lcText = Pdf(lcOut);
+            string lcText = Encoding.GetEncoding(28591).GetString(laPdf);
             // A line for each row of the file (N1's INFY, N2's TCS) and the total; the columns it prints (net position, payment, ...)
             // are in no file (README).
             Assert.Equal(3, System.Text.RegularExpressions.Regex.Matches(lcText, @"28\.8 [0-9.]+ Td \(\? 0\.00\) Tj").Count);
