@@ -375,7 +375,7 @@ namespace SolvoRa.Report.ReportService
                 proLossTransSegmentRpt.DataSource = dset;
                 // The report reads its rows from the file SourceFileName names in the download folder.
                 string lcSourceFileName = Guid.NewGuid().ToString("N");
-                dset.WriteXml(BLL.bllBase.getDownloadPath("", false) + lcSourceFileName + ".xml.gz", XmlWriteMode.WriteSchema);
+                dset.Tables[0].WriteXml(BLL.bllBase.getDownloadPath("", false) + lcSourceFileName + ".xml.gz", XmlWriteMode.WriteSchema);
                 proLossTransSegmentRpt.Parameters["SourceFileName"].Value = lcSourceFileName;
                 DisposeCashCumulative();
                 return proLossTransSegmentRpt;
