@@ -37,7 +37,6 @@ namespace FenraTo.Duplex.Tests
             }
             string lcFile = Path.Combine(Path.GetTempPath(), goUser.FirmNumber + "IM.xml");
             loSet.WriteXml(lcFile, XmlWriteMode.WriteSchema);
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "/ReportOutput");
             string lcMail;
 
             Assert.Null(new ReportProgressDuplexService { CurrentUser = goUser }.getWinInitialmargin(lcFile, "20240902", out lcMail));

@@ -15,6 +15,11 @@ namespace FenraTo.Duplex.Tests
     {
         private static readonly modUser goUser = new modUser { DataString = "LDBO", UserName = "ldbo", Password = "ldbo", FirmNumber = "B6" + (Environment.TickCount % 10000), FinancialYear = "2024-2025", CompanyName = "Jobs B Broking", CompanyAddress1 = "1 Bay Rd", CompanyAddress2 = "Pune" };
 
+        static DuplexJobsBTests()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DuplexServiceTests).TypeHandle);
+        }
+
         // The statuses a job sends, as an in-process caller subscribed to PDFGenerates receives them.
         private static List<ReportStatus> Statuses(ReportProgressDuplexService toService)
         {
@@ -27,7 +32,6 @@ namespace FenraTo.Duplex.Tests
         private static void AsSessionUser(Action toJob)
         {
             string lcFile = AppDomain.CurrentDomain.BaseDirectory + "/CacheControls/UserData.bin";
-            Directory.CreateDirectory(Path.GetDirectoryName(lcFile));
             byte[] laOld = File.Exists(lcFile) ? File.ReadAllBytes(lcFile) : null;
             File.WriteAllBytes(lcFile, Serialization.Server.Serialize(goUser));
             try { toJob(); }
@@ -64,7 +68,6 @@ namespace FenraTo.Duplex.Tests
             ldsInvoices.Tables.Add("firm").Columns.Add("GSTIN");
             string lcInvoices = BLL.bllBase.getDownloadPath() + "h6b_invoices.xml";
             ldsInvoices.WriteXml(lcInvoices, XmlWriteMode.WriteSchema);
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Files/Images");
 
             List<ReportStatus> loStatus = null;
             AsSessionUser(() =>

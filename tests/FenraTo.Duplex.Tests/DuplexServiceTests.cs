@@ -19,7 +19,9 @@ namespace FenraTo.Duplex.Tests
 
         static DuplexServiceTests()
         {
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "/CacheControls");
+            // The host's base directory (the web root) ends with a separator, and the services append folder names to it; the runner's does not.
+            var loSetup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
+            loSetup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
             File.WriteAllBytes(AppDomain.CurrentDomain.BaseDirectory + "/CacheControls/UserData.bin", Serialization.Server.Serialize(goUser));
         }
 

@@ -37,7 +37,6 @@ namespace FenraTo.Duplex.Tests
             string lcFirm = FenraTo.Web.AppUser.GetUserObj().FirmNumber;
             Exec("insert into ldbenstock (firmnumber, oowncode, compcode, quantity, dtoftran) values (:f, 'PF1', 'WIPRO', 10, date '2024-04-01')", "f", lcFirm);
             Exec("insert into ldclosingrate (firmnumber, compcode, drate, nrate) values (:f, 'WIPRO', date '2024-04-30', 450)", "f", lcFirm);
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "errorlog");      // the site's log folder the PDFs go to
             List<string> loParam = Enumerable.Repeat("", 350).ToList();
             loParam[2] = "01/04/2024";
             loParam[16] = "NSE";

@@ -85,7 +85,6 @@ namespace FenraTo.Duplex.Tests
             Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount, voucher) values (:f, 'R1', date '2024-05-01', 1000, 0, 'JV1'), (:f, 'R2', date '2024-05-01', 2000, 0, 'JV2')", "f", gcFirm);
             Exec("insert into ldinterestrate (firmnumber, oowncode, ndebitrate, ncreditrate) values (:f, 'R1', 36.5, 0), (:f, 'R2', 36.5, 0)", "f", gcFirm);
             Exec("insert into companymst (firm_number, compname, dc3addr1, dc3addr2) values (:f, 'Names Broking', '1 Main Rd', 'Pune')", "f", gcFirm);
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "DownloadedFiles");
 
             string lcFile = new LDMobClientService().getAgeingRunningBalPDF("R1", new DateTime(2024, 5, 1), new DateTime(2024, 5, 10), 0, 0, 0, 0, 0, 0, 0,
                 "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "", "INTCALC", "PDF");
@@ -125,7 +124,6 @@ namespace FenraTo.Duplex.Tests
             Exec("insert into ldclientdp values (:f, 'DH1', :b1, 'IN303', 1), (:f, 'DH2', :b2, 'IN304', 1)", "f", lcFirm, "b1", "BD1" + gcFirm, "b2", "BD2" + gcFirm);
             Exec("insert into tblboholdingnew (nfirmnumber, cclientboid, cisincode, nholdingqty, nholdingtype, dholdingdate) values (1, :b1, 'INE0D1', 8, 1, date '2024-05-02'), (1, :b2, 'INE0D2', 4, 1, date '2024-05-02')",
                 "b1", "BD1" + gcFirm, "b2", "BD2" + gcFirm);
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "errorlog");      // the site's log folder the PDFs go to
             List<string> loParam = Enumerable.Repeat("", 350).ToList();
             loParam[2] = "01/05/2024";
             loParam[16] = "NSE";

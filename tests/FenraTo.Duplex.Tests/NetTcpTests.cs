@@ -179,7 +179,6 @@ namespace FenraTo.Duplex.Tests
             Exec("insert into ldletter (cfirmnumber, cgroupname, nserial, bletter) values (:f, 'CLOSURE', 1, :b)", "f", goUser.FirmNumber, "b", Encoding.GetEncoding(28591).GetBytes("Closed «CCLIENTNAME»: «SEGMENT»"));
             File.WriteAllBytes(Download(goUser.FirmNumber + "close.bin"), Packed(new List<ModSegmentClosure> { new ModSegmentClosure { CCLIENTCODE = goUser.FirmNumber + "K1", CCLIENTNAME = "Kay One", SEGMENT = "NSE" },
                 new ModSegmentClosure { CCLIENTCODE = goUser.FirmNumber + "K1", CCLIENTNAME = "Kay One", SEGMENT = "BSE" }, new ModSegmentClosure { CCLIENTCODE = goUser.FirmNumber + "K2", CCLIENTNAME = "Kay Two", SEGMENT = "MCX" } }));
-            Directory.CreateDirectory(Download("_clientbackup_"));
 
             List<ReportStatus> loStatus = Call(s => s.getDocumentForAccClosing(goUser.FirmNumber + "close.bin", "Print", ""), 2).SelectMany(Statuses).ToList();
 
@@ -214,7 +213,6 @@ namespace FenraTo.Duplex.Tests
             ldtSaver.Rows.Add(goUser.FirmNumber + "S1", "TP1234", "");
             ldtSaver.Rows.Add(goUser.FirmNumber + "S2", "TQ99", "");
             ldtSaver.WriteXml(Download(goUser.FirmNumber + "saver.xml"), System.Data.XmlWriteMode.WriteSchema);
-            Directory.CreateDirectory(Download("SS Term Policy"));
 
             List<ReportStatus> loStatus = Statuses(Call(s => s.getSuperSaverLetter(goUser.FirmNumber + "saver.xml", "Bank\r\nTerm Policy", "")).Single());
 

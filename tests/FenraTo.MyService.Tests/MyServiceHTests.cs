@@ -34,7 +34,6 @@ namespace FenraTo.MyService.Tests
             loData.Tables.Add(Table("Exchange", "CCINNUMBER,CSEBIREGNO,CLEARINGNO,JURIDICATION", new object[] { "U67120MH", "INZ000", "123", "Mumbai" }));
             loData.Tables.Add(Table("BillGroups", "CCLIENTCODE,CYBillNumber,CBillDate", new object[] { "C1", "Y1", "2024-04-30" }));
             string lcDir = BLL.bllBase.getDownloadPath("", false);
-            Directory.CreateDirectory(lcDir + "Viewer");
             loData.WriteXml(lcDir + "Viewer\\_");
             string lcPdf = Path.Combine(Path.GetTempPath(), "bfy_test.pdf");
 

@@ -42,7 +42,6 @@ namespace FenraTo.MyService.Tests
             Exec("insert into ldbencharges (cfirmnumber, cclientcode, cclientname, cdpid, cclientid, ndpaccounttype, ccity, npincode, dtransdate, ndpamount) values " +
                  "(@F, 'C1', 'Client One', 'IN300', '1001', 1, 'Pune', '411001', date '2024-04-05', 150.5), (@F, 'C1', 'Client One', 'IN300', '1001', 1, 'Pune', '411001', date '2024-04-09', 49.5)," +
                  " (@F, 'C2', 'Client Two', 'IN300', '1002', 1, 'Pune', '411001', date '2024-04-05', 20)");
-            Directory.CreateDirectory(BLL.bllBase.getDownloadPath("DPChargesAndJVTransfer"));
             var loService = new SolvoRa.Report.ReportService.MyService();
             string lcOutput, lcJvMsg, lcDpMsg, lcCsv;
             Model.clsZipFile loSaved;

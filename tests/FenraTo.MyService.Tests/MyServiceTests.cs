@@ -21,7 +21,6 @@ namespace FenraTo.MyService.Tests
             // The host's base directory (the web root) ends with a separator, and the services append folder names to it; the runner's does not.
             var loSetup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
             loSetup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "/CacheControls");
             File.WriteAllBytes(AppDomain.CurrentDomain.BaseDirectory + "/CacheControls/UserData.bin",
                 Serialization.Server.Serialize(new modUser
                 {

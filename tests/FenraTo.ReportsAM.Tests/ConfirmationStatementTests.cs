@@ -16,7 +16,6 @@ namespace FenraTo.ReportsAM.Tests
         static ConfirmationStatementTests()
         {
             string lcFolder = AppDomain.CurrentDomain.BaseDirectory + "/CacheControls";
-            Directory.CreateDirectory(lcFolder);
             File.WriteAllBytes(lcFolder + "/UserData.bin", BLL.Compressor.Execute(goUser).ZipStream);
         }
 

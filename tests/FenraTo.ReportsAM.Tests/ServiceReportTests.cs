@@ -18,7 +18,6 @@ namespace FenraTo.ReportsAM.Tests
         static ServiceReportTests()
         {
             string lcFolder = AppDomain.CurrentDomain.BaseDirectory + "/CacheControls";
-            Directory.CreateDirectory(lcFolder);
             File.WriteAllBytes(lcFolder + "/UserData.bin", BLL.Compressor.Execute(goUser).ZipStream);
         }
 

@@ -16,12 +16,11 @@ namespace FenraTo.ReportsM.Tests
         // Outside a WCF call AppUser.GetUserObj reads the session user from CacheControls/UserData.bin.
         static MarginDeclTests()
         {
+            // The host's base directory (the web root) ends with a separator, and the services append folder names to it; the runner's does not.
+            var loSetup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
+            loSetup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
             string lcFolder = AppDomain.CurrentDomain.BaseDirectory + "/CacheControls";
-            Directory.CreateDirectory(lcFolder);
             File.WriteAllBytes(lcFolder + "/UserData.bin", BLL.Compressor.Execute(goUser).ZipStream);
-            // The reports write to BaseDirectory + "PDF/…" and "LogFiles/…" (a web root's base directory ends with a slash).
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "PDF");
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "LogFiles");
         }
 
         private static DataTable Table(DataSet toSet, string tcName, params string[] taColumns)

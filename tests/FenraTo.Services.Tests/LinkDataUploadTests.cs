@@ -17,7 +17,6 @@ namespace FenraTo.Services.Tests
 
         public LinkDataUploadTests()
         {
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "/CacheControls");
             File.WriteAllBytes(AppDomain.CurrentDomain.BaseDirectory + "/CacheControls/UserData.bin", Serialization.Server.Serialize(goUser));
         }
 

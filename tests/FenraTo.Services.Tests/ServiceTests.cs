@@ -12,7 +12,6 @@ namespace FenraTo.Services.Tests
         // LDReportService takes its user from the session file AppUser.GetUserObj reads outside a WCF call.
         static LDReportServiceTests()
         {
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "/CacheControls");
             File.WriteAllBytes(AppDomain.CurrentDomain.BaseDirectory + "/CacheControls/UserData.bin",
                 Serialization.Server.Serialize(new modUser
                 {

@@ -14,7 +14,6 @@ namespace FenraTo.Web.Tests
         // The reports take their user from the session file AppUser.GetUserObj reads outside a WCF call.
         static WebReportTests()
         {
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "/CacheControls");
             File.WriteAllBytes(AppDomain.CurrentDomain.BaseDirectory + "/CacheControls/UserData.bin",
                 Serialization.Server.Serialize(new modUser { FirmNumber = "F1", ShowRunDate = true, ShowRunTime = false, CompanyName = "Test Broking" }));
         }
