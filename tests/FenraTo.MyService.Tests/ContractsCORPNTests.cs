@@ -61,7 +61,6 @@ namespace FenraTo.MyService.Tests
             loFooter.Rows.Add("Payment within 7 days", "Prices in PLN", null, null, "", 10, 5, 1);
             loFooter.Rows.Add("Payment within 7 days", null, "Disputes go to the court of Warsaw", null, "", 0, 0, 0);
             string lcFile = bllBase.getDownloadPath("", false) + Guid.NewGuid() + ".xml";
-            Directory.CreateDirectory(Path.GetDirectoryName(lcFile));
             loDs.WriteXml(lcFile, XmlWriteMode.WriteSchema);
             return lcFile;
         }

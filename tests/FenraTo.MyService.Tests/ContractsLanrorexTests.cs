@@ -30,7 +30,6 @@ namespace FenraTo.MyService.Tests
         public void Lanrorex_note_summarises_the_client_per_segment()
         {
             string lcData = bllBase.getDownloadPath("", false) + Guid.NewGuid() + ".bin";
-            Directory.CreateDirectory(Path.GetDirectoryName(lcData));
             File.WriteAllBytes(lcData, Serialization.Server.Serialize(new List<CpmmonContractEntity> { Row("NSE CASH", 100), Row("NSE CASH", 50), Row("BSE CASH", 25) }));
 
             string lcZip = new SolvoRa.Report.ReportService.MyService().GenerateEntirePdf("", "05/04/2024", new List<string> { lcData }, false, "NO",

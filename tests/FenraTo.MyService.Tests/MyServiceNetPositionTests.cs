@@ -67,7 +67,6 @@ namespace FenraTo.MyService.Tests
             loRows.Rows.Add("U1", "T100", "NIFTY24APRFUT", "2024-04-02", "2024-04-25");
             string lcName = Guid.NewGuid().ToString("N");
             string lcDir = BLL.bllBase.getDownloadPath("", false);
-            Directory.CreateDirectory(Path.GetFullPath(lcDir));
             loDs.WriteXml(Path.GetFullPath(lcDir + lcName + ".XML"));
 
             var loReport = new FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition.DerivBillBreakup();

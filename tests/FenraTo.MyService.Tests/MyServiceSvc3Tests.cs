@@ -45,7 +45,6 @@ namespace FenraTo.MyService.Tests
                 new List<ContractFileGenerationSc> { new ContractFileGenerationSc { lcClientCode = "C1", lcClientName = "Client One", NSelect = true } },
                 0, 0, 0, 0, 0, 0, "", "", 0, "111111", 1, ref loFiles, ref lcOldFileName, ref lcOutputFileCpy, ref lcOutputFile, ref lcSinglePDF, 0, 1);
             string lcDir = AppDomain.CurrentDomain.BaseDirectory + "ReportFile/";
-            Directory.CreateDirectory(lcDir);
             foreach (string lcOld in Directory.GetFiles(lcDir, "*.pdf")) File.Delete(lcOld);
 
             var loReport = new CommonContractSingleCORPN(lcPdf, new[] { "1", "", lcOutputFile, "" }, cFirm, null, null);

@@ -86,7 +86,6 @@ namespace FenraTo.MyService.Tests
         {
             Exec("delete from tblreporttemplate where cfirmnumber = @F");
             var loSetting = new Model.Login.ReportSetting { Mode = "", TableHeaderFooterBC = "#123456", TableHeaderFooterFC = "#FFFFFF" };
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Upload/Report");   // the site's upload folder
             SolvoRa.Report.ReportService.MyService loService = new SolvoRa.Report.ReportService.MyService();
 
             loService.SaveReportTemplate(loSetting, "Blue");

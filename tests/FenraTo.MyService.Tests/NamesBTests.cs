@@ -66,7 +66,6 @@ namespace FenraTo.MyService.Tests
             Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'B1', 'Bala'), (@F, 'C1', 'Chitra')");
             Exec("insert into ledger (firmnumber, oowncode, voucher, dtoftran, damount) values (@F, 'B1', 'V1', date '2024-05-02', 100), (@F, 'C1', 'V2', date '2024-05-03', 250)");
             string lcFolder = AppDomain.CurrentDomain.BaseDirectory + "userprofile";
-            Directory.CreateDirectory(lcFolder);
             string[] laBefore = Directory.GetFiles(lcFolder);
             Model.clsZipFile loZip;
 

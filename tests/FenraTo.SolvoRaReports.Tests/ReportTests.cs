@@ -14,6 +14,13 @@ namespace FenraTo.SolvoRaReports.Tests
     {
         private static readonly modUser goUser = new modUser { FirmNumber = "T1", CompanyName = "Test Broking Ltd", FinancialYear = "2024-2025", ShowRunDate = true, ShowRunTime = true };
 
+        static ReportTests()
+        {
+            // The host's base directory (the web root) ends with a separator, and the reports append folder names to it; the runner's does not.
+            var loSetup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
+            loSetup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
+        }
+
         private static string Export(DevExpress.XtraReports.UI.XtraReport toReport, bool tlXls)
         {
             string lcFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + (tlXls ? ".xls" : ".pdf"));
@@ -98,7 +105,6 @@ namespace FenraTo.SolvoRaReports.Tests
             laRow[22] = "Asha Rao";
             loTable.Rows.Add(laRow);
             string lcName = Guid.NewGuid().ToString("N");
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "xmls");
             loTable.WriteXml(AppDomain.CurrentDomain.BaseDirectory + "xmls/" + lcName + ".xml", XmlWriteMode.WriteSchema);
 
             GlobalDeliverySharesRpt loRpt = new GlobalDeliverySharesRpt(goUser);
@@ -153,7 +159,6 @@ namespace FenraTo.SolvoRaReports.Tests
             loTable.Rows.Add("SB", "A100", "Ravi", "C01", "01/04/2025", "Ravi Kumar", "B1", "F1", "1001", "D1");
             loTable.Rows.Add("CA", "A200", "Meena", "C02", "02/04/2025", "Meena Shah", "B1", "F2", "1002", "D1");
             string lcName = Guid.NewGuid().ToString("N");
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "ReportFiles");
             loTable.WriteXml(AppDomain.CurrentDomain.BaseDirectory + "ReportFiles/" + lcName + ".xml", XmlWriteMode.WriteSchema);
 
             UltimateStatusDeliveryRpt loRpt = new UltimateStatusDeliveryRpt(goUser);

@@ -163,8 +163,7 @@ namespace FenraTo.Web.Tests
         [Fact]
         public void DECEMBER200812_OLD_Attachmentg_writes_client_letters()
         {
-            string lcFolder = bllBase.getDownloadPath("", false) + Guid.NewGuid() + "/";
-            Directory.CreateDirectory(lcFolder);
+            string lcFolder = bllBase.getDownloadPath(Guid.NewGuid().ToString());
             FenraTo.Web.DECEMBER200812_OLD report = new FenraTo.Web.DECEMBER200812_OLD(new modUser { FirmNumber = "F1", ShowRunDate = true });
             report.Parameters["CompanyName"].Value = "Test Broking";
             report.Parameters["pDepositryPAN"].Value = "UCC77";
@@ -191,8 +190,7 @@ namespace FenraTo.Web.Tests
         [Fact]
         public void RAA_Annexure_Format_Attachmentg_writes_firm_rows_and_balance()
         {
-            string lcFolder = bllBase.getDownloadPath("", false) + Guid.NewGuid() + "/";
-            Directory.CreateDirectory(lcFolder);
+            string lcFolder = bllBase.getDownloadPath(Guid.NewGuid().ToString());
             FenraTo.Web.RAA_Annexure_Format report = new FenraTo.Web.RAA_Annexure_Format(new modUser { FirmNumber = "F1" });
             report.Parameters["CompanyName"].Value = "Test Broking";
             report.Parameters["Filter"].Value = "from C01 to ";
