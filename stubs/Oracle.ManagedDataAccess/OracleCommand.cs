@@ -61,7 +61,11 @@ namespace Oracle.ManagedDataAccess.Client
             int lnTotal = 0;
             for (int lnRow = 0; lnRow < Math.Max(1, ArrayBindCount); lnRow++)
             {
-                if (CommandType == CommandType.StoredProcedure) { Run(lnRow, false); lnTotal = -1; }
+                if (CommandType == CommandType.StoredProcedure)
+                {
+                    Run(lnRow, false);
+                    lnTotal = -1;
+                }
                 else using (NpgsqlCommand loCommand = Build(lnRow)) lnTotal += Guard(() => loCommand.ExecuteNonQuery());
             }
             return lnTotal;
@@ -221,7 +225,11 @@ namespace Oracle.ManagedDataAccess.Client
                 if (!BindByName && laItems.Count > 0) lcName = "p" + i;
                 else
                 {
-                    if (!loDistinct.TryGetValue(laNames[i], out int lnIndex)) { lnIndex = loDistinct.Count; loDistinct[laNames[i]] = lnIndex; }
+                    if (!loDistinct.TryGetValue(laNames[i], out int lnIndex))
+                    {
+                        lnIndex = loDistinct.Count;
+                        loDistinct[laNames[i]] = lnIndex;
+                    }
                     lcName = "n" + lnIndex;
                 }
                 loText.Replace("\u0001" + i + "\u0001", "@" + lcName);
@@ -261,7 +269,11 @@ namespace Oracle.ManagedDataAccess.Client
                     while (lnEnd > 0 && lnEnd + 1 < n && tcSql[lnEnd + 1] == c) lnEnd = tcSql.IndexOf(c, lnEnd + 2);
                 }
                 else if (c == '-' && i + 1 < n && tcSql[i + 1] == '-') lnEnd = tcSql.IndexOf('\n', i);
-                else if (c == '/' && i + 1 < n && tcSql[i + 1] == '*') { lnEnd = tcSql.IndexOf("*/", i + 2); if (lnEnd > 0) lnEnd++; }
+                else if (c == '/' && i + 1 < n && tcSql[i + 1] == '*')
+                {
+                    lnEnd = tcSql.IndexOf("*/", i + 2);
+                    if (lnEnd > 0) lnEnd++;
+                }
                 else if (c == ':' && i + 1 < n && (char.IsLetterOrDigit(tcSql[i + 1]) || tcSql[i + 1] == '_') && (i == 0 || tcSql[i - 1] != ':'))
                 {
                     int j = i + 1;
@@ -317,7 +329,11 @@ namespace Oracle.ManagedDataAccess.Client
             object loValue = toParam.Value;
             if (ArrayBindCount > 0 && loValue is Array laArray && !(loValue is byte[])) loValue = laArray.GetValue(tnRow);
             var loParam = new NpgsqlParameter(tcName, tbText && toParam.OracleDbType == OracleDbType.Varchar2 ? NpgsqlDbType.Text : NpgsqlDbType.Unknown);
-            if (loValue == null || loValue is DBNull || loValue is string lcEmpty && lcEmpty.Length == 0) { loParam.Value = DBNull.Value; return loParam; }
+            if (loValue == null || loValue is DBNull || loValue is string lcEmpty && lcEmpty.Length == 0)
+            {
+                loParam.Value = DBNull.Value;
+                return loParam;
+            }
             // A procedure's inputs go untyped too: PostgreSQL picks the function by name and count
             // and takes each value as the type of its argument, as Oracle converts to the declared type.
             OracleDbType leType = CommandType == CommandType.StoredProcedure && !(loValue is byte[]) ? OracleDbType.Varchar2 : toParam.OracleDbType;

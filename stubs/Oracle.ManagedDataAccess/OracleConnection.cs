@@ -61,7 +61,12 @@ namespace Oracle.ManagedDataAccess.Client
             if (int.TryParse(Part("Connection Timeout"), out int lnTimeout)) loPg.Timeout = Math.Min(1024, Math.Max(1, lnTimeout));
             Inner = new NpgsqlConnection(loPg.ConnectionString);
             try { Inner.Open(); }
-            catch (Exception ex) { Inner.Dispose(); Inner = null; throw OracleException.From(ex); }
+            catch (Exception ex)
+            {
+                Inner.Dispose();
+                Inner = null;
+                throw OracleException.From(ex);
+            }
         }
 
         public override void Close()
@@ -100,19 +105,37 @@ namespace Oracle.ManagedDataAccess.Client
         readonly OracleConnection moConnection;
         readonly NpgsqlTransaction moInner;
 
-        internal OracleTransaction(OracleConnection toConnection, NpgsqlTransaction toInner) { moConnection = toConnection; moInner = toInner; }
+        internal OracleTransaction(OracleConnection toConnection, NpgsqlTransaction toInner)
+        {
+            moConnection = toConnection;
+            moInner = toInner;
+        }
 
         public new OracleConnection Connection => moConnection;
         protected override DbConnection DbConnection => moConnection;
         public override IsolationLevel IsolationLevel => moInner.IsolationLevel;
 
-        public override void Commit() { End(); try { moInner.Commit(); } catch (Exception ex) { throw OracleException.From(ex); } }
-        public override void Rollback() { End(); try { moInner.Rollback(); } catch (Exception ex) { throw OracleException.From(ex); } }
+        public override void Commit()
+        {
+            End();
+            try { moInner.Commit(); }
+            catch (Exception ex) { throw OracleException.From(ex); }
+        }
+        public override void Rollback()
+        {
+            End();
+            try { moInner.Rollback(); }
+            catch (Exception ex) { throw OracleException.From(ex); }
+        }
         void End() { if (moConnection.CurrentTransaction == this) moConnection.CurrentTransaction = null; }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) { End(); moInner.Dispose(); }
+            if (disposing)
+            {
+                End();
+                moInner.Dispose();
+            }
             base.Dispose(disposing);
         }
     }

@@ -24,14 +24,30 @@ namespace Oracle.ManagedDataAccess.Client
         object moValue;
 
         public OracleParameter() { }
-        public OracleParameter(string parameterName, object obj) { ParameterName = parameterName; Value = obj; }
-        public OracleParameter(string parameterName, OracleDbType oraType) { ParameterName = parameterName; OracleDbType = oraType; }
+        public OracleParameter(string parameterName, object obj)
+        {
+            ParameterName = parameterName;
+            Value = obj;
+        }
+        public OracleParameter(string parameterName, OracleDbType oraType)
+        {
+            ParameterName = parameterName;
+            OracleDbType = oraType;
+        }
         public OracleParameter(string parameterName, OracleDbType oraType, ParameterDirection direction) : this(parameterName, oraType) { Direction = direction; }
         public OracleParameter(string parameterName, OracleDbType oraType, int size) : this(parameterName, oraType) { Size = size; }
         public OracleParameter(string parameterName, OracleDbType oraType, object obj, ParameterDirection direction) : this(parameterName, oraType, direction) { Value = obj; }
         public OracleParameter(string parameterName, OracleDbType oraType, int size, object obj, ParameterDirection direction) : this(parameterName, oraType, obj, direction) { Size = size; }
 
-        public OracleDbType OracleDbType { get => meType; set { meType = value; mbTypeSet = true; } }
+        public OracleDbType OracleDbType
+        {
+            get => meType;
+            set
+            {
+                meType = value;
+                mbTypeSet = true;
+            }
+        }
 
         public override object Value
         {
@@ -86,17 +102,39 @@ namespace Oracle.ManagedDataAccess.Client
             {
                 switch (value)
                 {
-                    case DbType.StringFixedLength: case DbType.AnsiStringFixedLength: OracleDbType = OracleDbType.Char; break;
-                    case DbType.Int16: case DbType.Byte: case DbType.SByte: OracleDbType = OracleDbType.Int16; break;
-                    case DbType.Int32: case DbType.UInt16: OracleDbType = OracleDbType.Int32; break;
-                    case DbType.Int64: case DbType.UInt32: OracleDbType = OracleDbType.Int64; break;
-                    case DbType.Decimal: case DbType.Currency: case DbType.VarNumeric: case DbType.UInt64: OracleDbType = OracleDbType.Decimal; break;
-                    case DbType.Double: OracleDbType = OracleDbType.Double; break;
-                    case DbType.Single: OracleDbType = OracleDbType.Single; break;
-                    case DbType.Date: OracleDbType = OracleDbType.Date; break;
-                    case DbType.DateTime: case DbType.DateTime2: case DbType.DateTimeOffset: OracleDbType = OracleDbType.TimeStamp; break;
-                    case DbType.Binary: OracleDbType = OracleDbType.Raw; break;
-                    default: OracleDbType = OracleDbType.Varchar2; break;
+                    case DbType.StringFixedLength: case DbType.AnsiStringFixedLength:
+                        OracleDbType = OracleDbType.Char;
+                        break;
+                    case DbType.Int16: case DbType.Byte: case DbType.SByte:
+                        OracleDbType = OracleDbType.Int16;
+                        break;
+                    case DbType.Int32: case DbType.UInt16:
+                        OracleDbType = OracleDbType.Int32;
+                        break;
+                    case DbType.Int64: case DbType.UInt32:
+                        OracleDbType = OracleDbType.Int64;
+                        break;
+                    case DbType.Decimal: case DbType.Currency: case DbType.VarNumeric: case DbType.UInt64:
+                        OracleDbType = OracleDbType.Decimal;
+                        break;
+                    case DbType.Double:
+                        OracleDbType = OracleDbType.Double;
+                        break;
+                    case DbType.Single:
+                        OracleDbType = OracleDbType.Single;
+                        break;
+                    case DbType.Date:
+                        OracleDbType = OracleDbType.Date;
+                        break;
+                    case DbType.DateTime: case DbType.DateTime2: case DbType.DateTimeOffset:
+                        OracleDbType = OracleDbType.TimeStamp;
+                        break;
+                    case DbType.Binary:
+                        OracleDbType = OracleDbType.Raw;
+                        break;
+                    default:
+                        OracleDbType = OracleDbType.Varchar2;
+                        break;
                 }
             }
         }
@@ -108,7 +146,11 @@ namespace Oracle.ManagedDataAccess.Client
         public override string SourceColumn { get; set; } = "";
         public override bool SourceColumnNullMapping { get; set; }
         public override DataRowVersion SourceVersion { get; set; } = DataRowVersion.Current;
-        public override void ResetDbType() { meType = OracleDbType.Varchar2; mbTypeSet = false; }
+        public override void ResetDbType()
+        {
+            meType = OracleDbType.Varchar2;
+            mbTypeSet = false;
+        }
 
         /// <summary>The name as the SQL text writes it, without a leading ':'.</summary>
         internal string BareName => (ParameterName ?? "").TrimStart(':', '@');
@@ -118,13 +160,21 @@ namespace Oracle.ManagedDataAccess.Client
     {
         readonly List<OracleParameter> moItems = new List<OracleParameter>();
 
-        public OracleParameter Add(OracleParameter paramObj) { moItems.Add(paramObj); return paramObj; }
+        public OracleParameter Add(OracleParameter paramObj)
+        {
+            moItems.Add(paramObj);
+            return paramObj;
+        }
         public OracleParameter Add(string name, object val) => Add(new OracleParameter(name, val));
         public OracleParameter Add(string name, OracleDbType dbType) => Add(new OracleParameter(name, dbType));
         public OracleParameter Add(string name, OracleDbType dbType, int size) => Add(new OracleParameter(name, dbType, size));
         public OracleParameter Add(string name, OracleDbType dbType, ParameterDirection direction) => Add(new OracleParameter(name, dbType, direction));
         public OracleParameter Add(string name, OracleDbType dbType, object val, ParameterDirection dir) => Add(new OracleParameter(name, dbType, val, dir));
-        public override int Add(object value) { moItems.Add((OracleParameter)value); return moItems.Count - 1; }
+        public override int Add(object value)
+        {
+            moItems.Add((OracleParameter)value);
+            return moItems.Count - 1;
+        }
         public override void AddRange(Array values) { foreach (object loValue in values) Add(loValue); }
 
         public new OracleParameter this[int index] { get => moItems[index]; set => moItems[index] = value; }

@@ -634,7 +634,9 @@ namespace SolvoRa.Report.ReportService
         {
             string lcPath = BLL.bllBase.getDownloadPath("", false);
             DataTable ldtIndex = new DataTable("Statement");
-            ldtIndex.Columns.Add("cFolder"); ldtIndex.Columns.Add("cFileName"); ldtIndex.Columns.Add("nSize", typeof(long));
+            ldtIndex.Columns.Add("cFolder");
+            ldtIndex.Columns.Add("cFileName");
+            ldtIndex.Columns.Add("nSize", typeof(long));
             for (int lnFolder = tnFolder + 1; Directory.Exists(lcPath + "STMT" + lnFolder); lnFolder++)
                 foreach (string lcFile in Directory.GetFiles(lcPath + "STMT" + lnFolder, "*_SOA.pdf"))
                     ldtIndex.Rows.Add("STMT" + lnFolder, Path.GetFileName(lcFile), new FileInfo(lcFile).Length);

@@ -51,9 +51,12 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
             this.lblRunTime = NewLabel(460F, 16F, 40F, "Time :");
             this.pageInfoRunTime = new XRPageInfo { LocationFloat = new DevExpress.Utils.PointFloat(500F, 16F), SizeF = new System.Drawing.SizeF(90F, 16F), PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime, TextFormatString = "{0:HH:mm}" };
             this.xrLblHAccount = NewLabel(0F, 52F, 150F, "Account");
-            this.xrLblClientCodeDisplay = NewLabel(150F, 52F, 100F, "Client Code"); this.xrLblClientCodeDisplay.Visible = false;
-            this.xrLblAccountCodeDisplay = NewLabel(250F, 52F, 100F, "Account Code"); this.xrLblAccountCodeDisplay.Visible = false;
-            this.xrLblClientNameDisplay = NewLabel(350F, 52F, 150F, "Client Name"); this.xrLblClientNameDisplay.Visible = false;
+            this.xrLblClientCodeDisplay = NewLabel(150F, 52F, 100F, "Client Code");
+            this.xrLblClientCodeDisplay.Visible = false;
+            this.xrLblAccountCodeDisplay = NewLabel(250F, 52F, 100F, "Account Code");
+            this.xrLblAccountCodeDisplay.Visible = false;
+            this.xrLblClientNameDisplay = NewLabel(350F, 52F, 150F, "Client Name");
+            this.xrLblClientNameDisplay.Visible = false;
             this.pageHeaderBand1.Controls.AddRange(new XRControl[] { this.xrPictureBoxCustomLogo, this.xrLabel1, this.xrLabel2, this.xrLabel3, this.lblRunDate, this.pageInfoRunDate, this.lblRunTime, this.pageInfoRunTime, this.xrLblHAccount, this.xrLblClientCodeDisplay, this.xrLblAccountCodeDisplay, this.xrLblClientNameDisplay });
 
             this.lblExchangeName = NewLabel(0F, 0F, 100F);
@@ -62,12 +65,14 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
             this.XrLbl_Chq_Status = NewLabel(0F, 0F, 300F);
             this.GroupHeader_Bank_Chq_Status.Controls.Add(this.XrLbl_Chq_Status);
 
-            this.codelbl = NewLabel(0F, 0F, 0F); this.codelbl.Visible = false;
+            this.codelbl = NewLabel(0F, 0F, 0F);
+            this.codelbl.Visible = false;
             this.xrCCode = NewLabel(0F, 0F, 150F);
             this.xrCCode.DataBindings.Add(new XRBinding("Text", null, "XGroupCode"));
             this.xrCaccount = NewLabel(150F, 0F, 250F);
             this.xrCaccount.DataBindings.Add(new XRBinding("Text", null, "XAccountName"));
-            this.xrTAccountShow = NewLabel(400F, 0F, 200F); this.xrTAccountShow.Visible = false;
+            this.xrTAccountShow = NewLabel(400F, 0F, 200F);
+            this.xrTAccountShow.Visible = false;
             this.xrTAccountShow.DataBindings.Add(new XRBinding("Text", null, "XGroupDescription"));
             this.lblAccountCode = NewLabel(0F, 0F, 0F);
             this.lblCampanyCode = NewLabel(0F, 0F, 0F);
@@ -75,10 +80,17 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
 
             this.lblTotalForExchange = NewLabel(0F, 0F, 150F, "Total");
             this.GroupFooter_Bank_Chq.Controls.Add(this.lblTotalForExchange);
-            this.xr_NTotalDebit = NewLabel(0F, 0F, 0F); this.xr_NTotalCredit = NewLabel(0F, 0F, 0F); this.xr_NTotalCurrBalance = NewLabel(0F, 0F, 0F);
-            this.xr_NTotalYBalance = NewLabel(0F, 0F, 0F); this.xr_NTotalCreditDeposit = NewLabel(0F, 0F, 0F); this.xr_NTotalDebitDeposit = NewLabel(0F, 0F, 0F);
-            this.xr_NGTotalDebit = NewLabel(0F, 0F, 0F); this.xr_NGTotalCredit = NewLabel(0F, 0F, 0F); this.xr_NGTotalCurrBalance = NewLabel(0F, 0F, 0F);
-            this.xr_NGTotalCreditDeposit = NewLabel(0F, 0F, 0F); this.xr_NGTotalDebitDeposit = NewLabel(0F, 0F, 0F);
+            this.xr_NTotalDebit = NewLabel(0F, 0F, 0F);
+            this.xr_NTotalCredit = NewLabel(0F, 0F, 0F);
+            this.xr_NTotalCurrBalance = NewLabel(0F, 0F, 0F);
+            this.xr_NTotalYBalance = NewLabel(0F, 0F, 0F);
+            this.xr_NTotalCreditDeposit = NewLabel(0F, 0F, 0F);
+            this.xr_NTotalDebitDeposit = NewLabel(0F, 0F, 0F);
+            this.xr_NGTotalDebit = NewLabel(0F, 0F, 0F);
+            this.xr_NGTotalCredit = NewLabel(0F, 0F, 0F);
+            this.xr_NGTotalCurrBalance = NewLabel(0F, 0F, 0F);
+            this.xr_NGTotalCreditDeposit = NewLabel(0F, 0F, 0F);
+            this.xr_NGTotalDebitDeposit = NewLabel(0F, 0F, 0F);
             this.xrLabel7 = NewLabel(0F, 0F, 0F);
             this.xrLabel8 = NewLabel(0F, 0F, 0F);
             this.xrLabel9 = NewLabel(0F, 0F, 0F);

@@ -59,10 +59,20 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.Transactions
             this.GroupHeader3 = new GroupHeaderBand { Level = 0 };
             this.GroupFooter2 = new GroupFooterBand { Level = 0 };
             this.xrLogo = new XRPictureBox();
-            this.xrlblHeading = new XRLabel { LeftF = 100F, WidthF = 500F }; this.xrlblContent = new XRLabel { LeftF = 100F, TopF = 23F, WidthF = 500F };
-            this.XrLabel37 = new XRLabel(); this.XrLabel42 = new XRLabel(); this.XrLabel46 = new XRLabel(); this.XrLabel47 = new XRLabel();
-            this.xrTableCell6 = new XRTableCell(); this.xrTableCell7 = new XRTableCell(); this.xrTableCell38 = new XRTableCell(); this.xrTableCell46 = new XRTableCell();
-            this.xrTableCell55 = new XRTableCell(); this.xrTableCell56 = new XRTableCell(); this.xrTableCell60 = new XRTableCell(); this.xrTableCell61 = new XRTableCell();
+            this.xrlblHeading = new XRLabel { LeftF = 100F, WidthF = 500F };
+            this.xrlblContent = new XRLabel { LeftF = 100F, TopF = 23F, WidthF = 500F };
+            this.XrLabel37 = new XRLabel();
+            this.XrLabel42 = new XRLabel();
+            this.XrLabel46 = new XRLabel();
+            this.XrLabel47 = new XRLabel();
+            this.xrTableCell6 = new XRTableCell();
+            this.xrTableCell7 = new XRTableCell();
+            this.xrTableCell38 = new XRTableCell();
+            this.xrTableCell46 = new XRTableCell();
+            this.xrTableCell55 = new XRTableCell();
+            this.xrTableCell56 = new XRTableCell();
+            this.xrTableCell60 = new XRTableCell();
+            this.xrTableCell61 = new XRTableCell();
             XRLabel[] laDetail = new XRLabel[] { this.xrLabel26 = new XRLabel(), this.xrLabel30 = new XRLabel(), this.xrLabel56 = new XRLabel(),
                 this.xrLabel75 = new XRLabel(), this.xrLabel76 = new XRLabel(), this.xrLabel80 = new XRLabel() };
             XRLabel[] laFooter = new XRLabel[] { this.xrLabel31 = new XRLabel(), this.xrLabel33 = new XRLabel(), this.xrLabel48 = new XRLabel(),

@@ -33,13 +33,16 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.DashBoard {
 				this.GroupFooter1 = new GroupFooterBand(),
 				this.PageFooter = new PageFooterBand(),
 				this.BottomMargin = new BottomMarginBand() });
-			this.xrTableCell141 = new XRTableCell(); this.xrTableCell142 = new XRTableCell();
+			this.xrTableCell141 = new XRTableCell();
+			this.xrTableCell142 = new XRTableCell();
 			this.xrTableCell141.DataBindings.Add(new XRBinding("Text", null, "BOID"));
 			this.xrTableCell142.DataBindings.Add(new XRBinding("Text", null, "DPID"));
-			this.xrTable14 = new XRTable(); this.xrTableRow51 = new XRTableRow();
+			this.xrTable14 = new XRTable();
+			this.xrTableRow51 = new XRTableRow();
 			this.xrTableRow51.Cells.AddRange(new XRTableCell[] { this.xrTableCell141, this.xrTableCell206, this.xrTableCell220 });
 			this.xrTable14.Rows.Add(this.xrTableRow51);
-			this.xrTable15 = new XRTable(); this.xrTableRow55 = new XRTableRow();
+			this.xrTable15 = new XRTable();
+			this.xrTableRow55 = new XRTableRow();
 			this.xrTableRow55.Cells.Add(this.xrTableCell142);
 			this.xrTable15.Rows.Add(this.xrTableRow55);
 			this.GroupHeader1.Controls.AddRange(new XRControl[] { this.Logo, this.xrLabel17, this.xrTable14 });
