@@ -42,7 +42,7 @@ namespace SolvoRa.Report.ReportService
         {
             // A new GUID names each snapshot file, so concurrent requests never share one. The
             // caller gets back only this relative name, not the full path.
-            string lcDataPath = string.Format(@"{0}.xml", System.Guid.NewGuid());
+            string lcDataPath = string.Format(@"{0}", System.Guid.NewGuid());
 
             DataTable ldtSelected = new DataTable();
 
@@ -93,11 +93,11 @@ namespace SolvoRa.Report.ReportService
             if (ldtSelected != null && ldtSelected.Rows.Count > 0)
             {
 
-                String lcoutputpath = string.Format(@"{0}", BLL.bllBase.getDownloadPath("", false));
+                String lcoutputpath = string.Format(@"{0}ReportFiles", AppDomain.CurrentDomain.BaseDirectory);
 
                 // The schema is written with the data so the report can rebuild column types when
                 // it reads the snapshot back.
-                ldtSelected.WriteXml(lcoutputpath + @"\" + lcDataPath, System.Data.XmlWriteMode.WriteSchema);
+                ldtSelected.WriteXml(lcoutputpath + @"\" + lcDataPath + ".xml", System.Data.XmlWriteMode.WriteSchema);
             }
             else
                 lcDataPath = "";
@@ -345,7 +345,7 @@ namespace SolvoRa.Report.ReportService
         [FaultContract(typeof(string))]
         public string GetGlobalDelSharesReportName(UltimateStatusDeliveryCriteria objUltimateStatus, string tcProductFilter)
         {
-            string lcDataPath = string.Format(@"{0}.xml", Guid.NewGuid());
+            string lcDataPath = string.Format(@"{0}", Guid.NewGuid());
             DataTable ldtSelected = new DataTable();
 
             string cdrbtrnumset1 = string.Empty;
@@ -411,11 +411,11 @@ namespace SolvoRa.Report.ReportService
 
             ldtSelected.TableName = "rtbltrecordset1";
 
-            String lcoutputpath = string.Format(@"{0}", BLL.bllBase.getDownloadPath("", false));
+            String lcoutputpath = string.Format(@"{0}xmls", AppDomain.CurrentDomain.BaseDirectory);
 
             // Unlike the ultimate-status snapshot, this one is written even when there are no
             // rows, so the report always gets a file name.
-            ldtSelected.WriteXml(lcoutputpath + @"\" + lcDataPath, System.Data.XmlWriteMode.WriteSchema);
+            ldtSelected.WriteXml(lcoutputpath + @"\" + lcDataPath + ".xml", System.Data.XmlWriteMode.WriteSchema);
 
             return lcDataPath;
         }

@@ -63,9 +63,9 @@ namespace SolvoRa.Report.ReportService
                 ds.TableName = "DTable";
 
                 // A GUID name keeps concurrent calls from overwriting each other's query file; the
-                // report reads it back through g_querystorefilename.
+                // report reads it back from ReportFiles through FileName.
                 string tcQueryFileNameWithExt = string.Format("{0}.xml", Guid.NewGuid());
-                string tcPath = string.Format(@"{0}", bllBase.getDownloadPath("", false));
+                string tcPath = string.Format(@"{0}ReportFiles", System.AppDomain.CurrentDomain.BaseDirectory);
                 // Writing the schema along with the data lets the report reload the table with its
                 // column types.
                 ds.WriteXml((tcPath + "\\" + tcQueryFileNameWithExt), XmlWriteMode.WriteSchema);
@@ -110,8 +110,8 @@ namespace SolvoRa.Report.ReportService
                 // The whole criteria object travels to the report as a Base64 string parameter, so
                 // it must stay serializable by Serialization.Server.
                 byte[] tbCriteriaPassIN = Serialization.Server.Serialize(UltimateStatusobj);
-                oCompositeLink.Parameters["par_CriteriaPassIN"].Value = Convert.ToBase64String(tbCriteriaPassIN);
-                oCompositeLink.Parameters["g_querystorefilename"].Value = tcQueryFileNameWithExt;
+                oCompositeLink.CustomeParameter.Value = Convert.ToBase64String(tbCriteriaPassIN);
+                oCompositeLink.FileName.Value = System.IO.Path.GetFileNameWithoutExtension(tcQueryFileNameWithExt);
                 oCompositeLink.Parameters["par_Onlymismatch"].Value = (UltimateStatusobj.Onlymismatch == 0?"NED & Actual Billing":"NED");
 
                 // The first export is deleted and the report is exported again to the same path;
