@@ -25,7 +25,7 @@ namespace FenraTo.Duplex.Tests
             File.WriteAllBytes(AppDomain.CurrentDomain.BaseDirectory + "/CacheControls/UserData.bin", Serialization.Server.Serialize(goUser));
         }
 
-        private static void Exec(string tcSql, params object[] taParams)
+        internal static void Exec(string tcSql, params object[] taParams)
         {
             using (OracleConnection loConn = new OracleConnection("Data Source=LDBO;User Id=ldbo;Password=ldbo"))
             using (OracleCommand loCmd = new OracleCommand(tcSql, loConn) { BindByName = true })

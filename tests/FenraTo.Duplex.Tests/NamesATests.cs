@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Model;
-using Oracle.ManagedDataAccess.Client;
 using SolvoRa.Report.ReportService;
 using Xunit;
 
@@ -23,17 +22,6 @@ namespace FenraTo.Duplex.Tests
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DuplexServiceTests).TypeHandle);
         }
 
-        private static void Exec(string tcSql, params object[] taParams)
-        {
-            using (OracleConnection loConn = new OracleConnection("Data Source=LDBO;User Id=ldbo;Password=ldbo"))
-            using (OracleCommand loCmd = new OracleCommand(tcSql, loConn) { BindByName = true })
-            {
-                for (int i = 0; i < taParams.Length; i += 2) loCmd.Parameters.Add(new OracleParameter((string)taParams[i], taParams[i + 1]));
-                loConn.Open();
-                loCmd.ExecuteNonQuery();
-            }
-        }
-
         private static string Pdf(string tcPath)
         {
             return Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(tcPath));
@@ -43,8 +31,8 @@ namespace FenraTo.Duplex.Tests
         [Fact]
         public void SpanMarginConc_prints_the_margin_file_it_wrote()
         {
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (:f, 'M1', 'Margin One'), (:f, 'M2', 'Margin Two')", "f", gcFirm);
-            Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values (:f, 'M1', date '2024-05-02', 500, 100), (:f, 'M2', date '2024-05-03', 70, 90)", "f", gcFirm);
+            DuplexServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (:f, 'M1', 'Margin One'), (:f, 'M2', 'Margin Two')", "f", gcFirm);
+            DuplexServiceTests.Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values (:f, 'M1', date '2024-05-02', 500, 100), (:f, 'M2', date '2024-05-03', 70, 90)", "f", gcFirm);
 
             string lcPdf = new LDMobClientService().getSpanMarginConc(new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), "NRML", "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "", "SM" + gcFirm);
 
@@ -56,7 +44,7 @@ namespace FenraTo.Duplex.Tests
         [Fact]
         public void IlliquidScrip_prints_the_scrip_file_it_wrote()
         {
-            Exec("insert into ldilliquidscrip (firmnumber, compcode, cscripname, cisincode, cstatus, dfromdate) values (:f, 'IL1', 'Illiquid One', 'INE0I1', 'I', date '2024-04-01'), (:f, 'IL2', 'Illiquid Two', 'INE0I2', 'I', date '2024-05-02')", "f", gcFirm);
+            DuplexServiceTests.Exec("insert into ldilliquidscrip (firmnumber, compcode, cscripname, cisincode, cstatus, dfromdate) values (:f, 'IL1', 'Illiquid One', 'INE0I1', 'I', date '2024-04-01'), (:f, 'IL2', 'Illiquid Two', 'INE0I2', 'I', date '2024-05-02')", "f", gcFirm);
 
             new LDMobClientService().getIlliquidScrip("01-May-2024", "31-May-2024", "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "", "IS" + gcFirm, "PDF");
 
@@ -67,7 +55,7 @@ namespace FenraTo.Duplex.Tests
         [Fact]
         public void StockAcrossCategories_prints_the_scrip_file_it_wrote()
         {
-            Exec("insert into ldbenstock (firmnumber, oowncode, compcode, ccategory, quantity, dtoftran) values (:f, 'B1', 'INFY', 'BEN', 7, date '2024-05-02'), (:f, 'B1', 'TCS', 'POA', 3, date '2024-05-03'), (:f, 'B2', 'WIPRO', 'BEN', 9, date '2024-05-02')", "f", gcFirm);
+            DuplexServiceTests.Exec("insert into ldbenstock (firmnumber, oowncode, compcode, ccategory, quantity, dtoftran) values (:f, 'B1', 'INFY', 'BEN', 7, date '2024-05-02'), (:f, 'B1', 'TCS', 'POA', 3, date '2024-05-03'), (:f, 'B2', 'WIPRO', 'BEN', 9, date '2024-05-02')", "f", gcFirm);
 
             new LDMobClientService().getStockAcrossCategories("B1", new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "", "SC" + gcFirm, "PDF");
 
@@ -81,10 +69,10 @@ namespace FenraTo.Duplex.Tests
         [Fact]
         public void AgeingRunningBal_prints_the_interest_rows()
         {
-            Exec("insert into clientmst (firm_number, oowncode, oownname, ocatcode, ocatcode1, deleted) values (:f, 'R1', 'Run One', 'CAT', 'RES', 'F'), (:f, 'R2', 'Run Two', 'CAT', 'RES', 'F')", "f", gcFirm);
-            Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount, voucher) values (:f, 'R1', date '2024-05-01', 1000, 0, 'JV1'), (:f, 'R2', date '2024-05-01', 2000, 0, 'JV2')", "f", gcFirm);
-            Exec("insert into ldinterestrate (firmnumber, oowncode, ndebitrate, ncreditrate) values (:f, 'R1', 36.5, 0), (:f, 'R2', 36.5, 0)", "f", gcFirm);
-            Exec("insert into companymst (firm_number, compname, dc3addr1, dc3addr2) values (:f, 'Names Broking', '1 Main Rd', 'Pune')", "f", gcFirm);
+            DuplexServiceTests.Exec("insert into clientmst (firm_number, oowncode, oownname, ocatcode, ocatcode1, deleted) values (:f, 'R1', 'Run One', 'CAT', 'RES', 'F'), (:f, 'R2', 'Run Two', 'CAT', 'RES', 'F')", "f", gcFirm);
+            DuplexServiceTests.Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount, voucher) values (:f, 'R1', date '2024-05-01', 1000, 0, 'JV1'), (:f, 'R2', date '2024-05-01', 2000, 0, 'JV2')", "f", gcFirm);
+            DuplexServiceTests.Exec("insert into ldinterestrate (firmnumber, oowncode, ndebitrate, ncreditrate) values (:f, 'R1', 36.5, 0), (:f, 'R2', 36.5, 0)", "f", gcFirm);
+            DuplexServiceTests.Exec("insert into companymst (firm_number, compname, dc3addr1, dc3addr2) values (:f, 'Names Broking', '1 Main Rd', 'Pune')", "f", gcFirm);
 
             string lcFile = new LDMobClientService().getAgeingRunningBalPDF("R1", new DateTime(2024, 5, 1), new DateTime(2024, 5, 10), 0, 0, 0, 0, 0, 0, 0,
                 "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "", "INTCALC", "PDF");
@@ -99,7 +87,7 @@ namespace FenraTo.Duplex.Tests
         [Fact]
         public void ClientTransDtls_prints_each_clients_trades()
         {
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values (:f, 'T1', date '2024-05-02', 'NSE', 'INFY', 'B', 10, 100), (:f, 'T1', date '2024-05-02', 'NSE', 'TCS', 'S', 5, 200), (:f, 'T2', date '2024-05-02', 'NSE', 'INFY', 'B', 1, 100)", "f", gcFirm);
+            DuplexServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values (:f, 'T1', date '2024-05-02', 'NSE', 'INFY', 'B', 10, 100), (:f, 'T1', date '2024-05-02', 'NSE', 'TCS', 'S', 5, 200), (:f, 'T2', date '2024-05-02', 'NSE', 'INFY', 'B', 1, 100)", "f", gcFirm);
             DataTable loClients = new DataTable("Clients");
             loClients.Columns.Add("ClientCode"); loClients.Columns.Add("ShortName");
             loClients.Rows.Add("T1", "Trade One"); loClients.Rows.Add("T2", "Trade Two");
@@ -121,8 +109,8 @@ namespace FenraTo.Duplex.Tests
         public void DashboardCDSLHolding_prints_the_bo_account()
         {
             string lcFirm = FenraTo.Web.AppUser.GetUserObj().FirmNumber;
-            Exec("insert into ldclientdp values (:f, 'DH1', :b1, 'IN303', 1), (:f, 'DH2', :b2, 'IN304', 1)", "f", lcFirm, "b1", "BD1" + gcFirm, "b2", "BD2" + gcFirm);
-            Exec("insert into tblboholdingnew (nfirmnumber, cclientboid, cisincode, nholdingqty, nholdingtype, dholdingdate) values (1, :b1, 'INE0D1', 8, 1, date '2024-05-02'), (1, :b2, 'INE0D2', 4, 1, date '2024-05-02')",
+            DuplexServiceTests.Exec("insert into ldclientdp values (:f, 'DH1', :b1, 'IN303', 1), (:f, 'DH2', :b2, 'IN304', 1)", "f", lcFirm, "b1", "BD1" + gcFirm, "b2", "BD2" + gcFirm);
+            DuplexServiceTests.Exec("insert into tblboholdingnew (nfirmnumber, cclientboid, cisincode, nholdingqty, nholdingtype, dholdingdate) values (1, :b1, 'INE0D1', 8, 1, date '2024-05-02'), (1, :b2, 'INE0D2', 4, 1, date '2024-05-02')",
                 "b1", "BD1" + gcFirm, "b2", "BD2" + gcFirm);
             List<string> loParam = Enumerable.Repeat("", 350).ToList();
             loParam[2] = "01/05/2024";
@@ -136,6 +124,31 @@ namespace FenraTo.Duplex.Tests
             Assert.Contains("(BD1" + gcFirm + ") Tj", lcText);
             Assert.Contains("(IN303) Tj", lcText);
             Assert.DoesNotContain("BD2" + gcFirm, lcText);
+        }
+
+        // Cash segment details (getCashSegmentDetailsPDF, standard layout): the cumulative rows carry the account name columns the
+        // report renames and groups on, and the company heading reaches the report under its names; each client's PDF groups the
+        // firm's rows by account.
+        [Fact]
+        public void CashSegmentDetails_prints_the_accounts_and_company()
+        {
+            DuplexServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (:f, 'D1', 'Detail One'), (:f, 'D2', 'Detail Two')", "f", gcFirm);
+            DuplexServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values (:f, 'D1', date '2024-09-03', 'NSE', 'INFY', 'B', 10, 100), (:f, 'D2', date '2024-09-04', 'NSE', 'TCS', 'B', 3, 50)", "f", gcFirm);
+            System.Data.DataTable loClients = new System.Data.DataTable("Clients");
+            loClients.Columns.Add("CFIRMNUMBER"); loClients.Columns.Add("CCLIENT1");
+            loClients.Rows.Add("D1", "D1"); loClients.Rows.Add("D2", "D2");
+            string lcFile = gcFirm + "CashSegDet.xml";
+            loClients.WriteXml(BLL.bllBase.getDownloadPath("") + lcFile, System.Data.XmlWriteMode.WriteSchema);
+
+            new ReportProgressDuplexService { CurrentUser = goUser }.getCashSegmentDetailsPDF(lcFile, 1, "", 1, "", 0, 0, new DateTime(2024, 9, 2), new DateTime(2024, 9, 30), 0, 1, 0, "", "", "", 0, "", "", false, "", 0, 0,
+                new DateTime(2024, 9, 30), "", "", "", "CashSegment_Cum", 0, "pdf", false, 0, "");
+
+            string lcOne = Pdf(AppDomain.CurrentDomain.BaseDirectory + "/CashSegDetails20240902_D1");
+            Assert.Contains("(Names Broking) Tj", lcOne);
+            Assert.Contains("(2024-2025) Tj", lcOne);
+            Assert.Contains("(Detail One) Tj", lcOne);
+            Assert.Contains("(Detail Two) Tj", lcOne);
+            Assert.Contains("(Detail Two) Tj", Pdf(AppDomain.CurrentDomain.BaseDirectory + "/CashSegDetails20240902_D2"));
         }
     }
 }

@@ -10,7 +10,6 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Text;
 using Model;
-using Oracle.ManagedDataAccess.Client;
 using SolvoRa.Report.ReportService;
 using Xunit;
 
@@ -64,17 +63,6 @@ namespace FenraTo.Duplex.Tests
             public void PdfGeneratedCount(ReportStatusByre ReportStatusn) { Received.Add(ReportStatusn); }
         }
 
-        private static void Exec(string tcSql, params object[] taParams)
-        {
-            using (OracleConnection loConn = new OracleConnection("Data Source=LDBO;User Id=ldbo;Password=ldbo"))
-            using (OracleCommand loCmd = new OracleCommand(tcSql, loConn) { BindByName = true })
-            {
-                for (int i = 0; i < taParams.Length; i += 2) loCmd.Parameters.Add(new OracleParameter((string)taParams[i], taParams[i + 1]));
-                loConn.Open();
-                loCmd.ExecuteNonQuery();
-            }
-        }
-
         // Calls the service over net.tcp and returns the first tnCount callbacks it sends (waiting up to a minute for them).
         private List<ReportStatusByre> Call(Action<IReportProgressService> toCall, int tnCount = 1)
         {
@@ -113,7 +101,7 @@ namespace FenraTo.Duplex.Tests
         [Fact]
         public void OdinMarginUpload_status_names_the_file_of_the_latest_days_margin()
         {
-            Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginavailable) values (:f, 'M01', date '2024-06-04', 10), (:f, 'M01', date '2024-06-05', 40), (:f, 'M02', date '2024-06-05', 15)", "f", goUser.FirmNumber);
+            DuplexServiceTests.Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginavailable) values (:f, 'M01', date '2024-06-04', 10), (:f, 'M01', date '2024-06-05', 40), (:f, 'M02', date '2024-06-05', 15)", "f", goUser.FirmNumber);
 
             ReportStatus loStatus = Statuses(Call(s => s.getOdinMarginUploadExport("", ""))[0]).Last();
 
@@ -124,8 +112,8 @@ namespace FenraTo.Duplex.Tests
         [Fact]
         public void Myportfoliotransfer_status_names_the_file_of_open_positions()
         {
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (:f, 'P1', 'Client One'), (:f, 'P2', 'Client Two')", "f", goUser.FirmNumber);
-            Exec("insert into sauda (firmnumber, oowncode, compcode, buysell, quantity, final_rat1, exchcode, dtoftran) values (:f, 'P1', 'INFY', 'B', 10, 100, 'NSE', date '2024-05-02'),"
+            DuplexServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (:f, 'P1', 'Client One'), (:f, 'P2', 'Client Two')", "f", goUser.FirmNumber);
+            DuplexServiceTests.Exec("insert into sauda (firmnumber, oowncode, compcode, buysell, quantity, final_rat1, exchcode, dtoftran) values (:f, 'P1', 'INFY', 'B', 10, 100, 'NSE', date '2024-05-02'),"
                 + " (:f, 'P1', 'INFY', 'S', 4, 110, 'NSE', date '2024-05-02'), (:f, 'P2', 'TCS', 'B', 5, 10, 'NSE', date '2024-05-02'), (:f, 'P2', 'TCS', 'S', 5, 10, 'NSE', date '2024-05-02')", "f", goUser.FirmNumber);
 
             ReportStatus loStatus = Statuses(Call(s => s.Myportfoliotransfer(0, 0, "", "NSE", "", 0, true)).Single()).Single();
@@ -136,7 +124,7 @@ namespace FenraTo.Duplex.Tests
         [Fact]
         public void MasterFileTransmission_status_names_the_file_of_the_firms_clients()
         {
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, cpanno, emailid) values (:f, 'F1', 'File One', 'ABCDE1234F', 'f1@client.example'), (:f, 'F2', 'File Two', '', '')", "f", goUser.FirmNumber);
+            DuplexServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, cpanno, emailid) values (:f, 'F1', 'File One', 'ABCDE1234F', 'f1@client.example'), (:f, 'F2', 'File Two', '', '')", "f", goUser.FirmNumber);
 
             ReportStatus loStatus = Statuses(Call(s => s.GetMasterFileTransmissionUpdate(new MasterFileTransmissionPara())).Single()).Single();
 
@@ -159,7 +147,7 @@ namespace FenraTo.Duplex.Tests
         [Fact]
         public void SendOpeningLetter_announces_one_letter_per_dp_code()
         {
-            Exec("insert into ldletter (cfirmnumber, cgroupname, nserial, bletter) select :f, 'OPENING', g, :b from generate_series(1, 9) g", "f", goUser.FirmNumber, "b", Encoding.GetEncoding(28591).GetBytes("To «SNAME» «CDPCODE» PAN «PANGIR»"));
+            DuplexServiceTests.Exec("insert into ldletter (cfirmnumber, cgroupname, nserial, bletter) select :f, 'OPENING', g, :b from generate_series(1, 9) g", "f", goUser.FirmNumber, "b", Encoding.GetEncoding(28591).GetBytes("To «SNAME» «CDPCODE» PAN «PANGIR»"));
             List<ListContainer> loLists = Enumerable.Range(0, 7).Select(i => new ListContainer { ListItem = Packed(new List<modOpeningLetter>()) }).ToList();
             loLists[0].ListItem = Packed(new List<modOpeningLetter> { new modOpeningLetter { SNAME = "Shah", CDPCODE = "", PANGIR = "ABCDE1234F" }, new modOpeningLetter { SNAME = "Rao", CDPCODE = "", PANGIR = "PQRST6789K" } });
             loLists[4].ListItem = Packed(new List<modOpeningLetter> { new modOpeningLetter { CDPCODE = goUser.FirmNumber + "A", PANGIR = "ABCDE1234F" }, new modOpeningLetter { CDPCODE = goUser.FirmNumber + "B", PANGIR = "PQRST6789K" } });
@@ -176,7 +164,7 @@ namespace FenraTo.Duplex.Tests
         [Fact]
         public void PrintClosingLetter_announces_one_letter_per_client()
         {
-            Exec("insert into ldletter (cfirmnumber, cgroupname, nserial, bletter) values (:f, 'CLOSURE', 1, :b)", "f", goUser.FirmNumber, "b", Encoding.GetEncoding(28591).GetBytes("Closed «CCLIENTNAME»: «SEGMENT»"));
+            DuplexServiceTests.Exec("insert into ldletter (cfirmnumber, cgroupname, nserial, bletter) values (:f, 'CLOSURE', 1, :b)", "f", goUser.FirmNumber, "b", Encoding.GetEncoding(28591).GetBytes("Closed «CCLIENTNAME»: «SEGMENT»"));
             File.WriteAllBytes(Download(goUser.FirmNumber + "close.bin"), Packed(new List<ModSegmentClosure> { new ModSegmentClosure { CCLIENTCODE = goUser.FirmNumber + "K1", CCLIENTNAME = "Kay One", SEGMENT = "NSE" },
                 new ModSegmentClosure { CCLIENTCODE = goUser.FirmNumber + "K1", CCLIENTNAME = "Kay One", SEGMENT = "BSE" }, new ModSegmentClosure { CCLIENTCODE = goUser.FirmNumber + "K2", CCLIENTNAME = "Kay Two", SEGMENT = "MCX" } }));
 
@@ -192,7 +180,7 @@ namespace FenraTo.Duplex.Tests
         [Fact]
         public void VelvoroLetters_announce_one_letter_per_client()
         {
-            Exec("insert into ldletter (cfirmnumber, cgroupname, nserial, bletter) values (:f, 'SELECTION_2', 1, :b)", "f", goUser.FirmNumber, "b", Encoding.GetEncoding(28591).GetBytes("Dear «ClientName», code «ClientCode»."));
+            DuplexServiceTests.Exec("insert into ldletter (cfirmnumber, cgroupname, nserial, bletter) values (:f, 'SELECTION_2', 1, :b)", "f", goUser.FirmNumber, "b", Encoding.GetEncoding(28591).GetBytes("Dear «ClientName», code «ClientCode»."));
             List<ModelMarRiskMonitor> loRows = new List<ModelMarRiskMonitor> { new ModelMarRiskMonitor { ClientCode = goUser.FirmNumber + "R1", ClientName = "Risk One" }, new ModelMarRiskMonitor { ClientCode = goUser.FirmNumber + "R2", ClientName = "Risk Two" } };
 
             List<ReportStatus> loStatus = Statuses(Call(s => s.getVelvoroLetters(null, loRows, null, "", "Both", "SELECTION_2")).Single());
@@ -205,7 +193,7 @@ namespace FenraTo.Duplex.Tests
         [Fact]
         public void SuperSaverLetter_announces_one_term_policy_per_client()
         {
-            Exec("insert into ldletter (cfirmnumber, cgroupname, nserial, bletter) select :f, 'SUPERSAVER', g, :b from generate_series(1, 3) g", "f", goUser.FirmNumber, "b", Encoding.GetEncoding(28591).GetBytes("Policy of «CLIENTCODE»: «CTERMCODE»"));
+            DuplexServiceTests.Exec("insert into ldletter (cfirmnumber, cgroupname, nserial, bletter) select :f, 'SUPERSAVER', g, :b from generate_series(1, 3) g", "f", goUser.FirmNumber, "b", Encoding.GetEncoding(28591).GetBytes("Policy of «CLIENTCODE»: «CTERMCODE»"));
             System.Data.DataTable ldtSaver = new System.Data.DataTable("SuperSaver");
             ldtSaver.Columns.Add("CLIENTCODE");
             ldtSaver.Columns.Add("CTERMCODE");

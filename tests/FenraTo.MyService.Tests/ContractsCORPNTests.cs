@@ -12,7 +12,7 @@ namespace FenraTo.MyService.Tests
     /// <summary>The Corpn contract notes MyService.GenerateEntirePdf picks by firm (build/ContractsCORPN.props), built as it builds them.</summary>
     public class ContractsCORPNTests
     {
-        static string ReadPdf(string tcFile)
+        internal static string ReadPdf(string tcFile)
         {
             return Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(tcFile));
         }

@@ -1,8 +1,5 @@
 using System;
-using System.IO;
-using System.Text;
 using Model;
-using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
 namespace FenraTo.MyService.Tests
@@ -13,18 +10,9 @@ namespace FenraTo.MyService.Tests
     {
         const string cFirm = "T2DLV";
 
-        static DeliveryFilesTests()
-        {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
-        }
-
         static void Exec(string tcSql)
         {
-            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
-            {
-                loConn.Open();
-                new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
-            }
+            MyServiceTests.Exec(tcSql.Replace("@F", "'" + cFirm + "'"));
         }
 
         static void WriteTwoClients()
@@ -36,11 +24,6 @@ namespace FenraTo.MyService.Tests
                  "(@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'S', 4, 110), (@F, 'C2', date '2024-04-02', 'NSE', 'TCS', 'B', 7, 300)");
         }
 
-        static string PdfText(string tcPdf)
-        {
-            return Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(tcPdf));
-        }
-
         // Ultimate status of delivery (ExportUltimateRpt, the duplex service's _UltimateStatus): the rows of the POA date reach the
         // report through ReportFiles/<FileName>.xml; the common status form prints a group per client.
         [Fact]
@@ -49,7 +32,7 @@ namespace FenraTo.MyService.Tests
             WriteTwoClients();
             UltimateStatusDeliveryCriteria loCriteria = new UltimateStatusDeliveryCriteria { FormType = FormTypeName.UltimateStatusCommon, FirmNumber = cFirm, POADate = new DateTime(2024, 4, 2), EntireAccounts = 1, OpCriteria = 1, OOWNCODE = "C1" };
 
-            string lcText = PdfText(new SolvoRa.Report.ReportService.MyService().ExportUltimateRpt(loCriteria));
+            string lcText = ContractsCORPNTests.ReadPdf(new SolvoRa.Report.ReportService.MyService().ExportUltimateRpt(loCriteria));
 
             Assert.True(lcText.IndexOf("(C1)") > 0 && lcText.IndexOf("(C2)") > lcText.IndexOf("(C1)"));
         }
@@ -62,7 +45,7 @@ namespace FenraTo.MyService.Tests
             WriteTwoClients();
             UltimateStatusDeliveryCriteria loCriteria = new UltimateStatusDeliveryCriteria { FormType = FormTypeName.Client, ClientFilter = "C1#*B01#@", FirmNumber = cFirm, OOWNCODE = "C1" };
 
-            string lcText = PdfText(new SolvoRa.Report.ReportService.MyService().GetGlobalDelSharesRpt(loCriteria, ""));
+            string lcText = ContractsCORPNTests.ReadPdf(new SolvoRa.Report.ReportService.MyService().GetGlobalDelSharesRpt(loCriteria, ""));
 
             Assert.Contains("(Client One)", lcText);
             Assert.Contains("(INFY)", lcText);

@@ -36,7 +36,7 @@ namespace FenraTo.MyService.Tests
                 }));
         }
 
-        static void Exec(string tcSql, params object[] taValues)
+        internal static void Exec(string tcSql, params object[] taValues)
         {
             using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
             {

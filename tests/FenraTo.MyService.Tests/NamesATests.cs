@@ -1,8 +1,9 @@
 using System;
+using System.Data;
 using System.IO;
+using System.Linq;
 using System.Text;
 using Model;
-using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
 namespace FenraTo.MyService.Tests
@@ -13,33 +14,14 @@ namespace FenraTo.MyService.Tests
     {
         const string cFirm = "T2MYS";
 
-        static NamesATests()
-        {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
-        }
-
-        static void Exec(string tcSql)
-        {
-            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
-            {
-                loConn.Open();
-                new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
-            }
-        }
-
-        static string Pdf(string tcPath)
-        {
-            return Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(tcPath));
-        }
-
         // WhatsApp span margin (getWASpanMarginConc): the margin file reaches the report as strFullFilePath.
         [Fact]
         public void WASpanMarginConc_prints_the_margin_file_it_wrote()
         {
-            Exec("delete from ldclientmargin where firmnumber = @F");
-            Exec("delete from companymaster where firmnumber = @F");
-            Exec("insert into companymaster (firmnumber, companyname, logo) values (@F, 'Names Co', '\\x89504e47')");
-            Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values (@F, 'C1', date '2024-05-02', 500, 100), (@F, 'C2', date '2024-05-03', 70, 90)");
+            MyServiceTests.Exec("delete from ldclientmargin where firmnumber = @F");
+            MyServiceTests.Exec("delete from companymaster where firmnumber = @F");
+            MyServiceTests.Exec("insert into companymaster (firmnumber, companyname, logo) values (@F, 'Names Co', '\\x89504e47')");
+            MyServiceTests.Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values (@F, 'C1', date '2024-05-02', 500, 100), (@F, 'C2', date '2024-05-03', 70, 90)");
             string lcPdf;
 
             byte[] laPdf = new SolvoRa.Report.ReportService.MyService().getWASpanMarginConc(new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), "NSESLT", "ldbo", "ldbo", "LD", cFirm, "2024-25", out lcPdf, "WASM" + cFirm);
@@ -52,15 +34,15 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void CDSLHolding_prints_the_clients_bo_account()
         {
-            Exec("delete from ldclientdp where cfirmnumber = @F and oowncode in ('NH1', 'NH2')");
-            Exec("delete from tblboholdingnew where nfirmnumber = 70024");
-            Exec("insert into ldclientdp values (@F, 'NH1', 'BONH1', 'IN301', 70024), (@F, 'NH2', 'BONH2', 'IN302', 70024)");
-            Exec("insert into tblboholdingnew (nfirmnumber, cclientboid, cisincode, nholdingqty, nholdingtype, dholdingdate) values (70024, 'BONH1', 'INE0H1', 12, 1, date '2024-05-02'), (70024, 'BONH2', 'INE0H2', 5, 1, date '2024-05-02')");
+            MyServiceTests.Exec("delete from ldclientdp where cfirmnumber = @F and oowncode in ('NH1', 'NH2')");
+            MyServiceTests.Exec("delete from tblboholdingnew where nfirmnumber = 70024");
+            MyServiceTests.Exec("insert into ldclientdp values (@F, 'NH1', 'BONH1', 'IN301', 70024), (@F, 'NH2', 'BONH2', 'IN302', 70024)");
+            MyServiceTests.Exec("insert into tblboholdingnew (nfirmnumber, cclientboid, cisincode, nholdingqty, nholdingtype, dholdingdate) values (70024, 'BONH1', 'INE0H1', 12, 1, date '2024-05-02'), (70024, 'BONH2', 'INE0H2', 5, 1, date '2024-05-02')");
             string lcPdf;
 
             new SolvoRa.Report.ReportService.MyService().getCDSLHoldingPDF("NH1", new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), "ldbo", "ldbo", "LD", "1", "2024-25", false, false, out lcPdf);
 
-            string lcText = Pdf(lcPdf);
+            string lcText = ContractsCORPNTests.ReadPdf(lcPdf);
             Assert.Contains("(BONH1) Tj", lcText);
             Assert.Contains("(IN301) Tj", lcText);
             Assert.DoesNotContain("BONH2", lcText);
@@ -72,13 +54,13 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void ExporttransactionRpt_prints_the_rows_file_it_wrote()
         {
-            Exec("delete from sauda where firmnumber = @F");
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
                  "(@F, 'C1', date '2024-05-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'C1', date '2024-05-02', 'NSE', 'TCS', 'S', 5, 200), (@F, 'C2', date '2024-05-02', 'NSE', 'INFY', 'B', 1, 100)");
 
             string lcPdf = new SolvoRa.Report.ReportService.MyService().ExporttransactionRpt(new NotionalPrfLossFilterCriteria { FormType = FormTypeName.ALL, EntireAccounts = 1, TransactionDate = new DateTime(2024, 5, 2) });
 
-            Assert.Contains("72 134.25 Td (0) Tj", Pdf(lcPdf));
+            Assert.Contains("72 134.25 Td (0) Tj", ContractsCORPNTests.ReadPdf(lcPdf));
         }
 
         // Share in/out with WAP (ExportShareIOReportName): the rows file GetShareIOReportName wrote is read from the download folder,
@@ -86,8 +68,8 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void ExportShareIOReportName_prints_the_clients_rows()
         {
-            Exec("delete from sauda where firmnumber = @F");
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
                  "(@F, 'C1', date '2024-05-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'C1', date '2024-05-03', 'NSE', 'TCS', 'S', 4, 110), (@F, 'C2', date '2024-05-02', 'NSE', 'WIPRO', 'B', 3, 900)");
 
             string lcPdf = new SolvoRa.Report.ReportService.MyService().ExportShareIOReportName(new NotionalPrfLossFilterCriteria { FormType = FormTypeName.Clientwise, OOWNCODE = "C1",
@@ -95,8 +77,58 @@ namespace FenraTo.MyService.Tests
 
             // The report's columns (Issuer2, ISIN2, CLIENTID, NAME1, ...) are in no WAP row: each of C1's two scrips prints its line's
             // captions, C2's scrip none.
-            string[] laParts = Pdf(lcPdf).Split(new[] { "(Phy) Tj" }, StringSplitOptions.None);
+            string[] laParts = ContractsCORPNTests.ReadPdf(lcPdf).Split(new[] { "(Phy) Tj" }, StringSplitOptions.None);
             Assert.Equal(5, laParts.Length);
+        }
+
+        // WhatsApp cash cumulative (MyService.15.svc, option 1): the service writes the client list related to each client's
+        // cumulative rows in the download folder, and its report (CashSegGlobalReport) prints those rows from that file.
+        [Fact]
+        public void getWACashCumulativeDetails_file_prints_in_the_cash_report()
+        {
+            MyServiceTests.Exec("delete from ldfirmmaster where firm = @F");
+            MyServiceTests.Exec("delete from ldfibs where firmnumber = @F");
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldfirmmaster (firm, clientcode, alias, telephone, fax, bdeleted) values (@F, 'N1', 'N1', 'Cum Head', '', 0)");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'N1', 'Client One'), (@F, 'N2', 'Client Two')");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
+                 "(@F, 'N1', date '2024-08-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'N1', date '2024-08-03', 'NSE', 'INFY', 'S', 4, 110), (@F, 'N2', date '2024-08-03', 'NSE', 'TCS', 'B', 7, 50)");
+            string lcFolder = BLL.bllBase.getDownloadPath();
+            string[] laBefore = Directory.GetFiles(lcFolder, "*.xml");
+            string lcPdf;
+
+            byte[] laPdf = new SolvoRa.Report.ReportService.MyService().getWACashCumulativeDetails("N1", new DateTime(2024, 8, 1), new DateTime(2024, 8, 31), new DateTime(2024, 8, 31), 1, false, false, "ldbo", "ldbo", "LD", cFirm, "2024-25", out lcPdf);
+
+            string lcFile = Assert.Single(Directory.GetFiles(lcFolder, "*.xml").Except(laBefore));
+            DataSet loData = new DataSet();
+            loData.ReadXml(lcFile);
+            Assert.Equal(6m, Convert.ToDecimal(Assert.Single(loData.Tables["FILLCLIENTCOMBO"].Rows.Find("N1").GetChildRows("Relation1"))["NetQty"]));   // 10 bought - 4 sold
+            Assert.Equal(7m, Convert.ToDecimal(Assert.Single(loData.Tables["FILLCLIENTCOMBO"].Rows.Find("N2").GetChildRows("Relation1"))["NetQty"]));
+            string lcText = Encoding.GetEncoding(28591).GetString(laPdf);
+            // A line for each row of the file (N1's INFY, N2's TCS) and the total; the columns it prints (net position, payment, ...)
+            // are in no file (README).
+            Assert.Equal(3, System.Text.RegularExpressions.Regex.Matches(lcText, @"28\.8 [0-9.]+ Td \(\? 0\.00\) Tj").Count);
+        }
+
+        // Net position (getWinActualprofitloss, PL_TRAN_NETPOSITION): getWinActualprofitloss writes the client list and the cumulative
+        // rows as the file its report (CashSegmentDetail) reads through lcFileName; the report groups the rows by account.
+        [Fact]
+        public void getWinActualprofitloss_net_position_prints_each_account()
+        {
+            MyServiceTests.Exec("delete from ldfibs where firmnumber = @F");
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'P1', 'Position One'), (@F, 'P2', 'Position Two')");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
+                 "(@F, 'P1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'P2', date '2024-04-03', 'NSE', 'TCS', 'S', 2, 50)");
+            var loParam = new Model.ModTurnoverSC { tnEntireexchange = 1, tnEntirebooktype = 1, tcExchangecode = "", tcBooktypecode = "", tdStartdate = new DateTime(2024, 4, 1), tdEnddate = new DateTime(2024, 4, 30) };
+            string lcType;
+
+            string lcPdf = new SolvoRa.Report.ReportService.MyService().getWinActualprofitloss(loParam, Model.enumReportName.PL_TRAN_NETPOSITION.ToString(), true, out lcType);
+
+            string lcText = ContractsCORPNTests.ReadPdf(lcPdf);
+            Assert.Contains("(Position One) Tj", lcText);
+            Assert.Contains("(Position Two) Tj", lcText);
+            Assert.Contains("(P2) Tj", lcText);
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
 namespace FenraTo.MyService.Tests
@@ -13,28 +12,14 @@ namespace FenraTo.MyService.Tests
     {
         const string cFirm = "T2MYS";
 
-        static NamesBTests()
-        {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
-        }
-
-        static void Exec(string tcSql)
-        {
-            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
-            {
-                loConn.Open();
-                new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
-            }
-        }
-
         // Client bill over WCF (ExportClientBillRpt, FileExt unset): each client's commodity bill goes to its own file with its bill total.
         [Fact]
         public void ExportClientBillRpt_writes_each_clients_bill_with_its_total()
         {
             foreach (string lcTable in "ldclientbill,ldfibs,billsum".Split(','))
-                Exec("delete from " + lcTable + " where firmnumber = @F");
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, cbranchcode) values (@F, 'N1', 'Client One', 'B01'), (@F, 'N2', 'Client Two', 'B01')");
-            Exec("insert into ldclientbill (firmnumber, oowncode, cclientname, cbillnumber, dbilldate, cexch, namount, csegment) values " +
+                MyServiceTests.Exec("delete from " + lcTable + " where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, cbranchcode) values (@F, 'N1', 'Client One', 'B01'), (@F, 'N2', 'Client Two', 'B01')");
+            MyServiceTests.Exec("insert into ldclientbill (firmnumber, oowncode, cclientname, cbillnumber, dbilldate, cexch, namount, csegment) values " +
                  "(@F, 'N1', 'Client One', 'MB1', date '2024-04-05', 'MCX', 120, 'COM'), (@F, 'N1', 'Client One', 'MB2', date '2024-04-06', 'MCX', 80, 'COM'), " +
                  "(@F, 'N2', 'Client Two', 'MB3', date '2024-04-06', 'MCX', -30, 'COM')");
             var loService = new SolvoRa.Report.ReportService.MyService();
@@ -61,10 +46,10 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void GetFinancialReportName_PDF_relates_each_letters_ledger_to_its_clients()
         {
-            Exec("delete from ldfibs where firmnumber = @F");
-            Exec("delete from ledger where firmnumber = @F");
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'B1', 'Bala'), (@F, 'C1', 'Chitra')");
-            Exec("insert into ledger (firmnumber, oowncode, voucher, dtoftran, damount) values (@F, 'B1', 'V1', date '2024-05-02', 100), (@F, 'C1', 'V2', date '2024-05-03', 250)");
+            MyServiceTests.Exec("delete from ldfibs where firmnumber = @F");
+            MyServiceTests.Exec("delete from ledger where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'B1', 'Bala'), (@F, 'C1', 'Chitra')");
+            MyServiceTests.Exec("insert into ledger (firmnumber, oowncode, voucher, dtoftran, damount) values (@F, 'B1', 'V1', date '2024-05-02', 100), (@F, 'C1', 'V2', date '2024-05-03', 250)");
             string lcFolder = AppDomain.CurrentDomain.BaseDirectory + "userprofile";
             string[] laBefore = Directory.GetFiles(lcFolder);
             Model.clsZipFile loZip;

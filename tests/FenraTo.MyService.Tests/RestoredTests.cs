@@ -1,9 +1,6 @@
 using System;
-using System.IO;
-using System.Text;
 using System.Text.RegularExpressions;
 using Model;
-using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
 namespace FenraTo.MyService.Tests
@@ -14,27 +11,13 @@ namespace FenraTo.MyService.Tests
     {
         const string cFirm = "T2MYS";
 
-        static RestoredTests()
-        {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
-        }
-
-        static void Exec(string tcSql)
-        {
-            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
-            {
-                loConn.Open();
-                new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
-            }
-        }
-
         // C1 trades INFY in April and TCS in May, C2 trades TCS in April.
         static void Trades()
         {
-            Exec("delete from sauda where firmnumber = @F");
-            Exec("delete from ldfibs where firmnumber = @F");
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, brcode) values (@F, 'C1', 'Client One', 'B01'), (@F, 'C2', 'Client Two', 'B01')");
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldfibs where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, brcode) values (@F, 'C1', 'Client One', 'B01'), (@F, 'C2', 'Client Two', 'B01')");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
                  "(@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'C1', date '2024-04-03', 'NSE', 'INFY', 'S', 4, 110), " +
                  "(@F, 'C1', date '2024-05-02', 'NSE', 'TCS', 'B', 1, 900), (@F, 'C2', date '2024-04-02', 'NSE', 'TCS', 'B', 5, 300)");
         }
@@ -50,7 +33,7 @@ namespace FenraTo.MyService.Tests
                 new CashSegListParam { OptType = "STANDARD", tnEntireExchange = 1, tcEXchangeCode = "", tnEntirebooktype = 1, tcBooktypeCode = "", tdStartdate = new DateTime(2024, 4, 1),
                     tdEnddate = new DateTime(2024, 4, 30), tdMarketDate = new DateTime(2024, 4, 30), tcClientfilter = "", tcFirmFilter = cFirm }, "", false, 0);
 
-            string lcText = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(lcPdf));
+            string lcText = ContractsCORPNTests.ReadPdf(lcPdf);
             Assert.Contains("(NET POSN)", lcText);
             Assert.Equal(2 * 3 + 8, Regex.Matches(lcText, @" 0\.00\) Tj").Count);   // C1 INFY, C2 TCS; C1's May trade is out
         }
@@ -67,7 +50,7 @@ namespace FenraTo.MyService.Tests
 
             string lcPdf = new SolvoRa.Report.ReportService.MyService().getWinActualprofitloss(loParam, enumReportName.PL_TRAN_SEGMENT.ToString(), true, out lcType);
 
-            string lcText = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(lcPdf));
+            string lcText = ContractsCORPNTests.ReadPdf(lcPdf);
             Assert.Equal("PDF", lcType);
             Assert.Contains("(For the period ending 2024-25)", lcText);
             Assert.Contains("(Facility)", lcText);
