@@ -377,24 +377,10 @@ namespace SolvoRa.Report.Report.MainReport
             this.xrLblTEL.Name = "xrLblTEL";
             this.xrLblTEL.Value = "";
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] { this.PostalCode, this.Prefecture, this.SettlementDate, this.SignLogoFileName, this.SignOrmark4, this.c199696b9f58217cf91eaef377a8b7ca2, this.c7ddf0de92368c40cdf09c40c077aec11, this.cc7f51ebc3dcf2afecd295e8ffd02a326, this.contractParametersFileName, this.isSecondTime, this.oddBalanceCT4, this.reportFileFullNamePath, this.xlProfession, this.xrLblAddress1, this.xrLblBusinessLocation, this.xrLblCompany, this.xrLblFAX, this.xrLblTEL });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "ReportType", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "PerformanceUnit", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "UseAdjustmentItems", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "AdditionalItem", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "TipRemarks", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "Branch_GST", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "cmbsegment", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "Report", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "Language", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "OnlyD", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "MailType", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "LocalPDF", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "MainDataParameter", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "FileParameter", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "PrintToPdf", Value = false });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "PrintToPrinter", Value = false });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "FinalClient", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "clientCount", Value = 0 });
+            ReportDesignerGaps.AddParameters(this, "", "ReportType", "TipRemarks", "LocalPDF", "MainDataParameter", "FileParameter", "FinalClient");
+            ReportDesignerGaps.AddParameters(this, 0, "PerformanceUnit", "UseAdjustmentItems", "AdditionalItem", "Branch_GST", "cmbsegment", "Report", "Language",
+                "OnlyD", "MailType", "clientCount");
+            ReportDesignerGaps.AddParameters(this, false, "PrintToPdf", "PrintToPrinter");
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.TopMargin, this.ReportHeader, this.GroupHeader1, this.Detail, this.ReportFooter, this.BottomMargin, this.groupFooter, this.groupFooterMaster });
             this.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.CommonContract_BeforePrint);
         }

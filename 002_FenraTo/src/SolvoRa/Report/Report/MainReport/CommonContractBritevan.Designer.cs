@@ -61,12 +61,11 @@ namespace SolvoRa.Report.Report.MainReport
             this.groupFooterBand1.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.CommonContractBritevan_DataSourceDemanded);
             this.groupFooterBand1.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.CommonContractBritevan_BeforePrint);
             this.BeforePrint += (s, e) => this.CommonContractBritevan_BeforePrint(s, (System.EventArgs)e);
-            foreach (string lcName in new[] { "UCC", "sReportID", "FileName", "SB", "pInvoiceType", "pPlSell", "ModelPreFix", "GSTType", "printdate", "SecDocFileName", "AlterNateColor", "tcExchange" })
-                this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = lcName, Value = "" });
-            foreach (string lcName in new[] { "GST", "DispClientSumAmt", "CompanyCodeValue", "pColorCode", "FinancialYear", "pMCSFormat", "tnGSTContract", "tnOriginalCopy" })
-                this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = lcName, Value = 0 });
-            foreach (string lcName in new[] { "IsSaveFile", "HasFooter", "IsAboveAdv", "isCustomerCopy", "printInlandletter" })
-                this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = lcName, Value = false });
+            ReportDesignerGaps.AddParameters(this, "", "UCC", "sReportID", "FileName", "SB", "pInvoiceType", "pPlSell", "ModelPreFix", "GSTType", "printdate",
+                "SecDocFileName", "AlterNateColor", "tcExchange");
+            ReportDesignerGaps.AddParameters(this, 0, "GST", "DispClientSumAmt", "CompanyCodeValue", "pColorCode", "FinancialYear", "pMCSFormat", "tnGSTContract",
+                "tnOriginalCopy");
+            ReportDesignerGaps.AddParameters(this, false, "IsSaveFile", "HasFooter", "IsAboveAdv", "isCustomerCopy", "printInlandletter");
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.groupHeaderBand1, this.Detail, this.groupFooterBand1 });
         }
     }

@@ -342,25 +342,9 @@ namespace SolvoRa.Report.Report.MainReport
             this.xrlabelTemplate.Value = false;
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] { this.ContractCollection, this.CpfinanceParameters, this.FListCollectionPath, this.adress, this.c199696b9f58217cf91eaef377a8b7ca2, this.c480b94c4c69775d7f10f3cf5dced0abb, this.c7db45d62a90fa67be62ce1a83e67fde2, this.c7ddf0de92368c40cdf09c40c077aec11, this.c933405fd82487f633b297b09c3a5332b, this.cc7f51ebc3dcf2afecd295e8ffd02a326, this.cfdd32a9a731f223efff44ed7ac782fe9, this.companytitle, this.cpmmoncontractSubjectName, this.email, this.guozhongruzhi, this.leader, this.longcompanyname, this.subjectName, this.tel, this.telandemail, this.xrlabelTemplate });
             ReportDesignerGaps.AddEntirePdfParameters(this);
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "MCXCloseOut", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "CONSOL", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "sgstcgst", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "CONTRACTYEAR", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "ExSegment", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsAR", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsGSTON", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsShowItemCode", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsUpPrintPrice", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "Norbrk", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "OneStop", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "SendEmail", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "companyId", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "idCollection", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "isMoneyHaveUpperOne", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "pIsNotForManual", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "pMarkedforManual", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "path", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "thirdPartyReport", Value = 0 });
+            ReportDesignerGaps.AddParameters(this, "", "MCXCloseOut", "CONSOL", "sgstcgst", "ExSegment", "IsShowItemCode", "OneStop", "idCollection",
+                "isMoneyHaveUpperOne", "pIsNotForManual", "pMarkedforManual", "path");
+            ReportDesignerGaps.AddParameters(this, 0, "CONTRACTYEAR", "IsAR", "IsGSTON", "IsUpPrintPrice", "Norbrk", "SendEmail", "companyId", "thirdPartyReport");
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.TopMargin, this.ReportHeader, this.Detail, this.cb75a61a2561cf2ecebe4050a21762714, this.BottomMargin });
         }
     }

@@ -437,36 +437,10 @@ namespace SolvoRa.Report.Report.MainReport
             this.xrV1.Value = "";
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] { this.ClientId, this.ClientInternalId, this.ComponyAddress, this.ComponyAddress2, this.ComponyName, this.Date, this.IsOnlySummaryOnly, this.SignName, this.SignTitle, this.bool_Multy, this.c199696b9f58217cf91eaef377a8b7ca2, this.c480b94c4c69775d7f10f3cf5dced0abb, this.c7db45d62a90fa67be62ce1a83e67fde2, this.c7ddf0de92368c40cdf09c40c077aec11, this.c933405fd82487f633b297b09c3a5332b, this.cb6a20250b92af95299947ec08dac916e, this.cc7f51ebc3dcf2afecd295e8ffd02a326, this.cfdd32a9a731f223efff44ed7ac782fe9, this.margsn, this.rptEmailTo, this.txtclientAlternetNo, this.xrData, this.xrData1, this.xrV1 });
             ReportDesignerGaps.AddEntirePdfParameters(this);
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "MCXCloseOut", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "Format2024", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "FastFormat", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "ClientInterbranchYN", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "ClientLogo", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "ConsignType", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "FullOrSchedule", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsContractForAMCReview", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsContractForAdminPurpose", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsDirect", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsDivided", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsRenewalDetails", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsSeperate", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "RptReportMode", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "SONPVALUE", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "ShowDebt", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "brcd1", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "cotclientid", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "csemanager", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "gst_flag", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "xrp121", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "DateWise", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "DesktopPath", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "ExchangeSegmentWise", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "GenerateOption", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "WriteToDesktop", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsContractDate", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsContractline", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "ProductTypeSign", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "isReportFilter", Value = "" });
+            ReportDesignerGaps.AddParameters(this, "", "MCXCloseOut", "Format2024", "FastFormat", "ClientInterbranchYN", "ClientLogo", "FullOrSchedule",
+                "IsContractForAMCReview", "IsContractForAdminPurpose", "IsDirect", "IsDivided", "IsSeperate", "SONPVALUE", "ShowDebt", "brcd1", "xrp121", "DateWise",
+                "DesktopPath", "ExchangeSegmentWise", "GenerateOption", "WriteToDesktop", "IsContractDate", "IsContractline", "ProductTypeSign", "isReportFilter");
+            ReportDesignerGaps.AddParameters(this, 0, "ConsignType", "IsRenewalDetails", "RptReportMode", "cotclientid", "csemanager", "gst_flag");
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.TopMargin, this.ReportHeader, this.Detail, this.GroupFooter1, this.ReportFooter1, this.groupFooter9, this.BottomMargin });
         }
     }

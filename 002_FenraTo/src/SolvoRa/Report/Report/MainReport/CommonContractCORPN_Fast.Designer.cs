@@ -360,24 +360,9 @@ namespace SolvoRa.Report.Report.MainReport
             this.paramSeparateFiles.Value = false;
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] { this.BankAccount, this.CCFromMailId, this.CEmailFlag, this.CFromDate, this.ClientFile, this.CompanyAddress, this.CompanyEmail, this.CompanyName, this.CompanyNip, this.CompanyPhone, this.CompanyRegistration, this.CompanyWebsite, this.ExchangeRateDate, this.ExchangeRateDate2, this.FooterDataFile, this.IsMailSent, this.IsNewApp, this.XmlDataFile, this._Cost0, this.c199696b9f58217cf91eaef377a8b7ca2, this.c7ddf0de92368c40cdf09c40c077aec11, this.cb6a20250b92af95299947ec08dac916e, this.cc7f51ebc3dcf2afecd295e8ffd02a326, this.cfdd32a9a731f223efff44ed7ac782fe9, this.paramSeparateFiles });
             ReportDesignerGaps.AddEntirePdfParameters(this);
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "MCXCloseOut", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "CONSOL", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "sgstcgst", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "Format2024", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "FastFormat", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "GST", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "DateType", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "CFilePath", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "ContInvoice", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IncludeDemat", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "InvoicePL", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "PrintSetting", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "ReportType", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "Sumarize", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "UCCFlag", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "XMLFlag", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "ZALVITRO", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "language", Value = "" });
+            ReportDesignerGaps.AddParameters(this, "", "MCXCloseOut", "CONSOL", "sgstcgst", "Format2024", "FastFormat", "DateType", "CFilePath", "ContInvoice",
+                "IncludeDemat", "ReportType", "Sumarize", "UCCFlag", "language");
+            ReportDesignerGaps.AddParameters(this, 0, "GST", "InvoicePL", "PrintSetting", "XMLFlag", "ZALVITRO");
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.TopMargin, this.ReportHeader, this.Detail, this.BottomMargin });
         }
     }

@@ -221,20 +221,9 @@ namespace SolvoRa.Report.Report.MainReport
             this.txtHtmlPath.Value = "";
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] { this.IsFinanceReportNeeded, this.ReportLicense, this.paramFileName, this.txtHtmlPath });
             ReportDesignerGaps.AddEntirePdfParameters(this);
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "CFId", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "ContractLevel", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsPerpetualInheritanceAcquisition", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsStorageAcquisition", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsSummary", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "IsTranslated", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "PreBillContractLevel", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "SHOW_COMMON_SIGNATURE", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "Scource", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "SetDate", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "iREPNO", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "isContractType", Value = "" });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "prIsMasking", Value = 0 });
-            this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = "sFilePassword", Value = "" });
+            ReportDesignerGaps.AddParameters(this, 0, "CFId", "IsTranslated", "SHOW_COMMON_SIGNATURE", "iREPNO", "prIsMasking");
+            ReportDesignerGaps.AddParameters(this, "", "ContractLevel", "IsPerpetualInheritanceAcquisition", "IsStorageAcquisition", "IsSummary", "PreBillContractLevel",
+                "Scource", "SetDate", "isContractType", "sFilePassword");
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.TopMargin, this.ReportHeader, this.Detail, this.BottomMargin });
         }
     }

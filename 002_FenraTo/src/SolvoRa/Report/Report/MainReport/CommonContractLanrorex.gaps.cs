@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using BLL;
 using DevExpress.XtraReports.UI;
 using Model.MainReport;
@@ -96,12 +95,10 @@ namespace SolvoRa.Report.Report.MainReport
             this.Detail.BeforePrint += (s, e) => this.Detail_BeforePrintt(s, e);
             this.groupFooterBand1.BeforePrint += new BeforePrintEventHandler(this.Detail_BeforePrint);
             this.BeforePrint += (s, e) => this.Report_BeforePrint(s, e);
-            foreach (string lcName in new[] { "printdate", "SecDocFileName", "AlterNateColor", "tcExchange", "ClientCodeText" })
-                this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = lcName, Value = "" });
-            foreach (string lcName in new[] { AppSchemaTable.FileFolder_Parameter, "tnGSTContract", "tnOriginalCopy", "SEXAppend", "IsTest", AppSchemaTable.Parameter_BSHS })
-                this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = lcName, Value = 0 });
-            foreach (string lcName in new[] { "IsAboveAdv", "isCustomerCopy", "printInlandletter" })
-                this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = lcName, Value = false });
+            ReportDesignerGaps.AddParameters(this, "", "printdate", "SecDocFileName", "AlterNateColor", "tcExchange", "ClientCodeText");
+            ReportDesignerGaps.AddParameters(this, 0, AppSchemaTable.FileFolder_Parameter, "tnGSTContract", "tnOriginalCopy", "SEXAppend", "IsTest",
+                AppSchemaTable.Parameter_BSHS);
+            ReportDesignerGaps.AddParameters(this, false, "IsAboveAdv", "isCustomerCopy", "printInlandletter");
             this.Bands.AddRange(new Band[] { this.groupHeaderBand1, this.Detail, this.groupFooterBand1 });
         }
 
@@ -124,15 +121,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// <summary>One PDF per data file (a serialized list of contract rows), all zipped; returns the zip name.</summary>
         public string GenerateSinglePDF(List<string> DataFile)
         {
-            try
-            {
-                return ReportDesignerGaps.PdfPerDataFile(this, DataFile, AttachDatasource);
-            }
-            catch (Exception ex)
-            {
-                File.AppendAllText(string.Format("{0}log.txt", AppDomain.CurrentDomain.BaseDirectory), ex.Message);
-                return "";
-            }
+            return ReportDesignerGaps.PdfPerDataFileLogged(this, DataFile, AttachDatasource);
         }
     }
 }

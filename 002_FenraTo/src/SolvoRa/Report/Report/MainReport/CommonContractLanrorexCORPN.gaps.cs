@@ -88,15 +88,8 @@ namespace SolvoRa.Report.Report.MainReport
             ReportDesignerGaps.CreateDeclared(this);
             ReportDesignerGaps.Place(this, this.gapsDetail, this.gapsReportFooter);
             ReportDesignerGaps.AddEntirePdfParameters(this);
-            this.Parameters.Add(new Parameter { Name = "FormatType", Value = 0 });
-            this.Parameters.Add(new Parameter { Name = "Sumby", Value = 0 });
-            this.Parameters.Add(new Parameter { Name = "p_TypeOfReport", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "par_dkey", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "par_dpart", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "prmGstApplicable", Value = 0 });
-            this.Parameters.Add(new Parameter { Name = "prmPrintParams", Value = 0 });
-            this.Parameters.Add(new Parameter { Name = "prmPrintUnderName", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "showCompInfo", Value = 0 });
+            ReportDesignerGaps.AddParameters(this, 0, "FormatType", "Sumby", "prmGstApplicable", "prmPrintParams", "showCompInfo");
+            ReportDesignerGaps.AddParameters(this, "", "p_TypeOfReport", "par_dkey", "par_dpart", "prmPrintUnderName");
             InitializeGaps();
             this.Bands.AddRange(new Band[] { this.gapsGroupHeader, this.gapsDetail, this.gapsReportFooter });
         }

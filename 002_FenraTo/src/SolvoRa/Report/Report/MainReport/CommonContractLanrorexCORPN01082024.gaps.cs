@@ -85,12 +85,8 @@ namespace SolvoRa.Report.Report.MainReport
             ReportDesignerGaps.CreateDeclared(this);
             ReportDesignerGaps.Place(this, this.Detail, this.gapsReportFooter);
             ReportDesignerGaps.AddEntirePdfParameters(this);
-            this.Parameters.Add(new Parameter { Name = "Buyer", Value = 0 });
-            this.Parameters.Add(new Parameter { Name = "Co_BranchID", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "DEPOSITORY", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "REPORTFORMAT", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "SEGMENTTYPE", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "Section", Value = "" });
+            ReportDesignerGaps.AddParameters(this, 0, "Buyer");
+            ReportDesignerGaps.AddParameters(this, "", "Co_BranchID", "DEPOSITORY", "REPORTFORMAT", "SEGMENTTYPE", "Section");
             InitializeGaps();
             this.Bands.AddRange(new Band[] { this.gapsGroupHeader, this.Detail, this.gapsReportFooter, this.TopMargin, this.BottomMargin, this.PageFooter, this.PageHeader });
         }

@@ -114,12 +114,9 @@ namespace SolvoRa.Report.Report.MainReport
             this.c460f50605688035a36aec569ca5f5e7b.BeforePrint += new BeforePrintEventHandler(this.lblPerMillion_BeforePrint);
             this.BeforePrint += new BeforePrintEventHandler(this.CommonContractLordaVex_BeforePrint);
             this.Parameters.AddRange(new Parameter[] { this.c199696b9f58217cf91eaef377a8b7ca2, this.c1e85d6bfa52fcc59cf60d1105cc7ef89, this.c7ddf0de92368c40cdf09c40c077aec11, this.cb6a20250b92af95299947ec08dac916e });
-            foreach (string lcName in new[] { "printdate", "SecDocFileName", "AlterNateColor", "tcExchange", "FinBalFileName", "pMCSBookName", "pMCSBotName" })
-                this.Parameters.Add(new Parameter { Name = lcName, Value = "" });
-            foreach (string lcName in new[] { "pMCSFormat", "tnGSTContract", "tnOriginalCopy", "pCtype" })
-                this.Parameters.Add(new Parameter { Name = lcName, Value = 0 });
-            foreach (string lcName in new[] { "IsAboveAdv", "isCustomerCopy", "printInlandletter" })
-                this.Parameters.Add(new Parameter { Name = lcName, Value = false });
+            ReportDesignerGaps.AddParameters(this, "", "printdate", "SecDocFileName", "AlterNateColor", "tcExchange", "FinBalFileName", "pMCSBookName", "pMCSBotName");
+            ReportDesignerGaps.AddParameters(this, 0, "pMCSFormat", "tnGSTContract", "tnOriginalCopy", "pCtype");
+            ReportDesignerGaps.AddParameters(this, false, "IsAboveAdv", "isCustomerCopy", "printInlandletter");
             this.Bands.AddRange(new Band[] { this.groupHeaderBand1, this.Detail, this.groupFooterBand1 });
         }
 

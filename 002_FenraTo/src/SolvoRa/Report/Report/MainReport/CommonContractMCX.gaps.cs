@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using BLL;
 using DevExpress.XtraReports.UI;
 using Model.MainReport;
@@ -31,25 +30,14 @@ namespace SolvoRa.Report.Report.MainReport
             this.lblClient.DataBindings.Add(new XRBinding("Text", null, "ClientName"));
             this.lblNetTotal.DataBindings.Add(new XRBinding("Text", null, "NPRINTNETVALUE"));
             this.lblNetTotal.Summary = new XRSummary { Running = SummaryRunning.Group, Func = SummaryFunc.Sum };
-            XRTable loTable = new XRTable();
-            XRTableRow loRow = new XRTableRow();
-            foreach (string lcField in new[] { "ContractNumber", "ScripName", "Quantity", "NPRINTNETVALUE" })
-            {
-                XRTableCell loCell = new XRTableCell();
-                loCell.DataBindings.Add(new XRBinding("Text", null, lcField));
-                loRow.Cells.Add(loCell);
-            }
-            loTable.Rows.Add(loRow);
+            XRTable loTable = ReportDesignerGaps.FieldTable("ContractNumber", "ScripName", "Quantity", "NPRINTNETVALUE");
             this.groupHeaderBand1.GroupFields.Add(new GroupField("TradingCode"));
             this.groupHeaderBand1.Controls.Add(this.lblClient);
             this.Detail.Controls.Add(loTable);
             this.groupFooterBand1.Controls.Add(this.lblNetTotal);
-            foreach (string lcName in new[] { "printdate", "SecDocFileName", "AlterNateColor", "tcExchange" })
-                this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = lcName, Value = "" });
-            foreach (string lcName in new[] { "pMCSFormat", "tnGSTContract", "tnOriginalCopy" })
-                this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = lcName, Value = 0 });
-            foreach (string lcName in new[] { "IsAboveAdv", "isCustomerCopy", "printInlandletter" })
-                this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = lcName, Value = false });
+            ReportDesignerGaps.AddParameters(this, "", "printdate", "SecDocFileName", "AlterNateColor", "tcExchange");
+            ReportDesignerGaps.AddParameters(this, 0, "pMCSFormat", "tnGSTContract", "tnOriginalCopy");
+            ReportDesignerGaps.AddParameters(this, false, "IsAboveAdv", "isCustomerCopy", "printInlandletter");
             this.Bands.AddRange(new Band[] { this.groupHeaderBand1, this.Detail, this.groupFooterBand1 });
         }
 
@@ -71,15 +59,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// <summary>One PDF per data file (a serialized list of contract rows), all zipped; returns the zip name.</summary>
         public string GenerateSinglePDF(List<string> DataFile)
         {
-            try
-            {
-                return ReportDesignerGaps.PdfPerDataFile(this, DataFile, AttachDatasource);
-            }
-            catch (Exception ex)
-            {
-                File.AppendAllText(string.Format("{0}log.txt", AppDomain.CurrentDomain.BaseDirectory), ex.Message);
-                return "";
-            }
+            return ReportDesignerGaps.PdfPerDataFileLogged(this, DataFile, AttachDatasource);
         }
     }
 }

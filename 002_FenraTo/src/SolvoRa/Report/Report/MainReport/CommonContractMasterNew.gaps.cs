@@ -99,23 +99,9 @@ namespace SolvoRa.Report.Report.MainReport
             ReportDesignerGaps.CreateDeclared(this);
             ReportDesignerGaps.Place(this, this.Detail, this.gapsReportFooter);
             ReportDesignerGaps.AddEntirePdfParameters(this);
-            this.Parameters.Add(new Parameter { Name = "AdmittedPayment", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "AdmittedPaymentRev", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "CurrentBillAmount", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "Deduction", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "FIRMTYPE", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "FTPPath", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "GovtTax", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "IsTaxReport", Value = 0 });
-            this.Parameters.Add(new Parameter { Name = "PayableRevised", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "Printingtype", Value = 0 });
-            this.Parameters.Add(new Parameter { Name = "RemotePrintMode", Value = 0 });
-            this.Parameters.Add(new Parameter { Name = "Sponsor_Flag", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "TotalPayable", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "TotalPayablePrevious", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "TotalPayableRevised", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "contchks_sgnnb1", Value = 0 });
-            this.Parameters.Add(new Parameter { Name = "tracenoRemarks", Value = "" });
+            ReportDesignerGaps.AddParameters(this, "", "AdmittedPayment", "AdmittedPaymentRev", "CurrentBillAmount", "Deduction", "FIRMTYPE", "FTPPath", "GovtTax",
+                "PayableRevised", "Sponsor_Flag", "TotalPayable", "TotalPayablePrevious", "TotalPayableRevised", "tracenoRemarks");
+            ReportDesignerGaps.AddParameters(this, 0, "IsTaxReport", "Printingtype", "RemotePrintMode", "contchks_sgnnb1");
             InitializeGaps();
             this.Bands.AddRange(new Band[] { this.gapsGroupHeader, this.Detail, this.gapsReportFooter, this.TopMargin, this.BottomMargin, this.PageFooter });
         }

@@ -180,13 +180,11 @@ namespace SolvoRa.Report.Report.MainReport
             ReportDesignerGaps.CreateDeclared(this);
             // Parameters read by name; the hidden names read as "" and take a number.
             Parameters.Add(new Parameter { Name = "", Value = 0 });
-            foreach (string lcName in new[] { "AgremntType", "IsCustomised", "IsTestPrint", "PAGE_REPEAT", "PrintOption", "WE_ServerCD", "YearMode", "TransFlag" })
-                Parameters.Add(new Parameter { Name = lcName, Value = 0 });
-            foreach (string lcName in new[] { "CORPODARE", "ContractType", "HtLeiXing", "PrintFileEndorse", "PrintFile_SUMMARY", "ServiceEmail", "TestDirectory", "UserName", "WW_ReportDate",
-                "TaxSavingScheme", "name", "context", "commonfieldjson", "OldFileName", "Subject", "DPRemarks", "PdfPassword", "AttachSummary", "EmailSubjectClientName", "RenderFlag", "PrintFlag", "SpecialMessage" })
-                Parameters.Add(new Parameter { Name = lcName, Value = "" });
-            foreach (string lcName in new[] { "IsCommGroup", "ismhtc" })
-                Parameters.Add(new Parameter { Name = lcName, Value = false });
+            ReportDesignerGaps.AddParameters(this, 0, "AgremntType", "IsCustomised", "IsTestPrint", "PAGE_REPEAT", "PrintOption", "WE_ServerCD", "YearMode", "TransFlag");
+            ReportDesignerGaps.AddParameters(this, "", "CORPODARE", "ContractType", "HtLeiXing", "PrintFileEndorse", "PrintFile_SUMMARY", "ServiceEmail",
+                "TestDirectory", "UserName", "WW_ReportDate", "TaxSavingScheme", "name", "context", "commonfieldjson", "OldFileName", "Subject", "DPRemarks",
+                "PdfPassword", "AttachSummary", "EmailSubjectClientName", "RenderFlag", "PrintFlag", "SpecialMessage");
+            ReportDesignerGaps.AddParameters(this, false, "IsCommGroup", "ismhtc");
 
             XRTableRow loRow = new XRTableRow();
             loRow.Cells.AddRange(new XRTableCell[] { c38aff2a056ccd27e6a84059c8395f18a });

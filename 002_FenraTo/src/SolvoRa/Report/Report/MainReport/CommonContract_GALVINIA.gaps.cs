@@ -103,15 +103,8 @@ namespace SolvoRa.Report.Report.MainReport
             ReportDesignerGaps.CreateDeclared(this);
             ReportDesignerGaps.Place(this, this.detail, this.reportFooter);
             ReportDesignerGaps.AddEntirePdfParameters(this);
-            this.Parameters.Add(new Parameter { Name = "BranchId", Value = 0 });
-            this.Parameters.Add(new Parameter { Name = "IsGST", Value = 0 });
-            this.Parameters.Add(new Parameter { Name = "Type", Value = 0 });
-            this.Parameters.Add(new Parameter { Name = "cliName", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "p_FirmNumber", Value = "" });
-            this.Parameters.Add(new Parameter { Name = "param_CompanyCode", Value = 0 });
-            this.Parameters.Add(new Parameter { Name = "pc_clientcode", Value = 0 });
-            this.Parameters.Add(new Parameter { Name = "pi_ReportSource", Value = 0 });
-            this.Parameters.Add(new Parameter { Name = "trtype", Value = 0 });
+            ReportDesignerGaps.AddParameters(this, 0, "BranchId", "IsGST", "Type", "param_CompanyCode", "pc_clientcode", "pi_ReportSource", "trtype");
+            ReportDesignerGaps.AddParameters(this, "", "cliName", "p_FirmNumber");
             InitializeGaps();
             this.Bands.AddRange(new Band[] { this.gapsGroupHeader, this.detail, this.reportFooter, this.topMargin, this.bottomMargin, this.pageFooter });
         }

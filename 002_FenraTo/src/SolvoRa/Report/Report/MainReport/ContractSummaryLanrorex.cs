@@ -14,15 +14,7 @@ namespace SolvoRa.Report.Report.MainReport
             ReportHeaderBand loHeader = new ReportHeaderBand();
             DetailBand loDetail = new DetailBand();
             loHeader.Controls.Add(new XRLabel { Text = tcKey + " " + tcParticular, WidthF = 650F });
-            XRTable loTable = new XRTable();
-            XRTableRow loRow = new XRTableRow();
-            foreach (string lcField in new[] { "ContractNumber", "ScripName", "Quantity", "NPRINTNETVALUE" })
-            {
-                XRTableCell loCell = new XRTableCell();
-                loCell.DataBindings.Add(new XRBinding("Text", null, lcField));
-                loRow.Cells.Add(loCell);
-            }
-            loTable.Rows.Add(loRow);
+            XRTable loTable = ReportDesignerGaps.FieldTable("ContractNumber", "ScripName", "Quantity", "NPRINTNETVALUE");
             loDetail.Controls.Add(loTable);
             Bands.AddRange(new Band[] { loHeader, loDetail });
             DataSource = toRows;
