@@ -17,26 +17,21 @@ namespace BLL
             if (loDataTable == null) return new List<BrokTallyEntity>();
             return loDataTable.Rows.Cast<DataRow>().Select(r => new BrokTallyEntity
             {
-                BookType = Col(r, "BookType"),
-                BookTypeCode = Col(r, "BookTypeCode"),
+                BookType = BLLConverter.GetString(r, "BookType"),
+                BookTypeCode = BLLConverter.GetString(r, "BookTypeCode"),
                 CrAmt = Num(r, "CrAmt"),
-                Description = Col(r, "Description"),
+                Description = BLLConverter.GetString(r, "Description"),
                 DrAmt = Num(r, "DrAmt"),
-                ExchangeName = Col(r, "ExchangeName"),
+                ExchangeName = BLLConverter.GetString(r, "ExchangeName"),
                 Settlement = (int)Num(r, "Settlement"),
-                SortOrder = Col(r, "SortOrder")
+                SortOrder = BLLConverter.GetString(r, "SortOrder")
             }).ToList();
-        }
-
-        private static string Col(DataRow toRow, string tcColumn)
-        {
-            return toRow.Table.Columns.Contains(tcColumn) && toRow[tcColumn] != DBNull.Value ? toRow[tcColumn].ToString().Trim() : "";
         }
 
         private static double Num(DataRow toRow, string tcColumn)
         {
             double lnValue;
-            return double.TryParse(Col(toRow, tcColumn), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out lnValue) ? lnValue : 0;
+            return double.TryParse(BLLConverter.GetString(toRow, tcColumn), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out lnValue) ? lnValue : 0;
         }
     }
 }

@@ -14,20 +14,15 @@ namespace BLL
             if (loDataTable == null) return new List<DpMasterSC>();
             return loDataTable.Rows.Cast<DataRow>().Select(r => new DpMasterSC
             {
-                Address1 = Col(r, "Address1"),
-                Address2 = Col(r, "Address2"),
-                Address3 = Col(r, "Address3"),
-                City = Col(r, "City"),
-                Depository = Col(r, "Depository"),
-                DepositoryName = Col(r, "DepositoryName"),
-                PinCode = Col(r, "PinCode"),
-                State = Col(r, "State")
+                Address1 = BLLConverter.GetString(r, "Address1"),
+                Address2 = BLLConverter.GetString(r, "Address2"),
+                Address3 = BLLConverter.GetString(r, "Address3"),
+                City = BLLConverter.GetString(r, "City"),
+                Depository = BLLConverter.GetString(r, "Depository"),
+                DepositoryName = BLLConverter.GetString(r, "DepositoryName"),
+                PinCode = BLLConverter.GetString(r, "PinCode"),
+                State = BLLConverter.GetString(r, "State")
             }).ToList();
-        }
-
-        private static string Col(DataRow toRow, string tcColumn)
-        {
-            return toRow.Table.Columns.Contains(tcColumn) && toRow[tcColumn] != System.DBNull.Value ? toRow[tcColumn].ToString().Trim() : "";
         }
     }
 }

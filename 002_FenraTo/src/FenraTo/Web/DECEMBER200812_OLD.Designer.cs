@@ -1,5 +1,6 @@
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
+using static FenraTo.Web.Reports.ReportsMDesignerFill;
 
 namespace FenraTo.Web
 {
@@ -9,11 +10,6 @@ namespace FenraTo.Web
         // container the generated Dispose names.
         private XRLabel tPanNumber;
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
-
-        private static XRLabel NewLabel(float x, float y, float w, string text = "")
-        {
-            return new XRLabel { LocationFloat = new DevExpress.Utils.PointFloat(x, y), SizeF = new System.Drawing.SizeF(w, 16F), Text = text };
-        }
 
         /// <summary>
         /// Designer half in its plainest form: company heading, run date/time, the client's name and

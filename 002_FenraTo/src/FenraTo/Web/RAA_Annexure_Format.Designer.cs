@@ -1,5 +1,6 @@
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
+using static FenraTo.Web.Reports.ReportsMDesignerFill;
 
 namespace FenraTo.Web
 {
@@ -10,11 +11,6 @@ namespace FenraTo.Web
         private XRLabel c2e51e71d9eebcb52ffd1b79aae1f4798, c62bf1f019f82166ceeb31d143a2e38ea, c68cf0b366ec2f6cacf2caeaa26b482e4,
             c6a7b3589d764716acb7aa1be19bc0ad4, ccd82d08226ab6165fc77f33980c7c4f4, cb30ecf9a38b817d90b2cbe6baf6fb3aa;
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
-
-        private static XRLabel NewLabel(float x, float y, float w, string text = "")
-        {
-            return new XRLabel { LocationFloat = new DevExpress.Utils.PointFloat(x, y), SizeF = new System.Drawing.SizeF(w, 16F), Text = text };
-        }
 
         /// <summary>
         /// Designer half in its plainest form: company heading, run date/time, one line per firm row,

@@ -91,10 +91,7 @@ namespace FenraTo.Web.Reports
         private void InitializeComponent()
         {
             ReportsMDesignerFill.CreateControls(this);
-            foreach (string lcName in new string[] { "tcClient", "companyName", "tcDate", "lcOutputFormat", "tnPOAValue", "tnPPOAValue",
-                "tnExposureMargin", "tnHairCutApply", "tcBranch", "tnScripVarMargin", "tnCustomFormat", "tnMasterAsAddition", "tcBlackColour",
-                "tcSpecialMessage", "tnLatestCircular", "tcSEBICompanyId", "Format_Option", "VPSubTotal", "VPshowCreditDebit", "VPShowDetail" })
-                this.Parameters.Add(new Parameter { Name = lcName, Value = "" });
+            ReportsMDesignerFill.AddServiceParameters(this, new string[] { "tcClient", "companyName" }, "Format_Option", "VPSubTotal", "VPshowCreditDebit", "VPShowDetail");
             this.ctxtCompanyName.WidthF = this.ctxtReportHeading.WidthF = this.ctxtClientCodeName.WidthF = 600F;
             this.pageHeaderBand1.Controls.AddRange(new XRControl[] { ctxtCompanyName, ctxtReportHeading });
             this.xrPanel1.Controls.AddRange(new XRControl[] { ctxtClientCodeName, XrtblCompanyCode, XrLabel38, ctxtClientAddress3, xrLabel31, XrLabel32 });

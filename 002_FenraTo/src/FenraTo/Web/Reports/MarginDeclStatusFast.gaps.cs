@@ -45,10 +45,8 @@ namespace FenraTo.Web.Reports
             MarginDeclPath.Value = CompName.Value = ProductCode.Value = "";
             this.Parameters.AddRange(new Parameter[] { MarginDeclPath, CompName, ProductCode });
             // The other parameters the service sets and the code reads by name.
-            foreach (string lcName in new string[] { "tcDate", "lcOutputFormat", "tnPOAValue", "tnPPOAValue", "tnExposureMargin", "tnHairCutApply",
-                "tcBranch", "tnScripVarMargin", "tnCustomFormat", "tnMasterAsAddition", "tcBlackColour", "tcSpecialMessage", "tnLatestCircular",
-                "tcSEBICompanyId", "EncRefCode", "PrdLogo", "S_CLTYPE", "WaterMarkText", "SetCustCode", "p_otherserialprint" })
-                this.Parameters.Add(new Parameter { Name = lcName, Value = lcName == "EncRefCode" ? (object)0 : "" });
+            ReportsMDesignerFill.AddServiceParameters(this, new string[0], "EncRefCode", "PrdLogo", "S_CLTYPE", "WaterMarkText", "SetCustCode", "p_otherserialprint");
+            this.Parameters["EncRefCode"].Value = 0;
             this.ctxtReportHeading.WidthF = this.ctxtClientCodeName.WidthF = 600F;
             this.pageHeaderBand1.Controls.AddRange(new XRControl[] { picClientLogo, picClientLogoWide, ctxtCompanyName, ctxtRegOff, ctxtCorrAdd,
                 ctxtCompEmail, ctxtExchangeInfo, ctxtEmailLine, ctxtReportHeading, ctxtSplMsg });

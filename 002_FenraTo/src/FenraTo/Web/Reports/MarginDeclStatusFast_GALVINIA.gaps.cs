@@ -73,10 +73,7 @@ namespace FenraTo.Web.Reports
             this.Parameters.Add(ReportName);
             foreach (Parameter loParameter in new Parameter[] { h_whatIf, TRACOLLECT_LOG_DETAIL_CUSTOMER, pHeaderCaption })
                 this.Parameters.Add(loParameter);
-            foreach (string lcName in new string[] { "companyName", "tcDate", "lcOutputFormat", "tnPOAValue", "tnPPOAValue", "tnExposureMargin",
-                "tnHairCutApply", "tcBranch", "tnScripVarMargin", "tnCustomFormat", "tnMasterAsAddition", "tcBlackColour", "tcSpecialMessage",
-                "tnLatestCircular", "tcSEBICompanyId", "mfudarr" })
-                this.Parameters.Add(new Parameter { Name = lcName, Value = "" });
+            ReportsMDesignerFill.AddServiceParameters(this, new string[] { "companyName" }, "mfudarr");
             this.PageHeader.Controls.AddRange(new XRControl[] { xrPictureBoxCompanyLogo, ctxtCompAddress, xrLabelTitle1, xrLabelSubtitle1 });
             this.xrPanel1.Controls.AddRange(new XRControl[] { lblNameLine1, lblNameLine2, lblAddressLine, lblMaskedLine });
             this.Detail.Controls.AddRange(new XRControl[] { xrPanel1 });

@@ -91,10 +91,7 @@ namespace FenraTo.Web.Reports
             CustomTextValue.Name = "companyName";
             DataFileValue.Value = CustomTextValue.Value = ExportTargetValue.Value = "";
             this.Parameters.AddRange(new Parameter[] { DataFileValue, CustomTextValue, ExportTargetValue });
-            foreach (string lcName in new string[] { "tcDate", "lcOutputFormat", "tnPOAValue", "tnPPOAValue", "tnExposureMargin", "tnHairCutApply",
-                "tcBranch", "tnScripVarMargin", "tnCustomFormat", "tnMasterAsAddition", "tcBlackColour", "tcSpecialMessage", "tnLatestCircular",
-                "tcSEBICompanyId", "AccNo", "FilterString", "FilterType" })
-                this.Parameters.Add(new Parameter { Name = lcName, Value = "" });
+            ReportsMDesignerFill.AddServiceParameters(this, new string[0], "AccNo", "FilterString", "FilterType");
         }
     }
 }

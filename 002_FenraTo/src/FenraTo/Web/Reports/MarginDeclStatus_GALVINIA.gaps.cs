@@ -119,10 +119,7 @@ namespace FenraTo.Web.Reports
                 loParameter.Value = "";
                 this.Parameters.Add(loParameter);
             }
-            foreach (string lcName in new string[] { "companyName", "tcDate", "lcOutputFormat", "tnPOAValue", "tnPPOAValue", "tnExposureMargin",
-                "tnHairCutApply", "tcBranch", "tnScripVarMargin", "tnCustomFormat", "tnMasterAsAddition", "tcBlackColour", "tcSpecialMessage",
-                "tnLatestCircular", "tcSEBICompanyId", "_L_ProdCode", "_P_RemitCurr" })
-                this.Parameters.Add(new Parameter { Name = lcName, Value = "" });
+            ReportsMDesignerFill.AddServiceParameters(this, new string[] { "companyName" }, "_L_ProdCode", "_P_RemitCurr");
             this.PageHeader.Controls.AddRange(new XRControl[] { xrPictureBox1, ctxtRegOff, ctxtCorrAdd, ctxtCompEmail, ctxtCompWebSite, ctxtCompCIN,
                 ctxtCOPANNo, ctxtCoHeadOff, ctxtSplMsg });
             this.xrPanel1.Controls.AddRange(new XRControl[] { ctxtMobileNo, xrLabel146, xrLabel147 });

@@ -158,12 +158,7 @@ namespace FenraTo.Web.Reports {
 				this.xrLabel29, this.xrLabel24, this.xrLabel47, this.xrPageInfo4, this.ctxtMobileNo, this.ctxtEmailID,
 				this.xrLabel122, this.xrLabel73, this.xrLabel71, this.xrPictureBox1, this.TopMarginLine, this.BottomMarginLine,
 				this.xrPbTopClientLogo, this.xrPbImage, this.AccountCode, this.xrLabel98, this.xrTotalDr, this.xrPageBreak2 });
-			float lnTop = 0F;
-			foreach (XRControl loControl in loHeader.Controls) {
-				loControl.LocationFloat = new DevExpress.Utils.PointFloat(0F, lnTop);
-				loControl.SizeF = new SizeF(650F, 23F);
-				lnTop += 23F;
-			}
+			ReportsMDesignerFill.StackControls(loHeader);
 			loHeader.Controls.AddRange(new XRControl[] { this.xrSubreport2, this.xrSUB_RgStatemen });
 			foreach (DetailReportBand loBand in new[] { this.xrSUBLActSummary, this.xrSUB_RgScripSumm, this.cbGroupCharge })
 				loBand.Bands.Add(new DetailBand());

@@ -222,16 +222,7 @@ namespace FenraTo.Web.Reports
                 this.xrLine3, this.lblNetBalance, loTotals, this.xrLine6, this.DynamicImageText, this.ctxtQwery, this.ctxtCompliancePerson, this.xrPictureBox3,
                 this.ctxtComplianceEmail_Tele, this.ctxtFooterLine1, this.ctxtFooterLine2, this.ctxtFooterLine3, this.ctxtFooterLine4, this.ctxtFooterLine5 });
             this.PageFooter.Controls.AddRange(new XRControl[] { this.xrLabel42, this.xrPageInfo8, this.xrLabel40, this.xrPageInfo9, this.xrLabel50, this.xrPageInfo7 });
-            foreach (Band loBand in new Band[] { this.PageHeader, this.GroupHeader1, this.GroupFooter1, this.PageFooter })
-            {
-                float lnTop = 0F;
-                foreach (XRControl loControl in loBand.Controls)
-                {
-                    loControl.LocationFloat = new DevExpress.Utils.PointFloat(0F, lnTop);
-                    loControl.SizeF = new SizeF(650F, 23F);
-                    lnTop += 23F;
-                }
-            }
+            ReportsMDesignerFill.StackControls(this.PageHeader, this.GroupHeader1, this.GroupFooter1, this.PageFooter);
             float lnLeft = 0F;
             foreach (XRControl loControl in loLedgerLines.Controls)
             {

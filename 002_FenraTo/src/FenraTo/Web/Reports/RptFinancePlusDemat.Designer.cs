@@ -122,17 +122,7 @@ namespace FenraTo.Web.Reports
             this.GroupFooter2.BeforePrint += new BeforePrintEventHandler(this.subRep2_BeforePrint);
             this.PageFooter.Controls.AddRange(new XRControl[] { this.ctxtComplianceOfficer, this.ctxtComplianceContact, this.ctxtComplianceEmail });
             this.PageFooter.BeforePrint += new BeforePrintEventHandler(this.PageFooter_BeforePrint);
-            float lnTop = 0F;
-            foreach (Band loBand in new Band[] { this.GroupHeader1, this.GroupFooter1, this.GroupFooter2, this.PageFooter })
-            {
-                lnTop = 0F;
-                foreach (XRControl loControl in loBand.Controls)
-                {
-                    loControl.LocationFloat = new DevExpress.Utils.PointFloat(0F, lnTop);
-                    loControl.SizeF = new SizeF(650F, 23F);
-                    lnTop += 23F;
-                }
-            }
+            ReportsMDesignerFill.StackControls(this.GroupHeader1, this.GroupFooter1, this.GroupFooter2, this.PageFooter);
             this.AfterPrint += new System.EventHandler(this._XtraReport_BeforePrint);
             for (int lnParam = 1; lnParam <= 18; lnParam++)
                 this.Parameters.Add(new Parameter { Name = "Parameter" + lnParam, Value = "" });

@@ -24,9 +24,7 @@ namespace SolvoRa.Report.Report
 
         private void NBFCPledgeeSecuritiesRPT_DataSourceDemanded(object sender, EventArgs e)
         {
-            DataTable ldt = new DataTable();
-            string lcFile = BLL.bllBase.getDownloadPath("") + Path.GetFileName(Convert.ToString(FileName.Value)) + ".xml";
-            if (File.Exists(lcFile)) ldt.ReadXml(lcFile);
+            DataTable ldt = ReadDataFile(BLL.bllBase.getDownloadPath(""), FileName.Value);
             FileName.Value = null;   // the file name is no part of the print-out
             this.DataSource = ldt;
         }

@@ -33,9 +33,7 @@ namespace SolvoRa.Report
 
         private void CostBaseEtrReport_DataSourceDemanded(object sender, EventArgs e)
         {
-            DataTable ldt = new DataTable();
-            string lcFile = BLL.bllBase.getDownloadPath("") + Path.GetFileName(Convert.ToString(lcFileName.Value)) + ".xml";
-            if (File.Exists(lcFile)) ldt.ReadXml(lcFile);
+            DataTable ldt = ReadDataFile(BLL.bllBase.getDownloadPath(""), lcFileName.Value);
             CustomeParameter.Value = null;   // the criteria (Base64) choose nothing more here: cleared so that the header does not print them
             this.DataSource = ldt;
         }

@@ -37,9 +37,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
 
         private void SpanMarginReport_DataSourceDemanded(object sender, EventArgs e)
         {
-            DataTable ldt = new DataTable();
-            string lcFile = lcFolder + Path.GetFileName(Convert.ToString(FileName.Value)) + ".xml";
-            if (File.Exists(lcFile)) ldt.ReadXml(lcFile);
+            DataTable ldt = ReadDataFile(lcFolder, FileName.Value);
             CustomeParameter.Value = null;   // the criteria (Base64) choose nothing more here: cleared so that the header does not print them
             this.DataSource = ldt;
         }

@@ -1,6 +1,7 @@
 using System.Data;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
+using static FenraTo.Web.Reports.ReportsMDesignerFill;
 
 namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
 {
@@ -28,11 +29,6 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
         private Parameter parameter11;
         private string reportType = "";
         private DataSet reportDataSet;
-
-        private static XRLabel NewLabel(float x, float y, float w, string text = "")
-        {
-            return new XRLabel { LocationFloat = new DevExpress.Utils.PointFloat(x, y), SizeF = new System.Drawing.SizeF(w, 16F), Text = text };
-        }
 
         /// <summary>Plainest layout of the report: company heading, run date/time, the criteria, one
         /// group per client and one line per scrip (or per trade in the trade views), the captions and

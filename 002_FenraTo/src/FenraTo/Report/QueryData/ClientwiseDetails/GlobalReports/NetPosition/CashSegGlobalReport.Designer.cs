@@ -1,5 +1,6 @@
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
+using static FenraTo.Web.Reports.ReportsMDesignerFill;
 
 namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
 {
@@ -20,11 +21,6 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
         /// <summary>The page that built the report; only its release date field (hdRelease) is read. The services set no page.</summary>
         private CallingPage _callingParentPage = new CallingPage();
         private class CallingPage { public System.Web.UI.WebControls.HiddenField hdRelease = new System.Web.UI.WebControls.HiddenField(); }
-
-        private static XRLabel NewLabel(float x, float y, float w, string text = "")
-        {
-            return new XRLabel { LocationFloat = new DevExpress.Utils.PointFloat(x, y), SizeF = new System.Drawing.SizeF(w, 16F), Text = text };
-        }
 
         private static XRTableRow NewRow(params XRTableCell[] cells)
         {

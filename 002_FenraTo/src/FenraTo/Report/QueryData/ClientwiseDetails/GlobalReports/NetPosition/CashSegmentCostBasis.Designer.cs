@@ -1,5 +1,6 @@
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
+using static FenraTo.Web.Reports.ReportsMDesignerFill;
 
 namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
 {
@@ -18,11 +19,6 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
         private XRLabel cc14486ac6cd390815e0f21c23899ddf1;
         private XRLabel c53fc7c9e6e6e073807bf294b12aff9ae;
         private XRLabel cd885907bbcb911ea90345e55202cc1f4;
-
-        private static XRLabel NewLabel(float x, float y, float w, string text = "")
-        {
-            return new XRLabel { LocationFloat = new DevExpress.Utils.PointFloat(x, y), SizeF = new System.Drawing.SizeF(w, 16F), Text = text };
-        }
 
         /// <summary>Plainest layout of the report: company heading, run date/time, the date captions,
         /// one group per reporting entity (or transaction type) and one line per row with its entity,

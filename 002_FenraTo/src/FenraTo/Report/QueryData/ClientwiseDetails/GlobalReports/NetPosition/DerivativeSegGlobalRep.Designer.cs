@@ -1,5 +1,6 @@
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
+using static FenraTo.Web.Reports.ReportsMDesignerFill;
 
 namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
 {
@@ -26,11 +27,6 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
         private Parameter parameter10;
         private Parameter parameter11;
         private string sss = "";
-
-        private static XRLabel NewLabel(float x, float y, float w, string text = "")
-        {
-            return new XRLabel { LocationFloat = new DevExpress.Utils.PointFloat(x, y), SizeF = new System.Drawing.SizeF(w, 16F), Text = text };
-        }
 
         private static XRTableCell NewCell(string tcColumn)
         {

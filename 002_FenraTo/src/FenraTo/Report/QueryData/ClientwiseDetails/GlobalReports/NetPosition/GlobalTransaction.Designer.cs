@@ -3,6 +3,7 @@ using System.Linq;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
 using Model;
+using static FenraTo.Web.Reports.ReportsMDesignerFill;
 
 namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
 {
@@ -56,11 +57,6 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
         {
             string lcClient = System.Convert.ToString(GetCurrentColumnValue("CLIENTNUMBER"));
             ((XtraReport)subreportSummary.ReportSource).DataSource = transactions.Where(t => t.CLIENTNUMBER == lcClient).ToList();
-        }
-
-        private static XRLabel NewLabel(float x, float y, float w, string text = "")
-        {
-            return new XRLabel { LocationFloat = new DevExpress.Utils.PointFloat(x, y), SizeF = new System.Drawing.SizeF(w, 16F), Text = text };
         }
 
         private static XRTable NewTable(float y, params XRTableCell[] cells)

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.IO;
 using System.Linq;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
@@ -37,14 +38,35 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.DashBoard
 
         private void lblHeader_BeforePrint(object sender, CancelEventArgs e)
         {
-            lblHeader.Text = string.Join("  ", this.Parameters.Where(p => p.Value != null).Select(p => Convert.ToString(p.Value)));
+            lblHeader.Text = HeaderText();
         }
 
         private void lblRow_BeforePrint(object sender, CancelEventArgs e)
         {
-            object loRow = GetCurrentRow();
-            DataRow ldrRow = loRow is DataRowView ? ((DataRowView)loRow).Row : loRow as DataRow;
-            lblRow.Text = ldrRow == null ? "" : string.Join("  ", ldrRow.ItemArray.Select(x => Convert.ToString(x).Trim()));
+            lblRow.Text = RowText(GetCurrentRow());
+        }
+
+        /// <summary>The header line: the values of the parameters that have one.</summary>
+        protected virtual string HeaderText()
+        {
+            return string.Join("  ", this.Parameters.Where(p => p.Value != null).Select(p => Convert.ToString(p.Value)));
+        }
+
+        /// <summary>The line of a row: its values.</summary>
+        protected virtual string RowText(object toRow)
+        {
+            DataRow ldrRow = toRow is DataRowView ? ((DataRowView)toRow).Row : toRow as DataRow;
+            return ldrRow == null ? "" : string.Join("  ", ldrRow.ItemArray.Select(x => Convert.ToString(x).Trim()));
+        }
+
+        /// <summary>The rows of the data file a service wrote (tcFolder + the file name toName gives + ".xml"); no rows where there is no such file.</summary>
+        protected static DataTable ReadDataFile(string tcFolder, object toName)
+        {
+            DataTable ldt = new DataTable();
+            string lcFile = tcFolder + Path.GetFileName(Convert.ToString(toName)) + ".xml";
+            if (File.Exists(lcFile))
+                ldt.ReadXml(lcFile);
+            return ldt;
         }
     }
 }
