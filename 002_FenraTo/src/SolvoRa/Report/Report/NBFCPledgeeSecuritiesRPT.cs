@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using DevExpress.XtraReports.Parameters;
 using SolvoRa.Report.Report.QueryData.ClientwiseDetails.DashBoard;
 
