@@ -20,17 +20,6 @@ namespace FenraTo.BLL.Tests
     {
         private static readonly modUser goUser = new modUser { DataString = "LDBO", UserName = "ldbo", Password = "ldbo", FirmNumber = "Q" + (Environment.TickCount % 100000), FinancialYear = "2024-2025" };
 
-        private static void Exec(string tcSql, params object[] taParams)
-        {
-            using (OracleConnection loConn = new OracleConnection("Data Source=LDBO;User Id=ldbo;Password=ldbo"))
-            using (OracleCommand loCmd = new OracleCommand(tcSql, loConn) { BindByName = true })
-            {
-                for (int i = 0; i < taParams.Length; i += 2) loCmd.Parameters.Add(new OracleParameter((string)taParams[i], taParams[i + 1]));
-                loConn.Open();
-                loCmd.ExecuteNonQuery();
-            }
-        }
-
         // A one-mail SMTP listener on 127.0.0.1:18925 (appSettings SmtpPort); returns the DATA text.
         private static Task<string> ReceiveOneMail()
         {
@@ -69,7 +58,7 @@ namespace FenraTo.BLL.Tests
         [Fact]
         public void Letters_by_serial_and_mailed_with_attachment()
         {
-            Exec("insert into ldletter (cfirmnumber, cgroupname, nserial, bletter) values (:f, 'OPENING', 2, :b2), (:f, 'OPENING', 1, :b1), (:f, 'CLOSURE', 1, :b3)",
+            BllTests.Exec("insert into ldletter (cfirmnumber, cgroupname, nserial, bletter) values (:f, 'OPENING', 2, :b2), (:f, 'OPENING', 1, :b1), (:f, 'CLOSURE', 1, :b3)",
                 "f", goUser.FirmNumber, "b1", new byte[] { 1 }, "b2", new byte[] { 2 }, "b3", new byte[] { 3 });
             Assert.Equal(new[] { 1, 2 }, new bllAccountOpeningLetter(goUser).getLetters().Select(b => (int)b[0]));
             Assert.Equal(3, new bllSegmentClosure(goUser).getLettersForClosing().Single()[0]);
@@ -113,8 +102,8 @@ namespace FenraTo.BLL.Tests
         public void Trade_files_and_digital_client_filters()
         {
             DateTime ldDay = new DateTime(2024, 5, 2);
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, cdigital) values (:f, 'P1', 'Client One', 'Y'), (:f, 'P2', 'Client Two', 'N'), (:f, 'P3', 'Client Three', 'Y')", "f", goUser.FirmNumber);
-            Exec("insert into sauda (firmnumber, oowncode, compcode, buysell, quantity, final_rat1, exchcode, dtoftran) values"
+            BllTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, cdigital) values (:f, 'P1', 'Client One', 'Y'), (:f, 'P2', 'Client Two', 'N'), (:f, 'P3', 'Client Three', 'Y')", "f", goUser.FirmNumber);
+            BllTests.Exec("insert into sauda (firmnumber, oowncode, compcode, buysell, quantity, final_rat1, exchcode, dtoftran) values"
                 + " (:f, 'P1', 'INFY', 'B', 10, 100, 'NSE', :d), (:f, 'P1', 'INFY', 'S', 4, 110, 'NSE', :d), (:f, 'P2', 'TCS', 'B', 5, 10, 'NSE', :d), (:f, 'P2', 'TCS', 'S', 5, 10, 'NSE', :d),"
                 + " (:f, 'P3', 'SBIN', 'B', 1, 5, 'BSE', :d)", "f", goUser.FirmNumber, "d", ldDay);
             clsZipFile loFile = new bllPortfolioPosition(goUser).Myportfoliotransfer(0, 0, "", "NSE", "", 0, true);
@@ -150,7 +139,7 @@ namespace FenraTo.BLL.Tests
         [Fact]
         public void Client_bill_reports_exported_and_merged()
         {
-            Exec("insert into ldclientbill (firmnumber, oowncode, cclientname, cbillnumber, dbilldate, cexch, namount) values (:f, 'B1', 'Bill One', 'BN-11', :d, 'NSE', 250), (:f, 'B2', 'Bill Two', 'BN-22', :d, 'BSE', 75)",
+            BllTests.Exec("insert into ldclientbill (firmnumber, oowncode, cclientname, cbillnumber, dbilldate, cexch, namount) values (:f, 'B1', 'Bill One', 'BN-11', :d, 'NSE', 250), (:f, 'B2', 'Bill Two', 'BN-22', :d, 'BSE', 75)",
                 "f", goUser.FirmNumber, "d", new DateTime(2024, 5, 3));
             DataTable loRows = new DataTable();
             loRows.Columns.Add("CCLIENTCODE");

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using BLL;
 using Model;
-using Oracle.ManagedDataAccess.Client;
 using SolvoRa.Report.ReportService;
 using Xunit;
 
@@ -14,17 +13,6 @@ namespace FenraTo.BLL.Tests
     {
         private static readonly modUser goUser = new modUser { DataString = "LDBO", UserName = "ldbo", Password = "ldbo", FirmNumber = "W" + (Environment.TickCount % 100000), FinancialYear = "2024-2025" };
 
-        private static void Exec(string tcSql, params object[] taParams)
-        {
-            using (OracleConnection loConn = new OracleConnection("Data Source=LDBO;User Id=ldbo;Password=ldbo"))
-            using (OracleCommand loCmd = new OracleCommand(tcSql, loConn) { BindByName = true })
-            {
-                for (int i = 0; i < taParams.Length; i += 2) loCmd.Parameters.Add(new OracleParameter((string)taParams[i], taParams[i + 1]));
-                loConn.Open();
-                loCmd.ExecuteNonQuery();
-            }
-        }
-
         private static string Label(object toReport, string tcName) =>
             ((DevExpress.XtraReports.UI.XRLabel)toReport.GetType().GetField(tcName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(toReport)).Text;
 
@@ -33,8 +21,8 @@ namespace FenraTo.BLL.Tests
         [Fact]
         public void ClientPledgeRPT_fills_the_contract_record_and_register_address()
         {
-            Exec("insert into companymaster (firmnumber, companyname, cwebsite, cemailid, cinnumber, cspecialmessage) values (:f, 'Pledge Co', 'pledge.example', 'desk@pledge.example', 'L65910', 'Pledge by 5th')", "f", goUser.FirmNumber);
-            Exec("insert into ldregistersetup (cfirmnumber, cname, ctitleclientid, cfnyear, cemailid, cphoneno) values (:f, 'Pledge Registry', 'Pune', '2024-25', 'reg@pledge.example', '020-555')", "f", goUser.FirmNumber);
+            BllTests.Exec("insert into companymaster (firmnumber, companyname, cwebsite, cemailid, cinnumber, cspecialmessage) values (:f, 'Pledge Co', 'pledge.example', 'desk@pledge.example', 'L65910', 'Pledge by 5th')", "f", goUser.FirmNumber);
+            BllTests.Exec("insert into ldregistersetup (cfirmnumber, cname, ctitleclientid, cfnyear, cemailid, cphoneno) values (:f, 'Pledge Registry', 'Pune', '2024-25', 'reg@pledge.example', '020-555')", "f", goUser.FirmNumber);
             try
             {
                 SolvoRa.Report.Report.ClientPledgeRPT loReport = new SolvoRa.Report.Report.ClientPledgeRPT(goUser);
@@ -50,8 +38,8 @@ namespace FenraTo.BLL.Tests
             }
             finally
             {
-                Exec("delete from companymaster where firmnumber = :f", "f", goUser.FirmNumber);
-                Exec("delete from ldregistersetup where cfirmnumber = :f", "f", goUser.FirmNumber);
+                BllTests.Exec("delete from companymaster where firmnumber = :f", "f", goUser.FirmNumber);
+                BllTests.Exec("delete from ldregistersetup where cfirmnumber = :f", "f", goUser.FirmNumber);
             }
         }
 
@@ -60,8 +48,8 @@ namespace FenraTo.BLL.Tests
         [Fact]
         public void getClientprintinformation_gives_the_clients_of_one_letter()
         {
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (:f, 'B1', 'Bala'), (:f, 'C1', 'Chitra'), (:f, 'Z1', 'Zeba'), (:f, 'N1', '9 Stars')", "f", goUser.FirmNumber);
-            Exec("insert into ledger (firmnumber, oowncode, voucher, dtoftran, damount) values (:f, 'B1', 'V1', :d, 100), (:f, 'C1', 'V1', :d, 100), (:f, 'Z1', 'V1', :d, 100), (:f, 'N1', 'V1', :d, 100)", "f", goUser.FirmNumber, "d", new DateTime(2024, 5, 2));
+            BllTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (:f, 'B1', 'Bala'), (:f, 'C1', 'Chitra'), (:f, 'Z1', 'Zeba'), (:f, 'N1', '9 Stars')", "f", goUser.FirmNumber);
+            BllTests.Exec("insert into ledger (firmnumber, oowncode, voucher, dtoftran, damount) values (:f, 'B1', 'V1', :d, 100), (:f, 'C1', 'V1', :d, 100), (:f, 'Z1', 'V1', :d, 100), (:f, 'N1', 'V1', :d, 100)", "f", goUser.FirmNumber, "d", new DateTime(2024, 5, 2));
             try
             {
                 bllFinanceScreen loBll = new bllFinanceScreen(goUser);
@@ -72,8 +60,8 @@ namespace FenraTo.BLL.Tests
             }
             finally
             {
-                Exec("delete from ledger where firmnumber = :f", "f", goUser.FirmNumber);
-                Exec("delete from ldfibs where firmnumber = :f", "f", goUser.FirmNumber);
+                BllTests.Exec("delete from ledger where firmnumber = :f", "f", goUser.FirmNumber);
+                BllTests.Exec("delete from ldfibs where firmnumber = :f", "f", goUser.FirmNumber);
             }
         }
     }

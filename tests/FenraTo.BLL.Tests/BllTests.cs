@@ -17,7 +17,7 @@ namespace FenraTo.BLL.Tests
     {
         private static readonly modUser goUser = new modUser { DataString = "LDBO", UserName = "ldbo", Password = "ldbo", FirmNumber = "T" + (Environment.TickCount % 100000), FinancialYear = "2024-2025" };
 
-        private static void Exec(string tcSql, params object[] taParams)
+        internal static void Exec(string tcSql, params object[] taParams)
         {
             using (OracleConnection loConn = new OracleConnection("Data Source=LDBO;User Id=ldbo;Password=ldbo"))
             using (OracleCommand loCmd = new OracleCommand(tcSql, loConn) { BindByName = true })

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using BLL;
 using Model;
-using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
 namespace FenraTo.BLL.Tests
@@ -13,17 +12,6 @@ namespace FenraTo.BLL.Tests
     {
         private static readonly modUser goUser = new modUser { DataString = "LDBO", UserName = "ldbo", Password = "ldbo", FirmNumber = "D" + (Environment.TickCount % 100000), FinancialYear = "2024-2025" };
 
-        private static void Exec(string tcSql, params object[] taParams)
-        {
-            using (OracleConnection loConn = new OracleConnection("Data Source=LDBO;User Id=ldbo;Password=ldbo"))
-            using (OracleCommand loCmd = new OracleCommand(tcSql, loConn) { BindByName = true })
-            {
-                for (int i = 0; i < taParams.Length; i += 2) loCmd.Parameters.Add(new OracleParameter((string)taParams[i], taParams[i + 1]));
-                loConn.Open();
-                loCmd.ExecuteNonQuery();
-            }
-        }
-
         // Dash board: the client's DP account, its holdings by date, the transaction statement with the opening
         // balance of each ISIN, and the DP ledger's running balance.
         [Fact]
@@ -31,12 +19,12 @@ namespace FenraTo.BLL.Tests
         {
             string lcBoid = "BO" + goUser.FirmNumber;
             int lnDp = 77000 + Environment.TickCount % 1000;
-            Exec("insert into ldclientdp values (:f, 'A01', :b, 'IN300', :d)", "f", goUser.FirmNumber, "b", lcBoid, "d", lnDp);
-            Exec("insert into tblboholdingnew (nfirmnumber, cclientboid, cisincode, nholdingqty, nholdingtype, dholdingdate) values (:d, :b, 'INE1', 10, 1, :dt)", "d", lnDp, "b", lcBoid, "dt", new DateTime(2024, 5, 2));
-            Exec("insert into tbldptransaction (nfirmnumber, cclientboid, dtransactiondate, ctransno, cisincode, ncreditqty, ndebitqty) values (:d, :b, :dt, 'T1', 'INE1', 15, 0)", "d", lnDp, "b", lcBoid, "dt", new DateTime(2024, 4, 1));
-            Exec("insert into tbldptransaction (nfirmnumber, cclientboid, dtransactiondate, ctransno, cisincode, ncreditqty, ndebitqty) values (:d, :b, :dt, 'T2', 'INE1', 0, 5)", "d", lnDp, "b", lcBoid, "dt", new DateTime(2024, 5, 2));
-            Exec("insert into tbldpledger values (:d, :b, :dt, 'V1', 'AMC', 100, 0)", "d", lnDp, "b", lcBoid, "dt", new DateTime(2024, 4, 1));
-            Exec("insert into tbldpledger values (:d, :b, :dt, 'V2', 'Receipt', 0, 30)", "d", lnDp, "b", lcBoid, "dt", new DateTime(2024, 5, 3));
+            BllTests.Exec("insert into ldclientdp values (:f, 'A01', :b, 'IN300', :d)", "f", goUser.FirmNumber, "b", lcBoid, "d", lnDp);
+            BllTests.Exec("insert into tblboholdingnew (nfirmnumber, cclientboid, cisincode, nholdingqty, nholdingtype, dholdingdate) values (:d, :b, 'INE1', 10, 1, :dt)", "d", lnDp, "b", lcBoid, "dt", new DateTime(2024, 5, 2));
+            BllTests.Exec("insert into tbldptransaction (nfirmnumber, cclientboid, dtransactiondate, ctransno, cisincode, ncreditqty, ndebitqty) values (:d, :b, :dt, 'T1', 'INE1', 15, 0)", "d", lnDp, "b", lcBoid, "dt", new DateTime(2024, 4, 1));
+            BllTests.Exec("insert into tbldptransaction (nfirmnumber, cclientboid, dtransactiondate, ctransno, cisincode, ncreditqty, ndebitqty) values (:d, :b, :dt, 'T2', 'INE1', 0, 5)", "d", lnDp, "b", lcBoid, "dt", new DateTime(2024, 5, 2));
+            BllTests.Exec("insert into tbldpledger values (:d, :b, :dt, 'V1', 'AMC', 100, 0)", "d", lnDp, "b", lcBoid, "dt", new DateTime(2024, 4, 1));
+            BllTests.Exec("insert into tbldpledger values (:d, :b, :dt, 'V2', 'Receipt', 0, 30)", "d", lnDp, "b", lcBoid, "dt", new DateTime(2024, 5, 3));
 
             string lcName = "";
             List<modReportBase> loDp = new bllDashBoard(goUser).GetDPDetails("A01", ref lcName);
@@ -67,12 +55,12 @@ namespace FenraTo.BLL.Tests
         public void Notional_shortage_and_interest_from_trades_and_ledger()
         {
             string lcFirm = goUser.FirmNumber;
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1, vallan) values (:f, 'A01', :dt, 'NSE', 'ABC', 'B', 10, 100, '101')", "f", lcFirm, "dt", new DateTime(2024, 4, 2));
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1, vallan) values (:f, 'A01', :dt, 'NSE', 'XYZ', 'S', 8, 50, '101')", "f", lcFirm, "dt", new DateTime(2024, 4, 2));
-            Exec("insert into ldclosingrate values (:f, 'ABC', :dt, 120)", "f", lcFirm, "dt", new DateTime(2024, 4, 2));
-            Exec("insert into ldbenstock values (:f, 'A01', 'XYZ', 'BEN', 3, :dt)", "f", lcFirm, "dt", new DateTime(2024, 4, 1));
-            Exec("insert into ledger (firmnumber, oowncode, voucher, dtoftran, damount, camount) values (:f, 'A01', 'J1', :dt, 36500, 0)", "f", lcFirm, "dt", new DateTime(2024, 4, 1));
-            Exec("insert into ldinterestrate values (:f, 'A01', 12, 0)", "f", lcFirm);
+            BllTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1, vallan) values (:f, 'A01', :dt, 'NSE', 'ABC', 'B', 10, 100, '101')", "f", lcFirm, "dt", new DateTime(2024, 4, 2));
+            BllTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1, vallan) values (:f, 'A01', :dt, 'NSE', 'XYZ', 'S', 8, 50, '101')", "f", lcFirm, "dt", new DateTime(2024, 4, 2));
+            BllTests.Exec("insert into ldclosingrate values (:f, 'ABC', :dt, 120)", "f", lcFirm, "dt", new DateTime(2024, 4, 2));
+            BllTests.Exec("insert into ldbenstock values (:f, 'A01', 'XYZ', 'BEN', 3, :dt)", "f", lcFirm, "dt", new DateTime(2024, 4, 1));
+            BllTests.Exec("insert into ledger (firmnumber, oowncode, voucher, dtoftran, damount, camount) values (:f, 'A01', 'J1', :dt, 36500, 0)", "f", lcFirm, "dt", new DateTime(2024, 4, 1));
+            BllTests.Exec("insert into ldinterestrate values (:f, 'A01', 12, 0)", "f", lcFirm);
 
             string lcFilter = "";
             DataTable loNotional = new bllNotionalProfitLossDer(goUser).getNotionalProfitLossPDF(4, "A01", "", "", "", "", "", "", "", 0, false, false, ref lcFilter);

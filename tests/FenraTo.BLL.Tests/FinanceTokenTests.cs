@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using BLL;
 using Model;
-using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
 namespace FenraTo.BLL.Tests
@@ -14,25 +13,14 @@ namespace FenraTo.BLL.Tests
     {
         private static readonly modUser goUser = new modUser { DataString = "LDBO", UserName = "ldbo", Password = "ldbo", FirmNumber = "F" + (Environment.TickCount % 100000), FinancialYear = "2024-2025" };
 
-        private static void Exec(string tcSql, params object[] taParams)
-        {
-            using (OracleConnection loConn = new OracleConnection("Data Source=LDBO;User Id=ldbo;Password=ldbo"))
-            using (OracleCommand loCmd = new OracleCommand(tcSql, loConn) { BindByName = true })
-            {
-                for (int i = 0; i < taParams.Length; i += 2) loCmd.Parameters.Add(new OracleParameter((string)taParams[i], taParams[i + 1]));
-                loConn.Open();
-                loCmd.ExecuteNonQuery();
-            }
-        }
-
         // Financial statement / weekly ledger / trial balance: opening balance before the period, closing after it (credit positive, Dr/Cr type).
         [Fact]
         public void FinanceScreen_balances_and_weekly_ledger_from_ledger()
         {
             string f = goUser.FirmNumber;
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (:f, 'C1', 'Client One')", "f", f);
-            Exec("insert into ledger (firmnumber, oowncode, voucher, dtoftran, damount, camount) values (:f, 'C1', 'V1', :d, 500, 0)", "f", f, "d", new DateTime(2024, 4, 1));
-            Exec("insert into ledger (firmnumber, oowncode, voucher, dtoftran, damount, camount) values (:f, 'C1', 'V2', :d, 0, 200)", "f", f, "d", new DateTime(2024, 5, 10));
+            BllTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (:f, 'C1', 'Client One')", "f", f);
+            BllTests.Exec("insert into ledger (firmnumber, oowncode, voucher, dtoftran, damount, camount) values (:f, 'C1', 'V1', :d, 500, 0)", "f", f, "d", new DateTime(2024, 4, 1));
+            BllTests.Exec("insert into ledger (firmnumber, oowncode, voucher, dtoftran, damount, camount) values (:f, 'C1', 'V2', :d, 0, 200)", "f", f, "d", new DateTime(2024, 5, 10));
             bllFinanceScreen loBll = new bllFinanceScreen(goUser);
 
             DataTable loInfo = loBll.getClientprintinformation("", 2, new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), 0, 0, 0, "", "", 0, 0, 0);
@@ -63,8 +51,8 @@ namespace FenraTo.BLL.Tests
         public void Request_token_is_refused_unless_issued_and_current()
         {
             string f = goUser.FirmNumber;
-            Exec("insert into tblreportrequesttoken values (:f, 'C1', 'APP', 'Ledger', 'tok-1', :d)", "f", f, "d", DateTime.Now.AddHours(1));
-            Exec("insert into tblreportrequesttoken values (:f, 'C1', 'APP', 'Ledger', 'tok-old', :d)", "f", f, "d", DateTime.Now.AddHours(-1));
+            BllTests.Exec("insert into tblreportrequesttoken values (:f, 'C1', 'APP', 'Ledger', 'tok-1', :d)", "f", f, "d", DateTime.Now.AddHours(1));
+            BllTests.Exec("insert into tblreportrequesttoken values (:f, 'C1', 'APP', 'Ledger', 'tok-old', :d)", "f", f, "d", DateTime.Now.AddHours(-1));
             Func<string, string, string, bool> Verify = (tcToken, tcClient, tcReport) => bllService1.VerifyRequestToken(goUser,
                 new modReportToken { cRequestToken = tcToken, cClientCode = tcClient, cFirmNumber = f, cSoftwareType = "APP", cReportName = tcReport });
 
@@ -81,8 +69,8 @@ namespace FenraTo.BLL.Tests
         public void Notional_and_cash_cumulative_from_trades()
         {
             string f = goUser.FirmNumber;
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values (:f, 'C1', :d, 'NSE', 'INFY', 'B', 10, 100)", "f", f, "d", new DateTime(2024, 6, 3));
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values (:f, 'C1', :d, 'NSE', 'INFY', 'S', 4, 110)", "f", f, "d", new DateTime(2024, 6, 4));
+            BllTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values (:f, 'C1', :d, 'NSE', 'INFY', 'B', 10, 100)", "f", f, "d", new DateTime(2024, 6, 3));
+            BllTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values (:f, 'C1', :d, 'NSE', 'INFY', 'S', 4, 110)", "f", f, "d", new DateTime(2024, 6, 4));
             bllNotionalProfitLossDer loNpl = new bllNotionalProfitLossDer(goUser);
             string lcBuy = "", lcSell = "";
             loNpl.BuySellFilter("Sell", ref lcBuy, ref lcSell);
@@ -96,7 +84,7 @@ namespace FenraTo.BLL.Tests
             DataTable loCum = new bllCashSegmentCumulative(goUser).getCashCumulativeReport(0, "NSE", 1, "", 0, 0, new DateTime(2024, 6, 1), new DateTime(2024, 6, 30), 0, 0, 0, "", "", "", 0, "", "", false, "", 0, 0, DateTime.Today, "", "", "", "", 0, false, 0, 1);
             Assert.Equal(6m, Convert.ToDecimal(loCum.Rows[0]["NetQty"]));
             Assert.Equal("INFY", new bllCashSegmentCumulative(goUser).FillCashSegment(loCum)[0].XGroupDescription);
-            Exec("insert into ldclientmargin values (:f, 'C1', :d, 1000, 400)", "f", f, "d", new DateTime(2024, 6, 3));
+            BllTests.Exec("insert into ldclientmargin values (:f, 'C1', :d, 1000, 400)", "f", f, "d", new DateTime(2024, 6, 3));
             string lcType;
             DataTable loMargin = Compressor.DecompExecute<DataTable>(new bllIntialMarginStatement(goUser).getDosInitialmargin(new InitialMarginParam { tdTransactiondate = new DateTime(2024, 6, 3) }, "", 1, 1, "", out lcType, 1).ZipStream);
             Assert.Equal(600m, Convert.ToDecimal(loMargin.Rows[0]["Shortfall"]));
@@ -108,13 +96,13 @@ namespace FenraTo.BLL.Tests
         public void Cheque_setup_and_user_audit()
         {
             string f = goUser.FirmNumber;
-            Exec("insert into tblprechqsetup (cfirmnumber, cbinno, cbranchcode, cchequeheight, cchequewidth) values (:f, 'BIN1', 'MAIN', '35', '80')", "f", f);
+            BllTests.Exec("insert into tblprechqsetup (cfirmnumber, cbinno, cbranchcode, cchequeheight, cchequewidth) values (:f, 'BIN1', 'MAIN', '35', '80')", "f", f);
             var loSetup = new bllPrePrintedChqSetupWin(goUser).FillGetChequeSetup(new bllPrePrintedChqSetupWin(goUser).getChequeSetupWindow("BIN1", "MAIN"));
             Assert.Equal("35", loSetup.Single().cChequeHeight);
             Assert.Empty(new bllPrePrintedChqSetupWin(goUser).getChequeSetupWindow("BIN1", "B2").Rows);
 
-            Exec("insert into tbloptionhistory (cfirmnumber, cuserid, coptionname, cmodule, dentrydate) values (:f, 'U1', 'Login', 'Login', :d)", "f", f, "d", new DateTime(2024, 7, 1, 10, 0, 0));
-            Exec("insert into tbloptionhistory (cfirmnumber, cuserid, coptionname, cmodule, dentrydate) values (:f, 'U1', 'Ledger', 'Report', :d)", "f", f, "d", new DateTime(2024, 7, 2, 10, 0, 0));
+            BllTests.Exec("insert into tbloptionhistory (cfirmnumber, cuserid, coptionname, cmodule, dentrydate) values (:f, 'U1', 'Login', 'Login', :d)", "f", f, "d", new DateTime(2024, 7, 1, 10, 0, 0));
+            BllTests.Exec("insert into tbloptionhistory (cfirmnumber, cuserid, coptionname, cmodule, dentrydate) values (:f, 'U1', 'Ledger', 'Report', :d)", "f", f, "d", new DateTime(2024, 7, 2, 10, 0, 0));
             string lcType;
             clsZipFile loZip = new bllGroupMenuRoleUser(goUser).WinRepUserLogin("", new DateTime(2024, 7, 1), new DateTime(2024, 7, 31), out lcType);
             Assert.Equal("1", loZip.Records);

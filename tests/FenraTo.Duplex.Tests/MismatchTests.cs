@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Model;
-using Oracle.ManagedDataAccess.Client;
 using SolvoRa.Report.ReportService;
 using Xunit;
 
@@ -18,25 +17,14 @@ namespace FenraTo.Duplex.Tests
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DuplexServiceTests).TypeHandle);
         }
 
-        private static void Exec(string tcSql, params object[] taParams)
-        {
-            using (OracleConnection loConn = new OracleConnection("Data Source=LDBO;User Id=ldbo;Password=ldbo"))
-            using (OracleCommand loCmd = new OracleCommand(tcSql, loConn) { BindByName = true })
-            {
-                for (int i = 0; i < taParams.Length; i += 2) loCmd.Parameters.Add(new OracleParameter((string)taParams[i], taParams[i + 1]));
-                loConn.Open();
-                loCmd.ExecuteNonQuery();
-            }
-        }
-
         // Dashboard portfolio (DashboardReports, "_PortflolioCashDer"): the portfolio file getCashDerFinPortRpt writes reaches
         // CashDerFinPortfolioRpt, whose PDF shows the client's holding.
         [Fact]
         public void DashboardReports_prints_the_clients_portfolio_file()
         {
             string lcFirm = FenraTo.Web.AppUser.GetUserObj().FirmNumber;
-            Exec("insert into ldbenstock (firmnumber, oowncode, compcode, quantity, dtoftran) values (:f, 'PF1', 'WIPRO', 10, date '2024-04-01')", "f", lcFirm);
-            Exec("insert into ldclosingrate (firmnumber, compcode, drate, nrate) values (:f, 'WIPRO', date '2024-04-30', 450)", "f", lcFirm);
+            DuplexServiceTests.Exec("insert into ldbenstock (firmnumber, oowncode, compcode, quantity, dtoftran) values (:f, 'PF1', 'WIPRO', 10, date '2024-04-01')", "f", lcFirm);
+            DuplexServiceTests.Exec("insert into ldclosingrate (firmnumber, compcode, drate, nrate) values (:f, 'WIPRO', date '2024-04-30', 450)", "f", lcFirm);
             List<string> loParam = Enumerable.Repeat("", 350).ToList();
             loParam[2] = "01/04/2024";
             loParam[16] = "NSE";

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
-using Oracle.ManagedDataAccess.Client;
 using SolvoRa.Report.ReportService;
 using Xunit;
 
@@ -13,17 +12,6 @@ namespace FenraTo.Duplex.Tests
     public class MobClientJobsTests
     {
         private static readonly string gcFirm = "H6" + (Environment.TickCount % 100000);
-
-        private static void Exec(string tcSql, params object[] taParams)
-        {
-            using (OracleConnection loConn = new OracleConnection("Data Source=LDBO;User Id=ldbo;Password=ldbo"))
-            using (OracleCommand loCmd = new OracleCommand(tcSql, loConn) { BindByName = true })
-            {
-                for (int i = 0; i < taParams.Length; i += 2) loCmd.Parameters.Add(new OracleParameter((string)taParams[i], taParams[i + 1]));
-                loConn.Open();
-                loCmd.ExecuteNonQuery();
-            }
-        }
 
         // The depository calls carry the user and client encrypted with the data string as IV (no AesKey configured here).
         private static string Encrypt(string tcValue)
@@ -43,8 +31,8 @@ namespace FenraTo.Duplex.Tests
         private static int DpAccount(string tcClient, string tcBoid, string tcIsin, int tnQty)
         {
             int lnDp = 79000 + Environment.TickCount % 1000;
-            Exec("insert into ldclientdp values (:f, :c, :b, 'IN300', :d)", "f", gcFirm, "c", tcClient, "b", tcBoid, "d", lnDp);
-            Exec("insert into tblboholdingnew (nfirmnumber, cclientboid, cisincode, nholdingqty, nholdingtype, dholdingdate) values (:d, :b, :i, :q, 1, :dt)",
+            DuplexServiceTests.Exec("insert into ldclientdp values (:f, :c, :b, 'IN300', :d)", "f", gcFirm, "c", tcClient, "b", tcBoid, "d", lnDp);
+            DuplexServiceTests.Exec("insert into tblboholdingnew (nfirmnumber, cclientboid, cisincode, nholdingqty, nholdingtype, dholdingdate) values (:d, :b, :i, :q, 1, :dt)",
                 "d", lnDp, "b", tcBoid, "i", tcIsin, "q", tnQty, "dt", new DateTime(2024, 5, 2));
             return lnDp;
         }

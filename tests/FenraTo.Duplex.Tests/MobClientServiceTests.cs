@@ -3,7 +3,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using Model;
-using Oracle.ManagedDataAccess.Client;
 using SolvoRa.Report.ReportService;
 using Xunit;
 
@@ -12,24 +11,13 @@ namespace FenraTo.Duplex.Tests
     // The mobile service (LDMobClientService) as its web host creates it, outside a call (no request token).
     public class MobClientServiceTests
     {
-        private static void Exec(string tcSql, params object[] taParams)
-        {
-            using (OracleConnection loConn = new OracleConnection("Data Source=LDBO;User Id=ldbo;Password=ldbo"))
-            using (OracleCommand loCmd = new OracleCommand(tcSql, loConn) { BindByName = true })
-            {
-                for (int i = 0; i < taParams.Length; i += 2) loCmd.Parameters.Add(new OracleParameter((string)taParams[i], taParams[i + 1]));
-                loConn.Open();
-                loCmd.ExecuteNonQuery();
-            }
-        }
-
         // Trial balance: each account's debits and credits of the period and its balance, in the file returned.
         [Fact]
         public void TrialBalance_file_holds_each_accounts_balance_of_the_period()
         {
             string lcFirm = "M" + (Environment.TickCount % 100000);
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (:f, 'T01', 'Trial One')", "f", lcFirm);
-            Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount) values (:f, 'T01', date '2024-05-02', 500, 0), (:f, 'T01', date '2024-05-20', 0, 200),"
+            DuplexServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (:f, 'T01', 'Trial One')", "f", lcFirm);
+            DuplexServiceTests.Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount) values (:f, 'T01', date '2024-05-02', 500, 0), (:f, 'T01', date '2024-05-20', 0, 200),"
                 + " (:f, 'T01', date '2024-07-01', 999, 0)", "f", lcFirm);
 
             string lcFile = new LDMobClientService().getTrialBalance("LDBO", "ldbo", "ldbo", lcFirm, "2024-2025", "", "", "01/04/2024", "30/06/2024", 1, "", 1, "", 1, "", 0, "", 0, ".pdf");

@@ -37,7 +37,7 @@ namespace FenraTo.MyService.Tests
 
             // The zip holds the note's PDF under its own name; the PDF stays in the download folder.
             string lcEntry = Regex.Match(Encoding.ASCII.GetString(File.ReadAllBytes(bllBase.getDownloadPath("", false) + lcZip + ".zip")), @"[0-9a-f-]{36}\.pdf").Value;
-            string lcText = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(bllBase.getDownloadPath("", false) + lcEntry));
+            string lcText = ContractsCORPNTests.ReadPdf(bllBase.getDownloadPath("", false) + lcEntry);
             Assert.Contains("(2)", lcText);        // NSE and BSE (the three rows' net 175 prints beside it)
             Assert.Contains("(175)", lcText);
         }

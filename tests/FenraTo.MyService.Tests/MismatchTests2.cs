@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Text;
 using Model;
-using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
 namespace FenraTo.MyService.Tests
@@ -14,34 +11,20 @@ namespace FenraTo.MyService.Tests
     {
         const string cFirm = "T2MYS";
 
-        static MismatchTests2()
-        {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
-        }
-
-        static void Exec(string tcSql)
-        {
-            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
-            {
-                loConn.Open();
-                new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
-            }
-        }
-
         // Running balance (MyService.18): the report reads the interest rows GetRunningBalanceName saved and sums them per branch.
         [Fact]
         public void ExportRunningBalance_prints_the_interest_it_saved()
         {
             foreach (string lcTable in "ldfibs,ledger,ldinterestrate".Split(','))
-                Exec("delete from " + lcTable + " where firmnumber = @F");
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One')");
-            Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount, voucher) values (@F, 'C1', date '2024-04-01', 1000, 0, 'JV1')");
-            Exec("insert into ldinterestrate (firmnumber, oowncode, ndebitrate, ncreditrate) values (@F, 'C1', 36.5, 0)");
+                MyServiceTests.Exec("delete from " + lcTable + " where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One')");
+            MyServiceTests.Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount, voucher) values (@F, 'C1', date '2024-04-01', 1000, 0, 'JV1')");
+            MyServiceTests.Exec("insert into ldinterestrate (firmnumber, oowncode, ndebitrate, ncreditrate) values (@F, 'C1', 36.5, 0)");
 
             string lcPdf = new SolvoRa.Report.ReportService.MyService().ExportRunningBalance(new RunningBalanceCriteria { OOWNCODE = "C1", AngleSelection = 3, SortingBy = "Date",
                 Intstartdate = new DateTime(2024, 4, 1), Intenddate = new DateTime(2024, 4, 10) });
 
-            string lcText = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(lcPdf));
+            string lcText = ContractsCORPNTests.ReadPdf(lcPdf);
             Assert.Contains("(10.0)", lcText);     // 1000 x 36.5% x 10 days / 365
         }
 
@@ -50,10 +33,10 @@ namespace FenraTo.MyService.Tests
         public void EmailSend_lists_each_address_with_the_company()
         {
             foreach (string lcTable in "ldfibs,sauda,companymaster".Split(','))
-                Exec("delete from " + lcTable + " where firmnumber = @F");
-            Exec("insert into companymaster (firmnumber, companyname) values (@F, 'Mail Broking')");
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, emailid) values (@F, 'C1', 'Client One', 'one@x.in'), (@F, 'C2', 'Client Two', 'two@x.in')");
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
+                MyServiceTests.Exec("delete from " + lcTable + " where firmnumber = @F");
+            MyServiceTests.Exec("insert into companymaster (firmnumber, companyname) values (@F, 'Mail Broking')");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, emailid) values (@F, 'C1', 'Client One', 'one@x.in'), (@F, 'C2', 'Client Two', 'two@x.in')");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
                  "(@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'C1', date '2024-04-02', 'NSE', 'TCS', 'S', 5, 200), (@F, 'C2', date '2024-04-02', 'NSE', 'INFY', 'B', 1, 100)");
             var loService = new SolvoRa.Report.ReportService.MyService();
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
 namespace FenraTo.MyService.Tests
@@ -12,20 +11,6 @@ namespace FenraTo.MyService.Tests
     public class MyService11Tests
     {
         const string cFirm = "T2MYS";
-
-        static MyService11Tests()
-        {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
-        }
-
-        static void Exec(string tcSql)
-        {
-            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
-            {
-                loConn.Open();
-                new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
-            }
-        }
 
         static SolvoRa.Report.ReportService.MyService Service() { return new SolvoRa.Report.ReportService.MyService(); }
 
@@ -45,8 +30,8 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void Dp_instructions_list_their_type_and_the_dos_file_prints_the_list()
         {
-            Exec("delete from tbldpinstruction where nfirmnumber = 7001");
-            Exec("insert into tbldpinstruction (nfirmnumber, cclientboid, cslipno, dexecutiondate, cisincode, ctrantype, nqty) values "
+            MyServiceTests.Exec("delete from tbldpinstruction where nfirmnumber = 7001");
+            MyServiceTests.Exec("insert into tbldpinstruction (nfirmnumber, cclientboid, cslipno, dexecutiondate, cisincode, ctrantype, nqty) values "
                 + "(7001, 'B1', '101', date '2024-04-05', 'INE1', 'PAYOUT', 10), (7001, 'B2', '150', date '2024-04-05', 'INE2', 'PAYOUT', 20), "
                 + "(7001, 'B3', '102', date '2024-04-06', 'INE3', 'PAYOUT', 30), (7001, 'B4', '103', date '2024-04-05', 'INE4', 'INTERSETTLEMENT', 40)");
             DateTime ldDay = new DateTime(2024, 4, 5);
@@ -68,12 +53,12 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void Master_lists_print_the_firms_rows()
         {
-            Exec("delete from ldholiday where firmnumber in (@F, 'OTHER')");
-            Exec("delete from lddpmaster where firmnumber = @F");
-            Exec("delete from ldpledgee where firmnumber = @F");
-            Exec("insert into ldholiday (firmnumber, dholiday, cdescription) values (@F, date '2024-08-15', 'Independence Day'), ('OTHER', date '2024-01-26', 'Republic Day')");
-            Exec("insert into lddpmaster (firmnumber, depository, depositoryname, city) values (@F, 'NSDL', 'National Securities Depository', 'Mumbai')");
-            Exec("insert into ldpledgee (firmnumber, cpledgeecode, cpledgeename) values (@F, 'P1', 'Bank One'), (@F, 'P2', 'Bank Two')");
+            MyServiceTests.Exec("delete from ldholiday where firmnumber in (@F, 'OTHER')");
+            MyServiceTests.Exec("delete from lddpmaster where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldpledgee where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldholiday (firmnumber, dholiday, cdescription) values (@F, date '2024-08-15', 'Independence Day'), ('OTHER', date '2024-01-26', 'Republic Day')");
+            MyServiceTests.Exec("insert into lddpmaster (firmnumber, depository, depositoryname, city) values (@F, 'NSDL', 'National Securities Depository', 'Mumbai')");
+            MyServiceTests.Exec("insert into ldpledgee (firmnumber, cpledgeecode, cpledgeename) values (@F, 'P1', 'Bank One'), (@F, 'P2', 'Bank Two')");
             var loService = Service();
             int lnCount;
             string[] laButtons;
@@ -92,10 +77,10 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void Segment_closures_and_opening_letters_list_the_clients_and_print_them()
         {
-            Exec("delete from ldsegmentclosure where firmnumber = @F");
-            Exec("delete from ldfibs where firmnumber = @F");
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, emailid, dopendate) values (@F, 'C1', 'Client One', 'c1@x.in', date '2024-04-02'), (@F, 'C2', 'Client Two', 'c2@x.in', date '2024-06-02')");
-            Exec("insert into ldsegmentclosure (firmnumber, oowncode, cexchange, csegment, dclosuredate, cstatus) values "
+            MyServiceTests.Exec("delete from ldsegmentclosure where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldfibs where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, emailid, dopendate) values (@F, 'C1', 'Client One', 'c1@x.in', date '2024-04-02'), (@F, 'C2', 'Client Two', 'c2@x.in', date '2024-06-02')");
+            MyServiceTests.Exec("insert into ldsegmentclosure (firmnumber, oowncode, cexchange, csegment, dclosuredate, cstatus) values "
                 + "(@F, 'C1', 'NSE', 'FO', date '2024-04-10', 'CLOSED'), (@F, 'C2', 'BSE', 'CM', date '2024-04-11', 'CLOSED')");
             var loService = Service();
 
@@ -118,12 +103,12 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void Spaninterestcalculation_charges_the_shortfall_days_and_writes_the_csv()
         {
-            Exec("delete from ldclientmargin where firmnumber = @F");
-            Exec("delete from cldetail where firmnumber = @F");
-            Exec("delete from ldfibs where firmnumber = @F");
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One')");
-            Exec("insert into cldetail (firmnumber, oowncode, chargeinterest, ncreditinterest) values (@F, 'C1', 18.25, 3.65), (@F, 'C2', 18.25, 0)");
-            Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values "
+            MyServiceTests.Exec("delete from ldclientmargin where firmnumber = @F");
+            MyServiceTests.Exec("delete from cldetail where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldfibs where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One')");
+            MyServiceTests.Exec("insert into cldetail (firmnumber, oowncode, chargeinterest, ncreditinterest) values (@F, 'C1', 18.25, 3.65), (@F, 'C2', 18.25, 0)");
+            MyServiceTests.Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values "
                 + "(@F, 'C1', date '2024-04-01', 10000, 0), (@F, 'C1', date '2024-04-02', 10000, 0), (@F, 'C1', date '2024-04-03', 0, 10000), "
                 + "(@F, 'C2', date '2024-04-01', 100, 0), (@F, 'C1', date '2024-05-01', 10000, 0)");
             var loService = Service();
@@ -145,8 +130,8 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void derpossummary_keeps_the_violations_above_the_amount()
         {
-            Exec("delete from ldclientmargin where firmnumber = @F");
-            Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values "
+            MyServiceTests.Exec("delete from ldclientmargin where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values "
                 + "(@F, 'C1', date '2024-04-05', 1000, 400), (@F, 'C2', date '2024-04-05', 1000, 950), (@F, 'C3', date '2024-04-05', 100, 500)");
             string lcXml;
             DateTime ldDay = new DateTime(2024, 4, 5);

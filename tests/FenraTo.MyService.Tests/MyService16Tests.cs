@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Text;
 using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
@@ -15,29 +14,15 @@ namespace FenraTo.MyService.Tests
         const string cFirm = "T2MYS";
         static readonly DateTime ldFrom = new DateTime(2024, 4, 1), ldTo = new DateTime(2024, 4, 30);
 
-        static MyService16Tests()
-        {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
-        }
-
-        static void Exec(string tcSql)
-        {
-            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
-            {
-                loConn.Open();
-                new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
-            }
-        }
-
         static SolvoRa.Report.ReportService.MyService Service() { return new SolvoRa.Report.ReportService.MyService(); }
 
         // Trades of C1 (state MH) on NSE and BSE, of C2 (state KA) on NSE; a May trade is after the period.
         static void Trades()
         {
-            Exec("delete from sauda where firmnumber = @F");
-            Exec("delete from ldfibs where firmnumber = @F");
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, cstate, cpanno, csubbrokercode) values (@F, 'C1', 'Asha', 'MH', 'AAAPA1111A', null), (@F, 'C2', 'Ravi', 'KA', null, 'SB1')");
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1, nbrokerage, nservicetax, nstampduty) values " +
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldfibs where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, cstate, cpanno, csubbrokercode) values (@F, 'C1', 'Asha', 'MH', 'AAAPA1111A', null), (@F, 'C2', 'Ravi', 'KA', null, 'SB1')");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1, nbrokerage, nservicetax, nstampduty) values " +
                  "(@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100, 5, 0.9, 1.5), (@F, 'C1', date '2024-04-03', 'BSE', 'INFY', 'S', 4, 110, 2, 0.36, 0.44)," +
                  " (@F, 'C2', date '2024-04-03', 'NSE', 'TCS', 'B', 2, 700, 3, 0.54, 2), (@F, 'C1', date '2024-05-03', 'NSE', 'INFY', 'S', 6, 1, 1, 1, 1)");
         }
@@ -61,7 +46,7 @@ namespace FenraTo.MyService.Tests
         public void StampCharges_are_printed_and_posted_per_client_and_state()
         {
             Trades();
-            Exec("delete from ledger where firmnumber = @F");
+            MyServiceTests.Exec("delete from ledger where firmnumber = @F");
             var loService = Service();
             string lcRep;
             Model.clsZipFile loOut, loState;
@@ -117,10 +102,10 @@ namespace FenraTo.MyService.Tests
         public void BillPlusFinance_and_LienFund_print_the_saved_rows()
         {
             Trades();
-            Exec("delete from ledger where firmnumber = @F");
-            Exec("delete from ldclientbill where firmnumber = @F");
-            Exec("insert into ldclientbill (firmnumber, oowncode, dbilldate, namount) values (@F, 'C1', date '2024-04-05', 120)");
-            Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount) values (@F, 'C1', date '2024-04-01', 500, 0), (@F, 'C2', date '2024-04-02', 0, 300), (@F, 'C1', date '2024-04-03', 0, 800)");
+            MyServiceTests.Exec("delete from ledger where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldclientbill where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldclientbill (firmnumber, oowncode, dbilldate, namount) values (@F, 'C1', date '2024-04-05', 120)");
+            MyServiceTests.Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount) values (@F, 'C1', date '2024-04-01', 500, 0), (@F, 'C2', date '2024-04-02', 0, 300), (@F, 'C1', date '2024-04-03', 0, 800)");
             var loService = Service();
 
             Model.clsZipFile loBill = loService.getBillFinancialFile("Bill.txt", "", 1, "Co", "", 0, loService.billplusfinance(ldFrom, ldTo).ZipName);
@@ -138,12 +123,12 @@ namespace FenraTo.MyService.Tests
         public void Trading_registers_print_the_rows_of_the_period()
         {
             Trades();
-            Exec("delete from ldclosingrate where firmnumber = @F");
-            Exec("delete from demat where firmnumber = @F");
-            Exec("delete from ldmtfposition where firmnumber = @F");
-            Exec("insert into ldclosingrate (firmnumber, compcode, drate, nrate) values (@F, 'INFY', date '2024-04-29', 120), (@F, 'INFY', date '2024-05-29', 1)");
-            Exec("insert into demat (firmnumber, clientocode, compcode, isincode, exchcode, recqty, givqty, dtoftran) values (@F, 'C1', 'INFY', 'INE009A01021', 'NSE', 5, 0, date '2024-04-05')");
-            Exec("insert into ldmtfposition (firmnumber, oowncode, compcode, dtoftran, nquantity, nfundedamount) values (@F, 'C2', 'TCS', date '2024-04-04', 2, 900)");
+            MyServiceTests.Exec("delete from ldclosingrate where firmnumber = @F");
+            MyServiceTests.Exec("delete from demat where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldmtfposition where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldclosingrate (firmnumber, compcode, drate, nrate) values (@F, 'INFY', date '2024-04-29', 120), (@F, 'INFY', date '2024-05-29', 1)");
+            MyServiceTests.Exec("insert into demat (firmnumber, clientocode, compcode, isincode, exchcode, recqty, givqty, dtoftran) values (@F, 'C1', 'INFY', 'INE009A01021', 'NSE', 5, 0, date '2024-04-05')");
+            MyServiceTests.Exec("insert into ldmtfposition (firmnumber, oowncode, compcode, dtoftran, nquantity, nfundedamount) values (@F, 'C2', 'TCS', date '2024-04-04', 2, 900)");
             string lcType;
 
             string lcNotional = File.ReadAllText(Service().getDosNotionalRegister(ldTo, "", "", ldFrom, ldTo, 1, 1, "Not.txt", "", out lcType).Path);
@@ -178,12 +163,12 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void Masters_and_holdings_list_the_firms_rows()
         {
-            Exec("delete from ldbankaccount where cfirmnumber = @F");
-            Exec("delete from ldpoamaster where cfirmnumber = @F");
-            Exec("delete from ldbenholding where cfirmnumber = @F");
-            Exec("insert into ldbankaccount (cfirmnumber, cbankcode, cbankname, caccountno) values (@F, 'HDFC1', 'HDFC Bank', '0012345')");
-            Exec("insert into ldpoamaster (cfirmnumber, cpoacode, cbenaccount) values (@F, 'P1', '1201000000000011'), (@F, 'P2', '1201000000000012')");
-            Exec("insert into ldbenholding (cfirmnumber, cdepository, cbenaccount, oowncode, cisincode, nquantity, dholdingdate) values " +
+            MyServiceTests.Exec("delete from ldbankaccount where cfirmnumber = @F");
+            MyServiceTests.Exec("delete from ldpoamaster where cfirmnumber = @F");
+            MyServiceTests.Exec("delete from ldbenholding where cfirmnumber = @F");
+            MyServiceTests.Exec("insert into ldbankaccount (cfirmnumber, cbankcode, cbankname, caccountno) values (@F, 'HDFC1', 'HDFC Bank', '0012345')");
+            MyServiceTests.Exec("insert into ldpoamaster (cfirmnumber, cpoacode, cbenaccount) values (@F, 'P1', '1201000000000011'), (@F, 'P2', '1201000000000012')");
+            MyServiceTests.Exec("insert into ldbenholding (cfirmnumber, cdepository, cbenaccount, oowncode, cisincode, nquantity, dholdingdate) values " +
                  "(@F, 'CDSL', 'B1', 'C1', 'INE009A01021', 8, date '2024-04-30'), (@F, 'NSDL', 'B2', 'C2', 'INE467B01029', 3, date '2024-04-30')");
             var loService = Service();
             int lnCount;
@@ -205,17 +190,17 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void NbfcLetters_feed_the_pledgee_securities_pdf()
         {
-            Exec("delete from ldbenholding where cfirmnumber = 'NBFC1'");
-            Exec("delete from tblisin where cisincode = 'INE009A01021'");
-            Exec("insert into tblisin (cisincode, cisinshortname) values ('INE009A01021', 'INFOSYS')");
-            Exec("insert into ldbenholding (cfirmnumber, cdepository, cbenaccount, oowncode, cisincode, nquantity, dholdingdate) values ('NBFC1', 'CDSL', 'B1', 'C1', 'INE009A01021', 8, date '2024-04-30')");
+            MyServiceTests.Exec("delete from ldbenholding where cfirmnumber = 'NBFC1'");
+            MyServiceTests.Exec("delete from tblisin where cisincode = 'INE009A01021'");
+            MyServiceTests.Exec("insert into tblisin (cisincode, cisinshortname) values ('INE009A01021', 'INFOSYS')");
+            MyServiceTests.Exec("insert into ldbenholding (cfirmnumber, cdepository, cbenaccount, oowncode, cisincode, nquantity, dholdingdate) values ('NBFC1', 'CDSL', 'B1', 'C1', 'INE009A01021', 8, date '2024-04-30')");
             var loService = Service();
 
             Model.clsZipFile loLetters = loService.GetNbfcLetters(ldTo, "NBFC1", 0);
             string lcZip = loService.ExportNBFCPLedgeeRpt(loLetters.ZipName, "Pledgee Co", "AAACP1234Q", ldTo);
 
             Assert.True(File.Exists(BLL.bllBase.getDownloadPath("", false) + lcZip));
-            string lcPdf = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(BLL.bllBase.getDownloadPath("", false) + ".pdf"));
+            string lcPdf = ContractsCORPNTests.ReadPdf(BLL.bllBase.getDownloadPath("", false) + ".pdf");
             Assert.Contains("Pledgee Co", lcPdf);
             Assert.Contains("C1  INE009A01021  INFOSYS  8", lcPdf);
         }
@@ -224,8 +209,8 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void UserReports_count_the_actions_of_the_period()
         {
-            Exec("delete from tbloptionhistory where cfirmnumber = @F");
-            Exec("insert into tbloptionhistory (cfirmnumber, cuserid, cmodule, dentrydate) values (@F, 'U1', 'Group', timestamp '2024-04-02 10:00'), " +
+            MyServiceTests.Exec("delete from tbloptionhistory where cfirmnumber = @F");
+            MyServiceTests.Exec("insert into tbloptionhistory (cfirmnumber, cuserid, cmodule, dentrydate) values (@F, 'U1', 'Group', timestamp '2024-04-02 10:00'), " +
                  "(@F, 'U1', 'Login', timestamp '2024-04-30 18:00'), (@F, 'U2', 'Group', timestamp '2024-05-01 09:00')");
             var loService = Service();
             string lcType;

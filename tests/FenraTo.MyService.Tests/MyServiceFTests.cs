@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
 namespace FenraTo.MyService.Tests
@@ -13,28 +12,14 @@ namespace FenraTo.MyService.Tests
     {
         const string cFirm = "T2MYS";
 
-        static MyServiceFTests()
-        {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
-        }
-
-        static void Exec(string tcSql)
-        {
-            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
-            {
-                loConn.Open();
-                new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
-            }
-        }
-
         // Stock register (MyService.15): the demat holdings of the period go to a data file, which the DOS file prints and the zip carries.
         [Fact]
         public void StockRegister_data_file_feeds_the_dos_file_and_the_zip()
         {
-            Exec("delete from demat where firmnumber = @F");
-            Exec("delete from ldfibs where firmnumber = @F");
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One')");
-            Exec("insert into demat (firmnumber, clientocode, compcode, isincode, dpcode, dpid, dtoftran) values " +
+            MyServiceTests.Exec("delete from demat where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldfibs where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One')");
+            MyServiceTests.Exec("insert into demat (firmnumber, clientocode, compcode, isincode, dpcode, dpid, dtoftran) values " +
                  "(@F, 'C1', 'INFY', 'INE009A01021', 'D1', 'IN300', date '2024-04-05'), (@F, 'C1', 'TCS', 'INE467B01029', 'D1', 'IN300', date '2024-06-05')");
             var loService = new SolvoRa.Report.ReportService.MyService();
             List<string> loFiles;
@@ -52,12 +37,12 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void getWindowRptdemattrans_finds_the_movements_of_the_period()
         {
-            Exec("delete from demat where firmnumber = @F");
-            Exec("delete from ldfibs where firmnumber = @F");
-            Exec("delete from companymaster where firmnumber = @F");
-            Exec("insert into companymaster (firmnumber, companyname, pan) values (@F, 'Demat Co', 'AAACD1234F')");
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One'), (@F, 'C2', 'Client Two')");
-            Exec("insert into demat (firmnumber, clientocode, compcode, isincode, exchcode, givqty, recqty, dtoftran) values " +
+            MyServiceTests.Exec("delete from demat where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldfibs where firmnumber = @F");
+            MyServiceTests.Exec("delete from companymaster where firmnumber = @F");
+            MyServiceTests.Exec("insert into companymaster (firmnumber, companyname, pan) values (@F, 'Demat Co', 'AAACD1234F')");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One'), (@F, 'C2', 'Client Two')");
+            MyServiceTests.Exec("insert into demat (firmnumber, clientocode, compcode, isincode, exchcode, givqty, recqty, dtoftran) values " +
                  "(@F, 'C1', 'INFY', 'INE009A01021', 'NSE', 0, 5, date '2024-04-05'), (@F, 'C2', 'TCS', 'INE467B01029', 'NSE', 3, 0, date '2024-06-05')");
             List<string> loOutput;
 
@@ -72,13 +57,13 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void Dos_files_print_the_rows_of_the_period()
         {
-            Exec("delete from ldclientmargin where firmnumber = @F");
-            Exec("delete from sauda where firmnumber = @F");
-            Exec("delete from ldchequedishonour where firmnumber = @F");
-            Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values (@F, 'C1', date '2024-04-02', 1000, 400)");
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, compcode, buysell, quantity, final_rat1, nbrokerage) values " +
+            MyServiceTests.Exec("delete from ldclientmargin where firmnumber = @F");
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldchequedishonour where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values (@F, 'C1', date '2024-04-02', 1000, 400)");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, compcode, buysell, quantity, final_rat1, nbrokerage) values " +
                  "(@F, 'C1', date '2024-04-02', 'INFY', 'B', 10, 100, 5), (@F, 'C1', date '2024-04-03', 'INFY', 'S', 4, 110, 2), (@F, 'C1', date '2024-05-03', 'INFY', 'S', 1, 1, 1)");
-            Exec("insert into ldchequedishonour (firmnumber, oowncode, cchequeno, ddishonourdate, namount) values (@F, 'C1', '000123', date '2024-04-04', 750), (@F, 'C2', '000124', date '2024-04-04', 20)");
+            MyServiceTests.Exec("insert into ldchequedishonour (firmnumber, oowncode, cchequeno, ddishonourdate, namount) values (@F, 'C1', '000123', date '2024-04-04', 750), (@F, 'C2', '000124', date '2024-04-04', 20)");
             var loService = new SolvoRa.Report.ReportService.MyService();
             string lcType;
 
@@ -96,10 +81,10 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void GetDelSharesDematName_saves_the_days_deliveries()
         {
-            Exec("delete from sauda where firmnumber = @F");
-            Exec("delete from ldfibs where firmnumber = @F");
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One')");
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldfibs where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One')");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
                  "(@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 5, 100)");
             var loCriteria = new Model.DelSharesDematCriteria { TransactionDate = new DateTime(2024, 4, 2), OOWNCODE = "C1", FormType = Model.FormTypeName.Debitnote };
 
@@ -114,10 +99,10 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void DosNbfcctrl_prints_each_clients_balance_and_stock()
         {
-            Exec("delete from ledger where firmnumber = @F");
-            Exec("delete from ldbenstock where firmnumber = @F");
-            Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount) values (@F, 'C1', date '2024-04-01', 500, 0), (@F, 'C1', date '2024-04-10', 0, 120), (@F, 'C1', date '2024-05-10', 0, 50)");
-            Exec("insert into ldbenstock (firmnumber, oowncode, compcode, quantity, dtoftran) values (@F, 'C1', 'INFY', 7, date '2024-04-05')");
+            MyServiceTests.Exec("delete from ledger where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldbenstock where firmnumber = @F");
+            MyServiceTests.Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount) values (@F, 'C1', date '2024-04-01', 500, 0), (@F, 'C1', date '2024-04-10', 0, 120), (@F, 'C1', date '2024-05-10', 0, 50)");
+            MyServiceTests.Exec("insert into ldbenstock (firmnumber, oowncode, compcode, quantity, dtoftran) values (@F, 'C1', 'INFY', 7, date '2024-04-05')");
             string lcType;
 
             Model.clsZipFile loDos = new SolvoRa.Report.ReportService.MyService().DosNbfcctrl(0, 0, "", "", new DateTime(2024, 4, 30), new DateTime(2024, 4, 30), new DateTime(2024, 4, 30),

@@ -1,6 +1,5 @@
 using System.Data;
 using System.IO;
-using System.Text;
 using Xunit;
 
 namespace FenraTo.MyService.Tests
@@ -40,7 +39,7 @@ namespace FenraTo.MyService.Tests
             var loReport = new SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports.BillForTheYear(new Model.modUser { FirmNumber = "T2MYS", DataString = "LD" });
             loReport.ExportToPdf(lcPdf);
 
-            string lcText = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(lcPdf));
+            string lcText = ContractsCORPNTests.ReadPdf(lcPdf);
             Assert.Contains("CIN NO.U67120MH", lcText);
             Assert.Contains("INZ000", lcText);
             Assert.Contains("Mumbai Jurisdiction", lcText);

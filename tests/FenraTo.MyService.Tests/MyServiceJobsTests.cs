@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Text;
-using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
 namespace FenraTo.MyService.Tests
@@ -14,20 +12,6 @@ namespace FenraTo.MyService.Tests
     {
         const string cFirm = "T2MYS";
         static readonly DateTime ldFrom = new DateTime(2024, 8, 1), ldTo = new DateTime(2024, 8, 31);
-
-        static MyServiceJobsTests()
-        {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
-        }
-
-        static void Exec(string tcSql)
-        {
-            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
-            {
-                loConn.Open();
-                new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
-            }
-        }
 
         static SolvoRa.Report.ReportService.MyService Service() { return new SolvoRa.Report.ReportService.MyService(); }
 
@@ -62,10 +46,10 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void Profile_audit_lists_the_firms_profiles_and_the_periods_profile_changes()
         {
-            Exec("delete from tblusprofile where cfirmnumber = @F");
-            Exec("delete from tbloptionhistory where cfirmnumber = @F");
-            Exec("insert into tblusprofile (cfirmnumber, coperator, creportorder) values (@F, 'E6U2', 'B'), (@F, 'E6U1', 'A')");
-            Exec("insert into tbloptionhistory (cfirmnumber, cuserid, cmodule, dentrydate) values (@F, 'E6U1', 'Profile', timestamp '2024-08-02 10:00'), " +
+            MyServiceTests.Exec("delete from tblusprofile where cfirmnumber = @F");
+            MyServiceTests.Exec("delete from tbloptionhistory where cfirmnumber = @F");
+            MyServiceTests.Exec("insert into tblusprofile (cfirmnumber, coperator, creportorder) values (@F, 'E6U2', 'B'), (@F, 'E6U1', 'A')");
+            MyServiceTests.Exec("insert into tbloptionhistory (cfirmnumber, cuserid, cmodule, dentrydate) values (@F, 'E6U1', 'Profile', timestamp '2024-08-02 10:00'), " +
                  "(@F, 'E6U1', 'Group', timestamp '2024-08-03 10:00'), (@F, 'E6U2', 'Profile', timestamp '2024-09-01 10:00')");
             var loService = Service();
             string lcType;
@@ -81,8 +65,8 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void getSttcalculation_writes_each_clients_turnover_and_stt()
         {
-            Exec("delete from sauda where firmnumber = @F and oowncode like 'E6%'");
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1, nstt) values " +
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F and oowncode like 'E6%'");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1, nstt) values " +
                  "(@F, 'E6C1', date '2024-08-02', 'NSE', 'INFY', 'B', 10, 100, 1), (@F, 'E6C1', date '2024-08-05', 'NSE', 'INFY', 'S', 4, 110, 0.5), " +
                  "(@F, 'E6C1', date '2024-09-02', 'NSE', 'INFY', 'S', 1, 1, 9), (@F, 'E6C9', date '2024-08-02', 'NSE', 'TCS', 'B', 1, 10, 2)");
             string lcFile = BLL.bllBase.getDownloadPath("") + "E6Stt.csv", lcOut, lcMember;
@@ -101,8 +85,8 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void SebiMTFDatFiles_writes_each_clients_turnover_on_the_exchange()
         {
-            Exec("delete from sauda where firmnumber = @F and oowncode like 'E6%'");
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F and oowncode like 'E6%'");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
                  "(@F, 'E6C1', date '2024-08-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'E6C1', date '2024-08-02', 'BSE', 'INFY', 'B', 3, 100)");
 
             Model.clsZipFile loDat = Service().SebiMTFDatFiles(new Model.ModTurnoverSC { tdStartdate = ldFrom, tdEnddate = ldTo, tcExchangecode = "NSE", tcStartclientcode = "E6C1", tcEndclientcode = "E6C5" });
@@ -115,16 +99,16 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void ExportSpanMarginRpt_prints_the_clients_margin_of_the_day()
         {
-            Exec("delete from ldclientmargin where firmnumber = @F and oowncode like 'E6%'");
-            Exec("delete from ldfibs where firmnumber = @F and oowncode like 'E6%'");
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'E6C1', 'Esha')");
-            Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values " +
+            MyServiceTests.Exec("delete from ldclientmargin where firmnumber = @F and oowncode like 'E6%'");
+            MyServiceTests.Exec("delete from ldfibs where firmnumber = @F and oowncode like 'E6%'");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'E6C1', 'Esha')");
+            MyServiceTests.Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values " +
                  "(@F, 'E6C1', date '2024-08-02', 500, 300), (@F, 'E6C1', date '2024-08-05', 9, 9), (@F, 'E6C2', date '2024-08-02', 100, 100)");
             var loCriteria = new Model.ClientSpanMarginCriteria { FormType = Model.FormTypeName.Client, OOWNCODE = "E6C1", TransactionDate = new DateTime(2024, 8, 2) };
 
             string lcPdf = new SolvoRa.Report.ReportService.MyService { FileExt = "PDF" }.ExportSpanMarginRpt(loCriteria, false);
 
-            string lcText = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(lcPdf));
+            string lcText = ContractsCORPNTests.ReadPdf(lcPdf);
             Assert.Contains("E6C1  Esha  500  300  -200", lcText);   // required, available, excess of 2 August only
             Assert.DoesNotContain("E6C2", lcText);
         }
@@ -133,8 +117,8 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void getDosReportSettelmentMaster_lists_the_settlements_of_the_exchange()
         {
-            Exec("delete from settle where firmnumber = @F and exchcode like 'E6%'");
-            Exec("insert into settle (firmnumber, exchcode, groupcode, groupname, vallan, op_date, cl_date) values " +
+            MyServiceTests.Exec("delete from settle where firmnumber = @F and exchcode like 'E6%'");
+            MyServiceTests.Exec("insert into settle (firmnumber, exchcode, groupcode, groupname, vallan, op_date, cl_date) values " +
                  "(@F, 'E6X', 'T', 'Trade', 7, date '2024-08-02', date '2024-08-02'), (@F, 'E6X', 'N', 'Normal', 5, date '2024-08-01', date '2024-08-01'), " +
                  "(@F, 'E6Y', 'N', 'Normal', 6, date '2024-08-01', date '2024-08-01')");
             string lcType;
@@ -150,8 +134,8 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void CostBasis_data_file_feeds_the_cost_basis_print()
         {
-            Exec("delete from sauda where firmnumber = @F and oowncode like 'E6%'");
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F and oowncode like 'E6%'");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
                  "(@F, 'E6C1', date '2024-08-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'E6C1', date '2024-08-05', 'NSE', 'INFY', 'S', 4, 110), (@F, 'E6C2', date '2024-08-05', 'NSE', 'INFY', 'S', 1, 1)");
             var loService = Service();
             string lcExt, lcB2C = BLL.bllBase.getDownloadPath("B2C");

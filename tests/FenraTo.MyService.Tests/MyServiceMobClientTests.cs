@@ -1,8 +1,6 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
-using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
 namespace FenraTo.MyService.Tests
@@ -11,26 +9,12 @@ namespace FenraTo.MyService.Tests
     /// the one MyServiceTests writes.</summary>
     public class MyServiceMobClientTests
     {
-        static MyServiceMobClientTests()
-        {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
-        }
-
-        static void Exec(string tcSql)
-        {
-            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
-            {
-                loConn.Open();
-                new OracleCommand(tcSql.Replace("@F", "'T2MYS'"), loConn).ExecuteNonQuery();
-            }
-        }
-
         // Brokerage tally: the data file of the day's brokerage per exchange and settlement, as the tally report reads it back.
         [Fact]
         public void GetBrokTallyReportName_writes_the_brokerage_of_the_day()
         {
-            Exec("delete from sauda where firmnumber = @F");
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, vallan, quantity, final_rat1, nbrokerage) values " +
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, vallan, quantity, final_rat1, nbrokerage) values " +
                  "(@F, 'C1', date '2024-04-02', 'NSE', '5', 10, 100, 12.5), (@F, 'C2', date '2024-04-02', 'NSE', '5', 1, 100, 7.5), " +
                  "(@F, 'C1', date '2024-04-02', 'BSE', '9', 1, 100, 3), (@F, 'C1', date '2024-04-03', 'NSE', '5', 1, 100, 100)");
 

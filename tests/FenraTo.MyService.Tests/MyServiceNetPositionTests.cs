@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Text;
 using Model;
-using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
 namespace FenraTo.MyService.Tests
@@ -19,30 +17,21 @@ namespace FenraTo.MyService.Tests
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
         }
 
-        static void Exec(string tcSql)
-        {
-            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
-            {
-                loConn.Open();
-                new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
-            }
-        }
-
         // Cumulative P&L summary (PLCUMSUM): the clients' trades of the period gathered per scrip into an XML file, printed by CashSegCumReport.
         [Fact]
         public void ExportNetPositionRpt_prints_the_cumulative_positions_of_the_period()
         {
-            Exec("delete from sauda where firmnumber = @F");
-            Exec("delete from ldfibs where firmnumber = @F");
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, brcode) values (@F, 'C1', 'Client One', 'B01')");
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldfibs where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, brcode) values (@F, 'C1', 'Client One', 'B01')");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
                  "(@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'C1', date '2024-04-03', 'NSE', 'INFY', 'S', 4, 110), (@F, 'C1', date '2024-05-02', 'NSE', 'TCS', 'B', 1, 900)");
 
             string lcPdf = new SolvoRa.Report.ReportService.MyService().ExportNetPositionRpt(new CashSegmentClientEntitySC { OOWNCODE = "C1", FIBSACCT = "Client One" },
                 new CashSegListParam { OptType = "PLCUMSUM", tnEntireExchange = 1, tcEXchangeCode = "", tnEntirebooktype = 1, tcBooktypeCode = "", tdStartdate = new DateTime(2024, 4, 1),
                     tdEnddate = new DateTime(2024, 4, 30), tdMarketDate = new DateTime(2024, 4, 30), tcClientfilter = "", tcFirmFilter = cFirm }, "", false, 0);
 
-            string lcText = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(lcPdf));
+            string lcText = ContractsCORPNTests.ReadPdf(lcPdf);
             Assert.StartsWith("%PDF", lcText);
             Assert.Contains("(INFY)", lcText);
             Assert.DoesNotContain("(TCS)", lcText);        // traded after the period
@@ -77,7 +66,7 @@ namespace FenraTo.MyService.Tests
             string lcPdf = BLL.bllBase.getDownloadPath("", false) + lcName + ".pdf";
             loReport.ExportToPdf(lcPdf);
 
-            string lcText = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(lcPdf));
+            string lcText = ContractsCORPNTests.ReadPdf(lcPdf);
             Assert.Contains("(Bill Breakup)", lcText);
             Assert.Contains("(From : 01/04/2024  To : 30/04/2024)", lcText);
             Assert.Contains("(NIFTY24APRFUT)", lcText);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
 namespace FenraTo.MyService.Tests
@@ -13,20 +12,6 @@ namespace FenraTo.MyService.Tests
     public class MyServiceSvc11Tests
     {
         const string cFirm = "T2MYS";
-
-        static MyServiceSvc11Tests()
-        {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
-        }
-
-        static void Exec(string tcSql)
-        {
-            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
-            {
-                loConn.Open();
-                new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
-            }
-        }
 
         static DataTable Rows(Model.clsZipFile toZip)
         {
@@ -38,9 +23,9 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void ClientPasswords_follow_the_rules_are_kept_without_reset_and_print_in_the_dos_file()
         {
-            Exec("delete from ldfibs where firmnumber = @F");
-            Exec("delete from ldclientpwd where cfirmnumber = @F");
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One'), (@F, 'C2', 'Client Two'), (@F, 'C9', 'Client Nine')");
+            MyServiceTests.Exec("delete from ldfibs where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldclientpwd where cfirmnumber = @F");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One'), (@F, 'C2', 'Client Two'), (@F, 'C9', 'Client Nine')");
             var loService = new SolvoRa.Report.ReportService.MyService();
 
             DataTable ldtFirst = Rows(loService.GenerateCliPwd(0, "C1", "C2", 0, DateTime.Today, DateTime.Today, 1, 0, "", 10, 1, 1, 0, 0, "", ""));
@@ -66,10 +51,10 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void Volume_and_dormant_dos_files_print_the_trades_of_the_period()
         {
-            Exec("delete from sauda where firmnumber = @F");
-            Exec("delete from ldfibs where firmnumber = @F");
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One'), (@F, 'C2', 'Client Two')");
-            Exec("insert into sauda (firmnumber, oowncode, exchcode, dtoftran, compcode, buysell, quantity, final_rat1, nbrokerage) values " +
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldfibs where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One'), (@F, 'C2', 'Client Two')");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, exchcode, dtoftran, compcode, buysell, quantity, final_rat1, nbrokerage) values " +
                  "(@F, 'C1', 'NSE', date '2024-04-02', 'INFY', 'B', 10, 100, 5), (@F, 'C1', 'NSE', date '2024-05-03', 'INFY', 'S', 4, 110, 2), (@F, 'C2', 'BSE', date '2024-01-03', 'TCS', 'B', 1, 50, 1)");
             var loService = new SolvoRa.Report.ReportService.MyService();
             string lcOut;
@@ -90,10 +75,10 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void ClientAGTS_lists_the_clients_with_trades_in_the_file_it_names()
         {
-            Exec("delete from sauda where firmnumber = @F");
-            Exec("delete from ldfibs where firmnumber = @F");
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, caddress1) values (@F, 'C1', 'Client One', 'Road 1'), (@F, 'C2', 'Client Two', 'Road 2')");
-            Exec("insert into sauda (firmnumber, oowncode, exchcode, dtoftran, compcode, buysell, quantity, final_rat1) values (@F, 'C2', 'NSE', date '2024-04-02', 'INFY', 'B', 1, 100)");
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldfibs where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, caddress1) values (@F, 'C1', 'Client One', 'Road 1'), (@F, 'C2', 'Client Two', 'Road 2')");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, exchcode, dtoftran, compcode, buysell, quantity, final_rat1) values (@F, 'C2', 'NSE', date '2024-04-02', 'INFY', 'B', 1, 100)");
             string lcFile;
 
             new SolvoRa.Report.ReportService.MyService().getClientAGTSReport(1, "", 1, "", 0, 0, new DateTime(2024, 4, 1), new DateTime(2024, 4, 30), 0, 0, "", "", 0, "", "", false, "", 0, 0,
@@ -108,7 +93,7 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void LedgerPdf_prints_the_heading_and_the_rows_of_the_data_file()
         {
-            Exec("delete from companymaster where firmnumber = @F");    // no logo: another test leaves one GDI+ cannot read
+            MyServiceTests.Exec("delete from companymaster where firmnumber = @F");    // no logo: another test leaves one GDI+ cannot read
             string lcData = Path.Combine(BLL.bllBase.getDownloadPath("", false), "ledger_" + Guid.NewGuid().ToString("N") + ".xml");
             DataSet loSet = new DataSet("Ledger");
             DataTable ldt = loSet.Tables.Add("Entry");

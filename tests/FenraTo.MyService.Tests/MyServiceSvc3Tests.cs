@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Model;
-using Oracle.ManagedDataAccess.Client;
 using SolvoRa.Report.Report.MainReport;
 using Xunit;
 
@@ -15,27 +14,13 @@ namespace FenraTo.MyService.Tests
     {
         const string cFirm = "T2MYS";
 
-        static MyServiceSvc3Tests()
-        {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
-        }
-
-        static void Exec(string tcSql)
-        {
-            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
-            {
-                loConn.Open();
-                new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
-            }
-        }
-
         // The CORPN path of getBritevanContractFilePDF: the client's contracts of the period and group go to a data file,
         // which the contract note prints one line per contract.
         [Fact]
         public void Britevan_contract_note_prints_the_contracts_of_the_period()
         {
-            Exec("delete from contract where firmnumber = @F");
-            Exec("insert into contract (firmnumber, code, exchange, egroup, contract, contractdate) values " +
+            MyServiceTests.Exec("delete from contract where firmnumber = @F");
+            MyServiceTests.Exec("insert into contract (firmnumber, code, exchange, egroup, contract, contractdate) values " +
                  "(@F, 'C1', 'NSE', 'NCLIEQ', 'CN1001', date '2024-04-05'), (@F, 'C1', 'NSE', 'NCLIEQ', 'CN1002', date '2024-05-20'), (@F, 'C1', 'NSE', 'NCDEQ', 'CN1003', date '2024-04-08')");
             var loUser = new modUser { UserName = "ldbo", Password = "ldbo", DataString = "LD", FirmNumber = cFirm, FinancialYear = "2024-25" };
             var loFiles = new List<string>();

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Text;
-using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
 namespace FenraTo.MyService.Tests
@@ -14,32 +13,18 @@ namespace FenraTo.MyService.Tests
     {
         const string cFirm = "T2MYS";
 
-        static MyServiceSvc4Tests()
-        {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
-        }
-
-        static void Exec(string tcSql)
-        {
-            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
-            {
-                loConn.Open();
-                new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
-            }
-        }
-
         // DP charges: the refresh saves the clients' charges and a CSV (zipped for download); the PDF job reads the saved file
         // back and keeps the listed DP accounts ("O") that can be settled. Its letter writes the amount in words through hidden
         // strings (BenDPCharges.GetNoInWords), so the PDFs stop there; the clients counted before printing are checked.
         [Fact]
         public void DP_charges_refresh_feeds_the_csv_zip_and_the_client_pdf_job()
         {
-            Exec("delete from ldbencharges where cfirmnumber = @F");
-            Exec("delete from ldfibs where firmnumber = @F");
-            Exec("delete from ldregistersetup where cfirmnumber = @F");
-            Exec("insert into ldregistersetup (cfirmnumber, cname) values (@F, 'DP Co')");
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One')");
-            Exec("insert into ldbencharges (cfirmnumber, cclientcode, cclientname, cdpid, cclientid, ndpaccounttype, ccity, npincode, dtransdate, ndpamount) values " +
+            MyServiceTests.Exec("delete from ldbencharges where cfirmnumber = @F");
+            MyServiceTests.Exec("delete from ldfibs where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldregistersetup where cfirmnumber = @F");
+            MyServiceTests.Exec("insert into ldregistersetup (cfirmnumber, cname) values (@F, 'DP Co')");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One')");
+            MyServiceTests.Exec("insert into ldbencharges (cfirmnumber, cclientcode, cclientname, cdpid, cclientid, ndpaccounttype, ccity, npincode, dtransdate, ndpamount) values " +
                  "(@F, 'C1', 'Client One', 'IN300', '1001', 1, 'Pune', '411001', date '2024-04-05', 150.5), (@F, 'C1', 'Client One', 'IN300', '1001', 1, 'Pune', '411001', date '2024-04-09', 49.5)," +
                  " (@F, 'C2', 'Client Two', 'IN300', '1002', 1, 'Pune', '411001', date '2024-04-05', 20)");
             var loService = new SolvoRa.Report.ReportService.MyService();
@@ -63,10 +48,10 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void Shortage_report_file_holds_the_undelivered_sales()
         {
-            Exec("delete from sauda where firmnumber = @F");
-            Exec("delete from demat where firmnumber = @F");
-            Exec("insert into sauda (firmnumber, oowncode, exchcode, compcode, vallan, buysell, quantity) values (@F, 'C1', 'NSE', 'INFY', 5, 'S', 10), (@F, 'C1', 'NSE', 'TCS', 5, 'S', 2)");
-            Exec("insert into demat (firmnumber, clientocode, compcode, exchcode, recqty) values (@F, 'C1', 'INFY', 'NSE', 4), (@F, 'C1', 'TCS', 'NSE', 2)");
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("delete from demat where firmnumber = @F");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, exchcode, compcode, vallan, buysell, quantity) values (@F, 'C1', 'NSE', 'INFY', 5, 'S', 10), (@F, 'C1', 'NSE', 'TCS', 5, 'S', 2)");
+            MyServiceTests.Exec("insert into demat (firmnumber, clientocode, compcode, exchcode, recqty) values (@F, 'C1', 'INFY', 'NSE', 4), (@F, 'C1', 'TCS', 'NSE', 2)");
 
             string lcFile = new SolvoRa.Report.ReportService.MyService().GetShortageReportName(new Model.ShortageDeliveryEntity { ExchangeCode = "NSE", Settlement = 5 });
             DataTable loTable = new DataTable();

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.IO;
-using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
 namespace FenraTo.MyService.Tests
@@ -13,27 +12,13 @@ namespace FenraTo.MyService.Tests
     {
         const string cFirm = "T2MYS";
 
-        static MyServiceSvcDTests()
-        {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
-        }
-
-        static void Exec(string tcSql)
-        {
-            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
-            {
-                loConn.Open();
-                new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
-            }
-        }
-
         static void Trades()
         {
-            Exec("delete from sauda where firmnumber = @F");
-            Exec("delete from ldfibs where firmnumber = @F");
-            Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, cpanno, cbranchcode, family) values (@F, 'C1', 'Client One', 'AAAPA1111A', 'B1', 'F1'), " +
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldfibs where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, cpanno, cbranchcode, family) values (@F, 'C1', 'Client One', 'AAAPA1111A', 'B1', 'F1'), " +
                  "(@F, 'C2', 'Client Two', 'AAAPA1111A', 'B2', 'F1'), (@F, 'C3', 'Client Three', 'BBBPB2222B', 'B1', 'F1')");
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
                  "(@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 90, 100), (@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 5, 102), " +
                  "(@F, 'C3', date '2024-04-02', 'NSE', 'INFY', 'S', 5, 101), (@F, 'C3', date '2024-04-03', 'NSE', 'TCS', 'S', 1, 300)");
         }
@@ -70,11 +55,11 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void getStockLimitViolation_values_the_stock_per_scrip()
         {
-            Exec("delete from ldbenstock where firmnumber = @F");
-            Exec("delete from ldclosingrate where firmnumber = @F");
-            Exec("insert into ldbenstock (firmnumber, oowncode, compcode, quantity, dtoftran) values (@F, 'C1', 'INFY', 10, date '2024-04-01'), (@F, 'C2', 'INFY', 5, date '2024-04-01'), " +
+            MyServiceTests.Exec("delete from ldbenstock where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldclosingrate where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldbenstock (firmnumber, oowncode, compcode, quantity, dtoftran) values (@F, 'C1', 'INFY', 10, date '2024-04-01'), (@F, 'C2', 'INFY', 5, date '2024-04-01'), " +
                  "(@F, 'C1', 'TCS', 1, date '2024-04-01'), (@F, 'C1', 'TCS', 7, date '2024-05-01')");
-            Exec("insert into ldclosingrate (firmnumber, compcode, drate, nrate) values (@F, 'INFY', date '2024-03-28', 100), (@F, 'INFY', date '2024-04-01', 110), (@F, 'INFY', date '2024-04-05', 999), (@F, 'TCS', date '2024-04-01', 300)");
+            MyServiceTests.Exec("insert into ldclosingrate (firmnumber, compcode, drate, nrate) values (@F, 'INFY', date '2024-03-28', 100), (@F, 'INFY', date '2024-04-01', 110), (@F, 'INFY', date '2024-04-05', 999), (@F, 'TCS', date '2024-04-01', 300)");
 
             DataTable loTable = BLL.Compressor.DecompExecute<DataTable>(new SolvoRa.Report.ReportService.MyService().getStockLimitViolation(cFirm, new DateTime(2024, 4, 2), 0, "", 0, "").ZipStream);
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
 namespace FenraTo.MyService.Tests
@@ -13,26 +12,12 @@ namespace FenraTo.MyService.Tests
     {
         const string cFirm = "T2MYS";
 
-        static MyServiceSvcETests()
-        {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
-        }
-
-        static void Exec(string tcSql)
-        {
-            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
-            {
-                loConn.Open();
-                new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
-            }
-        }
-
         static SolvoRa.Report.ReportService.MyService Service() { return new SolvoRa.Report.ReportService.MyService(); }
 
         static void Trades()
         {
-            Exec("delete from sauda where firmnumber = @F");
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1, nbrokerage, nstt, parentbroker) values " +
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1, nbrokerage, nstt, parentbroker) values " +
                  "(@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100, 5, 1, 'SB1'), (@F, 'C1', date '2024-04-03', 'BSE', 'TCS', 'S', 2, 50, 2, 0.5, 'SB1'), " +
                  "(@F, 'C2', date '2024-04-03', 'NSE', 'INFY', 'S', 1, 100, 1, 0.1, 'SB2'), (@F, 'C9', date '2024-05-03', 'NSE', 'INFY', 'B', 1, 100, 1, 0.1, 'SB2')");
         }
@@ -54,10 +39,10 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void Master_lists_write_the_firms_rows()
         {
-            Exec("delete from dealermaster where firmnumber = @F");
-            Exec("delete from tblslipbook where cfirmnumber = @F");
-            Exec("insert into dealermaster (firmnumber, dealercode, dealername) values (@F, 'D1', 'Dealer One'), ('OTHER', 'D2', 'Other Firm')");
-            Exec("insert into tblslipbook (cfirmnumber, cbooktype, nbooknumber) values (@F, 'DIS', 1), (@F, 'PLG', 2)");
+            MyServiceTests.Exec("delete from dealermaster where firmnumber = @F");
+            MyServiceTests.Exec("delete from tblslipbook where cfirmnumber = @F");
+            MyServiceTests.Exec("insert into dealermaster (firmnumber, dealercode, dealername) values (@F, 'D1', 'Dealer One'), ('OTHER', 'D2', 'Other Firm')");
+            MyServiceTests.Exec("insert into tblslipbook (cfirmnumber, cbooktype, nbooknumber) values (@F, 'DIS', 1), (@F, 'PLG', 2)");
             string lcType;
             Model.clsZipFile loZip = Service().GetDosDealerMaster("", "Dealer.txt", 1, 1, "", out lcType);
             Assert.Equal("1", loZip.Records);
@@ -70,8 +55,8 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void Voucher_details_keep_the_period_and_voucher_range()
         {
-            Exec("delete from ledger where firmnumber = @F");
-            Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount, voucher, cnarration) values (@F, 'C1', timestamp '2024-04-01 10:00', 500, 0, 'JV1', 'first'), " +
+            MyServiceTests.Exec("delete from ledger where firmnumber = @F");
+            MyServiceTests.Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount, voucher, cnarration) values (@F, 'C1', timestamp '2024-04-01 10:00', 500, 0, 'JV1', 'first'), " +
                  "(@F, 'C1', date '2024-04-10', 0, 120, 'JV2', 'second'), (@F, 'C1', date '2024-05-10', 0, 50, 'JV1', 'later')");
             string lcXml, lcType;
             Model.clsZipFile loZip = Service().getVoucherdetails(1, "", "", new DateTime(2024, 4, 1), new DateTime(2024, 4, 30), 0, "JV1", "JV1", "", "", "", "", "", "2024-25", out lcXml);
@@ -104,8 +89,8 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void Bank_reco_and_statement_follow_clearing_and_running_balance()
         {
-            Exec("delete from ledger where firmnumber = @F");
-            Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount, voucher, dclearingdate) values (@F, 'BANK1', date '2024-04-01', 500, 0, 'R1', date '2024-04-02'), " +
+            MyServiceTests.Exec("delete from ledger where firmnumber = @F");
+            MyServiceTests.Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount, voucher, dclearingdate) values (@F, 'BANK1', date '2024-04-01', 500, 0, 'R1', date '2024-04-02'), " +
                  "(@F, 'BANK1', date '2024-04-05', 0, 200, 'P1', null), (@F, 'C1', date '2024-04-05', 0, 200, 'P1', null)");
             string lcType;
             Assert.Equal("1", Service().getDosBankreco("BANK1", "", new DateTime(2024, 4, 30), 1, "Reco.txt", 1, 1, "", false, false, "", out lcType).Records);
@@ -118,8 +103,8 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void GetClientBillDosReport_writes_the_clients_bills_of_the_period()
         {
-            Exec("delete from ldclientbill where firmnumber = @F");
-            Exec("insert into ldclientbill (firmnumber, oowncode, cclientname, cbillnumber, dbilldate, cexch, namount) values (@F, 'C1', 'Client One', 'B1', date '2024-04-02', 'NSE', 150), " +
+            MyServiceTests.Exec("delete from ldclientbill where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldclientbill (firmnumber, oowncode, cclientname, cbillnumber, dbilldate, cexch, namount) values (@F, 'C1', 'Client One', 'B1', date '2024-04-02', 'NSE', 150), " +
                  "(@F, 'C2', 'Client Two', 'B2', date '2024-04-02', 'NSE', 99), (@F, 'C1', 'Client One', 'B3', date '2025-04-02', 'NSE', 7)");
             List<Model.GetSebiRegJurisdiction> loRegs;
             Model.clsZipFile loZip = Service().GetClientBillDosReport(1, "", 1, "", 0, 0, 0, 1, 0, "C1", "", "", "", false, "", "", "", "", 0, new DateTime(2024, 4, 1), new DateTime(2025, 3, 31),

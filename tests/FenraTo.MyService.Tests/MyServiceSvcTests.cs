@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Text;
-using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
 namespace FenraTo.MyService.Tests
@@ -13,36 +12,22 @@ namespace FenraTo.MyService.Tests
     {
         const string cFirm = "T2MYS";
 
-        static MyServiceSvcTests()
-        {
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
-        }
-
-        static void Exec(string tcSql)
-        {
-            using (var loConn = new OracleConnection("Data Source=LD;User Id=ldbo;Password=ldbo"))
-            {
-                loConn.Open();
-                new OracleCommand(tcSql.Replace("@F", "'" + cFirm + "'"), loConn).ExecuteNonQuery();
-            }
-        }
-
         // Ultimate status of delivery (MyService.5.svc, the mobile service's call): the PDF carries the firm master's company name and address.
         [Fact]
         public void getUltimateDeliveryPDFFile_prints_the_firms_company_to_a_pdf()
         {
-            Exec("delete from ldfirmmst where mfirmno = @F");
-            Exec("delete from sauda where firmnumber = @F");
-            Exec("delete from companymaster where firmnumber = @F");
-            Exec("insert into companymaster (firmnumber, companyname, logo) values (@F, 'Logo Co', decode('ffd8ffd9', 'hex'))");
-            Exec("insert into ldfirmmst (mfirmno, mcompname, mcompaddrl1, mcompaddrl2) values (@F, 'Ultimate Broking Ltd', 'Line One', 'Line Two')");
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values (@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100)");
+            MyServiceTests.Exec("delete from ldfirmmst where mfirmno = @F");
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("delete from companymaster where firmnumber = @F");
+            MyServiceTests.Exec("insert into companymaster (firmnumber, companyname, logo) values (@F, 'Logo Co', decode('ffd8ffd9', 'hex'))");
+            MyServiceTests.Exec("insert into ldfirmmst (mfirmno, mcompname, mcompaddrl1, mcompaddrl2) values (@F, 'Ultimate Broking Ltd', 'Line One', 'Line Two')");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values (@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100)");
 
             string lcPdf;
             new SolvoRa.Report.ReportService.MyService().getUltimateDeliveryPDFFile(new DateTime(2024, 4, 2), "C1", "Client One", "B01", "T1", "ldbo", "ldbo", "LD", cFirm, "2024-25", out lcPdf);
 
             Assert.True(File.Exists(lcPdf));
-            string lcText = Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(lcPdf));
+            string lcText = ContractsCORPNTests.ReadPdf(lcPdf);
             Assert.Contains("(Broking Ltd)", lcText);        // the name wraps after "Ultimate"
             Assert.Contains("(Line One)", lcText);
         }
@@ -51,8 +36,8 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void getSchedule_balances_each_account_of_the_period()
         {
-            Exec("delete from ledger where firmnumber = @F");
-            Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount, voucher) values (@F, 'A1', date '2024-04-01', 500, 0, 'JV1'), " +
+            MyServiceTests.Exec("delete from ledger where firmnumber = @F");
+            MyServiceTests.Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount, voucher) values (@F, 'A1', date '2024-04-01', 500, 0, 'JV1'), " +
                  "(@F, 'A1', date '2024-04-10', 0, 120, 'RE1'), (@F, 'A1', date '2024-05-10', 0, 50, 'RE2')");
             string lcXml;
 
@@ -67,8 +52,8 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void GetDosCommodityTurnOver_writes_each_clients_commodity_turnover()
         {
-            Exec("delete from sauda where firmnumber = @F");
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
                  "(@F, 'C1', date '2024-04-02', 'MCX', 'GOLD', 'B', 2, 100), (@F, 'C1', date '2024-04-03', 'MCX', 'GOLD', 'S', 1, 110), (@F, 'C1', date '2024-04-03', 'NSE', 'INFY', 'B', 5, 10)");
             string lcType;
 
@@ -82,12 +67,12 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void getWASpanMarginBreakUp_prints_the_clients_margin_of_the_day()
         {
-            Exec("delete from ldfirmmaster where firm = @F");
-            Exec("delete from ldclientmargin where firmnumber = @F");
-            Exec("delete from companymaster where firmnumber = @F");
-            Exec("insert into companymaster (firmnumber, companyname, logo) values (@F, 'Logo Co', decode('ffd8ffd9', 'hex'))");
-            Exec("insert into ldfirmmaster (firm, clientcode, alias, telephone, fax, firmname, firmaddress, firmaddress2, bdeleted) values (@F, 'C1', 'C1', '555', '', 'Span Firm', 'Addr 1', 'Addr 2', 0)");
-            Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values (@F, 'C1', date '2024-04-02', 1000, 1250), (@F, 'C1', date '2024-04-03', 9, 9)");
+            MyServiceTests.Exec("delete from ldfirmmaster where firm = @F");
+            MyServiceTests.Exec("delete from ldclientmargin where firmnumber = @F");
+            MyServiceTests.Exec("delete from companymaster where firmnumber = @F");
+            MyServiceTests.Exec("insert into companymaster (firmnumber, companyname, logo) values (@F, 'Logo Co', decode('ffd8ffd9', 'hex'))");
+            MyServiceTests.Exec("insert into ldfirmmaster (firm, clientcode, alias, telephone, fax, firmname, firmaddress, firmaddress2, bdeleted) values (@F, 'C1', 'C1', '555', '', 'Span Firm', 'Addr 1', 'Addr 2', 0)");
+            MyServiceTests.Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values (@F, 'C1', date '2024-04-02', 1000, 1250), (@F, 'C1', date '2024-04-03', 9, 9)");
             string lcPdf;
 
             byte[] laPdf = new SolvoRa.Report.ReportService.MyService().getWASpanMarginBreakUp("C1", new DateTime(2024, 4, 2), "ldbo", "ldbo", "LD", cFirm, "2024-25", out lcPdf);
@@ -101,8 +86,8 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void DeliveryPosition_nets_each_clients_scrips_within_the_code_range()
         {
-            Exec("delete from sauda where firmnumber = @F");
-            Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
                  "(@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'C1', date '2024-04-03', 'NSE', 'INFY', 'S', 4, 110), (@F, 'C9', date '2024-04-03', 'NSE', 'INFY', 'B', 5, 10)");
             string lcOrderBy;
 

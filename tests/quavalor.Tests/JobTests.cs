@@ -12,15 +12,6 @@ namespace quavalor.Tests
     {
         const string cConnection = "Data Source=LDBO;User Id=ldbo;Password=ldbo";
 
-        static void Exec(params string[] taSql)
-        {
-            using (var loConn = new OracleConnection(cConnection))
-            {
-                loConn.Open();
-                foreach (string lcSql in taSql) new OracleCommand(lcSql, loConn).ExecuteNonQuery();
-            }
-        }
-
         static decimal Scalar(string tcSql)
         {
             using (var loConn = new OracleConnection(cConnection))
@@ -56,7 +47,7 @@ namespace quavalor.Tests
         [Fact]
         public void SaveReceiptentries_rolls_back_the_delete_when_its_insert_binds_stay_unset()
         {
-            Exec("delete from expfrtrecpt where firmname = 'Q07'",
+            QuavalorTests.Exec("delete from expfrtrecpt where firmname = 'Q07'",
                  "insert into expfrtrecpt (firmname, receipt_id, code, columnname, columnvalue, fin_year) values ('Q07', 'R1', '1', 'TRIP', 'T0', 2024)");
             var loVelmera = Open("Q07");
             Assert.False(new dalderia().SaveReceiptentries(loVelmera, XmlFile("RECEIPT_ID", "VIEW_NO", "TRIP_NO", "DOC_NO", "R1", "V1", "T1", "D1")));
@@ -66,7 +57,7 @@ namespace quavalor.Tests
         [Fact]
         public void Payrequestreinitialize_clears_the_requested_amount_then_stops_at_the_unbound_update()
         {
-            Exec("delete from uni_loaninfo where uni_account like 'Q8%'",
+            QuavalorTests.Exec("delete from uni_loaninfo where uni_account like 'Q8%'",
                  "insert into uni_loaninfo (uni_account, payrequestamt) values ('Q8A1', 500), ('Q8A2', 700)");
             var loVelmera = Open("Q08");
             Assert.False(new dalderia().Payrequestreinitialize(loVelmera, XmlFile("UNI_ACCOUNT", "PAYREQUESTAMT", "Q8A1", "250")));
@@ -77,7 +68,7 @@ namespace quavalor.Tests
         [Fact]
         public void getNorkom_lists_the_premises_with_their_branch_or_the_default_one()
         {
-            Exec("delete from psparam where pspareg = 'Q09'", "delete from psparam_gestbrangrp where psparka in ('DEFAULT', 'NULL', 'QK1')", "delete from plphon where onoma like 'Q9%'",
+            QuavalorTests.Exec("delete from psparam where pspareg = 'Q09'", "delete from psparam_gestbrangrp where psparka in ('DEFAULT', 'NULL', 'QK1')", "delete from plphon where onoma like 'Q9%'",
                  "insert into psparam (pspareg, psparni, psparco, psparna, psparch, pspardt, psparfkt) values " +
                  "('Q09', '12 34', '1', 'Q9 ACME', 'G R', 'QK1', date '2024-04-05'), ('Q09', '56', '1', 'Q9 BETA', 'GR', 'QK0', date '2024-04-06'), ('Q09', '78', '1', 'Q9 LATE', 'GR', 'QK1', date '2024-06-01')",
                  "insert into psparam_gestbrangrp (psparka, psbranch, psregion, cprocess) values ('DEFAULT', 'B9', 'R9', 'ERP'), ('QK1', 'B1', 'R1', 'ERP')",
@@ -98,7 +89,7 @@ namespace quavalor.Tests
         [Fact]
         public void getJournalacctbifur_sums_invoice_revenue_net_of_vat_from_2019()
         {
-            Exec("delete from jv where firmnumber = 'Q06'", "delete from jvd where firmnumber = 'Q06'",
+            QuavalorTests.Exec("delete from jv where firmnumber = 'Q06'", "delete from jvd where firmnumber = 'Q06'",
                  "insert into jv (firmnumber, branchid, fyear, trncode, doccode, lineno_, docnumber, coacode, totallinex, referenceno, tdate, status1, sgrpcode) values " +
                  "('Q06', 'B1', 2024, 'JV', 'D1', 1, 100, 2024, 4, 'INV1', date '2024-04-05', 0, 'QG1'), ('Q06', 'B1', 2024, 'JV', 'D1', 2, 100, 2024, 4, 'INV1', date '2024-04-05', 0, 'QG1'), " +
                  "('Q06', 'B1', 2024, 'JV', 'D1', 3, 101, 2024, 4, 'XNV2', date '2024-04-05', 0, 'QG1')",

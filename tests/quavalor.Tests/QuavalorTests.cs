@@ -12,7 +12,7 @@ namespace quavalor.Tests
     {
         const string cConnection = "Data Source=LDBO;User Id=ldbo;Password=ldbo";
 
-        static void Exec(params string[] taSql)
+        internal static void Exec(params string[] taSql)
         {
             using (var loConn = new OracleConnection(cConnection))
             {
