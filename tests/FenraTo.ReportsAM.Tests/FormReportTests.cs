@@ -12,16 +12,6 @@ namespace FenraTo.ReportsAM.Tests
     {
         private static readonly modUser goUser = new modUser { FirmNumber = "T1", CompanyName = "Test Broking Ltd", FinancialYear = "2024-2025", ShowRunDate = true, ShowRunTime = true };
 
-        private static string Export(DevExpress.XtraReports.UI.XtraReport toReport, bool tlXls = false)
-        {
-            string lcFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + (tlXls ? ".xls" : ".pdf"));
-            if (tlXls) toReport.ExportToXls(lcFile);
-            else toReport.ExportToPdf(lcFile);
-            string lcText = File.ReadAllText(lcFile);
-            File.Delete(lcFile);
-            return lcText;
-        }
-
         private static DataSet Form10Data()
         {
             DataSet loSet = new DataSet();
@@ -43,13 +33,13 @@ namespace FenraTo.ReportsAM.Tests
             Form10DB loReport = new Form10DB(Form10Data(), "", null, "2023-2024", goUser);
             loReport.Parameters["User"].Value = "Test Broking Ltd";
             loReport.Parameters["FromDate"].Value = new DateTime(2024, 4, 1);
-            string lcPdf = Export(loReport);
+            string lcPdf = ReportTests.Export(loReport);
             Assert.Contains("2024-2025", lcPdf);
             Assert.DoesNotContain("2023-2024", lcPdf);
             Assert.Contains("M8-REF-0042", lcPdf);
             Assert.Contains("0.00", lcPdf);
             Form10DB loXls = new Form10DB(Form10Data(), "", null, "2024-2025", goUser);
-            Assert.Contains("M8-REF-0042", Export(loXls, true));
+            Assert.Contains("M8-REF-0042", ReportTests.Export(loXls, true));
         }
 
         // ReportProgressDuplexService.GenerateDrCrNote: one note per voucher number; each voucher counts
@@ -67,7 +57,7 @@ namespace FenraTo.ReportsAM.Tests
             loReport.CompanyNamePara.Value = goUser.CompanyName;
             loReport.NamePara.Value = "CREDIT";
             loReport.DataSource = loTable;
-            string lcPdf = Export(loReport);
+            string lcPdf = ReportTests.Export(loReport);
             Assert.Contains("CN-002", lcPdf);
             Assert.Contains("Stamp Duty", lcPdf);
             Assert.Contains("150.50", lcPdf);
@@ -99,7 +89,7 @@ namespace FenraTo.ReportsAM.Tests
             InterestCalcDPC5050 loReport = new InterestCalcDPC5050(InterestData(), goUser);
             loReport.Parameters["Fixed_Header_Trans"].Value = goUser.CompanyName;
             loReport.Parameters["Parameter6"].Value = new DateTime(2024, 4, 1);
-            string lcPdf = Export(loReport);
+            string lcPdf = ReportTests.Export(loReport);
             Assert.Contains("Asha Rao", lcPdf);
             Assert.Contains("4 Lake View", lcPdf);
             Assert.Contains("1234.50", lcPdf);

@@ -12,7 +12,7 @@ namespace FenraTo.ReportsAM.Tests
     {
         private static readonly modUser goUser = new modUser { FirmNumber = "T1", CompanyName = "Test Broking Ltd", FinancialYear = "2024-2025", ShowRunDate = true, ShowRunTime = true };
 
-        private static string Export(DevExpress.XtraReports.UI.XtraReport toReport, bool tlXls)
+        internal static string Export(DevExpress.XtraReports.UI.XtraReport toReport, bool tlXls = false)
         {
             string lcFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + (tlXls ? ".xls" : ".pdf"));
             if (tlXls) toReport.ExportToXls(lcFile);

@@ -21,15 +21,6 @@ namespace FenraTo.ReportsAM.Tests
             File.WriteAllBytes(lcFolder + "/UserData.bin", BLL.Compressor.Execute(goUser).ZipStream);
         }
 
-        private static string Pdf(DevExpress.XtraReports.UI.XtraReport toReport)
-        {
-            string lcFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
-            toReport.ExportToPdf(lcFile);
-            string lcText = File.ReadAllText(lcFile);
-            File.Delete(lcFile);
-            return lcText;
-        }
-
         // MyService.SpanInterestCalculation: the header parameters and one group per client code.
         [Fact]
         public void SpanInterestCalRpt_prints_the_header_and_each_client()
@@ -42,7 +33,7 @@ namespace FenraTo.ReportsAM.Tests
                 new SpanInterestCalculationSC { CCLIENTCODE = "C200", CCLIENTCID = "ID-200" },
                 new SpanInterestCalculationSC { CCLIENTCODE = "C100", CCLIENTCID = "ID-100" }
             };
-            string lcPdf = Pdf(loReport);
+            string lcPdf = ReportTests.Export(loReport);
             Assert.Contains("Main Branch", lcPdf);
             Assert.Contains("from 01/04/2024 to 30/04/2024", lcPdf);
             Assert.True(lcPdf.IndexOf("C100") < lcPdf.IndexOf("C200"));
@@ -61,7 +52,7 @@ namespace FenraTo.ReportsAM.Tests
             loTable.Rows.Add("Free", "Ravi", "TCS", "4", "16000");
             BeneficiaryPOAStocksReport loReport = new BeneficiaryPOAStocksReport(loTable);
             loReport.Parameters["cajijhfhksjf"].Value = "Test Broking Ltd";
-            string lcPdf = Pdf(loReport);
+            string lcPdf = ReportTests.Export(loReport);
             Assert.Contains("Test Broking Ltd", lcPdf);
             Assert.Contains("Pledged", lcPdf);
             Assert.Contains("INFOSYS", lcPdf);
@@ -70,7 +61,7 @@ namespace FenraTo.ReportsAM.Tests
 
             loReport = new BeneficiaryPOAStocksReport(loTable);
             loReport.Parameters["rpDataset"].Value = "poa";
-            Assert.Contains("Asha", Pdf(loReport));
+            Assert.Contains("Asha", ReportTests.Export(loReport));
         }
 
         // ReportProgressDuplexService (IXVATO 3.0): the firm comes from the FirmInfo table, the year
@@ -87,7 +78,7 @@ namespace FenraTo.ReportsAM.Tests
             loData.Tables["FirmInfo"].Rows.Add("  Alpha Securities  ");
             loData.Tables.Add("VATReceiptVoucher");
             IXVATOClientBreakUp loReport = new IXVATOClientBreakUp(loData, "", null, "2024-2025");
-            string lcPdf = Pdf(loReport);
+            string lcPdf = ReportTests.Export(loReport);
             Assert.Contains("Alpha Securities", lcPdf);
             Assert.Contains("FINANCIAL YEAR 2024-2025", lcPdf);
         }
@@ -108,7 +99,7 @@ namespace FenraTo.ReportsAM.Tests
             foreach (string lcName in new[] { "orgid", "Month", "clientid", "mode", "StrReceiptNumber", "PaymentRefno", "Year", "Quarter" })
                 loReport.Parameters[lcName].Value = "";
             loReport.Parameters["txtFrom"].Value = loReport.Parameters["txtTo"].Value = new DateTime(2024, 4, 1);
-            string lcPdf = Pdf(loReport);
+            string lcPdf = ReportTests.Export(loReport);
             Assert.Contains("Beta Capital", lcPdf);
             Assert.DoesNotContain(" Beta Capital ", lcPdf);
             Assert.Contains("For the year ending : 2024-2025", lcPdf);
@@ -127,7 +118,7 @@ namespace FenraTo.ReportsAM.Tests
                 new SpanInterestCalculationSC { CCLIENTCODE = "C100", CCLIENTCID = "ID-100" },
                 new SpanInterestCalculationSC { CCLIENTCODE = "C200", CCLIENTCID = "ID-200" }
             };
-            string lcPdf = Pdf(loReport);
+            string lcPdf = ReportTests.Export(loReport);
             Assert.Equal(2, lcPdf.Split(new[] { "Gamma Stock Broking" }, StringSplitOptions.None).Length - 1);
             Assert.Contains("From 01-Apr-2024 To 30-Apr-2024", lcPdf);
             Assert.True(lcPdf.IndexOf("ID-100") < lcPdf.IndexOf("ID-200"));

@@ -15,15 +15,6 @@ namespace FenraTo.SolvoRaReports.Tests
         private static readonly modUser goUser = new modUser { DataString = "LDBO", UserName = "ldbo", Password = "ldbo", FirmNumber = "T1", CompanyName = "Test Broking Ltd", FinancialYear = "2024-2025",
             CompanyAddress1 = "1 Fort Street", CompanyAddress2 = "Mumbai", CorrAddres1 = "9 Park Lane", CorrAddress2 = "Pune", CINNumber = "U67120MH2000PLC000001" };
 
-        private static string Pdf(DevExpress.XtraReports.UI.XtraReport toReport)
-        {
-            string lcFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
-            toReport.ExportToPdf(lcFile);
-            string lcText = File.ReadAllText(lcFile);
-            File.Delete(lcFile);
-            return lcText;
-        }
-
         // ReportProgressDuplexService.getClientPledgePDF: ExportSinglePdf splits the document at the
         // client bookmarks into one PDF per client and reports them to the caller in batches (the
         // first client alone, then the rest).
@@ -79,7 +70,7 @@ namespace FenraTo.SolvoRaReports.Tests
 
             ClientATGSRpt loRpt = new ClientATGSRpt(null, null, goUser);
             loRpt.Parameters["FileNameWithPath"].Value = lcName;
-            string lcPdf = Pdf(loRpt);
+            string lcPdf = ReportTests.Export(loRpt);
 
             Assert.Contains("CIN : U67120MH2000PLC000001, GST : 27AAACT1234A1Z5", lcPdf);
             Assert.Contains("WEBSITE : www.testbroking.example", lcPdf);
@@ -106,7 +97,7 @@ namespace FenraTo.SolvoRaReports.Tests
 
             ClientATGSDerRpt loRpt = new ClientATGSDerRpt(null, null, goUser);
             loRpt.Parameters["spValue"].Value = lcName;
-            string lcPdf = Pdf(loRpt);
+            string lcPdf = ReportTests.Export(loRpt);
 
             Assert.Contains("Fax :022-5550100", lcPdf);
             Assert.Contains("CIN NO : U67120MH2000PLC000001 Phone :022-5550101", lcPdf);

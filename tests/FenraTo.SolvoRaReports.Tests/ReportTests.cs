@@ -21,7 +21,7 @@ namespace FenraTo.SolvoRaReports.Tests
             loSetup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
         }
 
-        private static string Export(DevExpress.XtraReports.UI.XtraReport toReport, bool tlXls)
+        internal static string Export(DevExpress.XtraReports.UI.XtraReport toReport, bool tlXls = false)
         {
             string lcFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + (tlXls ? ".xls" : ".pdf"));
             if (tlXls) toReport.ExportToXls(lcFile);
