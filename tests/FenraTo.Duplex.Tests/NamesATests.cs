@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Text;
 using Model;
 using SolvoRa.Report.ReportService;
 using Xunit;
@@ -22,33 +21,40 @@ namespace FenraTo.Duplex.Tests
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DuplexServiceTests).TypeHandle);
         }
 
-        private static string Pdf(string tcPath)
-        {
-            return Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(tcPath));
-        }
-
-        // Span margin (getSpanMarginConc, NRML): the margin file is read through strFullFilePath; a CME listing prints a row per margin row.
+        // Span margin (getSpanMarginConc, NRML): the job writes the period's margin rows (shortfall = required - available) to the file
+        // the report reads through strFullFilePath; the report binds columns no file gives (README) and prints no row, but takes its
+        // CME caption from the file's columns (it fails if the file is not there).
         [Fact]
         public void SpanMarginConc_prints_the_margin_file_it_wrote()
         {
             DuplexServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (:f, 'M1', 'Margin One'), (:f, 'M2', 'Margin Two')", "f", gcFirm);
-            DuplexServiceTests.Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values (:f, 'M1', date '2024-05-02', 500, 100), (:f, 'M2', date '2024-05-03', 70, 90)", "f", gcFirm);
+            DuplexServiceTests.Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values (:f, 'M1', date '2024-05-02', 500, 100), (:f, 'M2', date '2024-06-03', 70, 90)", "f", gcFirm);
+            string[] laBefore = Directory.GetFiles(BLL.bllBase.getDownloadPath(""), "GetMargins.xml", SearchOption.AllDirectories);
 
             string lcPdf = new LDMobClientService().getSpanMarginConc(new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), "NRML", "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "", "SM" + gcFirm);
 
-            string lcText = Pdf(lcPdf);
-            Assert.Contains("CME CLEARING COMPANY LISTING", lcText);
+            Assert.Contains("(CME CLEARING COMPANY LISTING) Tj", File.ReadAllText(lcPdf));
+            DataTable loRows = new DataTable();
+            loRows.ReadXml(Assert.Single(Directory.GetFiles(BLL.bllBase.getDownloadPath(""), "GetMargins.xml", SearchOption.AllDirectories).Except(laBefore)));
+            DataRow loRow = Assert.Single(loRows.Rows.Cast<DataRow>());   // M2's margin is after the period
+            Assert.Equal("M1", loRow["ClientCode"]);
+            Assert.Equal(400m, Convert.ToDecimal(loRow["Shortfall"]));   // 500 - 100
         }
 
-        // Illiquid scrips (getIlliquidScrip): the scrip file is read through strFullFilePath.
+        // Illiquid scrips (getIlliquidScrip): the job writes the scrips illiquid in the period to the file the report reads through
+        // strFullFilePath; the report binds columns no file gives (README) and prints no row, but takes its CME caption from the file.
         [Fact]
         public void IlliquidScrip_prints_the_scrip_file_it_wrote()
         {
-            DuplexServiceTests.Exec("insert into ldilliquidscrip (firmnumber, compcode, cscripname, cisincode, cstatus, dfromdate) values (:f, 'IL1', 'Illiquid One', 'INE0I1', 'I', date '2024-04-01'), (:f, 'IL2', 'Illiquid Two', 'INE0I2', 'I', date '2024-05-02')", "f", gcFirm);
+            DuplexServiceTests.Exec("insert into ldilliquidscrip (firmnumber, compcode, cscripname, cisincode, cstatus, dfromdate) values (:f, 'IL1', 'Illiquid One', 'INE0I1', 'I', date '2024-04-01'), (:f, 'IL2', 'Illiquid Two', 'INE0I2', 'I', date '2024-06-02')", "f", gcFirm);
+            string[] laBefore = Directory.GetFiles(BLL.bllBase.getDownloadPath(""), "SpanMarginReport*.xml");
 
             new LDMobClientService().getIlliquidScrip("01-May-2024", "31-May-2024", "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "", "IS" + gcFirm, "PDF");
 
-            Assert.Contains("(CME CLEARING COMPANY LISTING) Tj", Pdf(BLL.bllBase.getDownloadPath("") + "IS" + gcFirm + ".PDF"));
+            Assert.Contains("(CME CLEARING COMPANY LISTING) Tj", File.ReadAllText(BLL.bllBase.getDownloadPath("") + "IS" + gcFirm + ".PDF"));
+            DataTable loRows = new DataTable();
+            loRows.ReadXml(Assert.Single(Directory.GetFiles(BLL.bllBase.getDownloadPath(""), "SpanMarginReport*.xml").Except(laBefore)));
+            Assert.Equal("IL1", Assert.Single(loRows.Rows.Cast<DataRow>())["ScripCode"]);   // IL2 is illiquid only after the period
         }
 
         // Stock across categories (getStockAcrossCategories): the scrip file is read through xmlData, one line per scrip and category.
@@ -59,7 +65,7 @@ namespace FenraTo.Duplex.Tests
 
             new LDMobClientService().getStockAcrossCategories("B1", new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "", "SC" + gcFirm, "PDF");
 
-            string lcText = Pdf(BLL.bllBase.getDownloadPath("") + "SC" + gcFirm + ".pdf");
+            string lcText = File.ReadAllText(BLL.bllBase.getDownloadPath("") + "SC" + gcFirm + ".pdf");
             Assert.Contains("(7) Tj", lcText);        // B1's INFY
             Assert.Contains("(3) Tj", lcText);        // B1's TCS
             Assert.DoesNotContain("(9) Tj", lcText);  // B2's scrip is not B1's
@@ -77,31 +83,35 @@ namespace FenraTo.Duplex.Tests
             string lcFile = new LDMobClientService().getAgeingRunningBalPDF("R1", new DateTime(2024, 5, 1), new DateTime(2024, 5, 10), 0, 0, 0, 0, 0, 0, 0,
                 "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "", "INTCALC", "PDF");
 
-            string lcText = Pdf(AppDomain.CurrentDomain.BaseDirectory + lcFile);
+            string lcText = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + lcFile);
             Assert.Contains("(Names Broking) Tj", lcText);
             Assert.Contains("(10.00) Tj", lcText);           // 1000 x 36.5% x 10 days / 365
             Assert.DoesNotContain("(20.00) Tj", lcText);     // R2's interest is not R1's
         }
-            // Transaction details (getClientTransDtlsPDF): each client's rows file and the filter reach the report as ExportedDataSet and
+
+        // Transaction details (getClientTransDtlsPDF): each client's rows file and the filter reach the report as ExportedDataSet and
         // CustomeParameter; each client's PDF holds that client's trades.
         [Fact]
         public void ClientTransDtls_prints_each_clients_trades()
         {
             DuplexServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values (:f, 'T1', date '2024-05-02', 'NSE', 'INFY', 'B', 10, 100), (:f, 'T1', date '2024-05-02', 'NSE', 'TCS', 'S', 5, 200), (:f, 'T2', date '2024-05-02', 'NSE', 'INFY', 'B', 1, 100)", "f", gcFirm);
             DataTable loClients = new DataTable("Clients");
-            loClients.Columns.Add("ClientCode"); loClients.Columns.Add("ShortName");
-            loClients.Rows.Add("T1", "Trade One"); loClients.Rows.Add("T2", "Trade Two");
+            loClients.Columns.Add("ClientCode");
+            loClients.Columns.Add("ShortName");
+            loClients.Rows.Add("T1", "Trade One");
+            loClients.Rows.Add("T2", "Trade Two");
             loClients.WriteXml(AppDomain.CurrentDomain.BaseDirectory + "/" + gcFirm + "Trd.XML", XmlWriteMode.WriteSchema);
             ReportProgressDuplexService loService = new ReportProgressDuplexService { CurrentUser = goUser };
 
             loService.getClientTransDtlsPDF("/" + gcFirm + "Trd", new NotionalPrfLossFilterCriteria { FormType = FormTypeName.ALL, TransactionDate = new DateTime(2024, 5, 2), IsDashBoard = true });
 
-            string lcOne = Pdf(AppDomain.CurrentDomain.BaseDirectory + "TRDTLS_20240502_T1.pdf");
-            string lcTwo = Pdf(AppDomain.CurrentDomain.BaseDirectory + "TRDTLS_20240502_T2.pdf");
-            // The report's columns (clmemno, TITLE, accno, ...) are in no client's rows: what shows is each client's own rows,
-            // as the footer's place below one detail band per trade.
-            Assert.Contains("72 206.25 Td (0) Tj", lcOne);   // T1: two trades
-            Assert.Contains("72 278.25 Td (0) Tj", lcTwo);   // T2: one trade
+            string lcOne = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "TRDTLS_20240502_T1.pdf");
+            string lcTwo = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "TRDTLS_20240502_T2.pdf");
+            // The report binds columns (clmemno, TITLE, accno, ...) no trade row gives (README): it prints no value of the rows, only a
+            // blank detail band per row and the zero footer below them. The footer's place counts the rows each client's PDF got:
+            // T1's two trades (not T2's), T2's one.
+            Assert.Contains("72 206.25 Td (0) Tj", lcOne);
+            Assert.Contains("72 278.25 Td (0) Tj", lcTwo);
         }
 
         // Dashboard CDSL holding (DashboardReports, "_CDSLHOLDING4.1"): the BO account's holding rows reach the report in the table it reads.
@@ -115,40 +125,47 @@ namespace FenraTo.Duplex.Tests
             List<string> loParam = Enumerable.Repeat("", 350).ToList();
             loParam[2] = "01/05/2024";
             loParam[16] = "NSE";
-            loParam[52] = "BD1" + gcFirm; loParam[53] = "2024-05-01"; loParam[54] = "2024-05-31"; loParam[55] = "2024-2025";
+            loParam[52] = "BD1" + gcFirm;
+            loParam[53] = "2024-05-01";
+            loParam[54] = "2024-05-31";
+            loParam[55] = "2024-2025";
 
             new ReportProgressDuplexService().DashboardReports("", loParam, "pdf", new getClientlisttable { OOWNCODE = "DH1", FIBSACCT = "Holding One", BRCODE = "B1" },
                 new NotionalPrfLossFilterCriteria { tcReportPDF = "DH1_CDSLHOLDING4.1" });
 
-            string lcText = Pdf(AppDomain.CurrentDomain.BaseDirectory + "errorlog/CDSLHoldingSummary_DH1.pdf");
+            string lcText = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "errorlog/CDSLHoldingSummary_DH1.pdf");
             Assert.Contains("(BD1" + gcFirm + ") Tj", lcText);
             Assert.Contains("(IN303) Tj", lcText);
             Assert.DoesNotContain("BD2" + gcFirm, lcText);
         }
 
-        // Cash segment details (getCashSegmentDetailsPDF, standard layout): the cumulative rows carry the account name columns the
-        // report renames and groups on, and the company heading reaches the report under its names; each client's PDF groups the
-        // firm's rows by account.
+        // Cash segment details (getCashSegmentDetailsPDF, standard layout): the job's cumulative rows of the period carry the account
+        // name the report groups on, and the company heading reaches the report under its names; each client's PDF groups the firm's
+        // rows by account. The report prints no quantity or amount of the rows (README): what it prints of them is the accounts that
+        // traded in the period.
         [Fact]
         public void CashSegmentDetails_prints_the_accounts_and_company()
         {
-            DuplexServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (:f, 'D1', 'Detail One'), (:f, 'D2', 'Detail Two')", "f", gcFirm);
-            DuplexServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values (:f, 'D1', date '2024-09-03', 'NSE', 'INFY', 'B', 10, 100), (:f, 'D2', date '2024-09-04', 'NSE', 'TCS', 'B', 3, 50)", "f", gcFirm);
-            System.Data.DataTable loClients = new System.Data.DataTable("Clients");
-            loClients.Columns.Add("CFIRMNUMBER"); loClients.Columns.Add("CCLIENT1");
-            loClients.Rows.Add("D1", "D1"); loClients.Rows.Add("D2", "D2");
+            DuplexServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (:f, 'D1', 'Detail One'), (:f, 'D2', 'Detail Two'), (:f, 'D3', 'Detail Three')", "f", gcFirm);
+            DuplexServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values (:f, 'D1', date '2024-09-03', 'NSE', 'INFY', 'B', 10, 100), (:f, 'D2', date '2024-09-04', 'NSE', 'TCS', 'B', 3, 50), (:f, 'D3', date '2024-10-04', 'NSE', 'TCS', 'B', 3, 50)", "f", gcFirm);
+            DataTable loClients = new DataTable("Clients");
+            loClients.Columns.Add("CFIRMNUMBER");
+            loClients.Columns.Add("CCLIENT1");
+            loClients.Rows.Add("D1", "D1");
+            loClients.Rows.Add("D2", "D2");
             string lcFile = gcFirm + "CashSegDet.xml";
-            loClients.WriteXml(BLL.bllBase.getDownloadPath("") + lcFile, System.Data.XmlWriteMode.WriteSchema);
+            loClients.WriteXml(BLL.bllBase.getDownloadPath("") + lcFile, XmlWriteMode.WriteSchema);
 
             new ReportProgressDuplexService { CurrentUser = goUser }.getCashSegmentDetailsPDF(lcFile, 1, "", 1, "", 0, 0, new DateTime(2024, 9, 2), new DateTime(2024, 9, 30), 0, 1, 0, "", "", "", 0, "", "", false, "", 0, 0,
                 new DateTime(2024, 9, 30), "", "", "", "CashSegment_Cum", 0, "pdf", false, 0, "");
 
-            string lcOne = Pdf(AppDomain.CurrentDomain.BaseDirectory + "/CashSegDetails20240902_D1");
+            string lcOne = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "/CashSegDetails20240902_D1");
             Assert.Contains("(Names Broking) Tj", lcOne);
             Assert.Contains("(2024-2025) Tj", lcOne);
             Assert.Contains("(Detail One) Tj", lcOne);
             Assert.Contains("(Detail Two) Tj", lcOne);
-            Assert.Contains("(Detail Two) Tj", Pdf(AppDomain.CurrentDomain.BaseDirectory + "/CashSegDetails20240902_D2"));
+            Assert.DoesNotContain("Detail Three", lcOne);   // D3 traded after the period
+            Assert.Contains("(Detail Two) Tj", File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "/CashSegDetails20240902_D2"));
         }
     }
 }

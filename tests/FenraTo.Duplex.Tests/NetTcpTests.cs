@@ -140,7 +140,11 @@ namespace FenraTo.Duplex.Tests
             return BLL.bllBase.getDownloadPath("", false).Replace(AppDomain.CurrentDomain.BaseDirectory, moHost.WebRoot + "/") + tcName;
         }
 
-        private static byte[] Packed<T>(T toData) { return BLL.Compressor.Execute(toData).ZipStream; }
+        // The list packed as the letter jobs unpack it (also used by DuplexJobsCTests).
+        internal static byte[] Packed<T>(T toData)
+        {
+            return BLL.Compressor.Execute(toData).ZipStream;
+        }
 
         // Opening letters sent: one PDF per depository code (taken from the fifth list's row with the same PAN), the PAN
         // masked, each announced through the callback.

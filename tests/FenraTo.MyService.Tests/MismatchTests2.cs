@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Model;
 using Xunit;
 
@@ -17,15 +18,16 @@ namespace FenraTo.MyService.Tests
         {
             foreach (string lcTable in "ldfibs,ledger,ldinterestrate".Split(','))
                 MyServiceTests.Exec("delete from " + lcTable + " where firmnumber = @F");
-            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One')");
-            MyServiceTests.Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount, voucher) values (@F, 'C1', date '2024-04-01', 1000, 0, 'JV1')");
-            MyServiceTests.Exec("insert into ldinterestrate (firmnumber, oowncode, ndebitrate, ncreditrate) values (@F, 'C1', 36.5, 0)");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One'), (@F, 'C2', 'Client Two')");
+            MyServiceTests.Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount, voucher) values (@F, 'C1', date '2024-04-01', 1000, 0, 'JV1'), (@F, 'C2', date '2024-04-01', 2000, 0, 'JV2')");
+            MyServiceTests.Exec("insert into ldinterestrate (firmnumber, oowncode, ndebitrate, ncreditrate) values (@F, 'C1', 36.5, 0), (@F, 'C2', 36.5, 0)");
 
             string lcPdf = new SolvoRa.Report.ReportService.MyService().ExportRunningBalance(new RunningBalanceCriteria { OOWNCODE = "C1", AngleSelection = 3, SortingBy = "Date",
                 Intstartdate = new DateTime(2024, 4, 1), Intenddate = new DateTime(2024, 4, 10) });
 
             string lcText = ContractsCORPNTests.ReadPdf(lcPdf);
             Assert.Contains("(10.0)", lcText);     // 1000 x 36.5% x 10 days / 365
+            Assert.DoesNotContain("(20.0)", lcText);  // C2's interest is not C1's
         }
 
         // Mail lists of the transactions and the notional P&L (MyService.2): one line per e-mail address, with the firm's company name.
@@ -44,7 +46,7 @@ namespace FenraTo.MyService.Tests
                 loService.GetNotionalEmailSend(new NotionalPrfLossFilterCriteria { FormType = FormTypeName.Owner, EntireAccounts = 1 }) })
             {
                 List<EmailLogGrid> loList = BLL.Compressor.DecompExecute<List<EmailLogGrid>>(loZip.ZipStream);
-                Assert.Equal(2, loList.Count);                  // C1's two trades go to one address
+                Assert.Equal(new[] { "C1", "C2" }, loList.Select(x => x.Contractno));   // C1's two trades go to one address
                 Assert.Equal("Mail Broking", loList[0].CompanyName);
             }
         }

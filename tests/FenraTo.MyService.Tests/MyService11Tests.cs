@@ -53,10 +53,10 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void Master_lists_print_the_firms_rows()
         {
-            MyServiceTests.Exec("delete from ldholiday where firmnumber in (@F, 'OTHER')");
+            MyServiceTests.Exec("delete from ldholiday where firmnumber in (@F, 'T2MYS11H')");
             MyServiceTests.Exec("delete from lddpmaster where firmnumber = @F");
             MyServiceTests.Exec("delete from ldpledgee where firmnumber = @F");
-            MyServiceTests.Exec("insert into ldholiday (firmnumber, dholiday, cdescription) values (@F, date '2024-08-15', 'Independence Day'), ('OTHER', date '2024-01-26', 'Republic Day')");
+            MyServiceTests.Exec("insert into ldholiday (firmnumber, dholiday, cdescription) values (@F, date '2024-08-15', 'Independence Day'), ('T2MYS11H', date '2024-01-26', 'Republic Day')");
             MyServiceTests.Exec("insert into lddpmaster (firmnumber, depository, depositoryname, city) values (@F, 'NSDL', 'National Securities Depository', 'Mumbai')");
             MyServiceTests.Exec("insert into ldpledgee (firmnumber, cpledgeecode, cpledgeename) values (@F, 'P1', 'Bank One'), (@F, 'P2', 'Bank Two')");
             var loService = Service();

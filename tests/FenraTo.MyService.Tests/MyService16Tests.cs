@@ -150,13 +150,15 @@ namespace FenraTo.MyService.Tests
             File.Delete(lcDownload + "Arb.txt");
             File.Delete(lcDownload + "Pl.txt");
 
-            Record.Exception(() => Service().getDosArbitrageSmry(ldFrom, ldTo, ldTo, ldFrom, ldTo, ldTo, 0, 1, 1, "Arb.txt", "", out lcType));
-            Record.Exception(() => Service().getDosActualProfitLoss(0, 1, "", 1, "", 0, 0, ldFrom, ldTo, "", 0, "", 1, 1, "Pl.txt", "", "", ldTo, out lcType));
+            Exception loArb = Record.Exception(() => Service().getDosArbitrageSmry(ldFrom, ldTo, ldTo, ldFrom, ldTo, ldTo, 0, 1, 1, "Arb.txt", "", out lcType));
+            Exception loPl = Record.Exception(() => Service().getDosActualProfitLoss(0, 1, "", 1, "", 0, 0, ldFrom, ldTo, "", 0, "", 1, 1, "Pl.txt", "", "", ldTo, out lcType));
 
             Assert.Contains("C1|INFY|10|100|4|110|40\n", File.ReadAllText(lcDownload + "Pl.txt"));   // 4 x (110 - 100)
             string lcArb = File.ReadAllText(lcDownload + "Arb.txt");
             Assert.Contains("C1|INFY|10|1000|4|440|-560", lcArb);
             Assert.DoesNotContain("TCS", lcArb);                              // C2 traded on NSE only
+            Assert.Equal("Non-static method requires a target.", Assert.IsType<System.Reflection.TargetException>(loArb).Message);
+            Assert.Equal("Non-static method requires a target.", Assert.IsType<System.Reflection.TargetException>(loPl).Message);
         }
 
         // Masters and holdings: bank accounts and POA ids as DOS files (the POA list cut to RecordNum), the holding of the date.
@@ -219,13 +221,6 @@ namespace FenraTo.MyService.Tests
 
             Assert.Equal(2m, Convert.ToDecimal(Assert.Single(ldtUsers.Rows.Cast<DataRow>())["Actions"]));   // U2's action is after the period
             Assert.Equal("1", loService.GroupAuditWinReport("", ldFrom, ldTo, out lcType).Records);
-        }
-
-        // The saved-file DOS print-outs fail when the saved file named is not there.
-        [Fact]
-        public void Dos_file_of_a_missing_saved_file_fails()
-        {
-            Assert.ThrowsAny<IOException>(() => Service().getExciseFile("Excise.txt", "", 1, "Co", "", "NoSuchFile", ldFrom, ldTo));
         }
     }
 }

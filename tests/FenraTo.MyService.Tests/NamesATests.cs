@@ -14,20 +14,28 @@ namespace FenraTo.MyService.Tests
     {
         const string cFirm = "T2MYS";
 
-        // WhatsApp span margin (getWASpanMarginConc): the margin file reaches the report as strFullFilePath.
+        // WhatsApp span margin (getWASpanMarginConc): the job writes the period's margin rows (shortfall = required - available) to
+        // the file the report reads through strFullFilePath; the report binds columns no file gives (README) and prints no row, but
+        // takes its CME caption from the file's columns (it fails if the file is not there).
         [Fact]
         public void WASpanMarginConc_prints_the_margin_file_it_wrote()
         {
             MyServiceTests.Exec("delete from ldclientmargin where firmnumber = @F");
             MyServiceTests.Exec("delete from companymaster where firmnumber = @F");
             MyServiceTests.Exec("insert into companymaster (firmnumber, companyname, logo) values (@F, 'Names Co', '\\x89504e47')");
-            MyServiceTests.Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values (@F, 'C1', date '2024-05-02', 500, 100), (@F, 'C2', date '2024-05-03', 70, 90)");
+            MyServiceTests.Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values (@F, 'C1', date '2024-05-02', 500, 100), (@F, 'C2', date '2024-06-03', 70, 90)");
+            string lcFolder = BLL.bllBase.getDownloadPath(@"FileDownload\temp\");
+            string[] laBefore = Directory.GetFiles(lcFolder, "WA_SpanMarginXML*.xml");
             string lcPdf;
 
             byte[] laPdf = new SolvoRa.Report.ReportService.MyService().getWASpanMarginConc(new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), "NSESLT", "ldbo", "ldbo", "LD", cFirm, "2024-25", out lcPdf, "WASM" + cFirm);
 
-            string lcText = Encoding.GetEncoding(28591).GetString(laPdf);
-            Assert.Contains("(CME CLEARING COMPANY LISTING) Tj", lcText);
+            Assert.Contains("(CME CLEARING COMPANY LISTING) Tj", Encoding.GetEncoding(28591).GetString(laPdf));
+            DataTable loRows = new DataTable();
+            loRows.ReadXml(Assert.Single(Directory.GetFiles(lcFolder, "WA_SpanMarginXML*.xml").Except(laBefore)));
+            DataRow loRow = Assert.Single(loRows.Rows.Cast<DataRow>());   // C2's margin is after the period
+            Assert.Equal("C1", loRow["ClientCode"]);
+            Assert.Equal(400m, Convert.ToDecimal(loRow["Shortfall"]));   // 500 - 100
         }
 
         // CDSL holding statement (getCDSLHoldingPDF): the holding rows reach the report in the table it reads, one client's BO account.
@@ -49,8 +57,8 @@ namespace FenraTo.MyService.Tests
         }
 
         // Transaction report (ExporttransactionRpt): the rows file GetTxnReportName wrote reaches the report as ExportedDataSet. The
-        // report's columns (clmemno, TITLE, accno, ...) are in no trade row: what shows is the rows, as the footer's place below one
-        // detail band per trade.
+        // report binds columns (clmemno, TITLE, accno, ...) no trade row gives (README): it prints no value of the rows, only a blank
+        // detail band per row and the zero footer below them. The footer's place counts the rows the report got: the firm's three.
         [Fact]
         public void ExporttransactionRpt_prints_the_rows_file_it_wrote()
         {
@@ -75,10 +83,9 @@ namespace FenraTo.MyService.Tests
             string lcPdf = new SolvoRa.Report.ReportService.MyService().ExportShareIOReportName(new NotionalPrfLossFilterCriteria { FormType = FormTypeName.Clientwise, OOWNCODE = "C1",
                 StartDate = new DateTime(2024, 5, 1), EndDate = new DateTime(2024, 5, 31), TransactionDate = new DateTime(2024, 5, 31) });
 
-            // The report's columns (Issuer2, ISIN2, CLIENTID, NAME1, ...) are in no WAP row: each of C1's two scrips prints its line's
-            // captions, C2's scrip none.
-            string[] laParts = ContractsCORPNTests.ReadPdf(lcPdf).Split(new[] { "(Phy) Tj" }, StringSplitOptions.None);
-            Assert.Equal(5, laParts.Length);
+            // The report binds columns (Issuer2, ISIN2, CLIENTID, NAME1, ...) no WAP row gives (README): it prints no value of the
+            // rows, only the two "Phy" captions of each row's line. Four count C1's two scrips; C2's scrip would add two.
+            Assert.Equal(4, System.Text.RegularExpressions.Regex.Matches(ContractsCORPNTests.ReadPdf(lcPdf), @"Td \(Phy\) Tj").Count);
         }
 
         // WhatsApp cash cumulative (MyService.15.svc, option 1): the service writes the client list related to each client's
@@ -111,15 +118,16 @@ namespace FenraTo.MyService.Tests
         }
 
         // Net position (getWinActualprofitloss, PL_TRAN_NETPOSITION): getWinActualprofitloss writes the client list and the cumulative
-        // rows as the file its report (CashSegmentDetail) reads through lcFileName; the report groups the rows by account.
+        // rows of the period as the file its report (CashSegmentDetail) reads through lcFileName; the report groups the rows by account
+        // and prints no quantity or amount of them (README): what it prints of them is the accounts that traded in the period.
         [Fact]
         public void getWinActualprofitloss_net_position_prints_each_account()
         {
             MyServiceTests.Exec("delete from ldfibs where firmnumber = @F");
             MyServiceTests.Exec("delete from sauda where firmnumber = @F");
-            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'P1', 'Position One'), (@F, 'P2', 'Position Two')");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'P1', 'Position One'), (@F, 'P2', 'Position Two'), (@F, 'P3', 'Position Three')");
             MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
-                 "(@F, 'P1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'P2', date '2024-04-03', 'NSE', 'TCS', 'S', 2, 50)");
+                 "(@F, 'P1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'P2', date '2024-04-03', 'NSE', 'TCS', 'S', 2, 50), (@F, 'P3', date '2024-05-03', 'NSE', 'TCS', 'S', 2, 50)");
             var loParam = new Model.ModTurnoverSC { tnEntireexchange = 1, tnEntirebooktype = 1, tcExchangecode = "", tcBooktypecode = "", tdStartdate = new DateTime(2024, 4, 1), tdEnddate = new DateTime(2024, 4, 30) };
             string lcType;
 
@@ -129,6 +137,7 @@ namespace FenraTo.MyService.Tests
             Assert.Contains("(Position One) Tj", lcText);
             Assert.Contains("(Position Two) Tj", lcText);
             Assert.Contains("(P2) Tj", lcText);
+            Assert.DoesNotContain("Position Three", lcText);   // P3 traded after the period
         }
     }
 }

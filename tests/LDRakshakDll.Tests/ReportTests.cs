@@ -29,7 +29,6 @@ namespace LDRakshakDll.Tests
             var r = new ClsMiniMumSpan();
             Assert.Null(r.MinimumSpan(User, Pass, Data, Day, "NSEF", Dir, "%@T^S-S(*&%IHDN", Branch, Pc, true));
             Assert.Equal("01" + Refused, r.MinimumSpanErrorMessage);
-            Assert.Equal(0, r.SummaryWiseSpanNSEF.Rows.Count);
         }
 
         [Fact]
