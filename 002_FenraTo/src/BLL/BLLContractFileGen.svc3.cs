@@ -20,11 +20,13 @@ namespace BLL
             tcOutputFile = getDownloadPath("");
             foreach (ContractFileGenerationSc loClient in toClients)
             {
-                if (!loClient.NSelect) continue;
+                if (!loClient.NSelect)
+                    continue;
                 var loRows = new List<CpmmonContractEntity>();
                 foreach (getSettlementMaster loGroup in toExchGroups)
                 {
-                    if (!loGroup.NSelect) continue;
+                    if (!loGroup.NSelect)
+                        continue;
                     DataTable loTable = getDataTable("select code, exchange, egroup, contract, contractdate from contract where firmnumber = :firm and code = :code and exchange = :exch and egroup = :egroup and contractdate between :fromdate and :todate order by contractdate, contract",
                         ":firm", moUser.FirmNumber, ":code", loClient.lcClientCode, ":exch", loGroup.EXCHCODE, ":egroup", loGroup.GROUPCODE, ":fromdate", tdStartdate.Date, ":todate", tdEnddate.Date);
                     foreach (DataRow loRow in loTable.Rows)
@@ -35,12 +37,14 @@ namespace BLL
                             SettlementDate = Convert.ToDateTime(loRow["contractdate"])
                         });
                 }
-                if (loRows.Count == 0) continue;
+                if (loRows.Count == 0)
+                    continue;
                 string lcFile = tcOutputFile + getFileName() + ".bin";
                 File.WriteAllBytes(lcFile, Serialization.Server.Serialize(loRows));
                 toFileNames.Add(lcFile);
             }
-            if (toFileNames.Count == 0) return "";
+            if (toFileNames.Count == 0)
+                return "";
             tcOldFileName = toFileNames[0];
             tcOutputFileCpy = tcOutputFile;
             tcSinglePDF = tcOutputFile + (toClients.Count > 0 ? toClients[0].lcClientCode : "") + "_" + tdEnddate.ToString("ddMMyyyy") + ".pdf";

@@ -46,8 +46,8 @@ namespace BLL
             ldt.TableName = tcName;
             tcXMLFileName = getFileName() + ".xml";
             ldt.WriteXml(getDownloadPath("") + tcXMLFileName, XmlWriteMode.WriteSchema);
-            string p;
-            return bllRowMapper.ZipTable(ldt, tcName, out p);
+            string lcOutputType;
+            return bllRowMapper.ZipTable(ldt, tcName, out lcOutputType);
         }
     }
 }

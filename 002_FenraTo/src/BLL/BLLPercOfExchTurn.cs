@@ -13,8 +13,8 @@ namespace BLL
 
         public clsZipFile getPercOfExchTurn(DateTime ldStartDate, DateTime ldEndDate, String OptionName)
         {
-            string p;
-            return bllRowMapper.ZipTable(getPercTable(ldStartDate, ldEndDate), "PercOfExchTurn", out p);
+            string lcOutputType;
+            return bllRowMapper.ZipTable(getPercTable(ldStartDate, ldEndDate), "PercOfExchTurn", out lcOutputType);
         }
 
         public clsZipFile getDOSPercOfExch(string tcOutputFileName, int noOfCopies, string tcAction, string lcFileName, DateTime ldStartDate, DateTime ldEndDate, String OptionName)

@@ -11,10 +11,10 @@ namespace BLL
         public clsZipFile getBenHolding(int tnEntireexchange, string tcExchange, DateTime tdTransactiondate, string tcBeneficiaryfilter, int tnEntirebranch, string tcBranchfilter,
             int tnEntireregion, string tcRegionfilter, int tnEntirezone, string tcZonefilter, DateTime tdMarketdate, string tcopt)
         {
-            string p;
+            string lcOutputType;
             return bllRowMapper.ZipTable(getDataTable("SELECT cdepository, cbenaccount, oowncode, cisincode, nquantity FROM ldbenholding WHERE cfirmnumber = :firm AND dholdingdate = :holding"
                 + " AND (:entire = 1 OR cdepository = :exchange) ORDER BY cbenaccount, cisincode",
-                ":firm", moUser.FirmNumber ?? "", ":holding", tdTransactiondate.Date, ":entire", tnEntireexchange, ":exchange", tcExchange ?? ""), "BenHolding", out p);
+                ":firm", moUser.FirmNumber ?? "", ":holding", tdTransactiondate.Date, ":entire", tnEntireexchange, ":exchange", tcExchange ?? ""), "BenHolding", out lcOutputType);
         }
     }
 }

@@ -15,11 +15,11 @@ namespace BLL
             string tcUploadTrantype, string tcScripfilter, string tcClientfilter, int tnEntirebranch, string tcBranchfilter, int tnEntireregion, string tcRegionfilter,
             int tnEntirezone, string tcZonefilter, string tcOptionType, DateTime tdMarketdate, int tnIncludenotionalentries)
         {
-            string p;
+            string lcOutputType;
             return bllRowMapper.ZipTable(getDataTable("SELECT cclientboid, dtransactiondate, ctransno, cisincode, ctrantype, cnarration, ncreditqty, ndebitqty FROM tbldptransaction"
                 + " WHERE nfirmnumber::text = :firm AND dtransactiondate::date BETWEEN :dfrom AND :dto AND (COALESCE(CAST(:trantype AS varchar), '') = '' OR ctrantype = :trantype)"
                 + " ORDER BY cclientboid, dtransactiondate, ctransno", ":firm", moUser.FirmNumber ?? "", ":dfrom", tdStartdate.Date, ":dto", tdEnddate.Date, ":trantype", tcUploadTrantype ?? ""),
-                "BenTransaction", out p);
+                "BenTransaction", out lcOutputType);
         }
     }
 }

@@ -12,9 +12,9 @@ namespace BLL
         public clsZipFile GetPledgeDetails(DateTime tdHoldingupto, DateTime tdMarketdate, string tcPledgefilter, int tnEntirebranch, string tcBranchfilter, int tnEntireregion,
             string tcRegionfilter, int tnEntirezone, string tcZonefilter)
         {
-            string p;
+            string lcOutputType;
             return bllRowMapper.ZipTable(getDataTable("SELECT nserialno, cpledgorboid, nunpledgequantity, ddateofpledge FROM tblpledgedtl WHERE nfirmnumber::text = :firm"
-                + " AND ddateofpledge::date <= :upto ORDER BY ddateofpledge, nserialno", ":firm", moUser.FirmNumber ?? "", ":upto", tdHoldingupto.Date), "PledgeHolding", out p);
+                + " AND ddateofpledge::date <= :upto ORDER BY ddateofpledge, nserialno", ":firm", moUser.FirmNumber ?? "", ":upto", tdHoldingupto.Date), "PledgeHolding", out lcOutputType);
         }
     }
 }

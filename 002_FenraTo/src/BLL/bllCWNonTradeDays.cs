@@ -21,8 +21,8 @@ namespace BLL
 
         public clsZipFile GetMonthlyTradingVolume(int lnEntiredate, DateTime ldStartdate, DateTime ldEnddate, string tcExchangefilter)
         {
-            string p;
-            return bllRowMapper.ZipTable(MonthlyVolume(lnEntiredate, ldStartdate, ldEnddate, tcExchangefilter), "MonthlyTradingVolume", out p);
+            string lcOutputType;
+            return bllRowMapper.ZipTable(MonthlyVolume(lnEntiredate, ldStartdate, ldEnddate, tcExchangefilter), "MonthlyTradingVolume", out lcOutputType);
         }
 
         public clsZipFile GetMonthVolDosFile(int lnEntiredate, DateTime ldStartdate, DateTime ldEnddate, string tcExchangeFilter, string RunDateTime, int tnNoofCopies, string Companyname, string FileName, string UserState)

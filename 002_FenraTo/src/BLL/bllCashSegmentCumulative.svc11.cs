@@ -22,8 +22,8 @@ namespace BLL
             loTable.TableName = "Portfolio";
             p_OutputType = getFileNameWithoutExt();
             loTable.WriteXml(getDownloadPath("", false) + p_OutputType + ".xml", XmlWriteMode.WriteSchema);
-            string p;
-            return bllRowMapper.ZipTable(loTable, "Portfolio", out p);
+            string lcOutputType;
+            return bllRowMapper.ZipTable(loTable, "Portfolio", out lcOutputType);
         }
     }
 }

@@ -22,8 +22,8 @@ namespace BLL
 
         public clsZipFile GetChequesDishonour(DateTime ldStartDate, DateTime ldEndDate, string tcClientcode, bool tlDosFile)
         {
-            string p;
-            return bllRowMapper.ZipTable(getDishonoured(ldStartDate, ldEndDate, tcClientcode), "ChequeDishonour", out p);
+            string lcOutputType;
+            return bllRowMapper.ZipTable(getDishonoured(ldStartDate, ldEndDate, tcClientcode), "ChequeDishonour", out lcOutputType);
         }
 
         public clsZipFile GetchequeDishonourDosFile(string RunDateTime, int tnNoofCopies, string Companyname, string tcOutputFileName, string FileName,
@@ -34,11 +34,11 @@ namespace BLL
 
         public clsZipFile GetVarMarginDetails(DateTime ldStartDate, DateTime ldEndDate, string tcClientcode)
         {
-            string p;
+            string lcOutputType;
             return bllRowMapper.ZipTable(getDataTable("SELECT dtoftran AS DTRANDATE, oowncode AS CCLIENTCODE, nmarginrequired AS NMARGINREQUIRED, nmarginavailable AS NMARGINAVAILABLE"
                 + " FROM ldclientmargin WHERE firmnumber = :firm AND dtoftran BETWEEN :dfrom AND :dto"
                 + " AND (COALESCE(CAST(:client AS varchar), '') = '' OR oowncode = :client) ORDER BY dtoftran, oowncode",
-                ":firm", moUser.FirmNumber, ":dfrom", ldStartDate.Date, ":dto", ldEndDate.Date, ":client", tcClientcode ?? ""), "VarMargin", out p);
+                ":firm", moUser.FirmNumber, ":dfrom", ldStartDate.Date, ":dto", ldEndDate.Date, ":client", tcClientcode ?? ""), "VarMargin", out lcOutputType);
         }
     }
 }

@@ -17,8 +17,8 @@ namespace BLL
             string tcEndclientcode, string tcStartscripcode, string tcEndscripcode, string tcStartscripname, string tcEndscripname, out string OrderBy, string DeliveryStatus = "")
         {
             OrderBy = "CLIENT_CODE";
-            string p;
-            return bllRowMapper.ZipTable(getPosition(null, tcStartclientcode, tcEndclientcode, tcStartscripcode, tcEndscripcode), "DeliveryPosition", out p);
+            string lcOutputType;
+            return bllRowMapper.ZipTable(getPosition(null, tcStartclientcode, tcEndclientcode, tcStartscripcode, tcEndscripcode), "DeliveryPosition", out lcOutputType);
         }
 
         public clsZipFile getDeliveryPositionDosFile(string tcDematsettlementfilter, string NoCopies, string SendOutputto, string tcMainstring, string tcSubstring, string tcNodelfilter,

@@ -17,19 +17,19 @@ namespace BLL
 
         public clsZipFile GetDpName()
         {
-            string p;
-            return bllRowMapper.ZipTable(getDataTable("SELECT DISTINCT dpcode, dpid FROM demat WHERE firmnumber = :firm ORDER BY dpcode, dpid", ":firm", moUser.FirmNumber), "DpName", out p);
+            string lcOutputType;
+            return bllRowMapper.ZipTable(getDataTable("SELECT DISTINCT dpcode, dpid FROM demat WHERE firmnumber = :firm ORDER BY dpcode, dpid", ":firm", moUser.FirmNumber), "DpName", out lcOutputType);
         }
 
         public clsZipFile GetEarlypayIn(int tnLastserialno, string tcDpid, string tcDepository, int tnOptionselected, string tcExchangecode, DateTime tdExecutiondate, int tnEntireserialno,
             int tnStartserial, int tnEndserial, string tcCashsettlementfilter, string tcExcashsettlementfilter, string tcOperation, int tnReinitialize, int tnClubisin, string tcOrderby,
             string tcDematsettlementfilter, bool tlPrincipaltoearlypayin, DateTime tdTransactiondate)
         {
-            string p;
+            string lcOutputType;
             return bllRowMapper.ZipTable(getDataTable("SELECT oowncode, compcode, exchcode AS cexchcode, market AS cmarkettype, vallan, SUM(quantity) AS nquantity FROM sauda"
                 + " WHERE firmnumber = :firm AND buysell = 'S' AND (COALESCE(CAST(:exch AS varchar), '') = '' OR exchcode = :exch) AND dtoftran <= :dto"
                 + " GROUP BY oowncode, compcode, exchcode, market, vallan ORDER BY oowncode, compcode",
-                ":firm", moUser.FirmNumber, ":exch", tcExchangecode ?? "", ":dto", tdTransactiondate.Date), "EarlyPayIn", out p);
+                ":firm", moUser.FirmNumber, ":exch", tcExchangecode ?? "", ":dto", tdTransactiondate.Date), "EarlyPayIn", out lcOutputType);
         }
 
         public clsZipFile getEarlypayinDosFile(string DpName, string tcAction, string Address, string DpId, string MarketType, string Vallan, DateTime Executiondate, string SerialNo,

@@ -31,10 +31,10 @@ namespace BLL
 
         private clsZipFile getTransfers(string tcTranType, DateTime tdExecutiondate, int tnEntireserialno, long tnStartserial, long tnEndserial, string tcName)
         {
-            string p;
+            string lcOutputType;
             return bllRowMapper.ZipTable(getDataTable("SELECT cslipno, cclientboid, ccounterboid, cisincode, nqty FROM tbldpinstruction WHERE nfirmnumber::text = :firm AND ctrantype = :type"
                 + " AND dexecutiondate::date = :exec AND (:entire = 1 OR cslipno::numeric BETWEEN :startno AND :endno) ORDER BY cslipno",
-                ":firm", moUser.FirmNumber ?? "", ":type", tcTranType, ":exec", tdExecutiondate.Date, ":entire", tnEntireserialno, ":startno", tnStartserial, ":endno", tnEndserial), tcName, out p);
+                ":firm", moUser.FirmNumber ?? "", ":type", tcTranType, ":exec", tdExecutiondate.Date, ":entire", tnEntireserialno, ":startno", tnStartserial, ":endno", tnEndserial), tcName, out lcOutputType);
         }
 
         public List<clsZipFile> GetNormalDepositoryDosFile(string listFileName, string DPName, string DpCode, DateTime ExecutionDate, string TextFileName, int NoCopies, string SelectedInput, string Address, string OptionName)

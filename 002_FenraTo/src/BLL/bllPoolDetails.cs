@@ -10,10 +10,10 @@ namespace BLL
 
         public clsZipFile getPoolDetails(PoolDetailsparam toParam)
         {
-            string p;
+            string lcOutputType;
             return bllRowMapper.ZipTable(getDataTable("SELECT h.cbenaccount, h.cdepository, h.cisincode, h.nquantity FROM ldbenholding h WHERE h.cfirmnumber = :firm"
                 + " AND h.dholdingdate = (SELECT MAX(x.dholdingdate) FROM ldbenholding x WHERE x.cfirmnumber = h.cfirmnumber AND x.cbenaccount = h.cbenaccount)"
-                + " ORDER BY h.cbenaccount, h.cisincode", ":firm", moUser.FirmNumber), "PoolDetails", out p);
+                + " ORDER BY h.cbenaccount, h.cisincode", ":firm", moUser.FirmNumber), "PoolDetails", out lcOutputType);
         }
     }
 }

@@ -37,8 +37,8 @@ namespace BLL
             while (!AllRecords && RecordNum.HasValue && toTable.Rows.Count > RecordNum.Value) toTable.Rows.RemoveAt(toTable.Rows.Count - 1);
             count = toTable.Rows.Count;
             RoleButton = new string[0];
-            string p;
-            return ZipTable(toTable, tcName, out p);
+            string lcOutputType;
+            return ZipTable(toTable, tcName, out lcOutputType);
         }
 
         /// <summary>The table compressed as the services return it (rows in Records); no output type beyond it.</summary>

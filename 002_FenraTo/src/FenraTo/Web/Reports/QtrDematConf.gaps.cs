@@ -29,14 +29,19 @@ namespace FenraTo.Web.Reports
         {
             foreach (FieldInfo loField in typeof(QtrDematConf).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
             {
-                if (loField.GetValue(this) != null || loField.FieldType.IsAbstract || loField.FieldType.GetConstructor(Type.EmptyTypes) == null) continue;
-                if (!typeof(Component).IsAssignableFrom(loField.FieldType)) continue;
+                if (loField.GetValue(this) != null || loField.FieldType.IsAbstract || loField.FieldType.GetConstructor(Type.EmptyTypes) == null)
+                    continue;
+                if (!typeof(Component).IsAssignableFrom(loField.FieldType))
+                    continue;
                 object loItem = Activator.CreateInstance(loField.FieldType);
                 loField.SetValue(this, loItem);
-                if (loItem is XRControl && !(loItem is Band)) ((XRControl)loItem).Name = loField.Name;
-                if (loItem is Parameter) this.Parameters.Add((Parameter)loItem);
+                if (loItem is XRControl && !(loItem is Band))
+                    ((XRControl)loItem).Name = loField.Name;
+                if (loItem is Parameter)
+                    this.Parameters.Add((Parameter)loItem);
             }
-            foreach (string lcName in maParameters) this.Parameters.Add(new Parameter { Name = lcName, Value = "" });
+            foreach (string lcName in maParameters)
+                this.Parameters.Add(new Parameter { Name = lcName, Value = "" });
             this.Parameters["paramAlertRegionalHeader"].Value = true;
             this.Bands.AddRange(new Band[] { topMarginBand1, groupHeaderBand1, detailBand1, pageFooterBand1, bottomMarginBand1 });
             foreach (FieldInfo loField in typeof(QtrDematConf).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
@@ -60,7 +65,8 @@ namespace FenraTo.Web.Reports
         // The rows: the statement data the caller gave (moRpt).
         private void QtrDematConf_DataSourceDemanded(object sender, EventArgs e)
         {
-            if (moRpt != null) this.DataSource = moRpt;
+            if (moRpt != null)
+                this.DataSource = moRpt;
         }
 
         // The label texts carry no converter here: nothing to convert.

@@ -48,17 +48,17 @@ namespace SolvoRa.Report.ReportService
                 if (loFirst == null) continue;
                 List<GetClientBill> laBills = toBills.Where(b => b.CCLIENTCODE == loFirst.CCLIENTCODE).ToList();
                 XtraReport loReport = new XtraReport();
-                XRLabel lblHeader = new XRLabel { WidthF = 650F, Text = tcCompanyName };
-                XRLabel lblRow = new XRLabel { WidthF = 650F };
+                XRLabel loHeaderLabel = new XRLabel { WidthF = 650F, Text = tcCompanyName };
+                XRLabel loRowLabel = new XRLabel { WidthF = 650F };
                 ReportHeaderBand loHeader = new ReportHeaderBand();
                 DetailBand loDetail = new DetailBand();
-                loHeader.Controls.Add(lblHeader);
-                loDetail.Controls.Add(lblRow);
+                loHeader.Controls.Add(loHeaderLabel);
+                loDetail.Controls.Add(loRowLabel);
                 loReport.Bands.AddRange(new Band[] { loHeader, loDetail });
-                lblRow.BeforePrint += (s, e) =>
+                loRowLabel.BeforePrint += (s, e) =>
                 {
                     GetClientBill loBill = loReport.GetCurrentRow() as GetClientBill;
-                    lblRow.Text = loBill == null ? "" : loBill.CCLIENTCODE + "  " + loBill.CBILLNO + "  " + loBill.CBILLDATE.ToString("dd/MM/yyyy") + "  " + loBill.BillFinalAmount;
+                    loRowLabel.Text = loBill == null ? "" : loBill.CCLIENTCODE + "  " + loBill.CBILLNO + "  " + loBill.CBILLDATE.ToString("dd/MM/yyyy") + "  " + loBill.BillFinalAmount;
                 };
                 loReport.DataSource = laBills;
                 loReport.ExportToXls(Path.ChangeExtension(lcEntry.Substring(loFirst.CCLIENTCODE.Length), ".xlsx"));

@@ -35,7 +35,7 @@ namespace SolvoRa.Report.Report.MainReport
                 cPath = cPath + ".xml";
                 string cFullBasePath = Path.GetFullPath(cBasePath);
                 string cFullPath = Path.GetFullPath(cPath);
-                // Rejects any name that resolves outside the bill reports folder after "..",
+                // Rejects any name that resolves outside the download folder after "..",
                 // rooted or mixed-separator parts are applied, so only files under cBasePath are
                 // read; the check compares full paths case-insensitively.
                 if (!cFullPath.StartsWith(cFullBasePath, StringComparison.OrdinalIgnoreCase))

@@ -111,13 +111,14 @@ namespace SolvoRa.Report.Report.MainReport
             ExportCSVString();
         }
 
-        // An existing PDF is made again (the caller reuses it only when this says no).
+        // Whether an existing PDF is made again (the caller reuses it only when this says no): no caller or neighbour
+        // implies the rule (each variant's own check reads other modes and settings), so it is always made again.
         private bool cb813abcc4b39edcabfcee5b1d3eaec42()
         {
             return true;
         }
 
-        // "No upper-case amount line" in the data file: the upper-case amount label does not print.
+        // Attached only when the data file's "no upper-case amount line" flag is set: the upper-case amount label does not print.
         private void xrLabel94_BeforePrint(object sender, CancelEventArgs e)
         {
             e.Cancel = true;

@@ -33,7 +33,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             public const string _1_agust = "1", c_NeftTypeName = "Neft";
         }
-        // The temporary folder under Rpt\TempResource the car-contract PDFs go to: the caller adds the base path.
+        // The prefix of the temporary PDF names: none (the caller puts each name under <base>\Rpt\TempResource itself).
         private static class TempResourceHelper
         {
             public static string GetTempDirectory() { return string.Empty; }

@@ -109,7 +109,8 @@ namespace SolvoRa.Report.Report.MainReport
             e.Cancel = string.IsNullOrWhiteSpace(Convert.ToString(GetCurrentColumnValue("ContractNumber")));
         }
 
-        // An existing PDF is made again (the caller reuses it only when this says no).
+        // Whether an existing PDF is made again (the caller reuses it only when this says no): no caller or neighbour
+        // implies the rule (each variant's own check reads other modes and settings), so it is always made again.
         private bool cb813abcc4b39edcabfcee5b1d3eaec42()
         {
             return true;

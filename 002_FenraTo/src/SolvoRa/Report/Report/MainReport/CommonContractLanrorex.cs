@@ -171,8 +171,8 @@ namespace SolvoRa.Report.Report.MainReport {
                 // Test mode uses the GST summary and also fills the GST details subreport;
                 // otherwise only the plain summary is shown.
                 if (Convert.ToInt64(Parameters["IsTest"].Value) == 1) {
-                    subreportFooter_ContractSummaryHelper.ReportSource = new ContractSummaryHelperLanrorex(ParameterValue, StrClientCode);
-                    subreportFooter_ContractSummaryHelperGST.ReportSource = new ContractSummaryHelperLanrorex(ParameterValue, StrClientCode);
+                    subreportFooter_ContractSummaryHelper.ReportSource = new ContractSummaryHelperLanrorex_GST(ParameterValue, StrClientCode);
+                    subreportFooter_ContractSummaryHelperGST.ReportSource = new ContractSummaryHelperLanrorex_GSTDetails(ParameterValue, StrClientCode, "");
                 } else
                     subreportFooter_ContractSummaryHelper.ReportSource = new ContractSummaryHelperLanrorex(ParameterValue, StrClientCode);
                 // With no rows for the client, the subreports keep whatever data source they were

@@ -241,8 +241,8 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     // GST mode uses the GST summary and adds a detail sub-report. Otherwise only
                     // the plain summary gets a source.
-                    this.ContractSummaryHelperSUBREPORT.ReportSource = new ContractSummaryHelperLanrorex(PrintParam, PrintUnder);
-                    this.ContractDetailsSub.ReportSource = new ContractSummaryHelperLanrorex(PrintParam, PrintUnder);
+                    this.ContractSummaryHelperSUBREPORT.ReportSource = new ContractSummaryHelperLanrorex_GST(PrintParam, PrintUnder);
+                    this.ContractDetailsSub.ReportSource = new ContractSummaryHelperLanrorex_GSTDetails(PrintParam, PrintUnder, "");
                 }
                 else this.ContractSummaryHelperSUBREPORT.ReportSource = new ContractSummaryHelperLanrorex(PrintParam, PrintUnder);
                 // The data source is set only when at least one exchange produced a summary. An

@@ -233,8 +233,8 @@ public partial class CommonContractLanrorexCORPN01082024 : XtraReport
             // value uses the plain summary only.
             if (Convert.ToInt64(((DevExpress.XtraReports.Parameters.Parameter)Parameters["REPORTFORMAT"]).Value) == 1)
             {
-                sum_common.ReportSource = new ContractSummaryHelperLanrorex(userName, segmentType);
-                sum_common_GST.ReportSource = new ContractSummaryHelperLanrorex(userName, segmentType);
+                sum_common.ReportSource = new ContractSummaryHelperLanrorex_GST(userName, segmentType);
+                sum_common_GST.ReportSource = new ContractSummaryHelperLanrorex_GSTDetails(userName, segmentType, "");
             }
             else
                 sum_common.ReportSource = new ContractSummaryHelperLanrorex(userName, segmentType);
@@ -244,8 +244,8 @@ public partial class CommonContractLanrorexCORPN01082024 : XtraReport
             if (listSummaryHelper.Count() > 0)
                 if (Convert.ToInt64(((DevExpress.XtraReports.Parameters.Parameter)Parameters["REPORTFORMAT"]).Value) == 1)
                 {
-                    ((ContractSummaryHelperLanrorex)this.sum_common.ReportSource).DataSource = listSummaryHelper;
-                    ((ContractSummaryHelperLanrorex)this.sum_common_GST.ReportSource).DataSource = listSummaryHelper;
+                    ((ContractSummaryHelperLanrorex_GST)this.sum_common.ReportSource).DataSource = listSummaryHelper;
+                    ((ContractSummaryHelperLanrorex_GSTDetails)this.sum_common_GST.ReportSource).DataSource = listSummaryHelper;
                 }
                 else
                     ((ContractSummaryHelperLanrorex)this.sum_common.ReportSource).DataSource = listSummaryHelper;

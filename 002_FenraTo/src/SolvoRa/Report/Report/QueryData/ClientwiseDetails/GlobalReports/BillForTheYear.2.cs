@@ -1,5 +1,12 @@
 using DevExpress.XtraRichEdit;
+using AldeRia.bll.Service;
+using AldeRia.bll.Service.ClientwiseDetails.Bill_for_the_year.Parameters;
+using AldeRia.bll.Service.Masters.client;
+using SolvoRa.Report.Dto.Response.Client;
+using SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports.header;
+using SolvoRa.Report.Report.QueryData.ClientwiseDetails.Margin;
 using Model;
+using Model.CustomModel;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -11,6 +18,22 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
     public partial class BillForTheYear : ReportBase
     {
 
+        public dynamic DataSource
+        {
+            get
+            {
+                // Builds the rows on every read, so each access runs the queries again.
+                var result = BIBillForTheYear();
+                if (result == null)
+                {
+                    return new List<Model.BibillfortheYear>();
+                }
+                else
+                {
+                    return result;
+                }
+            }
+        }
         private DataTable BIBillForTheYear()
         {
             try
