@@ -144,5 +144,21 @@ namespace FenraTo.MyService.Tests
             Assert.Equal("C1", loTable.Rows[0]["ClientCode"]);
             Assert.Equal(600m, loTable.Rows[0]["Shortfall"]);
         }
+
+        // Trial balance (MyService.11): each account's debits and credits of the period and its balance with the Dr/Cr side.
+        [Fact]
+        public void getFinancialsummary_gives_each_accounts_balance_of_the_period()
+        {
+            MyServiceTests.Exec("delete from ledger where firmnumber = @F");
+            MyServiceTests.Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount) values (@F, 'C1', date '2024-04-01', 500, 0), " +
+                 "(@F, 'C1', date '2024-04-10', 0, 120), (@F, 'C2', date '2024-04-05', 0, 300), (@F, 'C2', date '2024-05-05', 0, 50)");
+
+            Model.clsZipFile loZip = Service().getFinancialsummary(new DateTime(2024, 4, 1), new DateTime(2024, 4, 30), 0, 1, 0, "", "", "", "", 0, 1, "", 1, "", "", 1, "", 1, "",
+                "", "", "", "", 0, 0, "", 0, 0);
+
+            DataTable ldtTrial = BLL.Compressor.DecompExecute<DataTable>(loZip.ZipStream);
+            Assert.Equal("380 Dr", ldtTrial.Rows[0]["Balance"] + " " + ldtTrial.Rows[0]["BalanceType"]);   // C1: 500 - 120
+            Assert.Equal("300 Cr", ldtTrial.Rows[1]["Balance"] + " " + ldtTrial.Rows[1]["BalanceType"]);   // C2: the May receipt is after the period
+        }
     }
 }

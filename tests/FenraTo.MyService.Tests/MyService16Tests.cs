@@ -140,25 +140,20 @@ namespace FenraTo.MyService.Tests
             Assert.Contains("C2|TCS|2|900", lcNbfc);
         }
 
-        // Arbitrage summary (scrips a client traded on two exchanges) and actual profit (on the quantity both bought and sold). What
-        // their finally blocks do after the file is written (AppUser.DisposeService, see the README) is not these jobs' result.
+        // Arbitrage summary (scrips a client traded on two exchanges) and actual profit (on the quantity both bought and sold).
         [Fact]
         public void ArbitrageSmry_and_ActualProfitLoss_write_their_files()
         {
             Trades();
-            string lcType, lcDownload = BLL.bllBase.getDownloadPath("");
-            File.Delete(lcDownload + "Arb.txt");
-            File.Delete(lcDownload + "Pl.txt");
+            string lcType;
 
-            Exception loArb = Record.Exception(() => Service().getDosArbitrageSmry(ldFrom, ldTo, ldTo, ldFrom, ldTo, ldTo, 0, 1, 1, "Arb.txt", "", out lcType));
-            Exception loPl = Record.Exception(() => Service().getDosActualProfitLoss(0, 1, "", 1, "", 0, 0, ldFrom, ldTo, "", 0, "", 1, 1, "Pl.txt", "", "", ldTo, out lcType));
+            Model.clsZipFile loArb = Service().getDosArbitrageSmry(ldFrom, ldTo, ldTo, ldFrom, ldTo, ldTo, 0, 1, 1, "Arb.txt", "", out lcType);
+            Model.clsZipFile loPl = Service().getDosActualProfitLoss(0, 1, "", 1, "", 0, 0, ldFrom, ldTo, "", 0, "", 1, 1, "Pl.txt", "", "", ldTo, out lcType);
 
-            Assert.Contains("C1|INFY|10|100|4|110|40\n", File.ReadAllText(lcDownload + "Pl.txt"));   // 4 x (110 - 100)
-            string lcArb = File.ReadAllText(lcDownload + "Arb.txt");
+            Assert.Contains("C1|INFY|10|100|4|110|40\n", File.ReadAllText(loPl.Path));   // 4 x (110 - 100)
+            string lcArb = File.ReadAllText(loArb.Path);
             Assert.Contains("C1|INFY|10|1000|4|440|-560", lcArb);
             Assert.DoesNotContain("TCS", lcArb);                              // C2 traded on NSE only
-            Assert.Equal("Non-static method requires a target.", Assert.IsType<System.Reflection.TargetException>(loArb).Message);
-            Assert.Equal("Non-static method requires a target.", Assert.IsType<System.Reflection.TargetException>(loPl).Message);
         }
 
         // Masters and holdings: bank accounts and POA ids as DOS files (the POA list cut to RecordNum), the holding of the date.

@@ -110,5 +110,25 @@ namespace FenraTo.MyService.Tests
 
             Assert.Contains("C1|380|7", File.ReadAllText(loDos.Path));   // 500 - 120; the May receipt is after the finance date
         }
+
+        // Global arbitrage (MyService.18): per client, scrip and exchange the quantities bought and sold on the update date, saved; the DOS
+        // file prints the saved rows.
+        [Fact]
+        public void GlobalArbitrage_saves_the_days_trades_and_the_dos_file_prints_them()
+        {
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
+                 "(@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'C1', date '2024-04-02', 'BSE', 'INFY', 'S', 10, 101), " +
+                 "(@F, 'C2', date '2024-04-02', 'NSE', 'TCS', 'S', 3, 700), (@F, 'C2', date '2024-04-03', 'NSE', 'TCS', 'B', 5, 700)");
+            DateTime ldDay = new DateTime(2024, 4, 2);
+
+            Model.clsZipFile loSaved = new SolvoRa.Report.ReportService.MyService().GlobalArbitrage(ldDay, ldDay, "");
+            Model.clsZipFile loDos = new SolvoRa.Report.ReportService.MyService().GlobalArbitrageDos(loSaved.ZipName, ldDay, ldDay, "GArb.txt", "", 1, "", "", "");
+
+            Assert.Equal("3", loSaved.Records);                           // C2's buy is of the next day
+            string lcText = File.ReadAllText(loDos.Path);
+            Assert.Contains("C1|INFY|BSE|0|10", lcText);
+            Assert.Contains("C2|TCS|NSE|0|3", lcText);
+        }
     }
 }

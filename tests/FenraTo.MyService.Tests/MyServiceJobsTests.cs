@@ -60,8 +60,7 @@ namespace FenraTo.MyService.Tests
             Assert.Equal("1", loService.WinReportProfileAudit("", ldFrom, ldTo, out lcType).Records);   // the Group row and September's are left out
         }
 
-        // STT calculation (MyService.6.svc): per client of the code range the turnover and STT of the period, as a CSV file. What its
-        // finally block does after the file is written (AppUser.DisposeService, see the README) is not this job's result.
+        // STT calculation (MyService.6.svc): per client of the code range the turnover and STT of the period, as a CSV file.
         [Fact]
         public void getSttcalculation_writes_each_clients_turnover_and_stt()
         {
@@ -69,13 +68,12 @@ namespace FenraTo.MyService.Tests
             MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1, nstt) values " +
                  "(@F, 'E6C1', date '2024-08-02', 'NSE', 'INFY', 'B', 10, 100, 1), (@F, 'E6C1', date '2024-08-05', 'NSE', 'INFY', 'S', 4, 110, 0.5), " +
                  "(@F, 'E6C1', date '2024-09-02', 'NSE', 'INFY', 'S', 1, 1, 9), (@F, 'E6C9', date '2024-08-02', 'NSE', 'TCS', 'B', 1, 10, 2)");
-            string lcFile = BLL.bllBase.getDownloadPath("") + "E6Stt.csv", lcOut, lcMember;
-            File.Delete(lcFile);
+            string lcOut, lcMember;
 
-            Record.Exception(() => Service().getSttcalculation(1, 1, 0, "", "", "", 1, "", 1, "", 0, 0, ldFrom, ldTo,
-                "E6C1", "E6C5", "", "", "", 0, "E6Stt.csv", out lcOut, out lcMember, ldFrom, ldTo));
+            Model.clsZipFile loCsv = Service().getSttcalculation(1, 1, 0, "", "", "", 1, "", 1, "", 0, 0, ldFrom, ldTo,
+                "E6C1", "E6C5", "", "", "", 0, "E6Stt.csv", out lcOut, out lcMember, ldFrom, ldTo);
 
-            string[] laLines = File.ReadAllLines(lcFile);
+            string[] laLines = File.ReadAllLines(loCsv.Path);
             Assert.Equal(2, laLines.Length);                 // E6C9 is outside the range
             Assert.StartsWith("E6C1,1440,", laLines[1]);     // 10 x 100 + 4 x 110; the September trade is after the period
             Assert.Equal(1.5m, decimal.Parse(laLines[1].Split(',')[2], System.Globalization.CultureInfo.InvariantCulture));

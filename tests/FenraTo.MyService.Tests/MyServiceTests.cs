@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using Model;
 using Oracle.ManagedDataAccess.Client;
 using SolvoRa.Report.ReportService;
@@ -165,6 +166,24 @@ namespace FenraTo.MyService.Tests
             Assert.Equal(1200m, loSet.Tables[0].Select("Scrip = 'INFY'")[0]["Value"]);
             Assert.Equal("TCS", loSet.Tables["Top5"].Rows[0]["Column1"]);    // 1,800 before 1,200
             Assert.Equal("INFY", loSet.Tables["OpTrade"].Rows[0]["Scrip"]);
+        }
+
+        // Financial statement (MyService.5): each client's ledger entries of the period in a file of their own.
+        [Fact]
+        public void GetFinancialReportName_writes_each_clients_statement()
+        {
+            Exec("delete from ledger where firmnumber = @F");
+            Exec("insert into ledger (firmnumber, oowncode, dtoftran, damount, camount, voucher) values (@F, 'C1', date '2024-04-01', 500, 0, 'JV1'), " +
+                 "(@F, 'C1', date '2024-04-02', 0, 200, 'RE1'), (@F, 'C2', date '2024-04-03', 0, 70, 'RE2'), (@F, 'C2', date '2024-05-02', 0, 50, 'RE3')");
+            Model.clsZipFile loZip;
+
+            var loFiles = new SolvoRa.Report.ReportService.MyService().GetFinancialReportName(new FinanceFilterCriteria(),
+                new FinancialGridFilter { StartDate = new DateTime(2024, 4, 1), EndDate = new DateTime(2024, 4, 30) }, false, out loZip);
+
+            Assert.Equal(2, loFiles.Count);
+            DataSet loSet = new DataSet();
+            loSet.ReadXml(loFiles[1]);
+            Assert.Equal("RE2", Assert.Single(loSet.Tables["FinalTxnTbl"].Rows.Cast<DataRow>())["FirmCode"]);   // C2's May receipt is after the period
         }
     }
 }

@@ -15,7 +15,6 @@ namespace SolvoRa.Report.ReportService
 {
     public partial class MyService
     {
-        Model.modUser p_User = null;
         BLL.bllCashSegmentCumulative _bllCashSegmentCumulative = null;
 
         [OperationContract]

@@ -22,7 +22,7 @@ namespace SolvoRa.Report.ReportService
         // The pieces name the session user mUser, mod_User and c4d0ff5ecbfc7bbf79a3dea8615a014f2: one field.
         private Model.modUser mod_User { get { return mUser; } set { mUser = value; } }
         private Model.modUser c4d0ff5ecbfc7bbf79a3dea8615a014f2 { get { return mUser; } set { mUser = value; } }
-        // ... and loggedInUser, _objUser, UserProfile, mParameter, m_objBllLDClassLibrary, loModUser, LdUser, userModel, _loUser, _ouser, u, ReportCompanyInfo, modUser.
+        // ... and loggedInUser, _objUser, UserProfile, mParameter, m_objBllLDClassLibrary, loModUser, LdUser, userModel, _loUser, _ouser, u, ReportCompanyInfo, modUser, p_User.
         private Model.modUser loggedInUser { get { return mUser; } set { mUser = value; } }
         private Model.modUser _objUser { get { return mUser; } set { mUser = value; } }
         private Model.modUser UserProfile { get { return mUser; } set { mUser = value; } }
@@ -36,6 +36,7 @@ namespace SolvoRa.Report.ReportService
         private Model.modUser u { get { return mUser; } set { mUser = value; } }
         private Model.modUser ReportCompanyInfo { get { return mUser; } set { mUser = value; } }
         private Model.modUser modUser { get { return mUser; } set { mUser = value; } }
+        private Model.modUser p_User { get { return mUser; } set { mUser = value; } }
         // The firm logo bytes (set by ExportFinancialReport, read by the mail-merge logo provider) under both names.
         private byte[] firmlogo = null;
         private byte[] c3aa289815a1826144d6b1f8dc90d1a86 { get { return firmlogo; } set { firmlogo = value; } }
