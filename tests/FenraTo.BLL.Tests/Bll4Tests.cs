@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
-using System.Threading.Tasks;
 using BLL;
 using BLL.Report.Helper;
 using Model;
@@ -20,59 +17,14 @@ namespace FenraTo.BLL.Tests
     {
         private static readonly modUser goUser = new modUser { DataString = "LDBO", UserName = "ldbo", Password = "ldbo", FirmNumber = "Q" + (Environment.TickCount % 100000), FinancialYear = "2024-2025" };
 
-        // A one-mail SMTP listener on 127.0.0.1:18925 (appSettings SmtpPort); returns the DATA text.
-        private static Task<string> ReceiveOneMail()
-        {
-            TcpListener loListener = new TcpListener(IPAddress.Loopback, 18925);
-            loListener.Start();
-            return Task.Run(() =>
-            {
-                using (TcpClient loClient = loListener.AcceptTcpClient())
-                using (StreamReader loIn = new StreamReader(loClient.GetStream()))
-                using (StreamWriter loOut = new StreamWriter(loClient.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
-                {
-                    StringBuilder loData = new StringBuilder();
-                    loOut.WriteLine("220 test");
-                    for (string lcLine; (lcLine = loIn.ReadLine()) != null;)
-                    {
-                        if (lcLine.StartsWith("DATA"))
-                        {
-                            loOut.WriteLine("354 go");
-                            for (string d; (d = loIn.ReadLine()) != "."; ) loData.AppendLine(d);
-                            loOut.WriteLine("250 ok");
-                        }
-                        else if (lcLine.StartsWith("QUIT"))
-                        {
-                            loOut.WriteLine("221 bye");
-                            break;
-                        }
-                        else loOut.WriteLine(lcLine.StartsWith("EHLO") ? "250 test" : "250 ok");
-                    }
-                    loListener.Stop();
-                    return loData.ToString();
-                }
-            });
-        }
-
-        // Mail merge letters: templates by serial order; the merged letter is mailed with its file, cc and bcc.
+        // Mail merge letters: templates by serial order (mailing them: FenraTo.Tests, through the mail server run/start-web starts).
         [Fact]
-        public void Letters_by_serial_and_mailed_with_attachment()
+        public void Letters_by_serial()
         {
             BllTests.Exec("insert into ldletter (cfirmnumber, cgroupname, nserial, bletter) values (:f, 'OPENING', 2, :b2), (:f, 'OPENING', 1, :b1), (:f, 'CLOSURE', 1, :b3)",
                 "f", goUser.FirmNumber, "b1", new byte[] { 1 }, "b2", new byte[] { 2 }, "b3", new byte[] { 3 });
             Assert.Equal(new[] { 1, 2 }, new bllAccountOpeningLetter(goUser).getLetters().Select(b => (int)b[0]));
             Assert.Equal(3, new bllSegmentClosure(goUser).getLettersForClosing().Single()[0]);
-
-            string lcFile = Path.Combine(bllBase.getDownloadPath(""), "A01.pdf");
-            File.WriteAllText(lcFile, "letter");
-            Task<string> loMail = ReceiveOneMail();
-            string lcResult = new bllAccountOpeningLetter(goUser).SendAccountEmail(lcFile, "A01", "a01@client.example", "Opening Letter", "", null, "bcc@firm.example", "cc@firm.example", "Welcome");
-            Assert.Equal("99~", lcResult);
-            string lcData = loMail.Result;
-            Assert.Contains("Subject: Opening Letter", lcData);
-            Assert.Contains("cc@firm.example", lcData);
-            Assert.Contains("A01.pdf", lcData);
-            Assert.DoesNotContain("bcc@firm.example", lcData);
         }
 
         // Chunks: clients in chunks of the size given, the other tables keep the chunk's clients' rows.
@@ -159,42 +111,6 @@ namespace FenraTo.BLL.Tests
             string lcText = Encoding.ASCII.GetString(File.ReadAllBytes(bllBase.getDownloadPath("") + lcMerged));
             Assert.Contains("BN-11", lcText);
             Assert.Contains("BN-22", lcText);
-        }
-
-        // Link API: a token for the member code, then the file posted with it; each step reported.
-        [Fact]
-        public void Holding_file_uploaded_with_token()
-        {
-            string lcFile = Path.Combine(bllBase.getDownloadPath(""), "hold.txt");
-            File.WriteAllText(lcFile, "H|1");
-            using (HttpListener loListener = new HttpListener())
-            {
-                loListener.Prefixes.Add("http://127.0.0.1:18932/link/");
-                loListener.Start();
-                string lcAuth = null;
-                Task loServer = Task.Run(() =>
-                {
-                    for (int i = 0; i < 2; i++)
-                    {
-                        HttpListenerContext loCtx = loListener.GetContext();
-                        string lcBody = new StreamReader(loCtx.Request.InputStream).ReadToEnd();
-                        byte[] laAnswer = Encoding.UTF8.GetBytes(loCtx.Request.Url.AbsolutePath.EndsWith("token") ? (lcBody == "membercode=M1" ? "TOK" : "") : "accepted " + lcBody.Contains("H|1"));
-                        if (i == 1) lcAuth = loCtx.Request.Headers["Authorization"];
-                        loCtx.Response.OutputStream.Write(laAnswer, 0, laAnswer.Length);
-                        loCtx.Response.Close();
-                    }
-                });
-                List<string> laSteps = new List<string>();
-                bllBeneficiaryHolding loHolding = new bllBeneficiaryHolding(goUser);
-                loHolding.FileUploadProgress += new bllBeneficiaryHolding.FileUploadStatus(laSteps.Add);
-                string lcMessage;
-                clsZipFile loResult = loHolding.CallLANVELIXApi(lcFile, "M1~###X", out lcMessage, false);
-                loServer.Wait(5000);
-                Assert.Equal("99~accepted True", lcMessage);
-                Assert.Equal("Bearer TOK", lcAuth);
-                Assert.Equal("accepted True", File.ReadAllText(loResult.Path));
-                Assert.Equal("Completed", laSteps.Last());
-            }
         }
     }
 }

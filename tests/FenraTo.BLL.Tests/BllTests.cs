@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.IO.Compression;
-using System.Net;
 using System.Text;
-using System.Threading.Tasks;
 using BLL;
 using Model;
 using Oracle.ManagedDataAccess.Client;
@@ -51,34 +49,6 @@ namespace FenraTo.BLL.Tests
                 Exec("delete from companymaster where firmnumber = :f", "f", goUser.FirmNumber);
                 Exec("delete from tbladsreportimage where cfirmnumber = :f", "f", goUser.FirmNumber);
             }
-        }
-
-        // Reports send the PDF to the client's WhatsApp through the gateway of the setting; a
-        // gateway that is down gives "01~".
-        [Fact]
-        public void Whatsapp_posts_the_pdf_to_the_gateway()
-        {
-            string lcPdf = bllBase.getDownloadPath("", false) + bllBase.getFileName() + ".pdf";
-            File.WriteAllBytes(lcPdf, Encoding.ASCII.GetBytes("%PDF-1.4"));
-            string lcBody = null;
-            using (HttpListener loListener = new HttpListener())
-            {
-                loListener.Prefixes.Add("http://127.0.0.1:18931/wa/");
-                loListener.Start();
-                Task loServer = Task.Run(() =>
-                {
-                    HttpListenerContext loCtx = loListener.GetContext();
-                    lcBody = new StreamReader(loCtx.Request.InputStream).ReadToEnd();
-                    byte[] laOk = Encoding.UTF8.GetBytes("SENT");
-                    loCtx.Response.OutputStream.Write(laOk, 0, laOk.Length);
-                    loCtx.Response.Close();
-                });
-                Assert.Equal("SENT", new bllWhatsapp(goUser).SendwhatsApp1("919800000000", lcPdf, "Ledger", "A01", new DateTime(2024, 4, 1), "pw"));
-                loServer.Wait(5000);
-            }
-            Assert.Contains("mobile=919800000000", lcBody);
-            Assert.Contains("file=" + Convert.ToBase64String(Encoding.ASCII.GetBytes("%PDF-1.4")), WebUtility.UrlDecode(lcBody));
-            Assert.StartsWith("01~", new bllWhatsapp(goUser).SendwhatsApp1("919800000000", lcPdf, "Ledger", "A01", DateTime.Today, "pw"));
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Specialized;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Runtime.Serialization;
 using System.Text;
@@ -12,13 +13,13 @@ using Xunit;
 
 namespace FenraTo.Tests
 {
-    // Starts the web application as run/start-web does (fastcgi-mono-server4 behind nginx on 127.0.0.1), once for all the
-    // calls below, and stops it afterwards.
+    // Starts the web application as run/start-web does (fastcgi-mono-server4 behind nginx on 127.0.0.1, and the mail server and
+    // WhatsApp/link stand-in on Web.config's ports), once for all the calls below, and stops it afterwards.
     public class WebHost : IDisposable
     {
         public const string Url = "http://127.0.0.1:18080/";
 
-        static string Root()
+        internal static string Root()
         {
             string lcDir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(lcDir, "BackOffice.slnx"))) lcDir = Path.GetDirectoryName(lcDir.TrimEnd('/'));
@@ -41,6 +42,7 @@ namespace FenraTo.Tests
     public class WebHostTests : IClassFixture<WebHost>
     {
         const string cFirm = "T2WEB";
+        static readonly Model.modUser goUser = new Model.modUser { UserName = "ldbo", Password = "ldbo", DataString = "LD", FirmNumber = cFirm, FinancialYear = "2024-25" };
 
         static void Exec(string tcSql)
         {
@@ -124,23 +126,88 @@ namespace FenraTo.Tests
             Assert.Contains("Data Export failed.ORA-01017", loClient.DownloadString(WebHost.Url + "WebForm1.aspx"));
         }
 
-        // SchedulerCheck posts the option of its list; ClientScanUploadResp writes the rows of the query given in CDSLFirmNo as CSV,
-        // a value holding a comma in quotes. The post carries the form state of a GET first.
+        // SchedulerCheck posts the option of its list, with the form state of a GET first.
+        static string SchedulerCheck(string tcOption, string tcCDSLFirmNo)
+        {
+            var loClient = new WebClient();
+            string lcPage = loClient.DownloadString(WebHost.Url + "SchedulerCheck.aspx");
+            var loForm = new NameValueCollection { { "OptName", tcOption }, { "Username", "ldbo" }, { "Password", "ldbo" },
+                { "Datastr", "LD" }, { "Firmnumber", cFirm }, { "Finyear", "2024-25" }, { "Submit", "Submit" }, { "CDSLFirmNo", tcCDSLFirmNo } };
+            foreach (string lcField in new[] { "__VIEWSTATE", "__EVENTVALIDATION" })
+                loForm[lcField] = WebUtility.HtmlDecode(Regex.Match(lcPage, "id=\"" + lcField + "\" value=\"([^\"]*)\"").Groups[1].Value);
+            return Encoding.UTF8.GetString(loClient.UploadValues(WebHost.Url + "SchedulerCheck.aspx", loForm));
+        }
+
+        // Where the mail server and the WhatsApp/link stand-in of run/start-web keep what they receive (.run/002: mail/new, whatsapp,
+        // link). The jobs run in this process, whose App.config names Web.config's mail, WhatsApp and link settings.
+        static string Kept(string tcPath)
+        {
+            return Path.Combine(WebHost.Root(), ".run/002", tcPath);
+        }
+
+        // ClientScanUploadResp writes the rows of the query given in CDSLFirmNo as CSV, a value holding a comma in quotes.
         [Fact]
         public void SchedulerCheck_ClientScanUploadResp_writes_the_rows_as_csv()
         {
             Trades();
-            var loClient = new WebClient();
-            string lcPage = loClient.DownloadString(WebHost.Url + "SchedulerCheck.aspx");
-            var loForm = new NameValueCollection { { "OptName", "ClientScanUploadResp" }, { "Username", "ldbo" }, { "Password", "ldbo" },
-                { "Datastr", "LD" }, { "Firmnumber", cFirm }, { "Finyear", "2024-25" }, { "Submit", "Submit" },
-                { "CDSLFirmNo", "select oowncode, compcode || ',' || buysell, quantity from sauda where firmnumber = '" + cFirm + "' order by oowncode" } };
-            foreach (string lcField in new[] { "__VIEWSTATE", "__EVENTVALIDATION" })
-                loForm[lcField] = WebUtility.HtmlDecode(Regex.Match(lcPage, "id=\"" + lcField + "\" value=\"([^\"]*)\"").Groups[1].Value);
-
-            string lcReply = Encoding.UTF8.GetString(loClient.UploadValues(WebHost.Url + "SchedulerCheck.aspx", loForm));
+            string lcReply = SchedulerCheck("ClientScanUploadResp", "select oowncode, compcode || ',' || buysell, quantity from sauda where firmnumber = '" + cFirm + "' order by oowncode");
 
             Assert.Contains("C1,\"INFY,B\",5\nC3,\"TCS,S\",1\n", lcReply);
+        }
+
+        // GetConfig answers the link API's token of its member code; the holding upload (bllBeneficiaryHolding.CallLANVELIXApi)
+        // is refused without a token (no member code) and kept with one, its receipt naming the file and its size; each step reported.
+        [Fact]
+        public void SchedulerCheck_GetConfig_gives_the_token_an_upload_needs()
+        {
+            Assert.Matches("^[0-9a-f]{32}<html>", SchedulerCheck("GetConfig", ""));
+            string lcName = "hold" + Environment.TickCount + ".txt";
+            File.WriteAllText(BLL.bllBase.getDownloadPath("") + lcName, "H|1\nH|2\n");
+            string lcMessage;
+
+            new BLL.bllBeneficiaryHolding(goUser).CallLANVELIXApi(BLL.bllBase.getDownloadPath("") + lcName, "~###X", out lcMessage, false);
+            Assert.Equal("01~The remote server returned an error: (401) Unauthorized.", lcMessage);
+            var laSteps = new System.Collections.Generic.List<string>();
+            var loHolding = new BLL.bllBeneficiaryHolding(goUser);
+            loHolding.FileUploadProgress += laSteps.Add;
+            Model.clsZipFile loResult = loHolding.CallLANVELIXApi(BLL.bllBase.getDownloadPath("") + lcName, "CUSTOMERAPIDOWNLOADCOMPLAINTREPORT~###X", out lcMessage, false);
+
+            Assert.Equal("99~received " + lcName + " 8 bytes", lcMessage);
+            Assert.Equal("received " + lcName + " 8 bytes", File.ReadAllText(loResult.Path));
+            Assert.Equal("H|1\nH|2\n", File.ReadAllText(Kept("link/" + lcName)));
+            Assert.Equal(new[] { "Token", "Upload " + lcName, "Completed" }, laSteps);
+        }
+
+        // A letter mailed with its file (bllAccountOpeningLetter.SendAccountEmail): the mail server keeps it with the file, sent to
+        // the client, cc and bcc (its X-RcptTo), the bcc in no header.
+        [Fact]
+        public void Letter_mailed_with_its_file_is_kept_by_the_mail_server()
+        {
+            string lcSubject = "Opening Letter " + Environment.TickCount;
+            File.WriteAllText(BLL.bllBase.getDownloadPath("") + "A01.pdf", "letter");
+
+            Assert.Equal("99~", new BLL.bllAccountOpeningLetter(goUser).SendAccountEmail(BLL.bllBase.getDownloadPath("") + "A01.pdf", "A01", "a01@client.example", lcSubject, "", null, "bcc@firm.example", "cc@firm.example", "Welcome"));
+
+            string lcMail = Directory.GetFiles(Kept("mail/new")).Select(File.ReadAllText).Single(t => t.Contains("Subject: " + lcSubject));
+            Assert.Contains("X-RcptTo: a01@client.example, cc@firm.example, bcc@firm.example", lcMail);
+            Assert.Contains("filename=A01.pdf", lcMail);
+            Assert.Contains(Convert.ToBase64String(Encoding.ASCII.GetBytes("letter")), lcMail);
+            Assert.DoesNotContain("Bcc:", lcMail);
+        }
+
+        // A report sent to the client's WhatsApp (bllWhatsapp.SendwhatsApp1): the gateway keeps the post as it came, number,
+        // report and file, and answers where.
+        [Fact]
+        public void Whatsapp_send_is_kept_by_the_gateway()
+        {
+            string lcPdf = BLL.bllBase.getDownloadPath("") + "W" + Environment.TickCount + ".pdf";
+            File.WriteAllBytes(lcPdf, Encoding.ASCII.GetBytes("%PDF-1.4"));
+
+            string lcKept = new BLL.bllWhatsapp(goUser).SendwhatsApp1("919800000000", lcPdf, "Ledger", "A01", new DateTime(2024, 4, 1), "pw");
+
+            string lcPost = WebUtility.UrlDecode(File.ReadAllText(Kept(lcKept)));
+            Assert.Contains("mobile=919800000000&report=Ledger", lcPost);
+            Assert.Contains("filename=" + Path.GetFileName(lcPdf) + "&file=" + Convert.ToBase64String(Encoding.ASCII.GetBytes("%PDF-1.4")), lcPost);
         }
     }
 }
