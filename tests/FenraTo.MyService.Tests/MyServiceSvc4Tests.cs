@@ -60,5 +60,26 @@ namespace FenraTo.MyService.Tests
             Assert.Equal(1, loTable.Rows.Count);                       // TCS is delivered in full
             Assert.Equal(6m, Convert.ToDecimal(loTable.Rows[0]["NSHORTQTY"]));
         }
+
+        // Probable shortage: the service writes the settlement's shortages where ProbableShortageReport reads them
+        // (LogFIle/<name>.XML); the report, given that name and the criteria, takes each client's row.
+        [Fact]
+        public void Probable_shortage_report_reads_the_file_the_service_writes()
+        {
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldbenstock where firmnumber = @F");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, exchcode, compcode, vallan, buysell, quantity) values (@F, 'C1', 'NSE', 'INFY', 7, 'S', 10), (@F, 'C2', 'NSE', 'TCS', 7, 'S', 5)");
+            MyServiceTests.Exec("insert into ldbenstock (firmnumber, oowncode, compcode, quantity) values (@F, 'C1', 'INFY', 4)");
+            var loEntity = new Model.ShortageDeliveryEntity { ExchangeCode = "NSE", Settlement = 7, TransactionDate = new DateTime(2024, 4, 5), TransferDt = new DateTime(2024, 4, 5), PayoutDt = new DateTime(2024, 4, 8) };
+
+            string lcName = new SolvoRa.Report.ReportService.MyService().GetProbableShortageReport(loEntity);
+            var loReport = new FenraTo.Web.Reports.ProbableShortageReport();
+            loReport.Parameters["fileName"].Value = lcName;
+            loReport.Parameters["xfrEntity"].Value = Convert.ToBase64String(Serialization.Server.Serialize(loEntity));
+            loReport.ExportToPdf(BLL.bllBase.getDownloadPath("") + lcName + ".pdf");
+
+            var loRows = (List<Model.ProbableShortageDeliveryGrid>)loReport.DataSource;
+            Assert.Equal(new[] { "C1 INFY 6", "C2 TCS 5" }, loRows.ConvertAll(r => r.CCLIENTCODE + " " + r.CSCRIPCODE + " " + r.NSHORTQTY));
+        }
     }
 }

@@ -9,7 +9,7 @@ namespace BLL
         /// <summary>Written from its caller (MyService.4.svc GetShortageReportName, "new report replace"): the shortage in
         /// delivery of the settlement: per client and scrip the quantity sold net of purchases in the settlement (sauda) less
         /// the quantity the client delivered (demat.recqty); rows with a shortage only. The rows are written with their schema
-        /// as an XML file in the download folder, as GetProbableShortageReport writes its file; returns the file name.</summary>
+        /// as an XML file in the download folder; returns the file name.</summary>
         public string getShortageDeliveryRpt(int tnAngle, int tnExchangeGroup, string tcMainString, string tcSubString, string tcOption, int tnAccessFrom, string tcTransactionType, string tcExchange, string tcBookType, int tnSettlement,
             string tcNodelFilter, string tcPhysicalFilter, string tcDematFilter, string tcSettlementFilter, string tcClientFilter, string tcProductfilter, string tdMarketdate, ShortageDeliveryEntity toShortage)
         {

@@ -1458,6 +1458,8 @@ namespace FenraTo.Web.Reports
             ((System.ComponentModel.ISupportInitialize)(this.tableHeader)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
+            // The run-date and run-time labels ShowUserSettings shows or hides are declared but created in no designer half.
+            SolvoRa.Report.Report.MainReport.ReportDesignerGaps.CreateDeclared(this);
 
         }
 

@@ -21,8 +21,8 @@ namespace SolvoRa.Report.ReportService
         {
 
             // A GUID file name keeps concurrent requests from overwriting each other. Only the
-            // bare name is returned, so the caller has to resolve it against the download folder.
-            string FileName = string.Format(@"DRaw_{0}.xml", Guid.NewGuid());
+            // bare name is returned: ProbableShortageReport reads LogFIle\<fileName>.XML.
+            string FileName = string.Format(@"DRaw_{0}", Guid.NewGuid());
             DataTable objDataTable = new DataTable();
             objDataTable = new BLL.bllShortageDelivery(c4d0ff5ecbfc7bbf79a3dea8615a014f2).getProbableShortageRpt(objShortageDeliveryEntity, 1);
             objDataTable.TableName = "dtReportData";
@@ -37,12 +37,10 @@ namespace SolvoRa.Report.ReportService
             else if (objShortageDeliveryEntity.OrderBy == "SETT_NO")
                 objDataTable.DefaultView.Sort = "SETT_NO,Delivery_Date";
 
-            // The DownloadPath app setting is a format string, and the BLL download path is
-            // substituted into it as {0}.
-            string xmlReport = string.Format(System.Configuration.ConfigurationManager.AppSettings.GetValues("DownloadPath")[0], BLL.bllBase.getDownloadPath(""));
+            string xmlReport = string.Format(@"{0}LogFIle", AppDomain.CurrentDomain.BaseDirectory);
             // The schema is written along with the data so the file can be read back into a typed
             // DataTable.
-            objDataTable.WriteXml(xmlReport + @"\" + FileName, XmlWriteMode.WriteSchema);
+            objDataTable.WriteXml(xmlReport + @"\" + FileName + ".XML", XmlWriteMode.WriteSchema);
 
 
             return FileName;
