@@ -213,6 +213,27 @@ namespace FenraTo.Duplex.Tests
             Assert.Contains("Policy of " + goUser.FirmNumber + "S2: TQ**", File.ReadAllText(Download(loStatus[1].FileName)));
         }
 
+        // Notional P/L statements for mail: one PDF per client of the data file, written into the download folder and copied to
+        // the customer's download location (DownloadLocation, a folder of its own), each announced as a success.
+        [Fact]
+        public void NotinalPLEmail_copies_each_clients_pdf_to_the_download_location()
+        {
+            System.Data.DataTable ldtRows = new System.Data.DataTable("NotionalPL");
+            ldtRows.Columns.Add("Client No");
+            ldtRows.Columns.Add("Scrip");
+            ldtRows.Rows.Add(goUser.FirmNumber + "L1", "INFY");
+            ldtRows.Rows.Add(goUser.FirmNumber + "L1", "TCS");
+            ldtRows.Rows.Add(goUser.FirmNumber + "L2", "WIPRO");
+            ldtRows.WriteXml(Download(goUser.FirmNumber + "notional.xml"), System.Data.XmlWriteMode.WriteSchema);
+
+            List<ReportStatus> loStatus = Statuses(Call(s => s.getNotinalPLEmail(new NotionalPrfLossFilterCriteria { FileName = Download(goUser.FirmNumber + "notional.xml"), TransactionDate = new DateTime(2024, 6, 5) })).Single());
+
+            Assert.Equal(new[] { goUser.FirmNumber + "L1", goUser.FirmNumber + "L2" }, loStatus.Select(x => x.ClientID));
+            Assert.Equal(new[] { "Success", "Success" }, loStatus.Select(x => x.Status));
+            foreach (ReportStatus loOne in loStatus)
+                Assert.Equal(File.ReadAllBytes(loOne.FileLocation), File.ReadAllBytes(moHost.WebRoot + "/DownloadLocation/" + Path.GetFileName(loOne.FileLocation)));
+        }
+
         // NBFC ledger stock statements: one PDF per client of the data file with that client's stock rows, announced.
         [Fact]
         public void NBFCLedgerStock_announces_one_statement_per_client()

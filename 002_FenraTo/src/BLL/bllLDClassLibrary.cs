@@ -81,10 +81,14 @@ namespace BLL
             return laLogo != null && laLogo.Length > 0 ? new MemoryStream(laLogo) : null;
         }
 
-        /// <summary>The folder where the firm's files are written for download.</summary>
+        /// <summary>The customer's download location, where the jobs copy the files they write into the download folder:
+        /// appSettings DownloadLocation (per firm FIRM_DownloadLocation), else "DownloadLocation" under the site; ends with a separator.</summary>
         public string DownloadLocation()
         {
-            return getDownloadPath("", false);
+            string lcPath = WebConfigVal(moUser, "DownloadLocation");
+            if (string.IsNullOrWhiteSpace(lcPath)) lcPath = "DownloadLocation";
+            if (!Path.IsPathRooted(lcPath)) lcPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, lcPath);
+            return lcPath.EndsWith(Path.DirectorySeparatorChar.ToString()) ? lcPath : lcPath + Path.DirectorySeparatorChar;
         }
 
         /// <summary>Records the use of an option (screen, search, action) in the option history.</summary>
