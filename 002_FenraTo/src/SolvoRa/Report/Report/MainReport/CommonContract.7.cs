@@ -13,10 +13,9 @@ namespace SolvoRa.Report.Report.MainReport
                 contractParametersFileName.Value = Convert.ToString(Parameters["FileParameter"].Value);
         }
 
-        /// <summary>Binds the loaded client rows and prints the contract notes (one PDF a client).</summary>
+        /// <summary>Prints the loaded client rows' contract notes (one PDF a client).</summary>
         private void CommonParameterBinding()
         {
-            cf9c2ba9951cd83287ab3340bd25bf6f0 = lstInfo;
             Detail_BeforePrint();
         }
 

@@ -35,7 +35,9 @@ namespace SolvoRa.Report.Report.MainReport
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32;
         private string Usage;
         private bool contractTp;
-        private List<CpmmonContractEntity> lstInfo;
+        // One more name of the contract rows: AttachDatasource and GenerateSinglePDF load lstInfo, the pieces that print read
+        // cf9c2ba9951cd83287ab3340bd25bf6f0 (CommonContract_GALVINIA's GenerateSinglePDF uses the one name for both).
+        private List<CpmmonContractEntity> lstInfo { get { return cf9c2ba9951cd83287ab3340bd25bf6f0; } set { cf9c2ba9951cd83287ab3340bd25bf6f0 = value; } }
         private List<string> pdfPathes = new List<string>();
         private List<string> lstFileNames = new List<string>();
         private SummaryHelper tmpSummaryHelper = new SummaryHelper();
@@ -381,6 +383,7 @@ namespace SolvoRa.Report.Report.MainReport
             ReportDesignerGaps.AddParameters(this, 0, "PerformanceUnit", "UseAdjustmentItems", "AdditionalItem", "Branch_GST", "cmbsegment", "Report", "Language",
                 "OnlyD", "MailType", "clientCount");
             ReportDesignerGaps.AddParameters(this, false, "PrintToPdf", "PrintToPrinter");
+            ReportDesignerGaps.AddEntirePdfParameters(this);
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.TopMargin, this.ReportHeader, this.GroupHeader1, this.Detail, this.ReportFooter, this.BottomMargin, this.groupFooter, this.groupFooterMaster });
             this.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.CommonContract_BeforePrint);
         }
