@@ -6,11 +6,12 @@ namespace SolvoRa.Report.Report.MainReport
     // Members of CommonContract its other pieces call and no piece holds.
     public partial class CommonContract
     {
-        /// <summary>Takes the client data file the caller set when no contract-parameters file is named.</summary>
+        /// <summary>Takes the client data file the caller set when no contract-parameters file is named (the duplex service's
+        /// GenerateFolderNumber names it FILECLASSCODE, with IsClassCode set).</summary>
         private void CommonDataSet()
         {
             if (string.IsNullOrWhiteSpace(Convert.ToString(contractParametersFileName.Value)))
-                contractParametersFileName.Value = Convert.ToString(Parameters["FileParameter"].Value);
+                contractParametersFileName.Value = Convert.ToString(Parameters[(bool)Parameters["IsClassCode"].Value ? "FILECLASSCODE" : "FileParameter"].Value);
         }
 
         /// <summary>Prints the loaded client rows' contract notes (one PDF a client).</summary>

@@ -384,6 +384,8 @@ namespace SolvoRa.Report.Report.MainReport
                 "OnlyD", "MailType", "clientCount");
             ReportDesignerGaps.AddParameters(this, false, "PrintToPdf", "PrintToPrinter");
             ReportDesignerGaps.AddEntirePdfParameters(this);
+            ReportDesignerGaps.AddParameters(this, "", "LD_DB", "FILECLASSCODE", "VersionNo", "FromDate", "FILETYPE1", "CurrentDateTime", "Attachmentpath", "Userid");
+            ReportDesignerGaps.AddParameters(this, false, "IsClassCode", "IsMasterDelae", "PDFBackGroud", "IsPageNoVisible");
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.TopMargin, this.ReportHeader, this.GroupHeader1, this.Detail, this.ReportFooter, this.BottomMargin, this.groupFooter, this.groupFooterMaster });
             this.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.CommonContract_BeforePrint);
         }

@@ -99,12 +99,15 @@ namespace SolvoRa.Report.Report.MainReport
         private void InitializeComponent()
         {
             this.c199696b9f58217cf91eaef377a8b7ca2 = new Parameter { Name = "c199696b9f58217cf91eaef377a8b7ca2", Value = false };
+            this.c1e85d6bfa52fcc59cf60d1105cc7ef89 = new Parameter { Name = "c1e85d6bfa52fcc59cf60d1105cc7ef89", Value = false };
 
             ReportDesignerGaps.CreateDeclared(this);
             ReportDesignerGaps.Place(this, this.detail, this.reportFooter);
             ReportDesignerGaps.AddEntirePdfParameters(this);
             ReportDesignerGaps.AddParameters(this, 0, "BranchId", "IsGST", "Type", "param_CompanyCode", "pc_clientcode", "pi_ReportSource", "trtype");
             ReportDesignerGaps.AddParameters(this, "", "cliName", "p_FirmNumber");
+            ReportDesignerGaps.AddParameters(this, "", "LD_DB", "FILECLASSCODE", "VersionNo", "FromDate", "FILETYPE1", "CurrentDateTime", "Attachmentpath", "Userid");
+            ReportDesignerGaps.AddParameters(this, false, "IsClassCode", "IsMasterDelae", "PDFBackGroud", "IsPageNoVisible");
             InitializeGaps();
             this.Bands.AddRange(new Band[] { this.gapsGroupHeader, this.detail, this.reportFooter, this.topMargin, this.bottomMargin, this.pageFooter });
         }
@@ -131,7 +134,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// <summary>Joins the hidden routines to the ones below and creates the signature picture.</summary>
         private void InitializeGaps()
         {
-            this.c9fc3cdaab6d4cd61285c667a552e9fe7 = this.BindContracts;
+            this.c9fc3cdaab6d4cd61285c667a552e9fe7 = this.GetReportTokenBinding;
             this.cd36f9955d94a850df718f448e471bc37 = this.PrepareLayout;
             this.Parameters.Add(new Parameter { Name = eParam.pramScheduledGen.ToString(), Value = 0 });
             this.Parameters.Add(new Parameter { Name = eParam.pramSelvotecPath.ToString(), Value = "" });
@@ -140,16 +143,13 @@ namespace SolvoRa.Report.Report.MainReport
             this.gapsGroupHeader.GroupFields.Add(new GroupField("TradingCode"));
         }
 
-        /// <summary>Binds the contract rows AttachDatasource read to the report.</summary>
-        private void BindContracts()
-        {
-            DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
-        }
-
-        /// <summary>Starts a note afresh: the running round-off of the previous note is cleared.</summary>
+        /// <summary>Starts a note afresh: the running round-off of the previous note is cleared, and the client data file is the
+        /// one the caller names FILECLASSCODE when it sets IsClassCode (the duplex service's GenerateFolderNumber).</summary>
         private void PrepareLayout()
         {
             ca0809c0835f33006ef3ba30dd1c7c233 = 0;
+            if ((bool)Parameters["IsClassCode"].Value)
+                cc7f51ebc3dcf2afecd295e8ffd02a326.Value = Parameters["FILECLASSCODE"].Value;
         }
 
         /// <summary>The signature of the client group (C or ZALVITRO): its picture in the PDF image folder.</summary>
