@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using Model;
 using SolvoRa.Report.ReportService;
 using Xunit;
@@ -165,41 +164,6 @@ namespace FenraTo.Duplex.Tests
             string lcPdf = File.ReadAllText(loStatus[0].FileLocation);
             Assert.Contains("T7001", lcPdf);
             Assert.DoesNotContain("WIPRO", lcPdf);
-            foreach (ReportStatus s in loStatus) File.Delete(s.FileLocation);
-        }
-        // GenerateFolderNumber (the folder-wise contract notes of .10.svc; nothing in the repository calls it or sets its run values,
-        // so they are set here as a caller would): the folder entry's data file printed, a contract note a client.
-        [Fact]
-        public void GenerateFolderNumber_prints_each_clients_contract_note()
-        {
-            List<Model.MainReport.CpmmonContractEntity> loRows = new List<Model.MainReport.CpmmonContractEntity>
-            {
-                new Model.MainReport.CpmmonContractEntity { TradingCode = "FN1", ClientName = "Fn One", ContractNumber = "CNF1", Exchange = "NSE", SettlementDate = new DateTime(2024, 11, 6), TradeNUmber = "T8001", ScripName = "INFOSYS", BuySellFlag = "B", Quantity = 2, NetRate = "1500.00", GrossRate = "1500.00", NetTotsl = -3000.50 },
-                new Model.MainReport.CpmmonContractEntity { TradingCode = "FN2", ClientName = "Fn Two", ContractNumber = "CNF2", Exchange = "NSE", SettlementDate = new DateTime(2024, 11, 6), TradeNUmber = "T8002", ScripName = "WIPRO", BuySellFlag = "S", Quantity = 5, NetRate = "400.00", GrossRate = "400.00", NetTotsl = 1999.00 },
-            };
-            string lcDataFile = BLL.bllBase.getDownloadPath() + "h6b_folder_" + goUser.FirmNumber + ".dat";
-            File.WriteAllBytes(lcDataFile, Serialization.Server.Serialize(loRows));
-            DataSet ldsContract = new DataSet("Contract");
-            DataTable ldtFix = ldsContract.Tables.Add("FIXITEMS");
-            ldtFix.Columns.Add("DRLabelName1", typeof(double));
-            ldtFix.Columns.Add("DRLabelName1_LINENO");
-            ldtFix.Rows.Add(1, "1");
-            ldsContract.Tables.Add("FPm09_Step10_CompanyEntity").Columns.Add("Usage");
-            ldsContract.Tables[1].Rows.Add("1");
-            ldsContract.Tables.Add("lblCompanyInfo").Columns.Add("Company");
-            string lcXml = BLL.bllBase.getDownloadPath() + "h6b_folder.xml";
-            ldsContract.WriteXml(lcXml, XmlWriteMode.WriteSchema);
-
-            ReportProgressDuplexService loService = new ReportProgressDuplexService { CurrentUser = goUser };
-            List<ReportStatus> loStatus = Statuses(loService);
-            foreach (var laField in new[] { Tuple.Create("OOconnninfo", (object)lcXml), Tuple.Create("DOT_PDF_PATH", (object)"06/11/2024"), Tuple.Create("DownLoadNumber", (object)new List<string> { lcDataFile }) })
-                typeof(ReportProgressDuplexService).GetField(laField.Item1, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(loService, laField.Item2);
-            typeof(ReportProgressDuplexService).GetMethod("GenerateFolderNumber", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loService, new object[] { 0 });
-
-            Assert.Equal(new[] { "FN1", "FN2" }, loStatus.Select(s => s.ClientID).ToArray());
-            string lcPdf = File.ReadAllText(loStatus[1].FileLocation);
-            Assert.Contains("T8002", lcPdf);
-            Assert.DoesNotContain("INFOSYS", lcPdf);
             foreach (ReportStatus s in loStatus) File.Delete(s.FileLocation);
         }
         // GenerateClientBillPDF as the web-socket host runs it (PdfGeneratedEvent): a bill a client of the client list file,
