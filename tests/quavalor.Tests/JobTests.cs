@@ -66,6 +66,22 @@ namespace quavalor.Tests
         }
 
         [Fact]
+        public void Payrequestreinitialize_without_requests_clears_the_firms_pending_payment_journal()
+        {
+            QuavalorTests.Exec("delete from customization_gljou where firm_number = 'Q8J'", "delete from uni_gljournal where firm_number in ('Q8J', 'Q8K')",
+                 "insert into customization_gljou (firm_number, gljournal_id, financial_year, jsw_type, user_level, ref_table_name) values ('Q8J', 'G1', 2024, 'pyt', '1', 'UNI_PAYMENTREQUEST')",
+                 "insert into uni_gljournal (jsw_type, firm_number, glcode) values ('pyt', 'Q8J', 'cporequestingroup'), ('pyt', 'Q8J', 'cporeceipt'), ('pyt', 'Q8K', 'cporequestingroup')");
+            var loNorequests = new DataTable("row");
+            loNorequests.Columns.Add("UNI_ACCOUNT");
+            loNorequests.Columns.Add("PAYREQUESTAMT");
+            string lcFile = Path.Combine(Path.GetTempPath(), "quavalor" + Guid.NewGuid().ToString("N") + ".xml");
+            loNorequests.WriteXml(lcFile, XmlWriteMode.WriteSchema);
+            Assert.True(new dalderia().Payrequestreinitialize(Open("Q8J"), lcFile));
+            Assert.Equal(0m, Scalar("select count(*) from uni_gljournal where firm_number = 'Q8J' and glcode = 'cporequestingroup'"));
+            Assert.Equal(2m, Scalar("select count(*) from uni_gljournal where firm_number in ('Q8J', 'Q8K')"));
+        }
+
+        [Fact]
         public void getNorkom_lists_the_premises_with_their_branch_or_the_default_one()
         {
             QuavalorTests.Exec("delete from psparam where pspareg = 'Q09'", "delete from psparam_gestbrangrp where psparka in ('DEFAULT', 'NULL', 'QK1')", "delete from plphon where onoma like 'Q9%'",
