@@ -73,3 +73,23 @@ ALTER TABLE ledger ADD COLUMN IF NOT EXISTS oowncode varchar(20), ADD COLUMN IF 
 ALTER TABLE sauda ADD COLUMN IF NOT EXISTS oowncode varchar(20), ADD COLUMN IF NOT EXISTS dtoftran date, ADD COLUMN IF NOT EXISTS exchcode varchar(10), ADD COLUMN IF NOT EXISTS compcode varchar(20), ADD COLUMN IF NOT EXISTS buysell varchar(2), ADD COLUMN IF NOT EXISTS quantity numeric, ADD COLUMN IF NOT EXISTS final_rat1 numeric, ADD COLUMN IF NOT EXISTS vallan varchar(20), ADD COLUMN IF NOT EXISTS cgroupcode varchar(10), ADD COLUMN IF NOT EXISTS nbrokerage numeric;
 ALTER TABLE ldfibs ADD COLUMN IF NOT EXISTS oowncode varchar(20), ADD COLUMN IF NOT EXISTS fibsacct varchar(100), ADD COLUMN IF NOT EXISTS emailid varchar(100), ADD COLUMN IF NOT EXISTS cpanno varchar(10), ADD COLUMN IF NOT EXISTS cbranchcode varchar(10), ADD COLUMN IF NOT EXISTS csubbrokercode varchar(20), ADD COLUMN IF NOT EXISTS nportfolio numeric, ADD COLUMN IF NOT EXISTS cdigital varchar(1), ADD COLUMN IF NOT EXISTS ntradingclient numeric, ADD COLUMN IF NOT EXISTS cwhatsapp varchar(1), ADD COLUMN IF NOT EXISTS cmail varchar(1), ADD COLUMN IF NOT EXISTS cmobile varchar(20);
 ALTER TABLE ldclientmargin ADD COLUMN IF NOT EXISTS nmarginavailable numeric;
+-- Company headings of the mobile service's CDSL/NSDL statements (ClsLDMobClient.generateCDSLReportsPDF, GenerateSELVOTECReportsPDF)
+CREATE TABLE IF NOT EXISTS tblcompanyhimalaya (firmnumber numeric);
+ALTER TABLE tblcompanyhimalaya ADD COLUMN IF NOT EXISTS companyname varchar(200), ADD COLUMN IF NOT EXISTS address1 varchar(200), ADD COLUMN IF NOT EXISTS address2 varchar(200), ADD COLUMN IF NOT EXISTS address3 varchar(200),
+  ADD COLUMN IF NOT EXISTS correspondenceaddress1 varchar(200), ADD COLUMN IF NOT EXISTS correspondenceaddress2 varchar(200), ADD COLUMN IF NOT EXISTS correspondenceaddress3 varchar(200),
+  ADD COLUMN IF NOT EXISTS complianceofficeremailid varchar(100), ADD COLUMN IF NOT EXISTS begindate varchar(4), ADD COLUMN IF NOT EXISTS enddate varchar(4);
+-- LDMirorelService.AutoContractGeneration: the GST flag of the commodity contracts
+CREATE TABLE IF NOT EXISTS ddcontrol (nrecno numeric);
+ALTER TABLE ddcontrol ADD COLUMN IF NOT EXISTS cvalue2 varchar(100);
+-- The mobile service's headings: getGlobalReport (a_clientmaster), getNotionalProfitLoss's client (clientmaster), getTransactionReport (firmmast)
+CREATE TABLE IF NOT EXISTS a_clientmaster (companycode varchar(20));
+ALTER TABLE a_clientmaster ADD COLUMN IF NOT EXISTS companyname varchar(200), ADD COLUMN IF NOT EXISTS address1 varchar(200), ADD COLUMN IF NOT EXISTS address2 varchar(200), ADD COLUMN IF NOT EXISTS tradingflag numeric;
+CREATE TABLE IF NOT EXISTS clientmaster (firmnumber varchar(20));
+ALTER TABLE clientmaster ADD COLUMN IF NOT EXISTS clientcode varchar(20), ADD COLUMN IF NOT EXISTS firmname varchar(200), ADD COLUMN IF NOT EXISTS term varchar(20), ADD COLUMN IF NOT EXISTS branch varchar(20), ADD COLUMN IF NOT EXISTS displayfirmname varchar(200);
+CREATE TABLE IF NOT EXISTS firmmast (firmnumber numeric);
+ALTER TABLE firmmast ADD COLUMN IF NOT EXISTS orgname varchar(200), ADD COLUMN IF NOT EXISTS address1 varchar(200), ADD COLUMN IF NOT EXISTS address2 varchar(200), ADD COLUMN IF NOT EXISTS finyear varchar(20);
+-- MyService.getCDSLHoldingPDF and getGalbeNixForm10DBPDF: the company heading (s_company) and the form's CDSL client (m_clientcdslmaster)
+CREATE TABLE IF NOT EXISTS s_company (nfirmno numeric);
+ALTER TABLE s_company ADD COLUMN IF NOT EXISTS ccompanyname varchar(200), ADD COLUMN IF NOT EXISTS caddress1 varchar(200), ADD COLUMN IF NOT EXISTS caddress2 varchar(200);
+CREATE TABLE IF NOT EXISTS m_clientcdslmaster (nfirmno numeric);
+ALTER TABLE m_clientcdslmaster ADD COLUMN IF NOT EXISTS ccltcode varchar(20), ADD COLUMN IF NOT EXISTS ccltname varchar(200), ADD COLUMN IF NOT EXISTS cdpcode varchar(10);

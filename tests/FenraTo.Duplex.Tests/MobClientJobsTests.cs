@@ -68,6 +68,42 @@ namespace FenraTo.Duplex.Tests
             Assert.Contains("(IN300)", lcPdf);
         }
 
+        // CDSL client ledger (getCDSLReportPDF, option "ClientLedgerPdf"): the BO account's vouchers under the company name of the
+        // firm's tblcompanyhimalaya row (the look-up compares the firm number unquoted: a numeric firm).
+        [Fact]
+        public void CdslClientLedger_prints_the_firms_company_name()
+        {
+            int lnFirm = 78000 + Environment.TickCount % 1000;
+            DuplexServiceTests.Exec("delete from tblcompanyhimalaya where firmnumber in (:a, :b)", "a", lnFirm, "b", lnFirm + 1);
+            DuplexServiceTests.Exec("insert into tblcompanyhimalaya (firmnumber, companyname) values (:a, 'Himalaya Depository Co'), (:b, 'Other Firm Co')", "a", lnFirm, "b", lnFirm + 1);
+            DuplexServiceTests.Exec("delete from tbldpledger where nfirmnumber = :d", "d", lnFirm);
+            DuplexServiceTests.Exec("insert into tbldpledger (nfirmnumber, cclientboid, dvoucherdate, cvoucherno, cnarration, ndebit, ncredit) values (:d, 'BOL01', :dt, 'V1', 'AMC', 50, 0)",
+                "d", lnFirm, "dt", new DateTime(2024, 5, 2));
+
+            string lcResult = new LDMobClientService().getCDSLReportPDF(Encrypt("L01"), "BOL01", "01-05-2024", "31-05-2024", Encrypt("ldbo"), "ldbo", "LDBO", lnFirm.ToString(), "2024-2025", "", lnFirm, "CDSLLEDGER", "ClientLedgerPdf");
+
+            Assert.Equal("File¿Documents/L01_ClientLedger.pdf", lcResult);
+            string lcPdf = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "L01_ClientLedger.pdf"));
+            Assert.Contains("Himalaya Depository Co", lcPdf);
+            Assert.DoesNotContain("Other Firm Co", lcPdf);
+        }
+
+        // Notional profit and loss (getNotionalProfitLoss): the client's name, terminal and branch come from its clientmaster row.
+        [Fact]
+        public void NotionalProfitLoss_names_the_client_from_the_client_master()
+        {
+            DuplexServiceTests.Exec("insert into clientmaster (firmnumber, clientcode, firmname, term, branch) values (:f, 'NP1', 'Notional One', 'T01', 'B01'), (:f, 'NP2', 'Notional Two', 'T02', 'B02')", "f", gcFirm);
+            string lcName = null, lcTerminal = null, lcBranch = null, lcCompany, lcError;
+            MemoryStream loLogo;
+
+            new LDMobClientService().getNotionalProfitLoss(1, "", 1, "", 0, 0, "01 May 2024", "31 May 2024", 0, 1, 0, "", "", "NP1", "", 0, "", "", false, gcFirm, "2024-2025", "", "LDBO",
+                "Notional Profit And Loss(Detailed)", "ldbo", "ldbo", out lcName, out lcTerminal, out lcBranch, out loLogo, out lcCompany, out lcError, false);
+
+            Assert.Equal("Notional One", lcName);
+            Assert.Equal("T01", lcTerminal);
+            Assert.Equal("B01", lcBranch);
+        }
+
         // The client lookup of the interest/ageing statement refuses a client the client master does not hold.
         [Fact]
         public void AgeingRunningBalance_refuses_an_unknown_client()

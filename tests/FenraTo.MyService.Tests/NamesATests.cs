@@ -56,6 +56,26 @@ namespace FenraTo.MyService.Tests
             Assert.DoesNotContain("BONH2", lcText);
         }
 
+        // Form 10DB (getGalbeNixForm10DBPDF, on a numeric firm: the service parses it): the client is looked up in the CDSL client
+        // master, outside the 'SD' depository code; for a client found there the job writes its annexure rows file, then stops at
+        // the form, which reads a first row (README: Form10DB's mark8) that the period's empty annexure does not have.
+        [Fact]
+        public void Form10DB_finds_the_client_in_the_cdsl_client_master()
+        {
+            MyServiceTests.Exec("delete from m_clientcdslmaster where nfirmno = 70031");
+            MyServiceTests.Exec("insert into m_clientcdslmaster (nfirmno, ccltcode, ccltname, cdpcode) values (70031, 'F1', 'Form One', 'CD'), (70031, 'F2', 'Form Two', 'SD')");
+            var loService = new SolvoRa.Report.ReportService.MyService(new modUser { UserName = "ldbo", Password = "ldbo", DataString = "LD", FirmNumber = "70031", FinancialYear = "2024-25" });
+            string lcFolder = BLL.bllBase.getDownloadPath("", false);
+            string[] laBefore = Directory.GetFiles(lcFolder, "Form10DB_*.xml");
+            string lcPdf = null;
+            Func<string, Exception> loRun = tcClient => Assert.ThrowsAny<Exception>(() => loService.getGalbeNixForm10DBPDF(tcClient, "SAL", "Cash", new DateTime(2024, 4, 1),
+                new DateTime(2025, 3, 31), "ldbo", "ldbo", "LD", "70031", "2024-25", out lcPdf, new DateTime(2024, 4, 1), new DateTime(2025, 3, 31)));
+
+            Assert.Equal("There is no row at position 0.", loRun("F1").Message);
+            Assert.Single(Directory.GetFiles(lcFolder, "Form10DB_*.xml").Except(laBefore));
+            Assert.Equal("Client not found", loRun("F2").Message);
+        }
+
         // Transaction report (ExporttransactionRpt): the rows file GetTxnReportName wrote reaches the report as ExportedDataSet. The
         // report binds columns (clmemno, TITLE, accno, ...) no trade row gives (README): it prints no value of the rows, only a blank
         // detail band per row and the zero footer below them. The footer's place counts the rows the report got: the firm's three.
