@@ -194,3 +194,25 @@ BEGIN
   RETURN ldDate;
 END;
 $$ LANGUAGE plpgsql;
+-- Initconnection's Sub-H.O. logins (OLE class, nSubho 1 with a family/dealer/team leader/... flag): the account codes the
+-- operator may log in for, and the branches, clients, regions and zones they lead to; Branchsecurity lists them too.
+CREATE TABLE IF NOT EXISTS tblsubcodes (cfirmnumber varchar(10));
+ALTER TABLE tblsubcodes ADD COLUMN IF NOT EXISTS coperator varchar(30), ADD COLUMN IF NOT EXISTS caccountcode varchar(20), ADD COLUMN IF NOT EXISTS callowldlogin varchar(1);
+ALTER TABLE ldfibs ADD COLUMN IF NOT EXISTS ccurdealercode varchar(100);
+-- getClientlisttable 25 (clients with F&O bills, Ordnum 'ZZ'), 31/33/36 (clients of tblSaudatable), 40 (Intmkshort);
+-- getAccountlisttable 35, 53, 54; Inputstringsplitter 11, 12 filter Fodbill/Focbill by Oowncode and Brcode.
+CREATE TABLE IF NOT EXISTS fodbill (firmnumber varchar(10));
+ALTER TABLE fodbill ADD COLUMN IF NOT EXISTS oowncode varchar(20), ADD COLUMN IF NOT EXISTS ordnum varchar(10), ADD COLUMN IF NOT EXISTS brcode varchar(10);
+CREATE TABLE IF NOT EXISTS focbill (firmnumber varchar(10));
+ALTER TABLE focbill ADD COLUMN IF NOT EXISTS oowncode varchar(20), ADD COLUMN IF NOT EXISTS ordnum varchar(10), ADD COLUMN IF NOT EXISTS brcode varchar(10);
+CREATE TABLE IF NOT EXISTS tblsaudatable (cfirmnumber varchar(10));
+ALTER TABLE tblsaudatable ADD COLUMN IF NOT EXISTS cclientcode varchar(20);
+CREATE TABLE IF NOT EXISTS intmkshort (firmnumber varchar(10));
+ALTER TABLE intmkshort ADD COLUMN IF NOT EXISTS oowncode varchar(20);
+-- getClientlisttable 88 (clients whose digital contract note was sent, nStatus 3, and not bounced, nBouncestatus -1).
+CREATE TABLE IF NOT EXISTS tbldigitalreports (cfirmnumber varchar(10));
+ALTER TABLE tbldigitalreports ADD COLUMN IF NOT EXISTS cclientcode varchar(20), ADD COLUMN IF NOT EXISTS nstatus numeric, ADD COLUMN IF NOT EXISTS nbouncestatus numeric;
+-- The columns those angles read beside them: Ldfibs' account type and group (getClientlisttable 25, 40), Cldetail's
+-- settings (getAccountlisttable 53, 54).
+ALTER TABLE ldfibs ADD COLUMN IF NOT EXISTS fibstype varchar(100), ADD COLUMN IF NOT EXISTS groupcode varchar(100);
+ALTER TABLE cldetail ADD COLUMN IF NOT EXISTS fii varchar(20), ADD COLUMN IF NOT EXISTS institute varchar(20), ADD COLUMN IF NOT EXISTS warehousing varchar(20), ADD COLUMN IF NOT EXISTS active varchar(20), ADD COLUMN IF NOT EXISTS ccontractbrokerage varchar(20), ADD COLUMN IF NOT EXISTS chargevolmarg varchar(20), ADD COLUMN IF NOT EXISTS cpostmargintomarginaccount varchar(20), ADD COLUMN IF NOT EXISTS chargecf varchar(20), ADD COLUMN IF NOT EXISTS parent varchar(20), ADD COLUMN IF NOT EXISTS servicetax varchar(20), ADD COLUMN IF NOT EXISTS turnovertax varchar(20), ADD COLUMN IF NOT EXISTS stampcharges varchar(20), ADD COLUMN IF NOT EXISTS othercharges varchar(20), ADD COLUMN IF NOT EXISTS cderbfbrok varchar(20), ADD COLUMN IF NOT EXISTS cchargestt varchar(20), ADD COLUMN IF NOT EXISTS oownac varchar(20), ADD COLUMN IF NOT EXISTS chargedailmarg varchar(20), ADD COLUMN IF NOT EXISTS cturnbrok varchar(20), ADD COLUMN IF NOT EXISTS scripbill varchar(20), ADD COLUMN IF NOT EXISTS cbsealltaxes varchar(20), ADD COLUMN IF NOT EXISTS cdelexas varchar(20), ADD COLUMN IF NOT EXISTS cderbroktype varchar(20), ADD COLUMN IF NOT EXISTS cdersbroktype varchar(20), ADD COLUMN IF NOT EXISTS cderivativesnetrate4digit varchar(20), ADD COLUMN IF NOT EXISTS oneside varchar(20), ADD COLUMN IF NOT EXISTS delivery varchar(20), ADD COLUMN IF NOT EXISTS conesidebrokon varchar(20), ADD COLUMN IF NOT EXISTS coptionwriterbrokerage varchar(20);

@@ -23,6 +23,24 @@ namespace AldeRia.Tests
         }
 
         [Fact]
+        public void Initconnection_limits_a_family_sub_ho_login_to_the_branches_and_clients_of_its_families()
+        {
+            Db.Exec("delete from tbliebranch where cfirmnumber = 'T8SHO'");
+            Db.Exec("delete from tblsubcodes where cfirmnumber = 'T8SHO'");
+            Db.Exec("delete from ldfibs where firmnumber = 'T8SHO'");
+            Db.Exec("insert into tbliebranch (cfirmnumber, coperator, cbranchcode, nsubho, nfamily, nsubfamily, ndealer, ncurdealer, ncrossdealer, nteamleader, nintroducer, nrelationshipcode) values ('T8SHO', 'ldbo', 'B01', 1, 1, 0, 0, 0, 0, 0, 0, 0)");
+            Db.Exec("insert into tblsubcodes (cfirmnumber, coperator, caccountcode, callowldlogin) values ('T8SHO', 'ldbo', 'FAM1', 'Y'), ('T8SHO', 'ldbo', 'FAM2', 'N')");
+            Db.Exec("insert into ldfibs (firmnumber, oowncode, brcode, family, nfinancialyear) values ('T8SHO', 'C1', 'B07', 'FAM1', 2024), ('T8SHO', 'C2', 'B09', 'FAM2', 2024)");
+            Db.Exec("delete from tbltempoperationstatistics where nopercode = -1");
+            Db.Exec("insert into tbltempoperationstatistics (nopercode, coperationname) values (-1, '127.0.0.1')");
+            var loVelmera = new Velmera.ldclasslibrary();
+            Assert.Equal("99~", loVelmera.Initconnection(Db.Source, Db.User, Db.Password, "T8SHO", "2024-25", "", "", 1, DateTime.Today, "T01", true, "127.0.0.1", 0));
+            Assert.Equal(new[] { "FAM1", " " }, loVelmera.gaSubbranchcode);
+            Assert.Equal(new[] { "B07", " " }, loVelmera.gaSubbranchho);
+            Assert.Equal(new[] { "C1", " " }, loVelmera.gaSubbranchclient);
+        }
+
+        [Fact]
         public void Initconnection_reports_a_wrong_password_and_a_missing_login_row()
         {
             var loVelmera = new Velmera.ldclasslibrary();

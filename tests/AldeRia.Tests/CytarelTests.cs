@@ -44,5 +44,57 @@ namespace AldeRia.Tests
             Assert.Equal("INZ000123", loRow["branchid"]);
             Assert.Equal("NSE", loRow["exchangecode"]);
         }
+
+        [Fact]
+        public void getAnalystmaster_lists_the_firms_active_sales_managers_or_all_of_them()
+        {
+            Db.Exec("delete from smast where contrano in ('T8ANL', 'T8ANX')");
+            Db.Exec("insert into smast (contrano, managercode, managername, segmentation, handledcategory, salesflag, activeflag) values " +
+                    "('T8ANL', 'M1', 'Ravi', 'A', 'EQ', 'y', 'y'), ('T8ANL', 'M2', 'Old', 'B', 'EQ', 'y', 'n'), ('T8ANX', 'M3', 'Other firm', 'A', 'EQ', 'y', 'y')");
+            var loRow = Assert.Single(new Cytarel.ldclasslibrary().getAnalystmaster(1, 1, "", "", "S", Db.Login("T8ANL")).Select());
+            Assert.Equal("Ravi-M1", loRow["managername"]);
+            Assert.Equal("SM1", loRow["chk"]);
+            Assert.Equal(2, new Cytarel.ldclasslibrary().getAnalystmaster(2, 1, "", "", "S", Db.Login("T8ANL")).Rows.Count);
+        }
+
+        [Fact]
+        public void getCouriermaster_lists_the_firms_couriers_of_status_9()
+        {
+            Db.Exec("delete from otheseco where frno = 'T8COU'");
+            Db.Exec("insert into otheseco (frno, coucode, cour_des, baddr1, baddr2, baddr3, bpin, mphone, atype, compname, status) values " +
+                    "('T8COU', 'K1', 'Swift', 'Lane 1', 'Fort', 'Mumbai', '400001', '2222', 'C', 'Swift Ltd', 9), " +
+                    "('T8COU', 'K2', 'Closed', 'Lane 2', 'Fort', 'Mumbai', '400001', '3333', 'C', 'Closed Ltd', 0), " +
+                    "('T8COU', 'K3', 'Agent', 'Lane 3', 'Fort', 'Mumbai', '400001', '4444', 'A', 'Agent Ltd', 9)");
+            var loRow = Assert.Single(new Cytarel.ldclasslibrary().getCouriermaster(1, 1, "", "", "", Db.Login("T8COU")).Select());
+            Assert.Equal("Swift-K1", loRow["cour_des"]);
+            Assert.Equal("Lane 1 Fort Mumbai-400001 Ph:2222", loRow["addr"]);
+        }
+
+        [Fact]
+        public void getTeamleadermaster_3_gives_the_empty_team_leader_form()
+        {
+            var loVelmera = Db.Login("T8TLM");
+            var loTable = new Cytarel.ldclasslibrary().getTeamleadermaster(3, 1, "", "", "", loVelmera);
+            Assert.Empty(loTable.Rows);
+            Assert.True(loTable.Columns.Contains("displayname"));
+            Assert.Equal("no of rows found are 0", loVelmera.gcErrormessage);
+        }
+
+        [Fact]
+        public void getderivunderlyingposlimit_gives_the_limits_of_the_firms_contracts_expiring_on_the_date()
+        {
+            Db.Exec("delete from derivproductmaster where contractgroup like 'T8%'");
+            foreach (string lcTable in "dideriveproduct,diderivoption,dideriveproduct_amt,dideriveproduct_gsec".Split(','))
+                Db.Exec("delete from " + lcTable + " where firmnumber in ('T8DRV', 'T8DRX')");
+            Db.Exec("insert into derivproductmaster (exchcode, contractgroup, contracttype, span, exposure) values ('NSE', 'T8FUT', 'INFY', 10, 3), ('NSE', 'T8OPT', 'TCS', 20, 4)");
+            Db.Exec("insert into dideriveproduct (firmnumber, exchcode, contractgroup, contracttype, expirydate, circuitlimit) values ('T8DRV', 'NSE', 'T8FUT', 'INFY', '2024-06-27', 5)");
+            Db.Exec("insert into diderivoption (firmnumber, exchcode, contractgroup, contracttype, expirydate, circuitlimit) values ('T8DRV', 'NSE', 'T8OPT', 'TCS', '2024-07-25', 6)");
+            Db.Exec("insert into dideriveproduct_amt (firmnumber, exchcode, contractgroup, contracttype, expirydate, circuitlimit) values ('T8DRX', 'NSE', 'T8OPT', 'TCS', '2024-06-27', 7)");
+            var loRow = Assert.Single(new Cytarel.ldclasslibrary().getderivunderlyingposlimit(Db.Login("T8DRV"), "NSE", new System.DateTime(2024, 6, 27)).Select());
+            Assert.Equal("F", loRow["derivcode"]);
+            Assert.Equal("MKT/B/DEL", loRow["settlement"]);
+            Assert.Equal(10m, loRow["span1"]);
+            Assert.Equal(5m, loRow["circuitlimit"]);
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using Xunit;
 
 namespace AldeRia.Tests
@@ -176,6 +177,40 @@ namespace AldeRia.Tests
             loVelmera = Db.Login("T8MST");
             var loSettle = loAldeRia.getSettlementmaster(1, 1, "NSE", "N", 0, DateTime.Today, loVelmera);
             Assert.Single(loSettle.Select("Firmnumber = 'T8MST'"));
+        }
+
+        [Fact]
+        public void getClientlisttable_lists_the_clients_with_fo_bills_sauda_rows_short_marks_or_digital_notes()
+        {
+            Rows("T8CLB", "delete from fodbill where firmnumber = 'T8CLB'", "delete from focbill where firmnumber = 'T8CLB'",
+                 "delete from tblsaudatable where cfirmnumber in ('T8CLB', 'T8CLX')", "delete from intmkshort where firmnumber in ('T8CLB', 'T8CLX')",
+                 "delete from tbldigitalreports where cfirmnumber = 'T8CLB'",
+                 "insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'One'), (@F, 'C2', 'Two'), (@F, 'C3', 'Three')",
+                 "insert into fodbill (firmnumber, oowncode, ordnum) values (@F, 'C1', 'ZZ'), (@F, 'C3', 'AB')",
+                 "insert into focbill (firmnumber, oowncode, ordnum) values (@F, 'C2', 'ZZ')",
+                 "insert into tblsaudatable (cfirmnumber, cclientcode) values (@F, 'C1'), ('T8CLX', 'C2')",
+                 "insert into intmkshort (firmnumber, oowncode) values (@F, 'C2'), ('T8CLX', 'C3')",
+                 "insert into tbldigitalreports (cfirmnumber, cclientcode, nstatus, nbouncestatus) values (@F, 'C3', 3, -1), (@F, 'C1', 3, 1)");
+            var loAldeRia = new AldeRia.ldclasslibrary();
+            var loBilled = loAldeRia.getClientlisttable(25, 1, "", "OOWNCODE", "", "1=2", "Oracle", Db.Login("T8CLB"));
+            Assert.Equal(new[] { "C1", "C2" }, loBilled.Select().Select(r => (string)r["Oowncode"]));
+            Assert.Equal("C1", Assert.Single(loAldeRia.getClientlisttable(31, 1, "", "", "", "", "Oracle", Db.Login("T8CLB")).Select())["Oowncode"]);
+            Assert.Equal("C2", Assert.Single(loAldeRia.getClientlisttable(40, 1, "", "", "", "", "Oracle", Db.Login("T8CLB")).Select())["Oowncode"]);
+            Assert.Equal("C3", Assert.Single(loAldeRia.getClientlisttable(88, 1, "", "", "", "", "Oracle", Db.Login("T8CLB")).Select())["Oowncode"]);
+        }
+
+        [Fact]
+        public void getAccountlisttable_gives_the_settings_of_the_clients_with_fo_bills_or_short_marks()
+        {
+            Rows("T8ACB", "delete from cldetail where firmnumber = 'T8ACB'", "delete from fodbill where firmnumber = 'T8ACB'",
+                 "delete from focbill where firmnumber = 'T8ACB'", "delete from intmkshort where firmnumber = 'T8ACB'",
+                 "insert into cldetail (firmnumber, oowncode, fii, bround, roundamt) values (@F, 'C1', 'Y', 'Y', 5), (@F, 'C2', 'N', 'N', 0)",
+                 "insert into fodbill (firmnumber, oowncode) values (@F, 'C1')", "insert into focbill (firmnumber, oowncode) values (@F, 'C2')",
+                 "insert into intmkshort (firmnumber, oowncode) values (@F, 'C1')");
+            var loAldeRia = new AldeRia.ldclasslibrary();
+            Assert.Equal("Y", Assert.Single(loAldeRia.getAccountlisttable(53, 1, "", "", "", "", Db.Login("T8ACB")).Select())["Fii"]);
+            Assert.Equal("C2", Assert.Single(loAldeRia.getAccountlisttable(54, 1, "", "", "", "", Db.Login("T8ACB")).Select())["Oowncode"]);
+            Assert.Equal(5m, Assert.Single(loAldeRia.getAccountlisttable(35, 1, "", "", "", "", Db.Login("T8ACB")).Select())["Roundamt"]);
         }
     }
 }
