@@ -209,5 +209,41 @@ namespace FenraTo.Tests
             Assert.Contains("mobile=919800000000&report=Ledger", lcPost);
             Assert.Contains("filename=" + Path.GetFileName(lcPdf) + "&file=" + Convert.ToBase64String(Encoding.ASCII.GetBytes("%PDF-1.4")), lcPost);
         }
+
+        class DashboardClient : SolvoRa.Report.ReportService.IReportProgressClient
+        {
+            public void PdfGeneratedCount(SolvoRa.Report.ReportService.ReportStatusByre ReportStatusn) { }
+        }
+
+        // The dashboard's WhatsApp send (DashboardReports over the net.tcp host, firm 3434 in the EvlaroToken header): each client of
+        // _FinanceParam[15] is looked up in client_details; only a mobile number longer than 10 digits is posted to the gateway.
+        [Fact]
+        public void DashboardReports_WhatsApp_posts_the_clients_with_a_full_mobile_number()
+        {
+            Exec("delete from client_details where firm_number = 3434");
+            Exec("insert into client_details (firm_number, cl_code, mobile_no, client1) values (3434, 'W34C1', '919800003401', 'PW34A'), (3434, 'W34C2', '98003402', 'PW34B')");
+            string[] laBefore = Directory.GetFiles(Kept("whatsapp"));
+            System.Collections.Generic.List<string> loParam = Enumerable.Repeat("", 350).ToList();
+            loParam[2] = "01/04/2024";
+            loParam[15] = "W34C1,W34C2";
+            loParam[16] = "NSE";
+            loParam[293] = "WhatsApp";
+            var loFactory = new System.ServiceModel.DuplexChannelFactory<SolvoRa.Report.ReportService.IReportProgressService>(new System.ServiceModel.InstanceContext(new DashboardClient()),
+                new System.ServiceModel.NetTcpBinding(System.ServiceModel.SecurityMode.None), "net.tcp://127.0.0.1:8090/");
+            var loService = loFactory.CreateChannel();
+            using (new System.ServiceModel.OperationContextScope((System.ServiceModel.IContextChannel)loService))
+            {
+                System.ServiceModel.OperationContext.Current.OutgoingMessageHeaders.Add(System.ServiceModel.Channels.MessageHeader.CreateHeader("EvlaroToken", "http://tempuri.org/",
+                    new Model.ListContainer { ListItem = BLL.Compressor.Execute(new Model.modUser { UserName = "ldbo", Password = "ldbo", DataString = "LD", FirmNumber = "3434", FinancialYear = "2024-25" }).ZipStream }));
+                // In WhatsApp mode the job always ends by throwing (the clients sent in its message), a fault to the caller.
+                Assert.ThrowsAny<System.ServiceModel.FaultException>(() => loService.DashboardReports("", loParam, "pdf", new Model.getClientlisttable { OOWNCODE = "W34C1" },
+                    new Model.NotionalPrfLossFilterCriteria { tcReportPDF = "" }));
+            }
+            loFactory.Abort();
+
+            string lcPost = WebUtility.UrlDecode(File.ReadAllText(Assert.Single(Directory.GetFiles(Kept("whatsapp")).Except(laBefore))));
+            Assert.Contains("mobile=919800003401&report=This Monthly Report is shared on&clientcode=W34C1", lcPost);
+            Assert.Contains("password=PW34A&firm=3434", lcPost);
+        }
     }
 }
