@@ -16,21 +16,30 @@ namespace FenraTo.MyService.Tests
 
         // WhatsApp span margin (getWASpanMarginConc): the job writes the period's margin rows (shortfall = required - available) to
         // the file the report reads through strFullFilePath; the report binds columns no file gives (README) and prints no row, but
-        // takes its CME caption from the file's columns (it fails if the file is not there).
+        // takes its CME caption from the file's columns (it fails if the file is not there). Its heading is the company name of the
+        // firm's contractmst row, not another firm's: the look-up compares the firm number unquoted, so the service is given a user
+        // of a numeric firm (MyService keeps a given user over the job's firm argument).
         [Fact]
         public void WASpanMarginConc_prints_the_margin_file_it_wrote()
         {
-            MyServiceTests.Exec("delete from ldclientmargin where firmnumber = @F");
-            MyServiceTests.Exec("delete from companymaster where firmnumber = @F");
-            MyServiceTests.Exec("insert into companymaster (firmnumber, companyname, logo) values (@F, 'Names Co', '\\x89504e47')");
-            MyServiceTests.Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values (@F, 'C1', date '2024-05-02', 500, 100), (@F, 'C2', date '2024-06-03', 70, 90)");
+            const string lcFirm = "70041";
+            MyServiceTests.Exec("delete from ldclientmargin where firmnumber = '70041'");
+            MyServiceTests.Exec("delete from companymaster where firmnumber = '70041'");
+            MyServiceTests.Exec("delete from contractmst where firmnumber in (70041, 70042)");
+            MyServiceTests.Exec("insert into companymaster (firmnumber, companyname, logo) values ('70041', 'Names Co', '\\x89504e47')");
+            MyServiceTests.Exec("insert into contractmst (firmnumber, companyname, officeaddr1, officeaddr2) values (70041, 'Span Heading Co', 'Office Road', 'Pune'), (70042, 'Other Span Co', 'Other Road', 'Mumbai')");
+            MyServiceTests.Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values ('70041', 'C1', date '2024-05-02', 500, 100), ('70041', 'C2', date '2024-06-03', 70, 90)");
             string lcFolder = BLL.bllBase.getDownloadPath(@"FileDownload\temp\");
             string[] laBefore = Directory.GetFiles(lcFolder, "WA_SpanMarginXML*.xml");
             string lcPdf;
 
-            byte[] laPdf = new SolvoRa.Report.ReportService.MyService().getWASpanMarginConc(new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), "NSESLT", "ldbo", "ldbo", "LD", cFirm, "2024-25", out lcPdf, "WASM" + cFirm);
+            byte[] laPdf = new SolvoRa.Report.ReportService.MyService(new modUser { UserName = "ldbo", Password = "ldbo", DataString = "LD", FirmNumber = lcFirm, FinancialYear = "2024-25" })
+                .getWASpanMarginConc(new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), "NSESLT", "ldbo", "ldbo", "LD", lcFirm, "2024-25", out lcPdf, "WASM" + lcFirm);
 
-            Assert.Contains("(CME CLEARING COMPANY LISTING) Tj", Encoding.GetEncoding(28591).GetString(laPdf));
+            string lcText = Encoding.GetEncoding(28591).GetString(laPdf);
+            Assert.Contains("(CME CLEARING COMPANY LISTING) Tj", lcText);
+            Assert.Contains("(Span Heading Co) Tj", lcText);
+            Assert.DoesNotContain("Other Span Co", lcText);
             DataTable loRows = new DataTable();
             loRows.ReadXml(Assert.Single(Directory.GetFiles(lcFolder, "WA_SpanMarginXML*.xml").Except(laBefore)));
             DataRow loRow = Assert.Single(loRows.Rows.Cast<DataRow>());   // C2's margin is after the period
