@@ -59,3 +59,23 @@ CREATE TABLE IF NOT EXISTS tblsetup (nfirmnumber numeric);
 ALTER TABLE tblsetup ADD COLUMN IF NOT EXISTS cfinancialyear varchar(10), ADD COLUMN IF NOT EXISTS dstartdate timestamp, ADD COLUMN IF NOT EXISTS denddate timestamp;
 CREATE TABLE IF NOT EXISTS tblholiday (nfirmnumber numeric);
 ALTER TABLE tblholiday ADD COLUMN IF NOT EXISTS dholidaydate timestamp, ADD COLUMN IF NOT EXISTS cholidaydescription varchar(60), ADD COLUMN IF NOT EXISTS coperator varchar(30), ADD COLUMN IF NOT EXISTS dlastmodifieddate timestamp;
+
+-- Masters (MastersGeneralAccounts) and bank reconciliation lists (Transaction.GetListForBankReco): general accounts, category codes
+CREATE TABLE IF NOT EXISTS tblgeneralacct (nfirmnumber numeric);
+ALTER TABLE tblgeneralacct ADD COLUMN IF NOT EXISTS caccountcode varchar(20), ADD COLUMN IF NOT EXISTS caccountname varchar(100), ADD COLUMN IF NOT EXISTS cgroupcode varchar(20), ADD COLUMN IF NOT EXISTS cbranchcode varchar(10), ADD COLUMN IF NOT EXISTS cdpaccount char(1);
+CREATE TABLE IF NOT EXISTS tblgencat (ncatcd numeric, ccatdesc varchar(60));
+-- MIS: DP performance (with the closing date of tblcldetails), sub-broker tracker sub-zoom; the billed transactions' pick lists (Transaction.GetListData)
+CREATE TABLE IF NOT EXISTS tbltrnhistorynew (nfirmnumber numeric);
+ALTER TABLE tbltrnhistorynew ADD COLUMN IF NOT EXISTS cclientboid varchar(16), ADD COLUMN IF NOT EXISTS cisincode varchar(12), ADD COLUMN IF NOT EXISTS dtransactiondate timestamp, ADD COLUMN IF NOT EXISTS nfeescode numeric, ADD COLUMN IF NOT EXISTS nserialno numeric, ADD COLUMN IF NOT EXISTS ntransactiontype numeric, ADD COLUMN IF NOT EXISTS cdrcr char(1), ADD COLUMN IF NOT EXISTS nquantity numeric, ADD COLUMN IF NOT EXISTS ccounterdp varchar(16), ADD COLUMN IF NOT EXISTS ccounterbenid varchar(16), ADD COLUMN IF NOT EXISTS cincludetransaction char(1), ADD COLUMN IF NOT EXISTS ctransactionbilled char(1), ADD COLUMN IF NOT EXISTS nbillnumber numeric;
+ALTER TABLE tblcldetails ADD COLUMN IF NOT EXISTS daccountclosingdate timestamp;
+-- MIS: SMS/e-mail status lists (GetListForDPSMSEmailSTATUS), clients holding only inactive ISINs (GetDataForAmcIsinActiveInactive), demat request types
+CREATE TABLE IF NOT EXISTS tblsmstype (nsmsoutputtype numeric, csmsoutputdesc varchar(60));
+CREATE TABLE IF NOT EXISTS tbldpstatus (cdpstatus varchar(5), cdpstatusdescription varchar(60));
+ALTER TABLE tblisin ADD COLUMN IF NOT EXISTS cisinstatus varchar(5);
+-- MIS: a digitally signed file's images (GetCertificateImageData), import/export log (GetListForImportExport)
+CREATE TABLE IF NOT EXISTS tbldigifiles (nfirmnumber numeric);
+ALTER TABLE tbldigifiles ADD COLUMN IF NOT EXISTS dimportdate timestamp, ADD COLUMN IF NOT EXISTS nfiletype numeric, ADD COLUMN IF NOT EXISTS cimportfilename varchar(100), ADD COLUMN IF NOT EXISTS pfileimage bytea, ADD COLUMN IF NOT EXISTS psignimage bytea;
+CREATE TABLE IF NOT EXISTS tblimpexp (nfirmnumber numeric);
+ALTER TABLE tblimpexp ADD COLUMN IF NOT EXISTS coption varchar(60), ADD COLUMN IF NOT EXISTS cfilecode varchar(20), ADD COLUMN IF NOT EXISTS cfiletype char(1), ADD COLUMN IF NOT EXISTS cfiledescription varchar(100), ADD COLUMN IF NOT EXISTS cimpexpdate timestamp;
+-- Utility.GetClientData's ParamData: every additional-parameter row of the firm (select *)
+CREATE TABLE IF NOT EXISTS tbladdlparam (nfirmnumber numeric);

@@ -58,6 +58,34 @@ namespace TelraVio.Tests
         }
 
         [Fact]
+        public void MastersExcel_MastersGeneralAccounts_ListsAccountsOfTheFirm()
+        {
+            Db.Clear("tblcompany", "tblgeneralacct");
+            Db.Exec("insert into tblcompany (nfirmnumber, ndpid) values (:p0, 12060)", Db.Firm);
+            Db.Exec("insert into tblgeneralacct (nfirmnumber, caccountcode, caccountname, cgroupcode, cdpaccount) values (:p0, 'HDFC1', 'HDFC Bank', 'BANKACCTS', 'Y'), (:p1, 'CASH', 'Cash', 'CASH', 'N')", Db.Firm, Db.Firm);
+
+            DataTable loTable = Db.Open<MastersExcel>().MastersGeneralAccounts(Db.Firm, ref lcError);
+
+            Assert.Equal(new[] { "Cash", "HDFC Bank" }, loTable.Rows.Cast<DataRow>().Select(r => (string)r["Account Name"]));
+            Assert.Equal("Y", loTable.Rows[1]["DP Account"]);
+        }
+
+        [Fact]
+        public void Transaction_ListForBankReco_GivesBankAccountsAndOptions()
+        {
+            Db.Clear("tblgeneralacct");
+            Db.Exec("delete from tblgencat where ccatdesc like 'T606%'");
+            Db.Exec("insert into tblgeneralacct (nfirmnumber, caccountcode, caccountname, cgroupcode) values (:p0, 'HDFC1', 'HDFC Bank', 'BANKACCTS'), (:p1, 'CASH', 'Cash', 'CASH')", Db.Firm, Db.Firm);
+            Db.Exec("insert into tblgencat (ncatcd, ccatdesc) values (32, 'T606 Reconciled'), (18, 'T606 April')");
+
+            DataSet loSet = Db.Open<Transaction>().GetListForBankReco(Db.Firm, ref lcError);
+
+            Assert.Equal("HDFC1", Assert.Single(loSet.Tables["TblBank"].Rows.Cast<DataRow>())["caccountcode"]);
+            Assert.Contains("T606 Reconciled", loSet.Tables["TblRecoOption"].Rows.Cast<DataRow>().Select(r => (string)r["recostatus"]));
+            Assert.Contains("T606 April", loSet.Tables["TblMonth"].Rows.Cast<DataRow>().Select(r => (string)r["curmonth"]));
+        }
+
+        [Fact]
         public void Inspection_BsdaHolding_GivesHoldingValueOfTheDay()
         {
             Db.Clear("tblclmast", "tblclholdingvalue", "tblparameter");
@@ -84,6 +112,21 @@ namespace TelraVio.Tests
 
             Assert.Contains("DIS", loSet.Tables["TblDocId"].Rows.Cast<DataRow>().Select(r => (string)r["cdocumentdesc"]));
             Assert.Contains("Delivered", loSet.Tables["TblPodStatus"].Rows.Cast<DataRow>().Select(r => (string)r["cpodstatusdesc"]));
+        }
+
+        [Fact]
+        public void Transaction_ListData_GivesBilledBillsOfThePeriod()
+        {
+            Db.Clear("tblclmast", "tbltrnhistorynew");
+            Db.Client("1206060000000001", "Asha Rao", "B1");
+            foreach (var loTran in new[] { Tuple.Create(1261m, "Y"), Tuple.Create(1262m, "N"), Tuple.Create(7263m, "Y") })
+                Db.Exec("insert into tbltrnhistorynew (nfirmnumber, cclientboid, dtransactiondate, nbillnumber, cincludetransaction, ctransactionbilled) values (:p0, '1206060000000001', :p1, :p2, 'Y', :p3)", Db.Firm, Db.Day, loTran.Item1, loTran.Item2);
+
+            DataTable loTable = Db.Open<Transaction>().GetListData(Db.Firm, Db.Day, Db.Day, "Bill", "12", ref lcError);
+
+            DataRow loRow = Assert.Single(loTable.Rows.Cast<DataRow>());
+            Assert.Equal(1261m, Convert.ToDecimal(loRow["nbillnumber"]));
+            Assert.Equal("Asha Rao", loRow["cclientname"]);
         }
 
         [Fact]

@@ -58,6 +58,115 @@ namespace TelraVio.Tests
 
             Assert.Equal("B2", Assert.Single(loTable.Rows.Cast<DataRow>())["cbillnumber"]);
         }
+
+        [Fact]
+        public void DpPerformence_CountsAccountsAndTransactionsOfThePeriod()
+        {
+            Db.Clear("tblclmast", "tblcldetails", "tbltrnhistorynew");
+            Db.Client("1206060000000001", "Asha Rao", "B1");
+            Db.Client("1206060000000002", "Ravi Shah", "B1");
+            Db.Exec("insert into tblcldetails (nfirmnumber, cclientboid, daccountopeningdate) values (:p0, '1206060000000001', :p1)", Db.Firm, Db.Day);
+            Db.Exec("insert into tblcldetails (nfirmnumber, cclientboid, daccountopeningdate, daccountclosingdate) values (:p0, '1206060000000002', :p1, :p2)", Db.Firm, Db.Day.AddYears(-1), Db.Day);
+            foreach (var loTran in new[] { Tuple.Create(6m, 1m, 1m), Tuple.Create(9m, 2m, 1m), Tuple.Create(6m, 2m, -10m), Tuple.Create(20m, 3m, 1m) })
+                Db.Exec("insert into tbltrnhistorynew (nfirmnumber, cclientboid, dtransactiondate, nfeescode, nserialno, ntransactiontype) values (:p0, '1206060000000001', :p1, :p2, :p3, :p4)", Db.Firm, Db.Day, loTran.Item1, loTran.Item2, loTran.Item3);
+
+            DataTable loTable = Db.Open<MISReports>().GetDataForDpperformence(Db.Firm, Db.Day, Db.Day, "", "", "", ref lcError);
+
+            var loRows = loTable.Rows.Cast<DataRow>().ToDictionary(r => (string)r[0]);
+            Assert.Equal(1m, Convert.ToDecimal(loRows["Accounts Opened"]["noofaccounts"]));
+            Assert.Equal(1m, Convert.ToDecimal(loRows["Accounts Closed"]["noofaccounts"]));
+            Assert.Equal(2m, Convert.ToDecimal(loRows["On Market"]["ntotaltransaction"]));
+            Assert.Equal(1m, Convert.ToDecimal(loRows["On Market"]["ntotalslips"]));
+            Assert.Equal(1m, Convert.ToDecimal(loRows["Pledge"]["ntotaltransaction"]));
+        }
+
+        [Fact]
+        public void SubbrokertrackerSubZoom_GivesCreditsFromTheCounterAccount()
+        {
+            Db.Clear("tbltrnhistorynew");
+            Db.Exec("delete from tblisin where cisincode = 'INE606A01037'");
+            Db.Exec("insert into tblisin (cisincode, cisinshortname) values ('INE606A01037', 'ZOOM LTD')");
+            foreach (var loTran in new[] { Tuple.Create("C", 10m, 25m), Tuple.Create("D", 11m, 40m) })
+                Db.Exec("insert into tbltrnhistorynew (nfirmnumber, cclientboid, cisincode, dtransactiondate, cdrcr, nfeescode, nquantity, ccounterdp, ccounterbenid, cincludetransaction, ntransactiontype) values (:p0, '1206060000000001', 'INE606A01037', :p1, :p2, :p3, :p4, 'IN300606', '10000001', 'Y', 1)", Db.Firm, Db.Day, loTran.Item1, loTran.Item2, loTran.Item3);
+
+            DataTable loTable = Db.Open<MISReports>().GetDataForSubbrokertrackerSubZoom(Db.Firm, "1206060000000001", "IN300606", "10000001", "C", Db.Day, Db.Day, ref lcError);
+
+            DataRow loRow = Assert.Single(loTable.Rows.Cast<DataRow>());
+            Assert.Equal("ZOOM LTD", loRow["cisinshortname"]);
+            Assert.Equal(25m, Convert.ToDecimal(loRow["nqty"]));
+        }
+
+        [Fact]
+        public void AmcIsinActiveInactive_ListsClientsHoldingOnlyInactiveIsins()
+        {
+            Db.Clear("tblclmast", "tblboholdingnew");
+            Db.Exec("delete from tblisin where cisincode in ('INE606A01045', 'INE606A01052')");
+            Db.Exec("delete from tbldpstatus where cdpstatus = 'S6'");
+            Db.Exec("insert into tbldpstatus (cdpstatus, cdpstatusdescription) values ('S6', 'Suspended 606')");
+            Db.Exec("insert into tblisin (cisincode, cisinshortname, cisinstatus) values ('INE606A01045', 'DORMANT LTD', 'S6'), ('INE606A01052', 'LIVE LTD', 'A')");
+            Db.Client("1206060000000001", "Asha Rao", "B1");
+            Db.Client("1206060000000002", "Ravi Shah", "B1");
+            Db.Exec("insert into tblboholdingnew (nfirmnumber, cclientboid, cisincode, dholdingdate) values (:p0, '1206060000000001', 'INE606A01045', :p1)", Db.Firm, Db.Day);
+            Db.Exec("insert into tblboholdingnew (nfirmnumber, cclientboid, cisincode, dholdingdate) values (:p0, '1206060000000002', 'INE606A01045', :p1), (:p2, '1206060000000002', 'INE606A01052', :p3)", Db.Firm, Db.Day, Db.Firm, Db.Day);
+
+            DataTable loTable = Db.Open<MISReports>().GetDataForAmcIsinActiveInactive(Db.Firm, Db.Day, ref lcError);
+
+            DataRow loRow = Assert.Single(loTable.Rows.Cast<DataRow>());
+            Assert.Equal("1206060000000001", loRow["cclientboid"]);
+            Assert.Equal("Suspended 606", loRow["cdpstatusdescription"]);
+        }
+
+        [Fact]
+        public void DpSmsEmailStatus_ListsDpStatusesAndSmsTypesWithAll()
+        {
+            Db.Exec("delete from tbldpstatus where cdpstatus = 'C6'");
+            Db.Exec("delete from tblsmstype where nsmsoutputtype = 606");
+            Db.Exec("insert into tbldpstatus (cdpstatus, cdpstatusdescription) values ('C6', 'Closed 606')");
+            Db.Exec("insert into tblsmstype (nsmsoutputtype, csmsoutputdesc) values (606, 'Bill SMS 606')");
+
+            DataSet loSet = Db.Open<MISReports>().GetListForDPSMSEmailSTATUS(Db.Firm, ref lcError);
+
+            Assert.Contains("Closed 606", loSet.Tables["DPTable"].Rows.Cast<DataRow>().Select(r => (string)r["cdpstatusdescription"]));
+            Assert.Contains("ALL", loSet.Tables["DPTable"].Rows.Cast<DataRow>().Select(r => (string)r["cdpstatusdescription"]));
+            Assert.Contains("Bill SMS 606", loSet.Tables["SMSTable"].Rows.Cast<DataRow>().Select(r => (string)r["csmsoutputdesc"]));
+        }
+
+        [Fact]
+        public void DematRequesttype_ListsCategory25Only()
+        {
+            Db.Exec("delete from tblgencat where ccatdesc like 'T606%'");
+            Db.Exec("insert into tblgencat (ncatcd, ccatdesc) values (25, 'T606 Demat'), (26, 'T606 Other')");
+
+            DataTable loTable = Db.Open<MISReports>().GetListForDematRequesttype(Db.Firm, ref lcError);
+
+            Assert.Equal(new[] { "T606 Demat" }, loTable.Rows.Cast<DataRow>().Select(r => (string)r["ccatdesc"]).Where(c => c.StartsWith("T606")));
+        }
+
+        [Fact]
+        public void CertificateImageData_GivesImagesOfTheNamedFile()
+        {
+            Db.Clear("tbldigifiles");
+            Db.Exec("insert into tbldigifiles (nfirmnumber, dimportdate, nfiletype, cimportfilename, pfileimage) values (:p0, :p1, 3, 'A606.txt', :p2)", Db.Firm, Db.Day, "signed");
+            Db.Exec("insert into tbldigifiles (nfirmnumber, dimportdate, nfiletype, cimportfilename, pfileimage) values (:p0, :p1, 3, 'B606.txt', :p2)", Db.Firm, Db.Day, "other");
+
+            DataTable loTable = Db.Open<MISReports>().GetCertificateImageData(Db.Firm, Db.Day, 3, "A606.txt", ref lcError);
+
+            Assert.Equal("signed", System.Text.Encoding.ASCII.GetString((byte[])Assert.Single(loTable.Rows.Cast<DataRow>())["pfileimage"]));
+        }
+
+        [Fact]
+        public void ListForImportExport_GivesFilesOfThePeriod()
+        {
+            Db.Clear("tblimpexp");
+            Db.Exec("insert into tblimpexp (nfirmnumber, coption, cfilecode, cfiletype, cfiledescription, cimpexpdate) values (:p0, 'DPM', '06', 'I', 'Holding', :p1)", Db.Firm, Db.Day);
+            Db.Exec("insert into tblimpexp (nfirmnumber, coption, cfilecode, cfiletype, cfiledescription, cimpexpdate) values (:p0, 'DPM', '07', 'E', 'Later', :p1)", Db.Firm, Db.Day.AddDays(5));
+
+            DataTable loTable = Db.Open<MISReports>().GetListForImportExport(Db.Firm, Db.Day, Db.Day, "", ref lcError);
+
+            DataRow loRow = Assert.Single(loTable.Rows.Cast<DataRow>());
+            Assert.Equal("DPM - 06", loRow["coption"]);
+            Assert.Equal("Import", loRow["cfiletype"]);
+        }
     }
 
     [Collection("db")]
