@@ -200,6 +200,25 @@ namespace AldeRia.Tests
         }
 
         [Fact]
+        public void getClientlisttable_lists_the_clients_with_financial_table_demat_entry_or_bank_rows()
+        {
+            Rows("T8CLF", "delete from tblfintable where cfirmnumber in ('T8CLF', 'T8CLX')", "delete from tbldemtableentry where cfirmnumber in ('T8CLF', 'T8CLX')",
+                 "delete from accountbank where firmnumber = 'T8CLF'",
+                 "insert into ldfibs (firmnumber, oowncode, fibsacct, code, fibstype, nfinancialyear) values (@F, 'C1', 'One', 'In0001', 'Bank Accounts', 2024), (@F, 'C2', 'Two', 'In0002', 'Bank Accounts', 2024), (@F, 'F1', 'Family', 'Fa0001', null, 2024)",
+                 "insert into tblfintable (cfirmnumber, cclientcode) values (@F, 'C1'), ('T8CLX', 'C2')",
+                 "insert into tbldemtableentry (cfirmnumber, cclientcode) values (@F, 'C2'), ('T8CLX', 'C1')",
+                 "insert into accountaddressdetail (firmnumber, oowncode, nfinancialyear, city) values (@F, 'C1', 2024, 'Pune'), (@F, 'C2', 2024, 'Agra')",
+                 "insert into accountbank (firmnumber, oowncode, nfinancialyear, acnumber, csourcebank) values (@F, 'C1', 2024, '50100', null), (@F, 'C2', 2024, '50200', null), (@F, 'F1', 2024, null, 'HDFC'), (@F, 'F1', 2023, null, 'SBI')");
+            var loAldeRia = new AldeRia.ldclasslibrary();
+            Assert.Equal("C1", Assert.Single(loAldeRia.getClientlisttable(18, 1, "", "", "", "", "Oracle", Db.Login("T8CLF")).Select())["Oowncode"]);
+            Assert.Equal("C2", Assert.Single(loAldeRia.getClientlisttable(32, 1, "", "", "", "", "Oracle", Db.Login("T8CLF")).Select())["Oowncode"]);
+            var loBank = Assert.Single(loAldeRia.getClientlisttable(21, 1, "", "", "", "", "Oracle", Db.Login("T8CLF")).Select());
+            Assert.Equal("Pune", loBank["City"]);
+            Assert.Equal("50100", loBank["Acnumber"]);
+            Assert.Equal("HDFC", Assert.Single(loAldeRia.getClientlisttable(300, 1, "", "", "", "", "Oracle", Db.Login("T8CLF")).Select())["cSourcebank"]);
+        }
+
+        [Fact]
         public void getAccountlisttable_gives_the_settings_of_the_clients_with_fo_bills_or_short_marks()
         {
             Rows("T8ACB", "delete from cldetail where firmnumber = 'T8ACB'", "delete from fodbill where firmnumber = 'T8ACB'",

@@ -88,5 +88,23 @@ namespace TelraVio.Tests
 
             Assert.Equal("DRF1", Assert.Single(loTable.Rows.Cast<DataRow>())["cdrfnumber"]);
         }
+
+        [Fact]
+        public void ClientModifyLetter_GivesTheChangesUploadedInPeriodButNotTheProductNumber()
+        {
+            Db.Clear("tblclmast", "tblcldetails", "tblclbackoffdetails", "tblclupdated", "tblclmodifyreport");
+            Db.Client("1206060000000001", "Asha Rao", "B1");
+            Db.Exec("insert into tblcldetails (nfirmnumber, cclientboid, cclientcity, cclientpincode, citpannumber) values (:p0, '1206060000000001', 'PUNE', '411001', 'ABCDE1234F')", Db.Firm);
+            Db.Exec("insert into tblclbackoffdetails (nfirmnumber, cclientboid, cemailaddresscc) values (:p0, '1206060000000001', 'cc@example.com')", Db.Firm);
+            Db.Exec("insert into tblclupdated (nfirmnumber, cclientboid, nbatchno, nedittrannumber, duploadedon) values (:p0, '1206060000000001', 7, 70, :p1)", Db.Firm, Db.Day.AddHours(11));
+            Db.Exec("insert into tblclmodifyreport (nfirmnumber, cclientboid, nbatchno, cdescription, coldvalue, cnewvalue) values (:p0, '1206060000000001', 7, 'Mobile', '9800000001', '9800000002'), (:p1, '1206060000000001', 7, 'Product number', '1', '2')", Db.Firm, Db.Firm);
+
+            DataTable loTable = Db.Open<RptLetters>().GetDataClientModifyLetter(Db.Firm, Db.Day, Db.Day, "", "", false, "", "", false, "", false, 0, ref lcError);
+
+            DataRow loRow = Assert.Single(loTable.Rows.Cast<DataRow>());
+            Assert.Equal("Mobile", loRow["cdescription"]);
+            Assert.Equal("9800000002", loRow["cnewvalue"]);
+            Assert.Equal("cc@example.com", loRow["cemailaddresscc"]);
+        }
     }
 }

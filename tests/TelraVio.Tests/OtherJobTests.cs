@@ -71,6 +71,23 @@ namespace TelraVio.Tests
         }
 
         [Fact]
+        public void MastersExcel_MastersInstructionIssueClient_ListsSlipBooksWithADispatchMode()
+        {
+            Db.Clear("tblcompany", "tblclmast", "tblclientchq");
+            Db.Exec("delete from tbldispatchmode where ndispatchcode in (606, 607)");
+            Db.Exec("insert into tblcompany (nfirmnumber, ndpid) values (:p0, 12060)", Db.Firm);
+            Db.Exec("insert into tbldispatchmode (ndispatchcode, cdespatchdesc) values (606, 'Courier')");
+            Db.Client("1206060000000001", "Asha Rao", "B1");
+            Db.Exec("insert into tblclientchq (nfirmnumber, cclientboid, nbooknumber, nstartchequeno, ntotalcheques, ndispatchcode, dissuedon) values (:p0, '1206060000000001', 1, 501, 50, 606, :p1), (:p2, '1206060000000001', 2, 551, 50, 607, :p3)", Db.Firm, Db.Day, Db.Firm, Db.Day);
+
+            DataTable loTable = Db.Open<MastersExcel>().MastersInstructionIssueClient(Db.Firm, ref lcError);
+
+            DataRow loRow = Assert.Single(loTable.Rows.Cast<DataRow>());
+            Assert.Equal("Courier", loRow["Desp Desc"]);
+            Assert.Equal(550m, Convert.ToDecimal(loRow[" End Slip No"]));
+        }
+
+        [Fact]
         public void Transaction_ListForBankReco_GivesBankAccountsAndOptions()
         {
             Db.Clear("tblgeneralacct");
@@ -127,6 +144,12 @@ namespace TelraVio.Tests
             DataRow loRow = Assert.Single(loTable.Rows.Cast<DataRow>());
             Assert.Equal(1261m, Convert.ToDecimal(loRow["nbillnumber"]));
             Assert.Equal("Asha Rao", loRow["cclientname"]);
+
+            Db.Exec("delete from tbldpclfees where nfeescode in (606, 607)");
+            Db.Exec("insert into tbldpclfees (nfeescode, cnewfeesdescription) values (606, 'Debit transfer'), (607, 'Pledge')");
+            Db.Exec("update tbltrnhistorynew set nfeescode = 606 where nfirmnumber = :p0 and nbillnumber = 1261", Db.Firm);
+            loTable = Db.Open<Transaction>().GetListData(Db.Firm, Db.Day, Db.Day, "Feescode", "", ref lcError);
+            Assert.Equal("Debit transfer", Assert.Single(loTable.Rows.Cast<DataRow>())["cnewfeesdescription"]);
         }
 
         [Fact]

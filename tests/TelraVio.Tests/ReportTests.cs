@@ -167,6 +167,44 @@ namespace TelraVio.Tests
             Assert.Equal("DPM - 06", loRow["coption"]);
             Assert.Equal("Import", loRow["cfiletype"]);
         }
+
+        [Fact]
+        public void DebitCreditAging_GivesLedgerBalanceOfClientsWithBackOfficeDetails()
+        {
+            Db.Clear("tblcompany", "tblclmast", "tblclbackoffdetails", "tblledger");
+            Db.Exec("insert into tblcompany (nfirmnumber, ndpid) values (:p0, 12060)", Db.Firm);
+            Db.Client("1206060000000001", "Asha Rao", "B1");
+            Db.Client("1206060000000002", "No Details", "B1");
+            Db.Exec("insert into tblclbackoffdetails (nfirmnumber, cclientboid, cfreezaccount) values (:p0, '1206060000000001', 'N')", Db.Firm);
+            foreach (var loEntry in new[] { Tuple.Create("1206060000000001", -40, 1000m, 0m), Tuple.Create("1206060000000001", -10, 0m, 300m), Tuple.Create("1206060000000002", -5, 50m, 0m) })
+                Db.Exec("insert into tblledger (nfirmnumber, caccountcode, cfinancialyear, dledgerdate, nledgerdebitamt, nledgercreditamt) values (:p0, :p1, '2024', :p2, :p3, :p4)", Db.Firm, loEntry.Item1, Db.Day.AddDays(loEntry.Item2), loEntry.Item3, loEntry.Item4);
+
+            DataTable loTable = Db.Open<MISReports>().GetDataForDebitCreditAging(Db.Firm, Db.Day, "2024", 30, 60, 90, "", "", "All", "All", "", null, false, ref lcError);
+
+            DataRow loRow = Assert.Single(loTable.Rows.Cast<DataRow>());
+            Assert.Equal("1206060000000001", loRow["accoutcode"]);
+            Assert.Equal(700m, Convert.ToDecimal(loRow["ncurrbalance"]));
+            Assert.Equal(1000m, Convert.ToDecimal(loRow["nnetfinaldrcr1"]));
+        }
+
+        [Fact]
+        public void InstscanImageData_GivesSlipsOfOnMarketInstructionsIssuedInPeriod()
+        {
+            Db.Clear("tblclmast", "tblinstform", "tblonmarket");
+            Db.Client("1206060000000001", "Asha Rao", "B1");
+            foreach (var loSlip in new[] { Tuple.Create(61m, 0), Tuple.Create(62m, -3) })
+            {
+                Db.Exec("insert into tblinstform (nfirmnumber, nserialno, cslipno, cstatusflag, nfiletype) values (:p0, :p1, 'S', 'Y', 3)", Db.Firm, loSlip.Item1);
+                Db.Exec("insert into tblonmarket (nfirmnumber, nserialno, cslipno, cclientboid, nfiletype, ddateofissue) values (:p0, :p1, 'S', '1206060000000001', 3, :p2)", Db.Firm, loSlip.Item1, Db.Day.AddDays(loSlip.Item2));
+            }
+
+            DataTable loTable = Db.Open<MISReports>().GetInstscanImageData(Db.Firm, Db.Day, Db.Day, true, 3, ref lcError);
+
+            DataRow loRow = Assert.Single(loTable.Rows.Cast<DataRow>());
+            Assert.Equal(61m, Convert.ToDecimal(loRow["nserialno"]));
+            Assert.Equal("Scanned", loRow["cstatusflag"]);
+            Assert.Equal("On Market", loRow["cfiletype"]);
+        }
     }
 
     [Collection("db")]
@@ -196,6 +234,59 @@ namespace TelraVio.Tests
             DataRow loRow = Assert.Single(loBranch.Rows.Cast<DataRow>());
             Assert.Equal("Branch B1", loRow["cbranchname"]);
             Assert.Equal(101m, Convert.ToDecimal(loRow["nbillnumber"]));
+        }
+
+        [Fact]
+        public void FeesCodeListBillSummary_GivesFeeCodesOfClientsBilledInPeriod()
+        {
+            Db.Clear("tblclmast", "tblbillsummary", "tblcustfee", "tblclfees");
+            Db.Client("1206060000000001", "Asha Rao", "B1");
+            Db.Client("1206060000000002", "Not Billed", "B1");
+            Db.Exec("insert into tblbillsummary (nfirmnumber, cclientboid, cbillnumber, nbillamount, dstarttransactiondate, dendtransactiondate) values (:p0, '1206060000000001', '101', 45, :p1, :p2)", Db.Firm, Db.Day, Db.Day);
+            Db.Exec("insert into tblcustfee (nfirmnumber, cclientboid, cfeesmaincode) values (:p0, '1206060000000001', 'GEN'), (:p1, '1206060000000002', 'VIP')", Db.Firm, Db.Firm);
+            Db.Exec("insert into tblclfees (nfirmnumber, cfeesmaincode, cfeesdescription) values (:p0, 'GEN', 'General'), (:p1, 'VIP', 'Premium')", Db.Firm, Db.Firm);
+
+            DataTable loTable = Db.Open<MainReport>().GetFeesCodeListBillSummary(Db.Firm, "", Db.Day, Db.Day, false, "2024", "OP1", ref lcError);
+
+            DataRow loRow = Assert.Single(loTable.Rows.Cast<DataRow>());
+            Assert.Equal("GEN", loRow["cfeesmaincode"]);
+            Assert.Equal("General", loRow["cfeesdescription"]);
+        }
+
+        [Fact]
+        public void JvRegister_GivesManualJournalsOfThePeriod()
+        {
+            Db.Clear("tblcompany", "tblgeneralacct", "tbljournal", "tbljournaldet");
+            Db.Exec("insert into tblcompany (nfirmnumber, ndpid) values (:p0, 12060)", Db.Firm);
+            Db.Exec("insert into tblgeneralacct (nfirmnumber, caccountcode, caccountname) values (:p0, '1206060000000001', 'Asha Rao')", Db.Firm);
+            foreach (var loJv in new[] { Tuple.Create("JV1", 4m), Tuple.Create("JV2", 6m) })
+            {
+                Db.Exec("insert into tbljournal (nfirmnumber, cjournalvoucher, cfinancialyear, djournaldate, nentrycode) values (:p0, :p1, '2024', :p2, :p3)", Db.Firm, loJv.Item1, Db.Day, loJv.Item2);
+                Db.Exec("insert into tbljournaldet (nfirmnumber, cjournalvoucher, cfinancialyear, caccountcode, njournaldebit, njournalorder) values (:p0, :p1, '2024', '1206060000000001', 25, 1)", Db.Firm, loJv.Item1);
+            }
+
+            DataTable loTable = new RptMainReports { OraConnection = Db.goDatabase }.GetDataForJVReg(Db.Firm, "2024", "", "", Db.Day, Db.Day, "", "Manual JV Entry", ref lcError);
+
+            DataRow loRow = Assert.Single(loTable.Rows.Cast<DataRow>());
+            Assert.Equal("JV1", loRow["cjournalvoucher"]);
+            Assert.Equal("Asha Rao", loRow["caccountname"]);
+        }
+
+        [Fact]
+        public void ListForCBJVClient_GivesDpAccountsOfTheReceiptVouchers()
+        {
+            Db.Clear("tblgeneralacct", "tblcashbankrp", "tblcashbankdet");
+            foreach (var loVoucher in new[] { Tuple.Create("1206060000000001", "R1", "R"), Tuple.Create("1206060000000002", "P1", "P") })
+            {
+                Db.Exec("insert into tblgeneralacct (nfirmnumber, caccountcode, caccountname, cdpaccount) values (:p0, :p1, :p2, 'Y')", Db.Firm, loVoucher.Item1, "Client " + loVoucher.Item2);
+                Db.Exec("insert into tblcashbankrp (nfirmnumber, cvouchernumber, cfinancialyear, dcashbankdate, creceiptpayment) values (:p0, :p1, '2024', :p2, :p3)", Db.Firm, loVoucher.Item2, Db.Day, loVoucher.Item3);
+                Db.Exec("insert into tblcashbankdet (nfirmnumber, cvouchernumber, cfinancialyear, caccountcode) values (:p0, :p1, '2024', :p2)", Db.Firm, loVoucher.Item2, loVoucher.Item1);
+            }
+
+            DataTable loTable = Db.Open<MainReport>().GetListForCBJVCLient(Db.Firm, "Receipt", "", "2024", Db.Day, Db.Day, false, "OP1", ref lcError);
+
+            DataRow loRow = Assert.Single(loTable.Rows.Cast<DataRow>());
+            Assert.Equal("1206060000000001", loRow["cclientboid"]);
         }
     }
 }
