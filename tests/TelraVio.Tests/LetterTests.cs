@@ -28,6 +28,15 @@ namespace TelraVio.Tests
             Assert.Equal("Mg Road", loRow["cclientaddress1"]);
             Assert.Equal("Pune, Pin : 411001", loRow["cclientcitypin"]);
             Assert.Equal("Head Office", loRow["cbranchname"]);
+
+            Db.Clear("tblsignatory", "tblreport");
+            Db.Exec("insert into tblsignatory (nfirmnumber, cauthorisedsignatory) values (:p0, 'R. Shah')", Db.Firm);
+            Db.Exec("insert into tblreport (nfirmnumber, nreportcode, cprintsignature) values (:p0, 15, 'Y'), (:p1, 11, 'N')", Db.Firm, Db.Firm);
+            DataSet loSet = Db.Open<RptLetters>().GetReportDataForWelcomeLetterData(Db.Firm, "", false, "", "", false, "", "", false, Db.Day, Db.Day, 0, ref lcError);
+            Assert.Equal("1206060000000001", Assert.Single(loSet.Tables["TblMain"].Rows.Cast<DataRow>())["cclientboid"]);
+            DataRow loSign = Assert.Single(loSet.Tables["TblAuthSign"].Rows.Cast<DataRow>());
+            Assert.Equal("R. Shah", loSign["cauthorisedsignatory"]);
+            Assert.Equal("Y", loSign["cprintsignature"]);
         }
 
         [Fact]
@@ -105,6 +114,54 @@ namespace TelraVio.Tests
             Assert.Equal("Mobile", loRow["cdescription"]);
             Assert.Equal("9800000002", loRow["cnewvalue"]);
             Assert.Equal("cc@example.com", loRow["cemailaddresscc"]);
+
+            Db.Clear("tblsignatory", "tblreport");
+            Db.Exec("insert into tblsignatory (nfirmnumber, cauthorisedsignatory) values (:p0, 'R. Shah')", Db.Firm);
+            Db.Exec("insert into tblreport (nfirmnumber, nreportcode, cprintsignature) values (:p0, 11, 'Y'), (:p1, 15, 'N')", Db.Firm, Db.Firm);
+            DataSet loSet = Db.Open<RptLetters>().GetDataClientModifyLetterData(Db.Firm, Db.Day, Db.Day, "", "", false, "", "", false, "", false, 0, ref lcError);
+            // The letter's data, unlike its client list, keeps the product-number change.
+            Assert.Equal(new[] { "Mobile", "Product number" }, loSet.Tables["TblMain"].Rows.Cast<DataRow>().Select(r => (string)r["cdescription"]).OrderBy(c => c));
+            Assert.Equal("Y", Assert.Single(loSet.Tables["TblAuthSign"].Rows.Cast<DataRow>())["cprintsignature"]);
+        }
+
+        [Fact]
+        public void InternalRejectionClientLetterData_SkipsRevokedRejections()
+        {
+            Db.Clear("tblclmast", "tblcldetails", "tblbrmast", "tblclmastreject");
+            Db.Exec("insert into tblbrmast (nfirmnumber, cbranchcode, cbranchname) values (:p0, 'B1', 'Head Office')", Db.Firm);
+            foreach (string lcBoId in new[] { "1206060000000001", "1206060000000002" })
+            {
+                Db.Client(lcBoId, "Client " + lcBoId.Substring(15), "B1");
+                Db.Exec("insert into tblcldetails (nfirmnumber, cclientboid, cclientcity) values (:p0, :p1, 'PUNE')", Db.Firm, lcBoId);
+            }
+            Db.Exec("insert into tblclmastreject (nfirmnumber, cclientboid, cremarks, drejectdate) values (:p0, '1206060000000001', 'PAN missing', :p1)", Db.Firm, Db.Day);
+            Db.Exec("insert into tblclmastreject (nfirmnumber, cclientboid, cremarks, drejectdate, drevokeddate) values (:p0, '1206060000000002', 'Revoked', :p1, :p2)", Db.Firm, Db.Day, Db.Day);
+
+            DataSet loSet = Db.Open<RptLetters>().GetDataForInternalRejectionClientLetterData(Db.Firm, 1, false, "", "", false, "", "", false, "", "", "", Db.Day, Db.Day, 0, ref lcError);
+
+            DataRow loRow = Assert.Single(loSet.Tables["TblMain"].Rows.Cast<DataRow>());
+            Assert.Equal("PAN missing", loRow["cremarks"]);
+            Assert.Equal("Head Office", loRow["cbranchname"]);
+        }
+
+        [Fact]
+        public void RestatRejectionLetterData_GivesRematRequestsRejectedInPeriod()
+        {
+            Db.Clear("tblclmast", "tblcldetails", "tblbrmast", "tblrestat");
+            Db.Exec("delete from tblisin where cisincode = 'INE606A01011'");
+            Db.Exec("delete from tblrtamast where nrtaid = 606");
+            Db.Exec("insert into tblrtamast (nrtaid, crtafirstname, crtastatus) values (606, 'Link Registry', 'A')");
+            Db.Exec("insert into tblisin (cisincode, cisinshortname, nrtaid) values ('INE606A01011', 'Asha Mills', 606)");
+            Db.Exec("insert into tblbrmast (nfirmnumber, cbranchcode, cbranchname) values (:p0, 'B1', 'Head Office')", Db.Firm);
+            Db.Client("1206060000000001", "Asha Rao", "B1");
+            Db.Exec("insert into tblcldetails (nfirmnumber, cclientboid, cclientcity) values (:p0, '1206060000000001', 'PUNE')", Db.Firm);
+            Db.Exec("insert into tblrestat (nfirmnumber, cclientboid, cisincode, cmfrrfnumber, nrrnnumber, cremarks, drejremarkdate) values (:p0, '1206060000000001', 'INE606A01011', 'RRF1', 61, 'Signature differs', :p1), (:p2, '1206060000000001', 'INE606A01011', 'RRF2', 62, 'Earlier', :p3)", Db.Firm, Db.Day, Db.Firm, Db.Day.AddDays(-9));
+
+            DataSet loSet = Db.Open<RptLetters>().GetDataClientRestatRejectionData(Db.Firm, false, "", "", false, "", "", false, "", "", "", 0, Db.Day, Db.Day, "", true, ref lcError);
+
+            DataRow loRow = Assert.Single(loSet.Tables["TblMain"].Rows.Cast<DataRow>());
+            Assert.Equal("RRF1", loRow["cdrfnumber"]);
+            Assert.Equal("Link Registry", loRow["crtafirstname"]);
         }
     }
 }

@@ -88,6 +88,41 @@ namespace TelraVio.Tests
         }
 
         [Fact]
+        public void MastersExcel_MastersInstructionIssueBranch_ListsSlipBooksOfBranches()
+        {
+            Db.Clear("tblcompany", "tblbrmast", "tblbranchchq", "tblbranchchqdet");
+            Db.Exec("delete from tbldispatchmode where ndispatchcode = 606");
+            Db.Exec("insert into tblcompany (nfirmnumber, ndpid) values (:p0, 12060)", Db.Firm);
+            Db.Exec("insert into tbldispatchmode (ndispatchcode, cdespatchdesc) values (606, 'Courier')");
+            Db.Exec("insert into tblbrmast (nfirmnumber, cbranchcode, cbranchname) values (:p0, 'B1', 'Head Office')", Db.Firm);
+            Db.Exec("insert into tblbranchchq (nfirmnumber, cbranchcode, ntransactionno, ndispatchcode, dissuedon) values (:p0, 'B1', 1, 606, :p1), (:p2, 'B1', 2, 607, :p3)", Db.Firm, Db.Day, Db.Firm, Db.Day);
+            Db.Exec("insert into tblbranchchqdet (nfirmnumber, cbranchcode, ntransactionno, nbooknumber, nstartslipno, nendslipno) values (:p0, 'B1', 1, 1, 1001, 1100), (:p1, 'B1', 2, 2, 1101, 1150)", Db.Firm, Db.Firm);
+
+            DataTable loTable = Db.Open<MastersExcel>().MastersInstructionIssueBranch(Db.Firm, ref lcError);
+
+            // The given SQL does not join tblcompany on the firm: each firm's DP id gives a copy of the row.
+            Assert.Contains(loTable.Rows.Cast<DataRow>(), r => Convert.ToDecimal(r["Dp Id"]) == 12060m);
+            Assert.All(loTable.Rows.Cast<DataRow>(), r => Assert.Equal(100m, Convert.ToDecimal(r["Total Slip"])));
+            Assert.All(loTable.Rows.Cast<DataRow>(), r => Assert.Equal("Head Office", r["Branch Name"]));
+        }
+
+        [Fact]
+        public void MastersExcel_MastersFeeCharges_ListsFeesOfTheFirmWithTheirDpFeeCodes()
+        {
+            Db.Clear("tblcompany", "tblclfees");
+            Db.Exec("delete from tbldpclfees where nfeescode in (606, 607)");
+            Db.Exec("insert into tblcompany (nfirmnumber, ndpid) values (:p0, 12060)", Db.Firm);
+            Db.Exec("insert into tbldpclfees (nfeescode, cfeesdescription) values (606, 'Debit transfer')");
+            Db.Exec("insert into tblclfees (nfirmnumber, cfeesmaincode, cfeesdescription, nfeescode, nfixedamount) values (:p0, 'GEN', 'General', 606, 25), (:p1, 'GEN', 'General', 699, 5)", Db.Firm, Db.Firm);
+
+            DataTable loTable = Db.Open<MastersExcel>().MastersFeeCharges(Db.Firm, ref lcError);
+
+            DataRow loRow = Assert.Single(loTable.Rows.Cast<DataRow>());
+            Assert.Equal("Debit transfer", loRow["Fees description"]);
+            Assert.Equal(25m, Convert.ToDecimal(loRow["Fixed amount"]));
+        }
+
+        [Fact]
         public void Transaction_ListForBankReco_GivesBankAccountsAndOptions()
         {
             Db.Clear("tblgeneralacct");

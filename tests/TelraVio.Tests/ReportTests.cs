@@ -288,5 +288,17 @@ namespace TelraVio.Tests
             DataRow loRow = Assert.Single(loTable.Rows.Cast<DataRow>());
             Assert.Equal("1206060000000001", loRow["cclientboid"]);
         }
+
+        [Fact]
+        public void ListForCBJVVoucher_GivesJournalsAndReceiptVouchersOfThePeriod()
+        {
+            Db.Clear("tbljournal", "tblcashbankrp");
+            Db.Exec("insert into tbljournal (nfirmnumber, cjournalvoucher, cfinancialyear, djournaldate) values (:p0, 'JV1', '2024', :p1), (:p2, 'JV2', '2024', :p3)", Db.Firm, Db.Day, Db.Firm, Db.Day.AddDays(5));
+            Db.Exec("insert into tblcashbankrp (nfirmnumber, cvouchernumber, cfinancialyear, dcashbankdate, creceiptpayment) values (:p0, 'R1', '2024', :p1, 'R'), (:p2, 'P1', '2024', :p3, 'P')", Db.Firm, Db.Day, Db.Firm, Db.Day);
+            MainReport loReport = Db.Open<MainReport>();
+
+            Assert.Equal("JV1", Assert.Single(loReport.GetListForCBJVVoucher(Db.Firm, "JV", "", "2024", Db.Day, Db.Day, false, "OP1", ref lcError).Rows.Cast<DataRow>())["cvouchernumber"]);
+            Assert.Equal("R1", Assert.Single(loReport.GetListForCBJVVoucher(Db.Firm, "Receipt", "", "2024", Db.Day, Db.Day, false, "OP1", ref lcError).Rows.Cast<DataRow>())["cvouchernumber"]);
+        }
     }
 }
