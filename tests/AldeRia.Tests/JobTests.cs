@@ -184,7 +184,8 @@ namespace AldeRia.Tests
         {
             Rows("T8CLB", "delete from fodbill where firmnumber = 'T8CLB'", "delete from focbill where firmnumber = 'T8CLB'",
                  "delete from tblsaudatable where cfirmnumber in ('T8CLB', 'T8CLX')", "delete from intmkshort where firmnumber in ('T8CLB', 'T8CLX')",
-                 "delete from tbldigitalreports where cfirmnumber = 'T8CLB'",
+                 "delete from tbldigitalreports where cfirmnumber = 'T8CLB'", "delete from cldetail where firmnumber = 'T8CLB'",
+                 "insert into cldetail (firmnumber, oowncode, ceconfirmation) values (@F, 'C1', 'Y'), (@F, 'C3', 'N')",
                  "insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'One'), (@F, 'C2', 'Two'), (@F, 'C3', 'Three')",
                  "insert into fodbill (firmnumber, oowncode, ordnum) values (@F, 'C1', 'ZZ'), (@F, 'C3', 'AB')",
                  "insert into focbill (firmnumber, oowncode, ordnum) values (@F, 'C2', 'ZZ')",
@@ -197,6 +198,7 @@ namespace AldeRia.Tests
             Assert.Equal("C1", Assert.Single(loAldeRia.getClientlisttable(31, 1, "", "", "", "", "Oracle", Db.Login("T8CLB")).Select())["Oowncode"]);
             Assert.Equal("C2", Assert.Single(loAldeRia.getClientlisttable(40, 1, "", "", "", "", "Oracle", Db.Login("T8CLB")).Select())["Oowncode"]);
             Assert.Equal("C3", Assert.Single(loAldeRia.getClientlisttable(88, 1, "", "", "", "", "Oracle", Db.Login("T8CLB")).Select())["Oowncode"]);
+            Assert.Equal("C1", Assert.Single(loAldeRia.getClientlisttable(71, 1, "", "", "", "", "Oracle", Db.Login("T8CLB")).Select())["Oowncode"]);
         }
 
         [Fact]
