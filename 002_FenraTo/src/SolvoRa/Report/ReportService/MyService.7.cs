@@ -100,11 +100,11 @@ namespace SolvoRa.Report.ReportService
                 }
 
                 oCompositeLink = new SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports.UltimateStatusDeliveryRpt(modUser);
-                oCompositeLink.Parameters["parCompanyName"].Value = modUser.CompanyName;
-                oCompositeLink.Parameters["parFinancialYear"].Value = modUser.FinancialYear;
-                oCompositeLink.Parameters["parCompanyAddress1"].Value = modUser.CompanyAddress1.Trim();
-                oCompositeLink.Parameters["parCompanyAddress2"].Value = modUser.CompanyAddress2.Trim();
-                oCompositeLink.Parameters["par_POADate"].Value = UltimateStatusobj.POADate.ToString("dd/MM/yyyy");
+                oCompositeLink.Parameters["CompanyName"].Value = modUser.CompanyName;
+                oCompositeLink.Parameters["FinYear"].Value = modUser.FinancialYear;
+                oCompositeLink.Parameters["Address1"].Value = modUser.CompanyAddress1.Trim();
+                oCompositeLink.Parameters["Address2"].Value = modUser.CompanyAddress2.Trim();
+                oCompositeLink.Parameters["TxnDate"].Value = UltimateStatusobj.POADate.ToString("dd/MM/yyyy");
                 oCompositeLink.Parameters["par_reporttype"].Value = "Client Delivery Status and Statement";
                 oCompositeLink.Parameters["par_CurrentFirmID"].Value = UltimateStatusobj.FirmNumber;
                 // The whole criteria object travels to the report as a Base64 string parameter, so

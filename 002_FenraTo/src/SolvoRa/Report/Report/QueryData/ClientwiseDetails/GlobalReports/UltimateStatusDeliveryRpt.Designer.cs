@@ -176,8 +176,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] {
                 this.Address1, this.Address2, this.CompanyName, this.CustomeParameter, this.FileName, this.FinYear, this.TxnDate, this.OutputCriteria,
                 this.FirmSelected, this.OnlyMismatch, this.IsDashBoard, this.FIBSACCT, this.BrCode, this.TermCode });
-            foreach (string lcName in new[] { "IsBranchOrDeptPrint", "parCompanyName", "parFinancialYear", "parCompanyAddress1", "parCompanyAddress2", "par_POADate",
-                "par_reporttype", "par_CurrentFirmID", "par_CriteriaPassIN", "g_querystorefilename", "par_Onlymismatch" })
+            foreach (string lcName in new[] { "IsBranchOrDeptPrint", "par_reporttype", "par_CurrentFirmID", "par_CriteriaPassIN", "g_querystorefilename", "par_Onlymismatch" })
                 this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = lcName });
             this.PageHeader.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.PageHeaderBand1_BeforePrint);
             this.groupHeaderBand1.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.groupHeaderBand1_BeforePrint);
