@@ -148,6 +148,41 @@ namespace FenraTo.MyService.Tests
             Assert.DoesNotContain("E6C2", lcText);
         }
 
+        // CommonCallMethod runs the duplex job it names with MyService's session user. GetFinanceDematReportPDF's data run zips
+        // the firm details (modClinformation) of that user's firm, not another firm's.
+        [Fact]
+        public void CommonCallMethod_GetFinanceDematReportPDF_zips_the_callers_firm_details()
+        {
+            MyServiceTests.Exec("delete from modclinformation where strbr in (@F, 'E6FRM')");
+            MyServiceTests.Exec("insert into modclinformation (strbr, strsub, passwordprod, usepan) values ('E6FRM', '000', 0, 1), (@F, '000', 1, 0)");
+
+            Service().CommonCallMethod("GetFinanceDematReportPDF", "A|01/04/2024|31/08/2024|0|X|0|0|0|");
+
+            using (var loZip = new System.IO.Compression.ZipArchive(File.OpenRead(BLL.bllBase.getDownloadPath("", false) + "DigitalConfirmationFiles.zip")))
+            {
+                var loFirm = new DataTable();
+                loFirm.ReadXml(loZip.GetEntry("FirmDetails.xml").Open());
+                Assert.Equal(cFirm, Convert.ToString(Assert.Single(loFirm.Rows.Cast<DataRow>())["strbr"]));
+            }
+        }
+
+        // CommonCallMethod for getCashSegmentCostBasisPDF with an E_ backend: the short/long data files of the session firm's
+        // clients of the period, one a client, listed in the answer's ZipName.
+        [Fact]
+        public void CommonCallMethod_getCashSegmentCostBasisPDF_lists_each_clients_file()
+        {
+            MyServiceTests.Exec("delete from sauda where firmnumber in (@F, 'E6FRM') and oowncode like 'E6%'");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
+                 "(@F, 'E6C1', date '2024-08-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'E6C2', date '2024-08-05', 'NSE', 'TCS', 'S', 4, 110), ('E6FRM', 'E6C3', date '2024-08-02', 'NSE', 'INFY', 'B', 1, 1)");
+            BLL.XmlFileWriter.DataTableToXml(new DataTable("Tracker") { Columns = { "CCLIENTNO" } }, "E6Tracker");
+
+            Model.clsZipFile loAnswer = Service().CommonCallMethod("getCashSegmentCostBasisPDF", "E6Tracker.xml|1||1||0|0|01/08/2024|31/08/2024|0|1|0|E_E6Cost|||||0|31/08/2024|1|PDF||||0");
+
+            string[] laFiles = loAnswer.ZipName.TrimEnd('|').Split('|');
+            Assert.Equal(new[] { "E_E6Cost_E6C1_", "E_E6Cost_E6C2_" }, laFiles.Select(f => Path.GetFileName(f).Substring(0, 14)).ToArray());   // E6C3 is another firm's
+            Assert.All(laFiles, f => Assert.True(File.Exists(f)));
+        }
+
         // The WhatsApp PDF ops refuse an option they do not know before anything is read.
         [Fact]
         public void WhatsApp_pdfs_refuse_an_unknown_option()

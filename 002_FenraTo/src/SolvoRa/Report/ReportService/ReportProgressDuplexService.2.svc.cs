@@ -28,8 +28,8 @@ namespace SolvoRa.Report.ReportService
             {
                 modUser LoggedInUser = null;
 
-                // The caller's user is taken first, then c41794093ed3a7e49faf1173490061fcb; the
-                // callback channel and web user are fetched only when
+                // The caller's user is taken first, then c41794093ed3a7e49faf1173490061fcb (the user
+                // the service was made with); the callback channel and web user are fetched only when
                 // ce31033bd53cd1185b9234a823b55687f is null, so LoggedInUser can stay null if none
                 // of these branches runs.
                 if (objFinanceFilterCriteria.CurrentUser != null && !string.IsNullOrWhiteSpace(objFinanceFilterCriteria.CurrentUser.UserName))
@@ -66,8 +66,8 @@ namespace SolvoRa.Report.ReportService
                     BLL.XmlFileWriter.DataTableToXml(tmpdata, "FirmDetails", true);
                     items.Add(bllBase.getDownloadPath(string.Empty) +  "\\FirmDetails.xml");
                     
-                    // This reads a member of c41794093ed3a7e49faf1173490061fcb, so this branch
-                    // needs that field to be set before it runs.
+                    // This writes FilterData on c41794093ed3a7e49faf1173490061fcb, the user the service was
+                    // made with (MyService.CommonCallMethod, which sets GeneData, hands in its session user).
                     c41794093ed3a7e49faf1173490061fcb.FilterData = String.Concat(string.Join("",items.ToArray()),"");
                     clsZipFile objclsZipFile;
                     // The zip holds the filter string and the FirmDetails.xml path written just

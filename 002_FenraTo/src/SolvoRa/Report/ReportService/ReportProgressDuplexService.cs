@@ -50,12 +50,12 @@ namespace SolvoRa.Report.ReportService
             Thread.CurrentThread.CurrentCulture.NumberFormat.NumberGroupSizes = new int[] { 3, 2, 2, 2, 2, 2 };
         }
         /// <summary>
-        /// This overload stores the user in objuser, not in the public CurrentUser field. The two
-        /// stay separate unless something else assigns CurrentUser.
+        /// This overload stores the user in objuser, in the public CurrentUser field and in
+        /// c41794093ed3a7e49faf1173490061fcb, the name the pieces read it under.
         /// </summary>
         public ReportProgressDuplexService(modUser CurrentUser)
         {
-            objuser = CurrentUser;
+            objuser = this.CurrentUser = c41794093ed3a7e49faf1173490061fcb = CurrentUser;
             // This repeats the culture setup from the parameterless constructor. Both constructors
             // need it so that number formatting is the same whichever one creates the service.
             Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
