@@ -168,5 +168,24 @@ namespace FenraTo.MyService.Tests
             Assert.Contains("(P2) Tj", lcText);
             Assert.DoesNotContain("Position Three", lcText);   // P3 traded after the period
         }
+
+        // Financial statement (getBritevanFinancialstatementPDF, on a numeric firm: the client look-up compares it unquoted, and a
+        // session user with its company address): the job reads the SEBI number of the firm's exchange parameters (008's Sebino) and
+        // answers the statement's PDF. RptFinLedger prints none of its heading parameters (lbsebinum, Parameter1, p_address).
+        [Fact]
+        public void FinancialStatement_reads_the_firms_sebi_number_and_answers_the_pdf()
+        {
+            MyServiceTests.Exec("delete from tblexchangeparameters where cfirmnumber in ('70051', '70052')");
+            MyServiceTests.Exec("delete from angelstatement where firmnumber in (70051, 70052)");
+            MyServiceTests.Exec("delete from ledger where firmnumber in ('70051', '70052')");
+            MyServiceTests.Exec("insert into tblexchangeparameters (cfirmnumber, cexchangecode, csebiregistrationnumber) values ('70052', 'NSE', 'INZ000052'), ('70051', 'NSE', 'INZ000051')");
+            MyServiceTests.Exec("insert into angelstatement (firmnumber, cltcode, oldclientcode, openbalsegment) values (70051, 'FS1', 'FS1', 'NSE'), (70052, 'FS2', 'FS2', 'NSE')");
+            MyServiceTests.Exec("insert into ledger (firmnumber, oowncode, voucher, dtoftran, damount) values ('70051', 'FS1', 'V1', date '2024-05-02', 100), ('70052', 'FS2', 'V2', date '2024-05-02', 200)");
+
+            byte[] laPdf = new SolvoRa.Report.ReportService.MyService(new modUser { UserName = "ldbo", Password = "ldbo", DataString = "LD", FirmNumber = "70051", FinancialYear = "2024-25", CompanyAddress1 = "", CompanyAddress2 = "" })
+                .getBritevanFinancialstatementPDF("FS1", new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), "ldbo", "ldbo", "LD", "70051", "2024-25");
+
+            Assert.StartsWith("%PDF", Encoding.ASCII.GetString(laPdf, 0, 4));
+        }
     }
 }

@@ -107,6 +107,30 @@ namespace FenraTo.Tests
             Assert.Contains("_x003C_Records_x003E_k__BackingField>2<", Soap("MyService.svc", "urn:MyService/GetDosFamilyMaster", lcBody));
         }
 
+        // WhatsApp span margin without tcDefaultFileName (its default): the job writes its PDF into the web root's temp folder, the
+        // one Temp is on the Windows host (a link to it here), and answers it; the heading is the caller's firm's, not the other's.
+        [Fact]
+        public void MyService_getWASpanMarginConc_answers_the_pdf_it_writes_in_temp()
+        {
+            Exec("delete from ldclientmargin where firmnumber = '70045'");
+            Exec("delete from companymaster where firmnumber = '70045'");
+            Exec("delete from contractmst where firmnumber in (70045, 70046)");
+            Exec("insert into companymaster (firmnumber, companyname, logo) values ('70045', 'Web Span Co', '\\x89504e47')");
+            Exec("insert into contractmst (firmnumber, companyname, officeaddr1, officeaddr2) values (70045, 'Web Span Heading', 'Office Road', 'Pune'), (70046, 'Other Span Heading', 'Other Road', 'Mumbai')");
+            Exec("insert into ldclientmargin (firmnumber, oowncode, dtoftran, nmarginrequired, nmarginavailable) values ('70045', 'C1', date '2024-05-02', 500, 100)");
+
+            string lcReply = Soap("MyService.svc", "urn:MyService/getWASpanMarginConc", "<getWASpanMarginConc xmlns=\"\"><tdStartdate>2024-05-01T00:00:00</tdStartdate>"
+                + "<tdEnddate>2024-05-31T00:00:00</tdEnddate><tcOptionType>NSESLT</tcOptionType><p_UserName>ldbo</p_UserName><p_Password>ldbo</p_Password>"
+                + "<p_DataString>LD</p_DataString><p_FirmNumber>70045</p_FirmNumber><p_FinancialYear>2024-25</p_FinancialYear></getWASpanMarginConc>", "70045");
+
+            string lcName = Regex.Match(lcReply, @"/SolvoRa/Report/temp\\(rptSpanMarginClient[^<]*\.pdf)</tcPDFFileName>").Groups[1].Value;
+            Assert.True(File.Exists(Path.Combine(WebHost.Root(), "002_FenraTo/src/SolvoRa/Report/Temp", lcName)));
+            string lcPdf = Encoding.GetEncoding(28591).GetString(Convert.FromBase64String(Regex.Match(lcReply, "<getWASpanMarginConcResult>([^<]*)<").Groups[1].Value));
+            Assert.StartsWith("%PDF", lcPdf);
+            Assert.Contains("(Web Span Heading) Tj", lcPdf);
+            Assert.DoesNotContain("Other Span Heading", lcPdf);
+        }
+
         // LDMirorelService over webHttp (GET): the bill-plus-finance file waits while traded clients have no bill.
         [Fact]
         public void LDMirorelService_getBillFinancialFile_wants_the_bills_first()

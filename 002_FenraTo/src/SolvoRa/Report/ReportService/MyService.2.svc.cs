@@ -72,12 +72,12 @@ namespace SolvoRa.Report.ReportService
                 {
                     for (int ex = 0; ex < m_dtExchParam.Rows.Count; ex++)
                     {
-                        if (!string.IsNullOrWhiteSpace(m_dtExchParam.Rows[ex]["sebinumber"].ToString()))
+                        if (!string.IsNullOrWhiteSpace(m_dtExchParam.Rows[ex]["Sebino"].ToString()))
                         {
                             // The SEBI number is padded or cut to exactly 20 characters and a dash
                             // is added, e.g. "INZ000123" gives "INZ000123" plus 11 spaces plus
                             // "-". Only the first row with a non-blank value is used.
-                            lcsebinumber = m_dtExchParam.Rows[ex]["sebinumber"].ToString().PadRight(20).Substring(0, 20) + "-";
+                            lcsebinumber = m_dtExchParam.Rows[ex]["Sebino"].ToString().PadRight(20).Substring(0, 20) + "-";
                             break;
                         }
                     }
@@ -258,8 +258,8 @@ namespace SolvoRa.Report.ReportService
                 lstData.Add(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FinancialYear);
                 // Dates are written with a fixed "dd/MM/yyyy" and parsed back with the same
                 // pattern below, so the round trip does not depend on the server culture.
-                lstData.Add(moGridFilter.StartDate.ToString("dd/MM/yyyy"));
-                lstData.Add(moGridFilter.EndDate.ToString("dd/MM/yyyy"));
+                lstData.Add(moGridFilter.StartDate.ToString("dd/MM/yyyy", new CultureInfo("en-US")));
+                lstData.Add(moGridFilter.EndDate.ToString("dd/MM/yyyy", new CultureInfo("en-US")));
                 lstData.Add(c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress1.Trim() + "-" + c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress2.Trim());
                 lstData.Add(moFilterCriteria.SebiNumber);
                 lstData.Add("From " + moGridFilter.StartDate.ToString("dd/MM/yyyy") + " To " + moGridFilter.EndDate.ToString("dd/MM/yyyy") + " For " + c4d0ff5ecbfc7bbf79a3dea8615a014f2.FinancialYear);
