@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using SolvoRa.Report.ReportService;
@@ -122,6 +123,26 @@ namespace FenraTo.Duplex.Tests
             Assert.Equal("Invalid Report Option", Assert.ThrowsAny<Exception>(() => loService.getSpanMarginConc(new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), "XYZ", "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "")).Message);
             Assert.Equal("No orders available for the criteria provided", Assert.ThrowsAny<Exception>(() => loService.getIlliquidScrip("01-May-2024", "31-May-2024", "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "", "", "PDF")).Message);
             Assert.Equal("No Scrip details for the criteria provided", Assert.ThrowsAny<Exception>(() => loService.getStockAcrossCategories("NOSUCH", new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), "ldbo", "ldbo", "LDBO", gcFirm, "2024-2025", "", "", "PDF")).Message);
+        }
+
+        // Global report without a client code (getGlobalReport, option "Ocashbrok"; a 10-character firm): the trade book of both clients
+        // of the firm goes into the data file the job writes (Download/Download/Cumulative GPL/…), sorted by settlement first; another
+        // firm's trade stays out.
+        [Fact]
+        public void GlobalReport_without_a_client_code_writes_both_clients_trades()
+        {
+            string lcFirm = ("GR" + (Environment.TickCount % 100000000)).PadRight(10, '0');
+            DuplexServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1, vallan) values (:f, 'G01', date '2024-05-02', 'NSE', 'INFY', 'B', 10, 100, '2024002'),"
+                + " (:f, 'G02', date '2024-05-03', 'NSE', 'TCS', 'S', 7, 300, '2024001'), (:o, 'G03', date '2024-05-02', 'NSE', 'WIPRO', 'B', 5, 50, '2024001')", "f", lcFirm, "o", "GO" + lcFirm.Substring(2));
+            DuplexServiceTests.Exec("insert into a_clientmaster (companycode, companyname, address1, address2, tradingflag) values (:f, 'Global Broking', '1 Main Rd', 'Pune', 1)", "f", lcFirm);
+            string lcDir = AppDomain.CurrentDomain.BaseDirectory + "Download/Download/Cumulative GPL";
+            foreach (string lcOld in Directory.GetFiles(lcDir, "*.xml")) File.Delete(lcOld);
+
+            new LDMobClientService().getGlobalReport("", "", 1, 9999999, "", "", "01/05/2024", "31/05/2024", "Ocashbrok", false, "ldbo", "ldbo", "LDBO", lcFirm, "2024-2025", "", "", "", false, "PDF");
+
+            System.Data.DataTable loRows = new System.Data.DataTable();
+            loRows.ReadXml(Directory.GetFiles(lcDir, "*.xml").Single());
+            Assert.Equal(new[] { "G02~2024001", "G01~2024002" }, loRows.Rows.Cast<System.Data.DataRow>().Select(r => r["CLIENTCODE"] + "~" + r["SERVER_SETTNO"]));
         }
     }
 }
