@@ -127,7 +127,7 @@ namespace FenraTo.Duplex.Tests
 
         // Global report without a client code (getGlobalReport, option "Ocashbrok"; a 10-character firm): the trade book of both clients
         // of the firm goes into the data file the job writes (Download/Download/Cumulative GPL/…), sorted by settlement first; another
-        // firm's trade stays out.
+        // firm's trade stays out; the job answers the report's PDF, headed with the firm's company name.
         [Fact]
         public void GlobalReport_without_a_client_code_writes_both_clients_trades()
         {
@@ -138,11 +138,13 @@ namespace FenraTo.Duplex.Tests
             string lcDir = AppDomain.CurrentDomain.BaseDirectory + "Download/Download/Cumulative GPL";
             foreach (string lcOld in Directory.GetFiles(lcDir, "*.xml")) File.Delete(lcOld);
 
-            new LDMobClientService().getGlobalReport("", "", 1, 9999999, "", "", "01/05/2024", "31/05/2024", "Ocashbrok", false, "ldbo", "ldbo", "LDBO", lcFirm, "2024-2025", "", "", "", false, "PDF");
+            string lcAnswer = new LDMobClientService().getGlobalReport("", "", 1, 9999999, "", "", "01/05/2024", "31/05/2024", "Ocashbrok", false, "ldbo", "ldbo", "LDBO", lcFirm, "2024-2025", "", "", "", false, "PDF");
 
             System.Data.DataTable loRows = new System.Data.DataTable();
             loRows.ReadXml(Directory.GetFiles(lcDir, "*.xml").Single());
             Assert.Equal(new[] { "G02~2024001", "G01~2024002" }, loRows.Rows.Cast<System.Data.DataRow>().Select(r => r["CLIENTCODE"] + "~" + r["SERVER_SETTNO"]));
+            Assert.StartsWith("~CashSegment-", lcAnswer);
+            Assert.Contains("(Global Broking)", File.ReadAllText(BLL.bllBase.getDownloadPath() + lcAnswer.Substring(1)));
         }
     }
 }

@@ -145,13 +145,13 @@ namespace SolvoRa.Report.ReportService
                     var tcServerPath = string.Format(@"{0}{1}", AppDomain.CurrentDomain.BaseDirectory, tempTcFileName);
 
                     var rptGlobalTransacion = new FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition.GlobalTransaction(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
-                    rptGlobalTransacion.Parameters["lpcCompanyName"].Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyName;
-                    rptGlobalTransacion.Parameters["lpcFinancialYear"].Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.FinancialYear;
-                    rptGlobalTransacion.Parameters["lpcCompanyAddress"].Value = $"{c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress1.Trim()} - {c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress2.Trim()}";
+                    rptGlobalTransacion.Parameters["CompanyName"].Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyName;
+                    rptGlobalTransacion.Parameters["FinYear"].Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.FinancialYear;
+                    rptGlobalTransacion.Parameters["Address1"].Value = $"{c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress1.Trim()} - {c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress2.Trim()}";
                     var lcPram = Serialization.Server.Serialize(cashSegmentClient);
-                    rptGlobalTransacion.Parameters["lpcModclTranStr"].Value = Convert.ToBase64String(lcPram);
+                    rptGlobalTransacion.Parameters["CustomeParameter"].Value = Convert.ToBase64String(lcPram);
 
-                    rptGlobalTransacion.Parameters["lcFileName"].Value = $"{lcAppToken}_LDTransaction.xml";
+                    rptGlobalTransacion.Parameters["FileName"].Value = $"{lcAppToken}_LDTransaction.xml";
                     rptGlobalTransacion.Parameters["lpcGlobalTrans"].Value = p_ReportName;
                     rptGlobalTransacion.Parameters["tcExchangeCode"].Value = tcExchangeCode;
                     rptGlobalTransacion.Parameters["tcBookCode"].Value = tcBooktypeCode;

@@ -116,12 +116,12 @@ namespace SolvoRa.Report.ReportService
                 tcPDFFileName = lcPhysicalPath;
 
                 FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition.GlobalTransaction rptobj = new FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition.GlobalTransaction(p_User);
-                rptobj.Parameters["Param1"].Value = p_User.CompanyName;
-                rptobj.Parameters["Fdate2"].Value = p_User.FinancialYear;
-                rptobj.Parameters["Param2"].Value = p_User.CompanyAddress1.Trim() + " " + p_User.CompanyAddress2.Trim();
+                rptobj.Parameters["CompanyName"].Value = p_User.CompanyName;
+                rptobj.Parameters["FinYear"].Value = p_User.FinancialYear;
+                rptobj.Parameters["Address1"].Value = p_User.CompanyAddress1.Trim() + " " + p_User.CompanyAddress2.Trim();
                 byte[] array = Serialization.Server.Serialize(_cashSegmentClientEntitySC);
-                rptobj.Parameters["PoSerializedParameters"].Value = Convert.ToBase64String(array);
-                rptobj.Parameters["tcClientCode"].Value = string.Concat(lcClientName, ".xml");
+                rptobj.Parameters["CustomeParameter"].Value = Convert.ToBase64String(array);
+                rptobj.Parameters["FileName"].Value = string.Concat(lcClientName, ".xml");
                 rptobj.Parameters["tcFirmNumber"].Value = p_User.FirmNumber;
                 rptobj.Parameters["tcCashString"].Value = "";
                 rptobj.Parameters["tcFoString"].Value = "";

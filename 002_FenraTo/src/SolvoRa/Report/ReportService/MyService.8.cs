@@ -562,10 +562,10 @@ namespace SolvoRa.Report.ReportService
                 GlobalTransaction xrpt = new GlobalTransaction(this.u);
                 xrpt.Parameters["CompanyName"].Value = this.u.CompanyName;
                 xrpt.Parameters["FinYear"].Value = this.u.FinancialYear;
-                xrpt.Parameters["Address"].Value = string.Concat(new string[] { this.u.CompanyAddress1.Trim(), ",", this.u.CompanyAddress2.Trim() });
+                xrpt.Parameters["Address1"].Value = string.Concat(new string[] { this.u.CompanyAddress1.Trim(), ",", this.u.CompanyAddress2.Trim() });
                 bytes = Server.Serialize(get);
-                xrpt.Parameters["ParameterAsByte"].Value = Convert.ToBase64String(bytes);
-                xrpt.Parameters["SortBy"].Value = tit + "\\" + cashlistparam.tcCashTransactiontype;
+                xrpt.Parameters["CustomeParameter"].Value = Convert.ToBase64String(bytes);
+                xrpt.Parameters["FileName"].Value = tit + "\\" + cashlistparam.tcCashTransactiontype;
                 xrpt.Parameters["FirmNumber"].Value = p_FirmNumber;
                 xrpt.Parameters["exch_code"].Value = (cashlistparam.tnEntireExchange == 1) ? "ALL" : cashlistparam.tcEXchangeCode;
                 xrpt.Parameters["bookType"].Value = (cashlistparam.tnEntirebooktype == 1) ? "ALL" : cashlistparam.tcBooktypeCode;

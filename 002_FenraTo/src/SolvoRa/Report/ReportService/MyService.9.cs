@@ -175,12 +175,12 @@ namespace SolvoRa.Report.ReportService
 
                 FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition.GlobalTransaction objGlobalTransaction = new FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition.GlobalTransaction(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
 
-                objGlobalTransaction.Parameters["ReportTitle"].Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyName;
-                objGlobalTransaction.Parameters["tcFinancialYear"].Value =  c4d0ff5ecbfc7bbf79a3dea8615a014f2.FinancialYear;
-                objGlobalTransaction.Parameters["tcaddress"].Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress1.Trim() + ", " + c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress2.Trim();
+                objGlobalTransaction.Parameters["CompanyName"].Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyName;
+                objGlobalTransaction.Parameters["FinYear"].Value =  c4d0ff5ecbfc7bbf79a3dea8615a014f2.FinancialYear;
+                objGlobalTransaction.Parameters["Address1"].Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress1.Trim() + ", " + c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress2.Trim();
                 byte[] tcClientParamBytes = Serialization.Server.Serialize(objCashSegmentClientEntitySC);
-                objGlobalTransaction.Parameters["Client_BaseEntity"].Value = Convert.ToBase64String(tcClientParamBytes);
-                objGlobalTransaction.Parameters["xmlfilename"].Value = fileName + "," + objCashSegListParam.tcCashTransactiontype;
+                objGlobalTransaction.Parameters["CustomeParameter"].Value = Convert.ToBase64String(tcClientParamBytes);
+                objGlobalTransaction.Parameters["FileName"].Value = fileName + "," + objCashSegListParam.tcCashTransactiontype;
                 objGlobalTransaction.Parameters["tcfirmnumber"].Value = p_FirmNumber;
                 objGlobalTransaction.Parameters["tcexchangefilter"].Value = (objCashSegListParam.tnEntireExchange == 1) ? "N" : objCashSegListParam.tcEXchangeCode;
                 objGlobalTransaction.Parameters["tcbooktype"].Value = (objCashSegListParam.tnEntirebooktype == 1) ? "N" : objCashSegListParam.tcBooktypeCode;

@@ -204,11 +204,11 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
             this.Parameters.AddRange(new Parameter[] { this.CustomeParameter, this.FileName, this.Address1, this.CompanyName, this.FinYear, this.hdFirmSelected, this.hdExchange,
                 this.hdBookType, this.hdProduct, this.hdSettlement, this.hdSettlementTo, this.hdFromDate, this.hdToDate });
             // The names the other services set.
-            foreach (string lcName in new[] { "ReportTitle", "tcFinancialYear", "tcaddress", "Client_BaseEntity", "xmlfilename", "tcfirmnumber", "tcexchangefilter", "tcbooktype",
-                "tcproductfilter", "tnstartsettlement", "tnendsettlement", "tdstartdate", "tdenddate", "Address", "ParameterAsByte", "SortBy", "FirmNumber", "exch_code", "bookType",
-                "product", "StartSett", "EndSett", "StartDate", "EndDate", "Param1", "Fdate2", "Param2", "PoSerializedParameters", "tcClientCode", "tcFirmNumber", "tcCashString",
-                "tcFoString", "tcOperatorCriteria", "tcReportType", "tcOptionType", "tdStartdate", "lpcCompanyName", "lpcFinancialYear", "lpcCompanyAddress", "lpcModclTranStr",
-                "lcFileName", "lpcGlobalTrans", "tcExchangeCode", "tcBookCode", "tcProduct", "tC_source", "tcClient", "tdStartDate", "tdEndDate" })
+            foreach (string lcName in new[] { "tcfirmnumber", "tcexchangefilter", "tcbooktype",
+                "tcproductfilter", "tnstartsettlement", "tnendsettlement", "tdstartdate", "tdenddate", "FirmNumber", "exch_code", "bookType",
+                "product", "StartSett", "EndSett", "StartDate", "EndDate", "tcFirmNumber", "tcCashString",
+                "tcFoString", "tcOperatorCriteria", "tcReportType", "tcOptionType", "tdStartdate",
+                "lpcGlobalTrans", "tcExchangeCode", "tcBookCode", "tcProduct", "tC_source", "tcClient", "tdStartDate", "tdEndDate" })
                 this.Parameters.Add(new Parameter { Name = lcName, Value = "" });
 
             this.lblCompanyName.DataBindings.Add(new XRBinding(this.CompanyName, "Text", ""));
