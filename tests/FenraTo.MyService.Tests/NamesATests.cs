@@ -47,6 +47,26 @@ namespace FenraTo.MyService.Tests
             Assert.Equal(400m, Convert.ToDecimal(loRow["Shortfall"]));   // 500 - 100
         }
 
+        // Ultimate status API (getUltimateStatusPDFApi): the client comes from SP_V_GETCLIENTINFORMATION and the heading from
+        // SP_GET_FIRMSETTINGS_UTIL (contractmst) of the job's firm, not of another firm with the same client code; the report prints
+        // the company name and the POA date under the names it reads.
+        [Fact]
+        public void UltimateStatusPDFApi_prints_the_firms_company_name_and_poa_date()
+        {
+            MyServiceTests.Exec("delete from ldfibs where firmnumber in ('70051', '70052')");
+            MyServiceTests.Exec("delete from contractmst where firmnumber in (70051, 70052)");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, cpanno) values ('70051', 'U1', 'Ultimate One', 'ABCDE1234F'), ('70052', 'U1', 'Ultimate Other', 'ZYXWV9876Z')");
+            MyServiceTests.Exec("insert into contractmst (firmnumber, companyname, officeaddr1, officeaddr2) values (70051, 'Ultimo Co', 'Status Road', 'Pune'), (70052, 'Wrong Co', 'Other Road', 'Mumbai')");
+
+            string lcPdf = new SolvoRa.Report.ReportService.MyService(new modUser { UserName = "ldbo", Password = "ldbo", DataString = "LD", FirmNumber = "70051", FinancialYear = "2024-25" })
+                .getUltimateStatusPDFApi("U1", new DateTime(2024, 4, 2), "ldbo", "ldbo", "LD", "70051", "2024-25");
+
+            string lcText = ContractsCORPNTests.ReadPdf(lcPdf);
+            Assert.Contains("(Ultimo Co) Tj", lcText);
+            Assert.Contains("(02-04-2024) Tj", lcText);                       // dd/MM/yyyy under the thread's culture, en-IN by then
+            Assert.DoesNotContain("Wrong Co", lcText);
+        }
+
         // CDSL holding statement (getCDSLHoldingPDF): the holding rows reach the report in the table it reads, one client's BO account.
         [Fact]
         public void CDSLHolding_prints_the_clients_bo_account()
