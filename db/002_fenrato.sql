@@ -93,12 +93,8 @@ CREATE TABLE IF NOT EXISTS s_company (nfirmno numeric);
 ALTER TABLE s_company ADD COLUMN IF NOT EXISTS ccompanyname varchar(200), ADD COLUMN IF NOT EXISTS caddress1 varchar(200), ADD COLUMN IF NOT EXISTS caddress2 varchar(200);
 CREATE TABLE IF NOT EXISTS m_clientcdslmaster (nfirmno numeric);
 ALTER TABLE m_clientcdslmaster ADD COLUMN IF NOT EXISTS ccltcode varchar(20), ADD COLUMN IF NOT EXISTS ccltname varchar(200), ADD COLUMN IF NOT EXISTS cdpcode varchar(10);
--- MyService.getUltimateStatusPDFApi (General.fnSPParam): the client's stored code, name and PAN, and the firm's company name and
--- address (contractmst, the heading getWASpanMarginConc reads).
+-- MyService.getUltimateStatusPDFApi (General.fnSPParam): the client's stored code, name and PAN (the firm's company name and
+-- address: SP_GET_FIRMSETTINGS_UTIL in 002_fenrato_duplex.sql, beside contractmst).
 CREATE OR REPLACE FUNCTION SP_V_GETCLIENTINFORMATION(Report_CurrentFirmCode varchar, Report_clientcode varchar) RETURNS TABLE (oowncode varchar, fibsacct varchar, cpanno varchar) AS $$
   SELECT oowncode, fibsacct, cpanno FROM ldfibs WHERE firmnumber = Report_CurrentFirmCode AND oowncode = Report_clientcode
-$$ LANGUAGE sql;
-CREATE TABLE IF NOT EXISTS contractmst (firmnumber numeric, companyname varchar(200), officeaddr1 varchar(200), officeaddr2 varchar(200));
-CREATE OR REPLACE FUNCTION SP_GET_FIRMSETTINGS_UTIL(COMPANYCODE numeric) RETURNS TABLE (companyname varchar, officeaddr1 varchar, officeaddr2 varchar) AS $$
-  SELECT companyname, officeaddr1, officeaddr2 FROM contractmst WHERE firmnumber = COMPANYCODE
 $$ LANGUAGE sql;

@@ -23,6 +23,10 @@ CREATE TABLE IF NOT EXISTS ld_firm (firmnumber numeric, cemail varchar(200));
 CREATE TABLE IF NOT EXISTS firm (firmnumber numeric, reportprintbatch numeric, reportbatchwaittime numeric, firmmonthopen numeric, dayscalender numeric);
 -- 002 MyService.getWASpanMarginConc (issue 34): the heading's company name and office address.
 CREATE TABLE IF NOT EXISTS contractmst (firmnumber numeric, companyname varchar(200), officeaddr1 varchar(200), officeaddr2 varchar(200));
+-- MyService.getUltimateStatusPDFApi (General.fnSPParam): the firm's company name and address.
+CREATE OR REPLACE FUNCTION SP_GET_FIRMSETTINGS_UTIL(COMPANYCODE numeric) RETURNS TABLE (companyname varchar, officeaddr1 varchar, officeaddr2 varchar) AS $$
+  SELECT companyname, officeaddr1, officeaddr2 FROM contractmst WHERE firmnumber = COMPANYCODE
+$$ LANGUAGE sql;
 -- 002 MyService.getBritevanFinancialstatementPDF (issue 34): the heading (CIN) of the firm's year and the product's name.
 CREATE TABLE IF NOT EXISTS tbl_fin_cnhead (firmnumber numeric, financialyear numeric, f46 varchar(200), hoffice varchar(200), lhoffice varchar(200), lhoffice2 varchar(200), lhoffice3 varchar(200), regoffice varchar(200), rlhoffice varchar(200), rlhoffice2 varchar(200), cinno varchar(50), corpoffice varchar(200), bbo varchar(200), sebiid varchar(50), cdslid varchar(50));
 CREATE SCHEMA IF NOT EXISTS choice_s1;
