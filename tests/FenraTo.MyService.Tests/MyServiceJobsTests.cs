@@ -183,6 +183,22 @@ namespace FenraTo.MyService.Tests
             Assert.All(laFiles, f => Assert.True(File.Exists(f)));
         }
 
+        // The same with EntireClients = 0: the tracker's rows name the chosen clients, whose files alone are written.
+        [Fact]
+        public void CommonCallMethod_getCashSegmentCostBasisPDF_writes_the_chosen_clients_files()
+        {
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F and oowncode like 'E6%'");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values " +
+                 "(@F, 'E6C1', date '2024-08-02', 'NSE', 'INFY', 'B', 10, 100), (@F, 'E6C2', date '2024-08-05', 'NSE', 'TCS', 'S', 4, 110), (@F, 'E6C3', date '2024-08-02', 'NSE', 'INFY', 'B', 1, 1)");
+            BLL.XmlFileWriter.DataTableToXml(new DataTable("Tracker") { Columns = { "CCLIENTNO", "CCPARTYSHORT", "CLICENSETYPE" }, Rows = { { "E6C1", "S1", "" }, { "E6C3", "S3", "" } } }, "E6Chosen");
+
+            Model.clsZipFile loAnswer = Service().CommonCallMethod("getCashSegmentCostBasisPDF", "E6Chosen.xml|1||1||0|0|01/08/2024|31/08/2024|0|1|0|E_E6Chosen|||||0|31/08/2024|0|PDF||||0");
+
+            Assert.Contains("E_E6Chosen_E6C1_", loAnswer.ZipName);
+            Assert.Contains("E_E6Chosen_E6C3_", loAnswer.ZipName);
+            Assert.DoesNotContain("E6C2", loAnswer.ZipName);
+        }
+
         // The WhatsApp PDF ops refuse an option they do not know before anything is read.
         [Fact]
         public void WhatsApp_pdfs_refuse_an_unknown_option()

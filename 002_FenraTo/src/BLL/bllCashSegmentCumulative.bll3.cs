@@ -62,16 +62,19 @@ namespace BLL
                 ":firm", moUser.FirmNumber, ":dfrom", tdStartdate.Date, ":dto", tdEnddate.Date, ":entire", tnEntireExchange, ":exch", tcEXchangeCode ?? "", ":code", (tcClientfilter ?? "").Split('#')[0].Trim());
         }
 
-        /// <summary>Short/long data: the cumulative rows of each client written to an XML file (in the download folder,
+        /// <summary>Short/long data: the cumulative rows of each client (all the firm's when tnEntireClients is 1, else those of
+        /// tcEntireclient's "client|short," list) written to an XML file (in the download folder,
         /// named after tcBackend and the client); returns the files, one per client.</summary>
         public List<string> getShortLongDataPDF(int tnEntireExchange, string tcEXchangeCode, int tnEntirebooktype, string tcBooktypeCode, int tnStartsettlement, int tnEndsettlement,
             DateTime tdStartdate, DateTime tdEnddate, int tnIgnorefirmnumber, int tnAngleselection, int tnDatasessionid, string tcBackend, string tcEntireclient, string tcSubstring,
             string tchavingfilter, string tcFirmFilter, int tnMarkethistory, DateTime tdMarketdate, int tnEntireClients, string tcFileExt, string tcOptType, string tcProductfilter, int tnShowpendingtrades)
         {
             List<string> loFiles = new List<string>();
-            DataTable loAll = getCumulative(tnEntireExchange, tcEXchangeCode, tdStartdate, tdEnddate, tnEntireClients == 1 ? "" : tcEntireclient);
+            DataTable loAll = getCumulative(tnEntireExchange, tcEXchangeCode, tdStartdate, tdEnddate, "");
+            string[] laChosen = Array.ConvertAll((tcEntireclient ?? "").Split(','), lcRow => String(lcRow.Split('|')[0]));
             foreach (DataRow loClient in loAll.DefaultView.ToTable(true, "XGroupCode").Rows)
             {
+                if (tnEntireClients != 1 && Array.IndexOf(laChosen, String(loClient["XGroupCode"])) < 0) continue;
                 DataView loView = new DataView(loAll) { RowFilter = "XGroupCode = '" + String(loClient["XGroupCode"]).Replace("'", "''") + "'" };
                 DataTable loTable = loView.ToTable("ShortLongData");
                 loFiles.Add(XmlFileWriter.DataTableToXml(loTable, (tcBackend ?? "") + "_" + String(loClient["XGroupCode"]) + "_" + getFileName(), true));
