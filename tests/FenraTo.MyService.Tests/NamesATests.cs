@@ -207,5 +207,31 @@ namespace FenraTo.MyService.Tests
 
             Assert.StartsWith("%PDF", Encoding.ASCII.GetString(laPdf, 0, 4));
         }
+
+        // Global cash/FO statement (getBritevanGlobalCashfostatementPDF): the client's login row gives the filter "code,dpid,", whose
+        // trades (not another client's) go to the data file in Download/data; the PDF is headed with the caller's firm's tblcompany name.
+        [Fact]
+        public void GlobalCashfostatement_is_headed_with_the_firms_company_name()
+        {
+            MyServiceTests.Exec("delete from tbluser where cu_firm in ('70061', '70062')");
+            MyServiceTests.Exec("delete from sauda where firmnumber = '70061'");
+            MyServiceTests.Exec("insert into tbluser (cu_firm, tc_usercode, e_mail, in_entity, tx_dpid) values ('70061', 'GC1', 'GC1', 'GC1', '1201'), ('70062', 'GC1', 'GC2', 'GC2', '1202')");
+            MyServiceTests.Exec("insert into tblcompany (firmno, companyname, companyaddress1, companyaddress2) values ('70061', 'Global One Co', 'One Road', 'Pune'), ('70062', 'Global Two Co', 'Two Road', 'Mumbai')");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values ('70061', 'GC1', date '2024-05-02', 'NSE', 'INFY', 'B', 10, 100), ('70061', 'GC9', date '2024-05-02', 'NSE', 'TCS', 'S', 5, 300)");
+            string lcFolder = BLL.bllBase.getDownloadPath("", false) + "data/";
+            string[] laBefore = Directory.GetFiles(lcFolder, "GlobalTransPlusGl_*.xml");
+
+            byte[] laPdf;
+            try { laPdf = new SolvoRa.Report.ReportService.MyService(new modUser { UserName = "ldbo", Password = "ldbo", DataString = "LD", FirmNumber = "70061", FinancialYear = "2024-25" })
+                .getBritevanGlobalCashfostatementPDF("GC1", new DateTime(2024, 5, 1), new DateTime(2024, 5, 31), "ldbo", "ldbo", "LD", "70061", "2024-25"); }
+            finally { MyServiceTests.Exec("delete from tblcompany where firmno in ('70061', '70062')"); }   // 006's DP jobs read every firm's row
+
+            string lcText = Encoding.GetEncoding(28591).GetString(laPdf);
+            Assert.Contains("(Global One Co) Tj", lcText);
+            Assert.DoesNotContain("Global Two Co", lcText);
+            DataTable loRows = new DataTable();
+            loRows.ReadXml(Assert.Single(Directory.GetFiles(lcFolder, "GlobalTransPlusGl_*.xml").Except(laBefore)));
+            Assert.Equal(new[] { "GC1" }, loRows.Rows.Cast<DataRow>().Select(r => r["CLIENTCODE"].ToString()));
+        }
     }
 }

@@ -49,7 +49,7 @@ namespace BLL
             return getCumulative(tnEntireExchange, tcEXchangeCode, tdStartdate, tdEnddate, "");
         }
 
-        /// <summary>Trade book (Tradebook) of the client tcClientfilter (the code before '#', as getGlobalReport gives it; all when blank):
+        /// <summary>Trade book (Tradebook) of the client tcClientfilter (the code before '#' or ',', as getGlobalReport and MyService.9 give it; all when blank):
         /// one row per trade, with the settlement, contract and sort columns its callers sort on.</summary>
         public DataTable getCashPlustTransReport(int tnEntireExchange, string tcEXchangeCode, int tnEntirebooktype, string tcBooktypeCode, int tnStartsettlement, int tnEndsettlement,
             DateTime tdStartdate, DateTime tdEnddate, int tnIgnorefirmnumber, int tnAngleselection, int tnDatasessionid, string tcBackend, string tcMainstring, string tcSubstring,
@@ -59,7 +59,7 @@ namespace BLL
             return getDataTable("SELECT s.oowncode AS ClientCode, s.oowncode AS tcClientcode, s.dtoftran AS TradeDate, s.dtoftran AS Trdate, s.exchcode AS Exchange, s.compcode AS ScripCode, s.buysell AS BuySell, s.quantity AS Quantity,"
                 + " s.final_rat1 AS Rate, s.quantity * s.final_rat1 AS TradeValue, s.vallan AS server_settno, s.clearing_firm, s.product, s.inst, s.maturity_date, s.call_put, s.exercise_date, s.strike_price, s.vs, s.ccalv FROM sauda s WHERE s.firmnumber = :firm AND s.dtoftran BETWEEN :dfrom AND :dto"
                 + " AND (:entire = 1 OR s.exchcode = :exch) AND (CAST(:code AS varchar) IS NULL OR s.oowncode = :code) ORDER BY s.oowncode, s.dtoftran, s.compcode",
-                ":firm", moUser.FirmNumber, ":dfrom", tdStartdate.Date, ":dto", tdEnddate.Date, ":entire", tnEntireExchange, ":exch", tcEXchangeCode ?? "", ":code", (tcClientfilter ?? "").Split('#')[0].Trim());
+                ":firm", moUser.FirmNumber, ":dfrom", tdStartdate.Date, ":dto", tdEnddate.Date, ":entire", tnEntireExchange, ":exch", tcEXchangeCode ?? "", ":code", (tcClientfilter ?? "").Split('#', ',')[0].Trim());
         }
 
         /// <summary>Short/long data: the cumulative rows of each client written to an XML file (in the download folder,
