@@ -178,5 +178,20 @@ namespace FenraTo.Duplex.Tests
             Assert.Contains("E02", lcXml);
             Assert.DoesNotContain("E01", lcXml);
         }
+
+        // GetFinanceDematReportPDF on a service made without a user (as the net.tcp host and LDMirorelService make it) runs with
+        // the user the criteria carry: the firm details (modClinformation's password flags) are that user's firm's.
+        [Fact]
+        public void FinanceDemat_takes_the_firm_details_of_the_criterias_user()
+        {
+            modUser loUser = new modUser { DataString = "LDBO", UserName = "ldbo", Password = "ldbo", FirmNumber = "F" + goUser.FirmNumber, FinancialYear = "2024-2025" };
+            Exec("insert into modclinformation (strbr, strsub, passwordprod, usepan) values (:f, '000', 0, 1), (:u, '000', 1, 0)", "f", goUser.FirmNumber, "u", loUser.FirmNumber);
+            FinanceFilterCriteria loCriteria = new FinanceFilterCriteria { CurrentUser = loUser, StartDate = new DateTime(2024, 4, 1), EndDate = new DateTime(2024, 8, 31) };
+
+            new ReportProgressDuplexService().GetFinanceDematReportPDF(loCriteria, new FinancialGridFilter { strSub = "A", lstList = new List<string>(), lstpOutPutLst = new List<string>() });
+
+            Assert.Equal(1, loCriteria.PasswordProd);
+            Assert.Equal(0, loCriteria.UsePanAsPassword);
+        }
     }
 }

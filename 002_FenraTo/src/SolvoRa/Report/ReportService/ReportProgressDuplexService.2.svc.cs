@@ -33,7 +33,7 @@ namespace SolvoRa.Report.ReportService
                 // ce31033bd53cd1185b9234a823b55687f is null, so LoggedInUser can stay null if none
                 // of these branches runs.
                 if (objFinanceFilterCriteria.CurrentUser != null && !string.IsNullOrWhiteSpace(objFinanceFilterCriteria.CurrentUser.UserName))
-                    LoggedInUser = CurrentUser;
+                    LoggedInUser = objFinanceFilterCriteria.CurrentUser;
                 else if (c41794093ed3a7e49faf1173490061fcb != null)
                 {
                     LoggedInUser = c41794093ed3a7e49faf1173490061fcb;
