@@ -68,8 +68,14 @@ namespace AldeRia
                     loVelmera.moDataadapter.Fill(ldt_return);
 
                     // DISTINCT covers all seven columns but the key covers only four, so two rows
-                    // sharing these four values make this throw and the method returns null.
-                    ldt_return.PrimaryKey = new System.Data.DataColumn[] { ldt_return.Columns["acct_nbr"], ldt_return.Columns["sort_filed"], ldt_return.Columns["lateword"], ldt_return.Columns["lateword_pm"] };
+                    // sharing these four values leave the table without a primary key.
+                    try
+                    {
+                        ldt_return.PrimaryKey = new System.Data.DataColumn[] { ldt_return.Columns["acct_nbr"], ldt_return.Columns["sort_filed"], ldt_return.Columns["lateword"], ldt_return.Columns["lateword_pm"] };
+                    }
+                    catch (System.ArgumentException)
+                    {
+                    }
 
                     loVelmera.gcErrormessage = "Records retrieved: " + ldt_return.Rows.Count.ToString();
 
