@@ -92,6 +92,8 @@ namespace AldeRia
                                     }
                                 }
                             }
+                            if (!lcIllegalFilterLDcomm.EndsWith(")"))
+                                lcIllegalFilterLDcomm += ")";
                             //Remove Subbranchcode start
                             if (loVelmera.gnFamilyfilter == 1 || loVelmera.gnSubFamilyfilter == 1 || loVelmera.gnDealerfilter == 1 || loVelmera.gnTeamleaderfilter == 1 ||
                                loVelmera.gnIntroducerfilter == 1 || loVelmera.gnRelationshipfilter == 1 || loVelmera.gnCurDealerfilter == 1 || loVelmera.gnCrossdealerfilter == 1)
@@ -151,7 +153,7 @@ namespace AldeRia
                         }
                         else
                         {
-                            lcIllegalFilterLDcomm = "('" + loVelmera.gcBranchcode + "'";
+                            lcIllegalFilterLDcomm = "('" + loVelmera.gcBranchcode + "')";
                         }
                     }
 
@@ -183,7 +185,7 @@ namespace AldeRia
                     lcQuery = lcQuery + " cstdr.trn_qty, ";
                     lcQuery = lcQuery + " cstdr.trn_qty,	cstdr.party_code, ";
 
-                    lcQuery = lcQuery + " FSI_HldAll.isin,FSI_HldAll.exch_cd,FSI_HldAll.holding_nature,FSI_HldAll.credit_holding + FSI_HldAll.lock_in_qty, ";
+                    lcQuery = lcQuery + " FSI_HldAll.isin,FSI_HldAll.exch_cd,FSI_HldAll.holding_nature,FSI_HldAll.credit_holding, ";
                     lcQuery = lcQuery + " debit_holding_and_locked_pending,	qty_under_process,OBT_AD OBT,cbtra.serial_no, ";
                     lcQuery = lcQuery + " cbtra1.trn_num,ASettingsNAG.OBT_AD 'OBT_AD',BalanceSheet.isRemat ";
                     lcQuery = lcQuery + "FROM tran_master tranr inner join CBTRA_TRN cbtra  ";
@@ -202,10 +204,10 @@ namespace AldeRia
                     lcQuery = lcQuery + " Left outer join AccountSettings ASettingsNAG On branc.branch_code = ASettingsNAG.BranchCode ";
                     lcQuery = lcQuery + " left outer join availablesettings ASettings on ASettings.branchid = :firmnumber ";
                     lcQuery = lcQuery + " WHERE '" + tdMarketdate.ToString("yyyyMMdd") + "' >= cbtra.trn_date ";
-                    lcQuery = lcQuery + " and (benda.frozen_status != 'F' OR benda.frozen_status = NULL) ";
+                    lcQuery = lcQuery + " and (benda.frozen_status != 'F' OR benda.frozen_status IS NULL) ";
                     lcQuery = lcQuery + "  AND cbtra.branch_code = :firmnumber " + lcSexchange;
                     lcQuery = lcQuery + " " + tcMainstring + "   AND cbtra.branch_code = :firmnumber ";
-                    lcQuery = lcQuery + " AND cbtra.branch_code in " + lcIllegalFilterLDcomm + " ";
+                    lcQuery = lcQuery + (lcIllegalFilterLDcomm != string.Empty ? " AND cbtra.branch_code in " + lcIllegalFilterLDcomm + " " : " ");
                     lcQuery = lcQuery + " and '" + tdUptodate.ToString("yyyyMMdd") + "' between cbtra.trn_date and ifnull(cbtra.delete_date,'99999999') ";
 
 
@@ -253,7 +255,7 @@ namespace AldeRia
                 {
                     if (Conversion.Val(Regex.Match(ex.StackTrace, @"line").Index) > 0)
                     {
-                        loPosExceptLine = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf("line", 0) + 6));
+                        loPosExceptLine = Convert.ToInt32(Conversion.Val(ex.StackTrace.Substring(ex.StackTrace.IndexOf("line", 0) + 6)));
                     }
                 }
                 loVelmera.gcErrormessage = "Error in function Holdings Details.." + ex.Message + Environment.NewLine + "\n at " + System.Reflection.MethodBase.GetCurrentMethod().Name + "at line.." + loPosExceptLine;

@@ -455,7 +455,7 @@ namespace AldeRia
                 int lnErroline = 0;
                 if (Regex.IsMatch(e.StackTrace, ":line"))
                 {
-                    if (Conversion.Val(Regex.Match(e.StackTrace, ":line").Index) > 0) { lnErroline = Convert.ToInt32(e.StackTrace.Substring(e.StackTrace.IndexOf(":line ", 0) + 6)); }
+                    if (Conversion.Val(Regex.Match(e.StackTrace, ":line").Index) > 0) { int.TryParse(Regex.Match(e.StackTrace.Substring(e.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out lnErroline); }
                 }
                 loVelmera.gcErrormessage = "01~Error Description : " + e.Message + Environment.NewLine + "Method : " + System.Reflection.MethodBase.GetCurrentMethod().Name + "Line : " + lnErroline;
                 if (loVelmera.gcConn.State == ConnectionState.Open) { loVelmera.gcConn.Close(); }
