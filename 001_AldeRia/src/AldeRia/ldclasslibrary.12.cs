@@ -82,6 +82,11 @@ namespace AldeRia
                                         break;
                                     }
                                 }
+                                else
+                                {
+                                    lcBranchwise = lcBranchwise + " ) ";
+                                    lcBranchfilter1 = lcBranchfilter1 + " ) ";
+                                }
                             }
                             if (loVelmera.gnFamilyfilter == 1 || loVelmera.gnSubFamilyfilter == 1 || loVelmera.gnDealerfilter == 1 || loVelmera.gnTeamleaderfilter == 1 ||
                                 loVelmera.gnIntroducerfilter == 1 || loVelmera.gnRelationshipfilter == 1 || loVelmera.gnCurDealerfilter == 1 || loVelmera.gnCrossdealerfilter == 1)
@@ -118,6 +123,10 @@ namespace AldeRia
                                             lcBranchfilter = lcBranchfilter + " ) ";
                                             break;
                                         }
+                                    }
+                                    else
+                                    {
+                                        lcBranchfilter = lcBranchfilter + " ) ";
                                     }
                                 }
                             }
@@ -350,6 +359,14 @@ namespace AldeRia
                             lcSqlcmd = lcSqlcmd + "left outer join ( select branch_code, branch_name from mst_branch where firm_number = :firmnumber ) br on br.branch_code = a.bill_booking_branch ";
                             lcSqlcmd = lcSqlcmd + "left outer join ( select rfb_customer_code, nvl(sum(decode(rfb_balancetype,'DEBIT',rfb_amount,'CREDIT',rfb_amount *-1,0)), 0) as refundamount from tdr_refundbill ";
                             lcSqlcmd = lcSqlcmd + "where rfb_firm_number = :firmnumber and UPPER (RFB_STATUS) NOT LIKE '%CANCELLED%' group by rfb_customer_code ) rf on rf.rfb_customer_code = a.bill_party_code ";
+                            if (loVelmera.glEnablesecurity)
+                            {
+                                lcSqlcmd = lcSqlcmd + "left outer join ( select dealer_code from tdr_dealerauth ";
+                                lcSqlcmd = lcSqlcmd + "where firm_number = :firmnumber ";
+                                lcSqlcmd = lcSqlcmd + "and attribute_code = :userid ";
+                                lcSqlcmd = lcSqlcmd + ") sec on sec.dealer_code = a.bill_dealer_code ";
+                                lcSqlcmd = lcSqlcmd + "where sec.dealer_code is not null ";
+                            }
                             lcSqlcmd = lcSqlcmd + " order by ";
                             if (loVelmera.gcReportorder.Trim() == "CODE")
                             {
@@ -527,6 +544,14 @@ namespace AldeRia
                             lcSqlcmd = lcSqlcmd + "left outer join ( select dealer_code, dealer_name from mst_dealer where firm_number = :firmnumber ) dl on dl.dealer_code = a.bill_dealer_code ";
                             lcSqlcmd = lcSqlcmd + "left outer join ( select rfb_customer_code, nvl(sum(decode(rfb_balancetype,'DEBIT',rfb_amount,'CREDIT',rfb_amount *-1,0)), 0) as refundamount from tdr_refundbill ";
                             lcSqlcmd = lcSqlcmd + "where rfb_firm_number = :firmnumber and UPPER (RFB_STATUS) NOT LIKE '%CANCELLED%' group by rfb_customer_code ) rf on rf.rfb_customer_code = a.bill_party_code ";
+                            if (loVelmera.glEnablesecurity)
+                            {
+                                lcSqlcmd = lcSqlcmd + "left outer join ( select dealer_code from tdr_dealerauth ";
+                                lcSqlcmd = lcSqlcmd + "where firm_number = :firmnumber ";
+                                lcSqlcmd = lcSqlcmd + "and attribute_code = :userid ";
+                                lcSqlcmd = lcSqlcmd + ") sec on sec.dealer_code = a.bill_dealer_code ";
+                                lcSqlcmd = lcSqlcmd + "where sec.dealer_code is not null ";
+                            }
                             lcSqlcmd = lcSqlcmd + " order by ";
                             if (loVelmera.gcReportorder.Trim() == "CODE")
                             {

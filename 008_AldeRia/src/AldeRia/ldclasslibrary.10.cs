@@ -91,6 +91,11 @@ namespace AldeRia
                                         break;
                                     }
                                 }
+                                else
+                                {
+                                    lcBranchcondition = lcBranchcondition + ")";
+                                    lcLedgerfilter = lcLedgerfilter + ")";
+                                }
                             }
 
                             if (loVelmera.gnFamilyfilter == 1 || loVelmera.gnSubFamilyfilter == 1 || loVelmera.gnDealerfilter == 1||
@@ -130,6 +135,10 @@ namespace AldeRia
                                             lcFilterfield = lcFilterfield + ")";
                                             break;
                                         }
+                                    }
+                                    else
+                                    {
+                                        lcFilterfield = lcFilterfield + ")";
                                     }
                                 }
                             }
@@ -681,6 +690,14 @@ namespace AldeRia
                             lcCommand = lcCommand + "            On tblNationalhead.cFirmnumber=tblRegionalhead.cFirmnumber ";
                             lcCommand = lcCommand + "           and tblNationalhead.nFinancialyear=" + loVelmera.gnFinancialyear.ToString() + " ";
                             lcCommand = lcCommand + "           and tblNationalhead.cNationalheadcode=tblRegionalhead.cNationalhead ";
+                            if (loVelmera.glEnablesecurity)
+                            {
+                                lcCommand += " Left Outer Join tblClientaccess tblClientaccess ";
+                                lcCommand += "    On tblClientaccess.cFirmnumber=:pFirmnumber ";
+                                lcCommand += "   and tblClientaccess.cOperator=:pOperator ";
+                                lcCommand += "   and tblBillsum.Oowncode=tblClientaccess.cClientcode ";
+                                lcCommand += " Where (tblClientaccess.cClientcode is null or tblClientaccess.cViewdetails='N') ";
+                            }
                             lcCommand = lcCommand + "Order by ";
                             if (loVelmera.gcReportorder.Trim() == "Codewise")
                             {
@@ -705,6 +722,11 @@ namespace AldeRia
                         break;
                 }
                 loVelmera.moDataadapter = new Oracle.ManagedDataAccess.Client.OracleDataAdapter(lcCommand, loVelmera.gcConn);
+                if (loVelmera.glEnablesecurity && tnIncludejv != 0)
+                {
+                    loVelmera.moDataadapter.SelectCommand.Parameters.Add("pFirmnumber", (object)loVelmera.gcFirmnumber ?? DBNull.Value);
+                    loVelmera.moDataadapter.SelectCommand.Parameters.Add("pOperator", (object)loVelmera.gcUserid ?? DBNull.Value);
+                }
                 loVelmera.moDataadapter.Fill(loDatatable);
 
                 lcKeyfinalmessage = string.Empty;
