@@ -89,6 +89,20 @@ namespace AldeRia {
           loVelmera.moDataadapter = new OracleDataAdapter(loCommand);
           loVelmera.moDataadapter.Fill(loExchangetable);
           if (loExchangetable.Rows.Count == 0 && tnAngleselection == 1) {
+            foreach (string lcColumn in new string[] { "tall", "trialversion", "financialyear", "companyemailid", "columnno", "asexceptionlevelapproval",
+              "lstkledgers", "lars32registration", "signatorylevel", "lhastags", "allowmultipleuser", "segmentswise", "othersgst", "localcurrency", "taxtype",
+              "expscreens", "serialnumber", "qrcodeapplmission", "linkeplanning", "mergeledgers", "introfolder", "allowtochangefinyear", "multiplecurrency",
+              "demodata", "requireapprovalformailsending", "dualpanmerchant", "litemwisegst", "oldapplicationimported", "enforceidentityofsundryaccount",
+              "ldrslsnerrcode", "autoapplyrcm", "gstnnumberupdatefrom", "cans", "lsuptodate", "bcmrestrictbahaviour", "cancelstockorderautomatically",
+              "enforcequantitytobinallocation", "setgatepassdetailsinacknoledgements", "setgatepassdetailsininvoicesandshipment",
+              "enforcereservationsintransactions", "removecancel_cpblsupportsheet", "ewaybillverion216", "stationtaxinvoice", "igstis",
+              "lstopledgerleveltransaction", "lmsme", "cgstis", "applyidentitytostockitems", "autoapplygstonfreightonincomingside",
+              "scheduledtoolaugmontbullionpricing", "CUSTOMTOOLSCATEGORYNAME", "downloadBcmSecCredSheet", "stocksummarytolocationlevel",
+              "printvarianceineinvoice", "TRANSPORT_PERFORMANCE_RATING" }) {
+              if (!loExchangetable.Columns.Contains(lcColumn)) {
+                loExchangetable.Columns.Add(lcColumn);
+              }
+            }
             DataRow loRow = loExchangetable.NewRow();
             loRow["fieldname"] = "tall";
             loRow["syncexchangecode"] = tcExchangecode;
