@@ -96,7 +96,7 @@ namespace AldeRia
                                 lcString = lcString + " Param10 as EX_NUM_BUS_BRA_FACT_NUMB_2021, ";
 
 
-                                lcString = lcString + " A.*,EXCH.INDIAN_STATE_CODE CUST_INDIAN_STATE_CODE_, CUS.CUST_CODE_IMPOIR,CUS.CUST_SHORT_NAME_IMPOIR,CUS.CUST_NAME_IMPOIR,CUS.CUST_SHORT_NAME,CUS.CUST_PRINT_NAME,CUS.CUST_NAME,CUST.EX_ALO_GST_APPL, ";
+                                lcString = lcString + " EXCH.INDIAN_STATE_CODE CUST_INDIAN_STATE_CODE_, CUS.CUST_CODE_IMPOIR,CUS.CUST_SHORT_NAME_IMPOIR,CUS.CUST_NAME_IMPOIR,CUS.CUST_SHORT_NAME,CUS.CUST_PRINT_NAME,CUS.CUST_NAME,CUST.EX_ALO_GST_APPL, ";
                                 // A null pin code becomes '000000' for the lookup. Either way it
                                 // comes out as '999999', whether or not '000000' is among the
                                 // GLSCTPCODE codes. A non-null pin code listed under GLSCTPCODE
@@ -132,12 +132,12 @@ namespace AldeRia
                                 lcString = lcString + " Param10 EX_NUM_BUS_BRA_FACT_NUMB_2021, ";
 
 
-                                lcString = lcString + " A.*,EXCH.INDIAN_STATE_CODE CUST_INDIAN_STATE_CODE_,CUS.CUST_CODE_IMPOIR,CUS.CUST_SHORT_NAME_IMPOIR,CUS.CUST_NAME_IMPOIR,CUS.CUST_SHORT_NAME,CUS.CUST_PRINT_NAME,CUS.CUST_NAME,";
+                                lcString = lcString + " EXCH.INDIAN_STATE_CODE CUST_INDIAN_STATE_CODE_,CUS.CUST_CODE_IMPOIR,CUS.CUST_SHORT_NAME_IMPOIR,CUS.CUST_NAME_IMPOIR,CUS.CUST_SHORT_NAME,CUS.CUST_PRINT_NAME,CUS.CUST_NAME,";
                                 lcString = lcString + " CUST.EX_ALO_GST_APPL,NVL((case when nvl(Cust.EX_NUM_ADDR_CHAG_PINC,'000000') IN (SELECT CODE FROM stxcodemst WHERE MASTER_CODE = 'GLSCTPCODE') THEN '999999' else nvl(Cust.EX_NUM_ADDR_CHAG_PINC,'999999') end),'999999') EX_NUM_ADDR_CHAG_PINC_,";
                                 lcString = lcString + " DECODE(CUST.EX_NUM_EXPL_CERT_SEQU,NULL,0,CUST.EX_NUM_EXPL_CERT_SEQU) EX_NUM_EXPL_CERT_SEQU_, CUST.EX_ALO_GST_EXMP,CUST.EX_NUM_EXMP_GENE_AREA, ";
                                 lcString = lcString + " CUST.EX_NUM_EXMP_AREA_CODE,CUST.EX_NUM_EXMP_SMAL_CODE,CUST.EX_NUM_ADDR_PINC EX_NUM_ADDR_PINC_, ";
-                                lcString = lcString + " DECODE(Cust.EX_CLA_DATE_EXMP_LOCA_UNIT,NULL,to_date(('01' || '-' || '01' || '-' || substr(SYSDATE,1,2) || substr('" +
-                                    loVelmera.gcCurrentyear + "',1,2) + 1),'DD-MM-YY'),Cust.EX_CLA_DATE_EXMP_LOCA_UNIT) DATE_OF_ENO_EXMP_LOCA_UNIT  ";
+                                lcString = lcString + " DECODE(Cust.EX_CLA_DATE_EXMP_LOCA_UNIT,NULL,to_date(('01' || '-' || '01' || '-' || substr(SYSDATE,1,2) || (substr('" +
+                                    loVelmera.gcCurrentyear + "',1,2) + 1)),'DD-MM-YY'),Cust.EX_CLA_DATE_EXMP_LOCA_UNIT) DATE_OF_ENO_EXMP_LOCA_UNIT  ";
                                 lcString = lcString + " FROM chkmkrHeader RS ";
                                 lcString = lcString + " LEFT OUTER JOIN CUSTMAST CUST ON RS.EXC_CODE = CUST.CUST_CODE ";
                                 lcString = lcString + " LEFT OUTER JOIN CUSTMAST CUS ON RS.CONTROLLER_CODE = CUS.CUST_CODE ";
