@@ -245,7 +245,7 @@ namespace AldeRia {
 					lmSqlStr = lmSqlStr + "left outer join salespersonnel on transactwo.salespersonid = salespersonnel.salespersonid and salespersonnel.if_deleted = 0 and salespersonnel.accountinclusion >= 0\n";
 					lmSqlStr = lmSqlStr + "left outer join mastersagent sum_agent on sum_agent.agentid = transactwo.customhousecode and sum_agent.if_deleted = 0 and sum_agent.accountinclusion >= 0 and sum_agent.agenttypecode = 'SUM'\n";
 					lmSqlStr = lmSqlStr + "join settlementmaster on (transactwo.exchangecode = settlementmaster.exchangecode and transactwo.settlementnumber = settlementmaster.settlementnumber)\n";
-					lmSqlStr = lmSqlStr + "join exchangemaster on (transactwo.exchangecode = exchangemaster.exchangecode and exchangemaster.sebichapterrulecode = 'IN')" + lmSettlementSql + ") x group by settlementnumber,setupdescription,currentstauscode order by settlementnumber";
+					lmSqlStr = lmSqlStr + "join exchangemaster on (transactwo.exchangecode = exchangemaster.exchangecode and exchangemaster.sebichapterrulecode = 'IN')" + lmSettlementSql + " order by settlementnumber";
 					break;
 				// The first branch lists DLD settlements that are not closed and have
 				// transactions, filtered by the screen. The second branch adds DLD settlements
@@ -257,7 +257,7 @@ namespace AldeRia {
 					lmSqlStr = lmSqlStr + "\n";
 					lmSqlStr = lmSqlStr + " from transactwo left outer join setupdetail on transactwo.currentstauscode = setupdetail.setupid ";
 					lmSqlStr = lmSqlStr + "\n";
-					lmSqlStr = lmSqlStr + " left outer join settlementmaster on transactwo.exchangecode = settlementmaster.exchangecode ";
+					lmSqlStr = lmSqlStr + " left outer join settlementmaster on transactwo.exchangecode = settlementmaster.exchangecode and transactwo.settlementnumber = settlementmaster.settlementnumber ";
 					lmSqlStr = lmSqlStr + "\n";
 					lmSqlStr = lmSqlStr + " left outer join exchangemaster on transactwo.exchangecode = exchangemaster.exchangecode ";
 					lmSqlStr = lmSqlStr + "\n";
@@ -295,7 +295,7 @@ namespace AldeRia {
 					lmSqlStr = lmSqlStr + "\n";
 					lmSqlStr = lmSqlStr + " left outer join setupdetail on transactwo.currentstauscode = setupdetail.setupid";
 					lmSqlStr = lmSqlStr + "\n";
-					lmSqlStr = lmSqlStr + " left outer join settlementmaster on transactwo.exchangecode = settlementmaster.exchangecode";
+					lmSqlStr = lmSqlStr + " left outer join settlementmaster on transactwo.exchangecode = settlementmaster.exchangecode and transactwo.settlementnumber = settlementmaster.settlementnumber";
 					lmSqlStr = lmSqlStr + "\n";
 					lmSqlStr = lmSqlStr + " left outer join exchangemaster on transactwo.exchangecode = exchangemaster.exchangecode ";
 					lmSqlStr = lmSqlStr + "\n";
@@ -340,7 +340,7 @@ namespace AldeRia {
 					lmSqlStr = lmSqlStr + "\n";
 					lmSqlStr = lmSqlStr + " select distinct(settlementmaster.settlementnumber) as value\n";
 					lmSqlStr = lmSqlStr + ", (trim(settlementmaster.settlementnumber) ||  ' - ' ||  cast(setupdetail.setupdescription as varchar2(100))) as display\n";
-					lmSqlStr = lmSqlStr + ", 2 as sortnumber\n";
+					lmSqlStr = lmSqlStr + ", to_char(2) as sortnumber\n";
 					lmSqlStr = lmSqlStr + "from transactwo\n";
 					lmSqlStr = lmSqlStr + "left outer join mastersagent on mastersagent.agentid = transactwo.brokerid and mastersagent.if_deleted = 0 and mastersagent.accountinclusion >=0\n";
 					lmSqlStr = lmSqlStr + "left outer join mastersctclt on mastersctclt.accountid = transactwo.constituentcode and mastersctclt.if_deleted = 0 and mastersctclt.accountinclusion >=0\n";
@@ -364,7 +364,7 @@ namespace AldeRia {
 					lmSqlStr = lmSqlStr + " (select settlementnumber,setupdetail.setupdescription,currentstauscode from settlementmaster ";
 					lmSqlStr = lmSqlStr + " join setupdetail on settlementmaster.currentstauscode = setupdetail.setupid";
 					lmSqlStr = lmSqlStr + " where if_deleted =0 and accountinclusion >=0 ";
-					lmSqlStr = lmSqlStr + ") x group by settlementnumber,setupdescription,currentstauscode order by settlementnumber";
+					lmSqlStr = lmSqlStr + ") x group by settlementnumber,setupdescription,currentstauscode order by value";
 					break;
 				case 99:
 					lmSqlStr = lmSqlStr + " select distinct(settlementmaster.settlementnumber) as value" ;
