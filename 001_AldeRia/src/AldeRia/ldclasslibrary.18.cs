@@ -92,7 +92,7 @@ namespace AldeRia
 "Case  When  Nvl(D.branchdetails2,'') = 'ALRT' THEN Replace(Replace(Trim(D.Fax), '\\', '/'),Chr(10),' ') ELSE '' end as Alert_email,\r\n" +
 "Case  When  Nvl(D.branchdetails2,'') <> 'ALRT' THEN Replace(Replace(Trim(D.Fax), '\\', '/'),Chr(10),' ') ELSE '' end as EMAIL,\r\n" +
 "Case When Nvl(D.branchdetails2, 'Y~Y') = 'Y~Y' THEN 'Y' Else Replace(D.branchdetails2,'~','') END as branchgst,\r\n" +
-"Case When Nvl(e.cityname, '') <>  '' Then e.cityname Else d.CITYCODE  END as CITYCODE,\r\n" +
+"Case When e.cityname Is Not Null Then e.cityname Else d.CITYCODE  END as CITYCODE,\r\n" +
 "'' As VENDBUY1,\r\n" +
 "Case when nvl(D.printerdetails8,'') = '1' THEN \r\n" +
 "  ( CASE WHEN nvl(\r\n" +
@@ -104,22 +104,22 @@ namespace AldeRia
 "            ELSE '' \r\n" +
 "    END ) \r\n" +
 "     Else \r\n" +
-"          Case When Nvl(e.cityname, '') <>  '' Then Replace(Replace(Trim(e.cityname), Chr(10), ''), Chr(13), '') Else Replace(Replace(Trim(d.CITYCODE), Chr(10), ''), Chr(13), '') END \r\n" +
+"          Case When e.cityname Is Not Null Then Replace(Replace(Trim(e.cityname), Chr(10), ''), Chr(13), '') Else Replace(Replace(Trim(d.CITYCODE), Chr(10), ''), Chr(13), '') END \r\n" +
 "      End as District\r\n" +
 "  From BRANCHMASTER D Left Outer Join CITYMASTER E ON e.company = :tcFirmnumber and E.COMPANY = D.COMPANYCODE And D.COUNTRYCODE = E.COUNTRYCODE And D.STATECODE = E.STATECODE And D.CITYCODE = E.CITYCODE  Where D.Company = :tcFirmnumber And D.RECTYPE = 'H'),\r\n";
 
                         lcQuery +=  "\r\n" +
 "Districts  AS (SELECT  Crdt.COMPANYCODE,Crdt.Branchcode,\r\n" +
 "Case When Length(Crdt.Branchcode) > 0 Then \r\n" +
-"(Select Count(Branchcode) FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE) \r\n" +
+"(Select Count(Branchcode) FROM CRDT X WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE) \r\n" +
 "  Else 0 End As noofbranches,\r\n" +
 "CASE \r\n" +
-"  WHEN (Select Count(branchcode) FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE) = 0\r\n" +
-"    THEN (Select District From Crdt Where COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE)\r\n" +
-"  WHEN (Select Count(Distinct(District)) FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE) > 1\r\n" +
+"  WHEN (Select Count(branchcode) FROM CRDT X WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE) = 0\r\n" +
+"    THEN (Select District From Crdt X Where COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE)\r\n" +
+"  WHEN (Select Count(Distinct(District)) FROM CRDT X WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE) > 1\r\n" +
 "    THEN 'Multi-District'\r\n" +
 "      ELSE   \r\n" +
-"        (Select Distinct(District) FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE AND ROWNUM = 1) \r\n" +
+"        (Select Distinct(District) FROM CRDT X WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE AND ROWNUM = 1) \r\n" +
 "END As District\r\n" +
 "FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE)\r\n";
 
@@ -129,7 +129,7 @@ namespace AldeRia
                     lcQuery += "SELECT E.BRANCHCODE,  null as VENDBUY1, '' EMAIL, '' Alert_email,e.DESCRIPTION,E.LOCATION,E.DEFAULTA_R CPERSONCHOICE,E.TELEPHONE1 CONTACTNO, Rtrim(F.District) as REGION,\r\n"+
 "replace(replace(replace(replace(replace(E.BRANCHGST,chr(13),''),chr(10),''), 'Ã¢â‚¬Â¦','.'),'â€¦','.'),'½','') As REGISTRATIONNUMBER, \r\n" +
 "(Select Replace(Replace(Trim(e.CITYCODE), Chr(10), ''), Chr(13), '') as CITYCODE From CRDT Where COMPANYCODE = :tcFirmnumber AND BRANCHCODE = E.BRANCHCODE AND ROWNUM = 1) As CITYCODE,\r\n" +
-"E.VENDBUY1  SERVICE_PROVIDER,e.noofbranches,e.district\r\n" +
+"E.VENDBUY1  SERVICE_PROVIDER,F.noofbranches,F.district\r\n" +
 " FROM \r\n" +
 " (Select CRDT.COMPANYCODE,\r\n" +
 "Replace(Replace(Trim(CRDT.branchcode), Chr(10), ''), Chr(13), '') As BRANCHCODE, \r\n" +
@@ -162,7 +162,7 @@ namespace AldeRia
 "Case  When  Nvl(D.branchdetails2,'') = 'ALRT' THEN Replace(Replace(Trim(D.Fax), '\\', '/'),Chr(10),' ') ELSE '' end as Alert_email,\r\n" +
 "Case  When  Nvl(D.branchdetails2,'') <> 'ALRT' THEN Replace(Replace(Trim(D.Fax), '\\', '/'),Chr(10),' ') ELSE '' end as EMAIL,\r\n" +
 "Case When Nvl(D.branchdetails2, 'Y~Y') = 'Y~Y' THEN 'Y' Else Replace(D.branchdetails2,'~','') END as branchgst,\r\n" +
-"Case When Nvl(e.cityname, '') <>  '' Then e.cityname Else d.CITYCODE  END as CITYCODE,\r\n" +
+"Case When e.cityname Is Not Null Then e.cityname Else d.CITYCODE  END as CITYCODE,\r\n" +
 "'' As VENDBUY1,\r\n" +
 "Case when nvl(D.printerdetails8,'') = '1' THEN \r\n" +
 "  ( CASE WHEN nvl(\r\n" +
@@ -174,22 +174,22 @@ namespace AldeRia
 "            ELSE '' \r\n" +
 "    END ) \r\n" +
 "     Else \r\n" +
-"          Case When Nvl(e.cityname, '') <>  '' Then Replace(Replace(Trim(e.cityname), Chr(10), ''), Chr(13), '') Else Replace(Replace(Trim(d.CITYCODE), Chr(10), ''), Chr(13), '') END \r\n" +
+"          Case When e.cityname Is Not Null Then Replace(Replace(Trim(e.cityname), Chr(10), ''), Chr(13), '') Else Replace(Replace(Trim(d.CITYCODE), Chr(10), ''), Chr(13), '') END \r\n" +
 "      End as District\r\n" +
 "  From BRANCHMASTER D Left Outer Join CITYMASTER E ON e.company = :tcFirmnumber and E.COMPANY = D.COMPANYCODE And D.COUNTRYCODE = E.COUNTRYCODE And D.STATECODE = E.STATECODE And D.CITYCODE = E.CITYCODE  Where D.Company = :tcFirmnumber And D.RECTYPE = 'H'),\r\n";
 
                         lcQuery += "\r\n" +
 "Districts  AS (SELECT  Crdt.COMPANYCODE,Crdt.Branchcode,\r\n" +
 "Case When Length(Crdt.Branchcode) > 0 Then \r\n" +
-"(Select Count(Branchcode) FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE) \r\n" +
+"(Select Count(Branchcode) FROM CRDT X WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE) \r\n" +
 "  Else 0 End As noofbranches,\r\n" +
 "CASE \r\n" +
-"  WHEN (Select Count(branchcode) FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE) = 0\r\n" +
-"    THEN (Select District From Crdt Where COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE)\r\n" +
-"  WHEN (Select Count(Distinct(District)) FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE) > 1\r\n" +
+"  WHEN (Select Count(branchcode) FROM CRDT X WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE) = 0\r\n" +
+"    THEN (Select District From Crdt X Where COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE)\r\n" +
+"  WHEN (Select Count(Distinct(District)) FROM CRDT X WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE) > 1\r\n" +
 "    THEN 'Multi-District'\r\n" +
 "      ELSE   \r\n" +
-"        (Select Distinct(District) FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE AND ROWNUM = 1) \r\n" +
+"        (Select Distinct(District) FROM CRDT X WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE AND ROWNUM = 1) \r\n" +
 "END As District\r\n" +
 "FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE)\r\n";
 
@@ -201,7 +201,7 @@ namespace AldeRia
 "replace(replace(replace(replace(replace(E.BRANCHGST,chr(13),''),chr(10),''), 'Ã¢â‚¬Â¦','.'),'â€¦','.'),'½','') As REGISTRATIONNUMBER, \r\n" +
 "(Select Replace(Replace(Trim(e.CITYCODE), Chr(10), ''), Chr(13), '') as CITYCODE From CRDT Where COMPANYCODE = :tcFirmnumber AND BRANCHCODE = E.BRANCHCODE AND ROWNUM = 1) As CITYCODE,\r\n" +
 "E.VENDBUY1  SERVICE_PROVIDER,\r\n" +
-"cast(e.noofbranches as varchar(10)) noofbranches, e.district\r\n" +
+"cast(F.noofbranches as varchar(10)) noofbranches, F.district\r\n" +
 " FROM \r\n" +
 " (Select CRDT.COMPANYCODE,\r\n" +
 "Replace(Replace(Trim(CRDT.branchcode), Chr(10), ''), Chr(13), '') As BRANCHCODE, \r\n" +
@@ -225,7 +225,7 @@ namespace AldeRia
 "Case  When  Nvl(D.branchdetails2,'') = 'ALRT' THEN Replace(Replace(Trim(D.Fax), '\\', '/'),Chr(10),' ') ELSE '' end as Alert_email,\r\n" +
 "Case  When  Nvl(D.branchdetails2,'') <> 'ALRT' THEN Replace(Replace(Trim(D.Fax), '\\', '/'),Chr(10),' ') ELSE '' end as EMAIL,\r\n" +
 "Case When Nvl(D.branchdetails2, 'Y~Y') = 'Y~Y' THEN 'Y' Else Replace(D.branchdetails2,'~','') END as branchgst,\r\n" +
-"Case When Nvl(e.cityname, '') <>  '' Then e.cityname Else d.CITYCODE  END as CITYCODE,\r\n" +
+"Case When e.cityname Is Not Null Then e.cityname Else d.CITYCODE  END as CITYCODE,\r\n" +
 "'' As VENDBUY1,\r\n" +
 "Case when nvl(D.printerdetails8,'') = '1' THEN \r\n" +
 "  ( CASE WHEN nvl(\r\n" +
@@ -237,22 +237,22 @@ namespace AldeRia
 "            ELSE '' \r\n" +
 "    END ) \r\n" +
 "     Else \r\n" +
-"          Case When Nvl(e.cityname, '') <>  '' Then Replace(Replace(Trim(e.cityname), Chr(10), ''), Chr(13), '') Else Replace(Replace(Trim(d.CITYCODE), Chr(10), ''), Chr(13), '') END \r\n" +
+"          Case When e.cityname Is Not Null Then Replace(Replace(Trim(e.cityname), Chr(10), ''), Chr(13), '') Else Replace(Replace(Trim(d.CITYCODE), Chr(10), ''), Chr(13), '') END \r\n" +
 "      End as District\r\n" +
 "  From BRANCHMASTER D Left Outer Join CITYMASTER E ON e.company = :tcFirmnumber and E.COMPANY = D.COMPANYCODE And D.COUNTRYCODE = E.COUNTRYCODE And D.STATECODE = E.STATECODE And D.CITYCODE = E.CITYCODE  Where D.Company = :tcFirmnumber And D.RECTYPE = 'H'),\r\n";
 
                         lcQuery += "\r\n" +
 "Districts  AS (SELECT  Crdt.COMPANYCODE,Crdt.Branchcode,\r\n" +
 "Case When Length(Crdt.Branchcode) > 0 Then \r\n" +
-"(Select Count(Branchcode) FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE) \r\n" +
+"(Select Count(Branchcode) FROM CRDT X WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE) \r\n" +
 "  Else 0 End As noofbranches,\r\n" +
 "CASE \r\n" +
-"  WHEN (Select Count(branchcode) FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE) = 0\r\n" +
-"    THEN (Select District From Crdt Where COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE)\r\n" +
-"  WHEN (Select Count(Distinct(District)) FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE) > 1\r\n" +
+"  WHEN (Select Count(branchcode) FROM CRDT X WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE) = 0\r\n" +
+"    THEN (Select District From Crdt X Where COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE)\r\n" +
+"  WHEN (Select Count(Distinct(District)) FROM CRDT X WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE) > 1\r\n" +
 "    THEN 'Multi-District'\r\n" +
 "      ELSE   \r\n" +
-"        (Select Distinct(District) FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE AND ROWNUM = 1) \r\n" +
+"        (Select Distinct(District) FROM CRDT X WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE AND ROWNUM = 1) \r\n" +
 "END As District\r\n" +
 "FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE)\r\n";
 
@@ -260,7 +260,7 @@ namespace AldeRia
 "replace(replace(replace(replace(replace(E.BRANCHGST,chr(13),''),chr(10),''), 'Ã¢â‚¬Â¦','.'),'â€¦','.'),'½','') As REGISTRATIONNUMBER, \r\n" +
 "(Select Replace(Replace(Trim(e.CITYCODE), Chr(10), ''), Chr(13), '') as CITYCODE From CRDT Where COMPANYCODE = :tcFirmnumber AND BRANCHCODE = E.BRANCHCODE AND ROWNUM = 1) As CITYCODE,\r\n" +
 "E.VENDBUY1  SERVICE_PROVIDER,\r\n" +
-"cast(e.noofbranches as varchar(10)) noofbranches, e.district\r\n" +
+"cast(F.noofbranches as varchar(10)) noofbranches, F.district\r\n" +
 " FROM \r\n" +
 " (Select CRDT.COMPANYCODE,\r\n" +
 "Replace(Replace(Trim(CRDT.branchcode), Chr(10), ''), Chr(13), '') As BRANCHCODE, \r\n" +
@@ -285,7 +285,7 @@ namespace AldeRia
 "Case  When  Nvl(D.branchdetails2,'') = 'ALRT' THEN Replace(Replace(Trim(D.Fax), '\\', '/'),Chr(10),' ') ELSE '' end as Alert_email,\r\n" +
 "Case  When  Nvl(D.branchdetails2,'') <> 'ALRT' THEN Replace(Replace(Trim(D.Fax), '\\', '/'),Chr(10),' ') ELSE '' end as EMAIL,\r\n" +
 "Case When Nvl(D.branchdetails2, 'Y~Y') = 'Y~Y' THEN 'Y' Else Replace(D.branchdetails2,'~','') END as branchgst,\r\n" +
-"Case When Nvl(e.cityname, '') <>  '' Then e.cityname Else d.CITYCODE  END as CITYCODE,\r\n" +
+"Case When e.cityname Is Not Null Then e.cityname Else d.CITYCODE  END as CITYCODE,\r\n" +
 "'' As VENDBUY1,\r\n" +
 "Case when nvl(D.printerdetails8,'') = '1' THEN \r\n" +
 "  ( CASE WHEN nvl(\r\n" +
@@ -297,22 +297,22 @@ namespace AldeRia
 "            ELSE '' \r\n" +
 "    END ) \r\n" +
 "     Else \r\n" +
-"          Case When Nvl(e.cityname, '') <>  '' Then Replace(Replace(Trim(e.cityname), Chr(10), ''), Chr(13), '') Else Replace(Replace(Trim(d.CITYCODE), Chr(10), ''), Chr(13), '') END \r\n" +
+"          Case When e.cityname Is Not Null Then Replace(Replace(Trim(e.cityname), Chr(10), ''), Chr(13), '') Else Replace(Replace(Trim(d.CITYCODE), Chr(10), ''), Chr(13), '') END \r\n" +
 "      End as District\r\n" +
 "  From BRANCHMASTER D Left Outer Join CITYMASTER E ON e.company = :tcFirmnumber and E.COMPANY = D.COMPANYCODE And D.COUNTRYCODE = E.COUNTRYCODE And D.STATECODE = E.STATECODE And D.CITYCODE = E.CITYCODE  Where D.Company = :tcFirmnumber And D.RECTYPE = 'H'),\r\n";
 
                         lcQuery += "\r\n" +
 "Districts  AS (SELECT  Crdt.COMPANYCODE,Crdt.Branchcode,\r\n" +
 "Case When Length(Crdt.Branchcode) > 0 Then \r\n" +
-"(Select Count(Branchcode) FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE) \r\n" +
+"(Select Count(Branchcode) FROM CRDT X WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE) \r\n" +
 "  Else 0 End As noofbranches,\r\n" +
 "CASE \r\n" +
-"  WHEN (Select Count(branchcode) FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE) = 0\r\n" +
-"    THEN (Select District From Crdt Where COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE)\r\n" +
-"  WHEN (Select Count(Distinct(District)) FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE) > 1\r\n" +
+"  WHEN (Select Count(branchcode) FROM CRDT X WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE) = 0\r\n" +
+"    THEN (Select District From Crdt X Where COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE)\r\n" +
+"  WHEN (Select Count(Distinct(District)) FROM CRDT X WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE) > 1\r\n" +
 "    THEN 'Multi-District'\r\n" +
 "      ELSE   \r\n" +
-"        (Select Distinct(District) FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE AND ROWNUM = 1) \r\n" +
+"        (Select Distinct(District) FROM CRDT X WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE AND ROWNUM = 1) \r\n" +
 "END As District\r\n" +
 "FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE)\r\n";
 
@@ -320,7 +320,7 @@ namespace AldeRia
 "replace(replace(replace(replace(replace(E.BRANCHGST,chr(13),''),chr(10),''), 'Ã¢â‚¬Â¦','.'),'â€¦','.'),'½','') As REGISTRATIONNUMBER, \r\n" +
 "(Select Replace(Replace(Trim(e.CITYCODE), Chr(10), ''), Chr(13), '') as CITYCODE From CRDT Where COMPANYCODE = :tcFirmnumber AND BRANCHCODE = E.BRANCHCODE AND ROWNUM = 1) As CITYCODE,\r\n" +
 "E.VENDBUY1  SERVICE_PROVIDER,\r\n" +
-"cast(e.noofbranches as varchar(10)) noofbranches, e.district\r\n" +
+"cast(F.noofbranches as varchar(10)) noofbranches, F.district\r\n" +
 " FROM \r\n" +
 " (Select CRDT.COMPANYCODE,\r\n" +
 "Replace(Replace(Trim(CRDT.branchcode), Chr(10), ''), Chr(13), '') As BRANCHCODE, \r\n" +
@@ -369,7 +369,7 @@ namespace AldeRia
                         // Unlike cases 1 to 4, this Crdt removes CR and LF instead of turning them
                         // into spaces. It keeps double quotes, leaves TELEPHONE1 untrimmed, and
                         // trims CITYCODE inside the CTE.
-                        lcQuery = "WITH Crdt  AS (Select  D.COMPANYCODE, Replace(Replace(Trim(D.LOCATION),Chr(10),''),Chr(13),'') as LOCATION,Replace(Replace(Trim(D.DESCRIPTION),Chr(10),''),Chr(13),'') as DESCRIPTION, D.BRANCHCODE,  D.DEFAULTA_R,D.TELEPHONE1,Case  When  Nvl(D.branchdetails2,'') = 'ALRT' THEN Replace(Replace(Trim(D.Fax), '\\', '/'),Chr(10),'') ELSE '' end as Alert_email,Case  When  Nvl(D.branchdetails2,'') <> 'ALRT' THEN Replace(Replace(Trim(D.Fax), '\\', '/'),Chr(10),'') ELSE '' end as EMAIL,Case When Nvl(D.branchdetails2, 'Y~Y') = 'Y~Y' THEN 'Y' Else Replace(D.branchdetails2,'~','') END as branchgst, Case When Nvl(e.cityname, '') <>  ''Then  Replace(Replace(Trim(e.cityname),Chr(10),''),Chr(13),'')  Else Replace(Replace(Trim(D.CITYCODE),Chr(10),''),Chr(13),'')  END as CITYCODE, '' As VENDBUY1,\r\n";
+                        lcQuery = "WITH Crdt  AS (Select  D.COMPANYCODE, Replace(Replace(Trim(D.LOCATION),Chr(10),''),Chr(13),'') as LOCATION,Replace(Replace(Trim(D.DESCRIPTION),Chr(10),''),Chr(13),'') as DESCRIPTION, D.BRANCHCODE,  D.DEFAULTA_R,D.TELEPHONE1,Case  When  Nvl(D.branchdetails2,'') = 'ALRT' THEN Replace(Replace(Trim(D.Fax), '\\', '/'),Chr(10),'') ELSE '' end as Alert_email,Case  When  Nvl(D.branchdetails2,'') <> 'ALRT' THEN Replace(Replace(Trim(D.Fax), '\\', '/'),Chr(10),'') ELSE '' end as EMAIL,Case When Nvl(D.branchdetails2, 'Y~Y') = 'Y~Y' THEN 'Y' Else Replace(D.branchdetails2,'~','') END as branchgst, Case When e.cityname Is Not Null Then  Replace(Replace(Trim(e.cityname),Chr(10),''),Chr(13),'')  Else Replace(Replace(Trim(D.CITYCODE),Chr(10),''),Chr(13),'')  END as CITYCODE, '' As VENDBUY1,\r\n";
 
                         lcQuery += "Case when nvl(D.printerdetails8,'') = '1' THEN \r\n" +
 "  ( CASE WHEN nvl(\r\n" +
@@ -381,28 +381,28 @@ namespace AldeRia
 "            ELSE '' \r\n" +
 "    END ) \r\n" +
 "     Else \r\n" +
-"          Case When Nvl(e.cityname, '') <>  '' Then Replace(Replace(Trim(e.cityname), Chr(10), ''), Chr(13), '') Else Replace(Replace(Trim(d.CITYCODE), Chr(10), ''), Chr(13), '') END \r\n" +
+"          Case When e.cityname Is Not Null Then Replace(Replace(Trim(e.cityname), Chr(10), ''), Chr(13), '') Else Replace(Replace(Trim(d.CITYCODE), Chr(10), ''), Chr(13), '') END \r\n" +
 "      End as District\r\n" +
 "  From BRANCHMASTER D Left Outer Join CITYMASTER E ON e.company = :tcFirmnumber and E.COMPANY = D.COMPANYCODE And D.COUNTRYCODE = E.COUNTRYCODE And D.STATECODE = E.STATECODE And D.CITYCODE = E.CITYCODE  Where D.Company = :tcFirmnumber And D.RECTYPE = 'H'), \r\n";
 
                         lcQuery += "\r\n" +
 "Districts  AS (SELECT  Crdt.COMPANYCODE,Crdt.Branchcode,\r\n" +
 "Case When Length(Crdt.Branchcode) > 0 Then \r\n" +
-"(Select Count(Branchcode) FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE) \r\n" +
+"(Select Count(Branchcode) FROM CRDT X WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE) \r\n" +
 "  Else 0 End As noofbranches,\r\n" +
 "CASE \r\n" +
-"  WHEN (Select Count(branchcode) FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE) = 0\r\n" +
-"    THEN (Select District From Crdt Where COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE)\r\n" +
-"  WHEN (Select Count(Distinct(District)) FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE) > 1\r\n" +
+"  WHEN (Select Count(branchcode) FROM CRDT X WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE) = 0\r\n" +
+"    THEN (Select District From Crdt X Where COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE)\r\n" +
+"  WHEN (Select Count(Distinct(District)) FROM CRDT X WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE) > 1\r\n" +
 "    THEN 'Multi-District'\r\n" +
 "      ELSE   \r\n" +
-"        (Select Distinct(District) FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE AND ROWNUM = 1) \r\n" +
+"        (Select Distinct(District) FROM CRDT X WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE <> Crdt.BRANCHCODE AND ROWNUM = 1) \r\n" +
 "END As District\r\n" +
 "FROM CRDT  WHERE COMPANYCODE = Crdt.COMPANYCODE AND BRANCHCODE = Crdt.BRANCHCODE)\r\n";
 
                         lcQuery += "SELECT E.BRANCHCODE,  null as VENDBUY1, '' EMAIL, '' Alert_email,e.DESCRIPTION,E.LOCATION,E.DEFAULTA_R CPERSONCHOICE,E.TELEPHONE1 CONTACTNO, Rtrim(F.District) as REGION,\r\n";
                         lcQuery = lcQuery + "replace(replace(replace(replace(replace(E.BRANCHGST,chr(13),''),chr(10),''), 'Ã¢â‚¬Â¦','.'),'â€¦','.'),'½','') As REGISTRATIONNUMBER, (E.CITYCODE) As CITYCODE, ";
-                        lcQuery = lcQuery + "E.VENDBUY1  SERVICE_PROVIDER,e.noofbranches,e.district FROM \r\n";
+                        lcQuery = lcQuery + "E.VENDBUY1  SERVICE_PROVIDER,F.noofbranches,F.district FROM \r\n";
                         // The columns are taken from Crdt as they stand, with no second trim or
                         // CR/LF removal as in the other layouts.
                         lcQuery = lcQuery + " (Select CRDT.COMPANYCODE, CRDT.branchcode As BRANCHCODE, CRDT.DESCRIPTION, CRDT.location As LOCATION, CRDT.DEFAULTA_R, CRDT.TELEPHONE1, CRDT.VENDBUY1, CRDT.BRANCHGST, CRDT.CITYCODE From CRDT) E INNER JOIN DISTRICTS F ON E.COMPANYCODE = F.COMPANYCODE AND E.BRANCHCODE = F.BRANCHCODE\r\n";
