@@ -286,16 +286,16 @@ namespace AldeRia
                     lcQuery = lcQuery + "AND c.correction_flg = 'N' ";
                     lcQuery = lcQuery + "AND b.correction_flg = 'N' ";
                     lcQuery = lcQuery + "AND a.correction_flg = 'N' ";
-                    lcQuery = lcQuery + "AND a.firm_no = '" + EscapeLiteral(loVelmera.gcFirmnumber) + "'";
+                    lcQuery = lcQuery + "AND a.firm_no = '" + EscapeLiteral(loVelmera.gcFirmnumber) + "'" + lcBranchstring;
                     // Every non-aggregated select expression, including this CASE and the decode,
                     // must appear here in exactly the same form. Change them in both places.
-                    lcQuery = lcQuery + " GROUP BY a.branch_cd,CASE SUBSTR(d.login_id, 1, 2) WHEN 'B0' THEN fun_getrmname(d.login_id) ELSE 'Ho User' END , c.loan_cust_nm,c.loan_cd,c.state_cd,sign_dt, ";
+                    lcQuery = lcQuery + " GROUP BY a.branch_cd,CASE SUBSTR(d.login_id, 1, 2) WHEN 'B0' THEN fun_getrmname(d.login_id) ELSE 'Ho User' END , c.loan_Cus_Name,c.loan_cd,c.state_cd,sign_dt, ";
                     lcQuery = lcQuery + "b.calender_code, trunc(sysdate) - trunc(b.sign_dt) ,b.lor_dt,b.lore_status,b.lore_desc,b.courier_cd,b.courier_cd,b.lor_dt,b.lor_dt,b.recd_dt,b.courier_rcpt_no,b.hard_copy_no, ";
                     lcQuery = lcQuery + "brkp_fees_amt,c.card_type,c.campaign_name,c.model,c.model_group,amount_financed,c.funding_dt, a.male_city_cd,raise_dealer_nm, ";
                     lcQuery = lcQuery + "c.dealer_nm,c.cross_dealer_cd,c.introducer_nm,c.current_dealer_nm,trunc(sysdate)- trunc(b.lor_dt) ,c.engine_num,decode(c.sub_family_id,'SUB2060','RGF ','DCE 21 LOAN') , amount_financed, a.zone_cd,a.zone_nm,a.region_cd,a.region_nm,a.state_cd,a.state_nm,a.TL_cd,a.city_nm,a.card_type,a.SCHEME_NM,b.data_sent_dt,c.sub_family_id";
-                    // HAVING 1 = 1 lets the branch and status strings, each starting with AND, be
-                    // appended whether they are empty or not.
-                    lcQuery = lcQuery + " HAVING 1 = 1 " + lcBranchstring + lcCollecondition;
+                    // HAVING 1 = 1 lets the status string, which starts with AND, be
+                    // appended whether it is empty or not.
+                    lcQuery = lcQuery + " HAVING 1 = 1 " + lcCollecondition;
                 }
 
                 #endregion
@@ -366,9 +366,9 @@ namespace AldeRia
 
                     lcQuery = lcQuery + "AND c.correction_flg = 'N' AND b.correction_flg = 'N' AND a.correction_flg = 'N' ";
 
-                    lcQuery = lcQuery + "AND a.firm_no = '" + EscapeLiteral(loVelmera.gcFirmnumber) + "'";
+                    lcQuery = lcQuery + "AND a.firm_no = '" + EscapeLiteral(loVelmera.gcFirmnumber) + "'" + lcBranchstring;
 
-                    lcQuery = lcQuery + " GROUP BY a.branch_cd,CASE SUBSTR(d.login_id, 1, 2) WHEN 'B0' THEN fun_getrmname(d.login_id) ELSE 'Ho User' END , c.loan_cust_nm,c.loan_cd,c.state_cd,sign_dt,raise_dealer_nm, ";
+                    lcQuery = lcQuery + " GROUP BY a.branch_cd,CASE SUBSTR(d.login_id, 1, 2) WHEN 'B0' THEN fun_getrmname(d.login_id) ELSE 'Ho User' END , c.loan_Cus_Name,c.loan_cd,c.state_cd,sign_dt,raise_dealer_nm, ";
 
                     lcQuery = lcQuery + "b.calender_code, trunc(sysdate) - trunc(b.sign_dt) ,b.lor_dt,b.lore_status,b.lore_desc,trim(b.courier_cd),b.hard_copy_no,f.report_dt,b.courier_rcpt_no, ";
 
@@ -378,7 +378,7 @@ namespace AldeRia
 
                     lcQuery = lcQuery + "a.zone_cd,a.zone_nm,a.region_cd,a.region_nm,a.state_cd,a.state_nm,a.TL_cd,a.city_nm,a.card_type,a.SCHEME_NM,b.data_sent_dt,c.sub_family_id";
 
-                    lcQuery = lcQuery + " HAVING 1 = 1 " + lcBranchstring + lcCollecondition;
+                    lcQuery = lcQuery + " HAVING 1 = 1 " + lcCollecondition;
                 }
                 #endregion
 
