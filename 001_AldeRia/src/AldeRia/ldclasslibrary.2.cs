@@ -64,22 +64,22 @@ namespace AldeRia
                                     case 3:
                                     case 27: // add conditional branch to filter
                                         whereclausestring = whereclausestring +
-                                           "'" + Velmera.gaSubbranchho[I] + "')" + "\r\n";
+                                           "'" + Velmera.gaSubbranchho[I] + "'" + "\r\n";
                                         break;
                                     case 5:
                                     case 6:
                                     case 7:
                                     case 47: // add conditional branch to filter
                                         whereclausestring = whereclausestring +
-                                           "'" + Velmera.gaSubbranchho[I] + "')" + "\r\n";
+                                           "'" + Velmera.gaSubbranchho[I] + "'" + "\r\n";
                                         break;
                                     case 17: // add conditional branch to filter
                                         whereclausestring = whereclausestring +
-                                           "'" + Velmera.gaSubbranchho[I] + "')" + "\r\n";
+                                           "'" + Velmera.gaSubbranchho[I] + "'" + "\r\n";
                                         break;
                                     default:
                                         whereclausestring = whereclausestring +
-                                           "'" + Velmera.gaSubbranchho[I] + "')" + "\r\n";
+                                           "'" + Velmera.gaSubbranchho[I] + "'" + "\r\n";
                                         break;
                                 }
                                 if (I + 1 <= (Velmera.gaSubbranchho.Length - 1))
@@ -94,7 +94,12 @@ namespace AldeRia
                                         break;
                                     }
                                 }
+                                else
+                                {
+                                    whereclausestring = whereclausestring + ") " + "\r\n";
+                                }
                             }
+                            whereclausestring = whereclausestring + ") " + "\r\n";
                             if (Velmera.gnClientfilter == 1)
                             {
                                 // filter on client assignment
@@ -108,18 +113,18 @@ namespace AldeRia
                                         case 3:
                                         case 27: // add conditional branch to filter
                                             whereclausestring = whereclausestring +
-                                              "'" + Velmera.gaSubbranchclient[I] + "')" + "\r\n";
+                                              "'" + Velmera.gaSubbranchclient[I] + "'" + "\r\n";
                                             break;
                                         case 5:
                                         case 6:
                                         case 7:
                                         case 47: // add conditional branch to filter
                                             whereclausestring = whereclausestring +
-                                              "'" + Velmera.gaSubbranchclient[I] + "')" + "\r\n";
+                                              "'" + Velmera.gaSubbranchclient[I] + "'" + "\r\n";
                                             break;
                                         default:
                                             whereclausestring = whereclausestring +
-                                              "'" + Velmera.gaSubbranchclient[I] + "')" + "\r\n";
+                                              "'" + Velmera.gaSubbranchclient[I] + "'" + "\r\n";
                                             break;
                                     }
                                     if (I + 1 <= (Velmera.gaSubbranchclient.Length - 1))
@@ -134,7 +139,12 @@ namespace AldeRia
                                             break;
                                         }
                                     }
+                                    else
+                                    {
+                                        whereclausestring = whereclausestring + ") " + "\r\n";
+                                    }
                                 }
+                                whereclausestring = whereclausestring + ") " + "\r\n";
                             }
                         }
 
@@ -319,7 +329,7 @@ namespace AldeRia
                                "Where A.W_Type <> '1' " + "\r\n";
                             selectquery = selectquery + "AND ( A.W_Firm = '" + Velmera.gcFirmnumber;
                             selectquery = selectquery + "')" + "\r\n" + "AND ( B.W_Firm = '" + Velmera.gcFirmnumber + "')" + "\r\n";
-                            selectquery = selectquery + "And W_Active_Pend_DT > Date(CONVERT(smalldatetime, '1/1/2000'), DateTime) " + "\r\n" +
+                            selectquery = selectquery + "And W_Active_Pend_DT > TO_DATE('01/01/2000', 'MM/DD/YYYY') " + "\r\n" +
                                whereclausestring + tcMainstring + tcSubstring;
                             break;
                         case 6:
@@ -344,7 +354,7 @@ namespace AldeRia
                                "Where A.W_Type <> '1' " + "\r\n";
                             selectquery = selectquery + "AND ( A.W_Firm = '" + Velmera.gcFirmnumber;
                             selectquery = selectquery + "')" + "\r\n" + "AND ( B.W_Firm = '" + Velmera.gcFirmnumber + "')" + "\r\n";
-                            selectquery = selectquery + "And W_Active_Pend_DT > Date(CONVERT(smalldatetime, '1/1/2000'), DateTime) " + "\r\n" +
+                            selectquery = selectquery + "And W_Active_Pend_DT > TO_DATE('01/01/2000', 'MM/DD/YYYY') " + "\r\n" +
                                whereclausestring + tcMainstring + tcSubstring;
                             break;
                         case 7:
@@ -414,7 +424,10 @@ namespace AldeRia
                             selectquery = selectquery + "SELECT " + "\r\n";
                             selectquery = selectquery + "A.Branch_Account, W_Batch, W_Get_Account, A.W_Update, A.W_Call_Status, " + "\r\n";
                             selectquery = selectquery + "A.W_Active_Pend_DT, A.W_Balance, A.W_Account_Note, A.W_Call_Results, " + "\r\n";
-                            selectquery = selectquery + "RIGHT(D.B_BankName,Len(D.B_Bankname)-(100-CONVERT(INT, CHARINDEX('-',D.B_BankName)))) As W_BankName, " + "\r\n";
+                            selectquery = selectquery + "Case When Instr(Upper(D.B_bankname), '-') > 1 " + "\r\n" +
+                               "    Then Substr(D.B_BankName, 1, Instr(Upper(D.B_BankName), '-')-1) " + "\r\n" +
+                               "    Else D.B_Bankname " + "\r\n" +
+                               "End As W_BankName, " + "\r\n";
                             selectquery = selectquery + "A.W_Batch, A.Portfolio_Reference_Number, " + "\r\n";
                             selectquery = selectquery + "  A.W_First_Name as W_First," + "\r\n" +
                                "  A.W_Last_Name as W_Last, " + "\r\n";
@@ -440,7 +453,7 @@ namespace AldeRia
                                "INNER JOIN branch_vw branch_vw2 " + "\r\n" +
                                "ON branch_vw.W_Base_branch = branch_vw2.W_branch" + "\r\n" +
                                "Where A.W_Type <> '1' " + "\r\n" +
-                               "And W_Active_Pend_DT > Date(CONVERT(smalldatetime, '1/1/2000'), DateTime) " + "\r\n";
+                               "And W_Active_Pend_DT > TO_DATE('01/01/2000', 'MM/DD/YYYY') " + "\r\n";
                             selectquery = selectquery + "AND ( A.W_Firm = '" + Velmera.gcFirmnumber + "')" + "\r\n";
                             selectquery = selectquery + " " + "\r\n" + tcMainstring + tcSubstring;
                             break;
@@ -1054,7 +1067,7 @@ namespace AldeRia
                                "Portfolio_Reference_Number <> ' '" + "\r\n";
                             selectquery = selectquery + "AND ( A.W_Firm = '" + Velmera.gcFirmnumber + "')" + "\r\n";
                             selectquery = selectquery + "AND ( A.W_Firm = '" + Velmera.gcFirmnumber + "')" + "\r\n";
-                            selectquery = selectquery + "And W_Active_Pend_DT > Date(CONVERT(smalldatetime, '1/1/2000'), DateTime) " + "\r\n" +
+                            selectquery = selectquery + "And W_Active_Pend_DT > TO_DATE('01/01/2000', 'MM/DD/YYYY') " + "\r\n" +
                                tcMainstring + tcSubstring + whereclausestring;
                             break;
                         //-----------------------------------------------------------------------------
