@@ -167,7 +167,7 @@ namespace AldeRia
                                    " CM.MULTICLIENTID" +
                                    " FROM MULTICLIENT CM" +
                                    " WHERE 1=1" +
-                                   tcWherecondition2 + "";
+                                   " AND CM.COMPANYCODE = '" + EscapeSqlLiteral(loVelmera.gcFirmnumber) + "'";
                 }
 
                 loVelmera.moDataadapter = new OracleDataAdapter(sqlselectcmd, loVelmera.gcConn);
