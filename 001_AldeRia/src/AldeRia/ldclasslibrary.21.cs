@@ -69,7 +69,7 @@ namespace AldeRia
                         lcQuery = lcQuery + " :gcFirmnumber " + tcMainstring + " " + tcSubstring + " UNION";
                         lcQuery = lcQuery + " SELECT v_mainstring,v_substr from nwdefcust.sc_tran_28_merge  where (D_date between  :stdate and :enddate) AND v_firmnumber=";
                         lcQuery = lcQuery + " :gcFirmnumber " + tcMainstring + " " + tcSubstring + ") TMain";
-                        lcQuery = lcQuery + " WHERE mainstringvalue||substringvalue IN (SELECT t_cust_code||t_scrip_cd FROM nwdefcust.SC_SEBITRD1_MERGE  WHERE (t_date BETWEEN  :stdate AND :enddate) AND";
+                        lcQuery = lcQuery + " WHERE TMain.v_mainstring||TMain.v_substr IN (SELECT t_cust_code||t_scrip_cd FROM nwdefcust.SC_SEBITRD1_MERGE  WHERE (t_date BETWEEN  :stdate AND :enddate) AND";
                         lcQuery = lcQuery + " t_subbroker=:subbrokercode AND t_cust_code=TMain.v_mainstring";
                         lcQuery = lcQuery + " UNION ALL";
                         lcQuery = lcQuery + " select t_cust_code||t_scrip_cd FROM NWDEFCUST.SC_SEBITRD2_MERGE WHERE (t_date BETWEEN  :stdate AND :enddate) AND t_subbroker=:subbrokercode AND t_cust_code=TMain.v_mainstring)";
@@ -79,6 +79,9 @@ namespace AldeRia
                 loVelmera.moDataadapter = new OracleDataAdapter(lcQuery, loVelmera.gcConn);
                 loVelmera.moDataadapter.SelectCommand.BindByName = true;
                 loVelmera.moDataadapter.SelectCommand.Parameters.Add(new OracleParameter("gcFirmnumber", (object)loVelmera.gcFirmnumber ?? DBNull.Value));
+                loVelmera.moDataadapter.SelectCommand.Parameters.Add(new OracleParameter("stdate", tdStartdate));
+                loVelmera.moDataadapter.SelectCommand.Parameters.Add(new OracleParameter("enddate", tdEnddate));
+                loVelmera.moDataadapter.SelectCommand.Parameters.Add(new OracleParameter("subbrokercode", (object)tcMainstring1 ?? DBNull.Value));
                 var dt = loVelmera.moDataadapter.Fill(loDataview);
                 if (loVelmera.gcConn.State == ConnectionState.Open)
                 {
