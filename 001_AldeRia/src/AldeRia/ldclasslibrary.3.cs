@@ -115,6 +115,14 @@ namespace AldeRia
                                         }
                                     }
                                 }
+                                if (loVelmera.gaSubbranchho.Length == 0)
+                                {
+                                    lcbranchwise = lcbranchwise + "NULL";
+                                }
+                                if (!lcbranchwise.EndsWith(")"))
+                                {
+                                    lcbranchwise = lcbranchwise + ")";
+                                }
                             }
                             else
                             {
@@ -220,7 +228,7 @@ namespace AldeRia
                 {
                     if (Regex.Match(exp.StackTrace, "([0-9]+)").Index > 0)
                     {
-                        LOERROR = Convert.ToInt32(exp.StackTrace.Substring(exp.StackTrace.IndexOf("ln", 0) + 6));
+                        int.TryParse(Regex.Match(exp.StackTrace, "line ([0-9]+)").Groups[1].Value, out LOERROR);
                     }
                 }
                 loVelmera.gcErrormessage = "Error Message: " + exp.Message + Environment.NewLine + "Function Name: " + MethodBase.GetCurrentMethod().Name + " ,Error At line: " + LOERROR;
@@ -266,7 +274,7 @@ namespace AldeRia
                     lcqry = lcqry + " (";
                     lcqry = lcqry + " SELECT * FROM ( ";
                     lcqry = lcqry + " SELECT * FROM LDSM.OPERATORRIGHT_VIEW ) V0 ";
-                    lcqry = lcqry + " WHERE OPERATORCODE =:operatorcode";
+                    lcqry = lcqry + " START WITH OPERATORCODE =:operatorcode";
                     loCommand.Parameters.Add("operatorcode", Velmera.gcUserid);
                     lcqry = lcqry + " CONNECT BY NOCYCLE OPERATORCODE = PRIOR AUTHOPERATOR  ";
                     lcqry = lcqry + " ) V1 ";

@@ -49,7 +49,7 @@ namespace AldeRia
             {
                 lnLineno = 0;
                 if (System.Text.RegularExpressions.Regex.IsMatch(loException.StackTrace, ":line"))
-                    if (System.Text.RegularExpressions.Regex.Match(loException.StackTrace, ":line").Index > 0) lnLineno = Convert.ToInt32(loException.StackTrace.Substring(loException.StackTrace.IndexOf(":line ", 0) + 6));
+                    if (System.Text.RegularExpressions.Regex.Match(loException.StackTrace, ":line").Index > 0) int.TryParse(System.Text.RegularExpressions.Regex.Match(loException.StackTrace.Substring(loException.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out lnLineno);
                 loVelmera.gcErrormessage = "01~Error Description : " + loException.Message + Environment.NewLine + "Method : " + System.Reflection.MethodBase.GetCurrentMethod().Name + "Line : " + lnLineno;
                 if (loVelmera.gcConn.State == ConnectionState.Open) loVelmera.gcConn.Close();
                 loVelmera.WriteToErrorLog("getActualdeliverydetails", loException.StackTrace, loVelmera.gcErrormessage, loVelmera.gcFirmnumber, loVelmera.gcUserid + loVelmera.gcLoginipaddress, lcQuery);
