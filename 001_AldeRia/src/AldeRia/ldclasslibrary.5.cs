@@ -63,6 +63,10 @@ namespace AldeRia
                                             break;
                                         }
                                     }
+                                    else
+                                    {
+                                        lcCityddlsq = lcCityddlsq + ")";
+                                    }
                                 }
                             }
                             else
@@ -87,6 +91,10 @@ namespace AldeRia
                                         lcCityddlsq = lcCityddlsq + ")";
                                         break;
                                     }
+                                }
+                                else
+                                {
+                                    lcCityddlsq = lcCityddlsq + ")";
                                 }
                             }
                         }
