@@ -236,7 +236,8 @@ namespace AldeRia
                 {
                     if (Regex.Match(loError.StackTrace, "http").Index > 0)
                     {
-                        l_nerror = Convert.ToInt32(loError.StackTrace.Substring((loError.StackTrace.IndexOf("line", 0) + 6)));
+                        Match loLinematch = Regex.Match(loError.StackTrace, @"line (\d+)");
+                        if (loLinematch.Success) { int.TryParse(loLinematch.Groups[1].Value, out l_nerror); }
                     }
                 }
                 Velmera.gcErrormessage = "" + loError.Message + Environment.NewLine + "" + System.Reflection.MethodBase.GetCurrentMethod().Name + " Error on line no : " + l_nerror;
@@ -344,7 +345,8 @@ namespace AldeRia
                 {
                     if (Regex.Match(loError.StackTrace, "http").Index > 0)
                     {
-                        l_nerror = Convert.ToInt32(loError.StackTrace.Substring((loError.StackTrace.IndexOf("line", 0) + 6)));
+                        Match loLinematch = Regex.Match(loError.StackTrace, @"line (\d+)");
+                        if (loLinematch.Success) { int.TryParse(loLinematch.Groups[1].Value, out l_nerror); }
                     }
                 }
                 Velmera.gcErrormessage = "" + loError.Message + Environment.NewLine + "" + System.Reflection.MethodBase.GetCurrentMethod().Name + " Error on line no : " + l_nerror;

@@ -69,7 +69,7 @@ namespace AldeRia
                 int num = 0;
                 if (Regex.IsMatch(exception.StackTrace, ":line") && (Regex.Match(exception.StackTrace, ":line").Index > 0))
                 {
-                    num = Conversions.ToInteger(exception.StackTrace.Substring(exception.StackTrace.IndexOf(":line ", 0) + 6));
+                    int.TryParse(Regex.Match(exception.StackTrace.Substring(exception.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out num);
                 }
                 Velmera.gcErrormessage = "01~Error Description : " + exception.Message + Environment.NewLine + "Method : " + MethodBase.GetCurrentMethod().Name + "Line : " + Conversions.ToString(num);
                 if (Velmera.gcConn.State == ConnectionState.Open)
@@ -118,7 +118,7 @@ namespace AldeRia
                 int num = 0;
                 if (Regex.IsMatch(exception.StackTrace, ":line") && (Regex.Match(exception.StackTrace, ":line").Index > 0))
                 {
-                    num = Conversions.ToInteger(exception.StackTrace.Substring(exception.StackTrace.IndexOf(":line ", 0) + 6));
+                    int.TryParse(Regex.Match(exception.StackTrace.Substring(exception.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out num);
                 }
                 Velmera.gcErrormessage = "01~Error Description : " + exception.Message + Environment.NewLine + "Method : " + MethodBase.GetCurrentMethod().Name + "Line : " + Conversions.ToString(num);
                 if (Velmera.gcConn.State == ConnectionState.Open)
