@@ -214,6 +214,7 @@ namespace AldeRia.Tests
             var loAldeRia = new AldeRia.ldclasslibrary();
             Assert.Equal("C1", Assert.Single(loAldeRia.getClientlisttable(18, 1, "", "", "", "", "Oracle", Db.Login("T8CLF")).Select())["Oowncode"]);
             Assert.Equal("C2", Assert.Single(loAldeRia.getClientlisttable(32, 1, "", "", "", "", "Oracle", Db.Login("T8CLF")).Select())["Oowncode"]);
+            Assert.False(loAldeRia.getClientlisttable(-3, 1, "", "", "", "", "Oracle", Db.Login("T8CLF")).Columns.Contains("Fibstype"));
             var loBank = Assert.Single(loAldeRia.getClientlisttable(21, 1, "", "", "", "", "Oracle", Db.Login("T8CLF")).Select());
             Assert.Equal("Pune", loBank["City"]);
             Assert.Equal("50100", loBank["Acnumber"]);

@@ -54,20 +54,21 @@ namespace AldeRia
                             switch (Math.Abs(tnAngleselection))
                             {
                                 case 26:
-                                    lcFilterbybranch += "and trecdeal_bkup.c_branch in ('" + loVelmera.gaSubbranchho[lnCnt] + "') ";
+                                    lcFilterbybranch += (lnCnt == 0 ? "and trecdeal_bkup.c_branch in (" : "") + "'" + loVelmera.gaSubbranchho[lnCnt] + "'";
                                     break;
                                 case 27:
-                                    lcFilterbybranch += "and trecdeal_bkup2.c_branch in ('" + loVelmera.gaSubbranchho[lnCnt] + "') ";
+                                    lcFilterbybranch += (lnCnt == 0 ? "and trecdeal_bkup2.c_branch in (" : "") + "'" + loVelmera.gaSubbranchho[lnCnt] + "'";
                                     break;
                                 case 8:
+                                case 11:
                                 case 18:
                                 case 19:
                                 case 20:
                                 case 21:
-                                    lcFilterbybranch += "and t_recdeal.c_branch in ('" + loVelmera.gaSubbranchho[lnCnt] + "') ";
+                                    lcFilterbybranch += (lnCnt == 0 ? "and t_recdeal.c_branch in (" : "") + "'" + loVelmera.gaSubbranchho[lnCnt] + "'";
                                     break;
                                 default:
-                                    lcFilterbybranch += "and y_ld_recdeal.c_branch in ('" + loVelmera.gaSubbranchho[lnCnt] + "') ";
+                                    lcFilterbybranch += (lnCnt == 0 ? "and y_ld_recdeal.c_branch in (" : "") + "'" + loVelmera.gaSubbranchho[lnCnt] + "'";
                                     break;
                             }
                             if (lnCnt + 1 <= loVelmera.gaSubbranchho.Length - 1)
@@ -78,9 +79,13 @@ namespace AldeRia
                                 }
                                 else
                                 {
-                                    lcFilterbybranch += ")";
+                                    lcFilterbybranch += ") ";
                                     break;
                                 }
+                            }
+                            else
+                            {
+                                lcFilterbybranch += ") ";
                             }
                         }
                         if (loVelmera.gnFamilyfilter == 1 || loVelmera.gnSubFamilyfilter == 1 || loVelmera.gnDealerfilter == 1 || loVelmera.gnTeamleaderfilter == 1 || loVelmera.gnIntroducerfilter == 1 || loVelmera.gnRelationshipfilter == 1 || loVelmera.gnCurDealerfilter == 1 || loVelmera.gnCrossdealerfilter == 1)
@@ -220,7 +225,7 @@ namespace AldeRia
                         break;
                     case 3:
                     case 6:
-                        if (tnAngleselection == 3)
+                        if (Math.Abs(tnAngleselection) == 3)
                         {
                             lcBackend = "select * from (SELECT t_branchlovs.n_code mnBranch, t_branchlovs.c_desc mcBranch, t_dealers.c_code mcDealer, t_dealers.c_name mcDealer_name,COUNT (*) AS mnbatchcnt FROM y_ld_recdeal, t_recdeal, t_branchlovs, t_dealers, y_ld_batchdetails WHERE y_ld_recdeal.c_recno = t_recdeal.c_recno AND t_recdeal.c_branch = t_branchlovs.c_code AND y_ld_recdeal.c_firmcode = '" + loVelmera.gcFirmnumber + "' AND t_dealers.c_code = y_ld_recdeal.c_dealer AND y_ld_batchdetails.n_entry_no = y_ld_recdeal.n_entry_no and c_rec_paid='F' and n_batch_no!=-100 GROUP BY t_branchlovs.n_code, t_branchlovs.c_desc, t_dealers.c_code, t_dealers.c_name ORDER BY branch, dealer ASC ) a " + tcMainstring + " " + tcSubstring;
                         }
@@ -277,10 +282,10 @@ namespace AldeRia
                         lcBackend = " SELECT mcBranch,mcBranch_name,dealercount  as mcrec_year_no,lpprncount  dmrec_n_rec_date,mcdealer,dealer as mcdealer_name ,total as tottrans,SUM(if(mnrecyearno='1', total ,0) ) as yr1,SUM(if(mnrecyearno='1', RECONCILED ,0) ) as yr1rec,SUM(if(mnrecyearno='1',fileupload,0) ) as yr1fileupload,SUM(if(mnrecyearno='2', total ,0) ) as yr2,SUM(if(mnrecyearno='2', RECONCILED ,0) ) as yr2rec,SUM(if(mnrecyearno='2',fileupload,0) ) as yr2fileupload,SUM(if(mnrecyearno='3', total ,0) ) as yr3,SUM(if(mnrecyearno='3', RECONCILED ,0) ) as yr3rec,SUM(if(mnrecyearno='3',fileupload,0) ) as yr3fileupload,SUM(if(mnrecyearno='4', total ,0) ) as yr4,SUM(if(mnrecyearno='4', RECONCILED ,0) ) as yr4rec,SUM(if(mnrecyearno='4',fileupload,0) ) as yr4fileupload FROM( select mnrecyearno,mcBranch,mcBranch_name,mcdealer,dealer,dealercount,lpprncount,sum(1)as total,sum(if(mcstatus='1',1,0)) as RECONCILED,sum( if(clc < csq , 1, 0) ) as fileupload	from base_lpp_old where 1=1  " + lcFilterbybranch + " group by mnrecyearno,mcBranch,mcBranch_name,mcdealer,dealer,dealercount,lpprncount ) a GROUP BY mcBranch, mcBranch_name,mcdealer,dealer,dealercount,lpprncount  order by 2,4   " + tcMainstring + " " + tcSubstring + " ";
                         break;
                     case 7:
-                        lcBackend = "SELECT a.n_code AS recbranch, a.c_desc AS recbranchname, d.c_code AS recdealerno, d.c_name AS recdealername, subquery.cnt AS recpaidcnt FROM OLAP_CLRYR subquery INNER JOIN t_lovs_type b ON subquery.c_type = b.c_code AND b.l_lp = 'T' LEFT OUTER JOIN T_LOVSBRANCH a ON d.c_code = subquery.c_code AND a.c_cancel = 'F' LEFT OUTER JOIN t_dealers d ON d.c_code = subquery.c_code ORDER BY yrno, dealer; AND subquery.c_code IN(SELECT t_branchlovs.c_code FROM t_branchlovs) " + tcMainstring + " " + tcSubstring + lcFilterbybranch;
+                        lcBackend = "SELECT a.n_code AS recbranch, a.c_desc AS recbranchname, d.c_code AS recdealerno, d.c_name AS recdealername, subquery.cnt AS recpaidcnt FROM OLAP_CLRYR subquery INNER JOIN t_lovs_type b ON subquery.c_type = b.c_code AND b.l_lp = 'T' LEFT OUTER JOIN T_LOVSBRANCH a ON d.c_code = subquery.c_code AND a.c_cancel = 'F' LEFT OUTER JOIN t_dealers d ON d.c_code = subquery.c_code WHERE subquery.c_code IN(SELECT t_branchlovs.c_code FROM t_branchlovs) " + tcMainstring + " " + tcSubstring + lcFilterbybranch + " ORDER BY yrno, dealer";
                         break;
                     case 9:
-                        lcBackend = "SELECT ASSIGNED_PERSON as mcassigned_person, COUNT (*) AS recpaidcnt FROM PROC_UPLOAD_1_PR  and c_firmcode = '" + loVelmera.gcFirmnumber + "'  " + lcFilterbybranch + " " + tcMainstring;
+                        lcBackend = "SELECT ASSIGNED_PERSON as mcassigned_person, COUNT (*) AS recpaidcnt FROM PROC_UPLOAD_1_PR WHERE 1 = 1 and c_firmcode = '" + loVelmera.gcFirmnumber + "'  " + lcFilterbybranch + " " + tcMainstring;
                         break;
                     case 10:
                     case 34:
@@ -297,8 +302,8 @@ namespace AldeRia
                         lcBackend += " AND t_recdeal.c_branch = t_branchlovs.c_code ";
                         lcBackend += " AND t_tillre.c_dealer = t_dealers.c_code ";
                         lcBackend += " AND t_tillre.c_status <> 'CA' ";
-                        lcBackend += " and t_recdeal.c_firmcode = '" + loVelmera.gcFirmnumber + "'  ";
-                        lcBackend += " ) a GROUP BY mcbranch, mcbranch_name, dealer,dealername ORDER BY mcbranch " + lcFilterbybranch;
+                        lcBackend += " and t_recdeal.c_firmcode = '" + loVelmera.gcFirmnumber + "'  " + lcFilterbybranch;
+                        lcBackend += " ) a GROUP BY mcbranch, mcbranch_name, dealer,dealername ORDER BY mcbranch ";
                         break;
                     case 12:
                         lcBackend = "select  mcbranch as branch,mcbranch_name as branch_name,dealer,dealername,count(*)  as recpaidcnt from  ";
@@ -346,7 +351,7 @@ namespace AldeRia
                         lcBackend = "SELECT t_branchlovs.c_desc AS branch_name, t_dealers.c_name AS dealername, COUNT (*) AS recpaidcnt FROM t_recdeal, tpaylede, t_branchlovs,  t_dealers  WHERE t_recdeal.c_recno = tpaylede.c_recno AND t_recdeal.c_branch = t_branchlovs.c_code AND t_recdeal.c_firmcode = '" + loVelmera.gcFirmnumber + "' AND tpaylede.c_dealername = t_dealers.c_code AND tpaylede.l_out = 'F' GROUP BY t_branchlovs.c_desc, t_dealers.c_name ORDER BY branch_name, dealer_name " + tcMainstring + " " + tcSubstring;
                         break;
                     case 16:
-                        lcBackend = "SELECT t_branchlovs.c_desc AS branch_name, t_dealers.c_name AS dealername, COUNT (*) AS recpaidcnt FROM t_recdeal, tpaylede, t_branchlovs, t_dealers WHERE t_recdeal.c_recno = tpaylede.c_recno AND t_recdeal.c_branch = t_branchlovs.c_code AND t_recdeal.c_firmcode = '" + loVelmera.gcFirmnumber + "' AND tpaylede.c_dealername = t_dealers.c_code AND tpaylede.l_out = 'F' GROUP BY t_branchlovs.c_desc, t_dealers.c_name ORDER BY branch_name, dealer_name " + tcMainstring + " " + tcSubstring;
+                        lcBackend = "SELECT t_branchlovs.c_desc AS branch_name, t_dealers.c_name AS dealername, COUNT (*) AS recpaidcnt FROM t_recdeal, tpaylede, t_branchlovs, t_dealers WHERE t_recdeal.c_recno = tpaylede.c_recno AND t_recdeal.c_branch = t_branchlovs.c_code AND t_recdeal.c_firmcode = '" + loVelmera.gcFirmnumber + "' AND tpaylede.c_dealername = t_dealers.c_code AND tpaylede.l_out = 'F' GROUP BY t_branchlovs.c_desc, t_dealers.c_name " + tcMainstring + " " + tcSubstring;
                         lcBackend += " UNION " +
                                      " SELECT t_branchlovs.c_desc AS branch_name, t_dealers.c_name AS dealername, COUNT(*) AS recpaidcnt " +
                                      " FROM t_salpurdetail INNER JOIN t_recdeal ON t_salpurdetail.c_salno = t_recdeal.c_iuniqueid INNER JOIN t_branchlovs ON t_recdeal.c_branch = t_branchlovs.c_code INNER JOIN t_dealers ON t_salpurdetail.c_paymentto = t_dealers.c_code " +
@@ -634,7 +639,7 @@ namespace AldeRia
                         {
                             lcBackend = lcBackend + " " + tcOrdercriteria;
                         }
-                        else if (loVelmera.gcReportorder.Trim() == "Y")
+                        else if ((loVelmera.gcReportorder ?? "").Trim() == "Y")
                         {
                             lcBackend += " ORDER BY branch_name, dealer_name ";
                         }
@@ -653,7 +658,7 @@ namespace AldeRia
                     case 39:
                         break;
                     default:
-                        if (tcOrdercriteria != null)
+                        if (tcOrdercriteria != null && lcBackend.LastIndexOf("ORDER BY", StringComparison.OrdinalIgnoreCase) <= lcBackend.LastIndexOf(')'))
                         {
                             switch (tcOrdercriteria)
                             {
@@ -686,7 +691,7 @@ namespace AldeRia
                 {
                     if ((System.Text.RegularExpressions.Regex.Match(ex.StackTrace, @"(?<=\:line ).*?").Index > 0))
                     {
-                        lnErrorLine = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf("location: ", 0) + 6));
+                        int.TryParse(System.Text.RegularExpressions.Regex.Match(ex.StackTrace, @"(?<=\:line )\d+").Value, out lnErrorLine);
                     }
                 }
                 loVelmera.gcErrormessage = "File name: " + ex.Message + System.Environment.NewLine + "Method Name: " + System.Reflection.MethodBase.GetCurrentMethod().Name + ":line" + lnErrorLine;

@@ -260,7 +260,7 @@ namespace AldeRia
                         break;
                     case 3:
                     case 6:
-                        if (tnAngleselection == 3)
+                        if (Math.Abs(tnAngleselection) == 3)
                         { 
                             lcCmdstring = "Select Ldfibs.Oowncode as Oowncode,Ldfibs.Fibsacct as Fibsacct, ";
                             lcCmdstring = lcCmdstring + "Ldfibs.Brcode as Brcode,Ldfibs.cTermcode as cTermcode ";
@@ -1260,7 +1260,7 @@ namespace AldeRia
                 {
                     if (System.Text.RegularExpressions.Regex.Match(e.StackTrace, ":line").Index > 0)
                     {
-                        lnResult = Convert.ToInt32(e.StackTrace.Substring(e.StackTrace.IndexOf(":line ", 0) + 6));
+                        int.TryParse(System.Text.RegularExpressions.Regex.Match(e.StackTrace.Substring(e.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out lnResult);
                     }
                 }
                 loVelmera.gcErrormessage = "01~Error Description : " + e.Message + System.Environment.NewLine + "Method : " + System.Reflection.MethodBase.GetCurrentMethod().Name + "Line : " + lnResult;
