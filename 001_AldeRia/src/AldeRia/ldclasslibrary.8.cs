@@ -151,7 +151,7 @@ namespace AldeRia
                     strSql += " \r         ) ";
                     strSql += " \r        ) group by party_code,contract_no,tran_date ) H ";
                     strSql += " \r        WHERE " + lcMulti + ") ";
-                    strSql += " \r        AND H.TRAN_DATE BETWEEN to_date('" + tdFromdate.ToString("dd/MM/yyyy") + "','dd/MM/yyyy') ";
+                    strSql += " \r        AND H.TRAN_DATE(+) BETWEEN to_date('" + tdFromdate.ToString("dd/MM/yyyy") + "','dd/MM/yyyy') ";
                     strSql += " \r        AND to_date('" + tdTodate.ToString("dd/MM/yyyy") + "','dd/MM/yyyy') ";
                     strSql += " \r ";
                     strSql += " \r        AND S.ContractNo = H.CONTRACT_NO(+) ";
