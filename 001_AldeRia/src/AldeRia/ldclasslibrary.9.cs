@@ -62,6 +62,10 @@ namespace AldeRia
                                         break;
                                     }
                                 }
+                                else
+                                {
+                                    lcSubbranchstring = lcSubbranchstring + " ) ";
+                                }
                             }
                             if (loVelmera.gnFamilyfilter == 1 || loVelmera.gnSubFamilyfilter == 1 || loVelmera.gnDealerfilter == 1 || loVelmera.gnTeamleaderfilter == 1 || loVelmera.gnIntroducerfilter == 1 || loVelmera.gnRelationshipfilter == 1 || loVelmera.gnCurDealerfilter == 1 || loVelmera.gnCrossdealerfilter == 1)
                             {
@@ -111,6 +115,10 @@ namespace AldeRia
                                             lcSubbranchstring = lcSubbranchstring + " ) ";
                                             break;
                                         }
+                                    }
+                                    else
+                                    {
+                                        lcSubbranchstring = lcSubbranchstring + " ) ";
                                     }
                                 }
                             }
