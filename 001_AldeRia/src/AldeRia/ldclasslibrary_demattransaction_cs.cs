@@ -85,7 +85,7 @@ namespace AldeRia
                         if (loVelmera.gnSubho == 1)
                         {
                             //@ MULTI BRANCHES
-                            lcBranch = "(";
+                            lcBranch = " and (";
                             for (int i = 0; i <= loVelmera.gaSubbranchho.Length - 1; i++)
                             {
                                 lcBranch = lcBranch + " BRANCHCODE='" + (loVelmera.gaSubbranchho[i] ?? "").Replace("'", "''") + "' ";
@@ -100,30 +100,32 @@ namespace AldeRia
                                     }
                                 }
                             }
+                            if (!lcBranch.EndsWith(")"))
+                                lcBranch += ")";
                             if (loVelmera.gnFamilyfilter == 1 || loVelmera.gnSubFamilyfilter == 1 ||
                                 loVelmera.gnDealerfilter == 1 || loVelmera.gnTeamleaderfilter == 1 || loVelmera.gnIntroducerfilter == 1 ||
                                 loVelmera.gnRelationshipfilter == 1 || loVelmera.gnCurDealerfilter == 1 || loVelmera.gnCrossdealerfilter == 1)
                             {
-                                lcFilter += "(";
+                                lcFilter += " and (";
                                 for (int i = 0; i <= loVelmera.gaSubbranchcode.Length - 1; i++)
                                 {
                                     string lcCode = (loVelmera.gaSubbranchcode[i] ?? "").Replace("'", "''");
                                     if (loVelmera.gnFamilyfilter == 1)
-                                        lcFilter = lcFilter + " or DUSERID2='" + lcCode + "' ";
+                                        lcFilter = lcFilter + " DUSERID2='" + lcCode + "' ";
                                     else if (loVelmera.gnSubFamilyfilter == 1)
-                                        lcFilter = lcFilter + " or TDEALER='" + lcCode + "' ";
+                                        lcFilter = lcFilter + " TDEALER='" + lcCode + "' ";
                                     else if (loVelmera.gnDealerfilter == 1)
-                                        lcFilter = lcFilter + " or TNRVDUSERID2='" + lcCode + "' ";
+                                        lcFilter = lcFilter + " TNRVDUSERID2='" + lcCode + "' ";
                                     else if (loVelmera.gnCurDealerfilter == 1)
-                                        lcFilter = lcFilter + " or TDEALER='" + lcCode + "' ";
+                                        lcFilter = lcFilter + " TDEALER='" + lcCode + "' ";
                                     else if (loVelmera.gnCrossdealerfilter == 1)
-                                        lcFilter = lcFilter + " or TNRVDUSERID2='" + lcCode + "' or TNRVDUSERID=" + lcCode + "' ";
+                                        lcFilter = lcFilter + " TNRVDUSERID2='" + lcCode + "' or TNRVDUSERID='" + lcCode + "' ";
                                     else if (loVelmera.gnTeamleaderfilter == 1)
-                                        lcFilter = lcFilter + " or TTEAMLEADER='" + lcCode + "' ";
+                                        lcFilter = lcFilter + " TTEAMLEADER='" + lcCode + "' ";
                                     else if (loVelmera.gnIntroducerfilter == 1)
-                                        lcFilter = lcFilter + " or DUSERID3='" + lcCode + "' ";
+                                        lcFilter = lcFilter + " DUSERID3='" + lcCode + "' ";
                                     else
-                                        lcFilter = lcFilter + " or BRANCHCODE2='" + lcCode + "' ";
+                                        lcFilter = lcFilter + " BRANCHCODE2='" + lcCode + "' ";
                                     if (i + 1 <= loVelmera.gaSubbranchcode.Length - 1)
                                     {
                                         if (loVelmera.gaSubbranchcode[i + 1].Trim() != string.Empty)
@@ -135,6 +137,8 @@ namespace AldeRia
                                         }
                                     }
                                 }
+                                if (!lcFilter.EndsWith(")"))
+                                    lcFilter += ")";
                             }
                         }
                         else

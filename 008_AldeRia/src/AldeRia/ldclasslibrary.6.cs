@@ -47,6 +47,7 @@ namespace AldeRia
                              lcdrcr = lcdrcr + " Demat.Brcode='" + loVelmera.gaSubbranchho[i] + "' ";
                              if (i + 1 > loVelmera.gaSubbranchho.Length - 1)
                              {
+                                 lcdrcr += ")";
                              }
                              else
                              {
@@ -84,6 +85,7 @@ namespace AldeRia
                                     lcFilter = lcFilter + " Ldfibs.cRelationshipcode='" + loVelmera.gaSubbranchcode[i] + "' ";
                                 if (i + 1 > loVelmera.gaSubbranchcode.Length - 1)
                                 {
+                                    lcFilter += ")";
                                 }
                                 else
                                 {
