@@ -73,7 +73,7 @@ namespace Cytarel
                     int index = Regex.Match(ex.StackTrace, lineSearch).Index;
                     if (Conversion.Val(index) > 0)
                     {
-                        lineNumber = Convert.ToInt32(ex.StackTrace.Substring(index + lineSearch.Length));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring(index + lineSearch.Length), @"^\d+").Value, out lineNumber);
                     }
                 }
                 Velmera.gcErrormessage = ("Exception occured in class IntroducermasterAccess " + ex.Message + Environment.NewLine + "Function : " + MethodBase.GetCurrentMethod().Name + ", Line No. : " + lineNumber);
@@ -176,7 +176,7 @@ namespace Cytarel
                 {
                     if (Regex.Match(ex.StackTrace, lineSearch).Index > 0)
                     {
-                        lineNumber = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(lineSearch, 0) + lineSearch.Length));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(lineSearch, 0) + lineSearch.Length), @"^\d+").Value, out lineNumber);
                     }
                 }
                 loVelmera.gcErrormessage = ("Exception occured in class IntroducermasterAccess " + ex.Message + Environment.NewLine + "Function : " + MethodBase.GetCurrentMethod().Name + ", Line No. : " + lineNumber);
@@ -250,7 +250,7 @@ namespace Cytarel
                 {
                     if (Regex.Match(ex.StackTrace, lineSearch).Index > 0)
                     {
-                        lineNumber = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(lineSearch, 0) + lineSearch.Length));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(lineSearch, 0) + lineSearch.Length), @"^\d+").Value, out lineNumber);
                     }
                 }
                 loVelmera.gcErrormessage = ("Exception occured in class IntroducermasterAccess " + ex.Message + Environment.NewLine + "Function : " + MethodBase.GetCurrentMethod().Name + ", Line No. : " + lineNumber);

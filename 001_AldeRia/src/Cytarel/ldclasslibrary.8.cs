@@ -82,7 +82,7 @@ namespace Cytarel
                 {
                     if (System.Text.RegularExpressions.Regex.Match(ex.StackTrace, ":line \\d+$").Index > 0)
                     {
-                        lnErrorno = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line", 0) + 6));
+                        int.TryParse(System.Text.RegularExpressions.Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line", 0) + 6), "^\\d+").Value, out lnErrorno);
                     }
                 }
                 Velmera.gcErrormessage = "Error " + ex.Message + System.Environment.NewLine + "Method " + System.Reflection.MethodBase.GetCurrentMethod().Name + "\nLine No " + lnErrorno;
@@ -146,7 +146,7 @@ namespace Cytarel
                 {
                     if (VB.Conversion.Val(System.Text.RegularExpressions.Regex.Match(ex.StackTrace, ":line \\d+$").Index) > 0)
                     {
-                        lnErrorno = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line", 0) + 6));
+                        int.TryParse(System.Text.RegularExpressions.Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line", 0) + 6), "^\\d+").Value, out lnErrorno);
                     }
                 }
                 loVelmera.gcErrormessage = "Error " + ex.Message + System.Environment.NewLine + "Method " + System.Reflection.MethodBase.GetCurrentMethod().Name + "\nLine No " + lnErrorno;
@@ -319,7 +319,7 @@ namespace Cytarel
                 {
                     if ((System.Text.RegularExpressions.Regex.Match(ex.StackTrace, ":line \\d+$").Index > 0))
                     {
-                        lnErrorno = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line", 0) + 6));
+                        int.TryParse(System.Text.RegularExpressions.Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line", 0) + 6), "^\\d+").Value, out lnErrorno);
                     }
                 }
                 loVelmera.gcErrormessage = "Error " + ex.Message + System.Environment.NewLine + "Method " + System.Reflection.MethodBase.GetCurrentMethod().Name + "\nLine No " + lnErrorno;
