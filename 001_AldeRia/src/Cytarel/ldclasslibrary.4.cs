@@ -100,6 +100,10 @@ namespace Cytarel
                                         break;
                                     }
                                 }
+                                else
+                                {
+                                    lcBranchstr = lcBranchstr + " )";
+                                }
                             }
                         
 
@@ -151,6 +155,10 @@ namespace Cytarel
                                             lcSubbranchstr = lcSubbranchstr + " )";
                                             break;
                                         }
+                                    }
+                                    else
+                                    {
+                                        lcSubbranchstr = lcSubbranchstr + " )";
                                     }
                                 }
 
