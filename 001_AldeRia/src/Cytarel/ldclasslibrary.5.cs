@@ -220,7 +220,7 @@ namespace Cytarel
                 #endregion
 
                 lcBranchidstr = "";
-                if (loVelmera.gcBranchid.Substring(0, 1) == "450")
+                if (loVelmera.gcBranchid.StartsWith("450", StringComparison.Ordinal))
                 {
                     if (loVelmera.gcBranchid != "45010")
                     {
@@ -242,6 +242,10 @@ namespace Cytarel
                                         break;
                                     }
 
+                                }
+                                else
+                                {
+                                    lcBranchidstr += ")";
                                 }
                             }
 
@@ -342,7 +346,7 @@ namespace Cytarel
                 {
                     if (Regex.Match(e.StackTrace, "line*").Index > 0)
                     {
-                        lcMethodno = Convert.ToInt32(e.StackTrace.Substring(e.StackTrace.IndexOf("line", 0) + 6));
+                        Int32.TryParse(Regex.Match(e.StackTrace.Substring(e.StackTrace.IndexOf("line", 0) + 6), @"\d+").Value, out lcMethodno);
                     }
                 }
                 loVelmera.gcErrormessage = "Error during Retrieval : " + e.Message + Environment.NewLine + "Program Name: " + MethodBase.GetCurrentMethod().Name + ",Line Number : " + lcMethodno + "";
@@ -451,7 +455,7 @@ namespace Cytarel
                 {
                     if (Regex.Match(e.StackTrace, "line*").Index > 0)
                     {
-                        lcMethodno = Convert.ToInt32(e.StackTrace.Substring(e.StackTrace.IndexOf("line", 0) + 6));
+                        Int32.TryParse(Regex.Match(e.StackTrace.Substring(e.StackTrace.IndexOf("line", 0) + 6), @"\d+").Value, out lcMethodno);
                     }
                 }
                 loVelmera.gcErrormessage = "Error during Retrieval : " + e.Message + Environment.NewLine + "Program Name: " + MethodBase.GetCurrentMethod().Name + ",Line Number : " + lcMethodno + "";
