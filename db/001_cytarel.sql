@@ -8,6 +8,10 @@ ALTER TABLE otheseco ADD COLUMN IF NOT EXISTS coucode varchar(20), ADD COLUMN IF
 -- Cytarel.getTeamleadermaster (angle 3, the empty form; angles 1, 2 and 4 keep their [SUB] placeholders, README).
 CREATE TABLE IF NOT EXISTS teamleadermaster (firmnumber varchar(10));
 ALTER TABLE teamleadermaster ADD COLUMN IF NOT EXISTS code varchar(20), ADD COLUMN IF NOT EXISTS name varchar(100), ADD COLUMN IF NOT EXISTS ownername varchar(100), ADD COLUMN IF NOT EXISTS address1 varchar(100), ADD COLUMN IF NOT EXISTS address2 varchar(100), ADD COLUMN IF NOT EXISTS address3 varchar(100), ADD COLUMN IF NOT EXISTS address4 varchar(100), ADD COLUMN IF NOT EXISTS creationdate date;
+CREATE TABLE IF NOT EXISTS teamleader_refnos (code varchar(20), reference varchar(100), location varchar(100));
+CREATE TABLE IF NOT EXISTS teamleader_docs (code varchar(20), docdescription varchar(100), location varchar(100), subject varchar(100), documentdate date);
+-- Cytarel.getZonalmaster (zones of a numeric firm id; a head-office login sees every zone, a sub-H.O. login its own).
+CREATE TABLE IF NOT EXISTS zonal_master (firm_id numeric, zonal_code varchar(20), zonal_name varchar(100), ho_consolidate varchar(1), expiry_date date);
 -- Cytarel.getderivunderlyingposlimit (position limits of the contracts expiring on a date: the product master joined to
 -- the firm's futures, options, MKT/A and MKT/G contracts).
 CREATE TABLE IF NOT EXISTS derivproductmaster (exchcode varchar(10));

@@ -81,6 +81,29 @@ namespace AldeRia.Tests
         }
 
         [Fact]
+        public void getTeamleadermaster_1_finds_the_team_leaders_matching_the_search()
+        {
+            Db.Exec("delete from teamleadermaster where firmnumber = 'T8TLM'");
+            Db.Exec("insert into teamleadermaster (firmnumber, code, name) values ('T8TLM', 'TL1', 'Asha'), ('T8TLM', 'TL2', 'Ravi')");
+            var loRow = Assert.Single(new Cytarel.ldclasslibrary().getTeamleadermaster(1, 1, "", "", "%ash%", Db.Login("T8TLM")).Select());
+            Assert.Equal("TL1", loRow["displaycode"]);
+        }
+
+        [Fact]
+        public void getZonalmaster_1_lists_every_live_zone_to_a_head_office_login()
+        {
+            Db.Exec("delete from zonal_master where firm_id = 801");
+            Db.Exec("insert into zonal_master (firm_id, zonal_code, zonal_name, ho_consolidate, expiry_date) values (801, 'Z1', 'North', 'N', null), (801, 'Z2', 'South', 'N', null), (801, 'Z3', 'Old', 'N', '2020-01-01')");
+            Assert.Equal(2, new Cytarel.ldclasslibrary().getZonalmaster(1, 1, "", "1=1", "", Db.Login("801")).Rows.Count);
+        }
+
+        [Fact]
+        public void getZonalmaster_returns_null_when_its_query_fails()
+        {
+            Assert.Null(new Cytarel.ldclasslibrary().getZonalmaster(1, 1, "", "1=1", "", Db.Login("T8ZON")));
+        }
+
+        [Fact]
         public void getderivunderlyingposlimit_gives_the_limits_of_the_firms_contracts_expiring_on_the_date()
         {
             Db.Exec("delete from derivproductmaster where contractgroup like 'T8%'");

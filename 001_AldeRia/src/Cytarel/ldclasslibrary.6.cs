@@ -67,8 +67,8 @@ namespace Cytarel
                             lcQuerystring = "SELECT ZONAL_CODE, ZONAL_NAME,";
                             lcQuerystring += "HO_CONSOLIDATE A";
                             lcQuerystring += " FROM ZONAL_MASTER ";
-                            lcQuerystring += " WHERE FIRM_ID = " + loVelmera.gcFirmnumber + " AND " + tcMainstring + " AND ZONAL_CODE in (" + lcZonalstring;
-                            lcQuerystring += ")  AND (EXPIRY_DATE  IS NULL OR TRUNC(SYSDATE) <= EXPIRY_DATE)";
+                            lcQuerystring += " WHERE FIRM_ID = " + loVelmera.gcFirmnumber + " AND " + tcMainstring + (lcZonalstring != "" ? " AND ZONAL_CODE in (" + lcZonalstring + ")" : "");
+                            lcQuerystring += "  AND (EXPIRY_DATE  IS NULL OR TRUNC(SYSDATE) <= EXPIRY_DATE)";
                             break;
                         }
                     case 2:
@@ -76,16 +76,16 @@ namespace Cytarel
                             lcQuerystring = "SELECT ZONAL_CODE, ZONAL_NAME,";
                             lcQuerystring += "HO_CONSOLIDATE A ";
                             lcQuerystring += " FROM ZONAL_MASTER ";
-                            lcQuerystring += " WHERE FIRM_ID = " + loVelmera.gcFirmnumber + " AND " + tcMainstring + " AND ZONAL_CODE in (" + lcZonalstring;
-                            lcQuerystring += ")  AND (EXPIRY_DATE  IS NULL OR TRUNC(SYSDATE) <= EXPIRY_DATE)";
+                            lcQuerystring += " WHERE FIRM_ID = " + loVelmera.gcFirmnumber + " AND " + tcMainstring + (lcZonalstring != "" ? " AND ZONAL_CODE in (" + lcZonalstring + ")" : "");
+                            lcQuerystring += "  AND (EXPIRY_DATE  IS NULL OR TRUNC(SYSDATE) <= EXPIRY_DATE)";
                             break;
                         }
                     case 3:
                         {
                             lcQuerystring = "SELECT ZONAL_CODE, ZONAL_NAME ";
                             lcQuerystring += "  FROM ZONAL_MASTER ";
-                            lcQuerystring += " WHERE " + tcMainstring + " AND ZONAL_CODE in (" + lcZonalstring;
-                            lcQuerystring += ")  AND (EXPIRY_DATE  IS NULL OR TRUNC(SYSDATE) <= EXPIRY_DATE)";
+                            lcQuerystring += " WHERE " + tcMainstring + (lcZonalstring != "" ? " AND ZONAL_CODE in (" + lcZonalstring + ")" : "");
+                            lcQuerystring += "  AND (EXPIRY_DATE  IS NULL OR TRUNC(SYSDATE) <= EXPIRY_DATE)";
                             lcQuerystring += " ORDER BY ZONAL_NAME";
                             break;
                         }
@@ -111,7 +111,7 @@ namespace Cytarel
                 if (Regex.IsMatch(loEx.StackTrace, @"\d+"))
                 {
                     if (Regex.Match(loEx.StackTrace, @"\d+").Index > 0)
-                        lnErrorlines = Convert.ToInt32(loEx.StackTrace.Substring(loEx.StackTrace.IndexOf(".cs:line", 0) + 6));
+                        lnErrorlines = Convert.ToInt32("0" + Regex.Match(loEx.StackTrace, @"\.cs:line (\d+)").Groups[1].Value);
                 }
                 loVelmera.gcErrormessage = "" + loEx.Message + Environment.NewLine + " Error is in: " + MethodBase.GetCurrentMethod().Name
                                 + "       Line No:" + lnErrorlines;
@@ -177,7 +177,7 @@ namespace Cytarel
                             lcQuerystring += "HO_CONSOLIDATE A,FILTER_FLAG ";
                             lcQuerystring += " FROM REGION_MASTER ";
                             lcQuerystring += " WHERE FIRM_ID = " + loVelmera.gcFirmnumber + " AND ";
-                            lcQuerystring += lcRegionstring + tcMainstring + " AND ";
+                            lcQuerystring += (lcRegionstring != "" ? "REGION_CODE in (" + lcRegionstring + ") AND " : "") + tcMainstring + " AND ";
                             lcQuerystring += "(EXPIRY_DATE  IS NULL OR TRUNC(SYSDATE) <= EXPIRY_DATE)";
                             lcQuerystring += " ORDER BY REGION_NAME";
                             break;
@@ -188,7 +188,7 @@ namespace Cytarel
                             lcQuerystring += "HO_CONSOLIDATE A ";
                             lcQuerystring += " FROM REGION_MASTER ";
                             lcQuerystring += " WHERE FIRM_ID = " + loVelmera.gcFirmnumber + " AND " + tcMainstring;
-                            lcQuerystring += " AND REGION_CODE in (" + lcRegionstring + ")";
+                            lcQuerystring += lcRegionstring != "" ? " AND REGION_CODE in (" + lcRegionstring + ")" : "";
                             lcQuerystring += " AND (EXPIRY_DATE  IS NULL OR TRUNC(SYSDATE) <= EXPIRY_DATE)";
                             lcQuerystring += " ORDER BY REGION_NAME";
                             break;
@@ -197,7 +197,7 @@ namespace Cytarel
                         {
                             lcQuerystring = "SELECT REGION_CODE,REGION_NAME,DISTRICT_CODE,MANAGER_STATUS";
                             lcQuerystring += "  FROM REGION_MASTER ";
-                            lcQuerystring += " WHERE " + tcMainstring + lcRegionstring;
+                            lcQuerystring += " WHERE " + tcMainstring + (lcRegionstring != "" ? " AND REGION_CODE in (" + lcRegionstring + ")" : "");
                             lcQuerystring += " AND (EXPIRY_DATE  IS NULL OR TRUNC(SYSDATE) <= EXPIRY_DATE)";
 
                             lcQuerystring += " ORDER BY REGION_NAME";
@@ -226,7 +226,7 @@ namespace Cytarel
                 if (Regex.IsMatch(loEx.StackTrace, @"\d+"))
                 {
                     if (Regex.Match(loEx.StackTrace, @"\d+").Index > 0)
-                        lnErrorlines = Convert.ToInt32(loEx.StackTrace.Substring(loEx.StackTrace.IndexOf(".cs:line", 0) + 6));
+                        lnErrorlines = Convert.ToInt32("0" + Regex.Match(loEx.StackTrace, @"\.cs:line (\d+)").Groups[1].Value);
                 }
                 loVelmera.gcErrormessage = "" + loEx.Message + Environment.NewLine + " Error is in: " + MethodBase.GetCurrentMethod().Name
                                 + "       Line No:" + lnErrorlines;
@@ -285,7 +285,7 @@ namespace Cytarel
                 if (Regex.IsMatch(loEx.StackTrace, @"\d+"))
                 {
                     if (Conversion.Val(Regex.Match(loEx.StackTrace, @"\d+").Index) > 0)
-                        lnErrorlines = Convert.ToInt32(loEx.StackTrace.Substring(loEx.StackTrace.IndexOf(".cs:line", 0) + 6));
+                        lnErrorlines = Convert.ToInt32("0" + Regex.Match(loEx.StackTrace, @"\.cs:line (\d+)").Groups[1].Value);
                 }
                 loVelmera.gcErrormessage = "" + loEx.Message + Environment.NewLine + " Error is in: " + MethodBase.GetCurrentMethod().Name
                                 + "       Line No:" + lnErrorlines;
