@@ -5,7 +5,7 @@ ALTER TABLE smast ADD COLUMN IF NOT EXISTS managercode varchar(20), ADD COLUMN I
 -- Cytarel.getCouriermaster (couriers, atype C or K, status 9, of the login firm).
 CREATE TABLE IF NOT EXISTS otheseco (frno varchar(10));
 ALTER TABLE otheseco ADD COLUMN IF NOT EXISTS coucode varchar(20), ADD COLUMN IF NOT EXISTS cour_des varchar(100), ADD COLUMN IF NOT EXISTS baddr1 varchar(100), ADD COLUMN IF NOT EXISTS baddr2 varchar(100), ADD COLUMN IF NOT EXISTS baddr3 varchar(100), ADD COLUMN IF NOT EXISTS bpin varchar(10), ADD COLUMN IF NOT EXISTS mphone varchar(30), ADD COLUMN IF NOT EXISTS atype varchar(1), ADD COLUMN IF NOT EXISTS compname varchar(100), ADD COLUMN IF NOT EXISTS hsnno varchar(20), ADD COLUMN IF NOT EXISTS rmk1 varchar(100), ADD COLUMN IF NOT EXISTS status numeric;
--- Cytarel.getTeamleadermaster (angle 3, the empty form; angles 1, 2 and 4 keep their [SUB] placeholders, README).
+-- Cytarel.getTeamleadermaster (angle 1 searches the team leaders, their reference numbers and documents; 2 one code; 3 the empty form; 4 the caller's condition).
 CREATE TABLE IF NOT EXISTS teamleadermaster (firmnumber varchar(10));
 ALTER TABLE teamleadermaster ADD COLUMN IF NOT EXISTS code varchar(20), ADD COLUMN IF NOT EXISTS name varchar(100), ADD COLUMN IF NOT EXISTS ownername varchar(100), ADD COLUMN IF NOT EXISTS address1 varchar(100), ADD COLUMN IF NOT EXISTS address2 varchar(100), ADD COLUMN IF NOT EXISTS address3 varchar(100), ADD COLUMN IF NOT EXISTS address4 varchar(100), ADD COLUMN IF NOT EXISTS creationdate date;
 CREATE TABLE IF NOT EXISTS teamleader_refnos (code varchar(20), reference varchar(100), location varchar(100));

@@ -48,6 +48,7 @@ namespace Cytarel
                         lcQuery = lcQuery + " union select code from teamleader_docs where upper(docdescription) like upper([SUB]) union select code from teamleader_docs where upper(location) like upper([SUB])";
                         lcQuery = lcQuery + " union select code from teamleader_docs where upper(subject) like upper([SUB]) union select code from teamleader_docs where to_char(documentdate,'dd/MM/yyyy') like [SUB]))";
                         lcQuery = lcQuery + " and firmnumber='" + Velmera.gcFirmnumber + "'";
+                        lcQuery = lcQuery.Replace("[SUB]", "'" + tcSubstring.Replace("'", "''") + "'");
                         break;
                     case 2:
                         lcQuery = "select teamleadermaster.*,code as displaycode,name as displayname";
@@ -55,6 +56,7 @@ namespace Cytarel
                         lcQuery = lcQuery + " where 1=1";
                         lcQuery = lcQuery + " and code=[SUB]";
                         lcQuery = lcQuery + " and firmnumber='" + Velmera.gcFirmnumber + "'";
+                        lcQuery = lcQuery.Replace("[SUB]", "'" + tcSubstring.Replace("'", "''") + "'");
                         break;
                     case 3:
                         lcQuery = "select teamleadermaster.*,code as displaycode,name as displayname from   ";
@@ -67,6 +69,7 @@ namespace Cytarel
                         lcQuery = lcQuery + " from teamleadermaster where";
                         lcQuery = lcQuery + " [SUB] or";
                         lcQuery = lcQuery + " 1=2";
+                        lcQuery = lcQuery.Replace("[SUB]", tcSubstring);
                         break;
                 }
                 Velmera.moDataadapter = new OracleDataAdapter(lcQuery, Velmera.gcConn);
@@ -174,7 +177,7 @@ namespace Cytarel
                 lcYear = Convert.ToString(tdTransactiondate.Year);
                 lcMonth = Convert.ToString(tdTransactiondate.Month).PadLeft(2, '0');
                 lcDay = Convert.ToString(tdTransactiondate.Day).PadLeft(2, '0');
-                string lcJuldate = tdTransactiondate.ToString("yyDDD");
+                string lcJuldate = tdTransactiondate.ToString("yy") + tdTransactiondate.DayOfYear.ToString().PadLeft(3, '0');
                 lcFileName = string.Empty;
                 DataTable loBankimportexport = new DataTable();
                 lcQuery = "select filetype,bankimportexport.importexport,";
@@ -206,7 +209,7 @@ namespace Cytarel
                 }
                 if ((!(string.IsNullOrEmpty(tcBankcode))))
                 {
-                    if ((string.IsNullOrEmpty(tcBankfileformat)))
+                    if ((!string.IsNullOrEmpty(tcBankfileformat)))
                     {
                         lcQuery = lcQuery + " and bankcode in ('','" + tcBankcode.Replace("'", "''") + "') and bankfileformat = '" + (tcBankfileformat ?? string.Empty).Replace("'", "''") + "'";
                     }
@@ -225,6 +228,10 @@ namespace Cytarel
                     lcFileName = Convert.ToString(loBankimportexport.Rows[lnSearchbrokercode]["filepath"]);
                     if ((!string.IsNullOrEmpty(lcFileName)))
                     {
+                        if ((lcFileName.IndexOf("$DATEMMYYYY") > 0))
+                        {
+                            lcFileName = lcFileName.Replace("$DATEMMYYYY", tdTransactiondate.ToString("yyyyMMdd"));
+                        }
                         if ((lcFileName.IndexOf("$DATE") > 0))
                         {
                             lcFileName = lcFileName.Replace("$DATE", tdTransactiondate.ToString("dd"));
@@ -244,10 +251,6 @@ namespace Cytarel
                         if ((lcFileName.IndexOf("yyyyMMdd") > 0))
                         {
                             lcFileName = lcFileName.Replace("yyyyMMdd", tdTransactiondate.ToString("yyyyMMdd"));
-                        }
-                        if ((lcFileName.IndexOf("$DATEMMYYYY") > 0))
-                        {
-                            lcFileName = lcFileName.Replace("$DATEMMYYYY", tdTransactiondate.ToString("yyyyMMdd"));
                         }
                         if ((lcFileName.IndexOf("MMddyyyy") > 0))
                         {
