@@ -70,10 +70,10 @@ namespace Velmera
                 // not realign them.
                 lcSql = lcSql + "UNION ALL ";
 
-                // With no GROUP BY this aggregate branch always yields exactly one row, even when
-                // no tag matches. In that case every column is null, since Oracle treats '' as
-                // null. The table therefore holds one row per matching parameter2 row plus this
-                // one.
+                // With no GROUP BY this aggregate branch yields one row when any tag matches and,
+                // through the HAVING clause, none when no tag matches. A tag with no match gives a
+                // null column, since Oracle treats '' as null. The table therefore holds one row
+                // per matching parameter2 row plus this one when present.
                 lcSql = lcSql + "SELECT  max(case when tag_name='IsProp' then val1 else '' end) IsProp ";
                 lcSql = lcSql + ",max(case when tag_name='Isproptriggermoredata' then val1 else '' end) Isproptriggermoredata ";
                 lcSql = lcSql + ",max(case when tag_name='IsNse' then val1 else '' end) IsNse ";
@@ -108,6 +108,7 @@ namespace Velmera
                 lcSql = lcSql + "AND    EFF_FROM<= SYSDATE AND ( EFF_TO IS NULL OR EFF_TO>SYSDATE ) ";
                 lcSql = lcSql + "AND    FIRM_ID = :firm ";
                 lcSql = lcSql + "AND    FIN_YEAR = :finyear ";
+                lcSql = lcSql + "HAVING count(*) > 0 ";
 
                 moDataadapter = new OracleDataAdapter(lcSql, gcConn);
                 moDataadapter.SelectCommand.BindByName = true;
