@@ -51,9 +51,9 @@ namespace Velmera
 						// cmd.Parameters only while the command arrives with no parameters, since
 						// parameters are appended and never cleared.
 						lnOutParams[lnOutParams.Length - 1] = i;
-						// Every output is read back as fixed-width text of up to 5000 characters,
+						// Every output is read back as text of up to 5000 characters,
 						// whatever its real type.
-						cmd.Parameters.Add(lcstrparams[0], OracleDbType.Char, 5000).Direction = ParameterDirection.Output;
+						cmd.Parameters.Add(lcstrparams[0], OracleDbType.Varchar2, 5000).Direction = ParameterDirection.Output;
 
 					}
 					else if (lcstrparams[2].ToString() == "Long")
@@ -100,6 +100,10 @@ namespace Velmera
 				else if (tnCallingprocedure == 1)
 				{
 					if (lnOutParams == null)
+					{
+						lcStoredProcedure = "SC";
+					}
+					else if (lnOutParams.Length == 1)
 					{
 						if (cmd.Parameters[lnOutParams[0]].Value.ToString().Substring(0, 2) == "SC" | cmd.Parameters[lnOutParams[0]].Value.ToString().Substring(0, 2) == "PO" | cmd.Parameters[lnOutParams[0]].Value.ToString().Substring(0, 2) == "SO" | cmd.Parameters[lnOutParams[0]].Value.ToString().Substring(0, 2) == "TF")
 						{

@@ -335,6 +335,10 @@ namespace Velmera
                     //If out parameter does not exist in Stored Procedure
                     if (oInd == null)
                     {
+                        return "99";
+                    }
+                    else if (oInd.Length == 1)
+                    {
                         if (comm.Parameters[oInd[0]].Value.ToString().Substring(0, 2) == "99" | comm.Parameters[oInd[0]].Value.ToString().Substring(0, 2) == "97" | comm.Parameters[oInd[0]].Value.ToString().Substring(0, 2) == "96" | comm.Parameters[oInd[0]].Value.ToString().Substring(0, 2) == "95")
                         {
                             return comm.Parameters[oInd[0]].Value.ToString();
