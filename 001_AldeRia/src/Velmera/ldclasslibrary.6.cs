@@ -28,8 +28,8 @@ namespace Velmera
             bool lbShutdown;
             string lcUser;
             long lnUsedmemory;
-            FileStream loLogfilestream;
-            StreamWriter loLogstreamwriter;
+            FileStream loLogfilestream = null;
+            StreamWriter loLogstreamwriter = null;
             RegistryKey rkey_regversnumber;
             object o_regversnumber;
             RegistryKey rkey_regversnumber2;
@@ -99,12 +99,12 @@ namespace Velmera
 
                 rkey_regversnumber2No = Registry.LocalMachine;
                 rkey_regversnumber2No = rkey_regversnumber2No.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\Setup\Internet Register");
-                o_regversnumber2No = rkey_regversnumber2No.GetValue("BD_2");
+                o_regversnumber2No = rkey_regversnumber2No == null ? "" : rkey_regversnumber2No.GetValue("BD_2");
                 loLogstreamwriter.WriteLine("BD_2 _SOFTWARE\\Microsoft\\Windows NT\\Setup\\Internet Register Value : ", o_regversnumber2No);
 
                 rkey_regversnumber3No = Registry.LocalMachine;
                 rkey_regversnumber3No = rkey_regversnumber3No.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\Setup\Internet Register");
-                o_regversnumber3No = rkey_regversnumber3No.GetValue("DB10");
+                o_regversnumber3No = rkey_regversnumber3No == null ? "" : rkey_regversnumber3No.GetValue("DB10");
                 loLogstreamwriter.WriteLine("DB10_SOFTWARE\\Microsoft\\Windows NT\\Setup\\Internet Register Value : ", o_regversnumber3No);
 
                 loLogstreamwriter.WriteLine("CurrentDateTime: " + DateTime.Now.ToString());
@@ -124,6 +124,17 @@ namespace Velmera
                     }
                 }
                 gcErrormessage = "Error : " + ex.Message + System.Environment.NewLine + "MethodName : " + System.Reflection.MethodBase.GetCurrentMethod().Name + "Linenumber :" + tcStkTrace;
+            }
+            finally
+            {
+                if (loLogstreamwriter != null)
+                {
+                    loLogstreamwriter.Close();
+                }
+                if (loLogfilestream != null)
+                {
+                    loLogfilestream.Close();
+                }
             }
         }
 
@@ -261,7 +272,7 @@ namespace Velmera
                 for (lnRowno = 0; lnRowno <= tcCurdbfalias.Rows.Count - 1; lnRowno++)
                 {
 
-                    dr = loSecurity.Select("pdb_ad=" + lcDbfield);
+                    dr = loSecurity.Select("pdb_ad='" + Convert.ToString(tcCurdbfalias.Rows[lnRowno][lcDbfield]).Replace("'", "''") + "'");
                     if (dr.Length > 0)
                     {
                         if (tnOperationtype == 1)
@@ -275,8 +286,8 @@ namespace Velmera
                                 if (Convert.ToString(tcCurdbfalias.Rows[lnRowno][0]) == string.Empty)
                                 {
                                     lngv_seternip = null;
-                                    lngv_seternip = new string('~', tcCurdbfalias.Columns[0].MaxLength);
-                                    tcCurdbfalias.Rows[lnRowno][lnColumnno] = lngv_seternip;
+                                    lngv_seternip = new string('~', Math.Max(tcCurdbfalias.Columns[0].MaxLength, 0));
+                                    tcCurdbfalias.Rows[lnRowno][lnColumnno] = tcCurdbfalias.Columns[lnColumnno].DataType == typeof(string) ? (object)lngv_seternip : DBNull.Value;
                                 }
                             }
                         }

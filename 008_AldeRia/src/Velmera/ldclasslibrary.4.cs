@@ -601,8 +601,8 @@ namespace Velmera
                                   string tcUserlogin, string tcSqlquery)
         {
             
-            FileStream lofilestr;
-            StreamWriter sw;
+            FileStream lofilestr = null;
+            StreamWriter sw = null;
             String computer;
             int cpucount;
             string osName;
@@ -666,35 +666,35 @@ namespace Velmera
                 processor_name =
                     processor_name.OpenSubKey("HARDWARE\\DESCRIPTION\\System\\CentralProcessor\\0");
 
-                processorvalue = processor_name.GetValue("Identifier");
+                processorvalue = processor_name == null ? "" : processor_name.GetValue("Identifier");
                 sw.WriteLine("Processor Identifier : {0}", processorvalue);
 
                 RegistryKey vendor_id;
                 vendor_id = Registry.LocalMachine;
                 vendor_id =
                     vendor_id.OpenSubKey("HARDWARE\\DESCRIPTION\\System\\CentralProcessor\\0");
-                vid = vendor_id.GetValue("VendorIdentifier");
+                vid = vendor_id == null ? "" : vendor_id.GetValue("VendorIdentifier");
                 sw.WriteLine("Vendor Identifier    : {0}", vid);
 
                 RegistryKey biosstatus_id;
                 biosstatus_id = Registry.LocalMachine;
                 biosstatus_id =
                     biosstatus_id.OpenSubKey("HARDWARE\\DESCRIPTION\\System\\MultiFunctionAdapter\\4");
-                biosstatus = biosstatus_id.GetValue("Identifier");
+                biosstatus = biosstatus_id == null ? "" : biosstatus_id.GetValue("Identifier");
                 sw.WriteLine("Bios Status          : {0}", biosstatus);
 
                 RegistryKey biosdate_name;
                 biosdate_name = Registry.LocalMachine;
                 biosdate_name =
                     biosdate_name.OpenSubKey("HARDWARE\\DESCRIPTION\\System\\");
-                biosdate = biosdate_name.GetValue("SystemBiosDate");
+                biosdate = biosdate_name == null ? "" : biosdate_name.GetValue("SystemBiosDate");
                 sw.WriteLine("Bios Date            : {0}", biosdate);
 
                 RegistryKey systemid_name;
                 systemid_name = Registry.LocalMachine;
                 systemid_name =
                     systemid_name.OpenSubKey("HARDWARE\\DESCRIPTION\\System\\");
-                systemidentifier = systemid_name.GetValue("Identifier");
+                systemidentifier = systemid_name == null ? "" : systemid_name.GetValue("Identifier");
                 sw.WriteLine("System Identifer     : {0}", systemidentifier);
 
                 sw.WriteLine("Date/Time   : " + DateTime.Now);
@@ -721,6 +721,17 @@ namespace Velmera
 
 
                 gcErrormessage = "01~Error Description : " + ex.Message + Environment.NewLine + "Method : " + System.Reflection.MethodBase.GetCurrentMethod().Name + "Line No : " + lcLn;
+            }
+            finally
+            {
+                if (sw != null)
+                {
+                    sw.Close();
+                }
+                if (lofilestr != null)
+                {
+                    lofilestr.Close();
+                }
             }
         }
     }

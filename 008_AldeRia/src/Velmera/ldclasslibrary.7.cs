@@ -108,7 +108,7 @@ namespace Velmera
                 for (int lnCountera = 0; lnCountera <= (tcCurdbfalias.Rows.Count - 1); lnCountera++)
                 {
                     // Check in Security
-                    lcSecurityfiltered = lcSecuritydata.Select("cClientcode='" + (lcFiltered == null ? null : lcFiltered.Replace("'", "''")) + "'");
+                    lcSecurityfiltered = lcSecuritydata.Select("cClientcode='" + System.Convert.ToString(tcCurdbfalias.Rows[lnCountera][lcFiltered]).Replace("'", "''") + "'");
                     if (lcSecurityfiltered.Length > 0)
                     {
                         // Do not donwload
@@ -124,8 +124,8 @@ namespace Velmera
                                     if (System.Convert.ToString(tcCurdbfalias.Rows[lnCountera][0]) == string.Empty)
                                     {
                                         string lcfield = null;
-                                        lcfield = new string('~', tcCurdbfalias.Columns[0].MaxLength);
-                                        tcCurdbfalias.Rows[lnCountera][lnCounterb] = lcfield;
+                                        lcfield = new string('~', Math.Max(tcCurdbfalias.Columns[0].MaxLength, 0));
+                                        tcCurdbfalias.Rows[lnCountera][lnCounterb] = tcCurdbfalias.Columns[lnCounterb].DataType == typeof(string) ? (object)lcfield : DBNull.Value;
                                     }
                                 }
                             }
