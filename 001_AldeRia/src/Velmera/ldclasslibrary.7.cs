@@ -73,7 +73,7 @@ public partial class ldclasslibrary
                         lcSql =
                                     (lcSql + ("'" + Sqlescape(gcFirmnumber) + "',"));
                         lcSql =
-                                    (lcSql + ("'" + Sqlescape(gcUserid) + "')))"));
+                                    (lcSql + ("'" + Sqlescape(gcUserid) + "'))))"));
                     }
                     // The hierarchy filter is added only when a hierarchy flag is set and the
                     // software type is not 0. It always starts with " and", whatever
