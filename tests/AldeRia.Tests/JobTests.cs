@@ -49,6 +49,21 @@ namespace AldeRia.Tests
             Assert.Equal("", loVelmera.getdescription("*NOSUCH*", loFirm, loCharges));
         }
 
+        [Fact]
+        public void getdescription_keeps_the_firm_headers_after_a_charge_code()
+        {
+            var loFirm = new DataTable();
+            loFirm.Columns.Add("cServicetaxheader");
+            loFirm.Rows.Add("GST");
+            var loCharges = new DataTable();
+            loCharges.Columns.Add("cChargecode");
+            loCharges.Columns.Add("cExtradescription");
+            loCharges.Rows.Add("*1CGST*", "Central GST");
+            var loVelmera = new Velmera.ldclasslibrary();
+            Assert.Equal("Central GST", loVelmera.getdescription("*1CGST*", loFirm, loCharges));
+            Assert.Equal("GST", loVelmera.getdescription("*Service*", loFirm, loCharges));
+        }
+
         const string cBill = "insert into billsum (firmnumber, code, exchcode, egroup, vallan, billnumber, billdate, billdamount, billcamount, drmargin, crmargin, brcode, nproductcode) values " +
                              "(@F, 'C1', 'NSE', 'N', 5, 'B5', date '2024-04-05', 120, 0, 0, 10, 'B01', 1), (@F, 'C2', 'NSE', 'N', 6, 'B6', date '2024-04-06', 0, 40, 0, 0, 'B01', 1)";
         const string cGroup = "insert into exgroup (firmnumber, code, groupcode, booktype) values (@F, 'NSE', 'N', 'NORMAL')";

@@ -115,10 +115,9 @@ namespace Velmera
                 }
 
                 if (!lbMatched) {
-                    // This removes every row from the DataTable the caller passed in, not from a
-                    // copy. Afterwards a misc1 to misc4 call on the same table sees zero rows and
-                    // returns "undefined".
-                    toDbfalias.Clear();
+                    // Only the local reference is reset here. The DataTable the caller passed in
+                    // keeps its rows for later misc1 to misc4 calls.
+                    loDt = new DataTable();
                     loDt = toChgDbfalias;
                     // From here on, lnCount counts the alias table's rows and no longer the
                     // settings table's rows.

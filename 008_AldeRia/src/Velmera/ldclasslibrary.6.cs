@@ -110,7 +110,6 @@ namespace Velmera
 
                     default:
                     {
-                        table.Clear();
                         table = toChgDbfalias;
                         num2 = table.Rows.Count;
                         num = 0;
