@@ -67,7 +67,7 @@ namespace Velmera
                 }
                 else
                 {
-                    lscommand = "select " + tcFieldname + " from tblvallan where firmnumber =:firmnumber";
+                    lscommand = "select * from tblvallan where firmnumber =:firmnumber";
                     lscommand = lscommand + " and exchange =:exchange and vallantypenumber=:vallantypenumber" +
                                 "  and booktypecode=:booktypecode";
                 }
