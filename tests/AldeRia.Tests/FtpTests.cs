@@ -41,6 +41,24 @@ namespace AldeRia.Tests
             Directory.Delete(lcRoot, true);
         }
 
+        [Fact]
+        public void Serverfiledownload_saves_a_binary_file_unchanged()
+        {
+            string lcRoot = Path.Combine(Path.GetTempPath(), "t8ftp" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(lcRoot);
+            using (var loServer = new MiniFtpServer(lcRoot, "ftpuser", "ftppass"))
+            {
+                Db.Exec("delete from tblfirmbehaviour where cfirmnumber = 'T8FTP'");
+                Db.Exec("insert into tblfirmbehaviour (cfirmnumber, nfinancialyear, chostname, cloginuser, cloginpassword, nportnumber) values ('T8FTP', 2024, '127.0.0.1', 'ftpuser', 'ftppass', :1)", loServer.Port);
+                var laBytes = new byte[] { 0x25, 0x50, 0x44, 0x46, 0x00, 0xE2, 0xE3, 0xCF, 0xD3, 0xFF, 0x0A };
+                File.WriteAllBytes(Path.Combine(lcRoot, "srv", "bill.pdf"), laBytes);
+                string lcTarget = Path.Combine(lcRoot, "back.pdf");
+                ftpservertransfer.WebRequestput.Serverfiledownload("", "bill.pdf", "", lcTarget, Db.Login("T8FTP"));
+                Assert.Equal(laBytes, File.ReadAllBytes(lcTarget));
+            }
+            Directory.Delete(lcRoot, true);
+        }
+
         /// <summary>A small FTP server (USER/PASS, PASV, STOR, RETR) that keeps files by name under root/srv.</summary>
         sealed class MiniFtpServer : IDisposable
         {

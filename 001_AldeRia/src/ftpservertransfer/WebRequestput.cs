@@ -42,6 +42,7 @@ namespace ftpservertransfer
                 // and a password. The firm number is bound as :firmno rather than pasted into the
                 // SQL.
                 lcSqlcommand = "Select id,masterftpserveripaddress,masterftpserverusername,masterftpserverpassword,masterftpserverportno,masterserveriscloudtransfernetwork";
+                lcSqlcommand = lcSqlcommand + ",masterftpwebserviceurl,slaveftpserveripaddress,slaveftpserverusername,slaveftpserverpassword,slaveftpserverportno,slaveftpwebserviceurl";
                 lcSqlcommand = lcSqlcommand + " from mst_ftpserverdetails";
                 lcSqlcommand = lcSqlcommand + " where (masterftpserveripaddress is not null and masterftpserveripaddress!='')";
                 lcSqlcommand = lcSqlcommand + " and masterftpserverportno is not null and masterftpserverportno != 0";
@@ -124,7 +125,6 @@ namespace ftpservertransfer
                     CopyFileusingSFTP(tcSourcefile, tcSourcefile, tcFilename, lnMasterserverportnumber, lcMasterserveripaddress, lcMasterserveruserid, lcMasterserverpassword, loldclasslibrary);
                     if (loldclasslibrary.gcErrormessage.Substring(0, 2) != "OK")
                     {
-                        loldclasslibrary.gcErrormessage = "OK";
                         return;
                     }
                 }
@@ -191,7 +191,6 @@ namespace ftpservertransfer
                             CopyFileusingSFTP(tcSourcefile, tcSourcefile, tcFilename, lnMasterserverportnumber, lcMasterserveripaddress, lcMasterserveruserid, lcMasterserverpassword, loldclasslibrary);
                             if (loldclasslibrary.gcErrormessage.Substring(0, 2) != "OK")
                             {
-                                loldclasslibrary.gcErrormessage = "OK";
                                 return;
                             }
                         }
@@ -346,7 +345,7 @@ namespace ftpservertransfer
                 DataTable loChkmasterftpserverdetails = new DataTable();
                 string lcSqlcommand = string.Empty;
 
-                lcSqlcommand = "Select id,masterftpserveripaddress,masterftpserverusername,masterftpserverpassword,masterftpserverportno,masterserveriscloudtransfernetwork";
+                lcSqlcommand = "Select id,masterftpserveripaddress,masterftpserverusername,masterftpserverpassword,masterftpserverportno,masterserveriscloudtransfernetwork,masterftpwebserviceurl";
                 lcSqlcommand = lcSqlcommand + " from mst_ftpserverdetails";
                 lcSqlcommand = lcSqlcommand + " where 1=1";
                 lcSqlcommand = lcSqlcommand + " and firm_cloud_id = :firmno";
@@ -416,9 +415,8 @@ namespace ftpservertransfer
                     lstreamwriter = new StreamWriter(tcWritefilename + tcFilename);
                 }
 
-                // The body is decoded as text by StreamReader and written with StreamWriter's
-                // default UTF-8 encoding.
-                lstreamwriter.Write(new StreamReader(loftpresponse.GetResponseStream()).ReadToEnd().ToString());
+                // The body is copied byte for byte into the writer's underlying file stream.
+                loftpstream.CopyTo(lstreamwriter.BaseStream);
                 lstreamwriter.Close();
                 loldclasslibrary.gcErrormessage = "OK";
                 loftpresponse.Close();

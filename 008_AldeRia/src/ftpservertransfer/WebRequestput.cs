@@ -318,10 +318,8 @@ namespace ftpservertransfer
                         reader = new StreamWriter(tcWritefilename + tcFilename);
                     }
 
-                    // The response is read fully as text and written back out through
-                    // StreamWriter. The content therefore passes through a text encoding rather
-                    // than being copied byte for byte.
-                    reader.Write((new StreamReader(response.GetResponseStream()).ReadToEnd().ToString()));
+                    // The body is copied byte for byte into the writer's underlying file stream.
+                    responseStream.CopyTo(reader.BaseStream);
                     reader.Close();
                     loldclasslibrary.gcErrormessage = "99~Upload Successful";
                     response.Close();
