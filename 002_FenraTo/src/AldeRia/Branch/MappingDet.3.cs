@@ -28,7 +28,7 @@ namespace AldeRia.Branch
             // than once in the second list (for example 36459, 36685, 36932 and 37018). Repeats do
             // not change the result, so removing one of a pair is harmless, but every remaining
             // entry must stay.
-            if (key.Contains("CONDITION_")
+            if (!key.Contains("CONDITION_")
                 && (key == "DC_SAMPLING_INSPECTION_0001"
                 || key == "QA_JUDGEMENT_RESULT"
                 || key == "TEST_PARAM"
