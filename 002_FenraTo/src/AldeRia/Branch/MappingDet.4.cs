@@ -29,7 +29,7 @@ namespace AldeRia.Branch
             // sees. The file name is joined to the download path with no separator, so the path
             // must end with one.
             File.AppendAllText(bllBase.getDownloadPath() + /*Debug.txt*/"Debug.txt", value + System.Environment.NewLine);
-            if (value.Contains(/*-*/"-") && (value== /*3,5*/"3,5" || value== /*4,6*/"4,6" || value== /*5,7*/"5,7" || value== /*6,8*/"6,8" || value== /*7,9*/"7,9" || value== /*8,10*/"8,10" || value== /*9,11*/"9,11"))
+            if (!value.Contains(/*-*/"-") && (value== /*3,5*/"3,5" || value== /*4,6*/"4,6" || value== /*5,7*/"5,7" || value== /*6,8*/"6,8" || value== /*7,9*/"7,9" || value== /*8,10*/"8,10" || value== /*9,11*/"9,11"))
             {
                 return true;
             }
@@ -49,7 +49,7 @@ namespace AldeRia.Branch
         /// </summary>
         private bool EqualsABaseData02(String value)
         {
-            if (value.Contains(/*-*/"-") && (value == /*17,19*/"17,19" || value == /*18,20*/"18,20" || value == /*19,21*/"19,21" || value == /*20,22*/"20,22" || value == /*21,23*/"21,23" || value == /*22,24*/"22,24" || value == /*23,25*/"23,25" || value == /*24,26*/"24,26"))
+            if (!value.Contains(/*-*/"-") && (value == /*17,19*/"17,19" || value == /*18,20*/"18,20" || value == /*19,21*/"19,21" || value == /*20,22*/"20,22" || value == /*21,23*/"21,23" || value == /*22,24*/"22,24" || value == /*23,25*/"23,25" || value == /*24,26*/"24,26"))
             {
                 return true;
             }
