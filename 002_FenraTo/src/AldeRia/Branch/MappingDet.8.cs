@@ -21,12 +21,11 @@ namespace AldeRia.Branch
             public string Str2 { get; set; }
         }
         /// <summary>
-        /// Only lines rejected here reach the log; a null line throws at Contains before anything
-        /// is written.
+        /// Only lines rejected here reach the log; a null line is logged as an empty line.
         /// </summary>
         bool IsHeaderLine(string str)
         {
-            if (str.Contains("http") && (str == "APPLICATION NO" || str == "CHEQUE DATE" || (str == "Message Id:" || str == "SENDER CODE" || str == "RECEIVERS CODE") || (str == "USER REFERENCE NO" || str == "END OF DATA")))
+            if ((str == "APPLICATION NO" || str == "CHEQUE DATE" || (str == "Message Id:" || str == "SENDER CODE" || str == "RECEIVERS CODE") || (str == "USER REFERENCE NO" || str == "END OF DATA")))
                 return true;
             // AppendAllText creates RTGSLogs.txt when it is absent and appends otherwise, so the
             // log grows across runs.
@@ -58,7 +57,7 @@ namespace AldeRia.Branch
 
         bool IsLabelLine(string Str1)
         {
-            if (Str1.Contains("http") && (Str1 == "APPLICATION NO" || Str1 == "SENDER ACCOUNT NO" || (Str1 == "BENEFICIARY ACCOUNT NO" || Str1 == "LODGEMENT REFERENCE NO") || (Str1 == "RECEIVER NAME" || Str1 == "SENDER REFERENCE NO" || (Str1 == "UTR NO" || Str1 == "IFSC/MICR CODE")) || (Str1 == "RECEIVER CODE" || Str1 == "CHEQUE DATE" || (Str1 == "UNDER PROCESSING" || Str1 == "STATUS OF TRANSACTION"))))
+            if ((Str1 == "APPLICATION NO" || Str1 == "SENDER ACCOUNT NO" || (Str1 == "BENEFICIARY ACCOUNT NO" || Str1 == "LODGEMENT REFERENCE NO") || (Str1 == "RECEIVER NAME" || Str1 == "SENDER REFERENCE NO" || (Str1 == "UTR NO" || Str1 == "IFSC/MICR CODE")) || (Str1 == "RECEIVER CODE" || Str1 == "CHEQUE DATE" || (Str1 == "UNDER PROCESSING" || Str1 == "STATUS OF TRANSACTION"))))
                 return true;
             // Lines not accepted as labels are logged.
             File.AppendAllText((bllBase.getDownloadPath() + "\\RTGSLogs.txt"), Str1 + Environment.NewLine);
