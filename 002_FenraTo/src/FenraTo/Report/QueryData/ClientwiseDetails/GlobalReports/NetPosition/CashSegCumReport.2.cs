@@ -193,22 +193,12 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
                         // the report data source; reading the same file again is what gives a
                         // fresh table.
                         DataColumn col1 = ds.Tables[0].Columns.Add("PartyCode", typeof(string));
-                        var userScreenRights = from sett in ds.Tables[0].AsEnumerable()
-                                               join bank in ds.Tables[1].AsEnumerable()
-                                               on sett.Field<string>("Scrip") equals bank.Field<string>("ScripCode")
-                                               select new
-                                               {
-                                                   pr1 = bank.Field<string>("Name")
-                                               };
                       
                         for (int count = 0; count < ds.Tables[0].Rows.Count; count++)
                         {
-                            // ElementAt(count) re-enumerates the deferred join query on each pass,
-                            // so row count of the join must be at least the row count of table 0;
-                            // a scrip with no match in table 1 shortens the join and throws
-                            // ArgumentOutOfRangeException. Values are matched to rows by position,
-                            // so the join's output order must follow table 0's order.
-                            ds.Tables[0].Rows[count].SetField<string>("PartyCode", userScreenRights.ElementAt(count).pr1);
+                            // Each row takes the name of the first table 1 row whose ScripCode
+                            // matches its Scrip; a scrip with no match gets no name.
+                            ds.Tables[0].Rows[count].SetField<string>("PartyCode", ds.Tables[1].AsEnumerable().Where(bank => bank.Field<string>("ScripCode") != null && bank.Field<string>("ScripCode") == ds.Tables[0].Rows[count].Field<string>("Scrip")).Select(bank => bank.Field<string>("Name")).FirstOrDefault());
                         }
                         xrLabel15.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
                         new DevExpress.XtraReports.UI.XRBinding("Text", null, "Scrip")});
@@ -220,19 +210,11 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
                     else
                     {
                         DataColumn col1 = ds.Tables[0].Columns.Add("SegmentName", typeof(string));
-                        var userScreenRights = from sett in ds.Tables[0].AsEnumerable()
-                                               join bank in ds.Tables[1].AsEnumerable()
-                                               on sett.Field<string>("SegCode") equals bank.Field<string>("SegmentCode")
-                                               select new
-                                               {
-                                                   pr1 = bank.Field<string>("SegmentName")
-                                               };
                         for (int count = 0; count < ds.Tables[0].Rows.Count; count++)
                         {
-                            // Same positional rule as the scrip branch: every SegCode in table 0
-                            // needs a SegmentCode in table 1, or ElementAt runs past the end of
-                            // the join.
-                            ds.Tables[0].Rows[count].SetField<string>("SegmentName", userScreenRights.ElementAt(count).pr1);
+                            // Same per-row lookup as the scrip branch: the first table 1 row whose
+                            // SegmentCode matches the SegCode gives the name.
+                            ds.Tables[0].Rows[count].SetField<string>("SegmentName", ds.Tables[1].AsEnumerable().Where(bank => bank.Field<string>("SegmentCode") != null && bank.Field<string>("SegmentCode") == ds.Tables[0].Rows[count].Field<string>("SegCode")).Select(bank => bank.Field<string>("SegmentName")).FirstOrDefault());
                         }
                         xrLabel15.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
                         new DevExpress.XtraReports.UI.XRBinding("Text", null, "SegCode")});
