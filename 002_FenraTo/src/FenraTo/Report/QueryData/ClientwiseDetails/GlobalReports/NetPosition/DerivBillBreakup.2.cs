@@ -71,10 +71,10 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
                 entity.ClientName = client.FIBSACCT;
                 entity.BrCode = client.BRCODE;
             });
-            // Indexes source[0] before any count check, so an empty result throws here; the Count
-            // > 0 guards further down are never reached in that case. Reflection sets the table's
+            // Skipped when the library returns no entities. Reflection sets the table's
             // "Localization" property to the same value just assigned to Locale, so both carry the
             // first entity's locale for the whole report.
+            if (source.Count > 0)
             this.dnpDs.Tables["DerivativeNotionalProfitLoss"].GetType().GetProperty("Localization").SetValue((object)this.dnpDs.Tables["DerivativeNotionalProfitLoss"], (object)(this.dnpDs.Tables["DerivativeNotionalProfitLoss"].Locale = source[0].locale), (object[])null);
 
 
@@ -211,10 +211,9 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
                                     }
                                     else
                                     {
-                                         // Indexes by the source DataColumn object rather than by
-                                         // name; this works only while the report table already
-                                         // has a column of that name.
-                                         row[column] =  source[0].FromDate.Date;
+                                         // Indexes by column name; this works only while the
+                                         // report table already has a column of that name.
+                                         row[column.ColumnName] =  source[0].FromDate.Date;
                                     }
                                 }
                                 this.dnpDs.Tables["ExpBPayIn"].Rows.Add(row);
@@ -259,10 +258,10 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
                                 DataRow row = this.dnpDs.Tables["DematSbyBillProfit"].NewRow();
                                 foreach (DataColumn column in source[0].DematSbyBillProfit.Columns)
                                 {
-                                    // Copies by column object, so the report table needs a column
+                                    // Copies by column name, so the report table needs a column
                                     // with every source column name; otherwise the row fails and
                                     // goes to the catch.
-                                    row[column] = row1[column];
+                                    row[column.ColumnName] = row1[column];
                                 }
                                 this.dnpDs.Tables["DematSbyBillProfit"].Rows.Add(row);
                             }
@@ -301,7 +300,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
                                 DataRow row = this.dnpDs.Tables["PositionData"].NewRow();
                                 foreach (DataColumn column in source[0].PositionData.Columns)
                                 {
-                                    row[column] = row1[column];
+                                    row[column.ColumnName] = row1[column];
                                 }
                                 this.dnpDs.Tables["PositionData"].Rows.Add(row);
                             }
