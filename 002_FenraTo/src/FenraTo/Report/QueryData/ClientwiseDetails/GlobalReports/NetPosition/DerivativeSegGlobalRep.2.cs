@@ -85,8 +85,8 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
             {
                 if (customValue.GetValue(3).ToString() == "True")
                 {
-                    // Each group starts a new page, with no blank page after the last group.
-                    this.GroupHeader2.PageBreak = PageBreak.AfterBandExceptLastEntry;
+                    // Each group starts a new page, with no blank page before the first group.
+                    this.GroupHeader2.PageBreak = PageBreak.BeforeBandExceptFirstEntry;
                     if (customValue.GetValue(0).ToString() == "OrderId")
                     {
                         sss = "OrderId";
