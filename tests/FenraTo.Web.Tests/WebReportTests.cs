@@ -291,5 +291,24 @@ namespace FenraTo.Web.Tests
             Assert.Contains("(Show Scrip-Wise Details)", lcText);
             Assert.Contains("(Test Broking)", lcText);
         }
+
+        // Option All: each client's date header prints its opening balance under the caption Opening.
+        [Fact]
+        public void GlobalTransaction_all_prints_opening_balance_as_opening()
+        {
+            DataTable loRows = new DataTable("Transactions");
+            foreach (string lcCol in new[] { "CLIENTNUMBER", "TRADEDATE", "SYMBOL", "SERIES", "OpeningBalance" }) loRows.Columns.Add(lcCol);
+            loRows.Rows.Add("C01", "01/04/2024", "INFY", "EQ", "1250.50");
+            string lcXml = bllBase.getDownloadPath("", false) + bllBase.getFileNameWithoutExt() + ".xml";
+            loRows.WriteXml(lcXml, XmlWriteMode.WriteSchema);
+
+            GlobalTransaction report = new GlobalTransaction(new modUser { FirmNumber = "F1", ShowRunDate = true });
+            report.CustomeParameter.Value = Convert.ToBase64String(Serialization.Server.Serialize(new CashSegmentClientEntitySC { OptionType = "All" }));
+            report.FileName.Value = lcXml + ",";
+            string lcPdf = bllBase.getDownloadPath("", false) + Guid.NewGuid() + ".pdf";
+            report.ExportToPdf(lcPdf);
+
+            Assert.Contains("(Opening: 1250.50)", ReadPdf(lcPdf));
+        }
     }
 }

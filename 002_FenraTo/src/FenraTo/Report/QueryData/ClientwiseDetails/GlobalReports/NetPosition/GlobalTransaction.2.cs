@@ -162,11 +162,11 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
                     tableTotal3.SizeF = new System.Drawing.SizeF(761.22f, 18.0f);
                     lblOpeningBalance.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[]
                     {
-                        new DevExpress.XtraReports.UI.XRBinding("Text", null, "OpeningBalance", "Closing: {0:0.00}")
+                        new DevExpress.XtraReports.UI.XRBinding("Text", null, "OpeningBalance", "Opening: {0:0.00}")
                     });
                     lblOpeningBalance.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[]
                     {
-                        new DevExpress.XtraReports.UI.XRBinding("Text", null, "OpeningBalance", "Closing: {0:0.00}")
+                        new DevExpress.XtraReports.UI.XRBinding("Text", null, "OpeningBalance", "Opening: {0:0.00}")
                     });
                     lblClosingBalance.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[]
                     {
