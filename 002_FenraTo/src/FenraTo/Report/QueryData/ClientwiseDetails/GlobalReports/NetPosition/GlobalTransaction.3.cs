@@ -20,6 +20,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
         private void SubBoardofControl_BeforePrint(object sender, CancelEventArgs e)
         {
             string strChq = XRChequeNo.Text;
+            SubBoardofControl.ReportSource.DataSource = new List<CashTransactionSegSC>();
             if (!string.IsNullOrWhiteSpace(strChq))
             {
                 // Only transactions whose cheque number matches the one on the current row are
@@ -29,7 +30,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
                 // shows a cheque once per exchange even when several rows share it.
                 chrFilteredTransList = chrFilteredTransList.Select(h => h).GroupBy(g => new { g.CEXCHANGECODE, g.CCHQNO }).Select(e => e.First()).ToList();
                 chrFilteredTransList = chrFilteredTransList.OrderBy(a => a.CEXCHANGECODE).ToList();
-                // When nothing matches, the sub-report keeps whatever data source it had before.
+                // When nothing matches, the sub-report is left with an empty data source.
                 if (chrFilteredTransList.Count > 0)
                 {
                     SubBoardofControl.ReportSource.DataSource = chrFilteredTransList;
