@@ -280,10 +280,10 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
                 // unlike the tcOptionType check above, which matches "Pdf".
                 if (base.Parameters["tcReportType"].Value.Equals("PDF"))
                 {
-                    // The PDF name is built as extension, dot, then file name, in that order, and
+                    // The PDF name is built as file name, dot, then extension, in that order, and
                     // is checked by RequireFileName so the file lands directly in the application
                     // base directory.
-                    string strpath = string.Format(@"{0}{1}", System.AppDomain.CurrentDomain.BaseDirectory, RequireFileName(string.Format("{0}.{1}", tcFileExt.Value, tcFileName.Value)));
+                    string strpath = string.Format(@"{0}{1}", System.AppDomain.CurrentDomain.BaseDirectory, RequireFileName(string.Format("{0}.{1}", tcFileName.Value, tcFileExt.Value)));
                     ExportToPdf(strpath);
                 }
             }
