@@ -13,8 +13,8 @@ namespace FenraTo.Web
     {
 		/// <summary>
 		/// Decides whether the band being printed should end the page. The six counters are summed
-		/// into one running line total, and a break is reported only when that total lands exactly
-		/// on the limit. The double parameters are not read; the counter fields are used directly.
+		/// into one running line total, and a break is reported when that total reaches or passes
+		/// the limit. The double parameters are not read; the counter fields are used directly.
 		/// </summary>
 		private bool CalculatePageBreak(double C1_Page, double C2_Page, double C3_Page, double C4_Page, double C5_Page, double C6_Page)
 		{
@@ -51,10 +51,10 @@ namespace FenraTo.Web
 				}
 				else if (cb9499721de8eba103391cf169f0719d2 != TestRepUtil.ccCFM)
 				{
-					// The test is for equality, not "at least", so the break fires only when a
-					// single increment makes the total exactly 40. For example, 39 lines so far
-					// plus one more band gives 40 and a break.
-					if (c45e4ed6c18eb9eb4f84e254c1f15b614 == 40)
+					// The test is "at least", so the break fires once the total reaches or
+					// passes 40. For example, 39 lines so far plus one more band gives 40 and
+					// a break.
+					if (c45e4ed6c18eb9eb4f84e254c1f15b614 >= 40)
 					{
 						returnValue = true;
 						c68a926cd926eaf09887d683cd249ff08 = 0;
