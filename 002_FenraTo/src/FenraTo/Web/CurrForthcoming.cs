@@ -256,8 +256,7 @@ namespace FenraTo.Web
 
 
         /// <summary>
-        /// Fills the footer totals from the running sums once a page exists. xrLabel53 gets sum5
-        /// but is never made visible here.
+        /// Fills the footer totals from the running sums once a page exists. xrLabel47 gets sum5.
         /// </summary>
         private void GroupFooter1_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
@@ -276,7 +275,7 @@ namespace FenraTo.Web
                 xrLabel51.Text = string.Format("{0:#,##0}", sum2);
                 xrLabel46.Text = string.Format("{0:#,##0}", sum3);
                 xrLabel45.Text = string.Format("{0:#,##0}", sum4);
-                xrLabel53.Text = string.Format("{0:#,##0}", sum5);
+                xrLabel47.Text = string.Format("{0:#,##0}", sum5);
                 xrLabel48.Text = string.Format("{0:#,##0}", sum6);
                 xrLabel49.Text = string.Format("{0:#,##0}", sum7);
             }
@@ -339,9 +338,9 @@ namespace FenraTo.Web
             sum6 = 0;
             sum7 = 0;
 
-            // A fresh DataSet must be assigned before the next load, since ReadXml is called on
+            // A fresh DataSet is assigned for the next load, since ReadXml is called on
             // this field without a null check.
-            masterDataSet = null;
+            masterDataSet = new System.Data.DataSet();
             this.DataSource = null;
             this.xrPictureBox1.ImageUrl = null;
         }
