@@ -47,18 +47,18 @@ namespace FenraTo.Web.Error
                 sw = new StreamWriter(filePath, true);
                 
                 // Source, TargetSite and StackTrace are null on an exception that was never
-                // thrown; the catch then turns that into a false return.
-                sw.WriteLine(String.Format("Source : {0}", objException.Source.Trim()));
-                sw.WriteLine(String.Format("Class Name : {0}", objException.TargetSite.DeclaringType.FullName.Trim()));
-                sw.WriteLine(String.Format("Method Name : {0}", objException.TargetSite.Name));
+                // thrown; those fields are then written empty.
+                sw.WriteLine(String.Format("Source : {0}", objException.Source == null ? string.Empty : objException.Source.Trim()));
+                sw.WriteLine(String.Format("Class Name : {0}", objException.TargetSite == null ? string.Empty : objException.TargetSite.DeclaringType.FullName.Trim()));
+                sw.WriteLine(String.Format("Method Name : {0}", objException.TargetSite == null ? string.Empty : objException.TargetSite.Name));
                 sw.WriteLine(String.Format("Time : {0}", DateTime.Now.ToLongTimeString()));
                 sw.WriteLine(String.Format("Date   : {0}", DateTime.Now.ToShortDateString()));
                 sw.WriteLine(String.Format("User   : {0}", Environment.UserName));
                 sw.WriteLine(String.Format("Message : {0}", objException.Message));
-                sw.WriteLine(String.Format("Stack Trace : {0}", objException.StackTrace.Trim()));
+                sw.WriteLine(String.Format("Stack Trace : {0}", objException.StackTrace == null ? string.Empty : objException.StackTrace.Trim()));
                 sw.WriteLine("-------------------------------------------------------------------------------------");
-                // Flush and Close run only on success; if a write throws, the file handle stays
-                // open until the writer is collected.
+                // Flush and Close run here on success; if a write throws, the finally block
+                // closes the writer.
                 sw.Flush();
                 sw.Close();
                 Isvalid = true;
@@ -69,6 +69,13 @@ namespace FenraTo.Web.Error
                 // Any failure, including in logging itself, is swallowed so error reporting never
                 // throws to the caller.
                 Isvalid = false;
+            }
+            finally
+            {
+                if (sw != null)
+                {
+                    sw.Close();
+                }
             }
             return Isvalid;
         }
