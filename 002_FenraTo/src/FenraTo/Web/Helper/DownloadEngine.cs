@@ -29,7 +29,7 @@ namespace FenraTo.Web.Helper
         /// <param name="fileName"></param>
         public void DownloadFromDBServer(string fileName)
         {
-            string downloadPath = bllBase.getDownloadPath(fileName);
+            string downloadPath = bllBase.getDownloadPath(fileName, false);
             // The FTP server setting is read but not used here; only the download path is combined
             // with the file name.
             FtpWebRequest ftpRequest = (FtpWebRequest)WebRequest.Create
@@ -43,7 +43,12 @@ namespace FenraTo.Web.Helper
 
             StreamReader reader = new StreamReader(responseStream);
 
-            // Closing the response discards the stream, so nothing is written to downloadPath.
+            using (FileStream fileStream = new FileStream(downloadPath, FileMode.Create, FileAccess.Write))
+            {
+                responseStream.CopyTo(fileStream);
+            }
+
+            // The stream has been written to downloadPath before the response is closed.
             response.Close();
         }
 
