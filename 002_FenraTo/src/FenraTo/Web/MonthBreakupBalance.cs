@@ -286,15 +286,15 @@ namespace FenraTo.Web
         }
         /// <summary>
         /// Clears all running totals and month strings after the whole report prints, so a second
-        /// print of the same instance does not start from old sums. ods is set to null, so
-        /// DataSourceDemanded would throw if raised again on this instance.
+        /// print of the same instance does not start from old sums. ods is replaced with an empty
+        /// DataSet, so DataSourceDemanded can read the data again on this instance.
         /// </summary>
         private void MonthBreakupBalance_AfterPrint(object sender, EventArgs e)
         {
             ClBal = ObBal = BalFrw = DetailBal = TotCarriedFwd = 0;
             JulVal = AugVal = SepVal = JulBrok = AugBrok = SepBrok = OctVal = NovVal = DecVal = OctBrok = NovBrok = DecBrok = null;
             DataSource = null;
-            ods = null;
+            ods = new DataSet();
             xrPictureBox1.ImageUrl = null;
         }
         #endregion
