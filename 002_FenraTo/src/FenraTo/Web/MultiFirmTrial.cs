@@ -179,6 +179,9 @@ namespace FenraTo.Web {
         /// point.
         /// </summary>
         private void MultiFirmTrial_DataSourceDemanded(object sender, EventArgs e) {
+            ProjectTotalCU_ = GrandTotalCU_ = totalCU = totalWE = PregrandTotal = ProjectPreTotal = 0;
+            GrandTotalWE = GrandTotalPre = totalReads = PregChecks = MonthlyCheck = GrandTotalPreg = 0;
+            dataSet1.Clear();
             // The file name in QueryXmlName is appended directly to the download folder path, so
             // the parameter must hold a file name that already exists in that folder. ReadXml
             // throws if the file is missing or is not valid XML, and the report then gets no data.
