@@ -149,8 +149,8 @@ namespace FenraTo.Web
             System.Data.DataSet dataSet = new System.Data.DataSet();
             // The parameter may hold a comma-separated list, but only the first name is read. A
             // null parameter value makes ToString throw here. An empty value splits into one empty
-            // name, so the resolved path is the folder itself, which fails the prefix check and
-            // throws.
+            // name, so the resolved path is the folder itself, which ReadXml cannot read as a file
+            // and throws.
             string[] fileNames = this.fileNameParameter.Value.ToString().Split(',');
             // ReadXml fills the DataSet with every table in the file, and that DataSet becomes the
             // report's data source.
@@ -173,7 +173,7 @@ namespace FenraTo.Web
             }
             // GetFullPath collapses "." and ".." segments before the comparison, so "..\other.xml"
             // resolves outside the base and is rejected below.
-            string fileFull = System.IO.Path.GetFullPath(downloadPath + fileName);
+            string fileFull = System.IO.Path.GetFullPath(System.IO.Path.Combine(baseFull, fileName));
             // The comparison ignores case because Windows paths are case-insensitive.
             if (!fileFull.StartsWith(baseFull, System.StringComparison.OrdinalIgnoreCase)) {
                 throw new System.ArgumentException("The report file must be inside the download folder.");
