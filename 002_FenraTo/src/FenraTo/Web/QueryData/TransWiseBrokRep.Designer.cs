@@ -230,8 +230,7 @@ namespace FenraTo.Web.QueryData
             @__tbCf_Gua_GuaNameDetails.BorderColor = System.Drawing.Color.Black;
             @__tbCf_Gua_GuaNameDetails.Borders = DevExpress.XtraPrinting.BorderSide.Right;
             @__tbCf_Gua_GuaNameDetails.CanGrow = false;
-            @__tbCf_Gua_GuaNameDetails.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "Cf_Customer.CusName", "\r\nif (value != null)\r\n    e.Value = {0}.Replace(\",\", String.Format(\"\\r\\n\"));\r\n\r\n\r\n\r\n\r\n" +
-                    "\r\n\r\n\r\n") });
+            @__tbCf_Gua_GuaNameDetails.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding("Text", null, "Cf_Customer.CusName", "") });
             @__tbCf_Gua_GuaNameDetails.EvenStyleName = "EvenStyle";
             @__tbCf_Gua_GuaNameDetails.Font = (DevExpress.Drawing.DXFont)(new System.Drawing.Font("Arial", 6F));
             @__tbCf_Gua_GuaNameDetails.ForeColor = System.Drawing.Color.Black;
