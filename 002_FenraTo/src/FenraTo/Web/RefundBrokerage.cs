@@ -200,6 +200,7 @@ namespace FenraTo.Web
 
         private void RefundBrokerage_DataSourceDemanded(object sender, EventArgs e)
         {
+            TotNSCC = TotOCC = CARTaxes = TradingProfit = FTT = GrossTaxes = CommAnalyst = CommRating = BPGainCommission = 0.00;
             string imgUrl = ExtensionMethods.HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
             // The logo URL is set only when the lookup returns non-blank text. Otherwise the
             // picture box keeps whatever image it already has.
