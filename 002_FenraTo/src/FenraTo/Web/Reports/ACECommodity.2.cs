@@ -34,6 +34,7 @@ namespace FenraTo.Web.Reports
 
         private void DescReady_BeforePrint(object sender, CancelEventArgs e)
         {
+            double[] sumsBefore = { c381c6e14d88e695b3c4eda2d01c1ce2c, c2d4a5454d462e142fd492af7b4ae8b37, cc461b39952a68508cbeab56955d1c1f2, c20518da21b43e93cfa4d49d42b7ee6ea, c05e1f9fd0dd2a281ad7d1862665c3e7f, cefc0412a5b81acbc17aadf5769bbdba7 };
             try
             {
 
@@ -122,7 +123,15 @@ namespace FenraTo.Web.Reports
             }
             catch (Exception ex)
             {
-
+                // Puts the running sums back as they were before this row, so they stay in step
+                // with the total and difference labels, and logs the problem.
+                c381c6e14d88e695b3c4eda2d01c1ce2c = sumsBefore[0];
+                c2d4a5454d462e142fd492af7b4ae8b37 = sumsBefore[1];
+                cc461b39952a68508cbeab56955d1c1f2 = sumsBefore[2];
+                c20518da21b43e93cfa4d49d42b7ee6ea = sumsBefore[3];
+                c05e1f9fd0dd2a281ad7d1862665c3e7f = sumsBefore[4];
+                cefc0412a5b81acbc17aadf5769bbdba7 = sumsBefore[5];
+                System.Diagnostics.Trace.TraceError(ex.ToString());
             }
         }
         private void EmployerId_BeforePrint(object sender, CancelEventArgs e)
