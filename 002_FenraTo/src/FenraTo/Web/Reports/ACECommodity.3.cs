@@ -15,6 +15,11 @@ namespace FenraTo.Web.Reports
         {
             try
             {
+                ctxtClientAddress1.Text = "";
+                ctxtClientAddress2.Text = "";
+                ctxtClientAddress3.Text = "";
+                ctxtFullAddress.Text = "";
+                ctxtPANNo.Text = "";
                 #region Bill No
             billno = GetCurrentColumnValue("BillNo").ToString().Trim();
             #endregion
@@ -36,7 +41,7 @@ namespace FenraTo.Web.Reports
                                                                         GetCurrentColumnValue("DistrictName").ToString().Trim() + "" +
                                                                         GetCurrentColumnValue("StateName").ToString().Trim();
                     // The length check keeps Substring(0, 3) in range. Short or blank text leaves
-                    // the PAN label unchanged.
+                    // the PAN label blank.
                     if (!string.IsNullOrWhiteSpace(ctxtFullAddress.Text) && !(ctxtFullAddress.Text.Length < 3))
                         ctxtPANNo.Text = ctxtFullAddress.Text.ToString().Trim().Substring(0, 3) == "PAN" ? "" : "PAN : " + billno;
                 }
