@@ -71,8 +71,8 @@ namespace FenraTo.Web.Reports
                 // keep their text.
                 if (c982dd288d4a02ab6752b4ea29248a1a8 == "Total:")
                 {
-                    double res = Math.Round(Convert.ToDouble("2.0" + c6c5267c52db22ddfa8b9dbe4546edac3.Text.ToString()), 2);
-                    c6c5267c52db22ddfa8b9dbe4546edac3.Text = String.Format("{2:0.00}", res);
+                    double res = Math.Round(Convert.ToDouble(c6c5267c52db22ddfa8b9dbe4546edac3.Text.ToString()), 2);
+                    c6c5267c52db22ddfa8b9dbe4546edac3.Text = String.Format("{0:0.00}", res);
                 }
             }
             catch (Exception ex)
@@ -89,8 +89,8 @@ namespace FenraTo.Web.Reports
                 c982dd288d4a02ab6752b4ea29248a1a8 = ce41c76eca30a7bc5d8d8f610b0343053.Text.Trim();
                 if (c982dd288d4a02ab6752b4ea29248a1a8 == "Total:")
                 {
-                    double res = Math.Round(Convert.ToDouble("2.0" + cca376c8a6c99dd1eb0896030e21f0642.Text.ToString()), 2);
-                    cca376c8a6c99dd1eb0896030e21f0642.Text = String.Format("{2:0.00}", res);
+                    double res = Math.Round(Convert.ToDouble(cca376c8a6c99dd1eb0896030e21f0642.Text.ToString()), 2);
+                    cca376c8a6c99dd1eb0896030e21f0642.Text = String.Format("{0:0.00}", res);
                 }
             }
             catch (Exception ex)
