@@ -164,7 +164,7 @@ namespace FenraTo.Web.Reports
 
 
                 // Only the first file_company row is read; an empty table throws here and the
-                // catch below swallows it, leaving the remaining labels unset.
+                // catch below logs it, leaving the remaining labels unset.
                 ctxtDirector1Value = dataSet.Tables["file_company"].Rows[0]["Director1"] == null ? "" : dataSet.Tables["file_company"].Rows[0]["Director1"].ToString().Trim();
                 ctxtDirector2Value = dataSet.Tables["file_company"].Rows[0]["Director2"] == null ? "" : dataSet.Tables["file_company"].Rows[0]["Director2"].ToString().Trim();
                 ctxtDirector3Value = dataSet.Tables["file_company"].Rows[0]["Director3"] == null ? "" : dataSet.Tables["file_company"].Rows[0]["Director3"].ToString().Trim();
@@ -259,8 +259,9 @@ namespace FenraTo.Web.Reports
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Diagnostics.Trace.TraceError(ex.ToString());
             }
         }
 
