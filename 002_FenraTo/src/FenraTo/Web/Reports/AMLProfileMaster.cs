@@ -123,10 +123,10 @@ namespace FenraTo.Web.Reports
             // An empty path means the current directory; the trailing separator stops "C:\dl" from
             // also matching "C:\dlx".
             string folder = Path.GetFullPath(string.IsNullOrEmpty(downloadPath) ? "." + Path.DirectorySeparatorChar : downloadPath);
-            // A path without a trailing separator is treated as a file, so its parent directory is
-            // used instead.
+            // A path without a trailing separator still names the folder itself, so the separator
+            // is appended.
             if (!folder.EndsWith(Path.DirectorySeparatorChar.ToString()))
-                folder = Path.GetDirectoryName(folder) + Path.DirectorySeparatorChar;
+                folder = folder + Path.DirectorySeparatorChar;
             // Plain concatenation: downloadPath must end with a separator. For example "C:\dl\" +
             // "..\x.xml" gives "C:\x.xml", which is rejected.
             string fullPath = Path.GetFullPath(downloadPath + fileName);
@@ -736,7 +736,7 @@ namespace FenraTo.Web.Reports
             this.gfinHeaderCell.StylePriority.UseBorders = false;
             this.gfinHeaderCell.StylePriority.UsePadding = false;
             this.gfinHeaderCell.StylePriority.UseTextAlignment = false;
-            this.gfinHeaderCell.Text = "FileGFIN";
+            this.gfinHeaderCell.Text = "FileGIINSort";
             this.gfinHeaderCell.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             this.gfinHeaderCell.Weight = 0.23714136846938783;
             // 
@@ -752,7 +752,7 @@ namespace FenraTo.Web.Reports
             this.fileAmlHeaderCell.StylePriority.UseBorders = false;
             this.fileAmlHeaderCell.StylePriority.UsePadding = false;
             this.fileAmlHeaderCell.StylePriority.UseTextAlignment = false;
-            this.fileAmlHeaderCell.Text = "FileAML";
+            this.fileAmlHeaderCell.Text = "File Address";
             this.fileAmlHeaderCell.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             this.fileAmlHeaderCell.Weight = 0.23714137487961667;
             // 
@@ -768,7 +768,7 @@ namespace FenraTo.Web.Reports
             this.giinHeaderCell.StylePriority.UseBorders = false;
             this.giinHeaderCell.StylePriority.UsePadding = false;
             this.giinHeaderCell.StylePriority.UseTextAlignment = false;
-            this.giinHeaderCell.Text = "FileGIINSort";
+            this.giinHeaderCell.Text = "File Country";
             this.giinHeaderCell.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             this.giinHeaderCell.Weight = 0.2371413756496572;
             // 
@@ -784,7 +784,7 @@ namespace FenraTo.Web.Reports
             this.addressHeaderCell.StylePriority.UseBorders = false;
             this.addressHeaderCell.StylePriority.UsePadding = false;
             this.addressHeaderCell.StylePriority.UseTextAlignment = false;
-            this.addressHeaderCell.Text = "File Address";
+            this.addressHeaderCell.Text = "FileFATCA";
             this.addressHeaderCell.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             this.addressHeaderCell.Weight = 0.23714137819756187;
             // 
@@ -800,7 +800,7 @@ namespace FenraTo.Web.Reports
             this.countryHeaderCell.StylePriority.UseBorders = false;
             this.countryHeaderCell.StylePriority.UsePadding = false;
             this.countryHeaderCell.StylePriority.UseTextAlignment = false;
-            this.countryHeaderCell.Text = "File Country";
+            this.countryHeaderCell.Text = "W-8";
             this.countryHeaderCell.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             this.countryHeaderCell.Weight = 0.23714136288482413;
             // 
@@ -816,7 +816,7 @@ namespace FenraTo.Web.Reports
             this.fatcaHeaderCell.StylePriority.UseBorders = false;
             this.fatcaHeaderCell.StylePriority.UsePadding = false;
             this.fatcaHeaderCell.StylePriority.UseTextAlignment = false;
-            this.fatcaHeaderCell.Text = "FileFATCA";
+            this.fatcaHeaderCell.Text = "Date Active First";
             this.fatcaHeaderCell.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             this.fatcaHeaderCell.Weight = 0.3557120519676563;
             // 
@@ -832,7 +832,7 @@ namespace FenraTo.Web.Reports
             this.w8HeaderCell.StylePriority.UseBorders = false;
             this.w8HeaderCell.StylePriority.UsePadding = false;
             this.w8HeaderCell.StylePriority.UseTextAlignment = false;
-            this.w8HeaderCell.Text = "W-8";
+            this.w8HeaderCell.Text = "Date Extracted";
             this.w8HeaderCell.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             this.w8HeaderCell.Weight = 0.355712058625426;
             // 
