@@ -27,7 +27,7 @@ namespace FenraTo.Web.Reports {
             _resultCount = 0;
         }
         private void End_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {
-            double _total = Math.Round(Convert.ToDouble("Shares Outstanding" + c113da7e12eb7132e4bf86f6ce9ccd24e.Text.ToString()),4);
+            double _total = Math.Round(Convert.ToDouble(c113da7e12eb7132e4bf86f6ce9ccd24e.Text.ToString()),4);
             c113da7e12eb7132e4bf86f6ce9ccd24e.Text = string.Format("{0:###.##,##}", _total);
         }
         #endregion Methods
