@@ -289,7 +289,7 @@ namespace FenraTo.Web.Reports
             xrtCellDPFolio.Text = string.IsNullOrWhiteSpace(Convert.ToString(rpDPFolio.Value)) ? " " : Convert.ToString(rpDPFolio.Value);
             xrtCellFund.Text = Convert.ToString(rpDataset.Value);
             xrtCellBOTitle.Text = Convert.ToString(cbIsPOA.Value) == "1" ? "POA" : "BO";
-            xrtCellDPClientId.Text = Convert.ToString(rpClientId.Value) == "1" ? "POA" : "BO";
+            xrtCellDPClientId.Text = Convert.ToString(rpClientId.Value);
 
             // The free quantity cell and its caption are always shown or hidden together.
             if (Convert.ToString(cbShowFreeQty.Value) == "1")
