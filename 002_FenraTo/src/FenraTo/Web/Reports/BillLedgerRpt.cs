@@ -207,13 +207,14 @@ namespace FenraTo.Web.Reports
 			// Records are split into chunks of 100000; for example 250000 records give chunks of
 			// 100000, 100000 and 50000.
 			List<List<ModTurnoverGridDeSC>> list = Compressor.SplitIntoChunks<ModTurnoverGridDeSC>(source, 100000);
+			List<ModTurnoverGridDeSC> dataSource = new List<ModTurnoverGridDeSC>();
 			using (List<List<ModTurnoverGridDeSC>>.Enumerator enumerator = list.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
-					List<ModTurnoverGridDeSC> dataSource = enumerator.Current;
-					// Each chunk is assigned in turn, so after the loop the report is bound to the
-					// last chunk.
+					dataSource.AddRange(enumerator.Current);
+					// Each chunk is appended in turn, so after the loop the report is bound to
+					// every record.
 					base.DataSource = dataSource;
 				}
 			}
