@@ -112,7 +112,7 @@ namespace FenraTo.Web.Reports
         private XRLabel labelGroupTotal4;
         private XRLabel labelGroupTotal5;
         /// <summary>
-        /// The amount labels here use the RecordNumber function with Running set to Report. Their
+        /// The amount labels here use the Sum function with Running set to Report. Their
         /// text must be read with that in mind.
         /// </summary>
         private ReportFooterBand ReportFooter;
@@ -1479,7 +1479,7 @@ namespace FenraTo.Web.Reports
             this.labelReportTotal9.StylePriority.UseFont = false;
             this.labelReportTotal9.StylePriority.UseTextAlignment = false;
             reportTotalSummary9.FormatString = "{0}";
-            reportTotalSummary9.Func = SummaryFunc.RecordNumber;
+            reportTotalSummary9.Func = SummaryFunc.Sum;
             reportTotalSummary9.IgnoreNullValues = true;
             reportTotalSummary9.Running = SummaryRunning.Report;
             this.labelReportTotal9.Summary = reportTotalSummary9;
@@ -1501,7 +1501,7 @@ namespace FenraTo.Web.Reports
             this.labelReportTotal8.StylePriority.UseFont = false;
             this.labelReportTotal8.StylePriority.UseTextAlignment = false;
             reportTotalSummary8.FormatString = "{0}";
-            reportTotalSummary8.Func = SummaryFunc.RecordNumber;
+            reportTotalSummary8.Func = SummaryFunc.Sum;
             reportTotalSummary8.IgnoreNullValues = true;
             reportTotalSummary8.Running = SummaryRunning.Report;
             this.labelReportTotal8.Summary = reportTotalSummary8;
@@ -1523,7 +1523,7 @@ namespace FenraTo.Web.Reports
             this.labelReportTotal7.StylePriority.UseFont = false;
             this.labelReportTotal7.StylePriority.UseTextAlignment = false;
             reportTotalSummary7.FormatString = "{0}";
-            reportTotalSummary7.Func = SummaryFunc.RecordNumber;
+            reportTotalSummary7.Func = SummaryFunc.Sum;
             reportTotalSummary7.IgnoreNullValues = true;
             reportTotalSummary7.Running = SummaryRunning.Report;
             this.labelReportTotal7.Summary = reportTotalSummary7;
@@ -1545,7 +1545,7 @@ namespace FenraTo.Web.Reports
             this.labelReportTotal6.StylePriority.UseFont = false;
             this.labelReportTotal6.StylePriority.UseTextAlignment = false;
             reportTotalSummary6.FormatString = "{0}";
-            reportTotalSummary6.Func = SummaryFunc.RecordNumber;
+            reportTotalSummary6.Func = SummaryFunc.Sum;
             reportTotalSummary6.IgnoreNullValues = true;
             reportTotalSummary6.Running = SummaryRunning.Report;
             this.labelReportTotal6.Summary = reportTotalSummary6;
@@ -1567,7 +1567,7 @@ namespace FenraTo.Web.Reports
             this.labelReportTotal5.StylePriority.UseFont = false;
             this.labelReportTotal5.StylePriority.UseTextAlignment = false;
             reportTotalSummary5.FormatString = "{0}";
-            reportTotalSummary5.Func = SummaryFunc.RecordNumber;
+            reportTotalSummary5.Func = SummaryFunc.Sum;
             reportTotalSummary5.IgnoreNullValues = true;
             reportTotalSummary5.Running = SummaryRunning.Report;
             this.labelReportTotal5.Summary = reportTotalSummary5;
@@ -1589,7 +1589,7 @@ namespace FenraTo.Web.Reports
             this.labelReportTotal4.StylePriority.UseFont = false;
             this.labelReportTotal4.StylePriority.UseTextAlignment = false;
             reportTotalSummary4.FormatString = "{0}";
-            reportTotalSummary4.Func = SummaryFunc.RecordNumber;
+            reportTotalSummary4.Func = SummaryFunc.Sum;
             reportTotalSummary4.IgnoreNullValues = true;
             reportTotalSummary4.Running = SummaryRunning.Report;
             this.labelReportTotal4.Summary = reportTotalSummary4;
