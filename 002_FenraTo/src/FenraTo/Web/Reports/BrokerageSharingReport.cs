@@ -581,7 +581,7 @@ namespace FenraTo.Web.Reports
             this.runDateInfo.LocationFloat = new DevExpress.Utils.PointFloat(87.08334F, 0F);
             this.runDateInfo.Name = "runDateInfo";
             this.runDateInfo.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.runDateInfo.PageInfo = DevExpress.XtraPrinting.PageInfo.NumberOfTotal;
+            this.runDateInfo.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
             this.runDateInfo.SizeF = new System.Drawing.SizeF(67.70833F, 20F);
             this.runDateInfo.StylePriority.UseFont = false;
             this.runDateInfo.StylePriority.UseTextAlignment = false;
