@@ -754,7 +754,7 @@ namespace FenraTo.Web.Reports {
             // 
             lblOtherReportHeader.BackColor = System.Drawing.Color.Transparent;
             lblOtherReportHeader.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(SubReportHeader, "Text", "")});
+            new DevExpress.XtraReports.UI.XRBinding(ReportHeader, "Text", "")});
             lblOtherReportHeader.Font = new System.Drawing.Font("Calibri", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             lblOtherReportHeader.ForeColor = System.Drawing.Color.Black;
             lblOtherReportHeader.LocationFloat = new DevExpress.Utils.PointFloat(3.999996F, 51.49999F);
