@@ -29,10 +29,10 @@ namespace FenraTo.Web.Reports
                 xrPictureBox1.Image = System.Drawing.Image.FromStream(logo);
                 xrPictureBox1.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
             }
-            // The address text is split on line breaks and lines 5 to 7 are used; fewer than eight
-            // lines throws an index error, since the length check only rules out an empty array.
+            // The address text is split on line breaks and lines 5 to 7 are used; with fewer than
+            // eight lines the company name and address are left unset.
             string[] spArr = centraladdress.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
-            if (spArr.Length > 0)
+            if (spArr.Length > 7)
             {
                 if (CurrentUser.FirmNumber == "ZEN")
                 {
@@ -162,9 +162,9 @@ namespace FenraTo.Web.Reports
         private void xrPayee_BeforePrint(object sender, CancelEventArgs e)
         {
             // For ZEN the row's cheque payee is appended after the fixed payee text on each print,
-            // so the combined text keeps growing if the control is not reset between rows.
+            // which is rebuilt from the payee parameter for every row.
             if (CurrentUser.FirmNumber == "ZEN")
-                xrPayee.Text = xrPayee.Text.Trim() + " to " + Convert.ToString(GetCurrentColumnValue("cCheqPayee"));
+                xrPayee.Text = ("* " + lblPayeeV.Value.ToString()).Trim() + " to " + Convert.ToString(GetCurrentColumnValue("cCheqPayee"));
             CultureInfo cultureInfo = new System.Globalization.CultureInfo("en-US", false);
             TextInfo textInfo = cultureInfo.TextInfo;
             xrPayee.Width = 415;
