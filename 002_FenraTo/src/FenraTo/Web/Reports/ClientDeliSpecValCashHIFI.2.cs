@@ -57,11 +57,11 @@ namespace FenraTo.Web.Reports
                 if (lstDeliClient != null && lstDeliClient.Count > 0)
                 {
                     // Only the first row matching the account code is read, so if several rows
-                    // share the same OWNCODE, the rest are ignored. Note the cross-over: the
-                    // NOPENDRCR column goes into nDRDrCrAmt, and NDRCRAMOUNT goes into
+                    // share the same OWNCODE, the rest are ignored. The
+                    // NOPENDRCR column goes into nDRDrCrAmt, and NOPENDWT goes into
                     // nOpeJobbingWt.
                     nDRDrCrAmt = Convert.ToDouble(lstDeliClient[0].NOPENDRCR);
-                    nOpeJobbingWt = Convert.ToDouble(lstDeliClient[0].NDRCRAMOUNT);
+                    nOpeJobbingWt = Convert.ToDouble(lstDeliClient[0].NOPENDWT);
                 }
             }
         }
