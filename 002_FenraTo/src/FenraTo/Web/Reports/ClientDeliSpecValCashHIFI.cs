@@ -156,6 +156,8 @@ namespace FenraTo.Web.Reports
 		{
 			DataTable dt = new DataTable();
 			DataTable dtReport1 = new DataTable();
+			JBG = 0.0; JB = 0.0;
+			lstHP.Clear(); lstJBC.Clear();
 			string imagepath = HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
 			// A blank logo path keeps the image set at design time.
 			if (!string.IsNullOrWhiteSpace(imagepath)) logoBox.ImageUrl = imagepath;
@@ -199,8 +201,8 @@ namespace FenraTo.Web.Reports
 			string _CROCODE = lblCROCODE.Text;
 			string _CRONAME = lblCRONAME.Text;
 
-			// JBG is a running total across every row printed since the report was created, and
-			// nothing here resets it, so it keeps growing while rows are printed. Blank text
+			// JBG is a running total across every row printed since the data was last loaded, where
+			// it is reset, so it keeps growing while rows are printed. Blank text
 			// counts as 0. For 1,200.50 then 300.25, lblTural shows "1,500.75 cr".
 			JBG += (!string.IsNullOrEmpty(lblNDSalesValue1.Text)) ? Convert.ToDouble(Convert.ToDouble(lblNDSalesValue1.Text)) : 0.00;
 			lblTural.Text = string.Format("{0:#,0.00}", JBG) + " cr";
