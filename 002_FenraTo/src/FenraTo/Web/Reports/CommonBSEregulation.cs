@@ -95,7 +95,7 @@ namespace FenraTo.Web.Reports
 
             xrPictureCompanyLogo.Image = byteArrayToImage(CompanyLogo);
 
-            xrPictureSignLogo.Image = byteArrayToImage(CompanyLogo);
+            xrPictureSignLogo.Image = byteArrayToImage(SignLogo);
         }
         /// <summary>
         /// Returns null for a null array, which leaves the picture box empty. The stream stays open
