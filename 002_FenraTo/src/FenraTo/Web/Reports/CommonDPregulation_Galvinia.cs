@@ -202,7 +202,8 @@ namespace FenraTo.Web.Reports
                 value = value.Trim();
                 // Keeps the first two and the last two characters and stars the rest. Example:
                 // "ABCDE1234F" (10 characters) prints as "AB" + six asterisks + "4F".
-                clientPanLabel.Text = value.Substring(0, 2) + new string('*', value.Length - 4) + value.Substring(value.Length - 2, 2);
+                if (value.Length >= 4)
+                    clientPanLabel.Text = value.Substring(0, 2) + new string('*', value.Length - 4) + value.Substring(value.Length - 2, 2);
             }
         }
         private void branchAddressCell_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)

@@ -164,7 +164,8 @@ namespace FenraTo.Web.Reports
             if (!string.IsNullOrWhiteSpace(lcPanNo))
             {
                 lcPanNo = lcPanNo.Trim();
-                xrLblPanClient.Text = lcPanNo.Substring(0, 2) + new string('*', lcPanNo.Length - 4) + lcPanNo.Substring(lcPanNo.Length - 2, 2);
+                if (lcPanNo.Length >= 4)
+                    xrLblPanClient.Text = lcPanNo.Substring(0, 2) + new string('*', lcPanNo.Length - 4) + lcPanNo.Substring(lcPanNo.Length - 2, 2);
             }
         }
         private void xrEmail_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)

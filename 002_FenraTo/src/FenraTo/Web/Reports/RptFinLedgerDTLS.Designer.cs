@@ -187,7 +187,8 @@ namespace FenraTo.Web.Reports {
 			string footerText = ctxtFooterLine14.Text;
 			if (!string.IsNullOrWhiteSpace(footerText)) {
 				footerText = footerText.Trim();
-				ctxtFooterLine14.Text = footerText.Substring(0, 2) + new string('*', footerText.Length - 4) + footerText.Substring(footerText.Length - 2, 2);
+				if (footerText.Length >= 4)
+					ctxtFooterLine14.Text = footerText.Substring(0, 2) + new string('*', footerText.Length - 4) + footerText.Substring(footerText.Length - 2, 2);
 			}
 		}
 

@@ -203,13 +203,13 @@ namespace FenraTo.Web.Reports
 
             // Masking keeps the first two and last two characters. For example, "1234567890123456"
             // (16 characters) becomes "12" + 12 asterisks + "56". Substring needs at least four
-            // characters; a shorter non-blank ID throws.
+            // characters, so a shorter ID is left as it is.
             string lcBenId = xrLabel108.Text;
-            if (!string.IsNullOrWhiteSpace(lcBenId))
+            if (!string.IsNullOrWhiteSpace(lcBenId) && lcBenId.Length >= 4)
                 xrLabel108.Text = lcBenId.Substring(0, 2) + new string('*', lcBenId.Length - 4) + lcBenId.Substring(lcBenId.Length - 2, 2);
 
             lcBenId = xrLabel111.Text;
-            if (!string.IsNullOrWhiteSpace(lcBenId))
+            if (!string.IsNullOrWhiteSpace(lcBenId) && lcBenId.Length >= 4)
                 xrLabel111.Text = lcBenId.Substring(0, 2) + new string('*', lcBenId.Length - 4) + lcBenId.Substring(lcBenId.Length - 2, 2);
 
             // The DP ID line is set only when act_mst carries a dpid column, and it is read from

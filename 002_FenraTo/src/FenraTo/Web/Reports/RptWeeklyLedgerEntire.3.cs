@@ -269,8 +269,9 @@ namespace FenraTo.Web.Reports {
                 var number = xrLabel108.Text.Trim();
 
                 // Keeps two characters at each end and stars the middle. For example, "ABCDE1234F"
-                // gives "AB******4F". The trimmed text must be at least four characters long.
-                xrLabel108.Text = number.Substring(0, 2) + new string('*', number.Length - 4) + number.Substring(number.Length - 2, 2);
+                // gives "AB******4F". A trimmed text shorter than four characters is left as it is.
+                if (number.Length >= 4)
+                    xrLabel108.Text = number.Substring(0, 2) + new string('*', number.Length - 4) + number.Substring(number.Length - 2, 2);
             }
 
         }
@@ -280,7 +281,8 @@ namespace FenraTo.Web.Reports {
             {
                 var number = xrLabel111.Text.Trim();
 
-                xrLabel111.Text = number.Substring(0, 2) + new string('*', number.Length - 4) + number.Substring(number.Length - 2, 2);
+                if (number.Length >= 4)
+                    xrLabel111.Text = number.Substring(0, 2) + new string('*', number.Length - 4) + number.Substring(number.Length - 2, 2);
             }
         }
 

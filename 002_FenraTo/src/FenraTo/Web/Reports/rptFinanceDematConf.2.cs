@@ -389,7 +389,8 @@ namespace FenraTo.Web.Reports
             {
                 lcStrMiddle = txtClientPANNO.Text.Trim();
 
-                xrLabel552.Text = lcStrMiddle.Substring(0, 2) + new string('*', lcStrMiddle.Length - 4) + lcStrMiddle.Substring(lcStrMiddle.Length - 2, 2);
+                if (lcStrMiddle.Length >= 4)
+                    xrLabel552.Text = lcStrMiddle.Substring(0, 2) + new string('*', lcStrMiddle.Length - 4) + lcStrMiddle.Substring(lcStrMiddle.Length - 2, 2);
             }
         }
 

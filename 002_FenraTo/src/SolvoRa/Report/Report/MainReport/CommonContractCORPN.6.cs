@@ -153,7 +153,8 @@ namespace SolvoRa.Report.Report.MainReport
             // The ID keeps its first two and last two characters, and everything between is
             // replaced by '*'. For example, "A123456789" becomes "A1******89".
             custId = custId.Trim(); 
-            ((DevExpress.XtraReports.UI.XRControl)cell_CBSInfoCustId).Text = custId.Substring(0, 2) + new string('*', custId.Length - 4) + custId.Substring(custId.Length - 2, 2); 
+            if (custId.Length >= 4)
+              ((DevExpress.XtraReports.UI.XRControl)cell_CBSInfoCustId).Text = custId.Substring(0, 2) + new string('*', custId.Length - 4) + custId.Substring(custId.Length - 2, 2); 
           } 
         } 
 

@@ -162,7 +162,8 @@ namespace SolvoRa.Report.Report.MainReport
                 pan = pan.Trim();
                 // Keeps the first two and last two characters, e.g. "ABCDE12345" becomes
                 // "AB******45".
-                xrLabel28.Text = pan.Substring(0, 2) + new string('*', pan.Length - 4) + pan.Substring(pan.Length - 2, 2);
+                if (pan.Length >= 4)
+                    xrLabel28.Text = pan.Substring(0, 2) + new string('*', pan.Length - 4) + pan.Substring(pan.Length - 2, 2);
             }
         }
 
