@@ -16,7 +16,7 @@ namespace FenraTo.Web.Reports
     {
         /// <summary>
         /// Runs before the report prints: loads the data set when needed, fills the header fields,
-        /// links the tables and sets grouping and filtering. Any exception is swallowed, so a
+        /// links the tables and sets grouping and filtering. Any exception is logged, so a
         /// failure leaves the report with whatever was set before the throw.
         /// </summary>
         private void ConsolidatedContract_BeforePrint(object sender, EventArgs e)
@@ -184,7 +184,7 @@ namespace FenraTo.Web.Reports
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex) { System.Diagnostics.Trace.TraceError(ex.ToString()); }
         }
 
         /// <summary>
