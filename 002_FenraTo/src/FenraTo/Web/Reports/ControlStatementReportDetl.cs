@@ -205,7 +205,7 @@ namespace FenraTo.Web.Reports
             // The handlers below compare against this exact string to choose the two-decimal
             // format, so the literal must stay identical here and in each handler. The other value
             // is a composite "{0:...}" pattern that no handler compares against.
-            lcIgnoreDecimal = AppUser.IgnoreDecimal == true ? "#,##0.00;(#,##0.00)" : "{0:#,##0}";
+            lcIgnoreDecimal = AppUser.IgnoreDecimal == true ? "{0:#,##0}" : "#,##0.00;(#,##0.00)";
         }
 
         #region Event Handler
@@ -296,13 +296,13 @@ namespace FenraTo.Web.Reports
                 {
                     // The second section of the pattern prints negatives in brackets, e.g. -1234.5
                     // shows as "(1,234.50)".
-                    xruGray.Text = string.Format("{0:#,##0.00;(#,##0.00)}", lnSecondExch);//Use format To Represent numbers in report
+                    xruGray.Text = string.Format("{0:#,##0.00;(#,##0.00)}", lnFirstExch);//Use format To Represent numbers in report
                 }
                 else
                 {
                     // Without decimals the value is rounded, and negatives keep a leading minus
                     // sign, e.g. -1234.5 shows as "-1,235".
-                    xruGray.Text = string.Format("{0:#,##0}", lnSecondExch);
+                    xruGray.Text = string.Format("{0:#,##0}", lnFirstExch);
                 }
             }
         }
