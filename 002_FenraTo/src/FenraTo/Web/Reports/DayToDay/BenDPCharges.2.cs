@@ -32,6 +32,7 @@ namespace FenraTo.Web.Reports.DayToDay
             string modifiedDeptCode;
 
             modifiedDeptCode = sousudoku.Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(150644), "");
+            if (modifiedDeptCode.IndexOf('.') < 0) modifiedDeptCode += ".00";
 
 
             //pad with 0
@@ -159,7 +160,7 @@ namespace FenraTo.Web.Reports.DayToDay
         }
         private void Detail_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            ca8cc3f12926fac2372d3c6b7cde05c3b.Text += string.Empty;
+            ca8cc3f12926fac2372d3c6b7cde05c3b.Text = string.Empty;
             ca8cc3f12926fac2372d3c6b7cde05c3b.Text += A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(585872) + c9fce3b0ba2b377250cacb9ed31b88aa0.Value.ToString().Trim();
         }
         private void GroupHeader3_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
