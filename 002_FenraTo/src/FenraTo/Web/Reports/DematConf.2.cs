@@ -209,7 +209,7 @@ namespace FenraTo.Web.Reports
         }
         private void cb9b5d39cef30418a1944665a9944b818(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (this.Parameters[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(378528)].ToString().Trim() != string.Empty)
+            if (System.Convert.ToString(this.Parameters[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(378528)].Value).Trim() != string.Empty)
             {
                 // Otherwise ctxtExchange keeps its designed text.
                 ctxtExchange.Text = this.Parameters[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(378528)].Value.ToString().Trim();
