@@ -660,7 +660,7 @@ namespace FenraTo.Web.Reports {
             this.label11.StylePriority.UseBorderColor = false;
             this.label11.StylePriority.UseForeColor = false;
             this.label11.StylePriority.UsePadding = false;
-            this.label11.Text = "Client";
+            this.label11.Text = "EffDate";
             this.label11.Weight = 0.3706999130187247D;
             this.label11.WordWrap = false;
             // 
@@ -675,7 +675,7 @@ namespace FenraTo.Web.Reports {
             this.label12.StylePriority.UseBorderColor = false;
             this.label12.StylePriority.UseForeColor = false;
             this.label12.StylePriority.UsePadding = false;
-            this.label12.Text = "EffDate";
+            this.label12.Text = "Client";
             this.label12.Weight = 0.8616149118287104D;
             this.label12.WordWrap = false;
             // 
