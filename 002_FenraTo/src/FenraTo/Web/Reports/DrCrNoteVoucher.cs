@@ -344,7 +344,8 @@ namespace FenraTo.Web.Reports
                 {
                     txtPrevTax.Text = "-";
                     lblTaxHead.Text = "Penalty Amount";
-                    // Bindings are added, not replaced, on each row that takes this branch.
+                    // Bindings are replaced on each row that takes this branch.
+                    txtTax.DataBindings.Clear();
                     txtTax.DataBindings.AddRange(
                          new DevExpress.XtraReports.UI.XRBinding[] {
                                 new DevExpress.XtraReports.UI.XRBinding("Text", null, "taxpenaltybalancecramt", "{0:0.00}")});
@@ -353,6 +354,7 @@ namespace FenraTo.Web.Reports
                 {
                     txtPrevTax.Text = "-";
                     lblTaxHead.Text = "Tax Amount";
+                    txtTax.DataBindings.Clear();
                     txtTax.DataBindings.AddRange(
                           new DevExpress.XtraReports.UI.XRBinding[] {
                                 new DevExpress.XtraReports.UI.XRBinding("Text", null, "taxbalancecramt", "{0:0.00}")});
