@@ -485,7 +485,7 @@ namespace FenraTo.Web.Reports
             this.pageInfoPage.LocationFloat = new DevExpress.Utils.PointFloat(74.08006F, 6.67572E-06F);
             this.pageInfoPage.Name = "pageInfoPage";
             this.pageInfoPage.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 1, 100F);
-            this.pageInfoPage.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
+            this.pageInfoPage.PageInfo = DevExpress.XtraPrinting.PageInfo.Number;
             this.pageInfoPage.SizeF = new System.Drawing.SizeF(167.71F, 18F);
             this.pageInfoPage.StylePriority.UseBackColor = false;
             this.pageInfoPage.StylePriority.UseFont = false;
