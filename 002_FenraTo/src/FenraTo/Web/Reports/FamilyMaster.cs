@@ -238,11 +238,11 @@ namespace FenraTo.Web.Reports {
         private static string GetDataXmlFilePath(string sFileName)
         {
             string sBase = BLL.bllBase.getDownloadPath("", false) ?? string.Empty;
-            // The root is built from the folder part of sBase plus "_" so that it works whether or
+            // The root is built from the folder part of sBase joined with "_" so that it works whether or
             // not the download path ends in a separator, and it always ends in exactly one
             // separator. For example, "C:\dl\" and "C:\dl" both give "C:\dl\". The trailing
             // separator keeps a sibling such as "C:\dl2\x.xml" from matching the prefix.
-            string sRoot = Path.GetDirectoryName(Path.GetFullPath(sBase + "_")).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            string sRoot = Path.GetDirectoryName(Path.GetFullPath(Path.Combine(sBase, "_"))).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
             // GetFullPath collapses ".." segments before the check. For example, "..\x.xml" under
             // "C:\dl\" resolves to "C:\x.xml" and is rejected. A null name adds nothing to the
             // string, so the result is the folder itself.
