@@ -222,12 +222,9 @@ namespace FenraTo.Web.Reports
                     rptLogo.CreateDocument();
                     Pages.Insert(FrontPageBreak[iRcd] + iRcd - 1, rptLogo.Pages.First);
                 }
-                // Builds the logo document when the loop inserted nothing, so the Pages.First
-                // check below has pages to look at.
-                if (TotalPage == 0)
-                {
-                    rptLogo.CreateDocument();
-                }
+                // Builds the logo document again after the loop, so the Pages.First check below
+                // has a page that has not been inserted yet.
+                rptLogo.CreateDocument();
                 // Length - 2 + 1 is the last entry. Its insert position adds Length - 2 for the
                 // pages the loop already inserted. With [0, 3, 6, 9] that is 9 + 2 = 11.
                 if (FrontPageBreak[FrontPageBreak.Length - 2 + 1] > 0)
