@@ -41,7 +41,7 @@ namespace FenraTo.Web.Reports
                 // trimming.
                 if (c982dd288d4a02ab6752b4ea29248a1a8 == "0.00")
                 {
-                    double value = Math.Round(Convert.ToDouble("0.00" + this.c6c5267c52db22ddfa8b9dbe4546edac3.Text.ToString()), 2);
+                    double value = Math.Round(Convert.ToDouble(this.c6c5267c52db22ddfa8b9dbe4546edac3.Text.ToString()), 2);
                     this.c6c5267c52db22ddfa8b9dbe4546edac3.Text = string.Format("{0}", value);
                 }
             }
@@ -56,7 +56,7 @@ namespace FenraTo.Web.Reports
                 c982dd288d4a02ab6752b4ea29248a1a8 = this.c264028115bd34f4b3c6d3704e5a0fdbf.Text.Trim();
                 if (c982dd288d4a02ab6752b4ea29248a1a8 == "0.00")
                 {
-                    double value = Math.Round(Convert.ToDouble("0.00" + this.cca376c8a6c99dd1eb0896030e21f0642.Text.ToString()), 2);
+                    double value = Math.Round(Convert.ToDouble(this.cca376c8a6c99dd1eb0896030e21f0642.Text.ToString()), 2);
                     this.cca376c8a6c99dd1eb0896030e21f0642.Text = string.Format("{0}", value);
                 }
             }
