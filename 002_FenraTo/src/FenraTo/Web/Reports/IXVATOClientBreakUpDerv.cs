@@ -364,8 +364,8 @@ namespace FenraTo.Web.Reports
                 xrTableCell7.Text = xrTableCell8.Text.Trim() == "" ? string.Empty : xrTableCell8.Text;
             }
 
-            xrTableCell7.Text = (xrTableCell7.Text.Trim() == "" ? string.Empty : xrTableCell7.Text)
-                                + Convert.ToDouble(xrTableCell33.Text.Trim() == string.Empty ? "" + xrTableCell33.Text : xrTableCell33.Text).ToString();
+            double lnExtra = Convert.ToDouble(xrTableCell33.Text.Trim() == string.Empty ? "" + xrTableCell33.Text : xrTableCell33.Text);
+            xrTableCell7.Text = (xrTableCell7.Text.Trim() == "" ? lnExtra : Convert.ToDouble(xrTableCell7.Text) + lnExtra).ToString();
 
             double lnAmount = Convert.ToDouble(xrTableCell7.Text.Trim() == string.Empty ? "" + xrTableCell7.Text : xrTableCell7.Text);
             // The total builds up in print order, so it stays correct only if the reset handler
