@@ -329,15 +329,15 @@ namespace FenraTo.Web.Reports
             #region Add 2 extra fields in exception ,if all fields are valid
             //if entire 3 fields valuea avalable , then service tax is showing in cgst/servicetax fields , so service value goes down 
             //below s stamp duty and one field will be free , so add servuctax in that free field too
-            if (securitytaxvalue != 0 && servicetaxvalue != 0 && stampdutyvalue != 0 && securitytaxvalue > servicetaxvalue)
+            if (stampdutyvalue != 0 && securitytaxvalue > servicetaxvalue)
                 table.Rows.Add(CreateRow(@"CGST", stampdutyvalue.ToString(), string.Format("{0:#,#.00}", cgst), "2"));
 
             // if securityvalue is greater than service tax , then last onw is have values , so replace last value with servie tax
-            if (securitytaxvalue != 0 && servicetaxvalue != 0 && stampdutyvalue != 0 && securitytaxvalue < servicetaxvalue)
+            if (stampdutyvalue != 0 && securitytaxvalue <= servicetaxvalue)
             {
                 // The CGST amount is the stamp duty value. Its column pair is chosen by comparing
-                // the transaction tax with the SGST value. When the two are equal, neither
-                // three-charge branch adds a row.
+                // the transaction tax with the SGST value; when the two are equal it takes
+                // the "18.00" pair.
                 table.Rows.Add(CreateRow(@"CGST", stampdutyvalue == 0 ? "" : stampdutyvalue.ToString(), string.Format("{0:#,#.00}", cgst), "18.00"));
             }
             else if (cgst != 0 && stampdutyvalue == 0)

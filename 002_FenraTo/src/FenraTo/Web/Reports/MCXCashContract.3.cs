@@ -23,10 +23,14 @@ namespace FenraTo.Web.Reports
 			try
 			{				
 				c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0;				
-				// A zero flag hides the band and skips the rebuild, so any table from an earlier
-				// pass stays in the band.
+				// A zero flag hides the band and skips the rebuild, removing any table from an
+				// earlier pass.
 				if (c9742623b7e8b45683b6bd5a7f0a76d31.Text.Trim() == GlobalDefinationTable.ZeroString)
+				{
+					while (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count > 0)
+						c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
 				    return;
+				}
 				// Clears the table added on an earlier print pass so tables do not pile up; only
 				// counts of one to three are handled, and a larger count is left in place.
 				if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 1)
@@ -119,15 +123,14 @@ namespace FenraTo.Web.Reports
 			{
 				int indx=table.Rows.Add(rows("Stamp Duty", CCash_DChargesTotalGst.ToString(), String.Format("{0}", DChargesTotalSGst), "OtherGST"));
 			}
-			// The third row appears here only when all three amounts are non-zero, and it takes
-			// the SGST columns when the first amount is larger; on a tie neither this nor the next
-			// check adds it.
-			if (CCash_IxvatoReceiptSebiAmt != 0 && CCash_DChargesTotalGst != 0 && CCash_SebiTurnOverChargesGst != 0 && CCash_IxvatoReceiptSebiAmt > CCash_DChargesTotalGst)
+			// The third row appears here when its amount is non-zero, and it takes the SGST
+			// columns when the first amount is larger.
+			if (CCash_SebiTurnOverChargesGst != 0 && CCash_IxvatoReceiptSebiAmt > CCash_DChargesTotalGst)
 				table.Rows.Add(rows("SEBI Fees", CCash_SebiTurnOverChargesGst.ToString(), String.Format("{0}", SebiTurnOverChargesSGst), "SGST"));
-			// When the stamp duty amount is larger the row goes to the other tax columns; the else
+			// When the stamp duty amount is larger or equal the row goes to the other tax columns; the else
 			// branch only runs when this check fails, so a row with only a tax value can appear
 			// even if the line above already added one.
-			if (CCash_IxvatoReceiptSebiAmt != 0 && CCash_DChargesTotalGst != 0 && CCash_SebiTurnOverChargesGst != 0 && CCash_IxvatoReceiptSebiAmt < CCash_DChargesTotalGst)
+			if (CCash_SebiTurnOverChargesGst != 0 && CCash_IxvatoReceiptSebiAmt <= CCash_DChargesTotalGst)
 			{
 				table.Rows.Add(rows("SEBI Fees", CCash_SebiTurnOverChargesGst.ToString(), String.Format("{0}", SebiTurnOverChargesSGst), "OtherGST"));
 			}

@@ -253,12 +253,11 @@ namespace FenraTo.Web.Reports {
             if (MCXOilPlTotal != 0)
                 xrTable.Rows.Add(ReportXRRowMCX("MCX OIL PLUS", MCXOilPlTotal.ToString(), string.Format("{0:#,##0.00}", mcxOilplT), "CC", string.Format("{0:#,##0.00}", 0)));
 
-            // Copper appears only when gold, oil plus and copper are all non-zero and gold is not
-            // equal to oil plus. It also appears on its own when copper has an amount but no
-            // quantity.
-            if (MCXGoldTotal != 0 && MCXOilPlTotal != 0 && MCXCopperTotal != 0 && MCXGoldTotal > MCXOilPlTotal)
+            // Copper appears when its quantity is non-zero. It also appears on its own when
+            // copper has an amount but no quantity.
+            if (MCXCopperTotal != 0 && MCXGoldTotal > MCXOilPlTotal)
                 xrTable.Rows.Add(ReportXRRowMCX("MCX COPPER", MCXCopperTotal.ToString(), string.Format("{0:#,##0.00}", mcxCopperT), "CC", string.Format("{0:#,##0.00}", 0)));
-            if (MCXGoldTotal != 0 && MCXOilPlTotal != 0 && MCXCopperTotal != 0 && MCXGoldTotal < MCXOilPlTotal) {
+            if (MCXCopperTotal != 0 && MCXGoldTotal <= MCXOilPlTotal) {
                 xrTable.Rows.Add(ReportXRRowMCX("MCX COPPER", MCXCopperTotal == 0 ? "" : MCXCopperTotal.ToString(), string.Format("{0:#,##0.00}", mcxCopperT), "CC", string.Format("{0:#,##0.00}", 0)));
             }
             else {

@@ -120,13 +120,12 @@ namespace FenraTo.Web.Reports {
             if (bookContQty_1 != 0) xTable.Rows.Add(CreateRow("Bid Price", bookContQty_1.ToString(), (string.Format("{0:#,##,##,##,##,##,##,##0.00}", bookRate_1)), "CALL"));
             if (bookContQty_2 != 0) xTable.Rows.Add(CreateRow("Offer Price", bookContQty_2.ToString(), (string.Format("{0:#,##,##,##,##,##,##,##0.00}", bookRate_2)), "PUT"));
             // The third lot follows the larger side. It goes under CALL when the bid quantity is
-            // greater, and under PUT when the offer quantity is greater. With equal bid and offer
-            // quantities and a non-zero third quantity, no third row is added.
-            if (bookContQty_1 != 0 && bookContQty_2 != 0 && bookContQty_3 != 0 && (bookContQty_1 > bookContQty_2)) {
+            // greater, and under PUT when the offer quantity is greater or equal.
+            if (bookContQty_3 != 0 && (bookContQty_1 > bookContQty_2)) {
                 int res = xTable.Rows.Add(CreateRow("", bookContQty_3.ToString(), (string.Format("{0:#,##,##,##,##,##,##,##0.00}", bookRate_3)), "CALL"));
             }
 
-            if (bookContQty_1 != 0 && bookContQty_2 != 0 && bookContQty_3 != 0 && (bookContQty_1 < bookContQty_2)) {
+            if (bookContQty_3 != 0 && (bookContQty_1 <= bookContQty_2)) {
                 int res = xTable.Rows.Add(CreateRow("", (bookContQty_3 == 0 ? "" : bookContQty_3.ToString()), (string.Format("{0:#,##,##,##,##,##,##,##0.00}", bookRate_3)), "PUT"));
             } else if (bookRate_3 != 0 && bookContQty_3 == 0) {
                 int res = xTable.Rows.Add(CreateRow("", (bookContQty_3 == 0 ? "" : bookContQty_3.ToString()), (string.Format("{0:#,##,##,##,##,##,##,##0.00}", bookRate_3)), (bookContQty_1 > bookContQty_2 ? "CALL" : "PUT")));

@@ -140,15 +140,15 @@ namespace FenraTo.Web.Reports
             {
                 table3.Rows.Add(this.CreateRow(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(472975), sellQuantity.ToString(), string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(174834), sellAmount), A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(254574)));
             }
-            // The net row appears only when both sides traded and the net is nonzero. It uses the
+            // The net row appears when the net is nonzero. It uses the
             // same side code as the sell row, so it always fills the second quantity column.
-            if (buyQuantity != 0.0 && sellQuantity != 0.0 && netQuantity != 0.0 && buyQuantity > sellQuantity)
+            if (netQuantity != 0.0 && buyQuantity > sellQuantity)
             {
                 table3.Rows.Add(this.CreateRow(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(472884), netQuantity.ToString(), string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(174834), netAmount), A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(254574)));
             }
             // This is not part of an else chain with the check above. Its else branch runs
-            // whenever buy is not below sell, including when buy exceeds sell.
-            if (buyQuantity != 0.0 && sellQuantity != 0.0 && netQuantity != 0.0 && buyQuantity < sellQuantity)
+            // whenever the net is zero or buy exceeds sell.
+            if (netQuantity != 0.0 && buyQuantity <= sellQuantity)
             {
                 table3.Rows.Add(this.CreateRow(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(472884), netQuantity == 0.0 ? "" : netQuantity.ToString(), string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(174834), netAmount), A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(254574)));
             }

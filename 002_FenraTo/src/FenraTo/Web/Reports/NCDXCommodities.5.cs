@@ -48,7 +48,7 @@ namespace FenraTo.Web.Reports
             if (TotalSell != 0)
                 table.Rows.Add(TableRow("累计卖出", TotalSell.ToString(), SellPrice.ToString(), "TotalSell"));
 
-            if (TotalBuy != 0 && TotalSell != 0 && Quantity != 0)
+            if (Quantity != 0)
             {
                 // The holding row goes under the buy or sell column by comparing prices, not
                 // quantities. Its quantity is always shown as an absolute value.
@@ -56,9 +56,9 @@ namespace FenraTo.Web.Reports
                     table.Rows.Add(TableRow("累计持仓", Math.Abs(Quantity).ToString(), string.Format("{0}", Profit.ToString()), BuyPrice > SellPrice ? "TotalBuy" : "TotalSell"));
             }
 
-            // When TotalBuy equals TotalSell, neither holding branch runs. The else branch below
-            // is reached only in that case or when any total is zero.
-            if (TotalBuy != 0 && TotalSell != 0 && Quantity != 0 && TotalBuy < TotalSell)
+            // When TotalBuy equals TotalSell, the second holding branch runs. The else branch
+            // below is reached only when Quantity is zero or TotalBuy is larger.
+            if (Quantity != 0 && TotalBuy <= TotalSell)
             {
                 table.Rows.Add(
                     TableRow("累计持仓", Quantity != 0 ? Math.Abs(Quantity).ToString() : "",
@@ -155,6 +155,8 @@ namespace FenraTo.Web.Reports
                 c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0;
                 if (c2494718b98fa97955ad776a2e84b2efb.Text.Trim() == "0")//买入记录为
                 {
+                    while (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count > 0)
+                        c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
                     return;
                 }
 

@@ -110,12 +110,11 @@ namespace FenraTo.Web.Reports{
 			if(onReceipt!=0)
 			table.Rows.Add(CreateRow("On receipt of balance equipment at site (40 %)", onReceipt.ToString(), string.Format("{0:#,##0.00}",receiptAmount), "Cr"));
 			// The installation row is Dr when advance is greater than receipt and Cr when it is
-			// less. When advance equals receipt and all three are nonzero, no installation row is
-			// added.
-			if( advance!=0 && onReceipt!=0 && onInstallation!=0  &&advance> onReceipt)
+			// less or equal.
+			if( onInstallation!=0  &&advance> onReceipt)
 				table.Rows.Add(CreateRow("On successful installation and acceptance (10%)", onInstallation.ToString(), string.Format("{0:#,##0.00}",installationAmount), "Dr"));
 		
-			if(advance!=0 && onReceipt!=0 && onInstallation!=0 && advance< onReceipt)
+			if(onInstallation!=0 && advance<= onReceipt)
 			{
 			table.Rows.Add(CreateRow("On successful installation and acceptance (10%)", onInstallation==0?"":onInstallation.ToString(), string.Format("{0:#,##0.00}",installationAmount), "Cr"));
 			}

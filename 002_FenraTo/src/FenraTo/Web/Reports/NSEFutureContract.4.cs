@@ -278,11 +278,11 @@ namespace FenraTo.Web.Reports
                 int n5 = xrTableGen.Rows.Add(Setdetailstype("Nse Idx Fut OB", nseIOFutTotal.ToString(), string.Format("{0:#,##0}", nseOBOptTotal), OpeningColumn, string.Format("{0:#,##0}", 0)));
             }
 
-            // The OB row prints only when both future totals are non-zero and differ. When they
-            // are equal, the else branch below handles it.
-            if (nseIPFutTotal != 0 && nseIOFutTotal != 0 && nseITOptTotal != 0 && nseIPFutTotal > nseIOFutTotal)
+            // The OB row prints when its total is non-zero; otherwise the else branch below
+            // handles it.
+            if (nseITOptTotal != 0 && nseIPFutTotal > nseIOFutTotal)
                 xrTableGen.Rows.Add(Setdetailstype("NSE Fut Volatility OB", nseITOptTotal.ToString(), string.Format("{0:#,##0}", nseITotal), OpeningColumn, string.Format("{0:#,##0}", 0)));
-            if (nseIPFutTotal != 0 && nseIOFutTotal != 0 && nseITOptTotal != 0 && nseIPFutTotal < nseIOFutTotal)
+            if (nseITOptTotal != 0 && nseIPFutTotal <= nseIOFutTotal)
             {
                 int n6 = xrTableGen.Rows.Add(Setdetailstype("NSE Fut Volatility OB", nseITOptTotal == 0 ? "" : nseITOptTotal.ToString(), string.Format("{0:#,##0}", nseITotal), OpeningColumn, string.Format("{0:#,##0}", 0)));
             }

@@ -134,16 +134,16 @@ namespace FenraTo.Web.Reports
             if (Cr_amount1 != 0)
                 xrTable1.Rows.Add(CreateDailyRow("ARB AMT.", Cr_amount1.ToString(), expense_amount.ToString(), "Arbitration"));
 
-            // The GST row goes under whichever of the two amounts is larger. When they are equal,
-            // neither of these two branches adds it.
-            if (Dr_amount1 != 0 && Cr_amount1 != 0 && arbitration_amount != 0 && Dr_amount1 > Cr_amount1)
+            // The GST row goes under whichever of the two amounts is larger; when they are
+            // equal it goes under arbitration.
+            if (arbitration_amount != 0 && Dr_amount1 > Cr_amount1)
             {
                 // The absolute value is shown, so a negative amount prints without its sign in the
                 // contract-note block.
                 xrTable1.Rows.Add(CreateDailyRow("GST AMT.", Math.Abs(arbitration_amount).ToString(), string.Format("{0:N}", GSTAmount.ToString()), "Contract Note"));
             }
 
-            if (Dr_amount1 != 0 && Cr_amount1 != 0 && arbitration_amount != 0 && Dr_amount1 < Cr_amount1)
+            if (arbitration_amount != 0 && Dr_amount1 <= Cr_amount1)
             {
                 xrTable1.Rows.Add(CreateDailyRow("GST AMT.", arbitration_amount == 0 ? "" : arbitration_amount.ToString(), string.Format("{0:N}", GSTAmount), "Arbitration"));
             }

@@ -259,13 +259,13 @@ namespace FenraTo.Web.Reports
             {
                 int iTransToday = objPDFTable1.Rows.Add(ShowTableRow("CPF Interest", DebitAmount.ToString(), string.Format("{0:#0.00}", dTotalOutstanding), "DEBIT", string.Format("{0:#0.00}", 0)));
             }
-            // A CSGTIS row needs all three amounts non-zero with credit and debit unequal, or a
-            // closing amount with no penalty. When credit equals debit, no CSGTIS row is added.
-            if (CreditAmount != 0.0F & DebitAmount != 0.0F & PenalityAmount != 0.0F & CreditAmount > DebitAmount)
+            // A CSGTIS row needs a non-zero penalty amount, or a closing amount with no
+            // penalty.
+            if (PenalityAmount != 0.0F & CreditAmount > DebitAmount)
             {
                 int iShowTodayDate = objPDFTable1.Rows.Add(ShowTableRow("CSGTIS Interest", PenalityAmount.ToString(), string.Format("{0:#0.00}", dClosingAmount), "DEBIT", string.Format("{0:#0.00}", 0)));
             }
-            else if (CreditAmount != 0.0F & DebitAmount != 0.0F & PenalityAmount != 0.0F & CreditAmount < DebitAmount)
+            else if (PenalityAmount != 0.0F & CreditAmount <= DebitAmount)
             {
                 int iShowTodayDate = objPDFTable1.Rows.Add(ShowTableRow("CSGTIS Interest", PenalityAmount == 0 ? "" : PenalityAmount.ToString(), string.Format("{0:#0.00}", dClosingAmount), "DEBIT", string.Format("{0:#0.00}", 0)));
             }

@@ -152,7 +152,7 @@ namespace FenraTo.Web.Reports
                 table.Rows.Add(CreateSecondRow("貸方保證金總額", Margin2.ToString(), string.Format("{0:N}", xrTotal_Sell), "简"));
             }
 
-            if (Margin1 != 0 && Margin2 != 0 && Profitloss1 != 0 && Margin1 > Margin2)
+            if (Profitloss1 != 0 && Margin1 > Margin2)
             {
                 table.Rows.Add(CreateSecondRow("保證金盈(虧)", Profitloss1.ToString(), string.Format("{0:N}", Profitloss2), "繁"));
 
@@ -161,7 +161,7 @@ namespace FenraTo.Web.Reports
             // This else also runs after the Margin1 > Margin2 row above. Its inner check needs
             // Profitloss1 == 0 while the outer rows need it non-zero, so both profit rows never
             // appear together.
-            if (Margin1 != 0 && Margin2 != 0 && Profitloss1 != 0 && Margin1 < Margin2)
+            if (Profitloss1 != 0 && Margin1 <= Margin2)
             {
                 table.Rows.Add(CreateSecondRow("保證金盈(虧)", Profitloss1 == 0 ? "" : Profitloss1.ToString(), string.Format("{0:N}", Profitloss2), "简"));
 

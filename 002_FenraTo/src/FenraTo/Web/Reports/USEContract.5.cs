@@ -171,10 +171,10 @@ namespace FenraTo.Web.Reports {
 			if (dam_deposit != 0) {
 				int r2 = tab.Rows.Add(formRow("Damage Deposit  ", dam_deposit.ToString(), string.Format("{0:#0.00}", dam_deposit_paid), "(PAID)   "));
 			}
-			if (opt_deposit != 0 && dam_deposit != 0 && pet_deposit != 0 && opt_deposit > dam_deposit) {
+			if (pet_deposit != 0 && opt_deposit > dam_deposit) {
 				int r3 = tab.Rows.Add(formRow("Pet Deposit  ", pet_deposit.ToString(), string.Format("{0:#0.00}", pet_deposit_paid), "(PAID)   "));
 			}
-			if (opt_deposit != 0 && dam_deposit != 0 && pet_deposit != 0 && opt_deposit < dam_deposit) {
+			if (pet_deposit != 0 && opt_deposit <= dam_deposit) {
 				int r3 = tab.Rows.Add(formRow("Pet Deposit  ", pet_deposit == 0 ? "" : pet_deposit.ToString(), string.Format("{0:#0.00}", pet_deposit_paid), "(PAID)   "));
 			} else {
 				if (pet_deposit_paid != 0 && pet_deposit == 0) {

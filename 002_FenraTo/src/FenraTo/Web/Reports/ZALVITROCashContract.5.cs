@@ -257,15 +257,14 @@ namespace FenraTo.Web.Reports
                 intRCNT = objTbl.Rows.Add(this.GetXRRow("Tax 2", Tax2Amt.ToString(), string.Format("{0:0.0000}", STPer2), "SGST", string.Format("{0:0.0000}", 0)));
             }
 
-            // A Tax 3 row is added only when all three amounts are non-zero and Tax1 and Tax2
-            // differ. When they are equal, the else branch can add it only if STPer3 is set and
-            // Tax3 is zero, which contradicts the first condition.
-            if (Tax1Amt != 0 && Tax2Amt != 0 && Tax3Amt != 0 && Tax1Amt > Tax2Amt)
+            // A Tax 3 row is added when its amount is non-zero. With a zero amount the else
+            // branch adds it only if STPer3 is set.
+            if (Tax3Amt != 0 && Tax1Amt > Tax2Amt)
             {
                 intRCNT = objTbl.Rows.Add(this.GetXRRow("Tax 3", Tax3Amt.ToString(), string.Format("{0:0.0000}", STPer3), "SGST", string.Format("{0:0.0000}", 0)));
             }
 
-            if (Tax1Amt != 0 && Tax2Amt != 0 && Tax3Amt != 0 && Tax1Amt < Tax2Amt)
+            if (Tax3Amt != 0 && Tax1Amt <= Tax2Amt)
             {
                 objTbl.Rows.Add(this.GetXRRow("Tax 3", Tax3Amt == 0 ? "" : Tax3Amt.ToString(), string.Format("{0:0.0000}", STPer3), "SGST", string.Format("{0:0.0000}", 0)));
             }

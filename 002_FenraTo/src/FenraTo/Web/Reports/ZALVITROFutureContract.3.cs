@@ -269,13 +269,13 @@ namespace FenraTo.Web.Reports
             }
 
 
-            // When oilimit equals openint neither index branch runs; the else path then adds the
-            // index row only if statutorylimit is non-zero and indexlimit is zero.
-            if (oilimit != 0 && openint != 0 && indexlimit != 0 && oilimit > openint)
+            // The index row is added when indexlimit is non-zero; otherwise the else path adds it
+            // only if statutorylimit is non-zero.
+            if (indexlimit != 0 && oilimit > openint)
             {
                 int rowAdd = multipletbl.Rows.Add(addrow("Index Specific Position  Limit (Tenure -Wise). . . . . . . . . . . . . . . . .   :", indexlimit.ToString(), string.Format("{0:0.00}", statutorylimit), ("Percentage of Open Interest . . . . . . . . . . . . . . . . . . . . . . .  "), string.Format("{0:0.00}", 0)));
             }
-            if (oilimit != 0 && openint != 0 && indexlimit != 0 && oilimit < openint)
+            if (indexlimit != 0 && oilimit <= openint)
             {
                 int rowAdd = multipletbl.Rows.Add(addrow("Index Specific Position  Limit (Tenure -Wise). . . . . . . . . . . . . . . . .   :", (indexlimit == 0) ? "" : indexlimit.ToString(), string.Format("{0:0.00}", statutorylimit), ("Percentage of Open Interest . . . . . . . . . . . . . . . . . . . . . . .  "), string.Format("{0:0.00}", 0)));
             }
