@@ -24,11 +24,10 @@ namespace FenraTo.Web.Reports
             try
             {
                 lblrepcount++;
-                // Only the last 10 characters are kept. A shorter text makes Substring throw, the
-                // catch swallows it, and the label keeps its full text while the rest of the
-                // handler is skipped.
-                lblSegmentation.Text = lblSegmentation.Text.Substring(lblSegmentation.Text.Length - 10);
-                lblSegmentation1.Text = lblSegmentation1.Text.Substring(lblSegmentation1.Text.Length - 10);
+                // Only the last 10 characters are kept. A shorter text is left as it is and the
+                // rest of the handler still runs.
+                lblSegmentation.Text = lblSegmentation.Text.Length > 10 ? lblSegmentation.Text.Substring(lblSegmentation.Text.Length - 10) : lblSegmentation.Text;
+                lblSegmentation1.Text = lblSegmentation1.Text.Length > 10 ? lblSegmentation1.Text.Substring(lblSegmentation1.Text.Length - 10) : lblSegmentation1.Text;
                 // The same cell pair is read in different ways depending on the flag. "Y" rows add
                 // to totOriginalBrokerage1 and "N" rows add to totOriginalBrokerage. Any other
                 // value leaves every field unchanged.
