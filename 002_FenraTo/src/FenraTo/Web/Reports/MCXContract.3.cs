@@ -42,10 +42,10 @@ namespace FenraTo.Web.Reports
             try
             {
                 j++;
-                // Keeps only the last 9 characters of the order number. If the text is shorter,
-                // this throws and the catch skips every later step, so that row adds nothing to
-                // any total.
-                txtOrderNo.Text = txtOrderNo.Text.Substring(txtOrderNo.Text.Length - 9);
+                // Keeps only the last 9 characters of the order number. Shorter text is left
+                // as it is.
+                if (txtOrderNo.Text.Length > 9)
+                    txtOrderNo.Text = txtOrderNo.Text.Substring(txtOrderNo.Text.Length - 9);
                 tempTime = xrLabel10.Text;
                 tempDate = xrLabel11.Text;
                 // A blank label gets the resource prefix before conversion, so Convert never sees
