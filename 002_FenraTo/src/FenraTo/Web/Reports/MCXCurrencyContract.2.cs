@@ -19,8 +19,8 @@ namespace FenraTo.Web.Reports
     {
         /// <summary>
         /// Fills the contract note's header, images, text and data binding just before it prints.
-        /// Any exception is swallowed, so a missing table or column leaves the report only partly
-        /// filled and gives no error.
+        /// Any exception is passed on to the caller, so a missing table or column stops the report
+        /// with an error.
         /// </summary>
         private void MCXCurrencyContract_BeforePrint(object sender, EventArgs e)
         {
@@ -236,6 +236,7 @@ namespace FenraTo.Web.Reports
             }
             catch (Exception)
             {
+                throw;
             }
         }//function end
     }
