@@ -188,10 +188,10 @@ namespace FenraTo.Web.Reports
             }
             else
             {
-                // This branch adds a row only when the current-year quantity is zero but its size
-                // is not. The quantity cell is then blank, and the column pair again follows which
-                // of the other two quantities is larger.
-                if (Number_Of_Contracts_CurYear_Contracts_Size != 0 && Number_Of_contracts_curyr_Quantity == 0)
+                // This branch adds a row when the current-year quantity is non-zero, or when it is
+                // zero but its size is not. A zero quantity leaves the cell blank, and the column
+                // pair again follows which of the other two quantities is larger.
+                if (Number_Of_contracts_curyr_Quantity != 0 || Number_Of_Contracts_CurYear_Contracts_Size != 0)
                 {
                     int rowIndex = table.Rows.Add(this.CreateTableRow("Number Of Units in Current Year Lot", Number_Of_contracts_curyr_Quantity == 0 ? "" : Number_Of_contracts_curyr_Quantity.ToString(),
                     String.Format("{0:n}", Number_Of_Contracts_CurYear_Contracts_Size), Number_Of_Contracts_Quantity > Number_Of_Contracts_NextLevel_Quantity ? "NO" : "SK"));
