@@ -113,8 +113,8 @@ namespace FenraTo.Web.Reports
                     ctxtSpecialMessage.Text = Parameters["parameterSpecialMessage"].Value.ToString().Trim();
 
                     // The three relations all hang off the bill ID; each child ID value must match
-                    // a bill ID or adding the relation throws, which the catch below then
-                    // swallows.
+                    // a bill ID or adding the relation throws, which the catch below passes
+                    // on to the caller.
                     System.Data.DataRelation relation = new DataRelation(StaticColumnName.DetailTRNCONTRACTMCXCurrency, c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.qryBill].Columns[StaticColumnName.ID], c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.qryTrn].Columns[StaticColumnName.ID]);
                     System.Data.DataRelation relation1 = new DataRelation(StaticColumnName.DetailTRNFOOTERCONTRACTMCXCurrency, c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.qryBill].Columns[StaticColumnName.ID], c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.qryExchange].Columns[StaticColumnName.ID]);
                     System.Data.DataRelation relation2 = new DataRelation(StaticColumnName.DetailLedgerCONTRACTMCXCurrency, c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.qryBill].Columns[StaticColumnName.ID], c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.qryBank].Columns[StaticColumnName.ID]);
@@ -189,6 +189,7 @@ namespace FenraTo.Web.Reports
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
