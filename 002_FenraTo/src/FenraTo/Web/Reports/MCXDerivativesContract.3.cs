@@ -77,10 +77,10 @@ namespace FenraTo.Web.Reports
                     // Each child table is tied to the same parent key, so one parent row drives
                     // the header band and the detail band together. Every child "Id" needs a
                     // matching parent value, or adding the relation fails.
-                    relation = new DataRelation("RelationOne", _datasetContractNote.Tables["Table5"].Columns["Id"], _datasetContractNote.Tables["Table1"].Columns["Id"]);
+                    relation = new DataRelation("RelationOne", _datasetContractNote.Tables["Table51"].Columns["Id"], _datasetContractNote.Tables["Table1"].Columns["Id"]);
 
-                    relation1 = new DataRelation("RelationTwo", _datasetContractNote.Tables["Table5"].Columns["Id"], _datasetContractNote.Tables["Table2"].Columns["Id"]);
-                    relation2 = new DataRelation("RelationThree", _datasetContractNote.Tables["Table5"].Columns["Id"], _datasetContractNote.Tables["Table4"].Columns["Id"]);
+                    relation1 = new DataRelation("RelationTwo", _datasetContractNote.Tables["Table51"].Columns["Id"], _datasetContractNote.Tables["Table2"].Columns["Id"]);
+                    relation2 = new DataRelation("RelationThree", _datasetContractNote.Tables["Table51"].Columns["Id"], _datasetContractNote.Tables["Table4"].Columns["Id"]);
 
                     // Relations are added only after the key columns are renamed. Running this
                     // method a second time on the same data set would add duplicate relation names
