@@ -38,10 +38,9 @@ namespace FenraTo.Web.Reports {
                 // these cells already holding their bound values.
                 this.rowCount = (this.rowCount + 1);
                 // Keeps only the last 8 characters of the order number. A blank cell prints empty.
-                // A value shorter than 8 throws, and the empty catch then abandons the rest of
-                // this row, including the totals.
-                this.orderNoCell.Text = ((this.orderNoCell.Text.Trim() == string.Empty) ? "" : this.orderNoCell.Text.Substring((this.orderNoCell.Text.Length - 8)));
-                this.tradeNoCell.Text = ((this.tradeNoCell.Text.Trim() == string.Empty) ? "" : this.tradeNoCell.Text.Substring((this.tradeNoCell.Text.Length - 8)));
+                // A value shorter than 8 is kept whole.
+                this.orderNoCell.Text = ((this.orderNoCell.Text.Trim() == string.Empty) ? "" : this.orderNoCell.Text.Substring(System.Math.Max(0, (this.orderNoCell.Text.Length - 8))));
+                this.tradeNoCell.Text = ((this.tradeNoCell.Text.Trim() == string.Empty) ? "" : this.tradeNoCell.Text.Substring(System.Math.Max(0, (this.tradeNoCell.Text.Length - 8))));
                 // A settlement sell row adds to the settlement totals, and its buy amount is
                 // blanked before the running totals below. That keeps the row out of the buy
                 // total.
@@ -230,7 +229,7 @@ namespace FenraTo.Web.Reports {
         private void SecondAmountLabel_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {
             try  {
                 this.secondRoundingFlag = this.secondRoundingFlagLabel.Text.Trim();
-                if ((this.roundingFlag == "-1")) {
+                if ((this.secondRoundingFlag == "-1")) {
                     double roundedAmount = System.Math.Round(System.Convert.ToDouble(("0" + this.secondAmountLabel.Text.ToString())), 2);
                     this.secondAmountLabel.Text = string.Format("{0:#,##,##,###.00}", roundedAmount);
                 }
