@@ -14,8 +14,8 @@ namespace FenraTo.Web.Reports {
     public partial class MCXFutureContract : SolvoRa.Report.ReportBase {
 
         /// <summary>
-        /// Fills the whole contract note before printing. Any exception is swallowed, so a missing
-        /// table or column leaves the report partly filled or blank instead of failing.
+        /// Fills the whole contract note before printing. Any exception is passed on to the caller, so a
+        /// missing table or column fails the report instead of leaving it partly filled or blank.
         /// </summary>
         private void xrMain_BeforePrint(object sender, System.EventArgs e) {
             try {
@@ -110,7 +110,7 @@ namespace FenraTo.Web.Reports {
                     trmlCode = "TrmlCode - " + _ds.Tables["B1BillDetail"].Rows[0]["TERMINALID"].ToString().Trim();
                     clientSubBrokerCode = "Client Sub.Brk.Code - " + _ds.Tables["B1BillDetail"].Rows[0]["TRDCPCODE"].ToString().Trim();
                     // Party details are read from the first row only. An empty party table throws
-                    // and the exception is swallowed.
+                    // and the exception is passed on to the caller.
                     dtExchangeCode = _ds.Tables["B1BillPartyDetail"].Rows[0]["P2CODE"].ToString().Trim();
                     ctxtClearingNo.Text = SubbrokerCode + "   " + trmlCode + "   " + clientSubBrokerCode;
 
@@ -171,6 +171,7 @@ namespace FenraTo.Web.Reports {
                 }
             }
             catch (Exception) {
+                throw;
 
             }
         }
