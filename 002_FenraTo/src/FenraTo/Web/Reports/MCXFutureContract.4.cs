@@ -51,12 +51,11 @@ namespace FenraTo.Web.Reports
                 // i is raised twice per row here and reset to zero in xrPivotGrid1_PrintCell.
                 i++;
 
-                // Only the last 10 characters are kept. Text shorter than 10 characters makes
-                // Substring throw, the empty catch skips the rest of this handler, and the day
-                // totals then keep their old values.
-                xrTableCell24.Text = xrTableCell24.Text.Trim() == string.Empty ? "" : xrTableCell24.Text.Substring(xrTableCell24.Text.Length - 10);
+                // Only the last 10 characters are kept. Text shorter than 10 characters is kept
+                // whole.
+                xrTableCell24.Text = xrTableCell24.Text.Trim() == string.Empty ? "" : xrTableCell24.Text.Substring(Math.Max(0, xrTableCell24.Text.Length - 10));
 
-                xrTableCell37.Text = xrTableCell37.Text.Trim() == string.Empty ? "" : xrTableCell37.Text.Substring(xrTableCell37.Text.Length - 10);
+                xrTableCell37.Text = xrTableCell37.Text.Trim() == string.Empty ? "" : xrTableCell37.Text.Substring(Math.Max(0, xrTableCell37.Text.Length - 10));
 
 
 
