@@ -124,12 +124,18 @@ namespace FenraTo.Web.Reports
                     rowCount += 1;
                 if (cef1a5a202050d1184531e94fc3818c08 != 0)
                     rowCount += 1;
+                else if (cfb672a117a636f815626d073b7a3f8cf != 0)
+                    rowCount += 1;
 
-                // One or two rows get 15 and three rows get 45. With no rows the height stays 0,
-                // but an empty table is still added.
-                if (rowCount == 1 || rowCount==2)
+                // Each row is 15 high, so one row gets 15, two get 30 and three get 45. With no
+                // rows the height stays 0, but an empty table is still added.
+                if (rowCount == 1)
                 {
                     ((XRControl)c8c9bc1ee5ba64cbc2a52889466baadbf).HeightF = 15f;
+                }
+                else if (rowCount == 2)
+                {
+                    ((XRControl)c8c9bc1ee5ba64cbc2a52889466baadbf).HeightF = 30f;
                 }
                 else if (rowCount == 3)
                 {
@@ -170,11 +176,11 @@ namespace FenraTo.Web.Reports
                 int butterflyRowIndex = table.Rows.Add(CreateSpreadRow("Butterfly Spread", butterflyQuantity.ToString(), string.Format("{0:f}", butterflyAmount), "HT"));
             }
 
-            // This branch sends the butterfly row to the NT side when back exceeds contango. The
-            // else branch covers every other case, including equal quantities and any zero
+            // This branch sends the butterfly row to the NT side when back equals or exceeds
+            // contango. The else branch covers every other case, including any zero
             // quantity. When contango exceeds back, the row added above is not repeated here,
             // because the else branch also requires a zero butterfly quantity.
-            if (contangoQuantity != 0 && backQuantity != 0 && butterflyQuantity != 0 && contangoQuantity < backQuantity)
+            if (contangoQuantity != 0 && backQuantity != 0 && butterflyQuantity != 0 && contangoQuantity <= backQuantity)
             {
                 int butterflyRowIndex = table.Rows.Add(CreateSpreadRow("Butterfly Spread", butterflyQuantity == 0 ? "" : butterflyQuantity.ToString(), string.Format("{0:f}", butterflyAmount), "NT"));
             }
