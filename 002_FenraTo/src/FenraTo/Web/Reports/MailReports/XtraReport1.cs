@@ -226,16 +226,16 @@ namespace FenraTo.Web.Reports.MailReports
 
 
         /// <summary>
-        /// Left empty; printing proceeds with whatever data source is set at that moment.
+        /// Loads the data source from the file path parameter before printing starts.
         /// </summary>
         private void XtraReport1_BeforePrint(object sender, CancelEventArgs e)
         {
-
+            XtraReport1_AfterPrint(sender, e);
         }
 
         /// <summary>
-        /// Runs only after printing has finished, so the list assigned here becomes the data source
-        /// for the next print or export of this report instance, not for the one that just ended.
+        /// Also called from XtraReport1_BeforePrint, so the list assigned here is the data source
+        /// for the print or export about to start.
         /// </summary>
         private void XtraReport1_AfterPrint(object sender, EventArgs e)
         {
