@@ -240,7 +240,7 @@ namespace FenraTo.Web.Reports.MainReport
 
 		private void xrLblTotOpenBall_BeforePrint(object sender, CancelEventArgs e)
 		{
-			double ldblOpBal = Convert.ToDouble((xrLblOpenBal.Text == "" ? "0.00" : xrLblOpenBal.Text));
+			double ldblOpBal = Convert.ToDouble((xrLblOpenBal.Text == "" ? "0.00" : xrLblOpenBal.Text), CultureInfo.InvariantCulture);
             // The local names do not match their sources: ldblOpCr holds the xrTableCell20 result
             // (_DrRep) and ldblOpDr holds the xrTableCell49 result (_CrRep). Go by the field, not
             // the local name, when changing the sign of a term.

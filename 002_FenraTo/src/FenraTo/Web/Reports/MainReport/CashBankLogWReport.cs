@@ -176,11 +176,11 @@ namespace FenraTo.Web.Reports.MainReport
       // The running total and the new row amount are each rounded to two decimals before they are
       // added, so the total grows in whole cents. For example, 10.005 and 2.344 become 10.01 and
       // 2.34, giving 12.35.
-      double num1 = Convert.ToDouble(this.debitamount.ToString("0.00", (IFormatProvider) CultureInfo.InvariantCulture));
-      double num2 = Convert.ToDouble(this.debitamount1.ToString("0.00", (IFormatProvider) CultureInfo.InvariantCulture));
+      double num1 = Convert.ToDouble(this.debitamount.ToString("0.00", (IFormatProvider) CultureInfo.InvariantCulture), (IFormatProvider) CultureInfo.InvariantCulture);
+      double num2 = Convert.ToDouble(this.debitamount1.ToString("0.00", (IFormatProvider) CultureInfo.InvariantCulture), (IFormatProvider) CultureInfo.InvariantCulture);
       this.debitamount = num1 + num2;
-      double num3 = Convert.ToDouble(this.creditamount.ToString("0.00", (IFormatProvider) CultureInfo.InvariantCulture));
-      double num4 = Convert.ToDouble(this.creditamount1.ToString("0.00", (IFormatProvider) CultureInfo.InvariantCulture));
+      double num3 = Convert.ToDouble(this.creditamount.ToString("0.00", (IFormatProvider) CultureInfo.InvariantCulture), (IFormatProvider) CultureInfo.InvariantCulture);
+      double num4 = Convert.ToDouble(this.creditamount1.ToString("0.00", (IFormatProvider) CultureInfo.InvariantCulture), (IFormatProvider) CultureInfo.InvariantCulture);
       this.creditamount = num3 + num4;
       // A positive difference is shown as a debit balance and a negative one as a credit balance.
       // For example, debits of 150.00 and credits of 200.00 give "50.00 Cr".
