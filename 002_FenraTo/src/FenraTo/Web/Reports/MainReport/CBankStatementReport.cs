@@ -99,6 +99,7 @@ namespace FenraTo.Web.Reports.MainReport
             // CurrentUser must be set here because the data handler reads FirmNumber and
             // ShowDateTime reads the run date and time flags.
             CurrentUser = AppUser.GetUserObj();
+            ShowDateTime();
             // disable report parameters panel in preview
             RequestParameters = false;
             // The XML is read only when the report asks for data, so the file path parameter must
