@@ -185,12 +185,13 @@ namespace FenraTo.Web.Reports.MainReport
       // A positive difference is shown as a debit balance and a negative one as a credit balance.
       // For example, debits of 150.00 and credits of 200.00 give "50.00 Cr".
       this.diff = this.debitamount - this.creditamount;
-      // When the difference is exactly zero, neither branch runs, so the previous balance text is
-      // kept.
+      // When the difference is exactly zero, the balance is shown as 0.00.
       if (this.diff > 0.0)
         this.loDrCrTotal = Math.Abs(Convert.ToDouble(this.diff)).ToString("0.00", (IFormatProvider) CultureInfo.InvariantCulture) + " Dr";
       else if (this.diff < 0.0)
         this.loDrCrTotal = Math.Abs(Convert.ToDouble(this.diff * -1.0)).ToString("0.00", (IFormatProvider) CultureInfo.InvariantCulture) + " Cr";
+      else
+        this.loDrCrTotal = 0.0.ToString("0.00", (IFormatProvider) CultureInfo.InvariantCulture);
     }
 
     /// <summary>
