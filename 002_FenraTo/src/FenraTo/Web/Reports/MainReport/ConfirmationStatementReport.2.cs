@@ -4,6 +4,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Runtime;
+using System.Globalization;
 using System.Web;
 using DevExpress.XtraReports.UI;
 using System.Data.SqlClient;
@@ -97,7 +98,7 @@ namespace FenraTo.Web.Reports.MainReport
         {
             if (((XRTableCell)ce4af0b8d877733e438dee90bcc43246b).Text != "")
             {
-                double TotalAMTDV2 = Convert.ToDouble(((XRTableCell)ce4af0b8d877733e438dee90bcc43246b).Text);
+                double TotalAMTDV2 = double.Parse(((XRTableCell)ce4af0b8d877733e438dee90bcc43246b).Text, NumberStyles.Float | NumberStyles.AllowThousands | NumberStyles.AllowParentheses);
                 double TotalAMTDV4 = Convert.ToDouble(((XRLabel)c2a1f4b1311d9e9bb4194a96d684f28ab).Summary.GetResult());
                 double YTDValue = 0;
                 // The percentage is total × 100 / amount. For example 250 of 1,000 gives 25.00. If
