@@ -34,34 +34,42 @@ namespace FenraTo.Web.Reports.MainReport
             if (difference < 0)
                 difference = difference * -1;
 
-            // A zero difference leaves XrLabel174 as it was, so matching totals print no number.
+            // A zero difference clears XrLabel174, so matching totals print no number.
             if (difference > 0)
                 XrLabel174.Text = difference.ToString("0.00");
+            else
+                XrLabel174.Text = string.Empty;
 
         }
 
         private void XrLabel59_BeforePrint(object sender, CancelEventArgs e)
         {
             // This reads the totals stored by XrLabel169_BeforePrint, so it only gives current
-            // values if that handler runs first. When the totals are equal, neither branch runs
-            // and XrLabel51 keeps its previous text.
+            // values if that handler runs first. When the totals are equal, XrLabel51 is cleared.
             if (TotalPayableamount > TotalReportAmount)
                 XrLabel51.Text = "Y";
 
             if (TotalPayableamount < TotalReportAmount)
                 XrLabel51.Text = "N";
+
+            if (TotalPayableamount == TotalReportAmount)
+                XrLabel51.Text = string.Empty;
         }
 
         private void XrLabel98_BeforePrint(object sender, CancelEventArgs e)
         {
             // The hours are added only when both labels have text. If either is empty, XrLabel151
-            // is left as it was.
+            // is cleared.
             if (XrLabel92.Text != "" & XrLabel99.Text != "")
             {
                 double currentTaken = XrLabel92.Text != "" ? Convert.ToDouble(XrLabel92.Text) : 0;
                 double lastTaken = XrLabel99.Text != "" ? Convert.ToDouble(XrLabel99.Text) : 0;
 
                 XrLabel151.Text = Convert.ToString(string.Format(Resource.GetValue("MyResource", "varvalue"), currentTaken + lastTaken));
+            }
+            else
+            {
+                XrLabel151.Text = string.Empty;
             }
 
         }
@@ -76,8 +84,8 @@ namespace FenraTo.Web.Reports.MainReport
                 double shrthours = 0;
                 // This gives the share missed as a percentage of the hours served. For example, 6
                 // hours from the database against 120 hours served gives 5. If getHoursserved is
-                // 0, the double division gives infinity, which then passes the check below.
-                if (getHoursServedAsPerDb > 0)
+                // 0, the division is skipped.
+                if (getHoursServedAsPerDb > 0 && getHoursserved > 0)
                     shrthours = (getHoursServedAsPerDb * 100) / getHoursserved;
 
                 if (shrthours > 0)
