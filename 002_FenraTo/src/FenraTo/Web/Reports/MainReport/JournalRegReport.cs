@@ -59,7 +59,7 @@ namespace FenraTo.Web.Reports.MainReport
             // "downloads2" beside "downloads", from passing the check below.
             if (!root.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 root += Path.DirectorySeparatorChar;
-            var fullPath = Path.GetFullPath(basePath + fileName);
+            var fullPath = Path.GetFullPath(Path.Combine(root, fileName));
             // The comparison ignores case, matching Windows file system paths.
             if (!fullPath.StartsWith(root, StringComparison.OrdinalIgnoreCase))
                 throw new UnauthorizedAccessException("The requested file is outside the download folder.");
