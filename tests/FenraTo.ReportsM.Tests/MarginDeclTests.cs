@@ -123,5 +123,27 @@ namespace FenraTo.ReportsM.Tests
             Assert.Contains("(KX******90)", lcPdf);
             Assert.DoesNotContain("KX88231190", lcPdf);
         }
+
+        // A CTZ number of three characters prints as it is, and the address under the header still prints.
+        [Fact]
+        public void MarginDeclStatus_prints_the_address_when_the_ctz_number_is_short()
+        {
+            DataSet loSet = new DataSet("MarginDecl");
+            Table(loSet, "Client", "Client_Code", "Client_Name", "BOID", "Client_Email", "CTZ_NO", "AddStr1", "AddStr2", "AddStr3", "AddStr4",
+                "AddStr5", "AddStr6", "AddStr7", "Country")
+                .Rows.Add("C003", "Mohan Das", "1201090000054321", "mohan@test.in", "K12", "Flat 9", "Lake Road", "Pune", "", "Pune", "MH", "411002", "India");
+            foreach (string lcName in new[] { "v_sis_data_PerAmcDebtor", "v_sis_data_PerAmcDebtorInterest", "v_sis_data_PerAmcDebtor15", "v_sis_data_Others" })
+                Table(loSet, lcName, "BOID").Rows.Add("1201090000054321");
+            string lcFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + "xmlTablenew.xml");
+            loSet.WriteXml(lcFile, XmlWriteMode.WriteSchema);
+
+            MarginDeclStatus loReport = new MarginDeclStatus();
+            loReport.Parameters["tcClient"].Value = lcFile;
+            loReport.Parameters["companyName"].Value = "Test Broking Ltd";
+            loReport.AttachDatasource(lcFile);
+            string lcPdf = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "PDF/" + loReport.GenerateSinglePDF(lcFile) + ".pdf");
+            Assert.Contains("(Flat 9)", lcPdf);
+            Assert.Contains("(BOID No: K12)", lcPdf);
+        }
     }
 }

@@ -51,12 +51,11 @@ namespace FenraTo.Web.Reports
                     boid = ((object)GetCurrentColumnValue("BOID")).ToString();
                     ctz_no = ((object)GetCurrentColumnValue("CTZ_NO")).ToString().Trim();
                     // Check if the value is not empty, then mask the middle part with asterisks
-                    if (!string.IsNullOrWhiteSpace(ctz_no))
+                    if (!string.IsNullOrWhiteSpace(ctz_no) && ctz_no.Length >= 4)
                     {
                         // Keeps the first two and last two characters and replaces the rest with
                         // asterisks, so a 10-character ID shows as 2 characters, 6 asterisks, 2
-                        // characters. An ID shorter than four characters makes Substring throw,
-                        // and the catch at the end of the handler then skips everything below.
+                        // characters. An ID shorter than four characters is left as it is.
                         ctz_no = ctz_no.Substring(0, 2) + new string('*', ctz_no.Length - 4) + ctz_no.Substring(ctz_no.Length - 2, 2);
                     }
                     // When AddStr1 is blank the address lines move up by one field. Each line

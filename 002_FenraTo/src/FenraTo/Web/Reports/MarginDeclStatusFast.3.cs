@@ -27,12 +27,11 @@ namespace FenraTo.Web.Reports
 				{
 					this.ctxtClientCodeName.Text = this.uccCode.Trim() + ((string.IsNullOrWhiteSpace(this.uccCode.Trim()) ? "" : ", ")) + this.clientPan.Trim() + ")" + this.clientCode.Trim() + ")" + this.clientName.Trim();
 				}
-				if (!string.IsNullOrWhiteSpace(this.aadharNo))
+				if (!string.IsNullOrWhiteSpace(this.aadharNo) && this.aadharNo.Length >= 4)
 				{
 					// Keeps the first two and last two characters and stars the middle, so 12
-					// characters print as 2 + 8 stars + 2. A value of 1 to 3 characters makes
-					// Substring throw, and the catch below then skips every later step for this
-					// row.
+					// characters print as 2 + 8 stars + 2. A value of 1 to 3 characters is left
+					// as it is.
 					this.aadharNo = this.aadharNo.Substring(0, 2) + new string('*', this.aadharNo.Length - 4) + this.aadharNo.Substring(this.aadharNo.Length - 2, 2);
 				}
 				// When addr1 is blank, the address lines shift up by one. The city/state/pincode

@@ -23,7 +23,7 @@ namespace FenraTo.Web.Reports
                 // currentNo keys the lookups in the four related tables.
                 currentNo = GetCurrentColumnValue("").ToString();
                 maskedNumber = ColumnText("");
-                if (!string.IsNullOrWhiteSpace(maskedNumber))
+                if (!string.IsNullOrWhiteSpace(maskedNumber) && maskedNumber.Length >= 4)
                 {
                     // The mask keeps the first two and last two characters and stars the rest. For
                     // example, a 10-character value becomes 2 characters, 6 stars and 2

@@ -41,7 +41,7 @@ namespace FenraTo.Web.Reports {
                     ctxtClientCodeName.Text = strClientCode.Trim() + (string.IsNullOrWhiteSpace(strClientCode) ? "" : " - ") + strClientName1.Trim() + " ( " + strSegmentCode.Trim() + " - " + strSegmentName.Trim();
                 }
 
-                if (!string.IsNullOrWhiteSpace(strPANNo))
+                if (!string.IsNullOrWhiteSpace(strPANNo) && strPANNo.Length >= 4)
                 {
                     // Keeps the first two and last two characters and stars the rest. A
                     // 10-character PAN prints as 2 characters, 6 stars and 2 characters.

@@ -19,7 +19,7 @@ namespace FenraTo.Web.Reports
                 // ContractNo is kept on the report so the four row counts below can filter by it.
                 ContractNo = GetCurrentColumnValue("ContractNo").ToString();
                 ClientCode = GetCurrentColumnValue("ClientCode").ToString().Trim();
-                if (!string.IsNullOrWhiteSpace(ClientCode))
+                if (!string.IsNullOrWhiteSpace(ClientCode) && ClientCode.Length >= 4)
                 {
                     // Keeps the first two and last two characters and replaces the middle with
                     // asterisks. For example, "AB123456CD" (10 chars) becomes "AB******CD".
