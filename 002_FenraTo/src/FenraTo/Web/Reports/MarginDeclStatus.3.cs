@@ -59,12 +59,11 @@ namespace FenraTo.Web.Reports
             try
             {
                 c083333f3e800aa06a44a686c8adff060.HeightF = 0;
-                // The old table is removed only when the control count equals the row count. If
-                // the counts differ, nothing is removed and the new table is added next to the
-                // existing controls.
-                if (c083333f3e800aa06a44a686c8adff060.Controls.Count == c99e2c646b2cead35b17a583ca3971421)
+                // Any controls already in the band are removed before the new table is added.
+                int existingCount = c083333f3e800aa06a44a686c8adff060.Controls.Count;
+                if (existingCount > 0)
                 {
-                    for (int j = 0; j <= (c99e2c646b2cead35b17a583ca3971421 - 1); j++)
+                    for (int j = 0; j <= (existingCount - 1); j++)
                     {
                         // This always removes index 0, because each removal shifts the remaining
                         // controls down by one.
