@@ -19,8 +19,8 @@ namespace FenraTo.Web.Reports
 				amountText = (reversedAmountCell.Text.Trim().Contains(TextTable.Get(157082)) ? TextTable.Get(10271) : "") + amountText;
 				// The parsed value is negated before storing. If the parse gives 150,
 				// reversedAmount is -150 and the cell shows 150 formatted as a negative with
-				// suffix 157082. If parsing throws, reversedAmount keeps the previous row's value,
-				// and RowTotalCell_BeforePrint then uses it.
+				// suffix 157082. If parsing throws, reversedAmount is set to zero, so
+				// RowTotalCell_BeforePrint does not use the previous row's value.
 				reversedAmount = -1d * System.Convert.ToDouble(amountText);
 				// The total is updated before the zero check, so a blank cell still counts its
 				// zero.
@@ -36,6 +36,7 @@ namespace FenraTo.Web.Reports
 			}
 			catch (Exception)
 			{
+				reversedAmount = 0d;
 			}
 		}
 
@@ -98,6 +99,7 @@ namespace FenraTo.Web.Reports
 			}
 			catch (Exception)
 			{
+				adjustmentAmount = 0d;
 			}
 		}
 
@@ -223,13 +225,14 @@ namespace FenraTo.Web.Reports
 			}
 			catch (Exception)
 			{
+				marginAmount = 0d;
 			}
 		}
 
 		private void BalanceWithMarginCell_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			// Uses marginAmount from MarginCell_BeforePrint. If that handler threw after parsing
-			// the margin text, this sees the partly updated value.
+			// Uses marginAmount from MarginCell_BeforePrint. If that handler threw, marginAmount
+			// is zero.
 			balanceWithMargin = balanceAmount + marginAmount;
 			balanceWithMarginTotal += balanceWithMargin;
 			if (balanceWithMargin == 0d)
