@@ -734,11 +734,11 @@ namespace FenraTo.Web.Reports
 
                 ((DataSet)CozDataSource).Relations.Add(relation1);
                 ((DataSet)CozDataSource).Relations.Add(relation2);
-                ((DataSet)CozDataSource).Relations.Add(relation3);
-                ((DataSet)CozDataSource).Relations.Add(relation4);
-                ((DataSet)CozDataSource).Relations.Add(relation5);
-                ((DataSet)CozDataSource).Relations.Add(relation6);
-                ((DataSet)CozDataSource).Relations.Add(relation7);
+                if (relation3 != null) ((DataSet)CozDataSource).Relations.Add(relation3);
+                if (relation4 != null) ((DataSet)CozDataSource).Relations.Add(relation4);
+                if (relation5 != null) ((DataSet)CozDataSource).Relations.Add(relation5);
+                if (relation6 != null) ((DataSet)CozDataSource).Relations.Add(relation6);
+                if (relation7 != null) ((DataSet)CozDataSource).Relations.Add(relation7);
 
                 // The report and every detail band share the same DataSet instance. Each band's
                 // DataMember then follows one relation from BANK to its child table.
