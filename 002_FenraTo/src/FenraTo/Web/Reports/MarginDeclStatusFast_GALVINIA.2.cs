@@ -131,7 +131,7 @@ namespace FenraTo.Web.Reports
         /// </summary>
         public string GenerateSinglePDF(string DataFile)
         {
-            string FILE_NAME = @"Report/Temp/" + Guid.NewGuid().ToString();
+            string FILE_NAME = Guid.NewGuid().ToString();
             // A non-blank ReportName replaces the GUID default with its bare name, so
             // "C:\out\Status.pdf" gives "Status"; Convert.ToString lets a null value fall through
             // to the GUID.
