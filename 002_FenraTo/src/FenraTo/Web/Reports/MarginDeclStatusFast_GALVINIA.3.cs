@@ -64,10 +64,13 @@ namespace FenraTo.Web.Reports
                 }
                 else if (companyLogoStream != null && companyLogoStream.Length > 0)
                 {
+                    companyLogoStream.Position = 0;
                     this.xrPictureBoxCompanyLogo.Image = System.Drawing.Image.FromStream(companyLogoStream);
                     this.xrPictureBoxCompanyLogo.Sizing = ImageSizeMode.StretchImage;
+                    companyLogoStream.Position = 0;
                     this.xrPictureBox4.Image = System.Drawing.Image.FromStream(companyLogoStream);
                     this.xrPictureBox4.Sizing = ImageSizeMode.StretchImage;
+                    companyLogoStream.Position = 0;
                     this.xrPictureBoxCompanyLogob.Image = System.Drawing.Image.FromStream(companyLogoStream);
                     this.xrPictureBoxCompanyLogob.Sizing = ImageSizeMode.StretchImage;
 
@@ -101,7 +104,7 @@ namespace FenraTo.Web.Reports
                     // A value containing a backslash is used as its own path; otherwise the
                     // download folder is put in front. Any ".\" inside the value is removed before
                     // the path is built.
-                    LD_DataSetCompany.ReadXml(((CompanyLogoUrl.Value).ToString().Contains("\\") ? "" : bllBase.getDownloadPath("", false)) + Convert.ToString(((CompanyLogoUrl.Value).ToString().Replace(".\\", ""))) + ".\\");
+                    LD_DataSetCompany.ReadXml(((CompanyLogoUrl.Value).ToString().Contains("\\") ? "" : bllBase.getDownloadPath("", false)) + Convert.ToString(((CompanyLogoUrl.Value).ToString().Replace(".\\", ""))));
                 }
                 DataSet typeDetails = new bllFinanceScreen(EQNetController).getCompanyDetails();
                 // companyAddress1 changes only when the first table has a row and an ADDRESS1

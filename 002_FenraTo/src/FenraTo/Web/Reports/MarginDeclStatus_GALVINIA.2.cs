@@ -43,12 +43,15 @@ namespace FenraTo.Web.Reports
                 else
                     if (logoimageStream != null && logoimageStream.Length > 0)
                 {
+                    logoimageStream.Position = 0;
                     xrPictureBox1.Image = System.Drawing.Image.FromStream(logoimageStream);
                     xrPictureBox1.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
 
+                    logoimageStream.Position = 0;
                     pbInvoiceLogoMain.Image = System.Drawing.Image.FromStream(logoimageStream);
                     pbInvoiceLogoMain.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
 
+                    logoimageStream.Position = 0;
                     pbInvoiceLogoMain2.Image = System.Drawing.Image.FromStream(logoimageStream);
                     pbInvoiceLogoMain2.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
                 }
