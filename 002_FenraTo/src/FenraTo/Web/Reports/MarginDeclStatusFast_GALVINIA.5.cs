@@ -21,12 +21,11 @@ namespace FenraTo.Web.Reports
 
                 c083333f3e800aa06a44a686c8adff060.HeightF = 0;
 
-                // Old controls are cleared only when their count equals the row count; the new
-                // table is added either way.
-                if (c083333f3e800aa06a44a686c8adff060.Controls.Count == c99e2c646b2cead35b17a583ca3971421)
+                // Old controls are cleared before the new table is added.
+                if (c083333f3e800aa06a44a686c8adff060.Controls.Count > 0)
                 {
 
-                    for (int i = 0; i <= (c99e2c646b2cead35b17a583ca3971421) - 1; i++)
+                    for (int i = c083333f3e800aa06a44a686c8adff060.Controls.Count - 1; i >= 0; i--)
                     {
 
                         c083333f3e800aa06a44a686c8adff060.Controls.RemoveAt(0);
