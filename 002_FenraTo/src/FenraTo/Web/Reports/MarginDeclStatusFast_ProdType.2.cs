@@ -308,7 +308,7 @@ namespace FenraTo.Web.Reports
 					ObjDsHelperMethodsForDataMember.Tables["MstCds_TableSchema"].Columns["ColumnName"].ColumnName = "TableName2";
 					ObjDsHelperMethodsForDataMember.Tables["MstCds_TableSchema"].Columns["SchemaName"].ColumnName = "SchemaName2";
 					ObjDsHelperMethodsForDataMember.Tables["522194"].Columns["TableName"].ColumnName = "TableName2";
-					ObjDsHelperMethodsForDataMember.Tables["522194"].Columns["SchemaName2"].ColumnName = "SchemaName2";
+					ObjDsHelperMethodsForDataMember.Tables["522194"].Columns["SchemaName"].ColumnName = "SchemaName2";
 				}
 				if (ObjDsHelperMethodsForDataMember.Tables["534014"].Columns.Contains("ColumnName"))
 				{
@@ -373,6 +373,14 @@ namespace FenraTo.Web.Reports
 					new[] { ObjDsHelperMethodsForDataMember.Tables["TableSchema"].Columns["TableName2"] },
 					new[] { ObjDsHelperMethodsForDataMember.Tables["534014"].Columns["TableName2"] },
 					false);
+				}
+
+				foreach (string relName in new[] { "ClssHierarchy", "AvailableColumn", "221143", "221176", "522340", "522505", "534076" })
+				{
+					if (ObjDsHelperMethodsForDataMember.Relations.Contains(relName))
+					{
+						ObjDsHelperMethodsForDataMember.Relations.Remove(relName);
+					}
 				}
 
 				// Add the relation to the DataSet.
