@@ -78,11 +78,11 @@ namespace FenraTo.Web.Reports {
 
                 // Single quotes are doubled so the value stays one literal inside the
                 // DataTable.Select filter expression.
-                DataRow[] rows1 = ds.Tables["Table1"].Select("ClientCode = '" + strSegmentCode.Replace("'", "''") + "' ");
-                DataRow[] rows2 = ds.Tables["Table2"].Select("ClientCode = '" + strSegmentCode.Replace("'", "''") + "' ");
-                DataRow[] rows3 = ds.Tables["Table3"].Select("ClientCode = '" + strSegmentCode.Replace("'", "''") + "' ");
-                DataRow[] rows4 = ds.Tables["Table4"].Select("ClientCode = '" + strSegmentCode.Replace("'", "''") + "' ");
-                DataRow[] rows5 = ds.Tables["Table5"].Select("ClientCode = '" + strSegmentCode.Replace("'", "''") + "' ");
+                DataRow[] rows1 = ds.Tables["Table1"].Select("ClientCode = '" + strClientCode.Replace("'", "''") + "' ");
+                DataRow[] rows2 = ds.Tables["Table2"].Select("ClientCode = '" + strClientCode.Replace("'", "''") + "' ");
+                DataRow[] rows3 = ds.Tables["Table3"].Select("ClientCode = '" + strClientCode.Replace("'", "''") + "' ");
+                DataRow[] rows4 = ds.Tables["Table4"].Select("ClientCode = '" + strClientCode.Replace("'", "''") + "' ");
+                DataRow[] rows5 = ds.Tables["Table5"].Select("ClientCode = '" + strClientCode.Replace("'", "''") + "' ");
 
                 Addendum_1[0] = rows1.Length.ToString().Trim();
                 Addendum_1[1] = rows2.Length.ToString().Trim();
