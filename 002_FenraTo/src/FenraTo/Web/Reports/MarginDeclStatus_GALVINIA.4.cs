@@ -38,12 +38,12 @@ namespace FenraTo.Web.Reports
                     // shows the bank, country, city and account joined by spaces. When ClientBank
                     // is blank, the "(" is left out.
                     xrTableCell285.Text = GetCurrentColumnValue("BankID").ToString().Trim() == string.Empty ? "Account No." + ClientCode : (GetCurrentColumnValue("ClientBank").ToString().Trim() == string.Empty ? "" : GetCurrentColumnValue("ClientBank").ToString().Trim() + "(") + GetCurrentColumnValue("ClientBankCountryName").ToString().Trim() + " " + GetCurrentColumnValue("BankCity").ToString().Trim() + " " + GetCurrentColumnValue("BankAccount").ToString().Trim();
-                    xrTableCell288.Text = xrTableCell285.Text.ToString().Trim().Substring(0, 3) == "(US)" ? "" : "Account No." + ClientCode;
+                    xrTableCell288.Text = xrTableCell285.Text.ToString().Trim().StartsWith("(US)") ? "" : "Account No." + ClientCode;
                     xrTableCell283.Text = GetCurrentColumnValue("ClientNameCH").ToString().Trim() == string.Empty ? GetCurrentColumnValue("ClientNameEN").ToString().Trim() : GetCurrentColumnValue("ClientNameCH").ToString().Trim();
                     xrTableCell111.Text = GetCurrentColumnValue("ClientNameEN").ToString().Trim() == string.Empty ? GetCurrentColumnValue("BankID").ToString().Trim() : GetCurrentColumnValue("ClientNameEN").ToString().Trim();
                     xrLabel553.Text = GetCurrentColumnValue("BankID").ToString().Trim() == string.Empty ? GetCurrentColumnValue("ClientBank").ToString().Trim() + "(" + GetCurrentColumnValue("ClientBankCountryName").ToString().Trim() + ")" + GetCurrentColumnValue("BankAccount").ToString().Trim() : GetCurrentColumnValue("BankID").ToString().Trim();
                     xrLabel157.Text = GetCurrentColumnValue("BankID").ToString().Trim() == string.Empty ? "Account No." + ClientCode : (GetCurrentColumnValue("ClientBank").ToString().Trim() == string.Empty ? "" : GetCurrentColumnValue("ClientBank").ToString().Trim() + "(") + GetCurrentColumnValue("ClientBankCountryName").ToString().Trim() + " " + GetCurrentColumnValue("BankCity").ToString().Trim() + " " + GetCurrentColumnValue("BankAccount").ToString().Trim();
-                    xrLabel162.Text = xrLabel157.Text.ToString().Trim().Substring(0, 3) == "(US)" ? "" : "Account No." + ClientCode;
+                    xrLabel162.Text = xrLabel157.Text.ToString().Trim().StartsWith("(US)") ? "" : "Account No." + ClientCode;
                 }
                 else
                 {
@@ -53,12 +53,12 @@ namespace FenraTo.Web.Reports
                     // This branch puts a space after "Account No." but the first branch does not,
                     // so the two source sets print slightly differently.
                     xrTableCell285.Text = GetCurrentColumnValue("CustomerAddress").ToString().Trim() == string.Empty ? "Account No. " + ClientCode : (GetCurrentColumnValue("BankName").ToString().Trim() == string.Empty ? "" : GetCurrentColumnValue("BankName").ToString().Trim() + "(") + GetCurrentColumnValue("BankCountryName").ToString().Trim() + " " + GetCurrentColumnValue("CustomerCity").ToString().Trim() + " " + GetCurrentColumnValue("BankSwift").ToString().Trim();
-                    xrTableCell288.Text = xrTableCell285.Text.ToString().Trim().Substring(0, 3) == "(US)" ? "" : "Account No." + ClientCode;
+                    xrTableCell288.Text = xrTableCell285.Text.ToString().Trim().StartsWith("(US)") ? "" : "Account No." + ClientCode;
                     xrTableCell283.Text = GetCurrentColumnValue("ClientAddressCH").ToString().Trim() == string.Empty ? GetCurrentColumnValue("CustomerNameEn").ToString().Trim() : GetCurrentColumnValue("ClientAddressCH").ToString().Trim();
                     xrTableCell111.Text = GetCurrentColumnValue("CustomerNameEn").ToString().Trim() == string.Empty ? GetCurrentColumnValue("CustomerAddress").ToString().Trim() : GetCurrentColumnValue("CustomerNameEn").ToString().Trim();
                     xrLabel553.Text = GetCurrentColumnValue("CustomerAddress").ToString().Trim() == string.Empty ? GetCurrentColumnValue("BankName").ToString().Trim() + "(" + GetCurrentColumnValue("BankCountryName").ToString().Trim() + ")" + GetCurrentColumnValue("BankSwift").ToString().Trim() : GetCurrentColumnValue("CustomerAddress").ToString().Trim();
                     xrLabel157.Text = GetCurrentColumnValue("CustomerAddress").ToString().Trim() == string.Empty ? "Account No. " + ClientCode : (GetCurrentColumnValue("BankName").ToString().Trim() == string.Empty ? "" : GetCurrentColumnValue("BankName").ToString().Trim() + "(") + GetCurrentColumnValue("BankCountryName").ToString().Trim() + " " + GetCurrentColumnValue("CustomerCity").ToString().Trim() + " " + GetCurrentColumnValue("BankSwift").ToString().Trim();
-                    xrLabel162.Text = xrLabel157.Text.ToString().Trim().Substring(0, 3) == "(US)" ? "" : "Account No." + ClientCode;
+                    xrLabel162.Text = xrLabel157.Text.ToString().Trim().StartsWith("(US)") ? "" : "Account No." + ClientCode;
                 }
                 //隐藏空报表
                 string[] CountTable = new string[7];
@@ -146,6 +146,10 @@ namespace FenraTo.Web.Reports
                     xrTable3.Visible = false;
                     xrLabel88a.Visible = false;
                     xrTable34.Visible = false;
+                    xrTable44b.Visible = false;
+                    xrTable66b.Visible = false;
+                    xrTable77b.Visible = false;
+                    xrTable88b.Visible = false;
                     // Case 0 to 3 match ToStClient, DuplicatedEX, ToDMRemit and AmendInfo by their
                     // index in CountTable. Each case shows one closing block and sets AfterBand on
                     // its detail report.
@@ -155,8 +159,8 @@ namespace FenraTo.Web.Reports
                             xrTable16.Visible = true;
                             xrTable43.Visible = true;
                             xrLabel44a.Visible = true;
-                            // The xr*b tables are set visible here but are never hidden in the
-                            // reset list above, so they keep visible from earlier records.
+                            // The xr*b tables are hidden in the reset list above and shown
+                            // here for the selected case only.
                             xrTable44b.Visible = true;
                             DetailReport6.PageBreak = PageBreak.AfterBand;
                             break;
