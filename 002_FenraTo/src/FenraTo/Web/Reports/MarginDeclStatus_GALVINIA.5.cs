@@ -70,13 +70,12 @@ namespace FenraTo.Web.Reports {
                 // The band is collapsed first so that the height of the previous group's table
                 // does not carry over.
                 this.c083333f3e800aa06a44a686c8adff060.HeightF = 0;
-                // Earlier rows are removed only when the band holds exactly as many controls as
-                // the row count. Otherwise old controls stay and the new table is added alongside
-                // them.
-                if(this.c083333f3e800aa06a44a686c8adff060.Controls.Count == c99e2c646b2cead35b17a583ca3971421) {
+                // Earlier controls are removed whenever the band holds any, so the new table
+                // replaces the previous group's table.
+                if(this.c083333f3e800aa06a44a686c8adff060.Controls.Count > 0) {
                     // This always removes index 0, so each pass takes the current first control.
-                    // The loop runs the row count number of times.
-                    for(int index = 0;!(index > c99e2c646b2cead35b17a583ca3971421 - 1);index++) {
+                    // The loop runs once per control in the band.
+                    for(int index = this.c083333f3e800aa06a44a686c8adff060.Controls.Count - 1;!(index < 0);index--) {
                         this.c083333f3e800aa06a44a686c8adff060.Controls.RemoveAt(0);
                     }
                 }
@@ -141,7 +140,7 @@ namespace FenraTo.Web.Reports {
             try {
                 string amountText = string.Empty;
                 string suffix = string.Empty;
-                amountText = this.cf2a921093c6caab8458f4acf84186286.Text.Trim() == "" ? " " : "";
+                amountText = this.cf2a921093c6caab8458f4acf84186286.Text.Trim() == "" ? "0" : "";
                 amountText += this.cf2a921093c6caab8458f4acf84186286.Text.Trim().Replace(" ", "");
                 amountText = amountText.Replace("-", "");
                 amountText = this.cf2a921093c6caab8458f4acf84186286.Text.Trim().Contains("-") ? " " + amountText : amountText;
@@ -172,7 +171,7 @@ namespace FenraTo.Web.Reports {
                 if(this.Parameters["isformA"].Value.ToString().Trim() == "Y" & this.cbce1fedb762b50d7296109233e6f9ade.Text.ToString().Trim() != "2020-1 22Fk Total") {
                     double amount = 0;
                     double adjustment = 0;
-                    amount = Convert.ToDouble(this.cbfc0a752f4c5935eacbde581e56761f9.Text.ToString().Trim() == string.Empty ? " " + this.cbfc0a752f4c5935eacbde581e56761f9.Text : this.cbfc0a752f4c5935eacbde581e56761f9.Text);
+                    amount = Convert.ToDouble(this.cbfc0a752f4c5935eacbde581e56761f9.Text.ToString().Trim() == string.Empty ? "0" + this.cbfc0a752f4c5935eacbde581e56761f9.Text : this.cbfc0a752f4c5935eacbde581e56761f9.Text);
                     amount = amount + adjustment;
                     // The margin is stored with its sign inverted. For example, an amount of 500
                     // adds -500 to the margin total. The adjustment is always 0 here.
@@ -191,12 +190,12 @@ namespace FenraTo.Web.Reports {
                     double total = 0;
                     // The paymentcurrency parameter chooses which cell supplies the total amount.
                     if(this.Parameters["paymentcurrency"].Value.ToString().Trim() == "Y") {
-                        amount = Convert.ToDouble(this.c11aa282f29e22a0b8a01d2fb4e372c7c.Text.ToString().Trim() == string.Empty ? " " + this.c11aa282f29e22a0b8a01d2fb4e372c7c.Text : this.c11aa282f29e22a0b8a01d2fb4e372c7c.Text);
+                        amount = Convert.ToDouble(this.c11aa282f29e22a0b8a01d2fb4e372c7c.Text.ToString().Trim() == string.Empty ? "0" + this.c11aa282f29e22a0b8a01d2fb4e372c7c.Text : this.c11aa282f29e22a0b8a01d2fb4e372c7c.Text);
                         total = amount + adjustment;
                         c4e7bb54dcf8877150d1e7d1046da2b05 = -1 * Convert.ToDouble(total);
                         c4a68d89aa367fbd639dc1fc3a90993b1 = c4a68d89aa367fbd639dc1fc3a90993b1 + c4e7bb54dcf8877150d1e7d1046da2b05;
                     } else {
-                        amount = Convert.ToDouble(this.c540207731fcc49db57c87e2bc1778fbc.Text.ToString().Trim() == string.Empty ? " " + this.c540207731fcc49db57c87e2bc1778fbc.Text : this.c540207731fcc49db57c87e2bc1778fbc.Text);
+                        amount = Convert.ToDouble(this.c540207731fcc49db57c87e2bc1778fbc.Text.ToString().Trim() == string.Empty ? "0" + this.c540207731fcc49db57c87e2bc1778fbc.Text : this.c540207731fcc49db57c87e2bc1778fbc.Text);
                         total = amount + adjustment;
                         c4e7bb54dcf8877150d1e7d1046da2b05 = -1 * Convert.ToDouble(total);
                         c4a68d89aa367fbd639dc1fc3a90993b1 = c4a68d89aa367fbd639dc1fc3a90993b1 + c4e7bb54dcf8877150d1e7d1046da2b05;
@@ -213,12 +212,12 @@ namespace FenraTo.Web.Reports {
                     // On non-total rows and outside form A, either currency parameter set to "Y"
                     // selects the same source cell as paymentcurrency does on total rows.
                     if(this.Parameters["paymentcurrency"].Value.ToString().Trim() == "Y" || this.Parameters["isDKLCurrency"].Value.ToString().Trim() == "Y") {
-                        amount = Convert.ToDouble(this.c11aa282f29e22a0b8a01d2fb4e372c7c.Text.ToString().Trim() == string.Empty ? " " + this.c11aa282f29e22a0b8a01d2fb4e372c7c.Text : this.c11aa282f29e22a0b8a01d2fb4e372c7c.Text);
+                        amount = Convert.ToDouble(this.c11aa282f29e22a0b8a01d2fb4e372c7c.Text.ToString().Trim() == string.Empty ? "0" + this.c11aa282f29e22a0b8a01d2fb4e372c7c.Text : this.c11aa282f29e22a0b8a01d2fb4e372c7c.Text);
                         total = amount + adjustment;
                         c4e7bb54dcf8877150d1e7d1046da2b05 = -1 * Convert.ToDouble(total);
                         c4a68d89aa367fbd639dc1fc3a90993b1 = c4a68d89aa367fbd639dc1fc3a90993b1 + c4e7bb54dcf8877150d1e7d1046da2b05;
                     } else {
-                        amount = Convert.ToDouble(this.c540207731fcc49db57c87e2bc1778fbc.Text.ToString().Trim() == string.Empty ? " " + this.c540207731fcc49db57c87e2bc1778fbc.Text : this.c540207731fcc49db57c87e2bc1778fbc.Text);
+                        amount = Convert.ToDouble(this.c540207731fcc49db57c87e2bc1778fbc.Text.ToString().Trim() == string.Empty ? "0" + this.c540207731fcc49db57c87e2bc1778fbc.Text : this.c540207731fcc49db57c87e2bc1778fbc.Text);
                         total = amount + adjustment;
                         c4e7bb54dcf8877150d1e7d1046da2b05 = -1 * Convert.ToDouble(total);
                         c4a68d89aa367fbd639dc1fc3a90993b1 = c4a68d89aa367fbd639dc1fc3a90993b1 + c4e7bb54dcf8877150d1e7d1046da2b05;
