@@ -34,7 +34,7 @@ namespace FenraTo.Web.Reports
             Client2logoimg = HelperMethods.ClientLogoUrl2(cls_Usr.FirmNumber);  
             Client3logoimg = HelperMethods.ClientLogoUrl3(cls_Usr.FirmNumber);  
 
-            if (signtureimg == "Partner")
+            if (signtureimg == "PARTNER")
             {
                 string url;
                 // The chained assignment gives xrPictureBox1, ClientLogo3 and ClientLogo1 the same
