@@ -159,8 +159,9 @@ namespace FenraTo.Web.Reports
           this.FilterString = "[TDCBillNo] IN " + strFilter + "";
         }
       }
-      catch (Exception)
+      catch (Exception ex)
       {
+        System.Diagnostics.Trace.TraceError("NCDXCommodities report setup failed: " + ex);
       }
     }
     /// <summary>
