@@ -129,8 +129,8 @@ namespace FenraTo.Web.Reports {
                 // Reads row 0 of the company table again without the row-count check used above,
                 // so an empty company table throws here and the remaining setup is skipped.
                 strFirmName = _dsPNLTrades.Tables["tblCompDetails"].Rows[0]["Frm"].ToString().Trim();
-                ctxtCompanyPANNo.Text = "PAN No.: " + strFirmName;
                 strPanNo = _dsPNLTrades.Tables["tblCompDetails"].Rows[0]["PanNo"].ToString().Trim();
+                ctxtCompanyPANNo.Text = "PAN No.: " + strPanNo;
                 strServiceTaxNo = _dsPNLTrades.Tables["tblCompDetails"].Rows[0]["ServiceTaxNo"].ToString().Trim();
                 strMAddress1 = _dsPNLTrades.Tables["tblCompDetails"].Rows[0]["Add"].ToString().Trim();
                 strMAddress2 = _dsPNLTrades.Tables["tblCompDetails"].Rows[0]["SuCity"].ToString().Trim();
@@ -138,7 +138,7 @@ namespace FenraTo.Web.Reports {
                 strMState = _dsPNLTrades.Tables["tblCompDetails"].Rows[0]["State"].ToString().Trim();
                 strMCountry = _dsPNLTrades.Tables["tblCompDetails"].Rows[0]["Country"].ToString().Trim();
                 strMPinCode = _dsPNLTrades.Tables["tblCompDetails"].Rows[0]["PinCode"].ToString().Trim();
-                ctxtSTaxRegn.Text = "Service Tax No.: " + strPanNo;
+                ctxtSTaxRegn.Text = "Service Tax No.: " + strServiceTaxNo;
                 xrLabel52.Text = "VAT Reg. No.: " + strPanNo;
                 xrLabel6.Text = "CIN No.: " + strServiceTaxNo;
                 strRemarks = _dsPNLTrades.Tables["tblCompDetails"].Rows[0]["Remarks"].ToString().Trim();
