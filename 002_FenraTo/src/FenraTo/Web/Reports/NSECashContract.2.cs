@@ -8,7 +8,7 @@ namespace FenraTo.Web.Reports {
         /// <summary>
         /// Runs once before the header prints. It loads the data set, fills the header fields,
         /// links the trade tables and sets grouping and the filter. Any exception is caught and
-        /// dropped, so a failing step leaves every later field unset.
+        /// logged, so a failing step leaves every later field unset.
         /// </summary>
         private void ReportHeader_BeforePrint(object sender, System.EventArgs e) {
             try
@@ -54,10 +54,10 @@ namespace FenraTo.Web.Reports {
                 }
 
                 DataTable CompanyContactUs = DBSetData.Tables["CompanyContactUs"];
-                if (CompanyContactUs.Rows.Count > 0)
+                if (CompanyContactUs.Rows.Count > 35)
                 {
-                    // This reads fixed row positions 34 and 35, column 5. A table with at least
-                    // one row but fewer than 36 rows throws here and skips the rest of the method.
+                    // This reads fixed row positions 34 and 35, column 5. A table with fewer
+                    // than 36 rows leaves both codes unset.
                     tradingmemberUlavwCode = CompanyContactUs.Rows[34][5].ToString();
                     tradingMemcode = CompanyContactUs.Rows[35][5].ToString();
                 }
@@ -234,7 +234,7 @@ namespace FenraTo.Web.Reports {
                     FilterString = "  CPCode = '" + selDSQLFilter.Replace("'", "''") + "'";
                 }
             }
-            catch (Exception e1) { }
+            catch (Exception e1) { System.Diagnostics.Trace.TraceError(e1.ToString()); }
         }
     }
 }
