@@ -42,18 +42,21 @@ namespace FenraTo.Web.Reports
         {
             try
             {
-                // The row count goes up before any conversion runs. A row whose later text fails
-                // to parse is still counted, even though its amounts never reach the totals.
-                ca5d6d7b2a563df1157062840a24b8f0f = ca5d6d7b2a563df1157062840a24b8f0f + 1;
                 // These two values are taken from the labels before either side branch changes any
                 // label text.
                 c74247d7b1a041c7f919f59e76657be9f = c9743598347c0577148e16f4aad51b137.Text;
                 cc5c49e683377f09cbbf0ab1698f0535f = c7c58decd81d72300de2f0f4677220a2b.Text;
                 // Convert.ToInt16 accepts only -32768 to 32767. A larger value, or text that is
-                // not a number, throws. The catch then skips the rest of the row, including the
-                // totals and the net figures.
-                cce62b1c69953e3cba5c3d2218896c09e = System.Convert.ToInt16(c51b43258599efecc86b39bdf00dd1c10.Text.ToString().Trim() == string.Empty ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) + c51b43258599efecc86b39bdf00dd1c10.Text : c51b43258599efecc86b39bdf00dd1c10.Text);
-                cda6d55cd848de2735c7c29b0489383dd = System.Convert.ToInt16(c4f582a998fdf8f5d13d7c723beeeeed0.Text.ToString().Trim() == string.Empty ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) + c4f582a998fdf8f5d13d7c723beeeeed0.Text : c4f582a998fdf8f5d13d7c723beeeeed0.Text);
+                // not a number, throws. Its own catch keeps that from skipping the totals and the
+                // net figures below.
+                try
+                {
+                    cce62b1c69953e3cba5c3d2218896c09e = System.Convert.ToInt16(c51b43258599efecc86b39bdf00dd1c10.Text.ToString().Trim() == string.Empty ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) + c51b43258599efecc86b39bdf00dd1c10.Text : c51b43258599efecc86b39bdf00dd1c10.Text);
+                    cda6d55cd848de2735c7c29b0489383dd = System.Convert.ToInt16(c4f582a998fdf8f5d13d7c723beeeeed0.Text.ToString().Trim() == string.Empty ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) + c4f582a998fdf8f5d13d7c723beeeeed0.Text : c4f582a998fdf8f5d13d7c723beeeeed0.Text);
+                }
+                catch (System.Exception)
+                {
+                }
                 if (c70f7205c93e6821c2cf4ad468d987869 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2006)) cbce1fedb762b50d7296109233e6f9ade.Text = cbce1fedb762b50d7296109233e6f9ade.Text.Trim();
                 // If the trimmed text has 8 or more characters, it is cut to a trailing
                 // 8-character part. Shorter text is only trimmed. For example, "ABCDEFGHIJ"
@@ -101,6 +104,8 @@ namespace FenraTo.Web.Reports
                     c51c1f58c87c5d56acdaf7508893aab7e.Text = "";
                 }
 
+                // The row is counted only after its amounts have been converted and added.
+                ca5d6d7b2a563df1157062840a24b8f0f = ca5d6d7b2a563df1157062840a24b8f0f + 1;
                 // Net quantity is the absolute difference of the two running quantity totals, so
                 // it is never negative and does not show which side is larger. For example, 300 on
                 // one side and 500 on the other give 200 either way.
