@@ -79,6 +79,8 @@ namespace FenraTo.Web.Reports {
                 c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0;
                 if (c9742623b7e8b45683b6bd5a7f0a76d31.Text.Trim() == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(153142))
                 {
+                    while (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count > 0)
+                        c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
                     return;
                 }
 
@@ -121,13 +123,13 @@ namespace FenraTo.Web.Reports {
                          + A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(481597) + cda6d55cd848de2735c7c29b0489383dd.ToString()
                          );
 
+                    cc17632e9dd231c7e1e9e9ad620a2e496 = 0;
                     if (dr1Transtype.Length != 0) {
                         dTradebuy = Convert.ToDouble(dr1Transtype[0][A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(481638)].ToString());
                         dTradesell = Convert.ToDouble(dr1Transtype[0][A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(481659)].ToString());
                         dAssignbuy = Convert.ToDouble(dr1Transtype[0][A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(481680)].ToString());
                         // The total is the sum of the three row values, for example 1000 + 500 +
-                        // 250 = 1750. If no row matches, the field keeps whatever value it already
-                        // had, including one left from an earlier group.
+                        // 250 = 1750. If no row matches, the field stays at 0.
                         cc17632e9dd231c7e1e9e9ad620a2e496 = dTradebuy + dTradesell + dAssignbuy;
                     }
 
