@@ -166,7 +166,7 @@ namespace FenraTo.Web.Reports
                     // Hides the net table when one side is zero: if SellTot is 0, difference
                     // equals BuyTot, e.g. Buy 75.10 and no Sell gives difference 75.10 == BuyTot,
                     // so nothing nets.
-                    if (SellTot == Math.Abs(difference) || BuyTot == Math.Abs(difference)) {
+                    if (SellTot == 0d || BuyTot == 0d) {
                         e.Cancel = true;
                         return;
                     } else {
