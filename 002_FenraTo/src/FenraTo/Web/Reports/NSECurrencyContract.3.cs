@@ -141,7 +141,7 @@ namespace FenraTo.Web.Reports{
 			
 			string taken, th, hun, ten, one, two, three, four,five;			
 													
-			string num = ((long)d).ToString();
+			string num = ((long)Math.Abs(d)).ToString();
 			// Only the last 13 digits are kept and shorter numbers are left-padded with zeros, so
 			// the slicing below always sees 13 characters. The fraction is cut off by the long
 			// cast, not rounded.
@@ -173,22 +173,22 @@ namespace FenraTo.Web.Reports{
 			if(taken.Length < 2) taken = taken.PadRight(2,'0');
 						
 			int iNo = Convert.ToInt16(five);
-			if(iNo > 0) ret = GetDigitInWords(iNo) + ((iNo>1)?" Lakh":" Lakh");
+			if(iNo > 0) ret = GetDigitInWords(iNo) + ((iNo>1)?" Kharab ":" Kharab ");
 			
 			iNo = Convert.ToInt16(four);
-			if(iNo>0) ret = ret + GetDigitInWords(iNo) + ((iNo>1)?" Crore":" Crore");
+			if(iNo>0) ret = ret + GetDigitInWords(iNo) + ((iNo>1)?" Arab ":" Arab ");
              
 			iNo = Convert.ToInt16(three);
-			if(iNo>0) ret = ret + GetDigitInWords(iNo) + ((iNo>1)?" Shankh":" Shankh");
+			if(iNo>0) ret = ret + GetDigitInWords(iNo) + ((iNo>1)?" Crore ":" Crore ");
 
 			iNo = Convert.ToInt16(two);
-			if(iNo>0) ret = ret + GetDigitInWords(iNo) + ((iNo>1)?" Padma":" Padma");
+			if(iNo>0) ret = ret + GetDigitInWords(iNo) + ((iNo>1)?" Lakh ":" Lakh ");
 
 			iNo = Convert.ToInt16(one);
-			if(iNo>0) ret = ret + GetDigitInWords(iNo) + ((iNo>1)?" arab":" arab");
+			if(iNo>0) ret = ret + GetDigitInWords(iNo) + ((iNo>1)?" Thousand ":" Thousand ");
 
 			iNo = Convert.ToInt16(hun);
-			if(iNo>0) ret = ret + GetDigitInWords(iNo) + ((iNo>1)?" Kharab":" Kharab");
+			if(iNo>0) ret = ret + GetDigitInWords(iNo) + ((iNo>1)?" Hundred ":" Hundred ");
 
 			iNo = Convert.ToInt16(ten);
 			if(iNo>0) ret = ret + GetDigitInWords(iNo)+" ";
