@@ -8,6 +8,8 @@ namespace FenraTo.Web.Reports
 {
     public partial class NSECurrencyContract : SolvoRa.Report.ReportBase { 
 
+        private bool blnLogoSupplied;
+
 
         public NSECurrencyContract(Model.modUser _modUser,DataSet _dataSet, string loCompanyDetails ,MemoryStream str) {
             InitializeComponent();
@@ -26,6 +28,7 @@ namespace FenraTo.Web.Reports
             {
                 xrPictureBox1.Image = Image.FromStream(str);
                 xrPictureBox1.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
+                blnLogoSupplied = true;
             }
             DataSourceDemanded += NSECurrencyContract_DataSourceDemanded;
         }
@@ -72,7 +75,9 @@ namespace FenraTo.Web.Reports
                     Director3DetailsFromXML = (loData.Tables[3].Rows[0]["txtDirector3Details"] == null ? "" : loData.Tables[3].Rows[0]["txtDirector3Details"].ToString().Trim());
                     Director4DetailsFromXML = (loData.Tables[3].Rows[0]["txtDirector4Details"] == null ? "" : loData.Tables[3].Rows[0]["txtDirector4Details"].ToString().Trim());
                     Director5DetailsFromXML = (loData.Tables[3].Rows[0]["txtDirector5Details"] == null ? "" : loData.Tables[3].Rows[0]["txtDirector5Details"].ToString().Trim());
-                    CorporateOfficeAddressFromXML = Convert.ToDouble(loData.Tables[3].Rows[0]["txtCorporateOfficeAddress"].ToString().Trim());
+                    double dblCorporateOfficeAddress;
+                    if (double.TryParse(loData.Tables[3].Rows[0]["txtCorporateOfficeAddress"].ToString().Trim(), out dblCorporateOfficeAddress))
+                        CorporateOfficeAddressFromXML = dblCorporateOfficeAddress;
 
 
                     ctxtDirector1.Text = ((Director1DetailsFromXML.Trim() == "" ? "" : Director1DetailsFromXML.Trim()));
@@ -94,7 +99,7 @@ namespace FenraTo.Web.Reports
 
 
                     strCommodity = loData.Tables[3].Rows[0]["cmbCommodity"].ToString().Trim();
-                    strPANNo = loData.Tables[3].Rows[0]["txtCompanyEMailId"].ToString().Trim();
+                    strPANNo = loData.Tables[4].Rows.Count > 0 ? System.Convert.ToString(loData.Tables[4].Rows[0]["txtPanNo"]).Trim() : "";
                     strCompanyWebsite = loData.Tables[3].Rows[0]["txtCompanyWebsite"].ToString().Trim();
                     strPlantSpecsFrAllIndia = loData.Tables[3].Rows[0]["txtPlantSpecsFrAllIndia"].ToString().Trim();
                     ctxtCompanyPANNo.Text = ("PAN No. : " + strPANNo);
@@ -134,7 +139,7 @@ namespace FenraTo.Web.Reports
                         ctxtCorporateOfficeAddress.Text = System.Convert.ToString(LoTable1.Rows[0]["txtCorporateOfficeAddress"]);
                         ctxtOfficeAddress.Text = System.Convert.ToString(LoTable1.Rows[0]["txtOfficeAddress"]);
                         ctxtCompanyWebSite.Text = ((LoTable1.Rows[0]["txtWebSite"]).ToString().ToUpper().Contains("WWW.") ? "" : "Www.") + LoTable1.Rows[0]["txtWebSite"].ToString();
-                        ctxtCompanyEmailID.Text = "E-Mail : " + System.Convert.ToString(LoTable1.Rows[0]["txtCompanyIDNo"]);
+                        ctxtCompanyEmailID.Text = "E-Mail : " + System.Convert.ToString(loData.Tables[3].Rows[0]["txtCompanyEMailId"]);
                     }
 
                     DataTable loTableConfig = loData.Tables["XMLTab"];
@@ -147,37 +152,36 @@ namespace FenraTo.Web.Reports
                         Message2 = loTableConfig.Rows[35][5].ToString();
                     }
 
-                    // This overwrites any logo set in the constructor or through ImageUrl with the
-                    // signature bytes from table 4. When table 4 is empty, bytImage stays null.
-                    xrPictureBox1.Image = byteArrayToImage(bytImage);
+                    // The signature bytes from table 4 go here only when no logo was supplied in the
+                    // constructor or through ImageUrl. When table 4 is empty, bytImage stays null.
+                    if (!blnLogoSupplied && string.IsNullOrWhiteSpace(strLogoUrl))
+                        xrPictureBox1.Image = byteArrayToImage(bytImage);
                     xrPictureBox1.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
 
                     xrPictureBox2.Image = byteArrayToImage(bytLogo);
 
                     DataRelation relation = new DataRelation("Relation", loData.Tables[2].Columns["iWclientId"], loData.Tables["ParentDataTable"].Columns["iWclientId"]);
                     DataRelation relation1 = new DataRelation("Relation1", loData.Tables[2].Columns["iWclientId"], loData.Tables[1].Columns["iWclientId"]);
-                    DataRelation relation2 = new DataRelation("CReport", loData.Tables[2].Columns["iWclientId"], loData.Tables[0].Columns["iWclientId"]);
 
                     // Adding these relations also adds a unique constraint on the iWClientID
                     // column of table 2 by default. Duplicate client ids there throw here, before
                     // DataSource is set.
                     loData.Relations.Add(relation);
                     loData.Relations.Add(relation1);
-                    loData.Relations.Add(relation2);
 
                     if (modUser.FirmNumber == 12402)
                     {
                         xrLabel35.Visible = false; ctxtDirector1.Visible = false; ctxtDirector2.Visible = false; ctxtDirector3.Visible = false; ctxtDirector4.Visible = false; ctxtDirector5.Visible = false;
                     }
                     // The relations are added before the report is bound, so the sub-reports can
-                    // resolve "Relation" and "CReport" as DataMember paths on this DataSet.
+                    // resolve "Relation" as a DataMember path on this DataSet.
                     this.DataSource = loData;
 
 
                     _SubLot1.DataMember = "Relation";
                     _SubLot1.DataSource = this.DataSource;
 
-                    _SubLot2.DataMember = "CReport";
+                    _SubLot2.DataMember = "Relation";
                     _SubLot2.DataSource = this.DataSource;
 
                     // Only the listed option values add group fields. Any other value leaves
