@@ -114,7 +114,8 @@ namespace FenraTo.Web.Reports
                 objDataSet.Relations.Add(relEntitlement);
 
 
-                dblCntBrokerageQty_Rp = Convert.ToDouble(objDataSet.Tables["dtMaster"].Rows[0]["Broker_Qty_Rp"].ToString().Trim());
+                string strBrokerQty = objDataSet.Tables["dtMaster"].Rows[0]["Broker_Qty_Rp"].ToString().Trim();
+                dblCntBrokerageQty_Rp = strBrokerQty == "" ? 0 : Convert.ToDouble(strBrokerQty);
                 clsPlaceInstalled = objDataSet.Tables["dtMaster"].Rows[0]["PlaceInstalled"].ToString().Trim();
                 authorizedSignatory1 = objDataSet.Tables["dtMaster"].Rows[0]["Authorised_Signatory1"] == null ? "" : objDataSet.Tables["dtMaster"].Rows[0]["Authorised_Signatory1"].ToString().Trim();
                 authorizedSignatory2 = objDataSet.Tables["dtMaster"].Rows[0]["Authorised_Signatory2"] == null ? "" : objDataSet.Tables["dtMaster"].Rows[0]["Authorised_Signatory2"].ToString().Trim();
@@ -216,6 +217,7 @@ namespace FenraTo.Web.Reports
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
