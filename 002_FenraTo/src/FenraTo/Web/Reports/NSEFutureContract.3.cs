@@ -34,8 +34,8 @@ namespace FenraTo.Web.Reports
 		}
 		/// <summary>
 		/// Every numeric label is parsed here. An exception on any row aborts the rest of that
-		/// row's accumulation silently, so a bad rate or lot value also skips the quantity and
-		/// amount totals for that row.
+		/// row's accumulation silently, but a bad rate or lot value is skipped on its own and
+		/// does not skip the quantity and amount totals for that row.
 		/// </summary>
 		private void Detail_BeforePrint(object sender, CancelEventArgs e)
 		{
@@ -54,9 +54,15 @@ namespace FenraTo.Web.Reports
 				{
 					rateText = "0" + lblRate.Text;
 				}
-				currentRate = Convert.ToDouble(rateText);
-				// Convert.ToInt16 throws above 32767 lots, which drops this row from all totals.
-				currentLots = Convert.ToInt16((lblLots.Text.ToString().Trim() == string.Empty) ? ("0" + lblLots.Text) : lblLots.Text);
+				try
+				{
+					currentRate = Convert.ToDouble(rateText);
+					// Convert.ToInt16 throws above 32767 lots; the row still feeds the totals below.
+					currentLots = Convert.ToInt16((lblLots.Text.ToString().Trim() == string.Empty) ? ("0" + lblLots.Text) : lblLots.Text);
+				}
+				catch (Exception)
+				{
+				}
 				if (trimScripFlag == "Y")
 				{
 					lblScrip.Text = lblScrip.Text.Trim();
