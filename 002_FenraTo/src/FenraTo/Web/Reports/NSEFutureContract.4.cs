@@ -111,12 +111,13 @@ namespace FenraTo.Web.Reports
                     // The filter is built from field values spliced into quotes. If a value
                     // contains a quote, Select throws and the catch ends the method.
                     rowFut = dtData1Fut.Select("symbol = '" + c74247d7b1a041c7f919f59e76657be9f + "' and settlementType='" + cc5c49e683377f09cbbf0ab1698f0535f + "' and expiration= '" + cba87450766a4eff86576fbe89895a1da + "' and callOrPut=" + c99f6bd0f998c8ab54c5bac8023e05c2d.ToString() + " and price=" + cda6d55cd848de2735c7c29b0489383dd.ToString());
+                    cc17632e9dd231c7e1e9e9ad620a2e496 = 0;
                     if (rowFut.Length > 0)
                     {
                         pBFutOptTotal = Convert.ToDouble((rowFut[0]["PBOptqty"]).ToString());
                         oBFutOptTotal = Convert.ToDouble((rowFut[0]["OBOptqty"]).ToString());
-                        // This field keeps its earlier value when no row matches, so the test
-                        // below can see a total left over from a previous print.
+                        // This field is cleared before the lookup, so when no row matches the
+                        // test below sees zero.
                         cc17632e9dd231c7e1e9e9ad620a2e496 = pBFutOptTotal + oBFutOptTotal;
                     }
                     if (cc17632e9dd231c7e1e9e9ad620a2e496 > 0)
@@ -218,7 +219,7 @@ namespace FenraTo.Web.Reports
         private XRTableRow Setdetailstype(string text, string npseQty, string npseTotQty, string npcallorput, string npseTotAmount)
         {
             XRTableRow TABLE2 = new XRTableRow();
-            npseTotQty = string.Format("{0:#,##0}", Convert.ToDouble(" " + npseTotQty));
+            if (!string.IsNullOrWhiteSpace(npseTotQty)) npseTotQty = string.Format("{0:#,##0}", Convert.ToDouble(" " + npseTotQty));
             TABLE2.HeightF = 15f;
 
             int c = TABLE2.Cells.Add(SetXRTableCell(278, TextAlignment.MiddleLeft, ""));
