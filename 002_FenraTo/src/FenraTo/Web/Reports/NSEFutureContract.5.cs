@@ -18,7 +18,7 @@ namespace FenraTo.Web.Reports
 
             // Casting to long drops the fraction, and only the last 13 digits are kept, padded
             // with zeros. For example, 1234567.89 becomes "0000001234567".
-            string digits = ((long)r).ToString();
+            string digits = ((long)Math.Abs(r)).ToString();
             if (digits.Length > 13)
                 digits = digits.Substring(digits.Length - 13, 13);
             if (digits.Length < 13)
@@ -59,6 +59,8 @@ namespace FenraTo.Web.Reports
             x = Convert.ToInt16(crores);
             if (x > 0)
                 rst = rst + GetDigitInWords(x) + (x > 1 ? " Crore" : " Crore");
+            else if (rst != "")
+                rst = rst + " Crore";
 
             x = Convert.ToInt16(lakhs);
             if (x > 0)
