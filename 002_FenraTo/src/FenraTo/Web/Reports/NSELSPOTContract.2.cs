@@ -232,7 +232,7 @@ namespace FenraTo.Web.Reports
             }
             catch (Exception)
             {
-                return;
+                throw;
             }
         }
     }
