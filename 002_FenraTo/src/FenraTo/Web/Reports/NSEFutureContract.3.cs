@@ -209,10 +209,8 @@ namespace FenraTo.Web.Reports
                     // If the third address column is blank, city, pin and country have already
                     // moved up to line 3. Line 4 then carries the PAN instead.
                     ctxtClientAddress4.Text = ((GetCurrentColumnValue("Cli_DelAddress3").ToString().Trim() == string.Empty) ? ("PAN No. " + clientPan) : ((GetCurrentColumnValue("Cli_City").ToString().Trim() == string.Empty) ? "" : (GetCurrentColumnValue("Cli_City").ToString().Trim() + " ")) + GetCurrentColumnValue("Cli_PinCODE").ToString().Trim() + " " + GetCurrentColumnValue("Cli_StateCode").ToString().Trim() + " " + GetCurrentColumnValue("Cli_Country").ToString().Trim());
-                    // The PAN is printed separately only when line 4 did not already take it. A
-                    // line 4 shorter than 3 characters makes Substring throw and skips this
-                    // assignment.
-                    ctxtPANNo.Text = (ctxtClientAddress4.Text.ToString().Trim().Substring(0, 3) == "PAN") ? "" : ("PAN No. " + clientPan);
+                    // The PAN is printed separately only when line 4 did not already take it.
+                    ctxtPANNo.Text = ctxtClientAddress4.Text.ToString().Trim().StartsWith("PAN", StringComparison.Ordinal) ? "" : ("PAN No. " + clientPan);
 				}
 				else
 				{
@@ -221,7 +219,7 @@ namespace FenraTo.Web.Reports
                     ctxtClientAddress2.Text = (GetCurrentColumnValue("ClientAddr2").ToString().Trim() == string.Empty) ? GetCurrentColumnValue("ClientAddr3").ToString().Trim() : GetCurrentColumnValue("ClientAddr2").ToString().Trim();
                     ctxtClientAddress3.Text = ((GetCurrentColumnValue("ClientAddr3").ToString().Trim() == string.Empty) ? (GetCurrentColumnValue("ClientCity").ToString().Trim() + " " + GetCurrentColumnValue("ClientPin").ToString().Trim() + " " + GetCurrentColumnValue("ClientCountry").ToString().Trim()) : GetCurrentColumnValue("ClientAddr3").ToString().Trim());
                     ctxtClientAddress4.Text = ((GetCurrentColumnValue("ClientAddr3").ToString().Trim() == string.Empty) ? ("PAN No. " + clientPan) : ((GetCurrentColumnValue("ClientCity").ToString().Trim() == string.Empty) ? "" : (GetCurrentColumnValue("ClientCity").ToString().Trim() + " ")) + GetCurrentColumnValue("ClientPin").ToString().Trim() + " " + GetCurrentColumnValue("ClientState").ToString().Trim() + " " + GetCurrentColumnValue("ClientCountry").ToString().Trim());
-                    ctxtPANNo.Text = (ctxtClientAddress4.Text.ToString().Trim().Substring(0, 3) == "PAN") ? "" : ("PAN No. " + clientPan);
+                    ctxtPANNo.Text = ctxtClientAddress4.Text.ToString().Trim().StartsWith("PAN", StringComparison.Ordinal) ? "" : ("PAN No. " + clientPan);
                 }
 			}
 			catch (Exception)

@@ -184,11 +184,10 @@ namespace FenraTo.Web.Reports
                     // When ClientAddress3 is empty, its fallback has already been moved up into
                     // line 3, so this label shows the PAN instead of repeating the address.
                     xrLabel16.Text = GetCurrentColumnValue("ClientAddress3").ToString().Trim() == string.Empty ? "PAN - " + CounterCheck : ((GetCurrentColumnValue("Address4").ToString().Trim() == string.Empty) ? "" : GetCurrentColumnValue("Address4").ToString().Trim() + " & ") + GetCurrentColumnValue("Address5").ToString().Trim() + "" + GetCurrentColumnValue("Address7").ToString().Trim() + "" + GetCurrentColumnValue("Address6").ToString().Trim();
-                    // This only works if xrLabel16 holds at least three characters. A shorter text
-                    // makes Substring throw, and the catch then leaves the remaining labels as
-                    // they were. The PAN line is left empty when xrLabel16 already shows it, so it
+                    // A text shorter than three characters cannot start with "PAN", so the PAN
+                    // line is shown for it. The PAN line is left empty when xrLabel16 already shows it, so it
                     // is never printed twice.
-                    ctxtPANNo.Text = ((xrLabel16.Text).ToString().Trim().Substring(0, 3) == "PAN") ? "" : "PAN - " + CounterCheck;
+                    ctxtPANNo.Text = (xrLabel16.Text).ToString().Trim().StartsWith("PAN", StringComparison.Ordinal) ? "" : "PAN - " + CounterCheck;
                 }
                 else
                 {
@@ -198,7 +197,7 @@ namespace FenraTo.Web.Reports
                     ctxtClientAddress2.Text = GetCurrentColumnValue("NonResAddress1").ToString().Trim() == string.Empty ? GetCurrentColumnValue("NonResAddress2").ToString().Trim() : GetCurrentColumnValue("NonResAddress1").ToString().Trim();
                     ctxtClientAddress3.Text = GetCurrentColumnValue("NonResAddress2").ToString().Trim() == string.Empty ? GetCurrentColumnValue("NR_Address4").ToString().Trim() + " & " + GetCurrentColumnValue("NR_Address5").ToString().Trim() + " Dist. " + GetCurrentColumnValue("NR_Address6").ToString().Trim() : GetCurrentColumnValue("NonResAddress2").ToString().Trim();
                     xrLabel16.Text = GetCurrentColumnValue("NonResAddress2").ToString().Trim() == string.Empty ? "PAN - " + CounterCheck : ((GetCurrentColumnValue("NR_Address4").ToString().Trim() == string.Empty) ? "" : GetCurrentColumnValue("NR_Address4").ToString().Trim() + " & ") + GetCurrentColumnValue("NR_Address5").ToString().Trim() + "" + GetCurrentColumnValue("NR_Address7").ToString().Trim() + "" + GetCurrentColumnValue("NR_Address6").ToString().Trim();
-                    ctxtPANNo.Text = ((xrLabel16.Text).ToString().Trim().Substring(0, 3) == "PAN") ? "" : "PAN - " + CounterCheck;
+                    ctxtPANNo.Text = (xrLabel16.Text).ToString().Trim().StartsWith("PAN", StringComparison.Ordinal) ? "" : "PAN - " + CounterCheck;
                 }
 
             }

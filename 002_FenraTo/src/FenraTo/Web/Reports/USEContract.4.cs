@@ -100,16 +100,14 @@ if(this.GetCurrentColumnValue("Address5").ToString().Trim()==string.Empty)
     // When the third address field is empty, this line shows the PAN instead, and the next line
     // then leaves the separate PAN label blank so the PAN is printed only once.
     ctxtAttendAddr1.Text=this.GetCurrentColumnValue("Address3").ToString().Trim()==string.Empty? "PAN : "+ panNo :(this.GetCurrentColumnValue("CountryName").ToString().Trim()==string.Empty?"":this.GetCurrentColumnValue("CountryName").ToString().Trim()+" - ")+this.GetCurrentColumnValue("CityName").ToString().Trim()+" "+this.GetCurrentColumnValue("PIN").ToString().Trim()+" " + this.GetCurrentColumnValue("StateName").ToString().Trim();                    
-    // Substring(0,3) needs at least three characters; a shorter text throws and leaves the PAN
-    // label unset.
-    ctxtPANNo.Text=ctxtAttendAddr1.Text.ToString().Trim().Substring(0,3)=="PAN"?"":"PAN : "+ panNo;                }
+    ctxtPANNo.Text=ctxtAttendAddr1.Text.ToString().Trim().StartsWith("PAN", StringComparison.Ordinal)?"":"PAN : "+ panNo;                }
 else
 {
     ctxtClientAddress1.Text=this.GetCurrentColumnValue("Address5").ToString().Trim()==string.Empty?this.GetCurrentColumnValue("Address4").ToString().Trim():this.GetCurrentColumnValue("Address5").ToString().Trim();
     ctxtClientAddress2.Text=this.GetCurrentColumnValue("Address4").ToString().Trim()==string.Empty?this.GetCurrentColumnValue("Address2").ToString().Trim():this.GetCurrentColumnValue("Address4").ToString().Trim();                    
     ctxtClientAddress3.Text=this.GetCurrentColumnValue("Address2").ToString().Trim()==string.Empty?this.GetCurrentColumnValue("Address3").ToString().Trim()+" - "+this.GetCurrentColumnValue("CountryName").ToString().Trim()+" - "+this.GetCurrentColumnValue("CityName").ToString().Trim():this.GetCurrentColumnValue("Address2").ToString().Trim();
     ctxtAttendAddr1.Text=this.GetCurrentColumnValue("Address2").ToString().Trim()==string.Empty? "PAN : "+panNo :(this.GetCurrentColumnValue("Address3").ToString().Trim()==string.Empty?"":this.GetCurrentColumnValue("Address3").ToString().Trim()+" - ")+this.GetCurrentColumnValue("CountryName").ToString().Trim()+" "+this.GetCurrentColumnValue("PIN").ToString().Trim()+" " + this.GetCurrentColumnValue("CityName").ToString().Trim();                    
-    ctxtPANNo.Text=ctxtAttendAddr1.Text.ToString().Trim().Substring(0,3)=="PAN"?"":"PAN : "+panNo;
+    ctxtPANNo.Text=ctxtAttendAddr1.Text.ToString().Trim().StartsWith("PAN", StringComparison.Ordinal)?"":"PAN : "+panNo;
     }
 }catch(Exception ex) {}}
 }}
