@@ -1000,7 +1000,7 @@ namespace FenraTo.Web.Reports
             this.lblRow2Value2.Borders = DevExpress.XtraPrinting.BorderSide.None;
             this.lblRow2Value2.CanGrow = false;
             this.lblRow2Value2.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "Row2Value1", "{0}")});
+            new XRBinding("Text", null, "Row2Value2", "{0}")});
             this.lblRow2Value2.Font = new Font("Tahoma", 8F);
             this.lblRow2Value2.ForeColor = Color.Black;
             this.lblRow2Value2.LocationFloat = new DevExpress.Utils.PointFloat(356.9581F, 23F);
