@@ -68,14 +68,14 @@ namespace FenraTo.Web.Reports
 
                 // The running total adds the value as shown, rounded to two decimals, so 10.005 is
                 // added as 10.01.
-                DrTot = DrTot + Convert.ToDouble(cellColDr.Text);
+                DrTot = DrTot + Convert.ToDouble(cellColDr.Text, System.Globalization.CultureInfo.InvariantCulture);
                cellColCr.Text = "";
 
             }
             else if (dr.ItemArray[5].ToString().Trim() == "CREDIT")
             {
               cellColCr.Text = Convert.ToDouble(dr.ItemArray[4]).ToString("#,0.00", System.Globalization.CultureInfo.InvariantCulture);
-                CrTot = CrTot + Convert.ToDouble(cellColCr.Text);
+                CrTot = CrTot + Convert.ToDouble(cellColCr.Text, System.Globalization.CultureInfo.InvariantCulture);
                  cellColDr.Text = "";
             }
         }
