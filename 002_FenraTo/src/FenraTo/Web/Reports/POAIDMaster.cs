@@ -560,7 +560,7 @@ namespace FenraTo.Web.Reports
 			// 
 			headerDataFieldStyle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(85)))), ((int)(((byte)(101)))), ((int)(((byte)(138)))));
 			headerDataFieldStyle.ForeColor = System.Drawing.Color.White;
-			headerDataFieldStyle.Name = "DataField";
+			headerDataFieldStyle.Name = "HeaderDataField";
 			// 
 			// groupFooterStyle
 			// 
