@@ -178,11 +178,11 @@ namespace FenraTo.Web.Reports
                         item["BenAccountSrNo"] = Convert.ToString(CurrentUser.FinancialYear.Substring(2, 2) + CurrentUser.FinancialYear.Substring(7, 2) + ((temp.ToString().Length == 2) ? "0" + Convert.ToString(temp) : Convert.ToString(temp)));
 
                     // This also matches lengths below 2 and overwrites the previous assignment.
-                    // For example, ClientID 7 gives yearcode+"7", and ClientID 12 gives
-                    // yearcode+"0012". The result is stored in a double column, so leading zeros
+                    // For example, ClientID 7 gives yearcode+"007", and ClientID 12 gives
+                    // yearcode+"012". The result is stored in a double column, so leading zeros
                     // in the year code are lost.
                     if (!(System.Convert.ToString(temp).Trim().Length > (3)))
-                        item["BenAccountSrNo"] = Convert.ToString(CurrentUser.FinancialYear.Substring(2, 2) + CurrentUser.FinancialYear.Substring(7, 2) + ((temp.ToString().Length == 2) ? "00" + Convert.ToString(temp) : Convert.ToString(temp)));
+                        item["BenAccountSrNo"] = Convert.ToString(CurrentUser.FinancialYear.Substring(2, 2) + CurrentUser.FinancialYear.Substring(7, 2) + ((temp.ToString().Length == 1) ? "00" + Convert.ToString(temp) : (temp.ToString().Length == 2) ? "0" + Convert.ToString(temp) : Convert.ToString(temp)));
 
                     // Longer ids keep only their last three digits. For example, 12345 gives
                     // yearcode+"345".
