@@ -105,6 +105,7 @@ namespace FenraTo.Web.Reports {
         private void POAtoBenRpt_DataSourceDemanded(object sender, System.EventArgs e) {
 
             System.Data.DataTable dt = new System.Data.DataTable();
+            iSrNo = 0;
             string sqlqry = string.Empty;
             MemoryStream ms = new MemoryStream();
             // The stream stays empty when there is no current user, so the logo keeps its designer
@@ -182,9 +183,8 @@ namespace FenraTo.Web.Reports {
         }
 
         /// <summary>
-        /// Numbers rows from the instance field iSrNo. It starts at zero only when the report
-        /// object is constructed, so every detail row printed by the same instance continues the
-        /// count.
+        /// Numbers rows from the instance field iSrNo. It is set back to zero each time the data
+        /// source is demanded, so every document the instance creates numbers its rows from one.
         /// </summary>
         private void xrTableCell1_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {
             iSrNo = iSrNo + 1;
