@@ -23,7 +23,7 @@ namespace FenraTo.Web.Reports
                 if (!string.IsNullOrWhiteSpace(lcClientCode))
                 {
                     DataSet loSource = new DataSet();
-                    using (System.Xml.XmlReader loReader = System.Xml.XmlReader.Create(base.Parameters["param_sFileName"].Value.ToString(), loXmlSettings))
+                    using (System.Xml.XmlReader loReader = System.Xml.XmlReader.Create(BLL.bllBase.getDownloadPath("", false) + base.Parameters["param_sFileName"].Value.ToString(), loXmlSettings))
                         loSource.ReadXml(loReader);
 
                     string lcFilterCode = lcClientCode.Replace("'", "''");
