@@ -339,7 +339,7 @@ namespace FenraTo.Web.Reports
                     // and the copy completed.
                     _error = e.Message;
                 }
-                _ReportStatus.Add(new ReportStatus() { ClientID = Bookmarks[item].Text, Status = @"Success", FileName = _fileName, FileLocation = _filePath, ErrorDescription = _error });
+                _ReportStatus.Add(new ReportStatus() { ClientID = Bookmarks[item].Text, Status = string.IsNullOrEmpty(_error) ? @"Success" : @"Failed", FileName = _fileName, FileLocation = _filePath, ErrorDescription = _error });
                 // The check runs before PDFNumber is incremented. The first send therefore holds
                 // only the first client, and each later send holds 100 (clients 2–101, 102–201,
                 // and so on).

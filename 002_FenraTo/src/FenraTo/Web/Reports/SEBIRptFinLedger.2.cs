@@ -74,9 +74,9 @@ namespace FenraTo.Web.Reports
                         exception = ex.Message;
                     }
 
-                    // A row is added whether or not the export failed. Status is always "Success",
-                    // and only ErrorDescription tells the two cases apart.
-                    this.lstStatus.Add(new Model.ReportStatus() { ClientID = bookmarkNode.Text, Status = "Success", FileName = Path.GetFileName(ddd2), FileLocation = ddd2, ErrorDescription = exception });
+                    // A row is added whether or not the export failed. Status is "Failed" when it
+                    // did, with the message in ErrorDescription.
+                    this.lstStatus.Add(new Model.ReportStatus() { ClientID = bookmarkNode.Text, Status = string.IsNullOrEmpty(exception) ? "Success" : "Failed", FileName = Path.GetFileName(ddd2), FileLocation = ddd2, ErrorDescription = exception });
                     // num starts at 0, so the callback first fires after the first file alone.
                     // After that it fires after files 101, 201 and so on, and the list is cleared
                     // each time.

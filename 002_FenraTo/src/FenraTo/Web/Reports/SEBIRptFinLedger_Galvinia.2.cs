@@ -77,7 +77,7 @@ namespace FenraTo.Web.Reports
                             // and recorded against this client.
                             exceptionMsg = ex.Message;
                         }
-                        lstReportStatus.Add(new Model.ReportStatus { ClientID = bookmark.Text, Status = "Success", FileName = Path.GetFileName(_client_FilePath), FileLocation = _client_FilePath, ErrorDescription = exceptionMsg });
+                        lstReportStatus.Add(new Model.ReportStatus { ClientID = bookmark.Text, Status = string.IsNullOrEmpty(exceptionMsg) ? "Success" : "Failed", FileName = Path.GetFileName(_client_FilePath), FileLocation = _client_FilePath, ErrorDescription = exceptionMsg });
                         // c starts at 0, so the first file is flushed on its own, and a flush then
                         // happens every 100th file (c = 100, 200, ...).
                         if (c % 100 == 0)
