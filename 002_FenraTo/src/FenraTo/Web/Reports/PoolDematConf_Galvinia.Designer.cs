@@ -282,7 +282,7 @@ namespace FenraTo.Web.Reports
                     errorMessage = ex.Message;
                 }
 
-                clientWiseClients.Add(new Model.ReportStatus() { ClientID = bookmarkNode.Text, Status = "Success", FileName = FileName, FileLocation = FullFilePath, ErrorDescription = errorMessage });
+                clientWiseClients.Add(new Model.ReportStatus() { ClientID = bookmarkNode.Text, Status = string.IsNullOrEmpty(errorMessage) ? "Success" : "Failed", FileName = FileName, FileLocation = FullFilePath, ErrorDescription = errorMessage });
 
                 if (RecordCount % 100 == 0)
                 {
