@@ -149,10 +149,11 @@ namespace FenraTo.Web.Reports
                 // Single quotes are doubled so a bucket name with an apostrophe stays a valid
                 // filter literal.
                 DataRow[] rows = dtSummary.Select("Bucket='" + bucket.Replace("'", "''") + "'");
-                // CopyToDataTable throws on an empty sequence, so no matches yields null instead.
-                DataTable dt = rows.Length > 0 ? rows.CopyToDataTable() : null;
-                // When no rows match, the subreport's data source is left unchanged.
-                if (dt != null && dt.Rows.Count > 0)
+                // CopyToDataTable throws on an empty sequence, so no matches yields an empty table
+                // with the summary columns instead.
+                DataTable dt = rows.Length > 0 ? rows.CopyToDataTable() : dtSummary.Clone();
+                // When no rows match, the subreport gets the empty table and prints no rows.
+                if (dt != null)
                     ((DevExpress.XtraReports.UI.XtraReport)xrSummary.ReportSource).DataSource = dt;
             }
         }
