@@ -282,7 +282,7 @@ namespace FenraTo.Web.Reports
             this.xrPageInfo1.StylePriority.UseFont = false;
             this.xrPageInfo1.StylePriority.UseTextAlignment = false;
             this.xrPageInfo1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
-            this.xrPageInfo1.TextFormatString = "Total={0} page(s)";
+            this.xrPageInfo1.TextFormatString = "{0:dd-MMM-yyyy}";
             // 
             // cellXRTableCell3
             // 
@@ -1494,8 +1494,8 @@ namespace FenraTo.Web.Reports
         /// </summary>
         private DevExpress.XtraReports.UI.XRTableCell cellNTRANSACTIONNO;
         /// <summary>
-        /// PageInfo is DateTime, so the format string "Total={0} page(s)" gets a date as {0}, not a
-        /// page count.
+        /// PageInfo is DateTime, so the format string "{0:dd-MMM-yyyy}" prints the document date as
+        /// {0}.
         /// </summary>
         private DevExpress.XtraReports.UI.XRPageInfo xrPageInfo1;
         private DevExpress.XtraReports.UI.XRTableCell cellXRTableCell3;
