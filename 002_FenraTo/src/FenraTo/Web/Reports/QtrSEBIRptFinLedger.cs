@@ -250,6 +250,7 @@ namespace FenraTo.Web.Reports
             }
 
             this.loAdsRptImg = loAdsRptImg;
+            loReportLogo = new BLL.bllContracts(CurrentUser).GetContractLogo(CurrentUser.FirmNumber, CurrentUser.FinancialYear, ref lcSerialNo);
             var clientLogoPath = HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
             // This firm always gets its logo from the client logo URL. ZoomImage keeps the image's
             // aspect ratio inside the 181.29 x 52 box.
@@ -283,13 +284,6 @@ namespace FenraTo.Web.Reports
                 }
             }
 
-            if (loReportLogo == null)
-            {
-                if (loReportLogo == null)
-                {
-                    loReportLogo = new BLL.bllContracts(CurrentUser).GetContractLogo(CurrentUser.FirmNumber, CurrentUser.FinancialYear, ref lcSerialNo);
-                }
-            }
             DataSourceDemanded += HandlevisViewPerBeforePrint;
         }
 
