@@ -25,6 +25,18 @@ namespace FenraTo.MyService.Tests
             var loTally = new BLL.bllBrokTally(null).FillBrokTally(loRows);
             Assert.Equal(new[] { "BSE", "NSE" }, loTally.Select(t => t.ExchangeName).ToArray());
             Assert.Equal(20, loTally[1].CrAmt);                                   // the trade of the 3rd is left out
+
+            // The tally report over those rows: each total is its own exchange's, the subtotal rows show their description.
+            string lcXml = System.Guid.NewGuid().ToString("N");
+            loRows.WriteXml(BLL.bllBase.getDownloadPath("", false) + lcXml + ".xml", XmlWriteMode.WriteSchema);
+            var loReport = new FenraTo.Web.Reports.QueryData.BrokerageDetails.BrokTallyReport();
+            loReport.FileName.Value = lcXml;
+            string lcFile = System.IO.Path.GetTempFileName();
+            loReport.ExportToXls(lcFile);
+            string lcXls = System.IO.File.ReadAllText(lcFile);
+            Assert.Contains("NSE,,5", lcXls);
+            Assert.Contains("23.00", lcXls);
+            Assert.DoesNotContain("46.00", lcXls);                                // not detail rows and subtotal rows together
         }
     }
 }

@@ -331,7 +331,7 @@ namespace FenraTo.Web.Reports.QueryData.BrokerageDetails
             this.cellDescription.Borders = DevExpress.XtraPrinting.BorderSide.Bottom;
             this.cellDescription.CanGrow = false;
             this.cellDescription.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "BookType")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Description")});
             this.cellDescription.EvenStyleName = "EvenStyle";
             this.cellDescription.Font = new DevExpress.Drawing.DXFont("Verdana", 8.25F);
             this.cellDescription.Name = "cellDescription";
@@ -1034,7 +1034,7 @@ namespace FenraTo.Web.Reports.QueryData.BrokerageDetails
             this.cellTotalDrAmt.StylePriority.UsePadding = false;
             this.cellTotalDrAmt.StylePriority.UseTextAlignment = false;
             drAmtSummary.FormatString = "{0:0.00}";
-            drAmtSummary.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
+            drAmtSummary.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
             this.cellTotalDrAmt.Summary = drAmtSummary;
             this.cellTotalDrAmt.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             this.cellTotalDrAmt.Weight = 1.1354344153563807D;
@@ -1057,7 +1057,7 @@ namespace FenraTo.Web.Reports.QueryData.BrokerageDetails
             this.cellTotalCrAmt.StylePriority.UsePadding = false;
             this.cellTotalCrAmt.StylePriority.UseTextAlignment = false;
             crAmtSummary.FormatString = "{0:0.00}";
-            crAmtSummary.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
+            crAmtSummary.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
             this.cellTotalCrAmt.Summary = crAmtSummary;
             this.cellTotalCrAmt.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             this.cellTotalCrAmt.Weight = 1.3452302338792987D;
