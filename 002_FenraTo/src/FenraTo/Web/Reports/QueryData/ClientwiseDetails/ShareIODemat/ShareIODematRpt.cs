@@ -225,6 +225,8 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat
         {
             InitializeComponent();
             CurrentUser = loCurrentUser;
+            if (mLogo != null)
+                xrPictureBox1.Image = Image.FromStream(mLogo);
             // With RequestParameters off, the viewer shows no parameter prompt, so the caller must
             // set parameter values before the report is built.
             RequestParameters = false;
