@@ -72,12 +72,14 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
                 var vs2 = dtin.QueryColumns<string>("isin_code");
                 var vs3 = dt.QueryColumns<string>("isin_code");
                 var vs4 = vs.Where(x => !vs3.Contains(x.Isincode.Trim())).ToList();
-                // Rows are grouped per transaction day. IPTYPE, SUBJECT and XAXIS come from the
-                // first row of each day, so a day mixing stocks takes the labels of only one of
-                // them.
+                // Rows are grouped per transaction day and stock. IPTYPE, SUBJECT and XAXIS come
+                // from the first row of each group, which all share one stock.
                 var vs1 = vs.OrderBy(x => x.Subtrans).GroupBy(x => new
                 {
                     x.Subtrans,
+                    x.Isincode,
+                    x.Exchcode,
+                    x.Shortscrip,
                 }).Select(x => new
                 {
                     x.Key.Subtrans,
