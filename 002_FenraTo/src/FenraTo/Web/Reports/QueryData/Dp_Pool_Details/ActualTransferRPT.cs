@@ -817,7 +817,7 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
             this.xrPageInfo1.LocationFloat = new DevExpress.Utils.PointFloat(0F, 7.629395E-05F);
             this.xrPageInfo1.Name = "xrPageInfo1";
             this.xrPageInfo1.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.xrPageInfo1.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
+            this.xrPageInfo1.PageInfo = DevExpress.XtraPrinting.PageInfo.NumberOfTotal;
             this.xrPageInfo1.SizeF = new System.Drawing.SizeF(252.1625F, 19.25514F);
             this.xrPageInfo1.StyleName = "OddStyle1";
             this.xrPageInfo1.StylePriority.UseFont = false;
