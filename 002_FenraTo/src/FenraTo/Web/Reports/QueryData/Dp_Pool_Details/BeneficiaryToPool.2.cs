@@ -18,15 +18,13 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
             if (IDType == "受益人統一編號")
             {
                 string keep = string.Empty;
-                // Only a length of exactly two is padded. A length of one or zero still fails on
-                // the indexing below.
-                if (ENId.Length == 2)
-                    ENId = "0" + ENId;
+                // Values shorter than three characters are left-padded with zeros.
+                if (ENId.Length < 3)
+                    ENId = ENId.PadLeft(3, '0');
 
                 var ENId_array = ENId.Select(x => x.ToString()).ToArray();
                 // Takes the last three characters of ENId, so ENId must hold at least three at
-                // this point. A two-character value was padded to three above, e.g. "12" gives
-                // "012". A shorter value throws.
+                // this point. Shorter values were padded to three above, e.g. "12" gives "012".
                 keep = ENId_array[ENId.Length - 3] + ENId_array[ENId.Length - 2] + ENId_array[ENId.Length - 1];
                 var keep2 = IDNO;
 
@@ -67,9 +65,10 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
         {
             if (ce3b569907912db66dd78c5047ed2f157.Text == "受益人身分證字號")
             {
-                // Substring(0, 20) throws when the value is shorter than 20 characters. Longer
+                // Values shorter than 20 characters are kept whole. Longer
                 // values are cut to 20.
-                c16283335d4066715d8d17d6d197c5b6c.Text = Convert.ToString(c1ce98ec687c3f17bc878d557f74d00ba.Value).Substring(0, 20);
+                string idValue = Convert.ToString(c1ce98ec687c3f17bc878d557f74d00ba.Value);
+                c16283335d4066715d8d17d6d197c5b6c.Text = idValue.Substring(0, Math.Min(20, idValue.Length));
             }
         }
 
