@@ -691,7 +691,7 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
             this.poolGroupFooter.HeightF = 22.45762F;
             this.poolGroupFooter.Level = 3;
             this.poolGroupFooter.Name = "poolGroupFooter";
-            this.poolGroupFooter.PageBreak = DevExpress.XtraReports.UI.PageBreak.BeforeBandExceptFirstEntry;
+            this.poolGroupFooter.PageBreak = DevExpress.XtraReports.UI.PageBreak.AfterBandExceptLastEntry;
             // 
             // recordCountLabel
             // 
@@ -708,7 +708,8 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
             this.recordCountLabel.StyleName = "Asset_Name_Header_Grid";
             this.recordCountLabel.StylePriority.UseBorderColor = false;
             this.recordCountLabel.StylePriority.UseFont = false;
-            recordCountSummary.FormatString = "Total of the Page..................... :";
+            recordCountSummary.FormatString = "{0}";
+            recordCountSummary.Func = DevExpress.XtraReports.UI.SummaryFunc.Count;
             recordCountSummary.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
             this.recordCountLabel.Summary = recordCountSummary;
             // 
