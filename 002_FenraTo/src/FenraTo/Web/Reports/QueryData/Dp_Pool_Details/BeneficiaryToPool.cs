@@ -107,7 +107,7 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
                         int serialOffset = 0;
                         for (int i = 0; i < apmssdata.Count; i++)
                         {
-                            List<GetBeneficiaryToPool> cdetails = c25efb8ce1442d6eee5e908e12620f7ae.Where((GetBeneficiaryToPool d) => d.CNSDLLOCKINNO == apmssdata[i].CNSDLLOCKINNO).ToList();
+                            List<GetBeneficiaryToPool> cdetails = c25efb8ce1442d6eee5e908e12620f7ae.Where((GetBeneficiaryToPool d) => ReferenceEquals(d, apmssdata[i])).ToList();
 
                             if (cdetails.Count > 0)
                             {
@@ -135,10 +135,9 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
                                         cntr = 1;
                                     }
                                 }
-                                // Every row in apmssdata shares row1's CNSDLLOCKINNO, so this
-                                // lookup finds the same first matching row that cdetails[0] refers
-                                // to.
-                                c25efb8ce1442d6eee5e908e12620f7ae.Where((GetBeneficiaryToPool o) => o.CNSDLLOCKINNO == apmssdata[0].CNSDLLOCKINNO).ToList().FirstOrDefault().NSERIAL = cdetails[0].NSERIAL;
+                                // This lookup finds the same row, apmssdata[i], that cdetails[0]
+                                // refers to.
+                                c25efb8ce1442d6eee5e908e12620f7ae.Where((GetBeneficiaryToPool o) => ReferenceEquals(o, apmssdata[i])).ToList().FirstOrDefault().NSERIAL = cdetails[0].NSERIAL;
                             }
                         }
                         maxStrtserial = maxStrtserial + 1;
