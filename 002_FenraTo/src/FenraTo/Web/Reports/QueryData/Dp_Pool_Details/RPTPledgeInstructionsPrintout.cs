@@ -1257,7 +1257,7 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
             this.xrLabel8.StyleName = A.Y(151611) /* "PageInfo" */;
             this.xrLabel8.StylePriority.UseBorderColor = false;
             this.xrLabel8.StylePriority.UseFont = false;
-            xrSummary2.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
+            xrSummary2.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
             this.xrLabel8.Summary = xrSummary2;
             this.xrLabel8.Text = A.Y(181555) /* "xrLabel8" */;
             // 
