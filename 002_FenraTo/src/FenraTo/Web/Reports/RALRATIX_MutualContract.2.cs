@@ -266,8 +266,8 @@ namespace FenraTo.Web.Reports
             }
             else if (Convert.ToString(Parameters["ClientSortingOrder"].Value).Trim() == "ClientNameContractParticipant")
             {
-                c74070eff9e2d2f40d7bef69a0a099c22.GroupFields.AddRange(new GroupField[] { new GroupField("Segment", XRColumnSortOrder.Ascending) });
-                c74070eff9e2d2f40d7bef69a0a099c22.GroupFields.AddRange(new GroupField[] { new GroupField("ParticipantCode", XRColumnSortOrder.Ascending) });
+                c74070eff9e2d2f40d7bef69a0a099c22.GroupFields.AddRange(new GroupField[] { new GroupField("ClientName", XRColumnSortOrder.Ascending) });
+                c74070eff9e2d2f40d7bef69a0a099c22.GroupFields.AddRange(new GroupField[] { new GroupField("ParticipantName", XRColumnSortOrder.Ascending) });
             }
             else if (Convert.ToString(Parameters["ClientSortingOrder"].Value).Trim() == "SegmentClientName")
             {
