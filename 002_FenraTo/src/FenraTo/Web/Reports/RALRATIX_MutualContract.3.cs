@@ -50,6 +50,7 @@ namespace FenraTo.Web.Reports
                             ctxtClientAddress2.Text = c041e2c65c1c51a2afff28daaad581964.Trim();
                             ctxtClientAddress3.Text = cc00551f6a8fa5ed0f7d6d26406e788e1.Trim();
                             c4649459b20b3473d4b0a1849bb8b5198.Text = c80e236189d065453da9268f2977ac359.Trim();
+                            ctxtPANNo.Text = "";
                         }
                         else
                         {
@@ -104,8 +105,8 @@ namespace FenraTo.Web.Reports
                         {
                             ctxtClientAddress1.Text = GetCurrentColumnValue("CLIAD1").ToString().Trim() == string.Empty ? GetCurrentColumnValue("CLIAD2").ToString().Trim() : GetCurrentColumnValue("CLIAD1").ToString().Trim();
                             ctxtClientAddress2.Text = GetCurrentColumnValue("CLIAD2").ToString().Trim() == string.Empty ? GetCurrentColumnValue("CLIAD3").ToString().Trim() : GetCurrentColumnValue("CLIAD2").ToString().Trim();
-                            ctxtClientAddress3.Text = GetCurrentColumnValue("CLIAD3").ToString().Trim() == string.Empty ? GetCurrentColumnValue("CMPADSTA").ToString().Trim() + "," + GetCurrentColumnValue("CLIADCTY").ToString().Trim() + "-" + GetCurrentColumnValue("CLIADCTRY").ToString().Trim() : GetCurrentColumnValue("CLIAD3").ToString().Trim();
-                            c4649459b20b3473d4b0a1849bb8b5198.Text = GetCurrentColumnValue("CLIAD3").ToString().Trim() == string.Empty ? " PAN No " + c731c4210cd3bd6e0d1f8625a48d643a2 : (GetCurrentColumnValue("CMPADSTA").ToString().Trim() == string.Empty ? "" : GetCurrentColumnValue("CMPADSTA").ToString().Trim() + ",") + GetCurrentColumnValue("CLIADCTY").ToString().Trim() + " " + GetCurrentColumnValue("CLIADPIN").ToString().Trim() + " " + GetCurrentColumnValue("CLIADCTRY").ToString().Trim();
+                            ctxtClientAddress3.Text = GetCurrentColumnValue("CLIAD3").ToString().Trim() == string.Empty ? GetCurrentColumnValue("CLIADSTA").ToString().Trim() + "," + GetCurrentColumnValue("CLIADCTY").ToString().Trim() + "-" + GetCurrentColumnValue("CLIADCTRY").ToString().Trim() : GetCurrentColumnValue("CLIAD3").ToString().Trim();
+                            c4649459b20b3473d4b0a1849bb8b5198.Text = GetCurrentColumnValue("CLIAD3").ToString().Trim() == string.Empty ? " PAN No " + c731c4210cd3bd6e0d1f8625a48d643a2 : (GetCurrentColumnValue("CLIADSTA").ToString().Trim() == string.Empty ? "" : GetCurrentColumnValue("CLIADSTA").ToString().Trim() + ",") + GetCurrentColumnValue("CLIADCTY").ToString().Trim() + " " + GetCurrentColumnValue("CLIADPIN").ToString().Trim() + " " + GetCurrentColumnValue("CLIADCTRY").ToString().Trim();
                             if (c4649459b20b3473d4b0a1849bb8b5198.Text.Length > 3) ctxtPANNo.Text = c4649459b20b3473d4b0a1849bb8b5198.Text.ToString().Trim().Substring(0, 3) == "PAN" ? "" : "PAN No " + c731c4210cd3bd6e0d1f8625a48d643a2;
                         }
                     }
@@ -179,7 +180,7 @@ namespace FenraTo.Web.Reports
             XRTableRow row = new XRTableRow();
             // column1 must parse as a number; an empty string throws a FormatException. 1234.5
             // formats to "1,234.50 " with the current culture's separators and a trailing space.
-            column1 = String.Format("{0: N} ", Convert.ToDouble("" + column1));
+            column1 = String.Format("{0:N} ", Convert.ToDouble("" + column1));
             row.HeightF = 15;
             row.Cells.Add(CreateCell1(288f, TextAlignment.MiddleLeft, ""));
             row.Cells.Add(CreateCell1(170f, TextAlignment.MiddleLeft, text));
