@@ -45,10 +45,9 @@ namespace FenraTo.Web.Reports
                     // Every reference in SegmentLocation must have at least one instrument row;
                     // otherwise instrumentRows[0] throws.
                     string contractNo = Convert.ToString(instrumentRows[0]["ContractUniqueNo"]);
-                    // Each row is compared with the contract number of the first row, not the
-                    // previous one. Example: contracts A, A, B, B are flagged at indexes 1, 2 and
-                    // 3. Index 3 is flagged because it is the last row, and the others because the
-                    // next row is not A.
+                    // Each row is compared with the contract number of the next row. Example:
+                    // contracts A, A, B, B are flagged at indexes 1 and 3. Index 3 is flagged
+                    // because it is the last row, and index 1 because the next row is not A.
                     for (int j = 0; j <= instrumentRows.Length - 1; j++)
                     {
                         if ((j + 1) == instrumentRows.Length)
@@ -57,7 +56,7 @@ namespace FenraTo.Web.Reports
                         }
                         else
                         {
-                            if (Convert.ToString(instrumentRows[j + 1]["ContractUniqueNo"]) != contractNo)
+                            if (Convert.ToString(instrumentRows[j + 1]["ContractUniqueNo"]) != Convert.ToString(instrumentRows[j]["ContractUniqueNo"]))
                             {
                                 instrumentRows[j]["MergeContract01"] = "Y";
                             }
@@ -68,7 +67,7 @@ namespace FenraTo.Web.Reports
             else
             {
                 // Same flagging as the reload branch, run on the data set that is already loaded.
-                DataColumn mergeColumn = c8efb8def4ac448c32d69dc396fcf246d.Tables["InstrumentTable"].Columns.Add("MergeContract01", typeof(string));
+                DataColumn mergeColumn = c8efb8def4ac448c32d69dc396fcf246d.Tables["InstrumentTable"].Columns.Contains("MergeContract01") ? c8efb8def4ac448c32d69dc396fcf246d.Tables["InstrumentTable"].Columns["MergeContract01"] : c8efb8def4ac448c32d69dc396fcf246d.Tables["InstrumentTable"].Columns.Add("MergeContract01", typeof(string));
                 string refNo = "";
                 for (int i = 0; i < c8efb8def4ac448c32d69dc396fcf246d.Tables["SegmentLocation"].Rows.Count; i++)
                 {
@@ -83,7 +82,7 @@ namespace FenraTo.Web.Reports
                         }
                         else
                         {
-                            if (Convert.ToString(instrumentRows[j + 1]["ContractUniqueNo"]) != contractNo)
+                            if (Convert.ToString(instrumentRows[j + 1]["ContractUniqueNo"]) != Convert.ToString(instrumentRows[j]["ContractUniqueNo"]))
                             {
                                 instrumentRows[j]["MergeContract01"] = "Y";
                             }
@@ -179,10 +178,10 @@ namespace FenraTo.Web.Reports
                 instrumentRelation = new DataRelation("RelInstrument", c8efb8def4ac448c32d69dc396fcf246d.Tables["SegmentLocation"].Columns["Unique_RefNo"], c8efb8def4ac448c32d69dc396fcf246d.Tables["BankerInfo"].Columns["Unique_RefNo"]);
                 // The last argument false creates no constraints for this relation.
                 bankerInfoRelation = new DataRelation("RelBankerInfo", c8efb8def4ac448c32d69dc396fcf246d.Tables["SegmentLocation"].Columns["Unique_RefNo"], c8efb8def4ac448c32d69dc396fcf246d.Tables["BankerInfo"].Columns["Unique_RefNo"], false);
-                c8efb8def4ac448c32d69dc396fcf246d.Relations.Add(buyerRelation);
-                c8efb8def4ac448c32d69dc396fcf246d.Relations.Add(sellerRelation);
-                c8efb8def4ac448c32d69dc396fcf246d.Relations.Add(instrumentRelation);
-                c8efb8def4ac448c32d69dc396fcf246d.Relations.Add(bankerInfoRelation);
+                if (!c8efb8def4ac448c32d69dc396fcf246d.Relations.Contains("RelBuyer")) c8efb8def4ac448c32d69dc396fcf246d.Relations.Add(buyerRelation);
+                if (!c8efb8def4ac448c32d69dc396fcf246d.Relations.Contains("RelSeller")) c8efb8def4ac448c32d69dc396fcf246d.Relations.Add(sellerRelation);
+                if (!c8efb8def4ac448c32d69dc396fcf246d.Relations.Contains("RelInstrument")) c8efb8def4ac448c32d69dc396fcf246d.Relations.Add(instrumentRelation);
+                if (!c8efb8def4ac448c32d69dc396fcf246d.Relations.Contains("RelBankerInfo")) c8efb8def4ac448c32d69dc396fcf246d.Relations.Add(bankerInfoRelation);
                 c83b0c833de865561d5a4361c73fe6697 = Convert.ToDouble(c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["DealingExpenses"].ToString().Trim());
                 c32e503d66cb541fa30bc4745a1df0b9c = "CIN No: " + c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["CIN_No"].ToString().Trim();
                 c9bf817b9fd85a9d0c1885b5685faa95f = "Membership No(SEBI REG CM)-" + c8efb8def4ac448c32d69dc396fcf246d.Tables["SegmentLocation"].Rows[0]["ExchangeMemberCode"].ToString().Trim();
@@ -281,7 +280,7 @@ namespace FenraTo.Web.Reports
                             {
                                 if (((object)base.Parameters["contractGrouping"].Value).ToString().Trim() == "CounterPartyCurrency")
                                 {
-                                    c74070eff9e2d2f40d7bef69a0a099c22.GroupFields.AddRange(new GroupField[]{new GroupField("LinkWithContractNo", XRColumnSortOrder.Ascending), new GroupField("Unique_RefNo", XRColumnSortOrder.Ascending)});
+                                    c74070eff9e2d2f40d7bef69a0a099c22.GroupFields.AddRange(new GroupField[]{new GroupField("Unique_RefNo", XRColumnSortOrder.Ascending), new GroupField("Curr_Code", XRColumnSortOrder.Ascending)});
                                 }
                                 else
                                 {
