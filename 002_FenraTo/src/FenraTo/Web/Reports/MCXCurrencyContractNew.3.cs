@@ -174,17 +174,17 @@ namespace FenraTo.Web.Reports {
             // The plural suffix is chosen by the group's own value.
             int digit = Convert.ToInt16(lacs);
 
-            if (digit > 0) isDigit = GetDigitInWords(digit) + (digit > 1 ? " Crores" : " Crore");
+            if (digit > 0) isDigit = GetDigitInWords(digit) + (digit > 1 ? " Kharab " : " Kharab ");
             digit = Convert.ToInt16(thousands);
-            if (digit > 0) isDigit = isDigit + GetDigitInWords(digit) + (digit > 1 ? " Lakhs" : " Lakh");
+            if (digit > 0) isDigit = isDigit + GetDigitInWords(digit) + (digit > 1 ? " Arab " : " Arab ");
             digit = Convert.ToInt16(hundreds);
-            if (digit > 0) isDigit = isDigit + GetDigitInWords(digit) + (digit > 1 ? " Thousands" : " Thousand");
+            if (digit > 0) isDigit = isDigit + GetDigitInWords(digit) + (digit > 1 ? " Crores " : " Crore ");
             digit = Convert.ToInt16(tens);
-            if (digit > 0) isDigit = isDigit + GetDigitInWords(digit) + (digit > 1 ? " Hundreds" : " Hundred");
+            if (digit > 0) isDigit = isDigit + GetDigitInWords(digit) + (digit > 1 ? " Lakhs " : " Lakh ");
             digit = Convert.ToInt16(ones);
-            if (digit > 0) isDigit = isDigit + GetDigitInWords(digit) + (digit > 1 ? "" : "");
+            if (digit > 0) isDigit = isDigit + GetDigitInWords(digit) + (digit > 1 ? " Thousands " : " Thousand ");
             digit = Convert.ToInt16(units);
-            if (digit > 0) isDigit = isDigit + GetDigitInWords(digit) + (digit > 1 ? "" : "");
+            if (digit > 0) isDigit = isDigit + GetDigitInWords(digit) + (digit > 1 ? " Hundreds " : " Hundred ");
             digit = Convert.ToInt16(lastTwo);
             if (digit > 0) isDigit = isDigit + GetDigitInWords(digit) + "";
             digit = Convert.ToInt16(p);

@@ -62,27 +62,27 @@ namespace FenraTo.Web.Reports
             // is zero adds nothing to the output.
             int tmp = Convert.ToInt16(strTrill);
             if (tmp > 0)
-                l_output = GetDigitInWords(tmp) + ((tmp > 1) ? " Trillions " : " Trillion ");
+                l_output = GetDigitInWords(tmp) + ((tmp > 1) ? " Kharab " : " Kharab ");
 
             tmp = Convert.ToInt16(strCrore);
             if (tmp > 0)
-                l_output = l_output + GetDigitInWords(tmp) + ((tmp > 1) ? " Crores " : " Crore ");
+                l_output = l_output + GetDigitInWords(tmp) + ((tmp > 1) ? " Arab " : " Arab ");
 
             tmp = Convert.ToInt16(lakh);
             if (tmp > 0)
-                l_output = l_output + GetDigitInWords(tmp) + ((tmp > 1) ? " Lakhs " : " Lakh ");
+                l_output = l_output + GetDigitInWords(tmp) + ((tmp > 1) ? " Crores " : " Crore ");
 
             tmp = Convert.ToInt16(thous);
             if (tmp > 0)
-                l_output = l_output + GetDigitInWords(tmp) + ((tmp > 1) ? " Thousands " : " Thousand ");
+                l_output = l_output + GetDigitInWords(tmp) + ((tmp > 1) ? " Lakhs " : " Lakh ");
 
             tmp = Convert.ToInt16(Hmds);
             if (tmp > 0)
-                l_output = l_output + GetDigitInWords(tmp) + ((tmp > 1) ? " Hundreds " : " Hundred ");
+                l_output = l_output + GetDigitInWords(tmp) + ((tmp > 1) ? " Thousands " : " Thousand ");
 
             tmp = Convert.ToInt16(hundereds);
             if (tmp > 0)
-                l_output = l_output + GetDigitInWords(tmp) + ((tmp > 1) ? " Crore " : " Crore ");
+                l_output = l_output + GetDigitInWords(tmp) + ((tmp > 1) ? " Hundreds " : " Hundred ");
 
             tmp = Convert.ToInt16(Rupee);
             if (tmp > 0)

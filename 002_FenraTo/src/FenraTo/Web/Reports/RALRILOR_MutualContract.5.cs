@@ -68,7 +68,8 @@ namespace FenraTo.Web.Reports
                 // reset to zero, so the next member starts from zero.
                 if (c9742623b7e8b45683b6bd5a7f0a76d31.Text.Trim() == "Total Contribution")
                 {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count > 0)
+                        c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
                     cef1a5a202050d1184531e94fc3818c08 = 0;
                     cfb672a117a636f815626d073b7a3f8cf = 0;
                     c05e1f9fd0dd2a281ad7d1862665c3e7f = 0;
@@ -110,6 +111,7 @@ namespace FenraTo.Web.Reports
                     // are left unquoted as numbers. Only the first matching row is read.
                     drPFARR = dtDistinctArrears.Select("ACC_NO='" + c74247d7b1a041c7f919f59e76657be9f + "'" + " and Company='" + cc5c49e683377f09cbbf0ab1698f0535f + "'" + " and BranchID=" + cce62b1c69953e3cba5c3d2218896c09e.ToString() + " and FY=" + cda6d55cd848de2735c7c29b0489383dd.ToString());
 
+                    cc17632e9dd231c7e1e9e9ad620a2e496 = 0;
                     if (drPFARR.Length > 0)
                     {
                         dSubsARR = Convert.ToDouble(drPFARR[0]["SUBS_ARREARS"].ToString());
@@ -164,7 +166,7 @@ namespace FenraTo.Web.Reports
                     // This resets the height to 15 after the count-based sizing above, and the
                     // table then sizes itself.
                     c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 15;
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(ShowTables(iRecCount, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, cef1a5a202050d1184531e94fc3818c08, c20518da21b43e93cfa4d49d42b7ee6ea, cefc0412a5b81acbc17aadf5769bbdba7, cfb672a117a636f815626d073b7a3f8cf, cc17632e9dd231c7e1e9e9ad620a2e496));
+                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(ShowTables(iRecCount, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, cef1a5a202050d1184531e94fc3818c08, c20518da21b43e93cfa4d49d42b7ee6ea, cefc0412a5b81acbc17aadf5769bbdba7, cfb672a117a636f815626d073b7a3f8cf, ca5d6d7b2a563df1157062840a24b8f0f == 1 ? 0 : cc17632e9dd231c7e1e9e9ad620a2e496));
                 }
                 else
                 {
@@ -304,7 +306,7 @@ namespace FenraTo.Web.Reports
             if (s.Length < 13)
                 s = s.PadLeft(13, '0');
 
-            // Slices of the padded string: 0-1 crore, 2-3 lakh, 4-5 thousand, 6-7 lakh, 8-9
+            // Slices of the padded string: 0-1 kharab, 2-3 arab, 4-5 crore, 6-7 lakh, 8-9
             // thousand, 10 hundred, 11-12 units. For 1234567 the padded string is "0000001234567":
             // "12" lakh, "34" thousand, "5" hundred, "67".
             byt1_2 = s.Substring(0, 2);
@@ -327,15 +329,15 @@ namespace FenraTo.Web.Reports
 
             int iTemp = Convert.ToInt16(byt1_2);
             if (iTemp > 0)
-                strResult = GetDigitInWords(iTemp) + (iTemp > 1 ? " Crore " : " Crore ");
+                strResult = GetDigitInWords(iTemp) + (iTemp > 1 ? " Kharab " : " Kharab ");
 
             iTemp = Convert.ToInt16(byt1);
             if (iTemp > 0)
-                strResult = strResult + GetDigitInWords(iTemp) + (iTemp > 1 ? " lakh " : " lakh ");
+                strResult = strResult + GetDigitInWords(iTemp) + (iTemp > 1 ? " arab " : " arab ");
 
             iTemp = Convert.ToInt16(byt2);
             if (iTemp > 0)
-                strResult = strResult + GetDigitInWords(iTemp) + (iTemp > 1 ? " thousand " : " thousand ");
+                strResult = strResult + GetDigitInWords(iTemp) + (iTemp > 1 ? " crore " : " crore ");
 
             iTemp = Convert.ToInt16(byt3);
             if (iTemp > 0)

@@ -53,27 +53,27 @@ namespace FenraTo.Web.Reports
 
             int ch = Convert.ToInt16(gati);
             if (ch > 0)
-                words = GetDigitInWords(ch) + (ch > 1 ? " Gati" : " Gati");
+                words = GetDigitInWords(ch) + (ch > 1 ? " Kharab " : " Kharab ");
 
             ch = Convert.ToInt16(nil);
             if (ch > 0)
-                words = words + GetDigitInWords(ch) + (ch > 1 ? " Nil" : " Nil");
+                words = words + GetDigitInWords(ch) + (ch > 1 ? " Arab " : " Arab ");
 
             ch = Convert.ToInt16(kharab);
             if (ch > 0)
-                words = words + GetDigitInWords(ch) + (ch > 1 ? " Kharab" : " Kharab");
+                words = words + GetDigitInWords(ch) + (ch > 1 ? " Crore " : " Crore ");
 
             ch = Convert.ToInt16(parathna);
             if (ch > 0)
-                words = words + GetDigitInWords(ch) + (ch > 1 ? " Parathna" : " Parathna");
+                words = words + GetDigitInWords(ch) + (ch > 1 ? " Lakh " : " Lakh ");
 
             ch = Convert.ToInt16(padmha);
             if (ch > 0)
-                words = words + GetDigitInWords(ch) + (ch > 1 ? " Padmha" : " Padmha");
+                words = words + GetDigitInWords(ch) + (ch > 1 ? " Thousand " : " Thousand ");
 
             ch = Convert.ToInt16(shakh);
             if (ch > 0)
-                words = words + GetDigitInWords(ch) + (ch > 1 ? " Shakh" : " Shakh");
+                words = words + GetDigitInWords(ch) + (ch > 1 ? " Hundred " : " Hundred ");
 
             ch = Convert.ToInt16(nilsakh);
             if (ch > 0)
