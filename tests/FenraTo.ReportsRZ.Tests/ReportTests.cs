@@ -159,5 +159,40 @@ namespace FenraTo.ReportsRZ.Tests
             Assert.Contains("Statement of Account for the period from " + new DateTime(2026, 3, 31).ToString("dd-MMM-yy"), lcPdf);
             Assert.Contains("Alpha Broking Ltd", lcPdf);
         }
+
+        // Bulk deal list: the saved deal file is read back, the deals print and the page footer
+        // counts pages. The report reads the session user, which outside a WCF call comes from
+        // CacheControls/UserData.bin; the file holds ours for the call, then what it held before.
+        [Fact]
+        public void RPTBulkDeal_prints_the_deals_and_the_page_counter()
+        {
+            string lcName = "bulk" + Guid.NewGuid().ToString("N") + ".xml";
+            string lcXml = BLL.bllBase.getDownloadPath("", false) + lcName;
+            Table("Deals", new[] { "StockRef", "maincode", "price" }, new object[] { "INFY", "C001", "1500.25" }).WriteXml(lcXml, XmlWriteMode.WriteSchema);
+            string lcSession = AppDomain.CurrentDomain.BaseDirectory + "/CacheControls/UserData.bin";
+            byte[] laOld = File.Exists(lcSession) ? File.ReadAllBytes(lcSession) : null;
+            Directory.CreateDirectory(Path.GetDirectoryName(lcSession));
+            File.WriteAllBytes(lcSession, Serialization.Server.Serialize(goUser));
+            string lcPdf;
+            try
+            {
+                RPTBulkDeal loReport = new RPTBulkDeal();
+                loReport.Parameters["parameter1"].Value = lcName;
+                loReport.Parameters["parameter_Print"].Value = "";
+                loReport.Parameters["parameter_Detail3"].Value = "";
+                string lcFile = TempFile(".pdf");
+                loReport.ExportToPdf(lcFile);
+                lcPdf = ReadAndDelete(lcFile);
+            }
+            finally
+            {
+                if (laOld != null) File.WriteAllBytes(lcSession, laOld);
+                else File.Delete(lcSession);
+                File.Delete(lcXml);
+            }
+            Assert.Contains("INFY", lcPdf);
+            Assert.Contains("1500.25", lcPdf);
+            Assert.Contains("Page 1 of 1", lcPdf);
+        }
     }
 }

@@ -713,7 +713,7 @@ namespace FenraTo.Web.Reports
 			this.PageFooterPageInfo.LocationFloat = new DevExpress.Utils.PointFloat(336.2553F, 0F);
 			this.PageFooterPageInfo.Name = "PageFooterPageInfo";
 			this.PageFooterPageInfo.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 0, 0, 0, 100F);
-			this.PageFooterPageInfo.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
+			this.PageFooterPageInfo.PageInfo = DevExpress.XtraPrinting.PageInfo.NumberOfTotal;
 			this.PageFooterPageInfo.SizeF = new System.Drawing.SizeF(86.51639F, 16.25499F);
 			this.PageFooterPageInfo.StylePriority.UseFont = false;
 			this.PageFooterPageInfo.StylePriority.UsePadding = false;
