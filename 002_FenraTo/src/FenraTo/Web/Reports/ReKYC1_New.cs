@@ -91,14 +91,17 @@ namespace FenraTo.Web.Reports
                 }
             }
 
-            // The labels read parts 0 to 7, so strwasnumber must hold at least eight " ||
-            // "-separated parts by this point. StringSplitOptions.None keeps empty parts, so a
+            // The labels read parts 0 to 7, so they are set only when strwasnumber holds at least
+            // eight " || "-separated parts. StringSplitOptions.None keeps empty parts, so a
             // blank code still takes its slot and the positions do not shift.
             string[] wasnumber = strwasnumber.Split(new string[] { " || " }, StringSplitOptions.None);
-            lblFirmNameStamping.Text = "WAS No: " + wasnumber[0] + ", " + wasnumber[1] + ", " + wasnumber[2];
-            lblFirmNo.Text = "WAS No: " + wasnumber[4];
-            lblEUIN.Text = "EUIN No: " + wasnumber[3];
-            lblAriInHouse.Text = "WAS No: " + wasnumber[5] + ", " + wasnumber[6] + ", " + wasnumber[7];
+            if (wasnumber.Length >= 8)
+            {
+                lblFirmNameStamping.Text = "WAS No: " + wasnumber[0] + ", " + wasnumber[1] + ", " + wasnumber[2];
+                lblFirmNo.Text = "WAS No: " + wasnumber[4];
+                lblEUIN.Text = "EUIN No: " + wasnumber[3];
+                lblAriInHouse.Text = "WAS No: " + wasnumber[5] + ", " + wasnumber[6] + ", " + wasnumber[7];
+            }
 
         }
 
@@ -120,7 +123,7 @@ namespace FenraTo.Web.Reports
                 txtMoherName.Text = refer_details[12] + ", " + refer_details[13];
                 txtFatherSpouseName.Text = refer_details[11] + ", " + refer_details[14];
                 txtOccupation.Text = refer_details[15];
-                txtAnnualIncome.Text = string.Format("{0:0.00}", Convert.ToDouble(refer_details[16]));
+                txtAnnualIncome.Text = string.IsNullOrWhiteSpace(refer_details[16]) ? "" : string.Format("{0:0.00}", Convert.ToDouble(refer_details[16]));
             }
 
         }
