@@ -76,22 +76,23 @@ namespace FenraTo.Web.Reports
                 cComplEx = string.Empty;
 
                 cPDFFile = "";
-                // This reads PDFPassword before the column check below, so a table without that
-                // column throws here, outside the try block.
-                PDFPasswords = Convert.ToString(this.moRpt.Tables[0].Rows[0]["PDFPassword"]);
+                // PDFPassword is read only when the table has that column; otherwise it stays
+                // empty.
+                PDFPasswords = string.Empty;
                 if (this.moRpt != null && this.moRpt.Tables[0].Columns.Contains("PDFPassword"))
-                    cPDFFile = Convert.ToString(this.moRpt.Tables[0].Rows[0]["PDFPassword"]);
+                    PDFPasswords = cPDFFile = Convert.ToString(this.moRpt.Tables[0].Rows[0]["PDFPassword"]);
+                bool lbWritten = true;
                 try
                 {
                     // In safe-top mode a file is written only when a row's LedgerId equals the
-                    // bookmark text; otherwise nothing is exported, yet the path is still recorded
-                    // and copied below.
+                    // bookmark text; otherwise nothing is exported, recorded or copied below.
                     if (safeTop == 1 && this.moRpt.Tables[0].Columns.Contains("OpenPassword"))
                     {
                         string pdfPassword = ((IEnumerable<DataRow>)moRpt.Tables[0].AsEnumerable())
                         .Where<DataRow>(row => row.Field<string>("LedgerId") == str4)
                         .Select<DataRow, string>(row => row.Field<string>("OpenPassword"))
                         .FirstOrDefault();
+                        lbWritten = pdfPassword != null;
 
                         if (pdfPassword != null)
                         {
@@ -130,9 +131,12 @@ namespace FenraTo.Web.Reports
 
 
 
-                    _client.Add(FlNew);
-                    tcPDFFileName = FlNew;
-                    if (!string.IsNullOrWhiteSpace(DownloadFile))
+                    if (lbWritten)
+                    {
+                        _client.Add(FlNew);
+                        tcPDFFileName = FlNew;
+                    }
+                    if (lbWritten && !string.IsNullOrWhiteSpace(DownloadFile))
                     {
                         // The copy overwrites any file of the same name in the download folder;
                         // DownloadFile must end with a path separator.
