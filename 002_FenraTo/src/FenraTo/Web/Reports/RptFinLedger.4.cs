@@ -83,10 +83,10 @@ namespace FenraTo.Web.Reports
 
         private void Statement_cls_Bal_BeforePrint(object sender, CancelEventArgs e) {
 
-            // The other column's balance is subtracted here (debit running total minus the credit
-            // balance captured at binding), while the sibling label adds; lnDrAmount is zeroed
+            // The other column's balance is added here (debit running total plus the credit
+            // balance captured at binding), as the sibling label does; lnDrAmount is zeroed
             // after printing so the next group starts its debit sum from nothing.
-            this.Statement_cls_Bal.Text = String.Format(LanguageResources.Adr_Resx_MF.lstr1082, lnDrAmount - lnCrBalance);
+            this.Statement_cls_Bal.Text = String.Format(LanguageResources.Adr_Resx_MF.lstr1082, lnDrAmount + lnCrBalance);
             lnDrAmount = 0;
         }
 
