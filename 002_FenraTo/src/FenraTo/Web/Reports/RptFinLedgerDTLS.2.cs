@@ -99,6 +99,8 @@ namespace FenraTo.Web.Reports
 							newReport.Dispose();
 							newReport = null;
 						}
+						else
+							throw new InvalidOperationException("No password found for client " + clientID);
 					}
 					else
 					{
