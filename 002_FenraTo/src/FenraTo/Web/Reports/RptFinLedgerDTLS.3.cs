@@ -93,9 +93,9 @@ namespace FenraTo.Web.Reports
                 xrLabel43.Visible = false;
             }
 
-            // This reads Table2 row 0 before the row-count check below, so a missing or empty
-            // Table2 throws here rather than falling back to defaults.
-            lcCompanayPANNo = moRpt.Tables["Table2"].Rows[0]["CompanyCSTNo"].ToString().Trim();
+            // Table2 row 0 is read only when Table2 exists and has rows; otherwise the defaults stay.
+            if (moRpt.Tables["Table2"] != null && moRpt.Tables["Table2"].Rows.Count > 0)
+                lcCompanayPANNo = moRpt.Tables["Table2"].Rows[0]["CompanyCSTNo"].ToString().Trim();
             if (moRpt.Tables["Table3"] != null && moRpt.Tables["Table3"].Rows.Count > 0)
             {
                 lcComplianceOfficer = moRpt.Tables["Table3"].Rows[0]["Officer"].ToString().Trim();
@@ -241,6 +241,7 @@ namespace FenraTo.Web.Reports
                 moRpt2.Tables.Add(rgSum_LActSub);
                 moRpt2.Tables.Add(rgAccount);
                 moRpt2.Tables.Add(rgExchangeCharges);
+                moRpt2.Tables.Add(moRpt.Tables[5].Copy());
                 // The sub-reports bind by these names and the relation names, so renaming a table
                 // or relation breaks their bindings.
                 moRpt2.Tables[0].TableName = "Table0";
@@ -256,8 +257,7 @@ namespace FenraTo.Web.Reports
                 moRpt2.Relations.Add(relCustRGSubCust);
                 moRpt2.Relations.Add(relCustRGSum_LActSub);
 
-                // The filtered set holds only five tables, so Tables[5], read later in
-                // xrSub_BeforePrint, is absent on this path.
+                // The filtered set keeps Tables[5] whole, as read later in xrSub_BeforePrint.
                 moRpt = moRpt2;
             }
             DataSource = moRpt;
