@@ -87,6 +87,28 @@ namespace FenraTo.ReportsRZ.Tests
             Assert.DoesNotContain("999", lcPdf);
         }
 
+        // Firm 10715 prints the ledger amounts in parentheses, " (100)"; the footer still totals them.
+        [Fact]
+        public void RptFinLedger_Galvinia_totals_the_bracketed_amounts_of_firm_10715()
+        {
+            DataSet loSet = new DataSet();
+            loSet.Tables.Add(Table("tblPastActivities", new[] { "AdClientCode", "ClientName" }, new object[] { "C001", "ASHA RAO" }));
+            loSet.Tables.Add(Table("tblClientMultiEmail", new[] { "AdClientCode", "ClientCode" }, new object[] { "C001", "C001" }));
+            DataTable loTaxTran = loSet.Tables.Add("ClientTaxTran");
+            loTaxTran.Columns.Add("PersonCode"); loTaxTran.Columns.Add("ClientCode");
+            loTaxTran.Columns.Add("VDebit", typeof(double)); loTaxTran.Columns.Add("VCredit", typeof(double));
+            loTaxTran.Rows.Add("C001", "C001", 100, 0); loTaxTran.Rows.Add("C001", "C001", 250, 0);
+            loSet.Tables.Add(Table("letblPastActivities", new[] { "FullName", "Email", "FirmTelNo" }, new object[] { "R. Iyer", "co@alpha.in", "022-5550101" }));
+            loSet.Tables.Add(Table("tblLogin", new[] { "UserName" }, new object[] { "ldbo" }));
+            modUser loUser = new modUser { FirmNumber = "10715", FinancialYear = goUser.FinancialYear, CompanyName = goUser.CompanyName };
+            RptFinLedger_Galvinia loReport = new RptFinLedger_Galvinia(loSet, loUser, null, "FIN_164", null);
+            loReport.AttachDatasource();
+            loReport.Parameters["ccece819277272959676005d525cfbe8b"].Value = "C001";
+            string lcFile = TempFile(".pdf");
+            loReport.ExportPdf(lcFile);
+            Assert.Contains("350.00", ReadAndDelete(lcFile));
+        }
+
         // ReportProgressDuplexService / MyService (short and long term capital gains): one row per scrip
         // of the client; the heading names the financial year, detailed or up to it.
         [Theory]

@@ -232,10 +232,10 @@ namespace FenraTo.Web.Reports
                 {
                     rgSum_LActSub = moRpt.Tables[2].Clone();
                 }
-                // Tables 3 and 4 are copied whole, so each must have at least one row or
-                // CopyToDataTable throws here.
-                DataTable rgAccount = System.Data.DataTableExtensions.CopyToDataTable(moRpt.Tables[3].Select());
-                DataTable rgExchangeCharges = moRpt.Tables[4].Select().CopyToDataTable();
+                // Tables 3 and 4 are copied whole; an empty one is cloned, because CopyToDataTable
+                // throws on an empty row set.
+                DataTable rgAccount = moRpt.Tables[3].Rows.Count != 0 ? System.Data.DataTableExtensions.CopyToDataTable(moRpt.Tables[3].Select()) : moRpt.Tables[3].Clone();
+                DataTable rgExchangeCharges = moRpt.Tables[4].Rows.Count != 0 ? moRpt.Tables[4].Select().CopyToDataTable() : moRpt.Tables[4].Clone();
                 moRpt2.Tables.Add(rgSubCust);
                 moRpt2.Tables.Add(rgScripSummSub);
                 moRpt2.Tables.Add(rgSum_LActSub);

@@ -222,9 +222,9 @@ namespace FenraTo.Web.Reports {
 			
 			// A DataTable can belong to only one DataSet. These tables are therefore copied, not
 			// added directly from moRpt.
-			DataTable dtT1 =  moRpt .Tables[3].Select().CopyToDataTable();
+			DataTable dtT1 =  moRpt .Tables[3].Rows.Count != 0 ? moRpt .Tables[3].Select().CopyToDataTable() : moRpt .Tables[3].Clone();
   
-			DataTable dtLoginUser =  moRpt .Tables[4].Select().CopyToDataTable();
+			DataTable dtLoginUser =  moRpt .Tables[4].Rows.Count != 0 ? moRpt .Tables[4].Select().CopyToDataTable() : moRpt .Tables[4].Clone();
 
 			dsnew.Tables.Add( dtAccountLedger );			
 			dsnew.Tables.Add( dt1 );
@@ -378,19 +378,19 @@ namespace FenraTo.Web.Reports {
 
 		private void cActAmount_BeforePrint(  object sender , CancelEventArgs e )
 		{
-			lnNetDrBal = Convert.ToDouble(string.IsNullOrWhiteSpace( xrOpnBal .Text  )  ? "0" : xrOpnBal .Text );
-			lnNetCrBal = Convert.ToDouble(string.IsNullOrWhiteSpace( xrLabel36 .Text  ) ? "0" : xrLabel36 .Text );
+			lnNetDrBal = Convert.ToDouble(string.IsNullOrWhiteSpace( StripAmountBrackets( xrOpnBal .Text )  )  ? "0" : StripAmountBrackets( xrOpnBal .Text ) );
+			lnNetCrBal = Convert.ToDouble(string.IsNullOrWhiteSpace( StripAmountBrackets( xrLabel36 .Text )  ) ? "0" : StripAmountBrackets( xrLabel36 .Text ) );
 			 
 			double lnD = 0;
 
 			// TryParse leaves lnD at 0 when the text does not parse, so such a row adds nothing to
 			// the running total.
-			bool result =  double.TryParse(xrCrDrAmt.Text, out lnD) ; 
+			bool result =  double.TryParse(StripAmountBrackets(xrCrDrAmt.Text), out lnD) ; 
 
 			lnDrAmount = lnDrAmount + lnD;
 
 			double lnC = 0;
-			bool res =  double.TryParse(xrLabel5.Text, out lnC) ; 
+			bool res =  double.TryParse(StripAmountBrackets(xrLabel5.Text), out lnC) ; 
 
 			lnCrAmount = lnCrAmount + lnC;
 		}
@@ -420,6 +420,14 @@ namespace FenraTo.Web.Reports {
 			// Balances are cleared for each detail band, so a client with no binding value shows
 			// blank balance text instead of the previous client's amount.
 			lnCrBalance = lnDrBalance = 0;
+		}
+
+		// Removes the display parentheses and spaces so " (12.5)" reads as "12.5".
+		private static string StripAmountBrackets( string text )
+		{
+			if ( text == null )
+				return text;
+			return text.Replace("(", "").Replace(")", "").Replace(" ", "");
 		}
 	}
 }

@@ -257,10 +257,10 @@ namespace FenraTo.Web.Reports
                 DataRow[] secondDetailRows = moRpt.Tables[2].Select(StringResources.Get(384304) + lcAAAA + StringResources.Get(179251));
                 DataTable dtSecondDetail = secondDetailRows.Length != 0 ? secondDetailRows.CopyToDataTable<DataRow>() : moRpt.Tables[2].Clone();
 
-                // Select().CopyToDataTable throws on an empty table, so tables 3 and 4 must have
-                // rows.
-                DataTable dtCompliance = moRpt.Tables[3].Select().CopyToDataTable<DataRow>();
-                DataTable dtOther = moRpt.Tables[4].Select().CopyToDataTable<DataRow>();
+                // Select().CopyToDataTable throws on an empty table, so an empty table 3 or 4 is
+                // cloned instead.
+                DataTable dtCompliance = moRpt.Tables[3].Rows.Count != 0 ? moRpt.Tables[3].Select().CopyToDataTable<DataRow>() : moRpt.Tables[3].Clone();
+                DataTable dtOther = moRpt.Tables[4].Rows.Count != 0 ? moRpt.Tables[4].Select().CopyToDataTable<DataRow>() : moRpt.Tables[4].Clone();
 
                 dsClient.Tables.Add(dtMaster);
                 dsClient.Tables.Add(dtFirstDetail);

@@ -240,9 +240,9 @@ namespace FenraTo.Web.Reports
                 }
                 else
                 { dt2 = moRpt.Tables[2].Clone(); }
-                DataTable dt3 = moRpt.Tables[3].Select().CopyToDataTable();
+                DataTable dt3 = moRpt.Tables[3].Rows.Count != 0 ? moRpt.Tables[3].Select().CopyToDataTable() : moRpt.Tables[3].Clone();
 
-                DataTable dt4 = moRpt.Tables[4].Select().CopyToDataTable();
+                DataTable dt4 = moRpt.Tables[4].Rows.Count != 0 ? moRpt.Tables[4].Select().CopyToDataTable() : moRpt.Tables[4].Clone();
 
 
                 Mrpt.Tables.Add(dtParam);
