@@ -62,8 +62,8 @@ namespace FenraTo.Web.Reports
                         var lcPassword = moRpt.Tables[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(220942)].AsEnumerable().Where(c => c.Field<string>(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(156697)).Equals(oBookmarkNodenew)).Select(c => c.Field<string>(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(156697))).FirstOrDefault();
 
                         // When no matching row is found, nothing is exported for this bookmark,
-                        // yet its path is still added to _client and copied below, so File.Copy
-                        // can throw and the error ends up in the status entry.
+                        // its path is not added to _client or copied, and the error ends up in
+                        // the status entry.
                         if (lcPassword != null)
                         {
                             var exportOptions = new PdfExportOptions();
@@ -72,6 +72,11 @@ namespace FenraTo.Web.Reports
                             rptPart.Pages.Clear();
                             rptPart.Dispose();
                             rptPart = null;
+                        }
+                        else
+                        {
+                            rptPart.Dispose();
+                            throw new InvalidOperationException("No password found for " + oBookmarkNodenew);
                         }
                     }
                     else
