@@ -199,9 +199,10 @@ namespace FenraTo.Web.Reports {
             var ones = srupees.Substring(10, 1);
             var hones = srupees.Substring(11, 2);
 
-            // Only a '.' separator is recognised. 12.5 yields "5", while 12 yields "0", which adds
+            // The invariant '.' separator is used. 12.5 yields "50", while 12 yields "0", which adds
             // no fraction text.
-            if (d.ToString().Contains(".")) smilsec = d.ToString().Substring(d.ToString().IndexOf('.') + 1);
+            string sd = d.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            if (sd.Contains(".")) smilsec = sd.Substring(sd.IndexOf('.') + 1).PadRight(2, '0');
             else smilsec = "0";
             if (smilsec.Length > 2)
                 smilsec = smilsec.Substring(0, 2);
@@ -210,22 +211,22 @@ namespace FenraTo.Web.Reports {
             // adds nothing.
             int temp = Convert.ToInt16(billions);
             if (temp > 0)
-                s = GetDigitInWords(temp) + (temp > 1 ? " Billions" : " Billions");
+                s = GetDigitInWords(temp) + (temp > 1 ? " Hundred Billions" : " Hundred Billions");
             temp = Convert.ToInt16(crore);
             if (temp > 0)
-                s = s + GetDigitInWords(temp) + (temp > 1 ? " Crore" : " Crore");
+                s = s + GetDigitInWords(temp) + (temp > 1 ? " Billions" : " Billions");
             temp = Convert.ToInt16(lakhs);
             if (temp > 0)
-                s = s + GetDigitInWords(temp) + (temp > 1 ? " Lakhs" : " Lakhs");
+                s = s + GetDigitInWords(temp) + (temp > 1 ? " Crore" : " Crore");
             temp = Convert.ToInt16(thousands);
             if (temp > 0)
-                s = s + GetDigitInWords(temp) + (temp > 1 ? " Thousands" : " Thousands");
+                s = s + GetDigitInWords(temp) + (temp > 1 ? " Lakhs" : " Lakhs");
             temp = Convert.ToInt16(hundreds);
             if (temp > 0)
-                s = s + GetDigitInWords(temp) + (temp > 1 ? " Hundreds" : " Hundreds");
+                s = s + GetDigitInWords(temp) + (temp > 1 ? " Thousands" : " Thousands");
             temp = Convert.ToInt16(ones);
             if (temp > 0)
-                s = s + GetDigitInWords(temp) + (temp > 1 ? " Ones" : " Ones");
+                s = s + GetDigitInWords(temp) + (temp > 1 ? " Hundreds" : " Hundreds");
             temp = Convert.ToInt16(hones);
             if (temp > 0)
                 s = s + GetDigitInWords(temp) + " ";

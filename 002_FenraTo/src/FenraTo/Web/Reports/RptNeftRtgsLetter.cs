@@ -40,10 +40,11 @@ namespace FenraTo.Web.Reports
             u = sNo.Substring(8, 2);
             t = sNo.Substring(10, 1);
             paisa = sNo.Substring(11, 2);
-            // The fractional digits come from the string form of d, not by arithmetic. With no
-            // separator they default to "00".
-            if (d.ToString().Contains("."))
-                sPaisa = d.ToString().Substring(d.ToString().IndexOf('.') + 1);
+            // The fractional digits come from the invariant string form of d, not by arithmetic.
+            // With no separator they default to "00".
+            string sd = d.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            if (sd.Contains("."))
+                sPaisa = sd.Substring(sd.IndexOf('.') + 1);
             else
                 sPaisa = "00";
             // Extra digits are cut off, not rounded, so ".567" becomes "56". A single digit like
