@@ -48,38 +48,40 @@ namespace FenraTo.Web.Reports
             else
                 sPaisa = "00";
             // Extra digits are cut off, not rounded, so ".567" becomes "56". A single digit like
-            // ".5" stays "5" and converts to 5.
+            // ".5" is padded to "50" and converts to 50.
             if (sPaisa.Length > 2)
                 sPaisa = sPaisa.Substring(0, 2);
+            sPaisa = sPaisa.PadRight(2, '0');
             // Each slice has at most two digits, so it always fits in Int16. A zero slice adds no
             // words.
             Int16 number = System.Convert.ToInt16(y);
             //ForIntegerNumbers
             if (number > 0)
-                words = GetDigitInWords(number) + (number > 1 ? " Crore" : " Crore");
+                words = GetDigitInWords(number) + (number > 1 ? " Kharab" : " Kharab");
             number = System.Convert.ToInt16(x);
             if (number > 0)
-                words = words + GetDigitInWords(number) + (number > 1 ? " Lakh" : " Lakh");
+                words = words + GetDigitInWords(number) + (number > 1 ? " Arab" : " Arab");
             number = System.Convert.ToInt16(w);
             if (number > 0)
-                words = words + GetDigitInWords(number) + (number > 1 ? " Thousand" : " Thousand");
+                words = words + GetDigitInWords(number) + (number > 1 ? " Crore" : " Crore");
             number = System.Convert.ToInt16(v);
             if (number > 0)
-                words = words + GetDigitInWords(number) + (number > 1 ? " Hundred" : " Hundred");
+                words = words + GetDigitInWords(number) + (number > 1 ? " Lakh" : " Lakh");
             number = System.Convert.ToInt16(u);
             if (number > 0)
-                words = words + GetDigitInWords(number) + (number > 1 ? " Ten" : " Ten");
+                words = words + GetDigitInWords(number) + (number > 1 ? " Thousand" : " Thousand");
             number = System.Convert.ToInt16(t);
             if (number > 0)
-                words = words + GetDigitInWords(number) + (number > 1 ? " Single" : " Single");
+                words = words + GetDigitInWords(number) + (number > 1 ? " Hundred" : " Hundred");
             number = System.Convert.ToInt16(paisa);
             if (number > 0)
-                words = words + GetDigitInWords(number) + " Only";
+                words = words + GetDigitInWords(number);
+            words += " Rupee";
             //For Number of Paisa
             number = System.Convert.ToInt16(sPaisa);
             if (number > 0)
-                words = words + " and " + GetDigitInWords(number) + (number > 0 ? " Paise Only" : " Paise Only");
-            words += " Rupee Only";
+                words = words + " and " + GetDigitInWords(number) + (number > 0 ? " Paise" : " Paise");
+            words += " Only";
             return words;
         }
 
