@@ -157,7 +157,7 @@ namespace FenraTo.Web.Reports
 
         private void contractFaxNumberXrLabel_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            this.xrlRegCompanyFax.Text += string.Empty;
+            this.xrlRegCompanyFax.Text = string.Empty;
             this.xrlRegCompanyFax.Text += "    Fax : " + this.c9fce3b0ba2b377250cacb9ed31b88aa0.Value.ToString().Trim();
         }
 
