@@ -225,6 +225,12 @@ namespace FenraTo.Web.Reports
                             xr.Dispose();
                             xr = null;
                         }
+                        else
+                        {
+                            xr.Pages.Clear();
+                            xr.Dispose();
+                            throw new InvalidOperationException("No password found for client " + Dear);
+                        }
 
                     }
                     else
