@@ -117,7 +117,8 @@ namespace FenraTo.Web.Reports
             #endregion
 
             #region Dematerialization Details
-            lcCompanayPANNo = moRpt.Tables["company_mst"].Rows[0]["PANNO"].ToString().Trim();
+            if (moRpt.Tables["company_mst"] != null && moRpt.Tables["company_mst"].Rows.Count > 0)
+                lcCompanayPANNo = moRpt.Tables["company_mst"].Rows[0]["PANNO"].ToString().Trim();
             if (moRpt.Tables["default_email"] != null && moRpt.Tables["default_email"].Rows.Count > 0)
             {
                 lcComplianceOfficer = moRpt.Tables["default_email"].Rows[0]["compliancename"].ToString().Trim();
@@ -233,7 +234,7 @@ namespace FenraTo.Web.Reports
                 moRpt.Tables[6].Columns["Symbol"].ColumnName = "SYMBOL";
                 moRpt.Tables[6].Columns["fltrate"].ColumnName = "XXXXX";
                 moRpt.Tables[6].Columns["fltamount"].ColumnName = "Amount";
-                moRpt.Tables[6].Columns["dpid"].ColumnName = "PANNO";
+                moRpt.Tables[6].Columns["dpid"].ColumnName = "DPID";
                 moRpt.Tables[6].Columns["lcompany_short"].ColumnName = "COMPANY_PANNO";
                 moRpt.Tables[6].Columns["LTrxnType"].ColumnName = "TRANSACTION";
                 moRpt.Tables[6].Columns["PanNo"].ColumnName = "PANNO";
