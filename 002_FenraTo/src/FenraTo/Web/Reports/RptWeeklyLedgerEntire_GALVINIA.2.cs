@@ -126,7 +126,8 @@ namespace FenraTo.Web.Reports
                     ctxtSEBINo.Text = "Your SEBI Number is " + Convert.ToString(xrTableCell484.Value);
                     ctxtCINNo.Text = "Your CIN Number is " + Convert.ToString(xrTableCell487.Value);
                 }
-                lcCompanayPANNo = moRpt.Tables["DtLetter"].Rows[0]["ComPAN"].ToString().Trim();
+                if (moRpt.Tables["DtLetter"] != null && moRpt.Tables["DtLetter"].Rows.Count > 0)
+                    lcCompanayPANNo = moRpt.Tables["DtLetter"].Rows[0]["ComPAN"].ToString().Trim();
                 if (moRpt.Tables["dtDemat_txn"] != null && moRpt.Tables["dtDemat_txn"].Rows.Count > 0)
                 {
                     // Compliance officer details come from the first transaction row only.
