@@ -31,6 +31,10 @@ namespace FenraTo.Web.Reports
             this.lblClientName = new DevExpress.XtraReports.UI.XRLabel();
             this.lblTermCode = new DevExpress.XtraReports.UI.XRLabel();
             this.lblPanNo = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrHeader1 = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrHeader2 = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrFooter1 = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrFooter2 = new DevExpress.XtraReports.UI.XRLabel();
             this.tblDetail = new DevExpress.XtraReports.UI.XRTable();
             this.tblDetailRow = new DevExpress.XtraReports.UI.XRTableRow();
             this.PFromDate = new DevExpress.XtraReports.Parameters.Parameter();
@@ -47,7 +51,8 @@ namespace FenraTo.Web.Reports
                 this.lblRunDate, this.pageInfoRunDate, this.lblRunTime, this.pageInfoRunTime,
                 this.lblPageNumber, this.pageInfoPageNumber});
             this.GroupHeader1.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-                this.xrLabel45, this.lblClientCode, this.lblClientName, this.lblTermCode, this.lblPanNo});
+                this.xrLabel45, this.lblClientCode, this.lblClientName, this.lblTermCode, this.lblPanNo, this.xrHeader1, this.xrHeader2});
+            this.GroupFooter1.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { this.xrFooter1, this.xrFooter2 });
             this.tblDetailRow.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
                 this.cellDetail1 = new DevExpress.XtraReports.UI.XRTableCell(), this.cellDetail2 = new DevExpress.XtraReports.UI.XRTableCell(),
                 this.cellDetail3 = new DevExpress.XtraReports.UI.XRTableCell(), this.cellDetail4 = new DevExpress.XtraReports.UI.XRTableCell(),

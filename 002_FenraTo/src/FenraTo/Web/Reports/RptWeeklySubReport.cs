@@ -171,6 +171,10 @@ namespace FenraTo.Web.Reports
             this.ClientName = tcClientName;
             this.TermCode = tcTermCode;
             this.PANNo = tcPANNo;
+            this.DematHeader1 = tcDematHeader1;
+            this.DematHeader2 = tcDematHeader2;
+            this.DematFooter1 = tcDematFooter1;
+            this.DematFooter2 = tcDematFooter2;
 
             ComponyLogoByte = ComponyLogo;
             SignLogoByte = SignLogo;
@@ -209,6 +213,10 @@ namespace FenraTo.Web.Reports
                 this.lblClientName.Text = ClientName;
                 this.lblTermCode.Text = TermCode;
                 this.lblPanNo.Text = PANNo;
+                this.xrHeader1.Text = DematHeader1;
+                this.xrHeader2.Text = DematHeader2;
+                this.xrFooter1.Text = DematFooter1;
+                this.xrFooter2.Text = DematFooter2;
 
                 this.lblCompanyName.Text = CurrentUser.CompanyName;
                 // The two address parts are joined with a single space even when either is empty.
