@@ -15,8 +15,8 @@ namespace FenraTo.Web.Reports
         void SLBM_ContractNote_BeforePrint(object sender, EventArgs e)
         {
             #region  Cells
-            // Any exception ends preparation silently at the failing step, and the steps after it
-            // never run.
+            // Any exception ends preparation at the failing step and is passed on, and the steps
+            // after it never run.
             try
             {
                 PrepareReport();
@@ -177,6 +177,7 @@ namespace FenraTo.Web.Reports
             }
             catch (Exception ex)
             {
+                throw;
             }
 
             #endregion
