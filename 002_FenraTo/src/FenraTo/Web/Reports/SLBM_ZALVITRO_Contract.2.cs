@@ -15,8 +15,8 @@ namespace FenraTo.Web.Reports
         private void SLBM_TradingContractNote_BeforePrint(object sender, System.EventArgs e)
         {
 
-            // Any exception below ends setup at that point with no message, and the steps after it
-            // do not run.
+            // Any exception below ends setup at that point and is passed on to the caller, and the
+            // steps after it do not run.
             try
             {
 
@@ -159,7 +159,7 @@ namespace FenraTo.Web.Reports
             }
             catch (Exception err)
             {
-
+                throw;
             }
         }
 
