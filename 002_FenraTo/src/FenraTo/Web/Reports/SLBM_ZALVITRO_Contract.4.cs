@@ -115,7 +115,7 @@ namespace FenraTo.Web.Reports
                 }
                 // This parses text that may already be formatted with group separators, such as
                 // "1,234.00".
-                double vTotRateAmount = System.Convert.ToDouble(c0fd129243fcbd24cc1daef300ca56d83.Text.ToString());
+                double vTotRateAmount = System.Convert.ToDouble(string.IsNullOrWhiteSpace(c0fd129243fcbd24cc1daef300ca56d83.Text) ? "0" : c0fd129243fcbd24cc1daef300ca56d83.Text.ToString());
                 ca93f8d3371a98362314a4360d6d2b789 += vTotRateAmount;
 
                 c537d518123606c11ea679aeb4d5b19e6.Text = string.Format("{0:#,##0.00}", ca93f8d3371a98362314a4360d6d2b789);
