@@ -268,11 +268,10 @@ namespace FenraTo.Web.Reports
                 double temp1 = Convert.ToDouble(string.IsNullOrWhiteSpace(xrTableCell141.Text) ? "0" + xrTableCell141.Text : xrTableCell141.Text);
                 double temp2 = Math.Abs(Convert.ToDouble(string.IsNullOrWhiteSpace(xrTableCell141.Text) ? "0" + xrTableCell141.Text : xrTableCell141.Text));
 
-                // Either way the printed figure is the absolute value with two decimals plus the "
-                // (Mr)" suffix, so -1234.5 prints as "1234.50 (Mr)", and a negative sign never
-                // reaches the statement.
+                // The printed figure has two decimals plus the " (Mr)" suffix, and a negative amount
+                // keeps its sign, so -1234.5 prints as "-1234.50 (Mr)".
                 if (temp1 < 0)
-                    xrTableCell141.Text = string.Format("{0:0.00}", temp2) + " (Mr)";
+                    xrTableCell141.Text = string.Format("{0:0.00}", temp1) + " (Mr)";
                 else
                     xrTableCell141.Text = string.Format("{0:0.00}", temp2) + " (Mr)";
             }
