@@ -82,7 +82,7 @@ namespace FenraTo.Web.Reports {
                         if (RetMkt.Columns.Contains("clPan"))
                             PassPan = Convert.ToString(dr["clPan"]).Trim();
                         PdfExportOptions pdfExportOptions = new PdfExportOptions();
-                        pdfExportOptions.PasswordSecurityOptions.OpenPassword = UsePanAsPassword == 1 ? PassMob : PassPan;
+                        pdfExportOptions.PasswordSecurityOptions.OpenPassword = UsePanAsPassword == 1 ? PassPan : PassMob;
                         ExportToPdf(fileName, pdfExportOptions);
                     } else
                         ExportToPdf(fileName, null);
