@@ -66,6 +66,23 @@ namespace FenraTo.ReportsNZ.Tests
             Assert.Contains("1 Main Road", lcXls);
         }
 
+        // ReportProgressDuplexService (MTF pledge invocation, export option): one PDF per client under Mail/<trade date>;
+        // a client code stored with trailing spaces is still exported, and so is the next client.
+        [Fact]
+        public void SebiPLMTF_attachment_writes_each_clients_pdf()
+        {
+            DataSet loSet = new DataSet();
+            loSet.Tables.Add(Table("TransFilters", new[] { "ClientCode", "PANNo" }, new object[] { "C001  ", "ABCDE1234F" }, new object[] { "C002", "ABCDE1234G" }));
+            loSet.Tables.Add(Table("TransBankDetTable", new[] { "clCompID", "Active" }, new object[] { "C001", "1" }));
+            string lcTrans = Guid.NewGuid().ToString("N");
+            string lcDir = Path.Combine(BLL.bllBase.getDownloadPath("", false), "Mail", lcTrans);
+            Directory.CreateDirectory(lcDir);
+            SebiPLMTF loReport = new SebiPLMTF(loSet, null, goUser) { FinalDs = loSet, lcdtTrans = lcTrans };
+            loReport.Attachment();
+            Assert.True(File.Exists(Path.Combine(lcDir, "C001.pdf")));
+            Assert.True(File.Exists(Path.Combine(lcDir, "C002.pdf")));
+        }
+
         // ReportProgressDuplexService (pool demat confirmation): period line, compliance details and
         // the company's header/footer lines come from the statement's tables; a single client hides
         // the signature block, "All" keeps it.

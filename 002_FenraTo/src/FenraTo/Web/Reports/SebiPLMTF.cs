@@ -161,7 +161,7 @@ namespace FenraTo.Web.Reports
                 // Step 1: Get rows with matching clientId
                 var enuRows = FinalDs.Tables["TransFilters"]
                                 .AsEnumerable()
-                                .Where(r => r.Field<string>("ClientCode") == clientId);
+                                .Where(r => Convert.ToString(r["ClientCode"]).Trim() == clientId);
 
                 // CopyToDataTable throws on an empty sequence, so this relies on at least one row
                 // matching clientId.
