@@ -194,14 +194,13 @@ namespace FenraTo.Web.Reports
         {
             try
             {
-                // A leading "0" is added so that an empty label parses as 0. For example, ""
-                // becomes "0" and "12.5" becomes "012.5", which is 12.5. Text that does not parse
-                // after the prefix throws, and the exception is logged by the catch. Lines that
+                // A blank label is read as "0", and any other text is parsed as it is. Text that
+                // does not parse throws, and the exception is logged by the catch. Lines that
                 // already ran have been added to their totals by then.
-                SUMShortTermProfit = SUMShortTermProfit + Convert.ToDouble("0" + xrlShortTermProfit.Text.ToString());
-                SUMShortTermLoss = SUMShortTermLoss + Convert.ToDouble("0" + xrlShortTermLoss.Text.ToString());
-                SUMLongTermProfit = SUMLongTermProfit + Convert.ToDouble("0" + xrlLongTermProfit.Text.ToString());
-                SUMLongTermLoss = SUMLongTermLoss + Convert.ToDouble("0" + xrlLongTermLoss.Text.ToString());
+                SUMShortTermProfit = SUMShortTermProfit + Convert.ToDouble((xrlShortTermProfit.Text.ToString().Trim() == string.Empty) ? "0" : xrlShortTermProfit.Text.ToString());
+                SUMShortTermLoss = SUMShortTermLoss + Convert.ToDouble((xrlShortTermLoss.Text.ToString().Trim() == string.Empty) ? "0" : xrlShortTermLoss.Text.ToString());
+                SUMLongTermProfit = SUMLongTermProfit + Convert.ToDouble((xrlLongTermProfit.Text.ToString().Trim() == string.Empty) ? "0" : xrlLongTermProfit.Text.ToString());
+                SUMLongTermLoss = SUMLongTermLoss + Convert.ToDouble((xrlLongTermLoss.Text.ToString().Trim() == string.Empty) ? "0" : xrlLongTermLoss.Text.ToString());
             }
             catch (Exception ex)
             {
