@@ -92,9 +92,9 @@ namespace FenraTo.Web.Reports
                     // Each part starts with a comma and spaces, so the label begins with a
                     // separator; with city "Pune", state "MH" and country "IN" it reads " ,   Pune
                     // ,   MH  ,   IN " followed by the director text.
-                    sCity = " ,   " + dsStudyReport.Tables["studycenter"].Rows[0]["cityname"].ToString().Trim();
-                    sState = " ,   " + dsStudyReport.Tables["studycenter"].Rows[0]["statename"].ToString().Trim();
-                    sCountry = " ,   " + dsStudyReport.Tables["studycenter"].Rows[0]["countryname"].ToString().Trim();
+                    sCity = " ,   " + (tblCenter.Rows.Count > 0 ? tblCenter.Rows[0]["cityname"].ToString().Trim() : "");
+                    sState = " ,   " + (tblCenter.Rows.Count > 0 ? tblCenter.Rows[0]["statename"].ToString().Trim() : "");
+                    sCountry = " ,   " + (tblCenter.Rows.Count > 0 ? tblCenter.Rows[0]["countryname"].ToString().Trim() : "");
                     xrLabel7.Text = sCity + " " + sState + " " + sCountry + " " + arrDirector;
 
                     studyinstalled = dsStudyReport.Tables["studyreport"].Rows[0]["Studyinstalled"].ToString().Trim();
