@@ -135,8 +135,8 @@ namespace FenraTo.Web.Reports
         private XRTableCell xrTableCell39_total;
         private XRTableCell xrTableCell40_total;
         /// <summary>
-        /// This table persists across calls. ReadXml adds rows to whatever it already holds, so a
-        /// second DataSourceDemanded on the same instance reads into an already-filled table.
+        /// This table persists across calls. ReadXml adds rows to whatever it already holds, so it
+        /// is reset before each read on a second DataSourceDemanded on the same instance.
         /// </summary>
         DataTable _table = new DataTable();
         string isOrganization = string.Empty;
@@ -201,6 +201,7 @@ namespace FenraTo.Web.Reports
             // parameter value throws here.
             isOrganization = Parameters["isOrganization"].Value.ToString();
 
+            _table.Reset();
             if (isOrganization.Equals("WAGE CATEGORY"))
             {
                 // For wage category grouping, xmlPath holds the full file path and is read as is.
