@@ -31,8 +31,8 @@ namespace FenraTo.Web.Reports {
                     ds.ReadXml(BLL.bllBase.getDownloadPath("", false) + System.IO.Path.GetFileName(Convert.ToString(parmXMLPath.Value.ToString())));
                 }
 
-                // Every step below indexes tables by name; a missing table throws, the empty catch
-                // swallows it, and the report prints with whatever was set before.
+                // Every step below indexes tables by name; a missing table throws, and the catch
+                // passes the error on so the report does not print with partial values.
                 if (ds.Tables["futureValue"].Rows.Count > 0)
                 {
                     Byte[] CompanyLogoOnDoc = null;
@@ -103,7 +103,7 @@ namespace FenraTo.Web.Reports {
 
 
                     // Throws when AccountDetail has no rows or the discount cannot be parsed as a
-                    // number; the catch then skips all address and label filling.
+                    // number; the error then stops the report before any address or label filling.
                     _Pub_Discount = Convert.ToDouble(ds.Tables["AccountDetail"].Rows[0]["ACMA_Discount"].ToString().Trim());
                     // Convert.ToString never returns null for a DataRow value (DBNull becomes an
                     // empty string), so the trimmed value is always the one used.
@@ -241,6 +241,7 @@ namespace FenraTo.Web.Reports {
 
             catch (Exception)
             {
+                throw;
             }
         }        
     }
