@@ -36,9 +36,9 @@ private void lblBuySell_BeforePrint(object sender, System.ComponentModel.CancelE
 try {lblBuySell.Text = lblBuySell.Text.Substring(0, 1);}
 catch(Exception ex) {}}
 private void DetailRow_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {
-// Keeps only the last 9 characters of the trade number. A shorter value makes Substring throw, and
-// the catch then skips every total for this row.
-try {rowCount++;lblTradeNo.Text = lblTradeNo.Text.Substring(lblTradeNo.Text.Length - 9);
+// Keeps only the last 9 characters of the trade number. A shorter value is left as it is, and
+// the row still counts towards every total.
+try {rowCount++;if (lblTradeNo.Text.Length > 9) lblTradeNo.Text = lblTradeNo.Text.Substring(lblTradeNo.Text.Length - 9);
 amountTotal = amountTotal + Convert.ToDouble(lblAmount.Text.ToString().Trim() == string.Empty ? "0" + lblAmount.Text : lblAmount.Text);
 if (lblRecordType.Text.Trim() == "Positions") { positionsQuantity += Convert.ToDouble(lblQuantity.Text.ToString().Trim() == string.Empty ? "0" + lblQuantity.Text : lblQuantity.Text); positionsAmount += Convert.ToDouble(lblAmount.Text.ToString().Trim() == string.Empty ? "0" + lblAmount.Text : lblAmount.Text); positionsAmountTotal += Convert.ToDouble(lblAmount.Text.ToString().Trim() == string.Empty ? "0" + lblAmount.Text : lblAmount.Text); }
 else if (lblRecordType.Text.Trim() == "Trades") { tradesQuantity += Convert.ToDouble(lblQuantity.Text.ToString().Trim() == string.Empty ? "0" + lblQuantity.Text : lblQuantity.Text); tradesAmount += Convert.ToDouble(lblAmount.Text.ToString().Trim() == string.Empty ? "0" + lblAmount.Text : lblAmount.Text); tradesAmountTotal += Convert.ToDouble(lblAmount.Text.ToString().Trim() == string.Empty ? "0" + lblAmount.Text : lblAmount.Text); }
