@@ -145,7 +145,7 @@ namespace FenraTo.Web.Reports
                 }
                 else if (Convert.ToString(cpBifurcation.Value) == "Sec")
                 {
-                    GHSalesHead.GroupFields.AddRange(new DevExpress.XtraReports.UI.GroupField[] { new DevExpress.XtraReports.UI.GroupField("BA_Name", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending), new DevExpress.XtraReports.UI.GroupField("MaNewPage", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending) });
+                    GHSalesHead.GroupFields.AddRange(new DevExpress.XtraReports.UI.GroupField[] { new DevExpress.XtraReports.UI.GroupField("BAName", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending), new DevExpress.XtraReports.UI.GroupField("MaNewPage", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending) });
                     GH.GroupFields.AddRange(new DevExpress.XtraReports.UI.GroupField[] { new DevExpress.XtraReports.UI.GroupField("BAName") });
                 }
                 else if (Convert.ToString(cpBifurcation.Value) == "None")
