@@ -74,7 +74,7 @@ namespace FenraTo.Web.Reports
             {
                 ds_ZALVITROCashContract.Tables["Table17"].Columns["FSOCODE"].ColumnName = "FSOCONTNUM"; 
                 ds_ZALVITROCashContract.Tables["Table62"].Columns["FSOCODE"].ColumnName = "FSOCONTNUM";
-                ds_ZALVITROCashContract.Tables["Table59"].Columns["FSOCONTNUM"].ColumnName = "FSOCONTNUM";
+                ds_ZALVITROCashContract.Tables["Table59"].Columns["FSOCODE"].ColumnName = "FSOCONTNUM";
                 ds_ZALVITROCashContract.Tables["Table60"].TableName = "Table37";
             }
             #endregion
