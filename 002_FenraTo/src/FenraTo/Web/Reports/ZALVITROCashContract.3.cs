@@ -52,19 +52,21 @@ namespace FenraTo.Web.Reports
                 if (c061f88bb79d9e02983266a05c670c602 == "NSE") cf2a921093c6caab8458f4acf84186286.Text = cf2a921093c6caab8458f4acf84186286.Text.Trim().Length < 10 ? cf2a921093c6caab8458f4acf84186286.Text.Trim() : cf2a921093c6caab8458f4acf84186286.Text.Substring(cf2a921093c6caab8458f4acf84186286.Text.Length - 8);
                 if (ca60811d28a03502bfe33003c75e1b203.Text.Trim() == "B")
                 {
+                    double rowAmount = Convert.ToDouble(c264028115bd34f4b3c6d3704e5a0fdbf.Text.ToString().Trim() == string.Empty ? "0" + c264028115bd34f4b3c6d3704e5a0fdbf.Text : c264028115bd34f4b3c6d3704e5a0fdbf.Text);
                     c05e1f9fd0dd2a281ad7d1862665c3e7f = c05e1f9fd0dd2a281ad7d1862665c3e7f + Convert.ToDouble(c51c1f58c87c5d56acdaf7508893aab7e.Text.ToString().Trim() == string.Empty ? "0" + c51c1f58c87c5d56acdaf7508893aab7e.Text : c51c1f58c87c5d56acdaf7508893aab7e.Text);
                     cc8fc4e9ff31bb80e154a69f9959e97d8.Text = "";
-                    cefc0412a5b81acbc17aadf5769bbdba7 = cefc0412a5b81acbc17aadf5769bbdba7 + Convert.ToDouble(c264028115bd34f4b3c6d3704e5a0fdbf.Text.ToString().Trim() == string.Empty ? "0" + c264028115bd34f4b3c6d3704e5a0fdbf.Text : c264028115bd34f4b3c6d3704e5a0fdbf.Text);
-                    c381c6e14d88e695b3c4eda2d01c1ce2c = c381c6e14d88e695b3c4eda2d01c1ce2c + Convert.ToDouble(c264028115bd34f4b3c6d3704e5a0fdbf.Text.ToString().Trim() == string.Empty ? "0" + c264028115bd34f4b3c6d3704e5a0fdbf.Text : c264028115bd34f4b3c6d3704e5a0fdbf.Text);
+                    cefc0412a5b81acbc17aadf5769bbdba7 = cefc0412a5b81acbc17aadf5769bbdba7 + rowAmount;
+                    c381c6e14d88e695b3c4eda2d01c1ce2c = c381c6e14d88e695b3c4eda2d01c1ce2c + rowAmount;
                 }
                 else if (ca60811d28a03502bfe33003c75e1b203.Text.Trim() == "S")
                 {
+                    double rowAmount = Convert.ToDouble(c264028115bd34f4b3c6d3704e5a0fdbf.Text.ToString().Trim() == string.Empty ? "0" + c264028115bd34f4b3c6d3704e5a0fdbf.Text : c264028115bd34f4b3c6d3704e5a0fdbf.Text);
                     cc461b39952a68508cbeab56955d1c1f2 = cc461b39952a68508cbeab56955d1c1f2 + Convert.ToDouble(cc8fc4e9ff31bb80e154a69f9959e97d8.Text.ToString().Trim() == string.Empty ? "0" + cc8fc4e9ff31bb80e154a69f9959e97d8.Text : cc8fc4e9ff31bb80e154a69f9959e97d8.Text);
                     // On a sell row the buy-side label is blanked, just as a buy row blanks the
                     // sell-side label, so each row shows its amount only under its own side.
                     c51c1f58c87c5d56acdaf7508893aab7e.Text = "";
-                    c20518da21b43e93cfa4d49d42b7ee6ea = c20518da21b43e93cfa4d49d42b7ee6ea + Convert.ToDouble(c264028115bd34f4b3c6d3704e5a0fdbf.Text.ToString().Trim() == string.Empty ? "0" + c264028115bd34f4b3c6d3704e5a0fdbf.Text : c264028115bd34f4b3c6d3704e5a0fdbf.Text);
-                    c2d4a5454d462e142fd492af7b4ae8b37 = c2d4a5454d462e142fd492af7b4ae8b37 + Convert.ToDouble(c264028115bd34f4b3c6d3704e5a0fdbf.Text.ToString().Trim() == string.Empty ? "0" + c264028115bd34f4b3c6d3704e5a0fdbf.Text : c264028115bd34f4b3c6d3704e5a0fdbf.Text);
+                    c20518da21b43e93cfa4d49d42b7ee6ea = c20518da21b43e93cfa4d49d42b7ee6ea + rowAmount;
+                    c2d4a5454d462e142fd492af7b4ae8b37 = c2d4a5454d462e142fd492af7b4ae8b37 + rowAmount;
                 }
                 // The absolute difference between the running sell and buy totals, so it is never
                 // negative. Buys of 100 against sells of 40 give 60, and so do buys of 40 against
