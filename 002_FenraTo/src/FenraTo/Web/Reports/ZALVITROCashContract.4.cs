@@ -17,10 +17,17 @@ namespace FenraTo.Web.Reports
             try
             {
 
+                ctxtClientCodeName.Text = "";
+                ctxtClientAddress1.Text = "";
+                ctxtClientAddress2.Text = "";
+                ctxtClientAddress3.Text = "";
+                c4649459b20b3473d4b0a1849bb8b5198.Text = "";
+                ctxtPANNo.Text = "";
                 // Every value is read with ToString() and no null check. A missing column throws,
-                // the empty catch swallows it, and any labels not yet set keep their values from
-                // the previous record.
+                // the empty catch swallows it, and any labels not yet set stay blank because they
+                // are cleared first.
                 c731c4210cd3bd6e0d1f8625a48d643a2 = GetCurrentColumnValue("BranchCode").ToString().Trim();
+                c80e236189d065453da9268f2977ac359 = GetCurrentColumnValue("ClientCodePan").ToString().Trim();
                 cdc5885937e36eb9930f42f95321d49dc = GetCurrentColumnValue("IsCompanyCLient").ToString().Trim();
                 // The flag is compared as text, so any value other than "1" takes the non-company
                 // path.
@@ -51,15 +58,16 @@ namespace FenraTo.Web.Reports
                         // InvsClient2, line 2 = InvsRef1, line 3 = InvsRef1.
                         ctxtClientAddress3.Text = GetCurrentColumnValue("InvsRef1").ToString().Trim() == string.Empty ? GetCurrentColumnValue("InvsCity").ToString().Trim() + " - " + GetCurrentColumnValue("InvsPin").ToString().Trim() + " - " + GetCurrentColumnValue("cciState").ToString().Trim() : GetCurrentColumnValue("InvsRef1").ToString().Trim();
                         // If InvsRef1 is empty, address line 3 already took city, pin and state,
-                        // so this line shows "PAN -: " plus the branch code. Otherwise it shows
+                        // so this line shows "PAN -: " plus the client's PAN. Otherwise it shows
                         // city, pin, Add3 and state run together with no separators; only the city
                         // gets a " - " after it.
-                        c4649459b20b3473d4b0a1849bb8b5198.Text = GetCurrentColumnValue("InvsRef1").ToString().Trim() == string.Empty ? "PAN -: " + c731c4210cd3bd6e0d1f8625a48d643a2 : (GetCurrentColumnValue("InvsCity").ToString().Trim() == string.Empty ? "" : GetCurrentColumnValue("InvsCity").ToString().Trim() + " - ") + GetCurrentColumnValue("InvsPin").ToString().Trim() + string.Empty + GetCurrentColumnValue("InvsAdd3").ToString().Trim() + string.Empty + GetCurrentColumnValue("cciState").ToString().Trim();
+                        c4649459b20b3473d4b0a1849bb8b5198.Text = GetCurrentColumnValue("InvsRef1").ToString().Trim() == string.Empty ? "PAN -: " + c80e236189d065453da9268f2977ac359 : (GetCurrentColumnValue("InvsCity").ToString().Trim() == string.Empty ? "" : GetCurrentColumnValue("InvsCity").ToString().Trim() + " - ") + GetCurrentColumnValue("InvsPin").ToString().Trim() + string.Empty + GetCurrentColumnValue("InvsAdd3").ToString().Trim() + string.Empty + GetCurrentColumnValue("cciState").ToString().Trim();
                         // "PAN" prefix on the tax line means it already carries the PAN, so the
                         // separate PAN label stays blank; otherwise the PAN goes into its own
                         // label. The Length > 3 guard keeps Substring(0, 3) from throwing on a
                         // short line.
-                        if (c4649459b20b3473d4b0a1849bb8b5198.Text.Length > 3) ctxtPANNo.Text = c4649459b20b3473d4b0a1849bb8b5198.Text.ToString().Trim().Substring(0, 3) == "PAN" ? "" : "PAN -: " + c731c4210cd3bd6e0d1f8625a48d643a2;
+                        if (c4649459b20b3473d4b0a1849bb8b5198.Text.Length > 3) ctxtPANNo.Text = c4649459b20b3473d4b0a1849bb8b5198.Text.ToString().Trim().Substring(0, 3) == "PAN" ? "" : "PAN -: " + c80e236189d065453da9268f2977ac359;
+                        ctxtClientCodeName.Text = GetCurrentColumnValue("cmName").ToString().Trim() + " - " + GetCurrentColumnValue("Client1").ToString().Trim() + " - " + GetCurrentColumnValue("ClientCode").ToString().Trim();
                     }
                     else
                     {
@@ -68,8 +76,9 @@ namespace FenraTo.Web.Reports
                         ctxtClientAddress1.Text = GetCurrentColumnValue("InvsNomName").ToString().Trim() == string.Empty ? GetCurrentColumnValue("Client1").ToString().Trim() : GetCurrentColumnValue("InvsNomName").ToString().Trim();
                         ctxtClientAddress2.Text = GetCurrentColumnValue("Client1").ToString().Trim() == string.Empty ? GetCurrentColumnValue("Client2").ToString().Trim() : GetCurrentColumnValue("Client1").ToString().Trim();
                         ctxtClientAddress3.Text = GetCurrentColumnValue("Client2").ToString().Trim() == string.Empty ? GetCurrentColumnValue("City").ToString().Trim() + " - " + GetCurrentColumnValue("Pincode").ToString().Trim() + " - " + GetCurrentColumnValue("ccState").ToString().Trim() : GetCurrentColumnValue("Client2").ToString().Trim();
-                        c4649459b20b3473d4b0a1849bb8b5198.Text = GetCurrentColumnValue("Client2").ToString().Trim() == string.Empty ? "PAN -: " + c731c4210cd3bd6e0d1f8625a48d643a2 : (GetCurrentColumnValue("City").ToString().Trim() == string.Empty ? "" : GetCurrentColumnValue("City").ToString().Trim() + " - ") + GetCurrentColumnValue("Pincode").ToString().Trim() + string.Empty + GetCurrentColumnValue("Add3").ToString().Trim() + string.Empty + GetCurrentColumnValue("ccState").ToString().Trim();
-                        if (c4649459b20b3473d4b0a1849bb8b5198.Text.Length > 3) ctxtPANNo.Text = c4649459b20b3473d4b0a1849bb8b5198.Text.ToString().Trim().Substring(0, 3) == "PAN" ? "" : "PAN -: " + c731c4210cd3bd6e0d1f8625a48d643a2;
+                        c4649459b20b3473d4b0a1849bb8b5198.Text = GetCurrentColumnValue("Client2").ToString().Trim() == string.Empty ? "PAN -: " + c80e236189d065453da9268f2977ac359 : (GetCurrentColumnValue("City").ToString().Trim() == string.Empty ? "" : GetCurrentColumnValue("City").ToString().Trim() + " - ") + GetCurrentColumnValue("Pincode").ToString().Trim() + string.Empty + GetCurrentColumnValue("Add3").ToString().Trim() + string.Empty + GetCurrentColumnValue("ccState").ToString().Trim();
+                        if (c4649459b20b3473d4b0a1849bb8b5198.Text.Length > 3) ctxtPANNo.Text = c4649459b20b3473d4b0a1849bb8b5198.Text.ToString().Trim().Substring(0, 3) == "PAN" ? "" : "PAN -: " + c80e236189d065453da9268f2977ac359;
+                        ctxtClientCodeName.Text = GetCurrentColumnValue("cmName").ToString().Trim() + " - " + GetCurrentColumnValue("Client1").ToString().Trim() + " - " + GetCurrentColumnValue("ClientCode").ToString().Trim();
                     }
                 }
                 else
@@ -82,8 +91,8 @@ namespace FenraTo.Web.Reports
                         ctxtClientAddress1.Text = GetCurrentColumnValue("InvsClient1").ToString().Trim() == string.Empty ? GetCurrentColumnValue("InvsClient2").ToString().Trim() : GetCurrentColumnValue("InvsClient1").ToString().Trim();
                         ctxtClientAddress2.Text = GetCurrentColumnValue("InvsClient2").ToString().Trim() == string.Empty ? GetCurrentColumnValue("InvsRef1").ToString().Trim() : GetCurrentColumnValue("InvsClient2").ToString().Trim();
                         ctxtClientAddress3.Text = GetCurrentColumnValue("InvsRef1").ToString().Trim() == string.Empty ? GetCurrentColumnValue("InvsCity").ToString().Trim() + " - " + GetCurrentColumnValue("InvsPin").ToString().Trim() + " - " + GetCurrentColumnValue("cciState").ToString().Trim() : GetCurrentColumnValue("InvsRef1").ToString().Trim();
-                        c4649459b20b3473d4b0a1849bb8b5198.Text = GetCurrentColumnValue("InvsRef1").ToString().Trim() == string.Empty ? "PAN -: " + c731c4210cd3bd6e0d1f8625a48d643a2 : (GetCurrentColumnValue("InvsCity").ToString().Trim() == string.Empty ? "" : GetCurrentColumnValue("InvsCity").ToString().Trim() + " - ") + GetCurrentColumnValue("InvsPin").ToString().Trim() + string.Empty + GetCurrentColumnValue("InvsAdd3").ToString().Trim() + string.Empty + GetCurrentColumnValue("cciState").ToString().Trim();
-                        if (c4649459b20b3473d4b0a1849bb8b5198.Text.Length > 3) ctxtPANNo.Text = c4649459b20b3473d4b0a1849bb8b5198.Text.ToString().Trim().Substring(0, 3) == "PAN" ? "" : "PAN -: " + c731c4210cd3bd6e0d1f8625a48d643a2;
+                        c4649459b20b3473d4b0a1849bb8b5198.Text = GetCurrentColumnValue("InvsRef1").ToString().Trim() == string.Empty ? "PAN -: " + c80e236189d065453da9268f2977ac359 : (GetCurrentColumnValue("InvsCity").ToString().Trim() == string.Empty ? "" : GetCurrentColumnValue("InvsCity").ToString().Trim() + " - ") + GetCurrentColumnValue("InvsPin").ToString().Trim() + string.Empty + GetCurrentColumnValue("InvsAdd3").ToString().Trim() + string.Empty + GetCurrentColumnValue("cciState").ToString().Trim();
+                        if (c4649459b20b3473d4b0a1849bb8b5198.Text.Length > 3) ctxtPANNo.Text = c4649459b20b3473d4b0a1849bb8b5198.Text.ToString().Trim().Substring(0, 3) == "PAN" ? "" : "PAN -: " + c80e236189d065453da9268f2977ac359;
                     }
                     else
                     {
@@ -91,8 +100,8 @@ namespace FenraTo.Web.Reports
                         ctxtClientAddress1.Text = GetCurrentColumnValue("InvsNomName").ToString().Trim() == string.Empty ? GetCurrentColumnValue("Client1").ToString().Trim() : GetCurrentColumnValue("InvsNomName").ToString().Trim();
                         ctxtClientAddress2.Text = GetCurrentColumnValue("Client1").ToString().Trim() == string.Empty ? GetCurrentColumnValue("Client2").ToString().Trim() : GetCurrentColumnValue("Client1").ToString().Trim();
                         ctxtClientAddress3.Text = GetCurrentColumnValue("Client2").ToString().Trim() == string.Empty ? GetCurrentColumnValue("City").ToString().Trim() + " - " + GetCurrentColumnValue("Pincode").ToString().Trim() + " - " + GetCurrentColumnValue("ccState").ToString().Trim() : GetCurrentColumnValue("Client2").ToString().Trim();
-                        c4649459b20b3473d4b0a1849bb8b5198.Text = GetCurrentColumnValue("Client2").ToString().Trim() == string.Empty ? "PAN -: " + c731c4210cd3bd6e0d1f8625a48d643a2 : (GetCurrentColumnValue("City").ToString().Trim() == string.Empty ? "" : GetCurrentColumnValue("City").ToString().Trim() + " - ") + GetCurrentColumnValue("Pincode").ToString().Trim() + string.Empty + GetCurrentColumnValue("Add3").ToString().Trim() + string.Empty + GetCurrentColumnValue("ccState").ToString().Trim();
-                        if (c4649459b20b3473d4b0a1849bb8b5198.Text.Length > 3) ctxtPANNo.Text = c4649459b20b3473d4b0a1849bb8b5198.Text.ToString().Trim().Substring(0, 3) == "PAN" ? "" : "PAN -: " + c731c4210cd3bd6e0d1f8625a48d643a2;
+                        c4649459b20b3473d4b0a1849bb8b5198.Text = GetCurrentColumnValue("Client2").ToString().Trim() == string.Empty ? "PAN -: " + c80e236189d065453da9268f2977ac359 : (GetCurrentColumnValue("City").ToString().Trim() == string.Empty ? "" : GetCurrentColumnValue("City").ToString().Trim() + " - ") + GetCurrentColumnValue("Pincode").ToString().Trim() + string.Empty + GetCurrentColumnValue("Add3").ToString().Trim() + string.Empty + GetCurrentColumnValue("ccState").ToString().Trim();
+                        if (c4649459b20b3473d4b0a1849bb8b5198.Text.Length > 3) ctxtPANNo.Text = c4649459b20b3473d4b0a1849bb8b5198.Text.ToString().Trim().Substring(0, 3) == "PAN" ? "" : "PAN -: " + c80e236189d065453da9268f2977ac359;
                     }
                 }
             }
