@@ -17,14 +17,14 @@ namespace FenraTo.Web.Reports
                 // The footer band is collapsed first so a leftover height from the previous group
                 // never shows when this handler returns early.
                 this.c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0f;
-                // When the tax label says service tax is not applicable, only the first footer
+                // When the tax label says service tax is not applicable, every footer
                 // control is dropped and every tax total is zeroed, so later groups start from
                 // zero rather than carrying the previous group's amounts.
                 if (this.c9742623b7e8b45683b6bd5a7f0a76d31.Text.Trim() == "SERVICE TAX IS NOT APPLICABLE")
                 {
-                    // RemoveAt(0) throws when the footer has no controls; the empty catch below
-                    // then swallows it, which also skips the zeroing that follows.
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    // Controls are removed one at a time until the footer is empty.
+                    while (this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count > 0)
+                        this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
 
                     this.cc461b39952a68508cbeab56955d1c1f2 = 0;
                     this.c20518da21b43e93cfa4d49d42b7ee6ea = 0;
@@ -143,10 +143,11 @@ namespace FenraTo.Web.Reports
                 if (!(this.cc17632e9dd231c7e1e9e9ad620a2e496 == 0.0))
                 {
                     this.c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 15f;
-                    // When the flag block above already added a table, a second table is added
-                    // here for the same amounts.
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(this.GetXRTableGST(1, 0, 0, 0, 0, 0, 0, this.cc17632e9dd231c7e1e9e9ad620a2e496, dGstTax1,
-                        dGstTax2, dGstTax3));
+                    // When the flag block above already added a table, no second table is added
+                    // here.
+                    if (this.ca5d6d7b2a563df1157062840a24b8f0f != 1.0)
+                        this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(this.GetXRTableGST(1, 0, 0, 0, 0, 0, 0, this.cc17632e9dd231c7e1e9e9ad620a2e496, dGstTax1,
+                            dGstTax2, dGstTax3));
                 }
             }
             catch (Exception)
