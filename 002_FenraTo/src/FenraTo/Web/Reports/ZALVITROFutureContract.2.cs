@@ -161,17 +161,17 @@ namespace FenraTo.Web.Reports
             {
                 decAbwBrokAmount = decAbwBrokAmount + Convert.ToDouble(xrTableCell265.Text.ToString().Trim() == string.Empty ? "0" + xrTableCell265.Text : xrTableCell265.Text);
 
-                // decAbwBrokAmount is a running total across every row this cell prints for, and
-                // the whole running total is added to decGross again on each print. Example: if
-                // the cell prints twice with 10 and 5, decGross gains 10 and then 15.
-                decGross = decGross + decAbwBrokAmount + decDealingBrk ;
+                // decAbwBrokAmount is a running total across every row this cell prints for. The
+                // gross shown is the exchange total plus the brokerage totals, without changing
+                // decGross.
+                double decTotalGross = decGross + decAbwBrokAmount + decDealingBrk ;
 
                 // Always shows two decimals, for example 1234.5 prints as "1234.50".
-                xrTableCell277.Text = string.Format("{0:0.00}", decGross);
+                xrTableCell277.Text = string.Format("{0:0.00}", decTotalGross);
 
-                // GetNoInWords receives the same running gross that is shown in figures in
+                // GetNoInWords receives the same gross that is shown in figures in
                 // xrTableCell277.
-                ctxtAmountInRs.Text = " Rupees " + GetNoInWords(decGross);
+                ctxtAmountInRs.Text = " Rupees " + GetNoInWords(decTotalGross);
             }
             catch (Exception)
             {
@@ -183,8 +183,8 @@ namespace FenraTo.Web.Reports
             try
             {
                 // Accumulates the dealing brokerage as each cell prints. xrTableCell270 adds it
-                // into decGross, so this cell must print before xrTableCell270 for its amount to
-                // be counted.
+                // into the gross it prints, so this cell must print before xrTableCell270 for its
+                // amount to be counted.
                 decDealingBrk = decDealingBrk + Convert.ToDouble(xrTableCell138.Text.ToString().Trim() == string.Empty ? "0" + xrTableCell138.Text : xrTableCell138.Text);
             }
             catch (Exception)
@@ -233,9 +233,9 @@ namespace FenraTo.Web.Reports
         {
             try
             {
-                // strPAN_GIRNo is filled from the Comp_Name column, not from Pan_GIR_No. The "PAN
+                // strPAN_GIRNo is filled from the Pan_GIR_No column. The "PAN
                 // NO:" text below prints this value.
-                strPAN_GIRNo = ((GetCurrentColumnValue("Comp_Name")).ToString().Trim());
+                strPAN_GIRNo = ((GetCurrentColumnValue("Pan_GIR_No")).ToString().Trim());
 
                 // Any column here that is null makes ToString throw. The catch then leaves every
                 // client field that has not yet been set unchanged.
@@ -249,9 +249,8 @@ namespace FenraTo.Web.Reports
                     // so Label4 is free to carry the PAN instead.
                     Label4.Text = ((GetCurrentColumnValue("Address2")).ToString().Trim() == string.Empty) ? "PAN NO: " + strPAN_GIRNo : (((GetCurrentColumnValue("Address3")).ToString().Trim() == string.Empty) ? "" : (GetCurrentColumnValue("Address3")).ToString().Trim() + " ") + (GetCurrentColumnValue("PIN")).ToString().Trim() + " " + (GetCurrentColumnValue("SD_Technical")).ToString().Trim() + " " + (GetCurrentColumnValue("City_Code_Desc")).ToString().Trim();
                     // The PAN line is printed only once. If Label4 already starts with "PAN",
-                    // ctxtPANNo is cleared. If Label4 is shorter than 3 characters, Substring
-                    // throws and ctxtPANNo keeps its earlier text.
-                    ctxtPANNo.Text = (Label4.Text.ToString().Trim().Substring(0, 3) == "PAN") ? "" : "PAN NO: " + strPAN_GIRNo;
+                    // ctxtPANNo is cleared; otherwise, even for a Label4 shorter than 3 characters, it shows the PAN.
+                    ctxtPANNo.Text = Label4.Text.ToString().Trim().StartsWith("PAN", StringComparison.Ordinal) ? "" : "PAN NO: " + strPAN_GIRNo;
                 }
                 else
                 {
@@ -263,7 +262,7 @@ namespace FenraTo.Web.Reports
                     // Label4 carries the PAN.
                     Label4.Text = ((GetCurrentColumnValue("Bill_Address1")).ToString().Trim() == string.Empty) ? "PAN NO: " + strPAN_GIRNo : (((GetCurrentColumnValue("Bill_Address2")).ToString().Trim() == string.Empty) ? "" : (GetCurrentColumnValue("Bill_Address2")).ToString().Trim() + " ") + (GetCurrentColumnValue("Bill_Address3")).ToString().Trim() + " " + (GetCurrentColumnValue("Bill_Address5")).ToString().Trim() + " " + (GetCurrentColumnValue("Bill_Address4")).ToString().Trim();
                     // This uses the same single-PAN-line rule as the branch above.
-                    ctxtPANNo.Text = (Label4.Text.ToString().Trim().Substring(0, 3) == "PAN") ? "" : "PAN NO: " + strPAN_GIRNo;
+                    ctxtPANNo.Text = Label4.Text.ToString().Trim().StartsWith("PAN", StringComparison.Ordinal) ? "" : "PAN NO: " + strPAN_GIRNo;
                 }
             }
             catch (Exception)
