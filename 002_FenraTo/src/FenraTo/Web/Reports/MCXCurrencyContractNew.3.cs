@@ -163,12 +163,13 @@ namespace FenraTo.Web.Reports {
             lastTwo = value.Substring(11, 2);
 
             // Paise are the characters after the decimal point in the double's text, cut to at
-            // most two with no rounding. A whole number has no point and gives "0", which adds no
-            // paise phrase.
+            // most two with no rounding, a single digit counting as tens. A whole number has no
+            // point and gives "0", which adds no paise phrase.
             if (d.ToString().Contains(".")) p = d.ToString().Substring(d.ToString().IndexOf('.') + 1);
             else p = "0";
 
             if (p.Length > 2) p = p.Substring(0, 2);
+            if (p.Length == 1) p = p + "0";
 
             // Each group is spelled out only when it is above zero, so zero groups add no words.
             // The plural suffix is chosen by the group's own value.

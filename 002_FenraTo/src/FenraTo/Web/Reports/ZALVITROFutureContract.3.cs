@@ -93,11 +93,11 @@ namespace FenraTo.Web.Reports
                     DataRow[] deltoption = null;
                     DataTable distinctValuesC = c8efb8def4ac448c32d69dc396fcf246d.Tables[0].DefaultView.ToTable();
 
-                    // AND binds tighter than OR in a DataColumn filter, so a row whose ExpiryDate
-                    // contains the second value matches regardless of InstrumentType and Symbol.
+                    // The ExpiryDate conditions are bracketed so InstrumentType and Symbol apply to
+                    // both the exact match and the contained-value match.
                     // The REPLACE/LTRIM/REPLACE chain strips leading zeros before comparing, e.g.
                     // "0512" becomes "512".
-                    deltoption = distinctValuesC.Select("(InstrumentType='" + EscapeFilterValue(c74247d7b1a041c7f919f59e76657be9f) + "') and Symbol='" + EscapeFilterValue(cc5c49e683377f09cbbf0ab1698f0535f) + "' and REPLACE(LTRIM(REPLACE(ExpiryDate, '0', ' ')), ' ', '0')='" + EscapeFilterValue(cba87450766a4eff86576fbe89895a1da) + "' OR INSTR(ExpiryDate, '" + c99f6bd0f998c8ab54c5bac8023e05c2d.ToString() + "') > 0" + cda6d55cd848de2735c7c29b0489383dd.ToString());
+                    deltoption = distinctValuesC.Select("(InstrumentType='" + EscapeFilterValue(c74247d7b1a041c7f919f59e76657be9f) + "') and Symbol='" + EscapeFilterValue(cc5c49e683377f09cbbf0ab1698f0535f) + "' and (REPLACE(LTRIM(REPLACE(ExpiryDate, '0', ' ')), ' ', '0')='" + EscapeFilterValue(cba87450766a4eff86576fbe89895a1da) + "' OR INSTR(ExpiryDate, '" + c99f6bd0f998c8ab54c5bac8023e05c2d.ToString() + "') > 0" + cda6d55cd848de2735c7c29b0489383dd.ToString() + ")");
                     if (deltoption.Length > 0)
                     {
                         // Only the first matching row is used; any further matches are ignored.
@@ -141,7 +141,7 @@ namespace FenraTo.Web.Reports
 
 
                 DataTable distinctValues = c8efb8def4ac448c32d69dc396fcf246d.Tables[0].DefaultView.ToTable();
-                DataRow[] deltoption1 = distinctValues.Select("(InstrumentType='" + EscapeFilterValue(c74247d7b1a041c7f919f59e76657be9f) + "') and Symbol='" + EscapeFilterValue(cc5c49e683377f09cbbf0ab1698f0535f) + "' and REPLACE(LTRIM(REPLACE(ExpiryDate, '0', ' ')), ' ', '0')='" + EscapeFilterValue(cba87450766a4eff86576fbe89895a1da) + "' OR INSTR(ExpiryDate, '" + c99f6bd0f998c8ab54c5bac8023e05c2d.ToString() + "') > 0" + cda6d55cd848de2735c7c29b0489383dd.ToString());
+                DataRow[] deltoption1 = distinctValues.Select("(InstrumentType='" + EscapeFilterValue(c74247d7b1a041c7f919f59e76657be9f) + "') and Symbol='" + EscapeFilterValue(cc5c49e683377f09cbbf0ab1698f0535f) + "' and (REPLACE(LTRIM(REPLACE(ExpiryDate, '0', ' ')), ' ', '0')='" + EscapeFilterValue(cba87450766a4eff86576fbe89895a1da) + "' OR INSTR(ExpiryDate, '" + c99f6bd0f998c8ab54c5bac8023e05c2d.ToString() + "') > 0" + cda6d55cd848de2735c7c29b0489383dd.ToString() + ")");
                 if (deltoption1.Length > 0)
                 {
                     expirylong = Convert.ToDouble(deltoption1[0]["OpenLongLots"].ToString());
@@ -162,7 +162,7 @@ namespace FenraTo.Web.Reports
 
 
                 // Every limit is passed even when zero; AddTable decides which rows to emit.
-                int j = this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(AddTable(count, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, cef1a5a202050d1184531e94fc3818c08, c20518da21b43e93cfa4d49d42b7ee6ea, cefc0412a5b81acbc17aadf5769bbdba7, cfb672a117a636f815626d073b7a3f8cf, cc17632e9dd231c7e1e9e9ad620a2e496));
+                int j = this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(AddTable(count, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, cef1a5a202050d1184531e94fc3818c08, c20518da21b43e93cfa4d49d42b7ee6ea, cefc0412a5b81acbc17aadf5769bbdba7, cfb672a117a636f815626d073b7a3f8cf, (ca5d6d7b2a563df1157062840a24b8f0f == 1) ? 0 : cc17632e9dd231c7e1e9e9ad620a2e496));
 
 
 
@@ -366,10 +366,12 @@ namespace FenraTo.Web.Reports
             String thousandPlace = number.Substring(8, 2);
             String hundredPlace = number.Substring(10, 1);
             String tenthousandPlace = number.Substring(11, 2);
-            // Paise are the first two characters after the decimal point in d's default text; with
-            // no point they are "0", and nothing is added.
-            if (d.ToString().Contains(".")) deviations = d.ToString().Substring(d.ToString().IndexOf('.') + 1); else deviations = "0";
+            // Paise are the first two characters after the decimal point in d's invariant text, a
+            // single digit counting as tens; with no point they are "0", and nothing is added.
+            string dText = d.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            if (dText.Contains(".")) deviations = dText.Substring(dText.IndexOf('.') + 1); else deviations = "0";
             if (deviations.Length > 2) deviations = deviations.Substring(0, 2);
+            if (deviations.Length == 1) deviations = deviations + "0";
             Int16 iPlace = 0;
             iPlace = Convert.ToInt16(trillionPlace);
             if (iPlace > 0) numberString = this.GetDigitInWords(iPlace) + ((iPlace) > 1 ? " Trillions " : " Trillion ");
