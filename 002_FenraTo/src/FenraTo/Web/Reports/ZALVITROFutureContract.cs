@@ -70,7 +70,7 @@ public partial class ZALVITROFutureContract : SolvoRa.Report.ReportBase{
                 // The relation names "TradeRecord" and "SubTradeRecord1" are the data members used
                 // by the subreports below and the paths used in FilterString, so renaming a
                 // relation means updating those strings as well.
-                DataRelation relCompanyProfileContractNote = new DataRelation("TradeRecord", ds.Tables["ContractNote"].Columns["ContractNumber"], ds.Tables["TradeRecord1"].Columns["ContractNumber"]);
+                DataRelation relCompanyProfileContractNote = new DataRelation("TradeRecord", ds.Tables["ContractNote"].Columns["ContractNumber"], ds.Tables["SubTradeRecord1"].Columns["ContractNumber"]);
                 DataRelation relContractNoteCompanyProfile = new DataRelation("CompanyProfile1", ds.Tables["ContractNote"].Columns["ContractNumber"], ds.Tables["CompanyProfile1"].Columns["ContractNumber"]);
                 DataRelation relContractNoteSubTradeRecords = new DataRelation("SubTradeRecord1", ds.Tables["ContractNote"].Columns["ContractNumber"], ds.Tables["SubTradeRecort1"].Columns["ContractNumber"]);
 
