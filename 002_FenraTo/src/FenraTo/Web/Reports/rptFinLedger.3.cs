@@ -214,10 +214,10 @@ namespace FenraTo.Web.Reports
                 }
 
                 DataTable dt32 = new DataTable();
-                DataRow[] row3 = moRpt.Tables[2].Select("EntryID ='" + lcEntryFilter + "'");
+                DataRow[] row3 = moRpt.Tables[2].Select("billmaster ='" + lcEntryFilter + "'");
                 if (row3.Length != 0)
                 {
-                    dt32 = moRpt.Tables[2].Select("EntryID ='" + lcEntryFilter + "'").CopyToDataTable();
+                    dt32 = moRpt.Tables[2].Select("billmaster ='" + lcEntryFilter + "'").CopyToDataTable();
                 }
                 else
                 {
