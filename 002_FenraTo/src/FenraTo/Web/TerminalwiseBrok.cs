@@ -259,11 +259,12 @@ namespace FenraTo.Web
             // The choice rests on Band_DataLevel, not on the second part of Band_FileName that
             // drove the column rename. Both values must name the same layout for the binding to
             // find ACCT_NUMBER.
+            lblAcctNo.DataBindings.Clear();
             if (Band_DataLevel.Value.ToString() == "APITerminalwiseBrokerCompensation")
                 lblAcctNo.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
                     new DevExpress.XtraReports.UI.XRBinding("Text", null, "Terminalwise.ACCT_NUMBER", "{0:c}")});
             else
-                ((DevExpress.XtraReports.UI.XRControl)this).DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+                lblAcctNo.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
                     new DevExpress.XtraReports.UI.XRBinding("Text", null, "Terminalwise.ACCT_NUMBER")});
         }
 
