@@ -312,10 +312,10 @@ namespace FenraTo.Web
             intTotalCashOut = 0;
             intTotalCheckIn = 0;
             intTotalCashIn = 0;
-            // The data set is dropped here. If the report is printed again, dsTB is null, so
-            // LoadDS would fail when it calls ReadXml unless a new set is assigned.
+            // The data set is replaced with an empty one here, so a second print reads the file
+            // into a fresh set when LoadDS calls ReadXml.
             this.DataSource = null;
-            dsTB = null;
+            dsTB = new System.Data.DataSet();
             lblLogo.ImageUrl = null;        
         }
 
