@@ -304,7 +304,7 @@ namespace FenraTo.Web
 
             // Releases the loaded data and the logo once printing is done.
             DataSource = null;
-            ReportDataSet = null;
+            ReportDataSet = new DataSet();
             LogoPictureBox.ImageUrl = null;
         }
 
