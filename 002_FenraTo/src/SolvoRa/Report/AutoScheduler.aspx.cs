@@ -170,8 +170,8 @@ namespace SolvoRa.Report
 
 
 
-                            objSchedule.url = (Request.ServerVariables["HTTPS"] == "on" ? "https://" : "http://") + Request.ServerVariables["HTTP_HOST"] + Request.ApplicationPath + "//"
-                                + Request.QueryString["Method"] + "&" + Request.QueryString["Credential"] + "&" + date;
+                            objSchedule.url = (Request.ServerVariables["HTTPS"] == "on" ? "https://" : "http://") + Request.ServerVariables["HTTP_HOST"] + Request.Path
+                                + "?Method=" + Server.UrlEncode(Request.QueryString["Method"]) + "&Credential=" + Server.UrlEncode(Request.QueryString["Credential"]) + "&Date=" + Server.UrlEncode(date);
                             BLLIequateScheduler scheduler = new BLLIequateScheduler(mCurrentUser);
                             scheduler.InsertJobDetails(objSchedule, false);
                         }
