@@ -1052,7 +1052,7 @@ namespace SolvoRa.Report.QueryData.ClientwiseDetails
 			this.xrLabelGrand.StylePriority.UseBorderColor = false;
 			this.xrLabelGrand.StylePriority.UsePadding = false;
 			this.xrLabelGrand.StylePriority.UseTextAlignment = false;
-			this.xrLabelGrand.Text = "Voucher No";
+			this.xrLabelGrand.Text = "Days";
 			this.xrLabelGrand.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
 			// 
 			// xrLabelBW
@@ -1070,7 +1070,7 @@ namespace SolvoRa.Report.QueryData.ClientwiseDetails
 			this.xrLabelBW.StylePriority.UseBorderColor = false;
 			this.xrLabelBW.StylePriority.UsePadding = false;
 			this.xrLabelBW.StylePriority.UseTextAlignment = false;
-			this.xrLabelBW.Text = "Journal Party";
+			this.xrLabelBW.Text = "Interest";
 			this.xrLabelBW.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
 			// 
 			// xrLabelBW1
