@@ -104,5 +104,30 @@ namespace FenraTo.SolvoRaReports.Tests
             Assert.Contains("FOR 1 Fort Street, Mumbai", lcPdf);
             Assert.Contains("Ravi Kumar", lcPdf);
         }
+
+        // The exchange/segment grid of the page header is rebuilt on each page: with two clients
+        // (two pages) and two grid rows, each row prints once per page, not again beside the old grid.
+        [Fact]
+        public void ClientATGSDerRpt_prints_the_exchange_grid_once_per_page()
+        {
+            DataSet loDs = new DataSet("ATGS");
+            DataTable loRows = loDs.Tables.Add("Rows");
+            foreach (string lcCol in new[] { "ClientId", "CCLIENTCODE", "CCLIENTNAME", "Exchange" }) loRows.Columns.Add(lcCol);
+            loRows.Rows.Add("C01", "C01", "Asha Rao", "NSE");
+            loRows.Rows.Add("C02", "C02", "Ravi Kumar", "BSE");
+            DataTable loPara = loDs.Tables.Add("Table1");
+            foreach (string lcCol in new[] { "Exchange", "Segment", "Match", "Settlor", "FieldName", "EDI Fax Number", "EDI Alt Tel No" }) loPara.Columns.Add(lcCol);
+            loPara.Rows.Add("NSE         ", "FO", "Y", "S1", "Futures", "022-5550100", "022-5550101");
+            loPara.Rows.Add("BSE         ", "CD", "Y", "S2", "Currency", "", "");
+            string lcName = "ATGSDer_" + Guid.NewGuid().ToString("N") + ".xml";
+            loDs.WriteXml(BLL.bllBase.getDownloadPath() + lcName, XmlWriteMode.WriteSchema);
+
+            ClientATGSDerRpt loRpt = new ClientATGSDerRpt(null, null, goUser);
+            loRpt.Parameters["spValue"].Value = lcName;
+            string lcPdf = ReportTests.Export(loRpt);
+
+            Assert.Equal(2, lcPdf.Split(new[] { "Futures" }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(2, lcPdf.Split(new[] { "Currency" }, StringSplitOptions.None).Length - 1);
+        }
     }
 }

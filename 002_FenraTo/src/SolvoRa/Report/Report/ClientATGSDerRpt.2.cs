@@ -19,15 +19,14 @@ namespace SolvoRa.Report.Report
 				// Height is reset to zero before the table is rebuilt, so each print pass starts
 				// from an empty container.
 				crossTabContainer.HeightF = 0;
-				if (crossTabContainer.Controls.Count == rowCount)
+				if (crossTabContainer.Controls.Count > 0)
 				{
-					for (int i = 0; i <= rowCount - 1; i++)
+					for (int i = crossTabContainer.Controls.Count - 1; i >= 0; i--)
 					{
-						crossTabContainer.Controls.RemoveAt(0);
+						crossTabContainer.Controls.RemoveAt(i);
 					}
 				}
-				// The container is emptied only when it holds exactly rowCount controls. With any
-				// other count, the new table is added beside whatever is already there.
+				// The container is emptied of any earlier table before the new table is added.
 				crossTabContainer.Controls.Add(this.GetCrossTab());
 			}
 			catch (Exception ex)
