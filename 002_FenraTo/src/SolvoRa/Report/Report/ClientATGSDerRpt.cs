@@ -8,10 +8,10 @@ namespace SolvoRa.Report.Report
     {
         private void xrTable4_BeforePrint(object sender, System.EventArgs e)
         {
-            // The compressed-file branch runs only when objClientSC is set and lcFileName is
-            // blank; otherwise the report loads the XML named by spValue.
+            // The compressed-file branch runs when objClientSC is set or lcFileName is given;
+            // otherwise the report loads the XML named by spValue.
             if (objClientSC != null
-                && string.IsNullOrWhiteSpace(Convert.ToString(lcFileName.Value)))
+                || !string.IsNullOrWhiteSpace(Convert.ToString(lcFileName.Value)))
             {
                 if (CurrentUser.Commodity == 1)
                 {
@@ -33,8 +33,8 @@ namespace SolvoRa.Report.Report
                     xrPictureBox2.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
                 }
 
-                // Always false in this branch, since reaching it needs lcFileName blank, so
-                // clentId stays empty and the file read below is skipped.
+                // When lcFileName is blank, clentId stays empty and the file read below is
+                // skipped.
                 if (((object)this.lcFileName.Value).ToString().Trim() != string.Empty)
                 {
                     String fileName = ((object)this.lcFileName.Value).ToString();

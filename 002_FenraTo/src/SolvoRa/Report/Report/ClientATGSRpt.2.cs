@@ -23,10 +23,10 @@ namespace SolvoRa.Report.Report
             try
             {
                 ctxtCompanyName.Text = CurrentUser.CompanyName.ToUpper();
-                // This branch is used when the in-memory list is already set and no file name
+                // This branch is used when the in-memory list is already set or a file name
                 // parameter is given. Otherwise the data is read from the XML file in the else
                 // branch.
-                if (c03b3ee8526e26235e4a4b9b94845b672 != null && string.IsNullOrWhiteSpace(Convert.ToString(lcFileName.Value)))
+                if (c03b3ee8526e26235e4a4b9b94845b672 != null || !string.IsNullOrWhiteSpace(Convert.ToString(lcFileName.Value)))
                 {
                     var firmDocumentsPath = "";
                     var imgPath = ExtensionMethods.HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
