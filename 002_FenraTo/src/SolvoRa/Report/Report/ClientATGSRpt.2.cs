@@ -34,11 +34,12 @@ namespace SolvoRa.Report.Report
                         c1c37e8d1afac91ac8e6ce7a2f308af8e.ImageUrl = c0b074c300b056780f0f3ad048994983e.ImageUrl = c4dc0f5816dccb8bddbc246e9946381e2.ImageUrl = imgPath;
                     else if (cfbc68893ebf378e7f135321f30562eb7 != null && cfbc68893ebf378e7f135321f30562eb7.Length > 0)
                     {
-                        c1c37e8d1afac91ac8e6ce7a2f308af8e.Image = Image.FromStream(cfbc68893ebf378e7f135321f30562eb7);
+                        var logoImage = Image.FromStream(cfbc68893ebf378e7f135321f30562eb7);
+                        c1c37e8d1afac91ac8e6ce7a2f308af8e.Image = logoImage;
                         c1c37e8d1afac91ac8e6ce7a2f308af8e.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
-                        c4dc0f5816dccb8bddbc246e9946381e2.Image = Image.FromStream(cfbc68893ebf378e7f135321f30562eb7);
+                        c4dc0f5816dccb8bddbc246e9946381e2.Image = logoImage;
                         c4dc0f5816dccb8bddbc246e9946381e2.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
-                        c0b074c300b056780f0f3ad048994983e.Image = Image.FromStream(cfbc68893ebf378e7f135321f30562eb7);
+                        c0b074c300b056780f0f3ad048994983e.Image = logoImage;
                         c0b074c300b056780f0f3ad048994983e.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
                     }
                     if (Convert.ToString(lcFileName.Value).Trim() != string.Empty)
