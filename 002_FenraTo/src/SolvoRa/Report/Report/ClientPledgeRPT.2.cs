@@ -242,9 +242,9 @@ namespace SolvoRa.Report.Report
             // the height instead of adding to the previous one.
             c70e3c0dfabdcb91712cc1ccd53c6eb04.HeightF = 0F;
             //remove prevoously added table/controls
-            if (c70e3c0dfabdcb91712cc1ccd53c6eb04.Controls.Count == this.c99e2c646b2cead35b17a583ca3971421)
+            if (c70e3c0dfabdcb91712cc1ccd53c6eb04.Controls.Count > 0)
             {
-                for (int i = 0; i <= this.c99e2c646b2cead35b17a583ca3971421 - 1; i++)
+                while (c70e3c0dfabdcb91712cc1ccd53c6eb04.Controls.Count > 0)
                 {
                     c70e3c0dfabdcb91712cc1ccd53c6eb04.Controls.RemoveAt(0);
                 }
@@ -276,15 +276,15 @@ namespace SolvoRa.Report.Report
                 cba3cb88257b26103338d84f8c401a224.Text = (GetCurrentColumnValue("ADDRESS2").ToString().Trim()) == string.Empty ?
                        (GetCurrentColumnValue("CITY").ToString().Trim()) : (GetCurrentColumnValue("ADDRESS2").ToString().Trim());
                 // When CITY is empty, this line takes the province, postcode and mobile number,
-                // and the line after it takes the masked number. The unmasked Mobile_no column
-                // still appears in the text here and in the next assignment.
+                // and the line after it takes the masked number. Only the masked number
+                // appears in the text here and in the next assignment.
                 ctxtClientAddress3.Text = (GetCurrentColumnValue("CITY").ToString().Trim()) == string.Empty ?
-                       (GetCurrentColumnValue("ST_PROVINCE").ToString().Trim()) + " " + (GetCurrentColumnValue("POSTCODE").ToString().Trim()) + " " + (GetCurrentColumnValue("Mobile_no").ToString().Trim()) :
+                       (GetCurrentColumnValue("ST_PROVINCE").ToString().Trim()) + " " + (GetCurrentColumnValue("POSTCODE").ToString().Trim()) + " " + this.c731c4210cd3bd6e0d1f8625a48d643a2 :
                        (GetCurrentColumnValue("CITY").ToString().Trim());
                 c4649459b20b3473d4b0a1849bb8b5198.Text = (GetCurrentColumnValue("CITY").ToString().Trim()) == string.Empty ?
                        "Mobile No:" + this.c731c4210cd3bd6e0d1f8625a48d643a2 :
                        ((GetCurrentColumnValue("ST_PROVINCE").ToString().Trim()) == string.Empty ? "" : (GetCurrentColumnValue("ST_PROVINCE").ToString().Trim()) + " ") +
-                       (GetCurrentColumnValue("POSTCODE").ToString().Trim()) + " " + (GetCurrentColumnValue("COUNTRY").ToString().Trim()) + " " + (GetCurrentColumnValue("Mobile_no").ToString().Trim());
+                       (GetCurrentColumnValue("POSTCODE").ToString().Trim()) + " " + (GetCurrentColumnValue("COUNTRY").ToString().Trim()) + " " + this.c731c4210cd3bd6e0d1f8625a48d643a2;
 
                 // The separate mobile line is left blank when the line above starts with "THA".
                 // The comparison is ordinal, so it is case-sensitive.
@@ -298,12 +298,12 @@ namespace SolvoRa.Report.Report
                 cba3cb88257b26103338d84f8c401a224.Text = (GetCurrentColumnValue("ADDRESS2").ToString().Trim()) == string.Empty ?
                        (GetCurrentColumnValue("CITY").ToString().Trim()) : (GetCurrentColumnValue("ADDRESS2").ToString().Trim());
                 ctxtClientAddress3.Text = (GetCurrentColumnValue("CITY").ToString().Trim()) == string.Empty ?
-                       (GetCurrentColumnValue("ST_PROVINCE").ToString().Trim()) + " " + (GetCurrentColumnValue("POSTCODE").ToString().Trim()) + " " + (GetCurrentColumnValue("Mobile_no").ToString().Trim()) :
+                       (GetCurrentColumnValue("ST_PROVINCE").ToString().Trim()) + " " + (GetCurrentColumnValue("POSTCODE").ToString().Trim()) + " " + this.c731c4210cd3bd6e0d1f8625a48d643a2 :
                        (GetCurrentColumnValue("CITY").ToString().Trim());
                 c4649459b20b3473d4b0a1849bb8b5198.Text = (GetCurrentColumnValue("CITY").ToString().Trim()) == string.Empty ?
                        "Mobile No:" + this.c731c4210cd3bd6e0d1f8625a48d643a2 :
                        ((GetCurrentColumnValue("ST_PROVINCE").ToString().Trim()) == string.Empty ? "" : (GetCurrentColumnValue("ST_PROVINCE").ToString().Trim()) + " ") +
-                       (GetCurrentColumnValue("POSTCODE").ToString().Trim()) + " " + (GetCurrentColumnValue("COUNTRY").ToString().Trim()) + " " + (GetCurrentColumnValue("Mobile_no").ToString().Trim());
+                       (GetCurrentColumnValue("POSTCODE").ToString().Trim()) + " " + (GetCurrentColumnValue("COUNTRY").ToString().Trim()) + " " + this.c731c4210cd3bd6e0d1f8625a48d643a2;
                 c7409247c279395a211b73f082c00e972.Text = c4649459b20b3473d4b0a1849bb8b5198.Text.StartsWith("THA", StringComparison.Ordinal) ? "" : "Mobile No:" + this.c731c4210cd3bd6e0d1f8625a48d643a2;
             }
         }
