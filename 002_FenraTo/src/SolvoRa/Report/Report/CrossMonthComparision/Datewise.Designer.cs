@@ -13,6 +13,7 @@ namespace SolvoRa.Report.Report.CrossMonthComparision {
             DevExpress.XtraReports.UI.XRSummary xrSummary7 = new DevExpress.XtraReports.UI.XRSummary();
             DevExpress.XtraReports.UI.XRSummary xrSummary8 = new DevExpress.XtraReports.UI.XRSummary();
             DevExpress.XtraReports.UI.XRSummary xrSummary9 = new DevExpress.XtraReports.UI.XRSummary();
+            DevExpress.XtraReports.UI.XRSummary xrSummary10 = new DevExpress.XtraReports.UI.XRSummary();
             this.Detail = new DevExpress.XtraReports.UI.DetailBand();
             this.detailChannelLabel = new DevExpress.XtraReports.UI.XRLabel();
             this.detailMonth1Label = new DevExpress.XtraReports.UI.XRLabel();
@@ -1193,9 +1194,12 @@ namespace SolvoRa.Report.Report.CrossMonthComparision {
             // 
             // totalMonth6Cell
             // 
+            this.totalMonth6Cell.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "c90b9f91061431c63f46d0b40df3b5b95")});
             this.totalMonth6Cell.Name = "c35a36cd23fa19880170efeb99ebb81d6";
             xrSummary8.FormatString = "{0:n0}";
             xrSummary8.IgnoreNullValues = true;
+            xrSummary8.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.totalMonth6Cell.Summary = xrSummary8;
             this.totalMonth6Cell.Weight = 0.21969443737113162D;
             // 
@@ -1212,8 +1216,14 @@ namespace SolvoRa.Report.Report.CrossMonthComparision {
             // 
             // totalMonth8Cell
             // 
+            this.totalMonth8Cell.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "ce123070dc99e0f3771418e8125aae0c9")});
             this.totalMonth8Cell.Name = "cd2f96be50c1e3a6e832a5e7680af74d1";
             this.totalMonth8Cell.StylePriority.UseBorders = false;
+            xrSummary10.FormatString = "{0:n0}";
+            xrSummary10.IgnoreNullValues = true;
+            xrSummary10.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
+            this.totalMonth8Cell.Summary = xrSummary10;
             this.totalMonth8Cell.Weight = 0.23348001745619554D;
             // 
             // style1
