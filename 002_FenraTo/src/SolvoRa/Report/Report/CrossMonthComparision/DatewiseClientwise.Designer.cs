@@ -1008,6 +1008,7 @@ namespace SolvoRa.Report.Report.CrossMonthComparision
             this.Per2.StylePriority.UsePadding = false;
             this.Per2.StylePriority.UseTextAlignment = false;
             xrSummary9.FormatString = "{0:F0}";
+            xrSummary9.Func = DevExpress.XtraReports.UI.SummaryFunc.Avg;
             xrSummary9.IgnoreNullValues = true;
             xrSummary9.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.Per2.Summary = xrSummary9;
