@@ -256,7 +256,7 @@ namespace SolvoRa.Report.Report.CrossMonthComparision
                     if (pramRowWise.Value.ToString() == "Item Wise" || pramRowWise.Value.ToString() == "Bill Wise")
                     {
                         if (!isImported)
-                            drrow1["SaleQtyThisMonth"] = Convert.ToDouble(drrow["MtillDateQty"]) + Convert.ToDouble(drrow["MtillDateQty"]);
+                            drrow1["SaleQtyThisMonth"] = Convert.ToDouble(drrow["MThisMQty"]);
                         else
                             drrow1["SaleQtyThisMonth"] = "PLACEHOLDER";
                     }
