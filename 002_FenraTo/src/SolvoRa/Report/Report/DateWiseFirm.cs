@@ -331,7 +331,7 @@ namespace SolvoRa.Report.Report {
             if (dtable.Columns.Contains("MktType")) {
                 this.GroupHeader2.Visible = true;
                 this.GroupFooter2.Visible = true;
-                for (int i = 0; (i < (dtable.Columns.Count - 1)); i = (i + 1)) {
+                for (int i = 0; (i < dtable.Columns.Count); i = (i + 1)) {
                     if ((dtable.Columns[i].ColumnName == "MktType")) {
                         this.captionMktType.Visible = true;
                         this.xrLabel.Visible = true;
