@@ -36,7 +36,7 @@ namespace SolvoRa.Report.Report.MISReports
 			var dtReport = new System.Data.DataTable();
 			// The file name comes from the pConnstr parameter under the download folder; a
 			// DataTable can only read XML that carries its schema.
-			var dtResult1 = dtReport.ReadXml(BLL.bllBase.getDownloadPath("") + Parameters["pConnstr"].Value?.ToString()); // Reading XML for geting the result
+			var dtResult1 = dtReport.ReadXml(BLL.bllBase.getDownloadPath("") + System.IO.Path.GetFileName(Parameters["pConnstr"].Value?.ToString())); // Reading XML for geting the result
 			dtReport.TableName = "Table";
 			this.DataSource = dtReport;
 			this.xrLabel4.Text = "Cheque Dishonour Report for the period : " + Convert.ToString(xrPeriod.Value) + "";
@@ -56,11 +56,11 @@ namespace SolvoRa.Report.Report.MISReports
 
 		private void GroupFooterBand1_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			string Tot_Vch_Dr = Convert.ToString(GetCurrentColumnValue("Tot_Vch_Dr"));
-			string Tot_Vch_Cr = Convert.ToString(GetCurrentColumnValue("Tot_Vch_Cr"));
-			string Tot_Img_Dr = Convert.ToString(GetCurrentColumnValue("Tot_Img_Dr"));
-			string Tot_Img_Cr = Convert.ToString(GetCurrentColumnValue("Tot_Img_Cr"));
-			this.xrLabel2.Text = (Tot_Vch_Dr + Tot_Vch_Cr + Tot_Img_Dr + Tot_Img_Cr);
+			double Tot_Vch_Dr = Convert.ToDouble(GetCurrentColumnValue("Tot_Vch_Dr"));
+			double Tot_Vch_Cr = Convert.ToDouble(GetCurrentColumnValue("Tot_Vch_Cr"));
+			double Tot_Img_Dr = Convert.ToDouble(GetCurrentColumnValue("Tot_Img_Dr"));
+			double Tot_Img_Cr = Convert.ToDouble(GetCurrentColumnValue("Tot_Img_Cr"));
+			this.xrLabel2.Text = (Tot_Vch_Dr + Tot_Vch_Cr + Tot_Img_Dr + Tot_Img_Cr).ToString();
 		}
 	}
 }
