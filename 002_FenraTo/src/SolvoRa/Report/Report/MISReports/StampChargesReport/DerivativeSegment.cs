@@ -1006,7 +1006,7 @@ namespace SolvoRa.Report.Report.MISReports.StampChargesReport
             this.cellFooterFuturesTurnover.Borders = ((BorderSide)(((BorderSide.Top | BorderSide.Right) 
             | BorderSide.Bottom)));
             this.cellFooterFuturesTurnover.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "FuturesTurnoverSum")});
+            new XRBinding("Text", null, "FuturesTurnover")});
             this.cellFooterFuturesTurnover.Font = new DevExpress.Drawing.DXFont("Tahoma", 6.75F);
             this.cellFooterFuturesTurnover.Name = "cellFooterFuturesTurnover";
             this.cellFooterFuturesTurnover.StyleName = "GroupStyle";
@@ -1022,7 +1022,7 @@ namespace SolvoRa.Report.Report.MISReports.StampChargesReport
             this.cellFooterOptionsTurnover.Borders = ((BorderSide)(((BorderSide.Top | BorderSide.Right) 
             | BorderSide.Bottom)));
             this.cellFooterOptionsTurnover.DataBindings.AddRange(new XRBinding[] {
-            new XRBinding("Text", null, "OptionsTurnoverSum")});
+            new XRBinding("Text", null, "OptionsTurnover")});
             this.cellFooterOptionsTurnover.Font = new DevExpress.Drawing.DXFont("Tahoma", 6.75F);
             this.cellFooterOptionsTurnover.Name = "cellFooterOptionsTurnover";
             this.cellFooterOptionsTurnover.StyleName = "GroupStyle";
