@@ -34,6 +34,6 @@ namespace SolvoRa.Report.Report.MainReport {
         /// </summary>
         private bool IsShowProTypeBookOpen(GetClientBill ClientBill) => ClientBill.CCLIENTCODE.Equals(GetCurrentColumnValue("CCLIENTCODE"))
                        && ClientBill.NSTRIKPRICE == 0 && (ClientBill.NCRQTY > 0 || ClientBill.NDRQTY > 0)
-                       && (ClientBill.DEXPIRYDATE.Value.ToString("s") != "1990-01-01T00:00:00" || ClientBill.DEXPIRYDATE.Value.ToString("ddMMMyy") != "01JAN90");
+                       && (ClientBill.DEXPIRYDATE.Value.ToString("s") != "1990-01-01T00:00:00" || ClientBill.DEXPIRYDATE.Value.ToString("ddMMMyy").ToUpperInvariant() != "01JAN90");
     }
 }
