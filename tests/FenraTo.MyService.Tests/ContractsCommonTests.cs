@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using BLL;
 using Model.MainReport;
@@ -42,6 +43,28 @@ namespace FenraTo.MyService.Tests
             Assert.Contains("(465.00)", lcText);                  // the note's total
             string lcEntries = Encoding.ASCII.GetString(File.ReadAllBytes(bllBase.getDownloadPath("", false) + lcZip + ".zip"));
             Assert.Contains(Path.GetFileName(lcZip) + ".pdf", lcEntries);
+        }
+
+        // One data file a partner: each partner's note is exported to its own PDF in the zip, not the first one twice.
+        [Fact]
+        public void General_branch_zips_a_pdf_per_data_file()
+        {
+            List<string> laData = new List<string>();
+            foreach (CpmmonContractEntity loRow in new[] { Row("GD1", "Client One", 125), Row("GD2", "Client Two", 340) })
+            {
+                laData.Add(bllBase.getDownloadPath("", false) + Guid.NewGuid() + ".bin");
+                File.WriteAllBytes(laData[laData.Count - 1], Serialization.Server.Serialize(new List<CpmmonContractEntity> { loRow }));
+            }
+
+            string lcZip = new SolvoRa.Report.ReportService.MyService().GenerateEntirePdf("", "05/04/2024", laData, false, "NO", 0,
+                new[] { "", "", "", "", "", "", "", "", "", "" }, "", 0, "NSE", 0, 0);
+
+            using (var loZip = new System.IO.Compression.ZipArchive(File.OpenRead(bllBase.getDownloadPath("", false) + lcZip + ".zip")))
+            {
+                string lcPdfs = string.Concat(loZip.Entries.Where(e => e.Name.EndsWith(".pdf")).Select(e => new StreamReader(e.Open(), Encoding.GetEncoding(28591)).ReadToEnd()));
+                Assert.Contains("(CNGD1)", lcPdfs);
+                Assert.Contains("(CNGD2)", lcPdfs);
+            }
         }
     }
 }

@@ -84,7 +84,7 @@ namespace SolvoRa.Report.Report.MainReport
                     subscribefistHelp = Convert.ToString(ds.Tables["会社情報"].Rows[55][5]);
                     fistHelpmailaddress = Convert.ToString(ds.Tables["会社情報"].Rows[60][5]);
                     //お礼書簡差出人メールアドレスが存在すれば、「お礼書簡差出人メールアドレス」欄を、xml内容により書き換える。
-                    if (subscribefistHelp == BLL.Mail.RegexPattern.EMAIL_PATTERN) this.xrRichText1.BeforePrint += new BeforePrintEventHandler(this.xrRichText1_BeforePrint);
+                    if (System.Text.RegularExpressions.Regex.IsMatch(subscribefistHelp, BLL.Mail.RegexPattern.EMAIL_PATTERN)) this.xrRichText1.BeforePrint += new BeforePrintEventHandler(this.xrRichText1_BeforePrint);
                 }
                 if (!string.IsNullOrWhiteSpace(bllBase.getDownloadPath() + SignLogoFileName.Value.ToString())
                   && File.Exists(bllBase.getDownloadPath() + SignLogoFileName.Value.ToString()))
@@ -271,7 +271,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // The DataSourceDemanded handler is detached while the loop swaps DataSource and
                 // builds each document. That keeps CreateDocument/ExportToPdf from re-running
                 // AttachDatasource and reloading lstInfo from the parameters file. It is
-                // re-attached after zipping only on the success path.
+                // re-attached after zipping, and also when an error ends the export.
                 DataSourceDemanded -= new System.EventHandler<System.EventArgs>(this.report_DataSourceDemanded);
                 foreach (string Files in DataFile)
                 {
@@ -296,10 +296,12 @@ namespace SolvoRa.Report.Report.MainReport
                     }
                     else
                     {
-                        // Every pass through this branch builds the same path from strZipName, so
-                        // once the first file exists, later iterations skip ExportToPdf. The same
-                        // path is then added to pdfPathes again.
+                        // The first data file's PDF is named after the zip; once that exists, each later
+                        // pass builds its own GUID-named path, so every data file is exported to a
+                        // separate PDF that is added to pdfPathes.
                         string filename = String.Format(@"{0}{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, strZipName);
+                        if (System.IO.File.Exists(filename))
+                            filename = String.Format(@"{0}{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, "Data/AdtExport/" + Guid.NewGuid().ToString());
                         if (!System.IO.File.Exists(filename))
                             this.ExportToPdf(filename);
 
@@ -325,6 +327,8 @@ namespace SolvoRa.Report.Report.MainReport
             }
             catch (Exception err)
             {
+                DataSourceDemanded -= new System.EventHandler<System.EventArgs>(this.report_DataSourceDemanded);
+                DataSourceDemanded += new System.EventHandler<System.EventArgs>(this.report_DataSourceDemanded);
                 File.AppendAllText(string.Format(@"{0}Data/AdtExport/Error.txt", String.Format(@"{0}", AppDomain.CurrentDomain.BaseDirectory)), "GenerateSinglePDF异常产生，异常报告：" + err.Message);
                 // An empty string signals failure to the caller in place of a zip name. The error
                 // text is appended to a shared log under Data/AdtExport.
