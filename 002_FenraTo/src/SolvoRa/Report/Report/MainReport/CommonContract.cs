@@ -289,8 +289,8 @@ namespace SolvoRa.Report.Report.MainReport
 
             // Rows whose AssetsType contains either of these two asset labels are always printed,
             // even with an empty Amount; without this early return the blank-amount rule below
-            // would hide them. A null AssetsType makes ToString throw here.
-            if (GetCurrentColumnValue("AssetsType").ToString().Contains("曾盈利资产") || GetCurrentColumnValue("AssetsType").ToString().Contains("未盈利资产"))
+            // would hide them. A null AssetsType is read as an empty string here.
+            if (Convert.ToString(GetCurrentColumnValue("AssetsType")).Contains("曾盈利资产") || Convert.ToString(GetCurrentColumnValue("AssetsType")).Contains("未盈利资产"))
             {
                 e.Cancel = false;
                 return;
