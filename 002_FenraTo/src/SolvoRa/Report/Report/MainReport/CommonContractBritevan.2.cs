@@ -74,9 +74,9 @@ namespace SolvoRa.Report.Report.MainReport
             foreach (var item in key)
             {
                 c86f0c722790b5368b9ea505a7603b09c = new SummaryHelper();
-                // Rows are picked by Exchange alone, so every settlement date of an exchange adds
-                // the same rows to its own summary.
-                foreach (CpmmonContractEntity Rows in ObjContractNoteHelpers.Where(m => m.Exchange == item.Exchange))
+                // Rows are picked by Exchange and SettleDate, so each summary holds only the rows
+                // of its own settlement date.
+                foreach (CpmmonContractEntity Rows in ObjContractNoteHelpers.Where(m => m.Exchange == item.Exchange && m.SettleDate == item.SettleDate))
                 {
                     // Only BUY rows are sorted into charge buckets. Any other TranType adds its
                     // NetTotsl to PayInPayout, and both kinds then go through the GST section
