@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Text;
 using BLL;
+using Model.MainReport;
 using SolvoRa.Report.Report.MainReport;
 using Xunit;
 
@@ -81,6 +83,22 @@ namespace FenraTo.MyService.Tests
             Assert.Equal(lcText.IndexOf("(Payment within)"), lcText.LastIndexOf("(Payment within)"));   // the repeated line prints once
             Assert.Contains("(Conditions of)", lcText);                         // InvoicePL 0: the English invoice terms
             Assert.Contains("(Poland)", lcText);
+        }
+
+        // Corpn note of the general branch (not MF): each data file's note is exported under the base directory's customFile
+        // folder and zipped; the zip's name comes back.
+        [Fact]
+        public void Corpn_note_zips_the_pdf_of_each_data_file()
+        {
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "customFile");
+            string lcData = bllBase.getDownloadPath("", false) + Guid.NewGuid() + ".bin";
+            File.WriteAllBytes(lcData, Serialization.Server.Serialize(new List<CpmmonContractEntity> { new CpmmonContractEntity { TradingCode = "CP1", ClientName = "Client One", ContractNumber = "CNCP1", SettlementDate = new DateTime(2024, 4, 8) } }));
+            var loReport = new CommonContractCORPN("05/04/2024", new[] { "", "", "", "" }, "T2MYS", null, null, new Model.modUser { FirmNumber = "T2MYS" }, "");
+
+            string lcZip = loReport.GenerateSinglePDF(new List<string> { lcData });
+
+            Assert.NotEqual("", lcZip);
+            Assert.Contains(Path.GetFileName(lcZip) + "1.pdf", Encoding.ASCII.GetString(File.ReadAllBytes(lcZip + ".zip")));
         }
     }
 }

@@ -30,8 +30,7 @@ namespace SolvoRa.Report.Report.MainReport
                 string ZIP = AppDomain.CurrentDomain.BaseDirectory + Guid.NewGuid().ToString();
                 // The data-demand handler is detached for the whole batch so that assigning
                 // DataSource per file is not replaced when the document is built. It is reattached
-                // only after the zip is created, so it stays detached if an exception jumps to the
-                // catch block.
+                // after the zip is created, or in the catch block if an exception jumps there.
                 this.DataSourceDemanded -= CommonContractCORPN_DataSourceDemanded;
 
                 int PDFCounter = 0;
@@ -50,7 +49,7 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         CreateDocument();
                         string FileName = BLL.bllBase.getDownloadPath(BLL.bllBase.moduleName) + Guid.NewGuid().ToString();
-                        FileName = string.Format("{0}customFile\\{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, FileName);
+                        FileName = string.Format("{0}customFile\\{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, Path.GetFileName(FileName));
                         // An existing file is never overwritten. The GUID in the name makes a
                         // clash unlikely.
                         if (!System.IO.File.Exists(FileName))
@@ -64,7 +63,7 @@ namespace SolvoRa.Report.Report.MainReport
                         PDFCounter = PDFCounter + 1;
                         // Only the first two arguments appear in the format string. The third is
                         // ignored.
-                        string FileName = string.Format("{0}customFile\\{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, ZIP + Convert.ToString(PDFCounter).Trim(), this.c64a5fbf667b80bc3c6baca5d64f98434);                        
+                        string FileName = string.Format("{0}customFile\\{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, Path.GetFileName(ZIP) + Convert.ToString(PDFCounter).Trim(), this.c64a5fbf667b80bc3c6baca5d64f98434);                        
                         if (!System.IO.File.Exists(FileName))
                             this.ExportToPdf(FileName, null);
 
@@ -84,13 +83,15 @@ namespace SolvoRa.Report.Report.MainReport
                 c1e42415df0309e7d322239e0d61ed6b1.AddRange(c925a95a1b81359dcb10cb6b1c6aa9f14);
                 Model.clsZipFile objzip;
                 objzip = BLL.Compressor.createZip(ZIP, c1e42415df0309e7d322239e0d61ed6b1.ToArray());
-                // This is reattached only on the success path.
+                // This is reattached here on the success path and in the catch on failure.
                 this.DataSourceDemanded += CommonContractCORPN_DataSourceDemanded;
 
                 return ZIP;
             }
             catch (Exception ex)
             {
+                this.DataSourceDemanded -= CommonContractCORPN_DataSourceDemanded;
+                this.DataSourceDemanded += CommonContractCORPN_DataSourceDemanded;
                 // The log is appended, not overwritten, so failures from earlier runs stay in the
                 // file.
                 File.AppendAllText(string.Format("{0}Logger.txt", string.Format("{0}customFIle\\", AppDomain.CurrentDomain.BaseDirectory)), "Exception Message:" + ex.Message + "Exception StackTrace:" + ex.StackTrace);
