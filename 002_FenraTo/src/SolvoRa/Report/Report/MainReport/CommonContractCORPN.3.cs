@@ -29,9 +29,9 @@ namespace SolvoRa.Report.Report.MainReport {
         string emailbc = !string.IsNullOrWhiteSpace(ccEntity[0].cEmailbc) ? ccEntity[0].cEmailbc : "";
         try {
                 string fileStatus = string.Empty;
+                this.c0f23793abdf7bf27d2b149bff84bd67e = string.Empty;
                 // The handler is detached while this client's data is bound and exported, then
-                // re-attached below; an exception skips the re-attach, so it stays detached after
-                // a failure.
+                // re-attached below; after a failure the catch re-attaches it.
                 this.DataSourceDemanded -= new System.EventHandler<System.EventArgs>(c3d157602bf77c91abccc6d30bea90e5f);
                 string sFileNameBase = "";
                 // Every branch starts from date-code-CM and switches to THR when thirdPartyReport
@@ -123,9 +123,9 @@ namespace SolvoRa.Report.Report.MainReport {
 
                     //transfer file to catalog
                     if (System.IO.Directory.Exists(this.c8ade9df384f518c8b93dc42a8ce00c31)) {
-                        // The copy target has no ".pdf" extension, and the folder string must end
-                        // with a separator.
-                        System.IO.File.Copy(sFileName, this.c8ade9df384f518c8b93dc42a8ce00c31 + sFileNameBase, true);
+                        // The copy keeps the ".pdf" extension; the folder string must end with a
+                        // separator.
+                        System.IO.File.Copy(sFileName, this.c8ade9df384f518c8b93dc42a8ce00c31 + sFileNameBase + ".pdf", true);
                     }
                 }
                 else {
@@ -156,6 +156,8 @@ namespace SolvoRa.Report.Report.MainReport {
         catch (Exception ex) {
             // Any failure clears pages, logs with the trading code, and records a "Fail" status
             // with no file name.
+            this.DataSourceDemanded -= new System.EventHandler<System.EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
+            this.DataSourceDemanded += new System.EventHandler<System.EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
             this.Pages.Clear();
                 c6868fc0064aac664cacccaf428e450d1("CommonContractCORPN", string.Format("<{0}>{1}", tradingCode.Trim(), ex.Message + "" + ex.StackTrace));
                 this.cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus() { ClientID = tradingCode, ClientName = clientName, OptionName = "CommonContractCORPN", Status = "Fail", ErrorDescription = ex.Message, TRDATE = ccEntity[0].SettlementDate });

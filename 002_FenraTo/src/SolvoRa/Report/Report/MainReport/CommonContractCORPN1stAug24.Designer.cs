@@ -28,6 +28,7 @@ namespace SolvoRa.Report.Report.MainReport
             try
             {
                 string errDesc = string.Empty;
+                c0f23793abdf7bf27d2b149bff84bd67e = string.Empty;
                 this.DataSourceDemanded -= ReportEvent_DataSourceDemanded;
                 string fileName = "";
 
