@@ -41,7 +41,7 @@ namespace SolvoRa.Report.Report.MainReport
                 else if (new string[] { "UGSTCHRG1", "UGSTCHRG2" }.Any((x) => x.Contains(ColName)))
                     summaryHelper.NINSTUGST = summaryHelper.NINSTUGST + _ChrgNameAmt;
                 else if (new string[] { "3000006", "3000013", "3000020", "000025" }.Any((x) => x.Contains(ColName)))
-                    summaryHelper.MarginAmt = _ChrgNameAmt;
+                    summaryHelper.MarginAmt = summaryHelper.MarginAmt + _ChrgNameAmt;
                 else if (new string[] { "3000001", "3000008", "3000015", "3000022", "3000027" }.Any((x) => x.Contains(ColName)))
                     summaryHelper.ServiceTax = summaryHelper.ServiceTax + _ChrgNameAmt; //Serivce Tax
                 else if (new string[] { "3000003", "3000010", "3000017", "3000024" }.Any((x) => x.Contains(ColName)))
@@ -105,13 +105,9 @@ namespace SolvoRa.Report.Report.MainReport
             // STORE GST AMOUNTS SEPARATE
             if (Convert.ToDouble(this.GetCurrentColumnValue("CGSTCHRG")) != 0)
                 summaryHelper.NINSTCGST = summaryHelper.NINSTCGST + Convert.ToDouble(this.GetCurrentColumnValue("CGSTCHRG"));
-            if (Convert.ToDouble(this.GetCurrentColumnValue("STAXAMT")) != 0)
-                summaryHelper.ServiceTax = summaryHelper.ServiceTax + Convert.ToDouble(this.GetCurrentColumnValue("STAXAMT"));
 
             if (Convert.ToDouble(this.GetCurrentColumnValue("SGSTCHRG")) != 0)
                 summaryHelper.NINSTSGST = summaryHelper.NINSTSGST + Convert.ToDouble(this.GetCurrentColumnValue("SGSTCHRG"));
-            if (Convert.ToDouble(this.GetCurrentColumnValue("STAXAMT")) != 0)
-                summaryHelper.ServiceTax = summaryHelper.ServiceTax + Convert.ToDouble(this.GetCurrentColumnValue("STAXAMT"));
 
             if (Convert.ToDouble(this.GetCurrentColumnValue("UGSTCHRG")) != 0)
                 summaryHelper.NINSTUGST = summaryHelper.NINSTUGST + Convert.ToDouble(this.GetCurrentColumnValue("UGSTCHRG"));
