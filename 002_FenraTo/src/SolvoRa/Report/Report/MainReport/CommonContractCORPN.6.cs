@@ -21,7 +21,7 @@ namespace SolvoRa.Report.Report.MainReport
             string bankName = ((DevExpress.XtraReports.UI.XRControl)xrtbBankName).Text; 
             string bankImplementCode = Convert.ToString((object)GetCurrentColumnValue(StringTable.Get(257108))); 
             string bankCode = Convert.ToString((object)GetCurrentColumnValue(StringTable.Get(257008))); 
-            ((DevExpress.XtraReports.UI.XRControl)xrtbCBSInfo).Text = bankName.Substring(8, 2) + bankName.Substring(3, 2) + bankName.Substring(0, 2) + StringTable.Get(257137) + bankCode.PadRight(2, ' ').Substring(0, 2) + bankImplementCode.PadRight(6, ' ').Substring(6); 
+            ((DevExpress.XtraReports.UI.XRControl)xrtbCBSInfo).Text = bankName.Substring(8, 2) + bankName.Substring(3, 2) + bankName.Substring(0, 2) + StringTable.Get(257137) + bankCode.PadRight(2, ' ').Substring(0, 2) + bankImplementCode.PadRight(6, ' ').Substring(0, 6); 
           } 
         } 
 
