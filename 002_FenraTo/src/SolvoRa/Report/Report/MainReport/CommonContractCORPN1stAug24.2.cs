@@ -140,6 +140,13 @@ namespace SolvoRa.Report.Report.MainReport
                 if (string.IsNullOrWhiteSpace(Reporttype1))
                     Reporttype1 = ds.Tables["Table16"].Rows[0]["ReportType"].ToString();  // Set report type after reading the xml file.
 
+                if (Convert.ToInt64(Parameters["IsRenewalDetails"].Value) == 1)
+                {
+                    bool showBonus = Reporttype1 == "CorpNT" || Reporttype1 == "19- Nikson New Year Color full JPG";
+                    xrLabelbonus.Visible = showBonus;
+                    xrLabel48073.Visible = !showBonus;
+                }
+
                 BasicFillParam();
 
 
@@ -230,7 +237,7 @@ namespace SolvoRa.Report.Report.MainReport
                 if (ds.Tables.Contains("Table18"))
                     dtCO = ds.Tables["Table18"];
 
-                if (dtCO != null && dtCO.Rows.Count > 0)
+                if (dtCO != null && dtCO.Rows.Count > 3)
                 {
                     IntCLIDCO = Convert.ToString(dtCO.Rows[0]["ClientID"]);
                     IntCOIDCO = Convert.ToString(dtCO.Rows[1]["ClientID"]);
