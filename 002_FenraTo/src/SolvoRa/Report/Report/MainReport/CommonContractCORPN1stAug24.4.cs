@@ -65,9 +65,9 @@ namespace SolvoRa.Report.Report.MainReport
                         }
                         else
                         {
-                            // The pairs are distinct on both rlppcode and rlcpcode, but the loop
-                            // below filters only on rlcpcode. A company with several rlppcode
-                            // values is therefore handled once per pair, each time with all of its
+                            // The pairs are distinct on both rlppcode and rlcpcode, and the loop
+                            // below filters on both. A company with several rlppcode values is
+                            // therefore handled once per pair, each time with only that pair's
                             // rows.
                             var dsas = cpmmonContractEntity.Select(s => new { s.rlppcode, s.rlcpcode }).Distinct().ToList();
                             List<CpmmonContractEntity> lstDataSrc = new List<CpmmonContractEntity>();
@@ -78,7 +78,7 @@ namespace SolvoRa.Report.Report.MainReport
                             {
                                 // The count of pairs logged above can therefore be higher than the
                                 // number of distinct companies.
-                                lstDataSrc = cpmmonContractEntity.Select(s => s).Where(s => s.rlcpcode == co.rlcpcode).ToList();
+                                lstDataSrc = cpmmonContractEntity.Select(s => s).Where(s => s.rlcpcode == co.rlcpcode && s.rlppcode == co.rlppcode).ToList();
                                 lstDataSrc = lstDataSrc.Where(s => s.ligrs_2 == "YES").ToList();
                                 if (lstDataSrc.Count == 0)
                                 {
