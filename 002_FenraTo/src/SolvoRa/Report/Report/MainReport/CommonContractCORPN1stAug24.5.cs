@@ -170,18 +170,12 @@ namespace SolvoRa.Report.Report.MainReport
             if (base.GetCurrentColumnValue("CMNRISGST") != null && Convert.ToDouble(base.GetCurrentColumnValue("CMNRISGST")) != 0)
                 objSummaryHelper.NINSTSGST += Convert.ToDouble(base.GetCurrentColumnValue("CMNRISGST"));
 
-            // This repeats the CMNSERVICETAX check above, so a nonzero CMNSERVICETAX is added to
-            // ServiceTax twice per row.
-            if (base.GetCurrentColumnValue("CMNSERVICETAX") != null && Convert.ToDouble(base.GetCurrentColumnValue("CMNSERVICETAX")) != 0)
-                objSummaryHelper.ServiceTax += Convert.ToDouble(base.GetCurrentColumnValue("CMNSERVICETAX"));
-
-            // CMNRIIGST is added to NINSTUGST and CMNRIUGST to NINSTIGST; the field names and
-            // target totals are crossed.
+            // CMNRIIGST is added to NINSTIGST and CMNRIUGST to NINSTUGST.
             if (base.GetCurrentColumnValue("CMNRIIGST") != null && Convert.ToDouble(base.GetCurrentColumnValue("CMNRIIGST")) != 0)
-                objSummaryHelper.NINSTUGST += Convert.ToDouble(base.GetCurrentColumnValue("CMNRIIGST"));
+                objSummaryHelper.NINSTIGST += Convert.ToDouble(base.GetCurrentColumnValue("CMNRIIGST"));
 
             if (base.GetCurrentColumnValue("CMNRIUGST") != null && Convert.ToDouble(base.GetCurrentColumnValue("CMNRIUGST")) != 0)
-                objSummaryHelper.NINSTIGST += Convert.ToDouble(base.GetCurrentColumnValue("CMNRIUGST"));
+                objSummaryHelper.NINSTUGST += Convert.ToDouble(base.GetCurrentColumnValue("CMNRIUGST"));
 
             if (base.GetCurrentColumnValue("CMNRTOT") != null && Convert.ToDouble(base.GetCurrentColumnValue("CMNRTOT")) != 0)
                 objSummaryHelper.IXVATO += Convert.ToDouble(base.GetCurrentColumnValue("CMNRTOT"));
