@@ -223,10 +223,9 @@ namespace SolvoRa.Report.Report.MainReport
                 string accname = Convert.ToString(this.GetCurrentColumnValue("cpseaccname"));
                 // The date label is read as dd?MM?yyyy, so "01/08/2024" becomes "240801" (year,
                 // month, day), and any shorter text throws. The number part is the first two
-                // characters of the account name, padded to two with spaces, then whatever follows
-                // the sixth character of the bank account number, which is empty when that number
-                // has six characters or fewer.
-                this.xrLabelNewContraNO.Text = datestr.Substring(8, 2) + datestr.Substring(3, 2) + datestr.Substring(0, 2) + "   合同编号：" + accname.PadRight(2, ' ').Substring(0, 2) + code.PadRight(6, ' ').Substring(6);
+                // characters of the account name, padded to two with spaces, then the first six
+                // characters of the bank account number, padded to six with spaces.
+                this.xrLabelNewContraNO.Text = datestr.Substring(8, 2) + datestr.Substring(3, 2) + datestr.Substring(0, 2) + "   合同编号：" + accname.PadRight(2, ' ').Substring(0, 2) + code.PadRight(6, ' ').Substring(0, 6);
             }
 
         }
@@ -254,7 +253,7 @@ namespace SolvoRa.Report.Report.MainReport
             if (this.xrTableCellismoney.Text == "0.00") this.xrTableCellismoney.Text = "";
             else
             {
-                double tablecellvalue = Convert.ToDouble("0.00" + this.xrTableCellismoney.Text.ToString());
+                double tablecellvalue = Convert.ToDouble(string.IsNullOrEmpty(this.xrTableCellismoney.Text) ? "0.00" : this.xrTableCellismoney.Text.ToString());
                 // The C2 format uses the current culture's currency symbol and separators.
                 this.xrTableCellismoney.Text = string.Format("{0:C2}", tablecellvalue);
             }
