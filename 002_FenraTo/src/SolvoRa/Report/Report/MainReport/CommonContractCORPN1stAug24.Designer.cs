@@ -102,6 +102,7 @@ namespace SolvoRa.Report.Report.MainReport
                                                                      tradingCode.Trim(),
                                                                     ex.Message + Enumrations.ReportString.Method.ToAmt() + ex?.StackTrace + Enumrations.ReportString.Exception.ToAmt() + ex?.InnerException?.Message);
                                 BLL.bllBase.WriteLog(Id, msg, Enumrations.ReportString.Blank.ToAmt(), true, true);
+                                throw;
                             }
                         }
                     }
@@ -189,6 +190,8 @@ namespace SolvoRa.Report.Report.MainReport
             }
             catch (Exception ex)
             {
+                this.DataSourceDemanded -= ReportEvent_DataSourceDemanded;
+                this.DataSourceDemanded += ReportEvent_DataSourceDemanded;
                 this.Pages.Clear();
                 WriteLog(Enumrations.ReportString.Failed.ToAmt(), string.Format(Enumrations.ReportString.DevError.ToAmt(), tradingCode.Trim(), ex.Message + Enumrations.ReportString.Method.ToAmt() + ex.StackTrace));
                 cde91959e0667cb8e940601df99d21caf.Add(new Model.ReportStatus
