@@ -30,7 +30,7 @@ namespace FenraTo.MyService.Tests
         }
 
         // The data file of the fast Corpn note: the firm's header, the settings and the footer rows.
-        static string WriteDataFile(string tcLanguage)
+        static string WriteDataFile(string tcLanguage, int tnDocsRows = 0)
         {
             DataSet loDs = new DataSet();
             loDs.Tables.Add("cedinfon").Columns.Add("FC", typeof(double));
@@ -62,6 +62,12 @@ namespace FenraTo.MyService.Tests
                 loFooter.Columns.Add(lcColumn, typeof(double));
             loFooter.Rows.Add("Payment within 7 days", "Prices in PLN", null, null, "", 10, 5, 1);
             loFooter.Rows.Add("Payment within 7 days", null, "Disputes go to the court of Warsaw", null, "", 0, 0, 0);
+            if (tnDocsRows > 0)
+            {
+                loDs.Tables.Add("Docs").Columns.Add("FooterTextLn2");
+                for (int lnRow = 0; lnRow < tnDocsRows; lnRow++)
+                    loDs.Tables["Docs"].Rows.Add("Doc line " + lnRow);
+            }
             string lcFile = bllBase.getDownloadPath("", false) + Guid.NewGuid() + ".xml";
             loDs.WriteXml(lcFile, XmlWriteMode.WriteSchema);
             return lcFile;
@@ -90,7 +96,6 @@ namespace FenraTo.MyService.Tests
         [Fact]
         public void Corpn_note_zips_the_pdf_of_each_data_file()
         {
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "customFile");
             string lcData = bllBase.getDownloadPath("", false) + Guid.NewGuid() + ".bin";
             File.WriteAllBytes(lcData, Serialization.Server.Serialize(new List<CpmmonContractEntity> { new CpmmonContractEntity { TradingCode = "CP1", ClientName = "Client One", ContractNumber = "CNCP1", SettlementDate = new DateTime(2024, 4, 8) } }));
             var loReport = new CommonContractCORPN("05/04/2024", new[] { "", "", "", "" }, "T2MYS", null, null, new Model.modUser { FirmNumber = "T2MYS" }, "");
@@ -99,6 +104,32 @@ namespace FenraTo.MyService.Tests
 
             Assert.NotEqual("", lcZip);
             Assert.Contains(Path.GetFileName(lcZip) + "1.pdf", Encoding.ASCII.GetString(File.ReadAllBytes(lcZip + ".zip")));
+        }
+
+        // The MF branch exports each data file's note under customFile too (the run does not fail on a doubled base path).
+        [Fact]
+        public void Corpn_mf_note_is_exported_under_customFile()
+        {
+            string lcData = bllBase.getDownloadPath("", false) + Guid.NewGuid() + ".bin";
+            File.WriteAllBytes(lcData, Serialization.Server.Serialize(new List<CpmmonContractEntity> { new CpmmonContractEntity { TradingCode = "MF1", ClientName = "Client One", ContractNumber = "CNMF1", SettlementDate = new DateTime(2024, 4, 8) } }));
+            var loReport = new CommonContractCORPN("05/04/2024", new[] { "", "", "", "" }, "CommonContractMF", null, null, new Model.modUser { FirmNumber = "T2MYS" }, "");
+
+            Assert.NotEqual("", loReport.GenerateSinglePDF(new List<string> { lcData }));
+        }
+
+        // A Docs table of one row (fewer than the four rows the note can read) still leaves the terms printed.
+        [Fact]
+        public void Fast_note_with_a_one_row_Docs_table_prints_its_footer_lines()
+        {
+            var loReport = new CommonContractCORPN_Fast("05/04/2024", new[] { "", "", "", "" }, "T2MYS", null, null, new Model.modUser { FirmNumber = "T2MYS" }, "");
+            loReport.Parameters["printdate"].Value = "05/04/2024";
+            loReport.AttachDatasource(WriteDataFile("EN", 1), null);
+            string lcPdf = bllBase.getDownloadPath("", false) + Guid.NewGuid() + ".pdf";
+            loReport.ExportToPdf(lcPdf);
+
+            string lcText = ReadPdf(lcPdf);
+            Assert.Contains("(Prices in PLN)", lcText);
+            Assert.Contains("(Disputes go to)", lcText);
         }
     }
 }

@@ -74,8 +74,10 @@ namespace SolvoRa.Report.Report.MainReport
 
                 if (docFile.Tables["ssosingi"] != null && docFile.Tables["ssosingi"].Rows.Count >= 55) {
                     _strSerialNumber = Convert.ToString(docFile.Tables["ssosingi"].Rows[36][5]);
-                    _WIBORForShowRate = Convert.ToString(docFile.Tables["ssosingi"].Rows[55][5]); ;
-                    _EuroClauseRate = Convert.ToString(docFile.Tables["ssosingi"].Rows[60][5]);
+                    if (docFile.Tables["ssosingi"].Rows.Count > 55)
+                        _WIBORForShowRate = Convert.ToString(docFile.Tables["ssosingi"].Rows[55][5]); ;
+                    if (docFile.Tables["ssosingi"].Rows.Count > 60)
+                        _EuroClauseRate = Convert.ToString(docFile.Tables["ssosingi"].Rows[60][5]);
                     // The BeforePrint handler is attached only when the cell holds exactly
                     // "WIBOR", with the same case and no spaces.
                     if (_WIBORForShowRate == "WIBOR")
@@ -151,9 +153,9 @@ namespace SolvoRa.Report.Report.MainReport
                     Docs = docFile.Tables["Docs"];
                 if (Docs != null && Docs.Rows.Count > 0) {
                     _language = Convert.ToString(Docs.Rows[0]["FooterTextLn2"]);
-                    _footerLeff = Convert.ToString(Docs.Rows[1]["FooterTextLn2"]);
-                    _footerCenter = Convert.ToString(Docs.Rows[2]["FooterTextLn2"]);
-                    _InvoiceDueDate = Convert.ToString(Docs.Rows[3]["FooterTextLn2"]);
+                    if (Docs.Rows.Count > 1) _footerLeff = Convert.ToString(Docs.Rows[1]["FooterTextLn2"]);
+                    if (Docs.Rows.Count > 2) _footerCenter = Convert.ToString(Docs.Rows[2]["FooterTextLn2"]);
+                    if (Docs.Rows.Count > 3) _InvoiceDueDate = Convert.ToString(Docs.Rows[3]["FooterTextLn2"]);
 
                 }
                 if (footerTable != null && footerTable.Rows.Count > 0) {
