@@ -27,9 +27,8 @@ namespace SolvoRa.Report.Report.MainReport
                 string destFolder = "Procedures\\Reports\\Temp\\" + Guid.NewGuid().ToString();
 
                 // The handler is detached while DataSource is set directly for each file and
-                // reattached only after the zip is built, so it must not repopulate the data
-                // mid-loop. If an exception is thrown, the catch returns before reattaching,
-                // leaving the handler off.
+                // reattached after the zip is built, so it must not repopulate the data
+                // mid-loop. If an exception is thrown, the catch reattaches it before returning.
                 DataSourceDemanded -= ContractsCORPN_DataSourceDemanded;
 
                 foreach (string item in DataFile)
@@ -71,6 +70,8 @@ namespace SolvoRa.Report.Report.MainReport
 
                             ((XtraReportBase)((SubreportBase)cbcd90c0c7109a1cdd0fcd0272dfb5286).ReportSource).DataSource = ExclusionData;
                         }
+                        else
+                            ((SubreportBase)cbcd90c0c7109a1cdd0fcd0272dfb5286).ReportSource = null;
                         // Same month filter as above, but grouping also by Weight, Status and
                         // AppNumber, so this list holds at least as many rows as ExclusionData.
                         if (Convert.ToString(Parameters["Sumarize"].Value) == "1")
@@ -90,6 +91,8 @@ namespace SolvoRa.Report.Report.MainReport
 
                             ((XtraReportBase)((SubreportBase)c1b47bb15b008bdfb0c633d4f3a2cf71a).ReportSource).DataSource = AppNumSummarizeList;
                         }
+                        else
+                            ((SubreportBase)c1b47bb15b008bdfb0c633d4f3a2cf71a).ReportSource = null;
                     }
 
                     if (c07a7742a65442d70d6524e516812b207 == "singlePDF" || c89390da3aa0774901e7429f1a0ab6054)
@@ -138,7 +141,7 @@ namespace SolvoRa.Report.Report.MainReport
                 return destFolder;
             }
             catch (System.Exception ex)
-            { File.AppendAllText(string.Format(@"{0}ErrLog.txt", string.Format(@"{0}Procedures\Reports\Temp", AppDomain.CurrentDomain.BaseDirectory)), "Err Mesaage : " + ex.Message + " | " + "Err Trace" + ex.StackTrace); return ""; }
+            { DataSourceDemanded -= ContractsCORPN_DataSourceDemanded; DataSourceDemanded += ContractsCORPN_DataSourceDemanded; File.AppendAllText(string.Format(@"{0}ErrLog.txt", string.Format(@"{0}Procedures\Reports\Temp", AppDomain.CurrentDomain.BaseDirectory)), "Err Mesaage : " + ex.Message + " | " + "Err Trace" + ex.StackTrace); return ""; }
 
 
         }
