@@ -114,9 +114,8 @@ namespace SolvoRa.Report.Report.MainReport
                             dataPesrson = contractList.Select(i => i)
                                 .Where(i => i.PROTOCOLisOK == item).ToList();
 
-                            // These subreports are rebuilt from the whole contractList on every
-                            // protocol pass, not from dataPesrson, so each exported group carries
-                            // the same summary data.
+                            // These subreports are rebuilt from dataPesrson on every protocol
+                            // pass, so each exported group carries only its own summary data.
                             if (Convert.ToString(Parameters[v.ccd1c3805b5781de7957985d36787f8bd(269024)].Value) == v.ccd1c3805b5781de7957985d36787f8bd(187677))
                             {
                                 List<CpmmonContractEntity> dataGroupType = new List<CpmmonContractEntity>();
@@ -125,9 +124,9 @@ namespace SolvoRa.Report.Report.MainReport
                                 // parameter chooses which; GroupBy then keeps the first contract
                                 // per protocol and type, so a summary row appears once per pair.
                                 if (Convert.ToString(Parameters[v.ccd1c3805b5781de7957985d36787f8bd(289392)].Value) == v.ccd1c3805b5781de7957985d36787f8bd(187677))
-                                    dataGroupType = contractList.Select(i => i).Where(c => c.TYPE_CONTRACT_KPP == v.ccd1c3805b5781de7957985d36787f8bd(223421)).GroupBy(i => new { i.PROTOCOLisOK, i.TYPE_CONTRACT_KPP }).Select(i => i.First()).ToList();
+                                    dataGroupType = dataPesrson.Select(i => i).Where(c => c.TYPE_CONTRACT_KPP == v.ccd1c3805b5781de7957985d36787f8bd(223421)).GroupBy(i => new { i.PROTOCOLisOK, i.TYPE_CONTRACT_KPP }).Select(i => i.First()).ToList();
                                 else
-                                    dataGroupType = contractList.Select(i => i).Where(c => c.TYPE_CONTRACT_KPP == v.ccd1c3805b5781de7957985d36787f8bd(223450)).GroupBy(i => new { i.PROTOCOLisOK, i.TYPE_CONTRACT_KPP }).Select(i => i.First()).ToList();
+                                    dataGroupType = dataPesrson.Select(i => i).Where(c => c.TYPE_CONTRACT_KPP == v.ccd1c3805b5781de7957985d36787f8bd(223450)).GroupBy(i => new { i.PROTOCOLisOK, i.TYPE_CONTRACT_KPP }).Select(i => i.First()).ToList();
 
                                 if (dataGroupType != null && dataGroupType.Count > 0)
                                 {
@@ -140,14 +139,16 @@ namespace SolvoRa.Report.Report.MainReport
                                     subreport.ParameterBindings.Add(new ParameterBinding(v.ccd1c3805b5781de7957985d36787f8bd(269078), null, v.ccd1c3805b5781de7957985d36787f8bd(259517)));
                                     subreport.ReportSource.DataSource = dataGroupType;
                                 }
+                                else
+                                    subreport.ReportSource = null;
 
                                 List<CpmmonContractEntity> dataGroupType1 = new List<CpmmonContractEntity>();
 
 
                                 if (Convert.ToString(Parameters[v.ccd1c3805b5781de7957985d36787f8bd(289392)].Value) == v.ccd1c3805b5781de7957985d36787f8bd(187677))
-                                    dataGroupType1 = contractList.Select(i => i).Where(c => c.TYPE_CONTRACT_KPP == v.ccd1c3805b5781de7957985d36787f8bd(223421)).GroupBy(i => new { i.PROTOCOLisOK, i.TYPE_CONTRACT_KPP, Kod = i.END_VALUE, NumbrKODDriver = i.DRIV_PROJECT_POST_NUMBER }).Select(i => i.First()).ToList();
+                                    dataGroupType1 = dataPesrson.Select(i => i).Where(c => c.TYPE_CONTRACT_KPP == v.ccd1c3805b5781de7957985d36787f8bd(223421)).GroupBy(i => new { i.PROTOCOLisOK, i.TYPE_CONTRACT_KPP, Kod = i.END_VALUE, NumbrKODDriver = i.DRIV_PROJECT_POST_NUMBER }).Select(i => i.First()).ToList();
                                 else
-                                    dataGroupType1 = contractList.Select(i => i).Where(c => c.TYPE_CONTRACT_KPP == v.ccd1c3805b5781de7957985d36787f8bd(223450)).GroupBy(i => new { i.PROTOCOLisOK, i.TYPE_CONTRACT_KPP, Kod = i.END_VALUE, NumbrKODDriver = i.DRIV_PROJECT_POST_NUMBER }).Select(i => i.First()).ToList();
+                                    dataGroupType1 = dataPesrson.Select(i => i).Where(c => c.TYPE_CONTRACT_KPP == v.ccd1c3805b5781de7957985d36787f8bd(223450)).GroupBy(i => new { i.PROTOCOLisOK, i.TYPE_CONTRACT_KPP, Kod = i.END_VALUE, NumbrKODDriver = i.DRIV_PROJECT_POST_NUMBER }).Select(i => i.First()).ToList();
 
                                 if (dataGroupType1 != null && dataGroupType1.Count > 0)
                                 {
@@ -159,6 +160,8 @@ namespace SolvoRa.Report.Report.MainReport
                                     subreport1.ParameterBindings.Add(new ParameterBinding(v.ccd1c3805b5781de7957985d36787f8bd(269053), null, v.ccd1c3805b5781de7957985d36787f8bd(256558)));
                                     subreport1.ReportSource.DataSource = dataGroupType1;
                                 }
+                                else
+                                    subreport1.ReportSource = null;
                             }
 
                             // This check comes after the subreports are filled, so the protocol
