@@ -74,7 +74,7 @@ namespace SolvoRa.Report.Report.MainReport
                     FileName = string.Format("{0}_{1}_{2}_{3}_{4}.pdf", String.Concat(CFromDate.Value.ToString().Substring(6, 4), CFromDate.Value.ToString().Substring(3, 2), CFromDate.Value.ToString().Substring(0, 2)), Trcode.Trim(), cpmmonContractEntity[0].Exchange.Trim(), cpmmonContractEntity[0].ContractNumber.Trim(), cpmmonContractEntity[0].ProductCode);
 
 
-                string location1 = string.Format("{0}UserFiles/MarginCall/{1}/{2}", System.AppDomain.CurrentDomain.BaseDirectory, FileName, Folder);
+                string location1 = string.Format("{0}UserFiles/MarginCall/{1}/{2}", System.AppDomain.CurrentDomain.BaseDirectory, Folder, FileName);
                 // An existing file is skipped with FileExistsMessage, unless the suppress check
                 // returns true. Then it is regenerated and overwritten. The e-mail step below runs
                 // in both cases and attaches whatever file is at location1.
