@@ -91,8 +91,6 @@ namespace SolvoRa.Report.Report.MainReport {
                     {
                         BlankRpt blankPage = new BlankRpt();
                         blankPage.CreateDocument();
-                        _RemoteIndex.Pages.Add(blankPage.Pages.First);
-
                         _RemoteIndex.Pages.Insert(item + index, blankPage.Pages.First);
                         index++;
 
@@ -202,15 +200,15 @@ namespace SolvoRa.Report.Report.MainReport {
 
                 // Writes a code, name and address list for the mailed groups. The header line is
                 // followed directly by the parameter's value, and every row starts with "\r". The
-                // "地址:" label and all spaces are removed from each address. A null address would
-                // throw here.
+                // "地址:" label and all spaces are removed from each address. A null address is
+                // written as empty.
                 if (_MailCode2Account.Count > 0)
                 {
                     var fileName = string.Format("{0}{1}", AppDomain.CurrentDomain.BaseDirectory, Guid.NewGuid().ToString());
                     File.AppendAllText(fileName, string.Format("项目编号,发行人,注册地址{0}", c7ddf0de92368c40cdf09c40c077aec11.Value));
                     foreach (var item in _MailCode2Account)
                     {
-                        File.AppendAllText(fileName, string.Format("\r{0},{1},{2}", item.Code, item.ClientName, item.ClientAddress.Replace("地址:", "").Replace(" ", "")));
+                        File.AppendAllText(fileName, string.Format("\r{0},{1},{2}", item.Code, item.ClientName, (item.ClientAddress ?? "").Replace("地址:", "").Replace(" ", "")));
                     }
                     c1e42415df0309e7d322239e0d61ed6b1.Add(fileName);
                 }
@@ -222,7 +220,7 @@ namespace SolvoRa.Report.Report.MainReport {
                     File.AppendAllText(fileName, string.Format("项目编号,发行人,注册地址{0}", c7ddf0de92368c40cdf09c40c077aec11.Value));
                     foreach (var item in _All)
                     {
-                        File.AppendAllText(fileName, string.Format("\r{0},{1},{2}", item.Code, item.ClientName, item.ClientAddress.Replace("地址:", "").Replace(" ", "")));
+                        File.AppendAllText(fileName, string.Format("\r{0},{1},{2}", item.Code, item.ClientName, (item.ClientAddress ?? "").Replace("地址:", "").Replace(" ", "")));
                     }
                     c925a95a1b81359dcb10cb6b1c6aa9f14.Add(fileName);
                 }
@@ -252,7 +250,7 @@ namespace SolvoRa.Report.Report.MainReport {
                 {
                     TradingCode = item.TradingCode,
                     ClientName = item.ClientName,
-                    ClientAddress = item.ClientAddress.Replace("地址:", ""),
+                    ClientAddress = item.ClientAddress == null ? null : item.ClientAddress.Replace("地址:", ""),
                 };
             }).Distinct().ToList();
 

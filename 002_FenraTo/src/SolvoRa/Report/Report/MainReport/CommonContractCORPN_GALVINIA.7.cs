@@ -81,10 +81,8 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         var rp = new BlankRpt();
                         rp.CreateDocument();
-                        financeLetterReport.Pages.Add(rp.Pages.First);
-                        // The blank page is added at the end and then inserted again at the
-                        // shifted index; each earlier insertion moves later targets right by one,
-                        // hence the running offset.
+                        // The blank page is inserted at the shifted index; each earlier
+                        // insertion moves later targets right by one, hence the running offset.
                         financeLetterReport.Pages.Insert(pageIndex + insertedBlankPageCount, rp.Pages.First);
                         insertedBlankPageCount++;
                         rp.Pages.Clear();

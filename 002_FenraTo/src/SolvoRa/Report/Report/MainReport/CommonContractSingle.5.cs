@@ -91,7 +91,6 @@ namespace SolvoRa.Report.Report.MainReport
 					{
 						var blank = new BlankRpt();
 						blank.CreateDocument();
-						mainRpt.Pages.Add(blank.Pages.First);
 						mainRpt.Pages.Insert(lst + dem, blank.Pages.First);
 						dem += 1;
 						blank.Pages.Clear();

@@ -56,7 +56,6 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         BlankRpt blankRpt = new BlankRpt();
                         blankRpt.CreateDocument();
-                        rptCheck.Pages.Add(blankRpt.Pages.First);
                         // Each earlier insert shifts later pages down by one, so the recorded
                         // index is offset by the number of blanks already inserted.
                         rptCheck.Pages.Insert(i + currentBlankIndex, blankRpt.Pages.First);

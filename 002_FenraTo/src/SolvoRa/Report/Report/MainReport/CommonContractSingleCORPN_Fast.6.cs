@@ -81,7 +81,6 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         BlankRpt r1 = new BlankRpt();
                         r1.CreateDocument();
-                        IL.Pages.Add(r1.Pages.First);
                         // Each earlier insert shifts the later positions by one, so i is added to
                         // the recorded index. For example, recorded counts {3, 8} put blanks at
                         // index 3 and then at index 9.

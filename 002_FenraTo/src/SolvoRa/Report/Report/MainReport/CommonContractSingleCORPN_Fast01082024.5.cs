@@ -210,7 +210,6 @@ namespace SolvoRa.Report.Report.MainReport
                         // cleared.
                         BlankRpt filler = new BlankRpt();
                         filler.CreateDocument();
-                        report2.Pages.Add(filler.Pages.First);
                         report2.Pages.Insert(insertpos + Pagecounter, filler.Pages.First);
                         Pagecounter++;
                         filler.Pages.Clear();

@@ -73,7 +73,6 @@ namespace SolvoRa.Report.Report.MainReport
 					{
 						BlankRpt blankRpt = new BlankRpt();
 						blankRpt.CreateDocument();
-						xtraReport2.Pages.Add(blankRpt.Pages.First);
 						xtraReport2.Pages.Insert(item4 + num, blankRpt.Pages.First);
 						num++;
 						blankRpt.Pages.Clear();

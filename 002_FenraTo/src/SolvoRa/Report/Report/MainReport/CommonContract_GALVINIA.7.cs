@@ -77,7 +77,6 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         BlankRpt blank = new BlankRpt();
                         blank.CreateDocument();
-                        altriClienti_prevReport.Pages.Add(blank.Pages.First);
                         altriClienti_prevReport.Pages.Insert(index + inserted, blank.Pages.First);
                         inserted++;
                         blank.Pages.Clear();
