@@ -60,13 +60,14 @@ namespace SolvoRa.Report.Report.MainReport
                     var read_mode = ds.ReadXml(FilePath);
                 }
 
-                // The guard allows 55 rows, yet rows 55 and 60 are read. A table with 55 to 60
-                // rows throws here and lands in the catch.
+                // The guard allows 55 rows, so rows 55 and 60 are read only when the table has them.
                 if (ds.Tables["Page_0"] != null && ds.Tables["Page_0"].Rows.Count >= 55)
                 {
                     ca66405c977e8bc481e9ff5863b0c8a8d = Convert.ToString(ds.Tables["Page_0"].Rows[36][5]);
-                    c48433bd22168f51e905915a7bb755202 = Convert.ToString(ds.Tables["Page_0"].Rows[55][5]);
-                    c806089392f6f7b4229cf3e1ca1170e05 = Convert.ToString(ds.Tables["Page_0"].Rows[60][5]);
+                    if (ds.Tables["Page_0"].Rows.Count > 55)
+                        c48433bd22168f51e905915a7bb755202 = Convert.ToString(ds.Tables["Page_0"].Rows[55][5]);
+                    if (ds.Tables["Page_0"].Rows.Count > 60)
+                        c806089392f6f7b4229cf3e1ca1170e05 = Convert.ToString(ds.Tables["Page_0"].Rows[60][5]);
 
                     // The print handler is attached only when row 55 holds this exact text. Each
                     // call that matches adds another subscription.
@@ -136,15 +137,14 @@ namespace SolvoRa.Report.Report.MainReport
                     StorageTypesList = ds.Tables["StorageTypesList"];
 
 
-                // Only a non-empty table is checked, yet four rows are indexed. A table with one
-                // to three rows throws.
+                // Rows 1 to 3 are read only when the table has them.
                 if (StorageTypesList != null && StorageTypesList.Rows.Count > 0)
                 {
 
                     ce6f31f8b30bc92ed99f6712ee8dc51ab = Convert.ToString(StorageTypesList.Rows[0]["Source_Property_Label"]);
-                    ce8067f3c8c077a720306b15bde572e22 = Convert.ToString(StorageTypesList.Rows[1]["Source_Property_Label"]);
-                    c757741a7df9e9472b61b5372c6a2519d = Convert.ToString(StorageTypesList.Rows[2]["Source_Property_Label"]);
-                    c401c2fcb277c3eb566263220b1b2a3c0 = Convert.ToString(StorageTypesList.Rows[3]["Source_Property_Label"]);
+                    if (StorageTypesList.Rows.Count > 1) ce8067f3c8c077a720306b15bde572e22 = Convert.ToString(StorageTypesList.Rows[1]["Source_Property_Label"]);
+                    if (StorageTypesList.Rows.Count > 2) c757741a7df9e9472b61b5372c6a2519d = Convert.ToString(StorageTypesList.Rows[2]["Source_Property_Label"]);
+                    if (StorageTypesList.Rows.Count > 3) c401c2fcb277c3eb566263220b1b2a3c0 = Convert.ToString(StorageTypesList.Rows[3]["Source_Property_Label"]);
 
                 }
 
