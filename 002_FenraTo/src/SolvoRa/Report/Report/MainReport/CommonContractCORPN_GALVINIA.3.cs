@@ -50,21 +50,31 @@ namespace SolvoRa.Report.Report.MainReport
                             // seen. Three trades of one security under one name give a single
                             // summary row.
                             var list22 = dataList.Select(x => x).Where(x => x.FromSharesIssued > 0).GroupBy(x => new { x.SecId, x.FullName }).Select(x => x.First()).ToList();
+                            subrep2.ParameterBindings.Clear();
                             if (list22 != null && list22.Count > 0)
                             {
                                 subrep2.ReportSource = new ContractEquitySummary("", "", orgCode, empType);
                                 subrep2.ParameterBindings.Add(new DevExpress.XtraReports.UI.ParameterBinding("orgCode", null, "DataSource"));
                                 subrep2.ReportSource.DataSource = list22;
                             }
+                            else
+                            {
+                                subrep2.ReportSource = null;
+                            }
                             // Rows are deduplicated on five fields, so rows that differ only in
                             // FromSharesIssued or symbol stay as separate summary rows.
                             var list = dataList.Select(x => x).Where(x => x.FromBondsIssued > 0).GroupBy(x => new { x.SecId, x.FullName, x.FromSharesIssued, x.TradingSymbol, x.StmIsscnt }).Select(x => x.First()).ToList();
+                            subrep3.ParameterBindings.Clear();
                             if (list != null && list.Count > 0)
                             {
                                 subrep3.ReportSource = new ContractDrevSummary("", "", orgCode, empType);
                                 subrep3.ParameterBindings.Add(new DevExpress.XtraReports.UI.ParameterBinding("orgCode", null, "DataSource"));
                                 subrep3.ParameterBindings.Add(new DevExpress.XtraReports.UI.ParameterBinding("MemgmtId", null, "MemgmtId"));
                                 subrep3.ReportSource.DataSource = list;
+                            }
+                            else
+                            {
+                                subrep3.ReportSource = null;
                             }
 
                         }
@@ -92,13 +102,15 @@ namespace SolvoRa.Report.Report.MainReport
                             else
                             {
                                 DataSource = empGALVINIA;
+                                base.Pages.Clear();
                                 html = string.Format(@"{0}Temp/{1}", System.AppDomain.CurrentDomain.BaseDirectory, "GALVINIA_" + System.Guid.NewGuid().ToString());
                                 if (!System.IO.File.Exists(html))
                                 {
                                     base.ExportToPdf(html);
                                 }
                                 ListOfFile.Add(html);
-                                ListOfFile.Add(tradecontractThree(i.ToString(), empCorpn));
+                                ListOfFile.Add(tradecontractThree(i.ToString(), empGALVINIA));
+                                base.Pages.Clear();
                             }
                         }
                     }
@@ -112,19 +124,29 @@ namespace SolvoRa.Report.Report.MainReport
                         {
 
                             var list22 = dataList.Select(x => x).Where(x => x.FromSharesIssued > 0).GroupBy(x => new { x.SecId, x.FullName }).Select(x => x.First()).ToList();
+                            subrep2.ParameterBindings.Clear();
                             if (list22 != null && list22.Count > 0)
                             {
                                 subrep2.ReportSource = new ContractEquitySummary("", "", orgCode, empType);
                                 subrep2.ParameterBindings.Add(new DevExpress.XtraReports.UI.ParameterBinding("orgCode", null, "DataSource"));
                                 subrep2.ReportSource.DataSource = list22;
                             }
+                            else
+                            {
+                                subrep2.ReportSource = null;
+                            }
                             var list = dataList.Select(x => x).Where(x => x.FromBondsIssued > 0).GroupBy(x => new { x.SecId, x.FullName, x.FromSharesIssued, x.TradingSymbol, x.StmIsscnt }).Select(x => x.First()).ToList();
+                            subrep3.ParameterBindings.Clear();
                             if (list != null && list.Count > 0)
                             {
                                 subrep3.ReportSource = new ContractDrevSummary("", "", orgCode, empType);
                                 subrep3.ParameterBindings.Add(new DevExpress.XtraReports.UI.ParameterBinding("orgCode", null, "DataSource"));
                                 subrep3.ParameterBindings.Add(new DevExpress.XtraReports.UI.ParameterBinding("MemgmtId", null, "MemgmtId"));
                                 subrep3.ReportSource.DataSource = list;
+                            }
+                            else
+                            {
+                                subrep3.ReportSource = null;
                             }
 
                         }
@@ -142,13 +164,14 @@ namespace SolvoRa.Report.Report.MainReport
                             {
                                 base.ExportToPdf(file);
                             }
+                            ListOfFile.Add(file);
                             tradecontractheadDIND();
                         }
                         else
                         {
-                            // Every non-PRIN item reuses the one FileName, so a later item finds
-                            // the file present and does not export it again.
-                            string ExternalFileName = string.Format(@"{0}Temp/{1}", System.AppDomain.CurrentDomain.BaseDirectory, FileName);
+                            // Every non-PRIN item gets its own file name, so each item is
+                            // exported.
+                            string ExternalFileName = string.Format(@"{0}Temp/{1}", System.AppDomain.CurrentDomain.BaseDirectory, "CC_" + Guid.NewGuid().ToString());
                             if (!System.IO.File.Exists(ExternalFileName))
                             {
                                 base.ExportToPdf(ExternalFileName);
