@@ -94,8 +94,8 @@ namespace SolvoRa.Report.Report.MainReport
             try
             {
                 string ExMessage = string.Empty;
-                // Detached while DataSource is swapped per client, and attached again only after
-                // the export path finishes.
+                // Detached while DataSource is swapped per client, and attached again after the
+                // export path finishes, or in the catch.
                 this.DataSourceDemanded -= new System.EventHandler<System.EventArgs>(this.XtraReport1_DataSourceDemanded);
                 // The settlement date is formatted as "MMM-dd", so the file name holds the month
                 // abbreviation and day but no year.
@@ -182,6 +182,8 @@ namespace SolvoRa.Report.Report.MainReport
             }
             catch (Exception ex)
             {
+                this.DataSourceDemanded -= new System.EventHandler<System.EventArgs>(this.XtraReport1_DataSourceDemanded);
+                this.DataSourceDemanded += new System.EventHandler<System.EventArgs>(this.XtraReport1_DataSourceDemanded);
                 this.Pages.Clear();
                 bllBase.WriteLog(tradingCode, String.Format("{0}_{1}_{2}_{3}_{4}_{5}", "Law_", c7ddf0de92368c40cdf09c40c077aec11.Value.ToString(), c07a7742a65442d70d6524e516812b207, tradingCode, cf9c2ba9951cd83287ab3340bd25bf6f0[0].Exchange, cf9c2ba9951cd83287ab3340bd25bf6f0[0].ContractNumber + "_#" + ex.Message + "\n" + ex.StackTrace));
                 // A failed status carries no file name or location, only the exception message.

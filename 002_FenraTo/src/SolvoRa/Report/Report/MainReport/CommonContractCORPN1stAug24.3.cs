@@ -18,7 +18,7 @@ namespace SolvoRa.Report.Report.MainReport
                 DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
                 string pdfFilePath = "Contract_" + Guid.NewGuid().ToString();
                 // The handler is detached so it cannot replace the data source set for each file
-                // below. It is attached again only at the end of a run with no errors.
+                // below. It is attached again at the end of the run, or in the catch on an error.
                 DataSourceDemanded -= CommonContractCORPN1stAug24_DataSourceDemanded;
                 foreach (var sourceFilePath in DataFile)
                 {
@@ -126,6 +126,8 @@ namespace SolvoRa.Report.Report.MainReport
             }
             catch (Exception ex)
             {
+                DataSourceDemanded -= CommonContractCORPN1stAug24_DataSourceDemanded;
+                DataSourceDemanded += CommonContractCORPN1stAug24_DataSourceDemanded;
                 File.AppendAllText(string.Format(@"{0}CommonContract-error.txt", string.Format(@"{0}", AppDomain.CurrentDomain.BaseDirectory)), "Error : " + ex.Message + ", Stack Trace : " + ex.StackTrace);
                 // An empty string tells the caller that no archive was built.
                 return "";

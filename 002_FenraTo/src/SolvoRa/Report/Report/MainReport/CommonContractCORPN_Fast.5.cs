@@ -52,8 +52,8 @@ namespace SolvoRa.Report.Report.MainReport
                 string errordesc = string.Empty;
                 // Detaching the handler while DataSource is swapped to this client's rows keeps
                 // the report from reloading its normal data during export. It is reattached after
-                // the status is recorded. If an exception is thrown, the catch block does not
-                // reattach it.
+                // the status is recorded. If an exception is thrown, the catch block reattaches
+                // it.
                 DataSourceDemanded -= CommonContract_DataSourceDemanded;
                 string FileName = "";
                 if (Convert.ToString(this.Parameters["UCCFlag"].Value).ToUpper() == "Y")
@@ -205,6 +205,8 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // Pages are cleared so a failed client leaves no partial pages behind for the next
                 // one.
+                DataSourceDemanded -= CommonContract_DataSourceDemanded;
+                DataSourceDemanded += CommonContract_DataSourceDemanded;
                 Pages.Clear();
                 WriteLog(LogName, string.Format(LogErrorFormat, Trcode.Trim(), ex.Message + StackTraceSeparator + ex.StackTrace));
                 list_ReportStatus.Add(new ReportStatus()

@@ -19,7 +19,7 @@ namespace SolvoRa.Report.Report.MainReport
                 string FileName = "CC_" + Guid.NewGuid().ToString();
 
                 // Detached so that swapping DataSource and exporting inside the loop does not
-                // raise the demand handler. It is re-attached only after the zip is built.
+                // raise the demand handler. It is re-attached after the zip is built, or in the catch.
                 DataSourceDemanded -= CommonContractCORPN_GALVINIA_DataSourceDemanded;
                 foreach (var item in DataFile)
                 {
@@ -198,6 +198,8 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // Failures append the message to Logs/log.txt and return "". Callers must treat an
                 // empty name as no output.
+                DataSourceDemanded -= CommonContractCORPN_GALVINIA_DataSourceDemanded;
+                DataSourceDemanded += CommonContractCORPN_GALVINIA_DataSourceDemanded;
                 File.AppendAllText(string.Format(@"{0}log.txt", string.Format(@"{0}Logs/", System.AppDomain.CurrentDomain.BaseDirectory)), "Error: " + ex.Message);
                 return "";
             }

@@ -36,6 +36,7 @@ namespace SolvoRa.Report.Report.MainReport
             {
 
                 string sFileName2 = string.Empty;
+                c0f23793abdf7bf27d2b149bff84bd67e = string.Empty;
 
                 // The handler is detached while this method rebinds DataSource and exports, and
                 // reattached further down after the file work. Rebinding with it attached would
@@ -115,8 +116,8 @@ namespace SolvoRa.Report.Report.MainReport
                 this.DataSourceDemanded += c3d157602bf77c91abccc6d30bea90e5f;
 
                 // When messaging is on, the result returned by the send call becomes the status.
-                // If the send was skipped because there is no telephone number, that result keeps
-                // whatever value it held before.
+                // If the send was skipped because there is no telephone number, that result is
+                // empty (it is cleared at the start of each client).
                 if ((bool)c933405fd82487f633b297b09c3a5332b.Value == true)
                     cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { ClientID = tempCode, OptionName = "CONFTRADWHATSAPP", Status = c0f23793abdf7bf27d2b149bff84bd67e, FileName = sourcefileName, FileLocation = sourcefileName1_Copy, TRDATE = objrepcontractList[0].SettlementDate, ErrorDescription = c0f23793abdf7bf27d2b149bff84bd67e + "\r" + sFileName2 });
                 else
@@ -127,6 +128,8 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // One failed client is logged and recorded as "Error", then the method returns
                 // normally so the caller can go on to the next client.
+                this.DataSourceDemanded -= c3d157602bf77c91abccc6d30bea90e5f;
+                this.DataSourceDemanded += c3d157602bf77c91abccc6d30bea90e5f;
                 Pages.Clear();
                 c6868fc0064aac664cacccaf428e450d1("CONFTRADWHATSAPP", string.Format("TradingCode : {0} Exception : {1}", tempCode.Trim(), ex.Message + "\r" + ex.StackTrace));
                 cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { ClientID = tempCode, OptionName = "CONFTRADWHATSAPP", Status = "Error", ErrorDescription = ex.Message, TRDATE = objrepcontractList[0].SettlementDate });

@@ -90,7 +90,7 @@ namespace SolvoRa.Report.Report.MainReport
                 var errMsg = string.Empty;
 
                 // The demand handler is detached while one client's list is bound and exported,
-                // and reattached afterwards.
+                // and reattached afterwards, also by the catch when the export fails.
                 this.DataSourceDemanded -= new EventHandler<EventArgs>(CommonContractCommodity_DataSourceDemanded);
 
                 // The name is the settlement date as yyyyMMdd, an underscore and the trimmed
@@ -170,6 +170,8 @@ namespace SolvoRa.Report.Report.MainReport
             }
             catch (Exception ex)
             {
+                this.DataSourceDemanded -= new EventHandler<EventArgs>(CommonContractCommodity_DataSourceDemanded);
+                this.DataSourceDemanded += new EventHandler<EventArgs>(CommonContractCommodity_DataSourceDemanded);
                 this.Pages.Clear();
                 WriteLog("Error", string.Format("ClientID - {0} request error. Detail message - {1}", param1.Trim(), ex.Message));
 

@@ -213,6 +213,8 @@ namespace SolvoRa.Report.Report.MainReport
             }
             catch (Exception ex)
             {
+                this.DataSourceDemanded -= new EventHandler<EventArgs>(c3d157602bf77c91abccc6d30bea90e5f);
+                this.DataSourceDemanded += new EventHandler<EventArgs>(c3d157602bf77c91abccc6d30bea90e5f);
                 this.Pages.Clear();
                 WriteErrorLog(Resource.getResxVal("ReportFile2"), string.Format("Error Report of {0} is {1}", tradingCode.Trim(), ex.Message + " " + ex.StackTrace));
                 cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus()

@@ -51,7 +51,7 @@ namespace SolvoRa.Report.Report.MainReport
                 string downlaodFile = "" + pdfFile;
                 // The handler is detached for the batch so that a data-source demand does not
                 // reload from the parameter file over the list set in each iteration. It is
-                // re-attached only after the archive is built.
+                // re-attached after the archive is built, or in the catch.
                 DataSourceDemanded -= onDataSourceDemanded;
                 foreach (string l in DataFile)
                 {
@@ -192,6 +192,8 @@ namespace SolvoRa.Report.Report.MainReport
             }
             catch (Exception e)
             {
+                DataSourceDemanded -= onDataSourceDemanded;
+                DataSourceDemanded += onDataSourceDemanded;
                 // Errors are appended with a "Send:" prefix to error/Errors.txt under the base
                 // directory, and an empty string marks the failure to callers.
                 File.AppendAllText(string.Format("{0}Errors.txt", string.Format("{0}error", AppDomain.CurrentDomain.BaseDirectory)),

@@ -25,9 +25,8 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 string strError = string.Empty;
 
-                // The handler is detached while the list is bound by hand and reattached at line
-                // 91. If an exception is thrown first, line 91 never runs and the handler stays
-                // detached for later calls.
+                // The handler is detached while the list is bound by hand and reattached after the
+                // export, or in the catch block if an exception is thrown first.
                 DataSourceDemanded -= XRContractAndInvoice_DataSourceDemanded;
 
                 string strPdfFileName = string.Format("{0} {1}.pdf", Convert.ToDateTime(lstContractInvoice[0].SettlementDate).ToString("yyyy-MM-dd"), strClientTradingCode.Trim());
@@ -128,6 +127,8 @@ namespace SolvoRa.Report.Report.MainReport
             }
             catch (Exception ex)
             {
+                DataSourceDemanded -= XRContractAndInvoice_DataSourceDemanded;
+                DataSourceDemanded += XRContractAndInvoice_DataSourceDemanded;
                 // Pages are cleared on failure as well, so a half-built document does not leak
                 // into the next client.
                 Pages.Clear();

@@ -24,8 +24,7 @@ namespace SolvoRa.Report.Report.MainReport
               
                 var path2 = "" + Guid.NewGuid().ToString();
                 // The demand handler is detached so it does not replace the data source set from
-                // each file; it is only reattached on success, so after an exception it stays
-                // detached.
+                // each file; it is reattached on success, or in the catch after an exception.
                 DataSourceDemanded -= MainReport_DataSourceDemanded;
                 foreach (string cf in DataFile)
                 {
@@ -103,6 +102,8 @@ namespace SolvoRa.Report.Report.MainReport
             }
             catch (Exception ex)
             {
+                DataSourceDemanded -= MainReport_DataSourceDemanded;
+                DataSourceDemanded += MainReport_DataSourceDemanded;
                 File.AppendAllText(string.Format(@"{0}打印异常记录.txt", string.Format("{0}ReportCache\\", AppDomain.CurrentDomain.BaseDirectory)), "打印异常：" + ex.Message);
                  
                 return "";

@@ -30,7 +30,7 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 string ErrorDescription = string.Empty;
                 // The demand handler is detached while the data source is set by hand and
-                // reattached afterwards, but it stays detached if an exception is thrown before
+                // reattached afterwards, or in the catch if an exception is thrown before
                 // reattachment.
                 this.DataSourceDemanded -= MainReportNew_DataSourceDemanded;
 
@@ -114,6 +114,8 @@ namespace SolvoRa.Report.Report.MainReport
             }
             catch (Exception ex)
             {
+                this.DataSourceDemanded -= MainReportNew_DataSourceDemanded;
+                this.DataSourceDemanded += MainReportNew_DataSourceDemanded;
                 // Pages are cleared on failure too so a half-built document does not carry over.
                 this.Pages.Clear();
                 InsertLogInMyFilesFolder("Error", string.Format("Client:{0}, Message:{1}", ClientID.Trim(), ex.Message));

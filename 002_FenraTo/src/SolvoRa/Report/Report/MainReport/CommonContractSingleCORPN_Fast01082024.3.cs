@@ -21,8 +21,8 @@ namespace SolvoRa.Report.Report.MainReport {
                 this.DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
                 string exportFileName = "ContractData\\CommonContractSingleCORPN_Fast01082024\\" + System.Guid.NewGuid().ToString();
                 // The DataSourceDemanded handler is detached while the loop assigns data itself,
-                // so it cannot replace each file's list. It is attached again only after the zip
-                // is built, which is skipped if an exception occurs.
+                // so it cannot replace each file's list. It is attached again after the zip is
+                // built, or in the catch if an exception occurs.
                 DataSourceDemanded -= CommonContractSingleCORPN_Fast01082024_DataSourceDemanded;
                 foreach (string _temp in DataFile) {
                     // This empty list is overwritten at once. If the bytes do not deserialize to
@@ -142,6 +142,8 @@ namespace SolvoRa.Report.Report.MainReport {
                 
                 return exportFileName;
             } catch (Exception ex) {
+                DataSourceDemanded -= CommonContractSingleCORPN_Fast01082024_DataSourceDemanded;
+                DataSourceDemanded += CommonContractSingleCORPN_Fast01082024_DataSourceDemanded;
                 // On any failure only the message is appended to a fixed log path and "" is
                 // returned. Callers must treat "" as failure.
                 File.AppendAllText(string.Format("{0}\\ERROR\\log.txt", string.Format("{0}\\CommonContractSingleBranch01082024", System.AppDomain.CurrentDomain.BaseDirectory)), "\r\nMessage:" + ex.Message);

@@ -147,7 +147,7 @@ namespace SolvoRa.Report.Report.MainReport
                 string strError = string.Empty;
                 // The DataSourceDemanded handler is detached while this client's rows are bound
                 // and exported, then attached again before the status is recorded. If an exception
-                // is thrown, the catch block does not attach it again.
+                // is thrown, the catch block attaches it again.
                 DataSourceDemanded -= DataSource_MainReport;
 
                 String filename;
@@ -236,6 +236,8 @@ namespace SolvoRa.Report.Report.MainReport
             }
             catch (Exception ex)
             {
+                DataSourceDemanded -= DataSource_MainReport;
+                DataSourceDemanded += DataSource_MainReport;
                 // Pages are cleared here too, so a failed client leaves no pages behind for the
                 // next one.
                 this.Pages.Clear();

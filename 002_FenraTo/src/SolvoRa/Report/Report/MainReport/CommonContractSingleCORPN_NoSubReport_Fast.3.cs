@@ -31,7 +31,7 @@ namespace SolvoRa.Report.Report.MainReport
                 DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
                 string Zipfolder = "Download\\" + Guid.NewGuid().ToString();
                 // The DataSourceDemanded handler is detached while DataSource is set by hand, then
-                // reattached after the loop.
+                // reattached after the loop, or in the catch.
                 this.DataSourceDemanded -= new EventHandler<EventArgs>(ReportContract_DataSourceDemanded);
                 foreach (string file in DataFile)
                 {
@@ -86,6 +86,8 @@ namespace SolvoRa.Report.Report.MainReport
             }
             catch (Exception ex)
             {
+                this.DataSourceDemanded -= new EventHandler<EventArgs>(ReportContract_DataSourceDemanded);
+                this.DataSourceDemanded += new EventHandler<EventArgs>(ReportContract_DataSourceDemanded);
                 System.IO.File.AppendAllText(String.Format("{0}LogCount.txt", System.AppDomain.CurrentDomain.BaseDirectory), "Err1" + ex.Message);
 
                 return "";
@@ -271,14 +273,15 @@ namespace SolvoRa.Report.Report.MainReport
                     // A skipped file is still recorded as "Pass", with this text as the reason.
                     ErrorDescription = "File Previously Generated";
                 }
-                // The handler is reattached only on the success path. The catch below does not do
-                // it.
+                // The handler is reattached on the success path, and by the catch below on failure.
                 this.DataSourceDemanded += new EventHandler<EventArgs>(ReportContract_DataSourceDemanded);
                 cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { ClientID = TradingCode, OptionName = "CommonContract", Status = "Pass", FileName = NewPDFZZZ, FileLocation = destinationPath, TRDATE = _MainReport[0].SettlementDate, ErrorDescription = ErrorDescription });
 
             }
             catch (Exception ex)
             {
+                this.DataSourceDemanded -= new EventHandler<EventArgs>(ReportContract_DataSourceDemanded);
+                this.DataSourceDemanded += new EventHandler<EventArgs>(ReportContract_DataSourceDemanded);
                 this.Pages.Clear();
                 // A failure is logged to the "N" file and recorded as "Fail" with no file name or
                 // location.

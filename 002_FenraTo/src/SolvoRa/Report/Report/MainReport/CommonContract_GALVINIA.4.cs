@@ -24,8 +24,8 @@ namespace SolvoRa.Report.Report.MainReport
                 this.DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
                 string GeneratedFIleName = System.AppDomain.CurrentDomain.BaseDirectory + System.Configuration.ConfigurationManager.AppSettings["ReportPath"] + Guid.NewGuid().ToString();
                 // Data-source requests are unhooked during the batch so that the report is not
-                // rebound while it exports. The handler is attached again only on the success
-                // path.
+                // rebound while it exports. The handler is attached again after the zip is built,
+                // or in the catch.
                 DataSourceDemanded -= new EventHandler<System.EventArgs>(this.CommonContract_GALVINIA_DataSourceDemanded);
 
 
@@ -114,6 +114,8 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // On any error the message is appended to a log under ReportDownload and an empty
                 // string is returned, so callers must treat "" as failure.
+                DataSourceDemanded -= new EventHandler<System.EventArgs>(this.CommonContract_GALVINIA_DataSourceDemanded);
+                DataSourceDemanded += new EventHandler<System.EventArgs>(this.CommonContract_GALVINIA_DataSourceDemanded);
                 File.AppendAllText(string.Format(@"{0}\Error_GenertateSinglePDF.txt", string.Format(@"{0}ReportDownload\", AppDomain.CurrentDomain.BaseDirectory)), "Error While Generating PDF: " + ex.Message);
                 return "";
             }
@@ -388,6 +390,8 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // Pages are cleared on failure as well, so pages from a failed client are not kept
                 // for the next group.
+                DataSourceDemanded -= new EventHandler<System.EventArgs>(this.CommonContract_GALVINIA_DataSourceDemanded);
+                DataSourceDemanded += new EventHandler<System.EventArgs>(this.CommonContract_GALVINIA_DataSourceDemanded);
                 Pages.Clear();
                 WriteLog("ReportError", string.Format("mail notification failure client - {0} error due to - {1}", nclientcode.Trim(), ex.Message + " STRACE - " + ex.StackTrace));
                 cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus
