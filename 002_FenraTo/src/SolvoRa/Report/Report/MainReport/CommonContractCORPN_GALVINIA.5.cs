@@ -67,11 +67,11 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         // Rounding is skipped when the current row is flagged not-rounded, is a
                         // net transfer or is a funds deposit, whatever the size of the delta.
-                        if (!Convert.ToBoolean(GetCurrentColumnValue(GeneralHelper.Col.FlagNotRounded)))
+                        if (GetCurrentColumnValue(GeneralHelper.Col.FlagNotRounded) is DBNull || !Convert.ToBoolean(GetCurrentColumnValue(GeneralHelper.Col.FlagNotRounded)))
                         {
-                            if (!Convert.ToBoolean(GetCurrentColumnValue("NetTransferFlag")))
+                            if (GetCurrentColumnValue("NetTransferFlag") is DBNull || !Convert.ToBoolean(GetCurrentColumnValue("NetTransferFlag")))
                             {
-                                if (!Convert.ToBoolean(GetCurrentColumnValue("FundsDeposit")))
+                                if (GetCurrentColumnValue("FundsDeposit") is DBNull || !Convert.ToBoolean(GetCurrentColumnValue("FundsDeposit")))
                                 {
                                     // When the filter value is not "ALL" or the row carries a
                                     // branch code, rounding applies only if that branch code
@@ -151,7 +151,7 @@ namespace SolvoRa.Report.Report.MainReport
                 double conRef = 0;
                 // MaxBrok is read only when Industry is not a byte array; otherwise conRef stays
                 // 0.
-                if (!((object)GetCurrentColumnValue("Industry")).ToString().Contains("System.Byte[]"))
+                if (!Convert.ToString(GetCurrentColumnValue("Industry")).Contains("System.Byte[]"))
                 {
                     double.TryParse(Convert.ToString(GetCurrentColumnValue("MaxBrok")), out conRef);
                 }
@@ -172,7 +172,9 @@ namespace SolvoRa.Report.Report.MainReport
                 AddToSummaryHelper(cf59733b3efb6ed29853746e1c7222745, contractNo, conRef, marketType, clientId);
                 // Running net amount for the current exchange group, reset in
                 // ReportExchange_BeforePrint.
-                c30fd0a9ad81669d8c884afc430e597c4 = c30fd0a9ad81669d8c884afc430e597c4 + Convert.ToDouble(GetCurrentColumnValue("NetTotal"));
+                double netTotal;
+                double.TryParse(Convert.ToString(GetCurrentColumnValue("NetTotal")), out netTotal);
+                c30fd0a9ad81669d8c884afc430e597c4 = c30fd0a9ad81669d8c884afc430e597c4 + netTotal;
             }
             catch (Exception exe)
             {

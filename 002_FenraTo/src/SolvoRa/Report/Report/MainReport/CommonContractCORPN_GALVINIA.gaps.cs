@@ -68,7 +68,9 @@ namespace SolvoRa.Report.Report.MainReport
         // The summary of the exchange group: the row's net total.
         private void AddToSummaryHelper(SummaryHelper toSummary, string tcContractNo, double tnMaxBrok, string tcMarketType, string tcClientId)
         {
-            toSummary.NetTotal += Convert.ToDouble(GetCurrentColumnValue("NetTotal"));
+            double lnNetTotal;
+            double.TryParse(Convert.ToString(GetCurrentColumnValue("NetTotal")), out lnNetTotal);
+            toSummary.NetTotal += lnNetTotal;
         }
 
         // Institutional clients: the cell prints the institute's name.
