@@ -41,8 +41,7 @@ namespace SolvoRa.Report.Report.MainReport
                     // in a 10-page document, the ranges are 0–2, 3–6 and 7–9.
                     var endPageIndex = index != contracts.Count - 1 ? contracts[index + 1].PageIndex - 1 : base.Pages.Count - 1;
                     // Only the first non-summary entity matching the bookmark text is used; if
-                    // none matches, contractDetail is null and the next line throws, which the
-                    // outer catch logs and ends the whole split.
+                    // none matches, contractDetail is null and the bookmark is skipped.
                     var contractDetail = cpmmonContractEntities.Where(x => x.PoNoorContractNo == node.Text && (x.IsContractSummarySheetForSupplier == false)).Select(x => new Contract
                         {
                             Code = Convert.ToString(x.PoNoorContractNo),
@@ -54,7 +53,7 @@ namespace SolvoRa.Report.Report.MainReport
                         })
                         .FirstOrDefault();
                     node = null;
-                    if (!contractDetail.IsFinance)
+                    if (contractDetail != null && !contractDetail.IsFinance)
                     {
                         isFinanceLetterNeeded = true;
                         // copyPages is used only to count the contract's pages for the odd-length
@@ -112,7 +111,7 @@ namespace SolvoRa.Report.Report.MainReport
                          })
                         .FirstOrDefault();
                     node = null;
-                    if (contractDetail.IsFinance)
+                    if (contractDetail != null && contractDetail.IsFinance)
                     {
                         shouldBeAdded = true;
                         // Only the contract's first page goes into the bulk report.
@@ -183,8 +182,8 @@ namespace SolvoRa.Report.Report.MainReport
                     foreach (var item in clients)
                     {
                         // Line breaks are removed from addresses so each client stays on one line
-                        // of the list; a null address would throw here.
-                        File.AppendAllText(removePage, String.Format("Code:{0} \t ClientName:{1} \t ClientAddress:{2} \r\n", item.Code, item.ClientName, item.ClientAddress.Replace("\r\n", "").Replace("\n", "")));
+                        // of the list; a null address is written as empty.
+                        File.AppendAllText(removePage, String.Format("Code:{0} \t ClientName:{1} \t ClientAddress:{2} \r\n", item.Code, item.ClientName, (item.ClientAddress ?? "").Replace("\r\n", "").Replace("\n", "")));
                     }
                     contractPageIndexs.Add(removePage);
                 }
@@ -194,7 +193,7 @@ namespace SolvoRa.Report.Report.MainReport
                     File.AppendAllText(removePage, String.Format("This is list of clients of Bulk Finance Reports page {0} \r\n", paramFileName.Value));
                     foreach (var item in financeLetterClients)
                     {
-                        File.AppendAllText(removePage, String.Format("Code:{0} \t ClientName:{1} \t ClientAddress:{2} \r\n", item.Code, item.ClientName, item.ClientAddress.Replace("\r\n", "").Replace("\n", "")));
+                        File.AppendAllText(removePage, String.Format("Code:{0} \t ClientName:{1} \t ClientAddress:{2} \r\n", item.Code, item.ClientName, (item.ClientAddress ?? "").Replace("\r\n", "").Replace("\n", "")));
                     }
                     financeLetterPageIndexs.Add(removePage);
                 }
