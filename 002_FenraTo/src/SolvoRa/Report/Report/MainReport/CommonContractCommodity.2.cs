@@ -301,7 +301,7 @@ namespace SolvoRa.Report.Report.MainReport
             PdfFileName = string.Empty;
             try
             {
-                // This name is both the shared PDF name for non-party contracts and the name of
+                // This name is both the prefix of each non-party contract PDF name and the name of
                 // the returned archive.
                 string tempFilePath = "报表测试" + Guid.NewGuid().ToString();
                 this.DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;//数据源
@@ -338,7 +338,7 @@ namespace SolvoRa.Report.Report.MainReport
                     }
                     else
                     {
-                        PdfFileName = pdfFileName1 = string.Format("{0}{1}", AppDomain.CurrentDomain.BaseDirectory, tempFilePath);                        
+                        PdfFileName = pdfFileName1 = string.Format("{0}{1}{2}", AppDomain.CurrentDomain.BaseDirectory, tempFilePath, Guid.NewGuid().ToString());                        
                         string pdfFileName = pdfFileName1;
                         if (!File.Exists(pdfFileName))
                             ExportToPdf(pdfFileName, null);
@@ -367,6 +367,8 @@ namespace SolvoRa.Report.Report.MainReport
             }
             catch (Exception ex)
             {
+                DataSourceDemanded -= CommonContractCommodity_DataSourceDemanded;
+                DataSourceDemanded += CommonContractCommodity_DataSourceDemanded;
                 // Only the exception message is appended to log.txt in the application folder.
                 // Callers receive an empty string instead of an archive name.
                 File.AppendAllText($@"{string.Format(@"{0}log.txt", AppDomain.CurrentDomain.BaseDirectory)}", "【发生异常：" + ex.Message);
