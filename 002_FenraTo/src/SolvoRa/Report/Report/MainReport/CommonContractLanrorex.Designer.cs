@@ -184,7 +184,7 @@ namespace SolvoRa.Report.Report.MainReport
             try
             {
                 double da = 0.0;
-                Boolean IS_VAL = double.TryParse(string.Format("{0:0.00}", ca759cc511185499ff37f9e49fa6c5957).Replace(",", "").Replace("-", ""), out da);
+                Boolean IS_VAL = double.TryParse(string.Format("{0:0.00}", ca759cc511185499ff37f9e49fa6c5957).Replace(",", ""), out da);
                 if (da > 0)
                 {
                     e.Result = string.Format(AppSchemaTable.AmountInWords, ExtendedMethods.GetNoInWords(da));
@@ -192,7 +192,7 @@ namespace SolvoRa.Report.Report.MainReport
                 }
                 else
                 {
-                    e.Result = string.Format(AppSchemaTable.AmountInWordsPayIn, ExtendedMethods.GetNoInWords(da));
+                    e.Result = string.Format(AppSchemaTable.AmountInWordsPayIn, ExtendedMethods.GetNoInWords(Math.Abs(da)));
                     e.Handled = true;
                 }
             }

@@ -239,9 +239,9 @@ namespace SolvoRa.Report.Report.MainReport
             try
             {
                 double totalamount = 0.00;
-                // Commas and minus signs are removed before parsing. For example "-1,234.50"
-                // becomes 1234.5, so a credit and a debit of the same size print the same words.
-                Double.TryParse(string.Format("{0}", ca759cc511185499ff37f9e49fa6c5957).Replace(",", "").Replace("-", ""), out totalamount);
+                // Commas are removed before parsing; the sign is kept, so a negative total such
+                // as "-1,234.50" gets the text for 0 or below.
+                Double.TryParse(string.Format("{0}", ca759cc511185499ff37f9e49fa6c5957).Replace(",", ""), out totalamount);
                 // Anything 0 or below, or text that fails to parse, gives the fixed text ZEROPAY.
                 // The format string has no placeholder, so the words argument is never shown.
                 if (totalamount > 0)
