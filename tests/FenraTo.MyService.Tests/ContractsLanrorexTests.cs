@@ -41,5 +41,22 @@ namespace FenraTo.MyService.Tests
             Assert.Contains("(2)", lcText);        // NSE and BSE (the three rows' net 175 prints beside it)
             Assert.Contains("(175)", lcText);
         }
+
+        // A contract-note row without a charge name (the stored column may be null) is booked under Other; the client's
+        // summary still prints.
+        [Fact]
+        public void Lanrorex_note_summarises_a_row_without_charge_name()
+        {
+            CpmmonContractEntity loRow = Row("NSE CASH", 100);
+            loRow.ChargeName = null;
+            string lcData = bllBase.getDownloadPath("", false) + Guid.NewGuid() + ".bin";
+            File.WriteAllBytes(lcData, Serialization.Server.Serialize(new List<CpmmonContractEntity> { loRow, Row("BSE CASH", 25) }));
+
+            string lcZip = new SolvoRa.Report.ReportService.MyService().GenerateEntirePdf("", "05/04/2024", new List<string> { lcData }, false, "NO",
+                (int)Model.Contracts.MCS.Lanrorex, new[] { "", "", "", "", "", "", "", "", "", "" }, "", 0, "NSE", 0, 0);
+
+            string lcEntry = Regex.Match(Encoding.ASCII.GetString(File.ReadAllBytes(bllBase.getDownloadPath("", false) + lcZip + ".zip")), @"[0-9a-f-]{36}\.pdf").Value;
+            Assert.Contains("(2)", ContractsCORPNTests.ReadPdf(bllBase.getDownloadPath("", false) + lcEntry));
+        }
     }
 }

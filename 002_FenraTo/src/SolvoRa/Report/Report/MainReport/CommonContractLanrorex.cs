@@ -31,6 +31,7 @@ namespace SolvoRa.Report.Report.MainReport {
                 // Filters the client's rows by the ClientCode column of the current row, while
                 // StrClientCode comes from the ClientCodeText parameter; the two may differ.
                 lstClientEntity = lstContracrEntity.Select(x => x).Where(y => y.ClientCode == strClientCode).ToList();
+                bool blnMainGstAdded = false;
                 foreach (string item in lstClientEntity.Select(x => x.Segment).Distinct().ToList()) {
                     // A new helper is created per segment, so totals never mix across segments.
                     Trademcx = new SummaryHelper();
@@ -45,36 +46,33 @@ namespace SolvoRa.Report.Report.MainReport {
                             Trademcx.Exchange = item.Substring(0, 4).Trim();
                             Trademcx.SettleDate = itemEntity.SettleDate;
                             Trademcx.BookType = itemEntity.BookType;
-                            // The match is reversed: it asks whether a listed name contains
-                            // ChargeName, not the other way round. A short ChargeName such as
-                            // "IXVATO" or "SERVICE TAX" therefore matches the first longer list entry
-                            // that contains it, so the order of these branches decides which total
-                            // a charge lands in. An empty ChargeName matches this first branch.
-                            if (new[] { "BROKERAGE", "TRADE SERVICE CHARGES", "UNCLAIMED BROKERAGE", "INTRA SETTLEMENT SHORTAGE FINE", "INTRA SETTLEMENT SHORTAGE INT", "TRADE SQUARE OFF SERVICE CHARGE", "TRADE SQUARE OFF INTEREST CHARG" }.Any(x => x.Contains(itemEntity.ChargeName))) {
+                            // ChargeName must equal one of the listed names; a name that matches
+                            // no branch lands in Other.
+                            if (new[] { "BROKERAGE", "TRADE SERVICE CHARGES", "UNCLAIMED BROKERAGE", "INTRA SETTLEMENT SHORTAGE FINE", "INTRA SETTLEMENT SHORTAGE INT", "TRADE SQUARE OFF SERVICE CHARGE", "TRADE SQUARE OFF INTEREST CHARG" }.Any(x => x == itemEntity.ChargeName)) {
                                 Trademcx.IXVATO = Trademcx.IXVATO + itemEntity.NetTotsl;
-                            } else if (new[] { "MARGIN SQUARE OFF" }.Any(x => x.Contains(itemEntity.ChargeName))) {
+                            } else if (new[] { "MARGIN SQUARE OFF" }.Any(x => x == itemEntity.ChargeName)) {
                                 // Assigned rather than added, so only the last margin square-off
                                 // row of the segment counts.
                                 Trademcx.MarginAmt = itemEntity.MARGINSQOFF;
-                            } else if (new[] { "VAT ON TURNOVER CHARGES", "VAT ON EXCSERVCHARGES" }.Any(x => x.Contains(itemEntity.ChargeName))) {
+                            } else if (new[] { "VAT ON TURNOVER CHARGES", "VAT ON EXCSERVCHARGES" }.Any(x => x == itemEntity.ChargeName)) {
                                 Trademcx.NINSTCGST = Trademcx.NINSTCGST + itemEntity.NetTotsl;
-                            } else if (new[] { "SERVICE TAX ON SETTLEMENT CHARGES", "SERVICE TAX ON TRD SQOFF SERV CHG" }.Any(x => x.Contains(itemEntity.ChargeName))) {
+                            } else if (new[] { "SERVICE TAX ON SETTLEMENT CHARGES", "SERVICE TAX ON TRD SQOFF SERV CHG" }.Any(x => x == itemEntity.ChargeName)) {
                                 Trademcx.NINSTSGST = Trademcx.NINSTSGST + itemEntity.NetTotsl;
-                            } else if (new[] { "INTEREST TAX ON INTEREST (INTRA)", "INTEREST TAX ON FINE (INTRA)" }.Any(x => x.Contains(itemEntity.ChargeName))) {
+                            } else if (new[] { "INTEREST TAX ON INTEREST (INTRA)", "INTEREST TAX ON FINE (INTRA)" }.Any(x => x == itemEntity.ChargeName)) {
                                 Trademcx.NINSTIGST = Trademcx.NINSTIGST + itemEntity.NetTotsl;
-                            } else if (new[] { "PR. TAX ON INTEREST (INTRA)", "PR. TAX ON FINE (INTRA)" }.Any(x => x.Contains(itemEntity.ChargeName))) {
+                            } else if (new[] { "PR. TAX ON INTEREST (INTRA)", "PR. TAX ON FINE (INTRA)" }.Any(x => x == itemEntity.ChargeName)) {
                                 Trademcx.NINSTUGST = Trademcx.NINSTUGST + itemEntity.NetTotsl;
-                            } else if (new[] { "SECURITIES TRANSACTION TAX", "SECURITIES TRANSACTION TAX ON TRD SQOFF" }.Any(x => x.Contains(itemEntity.ChargeName))) {
+                            } else if (new[] { "SECURITIES TRANSACTION TAX", "SECURITIES TRANSACTION TAX ON TRD SQOFF" }.Any(x => x == itemEntity.ChargeName)) {
                                 Trademcx.SCB = Trademcx.SCB + itemEntity.NetTotsl;
-                            } else if (new[] { "SERVICE TAX" }.Any(x => x.Contains(itemEntity.ChargeName))) {
+                            } else if (new[] { "SERVICE TAX" }.Any(x => x == itemEntity.ChargeName)) {
                                 Trademcx.ServiceTax = Trademcx.ServiceTax + itemEntity.NetTotsl;
-                            } else if (new[] { "SEBI TURNOVER CHARGES" }.Any(x => x.Contains(itemEntity.ChargeName))) {
+                            } else if (new[] { "SEBI TURNOVER CHARGES" }.Any(x => x == itemEntity.ChargeName)) {
                                 Trademcx.SebiTurnoverChg = Trademcx.SebiTurnoverChg + itemEntity.NetTotsl;
-                            } else if (new[] { "TRANSACTION/INTP CHGS", "TRD SQOFF EXCSCH CHARGES" }.Any(x => x.Contains(itemEntity.ChargeName))) {
+                            } else if (new[] { "TRANSACTION/INTP CHGS", "TRD SQOFF EXCSCH CHARGES" }.Any(x => x == itemEntity.ChargeName)) {
                                 Trademcx.FOOtherChrgs = Trademcx.FOOtherChrgs + itemEntity.NetTotsl;
-                            } else if (new[] { "PAYIN GST", "TRD SQOFF SERVICE TAX" }.Any(x => x.Contains(itemEntity.ChargeName))) {
+                            } else if (new[] { "PAYIN GST", "TRD SQOFF SERVICE TAX" }.Any(x => x == itemEntity.ChargeName)) {
                                 Trademcx.FOServiceTax = Trademcx.FOServiceTax + itemEntity.NetTotsl;
-                            } else if (new[] { "ZALVITRO TRANSACTION CHARGES", "NSE TRANSACTION CHARGES", "TRANSACTION CHARGES", "NSE TRANSACTION CHARGES ON TRD SQOF", "TRADE SQUARE OFF TURNOVER CHARGES", "EXCHANGE TRANSFER CHARGES", "MCX-TRANSACTION CHARGES", "FAIR VALUE CHARGES", "MCX-TRANSACTION CHGS ON TRD SQOF", "FAIR VALUE CHGS ON TRD SQOFF" }.Any(x => x.Contains(itemEntity.ChargeName))) {
+                            } else if (new[] { "ZALVITRO TRANSACTION CHARGES", "NSE TRANSACTION CHARGES", "TRANSACTION CHARGES", "NSE TRANSACTION CHARGES ON TRD SQOF", "TRADE SQUARE OFF TURNOVER CHARGES", "EXCHANGE TRANSFER CHARGES", "MCX-TRANSACTION CHARGES", "FAIR VALUE CHARGES", "MCX-TRANSACTION CHGS ON TRD SQOF", "FAIR VALUE CHGS ON TRD SQOFF" }.Any(x => x == itemEntity.ChargeName)) {
                                 Trademcx.ExchangeTransferCharge = Trademcx.ExchangeTransferCharge + itemEntity.NetTotsl;
                                 // When SEXAppend is 1 or 2, the amount is counted twice: once in
                                 // its own bucket and once in Other.
@@ -86,7 +84,7 @@ namespace SolvoRa.Report.Report.MainReport {
                                 if (Convert.ToInt16(Parameters["SEXAppend"].Value) == 1 || Convert.ToInt16(Parameters["SEXAppend"].Value) == 2) {
                                     Trademcx.Other = Trademcx.Other + itemEntity.NetTotsl;
                                 }
-                            } else if (new[] { "SEBI FEE I", "PAYMENT GATEWAY CHGS", "CPPC- MUTUAL FUND", "IXVATO", "STAMP DUTY" }.Any(x => x.Contains(itemEntity.ChargeName))) {
+                            } else if (new[] { "SEBI FEE I", "PAYMENT GATEWAY CHGS", "CPPC- MUTUAL FUND", "IXVATO", "STAMP DUTY" }.Any(x => x == itemEntity.ChargeName)) {
                                 Trademcx.StampDuty = Trademcx.StampDuty + itemEntity.NetTotsl;
                                 if (Convert.ToInt16(Parameters["SEXAppend"].Value) == 1 || Convert.ToInt16(Parameters["SEXAppend"].Value) == 2) {
                                     Trademcx.Other = Trademcx.Other + itemEntity.NetTotsl;
@@ -104,9 +102,8 @@ namespace SolvoRa.Report.Report.MainReport {
                             Trademcx.PayInPayout = Trademcx.PayInPayout + itemEntity.NetTotsl;
 
                             // The GST percentages and amounts come from the main report's current
-                            // row, not from itemEntity. They are therefore re-added once for every
-                            // non-contract row of every segment; for example, three such rows add
-                            // CGSTAMOUNT three times.
+                            // row, not from itemEntity. The amounts are added only once per client,
+                            // on the first non-contract row.
                             if (Convert.ToDouble(GetCurrentColumnValue("CGSTPERCENT")) != 0)
                                 Trademcx.CGSTPERCENT = Convert.ToDouble(GetCurrentColumnValue("CGSTPERCENT"));
                             if (Convert.ToDouble(GetCurrentColumnValue("SGSTPERCENT")) != 0)
@@ -115,14 +112,17 @@ namespace SolvoRa.Report.Report.MainReport {
                                 Trademcx.IGSTPERCENT = Convert.ToDouble(GetCurrentColumnValue("IGSTPERCENT"));
                             if (Convert.ToDouble(GetCurrentColumnValue("UGSTPERCENT")) != 0)
                                 Trademcx.UGSTPERCENT = Convert.ToDouble(GetCurrentColumnValue("UGSTPERCENT"));
-                            if (Convert.ToDouble(GetCurrentColumnValue("CGSTAMOUNT")) != 0)
-                                Trademcx.NINSTCGST = Trademcx.NINSTCGST + Convert.ToDouble(GetCurrentColumnValue("CGSTAMOUNT"));
-                            if (Convert.ToDouble(GetCurrentColumnValue("SGSTAMOUNT")) != 0)
-                                Trademcx.NINSTSGST = Trademcx.NINSTSGST + Convert.ToDouble(GetCurrentColumnValue("SGSTAMOUNT"));
-                            if (Convert.ToDouble(GetCurrentColumnValue("UGSTAMOUNT")) != 0)
-                                Trademcx.NINSTUGST = Trademcx.NINSTUGST + Convert.ToDouble(GetCurrentColumnValue("UGSTAMOUNT"));
-                            if (Convert.ToDouble(GetCurrentColumnValue("IGSTAMOUNT")) != 0)
-                                Trademcx.NINSTIGST = Trademcx.NINSTIGST + Convert.ToDouble(GetCurrentColumnValue("IGSTAMOUNT"));
+                            if (!blnMainGstAdded) {
+                                blnMainGstAdded = true;
+                                if (Convert.ToDouble(GetCurrentColumnValue("CGSTAMOUNT")) != 0)
+                                    Trademcx.NINSTCGST = Trademcx.NINSTCGST + Convert.ToDouble(GetCurrentColumnValue("CGSTAMOUNT"));
+                                if (Convert.ToDouble(GetCurrentColumnValue("SGSTAMOUNT")) != 0)
+                                    Trademcx.NINSTSGST = Trademcx.NINSTSGST + Convert.ToDouble(GetCurrentColumnValue("SGSTAMOUNT"));
+                                if (Convert.ToDouble(GetCurrentColumnValue("UGSTAMOUNT")) != 0)
+                                    Trademcx.NINSTUGST = Trademcx.NINSTUGST + Convert.ToDouble(GetCurrentColumnValue("UGSTAMOUNT"));
+                                if (Convert.ToDouble(GetCurrentColumnValue("IGSTAMOUNT")) != 0)
+                                    Trademcx.NINSTIGST = Trademcx.NINSTIGST + Convert.ToDouble(GetCurrentColumnValue("IGSTAMOUNT"));
+                            }
                             if (Convert.ToDouble(itemEntity.NINSTSERVICETAX) != 0)
                                 Trademcx.ServiceTax = Trademcx.ServiceTax + Convert.ToDouble(itemEntity.NINSTSERVICETAX);
                             if (Convert.ToDouble(itemEntity.NINSTCESS) != 0)
@@ -155,10 +155,8 @@ namespace SolvoRa.Report.Report.MainReport {
                         Trademcx.TotalPlusGSTMCX = +Trademcx.PayInPayout + Trademcx.IXVATO + Trademcx.ExchangeTransferCharge + Trademcx.StampDuty + Trademcx.FOOtherChrgs + Trademcx.BROKERAGEAMOUNT + Trademcx.NINSTCGST + Trademcx.NINSTSGST + Trademcx.NINSTIGST + Trademcx.NINSTUGST;
 
                         Trademcx.TotalAmt = Trademcx.TotalPlusGSTMCX;
-                        // TotalAmt already includes brokerage and GST, so TotalPlusGST counts them
-                        // twice. For example, with CFTotalMCX 100, brokerage 10 and GST 2,
-                        // TotalPlusGSTMCX is 112 and TotalPlusGST is 124.
-                        Trademcx.TotalPlusGST = Trademcx.TotalAmt + Trademcx.BROKERAGEAMOUNT + Trademcx.NINSTCGST + Trademcx.NINSTSGST + Trademcx.NINSTUGST + Trademcx.NINSTIGST;
+                        // TotalPlusGST starts from CFTotalMCX, so brokerage and GST are added once.
+                        Trademcx.TotalPlusGST = Trademcx.CFTotalMCX + Trademcx.BROKERAGEAMOUNT + Trademcx.NINSTCGST + Trademcx.NINSTSGST + Trademcx.NINSTUGST + Trademcx.NINSTIGST;
                         Trademcx.TotalPlusGSTCHOLA = Trademcx.CFTotalMCX + Trademcx.NINSTCGST + Trademcx.NINSTSGST + Trademcx.NINSTUGST + Trademcx.NINSTIGST;
 
 

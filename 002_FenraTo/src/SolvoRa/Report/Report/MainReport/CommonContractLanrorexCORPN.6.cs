@@ -225,7 +225,7 @@ namespace SolvoRa.Report.Report.MainReport
                         Summary.CFTotalMCX = Summary.PayInPayout + Summary.IXVATO + Summary.ExchangeTransferCharge + Summary.StampDuty + Summary.FOOtherChrgs;
                         Summary.TotalPlusGSTMCX = Summary.PayInPayout + Summary.IXVATO + Summary.ExchangeTransferCharge + Summary.StampDuty + Summary.FOOtherChrgs + Summary.BROKERAGEAMOUNT + Summary.NINSTCGST + Summary.NINSTSGST + Summary.NINSTIGST + Summary.NINSTUGST;
                         Summary.TotalAmt = Summary.TotalPlusGSTMCX;
-                        Summary.TotalPlusGST = Summary.TotalAmt + Summary.BROKERAGEAMOUNT + Summary.NINSTCGST + Summary.NINSTSGST + Summary.NINSTUGST + Summary.NINSTIGST;
+                        Summary.TotalPlusGST = Summary.TotalAmt;
                         Summary.TotalPlusGSTCHOLA = Summary.CFTotalMCX + Summary.NINSTCGST + Summary.NINSTSGST + Summary.NINSTUGST + Summary.NINSTIGST;
                     }
                     // A summary is added for every exchange, even when no row matches ExchSeg. In
