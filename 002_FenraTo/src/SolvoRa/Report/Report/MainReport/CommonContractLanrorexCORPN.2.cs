@@ -153,7 +153,7 @@ namespace SolvoRa.Report.Report.MainReport
 				if (addresses != null && addresses.Count > 0)
 				{
 					for (int index = 0; index < addresses.Count; index++)
-						addressText = Convert.ToString(addresses[index]).Replace(StringTable.Get(256262), "");
+						addressText += (index > 0 ? "," : "") + Convert.ToString(addresses[index]).Replace(StringTable.Get(256262), "");
 				}
 
 				string[] addressParts = addressText.Split(new char[] { ',' });
