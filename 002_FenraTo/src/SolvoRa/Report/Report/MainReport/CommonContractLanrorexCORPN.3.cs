@@ -141,7 +141,7 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         // Overwrites any existing copy in the target folder. The copy is skipped
                         // silently when the folder does not exist.
-                        File.Copy(pdfPaths, this.c8ade9df384f518c8b93dc42a8ce00c31 + FileName, true);
+                        File.Copy(pdfPaths, this.c8ade9df384f518c8b93dc42a8ce00c31 + FileName + ".pdf", true);
                     }
 
                 }
@@ -154,6 +154,8 @@ namespace SolvoRa.Report.Report.MainReport
             }
             catch (Exception ex)
             {
+                this.DataSourceDemanded -= new System.EventHandler<System.EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
+                this.DataSourceDemanded += new System.EventHandler<System.EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
                 Pages.Clear();
                 // A failed client records an Error status and the loop goes on to the next client.
                 cde91959e0667cb8e940601df99d21caf.Add(new Model.ReportStatus() { ClientID = TradingCode, OptionName = "Contract Note", Status = "Error", ErrorDescription = ex.Message, TRDATE = ContractData[0].SettlementDate });
@@ -193,10 +195,10 @@ namespace SolvoRa.Report.Report.MainReport
         {
             try
             {
-                if (!string.IsNullOrWhiteSpace(((XRTableRow)sender).Cells[13].Text) ? (Convert.ToDouble(((XRTableRow)sender).Cells[13].Text) == 0) : true)
-                    e.Cancel = true;
-                else if (((XRTableRow)sender).Cells[13].Text.Contains("Total"))
+                if ((((XRTableRow)sender).Cells[13].Text ?? string.Empty).Contains("Total"))
                     ((XRTableRow)sender).Cells[4].Text = ((XRTableRow)sender).Cells[4].Text.Replace("ZALVITRO", "ZALVITRO-NPCDCS");
+                else if (!string.IsNullOrWhiteSpace(((XRTableRow)sender).Cells[13].Text) ? (Convert.ToDouble(((XRTableRow)sender).Cells[13].Text) == 0) : true)
+                    e.Cancel = true;
                 return;
             }
             catch (Exception ex)
