@@ -74,8 +74,7 @@ namespace SolvoRa.Report.Report.MainReport
                         {
                             var model = new BlankRpt();
                             model.CreateDocument();
-                            outXrCarRpt.Pages.Add(model.Pages.First);//新加的空白页
-                            // Inserts the page added just above at position item1 + BlankCount, so
+                            // Inserts the blank page at position item1 + BlankCount, so
                             // a contract with an odd page count gets a blank page after it.
                             // BlankCount shifts each recorded position by the blanks already
                             // inserted, because every insert pushes later pages back by one.

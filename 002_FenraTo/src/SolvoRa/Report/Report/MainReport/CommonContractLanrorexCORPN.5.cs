@@ -77,7 +77,6 @@ namespace SolvoRa.Report.Report.MainReport
                         {
                             var pdfRpt = new BlankRpt();
                             pdfRpt.CreateDocument();
-                            pdfRprt1.Pages.Add(pdfRpt.Pages.First);
                             // Each earlier insertion shifts every later position by one, so pgindx
                             // is offset by the count already inserted. For example, recorded
                             // positions 3 and 5 become inserts at 3 and 6.
@@ -118,7 +117,7 @@ namespace SolvoRa.Report.Report.MainReport
                         // each client stays on a single line.
                         File.AppendAllText(FilePath1, string.Format("Bifurcation For Source {0}\r\n", par_dsrc.Value));
                         foreach (Client cl in clientNamesOfNewPagesEExcluded)
-                            File.AppendAllText(FilePath1, string.Format("{0}\t{1}\t{2}\r\n", cl.Code, cl.ClientName, cl.ClientAddress.Replace("\r\n", "  ")));
+                            File.AppendAllText(FilePath1, string.Format("{0}\t{1}\t{2}\r\n", cl?.Code, cl?.ClientName, (cl?.ClientAddress ?? "").Replace("\r\n", "  ")));
                         lstPDFNewPages.Add(FilePath1);
                     }
                     if (clientNamesOfNewPages.Count > 0)
