@@ -47,6 +47,7 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     Summary = new SummaryHelper();
                     var NonCHO = obj.Where(s => s.ExchSeg == Exchange);
+                    bool rowGstAdded = false;
 
                     foreach (var itm in NonCHO)
                     {
@@ -173,19 +174,19 @@ namespace SolvoRa.Report.Report.MainReport
                                 Summary.UGSTPERCENT = Convert.ToDouble(this.GetCurrentColumnValue("UGSTPERCENT"));
 
                             // These GST amounts also come from the current report row. They are
-                            // added once for each non-"N" item, so three such items add the row
-                            // value three times.
-                            if (Convert.ToDouble(this.GetCurrentColumnValue("NINSTCGST")) != 0)
+                            // added only once per exchange, for the first non-"N" item.
+                            if (!rowGstAdded && Convert.ToDouble(this.GetCurrentColumnValue("NINSTCGST")) != 0)
                                 Summary.NINSTCGST += Convert.ToDouble(this.GetCurrentColumnValue("NINSTCGST"));
 
-                            if (Convert.ToDouble(this.GetCurrentColumnValue("NINSTsGST")) != 0)
+                            if (!rowGstAdded && Convert.ToDouble(this.GetCurrentColumnValue("NINSTsGST")) != 0)
                                 Summary.NINSTSGST += Convert.ToDouble(this.GetCurrentColumnValue("NINSTsGST"));
 
-                            if (Convert.ToDouble(this.GetCurrentColumnValue("NINSTuGST")) != 0)
+                            if (!rowGstAdded && Convert.ToDouble(this.GetCurrentColumnValue("NINSTuGST")) != 0)
                                 Summary.NINSTUGST += Convert.ToDouble(this.GetCurrentColumnValue("NINSTuGST"));
 
-                            if (Convert.ToDouble(this.GetCurrentColumnValue("NINSTiGST")) != 0)
+                            if (!rowGstAdded && Convert.ToDouble(this.GetCurrentColumnValue("NINSTiGST")) != 0)
                                 Summary.NINSTIGST += Convert.ToDouble(this.GetCurrentColumnValue("NINSTiGST"));
+                            rowGstAdded = true;
                             #endregion
 
                             if (Convert.ToDouble(itm.NINSTSERVICETAX) != 0)
