@@ -208,7 +208,7 @@ namespace SolvoRa.Report.Report.MainReport
                 if (lstTerms != null && lstTerms.Count > 0)
                 {
                     for (int i = 0; i <= lstTerms.Count - 1; i++)
-                    { temp = Convert.ToString(lstTerms[i]).Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256262), ""); }
+                    { temp += (i > 0 ? "," : "") + Convert.ToString(lstTerms[i]).Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256262), ""); }
                 }
 
                 // Splitting an empty string yields one empty element, so the top block then
