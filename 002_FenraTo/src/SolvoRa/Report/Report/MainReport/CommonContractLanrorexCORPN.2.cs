@@ -253,7 +253,7 @@ namespace SolvoRa.Report.Report.MainReport
 				string zipName = StringTable.Get(253680) + Guid.NewGuid().ToString();
 				// The handler is detached while files are exported so that rendering each document
 				// does not re-enter AttachDatasource and reload the data file. It is attached
-				// again once the zip is built.
+				// again once the zip is built, or in the catch.
 				DataSourceDemanded -= CommonContract_DataSourceDemanded;
 				foreach (string file in DataFile)
 				{
@@ -262,8 +262,7 @@ namespace SolvoRa.Report.Report.MainReport
 					DataSource = contracts;
 
 					// In these two modes every file is rendered and exported to its own uniquely
-					// named PDF. In other modes all files share one PDF path named after the zip,
-					// and the existence check means only the first file exports to it.
+					// named PDF. In other modes each file also gets its own PDF path.
 					bool separateDocuments = reportMode == StringTable.Get(12591) || reportMode == StringTable.Get(12612);
 					if (separateDocuments)
 					{
@@ -276,7 +275,7 @@ namespace SolvoRa.Report.Report.MainReport
 					}
 					else
 					{
-						string pdfPath = string.Format(StringTable.Get(253750), AppDomain.CurrentDomain.BaseDirectory, zipName);
+						string pdfPath = string.Format(StringTable.Get(253750), AppDomain.CurrentDomain.BaseDirectory, StringTable.Get(253680) + Guid.NewGuid().ToString());
 						if (!File.Exists(pdfPath))
 							ExportToPdf(pdfPath, null);
 						exportedFiles.Add(pdfPath);
@@ -293,6 +292,8 @@ namespace SolvoRa.Report.Report.MainReport
 			}
 			catch (Exception ex)
 			{
+				DataSourceDemanded -= CommonContract_DataSourceDemanded;
+				DataSourceDemanded += CommonContract_DataSourceDemanded;
 				LogError(ex);
 				return "";
 			}

@@ -30,7 +30,7 @@ namespace SolvoRa.Report.Report.MainReport
                 string final = Constants.strDownloadFileFolder + Guid.NewGuid().ToString();
                 // DataSourceDemanded is detached while the loop sets DataSource itself, so the
                 // handler cannot replace each file's data. It is attached again at the end of the
-                // success path.
+                // success path, or in the catch.
                 this.DataSourceDemanded -= new EventHandler<EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
                 foreach (var fileName in DataFile)
                 { 
@@ -64,7 +64,7 @@ namespace SolvoRa.Report.Report.MainReport
                     }
 
                     // Certified modes export each file under a new GUID name. Every other mode
-                    // builds its path from the shared name in final.
+                    // also builds a new GUID path for each file.
                     if (c07a7742a65442d70d6524e516812b207 == "Certified" || c07a7742a65442d70d6524e516812b207 == "CertifiedCopy")
                     {
                         this.CreateDocument();
@@ -79,7 +79,7 @@ namespace SolvoRa.Report.Report.MainReport
                     }
                     else
                     {
-                        string FileName = string.Format("{0}{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, final);
+                        string FileName = string.Format("{0}{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, Constants.strDownloadFileFolder + Guid.NewGuid().ToString());
 
                         if (!File.Exists(FileName))
                             this.ExportToPdf(FileName);
@@ -105,6 +105,8 @@ namespace SolvoRa.Report.Report.MainReport
             catch (Exception ex)
             {
                 // Any failure is only logged and reported to the caller as an empty string.
+                this.DataSourceDemanded -= new EventHandler<EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
+                this.DataSourceDemanded += new EventHandler<EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
                 File.AppendAllText(string.Format("{0}Errors.txt", string.Format("{0}LogFile\\", AppDomain.CurrentDomain.BaseDirectory)), "CoomonContractLANROREX- " + ex.Message);
                 return "";
             }
@@ -133,9 +135,9 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 if ((bool)c199696b9f58217cf91eaef377a8b7ca2.Value)
                 {
-                    // A client is keyed by concatenating tr_type and tr_dd. Each distinct key
+                    // A client is keyed by its trading code. Each distinct key
                     // produces one client file.
-                    List<string> list = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(x => x.tr_type + x.tr_dd).Distinct().ToList();
+                    List<string> list = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(x => x.TradingCode).Distinct().ToList();
                     List<CpmmonContractEntity> _postings = new List<CpmmonContractEntity>();
 
                     SaveFiles("ReportGeneration", string.Format("Total Trading Account Count as on Date {0} {1}", list.Count(), DateTime.Now));
@@ -147,7 +149,7 @@ namespace SolvoRa.Report.Report.MainReport
                         var custID = item;
                         // The key is copied to a local so the filter compares against this
                         // iteration's value.
-                        _postings = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(x => x).Where(x => x.tr_type + x.tr_dd == custID).ToList();
+                        _postings = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(x => x).Where(x => x.TradingCode == custID).ToList();
                         if (_postings.Count == 0)
                         {
                             continue;
@@ -259,6 +261,8 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // Pages are cleared so a partly built document does not carry into the next
                 // client.
+                this.DataSourceDemanded -= new EventHandler<EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
+                this.DataSourceDemanded += new EventHandler<EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
                 this.Pages.Clear();
                 cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { ClientID = trdbyre_clientid, OptionName = "IndividualTS", Status = "Error", ErrorDescription = ex.Message, TRDATE = _lstsingle[0].SettlementDate });
             }
