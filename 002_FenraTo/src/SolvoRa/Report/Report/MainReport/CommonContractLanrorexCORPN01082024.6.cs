@@ -299,7 +299,6 @@ namespace SolvoRa.Report.Report.MainReport
                                 {
                                     var blank = new BlankRpt();
                                     blank.CreateDocument();
-                                    merged.Pages.Add(blank.Pages.First);
                                     // Each blank page inserted earlier pushes every later position
                                     // up by one, so the count of pages already inserted is added.
                                     // With recorded positions 3 and 8, the blanks go in at 3 and
@@ -346,7 +345,7 @@ namespace SolvoRa.Report.Report.MainReport
                             {
                                 // A substring in the address is replaced so each client stays on
                                 // one line of the list.
-                                System.IO.File.AppendAllText(listPath, string.Format(A.ccd1c3805b5781de7957985d36787f8bd(256225), client.Code, client.ClientName, client.ClientAddress.Replace(A.ccd1c3805b5781de7957985d36787f8bd(182341), A.ccd1c3805b5781de7957985d36787f8bd(2154))));
+                                System.IO.File.AppendAllText(listPath, string.Format(A.ccd1c3805b5781de7957985d36787f8bd(256225), client.Code, client.ClientName, (client.ClientAddress ?? "").Replace(A.ccd1c3805b5781de7957985d36787f8bd(182341), A.ccd1c3805b5781de7957985d36787f8bd(2154))));
                             }
 
                             // The list path is added after the PDF paths, so the PDFs come first
