@@ -104,9 +104,8 @@ namespace SolvoRa.Report.Report.MainReport {
             {
                 string tuyThangTmp = string.Format("{0:N2}", Convert.ToDouble(ColumnValue)).ToString().Replace(".000", "");
                 // Cutting after the last ".00" keeps the digits up to that point. If the N2 text
-                // has no ".00", LastIndexOf gives -1 and Substring starts at 0 with length 2, so
-                // only the first two characters get parsed.
-                return string.Format("{0:0.00}", Convert.ToDouble(tuyThangTmp.Substring(0, (tuyThangTmp.LastIndexOf(".00") + 3))));
+                // has no ".00", the whole text is parsed.
+                return string.Format("{0:0.00}", Convert.ToDouble(tuyThangTmp.LastIndexOf(".00") < 0 ? tuyThangTmp : tuyThangTmp.Substring(0, (tuyThangTmp.LastIndexOf(".00") + 3))));
             }
             catch(Exception e)
             {
