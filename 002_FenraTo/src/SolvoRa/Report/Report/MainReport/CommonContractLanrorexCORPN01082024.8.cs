@@ -33,6 +33,7 @@ public partial class CommonContractLanrorexCORPN01082024 : XtraReport
             foreach (string ex in exchList)
             {
                 group = new SummaryHelper();
+                bool rowGstAdded = false;
                 var result = refDetails.Where(x => x.Exchange == ex);
                 foreach (var rec in result)
                 {
@@ -157,19 +158,19 @@ public partial class CommonContractLanrorexCORPN01082024 : XtraReport
                             group.UGSTPERCENT = Convert.ToDouble(GetCurrentColumnValue("NITEMUGSTPER"));
 
                         // These GST amounts are also read from the current report row, so they are
-                        // added once for every trade line of the exchange. With three trade lines
-                        // and NINSTCGST 10, CGST grows by 30.
-                        if (Convert.ToDouble(GetCurrentColumnValue("NINSTCGST")) != 0)
+                        // added only on the first trade line of the exchange.
+                        if (!rowGstAdded && Convert.ToDouble(GetCurrentColumnValue("NINSTCGST")) != 0)
                             group.NINSTCGST += Convert.ToDouble(GetCurrentColumnValue("NINSTCGST"));
 
-                        if (Convert.ToDouble(GetCurrentColumnValue("NINSTSGST")) != 0)
+                        if (!rowGstAdded && Convert.ToDouble(GetCurrentColumnValue("NINSTSGST")) != 0)
                             group.NINSTSGST += Convert.ToDouble(GetCurrentColumnValue("NINSTSGST"));
 
-                        if (Convert.ToDouble(GetCurrentColumnValue("NINSTUGST")) != 0)
+                        if (!rowGstAdded && Convert.ToDouble(GetCurrentColumnValue("NINSTUGST")) != 0)
                             group.NINSTUGST += Convert.ToDouble(GetCurrentColumnValue("NINSTUGST"));
 
-                        if (Convert.ToDouble(GetCurrentColumnValue("NINSTIGST")) != 0)
+                        if (!rowGstAdded && Convert.ToDouble(GetCurrentColumnValue("NINSTIGST")) != 0)
                             group.NINSTIGST += Convert.ToDouble(GetCurrentColumnValue("NINSTIGST"));
+                        rowGstAdded = true;
 
                         if (Convert.ToDouble(rec.NINSTSERVICETAX) != 0)
                             group.ServiceTax += Convert.ToDouble(rec.NINSTSERVICETAX);
@@ -210,9 +211,8 @@ public partial class CommonContractLanrorexCORPN01082024 : XtraReport
                                         group.StampDuty + group.FOOtherChrgs + group.BROKERAGEAMOUNT + group.NINSTCGST + group.NINSTSGST + group.NINSTIGST + group.NINSTUGST;
                     group.TotalAmt = group.TotalPlusGSTMCX;
                     // TotalAmt already includes brokerage and the four GST parts, so TotalPlusGST
-                    // adds them a second time. Example: pay-in 1000, brokerage 20, CGST 2 gives
-                    // TotalAmt 1022 and TotalPlusGST 1044.
-                    group.TotalPlusGST = group.TotalAmt + group.BROKERAGEAMOUNT + group.NINSTCGST + group.NINSTSGST + group.NINSTUGST + group.NINSTIGST;
+                    // equals TotalAmt.
+                    group.TotalPlusGST = group.TotalAmt;
 
                     group.TotalPlusGSTCHOLA = group.CFTotalMCX + group.NINSTCGST + group.NINSTSGST + group.NINSTUGST + group.NINSTIGST;
                 }
