@@ -176,7 +176,7 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         // Line breaks are removed from the address so that each contract stays on
                         // a single line of the summary file.
-                        File.AppendAllText(tmpCarState, string.Format(@"合同编码:{0}\t承租人：{1}\t承租地址：{2}\r\n", item.Code, item.ClientName, item.ClientAddress.Replace("\r", "").Replace("\n", "")));
+                        File.AppendAllText(tmpCarState, string.Format(@"合同编码:{0}\t承租人：{1}\t承租地址：{2}\r\n", item.Code, item.ClientName, (item.ClientAddress ?? "").Replace("\r", "").Replace("\n", "")));
                     }
                     c1e42415df0309e7d322239e0d61ed6b1.Add(tmpCarState);
                 }
@@ -186,7 +186,7 @@ namespace SolvoRa.Report.Report.MainReport
                     File.AppendAllText(tmpCarState, string.Format(@"合同总份数：{0}\r\n", c7ddf0de92368c40cdf09c40c077aec11.Value));
                     foreach (var item in NoCarStartAndIndex)
                     {
-                        File.AppendAllText(tmpCarState, string.Format(@"合同编码:{0}\t承租人：{1}\t承租地址：{2}\r\n", item.Code, item.ClientName, item.ClientAddress.Replace("\r", "").Replace("\n", "")));
+                        File.AppendAllText(tmpCarState, string.Format(@"合同编码:{0}\t承租人：{1}\t承租地址：{2}\r\n", item.Code, item.ClientName, (item.ClientAddress ?? "").Replace("\r", "").Replace("\n", "")));
                     }
                     c925a95a1b81359dcb10cb6b1c6aa9f14.Add(tmpCarState);
                 }

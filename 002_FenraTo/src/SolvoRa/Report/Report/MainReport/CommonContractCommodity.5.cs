@@ -217,7 +217,7 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 TradingCode = args.TradingCode.ToString(),
                 ClientName = args.ClientName.ToString(),
-                ClientAddress = args.ClientAddress.ToString()
+                ClientAddress = args.ClientAddress?.ToString()
             }).Distinct().ToList();
 
              foreach(var v in distResult)

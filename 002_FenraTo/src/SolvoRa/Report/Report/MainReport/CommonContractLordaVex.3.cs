@@ -100,8 +100,10 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         BlankRpt report1 = new BlankRpt();
                         report1.CreateDocument();
-                        rptMart.Pages.Add(report1.Pages.First);
-                        rptMart.Pages.Insert(item + incre, report1.Pages.First);
+                        if (item + incre == rptMart.Pages.Count)
+                            rptMart.Pages.Add(report1.Pages.First);
+                        else
+                            rptMart.Pages.Insert(item + incre, report1.Pages.First);
                         incre++;
                         report1.Pages.Clear();
                         report1 = null;
@@ -206,7 +208,7 @@ namespace SolvoRa.Report.Report.MainReport
                         var currentItem = item;
                         // Newlines and commas are removed from the address so that each client
                         // stays one line with exactly three fields.
-                        System.IO.File.AppendAllText(strInlandFile, "\r\n" + currentItem.Code + "," + currentItem.ClientName + "," + currentItem.ClientAddress.Replace(Environment.NewLine, "").Replace(",", ""));
+                        System.IO.File.AppendAllText(strInlandFile, "\r\n" + currentItem.Code + "," + currentItem.ClientName + "," + (currentItem.ClientAddress ?? "").Replace(Environment.NewLine, "").Replace(",", ""));
 
                     }
                     c1e42415df0309e7d322239e0d61ed6b1.Add(strInlandFile);
@@ -218,7 +220,7 @@ namespace SolvoRa.Report.Report.MainReport
                     foreach (var item in counter)
                     {
                         var currentItem = item;
-                        System.IO.File.AppendAllText(strMartFile, "\r\n" + currentItem.Code + "," + currentItem.ClientName + "," + currentItem.ClientAddress.Replace(Environment.NewLine, "").Replace(",", ""));
+                        System.IO.File.AppendAllText(strMartFile, "\r\n" + currentItem.Code + "," + currentItem.ClientName + "," + (currentItem.ClientAddress ?? "").Replace(Environment.NewLine, "").Replace(",", ""));
                     }
                     c925a95a1b81359dcb10cb6b1c6aa9f14.Add(strMartFile);
                 }
@@ -226,7 +228,7 @@ namespace SolvoRa.Report.Report.MainReport
             }
             catch (Exception ex)
             {
-                System.IO.File.AppendAllText(string.Format(AppDomain.CurrentDomain.BaseDirectory), "Item " + ex.Message + Environment.NewLine + "errro" + ex.StackTrace);
+                System.IO.File.AppendAllText(string.Format("{0}ErrorLog.txt", AppDomain.CurrentDomain.BaseDirectory), "Item " + ex.Message + Environment.NewLine + "errro" + ex.StackTrace);
             }
 
         }
@@ -295,8 +297,11 @@ namespace SolvoRa.Report.Report.MainReport
         public static string Double2Dig(string ColumnValue)
         {
             // The value is cut to two decimals, not rounded: "12.3456" gives 12.34. The input
-            // needs a decimal point followed by at least two digits for the Substring to succeed.
+            // may be a whole number or have any number of decimal digits.
             string ColumnValueAsString = ((double)Convert.ToDouble(ColumnValue)).ToString().Replace(",", "");
+            if (ColumnValueAsString.IndexOf(".") < 0)
+                ColumnValueAsString += ".";
+            ColumnValueAsString += "00";
             return ((double)Convert.ToDouble(ColumnValueAsString.Substring(0, ColumnValueAsString.LastIndexOf(".") + 3)) + "");
         }
         private void lblAmount_BeforePrint(object sender, CancelEventArgs e)

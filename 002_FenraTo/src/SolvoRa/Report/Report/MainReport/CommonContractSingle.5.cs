@@ -203,7 +203,7 @@ namespace SolvoRa.Report.Report.MainReport
 						// "TP HCM" and "Quận 9" are removed from the address, and " Q9" is
 						// appended after it.
 						File.AppendAllText(dataPath, string.Format(@" {0}|Khách hàng: {1}| Địa chỉ: {2} Q9" + Environment.NewLine, i.Code,
-							i.ClientName, i.ClientAddress.Replace("TP HCM", "").Replace("Quận 9", "")
+							i.ClientName, (i.ClientAddress ?? "").Replace("TP HCM", "").Replace("Quận 9", "")
 							));
 					}
 					c925a95a1b81359dcb10cb6b1c6aa9f14.Add(dataPath);
@@ -216,7 +216,7 @@ namespace SolvoRa.Report.Report.MainReport
 					foreach (var i in lstContractNoSingle)
 					{
 						File.AppendAllText(dataPath, string.Format(@" {0}|Khách hàng: {1}| Địa chỉ: {2} Q9" + Environment.NewLine, i.Code,
-							i.ClientName, i.ClientAddress.Replace("TP HCM", "").Replace("Quận 9", "")
+							i.ClientName, (i.ClientAddress ?? "").Replace("TP HCM", "").Replace("Quận 9", "")
 							));
 					}
 					c1e42415df0309e7d322239e0d61ed6b1.Add(dataPath);

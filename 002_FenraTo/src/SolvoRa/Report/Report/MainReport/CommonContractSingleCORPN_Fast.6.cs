@@ -182,7 +182,7 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         // Line breaks are removed both as literal backslash text and as real CRLF,
                         // so each contract stays on a single line of the list.
-                        File.AppendAllText(flieSearch2, string.Format("{0} | {1} | {2} \r\n", item.Code, item.ClientName, item.ClientAddress.Replace(@"\r\n", "").Replace("\r\n", "")));
+                        File.AppendAllText(flieSearch2, string.Format("{0} | {1} | {2} \r\n", item.Code, item.ClientName, (item.ClientAddress ?? "").Replace(@"\r\n", "").Replace("\r\n", "")));
                     }
                     // The PMT mailing list is added to the same collection as the PMT PDFs. The
                     // list for the other batch goes with the non-PMT files.
@@ -194,7 +194,7 @@ namespace SolvoRa.Report.Report.MainReport
                     File.AppendAllText(flieSearch2, string.Format(@"'{0}':(文件傳輸隊列)掛號信封頭單 運輸單位:"+ "中国邮政速递物流股份有限公司北京市西城区永定路支局\r\n", c7ddf0de92368c40cdf09c40c077aec11.Value));
                     foreach (CpmmonContractSS item in resultList2_PMT_PNS)
                     {
-                        File.AppendAllText(flieSearch2, string.Format("{0} | {1} | {2} \r\n", item.Code, item.ClientName, item.ClientAddress.Replace(@"\r\n", "").Replace("\r\n", "")));
+                        File.AppendAllText(flieSearch2, string.Format("{0} | {1} | {2} \r\n", item.Code, item.ClientName, (item.ClientAddress ?? "").Replace(@"\r\n", "").Replace("\r\n", "")));
                     }
                     c925a95a1b81359dcb10cb6b1c6aa9f14.Add(flieSearch2);
                 }

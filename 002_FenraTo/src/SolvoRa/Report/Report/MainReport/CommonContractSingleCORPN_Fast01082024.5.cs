@@ -313,7 +313,7 @@ namespace SolvoRa.Report.Report.MainReport
                     File.AppendAllText(str5, string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256166), this.c7ddf0de92368c40cdf09c40c077aec11.Value));
                     foreach (c68092eb467965e5e5a751e62b1a39068 item2 in list2)
                     {
-                        File.AppendAllText(str5, string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256225), item2.Code, item2.ClientName, item2.ClientAddress.Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256422), "").Replace("、", "")));
+                        File.AppendAllText(str5, string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256225), item2.Code, item2.ClientName, (item2.ClientAddress ?? "").Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256422), "").Replace("、", "")));
                     }
                     this.c1e42415df0309e7d322239e0d61ed6b1.Add(str5);
                 }
@@ -323,7 +323,7 @@ namespace SolvoRa.Report.Report.MainReport
                     File.AppendAllText(str6, string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256166), this.c7ddf0de92368c40cdf09c40c077aec11.Value));
                     foreach (c68092eb467965e5e5a751e62b1a39068 item3 in list3)
                     {
-                        File.AppendAllText(str6, string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256225), item3.Code, item3.ClientName, item3.ClientAddress.Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256422), "").Replace("、", "")));
+                        File.AppendAllText(str6, string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256225), item3.Code, item3.ClientName, (item3.ClientAddress ?? "").Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256422), "").Replace("、", "")));
                     }
                     this.c925a95a1b81359dcb10cb6b1c6aa9f14.Add(str6);
                 }

@@ -172,7 +172,7 @@ namespace SolvoRa.Report.Report.MainReport
 					{
 						// Line feeds and the address label are removed so each contract stays on
 						// one CSV row.
-						File.AppendAllText(text6, string.Format("{0},{1},{2}\r\n", item6.Code, item6.ClientName, item6.ClientAddress.Replace("\n", "").Replace("地址：", "")));
+						File.AppendAllText(text6, string.Format("{0},{1},{2}\r\n", item6.Code, item6.ClientName, (item6.ClientAddress ?? "").Replace("\n", "").Replace("地址：", "")));
 					}
 					// The sealed mailing list is returned in the same list as the sealed PDFs. The
 					// normal list below goes in with the normal PDFs.
@@ -184,7 +184,7 @@ namespace SolvoRa.Report.Report.MainReport
 					File.AppendAllText(text7, string.Format("No_Start_End,客户姓名,客户地址{0}", lineBreak.Value));
 					foreach (ContractRange item7 in list3)
 					{
-						File.AppendAllText(text7, string.Format("{0},{1},{2}\r\n", item7.Code, item7.ClientName, item7.ClientAddress.Replace("\n", "").Replace("地址：", "")));
+						File.AppendAllText(text7, string.Format("{0},{1},{2}\r\n", item7.Code, item7.ClientName, (item7.ClientAddress ?? "").Replace("\n", "").Replace("地址：", "")));
 					}
 					normalPdfFiles.Add(text7);
 				}

@@ -173,7 +173,7 @@ namespace SolvoRa.Report.Report.MainReport
                     File.AppendAllText(info, string.Format("{0}", c7ddf0de92368c40cdf09c40c077aec11.Value));
                     foreach (CpmmonContractEntity c in intestazioneClienti)
                     {
-                        File.AppendAllText(info, string.Format("\r\n{0};{1};{2}", c.Code, c.ClientName, c.ClientAddress.Replace("\r", "").Replace("\n", " ")));
+                        File.AppendAllText(info, string.Format("\r\n{0};{1};{2}", c.Code, c.ClientName, (c.ClientAddress ?? "").Replace("\r", "").Replace("\n", " ")));
                     }
                     c925a95a1b81359dcb10cb6b1c6aa9f14.Add(info);
                 }
@@ -187,7 +187,7 @@ namespace SolvoRa.Report.Report.MainReport
                     foreach (CpmmonContractEntity c in elencoCashFlow)
                     {
 
-                        File.AppendAllText(info, string.Format("\r\n{0};{1};{2}", c.Code, c.ClientName, c.ClientAddress.Replace("\r", "").Replace("\n", " ")));
+                        File.AppendAllText(info, string.Format("\r\n{0};{1};{2}", c.Code, c.ClientName, (c.ClientAddress ?? "").Replace("\r", "").Replace("\n", " ")));
                     }
                     c1e42415df0309e7d322239e0d61ed6b1.Add(info);
                 }
