@@ -85,16 +85,16 @@ public partial class CommonContractMasterNew : XtraReport
             if (!string.IsNullOrWhiteSpace(financeBalanceFile) && File.Exists(financeBalanceFile))
                 financeBalance = Serialization.Server.Deserialize(File.ReadAllBytes(financeBalanceFile)) as List<CpFinanceBalance>;
 
-            // This runs outside the row-count guard above, so a missing consignment or company
-            // table throws here, and the empty catch then leaves every later step of the layout
-            // unfilled.
-            exchange = Convert.ToDouble(dt.Tables["ConsignmentMasterVATUnDisclosedBillNew"].Rows[0]["Exchange"]);
-            currency = Convert.ToString(dt.Tables["CompanyInfoVATUnDisclosedBillNew"].Rows[0]["Name"]);
+            // These values are read only when the consignment and company tables have a first row.
+            if (dt.Tables["ConsignmentMasterVATUnDisclosedBillNew"] != null && dt.Tables["ConsignmentMasterVATUnDisclosedBillNew"].Rows.Count > 0)
+                exchange = Convert.ToDouble(dt.Tables["ConsignmentMasterVATUnDisclosedBillNew"].Rows[0]["Exchange"]);
+            if (dt.Tables["CompanyInfoVATUnDisclosedBillNew"] != null && dt.Tables["CompanyInfoVATUnDisclosedBillNew"].Rows.Count > 0)
+                currency = Convert.ToString(dt.Tables["CompanyInfoVATUnDisclosedBillNew"].Rows[0]["Name"]);
 
             settlementDate.Value = qSettlementDate.Value;
 
             DataTable dt2 = dt.Tables["VisionNo"];
-            if (string.IsNullOrWhiteSpace(output)) output = dt.Tables["CompanyInfoVATUnDisclosedBillNew"].Rows[0]["VisionNo"].ToString();
+            if (string.IsNullOrWhiteSpace(output) && dt.Tables["CompanyInfoVATUnDisclosedBillNew"] != null && dt.Tables["CompanyInfoVATUnDisclosedBillNew"].Rows.Count > 0) output = dt.Tables["CompanyInfoVATUnDisclosedBillNew"].Rows[0]["VisionNo"].ToString();
 
             if (dt2.Rows.Count > 0)
             {
@@ -171,11 +171,10 @@ public partial class CommonContractMasterNew : XtraReport
             if (seller != null && seller.Rows.Count > 0)
             {
                 SellerAddress = Convert.ToString(seller.Rows[0]["Address"]);
-                // Rows 1 to 3 are read without a count check, so a seller table that has between
-                // one and three rows throws here.
-                SellerFax = Convert.ToString(seller.Rows[1]["Address"]);
-                SellerRepresentative = Convert.ToString(seller.Rows[2]["Address"]);
-                SellerPerwakilanJualan = Convert.ToString(seller.Rows[3]["Address"]);
+                // Rows 1 to 3 are read only when the seller table has them.
+                if (seller.Rows.Count > 1) SellerFax = Convert.ToString(seller.Rows[1]["Address"]);
+                if (seller.Rows.Count > 2) SellerRepresentative = Convert.ToString(seller.Rows[2]["Address"]);
+                if (seller.Rows.Count > 3) SellerPerwakilanJualan = Convert.ToString(seller.Rows[3]["Address"]);
             }
 
             if (clientB != null && clientB.Rows.Count > 0)
@@ -226,7 +225,7 @@ public partial class CommonContractMasterNew : XtraReport
             phoneno = phoneno.Distinct().ToList();
             MLAdd.Text = string.Join(Environment.NewLine, phoneno.ToArray()); ;
             Mailmergefield = MLAdd.Text;
-            GSTTable.Report.DataSource = dt.Tables[""];
+            GSTTable.Report.DataSource = clientB;
 
 
             // The contract list is loaded a second time because its first entry supplies the
@@ -285,8 +284,8 @@ public partial class CommonContractMasterNew : XtraReport
             DataSource = cpmmonContractEntities;
             string destFile = "ConsignmentMasterReportAcknowledgementNew" + Guid.NewGuid().ToString();
             // The render handler is detached so that CreateDocument and ExportToPdf inside the
-            // loop do not reload from downloadFileNo. It is re-attached only on success, so after
-            // an exception it stays detached.
+            // loop do not reload from downloadFileNo. It is re-attached after the zip is built,
+            // or in the catch.
             DataSourceDemanded -= Xrlayout_Render;
             foreach (string file in DataFile)
             {
@@ -313,10 +312,8 @@ public partial class CommonContractMasterNew : XtraReport
                 }
                 else
                 {
-                    // This name is the same on every pass, so after the first file has been
-                    // written the File.Exists check skips any further export, yet the same path is
-                    // added again for each file.
-                    string singlePDfFile = string.Format(@"{0}ACKReport/PDF/{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, destFile);
+                    // This name is new on every pass, so each file is exported to its own path.
+                    string singlePDfFile = string.Format(@"{0}ACKReport/PDF/{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, destFile + Guid.NewGuid().ToString());
 
                     if (!File.Exists(singlePDfFile))
                         ExportToPdf(singlePDfFile);
@@ -343,6 +340,8 @@ public partial class CommonContractMasterNew : XtraReport
         {
             // Failures are appended to a log without a newline, and an empty string is returned in
             // place of the zip name.
+            DataSourceDemanded -= Xrlayout_Render;
+            DataSourceDemanded += Xrlayout_Render;
             File.AppendAllText(string.Format($@"{string.Format($"{AppDomain.CurrentDomain.BaseDirectory}Report/LOG/log.txt")}"), $"Exception : {ex.Message}");
             return "";
         }
