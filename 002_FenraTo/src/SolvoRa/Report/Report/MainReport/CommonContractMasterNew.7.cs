@@ -78,7 +78,6 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         BlankRpt blankRpt = new BlankRpt();
                         blankRpt.CreateDocument();
-                        rpt2.Pages.Add(blankRpt.Pages.First);
                         // Each earlier insertion shifts later positions by one, so PageCount is
                         // added to the recorded index. For example, recorded indexes 3 and 8
                         // become insert positions 3 and 9.
@@ -189,12 +188,12 @@ namespace SolvoRa.Report.Report.MainReport
                 if (CCRecords.Count > 0)
                 {
                     string newfilename2 = string.Format("{0}Uplode\\Document\\Report\\Dis-{1}.txt", System.AppDomain.CurrentDomain.BaseDirectory, Guid.NewGuid().ToString());
-                    System.IO.File.AppendAllText(newfilename2, "List of Contract Ids - " + chkFy1.Value);
+                    System.IO.File.AppendAllText(newfilename2, "List of Contract Ids - " + chkFy1.Value + Environment.NewLine);
                     foreach (var i in CCRecords)
                     {
                         // "<br/>" is removed and ",<br>" becomes a space, so the address stays on
                         // one text entry.
-                        System.IO.File.AppendAllText(newfilename2, $"{i.Code}\" \"{i.ClientName}\" \"{i.ClientAddress.Replace("<br/>", "").Replace(",<br>", " ")}");
+                        System.IO.File.AppendAllText(newfilename2, $"{i.Code}\" \"{i.ClientName}\" \"{(i.ClientAddress ?? "").Replace("<br/>", "").Replace(",<br>", " ")}" + Environment.NewLine);
                     }
                     reportPaths.Add(newfilename2);
                 }
@@ -202,10 +201,10 @@ namespace SolvoRa.Report.Report.MainReport
                 if (CCRecords2.Count > 0)
                 {
                     string newfilename2 = string.Format("{0}Uplode\\Document\\Report\\Dis-{1}.txt", System.AppDomain.CurrentDomain.BaseDirectory, Guid.NewGuid().ToString());
-                    System.IO.File.AppendAllText(newfilename2, "List of Contract Ids - " + chkFy1.Value);
+                    System.IO.File.AppendAllText(newfilename2, "List of Contract Ids - " + chkFy1.Value + Environment.NewLine);
                     foreach (var i in CCRecords2)
                     {
-                        System.IO.File.AppendAllText(newfilename2, $"{i.Code}\" \"{i.ClientName}\" \"{i.ClientAddress.Replace("<br/>", "").Replace(",<br>", " ")}");
+                        System.IO.File.AppendAllText(newfilename2, $"{i.Code}\" \"{i.ClientName}\" \"{(i.ClientAddress ?? "").Replace("<br/>", "").Replace(",<br>", " ")}" + Environment.NewLine);
                     }
                     reportPaths2.Add(newfilename2);
                 }
