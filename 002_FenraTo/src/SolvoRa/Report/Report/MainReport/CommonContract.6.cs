@@ -176,9 +176,9 @@ namespace SolvoRa.Report.Report.MainReport
                 // The date text is read by fixed positions 8-9, 3-4 and 0-1. For example,
                 // "25/03/2024" gives "240325", and any date text shorter than 10 characters
                 // throws. Next come "SEP" and the first two characters of the bank account, padded
-                // with spaces. Last comes whatever follows the sixth character of the reference,
-                // so "ABCDEFGH" adds "GH" and a reference of six or fewer characters adds nothing.
-                c3f9f082adb76220247869595e66f2228.Text = cDateText.Substring(8, 2) + cDateText.Substring(3, 2) + cDateText.Substring(0, 2) + "SEP" + cBankAccount.PadRight(2, ' ').Substring(0, 2) + cReference.PadRight(6, ' ').Substring(6);
+                // with spaces. Last come the first six characters of the reference, padded with
+                // spaces, so "ABCDEFGH" adds "ABCDEF" and "123" adds "123   ".
+                c3f9f082adb76220247869595e66f2228.Text = cDateText.Substring(8, 2) + cDateText.Substring(3, 2) + cDateText.Substring(0, 2) + "SEP" + cBankAccount.PadRight(2, ' ').Substring(0, 2) + cReference.PadRight(6, ' ').Substring(0, 6);
             }
         }
 

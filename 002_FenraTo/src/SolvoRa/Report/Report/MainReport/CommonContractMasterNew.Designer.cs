@@ -283,7 +283,7 @@ namespace SolvoRa.Report.Report.MainReport
                                                          dateText.Substring(3, 2) +
                                                          dateText.Substring(0, 2) + A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(257137) +
                                                          prefixValue.PadRight(2, ' ').Substring(0, 2) +
-                                                         sequenceValue.PadRight(6, ' ').Substring(6);
+                                                         sequenceValue.PadRight(6, ' ').Substring(0, 6);
             }
         }
 
