@@ -174,8 +174,8 @@ namespace SolvoRa.Report.Report.MainReport
         {
             if (cUnitBalance == "Zero" && Convert.ToString(GetCurrentColumnValue("TransCode")) == "TrxCode" && !Convert.ToBoolean(GetCurrentColumnValue("RefundTrx")))
                 e.Cancel = true;
-            else if (GetCurrentColumnValue("Description").ToString().Contains("HQ") ||
-                GetCurrentColumnValue("Description").ToString().Contains("T")) { e.Cancel = false; }
+            else if (Convert.ToString(GetCurrentColumnValue("Description")).Contains("HQ") ||
+                Convert.ToString(GetCurrentColumnValue("Description")).Contains("T")) { e.Cancel = false; }
             else { if (string.IsNullOrWhiteSpace(Convert.ToString(GetCurrentColumnValue("releaseType")))) { e.Cancel = true; } }
         }
 	}
