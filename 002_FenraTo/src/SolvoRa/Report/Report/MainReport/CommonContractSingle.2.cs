@@ -17,7 +17,7 @@ namespace SolvoRa.Report.Report.MainReport
     {
         public void AttachDatasource(string FilePath, List<CpmmonContractEntity> ClientList = null)
         {
-            // Any exception below ends the method silently, so every assignment after the failing
+            // Any exception below ends the method and is traced, so every assignment after the failing
             // step is skipped and the report prints with whatever was already set.
             try
             {
@@ -247,6 +247,7 @@ namespace SolvoRa.Report.Report.MainReport
             }
             catch (Exception E)
             {
+                System.Diagnostics.Trace.TraceError("AttachDatasource: " + E);
             }
         }
 
@@ -265,7 +266,7 @@ namespace SolvoRa.Report.Report.MainReport
             try
             {
                 this.DataSource = ClientList;
-                // The same name is used for the shared PDF and for the zip archive.
+                // The same name is used as the prefix of each shared PDF and for the zip archive.
                 var ticks = "merge" + Guid.NewGuid().ToString();
                 // Detaching stops the report reloading from the XML file while each data file is
                 // bound in turn.
@@ -280,7 +281,7 @@ namespace SolvoRa.Report.Report.MainReport
                     this.DataSource = this.ClientList;
 
                     // PO documents and separate exports each get a PDF under a new name and their
-                    // pages are appended; every other type exports to the one shared path.
+                    // pages are appended; every other type exports to its own path under the shared name.
                     if (ContractType == ContractTypeEnum.PO.ToString() || SeparateExport)
                     {
                         this.CreateDocument();
@@ -293,9 +294,8 @@ namespace SolvoRa.Report.Report.MainReport
                     }
                     else
                     {
-                        var FileLocal = $@"{AppDomain.CurrentDomain.BaseDirectory}\{ticks}";
-                        // Because of this existence check, only the first document in a batch
-                        // writes the shared file and later ones are not exported.
+                        var FileLocal = $@"{AppDomain.CurrentDomain.BaseDirectory}\{ticks}{Guid.NewGuid()}";
+                        // Each document in a batch writes its own file.
                         if (!File.Exists(FileLocal))
                             this.ExportToPdf(FileLocal);
                         // Each shared export adds both the path and the contract file name, so the
@@ -319,13 +319,14 @@ namespace SolvoRa.Report.Report.MainReport
                 FileTicks.AddRange(AddFileTicks);
                 Model.clsZipFile result = BLL.Compressor.createZip(ticks, FileTicks.ToArray());
 
-                // The catch path returns before this line, so the handler stays detached after a
-                // failure.
+                // The catch path re-attaches the handler as well.
                 this.DataSourceDemanded += topMarginBand1_BeforePrint;
                 return ticks;
             }
             catch (Exception ex)
             {
+                this.DataSourceDemanded -= topMarginBand1_BeforePrint;
+                this.DataSourceDemanded += topMarginBand1_BeforePrint;
                 // The Log folder must already exist under the base directory for this write to
                 // succeed.
                 File.AppendAllText(string.Format(@"{0}\Log\GenerateSinglePDF.txt", AppDomain.CurrentDomain.BaseDirectory), "EEE" + ex.Message);
