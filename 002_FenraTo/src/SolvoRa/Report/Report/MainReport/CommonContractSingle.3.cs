@@ -109,8 +109,8 @@ namespace SolvoRa.Report.Report.MainReport
             string M = (this.GetCurrentColumnValue("M")).ToString().Trim();
             string B = (this.GetCurrentColumnValue("B")).ToString().Trim();
             string s = (this.GetCurrentColumnValue("S")).ToString();
-            // The label is built from M, B and S; AN is passed on separately to CommonFunction.
-            SH.Exchange = string.Format("A/C:{0}, M:{1}, B:{2}", M, B, s);
+            // The label is built from AN, M, B and S; AN is also passed on separately to CommonFunction.
+            SH.Exchange = string.Format("A/C:{0}, M:{1}, B:{2}, S:{3}", AN, M, B, s);
             SH.ServiceTaxLabel = ServiceTaxLabel;
             SH.GSTHeader1 = GSTHeader1;
             SH.GSTHeader2 = GSTHeader2;
