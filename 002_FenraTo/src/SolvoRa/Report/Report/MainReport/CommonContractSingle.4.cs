@@ -101,7 +101,6 @@ namespace SolvoRa.Report.Report.MainReport
             if (Convert.ToDouble(GetCurrentColumnValue("NINSTCGST")) != 0) helper.NINSTCGST = helper.NINSTCGST + Convert.ToDouble(GetCurrentColumnValue("NINSTCGST"));
             if (Convert.ToDouble(GetCurrentColumnValue("ISERVICETAX")) != 0) helper.ServiceTax = helper.ServiceTax + Convert.ToDouble(GetCurrentColumnValue("ISERVICETAX"));
             if (Convert.ToDouble(GetCurrentColumnValue("NINSTSGST")) != 0) helper.NINSTSGST = helper.NINSTSGST + Convert.ToDouble(GetCurrentColumnValue("NINSTSGST"));
-            if (Convert.ToDouble(GetCurrentColumnValue("ISERVICETAX")) != 0) helper.ServiceTax = helper.ServiceTax + Convert.ToDouble(GetCurrentColumnValue("ISERVICETAX"));
             if (Convert.ToDouble(GetCurrentColumnValue("NINSTUGST")) != 0) helper.NINSTUGST = helper.NINSTUGST + Convert.ToDouble(GetCurrentColumnValue("NINSTUGST"));
             if (Convert.ToDouble(GetCurrentColumnValue("NINSTIGST")) != 0) helper.NINSTIGST = helper.NINSTIGST + Convert.ToDouble(GetCurrentColumnValue("NINSTIGST"));
             if (Convert.ToDouble(GetCurrentColumnValue("STRATESTT")) != 0) helper.IXVATO = helper.IXVATO + Convert.ToDouble(GetCurrentColumnValue("STRATESTT"));
