@@ -215,9 +215,9 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // The Contains test runs before the blank-value test, so a matching row always
                 // prints even when its other column is empty.
-                // GetCurrentColumnValue(...).ToString() throws if the column value is null, unlike
-                // the Convert.ToString calls around it.
-                if (GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(184708)).ToString().Contains(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252560)) || GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(184708)).ToString().Contains(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252579)))
+                // The column value is read with Convert.ToString, like the calls around it, so a
+                // null value is treated as empty.
+                if (Convert.ToString(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(184708))).Contains(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252560)) || Convert.ToString(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(184708))).Contains(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252579)))
                     e.Cancel = false;
                 else if (string.IsNullOrWhiteSpace(Convert.ToString(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(152346)))))
                     e.Cancel = true;
