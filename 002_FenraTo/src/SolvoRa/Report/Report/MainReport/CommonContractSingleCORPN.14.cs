@@ -138,6 +138,7 @@ namespace SolvoRa.Report.Report.MainReport {
 								  select grpCmmCont.First()).ToList();
 			}
 
+			ZalvitroOne633ComcontractInstance.DataSource = ReportFormType;
 			xRSubrpt.ReportSource = ZalvitroOne633ComcontractInstance;
 		}
 		public void CallSpreadCharge(string strFileName, XRSubreport xRSubrpt) {
@@ -162,6 +163,7 @@ namespace SolvoRa.Report.Report.MainReport {
 						   } into grpCmmCont
 						   select grpCmmCont.First()).ToList();
 
+			SpreadChargeComcont.DataSource = listCmncont;
 			xRSubrpt.ReportSource = SpreadChargeComcont;
 		}
 		private static string TruncateLongString(string str) {
