@@ -213,9 +213,9 @@ namespace SolvoRa.Report.Report.MainReport
                 if (dtMyGalvetro != null && dtMyGalvetro.Rows.Count > 0)
                 {
                     strMyGalvetro1 = Convert.ToString(dtMyGalvetro.Rows[0]["FullText"]);
-                    strMyGalvetro2 = Convert.ToString(dtMyGalvetro.Rows[1]["FullText"]);
-                    strMyGalvetro3 = Convert.ToString(dtMyGalvetro.Rows[2]["FullText"]);
-                    strMyGalvetro4 = Convert.ToString(dtMyGalvetro.Rows[3]["FullText"]);
+                    if (dtMyGalvetro.Rows.Count > 1) strMyGalvetro2 = Convert.ToString(dtMyGalvetro.Rows[1]["FullText"]);
+                    if (dtMyGalvetro.Rows.Count > 2) strMyGalvetro3 = Convert.ToString(dtMyGalvetro.Rows[2]["FullText"]);
+                    if (dtMyGalvetro.Rows.Count > 3) strMyGalvetro4 = Convert.ToString(dtMyGalvetro.Rows[3]["FullText"]);
                 }
 
                 if (ds1 != null && ds1.Rows.Count > 0)
