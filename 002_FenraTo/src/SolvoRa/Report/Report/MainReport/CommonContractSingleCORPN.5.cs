@@ -40,6 +40,7 @@ namespace SolvoRa.Report.Report.MainReport
                       BulkValues = CpmmonContractEntity.BulkValues,
                       CONTRACTE_ID = CpmmonContractEntity.CONTRACTE_ID,
                       CONTRACT_ID = CpmmonContractEntity.CONTRACT_ID,
+                      Contract_Id = CpmmonContractEntity.Contract_Id,
                       CONTRACT_TYPE = CpmmonContractEntity.CONTRACT_TYPE,
                       CONVENTION_TYPE = CpmmonContractEntity.CONVENTION_TYPE,
                       DOB = string.IsNullOrWhiteSpace(CpmmonContractEntity.DOB) ? "               " + CpmmonContractEntity.DOB + "             " : "               " + Convert.ToDateTime(CpmmonContractEntity.DOB).ToShortDateString() + "             ",
