@@ -217,7 +217,7 @@ namespace SolvoRa.Report.Report.MainReport
                     // not cut.
                     if (string.IsNullOrWhiteSpace((((XRTableRow)sender).Cells[13] as XRTableCell).Text) || Convert.ToDouble((((XRTableRow)sender).Cells[13] as XRTableCell).Text) == 0 || ((Convert.ToBoolean(GetCurrentColumnValue("IsOpenBalance")) == true || Convert.ToBoolean(GetCurrentColumnValue("ISBANKCUST")) == true) && !Convert.ToBoolean(GetCurrentColumnValue("IsCutBalance"))))
                         e.Cancel = true;
-                    else if ((!string.IsNullOrWhiteSpace(Convert.ToString(GetCurrentColumnValue("RefinerName"))) && (Convert.ToString(GetCurrentColumnValue("RefinerName")) == "Emirates Gold DMCC" || Convert.ToString(GetCurrentColumnValue("RefinerName")) == "EMGold")) && ((XRTableRow)sender).Cells[5].Text == "COMEX" || ((XRTableRow)sender).Cells[5].Text == "TOCOM" || ((XRTableRow)sender).Cells[5].Text == "FXC")
+                    else if ((!string.IsNullOrWhiteSpace(Convert.ToString(GetCurrentColumnValue("RefinerName"))) && (Convert.ToString(GetCurrentColumnValue("RefinerName")) == "Emirates Gold DMCC" || Convert.ToString(GetCurrentColumnValue("RefinerName")) == "EMGold")) && (((XRTableRow)sender).Cells[5].Text == "COMEX" || ((XRTableRow)sender).Cells[5].Text == "TOCOM" || ((XRTableRow)sender).Cells[5].Text == "FXC"))
                         e.Cancel = true;
                     else
                     {
@@ -239,7 +239,7 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     if (string.IsNullOrWhiteSpace((((XRTableRow)sender).Cells[13] as XRTableCell).Text) || Convert.ToDouble((((XRTableRow)sender).Cells[13] as XRTableCell).Text) == 0 || ((Convert.ToBoolean(GetCurrentColumnValue("IsOpenBalance")) == true || Convert.ToBoolean(GetCurrentColumnValue("ISBANKCUST")) == true) && !Convert.ToBoolean(GetCurrentColumnValue("IsCutBalance"))))
                         e.Cancel = true;
-                    else if ((!string.IsNullOrWhiteSpace(Convert.ToString(GetCurrentColumnValue("RefinerName"))) && (Convert.ToString(GetCurrentColumnValue("RefinerName")) == "Emirates Gold DMCC" || Convert.ToString(GetCurrentColumnValue("RefinerName")) == "EMGold")) && ((XRTableRow)sender).Cells[5].Text == "COMEX" || ((XRTableRow)sender).Cells[5].Text == "TOCOM" || ((XRTableRow)sender).Cells[5].Text == "FXC")
+                    else if ((!string.IsNullOrWhiteSpace(Convert.ToString(GetCurrentColumnValue("RefinerName"))) && (Convert.ToString(GetCurrentColumnValue("RefinerName")) == "Emirates Gold DMCC" || Convert.ToString(GetCurrentColumnValue("RefinerName")) == "EMGold")) && (((XRTableRow)sender).Cells[5].Text == "COMEX" || ((XRTableRow)sender).Cells[5].Text == "TOCOM" || ((XRTableRow)sender).Cells[5].Text == "FXC"))
                         e.Cancel = true;
                     else
                     {
