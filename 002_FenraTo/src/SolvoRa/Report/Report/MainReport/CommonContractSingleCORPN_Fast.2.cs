@@ -251,6 +251,7 @@ namespace SolvoRa.Report.Report.MainReport
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
