@@ -79,9 +79,9 @@ namespace SolvoRa.Report.Report.MainReport
                     else
                     {
 
-                        // All collected files share the archive GUID and template description, so
-                        // a second file produces the same name and skips export.
-                        string fileName = string.Format("{0}ReportCache\\{1}({2}).pdf", AppDomain.CurrentDomain.BaseDirectory, path2, templateDesc);
+                        // Each collected file gets its own name under the archive GUID and
+                        // template description.
+                        string fileName = string.Format("{0}ReportCache\\{1}_{3}({2}).pdf", AppDomain.CurrentDomain.BaseDirectory, path2, templateDesc, Guid.NewGuid().ToString());
                         if (!File.Exists(fileName))
                             ExportToPdf(fileName);
                         FailPDF.Add(fileName);
