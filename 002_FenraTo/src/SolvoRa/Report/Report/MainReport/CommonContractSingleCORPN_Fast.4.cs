@@ -40,7 +40,7 @@ namespace SolvoRa.Report.Report.MainReport
                         if (Convert.ToString(Parameters["IDXN"].Value) == "P3")
                         {
                             #region 事後投資概要表 (相關文件)
-                            List<CpmmonContractEntity> lstAfterEntities = cpmmonContractEntityList.Select(x => x)
+                            List<CpmmonContractEntity> lstAfterEntities = lstEntities.Select(x => x)
                                 .GroupBy(x => new {              //group by
                                     OrgNo = x.CPMM08,            //合約編號，相對於群組成文字列
                                     Category = x.CPMS03          //工程類別，相對於群組成文字列
@@ -61,7 +61,7 @@ namespace SolvoRa.Report.Report.MainReport
                             #endregion
 
                             #region 工程概要表 (相關文件)
-                            List<CpmmonContractEntity> lstCpmmonContractEntities = cpmmonContractEntityList.Select(x => x)
+                            List<CpmmonContractEntity> lstCpmmonContractEntities = lstEntities.Select(x => x)
                                 .GroupBy(x => new { //group by
                                     OrgNo = x.CPMM08, //合約編號，相對於群組成文字列
                                     OrgNo2 = x.CPMM09, //施工說明書編號，相對於群組成文字列
