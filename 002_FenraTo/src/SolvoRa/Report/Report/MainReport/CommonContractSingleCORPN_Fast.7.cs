@@ -115,7 +115,7 @@ namespace SolvoRa.Report.Report.MainReport
                 cba4f3e87655b6e2cb489f815f99f8798.Text = "";
             else
             {
-                double number = (Convert.ToDouble("0.00" + cba4f3e87655b6e2cb489f815f99f8798.Text.ToString()));
+                double number = (Convert.ToDouble("0" + cba4f3e87655b6e2cb489f815f99f8798.Text.ToString()));
                 // Adds thousands separators and two decimals, e.g. 1234.5 prints as "1,234.50".
                 cba4f3e87655b6e2cb489f815f99f8798.Text = string.Format("{0:#,##0.00}", number);
             }
