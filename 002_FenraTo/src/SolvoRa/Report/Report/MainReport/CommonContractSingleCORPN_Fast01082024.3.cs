@@ -59,8 +59,8 @@ namespace SolvoRa.Report.Report.MainReport {
                           BranchNameAccount = r.Key.BranchNameAccount
                       }).ToList();
 
-                    // Binding is added only when rows exist. With no rows, the subreport keeps
-                    // whatever source and bindings an earlier file left on it.
+                    // Binding is added only when rows exist. With no rows, the subreport source
+                    // is cleared, though bindings an earlier file added stay on it.
                     if (listDetail != null && listDetail.Count() > 0)
                     {
                         cbcd90c0c7109a1cdd0fcd0272dfb5286.ReportSource = new ContractEquitySummary("", "");
@@ -69,6 +69,10 @@ namespace SolvoRa.Report.Report.MainReport {
                         // accumulates on this subreport.
                         cbcd90c0c7109a1cdd0fcd0272dfb5286.ParameterBindings.Add(new DevExpress.XtraReports.UI.ParameterBinding("DataSource", null, "Data[Value:0]"));
                         ((DevExpress.XtraReports.UI.XtraReport)cbcd90c0c7109a1cdd0fcd0272dfb5286.ReportSource).DataSource = listDetail;
+                    }
+                    else
+                    {
+                        cbcd90c0c7109a1cdd0fcd0272dfb5286.ReportSource = null;
                     }
 
                     // Grouping by SumDrevAmountEstimateTot treats it as one value per coop. Result
@@ -101,6 +105,10 @@ namespace SolvoRa.Report.Report.MainReport {
 
                         c1b47bb15b008bdfb0c633d4f3a2cf71a.ParameterBindings.Add(new DevExpress.XtraReports.UI.ParameterBinding("DataSource", null, "Data[Value:0]"));
                         ((DevExpress.XtraReports.UI.XtraReport)c1b47bb15b008bdfb0c633d4f3a2cf71a.ReportSource).DataSource = ListV;
+                    }
+                    else
+                    {
+                        c1b47bb15b008bdfb0c633d4f3a2cf71a.ReportSource = null;
                     }
 
                     // Either branch emits output for this file. With the flag or type "F", the
