@@ -263,12 +263,14 @@ namespace SolvoRa.Report.Report.MainReport
                 // 簽認銀行資料
                 if (ds.Tables["DTAccreditBank"] != null && ds.Tables["DTAccreditBank"].Rows.Count >= 55)
                 {
-                    // These settings come from column 5 of fixed row positions. When the table is
-                    // missing or too short, the three fields keep their default "Y".
+                    // These settings come from column 5 of fixed row positions. A field whose row
+                    // is missing keeps its default "Y".
                     _DueBankSeal = System.Convert.ToString(ds.Tables["DTAccreditBank"].Rows[36][5]);// 簽認銀行
 
-                    _AcceptanceBank = System.Convert.ToString(ds.Tables["DTAccreditBank"].Rows[55][5]);// 承兌銀行
-                    _FinalBankSeal = System.Convert.ToString(ds.Tables["DTAccreditBank"].Rows[60][5]);// 最後配號銀行
+                    if (ds.Tables["DTAccreditBank"].Rows.Count > 55)
+                        _AcceptanceBank = System.Convert.ToString(ds.Tables["DTAccreditBank"].Rows[55][5]);// 承兌銀行
+                    if (ds.Tables["DTAccreditBank"].Rows.Count > 60)
+                        _FinalBankSeal = System.Convert.ToString(ds.Tables["DTAccreditBank"].Rows[60][5]);// 最後配號銀行
 
                     // The row filter is attached only when the acceptance bank value equals
                     // "zh-TW". Otherwise `Detail_BeforePrint` runs only if setGridStyle attached
