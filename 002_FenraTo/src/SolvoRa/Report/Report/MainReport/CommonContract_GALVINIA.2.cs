@@ -188,10 +188,10 @@ namespace SolvoRa.Report.Report.MainReport
                 e.Cancel = true;
             else
             {
-                // The REMARKS value is read with ToString, so a null column value throws here. The
-                // blank check below reads "Remarks" through Convert.ToString, which turns null
-                // into an empty string.
-                if (GetCurrentColumnValue("REMARKS").ToString().Contains("Good Delivery") || GetCurrentColumnValue("REMARKS").ToString().Contains("Net Delivery"))
+                // The REMARKS value is read through Convert.ToString, so a null column value reads
+                // as an empty string here. The blank check below reads "Remarks" through
+                // Convert.ToString, which turns null into an empty string.
+                if (Convert.ToString(GetCurrentColumnValue("REMARKS")).Contains("Good Delivery") || Convert.ToString(GetCurrentColumnValue("REMARKS")).Contains("Net Delivery"))
                     e.Cancel = false;
                 else if (string.IsNullOrWhiteSpace(Convert.ToString(GetCurrentColumnValue("Remarks"))))
                     e.Cancel = true;
