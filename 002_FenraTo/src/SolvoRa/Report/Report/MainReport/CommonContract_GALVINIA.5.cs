@@ -293,7 +293,9 @@ namespace SolvoRa.Report.Report.MainReport
             cf59733b3efb6ed29853746e1c7222745.GSTHeader3 = c757741a7df9e9472b61b5372c6a2519d;
             cf59733b3efb6ed29853746e1c7222745.GSTHeader4 = c401c2fcb277c3eb566263220b1b2a3c0;
             AddToTotals(cf59733b3efb6ed29853746e1c7222745, Exchange, Amount, NetAmount, ExchangesettNo);
-            c30fd0a9ad81669d8c884afc430e597c4 += Convert.ToDouble(GetCurrentColumnValue("PAYIN"));
+            double payIn;
+            double.TryParse(Convert.ToString(GetCurrentColumnValue("PAYIN")), out payIn);
+            c30fd0a9ad81669d8c884afc430e597c4 += payIn;
         }
 
         private void detailTable_BeforePrint(object sender, EventArgs e)
