@@ -178,13 +178,12 @@ namespace SolvoRa.Report.Report.MainReport
 
         private void xrLabel_endbal_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // The literal "0" is blanked. Otherwise a leading "0" is added so that empty text
-            // still parses, as 0.
+            // The literal "0" is blanked. Otherwise blank text is read as 0.
             if (cba4f3e87655b6e2cb489f815f99f8798.Text == "0")
                 cba4f3e87655b6e2cb489f815f99f8798.Text = "";
             else
             {
-                Double endbalace = Convert.ToDouble("0" + cba4f3e87655b6e2cb489f815f99f8798.Text.ToString());
+                Double endbalace = string.IsNullOrWhiteSpace(cba4f3e87655b6e2cb489f815f99f8798.Text) ? 0 : Convert.ToDouble(cba4f3e87655b6e2cb489f815f99f8798.Text.ToString());
                 // The "0,0" format groups thousands and pads to at least two digits. 1234567 gives
                 // "1,234,567" and 5 gives "05".
                 cba4f3e87655b6e2cb489f815f99f8798.Text = string.Format("{0:0,0}", endbalace);
