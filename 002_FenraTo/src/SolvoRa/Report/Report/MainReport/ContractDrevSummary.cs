@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Web;
 
 using DevExpress.XtraReports.Parameters;
@@ -175,9 +176,9 @@ namespace SolvoRa.Report.Report.MainReport
         void XtraReportDRev_DataSourceDemanded(object sender, EventArgs e)
         {
             // The filter is rebuilt each time data is demanded, so it follows the current start
-            // and end parameter values; both bounds are inclusive, and the values are formatted
-            // into the string as they stand.
-            this.FilterString = $"FINITIATED_DATE >= #{ this.pStartDate.Value }# AND FINITIATED_DATE <= #{ this.pEndDate.Value }#";
+            // and end parameter values; the start is inclusive and the whole end day is included,
+            // with the values formatted into the string independent of culture.
+            this.FilterString = $"FINITIATED_DATE >= #{ Convert.ToDateTime(this.pStartDate.Value).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) }# AND FINITIATED_DATE < #{ Convert.ToDateTime(this.pEndDate.Value).Date.AddDays(1).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) }#";
         }
 
         private void SetColumnColors(string lcType)
