@@ -1010,7 +1010,7 @@ namespace SolvoRa.Report.Report.MainReport {
             CDBalancexrTableCell40.StylePriority.UseBorderWidth = false;
             CDBalancexrTableCell40.StylePriority.UseFont = false;
             CDBalancexrTableCell40.StylePriority.UseTextAlignment = false;
-            CDBalancexrTableCell40.Text = "CrBalance";
+            CDBalancexrTableCell40.Text = "CDBalance";
             CDBalancexrTableCell40.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             CDBalancexrTableCell40.Weight = 0.18837015084120765D;
             //
@@ -1024,7 +1024,7 @@ namespace SolvoRa.Report.Report.MainReport {
             CDBalancexrTableCell8.StylePriority.UseBorderWidth = false;
             CDBalancexrTableCell8.StylePriority.UseFont = false;
             CDBalancexrTableCell8.StylePriority.UseTextAlignment = false;
-            CDBalancexrTableCell8.Text = "CDBalance";
+            CDBalancexrTableCell8.Text = "CrBalance";
             CDBalancexrTableCell8.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             CDBalancexrTableCell8.Weight = 0.18837015349272065D;
             //
