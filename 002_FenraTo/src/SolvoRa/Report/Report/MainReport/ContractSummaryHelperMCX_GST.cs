@@ -223,7 +223,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// </summary>
         private void TableRowITots_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            double eamount = Convert.ToDouble((OrderString.Text.ToString().Trim() == string.Empty) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) + OrderString.Text : OrderString.Text);
+            double.TryParse((OrderString.Text.ToString().Trim() == string.Empty) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) + OrderString.Text : OrderString.Text, out double eamount);
             double SGST = Convert.ToDouble((xr_InvRefNo.Text.ToString().Trim() == string.Empty) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) + xr_InvRefNo.Text : xr_InvRefNo.Text);
             double CGST = Convert.ToDouble((OrderDay.Text.ToString().Trim() == string.Empty) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) + OrderDay.Text : OrderDay.Text);
             double IGST = Convert.ToDouble((OrderNo.Text.ToString().Trim() == string.Empty) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) + OrderNo.Text : OrderNo.Text);
