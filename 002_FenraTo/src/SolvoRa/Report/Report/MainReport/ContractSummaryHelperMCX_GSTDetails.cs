@@ -100,7 +100,10 @@ namespace SolvoRa.Report.Report.MainReport
                 SetFirmLogo_COC();
 
             if (pMCSFormat == "VOC")
+            {
                 this.VOCNote.Text = "NOTE: A-Rate charges are applicable on import & export only. Chequed Baggage exempted from CGST/SGST & IGST";
+                this.VOCNote.Visible = true;
+            }
 
             // This must run after InitializeComponent, because the cells exist only from then on.
             if (pMCSFormat != "COC")
