@@ -90,17 +90,17 @@ namespace SolvoRa.Report.Report.MainReport
 
                 if (c905c7ccedfee721be6edbb618f7f7954 == "BILL INVOICE" || c905c7ccedfee721be6edbb618f7f7954 == "BILL DEBIT NOTE")
                 {
-                    // A zero amount prints "0" with no decimals. Any other amount is printed as
-                    // the column's string form with ".00" appended. For example, 1500 prints
+                    // A zero amount prints "0" with no decimals. Any other amount is printed with
+                    // exactly two decimal places. For example, 1500 prints
                     // "-1500.00" on a debit note and "1500.00" on an invoice.
-                    c6937483495cde0547abab66ca59c30a4.Text = (c905c7ccedfee721be6edbb618f7f7954 == "BILL DEBIT NOTE" ? "-" : "") + "" + (Convert.ToDouble(GetCurrentColumnValue("SER_BILL_AMOUNT")) == 0 ? "0" : Convert.ToString(GetCurrentColumnValue("SER_BILL_AMOUNT")) + ".00");
+                    c6937483495cde0547abab66ca59c30a4.Text = (c905c7ccedfee721be6edbb618f7f7954 == "BILL DEBIT NOTE" ? "-" : "") + "" + (Convert.ToDouble(GetCurrentColumnValue("SER_BILL_AMOUNT")) == 0 ? "0" : Convert.ToDouble(GetCurrentColumnValue("SER_BILL_AMOUNT")).ToString("0.00"));
                 }
                 else
                 {
                     // For other document types this cell is made visible first, and the amount
                     // goes to a different cell.
                     c40266170cc085a72060cc012000330b8.Visible = true;
-                    c213a07108e8100f1a444eaf0eef908d0.Text = (c905c7ccedfee721be6edbb618f7f7954 == "BILL DEBIT NOTE" ? "-" : "") + (Convert.ToDouble(GetCurrentColumnValue("SER_BILL_AMOUNT")) == 0 ? "0" : Convert.ToString(GetCurrentColumnValue("SER_BILL_AMOUNT")) + ".00");
+                    c213a07108e8100f1a444eaf0eef908d0.Text = (c905c7ccedfee721be6edbb618f7f7954 == "BILL DEBIT NOTE" ? "-" : "") + (Convert.ToDouble(GetCurrentColumnValue("SER_BILL_AMOUNT")) == 0 ? "0" : Convert.ToDouble(GetCurrentColumnValue("SER_BILL_AMOUNT")).ToString("0.00"));
                 }
 
             }
@@ -120,12 +120,12 @@ namespace SolvoRa.Report.Report.MainReport
 
                 if (c905c7ccedfee721be6edbb618f7f7954 == "BILL INVOICE" || c905c7ccedfee721be6edbb618f7f7954 == "BILL DEBIT NOTE")
                 {
-                    c710254d80f9d4d4ed253bccd57145b39.Text = (c905c7ccedfee721be6edbb618f7f7954 == "BILL DEBIT NOTE" ? "-" : "") + "" + (Convert.ToDouble(GetCurrentColumnValue("CGST_AMOUNT")) == 0 ? "0" : Convert.ToString(GetCurrentColumnValue("CGST_AMOUNT")) + ".00");
+                    c710254d80f9d4d4ed253bccd57145b39.Text = (c905c7ccedfee721be6edbb618f7f7954 == "BILL DEBIT NOTE" ? "-" : "") + "" + (Convert.ToDouble(GetCurrentColumnValue("CGST_AMOUNT")) == 0 ? "0" : Convert.ToDouble(GetCurrentColumnValue("CGST_AMOUNT")).ToString("0.00"));
                 }
                 else
                 {
                     c8429e6d595489210b9649562fc87ad6a.Visible = true;
-                    c7be2eb486ff0e1a9f68b73fe18dc53fd.Text = (c905c7ccedfee721be6edbb618f7f7954 == "BILL DEBIT NOTE" ? "-" : "") + (Convert.ToDouble(GetCurrentColumnValue("CGST_AMOUNT")) == 0 ? "0" : Convert.ToString(GetCurrentColumnValue("CGST_AMOUNT")) + ".00");
+                    c7be2eb486ff0e1a9f68b73fe18dc53fd.Text = (c905c7ccedfee721be6edbb618f7f7954 == "BILL DEBIT NOTE" ? "-" : "") + (Convert.ToDouble(GetCurrentColumnValue("CGST_AMOUNT")) == 0 ? "0" : Convert.ToDouble(GetCurrentColumnValue("CGST_AMOUNT")).ToString("0.00"));
                 }
             }
             catch (Exception ex)
@@ -144,12 +144,12 @@ namespace SolvoRa.Report.Report.MainReport
 
                 if (c905c7ccedfee721be6edbb618f7f7954 == "BILL INVOICE" || c905c7ccedfee721be6edbb618f7f7954 == "BILL DEBIT NOTE")
                 {
-                    c311d421b9b9dbf0356bd640d7affbdcb.Text = (c905c7ccedfee721be6edbb618f7f7954 == "BILL DEBIT NOTE" ? "-" : "") + "" + (Convert.ToDouble(GetCurrentColumnValue("KKC_AMOUNT")) == 0 ? "0" : Convert.ToString(GetCurrentColumnValue("KKC_AMOUNT")) + ".00");
+                    c311d421b9b9dbf0356bd640d7affbdcb.Text = (c905c7ccedfee721be6edbb618f7f7954 == "BILL DEBIT NOTE" ? "-" : "") + "" + (Convert.ToDouble(GetCurrentColumnValue("KKC_AMOUNT")) == 0 ? "0" : Convert.ToDouble(GetCurrentColumnValue("KKC_AMOUNT")).ToString("0.00"));
                 }
                 else
                 {
                     cf8624f5ba56c70af7bd1ee906754fa1f.Visible = true;
-                    cbc852c4d7d950f1364c70af44cc60b35.Text = (c905c7ccedfee721be6edbb618f7f7954 == "BILL DEBIT NOTE" ? "-" : "") + (Convert.ToDouble(GetCurrentColumnValue("KKC_AMOUNT")) == 0 ? "0" : Convert.ToString(GetCurrentColumnValue("KKC_AMOUNT")) + ".00");
+                    cbc852c4d7d950f1364c70af44cc60b35.Text = (c905c7ccedfee721be6edbb618f7f7954 == "BILL DEBIT NOTE" ? "-" : "") + (Convert.ToDouble(GetCurrentColumnValue("KKC_AMOUNT")) == 0 ? "0" : Convert.ToDouble(GetCurrentColumnValue("KKC_AMOUNT")).ToString("0.00"));
                 }
             }
             catch (Exception ex)
@@ -168,12 +168,12 @@ namespace SolvoRa.Report.Report.MainReport
 
                 if (c905c7ccedfee721be6edbb618f7f7954 == "BILL INVOICE" || c905c7ccedfee721be6edbb618f7f7954 == "BILL DEBIT NOTE")
                 {
-                    c9742623b7e8b45683b6bd5a7f0a76d31.Text = (c905c7ccedfee721be6edbb618f7f7954 == "BILL DEBIT NOTE" ? "-" : "") + "" + (Convert.ToDouble(GetCurrentColumnValue("")) == 0 ? "0" : Convert.ToString(GetCurrentColumnValue("")) + ".00");
+                    c9742623b7e8b45683b6bd5a7f0a76d31.Text = (c905c7ccedfee721be6edbb618f7f7954 == "BILL DEBIT NOTE" ? "-" : "") + "" + (Convert.ToDouble(GetCurrentColumnValue("")) == 0 ? "0" : Convert.ToDouble(GetCurrentColumnValue("")).ToString("0.00"));
                 }
                 else
                 {
                     c0b9a56a510ac1cc25531abc697b5830c.Visible = true;
-                    c82faacfb8e4a84a1e65d583de6bd3b92.Text = (c905c7ccedfee721be6edbb618f7f7954 == "BILL DEBIT NOTE" ? "-" : "") + (Convert.ToDouble(GetCurrentColumnValue("")) == 0 ? "0" : Convert.ToString(GetCurrentColumnValue("")) + ".00");
+                    c82faacfb8e4a84a1e65d583de6bd3b92.Text = (c905c7ccedfee721be6edbb618f7f7954 == "BILL DEBIT NOTE" ? "-" : "") + (Convert.ToDouble(GetCurrentColumnValue("")) == 0 ? "0" : Convert.ToDouble(GetCurrentColumnValue("")).ToString("0.00"));
                 }
             }
             catch (Exception ex)
