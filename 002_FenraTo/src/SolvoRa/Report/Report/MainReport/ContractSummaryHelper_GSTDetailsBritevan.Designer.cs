@@ -712,7 +712,7 @@ namespace SolvoRa.Report.Report.MainReport {
             this.totalCell2.Borders = DevExpress.XtraPrinting.BorderSide.All;
             this.totalCell2.BorderWidth = 0.5F;
             this.totalCell2.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Contract.InvoiceDate")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "Contract.ShippedCBM")});
             this.totalCell2.Font = new DevExpress.Drawing.DXFont("Book Antiqua", 6.5F);
             this.totalCell2.Name = "c5cb986a8ba116d0f5ec5dbdfd93045fe";
             this.totalCell2.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 3, 0, 0, 100F);
