@@ -180,17 +180,22 @@ namespace SolvoRa.Report.Report.MainReport
 
             #region REPLACE INVNO AS 
             // This runs after Format 1 has already bound xrTableCell51 and xrTableCell19 to
-            // MCS_orderNumber. Adding more bindings for "Text" on the same cells gives each cell
-            // several bindings to one property, so which field shows depends on how the report
-            // engine resolves them.
+            // MCS_orderNumber. The receipt bindings for those two cells are added only when they
+            // have no "Text" binding yet, so each cell keeps a single binding for that property.
             if (pMCSFormat == "24,11" || pMCSFormat == "24,19")
             {
                 xrTableCell14.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "MCS_SrNoofPaymentReceipt", "{0:dd-MM-yyyy}"));
                 xrTableCell11.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "MCS_SrNoofPaymentReceipt", "{0:dd-MM-yyyy}"));
+                if (xrTableCell51.DataBindings["Text"] == null && xrTableCell19.DataBindings["Text"] == null)
+                {
                 xrTableCell51.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "MCS_SrNoofPaymentReceipt", "{0:dd-MM-yyyy}"));
                 xrTableCell19.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "MCS_SrNoofPaymentReceipt", "{0:dd-MM-yyyy}"));
+                }
+                if (xrTableCell51.DataBindings["Text"] == null && xrTableCell19.DataBindings["Text"] == null)
+                {
                 xrTableCell51.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "MCS_ReceiptDate", "{0:dd-MM-yyyy}"));
                 xrTableCell19.DataBindings.Add(new DevExpress.XtraReports.UI.XRBinding("Text", null, "MCS_ReceiptDate", "{0:dd-MM-yyyy}"));
+                }
             }
             #endregion
 
