@@ -135,10 +135,13 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 xrTableCell6.DataBindings.Add("Text", null, "gst_st_Total", "{0:0.00}");
                 xrTableCell30.DataBindings.Add("Text", null, "gst_st_Total", "{0:0.00}");
-                xrTableCell18.DataBindings.Add("Text", null, "gst_st_Total", "{0:0.00}");
-                xrTableCell19.DataBindings.Add("Text", null, "gst_st_Total", "{0:0.00}");
-                xrTableCell18.DataBindings.Add("Text", null, "kbTotal", "{0:0.00}");
-                xrTableCell19.DataBindings.Add("Text", null, "kbTotal", "{0:0.00}");
+                if (xrTableCell18.DataBindings["Text"] == null && xrTableCell19.DataBindings["Text"] == null)
+                {
+                    xrTableCell18.DataBindings.Add("Text", null, "gst_st_Total", "{0:0.00}");
+                    xrTableCell19.DataBindings.Add("Text", null, "gst_st_Total", "{0:0.00}");
+                    xrTableCell18.DataBindings.Add("Text", null, "kbTotal", "{0:0.00}");
+                    xrTableCell19.DataBindings.Add("Text", null, "kbTotal", "{0:0.00}");
+                }
             }
             if (pMCSFormat == A.MCSFormat.MCS_Format317)
                 xrLabel2.Text = "Note: Interest @ 24% per annum will be charged on delayed payments on monthly resting basis.Cheque Received will be subject to realisation only.";
