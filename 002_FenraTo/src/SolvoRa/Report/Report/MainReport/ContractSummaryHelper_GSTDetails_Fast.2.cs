@@ -499,7 +499,7 @@ namespace SolvoRa.Report.Report.MainReport {
             this.c77c54fc84d93abe45d72783b75446a23.StylePriority.UseFont = false;
             this.c77c54fc84d93abe45d72783b75446a23.StylePriority.UsePadding = false;
             this.c77c54fc84d93abe45d72783b75446a23.StylePriority.UseTextAlignment = false;
-            this.c77c54fc84d93abe45d72783b75446a23.Text = "SGSTAmt";
+            this.c77c54fc84d93abe45d72783b75446a23.Text = "VAT Amt.";
             this.c77c54fc84d93abe45d72783b75446a23.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             this.c77c54fc84d93abe45d72783b75446a23.Weight = 0.18673276979730352;
             // 
@@ -520,7 +520,7 @@ namespace SolvoRa.Report.Report.MainReport {
             this.c52ccc7c5e0c20551cbb2d6e127a4474b.StylePriority.UseFont = false;
             this.c52ccc7c5e0c20551cbb2d6e127a4474b.StylePriority.UsePadding = false;
             this.c52ccc7c5e0c20551cbb2d6e127a4474b.StylePriority.UseTextAlignment = false;
-            this.c52ccc7c5e0c20551cbb2d6e127a4474b.Text = "VAT Amt.";
+            this.c52ccc7c5e0c20551cbb2d6e127a4474b.Text = "SGSTAmt";
             this.c52ccc7c5e0c20551cbb2d6e127a4474b.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             this.c52ccc7c5e0c20551cbb2d6e127a4474b.Weight = 0.16781007618563837;
             // The handler runs before this header cell prints and can swap the plain caption for
