@@ -109,38 +109,38 @@ namespace SolvoRa.Report.Report.MainReport
             this.SetColor(tcFINITYorGALVINIA);
 
             // For MCS0047 and CB0041, each amount is shown in a pair of cells. The first cell uses
-            // the "${0:C2}" format string and the second binds the raw field value. Changing a
+            // the "{0:N2}" format string and the second binds the raw field value. Changing a
             // field name means changing both cells in the pair.
             if(tcMCSFormat == "MCS0047" || tcMCSFormat == "CB0041")
             {
                 this.xrTableCell9.Text = "GST Amount";
                 this.xrTableCell13.Text = "Total GST Amount";
-                this.xrTableCell7.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_GSTAmtGalvetro", "${0:C2}"));
+                this.xrTableCell7.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_GSTAmtGalvetro", "{0:N2}"));
                 this.xrTableCell8.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_GSTAmtGalvetro"));
                 // The rupee sign goes in the caption cell, and the cell next to it is cleared so
                 // no other symbol is shown beside the amount.
                 this.xrTableCell12.Text = "₹";
                 this.xrTableCell18.Text = "";
-                this.xrTableCell5.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_BaseRateGalvetro", "${0:C2}"));
+                this.xrTableCell5.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_BaseRateGalvetro", "{0:N2}"));
                 this.xrTableCell6.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_BaseRateGalvetro"));
                 this.xrTableCell16.Text = "₹";
                 this.xrTableCell17.Text = "";
-                this.xrTableCell15.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_AmtDueGalvetro", "${0:C2}"));
+                this.xrTableCell15.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_AmtDueGalvetro", "{0:N2}"));
                 this.xrTableCell3.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_AmtDueGalvetro"));
                 this.xrTableCell20.Text = "₹";
                 this.xrTableCell21.Text = "";
-                this.xrTableCell19.DataBindings.Add(new XRBinding("Text", null, "RemittanceAltTotalAmtDue", "${0:C2}"));
+                this.xrTableCell19.DataBindings.Add(new XRBinding("Text", null, "RemittanceAltTotalAmtDue", "{0:N2}"));
                 this.xrTableCell4.DataBindings.Add(new XRBinding("Text", null, "RemittanceAltTotalAmtDue"));
                 this.xrTableCell11.Text = "₹";
                 this.xrTableCell22.Text = "";
-                this.xrTableCell37.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_TotalAmtDueGalvetro", "${0:C2}"));
+                this.xrTableCell37.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_TotalAmtDueGalvetro", "{0:N2}"));
                 this.xrTableCell38.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_TotalAmtDueGalvetro"));
                 // The rich-text block is hidden only for these two formats. All other formats keep
                 // the layout set up in InitializeComponent.
                 this.xrRichText4.Visible = false;
                 this.xrTableCell32.Text = "GST Amount";
                 this.xrTableCell33.Text = "GST Amount";
-                this.xrTableCell28.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_GSTAmtGalvetro", "${0:C2}"));
+                this.xrTableCell28.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_GSTAmtGalvetro", "{0:N2}"));
                 this.xrTableCell29.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_GSTAmtGalvetro"));
             }
 
@@ -175,12 +175,12 @@ namespace SolvoRa.Report.Report.MainReport
             // other cells.
             if (pMCSFormat == "MCS0047" || pMCSFormat == "CB0041")
             {
-                this.xrTableCell77.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_CBInvoiceNoGalvetro", "${0:C2}"));
-                this.xrTableCell34.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_CBInvoiceNoGalvetro", "${0:C2}"));
-                this.xrTableCell37.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_CBInvoiceNoGalvetro", "${0:C2}"));
-                this.xrTableCell38.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_CBInvoiceNoGalvetro", "${0:C2}"));
-                this.xrTableCell37.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_CBInvoiceAmtGalvetro", "${0:C2}"));
-                this.xrTableCell38.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_CBInvoiceAmtGalvetro", "${0:C2}"));
+                this.xrTableCell77.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_CBInvoiceNoGalvetro"));
+                this.xrTableCell34.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_CBInvoiceNoGalvetro"));
+                this.xrTableCell37.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_CBInvoiceNoGalvetro"));
+                this.xrTableCell38.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_CBInvoiceNoGalvetro"));
+                this.xrTableCell37.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_CBInvoiceAmtGalvetro", "{0:N2}"));
+                this.xrTableCell38.DataBindings.Add(new XRBinding("Text", null, "GSTDetails_CBInvoiceAmtGalvetro", "{0:N2}"));
             }
 
             // Only MCS0047 replaces the footer label text. Every other format prints the text set
