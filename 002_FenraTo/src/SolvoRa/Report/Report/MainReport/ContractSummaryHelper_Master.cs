@@ -172,10 +172,10 @@ using Model;
             double lTotalValue = Convert.ToDouble(GetCurrentColumnValue("Mon_TOT_EL_Amt"));
 
             // The sign comes from Mon_TOT_EL_Amt, not from the parsed cells. With cells 100, 20,
-            // 30, 40 and a negative total, this prints "-10". With a non-negative total, it prints
+            // 30, 40 and a negative total, this prints "-190". With a non-negative total, it prints
             // "190".
             if (lTotalValue < 0)
-                xrtdMCSContractValue.Text = "-" + string.Format("{0:n0}", lPrevContrctValue - lNewMCSContractValue - lPrevContrctValue1 - lPrevContrctValue2);
+                xrtdMCSContractValue.Text = "-" + string.Format("{0:n0}", Math.Abs(lPrevContrctValue + lNewMCSContractValue + lPrevContrctValue1 + lPrevContrctValue2));
             else
                 xrtdMCSContractValue.Text = string.Format("{0:n0}", lPrevContrctValue + lNewMCSContractValue + lPrevContrctValue1 + lPrevContrctValue2);
         }
