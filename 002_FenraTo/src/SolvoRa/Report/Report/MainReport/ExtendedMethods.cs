@@ -55,25 +55,25 @@ namespace SolvoRa.Report.Report.MainReport
             if (surbees > 0)
                 returnString = GetDigitInWords(surbees) + (surbees > 1 ? " HundredCrores " : " HundredCrores ");
 
-            /// 10 Lakh Crore
+            /// Hundreds of Crores
             surbees = Convert.ToInt16(tenLakhCrores);
             if (surbees > 0)
-                returnString += (GetDigitInWords(surbees) + (surbees > 1 ? " TenLakhCrores " : " TenLakhCrores "));
+                returnString += (GetDigitInWords(surbees) + (surbees > 1 ? " HundredCrores " : " HundredCrores "));
 
-            /// 1 Lakh Crore
+            /// Crores
             surbees = Convert.ToInt16(oneLakhCrores);
             if (surbees > 0)
-                returnString += (GetDigitInWords(surbees) + (surbees > 1 ? " LakhCrores " : " LakhCrores "));
+                returnString += (GetDigitInWords(surbees) + (surbees > 1 ? " Crores " : " Crore "));
 
-            /// 10 Thousand Crore
+            /// Lakhs
             surbees = Convert.ToInt16(tenThousandCrores);
             if (surbees > 0)
-                returnString += (GetDigitInWords(surbees) + (surbees > 1 ? " TenThousandCrores " : " TenThousandCrores "));
+                returnString += (GetDigitInWords(surbees) + (surbees > 1 ? " Lakhs " : " Lakh "));
 
-            /// Thousand Crores
+            /// Thousands
             surbees = Convert.ToInt16(thousandCrores);
             if (surbees > 0)
-                returnString += (GetDigitInWords(surbees) + (surbees > 1 ? " ThousandCrores " : " ThousandCrores "));
+                returnString += (GetDigitInWords(surbees) + (surbees > 1 ? " Thousand " : " Thousand "));
 
             /// Hundreds
             surbees = Convert.ToInt16(hundreds);
