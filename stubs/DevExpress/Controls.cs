@@ -519,6 +519,9 @@ namespace DevExpress.XtraReports.UI
         public string Rtf { get; set; } = "";
         public string SerializableRtfString { get => Rtf; set => Rtf = value; }
         public override string Text { get => base.Text; set => base.Text = value; }
+        // Html content shows as its text: <br /> and paragraph ends break the line, other tags drop.
+        public string Html { get => html; set { html = value; Text = System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(System.Text.RegularExpressions.Regex.Replace(value ?? "", @"<br\s*/?>|</p>", "\n", System.Text.RegularExpressions.RegexOptions.IgnoreCase), "<[^>]*>", "")); } }
+        string html;
     }
 
     public class SubreportBase : XRControl

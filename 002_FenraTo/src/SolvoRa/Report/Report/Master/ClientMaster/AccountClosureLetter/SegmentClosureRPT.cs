@@ -87,7 +87,7 @@ public class SegmentClosureRPT : ReportBase {
 		// A null pXmlFilePath value passes null as the file name, so the path resolves to the
 		// download folder itself.
 		System.Data.XmlReadMode xmlMode = dt.ReadXml(ResolveDownloadFile(bllBase.getDownloadPath(""), (Parameters["pXmlFilePath"].Value)?.ToString()));
-		dt.TableName = "dtClosure";
+		dt.TableName = "ModSegmentClosure";
 		DataSource = dt;
 	}
 
@@ -143,7 +143,7 @@ public class SegmentClosureRPT : ReportBase {
 		// Starts every letter after the first on a new page, so the first letter does not leave a
 		// blank page.
 		this.detailBand.PageBreak = DevExpress.XtraReports.UI.PageBreak.BeforeBandExceptFirstEntry;
-		(rtLetterBody).Text = str;
+		(rtLetterBody).Html = str;
 	}
 
 	protected override void Dispose(bool disposing) {
