@@ -150,7 +150,7 @@ namespace SolvoRa.Report.Report.Master.ClientMaster
                 // the parts that format shows. The fixed culture makes the parse independent of
                 // the thread culture.
                 System.DateTime mailDate = System.DateTime.ParseExact(System.DateTime.Now.ToString(c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd
-                                                                                            (243250)),
+                                                                                            (243250), new System.Globalization.CultureInfo(c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(150049), true)),
                     c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd
                     (243250),
                     new System.Globalization.CultureInfo(c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd
