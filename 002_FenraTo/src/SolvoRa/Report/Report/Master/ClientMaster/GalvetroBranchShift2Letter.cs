@@ -330,7 +330,7 @@ namespace SolvoRa.Report.Report.Master.ClientMaster
             BottomMargin.Padding = new PaddingInfo(0, 0, 0, 0, 100F);
             BottomMargin.TextAlignment = TextAlignment.TopLeft;
 
-            GroupHeader1.Controls.AddRange(new XRControl[] { label3, label4, pictureBox2 });
+            GroupHeader1.Controls.AddRange(new XRControl[] { label3, label4, pictureBox2, pictureBox5 });
             GroupHeader1.HeightF = 118.5687F;
             GroupHeader1.Name = "GroupHeader1";
             GroupHeader1.RepeatEveryPage = true;

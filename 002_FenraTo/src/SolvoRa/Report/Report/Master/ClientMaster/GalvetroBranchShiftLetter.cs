@@ -616,7 +616,8 @@ namespace SolvoRa.Report.Report.Master.ClientMaster
             this.GroupHeader1.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
             this.xrLabelDateValue,
             this.xrLabelDateCaption,
-            this.xrPictureBoxLogo});
+            this.xrPictureBoxLogo,
+            this.xrPicButton});
             this.GroupHeader1.HeightF = 159.1937F;
             this.GroupHeader1.Name = "";
             this.GroupHeader1.RepeatEveryPage = true;
