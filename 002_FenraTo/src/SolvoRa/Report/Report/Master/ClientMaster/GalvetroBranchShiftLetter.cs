@@ -162,7 +162,7 @@ namespace SolvoRa.Report.Report.Master.ClientMaster
 
 
             // The letter body is built as an HTML-style string with <br /> line breaks and
-            // assigned to the rich text control's Text.
+            // assigned to the rich text control's Html.
             sBangalore = "To," +
                         "<br />" + col1.Text +
                         "<br />Dear Sir/Mam,<br />" +
@@ -180,8 +180,8 @@ namespace SolvoRa.Report.Report.Master.ClientMaster
             // first stays on page one.
             this.xrBand1.PageBreak = DevExpress.XtraReports.UI.PageBreak.BeforeBandExceptFirstEntry;
 
-            this.xrRichText_Agreement.Text = sBangalore;
-            this.xrRichText_Benf.Text = sChennai;
+            this.xrRichText_Agreement.Html = sBangalore;
+            this.xrRichText_Benf.Html = sChennai;
         }
 
         /// <summary>
