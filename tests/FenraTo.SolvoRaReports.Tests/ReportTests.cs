@@ -147,6 +147,59 @@ namespace FenraTo.SolvoRaReports.Tests
             Assert.Contains("(-300.25)", lcPdf);
             Assert.Contains("(Reliance)", lcPdf);
         }
+        // A margin (ELM) row without a balance is left out of the margin chart; the report still prints.
+        [Fact]
+        public void CashDerFinPortfolioRpt_skips_a_margin_row_without_balance()
+        {
+            DataSet loDs = new DataSet("Portfolio");
+            for (int i = 0; i < 11; i++)
+            {
+                DataTable loTable = loDs.Tables.Add("T" + i);
+                loTable.Columns.Add("Column");
+                loTable.Columns.Add("Column1");
+                foreach (string lcCol in new[] { "Column2", "Column3", "Column4", "Column5" }) loTable.Columns.Add(lcCol, typeof(decimal));
+            }
+            loDs.Tables[1].Columns.Add("CurBalance", typeof(decimal));
+            loDs.Tables[1].Columns.Add("Days", typeof(int));
+            loDs.Tables[1].Rows.Add("", "", 0m, 0m, 0m, 0m, 1500m, 3);
+            loDs.Tables[1].Rows.Add("", "", 0m, 0m, 0m, 0m, null, 5);
+            loDs.Tables[9].Rows.Add("", "", 125000.5m, 2500m, 0m, -300.25m);
+            string lcFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            loDs.WriteXml(lcFile, XmlWriteMode.WriteSchema);
+
+            CashDerFinPortfolioRpt loRpt = new CashDerFinPortfolioRpt();
+            loRpt.CurrentUser = goUser;
+            loRpt.Parameters["XMLReport"].Value = lcFile;
+            string lcPdf = Export(loRpt, false);
+            File.Delete(lcFile);
+
+            Assert.Contains("(Test Broking)", lcPdf);
+            Assert.Contains("(2,500.00)", lcPdf);
+        }
+        // MyService (initial margin statement): the report rebuilds its data set from the XML file CurrentDataSource names,
+        // the client list keyed on clientcode; each client's statement prints.
+        [Fact]
+        public void initialMarginRpt_prints_the_clients_of_the_xml_file()
+        {
+            DataSet loDs = new DataSet("Margin");
+            foreach (string lcTable in new[] { "tablException", "tablIRGrp", "tabMrgPayment", "tablePartJudicial", "tabIRSet", "tabMrgCratIncrase", "tabType",
+                "tablCommodityTotal", "tablClientTotal" })
+            {
+                DataTable loTable = loDs.Tables.Add(lcTable);
+                loTable.Columns.Add(lcTable == "tabIRSet" || lcTable == "tablClientTotal" ? "clientcode" : "docid");
+                loTable.Columns.Add("Amount");
+                loTable.Rows.Add("M01", "1234.50");
+            }
+            string lcFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            loDs.WriteXml(lcFile, XmlWriteMode.WriteSchema);
+
+            var loRpt = new SolvoRa.Report.Report.QueryData.BrokingStatement.initialMarginRpt(goUser);
+            loRpt.Parameters["CurrentDataSource"].Value = lcFile;
+            string lcPdf = Export(loRpt, false);
+            File.Delete(lcFile);
+
+            Assert.Contains("(M01)", lcPdf);
+        }
         // MyService (ultimate delivery status): the criteria travel Base64-serialised in
         // CustomeParameter and the rows as the XML file FileName names in ReportFiles/; the common
         // status form groups the cheques by client.

@@ -65,7 +65,7 @@ namespace SolvoRa.Report.Report.QueryData.BrokingStatement
                         DataTable tmp = new DataTable();
                         var dr1 = (from sales in ds.Tables[0].AsEnumerable()
                                    where
-                                     sales["docid"].ToString() == drHeader["docid"].ToString()
+                                     sales["docid"].ToString() == drHeader["clientcode"].ToString()
                                    select sales);
                         // CopyToDataTable throws on an empty sequence, so it is called only when
                         // at least one row matched.
@@ -76,7 +76,7 @@ namespace SolvoRa.Report.Report.QueryData.BrokingStatement
 
                         var dr = (from sales in ds.Tables[2].AsEnumerable()
                                   where
-                                    sales["docid"].ToString() == drHeader["docid"].ToString()
+                                    sales["docid"].ToString() == drHeader["clientcode"].ToString()
                                   select sales);
                         tmp = new DataTable();
                         if (dr != null && dr.Count() > 0)
@@ -86,7 +86,7 @@ namespace SolvoRa.Report.Report.QueryData.BrokingStatement
 
                         var dr3 = (from sales in ds.Tables[3].AsEnumerable()
                                    where
-                                     sales["docid"].ToString() == drHeader["docid"].ToString()
+                                     sales["docid"].ToString() == drHeader["clientcode"].ToString()
                                    select sales);
                         tmp = new DataTable();
                         if (dr3 != null && dr3.Count() > 0)
@@ -96,7 +96,7 @@ namespace SolvoRa.Report.Report.QueryData.BrokingStatement
 
                         var dr4 = (from sales in ds.Tables[5].AsEnumerable()
                                    where
-                                     sales["docid"].ToString() == drHeader["docid"].ToString()
+                                     sales["docid"].ToString() == drHeader["clientcode"].ToString()
                                    select sales);
                         tmp = new DataTable();
                         if (dr4 != null && dr4.Count() > 0)
@@ -106,7 +106,7 @@ namespace SolvoRa.Report.Report.QueryData.BrokingStatement
 
                         var dr5 = (from sales in ds.Tables[4].AsEnumerable()
                                    where
-                                     sales["docid"].ToString() == drHeader["docid"].ToString()
+                                     sales["docid"].ToString() == drHeader["clientcode"].ToString()
                                    select sales);
                         tmp = new DataTable();
                         if (dr5 != null && dr5.Count() > 0)
@@ -116,7 +116,7 @@ namespace SolvoRa.Report.Report.QueryData.BrokingStatement
 
                         var dr6 = (from sales in ds.Tables[1].AsEnumerable()
                                    where
-                                     sales["docid"].ToString() == drHeader["docid"].ToString()
+                                     sales["docid"].ToString() == drHeader["clientcode"].ToString()
                                    select sales);
                         tmp = new DataTable();
                         if (dr6 != null && dr6.Count() > 0)
@@ -126,7 +126,7 @@ namespace SolvoRa.Report.Report.QueryData.BrokingStatement
 
                         var dr7 = (from sales in ds.Tables[6].AsEnumerable()
                                    where
-                                     sales["docid"].ToString() == drHeader["docid"].ToString()
+                                     sales["docid"].ToString() == drHeader["clientcode"].ToString()
                                    select sales);
                         tmp = new DataTable();
                         if (dr7 != null && dr7.Count() > 0)
@@ -136,7 +136,7 @@ namespace SolvoRa.Report.Report.QueryData.BrokingStatement
 
                         var dr8 = (from sales in ds.Tables["tablCommodityTotal"].AsEnumerable()
                                    where
-                                     sales["docid"].ToString() == drHeader["docid"].ToString()
+                                     sales["docid"].ToString() == drHeader["clientcode"].ToString()
                                    select sales);
                         tmp = new DataTable();
                         if (dr8 != null && dr8.Count() > 0)
@@ -158,14 +158,14 @@ namespace SolvoRa.Report.Report.QueryData.BrokingStatement
                     CurrentDataSource.Tables.Add(tabType);
 
                     CurrentDataSource.Tables[0].TableName = "tablClientTotal";
-                    CurrentDataSource.Tables[1].TableName = "tablIRGrp";
-                    CurrentDataSource.Tables[2].TableName = "tablException";
+                    CurrentDataSource.Tables[1].TableName = "tablException";
+                    CurrentDataSource.Tables[2].TableName = "tabMrgPayment";
                     CurrentDataSource.Tables[3].TableName = "tablCommodityTotal";
-                    CurrentDataSource.Tables[4].TableName = "tabIRSet";
-                    CurrentDataSource.Tables[5].TableName = "tabMrgPayment";
-                    CurrentDataSource.Tables[6].TableName = "tabType";
-                    CurrentDataSource.Tables[7].TableName = "tablePartJudicial";
-                    CurrentDataSource.Tables[8].TableName = "tabMrgCratIncrase";
+                    CurrentDataSource.Tables[4].TableName = "tablePartJudicial";
+                    CurrentDataSource.Tables[5].TableName = "tabMrgCratIncrase";
+                    CurrentDataSource.Tables[6].TableName = "tabIRSet";
+                    CurrentDataSource.Tables[7].TableName = "tablIRGrp";
+                    CurrentDataSource.Tables[8].TableName = "tabType";
 
                     // The relations below key on a "docid" column in the client list, so the
                     // rename has to run before them.
