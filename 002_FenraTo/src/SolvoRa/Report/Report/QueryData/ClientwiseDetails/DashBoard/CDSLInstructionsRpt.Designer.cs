@@ -692,7 +692,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.DashBoard
             xrPageInfo_PageNofM.LocationFloat = new DevExpress.Utils.PointFloat(57.95837F, 0F);
             xrPageInfo_PageNofM.Name = "xrPageInfo_PageNofM";
             xrPageInfo_PageNofM.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            xrPageInfo_PageNofM.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
+            xrPageInfo_PageNofM.PageInfo = DevExpress.XtraPrinting.PageInfo.NumberOfTotal;
             xrPageInfo_PageNofM.SizeF = new System.Drawing.SizeF(176.7849F, 18F);
             xrPageInfo_PageNofM.StylePriority.UseFont = false;
             xrPageInfo_PageNofM.StylePriority.UseForeColor = false;
@@ -879,7 +879,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.DashBoard
             xrLabel_BillHead.BorderColor = System.Drawing.Color.FromArgb(169, 169, 169);
             xrLabel_BillHead.Borders = DevExpress.XtraPrinting.BorderSide.None;
             xrLabel_BillHead.CanGrow = false;
-            xrLabel_BillHead.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding(parameter_FromDate, "Text", "") });
+            xrLabel_BillHead.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding(parameter_Todate, "Text", "") });
             xrLabel_BillHead.Font = new DevExpress.Drawing.DXFont("Arial", 8.25F);
             xrLabel_BillHead.ForeColor = System.Drawing.Color.Black;
             xrLabel_BillHead.LocationFloat = new DevExpress.Utils.PointFloat(421.6251F, 0F);
@@ -941,7 +941,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.DashBoard
             xrLabel_FirmValue.StylePriority.UseTextAlignment = false;
             xrLabel_FirmValue.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
             xrLabel_FirmValue.WordWrap = false;
-            xrLabel_FirmValue.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding(parameter_Todate, "Text", "") });
+            xrLabel_FirmValue.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] { new DevExpress.XtraReports.UI.XRBinding(parameter_FromDate, "Text", "") });
             // 
             // parameter_FromDate
             // 
