@@ -710,7 +710,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.DashBoard {
             // 
             // ReportIdentification
             // 
-            this.ReportIdentification.DataBindings.AddRange(new XRBinding[] { new XRBinding(this.ReportVersionParameter, "Text", "") });
+            this.ReportIdentification.DataBindings.AddRange(new XRBinding[] { new XRBinding(this.ReportIdentificationParameter, "Text", "") });
             this.ReportIdentification.Name = "ReportIdentification";
             this.ReportIdentification.StyleName = "DataFieldStyle";
             this.ReportIdentification.TextAlignment = TextAlignment.MiddleLeft;
