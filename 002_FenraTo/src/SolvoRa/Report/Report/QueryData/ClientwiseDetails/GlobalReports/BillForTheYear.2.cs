@@ -66,16 +66,16 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
                         else
                         {
                             // Sums only rows that share the head row's bill number and are not
-                            // "Net Charges:" lines. Every row reaching here must have a non-null
-                            // CSCRIPCODE and CBillnumber. Each sum goes through decimal so the
-                            // subtraction below is exact.
+                            // "Net Charges:" lines. A row with a null CSCRIPCODE is not a
+                            // "Net Charges:" line, and a row with a null CBillnumber does not
+                            // match. Each sum goes through decimal so the subtraction below is exact.
                             Decimal dt1 = Convert.ToDecimal(btype.Where(lctype1 => lctype1.CCLIENTCODE.Equals(gClientBill.CCLIENTCODE)
-                                             && !lctype1.CSCRIPCODE.Contains("Net Charges:")
-                                             && lctype1.CBillnumber.Equals(gClientBill.CBillnumber))
+                                             && !(lctype1.CSCRIPCODE ?? "").Contains("Net Charges:")
+                                             && gClientBill.CBillnumber.Equals(lctype1.CBillnumber))
                                                   .Sum(lb => lb.NCRAMOUNT));
                             Decimal dt2 = Convert.ToDecimal(btype.Where(lctype2 => lctype2.CCLIENTCODE.Equals(gClientBill.CCLIENTCODE)
-                                            && !lctype2.CSCRIPCODE.Contains("Net Charges:")
-                                            && lctype2.CBillnumber.Equals(gClientBill.CBillnumber))
+                                            && !(lctype2.CSCRIPCODE ?? "").Contains("Net Charges:")
+                                            && gClientBill.CBillnumber.Equals(lctype2.CBillnumber))
                                                  .Sum(lb => lb.NDRAMOUNT));
 
                             // Nets the client's credits against debits and writes the difference
