@@ -44,5 +44,25 @@ namespace FenraTo.MyService.Tests
             Assert.Contains("INZ000", lcText);
             Assert.Contains("Mumbai Jurisdiction", lcText);
         }
+
+        // A year without bill-group rows saves no fourth table; the bills still print.
+        [Fact]
+        public void BillForTheYear_prints_without_bill_groups()
+        {
+            var loData = new DataSet("Bill");
+            loData.Tables.Add(Table("Accounts", "OOWNCODE,FIBSACCT", new object[] { "C1", "Client One" }));
+            loData.Tables.Add(Table("Bills", "CTRADING_ACCOUNT_NO,CCLIENTCODE,CBillnumber,CNARRATION,CVOUCHERTYPE,CDEBITAMT,BillFinalAmount",
+                new object[] { "C1", "C1", "B1", "Sale", "PIN", "100", "0" }));
+            loData.Tables.Add(Table("Exchange", "CCINNUMBER,CSEBIREGNO,CLEARINGNO,JURIDICATION", new object[] { "U67120MH", "INZ000", "123", "Mumbai" }));
+            loData.Tables.Add(Table("BillGroups", "CCLIENTCODE,CYBillNumber,CBillDate"));
+            loData.WriteXml(BLL.bllBase.getDownloadPath("", false) + "Viewer\\_");
+            string lcPdf = Path.Combine(Path.GetTempPath(), "bfy_test.pdf");
+
+            new SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports.BillForTheYear(new Model.modUser { FirmNumber = "T2MYS", DataString = "LD" }).ExportToPdf(lcPdf);
+
+            string lcText = ContractsCORPNTests.ReadPdf(lcPdf);
+            Assert.Contains("CIN NO.U67120MH", lcText);
+            Assert.Contains("Mumbai Jurisdiction", lcText);
+        }
     }
 }

@@ -214,8 +214,8 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports {
                 CGetClientBillList1 = new BLL.bllClientBill(CurrentUser).FillClientBill(Data.Tables[1], false);
                 CGetClientBillByAccountNo1 = CGetClientBillList1.Where(m => IsBillEntry(m)).ToList();
 
-                // Data.Tables[3] is read, but the guard above checks only for at least three
-                // tables. A saved file with exactly three tables throws here.
+                // Data.Tables[3] is read only when the saved file holds a fourth table.
+                if (Data.Tables.Count > 3)
                 foreach (DataRow accgrp in Data.Tables[3].Rows)
                 {
                     // Every entry matched to a bill-group row takes that row's bill number and
@@ -257,15 +257,15 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports {
             }
 
             // This line runs even when the lists were never filled. A null list, an empty
-            // jurisdiction list or a null CIN value throws here.
-            if (String.IsNullOrWhiteSpace(CGetSebiRegJurisdictionList1.FirstOrDefault().CCINNUMBER.ToString()))
+            // jurisdiction list or a null CIN value leaves the label empty.
+            if (String.IsNullOrWhiteSpace(Convert.ToString(CGetSebiRegJurisdictionList1?.FirstOrDefault()?.CCINNUMBER)))
                 xrLabel9.Text = string.Empty;
             else
                 xrLabel9.Text = "CIN NO." + CGetSebiRegJurisdictionList1.FirstOrDefault().CCINNUMBER.ToString();
 
 
             // Accounts Grouping check ....
-            CGetClientBillList1.ForEach(m =>
+            CGetClientBillList1?.ForEach(m =>
             {
                 // These totals are created lazily on the first entry, so an empty bill list leaves
                 // them unset.
