@@ -39,6 +39,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
                 if (dataTable != null)
                 {
                     lst = (from DataRow row in (dataTable.Rows)
+                           where row["CurBalance"] != DBNull.Value && row["Days"] != DBNull.Value
                            select new Dto.CashDerFinPortfolioSC
                            {
                                CurBalance = Convert.ToDecimal(row["CurBalance"]),
@@ -229,8 +230,8 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
                 ((XRControl)c8ae928a3634fff1729d934226850bbc3).Visible = true;
             }
 
-            // GetCurrentData reads CurBalance and Days from every row of the ELM table; a DBNull
-            // in either column makes Convert throw, so the chart source depends on clean data.
+            // GetCurrentData reads CurBalance and Days from the ELM table, skipping rows where
+            // either column holds DBNull.
             lstCurrentMargin = GetCurrentData(ds.Tables[clsConstant.T_ELM]);
             // A null list means the ELM table was not found by name, which also happens when it
             // had no rows.
@@ -241,8 +242,8 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
                 c7d56d78715381a08364b5b1c1aa463e5.DataSource = lstCurrentMargin.Where(x => x.CurBalance != null);
                 c7d56d78715381a08364b5b1c1aa463e5.Visible = true;
             }
-            // The aging chart uses NPAAmount and Days from the bill-age table, with the same
-            // conversion rules as the margin chart.
+            // The aging chart uses NPAAmount and Days from the bill-age table; a DBNull in either
+            // column makes Convert throw.
             lstNonPerformingMargin = GetNonPerformingData(ds.Tables[clsConstant.T_BillAge]);
             if (lstNonPerformingMargin != null && lstNonPerformingMargin.Count > 0)
             {
