@@ -259,7 +259,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
 					games = (Convert.IsDBNull(row["col5"]) ? 0 : Convert.ToDecimal(row.Field<string>(28))),
 					securityNetAmountAbs = (Convert.IsDBNull(row["colAmt"]) ? 0 : Convert.ToDecimal(row.Field<string>(11))),
 					netPosition = (Convert.IsDBNull(row["colTDate"]) ? emptyDate : Convert.ToDateTime(row.Field<string>(12))),
-					isin = (Convert.IsDBNull(row["colISIN"]) ? null : Convert.ToString(row.Field<string>(10))),
+					isin = (Convert.IsDBNull(row["colISIN"]) ? null : Convert.ToString(row.Field<string>("colISIN"))),
 					subGroupType = (string.IsNullOrWhiteSpace(row.Field<string>(13)) ? null : Convert.ToString(row.Field<string>(13)).ToPascalCase().Replace("Zalvitro", "ZALVITRO").Replace("Nse", "NSE")),
 					details = (string.IsNullOrWhiteSpace(row.Field<string>(14)) ? null : Convert.ToString(row.Field<string>(14))),
 					netPositions = (string.IsNullOrWhiteSpace(row.Field<string>(15)) ? null : Convert.ToString(row.Field<string>(15))),
@@ -280,8 +280,8 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
 		private void subGroupTypeHeader_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			// The value is added to the running total only while the current group value is the
-			// same as the one saved in GrpHdrSubGroupType_BeforePrint. totalvalue is never reset
-			// in this class, so it keeps growing across groups. A blank xrt36 counts as 0; any
+			// same as the one saved in GrpHdrSubGroupType_BeforePrint. totalvalue is reset there
+			// when each group starts. A blank xrt36 counts as 0; any
 			// other text that is not a number throws here.
 			serNo = xrtblCellDemat.Text;
 			if (serNo == groupingValue)
@@ -308,8 +308,9 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
 		private void GrpHdrSubGroupType_BeforePrint(object sender, EventArgs e)
 		{
 			// Saves the current group's value so the later header and footer handlers can check
-			// they are still in the same group.
+			// they are still in the same group, and starts that group's running total at zero.
 			groupingValue = xrtblCellDemat.Text;
+			totalvalue = 0.0;
 
 		}
 		#endregion
