@@ -487,6 +487,7 @@ namespace DevExpress.XtraReports.UI
             if (c is XRLine || c is XRPictureBox || c is XRShape || c is XRCrossBandBox || c is XRPageBreak || c is XRPanel) text = "";
             if (c is XRRichText rt && string.IsNullOrEmpty(text)) text = RtfText(rt.Rtf);
             if (c is XRPageInfo pi && pi.PageInfo == PageInfo.DateTime) text = string.Format(string.IsNullOrEmpty(pi.TextFormatString) ? "{0}" : pi.TextFormatString, DateTime.Now);
+            if (c is XRPageInfo pu && pu.PageInfo == PageInfo.UserName) text = string.Format(string.IsNullOrEmpty(pu.TextFormatString) ? "{0}" : pu.TextFormatString, Environment.UserName);
             var font = EffectiveFont(c);
             float size = font?.SizeInPoints ?? 9.75f;
             var lines = Wrap(text ?? "", c.WidthF - c.Padding.Left - c.Padding.Right, size, c.WordWrap || c.Multiline);

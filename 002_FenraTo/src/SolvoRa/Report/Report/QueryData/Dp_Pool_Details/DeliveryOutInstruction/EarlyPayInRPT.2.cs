@@ -460,7 +460,7 @@ namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.DeliveryOutInstruction
             this.labCurPage.LocationFloat = new DevExpress.Utils.PointFloat(555.3871F, 2.145863F);
             this.labCurPage.Name = "labCurPage";
             this.labCurPage.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.labCurPage.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
+            this.labCurPage.PageInfo = DevExpress.XtraPrinting.PageInfo.UserName;
             this.labCurPage.SizeF = new System.Drawing.SizeF(56.12015F, 17F);
             this.labCurPage.StylePriority.UseFont = false;
             this.labCurPage.StylePriority.UseTextAlignment = false;
@@ -1407,8 +1407,8 @@ namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.DeliveryOutInstruction
         private DevExpress.XtraReports.UI.XRLabel labDjzt;
         private DevExpress.XtraReports.UI.XRLabel labPageCount;
         /// <summary>
-        /// This is a date-time page info shown as "{0}", so it prints the print time beside the
-        /// "打印时间" label.
+        /// This is a user-name page info shown as "{0}", so it prints the user name beside the
+        /// "制单人" label.
         /// </summary>
         private DevExpress.XtraReports.UI.XRPageInfo labCurPage;
         private DevExpress.XtraReports.UI.XRPageInfo labDate;
