@@ -172,8 +172,19 @@ namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.DeliveryOutInstruction
                 new XRBinding[] {
                     new XRBinding("Text", null, "CMFREELIMCREDNO")
                 });
+            if (Convert.ToInt32(ParamSysDeal.Value) == 1)
+                BindText(xrTableCell14, "NUMBER_TWD");
+            BindText(xrTableCell16, Convert.ToInt32(ParamSysDeal.Value) == 1 ? "NUMBER_TWD" : "NEXCHDELIADJAMT");
             // The data source is set last, after the grouping and bindings are in place.
             DataSource = item;
+        }
+
+        private static void BindText(XRControl control, string dataMember)
+        {
+            foreach (XRBinding binding in control.DataBindings)
+                if (binding.PropertyName == "Text" && binding.DataMember == dataMember)
+                    return;
+            control.DataBindings.Add(new XRBinding("Text", null, dataMember));
         }
         private void _AfterPrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
@@ -249,9 +260,9 @@ namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.DeliveryOutInstruction
 
         private void xrLabel21_AfterPrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // Member type and exchange come from the first record, not the current row, so the
-            // wording is the same for every group. An empty list throws.
-            string strMemberType = this.item[0].CMAINMEMBER;
+            // Member type and exchange come from the current row, so the wording follows each
+            // group.
+            string strMemberType = Convert.ToString(GetCurrentColumnValue("CMAINMEMBER"));
             // Member type "A" shows the designated-account caption and hides the exchange mark
             // line. Other types show the mark built below.
             if (strMemberType == "A")
@@ -264,7 +275,7 @@ namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.DeliveryOutInstruction
                 this.xrLabel19.Text = "結素打：";
                 string exchangeTrdMark = string.Empty;
                 // Exchange "TX" uses one mark code and every other exchange uses a different one.
-                if (this.item[0].CEXCHCODE == "TX")
+                if (Convert.ToString(GetCurrentColumnValue("CEXCHCODE")) == "TX")
                     exchangeTrdMark = "004" + "00";         //代號
                 else exchangeTrdMark = "2" + "000";         //代號
                 this.xrLabel20.Text = "（依極發中心" + exchangeTrdMark;
@@ -293,12 +304,8 @@ namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.DeliveryOutInstruction
         {
             if (Convert.ToInt32(ParamSysDeal.Value) == 1)
             {
-                // This binding is added after each print of the cell, so it takes effect on later
-                // prints and is added again every time the handler runs.
-                xrTableCell14.DataBindings.AddRange(
-                    new XRBinding[] {
-                        new XRBinding("Text", null, "NUMBER_TWD")
-                });
+                // This binding is set when data is requested; here it is added only if missing.
+                BindText(xrTableCell14, "NUMBER_TWD");
             }            
         }
 
@@ -313,10 +320,7 @@ namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.DeliveryOutInstruction
 		{
             if (Convert.ToInt32(ParamSysDeal.Value) == 1)
             {
-                xrTableCell16.DataBindings.AddRange(
-                    new XRBinding[] {
-                        new XRBinding("Text", null, "NUMBER_TWD")
-                });
+                BindText(xrTableCell16, "NUMBER_TWD");
             }
         }
 
@@ -326,17 +330,11 @@ namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.DeliveryOutInstruction
             {
                 // The amount field is picked by ParamSysDeal, the same way as the amount in words,
                 // so the figures and the words agree.
-                xrTableCell16.DataBindings.AddRange(
-                    new XRBinding[] {
-                        new XRBinding("Text", null, "NUMBER_TWD")
-                });
+                BindText(xrTableCell16, "NUMBER_TWD");
             }
             else
             {
-                xrTableCell16.DataBindings.AddRange(
-                    new XRBinding[] {
-                        new XRBinding("Text", null, "NEXCHDELIADJAMT")
-                });
+                BindText(xrTableCell16, "NEXCHDELIADJAMT");
             }
         }
 
