@@ -325,7 +325,7 @@ namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.PoolToPoolTransfer
             // 
             this.xrTableCell97.CanGrow = false;
             this.xrTableCell97.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-                        new DevExpress.XtraReports.UI.XRBinding(this.COST, A.Get(3801), "")});
+                        new DevExpress.XtraReports.UI.XRBinding(this.COST2, A.Get(3801), "")});
             this.xrTableCell97.Name = A.Get(152609);
             this.xrTableCell97.StyleName = A.Get(151611);
             this.xrTableCell97.Weight = 0.5449774235578646D;
