@@ -49,6 +49,29 @@ namespace FenraTo.Duplex.Tests
             Assert.Contains("(M02)", lcTwo);
         }
 
+        // Initial margin with the scheduler's extra parameters ("file@..."): the transaction date comes in its compact form
+        // (yyyyMMdd) for the day's statement file too; the statements and that file are zipped.
+        [Fact]
+        public void WinInitialmargin_with_file_parameters_takes_the_compact_date()
+        {
+            DataSet loSet = new DataSet("IM");
+            foreach (string lcTable in new[] { "InitialMarginReportSummary", "NCLInitialMarginReportTrade", "InitialMarginReportMarginShortage", "InitialMarginReportTrade", "NCLInitialMarginReport",
+                "InitialMarginReportLedgerAvailability", "OptionPremiumReport", "InitialMarginReportGlobalSummary", "InitialMarginReportClient" })
+            {
+                DataTable loTable = loSet.Tables.Add(lcTable);
+                loTable.Columns.Add(lcTable == "InitialMarginReportTrade" || lcTable == "InitialMarginReportClient" ? "Client_Code" : "CM");
+                loTable.Rows.Add("M03");
+            }
+            string lcFile = Path.Combine(Path.GetTempPath(), goUser.FirmNumber + "IMP.xml");
+            loSet.WriteXml(lcFile, XmlWriteMode.WriteSchema);
+            string lcMail;
+
+            clsZipFile loZip = new ReportProgressDuplexService { CurrentUser = goUser }.getWinInitialmargin(lcFile + "@1@2@3@4@5", "20240903", out lcMail);
+
+            Assert.NotNull(loZip);
+            Assert.EndsWith("IM_03Sep24M03.pdf", lcMail);
+        }
+
         // Cash segment details (getCashSegmentDetailsPDF, AutoScheduler "PROFIT_LOSS_ACTUAL"): a client of the client file with no
         // trades in the period gets no PDF, only a "failed" status "No transaction found" sent to the host.
         [Fact]

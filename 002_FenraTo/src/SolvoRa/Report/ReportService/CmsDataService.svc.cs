@@ -35,7 +35,7 @@ namespace SolvoRa.Report.ReportService
             if(_DownloadDir == null) {
                 if (parameters.Count() > 1)
                 {
-                    DateTime LDoctolateTimeConversion = Convert.ToDateTime(dtTransaction);
+                    DateTime LDoctolateTimeConversion = DateTime.ParseExact(dtTransaction, "yyyyMMdd", new System.Globalization.CultureInfo("en-GB"));
                     IntialmarginFile = new BLL.bllIntialMarginStatement(clsuser).GetInitialStmtDatFiles(parameters[1], parameters[2], parameters[3], parameters[4], parameters[5], "", LDoctolateTimeConversion);
                     tcFileName = parameters[0];
                 }
