@@ -47,8 +47,8 @@ namespace FenraTo.Duplex.Tests
 
             string lcUrl = new LDMobClientService().getSELVOTECReportPDF(Encrypt("N01"), "01-05-2024", "31-05-2024", Encrypt("ldbo"), "ldbo", "LDBO", gcFirm, "2024-2025", "", "HOLDINGSTMT", "P");
 
-            Assert.EndsWith("/AldeRiaReport/ClientStatementN01.pdf", lcUrl);
-            string lcPdf = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "ClientStatementN01.pdf");
+            Assert.Matches("/AldeRiaReport/ClientStatementN01_[0-9a-f]{32}\\.pdf$", lcUrl);   // a name of its own, not one guessed from the client code
+            string lcPdf = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + lcUrl.Substring(lcUrl.LastIndexOf('/') + 1));
             Assert.Contains("(BON" + gcFirm + ")", lcPdf);
             Assert.Contains("(INE0N1)", lcPdf);
             Assert.Contains("(25)", lcPdf);
@@ -63,8 +63,8 @@ namespace FenraTo.Duplex.Tests
 
             string lcResult = new LDMobClientService().getCDSLReportPDF(Encrypt("C01"), "BOC" + gcFirm, "01-05-2024", "31-05-2024", Encrypt("ldbo"), "ldbo", "LDBO", gcFirm, "2024-2025", "", lnDp, "CDSLHOLD", "HoldingStatement");
 
-            Assert.Equal("File¿Documents/C01_HoldingStatement.pdf", lcResult);
-            string lcPdf = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "C01_HoldingStatement.pdf"));
+            Assert.Matches("^File¿Documents/C01_HoldingStatement_[0-9a-f]{32}\\.pdf$", lcResult);   // a name of its own, not one guessed from the client code
+            string lcPdf = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, lcResult.Substring(lcResult.LastIndexOf('/') + 1)));
             Assert.Contains("(BOC" + gcFirm + ")", lcPdf);
             Assert.Contains("(IN300)", lcPdf);
         }
@@ -83,8 +83,8 @@ namespace FenraTo.Duplex.Tests
 
             string lcResult = new LDMobClientService().getCDSLReportPDF(Encrypt("L01"), "BOL01", "01-05-2024", "31-05-2024", Encrypt("ldbo"), "ldbo", "LDBO", lnFirm.ToString(), "2024-2025", "", lnFirm, "CDSLLEDGER", "ClientLedgerPdf");
 
-            Assert.Equal("File¿Documents/L01_ClientLedger.pdf", lcResult);
-            string lcPdf = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "L01_ClientLedger.pdf"));
+            Assert.Matches("^File¿Documents/L01_ClientLedger_[0-9a-f]{32}\\.pdf$", lcResult);   // a name of its own, not one guessed from the client code
+            string lcPdf = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, lcResult.Substring(lcResult.LastIndexOf('/') + 1)));
             Assert.Contains("Himalaya Depository Co", lcPdf);
             Assert.DoesNotContain("Other Firm Co", lcPdf);
         }

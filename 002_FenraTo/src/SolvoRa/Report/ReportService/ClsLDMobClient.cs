@@ -148,9 +148,9 @@ namespace SolvoRa.Report.ReportService
                         rptHoldingStatement.Parameters["pCompanyAddress1"].Value = mUserDetails.CompanyAddress1;
                         rptHoldingStatement.Parameters["pCompanyAddress2"].Value = mUserDetails.CompanyAddress2;
 
-                        string cReportClient = string.Format("{0}_HoldingStatement.{1}",
+                        string cReportClient = string.Format("{0}_HoldingStatement_{2}.{1}",
                                                                     vClientCode,
-                                                                    tcOption.ToUpper().Contains("EXCEL") ? "xls" : "pdf"
+                                                                    tcOption.ToUpper().Contains("EXCEL") ? "xls" : "pdf", Guid.NewGuid().ToString("N")
                                                                     );
 
                         vRDetails = getReportFilePath(cReportClient);
@@ -204,8 +204,8 @@ namespace SolvoRa.Report.ReportService
                         rptCDSLstatement.Parameters["dFromdate"].Value = mCDSLStatementParam.dStartDate;
                         rptCDSLstatement.Parameters["dTodate"].Value = mCDSLStatementParam.dEndDate;
 
-                        string cReportClient = string.Format("{0}_Statement.pdf",
-                                                                    vClientCode);
+                        string cReportClient = string.Format("{0}_Statement_{1}.pdf",
+                                                                    vClientCode, Guid.NewGuid().ToString("N"));
 
                         vRDetails = getReportFilePath(cReportClient);
                         string cDownloadPath = string.Format(@"Documents/{0}", cReportClient);
@@ -252,8 +252,8 @@ namespace SolvoRa.Report.ReportService
                         rptCDSLClientLedger.Parameters["pCompanyName"].Value = mUserDetails.CompanyName;
                         rptCDSLClientLedger.Parameters["pCompanyAddress"].Value = "";
 
-                        string cReportClient = string.Format("{0}_ClientLedger.pdf",
-                                                                    vClientCode);
+                        string cReportClient = string.Format("{0}_ClientLedger_{1}.pdf",
+                                                                    vClientCode, Guid.NewGuid().ToString("N"));
 
                         vRDetails = getReportFilePath(cReportClient);
                         string cDownloadPath = string.Format(@"Documents/{0}", cReportClient);
@@ -389,14 +389,14 @@ namespace SolvoRa.Report.ReportService
 
                             if (tcOption == "Excel")
                             {
-                                cFilePath = string.Format("{0}_Holdings.xls", vClientCode);
+                                cFilePath = string.Format("{0}_Holdings_{1}.xls", vClientCode, Guid.NewGuid().ToString("N"));
                                 vRDetails = getReportFilePath(cFilePath); // Download Path;
 
                                 rptHoldingStatement.ExportToXls(vRDetails);
                             }
                             else
                             {
-                                cFilePath = string.Format("{0}_Holdings.pdf", vClientCode);
+                                cFilePath = string.Format("{0}_Holdings_{1}.pdf", vClientCode, Guid.NewGuid().ToString("N"));
                                 vRDetails = getReportFilePath(cFilePath); // Download Path;
 
                                 rptHoldingStatement.ExportToPdf(vRDetails);
@@ -503,14 +503,14 @@ namespace SolvoRa.Report.ReportService
 
                             if (tcOption == "Excel")
                             {
-                                cFilePath = string.Format("{0}_Transaction_Statement.xls", vClientCode);
+                                cFilePath = string.Format("{0}_Transaction_Statement_{1}.xls", vClientCode, Guid.NewGuid().ToString("N"));
                                 vRDetails = getReportFilePath(cFilePath); // Download Path;
 
                                 rptHoldingTranasctionStatement.ExportToXls(vRDetails);
                             }
                             else
                             {
-                                cFilePath = string.Format("{0}_Transaction_Statement.pdf", vClientCode);
+                                cFilePath = string.Format("{0}_Transaction_Statement_{1}.pdf", vClientCode, Guid.NewGuid().ToString("N"));
                                 vRDetails = getReportFilePath(cFilePath); // Download Path;
 
                                 rptHoldingTranasctionStatement.ExportToPdf(vRDetails);
@@ -575,14 +575,14 @@ namespace SolvoRa.Report.ReportService
 
                             if (tcOption == "Excel")
                             {
-                                cFilePath = string.Format("{0}_Ledger.xls", vClientCode);
+                                cFilePath = string.Format("{0}_Ledger_{1}.xls", vClientCode, Guid.NewGuid().ToString("N"));
                                 vRDetails = getReportFilePath(cFilePath); // Download Path;
 
                                 rptLedger.ExportToXls(vRDetails);
                             }
                             else
                             {
-                                cFilePath = string.Format("{0}_Ledger.pdf", vClientCode);
+                                cFilePath = string.Format("{0}_Ledger_{1}.pdf", vClientCode, Guid.NewGuid().ToString("N"));
                                 vRDetails = getReportFilePath(cFilePath); // Download Path;
 
                                 rptLedger.ExportToPdf(vRDetails);
@@ -643,14 +643,14 @@ namespace SolvoRa.Report.ReportService
 
                             if (tcOption == "Excel")
                             {
-                                cFilePath = string.Format("{0}_Instructions.xls", vClientCode);
+                                cFilePath = string.Format("{0}_Instructions_{1}.xls", vClientCode, Guid.NewGuid().ToString("N"));
                                 vRDetails = getReportFilePath(cFilePath); // Download Path;
 
                                 rptInstructions.ExportToXls(vRDetails);
                             }
                             else
                             {
-                                cFilePath = string.Format("{0}_Instructions.pdf", vClientCode);
+                                cFilePath = string.Format("{0}_Instructions_{1}.pdf", vClientCode, Guid.NewGuid().ToString("N"));
                                 vRDetails = getReportFilePath(cFilePath); // Download Path;
 
                                 rptInstructions.ExportToPdf(vRDetails);

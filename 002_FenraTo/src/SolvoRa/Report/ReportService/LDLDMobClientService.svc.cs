@@ -155,14 +155,14 @@ namespace SolvoRa.Report.ReportService
 
                             if (tcOption == "O")
                             {
-                                lcFileNameDet = String.Format(@"ClientStatement{0}.xls", lcClientCode);
+                                lcFileNameDet = String.Format(@"ClientStatement{0}_{1}.xls", lcClientCode, Guid.NewGuid().ToString("N"));
                                 tcFileName = String.Format(@"{0}{1}", AppDomain.CurrentDomain.BaseDirectory,
                                     lcFileNameDet);
                                 lohs.ExportToXls(tcFileName);
                             }
                             else
                             {
-                                lcFileNameDet = String.Format(@"ClientStatement{0}.pdf", lcClientCode);
+                                lcFileNameDet = String.Format(@"ClientStatement{0}_{1}.pdf", lcClientCode, Guid.NewGuid().ToString("N"));
                                 tcFileName = String.Format(@"{0}{1}", AppDomain.CurrentDomain.BaseDirectory,
                                     lcFileNameDet);
                                 lohs.ExportToPdf(tcFileName);
@@ -256,14 +256,14 @@ namespace SolvoRa.Report.ReportService
 
                             if (tcOption == "O")
                             {
-                                lcFileNameDet = String.Format(@"SELVOTECTransStatement{0}.xls", lcClientCode);
+                                lcFileNameDet = String.Format(@"SELVOTECTransStatement{0}_{1}.xls", lcClientCode, Guid.NewGuid().ToString("N"));
                                 tcFileName = String.Format(@"{0}{1}", AppDomain.CurrentDomain.BaseDirectory,
                                     lcFileNameDet);
                                 lofanstatusref.ExportToXls(tcFileName);
                             }
                             else
                             {
-                                lcFileNameDet = String.Format(@"SELVOTECTransStatement{0}.pdf", lcClientCode);
+                                lcFileNameDet = String.Format(@"SELVOTECTransStatement{0}_{1}.pdf", lcClientCode, Guid.NewGuid().ToString("N"));
                                 tcFileName = String.Format(@"{0}{1}", AppDomain.CurrentDomain.BaseDirectory,
                                     lcFileNameDet);
                                 lofanstatusref.ExportToPdf(tcFileName);
@@ -323,14 +323,14 @@ namespace SolvoRa.Report.ReportService
 
                             if (tcOption == "O")
                             {
-                                lcFileNameDet = String.Format(@"SELVOTECClientLedger{0}.xls", lcClientCode);
+                                lcFileNameDet = String.Format(@"SELVOTECClientLedger{0}_{1}.xls", lcClientCode, Guid.NewGuid().ToString("N"));
                                 tcFileName = String.Format(@"{0}{1}", AppDomain.CurrentDomain.BaseDirectory,
                                     lcFileNameDet);
                                 lodtbclient.ExportToXls(tcFileName);
                             }
                             else
                             {
-                                lcFileNameDet = String.Format(@"SELVOTECClientLedger{0}.pdf", lcClientCode);
+                                lcFileNameDet = String.Format(@"SELVOTECClientLedger{0}_{1}.pdf", lcClientCode, Guid.NewGuid().ToString("N"));
                                 tcFileName = String.Format(@"{0}{1}", AppDomain.CurrentDomain.BaseDirectory,
                                     lcFileNameDet);
                                 lodtbclient.ExportToPdf(tcFileName);
@@ -385,14 +385,14 @@ namespace SolvoRa.Report.ReportService
 
                             if (tcOption == "O")
                             {
-                                lcFileNameDet = String.Format(@"SELVOTECInstructionsStatement{0}.xls", lcClientCode);
+                                lcFileNameDet = String.Format(@"SELVOTECInstructionsStatement{0}_{1}.xls", lcClientCode, Guid.NewGuid().ToString("N"));
                                 tcFileName = String.Format(@"{0}{1}", AppDomain.CurrentDomain.BaseDirectory,
                                     lcFileNameDet);
                                 lomodInstructions.ExportToXls(tcFileName);
                             }
                             else
                             {
-                                lcFileNameDet = String.Format(@"SELVOTECInstructionsStatement{0}.pdf", lcClientCode);
+                                lcFileNameDet = String.Format(@"SELVOTECInstructionsStatement{0}_{1}.pdf", lcClientCode, Guid.NewGuid().ToString("N"));
                                 tcFileName = String.Format(@"{0}{1}", AppDomain.CurrentDomain.BaseDirectory,
                                     lcFileNameDet);
                                 lomodInstructions.ExportToPdf(tcFileName);
