@@ -98,7 +98,7 @@ namespace SolvoRa.Report.ReportService
                 List<string> lcfile = new List<string>();
                 string lcDatFileLocation = new BLL.bllLDClassLibrary(CurrentUser).DownloadLocation();
 
-                Model.clsZipFile oDateindhzipresultfile = null;
+                Model.clsZipFile oDateindhzipresultfile = zipresultfile;
 
                 string lcDatFileName = Path.GetFileName(oDateindhzipresultfile.ZipName);
 
