@@ -82,8 +82,8 @@ namespace SolvoRa.Report.ReportService
                 NotionalProfitLossReport rptNotionalProfitLoss = new NotionalProfitLossReport(ltSource, c4d0ff5ecbfc7bbf79a3dea8615a014f2);
                 rptNotionalProfitLoss.Parameters["pFromDateCaption"].Value = psArray[0];
                 rptNotionalProfitLoss.Parameters["pBranch"].Value = lcFinancialYear;
-                rptNotionalProfitLoss.Parameters["pEntireExch"].Value = psArray[1];
-                rptNotionalProfitLoss.Parameters["pSettlements"].Value = psArray[2] + " to " + psArray[3];
+                rptNotionalProfitLoss.Parameters["pEntireExch"].Value = psArray.Length > 1 ? psArray[1] : "";
+                rptNotionalProfitLoss.Parameters["pSettlements"].Value = psArray.Length > 3 ? psArray[2] + " to " + psArray[3] : "";
                 rptNotionalProfitLoss.Parameters["pFromDate"].Value = ldStartdate;
 
                 byte[] jsonCriteriavalue = Server.Serialize(filterCriteria);
