@@ -125,7 +125,7 @@ namespace SolvoRa.Report.ReportService
                     FenraTo.Web.Reports.Form10DB r = new FenraTo.Web.Reports.Form10DB(ds, mPdfPath, ralvonoCompanyLogo, lcEMailId, this.c4d0ff5ecbfc7bbf79a3dea8615a014f2);
 
                     r.Parameters["CompName"].Value = llstParam[1];
-                    r.Parameters["SegName"].Value = llstParam[3];
+                    r.Parameters["SegName"].Value = llstParam[0];
 
                     string[] lAdd = llstParam[2].Split('|');
 
@@ -222,7 +222,7 @@ namespace SolvoRa.Report.ReportService
 
                 string lcAccFileName = String.Format("InterestCalc_" + System.Guid.NewGuid().ToString()) + "_" + lcOption;
 
-                string lmAccPdfPath = GetPathInFolder(AppDomain.CurrentDomain.BaseDirectory + "DownloadedFiles", lcAccFileName);
+                string lmAccPdfPath = GetPathInFolder(AppDomain.CurrentDomain.BaseDirectory + "DownloadedFiles", lcAccFileName + ".pdf");
                 DataTable dtGreaterthen30 = new DataTable();
 
 
@@ -293,7 +293,7 @@ namespace SolvoRa.Report.ReportService
                     }
                 }
 
-                return string.Concat("DownloadedFiles/", lcAccFileName);
+                return string.Concat("DownloadedFiles/", lcAccFileName, System.IO.Path.GetExtension(lmAccPdfPath));
 
             }
             catch (Exception ex)
