@@ -48,7 +48,7 @@ namespace SolvoRa.Report.ReportService
                     string lcSafeClientcode = (tcClientcode ?? string.Empty).Replace("'", "''");
                     DataTable loDtValidateLogin = new BLL.bllLDClassLibrary(c4d0ff5ecbfc7bbf79a3dea8615a014f2).LD_DataTable("select a.taxcode,isnull(b.clients,'') as clients,isnull(b.company,'') as company from client1 a \r\n" +
                        " inner join client2 b on a.clientcode=b.clientcode and b.product='DEALER'  and( instr(','+b.firmlist+',',',"
-                       + c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber + ",') =1 or b.allfirm=1 ) \r\n" +
+                       + c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber + ",') >0 or b.allfirm=1 ) \r\n" +
                        " where((a.email='" + lcSafeClientcode + "' or a.taxcode='" + lcSafeClientcode + "')) ");
                     if (loDtValidateLogin == null || loDtValidateLogin.Rows.Count == 0) throw new Exception("Invalid user id/password, please enter valid user id/password & try again.");
                     tcClientcode = loDtValidateLogin.Rows[0][0].ToString();
@@ -151,7 +151,7 @@ namespace SolvoRa.Report.ReportService
                     string lcQueryFolderFull = string.Format("{0}{1}", AppDomain.CurrentDomain.BaseDirectory, lcQueryFolder);
 
                     TransactionReport transaction = new TransactionReport(stream, c4d0ff5ecbfc7bbf79a3dea8615a014f2);
-                    transaction.Parameters["OrgName"].Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.FinancialYear;
+                    transaction.Parameters["OrgName"].Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyName;
                     transaction.Parameters["CompanyAddress1"].Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress1.Trim();
                     transaction.Parameters["CompanyAddress2"].Value = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress2.Trim();
                     transaction.Parameters["gFormdate"].Value = ls.TransactionDate.ToString("dd/MM/yyyy");//TransactionDate
@@ -198,7 +198,7 @@ namespace SolvoRa.Report.ReportService
             string lcExchange = string.Empty;
             if (loSettleLst.Count > 0)
             {
-                for (int i = 0; i < loSettleLst.Count - 1; i++)
+                for (int i = 0; i < loSettleLst.Count; i++)
                 {
                     if (_Alias.ToUpperInvariant() == "CASH")
                     {
@@ -206,7 +206,7 @@ namespace SolvoRa.Report.ReportService
                             && loSettleLst[i].GROUPCODE.Trim() != "O" && loSettleLst[i].GROUPCODE.Trim() != "N")
                         {
 
-                            lcExchange = lcExchange + string.Format(" (UPPER({0}.EXCHCODE)='{1}' and {2}.GROUPCODE='{3}') {4} ", _Alias, loSettleLst[i].EXCHCODE.Trim(), _Alias, loSettleLst[i].GROUPCODE.Trim(), _Alias, loSettleLst[i].VALLAN);
+                            lcExchange = lcExchange + string.Format(" (UPPER({0}.EXCHCODE)='{1}' and {2}.GROUPCODE='{3}') {4}", _Alias, loSettleLst[i].EXCHCODE.Trim(), _Alias, loSettleLst[i].GROUPCODE.Trim(), "or", loSettleLst[i].VALLAN);
                         }
                     }
                     else
@@ -214,7 +214,7 @@ namespace SolvoRa.Report.ReportService
                         if (loSettleLst[i].GROUPCODE.Trim() == "C" || loSettleLst[i].GROUPCODE.Trim() == "A"
                             || loSettleLst[i].GROUPCODE.Trim() == "O" || loSettleLst[i].GROUPCODE.Trim() == "N")
                         {
-                            lcExchange = lcExchange + string.Format(" (UPPER({0}.EXCHCODE)='{1}' and {2}.GROUPCODE='{3}') {4} ", _Alias, loSettleLst[i].EXCHCODE.Trim(), _Alias, loSettleLst[i].GROUPCODE.Trim(), _Alias, loSettleLst[i].VALLAN);
+                            lcExchange = lcExchange + string.Format(" (UPPER({0}.EXCHCODE)='{1}' and {2}.GROUPCODE='{3}') {4}", _Alias, loSettleLst[i].EXCHCODE.Trim(), _Alias, loSettleLst[i].GROUPCODE.Trim(), "or", loSettleLst[i].VALLAN);
                         }
                     }
                 }
