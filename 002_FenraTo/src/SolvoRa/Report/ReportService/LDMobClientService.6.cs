@@ -49,10 +49,10 @@ namespace SolvoRa.Report.ReportService
                 // fewer than four parts throws IndexOutOfRangeException.
                 string[] lcParm = _lcParameters.Split(new string[] { "|^" }, StringSplitOptions.None);
                 System.IO.MemoryStream _msLogo = new BLL.bllLDClassLibrary(this.c4d0ff5ecbfc7bbf79a3dea8615a014f2).GetCompanyLogo(lcFirmNumber, lcFinancialYear);
-                // The name is the download prefix plus the current time in the report date format.
-                // Two requests in the same time unit get the same name and share one file. The
-                // extension follows the menu name, not FileExt.
-                string _lcFileName = ClientServiceConstants.MOB_DOWNLOAD_REPORTS + DateTime.Now.ToString(ClientServiceConstants.CMD_FRMT_R_DATE) + (lcMenuName.Contains(ClientServiceConstants.R_PROBABLE_SHORTFALL_REPORT_XLS) ? ClientServiceConstants.FILE_EXT_XLS : ClientServiceConstants.FILE_EXT_PDF);
+                // The name is the download prefix plus the current time in the report date format
+                // and a new GUID, so each request gets its own file. The extension follows the
+                // menu name, not FileExt.
+                string _lcFileName = ClientServiceConstants.MOB_DOWNLOAD_REPORTS + DateTime.Now.ToString(ClientServiceConstants.CMD_FRMT_R_DATE) + Guid.NewGuid().ToString("N") + (lcMenuName.Contains(ClientServiceConstants.R_PROBABLE_SHORTFALL_REPORT_XLS) ? ClientServiceConstants.FILE_EXT_XLS : ClientServiceConstants.FILE_EXT_PDF);
                 string _lcFilePath = string.Format(ClientServiceConstants.PTH_D_RPTS, AppDomain.CurrentDomain.BaseDirectory, _lcFileName);
 
                 FenraTo.Web.Reports.ProbableShortageReport _report = new FenraTo.Web.Reports.ProbableShortageReport(_msLogo, lcTransactionDate, lcHoldingDate, lcPayoutDate);
@@ -67,9 +67,9 @@ namespace SolvoRa.Report.ReportService
                 // Any file already at this path is removed so the export never appends to or mixes
                 // with an older report of the same name.
                 if (System.IO.File.Exists(_lcFilePath)) System.IO.File.Delete(_lcFilePath);
-                // The export format follows FileExt, compared in upper case. Any other value,
-                // including the default empty string, gives a PDF.
-                if (FileExt.ToUpper() == ClientServiceConstants.FILE_EXT_XLS) _report.ExportToXls(_lcFilePath);
+                // The export format follows the menu name, the same as the file extension. Any
+                // other menu gives a PDF.
+                if (lcMenuName.Contains(ClientServiceConstants.R_PROBABLE_SHORTFALL_REPORT_XLS)) _report.ExportToXls(_lcFilePath);
                 else _report.ExportToPdf(_lcFilePath);
                 // The caller gets the public download path, not the server file path.
                 _lcResponse = ClientServiceConstants.DOWNLOAD_PATH + _lcFileName;
