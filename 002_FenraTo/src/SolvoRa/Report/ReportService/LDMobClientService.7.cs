@@ -29,29 +29,29 @@ namespace SolvoRa.Report.ReportService
                 {
                     lExInfo = lExVal.Split('-');
 
-                    if (lExInfo.Length > 1)
+                    if (lExInfo.Length > 2)
                     {
                         if (vOptionType == "I" || vOptionType == "B")
                         {
                             if (vAlias.ToUpperInvariant() == "ZALVITRO")
                             {
                                 if (lExInfo[1].Trim() != "NSE" && lExInfo[1].Trim() != "NSX" && lExInfo[1].Trim() != "ZALVITRO" && lExInfo[1].Trim() != "EXCH")
-                                    vQueryString += string.Format(" ( ( {0} = '{1}' AND {2} = '{3}' AND {4} >= '2010-04-26'", vAlias, lExInfo[0].Trim(), vAlias, lExInfo[1].Trim(), vAlias, lExInfo[2]);
+                                    vQueryString += string.Format(" ( ( {0} = '{1}' AND {2} = '{3}' AND {4} >= '2010-04-26' ) ) OR", vAlias, EscapeSqlLiteral(lExInfo[0].Trim()), vAlias, EscapeSqlLiteral(lExInfo[1].Trim()), vAlias, EscapeSqlLiteral(lExInfo[2]));
                             }
                             else if (vAlias.ToUpperInvariant() == "NSE")
                             {
                                 if (lExInfo[1].Trim() != "NSE" && lExInfo[1].Trim() != "NSX" && lExInfo[1].Trim() != "CM" && lExInfo[1].Trim() != "EXCH")
-                                    vQueryString += string.Format(" ( ( {0} = '{1}' AND {2} = '{3}' AND {4} >= '2010-04-26'", vAlias, lExInfo[0].Trim(), vAlias, lExInfo[1].Trim(), vAlias, lExInfo[2]);
+                                    vQueryString += string.Format(" ( ( {0} = '{1}' AND {2} = '{3}' AND {4} >= '2010-04-26' ) ) OR", vAlias, EscapeSqlLiteral(lExInfo[0].Trim()), vAlias, EscapeSqlLiteral(lExInfo[1].Trim()), vAlias, EscapeSqlLiteral(lExInfo[2]));
                                 else
                                 {
                                     if (lExInfo[1].Trim() == "NSE" || lExInfo[1].Trim() == "NSX" || lExInfo[1].Trim() == "CM" || lExInfo[1].Trim() == "EXCH")
-                                        vQueryString += string.Format(" ( ( {0} = '{1}' AND {2} = '{3}' AND {4} >= '2010-04-26'", vAlias, lExInfo[0].Trim(), vAlias, lExInfo[1].Trim(), vAlias, lExInfo[2]);
+                                        vQueryString += string.Format(" ( ( {0} = '{1}' AND {2} = '{3}' AND {4} >= '2010-04-26' ) ) OR", vAlias, EscapeSqlLiteral(lExInfo[0].Trim()), vAlias, EscapeSqlLiteral(lExInfo[1].Trim()), vAlias, EscapeSqlLiteral(lExInfo[2]));
                                 }
                             }
                             else
                             {
                                 if (lExInfo[1].Trim() == "NSE" || lExInfo[1].Trim() == "NSX" || lExInfo[1].Trim() == "ZALVITRO" || lExInfo[1].Trim() == "EXCH")
-                                    vQueryString += string.Format(" ( ( {0} = '{1}' AND {2} = '{3}' AND {4} >= '2010-04-26'", vAlias, lExInfo[0].Trim(), vAlias, lExInfo[1].Trim(), vAlias, lExInfo[2]);
+                                    vQueryString += string.Format(" ( ( {0} = '{1}' AND {2} = '{3}' AND {4} >= '2010-04-26' ) ) OR", vAlias, EscapeSqlLiteral(lExInfo[0].Trim()), vAlias, EscapeSqlLiteral(lExInfo[1].Trim()), vAlias, EscapeSqlLiteral(lExInfo[2]));
                             }
                         }
                         else if (vOptionType == "P")
@@ -59,19 +59,19 @@ namespace SolvoRa.Report.ReportService
                             if (vAlias.ToUpperInvariant() == "NSE")
                             {
                                 if (lExInfo[1].Trim() != "NSE" && lExInfo[1].Trim() != "NSX" && lExInfo[1].Trim() != "ZALVITRO" && lExInfo[1].Trim() != "EXCH")
-                                    vQueryString += string.Format(" ( ( {0} = '{1}' AND {2} = '{3}' AND {4} >= '2010-04-26'", vAlias, lExInfo[0].Trim(), vAlias, lExInfo[1].Trim(), vAlias, lExInfo[2]);
+                                    vQueryString += string.Format(" ( ( {0} = '{1}' AND {2} = '{3}' AND {4} >= '2010-04-26' ) ) OR", vAlias, EscapeSqlLiteral(lExInfo[0].Trim()), vAlias, EscapeSqlLiteral(lExInfo[1].Trim()), vAlias, EscapeSqlLiteral(lExInfo[2]));
                             }
                             else
                             {
                                 if (lExInfo[1].Trim() == "NSE" || lExInfo[1].Trim() == "NSX" || lExInfo[1].Trim() == "ZALVITRO" || lExInfo[1].Trim() == "EXCH")
-                                    vQueryString += string.Format(" ( ( {0} = '{1}' AND {2} = '{3}' AND {4} >= '2010-04-26'", vAlias, lExInfo[0].Trim(), vAlias, lExInfo[1].Trim(), vAlias, lExInfo[2]);
+                                    vQueryString += string.Format(" ( ( {0} = '{1}' AND {2} = '{3}' AND {4} >= '2010-04-26' ) ) OR", vAlias, EscapeSqlLiteral(lExInfo[0].Trim()), vAlias, EscapeSqlLiteral(lExInfo[1].Trim()), vAlias, EscapeSqlLiteral(lExInfo[2]));
                             }
                         }
                     }
                 }
 
                 if (vQueryString.Length > 0)
-                    vQueryString = string.Format("{0} ) )", vQueryString.Substring(0, vQueryString.Length - 2));
+                    vQueryString = vQueryString.Substring(0, vQueryString.Length - 2);
             }
 
             return vQueryString;
@@ -144,7 +144,7 @@ namespace SolvoRa.Report.ReportService
                     lRpt.ExportToXls(lcLogoPath);
                 else
                     lRpt.ExportToPdf(lcLogoPath);
-                return "temp\\" + lcTempLogofile;
+                return string.IsNullOrWhiteSpace(tcDefaultFileName) ? "temp\\" + lcTempLogofile : lcLogoPath;
             }
             catch (Exception ex)
             {
