@@ -93,7 +93,7 @@ namespace SolvoRa.Report.ReportService
                 {
                     if (clientCode.Contains(@"%"))
                         lcClientCodenew = System.Web.HttpUtility.UrlDecode(clientCode);
-                    if (clientCode.Contains(@"+"))
+                    else if (clientCode.Contains(@"+"))
                         lcClientCodenew = clientCode.Replace("+", " ");
 
                     // Change the client code into proper format
