@@ -219,10 +219,9 @@ namespace SolvoRa.Report.ReportService
                     bllLDClassLibrary objbllLDClassLibrary = new bllLDClassLibrary(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
                     string downloadpathcust = objbllLDClassLibrary.DownloadLocation();
                     // The first PDF is copied to the customer download location only when one is
-                    // configured. File.Copy does not overwrite, so it throws if a file with that
-                    // name is already there.
+                    // configured. A file with that name already there is overwritten.
                     if (!string.IsNullOrWhiteSpace(downloadpathcust))
-                        File.Copy(reportfilename.FirstOrDefault(), downloadpathcust + Path.GetFileName(reportfilename.FirstOrDefault()));
+                        File.Copy(reportfilename.FirstOrDefault(), downloadpathcust + Path.GetFileName(reportfilename.FirstOrDefault()), true);
 
                     new bllLDClassLibrary(c4d0ff5ecbfc7bbf79a3dea8615a014f2).DatFileGeneration(dat_spare_data_multiple, spare_dat_file_name_multiple, downloadpathcust);
                     reportfilename.Add(spare_dat_file_name_multiple);
@@ -290,8 +289,8 @@ namespace SolvoRa.Report.ReportService
         }
         /// <summary>
         /// Fills the combined-statement report's parameters and sets its data source. The caller
-        /// exports the PDF. Unlike the per-client path, the exchange-name parameter here receives
-        /// INNumber, and Address1 and address2 fill separate parameters. registerAdd must hold at
+        /// exports the PDF. As in the per-client path, the exchange-name parameter receives
+        /// tcExchangecode. Address1 and address2 fill separate parameters. registerAdd must hold at
         /// least one row with eight columns.
         /// </summary>
         private SpanInterest GetSpanReport(string docpath, List<SpanInterestCalculationSC> processData, DateTime tdStartdate, DateTime tdEnddate, string companyName, string Address1, string address2, MemoryStream company_logo, string INNumber, DataTable registerAdd, string tcExchangecode, string letterHead, DataTable ExchangeParameter)
@@ -312,7 +311,7 @@ namespace SolvoRa.Report.ReportService
                     );
                 rptCurrentmarginsummaryAdmin.Parameters[clsAddonConstants.PROPERTY_FROMTO_DATE].Value = string.Format(clsAddonConstants.TRANS_RANGE_PRINT_TO_FORMAT, tdStartdate.ToString(clsAddonConstants.C_DATE_FORMAT_DDMMMYYYY), tdEnddate.ToString(clsAddonConstants.C_DATE_FORMAT_DDMMMYYYY));
                 rptCurrentmarginsummaryAdmin.Parameters[clsAddonConstants.PROPERTY_FROM_TO_DATE].Value = string.Format(clsAddonConstants.TRANS_RANGE_PRINT_FROM_FORMAT, tdStartdate.ToString(clsAddonConstants.C_DATE_FORMAT_DDMMMYYYY), tdEnddate.ToString(clsAddonConstants.C_DATE_FORMAT_DDMMMYYYY));
-                rptCurrentmarginsummaryAdmin.Parameters[clsAddonConstants.PROPERTY_EXCHANGE_NAME].Value = INNumber;
+                rptCurrentmarginsummaryAdmin.Parameters[clsAddonConstants.PROPERTY_EXCHANGE_NAME].Value = tcExchangecode;
                 rptCurrentmarginsummaryAdmin.Parameters[clsAddonConstants.PROPERTY_COMPANY_NAME].Value = registerAdd.Rows[0][0].ToString();
                 rptCurrentmarginsummaryAdmin.Parameters[clsAddonConstants.PROPERTY_INN_ADDRESS].Value = Address1;
                 rptCurrentmarginsummaryAdmin.Parameters[clsAddonConstants.PROPERTY_INN_ADDRESS2].Value = address2;
