@@ -83,10 +83,9 @@ namespace SolvoRa.Report.ReportService
             // the GUID alone. From here on it carries the download path as a prefix, so the order
             // of these steps must stay as it is.
             fileId = BLL.bllBase.getDownloadPath(String.Empty) + fileId;
-            // The output name is the entity name, then "(0)", then the path-prefixed GUID, then
-            // ".pdf". Since the path sits in the middle, the result is only a usable file path
-            // when the entity name is empty.
-            string lcfilePath = String.Format("{0}({1}){2}.pdf", pcEntityname, 0, fileId);
+            // The output name is the download path, then the entity name, then "(0)", then the
+            // GUID, then ".pdf".
+            string lcfilePath = String.Format("{0}{1}({2}){3}.pdf", BLL.bllBase.getDownloadPath(String.Empty), pcEntityname, 0, atGuid);
 
             tcDownloadfilename = lcfilePath;
 
@@ -173,7 +172,7 @@ namespace SolvoRa.Report.ReportService
 
                      );
             fileId = BLL.bllBase.getDownloadPath(String.Empty) + fileId;
-            string lcfilePath = String.Format("{0}({1}){2}.pdf", pcEntityname, 0, fileId);
+            string lcfilePath = String.Format("{0}{1}({2}){3}.pdf", BLL.bllBase.getDownloadPath(String.Empty), pcEntityname, 0, atGuid);
 
             tcDownloadfilename = lcfilePath;
 
