@@ -89,6 +89,31 @@ namespace FenraTo.MyService.Tests
             Assert.Equal("Road 2", loList.Single().CADDRESS1);
         }
 
+        // Client AGTS entire PDF (.11.svc getClientATGSEntirePDF): the mailing list in the zip holds the period line and one line per
+        // client of the list file; a client without a second or third address line is listed too.
+        [Fact]
+        public void ClientATGSEntirePDF_lists_each_client_on_its_own_line()
+        {
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("delete from ldfibs where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct, caddress1) values (@F, 'C1', 'Client One', 'Road 1'), (@F, 'C2', 'Client Two', 'Road 2')");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, exchcode, dtoftran, compcode, buysell, quantity, final_rat1) values (@F, 'C1', 'NSE', date '2024-04-02', 'INFY', 'B', 1, 100), (@F, 'C2', 'NSE', date '2024-04-03', 'TCS', 'S', 2, 50)");
+            var loService = new SolvoRa.Report.ReportService.MyService();
+            string lcFile, lcZip;
+            loService.getClientAGTSReport(1, "", 1, "", 0, 0, new DateTime(2024, 4, 1), new DateTime(2024, 4, 30), 0, 0, "", "", 0, "", "", false, "", 0, 0,
+                DateTime.Today, "", "", out lcFile, 0, "", "", "", "");
+
+            loService.getClientATGSEntirePDF(lcFile, "D", new DateTime(2024, 4, 1), new DateTime(2024, 4, 30), "Trade", out lcZip);
+            string[] laLines;
+            using (var loZip = new System.IO.Compression.ZipArchive(File.OpenRead(lcZip)))
+            using (var loReader = new StreamReader(loZip.Entries.Single(e => e.Name.StartsWith("EmailIDs_")).Open()))
+                laLines = loReader.ReadToEnd().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+
+            Assert.Equal(3, laLines.Length);
+            Assert.StartsWith("Period : From ", laLines[0]);
+            Assert.Equal(new[] { "C1^Client One^Road 1^^", "C2^Client Two^Road 2^^" }, laLines.Skip(1).OrderBy(l => l, StringComparer.Ordinal));
+        }
+
         // Ledger PDF (.svc getLedgerPdf): the print structure's heading and each row of the ledger data file are printed.
         [Fact]
         public void LedgerPdf_prints_the_heading_and_the_rows_of_the_data_file()

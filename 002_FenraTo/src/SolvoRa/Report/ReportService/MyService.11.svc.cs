@@ -266,14 +266,14 @@ namespace SolvoRa.Report.ReportService
 
                 string strName = string.Format(@"{0}EmailIDs_{1}.TXT", System.AppDomain.CurrentDomain.BaseDirectory, Guid.NewGuid().ToString());
 
-                File.AppendAllText(strName, string.Format(@"Period : From {0} To {1}", dtpFromDate.ToString("dd/MM/yyyy"), dtpToDate.ToString("dd/MM/yyyy")));
+                File.AppendAllText(strName, string.Format(@"Period : From {0} To {1}", dtpFromDate.ToString("dd/MM/yyyy"), dtpToDate.ToString("dd/MM/yyyy")) + Environment.NewLine);
 
                 var lstXmlTableData = result.Select(v => new { v.CCLIENTCODE, v.CCLIENTNAME, v.CADDRESS1, v.CADDRESS2, v.CADDRESS3 }).Distinct().ToList();
 
                 foreach (var lbllist in lstXmlTableData)
                 {
                     if (lbllist.CCLIENTCODE != null && lbllist.CCLIENTNAME != null && lbllist.CADDRESS1 != null)
-                        File.AppendAllText(strName, string.Format(@"{0}^{1}^{2}^{3}^{4}", lbllist.CCLIENTCODE, lbllist.CCLIENTNAME, lbllist.CADDRESS1.Replace("\r\n","" ), lbllist.CADDRESS2.Replace("\r\n", ""), lbllist.CADDRESS3.Replace("\r\n", "")));
+                        File.AppendAllText(strName, string.Format(@"{0}^{1}^{2}^{3}^{4}", lbllist.CCLIENTCODE, lbllist.CCLIENTNAME, lbllist.CADDRESS1.Replace("\r\n","" ), (lbllist.CADDRESS2 ?? "").Replace("\r\n", ""), (lbllist.CADDRESS3 ?? "").Replace("\r\n", "")) + Environment.NewLine);
                 }
 
                 string str1 = @"Client_AGTS_Cash_" + bllBase.getFileName();
@@ -291,6 +291,7 @@ namespace SolvoRa.Report.ReportService
         public clsZipFile FiletoClszip(string mZipFileLocation)
         {
             if (mZipFileLocation == Path.GetFileName(mZipFileLocation)) mZipFileLocation = bllBase.getDownloadPath() + mZipFileLocation;
+            if (!IsInsideFolder(bllBase.getDownloadPath(), mZipFileLocation)) throw new Exception("Invalid file name !");
             bllBranoMex ow = new bllBranoMex(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
             return ow.FiletoClszip(mZipFileLocation);
         }
