@@ -360,7 +360,7 @@ namespace SolvoRa.Report.ReportService
 
             if (!String.IsNullOrWhiteSpace(addBCCMail))
             {
-                if (addBCCMail.IndexOf(',') > 0)
+                if (addBCCMail.Trim().Length > 0)
                 {
                     string[] addBCC = addBCCMail.Split(new string[] { "," }, StringSplitOptions.None);
                     for (int iadd = 0; iadd < addBCC.Length; iadd++)
