@@ -77,9 +77,11 @@ namespace SolvoRa.Report.ReportService
                         tcPDFFileName = pdfFilePath;
                         if (string.IsNullOrWhiteSpace(CalledFrom))
                         {
-                            FileStream fs = new FileStream(pdfFilePath, FileMode.Open, FileAccess.Read);
-                            BinaryReader br = new BinaryReader(fs);
-                            return br.ReadBytes(Convert.ToInt32(fs.Length));
+                            using (FileStream fs = new FileStream(pdfFilePath, FileMode.Open, FileAccess.Read))
+                            using (BinaryReader br = new BinaryReader(fs))
+                            {
+                                return br.ReadBytes(Convert.ToInt32(fs.Length));
+                            }
                         }
                     }
                 }
@@ -119,7 +121,7 @@ namespace SolvoRa.Report.ReportService
                 }
 
                 string vCompanyName = dtCompanyDetails.Rows[0][1].ToString();
-                tcClientcode = dtCompanyDetails.Rows[0][0].ToString();
+                tcClientcode = dtCompanyDetails.Rows[0][1].ToString();
                 string vClientName = dtCompanyDetails.Rows[0][2].ToString();
 
                 string vWatermarkText = string.Format(@"Y6091A_" + Guid.NewGuid().ToString());
@@ -191,7 +193,7 @@ namespace SolvoRa.Report.ReportService
                 if (string.IsNullOrWhiteSpace(tcDefaultFileName))
                     lcGeneratedPath = string.Format(@"{0}{1}", AppDomain.CurrentDomain.BaseDirectory, lcPdfFileName);
                 else
-                    lcGeneratedPath = string.Format(@"{0}{1}.pdf", bllBase.getDownloadPath("", false), tcDefaultFileName);
+                    lcGeneratedPath = string.Format(@"{0}{1}.pdf", bllBase.getDownloadPath("", false), Path.GetFileName(tcDefaultFileName));
 
                 tcPDFFileName = lcGeneratedPath;
                 FenraTo.Web.Reports.Form10DB pobjRepForm10DB = new FenraTo.Web.Reports.Form10DB(tds, lcGeneratedPath, oMemoryStream, lcScriptFileName, c4d0ff5ecbfc7bbf79a3dea8615a014f2);

@@ -124,9 +124,11 @@ namespace SolvoRa.Report.ReportService
                     tcPDFFileName = reportFile1;
                     if (string.IsNullOrWhiteSpace(CalledFrom))
                     {
-                        FileStream fileStream = new FileStream(reportFile1, FileMode.Open, FileAccess.Read);
-                        BinaryReader sr = new BinaryReader(fileStream);
-                        return sr.ReadBytes(Convert.ToInt32(fileStream.Length));
+                        using (FileStream fileStream = new FileStream(reportFile1, FileMode.Open, FileAccess.Read))
+                        using (BinaryReader sr = new BinaryReader(fileStream))
+                        {
+                            return sr.ReadBytes(Convert.ToInt32(fileStream.Length));
+                        }
                     }
                 }
                 return null;
