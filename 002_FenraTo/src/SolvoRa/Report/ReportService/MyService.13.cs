@@ -177,7 +177,7 @@ namespace SolvoRa.Report.ReportService
                 // This is the output path that goes with an existing data file. It is built by
                 // replacing ".txt" in the supplied FileName and is used only when the reuse check
                 // below passes.
-                string lcExistingOutput = string.IsNullOrWhiteSpace(objGlobalReport.FileName) ? string.Empty : objGlobalReport.FileName.Trim().Replace(".txt", ConstantStrings.INTERNETPATH + FileExt);
+                string lcExistingOutput = string.IsNullOrWhiteSpace(objGlobalReport.FileName) ? string.Empty : objGlobalReport.FileName.Trim().Replace(".txt", FileExt);
                 // A supplied data file is reused only if it exists and both it and the derived
                 // output path resolve inside the download folder. In every other case fresh data
                 // is generated and a new Guid-named output path is used.
