@@ -249,8 +249,10 @@ namespace SolvoRa.Report.ReportService
                 filepath = vstrpath + @"\" + strExpname + @"\" + newCabv + strExpname + "-contract." + baseUrl;
             }
             string strres = b_mTcpSignatureResponse(filepath, instruction, portNo);
+            if (strres != null && strres.StartsWith("Ds Signature Not Generating ---"))
+                throw new Exception(strres);
 
-            // The signing response is not returned; callers always receive null.
+            // A successful signing response is not returned; callers receive null.
             return null;
         }
 
