@@ -84,7 +84,7 @@ namespace SolvoRa.Report.ReportService
 
                 string scripCode = string.Empty;
 
-                string lsFilter = string.Concat(tcClientcode, " and txndate>= '", custodianName, "'");
+                string lsFilter = string.Concat(tcClientcode, " and txndate>= '", lcDate, "'");
 
                 Model.CashSegmentClientEntitySC _cashSegmentClientEntitySC = new Model.CashSegmentClientEntitySC();
                 _cashSegmentClientEntitySC.OptionType = "C";
