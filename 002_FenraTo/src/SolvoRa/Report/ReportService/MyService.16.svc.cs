@@ -33,14 +33,14 @@ namespace SolvoRa.Report.ReportService
 
                 BLL.bllLDClassLibrary bLDClassLibrary = new BLL.bllLDClassLibrary(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
                 string lcSafeClientcode = (tcClientcode ?? string.Empty).Replace("\\", "\\\\").Replace("'", "''");
-                DataTable tblclientname = bLDClassLibrary.LD_DataTable("SELECT TOP 1 ISNULL(cl.longname,'CLIENT DOES NOT EXISTS') AS name,`trim(`cl`.`login_name`) AS `clientname`,trim(`cl`.`rmscode`) as `rmscode` FROM `client` `cl` WHERE ((`cl`.`firm_number` = " + c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber + ") AND (`cl`.`party_code` = '" + lcSafeClientcode + "') AND (`cl`.`L_CMBENTCD` = 'BSENSE')) LIMIT 1");
+                DataTable tblclientname = bLDClassLibrary.LD_DataTable("SELECT IFNULL(cl.longname,'CLIENT DOES NOT EXISTS') AS name,trim(`cl`.`login_name`) AS `clientname`,trim(`cl`.`rmscode`) as `rmscode` FROM `client` `cl` WHERE ((`cl`.`firm_number` = " + c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber + ") AND (`cl`.`party_code` = '" + lcSafeClientcode + "') AND (`cl`.`L_CMBENTCD` = 'BSENSE')) LIMIT 1");
                 if (tblclientname == null || tblclientname.Rows.Count == 0)
                 {
                     tcPDFFileName = "CLIENT NOT AVAILABLE.";
                     throw new Exception("CLIENT NOT AVAILABLE.");
                 }
                 string lccltname = tblclientname.Rows[0][1].ToString();
-                tcClientcode = tblclientname.Rows[0][0].ToString();
+                string lcCltLongName = tblclientname.Rows[0][0].ToString();
                 string lccltrms = tblclientname.Rows[0][2].ToString();
 
                 String tcPath = String.Format("WAP_Details_" + Guid.NewGuid().ToString());
