@@ -30,6 +30,22 @@ namespace FenraTo.MyService.Tests
             Assert.DoesNotContain("(20.0)", lcText);  // C2's interest is not C1's
         }
 
+        // Running balance (MyService.18): the PDF is written in the download folder, where DownloadFile finds it by its name.
+        [Fact]
+        public void ExportRunningBalance_pdf_can_be_downloaded()
+        {
+            MyServiceTests.Exec("delete from ldfibs where firmnumber = @F");
+            MyServiceTests.Exec("insert into ldfibs (firmnumber, oowncode, fibsacct) values (@F, 'C1', 'Client One')");
+            var loService = new SolvoRa.Report.ReportService.MyService();
+
+            string lcPdf = loService.ExportRunningBalance(new RunningBalanceCriteria { OOWNCODE = "C1", AngleSelection = 4, SortingBy = "Date",
+                Intstartdate = new DateTime(2024, 4, 1), Intenddate = new DateTime(2024, 4, 10) });
+            clsZipFile loFile = loService.DownloadFile(System.IO.Path.GetFileName(lcPdf));
+
+            Assert.NotNull(loFile);
+            Assert.Equal(System.IO.File.ReadAllBytes(lcPdf), loFile.ZipStream);
+        }
+
         // Mail lists of the transactions and the notional P&L (MyService.2): one line per e-mail address, with the firm's company name.
         [Fact]
         public void EmailSend_lists_each_address_with_the_company()

@@ -49,7 +49,7 @@ namespace SolvoRa.Report.ReportService
             {
                 tcExportName = string.Format("~/Export/RB_Client_Category_{0}_{1}.pdf", objRunningBalanceCriteria.OOWNCODE, Guid.NewGuid());
             }
-            strFile = bllBase.getDownloadPath("", false) + tcExportName;
+            strFile = bllBase.getDownloadPath("", false) + Path.GetFileName(tcExportName);
             if (File.Exists(strFile)) File.Delete(strFile);
 
             objRpt.ExportToPdf(strFile);
@@ -236,10 +236,10 @@ namespace SolvoRa.Report.ReportService
                     if (!string.IsNullOrWhiteSpace(_ActualprofitlossParam.tcClientFilter) && _ActualprofitlossParam.tcClientFilter.Contains(","))
                     {
                         string[] strClient = _ActualprofitlossParam.tcClientFilter.Split(',');
-                        filepath = string.Format("{0}PL_TRANSACTIONS_SEG_CLIENT_{1}.pdf", bllBase.getDownloadPath("", false), strClient[0].Trim());
+                        filepath = string.Format("{0}PL_TRANSACTIONS_SEG_CLIENT_{1}_{2}.pdf", bllBase.getDownloadPath("", false), Path.GetFileName(strClient[0].Trim()), Guid.NewGuid());
                         if (OptType.Equals(enumReportName.PL_SCRIPWISE.ToString()))
                         {
-                            filepath = string.Format("{0}PL_SCRIP_SEG_CLIENT_{1}.pdf", bllBase.getDownloadPath("", false), strClient[0].Trim());
+                            filepath = string.Format("{0}PL_SCRIP_SEG_CLIENT_{1}_{2}.pdf", bllBase.getDownloadPath("", false), Path.GetFileName(strClient[0].Trim()), Guid.NewGuid());
                         }
                     }
 
