@@ -28,13 +28,7 @@ namespace SolvoRa.Report.ReportService
         public string GetConfirmReportName(Model.NotionalPrfLossFilterCriteria objNotionalProfitLoss)
         {
 
-            string strFileName = @"ConfirmationStatementReport_5f66057a-5fc1-43bc-90f7-93358c269f5d.pdf";
             string strReportName = string.Format(SolvoRa.Resoures.Common.CommonConstants.ReportFileConst, Guid.NewGuid());
-            if (System.IO.File.Exists(bllBase.getDownloadPath("") + strFileName))
-            {
-                SaveXMLFile(objNotionalProfitLoss, "");
-                return strFileName;
-            }
             int digitalclientFilter = 4, clientFiler = 1, sortBy = 6;
             string _outputOWNERCode = string.Empty;
             string _OOWNCODEFilter = string.Empty;
@@ -106,13 +100,6 @@ namespace SolvoRa.Report.ReportService
             string strScripCode = objNotionalProfitLoss.ScripWiseCashString.Length >= 6 ? objNotionalProfitLoss.ScripWiseCashString.Substring(6) : "";
             string strDerScripCode = objNotionalProfitLoss.ScripWiseFoString.Length >= 4 ? objNotionalProfitLoss.ScripWiseFoString.Substring(4) : "";
             string strScripWiseCode = (string.IsNullOrWhiteSpace(strScripCode) ? "'''" : "") + strScripCode + (string.IsNullOrWhiteSpace(strDerScripCode) ? "" : (string.IsNullOrWhiteSpace(strScripCode) ? "" : ",'")) + strDerScripCode + "'";
-            if (File.Exists(bllBase.getDownloadPath("") + @"ConfirmationStatementReport.xml"))
-            {
-                TransactionDataSet = new DataSet();
-                XmlReadMode xmlReadMode = TransactionDataSet.ReadXml(bllBase.getDownloadPath("") + @"ConfirmationStatementReport.xml");
-                strReportName = "ConfirmationStatementReport.pdf";
-            }
-            else
             {
                 if (objNotionalProfitLoss.ReportType == ConfirmationStatementReportTypeName.Mail)
                 {
@@ -141,7 +128,7 @@ namespace SolvoRa.Report.ReportService
                     TransactionDataSet.Tables[2].TableName = "NotionalProfitLoss";
 
                     DataColumn[] parentDataColumn = new DataColumn[1];
-                    parentDataColumn[0] = TransactionDataSet.Tables[0].Columns["clienttype"];
+                    parentDataColumn[0] = TransactionDataSet.Tables[0].Columns["contractno"];
                     TransactionDataSet.Tables[0].PrimaryKey = parentDataColumn;
                     DataRelation relation = new DataRelation("BilltoTransaction", TransactionDataSet.Tables[0].Columns["contractno"], TransactionDataSet.Tables[1].Columns["contractno"], false);
                     TransactionDataSet.Relations.Add(relation);

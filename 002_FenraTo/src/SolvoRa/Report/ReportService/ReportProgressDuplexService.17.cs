@@ -110,12 +110,8 @@ namespace SolvoRa.Report.ReportService
                 List<string> lstDbillInnerJoin = new List<string>();
                 List<string> lstClientBillData = new List<string>();
                 DataSet dSet = new DataSet();
-                // When Temp_Client_Dat.xml exists in the download path, it always wins over
-                // tcXMLFileName. The given name is read only when that file is absent, and only
-                // after the containment check.
-                if (File.Exists(BLL.bllBase.getDownloadPath() + @"\Temp_Client_Dat.xml"))
-                    dSet.ReadXml(BLL.bllBase.getDownloadPath() + @"\Temp_Client_Dat.xml");
-                else dSet.ReadXml(GetDownloadFilePath(xmlFileName));
+                // The given name is read only after the containment check.
+                dSet.ReadXml(GetDownloadFilePath(xmlFileName));
 
                 string transactionDate = objBillFilterCriteria.TransactionDate.ToString("yyyy-MM-dd");
 
