@@ -83,7 +83,7 @@ namespace SolvoRa.Report.ReportService
                 {
                     lmodUser.CompanyName = LdtCompanyLogo.Rows[0][0].ToString();
                     lmodUser.CompanyAddress1 = LdtCompanyLogo.Rows[0][1].ToString().Trim();
-                    lmodUser.CompanyAddress2 = LdtCompanyLogo.Rows[0][2].ToString().Trim();
+                    lmodUser.CompanyAddress2 = LdtCompanyLogo.Columns.Count > 2 ? LdtCompanyLogo.Rows[0][2].ToString().Trim() : string.Empty;
                     lmodUser.lcLicVal = lmodUser.FirmNumber;
                 }
 
