@@ -20,8 +20,8 @@ namespace SolvoRa.Report.ReportService
         #region ScripLevelMargining
         private string BuildEmaillogsXML(DataTable dtMainShtComp, out string lcRetMessage, out string collMessage)
         {
-            lcRetMessage = "0";
-            collMessage = "0";
+            lcRetMessage = "<Message>";
+            collMessage = "<Message>";
             string allMessage = "<Message>";
 
             foreach (DataRow dr in dtMainShtComp.AsEnumerable().ToList())
@@ -44,25 +44,25 @@ namespace SolvoRa.Report.ReportService
                                   "<ApproxBenefit>" + Convert.ToDouble(dr["ApproxBenefit"]).ToString() + "</ApproxBenefit>";
             }
 
-            if (lcRetMessage.Length > 7)
+            if (lcRetMessage.Length > "<Message>".Length)
             {
-                lcRetMessage = lcRetMessage.Substring(0, lcRetMessage.Trim().Length - 2);
+                lcRetMessage = lcRetMessage.Trim();
                 lcRetMessage = lcRetMessage + "</Message>";
             }
             else
                 lcRetMessage = "";
 
-            if (collMessage.Length > 7)
+            if (collMessage.Length > "<Message>".Length)
             {
-                collMessage = collMessage.Substring(0, collMessage.Trim().Length - 2);
+                collMessage = collMessage.Trim();
                 collMessage = collMessage + "</Message>";
             }
             else
                 collMessage = "";
 
-            if (allMessage.Length > 7)
+            if (allMessage.Length > "<Message>".Length)
             {
-                allMessage = allMessage.Substring(0, allMessage.Trim().Length - 2);
+                allMessage = allMessage.Trim();
                 allMessage += "</Message>";
             }
             else
