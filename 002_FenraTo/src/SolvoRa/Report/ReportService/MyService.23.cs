@@ -65,6 +65,8 @@ namespace SolvoRa.Report.ReportService
                     dataMember = "WA_GlobalDervSummary";
                 }
 
+                tcCash_Derivative = tcCash_Derivative.ToUpper().Trim();
+                tcLIFO_FIFO = (tcLIFO_FIFO ?? string.Empty).ToUpper().Trim();
                 int IncludeCharges = 0;
                 if (tcCash_Derivative == "CASH" && tcLIFO_FIFO == "LIFO" && Convert.ToString(tnIncludeCharges) == "1")
                     IncludeCharges = 1;
