@@ -170,7 +170,7 @@ namespace SolvoRa.Report.ReportService
                             string fcnames = string.Empty;
                             foreach (DataRow dr in dtcust.Rows)
                             {
-                                fcnames = fcnames + "" + string.Format("'{0}'", Convert.ToString(dr[DDAngle.CustColumn["CLIENTNUMBER"]]).Trim().Replace("'", "''")) + ",";
+                                fcnames = fcnames + "" + string.Format("'{0}'", Convert.ToString(dr["ClientNo"]).Trim().Replace("'", "''")) + ",";
                             }
                             if (fcnames.Length > 0)
                                 fcnames = string.Format(" gr.firmcode in ({0}) ", fcnames.Remove(fcnames.Length - 1, 1));
@@ -221,7 +221,7 @@ namespace SolvoRa.Report.ReportService
                         dtTestTable = objclientbalance.Tables[0].Copy();
 
 
-                        dtcust.Columns[DDAngle.CustColumn["CLIENTNAME"]].ColumnName = "clientname";
+                        dtcust.Columns["Client_Name"].ColumnName = "clientname";
                         dtcust.Columns[DDAngle.CustColumn["IFIRM"]].ColumnName = "clientY";
 
                         dtcustList[Mn] = dtcust.Copy();
