@@ -32,6 +32,22 @@ namespace FenraTo.MyService.Tests
             Assert.Contains("(Line One)", lcText);
         }
 
+        // getUltimateDeliveryPDF (blank CalledFrom): answers the bytes of the PDF it prints.
+        [Fact]
+        public void getUltimateDeliveryPDF_answers_the_pdfs_bytes()
+        {
+            MyServiceTests.Exec("delete from sauda where firmnumber = @F");
+            MyServiceTests.Exec("delete from companymaster where firmnumber = @F");
+            MyServiceTests.Exec("insert into companymaster (firmnumber, companyname, logo) values (@F, 'Logo Co', decode('ffd8ffd9', 'hex'))");
+            MyServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1) values (@F, 'C1', date '2024-04-02', 'NSE', 'INFY', 'B', 10, 100)");
+
+            string lcPdf;
+            byte[] laPdf = new SolvoRa.Report.ReportService.MyService().getUltimateDeliveryPDF(new DateTime(2024, 4, 2), "C1", "Client One", "B01", "T1", "ldbo", "ldbo", "LD", cFirm, "2024-25", out lcPdf);
+
+            Assert.NotNull(laPdf);
+            Assert.Equal(File.ReadAllBytes(lcPdf), laPdf);
+        }
+
         // Schedule (MyService.5.svc): each ledger account's debits, credits and balance of the period, also written as XML.
         [Fact]
         public void getSchedule_balances_each_account_of_the_period()

@@ -180,7 +180,8 @@ namespace SolvoRa.Report.ReportService
             tcPDFFileName = "";
             // The caller's CalledFrom is not forwarded, and the file is always requested with an
             // empty extension, so this path produces a PDF.
-            string tcFileName = getUltimateDeliveryPDFFile(dtPOA, ClientCode, ClientName, BRcode, TermCode, p_UserName, p_Password, p_DataString, ld_FirmNumber, p_FinancialYear, out tcPDFFileName, "");
+            getUltimateDeliveryPDFFile(dtPOA, ClientCode, ClientName, BRcode, TermCode, p_UserName, p_Password, p_DataString, ld_FirmNumber, p_FinancialYear, out tcPDFFileName, "");
+            string tcFileName = tcPDFFileName;
             if (File.Exists(tcFileName))
             {
                 tcPDFFileName = tcFileName;
