@@ -159,7 +159,7 @@ namespace SolvoRa.Report.ReportService
                             strFilter = strFilter + string.Format("Scheme_Code = '{0}' Or ", Convert.ToString(dtrow["FirmCode"]).Trim().Replace("'", "''"));
                         }
                         if (strFilter.Length > 0)
-                            strFilter = string.Format(" And ( {0})", strFilter.Remove(strFilter.Length - 2, 2));
+                            strFilter = string.Format(" And ( {0})", strFilter.Remove(strFilter.Length - 3, 3));
                         objFinanceGridCriteria.strMain += strFilter;
                     }
 
