@@ -95,7 +95,7 @@ namespace SolvoRa.Report.ReportService
              {
                  pnIgnoreOpt = 1;
                  lcClientFilter = objCashSegmentFilterCriteria.OOWNCODE + " " +
-                     "AND Client2.ctrlBrCode='" + objCashSegmentFilterCriteria.BrCode + "'";
+                     "AND Client2.ctrlBrCode='" + (objCashSegmentFilterCriteria.BrCode + "").Replace("'", "''") + "'";
 
                  tcScripFilter = !string.IsNullOrWhiteSpace(_listParam.tcScripFilter) ? _listParam.tcScripFilter : "";
              }
@@ -363,9 +363,9 @@ namespace SolvoRa.Report.ReportService
                  && OptType != "DELIVERY" && OptType != "OPT(*COMMODITYFUTURES)" && 
                  OptType != "OPT(*CURRENCYOPTION)" && OptType != "OPT(*NCDEX)" && OptType != "OPT(*MCX SX)" &&
                  OptType != "OPT(*SYNTHATICFUTURES)"
-                 && OptType == "OPT(*COMMODITYOPTION)"
-                 && OptType == "OPT(*MCX)"
-                 && OptType == "OPT(*COMMODITY)"
+                 && OptType != "OPT(*COMMODITYOPTION)"
+                 && OptType != "OPT(*MCX)"
+                 && OptType != "OPT(*COMMODITY)"
                  && OptType != "OPT(*SYNTHATICOPTIONS)"
                  && OptType != "OPT(*NON BSX)"
                  )                                            
@@ -445,6 +445,8 @@ namespace SolvoRa.Report.ReportService
              dtReport.TableName = "tblReportForSeriesChg";
 
              BLL.XmlFileWriter.DataTableToXml(dtReport, "Trans__Chrg", true);
+
+             dtReport.TableName = "tblFinalReport";
 
              #endregion
 
