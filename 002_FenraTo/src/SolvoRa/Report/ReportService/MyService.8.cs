@@ -49,7 +49,7 @@ namespace SolvoRa.Report.ReportService
                     }
                     else
                     {
-                        access = library.LD_DataTable("select distinct oown_code, brm_lpcode,br_code from Vw_getClientInfo  where oown_code in " + this.u.FirmNumber + " and Oown_code = '" + tcClientcode?.Replace("'", "''") + "' or client1 = '" + tcClientcode?.Replace("'", "''") + "' or DOWN_Code = '" + tcClientcode?.Replace("'", "''") + "'");
+                        access = library.LD_DataTable("select distinct oown_code, brm_lpcode,br_code from Vw_getClientInfo  where oown_code in " + this.u.FirmNumber + " and (Oown_code = '" + tcClientcode?.Replace("'", "''") + "' or client1 = '" + tcClientcode?.Replace("'", "''") + "' or DOWN_Code = '" + tcClientcode?.Replace("'", "''") + "')");
                     }
                     if ((access == null) || (access.Rows.Count == 0))
                     {
@@ -63,7 +63,7 @@ namespace SolvoRa.Report.ReportService
                 {
                     this.u.ClientCode = tcClientcode;
                 }
-                string tit = string.Format("Cumulative GPL/Charge for more than 1 Settlement: {0}", Guid.NewGuid().ToString());
+                string tit = string.Format("Cumulative GPL/Charge for more than 1 Settlement {0}", Guid.NewGuid().ToString());
                 bllCashSegmentCumulative cashSeg = null;
                 DataTable cashdetails = new DataTable();
                 CashSegListParam cashlistparam = new CashSegListParam();
@@ -94,7 +94,7 @@ namespace SolvoRa.Report.ReportService
                 cashlistparam.tcBackend = "";
                 cashlistparam.tcBooktypeCode = tcBooktypeCode;
                 cashlistparam.tcCashTransactiontype = "C";
-                cashlistparam.tcClientfilter = tcClientcode.PadRight(10, ' ') + "#" + securityexchange + "$";
+                cashlistparam.tcClientfilter = (tcClientcode ?? string.Empty).PadRight(10, ' ') + "#" + securityexchange + "$";
                 cashlistparam.tcEXchangeCode = tcExchangeCode;
                 cashlistparam.tcFirmFilter = p_FirmNumber;
                 cashlistparam.tcFoTransactiontype = "C";
@@ -323,7 +323,7 @@ namespace SolvoRa.Report.ReportService
                     xrptGplcost.Parameters["Address2"].Value = this.u.CompanyAddress2;
                     xrptGplcost.Parameters["ColCaption"].Value = "N";
 
-                    ExportFile = string.Format("NetPosition" + FileExt + "", Guid.NewGuid());
+                    ExportFile = string.Format("NetPosition{0}" + FileExt + "", Guid.NewGuid());
 
                     ExportedFilePath = BLL.bllBase.getDownloadPath("", false) + ExportFile;
                     if (File.Exists(ExportedFilePath))
@@ -383,7 +383,7 @@ namespace SolvoRa.Report.ReportService
                     billreortforcolti.Parameters["exchangeName"].Value = OptionType;
                     billreortforcolti.Parameters["Address2"].Value = "C";
 
-                    ExportFile = string.Format("NetPosition" + FileExt + "", Guid.NewGuid());
+                    ExportFile = string.Format("NetPosition{0}" + FileExt + "", Guid.NewGuid());
 
                     ExportedFilePath = BLL.bllBase.getDownloadPath("", false) + ExportFile;
                     if (File.Exists(ExportedFilePath))
