@@ -63,7 +63,7 @@ namespace SolvoRa.Report.ReportService
             {
                 c4d0ff5ecbfc7bbf79a3dea8615a014f2 = BuildModUser(p_UserName, p_Password, p_DataString, p_FirmNumber, p_FinancialYear);
                 bllLDClassLibrary objLDClassLibrary = new bllLDClassLibrary(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
-                DataTable tb = objLDClassLibrary.LD_DataTable("select e_mail,in_entity,tx_dpid from tbluser where cu_firm='" + (Convert.ToString(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber) ?? "").Replace("'", "''") + "' AND tc_usercode='" + (tcClientcode ?? "").Replace("'", "''") + "'");
+                DataTable tb = objLDClassLibrary.LD_DataTable("select tc_usercode,in_entity,tx_dpid from tbluser where cu_firm='" + (Convert.ToString(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber) ?? "").Replace("'", "''") + "' AND tc_usercode='" + (tcClientcode ?? "").Replace("'", "''") + "'");
                 if (tb == null || tb.Rows.Count == 0) throw new Exception("Client does not exist."); string tcClient = tb.Rows[0][1].ToString(); tcClientcode = tb.Rows[0][0].ToString(); string tx_dpid = tb.Rows[0][2].ToString();
                 string fileName = string.Format("GlobalTransaction-" + Guid.NewGuid().ToString());
 
