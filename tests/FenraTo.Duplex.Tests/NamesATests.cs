@@ -139,6 +139,34 @@ namespace FenraTo.Duplex.Tests
             Assert.DoesNotContain("BD2" + gcFirm, lcText);
         }
 
+        // Dashboard reports for two items of index 15 ("DM1,DM2", zipped): each item's merged PDF holds the reports of its own pass
+        // only, not those merged for the items before it.
+        [Fact]
+        public void DashboardReports_merge_each_item_only_its_own_reports()
+        {
+            string lcFirm = FenraTo.Web.AppUser.GetUserObj().FirmNumber;
+            DuplexServiceTests.Exec("insert into ldclientdp values (:f, 'DM1', :b1, 'IN305', 1)", "f", lcFirm, "b1", "BM1" + gcFirm);
+            DuplexServiceTests.Exec("insert into tblboholdingnew (nfirmnumber, cclientboid, cisincode, nholdingqty, nholdingtype, dholdingdate) values (1, :b1, 'INE0M1', 6, 1, date '2024-05-02')", "b1", "BM1" + gcFirm);
+            List<string> loParam = Enumerable.Repeat("", 350).ToList();
+            loParam[2] = "01/05/2024";
+            loParam[15] = "DM1,DM2";
+            loParam[16] = "NSE";
+            loParam[52] = "BM1" + gcFirm;
+            loParam[53] = "2024-05-01";
+            loParam[54] = "2024-05-31";
+            loParam[55] = "2024-2025";
+            string lcMerged = BLL.bllBase.getDownloadPath("") + "errorlogFolder/";
+            string[] laBefore = Directory.Exists(lcMerged) ? Directory.GetFiles(lcMerged) : new string[0];
+
+            new ReportProgressDuplexService().DashboardReports("", loParam, "pdf", new getClientlisttable { OOWNCODE = "DM1", FIBSACCT = "Merge One", BRCODE = "B1" },
+                new NotionalPrfLossFilterCriteria { tcReportPDF = "DM1_CDSLHOLDING4.1" });
+
+            string[] laMerged = Directory.GetFiles(lcMerged).Except(laBefore).ToArray();
+            Assert.Equal(2, laMerged.Length);
+            foreach (string lcFile in laMerged)
+                Assert.Single(System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(lcFile), @"\(BM1" + gcFirm + @"\) Tj"));
+        }
+
         // Cash segment details (getCashSegmentDetailsPDF, standard layout): the job's cumulative rows of the period carry the account
         // name the report groups on, and the company heading reaches the report under its names; each client's PDF groups the firm's
         // rows by account. The report prints no quantity or amount of the rows (README): what it prints of them is the accounts that

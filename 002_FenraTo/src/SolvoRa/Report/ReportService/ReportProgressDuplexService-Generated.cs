@@ -38,10 +38,10 @@ namespace SolvoRa.Report.ReportService
                 // delivery mode at 293, so a shorter list throws ArgumentOutOfRangeException
                 // inside the try.
                 _ExchangeName                       = _FinanceParam[16];
-                // The exchange name is wrapped in brackets and its single quotes are doubled
+                // The exchange name is wrapped in brackets and its closing brackets are doubled
                 // before being joined into the table name. The result takes the form
                 // "[name]TMEMBER".
-                _ExchangeSEBiRegnNumberQuery        = "select tcSebiregnnumber from "+"["+ _ExchangeName.Replace("'", "''") +"]"+"TMEMBER";
+                _ExchangeSEBiRegnNumberQuery        = "select tcSebiregnnumber from "+"["+ _ExchangeName.Replace("]", "]]") +"]"+"TMEMBER";
                 DataTable halcyonDataTable  = new BLL.bllLDClassLibrary(_objmoduser).LD_DataTable(_ExchangeSEBiRegnNumberQuery);
 
                 // Only the first column of the first row is used. When no row or no table comes
@@ -76,6 +76,7 @@ namespace SolvoRa.Report.ReportService
                     // _ExchangeFilter is overwritten with the current item. Its list value is only
                     // needed for the Split just above.
                     _ExchangeFilter = fileformatname;
+                    PDFFileList.Clear();
                     // tcReportPDF picks the branch: any split count other than exactly 15 walks
                     // its entries one by one; exactly 15 uses the OptionSelection path below.
                     // Split with StringSplitOptions.None never returns an empty array, so an empty
@@ -1495,8 +1496,8 @@ namespace SolvoRa.Report.ReportService
                             }
                         }
                     }
-                    // PDFFileList is never cleared between fileformat iterations. Each merged file
-                    // holds every PDF gathered so far, including those from earlier formats.
+                    // PDFFileList is cleared at the start of each fileformat iteration. Each merged
+                    // file holds only the PDFs gathered for the current format.
                     string PDFFileName = string.Concat(@"errorlogFolder/", BLL.bllBase.getFileName(), ".pdf");
                     BLL.bllTransactionBook pdfmergecls  = new BLL.bllTransactionBook(_objmoduser);
                     // The list is copied with ToList before merging, so the merge works on a

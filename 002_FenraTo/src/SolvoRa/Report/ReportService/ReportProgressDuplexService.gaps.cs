@@ -225,7 +225,7 @@ namespace SolvoRa.Report.ReportService
         private string GetExchangeSEBiRegnNumber(NotionalPrfLossFilterCriteria toCriteria, string tcExchange, string tcDownloadLocation)
         {
             string lcExchange = string.IsNullOrWhiteSpace(tcExchange) ? Convert.ToString(toCriteria.ExchangeBookType) : tcExchange;
-            DataTable ldtMember = new BLL.bllLDClassLibrary(FenraTo.Web.AppUser.GetUserObj()).LD_DataTable("select tcSebiregnnumber from [" + lcExchange.Replace("'", "''") + "]TMEMBER");
+            DataTable ldtMember = new BLL.bllLDClassLibrary(FenraTo.Web.AppUser.GetUserObj()).LD_DataTable("select tcSebiregnnumber from [" + lcExchange.Replace("]", "]]") + "]TMEMBER");
             return ldtMember != null && ldtMember.Rows.Count > 0 ? Convert.ToString(ldtMember.Rows[0][0]) : string.Empty;
         }
 
