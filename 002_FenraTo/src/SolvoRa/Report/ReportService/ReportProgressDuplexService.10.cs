@@ -67,7 +67,7 @@ namespace SolvoRa.Report.ReportService
                         str2 = Location;
                     // CopyToDataTable throws when no row matches, so this table needs at least one
                     // matching row; the current row is normally such a row.
-                    set1.Tables.Add(Enumerable.Where<DataRow>(ds2.Tables[0].AsEnumerable(), filter.MatchPrimaryTable0).CopyToDataTable<DataRow>());
+                    set1.Tables.Add(Enumerable.Where<DataRow>(ds2.Tables[0].AsEnumerable(), filter.MatchPrimaryTable0).OrderBy(r => r == row ? 0 : 1).Take(1).CopyToDataTable<DataRow>());
                     List<DataRow> list1 = Enumerable.Where<DataRow>(ds2.Tables[1].AsEnumerable(), filter.MatchPrimaryTable1Count).ToList<DataRow>();
                     // The count check lets a client with no child rows still get a table with the
                     // right columns. Clone copies the schema only, because CopyToDataTable would
@@ -90,8 +90,8 @@ namespace SolvoRa.Report.ReportService
                     set1.Tables[2].TableName = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(353565);
                     DataColumn[] dataColumnArray1 = new DataColumn[1];
                     dataColumnArray1[0] = set1.Tables[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(220942)].Columns[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(184727)];
-                    // The key column must be unique after filtering, so two matching rows with the
-                    // same ID make this assignment throw.
+                    // The key column must be unique, so the first table keeps only one matching
+                    // row, preferring the current row.
                     set1.Tables[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(220942)].PrimaryKey = dataColumnArray1;
                     // Relations check that every child value has a parent by default, so child
                     // rows whose key differs from ClientId would make Add throw.
