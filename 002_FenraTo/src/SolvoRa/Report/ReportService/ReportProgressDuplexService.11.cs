@@ -89,12 +89,13 @@ namespace SolvoRa.Report.ReportService
                             try
                             {
                                 bllSubBrokPosting objPostSparrow = new bllSubBrokPosting(CurrentUser);
-                                // Errors from a parallel booking are swallowed, so that booking
-                                // leaves its slot empty and contributes no rows.
+                                // Errors from a parallel booking are recorded in its status, and
+                                // that booking leaves its slot empty and contributes no rows.
                                 lstrptType[(int)o] = objPostSparrow.getSubBrokerage(ExchDtl[(int)o], tnEntirebranch, tcBranchcode, tnRegisteredsubroker, 0, Isclient, MinSettDate, MaxSettDate, ref tcBillPrintFormat, ref dtReportType);
                             }
                             catch (Exception ex)
                             {
+                                ExchDtl[(int)o].CSTATUS = ex.Message + " " + ex.StackTrace;
                             }
                         }, j));
                     }
