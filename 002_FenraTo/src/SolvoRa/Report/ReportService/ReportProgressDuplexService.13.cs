@@ -29,15 +29,14 @@ namespace SolvoRa.Report.ReportService
             bool isStart = true;
             string user = CurrentUser.UserName;
             string sDateformat = "HH:mm";
-            // Any start text containing "AM" switches the format away from the 24-hour pattern.
-            if (start.Contains("AM")) sDateformat = "AM";
+            // Any start text containing "AM" or "PM" switches the format away from the 24-hour pattern.
+            if (start.Contains("AM") || start.Contains("PM")) sDateformat = "hh:mm";
             // en-GB culture fixes day-before-month order. ParseExact throws FormatException if
             // start does not match the built pattern.
             DateTime testdt = DateTime.ParseExact(start, "dd/MM/yyyy "
                 + sDateformat
-                + ""
-                + sDateformat
-                + ":ss", new CultureInfo("en-GB"));
+                + ":ss"
+                + (sDateformat == "hh:mm" ? " tt" : ""), new CultureInfo("en-GB"));
             long id;
             // If sTime is not a valid long, id is left at 0 and that 0 is still stored.
             bool result = long.TryParse(sTime, out id);
@@ -60,12 +59,11 @@ namespace SolvoRa.Report.ReportService
             List<ReportStatus> ReportStatus = Serialization.Server.Deserialize(ReportStatusStream) as List<ReportStatus>;
             string user = CurrentUser.UserName;
             string sDateformat = "HH:mm";
-            if (start.Contains("AM")) sDateformat = "AM";
+            if (start.Contains("AM") || start.Contains("PM")) sDateformat = "hh:mm";
             DateTime testdt = DateTime.ParseExact(start, "dd/MM/yyyy " 
                 + sDateformat 
-                + ""
-                + sDateformat
-                + ":ss", new CultureInfo("en-GB"));
+                + ":ss"
+                + (sDateformat == "hh:mm" ? " tt" : ""), new CultureInfo("en-GB"));
             long id;
             bool result = long.TryParse(sTime, out id);
             bllMISDash MISDashbll = new bllMISDash(CurrentUser);
