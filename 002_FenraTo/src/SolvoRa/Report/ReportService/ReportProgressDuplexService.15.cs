@@ -150,7 +150,7 @@ namespace SolvoRa.Report.ReportService {
                     catch (Exception _Err)
                     {
                         System.IO.File.WriteAllText(string.Format("{0}Error{1}_{2}Errors.txt", BLL.bllBase.getDownloadPath("", false), fickle, BLL.bllBase.getFileName()), string.Format("DOC!#LANVELIX_LinkDataUpload ({0}) : {1}", fickle, (_Err.Message + ("\r\n" + _Err.StackTrace))));
-                        if (!(_Err.Message.Contains("IndexError: The process cannot access the file")))
+                        if (!(_Err.Message.Contains("The process cannot access the file")))
                             throw _Err;
                     }
                 }
