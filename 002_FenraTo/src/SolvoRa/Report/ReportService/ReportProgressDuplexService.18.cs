@@ -143,17 +143,20 @@ namespace SolvoRa.Report.ReportService
                         // the unmerged document. The chosen type also picks the output subfolder.
                         if (type == "Term Policy")
                         {
+                            c72709fe8437a382024cf4614682eeb14.Position = 0;
                             richServer.LoadDocument(c72709fe8437a382024cf4614682eeb14, DevExpress.XtraRichEdit.DocumentFormat.Doc);
                             outputAddition = "SS Term Policy/";
                         }
                         else if (type == "Certificate of Things")
                         {
 
+                            c55f10f6fd86d8844572e834d97e39334.Position = 0;
                             bool Loaded = richServer.LoadDocument(c55f10f6fd86d8844572e834d97e39334, DevExpress.XtraRichEdit.DocumentFormat.Doc);
                             outputAddition = "SS Certificate of Things/";
                         }
                         else
                         {
+                            c5d4389b72ac82031dab8df68b8d74a88.Position = 0;
                             bool Loaded = richServer.LoadDocument(c5d4389b72ac82031dab8df68b8d74a88, DevExpress.XtraRichEdit.DocumentFormat.Doc);
                             outputAddition = "SS Bank Letters/";
                         }
