@@ -290,8 +290,7 @@ namespace SolvoRa.Report.ReportService
                     }
                     if (!string.IsNullOrWhiteSpace(fPath))
                     {
-                        if (!File.Exists(fPath + Path.GetFileName(filename)))
-                            File.Copy(filename, fPath + Path.GetFileName(filename), true);
+                        File.Copy(filename, fPath + Path.GetFileName(filename), true);
                     }
 
                     counter++;

@@ -157,14 +157,12 @@ namespace SolvoRa.Report.ReportService
                                         dtReport.Dispose();
                                         if (!string.IsNullOrWhiteSpace(downloadDir))
                                         {
-                                                // This copies only when no file of that name exists
-                                                // in the download folder. An earlier PDF for the
-                                                // same client and date is kept, and the new one is
-                                                // not copied. The folder path is concatenated
+                                                // An earlier PDF for the same client and date in
+                                                // the download folder is overwritten by the new
+                                                // one. The folder path is concatenated
                                                 // directly, so DownloadDirec must end in a
                                                 // separator.
-                                                if (!File.Exists(downloadDir + Path.GetFileName(downFilePath)))
-                                                        File.Copy(downFilePath, downloadDir + Path.GetFileName(downFilePath), true);
+                                                File.Copy(downFilePath, downloadDir + Path.GetFileName(downFilePath), true);
                                         }
                                         recordsProcessed += 1;
 
@@ -460,10 +458,7 @@ namespace SolvoRa.Report.ReportService
                                         // local. Only a non-blank value enables the copy.
                                         if (!string.IsNullOrWhiteSpace(DownloadDir))
                                         {
-                                                if (!File.Exists(DownloadDir + Path.GetFileName(downFilePath)))
-                                                {
-                                                        File.Copy(downFilePath, DownloadDir + Path.GetFileName(downFilePath), true);
-                                                }
+                                                File.Copy(downFilePath, DownloadDir + Path.GetFileName(downFilePath), true);
                                         }
 
                                         recordsProcessed = recordsProcessed + 1;

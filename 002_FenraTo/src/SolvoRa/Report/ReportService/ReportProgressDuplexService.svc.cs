@@ -92,10 +92,10 @@ namespace SolvoRa.Report.ReportService
                     // The report is disposed once exported, and before the copy, since only the
                     // file on disk is needed from here on.
                     report1.Dispose();
-                    // The copy is skipped when no download folder is set or the file already
-                    // exists there, so an earlier copy is kept. DownloadDir is joined by plain
-                    // concatenation, so it must end with a separator.
-                    if (!string.IsNullOrWhiteSpace(DownloadDir) && !File.Exists(DownloadDir + Path.GetFileName(pdfFile)))
+                    // The copy is skipped when no download folder is set; an earlier copy there
+                    // is overwritten. DownloadDir is joined by plain concatenation, so it must
+                    // end with a separator.
+                    if (!string.IsNullOrWhiteSpace(DownloadDir))
                         File.Copy(pdfFile, DownloadDir + Path.GetFileName(pdfFile), true);
 
                     progress++;
