@@ -179,6 +179,23 @@ namespace FenraTo.Duplex.Tests
             Assert.Contains("Closed Kay Two: MCX", File.ReadAllText(Download(loStatus[1].FileName)));
         }
 
+        // Account closing letters mailed: clients without an e-mail address still get their letter, announced, with no mail; each
+        // row of a client lists that client's segments once.
+        [Fact]
+        public void MailClosingLetter_without_email_announces_each_letter_with_its_segments_once()
+        {
+            DuplexServiceTests.Exec("insert into ldletter (cfirmnumber, cgroupname, nserial, bletter) values (:f, 'CLOSURE', 1, :b)", "f", goUser.FirmNumber, "b", Encoding.GetEncoding(28591).GetBytes("Closed «CCLIENTNAME»: «SEGMENT»"));
+            File.WriteAllBytes(Download(goUser.FirmNumber + "mclose.bin"), Packed(new List<ModSegmentClosure> { new ModSegmentClosure { CCLIENTCODE = goUser.FirmNumber + "L1", CCLIENTNAME = "Ell One", SEGMENT = "NSE" },
+                new ModSegmentClosure { CCLIENTCODE = goUser.FirmNumber + "L1", CCLIENTNAME = "Ell One", SEGMENT = "BSE" }, new ModSegmentClosure { CCLIENTCODE = goUser.FirmNumber + "L2", CCLIENTNAME = "Ell Two", SEGMENT = "MCX" } }));
+
+            List<ReportStatus> loStatus = Call(s => s.getDocumentForAccClosing(goUser.FirmNumber + "mclose.bin", "Mail", ""), 2).SelectMany(Statuses).ToList();
+
+            Assert.Equal(new[] { goUser.FirmNumber + "L1", goUser.FirmNumber + "L2" }, loStatus.Select(x => x.ClientID));
+            string lcOne = File.ReadAllText(Download(loStatus[0].FileName));
+            Assert.Contains("Closed Ell One: NSE,BSE", lcOne);
+            Assert.DoesNotContain("NSE,BSE,", lcOne);
+        }
+
         // Velvoro letters, selection 2, printed and mailed ("Both"; no mail address, so no mail): one letter per risk
         // monitor client, announced.
         [Fact]

@@ -198,8 +198,8 @@ namespace SolvoRa.Report.ReportService
                             List<getSYDALIASuperSaver> stuff = lstSTCISS.Where(x => x.CLIENTCODE == strClientCode).ToList();
 
                             // FirstOrDefault cannot be null here, because the client code came
-                            // from this same list. A null EMAIL still throws on ToString.
-                            if (!string.IsNullOrWhiteSpace(stuff.FirstOrDefault().EMAIL.ToString()))
+                            // from this same list. A null EMAIL skips the mail.
+                            if (!string.IsNullOrWhiteSpace(Convert.ToString(stuff.FirstOrDefault().EMAIL)))
                             {
                                 // The last entry in lstFiles is the PDF just written for this
                                 // client.

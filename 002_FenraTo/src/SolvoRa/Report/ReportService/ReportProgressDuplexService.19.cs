@@ -193,8 +193,8 @@ namespace SolvoRa.Report.ReportService
 
 
         /// <summary>
-        /// Nested handler for the sub-letter merge. The data source is written to e.Value and then
-        /// replaced by server2, so server1 merges with no data source set here.
+        /// Nested handler for the sub-letter merge. The jobbing rows are server1's merge data source,
+        /// and the merged server2 becomes the field value.
         /// </summary>
         protected void rei_CalculateDocumentVariable_letterTwo(object sender, CalculateDocumentVariableEventArgs e)
         {
@@ -211,8 +211,8 @@ namespace SolvoRa.Report.ReportService
             {
 
                 bool xyz = server1.LoadDocument(c8a595be364c64646a9df0e4f7feb9275, DocumentFormat.Doc);
-                // This value is overwritten below before Handled is set.
-                e.Value = GetJobbingDetails(e.Arguments[0].Value, 8);
+                // The jobbing rows become the data source of the merge.
+                server1.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 8);
                 server1.MailMerge(mOptions, server2);
                 e.Value = server2;
                 e.Handled = true;
@@ -235,7 +235,7 @@ namespace SolvoRa.Report.ReportService
             {
 
                 bool xyz = server1.LoadDocument(c8a595be364c64646a9df0e4f7feb9275, DocumentFormat.Doc);
-                e.Value = GetJobbingDetails(e.Arguments[0].Value, 6);
+                server1.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 6);
                 server1.MailMerge(mOptions, server2);
                 e.Value = server2;
                 e.Handled = true;
@@ -258,7 +258,7 @@ namespace SolvoRa.Report.ReportService
             {
 
                 bool xyz = server1.LoadDocument(c8a595be364c64646a9df0e4f7feb9275, DocumentFormat.Doc);
-                e.Value = GetJobbingDetails(e.Arguments[0].Value, 7);
+                server1.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 7);
                 server1.MailMerge(mOptions, server2);
                 e.Value = server2;
                 e.Handled = true;

@@ -41,9 +41,9 @@ namespace SolvoRa.Report.ReportService
             if (e.VariableName == "_MergeDetailBefore_")
             {
                 bool pp1 = richEditDocumentServer_main.LoadDocument(ccdec81c0bd3a707c55765f1772f16b82, DevExpress.XtraRichEdit.DocumentFormat.Doc);
-                // The value set here is overwritten below by the merged document; the assignment
-                // matters only for the call it triggers.
-                e.Value = GetJobbingDetails(e.Arguments[0].Value, 4);
+                // The jobbing rows become the data source of the merge; the field value is set
+                // below to the merged document.
+                richEditDocumentServer_main.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 4);
                 richEditDocumentServer_main.MailMerge(options, richEditDocumentServer_segment);
 
                 //New text is from another RichEditDocumentServer
@@ -70,7 +70,7 @@ namespace SolvoRa.Report.ReportService
             if (e.VariableName == "_MergeDetailAfter_")
             {
                 bool pp1 = richEditDocumentServer_main.LoadDocument(c9f5714c2c4c630d338ff095330261b3c, DevExpress.XtraRichEdit.DocumentFormat.Doc);
-                e.Value = GetJobbingDetails(e.Arguments[0].Value, 1);
+                richEditDocumentServer_main.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 1);
                 richEditDocumentServer_main.MailMerge(options, richEditDocumentServer_segment);
 
                 //New text is from another RichEditDocumentServer
@@ -96,7 +96,7 @@ namespace SolvoRa.Report.ReportService
             if (e.VariableName == "_MergeDetailAfter_")
             {
                 bool pp1 = richEditDocumentServer_main.LoadDocument(cfbc03b36a12ae58e807d5febd731289c, DevExpress.XtraRichEdit.DocumentFormat.Doc);
-                e.Value = GetJobbingDetails(e.Arguments[0].Value, 2);
+                richEditDocumentServer_main.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 2);
                 richEditDocumentServer_main.MailMerge(options, richEditDocumentServer_segment);
 
                 //New text is from another RichEditDocumentServer
@@ -123,7 +123,7 @@ namespace SolvoRa.Report.ReportService
             if (e.VariableName == "_MergeDetailBeforeAsItIs_")
             {
                 richEditDocumentServer_main.LoadDocument(c8a595be364c64646a9df0e4f7feb9275, DevExpress.XtraRichEdit.DocumentFormat.Doc);
-                e.Value = GetJobbingDetails(e.Arguments[0].Value, 3);
+                richEditDocumentServer_main.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 3);
                 richEditDocumentServer_main.MailMerge(options, richEditDocumentServer_segment);
 
                 //New text is from another RichEditDocumentServer
@@ -151,7 +151,7 @@ namespace SolvoRa.Report.ReportService
             if (e.VariableName == "_MergeDetailAfterAsItIs_")
             {
                 richEditDocumentServer_main.LoadDocument(ccdec81c0bd3a707c55765f1772f16b82, DevExpress.XtraRichEdit.DocumentFormat.Doc);
-                e.Value = GetJobbingDetails(e.Arguments[0].Value, 5);
+                richEditDocumentServer_main.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 5);
                 richEditDocumentServer_main.MailMerge(options, richEditDocumentServer_segment);
 
                 //New text is from another RichEditDocumentServer
@@ -252,9 +252,10 @@ namespace SolvoRa.Report.ReportService
 
                 // Every row of a client ends up with the same comma-joined list of all that
                 // client's segments, so a client with rows "CM" and "FO" shows "CM,FO" on each
-                // row. The join reads the list while it is being rewritten, so rows visited later
-                // see segments already joined by earlier rows; the order of this step matters.
-                cef401eb35e93f5f6e1e7bb056beeeb7d.ForEach(x1 => { x1.SEGMENT = string.Join(",", cef401eb35e93f5f6e1e7bb056beeeb7d.Where(x2 => x2.CCLIENTCODE == x1.CCLIENTCODE).Select(x3 => x3.SEGMENT)); });
+                // row. Every joined list is built before any row is rewritten, so no row sees
+                // segments already joined for another row.
+                List<string> joinedSegments = cef401eb35e93f5f6e1e7bb056beeeb7d.Select(x1 => string.Join(",", cef401eb35e93f5f6e1e7bb056beeeb7d.Where(x2 => x2.CCLIENTCODE == x1.CCLIENTCODE).Select(x3 => x3.SEGMENT))).ToList();
+                for (int i = 0; i < joinedSegments.Count; i++) { cef401eb35e93f5f6e1e7bb056beeeb7d[i].SEGMENT = joinedSegments[i]; }
  
                 RichEditDocumentServer richEditDocumentServer = new RichEditDocumentServer();
                 RichEditDocumentServer richEditDocumentServer1 = new RichEditDocumentServer();
@@ -304,7 +305,7 @@ namespace SolvoRa.Report.ReportService
 
                             // FirstOrDefault is safe here only because singleClient came from this
                             // same list, so at least one row always matches.
-                            if (!string.IsNullOrWhiteSpace(selectedClient.FirstOrDefault().CEMAILID.ToString()))
+                            if (!string.IsNullOrWhiteSpace(Convert.ToString(selectedClient.FirstOrDefault().CEMAILID)))
                             {
                                 // The attachment is the last path added, which is the PDF just
                                 // written for this client; clients with a blank e-mail address
