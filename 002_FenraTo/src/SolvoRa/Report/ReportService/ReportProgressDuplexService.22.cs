@@ -33,7 +33,7 @@ namespace SolvoRa.Report.ReportService
             List<string> lcInvFilesList = new List<string>();
             modUser objUser = AppUser.GetUserObj();
             ClientPledgeRPT rpt = null;
-            string lcFilePath = string.Format("{0}{1}", AppDomain.CurrentDomain.BaseDirectory, ".pdf");
+            string lcFilePath = string.Format("{0}{1}{2}", AppDomain.CurrentDomain.BaseDirectory, bllBase.getFileName(), ".pdf");
 
             // A user is built from the supplied credentials only when there is no session user. In
             // that case no callback channel is attached.
@@ -54,8 +54,7 @@ namespace SolvoRa.Report.ReportService
             else
             {
                 rpt = new ClientPledgeRPT();
-                // Only the default report gets a unique file name. The other branches export to a
-                // path that is just ".pdf" in the base directory.
+                // The default report takes a fresh unique file name here as well.
                 lcFilePath = string.Format("{0}{1}{2}", AppDomain.CurrentDomain.BaseDirectory, bllBase.getFileName(), ".pdf");
             }
             
@@ -79,10 +78,10 @@ namespace SolvoRa.Report.ReportService
                 var uniqueDetails = jsonDetails.Select(o => new { o.CCLIENTCODE, o.CCLIENTNAME, o.CADDRESS1, o.CADDRESS2, o.CADDRESS3 }).Distinct().ToList();
                 foreach (var obj in uniqueDetails)
                 {
-                    // Only code, name and first address line are checked. CADDRESS2 and CADDRESS3
-                    // are still dereferenced.
+                    // Only code, name and first address line are checked. A missing CADDRESS2 or
+                    // CADDRESS3 is written as empty.
                     if (obj.CCLIENTCODE != null && obj.CCLIENTNAME != null && obj.CADDRESS1 != null)
-                        File.AppendAllText(txtLocation, string.Format("{0},{1},{2}{3}{4}\n", obj.CCLIENTCODE, obj.CCLIENTNAME, obj.CADDRESS1.Replace("\n", ""), obj.CADDRESS2.Replace("\n", ""), obj.CADDRESS3.Replace("\n", "")));
+                        File.AppendAllText(txtLocation, string.Format("{0},{1},{2}{3}{4}\n", obj.CCLIENTCODE, obj.CCLIENTNAME, obj.CADDRESS1.Replace("\n", ""), (obj.CADDRESS2 ?? string.Empty).Replace("\n", ""), (obj.CADDRESS3 ?? string.Empty).Replace("\n", "")));
                 }
 
                 string FileName = Path.GetFileNameWithoutExtension(lcFilePath);
@@ -114,15 +113,16 @@ namespace SolvoRa.Report.ReportService
                     DataTable dtBenf = dataSet.Tables[2].Copy();
                     
                     string clientID = dataRow[LDType.ColName.ClientID].ToString().Trim();
-                    // With duplicate client ids, dtP holds several rows and the primary key set
-                    // below throws. Each duplicate row would also produce the same file again.
-                    dtP = dataSet.Tables[0].AsEnumerable().Where(r => r.Field<string>(LDType.ColName.ClientID) == clientID).CopyToDataTable();
+                    // The primary key set below must be unique, so dtP keeps only one matching
+                    // row, preferring the current row. Each duplicate row still produces the same
+                    // file again.
+                    dtP = dataSet.Tables[0].AsEnumerable().Where(r => Convert.ToString(r[LDType.ColName.ClientID]).Trim() == clientID).OrderBy(r => r == dataRow ? 0 : 1).Take(1).CopyToDataTable();
 
                     // When a client has no rows in the second table, the empty clone is kept
                     // instead, because CopyToDataTable throws on an empty sequence.
-                    if (dataSet.Tables[1].AsEnumerable().Where(r => r.Field<string>(LDType.ColName.ClientID) == clientID).Any())
+                    if (dataSet.Tables[1].AsEnumerable().Where(r => Convert.ToString(r[LDType.ColName.ClientID]).Trim() == clientID).Any())
                     {
-                        dtB = dataSet.Tables[1].AsEnumerable().Where(r => r.Field<string>(LDType.ColName.ClientID) == clientID).CopyToDataTable();
+                        dtB = dataSet.Tables[1].AsEnumerable().Where(r => Convert.ToString(r[LDType.ColName.ClientID]).Trim() == clientID).CopyToDataTable();
                     }
 
                     DataSet dsClient = new DataSet();
@@ -273,8 +273,8 @@ namespace SolvoRa.Report.ReportService
 
                         // The status entries below are built on this thread while the tasks are
                         // still running. A status of Generated is therefore recorded before the
-                        // PDF exists, and an email may reference lcFilePath before the file is
-                        // written.
+                        // PDF exists. In email mode the client's PDF task is awaited before the
+                        // email is sent.
                         System.Data.DataRow pl = objCNSDrCrClient.Rows[t];
                         // The file name is the to-date followed by the trimmed client id. For
                         // example, 20240331 and client "A12 " give "20240331A12.pdf".
@@ -289,6 +289,8 @@ namespace SolvoRa.Report.ReportService
                             string lcCliEmail = Convert.ToString(pl["CEMAIL"]);
                             if (!string.IsNullOrWhiteSpace(lcCliEmail))
                             {
+                                if (!WaitForPdf(tasks[tasks.Count - 1]))
+                                    continue;
                                 // The sender is taken from the first row of dtPrimEmail. Email
                                 // mode therefore needs that table loaded with at least one row,
                                 // either from the database or from PRIMINFO.xml.
@@ -407,6 +409,17 @@ namespace SolvoRa.Report.ReportService
         private static string QuoteSqlName(string value)
         {
             return string.IsNullOrEmpty(value) ? value : "[" + value.Replace("]", "]]") + "]";
+        }
+
+        /// <summary>
+        /// Waits for a PDF task and reports whether it completed successfully. Failures are left
+        /// for Task.WaitAll to log and rethrow.
+        /// </summary>
+        private static bool WaitForPdf(Task task)
+        {
+            try { task.Wait(); }
+            catch (AggregateException) { }
+            return task.Status == TaskStatus.RanToCompletion;
         }
         #endregion
     }
