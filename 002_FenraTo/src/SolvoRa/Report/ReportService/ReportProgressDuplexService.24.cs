@@ -131,8 +131,8 @@ namespace SolvoRa.Report.ReportService
                             bllBase.WriteLog("AggregateException", ex, ".txt", true, true);
                             throw new Exception(ex);
                         }
-                        MultiplefileGenerationTask.Add(Task.Factory.StartNew(new Action<object>(i => CreateZipAndDeleteFolder(pdfFolderPath)), 0));
                     }
+                    MultiplefileGenerationTask.Add(Task.Factory.StartNew(new Action<object>(p => CreateZipAndDeleteFolder((string)p)), pdfFolderPath));
                 }
 
                 string newZipName = "Sensemtf-" + bllBase.getFileName();
