@@ -43,14 +43,14 @@ namespace SolvoRa.Report.ReportService
                 int ABC = 0;
                 string IHDFCOrAxis = string.Empty;
                 // PreFinancialYear may carry extra values joined by "¿¿". When it does, the first
-                // part becomes the year and the third part is parsed as an integer into ABC.
+                // part becomes the year and the third part, if any, is parsed as an integer into ABC.
                 // Otherwise ABC stays 0 and the whole string is used as the year.
                 string[] type = PreFinancialYear.Split(new string[] { "¿¿" }, StringSplitOptions.None);
                 if (type != null && type.Length > 1)
                 {
                     PreFinancialYear = type[0];
                     IHDFCOrAxis = "¿¿";
-                    ABC = Convert.ToInt32(type[2]);
+                    ABC = type.Length > 2 ? Convert.ToInt32(type[2]) : 0;
                 }
                 
 

@@ -58,7 +58,7 @@ namespace SolvoRa.Report.ReportService
                 {
                     PreFinancialYear = filtersArray[0];
                     tcExceptionID = AldeRia.A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(251257);
-                    tnCtrlno = Convert.ToInt32(filtersArray[2]);
+                    tnCtrlno = filtersArray.Length > 2 ? Convert.ToInt32(filtersArray[2]) : 0;
                 }
                
                 string cXmlFile = tcClientXMLFile;
