@@ -50,7 +50,7 @@ namespace SolvoRa.Report.ReportService
                     if (Path.GetFileName(Password) != Password || Password == "." || Password == "..")
                         throw new ArgumentException("Invalid package file name.", nameof(p_FirmNumber));
                     var PackagePath = BLL.bllBase.getDownloadPath("",false).ToLower();
-                    File.Copy(PackagePath.Replace(@"\transaction\",@"\web") + Password, PackagePath + Password, true);
+                    File.Copy(PackagePath.Replace(@"\transaction\",@"\web\") + Password, PackagePath + Password, true);
                 }
             }
 
@@ -236,7 +236,7 @@ namespace SolvoRa.Report.ReportService
 
                 if (BLL.bllBase.WebConfigDirectVal("TransactionLedgerOnlyRestApi") == "false")
                 {
-                    for (int ds = 0; ds < tdsTradeConfClients.Count; ds++)
+                    for (int ds = lnStartIndex; ds < tdsTradeConfClients.Count; ds++)
                     {
                         var lcFolder =
                           (!string.IsNullOrWhiteSpace(FileLocation)
