@@ -155,6 +155,7 @@ namespace SolvoRa.Report.ReportService
                                     if (File.Exists(f)) processor.AppendDocument(f);
                                 }
                             }
+                        }
                             using (PdfDocumentProcessor Dim = new PdfDocumentProcessor())
                             {
                                 var inFinalfile = BLL.bllBase.getDownloadPath("", false) + FileName + clientcode + "_ExtendGlobal.pdf";
@@ -171,7 +172,6 @@ namespace SolvoRa.Report.ReportService
                                 encryption.Algorithm = PdfEncryptionAlgorithm.AES128;
                                 Dim.SaveDocument(file, new PdfSaveOptions { EncryptionOptions = encryption });
                             }
-                        }
                     }
 
                     if (!string.IsNullOrWhiteSpace(DownloadDir) && File.Exists(file) && Directory.Exists(DownloadDir))
@@ -243,6 +243,7 @@ namespace SolvoRa.Report.ReportService
             catch (Exception ex)
             {
                 File.WriteAllText(String.Format(@"{0}\{1}ss.txt", BLL.bllBase.getDownloadPath("", false), BLL.bllBase.getFileName()), string.Format(@"{0}\{1}", (LIST != null && LIST.Count > 0 ? LIST[LIST.Count - 1].INDEX : 0), ex.Message));
+                if (LIST != null && LIST.Count > 0) ca238d0c712d02cd5f47c479965b3c58a[LIST[LIST.Count - 1].INDEX].Set();
             }
         }
 
@@ -326,7 +327,7 @@ namespace SolvoRa.Report.ReportService
                         {
                             ca238d0c712d02cd5f47c479965b3c58a[j] = new ManualResetEvent(false);
                             var trdInformations = list
-                                .Select(x => new CpmmonContractEntity { CClient_1x = x.CClient_1x, INDEX = 64 - 1 }).Where(x => !uniqQoures.Contains(x.CClient_1x)).ToList();
+                                .Select(x => new CpmmonContractEntity { CClient_1x = x.CClient_1x, INDEX = 64 - 1 }).Where(x => x.CClient_1x == uniqQoures[(l - 1) * 64 + j]).ToList();
 
                             trdInformations.Add(new CpmmonContractEntity { INDEX = j });
 
