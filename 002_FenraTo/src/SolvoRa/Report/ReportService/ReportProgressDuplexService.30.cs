@@ -50,6 +50,7 @@ namespace SolvoRa.Report.ReportService
                 {
                     ClientDetails = Server.Serialize(cde91959e0667cb8e940601df99d21caf)
                 });
+                return;
             }
 
             aTimer.Stop();
