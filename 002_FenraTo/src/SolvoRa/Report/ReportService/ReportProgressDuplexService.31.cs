@@ -215,6 +215,7 @@ namespace SolvoRa.Report.ReportService
                                         }
                                         else
                                         {
+                                            bool sendFailed = false;
                                             try
                                             {
                                                 message = new bllAccountOpeningLetter(myUser).SendAccountEmail(finalFileLocation, item.ClientCode, item.CEMAILADDRESS, item.Cdealername, item.ClientName,null, item.CEMAILBCC, item.CEMAILCC, item.CMESSAGE);
@@ -222,14 +223,14 @@ namespace SolvoRa.Report.ReportService
                                             catch (Exception ex)
                                             {
                                                 message = ex.Message;
-
+                                                sendFailed = true;
                                             }
 
-                                            // The send result is reduced to two values. Only the
-                                            // exact text "Email not registered" counts as
-                                            // "Failed". Any other text, including an exception
-                                            // message caught above, is reported as "Success".
-                                            message = message == "Email not registered" ? "Failed" : "Success";
+                                            // The send result is reduced to two values. The
+                                            // exact text "Email not registered" and an exception
+                                            // caught above count as "Failed". Any other text is
+                                            // reported as "Success".
+                                            message = sendFailed || message == "Email not registered" ? "Failed" : "Success";
                                             lstReportStatus.Add(new ReportStatus { ClientID = item.ClientCode, ClientName = item.ClientName, Status = message, FileName = "", FileLocation = "", ErrorDescription = message });
                                         }
 
@@ -323,6 +324,7 @@ namespace SolvoRa.Report.ReportService
 
                     foreach (string clientCode in lstClients)
                     {
+                        mstream.Position = 0;
                         if (lcSelection == "SELECTION_1")
                         {
                             // The template is reloaded for every client. Each merge then starts
