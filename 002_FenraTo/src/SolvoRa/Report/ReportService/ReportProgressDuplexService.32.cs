@@ -102,11 +102,10 @@ namespace SolvoRa.Report.ReportService
             catch (Exception ex)
             {
                 timer.Stop();
-                // A failed build still falls through to the code after the catch: ZipFile keeps
-                // its earlier value, and if that is not null a "Generated" notice can follow this
-                // failure notice.
+                // A failed build sends only this failure notice and returns here.
                 cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { Status = "The Report has been Failed.", ErrorDescription = ex.Message });
                 CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                return;
             }
             timer.Stop();
             // A null result from the business layer sends no final notice, so the client only
@@ -168,6 +167,7 @@ namespace SolvoRa.Report.ReportService
                 timer.Stop();
                 cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { Status = "The Report has been Failed.", ErrorDescription = ex.Message });
                 CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                return;
             }
             timer.Stop();
             if (ZipFile != null)
