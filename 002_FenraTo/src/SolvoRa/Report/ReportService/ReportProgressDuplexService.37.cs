@@ -335,6 +335,7 @@ namespace SolvoRa.Report.ReportService
             {
                 SolvoRa.Report.DataReport.DataUploaderStageInfo.IncrementStage();
                 SolvoRa.Report.DataReport.DataUploaderStageInfo.UpdateMessage(ex.Message + " - " + ex.StackTrace);
+                ServiceCallBack.Error(data.ClientDetails, 0);
                 BLL.bllBase.WriteLog(" DataException: " + data.ClientDetails.DatabaseName + " Exception:" + ex.ToString(), data.ClientDetails.DatabaseName, "DBUpload", false, true);
             }
 
