@@ -31,6 +31,7 @@ namespace SolvoRa.Report.ReportService
             // Iterations run concurrently and share ClientNo, AdditVars, images, prefill and
             // PDFGeneratedAt, so nothing reached from here may be mutated per file without
             // synchronisation. An empty oFilesPath runs no iteration at all.
+            bool applySecurity = false;
             Parallel.For(0, oFilesPath.Count, (i) =>
             {
                 // A failure in one file is caught here so the other iterations keep running;
@@ -129,8 +130,8 @@ namespace SolvoRa.Report.ReportService
                                     oDetailsCorpnNEW.Parameters[Constants.IsInvestNdeposit].Value = oClient.IsInvestNdeposit;
                                     oDetailsCorpnNEW.Parameters[Constants.SelectedOption].Value = oClient.strOption;
                                     // Inside the callback the order matters: the merge runs before
-                                    // CallVack, and security is applied last, so it covers the
-                                    // merged output.
+                                    // CallVack. Security is applied after the loop, so it covers
+                                    // the merged output.
                                     oDetailsCorpnNEW.PDFGenerates += (oReport) =>
                                     {
                                         // A FileMergePeriod of zero or less skips merging
@@ -138,14 +139,11 @@ namespace SolvoRa.Report.ReportService
                                         if (FileMergePeriod > 0) PDFGeneratedAt.MergePDFs(oReport.ClientDetails, ClientNo, AgentNo, FileMergePeriod, "");
                                         PDFGeneratedAt.CallVack(oReport);
 
-                                        // Security is applied only from iteration 0 so that the
-                                        // parallel files do not each secure the same output; it
-                                        // depends only on the PDFSecurityCheck setting being
-                                        // non-blank, whatever its value. This assumes iteration
-                                        // 0's callback fires after the other files are ready,
-                                        // which Parallel.For does not order.
-                                        if (!string.IsNullOrWhiteSpace(BLL.bllBase.WebConfigDirectVal("PDFSecurityCheck")) && i == 0)
-                                            PDFGeneratedAt.SetPDFSDecurity(AppPathToOpen, ClientNo, AgentNo, FileMergePeriod, "");
+                                        // Security is applied once, after all parallel files are
+                                        // done, so that the files do not each secure the same
+                                        // output; it depends only on the PDFSecurityCheck setting
+                                        // being non-blank, whatever its value.
+                                        applySecurity = true;
                                     };
                                     oDetailsCorpnNEW.AttachDatasource(ReportPath, null);
                                     oDetailsCorpnNEW.Dispose();
@@ -189,6 +187,9 @@ namespace SolvoRa.Report.ReportService
                     File.WriteAllText(string.Format(@"{0}\{1}_AppGenError.txt", BLL.bllBase.getDownloadPath("", false), BLL.bllBase.getFileName()), string.Format("{0} - {1}", i, ex.Message));
                 }
             });
+
+            if (applySecurity && !string.IsNullOrWhiteSpace(BLL.bllBase.WebConfigDirectVal("PDFSecurityCheck")))
+                PDFGeneratedAt.SetPDFSDecurity(AppPathToOpen, ClientNo, AgentNo, FileMergePeriod, "");
         }
     }
 }
