@@ -161,9 +161,9 @@ namespace SolvoRa.Report.ReportService
                         for (int rwi = 0; rwi < lcClient.Rows.Count; rwi++)
                         {
                             var lrClient = lcClient.Rows[rwi];
-                            // Matching is by substring on the second column, so a client number
-                            // that is contained in a longer one also matches those rows.
-                            var lrClietCode = src.Where(field => field.Field<string>(1).Contains(lrClient[0].ToString()));
+                            // Matching is by the whole value of the second column, ignoring
+                            // surrounding spaces.
+                            var lrClietCode = src.Where(field => field.Field<string>(1).Trim().Equals(lrClient[0].ToString().Trim()));
                             currentClientCount = rwi;
                             if (lrClietCode == null || lrClietCode.Count() == 0)
                             {
