@@ -68,9 +68,10 @@ namespace SolvoRa.Report.ReportService
 
             internal void ExportFinLedger(object state)
             {
-                // DaysBack is only raised to 90 here, never set to a default. For any other value
-                // it keeps whatever the worker already held: zero on a new instance, or 30 if
-                // ExportDematConf ran first on the same worker.
+                // DaysBack is reset to 30 on every run and raised to 90 for the special scheme, so
+                // the result does not depend on which export ran earlier.
+                DaysBack = 30;
+
                 if (Owner.c937694900ab69bcb09c37f5dab18ecd9.Contains("91AQ0100"))
                     DaysBack = 90;
 
@@ -150,7 +151,7 @@ namespace SolvoRa.Report.ReportService
 
             internal void ExportDematConf(object state)
             {
-                // Unlike ExportFinLedger, this method resets the window every time it runs, so the
+                // Like ExportFinLedger, this method resets the window every time it runs, so the
                 // result does not depend on which export ran earlier.
                 DaysBack = 30;
 
