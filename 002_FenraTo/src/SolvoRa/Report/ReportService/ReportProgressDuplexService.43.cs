@@ -43,7 +43,7 @@ namespace SolvoRa.Report.ReportService
                         if (!string.IsNullOrWhiteSpace(pcClientCode))
                         {
                             // With exactly one bill, its own client code names the files. With
-                            // more than one, the second entry's code is used.
+                            // more than one, the first entry's code is used; with none, the given code.
                             if (pClientBill.Count == 1)
                             {
                                 // DP and NSETrade bills leave the bill type out of the name. Every
@@ -71,10 +71,11 @@ namespace SolvoRa.Report.ReportService
                             }
                             else
                             {
-                                lcRptName = BLL.bllBase.getDownloadPath("", false) + string.Format("{0}_{1}.pdf", pClientBill[1].CCLIENTCODE, BLL.bllBase.getFileName());
-                                lcExcelName = BLL.bllBase.getDownloadPath("", false) + string.Format("{0}_{1}.xlsx", pClientBill[1].CCLIENTCODE, BLL.bllBase.getFileName());
+                                string lcCode = (pClientBill.Count == 0) ? pcClientCode : pClientBill[0].CCLIENTCODE;
+                                lcRptName = BLL.bllBase.getDownloadPath("", false) + string.Format("{0}_{1}.pdf", lcCode, BLL.bllBase.getFileName());
+                                lcExcelName = BLL.bllBase.getDownloadPath("", false) + string.Format("{0}_{1}.xlsx", lcCode, BLL.bllBase.getFileName());
 
-                                pPath.Add(string.Format("{0}{1}", pClientBill[1].CCLIENTCODE, lcRptName));
+                                pPath.Add(string.Format("{0}{1}", lcCode, lcRptName));
                             }
                         }
                         else
