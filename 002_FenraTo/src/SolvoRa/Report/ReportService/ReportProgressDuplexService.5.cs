@@ -100,9 +100,11 @@ namespace SolvoRa.Report.ReportService
                     DataTable dtExpiryData = ds.Tables[1].Clone();
                     DataTable dtOpentradeData = ds.Tables[2].Clone();
 
-                    dtMainData = ds.Tables[0].AsEnumerable().Where(c => (c.Field<decimal?>("EnabledNetNotional") == null ||(c.Field<decimal?>("EnabledNetNotional") > 0.0M))
+                    var mainRows = ds.Tables[0].AsEnumerable().Where(c => (c.Field<decimal?>("EnabledNetNotional") == null ||(c.Field<decimal?>("EnabledNetNotional") > 0.0M))
                                                                  && (c.Field<string>("Client_Code") == drClient["Client_Code"].ToString())
-                                                                   ).CopyToDataTable();
+                                                                   );
+                    if (!mainRows.Any()) continue;
+                    dtMainData = mainRows.CopyToDataTable();
 
                     if (ds.Tables[1].AsEnumerable().Where(c => c.Field<string>("Client_Code") == drClient["Client_Code"].ToString()).Any())
                         dtExpiryData = ds.Tables[1].AsEnumerable().Where(c => c.Field<string>("Client_Code") == drClient["Client_Code"].ToString()).CopyToDataTable();
@@ -148,7 +150,7 @@ namespace SolvoRa.Report.ReportService
                         passwordPDF = ShowPanAsProtect == 1 ? Convert.ToString(dtMainData.Rows[0]["PanNo"]) : Convert.ToString(dtMainData.Rows[0]["EmailPassword"]);
                     passwordPDF = !string.IsNullOrWhiteSpace(passwordPDF) ? passwordPDF.Trim() : passwordPDF;
 
-                    string reportFile = string.Format(@"{0}\ProfitLoss\{1}_NotionalProfitLoss.xml", TransactionDate.ToString("dd-MM-yyyy"), clientCode);
+                    string reportFile = string.Format(@"{0}\ProfitLoss\{1}_NotionalProfitLoss.pdf", TransactionDate.ToString("dd-MM-yyyy"), clientCode);
                     string savePath = string.Format(@"{0}{1}", AppDomain.CurrentDomain.BaseDirectory, reportFile);
 
                     if (objNotionalProfitLoss.tnInstitutionalDtls == 1)
@@ -201,7 +203,11 @@ namespace SolvoRa.Report.ReportService
                     }
 
                     if (!String.IsNullOrWhiteSpace(objNotionalProfitLoss.FileLocation) && File.Exists(savePath))
-                        File.Copy(savePath, objNotionalProfitLoss.FileLocation + reportFile, true);
+                    {
+                        string copyPath = objNotionalProfitLoss.FileLocation + reportFile;
+                        Directory.CreateDirectory(Path.GetDirectoryName(copyPath));
+                        File.Copy(savePath, copyPath, true);
+                    }
 
                     cde91959e0667cb8e940601df99d21caf.Add(new Model.ReportStatus
                     {
