@@ -140,9 +140,9 @@ namespace SolvoRa.Report.ReportService
                     {
                         x.CDPCODE = item.CDPCODE;
                     }
-                    // Matching on PANGIR here uses the shortened form produced above, so it only
-                    // matches entries stored in that same form.
-                    foreach (var item in c86ea5ea04a27d3f11f6bb78db3d4bbce.Where(y => y.PANGIR.Trim() == x.PANGIR.Trim() && y.SNAME.Trim() == x.SNAME.Trim() && y.FNAME.Trim() == x.FNAME.Trim() && y.MNAME.Trim() == x.MNAME.Trim()))
+                    // Matching on PANGIR here uses the shortened form produced above, so entries
+                    // in full form are shortened the same way before comparing.
+                    foreach (var item in c86ea5ea04a27d3f11f6bb78db3d4bbce.Where(y => (y.PANGIR.Trim() == x.PANGIR.Trim() || ShortenPangir(y.PANGIR).Trim() == x.PANGIR.Trim()) && y.SNAME.Trim() == x.SNAME.Trim() && y.FNAME.Trim() == x.FNAME.Trim() && y.MNAME.Trim() == x.MNAME.Trim()))
                     {
                         x.CDPCODE = item.CDPCODE;
                     }
@@ -198,7 +198,7 @@ namespace SolvoRa.Report.ReportService
                         List<modOpeningLetter> emailList = c523316db029a4ec1e3ebc264322951ae.Where(y => y.CDPCODE.Trim() == clientCode.Trim()).ToList();
                         // Only the first row for the code supplies the address; an empty or
                         // whitespace address means no mail is sent.
-                        if (!string.IsNullOrWhiteSpace(emailList.FirstOrDefault().EMAIL.ToString()))
+                        if (!string.IsNullOrWhiteSpace(Convert.ToString(emailList.FirstOrDefault().EMAIL)))
                         {
                             // The last PDF added is the one just written for this code.
                             var Msg = new bllAccountOpeningLetter(User).SendAccountEmail(ListOfPDFs[ListOfPDFs.Count - 1], clientCode, emailList.FirstOrDefault().EMAIL.ToString(), subject, "", null, "", "", tcMailBody);
@@ -249,6 +249,13 @@ namespace SolvoRa.Report.ReportService
                 clsZipFile gj = Compressor.createZip(outputFileName, new string[] { pdfPath });
             }
             return outputFileName;
+        }
+
+        private static string ShortenPangir(string pan)
+        {
+            if (pan.Trim().Length == 0 || pan.Length < 2)
+                return pan;
+            return pan.Substring(0, 2) + "-" + pan.Substring(pan.Length - 2);
         }
 
         private static string ResolveDownloadFile(string basePath, string fileName)
