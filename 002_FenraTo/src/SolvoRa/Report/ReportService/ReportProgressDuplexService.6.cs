@@ -306,7 +306,10 @@ namespace SolvoRa.Report.ReportService
                 {
                     // repres is always non-null here, since it is set before the try, but an empty
                     // group would make repres[0] throw inside this handler.
-                    fileErrors.Add(repres[0].Clientocode);
+                    lock (fileErrors)
+                    {
+                        fileErrors.Add(repres[0].Clientocode);
+                    }
                     // The log file name holds the client code and the pass number (the client
                     // index on the first pass, 0 on retry), so a retry overwrites the first-pass
                     // log for client 0 only.
