@@ -48,9 +48,13 @@ namespace SolvoRa.Report.ReportService
                         tdt1 = dr2.CopyToDataTable<DataRow>();
                     else
                         tdt1 = oDataSetClient.Tables[1].Clone();
-                    DataTable tdt2 = oDataSetClient.Tables[2].Select().CopyToDataTable<DataRow>();
+                    // The copies drop the source names, as the row copies above do, so the names
+                    // the new set gives them cannot clash with another table's name.
+                    DataTable tdt2 = oDataSetClient.Tables[2].Copy();
+                    tdt2.TableName = string.Empty;
 
-                    DataTable tdt3 = oDataSetClient.Tables[3].Select().CopyToDataTable<DataRow>();
+                    DataTable tdt3 = oDataSetClient.Tables[3].Copy();
+                    tdt3.TableName = string.Empty;
 
                     DataTable tdt4 = new DataTable();
                     DataRow[] dr4 = null;
@@ -149,7 +153,7 @@ namespace SolvoRa.Report.ReportService
                     downloadPath = new BLL.bllLDClassLibrary(Appuser).DownloadLocation();
                     cnt += 1;
                     if (!string.IsNullOrWhiteSpace(downloadPath))
-                        File.Copy(pdffilepath, downloadPath + Path.GetFileName(pdffilepath));
+                        File.Copy(pdffilepath, downloadPath + Path.GetFileName(pdffilepath), true);
                     clientDetails.Add(new Model.ReportStatus() { ClientID = dr[FN.ClientID].ToString(), OptionName = FN.OptionName, Status = FN.RecordStatusPassed, FileName = txtFileName, FileLocation = pdffilepath });
 
                     if (tlEmail)
