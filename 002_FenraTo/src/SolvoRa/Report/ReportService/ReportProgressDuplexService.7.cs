@@ -90,7 +90,7 @@ namespace SolvoRa.Report.ReportService
                 // treeViewDetails is read by position, so entries must keep this order and count.
                 treeViewDetails.Add(tnEntireexchange.ToString().Trim());
                 treeViewDetails.Add(tcExchcode);
-                treeViewDetails.Add(tnEntireexchange.ToString().Trim());
+                treeViewDetails.Add(tnEntireBooktype.ToString().Trim());
                 treeViewDetails.Add(tcBooktypecode);
                 treeViewDetails.Add(tnStartVallan.ToString());
                 treeViewDetails.Add(tnEndVallan.ToString());
@@ -110,19 +110,18 @@ namespace SolvoRa.Report.ReportService
                     string fileName = $"{treeViewDetails[0]}{ccode}.pdf";
                     string fileArgs = string.Format("{0}D\\eServices_AngularJS\\Download{1}", AppDomain.CurrentDomain.BaseDirectory, fileName);
 
-                    // Comparison is exact, while ccode was trimmed and upper-cased above, so a
-                    // stored code with spaces or lower case matches no rows here and gets an empty
-                    // clone instead.
-                    var dtMaster = XmlDataSet.Tables[0].AsEnumerable().Where(r => r.Field<string>("ccode") == ccode).ToList();
+                    // Stored codes are trimmed and upper-cased the same way as ccode above, so a
+                    // stored code with spaces or lower case still matches its rows here.
+                    var dtMaster = XmlDataSet.Tables[0].AsEnumerable().Where(r => (r.Field<string>("ccode") ?? string.Empty).Trim().ToUpper() == ccode).ToList();
                     // CopyToDataTable throws on an empty sequence, so the empty case falls back to
                     // Clone, which keeps the schema with no rows.
                     if (dtMaster.Count > 0)
-                        dt.Tables.Add(XmlDataSet.Tables[0].AsEnumerable().Where(r => r.Field<string>("ccode") == ccode).CopyToDataTable());
+                        dt.Tables.Add(XmlDataSet.Tables[0].AsEnumerable().Where(r => (r.Field<string>("ccode") ?? string.Empty).Trim().ToUpper() == ccode).CopyToDataTable());
                     else
                         dt.Tables.Add(XmlDataSet.Tables[0].Clone());
-                    var dtCalc = XmlDataSet.Tables[1].AsEnumerable().Where(r => r.Field<string>("ccode") == ccode).ToList();
+                    var dtCalc = XmlDataSet.Tables[1].AsEnumerable().Where(r => (r.Field<string>("ccode") ?? string.Empty).Trim().ToUpper() == ccode).ToList();
                     if (dtCalc.Count > 0)
-                        dt.Tables.Add(XmlDataSet.Tables[1].AsEnumerable().Where(r => r.Field<string>("ccode") == ccode).CopyToDataTable());
+                        dt.Tables.Add(XmlDataSet.Tables[1].AsEnumerable().Where(r => (r.Field<string>("ccode") ?? string.Empty).Trim().ToUpper() == ccode).CopyToDataTable());
                     else
                         dt.Tables.Add(XmlDataSet.Tables[1].Clone());
 
