@@ -328,9 +328,8 @@ namespace FenraTo.Web.Reports
                     if (!string.IsNullOrWhiteSpace(DownloadFile))
                     {
                         // DownloadFile is joined by plain concatenation, so it must end with a
-                        // path separator. File.Copy does not overwrite, so an existing file of the
-                        // same name raises an error, which is caught below.
-                        System.IO.File.Copy(_filePath, DownloadFile + System.IO.Path.GetFileName(_filePath));
+                        // path separator. An existing file of the same name is overwritten.
+                        System.IO.File.Copy(_filePath, DownloadFile + System.IO.Path.GetFileName(_filePath), true);
                     }
                 }
                 catch (Exception e)

@@ -274,7 +274,7 @@ namespace FenraTo.Web.Reports
 
                     if (!string.IsNullOrWhiteSpace(DownloadFile))
                     {
-                        System.IO.File.Copy(FullFilePath, DownloadFile + System.IO.Path.GetFileName(FullFilePath));
+                        System.IO.File.Copy(FullFilePath, DownloadFile + System.IO.Path.GetFileName(FullFilePath), true);
                     }
                 }
                 catch (Exception ex)

@@ -49,10 +49,9 @@ namespace FenraTo.Web.Reports
                         _client.Add(FileName);
                         if (!string.IsNullOrWhiteSpace(DownloadFile))
                         {
-                            // File.Copy does not overwrite, so an existing target throws. That
-                            // error is recorded in the status, but the exported file stays in
-                            // _client.
-                            System.IO.File.Copy(FileName, DownloadFile + System.IO.Path.GetFileName(FileName));
+                            // An existing target is overwritten. A copy error is recorded in the
+                            // status, but the exported file stays in _client.
+                            System.IO.File.Copy(FileName, DownloadFile + System.IO.Path.GetFileName(FileName), true);
                         }
                     }
                     catch (Exception ex)

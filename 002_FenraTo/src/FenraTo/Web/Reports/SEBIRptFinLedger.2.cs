@@ -63,10 +63,9 @@ namespace FenraTo.Web.Reports
                         if (!string.IsNullOrWhiteSpace(DownloadFile))
                         {
                             // DownloadFile is joined to the file name by plain concatenation, so
-                            // it must already end in a separator. File.Copy without overwrite
-                            // throws if the target exists. That exception lands in the catch below
-                            // after the PDF was already written and listed in _client.
-                            File.Copy(ddd2, DownloadFile + Path.GetFileName(ddd2));
+                            // it must already end in a separator. An existing target is
+                            // overwritten.
+                            File.Copy(ddd2, DownloadFile + Path.GetFileName(ddd2), true);
                         }
                     }
                     catch (Exception ex)

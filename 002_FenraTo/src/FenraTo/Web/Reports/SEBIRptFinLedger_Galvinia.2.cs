@@ -66,10 +66,10 @@ namespace FenraTo.Web.Reports
                             oldClient = bookmark.Text.Trim();
                             _client.Add(_client_FilePath);
                             // DownloadFile is used as a plain prefix with the file name appended,
-                            // so it must end with a directory separator. File.Copy throws if the
-                            // target already exists, and that lands in the catch below.
+                            // so it must end with a directory separator. An existing target is
+                            // overwritten.
                             if (!string.IsNullOrWhiteSpace(DownloadFile))
-                            { File.Copy(_client_FilePath, DownloadFile + Path.GetFileName(_client_FilePath)); }
+                            { File.Copy(_client_FilePath, DownloadFile + Path.GetFileName(_client_FilePath), true); }
                         }
                         catch (Exception ex)
                         {

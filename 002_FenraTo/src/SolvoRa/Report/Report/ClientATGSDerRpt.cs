@@ -236,9 +236,9 @@ namespace SolvoRa.Report.Report
                     _client.Add(filePath);
                     if (!string.IsNullOrWhiteSpace(DownloadFile))
                     {
-                        // File.Copy without overwrite throws if the target exists, and that is
-                        // reported as the client's error even though the PDF was written.
-                        System.IO.File.Copy(filePath, DownloadFile + @"/" + System.IO.Path.GetFileName(filePath));
+                        // An existing target is overwritten, so a rerun does not report the
+                        // client's written PDF as an error.
+                        System.IO.File.Copy(filePath, DownloadFile + @"/" + System.IO.Path.GetFileName(filePath), true);
                     }
                 }
                 catch (Exception ex)

@@ -246,9 +246,9 @@ namespace SolvoRa.Report.Report
                         _client.Add(_clientFile);
                         if (!string.IsNullOrWhiteSpace(DownloadFile))
                         {
-                            // File.Copy without overwrite throws if the target already exists. The
-                            // catch below logs it and records the message.
-                            File.Copy(_clientFile, DownloadFile + "\\" + Path.GetFileName(_clientFile));
+                            // An existing target is overwritten. A copy error is logged by the
+                            // catch below, which records the message.
+                            File.Copy(_clientFile, DownloadFile + "\\" + Path.GetFileName(_clientFile), true);
                         }
                     }
                     catch (Exception ex)

@@ -100,11 +100,9 @@ namespace SolvoRa.Report.Report
                         _client.Add(Document);
                         if (!string.IsNullOrWhiteSpace(DownloadFile))
                         {
-                            // File.Copy does not overwrite here, so an existing file with the same
-                            // name in the download folder raises an exception. That exception is
-                            // caught below like an export failure, and the client is left out of
-                            // _client.
-                            File.Copy(Document, DownloadFile + @"\" + Path.GetFileName(Document));
+                            // An existing file with the same name in the download folder is
+                            // overwritten.
+                            File.Copy(Document, DownloadFile + @"\" + Path.GetFileName(Document), true);
                         }
                     }
                     catch (Exception ex)

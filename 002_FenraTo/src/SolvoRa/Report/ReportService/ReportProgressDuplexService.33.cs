@@ -180,7 +180,7 @@ namespace SolvoRa.Report.ReportService
                             j++;
 
                             if (!String.IsNullOrWhiteSpace(zipPath))
-                                File.Copy(zipFilePath, zipPath + Path.GetFileName(zipFilePath));
+                                File.Copy(zipFilePath, zipPath + Path.GetFileName(zipFilePath), true);
                         }
 
                     }

@@ -65,7 +65,7 @@ namespace SolvoRa.Report.ReportService
                         c++;
 
                         if (!string.IsNullOrWhiteSpace(location))
-                            System.IO.File.Copy(fileName, location + Path.GetFileName(fileName));
+                            System.IO.File.Copy(fileName, location + Path.GetFileName(fileName), true);
 
 
                         data.Add(new ReportStatus() { ClientID = dr["EWIRID"].ToString(), Status = "Completed", FileName = Filename, FileLocation = fileName });
