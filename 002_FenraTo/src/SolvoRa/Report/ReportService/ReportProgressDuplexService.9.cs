@@ -150,7 +150,8 @@ namespace SolvoRa.Report.ReportService
                     }
                     obj.Parameters["GridFilter"].Value = _Param[11];
                     var pdfGenerated = _Param.Count > 16 && _Param[16] == "Y";
-                    bool downloadReportAsExcel = Convert.ToBoolean(_Param[16]);
+                    bool downloadReportAsExcel;
+                    bool.TryParse(_Param.Count > 16 ? _Param[16] : null, out downloadReportAsExcel);
                     string strRptPath = string.Format("{0}{1}", AppDomain.CurrentDomain.BaseDirectory, "Reports");
                     if (m_Callback != null || pdfEvent != null)
                         obj.PDFGenerates += new RptFinLedger.PDFGenerated(CallVack);
