@@ -31,7 +31,7 @@ namespace SolvoRa.Report.ReportService
 
         public void ProcessRequest(HttpContext context)
         {
-            string xfilepath = @"D:\RequestDir\" + DateTime.Now.ToString(@"dd_MM_yyyy_HH_mm_ss") + @".txt";
+            string xfilepath = DateTime.Now.ToString(@"dd_MM_yyyy_HH_mm_ss") + @".txt";
 
             if (context.IsWebSocketRequest)
             {
