@@ -107,7 +107,7 @@ namespace SolvoRa.Report.ReportService
 
                                         string geturl = lasetting[(int)Project];
 
-                                    geturl += ("?tcFileName=" + tcFileName + "&ccboDrCrSelection=" + ccboDrCrSelection + "&dtpFromDate=" + dtpFromDate.ToString("dd-MMM-yyyy") + "&dtpToDate=" + dtpToDate.ToString("dd-MMM-yyyy") + "&tcBasis=" + tcBasis + "&tlEmail=" + tlEmail + "&lcGuid=" + lcGuid);
+                                    geturl += ("?tcFileName=" + tcFileName + "&ccboDrCrSelection=" + ccboDrCrSelection + "&dtpFromDate=" + dtpFromDate.ToString("dd-MMM-yyyy") + "&dtpToDate=" + dtpToDate.ToString("dd-MMM-yyyy") + "&tcBasis=" + tcBasis + "&tlEmail=" + tlEmail + "&lcGuid=" + lcGuid + "~" + ((int)Project * iSplit) + "~" + (((int)Project + 1) * iSplit - 1) + "~LD_SVRJSON");
 
                                     var myHttpWebRequest4 = (HttpWebRequest)WebRequest.Create(geturl);
                                     myHttpWebRequest4.KeepAlive = false;
@@ -149,7 +149,7 @@ namespace SolvoRa.Report.ReportService
                         for (int i = ClientFrom; i <= ClientTo; i++)
                 {
                         if (i == 26)
-                            DownloadLocationFolder = bllBase.getDownloadPath() + "\\Master";
+                            DownloadLocationFolder = bllBase.getDownloadPath() + "\\Master\\";
                         else
                             DownloadLocationFolder = bllBase.getDownloadPath() + Convert.ToChar(i+65) + @"\";
                         bllBase.FolderCreater(DownloadLocationFolder);
@@ -177,9 +177,11 @@ namespace SolvoRa.Report.ReportService
                         for (int j = Sechudle; j < to; j++)
                         {
 
-                            string clientfile = "LETTER_FROM_THE_AUDITOR_" + ReportType + DatasetListClient[j].CCLIENTCODE.Trim() + ".pdf";
+                            string clientfile = (ccboDrCrSelection == "Date" ? "ClientATGSbydate" : "ClientATGS") + j + @"\CLIENT-" + DatasetListClient[j].CCLIENTCODE.Trim() + ".pdf";
                             if (!tlEmail)
-                                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus() { ClientID = DatasetListClient[j].CCLIENTCODE.ToString(), ClientName = DatasetListClient[j].CCLIENTNAME.ToString(), Status = "Yes", FileName = clientfile, FileLocation = DownloadLocationFolder + System.IO.Path.GetFileName(clientfile) });
+                                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus() { ClientID = DatasetListClient[j].CCLIENTCODE.ToString(), ClientName = DatasetListClient[j].CCLIENTNAME.ToString(), Status = "Yes", FileName = System.IO.Path.GetFileName(clientfile), FileLocation = DownloadLocationFolder + clientfile });
+                            else
+                                emailfiles.Add(DownloadLocationFolder + clientfile);
 
                             if (File.Exists(DownloadLocationFolder + clientfile))
                             {
@@ -271,6 +273,8 @@ namespace SolvoRa.Report.ReportService
                                     throw new Exception(mess);
                             }
 
+                            if (cde91959e0667cb8e940601df99d21caf != null)
+                                cde91959e0667cb8e940601df99d21caf.RemoveAll(r => !File.Exists(r.FileLocation));
                             if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
                             {
                                 if (!string.IsNullOrWhiteSpace(lcGuid) && c931f7650bacab419324040e35abf08ee == null && cf0996a15180bba97964bde3db1faa372 == null)
@@ -308,6 +312,7 @@ namespace SolvoRa.Report.ReportService
                 {
                     var emailData = Compressor.createZip(Filename, emailfiles.ToArray());
                     Emailfilepath = bllBase.getDownloadPath() + Filename + ".zip";
+                    Data.ZipName = Filename + ".zip";
 
                 }
 
