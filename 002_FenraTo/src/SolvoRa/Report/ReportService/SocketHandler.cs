@@ -29,7 +29,7 @@ namespace SolvoRa.Report.ReportService
                 context.AcceptWebSocketRequest(async (c) =>
                 {
                     // One 1024-byte buffer is reused for every receive on this connection, so each
-                    // chunk must be decoded before the next receive overwrites it.
+                    // chunk must be copied out before the next receive overwrites it.
                     var buffer = new byte[1024];
                     var wSocket = c.WebSocket;
                     try
@@ -57,19 +57,21 @@ namespace SolvoRa.Report.ReportService
                                 else
                                 {
                                     string userMsg = string.Empty;
+                                    var msgBytes = new MemoryStream();
                                     int count = result.Count;
                                     // A text message longer than the 1024-byte buffer arrives in
                                     // several receives. For example, 2500 bytes come as 1024, 1024
                                     // and 452, and each chunk is appended until EndOfMessage.
                                     while (!result.EndOfMessage)
                                     {
-                                        userMsg += Encoding.UTF8.GetString(buffer, 0, count);
+                                        msgBytes.Write(buffer, 0, count);
                                         result = await wSocket.ReceiveAsync(buffer: new ArraySegment<byte>(buffer), cancellationToken: CancellationToken.None);
                                         count = result.Count;
                                     }
                                     // The last chunk is added here, because the loop stops before
                                     // appending the chunk that carries EndOfMessage.
-                                    userMsg += Encoding.UTF8.GetString(buffer, 0, count);
+                                    msgBytes.Write(buffer, 0, count);
+                                    userMsg = Encoding.UTF8.GetString(msgBytes.ToArray());
 
                                     string sendMsgText = $"【{userMsg}】接收成功!{System.Environment.NewLine}{"你好，我是server"}";
 
