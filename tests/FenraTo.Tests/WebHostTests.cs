@@ -141,13 +141,15 @@ namespace FenraTo.Tests
             Assert.Contains("Bill Generation Should be Completed", lcReply);
         }
 
-        // The pages: AutoScheduler without a request answers an empty page; WebForm1's fixed Admin/Admin login is refused.
+        // The pages: AutoScheduler without a request answers an empty page; WebForm1 sends a request that is not signed in to the login page (401,
+        // which the forms module turns into a redirect; the site has no login page).
         [Fact]
         public void Pages_answer()
         {
             var loClient = new WebClient();
             Assert.DoesNotContain("Error", loClient.DownloadString(WebHost.Url + "AutoScheduler.aspx"));
-            Assert.Contains("Data Export failed.ORA-01017", loClient.DownloadString(WebHost.Url + "WebForm1.aspx"));
+            var loError = Assert.Throws<WebException>(() => loClient.DownloadString(WebHost.Url + "WebForm1.aspx"));
+            Assert.Equal("/login.aspx", loError.Response.ResponseUri.AbsolutePath);
         }
 
         // SchedulerCheck posts the option of its list, with the form state of a GET first.

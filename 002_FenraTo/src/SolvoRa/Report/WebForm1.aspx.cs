@@ -10,6 +10,11 @@ namespace SolvoRa.Report
     {
         protected void Page_Load(object sender, EventArgs e)
         {
+            if (!Request.IsAuthenticated)
+            {
+                Response.StatusCode = 401;
+                return;
+            }
             Response.Write(new LDMirorelService().AutoContractGeneration("Admin", "Admin", "DemoLite", "1", "2014-2015", 1, 0, 0, "2021/04/14", "I", 0));
         }
     }
