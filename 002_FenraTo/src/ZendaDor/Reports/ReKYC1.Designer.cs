@@ -434,7 +434,7 @@ namespace ZendaDor.Reports {
                 this.tcFatcaReidence.Text = parts[1];
                 this.tcFatcaCountryOfBirth.Text = parts[2];
                 this.tcFatcaCityOfBirth.Text = parts[3];
-                this.txtFatcaNetWorth.Text = string.Format("{0:n}", Convert.ToDouble(parts[4]));
+                this.txtFatcaNetWorth.Text = (string.IsNullOrWhiteSpace(parts[4]) ? "" : string.Format("{0:n}", Convert.ToDouble(parts[4])));
                 this.tdFatcaNetWorthDate.Text = parts[5];
             }
         }
@@ -461,7 +461,7 @@ namespace ZendaDor.Reports {
                 this.txtMoherName.Text = (parts[12] + (": " + parts[13]));
                 this.txtFatherSpouseName.Text = (parts[11] + (": " + parts[7]));
                 this.txtOccupation.Text = parts[15];
-                this.txtAnnualIncome.Text = string.Format("{0:n}", Convert.ToDouble(parts[16]));
+                this.txtAnnualIncome.Text = (string.IsNullOrWhiteSpace(parts[16]) ? "" : string.Format("{0:n}", Convert.ToDouble(parts[16])));
             }
         }
     }
