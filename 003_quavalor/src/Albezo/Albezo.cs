@@ -104,7 +104,7 @@ namespace Albezo
                 // A fund is listed only if in the range it has 022/023 journal entries whose send
                 // table name matches one of the patterns, or it has fund notes. UNION removes
                 // codes found by more than one branch.
-                sql = sql + " where a.fundcode in((select distinct fundcode from tbusreqjournal where sendtablename like '%p%' and businflag in('022','023') and ";
+                sql = sql + " where a.fundcode in((select distinct fundcode from tbusreqjournal where upper(sendtablename) like '%P%' and businflag in('022','023') and ";
                 sql = sql + " Confirmdate>=to_date('" + tdStartdate.ToString("yyyy-MM-dd") + "','yyyy-mm-dd') and Confirmdate<=to_date('" + tdEnddate.ToString("yyyy-MM-dd") + "','yyyy-mm-dd')";
                 sql = sql + " union";
                 sql = sql + " select distinct fundcode from tbusreqjournal where sendtablename like '%RS%' and businflag in('022','023') and ";
@@ -388,7 +388,7 @@ namespace Albezo
                 Fund.TableName = "fundtable";
                 Buy.TableName = "buytable";
                 Custom.TableName = "custtable";
-                Buy.TableName = "purappendtable";
+                PurAppend.TableName = "purappendtable";
                 // The tables are added in the order fund, buy, customer, fee, and a consumer may
                 // read them by index.
                 oDataSet.Tables.Add(Fund);
