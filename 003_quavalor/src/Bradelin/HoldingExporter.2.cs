@@ -77,8 +77,8 @@ namespace Bradelin
 
                 if (tnEntireexchange == 0)
                 {
-                    lcExchangecondition = StringTable.GetString(447) + lcTablealias + StringTable.GetString(458) + tcExchangecode + StringTable.GetString(481);
-                    lcExchangecondition1 = StringTable.GetString(447) + lcTablealias1 + StringTable.GetString(458) + tcExchangecode + StringTable.GetString(481);
+                    lcExchangecondition = StringTable.GetString(447) + lcTablealias + StringTable.GetString(458) + tcExchangecode.Replace("'", "''") + StringTable.GetString(481);
+                    lcExchangecondition1 = StringTable.GetString(447) + lcTablealias1 + StringTable.GetString(458) + tcExchangecode.Replace("'", "''") + StringTable.GetString(481);
                 }
                 else
                 {
@@ -88,8 +88,8 @@ namespace Bradelin
 
                 if (tnEntireexchange == 0 && tnEntirebooktype == 0)
                 {
-                    lcBooktypecondition = StringTable.GetString(447) + lcTablealias + StringTable.GetString(486) + tcBooktypecode + StringTable.GetString(481);
-                    lcBooktypecondition1 = StringTable.GetString(447) + lcTablealias1 + StringTable.GetString(486) + tcBooktypecode + StringTable.GetString(481);
+                    lcBooktypecondition = StringTable.GetString(447) + lcTablealias + StringTable.GetString(486) + tcBooktypecode.Replace("'", "''") + StringTable.GetString(481);
+                    lcBooktypecondition1 = StringTable.GetString(447) + lcTablealias1 + StringTable.GetString(486) + tcBooktypecode.Replace("'", "''") + StringTable.GetString(481);
                 }
                 else
                 {
@@ -527,7 +527,7 @@ namespace Bradelin
                             {
                                 if (Convert.ToDouble(loData.Rows[liCnt]["closingrate"]) > Convert.ToDouble(loData.Rows[liCnt][StringTable.GetString(21005)]))
                                 {
-                                    loData.Rows[liCnt][StringTable.GetString(21311)] = Convert.ToDouble(loData.Rows[liCnt]["marketamount"]) - (Convert.ToDouble(loData.Rows[liCnt]["balqty"]) + Convert.ToDouble(loData.Rows[liCnt][StringTable.GetString(36418)]) + Convert.ToDouble(loData.Rows[liCnt][StringTable.GetString(21233)]));
+                                    loData.Rows[liCnt][StringTable.GetString(21311)] = Convert.ToDouble(loData.Rows[liCnt]["marketamount"]) - (Convert.ToDouble(loData.Rows[liCnt]["balqty"]) * Convert.ToDouble(loData.Rows[liCnt][StringTable.GetString(36418)]) + Convert.ToDouble(loData.Rows[liCnt][StringTable.GetString(21233)]));
                                 }
                                 else
                                 {
