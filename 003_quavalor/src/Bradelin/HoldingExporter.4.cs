@@ -105,7 +105,7 @@ namespace Bradelin
                 lcWhere += "And Obchdrorder.firmnumber= :firmnumber";
                 lcSqlstatement = "";
 
-                lcSqlstatement += "  SELECT CH.CLIENTCODE, M.CLIENT_NAME, SD.ISIN_CODE, DECODE(CH.SECTYPE,'EQ','EQUITIES','MF','MUTUAL FUNDS', 'CDS','CDS','SF','SAVING/FIXED DEPOSIT','LFC','LIFE INSURANCE','SGB','SOVEREIGN GOLD BONDS') AS EXCHANGE,sd.Scrip_Cd  Secdesc_Uid, ";
+                lcSqlstatement += "  SELECT CH.CLIENTCODE, M.cltname, SD.ISIN_CODE, DECODE(CH.SECTYPE,'EQ','EQUITIES','MF','MUTUAL FUNDS', 'CDS','CDS','SF','SAVING/FIXED DEPOSIT','LFC','LIFE INSURANCE','SGB','SOVEREIGN GOLD BONDS') AS EXCHANGE,sd.Scrip_Cd  Secdesc_Uid, ";
                 lcSqlstatement += "  ch.secname  scripname, decode(Ch.TRANTYPE,'B','BUY','S','SELL') Trantype, DP.DPTACNO BO_ID, '' BANK_ACCOUNT_ID,DP.DPCODE DP_ID,sum(CH.Qtytrade) Qty,sum(CH.Funds_payin ) AMOUNT," + tnIntraday + " INTRADAY ";
                 lcSqlstatement += "  FROM  (select ch.trandate,ch.clientcode,ch.secname,ch.trantype,ch.sectype,ch.exchg_seg,ch.firmnumber,ch.finyear,ch.dptype,ch.seriesname,sum(ch.qtytrade) qtytrade,sum(ch.funds_payin) funds_payin,ch.secdesc_uid  FROM Ob_combinestg CH   ";
                 lcSqlstatement += "  WHERE  Trandate >= To_Date('" + startdate.ToString("dd/MM/yyyy") + "','DD/MM/YYYY') and trandate <= To_Date('"+enddate.ToString("dd/MM/yyyy")+"','DD/MM/YYYY') ";
@@ -131,13 +131,12 @@ namespace Bradelin
                 lcSqlstatement += lcWhere;
                 lcSqlstatement += " AND ch.dptype = 'CDSL' and ch.sectype = 'MF' GROUP BY ch.clientcode, ch.trandate,ch.secname,ch.trantype,ch.sectype,ch.exchg_seg,ch.firmnumber,ch.finyear,ch.dptype,ch.seriesname,ch.secdesc_uid ";
                 lcSqlstatement += " UNION ALL ";
-                lcSqlstatement += " select ch.trandate,ch.secname, ";
+                // Non-MF rows from this table are grouped under the single code 'ALLPAYIN'.
+                lcSqlstatement += " select ch.trandate, Case When ch.sectype= 'MF' Then ch.clientcode else 'ALLPAYIN' END As clientcode, ch.secname, ";
                 // Mutual-fund rows take their direction from tranmode: P becomes BUY and R becomes
                 // SELL. Other rows keep trantype.
                 lcSqlstatement += " Case when ch.sectype = 'MF' AND tranmode='P' then 'BUY' when ch.sectype='MF' AND tranmode='R' THEN 'SELL' ELSE ch.trantype END AS TRANTYPE, ";
-                lcSqlstatement += " ch.sectype,ch.exchg_seg,ch.firmnumber,ch.finyear,ch.dptype,ch.seriesname,sum(ch.qtypay) qtytrade,sum(ch.funds_payin) funds_payin,ch.secdesc_uid, ";
-                // Non-MF rows from this table are grouped under the single code 'ALLPAYIN'.
-                lcSqlstatement += " Case When ch.sectype= 'MF' Then ch.clientcode else 'ALLPAYIN' END As clientcode ";
+                lcSqlstatement += " ch.sectype,ch.exchg_seg,ch.firmnumber,ch.finyear,ch.dptype,ch.seriesname,sum(ch.qtypay) qtytrade,sum(ch.funds_payin) funds_payin,ch.secdesc_uid ";
                 lcSqlstatement += " FROM Ob_Multiorderrequest  CH  ";
                 lcSqlstatement += " WHERE " + lcWhere;
                 // Unlike the two branches above, this one takes only trades dated strictly before
@@ -155,14 +154,14 @@ namespace Bradelin
                 lcSqlstatement += " Where " + lcWhere;
                 lcSqlstatement += ") M,dp_acct dp, OB_SECURITY_DETAIL sd,scrip_sett ss ";
                 lcSqlstatement += "  Where " + lcWhere;
-                lcSqlstatement += "  AND (CH.CLIENTCODE=M.CLIENTCODE OR M.CLIENTCODE=M.CLIENTCODE) and ch.clientcode = dp.cltcode(+) and dp.userdate1 = ";
+                lcSqlstatement += "  AND (CH.CLIENTCODE=M.CLIENTCODE) and ch.clientcode = dp.cltcode(+) and dp.userdate1 = ";
                 lcSqlstatement += " (select max(userdate1) from dp_acct where cltcode = ch.clientcode) ";
                 lcSqlstatement += " and sd.Exchg_Seg = ch.Exchg_Seg and sd.FIRM_CD = DP.FIRMNUMBER  and NVL(sd.SLBMDISTACTSEGMENT,'XX') <> 'S'  ";
                     lcSqlstatement += " and ss.seriesname=ch.seriesname and ss.scripcode=sd.scrip_cd ";
                     lcSqlstatement += "  and ch.sectype not in ('BG','BK','LFC','LE','FL','C2')  ";
                     // Only clients with a collateral row processed on enddate are kept, and only
                     // where the firm's control row has confirm_payin 'T' and markbtst 0.
-                    lcSqlstatement += "  and ch.clientcode in (Select Party_Code FROM MAND_PAYIN_COLLATERALS A, Ob_syscontrol b Where Trunc(a.Processdate) = To_Date('" + enddate.ToString("dd/MM/yyyy") + "','dd/MM/yyyy') and b.confirm_payin ='T' and b.firmnumber = a.firmnumber and b.markbtst=0 ) ";
+                    lcSqlstatement += "  and ch.clientcode in (Select Party_Code FROM MAND_PAYIN_COLLATERALS A, Ob_syscontrol b Where Trunc(a.Processdate) = To_Date('" + enddate.ToString("dd/MM/yyyy") + "','dd/MM/yyyy') and b.confirm_payin ='T' ";
                     lcSqlstatement += " and b.firmnumber = a.firmnumber and b.markbtst=0) ";
                     lcSqlstatement += " GROUP BY CH.CLIENTCODE, M.cltname, sd.ISIN_CODE, DECODE(CH.SECTYPE,'EQ','EQUITIES','MF','MUTUAL FUNDS', 'CDS','CDS','SF','SAVING/FIXED DEPOSIT','LFC','LIFE INSURANCE','SGB','SOVEREIGN GOLD BONDS'), ";
                     lcSqlstatement += " sd.Scrip_Cd,ch.secname, ch.Secdesc_Uid, decode(Ch.TRANTYPE,'B','BUY','S','SELL'), DP.DPTACNO,DP.DPCODE ";
