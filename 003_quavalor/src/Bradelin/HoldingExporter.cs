@@ -419,7 +419,7 @@ namespace Bradelin
                         }
 
                         //close the rate
-                        if (loOtherdataTable.Rows.Count != 0)
+                        if (loOtherdataTable.Rows.Count != 0 && loFindrow != null)
                         {
                             loDatatable.Rows[cols][Resources.StringTable.Get(21252)] = loFindrow[Resources.StringTable.Get(21267)];
                         }
@@ -478,7 +478,10 @@ namespace Bradelin
                                 {
                                     loDatatable.Rows[cols][Resources.StringTable.Get(21311)] = (Convert.ToDouble(loDatatable.Rows[cols][Resources.StringTable.Get(21233)]) * -1);
                                 }
-                                loDatatable.Rows[cols][Resources.StringTable.Get(21311)] = (Convert.ToDouble(loDatatable.Rows[cols][Resources.StringTable.Get(21233)]) * -1);
+                                else
+                                {
+                                    loDatatable.Rows[cols][Resources.StringTable.Get(21311)] = (Convert.ToDouble(loDatatable.Rows[cols][Resources.StringTable.Get(21233)]) * -1);
+                                }
                             }
                         }
                         else
