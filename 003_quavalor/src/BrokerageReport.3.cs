@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Reflection;
 using System.Text.RegularExpressions;
 
@@ -162,13 +163,13 @@ public partial class BrokerageReport
             // limits 100, 200 and so on, 100 goes to the first tier, 150 to the second, and
             // anything above the sixth limit goes to Amntabovesixthbrk. Equal limits leave the
             // band between them always zero.
-            loCommand = loCommand + " Sum(Case When a.Clientbrok <= " + tnFirstbrok + " Then a.Clientbrok Else 0 End) as Amntfrmfirstbrk,";
-            loCommand = loCommand + " Sum(Case When a.Clientbrok <= " + tnSecondbrok + " And a.Clientbrok > " + tnFirstbrok + " Then a.Clientbrok Else 0 End) as Amntfrmsecbrk,";
-            loCommand = loCommand + " Sum(Case When a.Clientbrok <= " + tnThirdbrok + " And a.Clientbrok > " + tnSecondbrok + " Then a.Clientbrok Else 0 End) as Amntfrmthirdbrk,";
-            loCommand = loCommand + " Sum(Case When a.Clientbrok <= " + tnFourthbrok + " And a.Clientbrok > " + tnThirdbrok + " Then a.Clientbrok Else 0 End) as Amntfrmfourthbrk,";
-            loCommand = loCommand + " Sum(Case When a.Clientbrok <= " + tnFifthbrok + " And a.Clientbrok > " + tnFourthbrok + " Then a.Clientbrok Else 0 End) as Amntfrmfifthbrk,";
-            loCommand = loCommand + " Sum(Case When a.Clientbrok <= " + tnSixthbrok + " And a.Clientbrok > " + tnFifthbrok + " Then a.Clientbrok Else 0 End) as Amntfrmsixthbrk,";
-            loCommand = loCommand + " Sum(Case When a.Clientbrok > " + tnSixthbrok + " Then a.Clientbrok Else 0 End) as Amntabovesixthbrk";
+            loCommand = loCommand + " Sum(Case When a.Clientbrok <= " + tnFirstbrok.ToString(CultureInfo.InvariantCulture) + " Then a.Clientbrok Else 0 End) as Amntfrmfirstbrk,";
+            loCommand = loCommand + " Sum(Case When a.Clientbrok <= " + tnSecondbrok.ToString(CultureInfo.InvariantCulture) + " And a.Clientbrok > " + tnFirstbrok.ToString(CultureInfo.InvariantCulture) + " Then a.Clientbrok Else 0 End) as Amntfrmsecbrk,";
+            loCommand = loCommand + " Sum(Case When a.Clientbrok <= " + tnThirdbrok.ToString(CultureInfo.InvariantCulture) + " And a.Clientbrok > " + tnSecondbrok.ToString(CultureInfo.InvariantCulture) + " Then a.Clientbrok Else 0 End) as Amntfrmthirdbrk,";
+            loCommand = loCommand + " Sum(Case When a.Clientbrok <= " + tnFourthbrok.ToString(CultureInfo.InvariantCulture) + " And a.Clientbrok > " + tnThirdbrok.ToString(CultureInfo.InvariantCulture) + " Then a.Clientbrok Else 0 End) as Amntfrmfourthbrk,";
+            loCommand = loCommand + " Sum(Case When a.Clientbrok <= " + tnFifthbrok.ToString(CultureInfo.InvariantCulture) + " And a.Clientbrok > " + tnFourthbrok.ToString(CultureInfo.InvariantCulture) + " Then a.Clientbrok Else 0 End) as Amntfrmfifthbrk,";
+            loCommand = loCommand + " Sum(Case When a.Clientbrok <= " + tnSixthbrok.ToString(CultureInfo.InvariantCulture) + " And a.Clientbrok > " + tnFifthbrok.ToString(CultureInfo.InvariantCulture) + " Then a.Clientbrok Else 0 End) as Amntfrmsixthbrk,";
+            loCommand = loCommand + " Sum(Case When a.Clientbrok > " + tnSixthbrok.ToString(CultureInfo.InvariantCulture) + " Then a.Clientbrok Else 0 End) as Amntabovesixthbrk";
             loCommand = loCommand + " From (	Select   Mintroducert.Fintrobr as Introducerid,Mintroducert.Fbranchcd as Branchcd,";
             loCommand = loCommand + " Mintroducert.Fsubbroker as Nameofintroducer,";
             loCommand = loCommand + " Mfirmmst.Ffirmnm as Firmname,Mfirmmst.Ffirmcd as Firmcd,";

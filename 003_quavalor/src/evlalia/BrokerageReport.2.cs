@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using Microsoft.VisualBasic;
@@ -150,34 +151,34 @@ namespace evlalia
 				// dates. UNION drops rows repeated across arms, so a client gets one row per
 				// distinct cfbrok. These FI arms take none of the firm, branch, product or date
 				// filters; those reach only the FA arms below.
-				sqlstr += " select distinct cfname,cfindex ,(case when trandate < to_date('01-jan-2017','dd-mon-yyyy') then " + tnFirstbrok + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
+				sqlstr += " select distinct cfname,cfindex ,(case when trandate < to_date('01-jan-2017','dd-mon-yyyy') then " + tnFirstbrok.ToString(CultureInfo.InvariantCulture) + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
 				sqlstr += " union ";
-				sqlstr += " select distinct cfname,cfindex ,(case when trandate  >= to_date('01-jan-2017','dd-mon-yyyy') then " + tnFirstbrok + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
+				sqlstr += " select distinct cfname,cfindex ,(case when trandate  >= to_date('01-jan-2017','dd-mon-yyyy') then " + tnFirstbrok.ToString(CultureInfo.InvariantCulture) + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
 				sqlstr += " union ";
-				sqlstr += " select distinct cfname,cfindex ,(case when trandate < to_date('01-jan-2017','dd-mon-yyyy') then " + tnSecondbrok + " else " + tnFirstbrok + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
+				sqlstr += " select distinct cfname,cfindex ,(case when trandate < to_date('01-jan-2017','dd-mon-yyyy') then " + tnSecondbrok.ToString(CultureInfo.InvariantCulture) + " else " + tnFirstbrok.ToString(CultureInfo.InvariantCulture) + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
 				sqlstr += " union ";
-				sqlstr += " select distinct cfname,cfindex ,(case when trandate  >= to_date('01-jan-2017','dd-mon-yyyy') then " + tnSecondbrok + " else " + tnFirstbrok + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
+				sqlstr += " select distinct cfname,cfindex ,(case when trandate  >= to_date('01-jan-2017','dd-mon-yyyy') then " + tnSecondbrok.ToString(CultureInfo.InvariantCulture) + " else " + tnFirstbrok.ToString(CultureInfo.InvariantCulture) + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
 				sqlstr += " union ";
-				sqlstr += " select distinct cfname,cfindex ,(case when trandate < to_date('01-jan-2017','dd-mon-yyyy') then " + tnThirdbrok + " else " + tnSecondbrok + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
+				sqlstr += " select distinct cfname,cfindex ,(case when trandate < to_date('01-jan-2017','dd-mon-yyyy') then " + tnThirdbrok.ToString(CultureInfo.InvariantCulture) + " else " + tnSecondbrok.ToString(CultureInfo.InvariantCulture) + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
 				sqlstr += " union ";
-				sqlstr += " select distinct cfname,cfindex ,(case when trandate  >= to_date('01-jan-2017','dd-mon-yyyy') then " + tnThirdbrok + " else " + tnSecondbrok + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
+				sqlstr += " select distinct cfname,cfindex ,(case when trandate  >= to_date('01-jan-2017','dd-mon-yyyy') then " + tnThirdbrok.ToString(CultureInfo.InvariantCulture) + " else " + tnSecondbrok.ToString(CultureInfo.InvariantCulture) + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
 				sqlstr += " union ";
-				sqlstr += " select distinct cfname,cfindex ,(case when trandate < to_date('01-jan-2017','dd-mon-yyyy') then " + tnFourthbrok + " else " + tnThirdbrok + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
+				sqlstr += " select distinct cfname,cfindex ,(case when trandate < to_date('01-jan-2017','dd-mon-yyyy') then " + tnFourthbrok.ToString(CultureInfo.InvariantCulture) + " else " + tnThirdbrok.ToString(CultureInfo.InvariantCulture) + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
 				sqlstr += " union ";
-				sqlstr += " select distinct cfname,cfindex ,(case when trandate  >= to_date('01-jan-2017','dd-mon-yyyy') then " + tnFourthbrok + " else " + tnThirdbrok + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
+				sqlstr += " select distinct cfname,cfindex ,(case when trandate  >= to_date('01-jan-2017','dd-mon-yyyy') then " + tnFourthbrok.ToString(CultureInfo.InvariantCulture) + " else " + tnThirdbrok.ToString(CultureInfo.InvariantCulture) + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
 				sqlstr += " union ";
-				sqlstr += " select distinct cfname,cfindex ,(case when trandate < to_date('01-jan-2017','dd-mon-yyyy') then " + tnFifthbrok + " else " + tnFourthbrok + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
+				sqlstr += " select distinct cfname,cfindex ,(case when trandate < to_date('01-jan-2017','dd-mon-yyyy') then " + tnFifthbrok.ToString(CultureInfo.InvariantCulture) + " else " + tnFourthbrok.ToString(CultureInfo.InvariantCulture) + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
 				sqlstr += " union ";
-				sqlstr += " select distinct cfname,cfindex ,(case when trandate  >= to_date('01-jan-2017','dd-mon-yyyy') then " + tnFifthbrok + " else " + tnFourthbrok + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
+				sqlstr += " select distinct cfname,cfindex ,(case when trandate  >= to_date('01-jan-2017','dd-mon-yyyy') then " + tnFifthbrok.ToString(CultureInfo.InvariantCulture) + " else " + tnFourthbrok.ToString(CultureInfo.InvariantCulture) + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
 				sqlstr += " union ";
-				sqlstr += " select distinct cfname,cfindex ,(case when trandate < to_date('01-jan-2017','dd-mon-yyyy') then " + tnSixthbrok + " else " + tnFifthbrok + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
+				sqlstr += " select distinct cfname,cfindex ,(case when trandate < to_date('01-jan-2017','dd-mon-yyyy') then " + tnSixthbrok.ToString(CultureInfo.InvariantCulture) + " else " + tnFifthbrok.ToString(CultureInfo.InvariantCulture) + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
 				sqlstr += " union ";
-				sqlstr += " select distinct cfname,cfindex ,(case when trandate  >= to_date('01-jan-2017','dd-mon-yyyy') then " + tnSixthbrok + " else " + tnFifthbrok + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
+				sqlstr += " select distinct cfname,cfindex ,(case when trandate  >= to_date('01-jan-2017','dd-mon-yyyy') then " + tnSixthbrok.ToString(CultureInfo.InvariantCulture) + " else " + tnFifthbrok.ToString(CultureInfo.InvariantCulture) + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
 				sqlstr += " union ";
 				// Beyond the sixth slab the stored cfbrok is used, with NULL read as 0.
-				sqlstr += " select distinct cfname,cfindex ,(case when trandate < to_date('01-jan-2017','dd-mon-yyyy') then nvl(cfbrok,0) else " + tnSixthbrok + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
+				sqlstr += " select distinct cfname,cfindex ,(case when trandate < to_date('01-jan-2017','dd-mon-yyyy') then nvl(cfbrok,0) else " + tnSixthbrok.ToString(CultureInfo.InvariantCulture) + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
 				sqlstr += " union ";
-				sqlstr += " select distinct cfname,cfindex ,(case when trandate  >= to_date('01-jan-2017','dd-mon-yyyy') then nvl(cfbrok,0) else " + tnSixthbrok + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
+				sqlstr += " select distinct cfname,cfindex ,(case when trandate  >= to_date('01-jan-2017','dd-mon-yyyy') then nvl(cfbrok,0) else " + tnSixthbrok.ToString(CultureInfo.InvariantCulture) + " end) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
 				sqlstr += " union ";
 				sqlstr += " select distinct cfname,cfindex ,nvl(cfbrok,0) as cfbrok from cfc where 1 = 1 and trim(cftype) = 'FI' ";
 				string Subquery = "";

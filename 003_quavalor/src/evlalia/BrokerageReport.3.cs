@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Data.Odbc;
 using System.Data;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Reflection;
 using System.Diagnostics;
@@ -167,49 +168,49 @@ namespace evlalia
                 // bands: up to 10, 10 to 20, and so on up to above 60.
                 lcSql = AppendParts(lcSql, 392248, 408124, 408213, 408310, 408407, 408488, 408569, 408650, 40980, 392325);
 
-                lcSql = lcSql + StringTable.GetString(392452) + tnFirstbrok + StringTable.GetString(392547);
+                lcSql = lcSql + StringTable.GetString(392452) + tnFirstbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(392547);
                 lcSql = AppendParts(lcSql, 392798, 7196, 7235, 392601, 40980, 392666);
-                lcSql = lcSql + StringTable.GetString(392452) + tnFirstbrok + StringTable.GetString(392547);
+                lcSql = lcSql + StringTable.GetString(392452) + tnFirstbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(392547);
                 lcSql = AppendParts(lcSql, 392798, 7196, 7235, 392841, 40980, 392325);
 
-                lcSql = lcSql + StringTable.GetString(392452) + tnSecondbrok + StringTable.GetString(522);
-                lcSql = lcSql + StringTable.GetString(392908) + tnFirstbrok + StringTable.GetString(392547);
+                lcSql = lcSql + StringTable.GetString(392452) + tnSecondbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(522);
+                lcSql = lcSql + StringTable.GetString(392908) + tnFirstbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(392547);
                 lcSql = AppendParts(lcSql, 392798, 7196, 7235, 393009, 40980, 392666);
-                lcSql = lcSql + StringTable.GetString(392452) + tnSecondbrok + StringTable.GetString(522);
-                lcSql = lcSql + StringTable.GetString(392908) + tnFirstbrok + StringTable.GetString(392547);
+                lcSql = lcSql + StringTable.GetString(392452) + tnSecondbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(522);
+                lcSql = lcSql + StringTable.GetString(392908) + tnFirstbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(392547);
                 lcSql = AppendParts(lcSql, 392798, 7196, 7235, 393074, 40980, 392325);
 
-                lcSql = lcSql + StringTable.GetString(392452) + tnThirdbrok + StringTable.GetString(447);
-                lcSql = lcSql + StringTable.GetString(393141) + tnSecondbrok + StringTable.GetString(392547);
+                lcSql = lcSql + StringTable.GetString(392452) + tnThirdbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(447);
+                lcSql = lcSql + StringTable.GetString(393141) + tnSecondbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(392547);
                 lcSql = AppendParts(lcSql, 392798, 7196, 7235, 393234, 40980, 392666);
-                lcSql = lcSql + StringTable.GetString(392452) + tnThirdbrok + StringTable.GetString(522);
-                lcSql = lcSql + StringTable.GetString(392908) + tnSecondbrok + StringTable.GetString(392547);
+                lcSql = lcSql + StringTable.GetString(392452) + tnThirdbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(522);
+                lcSql = lcSql + StringTable.GetString(392908) + tnSecondbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(392547);
                 lcSql = AppendParts(lcSql, 392798, 7196, 7235, 393301, 40980, 392325);
 
-                lcSql = lcSql + StringTable.GetString(392452) + tnFourthbrok + StringTable.GetString(447);
-                lcSql = lcSql + StringTable.GetString(393141) + tnThirdbrok + StringTable.GetString(392547);
+                lcSql = lcSql + StringTable.GetString(392452) + tnFourthbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(447);
+                lcSql = lcSql + StringTable.GetString(393141) + tnThirdbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(392547);
                 lcSql = AppendParts(lcSql, 392798, 7196, 7235, 393370, 40980, 392666);
-                lcSql = lcSql + StringTable.GetString(392452) + tnFourthbrok + StringTable.GetString(447);
-                lcSql = lcSql + StringTable.GetString(393141) + tnThirdbrok + StringTable.GetString(392547);
+                lcSql = lcSql + StringTable.GetString(392452) + tnFourthbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(447);
+                lcSql = lcSql + StringTable.GetString(393141) + tnThirdbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(392547);
                 lcSql = AppendParts(lcSql, 392798, 7196, 7235, 393437, 40980, 392325);
 
-                lcSql = lcSql + StringTable.GetString(392452) + tnFifthbrok + StringTable.GetString(447);
-                lcSql = lcSql + StringTable.GetString(393141) + tnFourthbrok + StringTable.GetString(392547);
+                lcSql = lcSql + StringTable.GetString(392452) + tnFifthbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(447);
+                lcSql = lcSql + StringTable.GetString(393141) + tnFourthbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(392547);
                 lcSql = AppendParts(lcSql, 392798, 7196, 7235, 393506, 40980, 392666);
-                lcSql = lcSql + StringTable.GetString(392452) + tnFifthbrok + StringTable.GetString(447);
-                lcSql = lcSql + StringTable.GetString(393141) + tnFourthbrok + StringTable.GetString(392547);
+                lcSql = lcSql + StringTable.GetString(392452) + tnFifthbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(447);
+                lcSql = lcSql + StringTable.GetString(393141) + tnFourthbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(392547);
                 lcSql = AppendParts(lcSql, 392798, 7196, 7235, 393575, 40980, 392325);
 
-                lcSql = lcSql + StringTable.GetString(392452) + tnSixthbrok + StringTable.GetString(447);
-                lcSql = lcSql + StringTable.GetString(393141) + tnFifthbrok + StringTable.GetString(392547);
+                lcSql = lcSql + StringTable.GetString(392452) + tnSixthbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(447);
+                lcSql = lcSql + StringTable.GetString(393141) + tnFifthbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(392547);
                 lcSql = AppendParts(lcSql, 392798, 7196, 7235, 393646, 40980, 392666);
-                lcSql = lcSql + StringTable.GetString(392452) + tnSixthbrok + StringTable.GetString(447);
-                lcSql = lcSql + StringTable.GetString(393141) + tnFifthbrok + StringTable.GetString(392547);
+                lcSql = lcSql + StringTable.GetString(392452) + tnSixthbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(447);
+                lcSql = lcSql + StringTable.GetString(393141) + tnFifthbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(392547);
                 lcSql = AppendParts(lcSql, 392798, 7196, 7235, 393715, 40980, 392325);
 
-                lcSql = lcSql + StringTable.GetString(393141) + tnSixthbrok + StringTable.GetString(392547);
+                lcSql = lcSql + StringTable.GetString(393141) + tnSixthbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(392547);
                 lcSql = AppendParts(lcSql, 392798, 7196, 7235, 393786, 40980, 392666);
-                lcSql = lcSql + StringTable.GetString(393141) + tnSixthbrok + StringTable.GetString(392547);
+                lcSql = lcSql + StringTable.GetString(393141) + tnSixthbrok.ToString(CultureInfo.InvariantCulture) + StringTable.GetString(392547);
                 lcSql = AppendParts(lcSql, 392798, 7196, 7235, 393855, 401927, 401938, 408731, 408806, 402136, 408897, 408988, 409063, 409138, 409213, 402207);
 
 
