@@ -132,10 +132,10 @@ public partial class HoldingExporter
             }
             sw = new StreamWriter(lcSpath);
             sw.WriteLine(jsondata);
-            loVelmera.setUserImportFilesstat(System.DateTime.Now, "FinStmt", lcSpath, "NA", "NA", 0, tnForexcashseq, tnReportby, new System.IO.FileInfo(lcSpath).Length, System.IO.File.GetLastWriteTime(lcSpath));
 
             if (sw != null)
                 sw.Close();
+            loVelmera.setUserImportFilesstat(System.DateTime.Now, "FinStmt", lcSpath, "NA", "NA", 0, tnForexcashseq, tnReportby, new System.IO.FileInfo(lcSpath).Length, System.IO.File.GetLastWriteTime(lcSpath));
             // On success the message is replaced by the record count, so it no longer starts with
             // "OK".
             loVelmera.gcErrormessage = "Total no. of Records : " + loDs.Tables[0].Rows.Count.ToString();
@@ -330,6 +330,29 @@ public partial class HoldingExporter
         return string.Join(",", tcList.Split(',').Select(lcItem => "'" + lcItem.Trim().Replace("'", "''") + "'"));
     }
 
+    private static string JsonEscape(string tcValue)
+    {
+        StringBuilder sb = new StringBuilder();
+        foreach (char c in tcValue)
+        {
+            switch (c)
+            {
+                case '"': sb.Append("\\\""); break;
+                case '\\': sb.Append("\\\\"); break;
+                case '\n': sb.Append("\\n"); break;
+                case '\r': sb.Append("\\r"); break;
+                case '\t': sb.Append("\\t"); break;
+                default:
+                    if (c < ' ')
+                        sb.Append("\\u" + ((int)c).ToString("x4"));
+                    else
+                        sb.Append(c);
+                    break;
+            }
+        }
+        return sb.ToString();
+    }
+
 /// <summary>
 /// Builds a JSON array with one object per row and column names as keys. Every value is written as
 /// a trimmed string, and DBNull becomes "". Returns null when the table has no rows.
@@ -362,11 +385,11 @@ public string DataTableToJsonObj(DataTable tblExportable)
                         // becomes {"A":"1","B":"x"}.
                         if (j < ds.Tables[0].Columns.Count - 1)
                         {
-                            json.Append("\"" + ds.Tables[0].Columns[j].ColumnName.ToString().Trim() + "\":" + "\"" + ds.Tables[0].Rows[i][j].ToString().Trim() + "\",");
+                            json.Append("\"" + ds.Tables[0].Columns[j].ColumnName.ToString().Trim() + "\":" + "\"" + JsonEscape(ds.Tables[0].Rows[i][j].ToString().Trim()) + "\",");
                         }
                         else if (j == ds.Tables[0].Columns.Count - 1)
                         {
-                            json.Append("\"" + ds.Tables[0].Columns[j].ColumnName.ToString().Trim() + "\":" + "\"" + ds.Tables[0].Rows[i][j].ToString().Trim() + "\"");
+                            json.Append("\"" + ds.Tables[0].Columns[j].ColumnName.ToString().Trim() + "\":" + "\"" + JsonEscape(ds.Tables[0].Rows[i][j].ToString().Trim()) + "\"");
                         }
                     }
 
