@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
@@ -109,8 +110,8 @@ namespace Jaldaro
                 lcSql = lcSql + " ,jv.referenceno ";
                 lcSql = lcSql + "  from jv ";
                 lcSql = lcSql + " inner join jvd on(jv.firmnumber=jvd.firmnumber) and (jv.branchid = jvd.branchid ) and (jv.fyear = jvd.fyear) and(jv.trncode = jvd.trncode) and(jv.doccode = jvd.doccode) and(jv.lineno_ = jvd.lineno_) and(jv.docnumber = jvd.docnumber) and(jv.coacode = jvd.coacode) ";
-                lcSql = lcSql + "  where jv.tdate >= TO_DATE('" + tdStartdate.ToString("dd/MM/yyyy") + "','DD/MM/YYYY')";
-                lcSql = lcSql + "  and jv.tdate <= TO_DATE('" + tdEnddate.ToString("dd/MM/yyyy") + "','DD/MM/YYYY') ";
+                lcSql = lcSql + "  where jv.tdate >= TO_DATE('" + tdStartdate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "','DD/MM/YYYY')";
+                lcSql = lcSql + "  and jv.tdate <= TO_DATE('" + tdEnddate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "','DD/MM/YYYY') ";
                 lcSql = lcSql + "  and jv.status1<>3 ";
                 lcSql = lcSql + "  and( jvd.areacode1='52101') ";
                 lcSql = lcSql + " and jv.totallinex<>0";
@@ -123,8 +124,8 @@ namespace Jaldaro
                 lcSql = lcSql + " ,jv.referenceno ";
                 lcSql = lcSql + " from jv";
                 lcSql = lcSql + " inner join apm on(jv.firmnumber=apm.firmnumber) and (jv.branchid = apm.branchid ) and (jv.fyear = apm.fyear) and(jv.trncode = apm.trncode) and(jv.doccode = apm.doccode) and(jv.lineno_ = apm.lineno_) and(jv.docnumber = apm.docnumber) and(jv.coacode = apm.coacode) ";
-                lcSql = lcSql + " where jv.tdate >= TO_DATE('" + tdStartdate.ToString("dd/MM/yyyy") + "','DD/MM/YYYY')";
-                lcSql = lcSql + "     and jv.tdate <= TO_DATE('" + tdEnddate.ToString("dd/MM/yyyy") + "','DD/MM/YYYY') ";
+                lcSql = lcSql + " where jv.tdate >= TO_DATE('" + tdStartdate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "','DD/MM/YYYY')";
+                lcSql = lcSql + "     and jv.tdate <= TO_DATE('" + tdEnddate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "','DD/MM/YYYY') ";
                 lcSql = lcSql + " and (apm.status1<>3) ";
                 lcSql = lcSql + " and (apm.trncode = jv.trncode) ";
                 lcSql = lcSql + " and jv.referenceno is not null ";
@@ -162,8 +163,8 @@ namespace Jaldaro
                 lcSql = lcSql + " ,jvd.fmstdoccode ";
                 lcSql = lcSql + " from jv";
                 lcSql = lcSql + " inner join jvd on(jv.firmnumber=jvd.firmnumber) and (jv.branchid = jvd.branchid ) and (jv.fyear = jvd.fyear) and(jv.trncode = jvd.trncode) and(jv.doccode = jvd.doccode) and(jv.lineno_ = jvd.lineno_) and(jv.docnumber = jvd.docnumber) and(jv.coacode = jvd.coacode) ";
-                lcSql = lcSql + "  where jv.tdate >= TO_DATE('" + tdStartdate.ToString("dd/MM/yyyy") + "','DD/MM/YYYY')";
-                lcSql = lcSql + "  and jv.tdate <= TO_DATE('" + tdEnddate.ToString("dd/MM/yyyy") + "','DD/MM/YYYY') ";
+                lcSql = lcSql + "  where jv.tdate >= TO_DATE('" + tdStartdate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "','DD/MM/YYYY')";
+                lcSql = lcSql + "  and jv.tdate <= TO_DATE('" + tdEnddate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "','DD/MM/YYYY') ";
                 lcSql = lcSql + "  and jv.status1<>3 ";
                 lcSql = lcSql + "  and( jvd.areacode1='52101') ";
                 lcSql = lcSql + " and jv.totallinex<>0";
@@ -185,8 +186,8 @@ namespace Jaldaro
                 lcSql = lcSql + " where apm.dorc='D'";
                 lcSql = lcSql + "  and( JV.STATUS1<>3) ";
                 lcSql = lcSql + " and jv.coacode=" + loVelmera.gnFinancialyear + " ";
-                lcSql = lcSql + " and jv.tdate >= TO_DATE('" + tdStartdate.ToString("dd/MM/yyyy") + "','DD/MM/YYYY') ";
-                lcSql = lcSql + " and jv.tdate <= TO_DATE('" + tdEnddate.ToString("dd/MM/yyyy") + "','DD/MM/YYYY') ";
+                lcSql = lcSql + " and jv.tdate >= TO_DATE('" + tdStartdate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "','DD/MM/YYYY') ";
+                lcSql = lcSql + " and jv.tdate <= TO_DATE('" + tdEnddate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "','DD/MM/YYYY') ";
                 lcSql = lcSql + " " + lcFilterfirm + lcHos + " ";
                 lcSql = lcSql + "  and( jvd.areacode1='52101') ";
                 lcSql = lcSql + " and left(jv.referenceno,1)='I'";
@@ -215,8 +216,8 @@ namespace Jaldaro
                 lcSql = lcSql + " ,jv.referenceno ";
                 lcSql = lcSql + "  from jv ";
                 lcSql = lcSql + " inner join jvd on(jv.firmnumber=jvd.firmnumber) and (jv.branchid = jvd.branchid ) and (jv.fyear = jvd.fyear) and(jv.trncode = jvd.trncode) and(jv.doccode = jvd.doccode) and(jv.lineno_ = jvd.lineno_) and(jv.docnumber = jvd.docnumber) and(jv.coacode = jvd.coacode) ";
-                lcSql = lcSql + "  where jv.tdate >= TO_DATE('" + tdStartdate.ToString("dd/MM/yyyy") + "','DD/MM/YYYY')";
-                lcSql = lcSql + "  and jv.tdate <= TO_DATE('" + tdEnddate.ToString("dd/MM/yyyy") + "','DD/MM/YYYY') ";
+                lcSql = lcSql + "  where jv.tdate >= TO_DATE('" + tdStartdate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "','DD/MM/YYYY')";
+                lcSql = lcSql + "  and jv.tdate <= TO_DATE('" + tdEnddate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "','DD/MM/YYYY') ";
                 lcSql = lcSql + "  and jv.status1<>3 ";
                 lcSql = lcSql + "  and( jvd.areacode1='52101') ";
                 lcSql = lcSql + " and jv.totallinex<>0";
@@ -229,8 +230,8 @@ namespace Jaldaro
                 lcSql = lcSql + " ,jv.referenceno ";
                 lcSql = lcSql + " from jv inner join jvd on (jvd.fyear = jv.fyear) and(jvd.docnumber = jv.docnumber) and(jvd.firmnumber = jv.firmnumber) and(jvd.branchid = jv.branchid) and(jvd.trncode = jv.trncode) and(jvd.doccode = jv.doccode) and(jvd.lineno_ = jv.lineno_) and(jvd.coacode = jv.coacode) ";
                 lcSql = lcSql + " inner join apm on(jv.firmnumber=apm.firmnumber) and (jv.branchid = apm.branchid ) and (jv.fyear = apm.fyear) and(jv.trncode = apm.trncode) and(jv.doccode = apm.doccode) and(jv.lineno_ = apm.lineno_) and(jv.docnumber = apm.docnumber) and(jv.coacode = apm.coacode) ";
-                lcSql = lcSql + " where jv.tdate >= TO_DATE('" + tdStartdate.ToString("dd/MM/yyyy") + "','DD/MM/YYYY')";
-                lcSql = lcSql + "     and jv.tdate <= TO_DATE('" + tdEnddate.ToString("dd/MM/yyyy") + "','DD/MM/YYYY') ";
+                lcSql = lcSql + " where jv.tdate >= TO_DATE('" + tdStartdate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "','DD/MM/YYYY')";
+                lcSql = lcSql + "     and jv.tdate <= TO_DATE('" + tdEnddate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "','DD/MM/YYYY') ";
                 lcSql = lcSql + " and (apm.trncode = jv.trncode) ";
                 lcSql = lcSql + " and apm.coacode='" + loVelmera.gnFinancialyear + "' ";
                 lcSql = lcSql + " and (apm.status1<>3) ";
