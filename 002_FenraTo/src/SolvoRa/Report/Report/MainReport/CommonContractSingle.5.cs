@@ -330,9 +330,9 @@ namespace SolvoRa.Report.Report.MainReport
 			else
 			{
 				double MoneyResult;
-				// The amount is turned into N0 text and parsed back in the current culture. If
+				// The amount is turned into text and parsed back in the current culture. If
 				// parsing fails, MoneyResult stays 0.
-				var blReult = (double.TryParse(string.Format(@"{0:N0}", c30fd0a9ad81669d8c884afc430e597c4), out MoneyResult));
+				var blReult = (double.TryParse(Convert.ToString(c30fd0a9ad81669d8c884afc430e597c4), out MoneyResult));
 				// This is the rounding difference. For example, 1234.5 rounds away from zero to
 				// 1235, giving 0.5.
 				ca0809c0835f33006ef3ba30dd1c7c233 = (Math.Round(MoneyResult, MidpointRounding.AwayFromZero) - MoneyResult);
