@@ -19,6 +19,7 @@ namespace SolvoRa.Report.Report.MainReport
                 XtraReport rptCheck = new XtraReport();
                 bool bTemp = false;
                 bool bHasCheckPag = false;
+                int batchNo = 0;
                 List<COOL_Contract> mCOOL_Contract = new List<COOL_Contract>();
                 List<COOL_Contract> mCOOL_Contract_Check = new List<COOL_Contract>();
                 List<int> blankIndexList = new List<int>();//空白页index
@@ -113,12 +114,13 @@ namespace SolvoRa.Report.Report.MainReport
                         }
 
                         // Once the batch holds 1000 pages or more, it is exported and a fresh
-                        // report is started. Every batch uses the same file name for this
-                        // datetimeValue, so each export writes to that one path.
+                        // report is started. Batches after the first get a numbered suffix,
+                        // so each export writes to its own path.
                         if (rpt.Pages.Count >= 1000)
                         {
                             bTemp = false;
-                            string savefile = "ReportFiles\\Addendum" + datetimeValue;
+                            string savefile = "ReportFiles\\Addendum" + datetimeValue + (batchNo > 0 ? "_" + batchNo : "");
+                            batchNo++;
                             savefile = string.Format(@"{0}\{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, savefile);
                             rpt.ExportToPdf(savefile);
                             c1e42415df0309e7d322239e0d61ed6b1.Add(savefile);
@@ -130,7 +132,7 @@ namespace SolvoRa.Report.Report.MainReport
                 }
                 if (bTemp)
                 {
-                    string savefile = "ReportFiles\\Addendum" + datetimeValue;
+                    string savefile = "ReportFiles\\Addendum" + datetimeValue + (batchNo > 0 ? "_" + batchNo : "");
                     savefile = string.Format(@"{0}\{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, savefile);
                     rpt.ExportToPdf(savefile);
                     c1e42415df0309e7d322239e0d61ed6b1.Add(savefile);
