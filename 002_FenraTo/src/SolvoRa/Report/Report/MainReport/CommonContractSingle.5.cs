@@ -60,7 +60,7 @@ namespace SolvoRa.Report.Report.MainReport
 						IsCommonContract = a.IsCommonContract
 					}).FirstOrDefault();
 					bookmark = null;
-					if (!fContractNo.IsCommonContract)
+					if (fContractNo != null && !fContractNo.IsCommonContract)
 					{
 						isHaveContract = true;
 						var pageSub = Pages.Where(a => a.PageIndex >= startIndex && a.PageIndex <= endIndex)
@@ -129,7 +129,7 @@ namespace SolvoRa.Report.Report.MainReport
 					}).FirstOrDefault();
 					bookmark = null;
 
-					if (fContractNo.IsCommonContract)
+					if (fContractNo != null && fContractNo.IsCommonContract)
 					{
 						isCommonContractSingle = true;
 						// Only the first page of each common contract is taken.

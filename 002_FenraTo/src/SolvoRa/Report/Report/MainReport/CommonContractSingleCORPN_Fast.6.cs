@@ -57,7 +57,7 @@ namespace SolvoRa.Report.Report.MainReport
                     }).FirstOrDefault();
                     bookmarkNode = null;
                     // Non-PMT contracts keep all their pages and are collected into IL.
-                    if (!contract.PMT_FLAG)
+                    if (contract != null && !contract.PMT_FLAG)
                     {
                         flg1 = true;
                         List<Page> pageSSS = Pages.Where(_ => _.PageIndex >= startIndex && _.PageIndex <= endIndex).Select(_ => _).ToList();
@@ -108,7 +108,7 @@ namespace SolvoRa.Report.Report.MainReport
                         PMT_FLAG = _.PMT_FLAG,
                     }).FirstOrDefault();
                     bookmarkNode = null;
-                    if (contract.PMT_FLAG)
+                    if (contract != null && contract.PMT_FLAG)
                     {
                         flg2 = true;
                         // Only the first page of each PMT contract goes into this batch. The blank

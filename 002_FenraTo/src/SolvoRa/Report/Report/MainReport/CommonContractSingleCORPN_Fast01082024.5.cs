@@ -166,8 +166,7 @@ namespace SolvoRa.Report.Report.MainReport
                         PageEnd = (i81 == (list.Count - 1)) ? (base.Pages.Count - 1) : (list[i81 + 1].PageIndex - 1)
                     };
                     // The bookmark text is matched to ClientName, and the first matching row wins.
-                    // When no row matches, select is null and the Is44 read below throws into the
-                    // catch.
+                    // When no row matches, select is null and the bookmark goes into neither pass.
                     var select = (from item in cf9c2ba9951cd83287ab3340bd25bf6f0
                                   where item.ClientName == objA17.Bookmark.Text
                                   select new c68092eb467965e5e5a751e62b1a39068
@@ -179,7 +178,7 @@ namespace SolvoRa.Report.Report.MainReport
                                       EndIndex = objA17.PageEnd,
                                       Is44 = item.I44ReplacementFlag
                                   }).FirstOrDefault<c68092eb467965e5e5a751e62b1a39068>();
-                    if (!select.Is44)
+                    if (select != null && !select.Is44)
                     {
                         flag2 = true;
                         var listpage = (from item in base.Pages
@@ -242,7 +241,7 @@ namespace SolvoRa.Report.Report.MainReport
                                       EndIndex = objA17.PageEnd,
                                       Is44 = item.I44ReplacementFlag
                                   }).FirstOrDefault<c68092eb467965e5e5a751e62b1a39068>();
-                    if (select.Is44)
+                    if (select != null && select.Is44)
                     {
                         flag = true;
                         report.Pages.Add(base.Pages[select.StartIndex]);
