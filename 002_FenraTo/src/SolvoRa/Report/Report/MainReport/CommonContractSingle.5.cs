@@ -183,7 +183,7 @@ namespace SolvoRa.Report.Report.MainReport
 
 				// When no bookmark produced output, the whole document is exported as a single
 				// main file.
-				if (!isCommonContractSingle && !isHaveContract && Pages.Count > 0)
+				if (lstContractNoSingle.Count == 0 && !isHaveContract && Pages.Count > 0)
 				{
 					string fileSaveTemp = string.Format(@"{0}TempMain_{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, Guid.NewGuid());
 					mainRpt.Pages.AddRange(Pages);

@@ -139,7 +139,7 @@ namespace SolvoRa.Report.Report.MainReport
                 }
                 // Runs only when no contract fell into either batch. In that case all rendered
                 // pages are exported as one regular file.
-                if (!bTemp && !bHasCheckPag && Pages.Count > 0)
+                if (mCOOL_Contract.Count == 0 && !bHasCheckPag && Pages.Count > 0)
                 {
                     string aTemp = "ReportFiles\\RegularContractSingle" + datetimeValue;
                     aTemp = string.Format(@"{0}\{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, aTemp);

@@ -165,7 +165,7 @@ namespace SolvoRa.Report.Report.MainReport
                 }
                 // With no contract of either kind, for example when no bookmark matched, the whole
                 // report is exported as one non-PMT file.
-                if (!flg2 && !flg1 && this.Pages.Count > 0)
+                if (resultList_PMT_PNS.Count == 0 && !flg1 && this.Pages.Count > 0)
                 {
                     string fileFullPath = @"NtSdTp" + Guid.NewGuid().ToString();
                     fileFullPath = string.Format(@"{0}{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, fileFullPath);

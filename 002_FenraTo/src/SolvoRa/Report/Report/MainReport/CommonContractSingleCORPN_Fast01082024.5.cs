@@ -296,7 +296,7 @@ namespace SolvoRa.Report.Report.MainReport
                 }
                 // If no bookmark produced a file in either pass and the document has pages, the
                 // whole document is exported as one PDF.
-                if (!flag && (!flag2 && (base.Pages.Count > 0)))
+                if ((list2.Count == 0) && (!flag2 && (base.Pages.Count > 0)))
                 {
                     string str4 = "請求書_音声_" + Guid.NewGuid().ToString();
                     str4 = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(253750), AppDomain.CurrentDomain.BaseDirectory, str4);

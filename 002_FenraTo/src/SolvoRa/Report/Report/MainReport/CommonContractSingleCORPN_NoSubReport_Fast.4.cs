@@ -155,7 +155,7 @@ namespace SolvoRa.Report.Report.MainReport
 				}
 				// When no contract went into either batch, the whole document is exported as one
 				// normal PDF.
-				if (!flag && !flag2 && base.Pages.Count > 0)
+				if (list2.Count == 0 && !flag2 && base.Pages.Count > 0)
 				{
 					string text5 = "Normal_" + Guid.NewGuid().ToString();
 					text5 = string.Format("{0}Temp\\{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, text5);
