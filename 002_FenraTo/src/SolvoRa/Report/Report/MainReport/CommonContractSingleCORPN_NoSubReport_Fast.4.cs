@@ -42,7 +42,12 @@ namespace SolvoRa.Report.Report.MainReport
 						Code = t.Code,
 						ClientName = t.ClientName,
 						ClientAddress = t.ClientAddress
-					}).FirstOrDefault();
+					}).FirstOrDefault() ?? new ContractRange
+					{
+						StartIndex = startIndex,
+						EndIndex = endIndex,
+						ClientAddress = ""
+					};
 					target = null;
 					if (!contractRange.MiFu)
 					{
@@ -98,7 +103,7 @@ namespace SolvoRa.Report.Report.MainReport
 						ClientAddress = t.ClientAddress
 					}).FirstOrDefault();
 					target = null;
-					if (contractRange.MiFu)
+					if (contractRange != null && contractRange.MiFu)
 					{
 						flag = true;
 						// Only the first page of each sealed contract goes into the sealed batch.
@@ -374,7 +379,7 @@ namespace SolvoRa.Report.Report.MainReport
 				xrlblAmount.Text = "";
 				return;
 			}
-			double value = Convert.ToDouble("￥" + xrlblAmount.Text.ToString());
+			double value = Convert.ToDouble(xrlblAmount.Text.ToString());
 			// Formats with thousands separators, for example 1234567.5 as "1,234,567.50".
 			xrlblAmount.Text = $"{value:#,##0.00}";
 		}
