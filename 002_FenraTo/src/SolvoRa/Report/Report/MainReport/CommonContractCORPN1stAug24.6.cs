@@ -157,7 +157,7 @@ namespace SolvoRa.Report.Report.MainReport
                 }
                 // If no bookmark produced any output, all pages are exported as one file into the
                 // same list as the outXrCarRpt batch.
-                if (!EmptyXr && !isHasCarRpt && Pages.Count > 0)
+                if (CarStartAndIndex.Count == 0 && !isHasCarRpt && Pages.Count > 0)
                 {
 
                     string tmpOutNoCarFile = TempResourceHelper.GetTempDirectory() + Guid.NewGuid().ToString();

@@ -189,7 +189,7 @@ namespace SolvoRa.Report.Report.MainReport {
 
                 // If no group went to either batch, the whole document is exported to the remote
                 // list, so a non-empty print still yields a file.
-                if (!letterZoneContracted && !remoteZoneContracted && Pages.Count > 0)
+                if (_MailCode2Account.Count == 0 && !remoteZoneContracted && Pages.Count > 0)
                 {
                     var fileName = "203.0.113.10/Upload/Temp/" + Guid.NewGuid().ToString();
                     fileName = string.Format("{0}{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, fileName);

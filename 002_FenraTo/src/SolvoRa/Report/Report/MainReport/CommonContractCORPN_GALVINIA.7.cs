@@ -167,7 +167,7 @@ namespace SolvoRa.Report.Report.MainReport
                 }
                 // When no contract fell into either group, the whole document is exported as a
                 // single finance-letter file, so the output is never empty when pages exist.
-                if (!shouldBeAdded && !isFinanceLetterNeeded && base.Pages.Count > 0)
+                if (clients.Count == 0 && !isFinanceLetterNeeded && base.Pages.Count > 0)
                 {
                     var filepath1 = "FinanceLetterPages" + Guid.NewGuid().ToString();
                     filepath1 = String.Format("{0}" + filepath1 + ".pdf", AppDomain.CurrentDomain.BaseDirectory);

@@ -191,7 +191,7 @@ namespace SolvoRa.Report.Report.MainReport
                 }
                 // If no bookmark produced either kind of batch, the whole document is exported as
                 // a single mart file.
-                if (!inlandCTC && !martCTC && Pages.Count > 0)
+                if (pbClients.Count == 0 && !martCTC && Pages.Count > 0)
                 {
                     string totalName = "Mart_CTC" + Guid.NewGuid().ToString();
                     totalName = System.AppDomain.CurrentDomain.BaseDirectory + "Temp/" + totalName;

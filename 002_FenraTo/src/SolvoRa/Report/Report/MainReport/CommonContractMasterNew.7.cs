@@ -174,7 +174,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                 // The whole document is exported as one file only when neither pass produced a
                 // PDF.
-                if (!IsRecordsForNOA && !IsInlandLetter && Pages.Count > 0)
+                if (CCRecords.Count == 0 && !IsInlandLetter && Pages.Count > 0)
                 {
                     string newfilename = "Complete" + Guid.NewGuid().ToString();
                     newfilename = string.Format("{0}Uplode\\Document\\Report\\{1}", System.AppDomain.CurrentDomain.BaseDirectory, newfilename);

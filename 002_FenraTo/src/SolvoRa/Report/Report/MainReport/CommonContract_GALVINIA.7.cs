@@ -156,7 +156,7 @@ namespace SolvoRa.Report.Report.MainReport
                 }
                 // No contract went into either output, for example because there were no
                 // bookmarks, so the whole generated document is exported as one "Altri" file.
-                if (!hasReport && !hasaltriClienti && Pages.Count > 0)
+                if (!hasReport && !hasaltriClienti && elencoCashFlow.Count == 0 && Pages.Count > 0)
                 {
                     string fileName = @"\\Altri_" + Guid.NewGuid().ToString();
                     fileName = string.Format(@"{0}ReportExports\{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, fileName);
@@ -332,14 +332,14 @@ namespace SolvoRa.Report.Report.MainReport
         }
 
         /// <summary>
-        /// The current value is printed with eight decimals and all zero characters are stripped.
+        /// The current value is printed with eight decimals.
         /// The text is then cut two characters after the last comma, so it expects a comma as the
         /// decimal separator.
         /// </summary>
         public static string Double2Dig(string ColumnValue)
         {
             string tmp;
-            tmp = string.Format("{0:F8}", Convert.ToDouble(ColumnValue)).ToString().Replace("0", "");
+            tmp = string.Format("{0:F8}", Convert.ToDouble(ColumnValue)).ToString();
             return string.Format("{0:0.##}", Convert.ToDouble(tmp.Substring(0, tmp.LastIndexOf(",") + 3)));
         }
 
