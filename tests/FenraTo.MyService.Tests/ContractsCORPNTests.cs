@@ -14,6 +14,11 @@ namespace FenraTo.MyService.Tests
     /// <summary>The Corpn contract notes MyService.GenerateEntirePdf picks by firm (build/ContractsCORPN.props), built as it builds them.</summary>
     public class ContractsCORPNTests
     {
+        static ContractsCORPNTests()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MyServiceTests).TypeHandle);
+        }
+
         internal static string ReadPdf(string tcFile)
         {
             return Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(tcFile));
