@@ -721,7 +721,11 @@ namespace Jaltemex
                 lcSettlementFilter = "";
                 if (tnEntireexchange == 0 && tnEntirebooktype == 0)
                 {
-                    if (tnStartsettlement == tnEndSettlement)
+                    if (tnStartsettlement == 0 && tnEndSettlement == 0)
+                    {
+                        lcSettlementFilter = "";
+                    }
+                    else if (tnStartsettlement == tnEndSettlement)
                     {
                         lcSettlementFilter = StringTable.GetString(273094) + tnStartsettlement + StringTable.GetString(522);
                     }
