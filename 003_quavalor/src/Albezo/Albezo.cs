@@ -418,7 +418,7 @@ namespace Albezo
                 {
                     if (Convert.ToInt32(System.Text.RegularExpressions.Regex.Match(ex.StackTrace, "line").Index) > 0)
                     {
-                        line = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf("line", 0) + 6));
+                        int.TryParse(System.Text.RegularExpressions.Regex.Match(ex.StackTrace, @"line (\d+)").Groups[1].Value, out line);
                     }
                 }
 

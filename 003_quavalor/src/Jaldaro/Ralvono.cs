@@ -265,7 +265,7 @@ namespace Jaldaro
                 {
                     if (System.Text.RegularExpressions.Regex.Match(excep.StackTrace, @"columnx.cs").Index > 0)
                     {
-                        lnError = Convert.ToInt32(excep.StackTrace.Substring(excep.StackTrace.IndexOf("columnx.cs", 0) + 6));
+                        int.TryParse(Regex.Match(excep.StackTrace, @"columnx\.cs:line (\d+)").Groups[1].Value, out lnError);
                     }
                 }
 

@@ -278,7 +278,7 @@ namespace Sydalia
                     // from the register's branch when itemsrcsystem is 'MY', otherwise from the
                     // item's branch.
                     sCommandText = "select c.firm, decode(ct.itemsrcsystem, 'MY', cb1.branch, cb2.branch) branch_number, ";
-                    sCommandText = sCommandText + " c.pos_number, c.sales_counter, c.cancellations_counter, null post_id, null post_id_manual, a.turndate || ' ' || a.maxdatetime(+) opening, ";
+                    sCommandText = sCommandText + " c.pos_number, c.sales_counter, c.cancellations_counter, null post_id, null post_id_manual, a.turndate || ' ' || a.maxdatetime opening, ";
                     sCommandText = sCommandText + "       null process_type, CT_INFO.cashiernumber  param7, ";
                     sCommandText = sCommandText + "       decode(sum(ct.taxamount * ct.std_cost), 0, null, sum(ct.taxamount * ct.std_cost)) sales_no_tax, ";
                     sCommandText = sCommandText + "       decode(sum(ct.salesamount), 0, null, sum(ct.salesamount)) sales_total, ";
@@ -329,9 +329,6 @@ namespace Sydalia
                     sCommandText = sCommandText + "   on ct1.firm = ct.firm and ct1.ct_sku  = ct.ct_sku and ct1.ct_salescounter = ct.ct_salescounter  and ct1.ct_branchnumber = ct.ct_branchnumber and ct1.ct_posnumber = ct.ct_posnumber ";
                     sCommandText = sCommandText + "  and ct1.transactiontype  = 'DCI'   ";
 
-                    sCommandText = sCommandText + "   left join ctsales0 ct1 ";
-                    sCommandText = sCommandText + "     on ct1.firm = ct.firm ";
-
                     sCommandText = sCommandText + "   left join cbranch0 cb1 ";
                     sCommandText = sCommandText + "     on cb1.firm = c.firm ";
                     sCommandText = sCommandText + "    and cb1.branch_number = c.branch_number ";
@@ -359,7 +356,7 @@ namespace Sydalia
                     sCommandText = sCommandText + "     on tt.firm = c.firm ";
                     sCommandText = sCommandText + "    and tt.typecode = 'TRSD' and tt.itemcode = ct.transactiontype and tt.datetype = 'TTRS' and tt.conceptcode = 'EFEC' ";
 
-                    sCommandText = sCommandText + " group by ct.itemsrcsystem, cb1.branch, coalesce( cb2.branch, cb1.branch),c.firm, c.pos_number, c.sales_counter, c.cancellations_counter, a.turndate, a.maxdatetime, um1.salepallet, ct.transactiontype, ct.pricesystem, ct.PromotionID, cp.blistersize, ct.predisctype, ";
+                    sCommandText = sCommandText + " group by ct.itemsrcsystem, cb1.branch, coalesce( cb2.branch, cb1.branch),c.firm, c.pos_number, c.sales_counter, c.cancellations_counter, a.turndate, a.maxdatetime, ct.transactiontype, ct.pricesystem, ct.PromotionID, ct.predisctype, ";
                     sCommandText = sCommandText + "          CT_INFO.cashiernumber, ct.std_cost, tt.transactionresult, ct.ct_turncode, ct.cr_pto_num_trans, cb2.branch, c2.type, c2.closingmode, p.posnumber ";
 
                     // Groups whose sales total is zero or null are dropped, because a null sum
@@ -398,7 +395,7 @@ namespace Sydalia
                 {
                     if (Regex.Match(ex.StackTrace, @".cs:line").Index > 0)
                     {
-                        liLinenumber = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(@".cs:line", 0) + 6));
+                        int.TryParse(Regex.Match(ex.StackTrace, @"\.cs:line (\d+)").Groups[1].Value, out liLinenumber);
                     }
                 }
 
