@@ -70,7 +70,7 @@ namespace Sydalia
                                 // i is single dimensional, so we dont need to have the second index in the loop
                                 if (i + 1 <= loVelmera.gaSubbranchho.Length - 1)
                                 {
-                                    if (loVelmera.gaSubbranchho[i + 1].Trim() != string.Empty)
+                                    if ((loVelmera.gaSubbranchho[i + 1] ?? string.Empty).Trim() != string.Empty)
                                     {
                                         lcSubFilterBranch = lcSubFilterBranch + StringTable.GetString(92650);
                                     }
@@ -125,7 +125,7 @@ namespace Sydalia
                                     // i is single dimensional, so we dont need to have the second index in the loop
                                     if (i + 1 <= loVelmera.gaSubbranchcode.Length - 1)
                                     {
-                                        if (loVelmera.gaSubbranchcode[i + 1].Trim() != string.Empty)
+                                        if ((loVelmera.gaSubbranchcode[i + 1] ?? string.Empty).Trim() != string.Empty)
                                         {
                                             lcSubFilter = lcSubFilter + StringTable.GetString(92650);
                                         }
