@@ -234,7 +234,7 @@ namespace AldeRia {
         Int32 lnLineNumber = 0;
         if (Regex.IsMatch(loExp.StackTrace, @":line \d+$")) {
           if (Regex.Match(loExp.StackTrace, @":line \d+$").Index > 0) {
-            lnLineNumber = Convert.ToInt32(loExp.StackTrace.Substring(loExp.StackTrace.IndexOf(":line", 0) + 6));
+            int.TryParse(System.Text.RegularExpressions.Regex.Match(loExp.StackTrace.Substring(loExp.StackTrace.IndexOf(":line", 0) + 6), @"^\d+").Value, out lnLineNumber);
           }
         }
         loVelmera.gcErrormessage = "Error Message : " + loExp.Message + Environment.NewLine + "Sub Proc :" + MethodInfo.GetCurrentMethod().Name + " Line Number:" + lnLineNumber;

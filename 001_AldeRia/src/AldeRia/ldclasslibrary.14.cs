@@ -270,7 +270,7 @@ namespace AldeRia
                 {
                     if (System.Text.RegularExpressions.Regex.Match(ex.StackTrace, @":line \d Â¯ ").Index > 0)
                     {
-                        lnLineNumber = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line", 0) + 6));
+                        int.TryParse(System.Text.RegularExpressions.Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line", 0) + 6), @"^\d+").Value, out lnLineNumber);
                     }
                 }
                 loVelmera.gcErrormessage = "ERROR : " + ex.Message + Environment.NewLine + " Method Name : " + System.Reflection.MethodBase.GetCurrentMethod().Name + " (Line No : " + lnLineNumber;

@@ -456,7 +456,7 @@ namespace AldeRia {
 			lnLine = 0;
 			if (Regex.IsMatch(e.StackTrace, @":line \d+$")) {
 				if (Regex.Match(e.StackTrace, @":line \d+$").Index > 0) {
-					lnLine = Convert.ToInt32(e.StackTrace.Substring(e.StackTrace.IndexOf(":line", 0, StringComparison.Ordinal) + 6));
+					int.TryParse(System.Text.RegularExpressions.Regex.Match(e.StackTrace.Substring(e.StackTrace.IndexOf(":line", 0, StringComparison.Ordinal) + 6), @"^\d+").Value, out lnLine);
                 }
             }
 			// The "990" prefix separates failures from the "0 <count>" success form.

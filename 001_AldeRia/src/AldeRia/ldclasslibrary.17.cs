@@ -197,7 +197,7 @@ namespace AldeRia
 				mcCol = System.Text.RegularExpressions.Regex.Matches(ex.StackTrace, Strings.GetResourceString(883));
 				if (mcCol.Count > 0) {
 					if (Conversion.Val(mcCol[0].Index) > 0) {
-						lnLineNumber = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(Strings.GetResourceString(25274), 0)+6));
+						int.TryParse(System.Text.RegularExpressions.Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(Strings.GetResourceString(25274), 0)+6), @"^\s*\d+").Value, out lnLineNumber);
 					}
 				}
 				

@@ -58,7 +58,7 @@ namespace AldeRia
                 {
                     if (Regex.Match(ex.StackTrace, @" line\s+\d+").Index > 0)
                     {
-                        lnLinenumber = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(" line ", 0) + 6));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(" line ", 0) + 6), @"^\d+").Value, out lnLinenumber);
                     }
                 }
                 loVelmera.gcErrormessage = "Error: " + ex.Message + Environment.NewLine + "Method Name:" + MethodBase.GetCurrentMethod().Name + " Line no.:" + lnLinenumber;

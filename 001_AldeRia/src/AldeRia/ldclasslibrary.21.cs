@@ -156,7 +156,7 @@ namespace AldeRia
                 if (R.IsMatch(ex.StackTrace, @":line \d+"))
                 {
                     if (Conversion.Val((R.Match(ex.StackTrace, @":line \d+")).Index) > 0)
-                        lcLineno = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line", 0) + 6));
+                        int.TryParse(System.Text.RegularExpressions.Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line", 0) + 6), @"^\d+").Value, out lcLineno);
                 }
                 loVelmera.gcErrormessage = "E_"+"E_"+"E_" + ex.Message + System.Environment.NewLine + "E_" + System.Reflection.MethodBase.GetCurrentMethod().Name + "L_"+"E_"+lcLineno;
                 if (loVelmera.gcConn.State == ConnectionState.Open)

@@ -412,7 +412,7 @@ namespace AldeRia
                 {
                     if (Regex.Match(exp.StackTrace, "([0-9]+)").Index > 0)
                     {
-                        loErr = Convert.ToInt32(exp.StackTrace.Substring(exp.StackTrace.IndexOf("ln", 0) + 6));
+                        int.TryParse(Regex.Match(exp.StackTrace.Substring(exp.StackTrace.IndexOf("ln", 0) + 6), @"^\s*\d+").Value, out loErr);
                     }
                 }
                 Velmera.gcErrormessage = "Error Message: " + exp.Message + Environment.NewLine + "Function Name: " + MethodBase.GetCurrentMethod().Name + " ,Error At line: " + loErr;

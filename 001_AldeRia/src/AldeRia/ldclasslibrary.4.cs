@@ -84,7 +84,7 @@ namespace AldeRia
                 {
                     if (System.Text.RegularExpressions.Regex.Match(lcException.StackTrace, @".cs:line \d+").Index > 0)
                     {
-                        jjj = Convert.ToInt32(lcException.StackTrace.Substring(lcException.StackTrace.IndexOf(":line", 0) + 6));
+                        int.TryParse(Regex.Match(lcException.StackTrace.Substring(lcException.StackTrace.IndexOf(":line", 0) + 6), @"^\d+").Value, out jjj);
                     }
                 }
 

@@ -260,7 +260,7 @@ namespace AldeRia
                 {
                     if (Regex.Match(exception.StackTrace, @":line \d+$").Index > 0)
                     {
-                        num4 = Convert.ToInt32(exception.StackTrace.Substring(exception.StackTrace.IndexOf(":line", 0) + 6));
+                        int.TryParse(System.Text.RegularExpressions.Regex.Match(exception.StackTrace.Substring(exception.StackTrace.IndexOf(":line", 0) + 6), @"^\d+").Value, out num4);
                     }
                 }
                 Velmera.ldclasslibrary library2 = loVelmera;

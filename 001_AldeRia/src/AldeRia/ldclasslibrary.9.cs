@@ -198,7 +198,7 @@ namespace AldeRia
                 {
                     if (Conversion.Val(Regex.Match(Ex.StackTrace, ":line ").Index) > 0)
                     {
-                        lnLinebond = Convert.ToInt32(Ex.StackTrace.Substring(Ex.StackTrace.IndexOf("line", 0) + 6));
+                        int.TryParse(Regex.Match(Ex.StackTrace.Substring(Ex.StackTrace.IndexOf("line", 0) + 6), @"^\d+").Value, out lnLinebond);
                     }
                 }
                 loVelmera.gcErrormessage = "Failure. Error Description: " + Ex.Message + Environment.NewLine + "Method Name: " + MethodBase.GetCurrentMethod().Name + "- non query " +

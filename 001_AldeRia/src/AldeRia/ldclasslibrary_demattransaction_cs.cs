@@ -326,7 +326,7 @@ namespace AldeRia
                 if (Regex.IsMatch(loError.StackTrace, @"line [0-9]+"))
                 {
                     if (Regex.Match(loError.StackTrace, @"line [0-9]+").Index > 0)
-                        lnError = Convert.ToInt32(loError.StackTrace.Substring(loError.StackTrace.IndexOf("line", 0) + 6));
+                        int.TryParse(Regex.Match(loError.StackTrace.Substring(loError.StackTrace.IndexOf("line", 0) + 6), @"^\d+").Value, out lnError);
                 }
                 loVelmera.gcErrormessage = "Error : " + loError.Message + Environment.NewLine + " Method : " + MethodBase.GetCurrentMethod().Name + " Line : " + lnError;
                 if (loVelmera.gcConn.State == ConnectionState.Open)

@@ -197,7 +197,7 @@ namespace Cytarel
 				{
 					if (Regex.Match(loException.StackTrace, Conversions.ToString(883)).Index > 0)
 					{
-						lnStackTraceError = Convert.ToInt32(loException.StackTrace.Substring(loException.StackTrace.IndexOf(Conversions.ToString(25274), 0) + 6));
+						int.TryParse(Regex.Match(loException.StackTrace.Substring(loException.StackTrace.IndexOf(Conversions.ToString(25274), 0) + 6), @"^\s*\d+").Value, out lnStackTraceError);
 					}
 				}
 
@@ -294,7 +294,7 @@ namespace Cytarel
 				{
 					if (Conversion.Val(Regex.Match(loException.StackTrace, Conversions.ToString(883)).Index) > 0)
 					{
-						lnStackTraceError = Convert.ToInt32(loException.StackTrace.Substring(loException.StackTrace.IndexOf(Conversions.ToString(25274), 0) + 6));
+						int.TryParse(Regex.Match(loException.StackTrace.Substring(loException.StackTrace.IndexOf(Conversions.ToString(25274), 0) + 6), @"^\s*\d+").Value, out lnStackTraceError);
 					}
 				}
 
@@ -370,7 +370,7 @@ namespace Cytarel
 				{
 					if (Conversion.Val(Regex.Match(loException.StackTrace, Conversions.ToString(883)).Index) > 0)
 					{
-						lnStackTraceError = Convert.ToInt32(loException.StackTrace.Substring(loException.StackTrace.IndexOf(Conversions.ToString(25274), 0) + 6));
+						int.TryParse(Regex.Match(loException.StackTrace.Substring(loException.StackTrace.IndexOf(Conversions.ToString(25274), 0) + 6), @"^\s*\d+").Value, out lnStackTraceError);
 					}
 				}
 

@@ -210,7 +210,7 @@ namespace Cytarel
                 {
                     if (Regex.Match(ex.StackTrace, (((ResourceManager.GetString("_0eetji5ksop", loVelmera.gcCultureinfo)) == null) ? "_0eetji5ksop" : (ResourceManager.GetString("_0eetji5ksop", loVelmera.gcCultureinfo)))).Index > 0)
                     {
-                        lnErrline = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf((((ResourceManager.GetString("_0kh05h2vqkp", loVelmera.gcCultureinfo)) == null) ? "_0kh05h2vqkp" : (ResourceManager.GetString("_0kh05h2vqkp", loVelmera.gcCultureinfo))), 0) + 6));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf((((ResourceManager.GetString("_0kh05h2vqkp", loVelmera.gcCultureinfo)) == null) ? "_0kh05h2vqkp" : (ResourceManager.GetString("_0kh05h2vqkp", loVelmera.gcCultureinfo))), 0) + 6), @"^\s*\d+").Value, out lnErrline);
                     }
                 }
 
@@ -296,7 +296,7 @@ namespace Cytarel
                 {
                     if (Regex.Match(ex.StackTrace, (((ResourceManager.GetString("_0eetji5ksop", loVelmera.gcCultureinfo)) == null) ? "_0eetji5ksop" : (ResourceManager.GetString("_0eetji5ksop", loVelmera.gcCultureinfo)))).Index > 0)
                     {
-                        lnErrline = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf((((ResourceManager.GetString("_0kh05h2vqkp", loVelmera.gcCultureinfo)) == null) ? "_0kh05h2vqkp" : (ResourceManager.GetString("_0kh05h2vqkp", loVelmera.gcCultureinfo))), 0) + 6));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf((((ResourceManager.GetString("_0kh05h2vqkp", loVelmera.gcCultureinfo)) == null) ? "_0kh05h2vqkp" : (ResourceManager.GetString("_0kh05h2vqkp", loVelmera.gcCultureinfo))), 0) + 6), @"^\s*\d+").Value, out lnErrline);
                     }
                 }
               
@@ -392,7 +392,7 @@ namespace Cytarel
                 {
                     if (Regex.Match(ex.StackTrace, (((ResourceManager.GetString("_0eetji5ksop", Velmera.gcCultureinfo)) == null) ? "_0eetji5ksop" : (ResourceManager.GetString("_0eetji5ksop", Velmera.gcCultureinfo)))).Index > 0)
                     {
-                        lnErrline = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf((((ResourceManager.GetString("_0kh05h2vqkp", Velmera.gcCultureinfo)) == null) ? "_0kh05h2vqkp" : (ResourceManager.GetString("_0kh05h2vqkp", Velmera.gcCultureinfo))), 0) + 6));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf((((ResourceManager.GetString("_0kh05h2vqkp", Velmera.gcCultureinfo)) == null) ? "_0kh05h2vqkp" : (ResourceManager.GetString("_0kh05h2vqkp", Velmera.gcCultureinfo))), 0) + 6), @"^\s*\d+").Value, out lnErrline);
                     }
                 }
 

@@ -174,7 +174,7 @@ namespace Cytarel
                 {
                     if (Regex.Match(exobj.StackTrace, @":line (\d+)$").Index > 0)
                     {
-                        lnLineno = Convert.ToInt32(exobj.StackTrace.Substring(exobj.StackTrace.IndexOf("line", 0) + 6));
+                        int.TryParse(Regex.Match(exobj.StackTrace.Substring(exobj.StackTrace.IndexOf("line", 0) + 6), @"^\d+").Value, out lnLineno);
                     }
                 }
                 loVelmera.gcErrormessage = "Database Exception  : " + exobj.Message + Environment.NewLine + "Error Occured " + MethodBase.GetCurrentMethod().Name + " Called at Line No :" + lnLineno;
@@ -317,7 +317,7 @@ namespace Cytarel
                 {
                     if (Regex.Match(exobj.StackTrace, @":line (\d+)$").Index > 0)
                     {
-                        lnLineno = Convert.ToInt32(exobj.StackTrace.Substring(exobj.StackTrace.IndexOf("line", 0) + 6));
+                        int.TryParse(Regex.Match(exobj.StackTrace.Substring(exobj.StackTrace.IndexOf("line", 0) + 6), @"^\d+").Value, out lnLineno);
                     }
                 }
                 Velmera.gcErrormessage = "Database Exception  : " + exobj.Message + Environment.NewLine + "Error Occured " + MethodBase.GetCurrentMethod().Name + " Called at Line No :" + lnLineno;
@@ -438,7 +438,7 @@ namespace Cytarel
                 {
                     if (Regex.Match(exobj.StackTrace, @":line (\d+)$").Index > 0)
                     {
-                        lnLineno = Convert.ToInt32(exobj.StackTrace.Substring(exobj.StackTrace.IndexOf("line", 0) + 6));
+                        int.TryParse(Regex.Match(exobj.StackTrace.Substring(exobj.StackTrace.IndexOf("line", 0) + 6), @"^\d+").Value, out lnLineno);
                     }
                 }
                 // The message carries the exception text and the name of the method that failed.

@@ -152,7 +152,7 @@ namespace Velmera
                 {
                     if (Regex.Match(lotexcep.StackTrace, clconstmessage.calineno).Index > 0)
                     {
-                        lncode = Convert.ToInt32(lotexcep.StackTrace.Substring(lotexcep.StackTrace.IndexOf(clconstmessage.c1, 0) + 6));
+                        int.TryParse(Regex.Match(lotexcep.StackTrace.Substring(lotexcep.StackTrace.IndexOf(clconstmessage.c1, 0) + 6), @"^\s*\d+").Value, out lncode);
                     }
                 }
                 gcErrormessage = clconstmessage.cErrmsg + lotexcep.Message + Environment.NewLine + clconstmessage.cExmsg + MethodBase.GetCurrentMethod().Name + clconstmessage.cVar + lncode;

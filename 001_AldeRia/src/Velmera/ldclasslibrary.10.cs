@@ -138,7 +138,7 @@ namespace Velmera
                 if (Regex.IsMatch(ex.StackTrace, @":line [0-9]+"))
                 {
                     if (Regex.Match(ex.StackTrace, @":line [0-9]+").Index > 0)
-                        Line = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(@":line ", 0) + 6));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(@":line ", 0) + 6), @"^\d+").Value, out Line);
                 }
                 // The caller gets null and the reason, with code 1001 and the method name, is left
                 // in gcErrormessage.

@@ -174,7 +174,7 @@ namespace Velmera
                     if (System.Text.RegularExpressions.Regex.Match(ex.StackTrace, @":line [0-9]+").Index > 0)
                     {
                         // Takes the text that follows the first ":line " in the trace.
-                        xnLineNumber = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line ",0) + 6));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line ",0) + 6), @"^\d+").Value, out xnLineNumber);
                     }
                 }
 

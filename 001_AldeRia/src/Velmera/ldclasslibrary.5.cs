@@ -384,7 +384,7 @@ public partial class ldclasslibrary
 			{
 				if (Regex.Match(loError.StackTrace, "Linenumber").Index > 0)
 				{
-					lcLinenumber = Convert.ToInt32(loError.StackTrace.Substring(loError.StackTrace.IndexOf(":", 0) + 6));
+					int.TryParse(Regex.Match(loError.StackTrace.Substring(loError.StackTrace.IndexOf(":", 0) + 6), @"^\s*\d+").Value, out lcLinenumber);
 				}
 			}
 			//Unexpected error occurred

@@ -350,8 +350,7 @@ public partial class ldclasslibrary
             {
                 if ((Conversion.Val(Convert.ToDouble(System.Text.RegularExpressions.Regex.Match(excep.StackTrace, @"\d+$").Index)) > 0))
                 {
-                    lnLinenumber =
-                            (Convert.ToInt32(excep.StackTrace.Substring(excep.StackTrace.IndexOf("line", 0) + 6)));
+                    int.TryParse(Regex.Match(excep.StackTrace.Substring(excep.StackTrace.IndexOf("line", 0) + 6), @"^\d+").Value, out lnLinenumber);
                 }
             }
             gcErrormessage = ("ERROR" + excep.Message + System.Environment.NewLine + "Function: " + System.Reflection.MethodBase.GetCurrentMethod().Name + " Line #:" + lnLinenumber);
@@ -482,8 +481,7 @@ public partial class ldclasslibrary
             {
                 if ((Conversion.Val(Convert.ToDouble(System.Text.RegularExpressions.Regex.Match(excep.StackTrace, @"\d+$").Index)) > 0))
                 {
-                    lnLinenumber =
-                            (Convert.ToInt32(excep.StackTrace.Substring(excep.StackTrace.IndexOf("line", 0) + 6)));
+                    int.TryParse(Regex.Match(excep.StackTrace.Substring(excep.StackTrace.IndexOf("line", 0) + 6), @"^\d+").Value, out lnLinenumber);
                 }
             }
             gcErrormessage = ("ERROR" + excep.Message + System.Environment.NewLine + "Function: " + System.Reflection.MethodBase.GetCurrentMethod().Name + " Line #:" + lnLinenumber);

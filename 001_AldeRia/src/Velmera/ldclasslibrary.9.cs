@@ -160,7 +160,7 @@ namespace Velmera
 
                     if (Conversion.Val(Regex.Match(ex.StackTrace, @":line [0-9]+").Index) > 0)
                     {
-                        vLineNumber = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line") + 6));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line") + 6), @"^\d+").Value, out vLineNumber);
                     }
                 }
                 gcErrormessage = "Error Message: " + ex.Message + Environment.NewLine + "methodname : " +
@@ -272,7 +272,7 @@ namespace Velmera
                 {
                     if (Regex.Match(ex.StackTrace, @":line [0-9]+").Index > 0)
                     {
-                        vLineNumber = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line") + 6));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line") + 6), @"^\d+").Value, out vLineNumber);
                     }
                 }
                 gcErrormessage = "Error Message: " + ex.Message + Environment.NewLine + "methodname : " +

@@ -225,7 +225,7 @@ namespace ftpservertransfer
                 {
                     if (Conversion.Val(Regex.Match(ex.StackTrace, "ln[0-9]+").Index) > 0)
                     {
-                        iLinenumber = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf("ln", 0) + 6));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf("ln", 0) + 6), @"^\s*\d+").Value, out iLinenumber);
                     }
                 }
                 loldclasslibrary.gcErrormessage = ("Message :" + ex.Message + Environment.NewLine +
@@ -313,7 +313,7 @@ namespace ftpservertransfer
                 {
                     if (Conversion.Val(Regex.Match(loe.StackTrace, "ln[0-9]+").Index) > 0)
                     {
-                        iLinenumber = Convert.ToInt32(loe.StackTrace.Substring(loe.StackTrace.IndexOf("ln", 0) + 6));
+                        int.TryParse(Regex.Match(loe.StackTrace.Substring(loe.StackTrace.IndexOf("ln", 0) + 6), @"^\s*\d+").Value, out iLinenumber);
                     }
                 }
                 loldclasslibrary.gcErrormessage = ("Message :" + loe.Message + Environment.NewLine +
@@ -428,7 +428,7 @@ namespace ftpservertransfer
                 {
                     if (Conversion.Val(Regex.Match(loe.StackTrace, "ln[0-9]+").Index) > 0)
                     {
-                        iLinenumber = Convert.ToInt32(loe.StackTrace.Substring(loe.StackTrace.IndexOf("ln", 0) + 6));
+                        int.TryParse(Regex.Match(loe.StackTrace.Substring(loe.StackTrace.IndexOf("ln", 0) + 6), @"^\s*\d+").Value, out iLinenumber);
                     }
                 }
                 loldclasslibrary.gcErrormessage = ("Message :" + loe.Message + Environment.NewLine +
@@ -542,7 +542,7 @@ namespace ftpservertransfer
                 {
                     if (Conversion.Val(Regex.Match(loe.StackTrace, "ln[0-9]+").Index) > 0)
                     {
-                        iLinenumber = Convert.ToInt32(loe.StackTrace.Substring(loe.StackTrace.IndexOf("ln", 0) + 6));
+                        int.TryParse(Regex.Match(loe.StackTrace.Substring(loe.StackTrace.IndexOf("ln", 0) + 6), @"^\s*\d+").Value, out iLinenumber);
                     }
                 }
                 loldclasslibrary.gcErrormessage = ("Message :" + loe.Message + Environment.NewLine +

@@ -554,7 +554,7 @@ namespace Bradelin
                     {
                         if (Regex.Match(loEx.StackTrace, @":line (\d+)$").Index > 0)
                         {
-                            linenumber = Convert.ToInt32(loEx.StackTrace.Substring(loEx.StackTrace.LastIndexOf(":line") + 6));
+                            int.TryParse(Regex.Match(loEx.StackTrace.Substring(loEx.StackTrace.LastIndexOf(":line") + 6), @"^\d+").Value, out linenumber);
                         }
                     }
                     //capture the error

@@ -81,11 +81,11 @@ namespace Sydalia
                             {
                                 lcBranchfilter1 = "And (";
                                 lcBranchfilter2 = "And (";
-                                lcBranchfilter1 = lcBranchfilter1 + StringTable.GetString(254759) + loVelmera.gaSubbranchho[lnIndex] + StringTable.GetString(481);
-                                lcBranchfilter2 = lcBranchfilter2 + StringTable.GetString(659956) + loVelmera.gaSubbranchho[lnIndex] + StringTable.GetString(481);
-                                if (lnIndex + 1 <= loVelmera.gaSubbranchho.Length - 1)
+                                for (lnIndex = 0; lnIndex < loVelmera.gaSubbranchho.Length; lnIndex++)
                                 {
-                                    if (loVelmera.gaSubbranchho[lnIndex + 1].Trim() != string.Empty)
+                                    lcBranchfilter1 = lcBranchfilter1 + StringTable.GetString(254759) + loVelmera.gaSubbranchho[lnIndex] + StringTable.GetString(481);
+                                    lcBranchfilter2 = lcBranchfilter2 + StringTable.GetString(659956) + loVelmera.gaSubbranchho[lnIndex] + StringTable.GetString(481);
+                                    if (lnIndex + 1 <= loVelmera.gaSubbranchho.Length - 1 && loVelmera.gaSubbranchho[lnIndex + 1].Trim() != string.Empty)
                                     {
                                         lcBranchfilter1 = lcBranchfilter1 + StringTable.GetString(92650);
                                         lcBranchfilter2 = lcBranchfilter2 + StringTable.GetString(92650);
@@ -94,6 +94,7 @@ namespace Sydalia
                                     {
                                         lcBranchfilter1 = lcBranchfilter1 + StringTable.GetString(92659);
                                         lcBranchfilter2 = lcBranchfilter2 + StringTable.GetString(92659);
+                                        break;
                                     }
                                 }
                             }
@@ -569,7 +570,7 @@ namespace Sydalia
                 {
                     if (Regex.Match(loException.StackTrace, StringTable.GetString(21737)).Index > 0)
                     {
-                        lnLineno = Convert.ToInt32(loException.StackTrace.Substring(loException.StackTrace.IndexOf(StringTable.GetString(21748), 0) + 6));
+                        int.TryParse(Regex.Match(loException.StackTrace.Substring(loException.StackTrace.IndexOf(StringTable.GetString(21748), 0) + 6), "^\\s*\\d+").Value, out lnLineno);
                     }
                 }
                 loVelmera.gcErrormessage = StringTable.GetString(21761) + loException.Message + Environment.NewLine +

@@ -121,9 +121,9 @@ namespace quavalor
 				{
 					if (Regex.Match(ex.StackTrace, @":line \d").Index > 0)
 					{
-						// Everything after the first ":line " in the stack trace is read as the
+						// The digits after the first ":line " in the stack trace are read as the
 						// number; lineNo stays 0 when the trace has no line information.
-						lineNo = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line", 0) + 6));
+						int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line", 0) + 6), @"^\d+").Value, out lineNo);
 					}
 				}
 				loVelmera.gcErrormessage = "Error " + ex.Message + Environment.NewLine + "Method: " + System.Reflection.MethodBase.GetCurrentMethod().Name + " Line: " + lineNo;

@@ -231,7 +231,7 @@ namespace quavalor
                 {
                     if (System.Text.RegularExpressions.Regex.Match(ex.StackTrace, ":line").Index > 0)
                     {
-                        linerrornumber = System.Convert.ToInt32(ex.StackTrace.Substring((ex.StackTrace.IndexOf(":line", 0) + 6)));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring((ex.StackTrace.IndexOf(":line", 0) + 6)), @"^\d+").Value, out linerrornumber);
                     }
                 }
                 loVelmera.gcErrormessage = Resources.App_NewEx + ex.Message + System.Environment.NewLine + Resources.App_Modulename + System.Reflection.MethodBase.GetCurrentMethod().Name + Resources.App_Linenumber + linerrornumber;
@@ -295,7 +295,7 @@ namespace quavalor
                 {
                     if (System.Text.RegularExpressions.Regex.Match(ex.StackTrace, ":line").Index > 0)
                     {
-                        linerrornumber = System.Convert.ToInt32(ex.StackTrace.Substring((ex.StackTrace.IndexOf(":line", 0) + 6)));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring((ex.StackTrace.IndexOf(":line", 0) + 6)), @"^\d+").Value, out linerrornumber);
                     }
                 }
                 loVelmera.gcErrormessage = Resources.App_NewEx + ex.Message + System.Environment.NewLine + Resources.App_Modulename + System.Reflection.MethodBase.GetCurrentMethod().Name + Resources.App_Linenumber + linerrornumber;

@@ -315,7 +315,7 @@ namespace AldeRia
                 {
                     if (System.Text.RegularExpressions.Regex.Match(ex.StackTrace, ":line").Index > 0)
                     {
-                        lnLinenumber = System.Convert.ToInt32(ex.StackTrace.Substring((ex.StackTrace.IndexOf(":line ", 0) + 6)));
+                        int.TryParse(System.Text.RegularExpressions.Regex.Match(ex.StackTrace.Substring((ex.StackTrace.IndexOf(":line ", 0) + 6)), @"^\d+").Value, out lnLinenumber);
                     }
                 }
 

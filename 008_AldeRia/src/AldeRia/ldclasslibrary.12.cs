@@ -613,7 +613,7 @@ namespace AldeRia
                 // time. Otherwise lnErrorLine stays 0.
                 if (Regex.IsMatch(ex.StackTrace, ":line"))
                 {
-                    if (Regex.Match(ex.StackTrace, ":line").Index > 0) { lnErrorLine = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line ", 0) + 6)); }
+                    if (Regex.Match(ex.StackTrace, ":line").Index > 0) { int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out lnErrorLine); }
                 }
                 // Example of the result: "01~Error Description : <message>", a newline, then
                 // "Method : getExchangeparameterchkmkrLine : 292".

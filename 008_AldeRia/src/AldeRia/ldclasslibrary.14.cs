@@ -173,7 +173,7 @@ namespace AldeRia
                 {
                     if (Conversion.Val(Regex.Match(exception.StackTrace, ":line").Index) > 0)
                     {
-                        getcompanylisttable_linenum = Convert.ToInt32(exception.StackTrace.Substring((exception.StackTrace.IndexOf(":line ", 0) + 6)));
+                        int.TryParse(Regex.Match(exception.StackTrace.Substring((exception.StackTrace.IndexOf(":line ", 0) + 6)), @"^\d+").Value, out getcompanylisttable_linenum);
                     }
                 }
 

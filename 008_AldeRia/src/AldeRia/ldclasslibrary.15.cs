@@ -537,7 +537,7 @@ namespace AldeRia
                     {
                         // The line number is taken from the text after the first ":line " in the
                         // stack trace.
-                        X = Convert.ToInt32(loEx.StackTrace.Substring(loEx.StackTrace.IndexOf(":line ", 0) + 6));
+                        int.TryParse(Regex.Match(loEx.StackTrace.Substring(loEx.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out X);
                     }
                 }
 

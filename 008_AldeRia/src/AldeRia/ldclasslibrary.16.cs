@@ -76,7 +76,7 @@ namespace AldeRia
                 {
                     if (Regex.Match(e.StackTrace, ":line").Index > 0)
                     {
-                        lnLine = Convert.ToInt32(e.StackTrace.Substring(e.StackTrace.IndexOf(":line ", 0) + 6));
+                        int.TryParse(Regex.Match(e.StackTrace.Substring(e.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out lnLine);
                     }
                 }
                 loVelmera.gcErrormessage = "01~Error Description : " + e.Message + System.Environment.NewLine + "Method : " + System.Reflection.MethodBase.GetCurrentMethod().Name + "Line : " + lnLine;

@@ -280,7 +280,7 @@ namespace AldeRia
                 {
                     if (Conversion.Val(Regex.Match(ex.StackTrace, ":line").Index) > 0)
                     {
-                          line = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line ", 0) + 6));
+                          int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out line);
                     }
                 }
                 loVelmera.gcErrormessage = "01~Error Description : " + ex.Message + Environment.NewLine + "Method : "+ MethodInfo.GetCurrentMethod().Name +  "Line : " + line;

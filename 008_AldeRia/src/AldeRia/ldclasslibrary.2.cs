@@ -145,7 +145,7 @@ namespace AldeRia
             {
                 lnLineno = 0;
                 if (System.Text.RegularExpressions.Regex.IsMatch(loException.StackTrace, ":line"))
-                    if (System.Text.RegularExpressions.Regex.Match(loException.StackTrace, ":line").Index > 0) lnLineno = Convert.ToInt32(loException.StackTrace.Substring(loException.StackTrace.IndexOf(":line ", 0) + 6));
+                    if (System.Text.RegularExpressions.Regex.Match(loException.StackTrace, ":line").Index > 0) int.TryParse(System.Text.RegularExpressions.Regex.Match(loException.StackTrace.Substring(loException.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out lnLineno);
                 Velmera.gcErrormessage = "01~Error Description : " + loException.Message + Environment.NewLine + "Method : " + System.Reflection.MethodBase.GetCurrentMethod().Name + "Line : " + lnLineno;
                 if (Velmera.gcConn.State == ConnectionState.Open) Velmera.gcConn.Close();
                 Velmera.WriteToErrorLog("getBillscripdetails", loException.StackTrace, Velmera.gcErrormessage, Velmera.gcFirmnumber, Velmera.gcUserid + Velmera.gcLoginipaddress, "");
@@ -191,7 +191,7 @@ namespace AldeRia
             {
                 lnLineno = 0;
                 if (System.Text.RegularExpressions.Regex.IsMatch(loException.StackTrace, ":line"))
-                    if (System.Text.RegularExpressions.Regex.Match(loException.StackTrace, ":line").Index > 0) lnLineno = Convert.ToInt32(loException.StackTrace.Substring(loException.StackTrace.IndexOf(":line ", 0) + 6));
+                    if (System.Text.RegularExpressions.Regex.Match(loException.StackTrace, ":line").Index > 0) int.TryParse(System.Text.RegularExpressions.Regex.Match(loException.StackTrace.Substring(loException.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out lnLineno);
                 Velmera.gcErrormessage = "01~Error Description : " + loException.Message + Environment.NewLine + "Method : " + System.Reflection.MethodBase.GetCurrentMethod().Name + "Line : " + lnLineno;
                 if (Velmera.gcConn.State == ConnectionState.Open) Velmera.gcConn.Close();
                 Velmera.WriteToErrorLog("getBranchlimit", loException.StackTrace, Velmera.gcErrormessage, Velmera.gcFirmnumber, Velmera.gcUserid + Velmera.gcLoginipaddress, lcQuery);

@@ -444,7 +444,7 @@ namespace AldeRia
 				{
 					if (Regex.Match(e.StackTrace,":line").Index> 0)
 					{
-						linenum=Convert.ToInt32 (e.StackTrace.Substring(e.StackTrace.IndexOf(":line ",0)+6 )                  );
+						int.TryParse(Regex.Match(e.StackTrace.Substring(e.StackTrace.IndexOf(":line ",0)+6 ), @"^\d+").Value, out linenum);
 					}
 				}
 

@@ -817,7 +817,7 @@ namespace AldeRia
                 {
                     if (Regex.Match(loError.StackTrace, ":line").Index > 0)
                     {
-                        lnlinenumber = Convert.ToInt32(loError.StackTrace.Substring(loError.StackTrace.IndexOf(":line ", 0) + 6));
+                        int.TryParse(Regex.Match(loError.StackTrace.Substring(loError.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out lnlinenumber);
                     }
                 };
                 Velmera.gcErrormessage = "01~Error Description : " + loError.Message + System.Environment.NewLine +

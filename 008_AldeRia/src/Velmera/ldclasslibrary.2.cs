@@ -673,7 +673,7 @@ namespace Velmera {
                 // The line number is read from the text after ":line " in the stack trace. It
                 // stays 0 when the trace carries no line information.
                 if (Regex.IsMatch(ex.StackTrace, ":line") && Regex.Match(ex.StackTrace, ":line").Index > 0)
-                    index = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line ", 0) + 6));
+                    int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out index);
                 this.gcErrormessage = "01~Error Description : " + ex.Message + Environment.NewLine + "Method : " + MethodBase.GetCurrentMethod().Name + "Line : " + Convert.ToString(index);
                 // lcQuery holds the last query built before the failure, or null if the failure
                 // happened before any query was built.

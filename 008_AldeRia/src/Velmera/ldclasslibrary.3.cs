@@ -329,7 +329,7 @@ namespace Velmera
                 if (Regex.IsMatch(ex.StackTrace, @":line"))
                 {
                     if (Regex.Match(ex.StackTrace, @":line").Index > 0)
-                        lnerrlineno = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line ", 0) + 6));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out lnerrlineno);
                 }
                 gcErrormessage = "01~Error Description : " + ex.Message + System.Environment.NewLine + "Method : " + System.Reflection.MethodBase.GetCurrentMethod().Name + "Line : " + lnerrlineno;
                 if (gcConn.State == System.Data.ConnectionState.Open)

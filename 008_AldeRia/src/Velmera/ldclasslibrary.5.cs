@@ -108,7 +108,7 @@ namespace Velmera
                     {
                         // Takes the text after ":line " in the stack trace as the line number for
                         // the message.
-                        lineNumber = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line ", 0) + 6));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out lineNumber);
                     }
                 }
                 gcErrormessage = "01~Error Description : " + ex.Message + Environment.NewLine + "Method : " + System.Reflection.MethodBase.GetCurrentMethod().Name
@@ -439,7 +439,7 @@ namespace Velmera
                 {
                     if (Conversion.Val(Regex.Match(ex.StackTrace, ":line").Index) > 0)
                     {
-                        lcnError = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line ", 0) + 6));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out lcnError);
                     }
                 }
                 gcErrormessage = "01~Error Description : " + ex.Message + Environment.NewLine + "Method : " + System.Reflection.MethodBase.GetCurrentMethod().Name

@@ -703,7 +703,7 @@ namespace Velmera
                 {
                     if (Regex.Match(exception.StackTrace, ":line").Index > 0)
                     {
-                        lineno = Convert.ToInt32(exception.StackTrace.Substring(exception.StackTrace.IndexOf(":line ", 0) + 6));
+                        int.TryParse(System.Text.RegularExpressions.Regex.Match(exception.StackTrace.Substring(exception.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out lineno);
                     }
                 }
                 // The message always begins "01~", matching the status convention used on success.
@@ -857,7 +857,7 @@ namespace Velmera
                     // same as index > 0.
                     if (Conversion.Val(Regex.Match(exception.StackTrace, ":line").Index) > 0.0)
                     {
-                        lineno = Convert.ToInt32(exception.StackTrace.Substring(exception.StackTrace.IndexOf(":line ", 0) + 6));
+                        int.TryParse(System.Text.RegularExpressions.Regex.Match(exception.StackTrace.Substring(exception.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out lineno);
                     }
                 }
                 this.gcErrormessage = "01~Error Description : " + exception.Message + Environment.NewLine + "Method : " + MethodBase.GetCurrentMethod().Name + "Line : " + lineno;

@@ -143,7 +143,7 @@ namespace Velmera
                 {
                     if (Regex.Match(exceptionobject.StackTrace, ":line").Index > 0)
                     {
-                        lnLinenumber = System.Convert.ToInt32(exceptionobject.StackTrace.Substring(exceptionobject.StackTrace.IndexOf(":line ", 0) + 6));
+                        int.TryParse(Regex.Match(exceptionobject.StackTrace.Substring(exceptionobject.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out lnLinenumber);
                     }
                 }
 
@@ -303,7 +303,7 @@ namespace Velmera
                 {
                     if (Regex.Match(exceptionobject.StackTrace, ":line").Index > 0)
                     {
-                        lnLinenumber = System.Convert.ToInt32(exceptionobject.StackTrace.Substring(exceptionobject.StackTrace.IndexOf(":line ", 0) + 6));
+                        int.TryParse(Regex.Match(exceptionobject.StackTrace.Substring(exceptionobject.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out lnLinenumber);
                     }
                 }
                 this.gcErrormessage = "01~Error Description : " + exceptionobject.Message + Environment.NewLine + "Method : " + System.Reflection.MethodBase.GetCurrentMethod().Name +  "Line : " + lnLinenumber;
@@ -440,7 +440,7 @@ namespace Velmera
                 {
                     if (Regex.Match(exceptionobject.StackTrace, ":line").Index > 0)
                     {
-                        lnLinenumber = System.Convert.ToInt32(exceptionobject.StackTrace.Substring(exceptionobject.StackTrace.IndexOf(":line ", 0) + 6));
+                        int.TryParse(Regex.Match(exceptionobject.StackTrace.Substring(exceptionobject.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out lnLinenumber);
                     }
                 }
                 this.gcErrormessage = "01~Error Description : " + exceptionobject.Message + Environment.NewLine + "Method : " + System.Reflection.MethodBase.GetCurrentMethod().Name +  "Line : " + lnLinenumber;

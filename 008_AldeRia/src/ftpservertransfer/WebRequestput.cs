@@ -137,7 +137,7 @@ namespace ftpservertransfer
                 {
                     if (Microsoft.VisualBasic.Conversion.Val(Regex.Match(e.StackTrace, @":line").Index) > 0)
                     {
-                        lnError = Convert.ToInt32(e.StackTrace.Substring(e.StackTrace.IndexOf(":line ", 0) + 6));
+                        int.TryParse(Regex.Match(e.StackTrace.Substring(e.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out lnError);
                     }
                 }
                 loldclasslibrary.gcErrormessage = "01~Error Description : " + e.Message + Environment.NewLine + "Method : " + MethodBase.GetCurrentMethod().Name + "Line : " + lnError;
@@ -226,7 +226,7 @@ namespace ftpservertransfer
                 {
                     if (Microsoft.VisualBasic.Conversion.Val(Regex.Match(e.StackTrace, @":line").Index) > 0)
                     {
-                        errorLocation = Convert.ToInt32(e.StackTrace.Substring(e.StackTrace.IndexOf(":line ", 0) + 6));
+                        int.TryParse(Regex.Match(e.StackTrace.Substring(e.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out errorLocation);
                     }
                 }
                 loldclasslibrary.gcErrormessage = "01~Error Description : " + e.Message + Environment.NewLine + "Method : " + MethodBase.GetCurrentMethod().Name + "Line : " + errorLocation;
@@ -332,7 +332,7 @@ namespace ftpservertransfer
                 {
                     if (Microsoft.VisualBasic.Conversion.Val(Regex.Match(e.StackTrace, @":line").Index) > 0)
                     {
-                        lnError = Convert.ToInt32(e.StackTrace.Substring(e.StackTrace.IndexOf(":line ", 0) + 6));
+                        int.TryParse(Regex.Match(e.StackTrace.Substring(e.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out lnError);
                     }
                 }
                 loldclasslibrary.gcErrormessage = "01~Error Description : " + e.Message + Environment.NewLine + "Method : " + MethodBase.GetCurrentMethod().Name + "Line : " + lnError;
@@ -451,7 +451,7 @@ namespace ftpservertransfer
                 {
                     if (Microsoft.VisualBasic.Conversion.Val(Regex.Match(e.StackTrace, @":line").Index) > 0)
                     {
-                        lnError = Convert.ToInt32(e.StackTrace.Substring(e.StackTrace.IndexOf(":line ", 0) + 6));
+                        int.TryParse(Regex.Match(e.StackTrace.Substring(e.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out lnError);
                     }
                 }
                 loldclasslibrary.gcErrormessage = "01~Error Description : " + e.Message + Environment.NewLine + "Method : " + MethodBase.GetCurrentMethod().Name + "Line : " + lnError;
