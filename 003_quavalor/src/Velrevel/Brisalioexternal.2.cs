@@ -458,7 +458,11 @@ namespace Velrevel
                 lcSettlementstring = "";
                 if (tnEntireexchange == 0 && tnEntirebooktype == 0)
                 {
-                    if (tnStartsettlement == tnEndSettlement)
+                    if (tnStartsettlement == 0 && tnEndSettlement == 0)
+                    {
+                        lcSettlementstring = "";
+                    }
+                    else if (tnStartsettlement == tnEndSettlement)
                     {
                         lcSettlementstring = StringTable.Get(273094) + tnStartsettlement + StringTable.Get(522);
                     }
@@ -734,7 +738,7 @@ namespace Velrevel
                 {
                     if (Regex.Match(loException.StackTrace, StringTable.Get(21737)).Index > 0)
                     {
-                        lnLinenumber = Convert.ToInt32(loException.StackTrace.Substring(loException.StackTrace.IndexOf(StringTable.Get(21748), 0) + 6));
+                        int.TryParse(Regex.Match(loException.StackTrace.Substring(loException.StackTrace.IndexOf(StringTable.Get(21748), 0) + 6), @"^\d+").Value, out lnLinenumber);
                     }
                 }
 
