@@ -51,7 +51,7 @@ namespace Velrevel
                 loVelmera.moDataadapter = new OracleDataAdapter(lcCommand, loVelmera.gcConn);
                 loVelmera.moDataadapter.Fill(loLdt_tdlmtpara);
 
-                if (!string.IsNullOrEmpty(Convert.ToString(loLdt_tdlmt.Rows[0][GlpnSql(1186461)]).Trim()))
+                if (loLdt_tdlmt.Rows.Count > 0 && !string.IsNullOrEmpty(Convert.ToString(loLdt_tdlmt.Rows[0][GlpnSql(1186461)]).Trim()))
                 {
                     if (!string.IsNullOrEmpty(Convert.ToString(loLdt_tdlmt.Rows[0][GlpnSql(1186488)]).Trim()))
                     {
@@ -529,7 +529,7 @@ namespace Velrevel
                 {
                     if (Regex.Match(loRead.StackTrace, "cs:line").Index > 0)
                     {
-                        lnLinenumber = Convert.ToInt32(loRead.StackTrace.Substring(loRead.StackTrace.IndexOf("tion", 0) + 6));
+                        int.TryParse(Regex.Match(loRead.StackTrace, @"cs:line\s*(\d+)").Groups[1].Value, out lnLinenumber);
                     }
                 }
                 loVelmera.gcErrormessage = ("Grossledgerplusnetposition: " + loRead.Message + Environment.NewLine + "Oraclestackstrace Trace: " + System.Reflection.MethodBase.GetCurrentMethod().Name + ":" + lnLinenumber);
@@ -559,7 +559,7 @@ namespace Velrevel
 
         private static string GlpnListfilter(string tcFilter, int tnPrefixid, int tnReplaceid)
         {
-            return GlpnSql(tnPrefixid) + tcFilter.Replace("~!!", GlpnSql(tnReplaceid)) + GlpnSql(46361);
+            return GlpnSql(tnPrefixid) + tcFilter.Replace("'", "''").Replace("~!!", GlpnSql(tnReplaceid)) + GlpnSql(46361);
         }
 
         private static string GlpnAreafilters(int tnEntirezone, string tcZonefilter, int tnEntireregion, string tcRegionfilter, int tnEntirebranch, string tcBranchfilter, int tnZoneid, int tnRegionid, int tnBranchid, int tnBranchreplaceid)
