@@ -26,6 +26,14 @@ namespace Velrevel
                 }
 
                 string lcCondition = string.Empty;
+                tcFirmfilter = tcFirmfilter?.Replace("'", "''");
+                tcFirstexchange = tcFirstexchange?.Replace("'", "''");
+                tcSecondexchange = tcSecondexchange?.Replace("'", "''");
+                tcThirdexchange = tcThirdexchange?.Replace("'", "''");
+                tcZonefilter = tcZonefilter?.Replace("'", "''");
+                tcRegionfilter = tcRegionfilter?.Replace("'", "''");
+                tcBranchfilter = tcBranchfilter?.Replace("'", "''");
+                tcDealerfilter = tcDealerfilter?.Replace("'", "''");
 
                 var DTmax = new System.Data.DataTable();
                 var DTmin = new System.Data.DataTable();
