@@ -65,6 +65,10 @@ namespace Velrevel
                                         }
                                     }
                                 }
+                                if (!tcBranchfilter.EndsWith(")"))
+                                {
+                                    tcBranchfilter += (loVelmera.gaSubbranchho.Length == 0 ? "null" : "") + ")";
+                                }
                             }
                             else
                             {
@@ -123,19 +127,23 @@ namespace Velrevel
                                         }
                                     }
                                 }
+                                if (!tcSubbrankcodecode.EndsWith(")"))
+                                {
+                                    tcSubbrankcodecode += ')';
+                                }
                             }
                         }
                         else
                         {
-                            tcBranchfilter = " and exists ( select gl_Role  from glbalm  where gl_Role='" + EscapeSql(loVelmera.gcBranchcode) + "'";
+                            tcBranchfilter = " and exists ( select gl_Role  from glbalm  where gl_Role='" + EscapeSql(loVelmera.gcBranchcode) + "' )";
                         }
                     }
                 }
                 tcsqlstr = "SELECT (select gl_clientname from glbalm where gl_clientcode=A.gl_clientcode and rownum<2) clientname,";
                 tcsqlstr += "CP_Branchcode,CP_Subbranchcode,(select gl_Segment from glbalm where gl_clientcode=A.gl_clientcode and rownum<2)usr_Segment, ";
                 tcsqlstr += "cp_clientcode,A.gl_Sebiregnno,CP_Currentdealer,IT_Introducer,";
-                tcsqlstr += "(select gl_Clientcode from glbalm b where b.gl_clientcode =a.CP_Currentdealer) as Currentcode";
-                tcsqlstr += ",(select gl_Clientcode from glbalm b where b.gl_clientcode =a.IT_Introducer) as Introducercode";
+                tcsqlstr += "(select gl_Clientcode from glbalm b where b.gl_clientcode =a.CP_Currentdealer and rownum<2) as Currentcode";
+                tcsqlstr += ",(select gl_Clientcode from glbalm b where b.gl_clientcode =a.IT_Introducer and rownum<2) as Introducercode";
                 tcsqlstr += ",CP_Authoriseperson from clipotherinfo A ";
                 tcsqlstr+=",glseries ";
                 tcsqlstr = tcsqlstr + " where gs_Clientcode =gl_Clientcode  AND fn_check_client_enh_covid19(gl_Clientcode)=0  AND CP_Restrictiondate is  Null " + tcBranchfilter + tcSubbrankcodecode;
