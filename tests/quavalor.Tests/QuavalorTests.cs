@@ -89,6 +89,20 @@ namespace quavalor.Tests
         }
 
         [Fact]
+        public void getDealermaster_closes_the_sub_branch_list_of_a_sub_ho_without_sub_branches()
+        {
+            Exec("delete from dealermaster where firmnumber='Q03'",
+                 "insert into dealermaster (recordnumber,dealercode,dealername,isdisabled,firmnumber,subbrokercode) values (1,'D1','Amy',0,'Q03','B1'),(2,'D2','Bob',0,'Q03','B2')");
+            var loVelmera = Open("Q03");
+            loVelmera.gcBranchid = "T01";
+            loVelmera.gnSubho = 1;
+            loVelmera.gaSubbranchho = new[] { " " };   // what the login gives a sub-HO with no sub-branch
+            DataTable loTable = new Velrevel.Brisalioexternal().getDealermaster(1, 1, "", "", "", loVelmera);
+            Assert.Null(loTable);
+            Assert.Equal("Record not found", loVelmera.gcErrormessage);
+        }
+
+        [Fact]
         public void getRegionmaster_marks_headquarter_gstin()
         {
             Exec("delete from regionmaster where recordnumber=9302", "delete from agentgstin where recordnumber=9302",

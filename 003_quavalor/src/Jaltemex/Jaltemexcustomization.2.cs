@@ -47,6 +47,11 @@ namespace Jaltemex
                         return (DataTable)null;
                     }
                 }
+                tcExchangecode = tcExchangecode?.Replace("'", "''");
+                tcFirmFilter = tcFirmFilter?.Replace("'", "''");
+                tcZonefilter = tcZonefilter?.Replace("'", "''");
+                tcRegionfilter = tcRegionfilter?.Replace("'", "''");
+                tcBranchfilter = tcBranchfilter?.Replace("'", "''");
                 lcExchangeFilter = lcBooktypeFilter = lcSettlementFilter = lcDateFilter = lcFirmFilter = string.Empty;
                 loDt = new DataTable();
                 lcBranchJoin = string.Empty;
@@ -967,7 +972,7 @@ namespace Jaltemex
                 {
                     if (System.Text.RegularExpressions.Regex.Match(ex.StackTrace, StringTable.GetString(21737)).Index > 0)
                     {
-                        errorlinenum = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(StringTable.GetString(21748), 0) + 6));
+                        int.TryParse(System.Text.RegularExpressions.Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(StringTable.GetString(21748), 0) + 6), @"^\d+").Value, out errorlinenum);
                     }
                 }
                 loVelmera.gcErrormessage = StringTable.GetString(21761) + ex.Message + Environment.NewLine + StringTable.GetString(21808) + System.Reflection.MethodBase.GetCurrentMethod().Name + StringTable.GetString(21827) + errorlinenum;

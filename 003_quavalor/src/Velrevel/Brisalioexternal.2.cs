@@ -66,6 +66,12 @@ namespace Velrevel
                     return null;
                 }
 
+                tcExchangecode = tcExchangecode?.Replace("'", "''");
+                tcFirmFilter = tcFirmFilter?.Replace("'", "''");
+                tcZonefilter = tcZonefilter?.Replace("'", "''");
+                tcRegionfilter = tcRegionfilter?.Replace("'", "''");
+                tcBranchfilter = tcBranchfilter?.Replace("'", "''");
+
                 lcProductstring = string.Empty;
                 lcBooktypestring = string.Empty;
                 lcSettlementstring = string.Empty;

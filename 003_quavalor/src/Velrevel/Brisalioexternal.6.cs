@@ -33,6 +33,11 @@ namespace Velrevel
                         return null;
                     }
                 }
+                tcExchangecode = tcExchangecode?.Replace("'", "''");
+                tcFirmfilter = tcFirmfilter?.Replace("'", "''");
+                tcZonefilter = tcZonefilter?.Replace("'", "''");
+                tcRegionfilter = tcRegionfilter?.Replace("'", "''");
+                tcBranchfilter = tcBranchfilter?.Replace("'", "''");
                 string Dayends = string.Empty;
                 DataTable GetStartdates = new DataTable();
                 DataTable Getcurrentdates = new DataTable();
@@ -723,7 +728,7 @@ namespace Velrevel
                 {
                     if (Regex.Match(loException.StackTrace, StringTable.GetString(21737)).Index > 0)
                     {
-                        lnLinenumber = Convert.ToInt32(loException.StackTrace.Substring(loException.StackTrace.IndexOf(StringTable.GetString(21748), 0) + 6));
+                        int.TryParse(Regex.Match(loException.StackTrace.Substring(loException.StackTrace.IndexOf(StringTable.GetString(21748), 0) + 6), @"^\d+").Value, out lnLinenumber);
                     }
                 }
                 loVelmera.gcErrormessage = StringTable.GetString(21761) + loException.Message + Environment.NewLine + StringTable.GetString(21808) + MethodBase.GetCurrentMethod().Name + StringTable.GetString(21827) + lnLinenumber;

@@ -1161,7 +1161,7 @@ namespace Velrevel
                 {
                     if (System.Text.RegularExpressions.Regex.Match(ex.StackTrace, StringTable.Get(21737)).Index > 0)
                     {
-                        lnErrorLineNo = System.Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(StringTable.Get(21748), 0) + 6));
+                        int.TryParse(System.Text.RegularExpressions.Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(StringTable.Get(21748), 0) + 6), @"^\d+").Value, out lnErrorLineNo);
                     }
                 }
                 loVelmera.gcErrormessage = StringTable.Get(21761) + ex.Message + System.Environment.NewLine + StringTable.Get(21808) + System.Reflection.MethodBase.GetCurrentMethod().Name + StringTable.Get(21827) + lnErrorLineNo;

@@ -62,6 +62,10 @@ namespace Velrevel
                                 }
                             }
                         }
+                        if (!lcZonalmaster.EndsWith(")"))
+                        {
+                            lcZonalmaster = lcZonalmaster + (loVelmera.gaZonalfilter.Length == 0 ? "'' )" : " )");
+                        }
                     }
                     else if (!string.IsNullOrWhiteSpace(loVelmera.gcZonalcode))
                     {
@@ -115,7 +119,7 @@ namespace Velrevel
                 {
                     if (Regex.Match(ex.StackTrace, @":line\s[0-9]").Index > 0)
                     {
-                        lnErrorline = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line", 0) + 6));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line", 0) + 6), @"^\d+").Value, out lnErrorline);
                     }
                 }
                 loVelmera.gcErrormessage = "Error At Line:" + ex.Message + Environment.NewLine + "Class:" + MethodBase.GetCurrentMethod().Name + "Line No:" + lnErrorline;
@@ -179,6 +183,10 @@ namespace Velrevel
                                 }
                             }
                         }
+                        if (!lcDealermaster.EndsWith(")"))
+                        {
+                            lcDealermaster = lcDealermaster + (loVelmera.gaSubbranchho.Length == 0 ? "'' )" : " )");
+                        }
                     }
                     else
                     {
@@ -238,7 +246,7 @@ namespace Velrevel
                 {
                     if (Regex.Match(ex.StackTrace, @":line\s[0-9]").Index > 0)
                     {
-                        lnErrorline = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line", 0) + 6));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line", 0) + 6), @"^\d+").Value, out lnErrorline);
                     }
                 }
                 loVelmera.gcErrormessage = "Error At Line:" + ex.Message + Environment.NewLine + "Class:" + MethodBase.GetCurrentMethod().Name + "Line No:" + lnErrorline;
@@ -301,6 +309,10 @@ namespace Velrevel
                                 }
                             }
                         }
+                        if (!lcRegionmaster.EndsWith(")"))
+                        {
+                            lcRegionmaster = lcRegionmaster + (loVelmera.gaRegionfilter.Length == 0 ? "'' )" : " )");
+                        }
                     }
                     else if (!string.IsNullOrWhiteSpace(loVelmera.gcRegioncode))
                     {
@@ -318,8 +330,8 @@ namespace Velrevel
                         lcSql = lcSql + ",case when ( am.heardquarter='Y' and am.state=32) then 'YES' ELSE 'NO' END  as GSTYPE,am.gstin AS GSTIN";
                         lcSql = lcSql + " FROM regionmaster rm ";
                         lcSql = lcSql + " LEFT OUTER JOIN agentgstin am ON rm.recordnumber=am.recordnumber and am.cstate=20";
-                        lcSql = lcSql + lcRegionmaster;
                         lcSql = lcSql + tcMainstring;
+                        lcSql = lcSql + lcRegionmaster;
                         lcSql = lcSql + " ORDER BY rm.regionname";
 
                         break;
@@ -353,7 +365,7 @@ namespace Velrevel
                 {
                     if (Regex.Match(ex.StackTrace, @":line\s[0-9]").Index > 0)
                     {
-                        lnErrorline = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line", 0) + 6));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf(":line", 0) + 6), @"^\d+").Value, out lnErrorline);
                     }
                 }
                 loVelmera.gcErrormessage = "Error At Line:" + ex.Message + Environment.NewLine + "Class:" + MethodBase.GetCurrentMethod().Name + "Line No:" + lnErrorline;
