@@ -63,6 +63,9 @@ namespace Velvoro
                     return null;
                 }
 
+                tcSecurityFirmnumber = tcSecurityFirmnumber.Replace("'", "''");
+                tcNbfcFirmnumber = tcNbfcFirmnumber.Replace("'", "''");
+
                 detail = new DataTable();
                 master = new DataTable();                
                 
