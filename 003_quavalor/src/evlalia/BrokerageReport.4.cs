@@ -154,7 +154,7 @@ namespace evlalia
                     lcsql = lcsql + "      and (trim(t1.cmpnent_code)='TRBROK' or trim(t1.cmpnent_code)='MNBROK'or trim(t1.cmpnent_code)='CVBROK'";
                     lcsql = lcsql + "      or trim(t1.cmpnent_code)='WSBROK' or trim(t1.cmpnent_code)='TRBOX'or trim(t1.cmpnent_code)='MNBOX'";
                     lcsql = lcsql + "      or trim(t1.cmpnent_code)='CVBOX'or trim(t1.cmpnent_code)='WSBOX')";
-                    lcsql = lcsql + "      and (CASE WHEN t1.cmpnent_code = 'MNBOX' or ct.static_data_value = 'MNBROK' THEN t1.upstreamfeeid END) is NULL";
+                    lcsql = lcsql + "      and (CASE WHEN t1.cmpnent_code = 'MNBOX' or t1.cmpnent_code = 'MNBROK' THEN t1.upstreamfeeid END) is NULL";
                     lcsql = lcsql +")";
                     lcsql = lcsql + " select t1.FeeDate,t1.branchcode,t1.mpcode,t1.cltCode,t1.commCode,t1.mpName,t1.cltName,t1.commName,t1.productCode,t1.intTrnCode,t1.TrnDate  ";
                     lcsql = lcsql + " ,SUM(t1.FinalValuation) AS  FinalValuation,SUM(t1.IntAmt) AS  IntAmt";
@@ -202,8 +202,8 @@ namespace evlalia
                     lcsql += " and aggregates.trnDate = t_trn_mdar.trndate and aggregates.travelterr_equ_code = t_trn_mdar.mstclt_travelterr_equ_code and aggregates.constype7 = 'M' and aggregates.feecode = 'MNBROK'";
                     lcsql += " and (t_mst_client.mstclt_mpr_equ_code = 'C' or t_mst_commodity.MSTCMDTY_FPI_FPI_CODE = '006')";
                     lcsql += " and aggregates.INTRODUCER_PRODUCT_CODE in ('01E','03E')),0) IntAmt";
-                    lcsql = lcsql + " ,Date_Format(cst.cost_date,'%m-%Y') IntDate,t1.mstintclt_code introducerId ";
-                    lcsql = lcsql + " ,cst.cost_date IntTrnDate, t_mst_customerdetails.CUSTOMER_ID AS introducerid ";
+                    lcsql = lcsql + " ,Date_Format(cst.cost_date,'%m-%Y') IntDate,cst.mstintclt_code introducerId ";
+                    lcsql = lcsql + " ,cst.cost_date IntTrnDate, t_mst_customerdetails.CUSTOMER_ID AS customerid ";
                     lcsql = lcsql + " , cst.branch_code intbranch, cbranch.CUSTOMER_NAME introduceridname,it2.mstclt_mpr_equ_code IntMpCode";
                     lcsql = lcsql + " ,t_mst_customerdetails.cusDetails_Ref_id AS refid ";
                     lcsql = lcsql + " ,t_mst_product.mstprd_name productName,'ATM' AS ActualIntName";
@@ -281,8 +281,8 @@ namespace evlalia
                     lcsql += " and aggregates.trnDate = t_trn_mdar.trndate and aggregates.travelterr_equ_code = t_trn_mdar.mstclt_travelterr_equ_code and aggregates.mpcode = t_trn_mdar.mstclt_mpr_equ_code and aggregates.constype7 = 'M' and aggregates.feecode = 'MNBROK'";
                     lcsql += " and (t_mst_client.mstclt_mpr_equ_code = 'C' or t_mst_commodity.MSTCMDTY_FPI_FPI_CODE = '006')";
                     lcsql += " and aggregates.INTRODUCER_PRODUCT_CODE in ('01B','01E','03E')),0) IntAmt";
-                    lcsql = lcsql + " ,date_format(cst.Cost_date,'%m-%Y') IntDate,t1.mstintclt_code introducerId ";
-                    lcsql = lcsql + " ,cst.cost_date IntTrnDate, t_mst_customerdetails.CUSTOMER_ID AS introducerid ";
+                    lcsql = lcsql + " ,date_format(cst.Cost_date,'%m-%Y') IntDate,cst.mstintclt_code introducerId ";
+                    lcsql = lcsql + " ,cst.cost_date IntTrnDate, t_mst_customerdetails.CUSTOMER_ID AS customerid ";
                     lcsql = lcsql + " , cst.branch_code intbranch, cbranch.CUSTOMER_NAME introduceridname,it2.mstclt_mpr_equ_code IntMpCode ";
                     lcsql = lcsql + " ,t_mst_customerdetails.cusDetails_Ref_id AS refid ";
                     lcsql = lcsql + " ,t_mst_product.mstprd_name productName,'BO' AS ActualIntName";
@@ -357,8 +357,8 @@ namespace evlalia
                     lcsql += " and aggregates.trnDate = t_trn_mdar.trndate and aggregates.travelterr_equ_code = t_trn_mdar.mstclt_travelterr_equ_code and aggregates.mpcode = t_trn_mdar.mstclt_mpr_equ_code and aggregates.constype7 = 'M' and aggregates.feecode = 'MNBROK'";
                     lcsql += " and (t_mst_client.mstclt_mpr_equ_code = 'C' or t_mst_commodity.MSTCMDTY_FPI_FPI_CODE = '006')";
                     lcsql += " and aggregates.INTRODUCER_PRODUCT_CODE in ('01B','01E','03E')),0) IntAmt";
-                    lcsql = lcsql + " ,date_format(cst.Cost_date,'%m-%Y') IntDate,t1.mstintclt_code introducerId ";
-                    lcsql = lcsql + " ,cst.cost_date IntTrnDate, t_mst_customerdetails.CUSTOMER_ID AS introducerid ";
+                    lcsql = lcsql + " ,date_format(cst.Cost_date,'%m-%Y') IntDate,cst.mstintclt_code introducerId ";
+                    lcsql = lcsql + " ,cst.cost_date IntTrnDate, t_mst_customerdetails.CUSTOMER_ID AS customerid ";
                     lcsql = lcsql + " , cst.branch_code intbranch, cbranch.CUSTOMER_NAME introduceridname , it2.mstclt_mpr_equ_code IntMpCode ";
                     lcsql = lcsql + " ,t_mst_customerdetails.cusDetails_Ref_id AS refid ";
                     lcsql = lcsql + " ,t_mst_product.mstprd_name productName,'INTRO F' AS ActualIntName";
@@ -423,7 +423,7 @@ namespace evlalia
                     // column. FinalValuation and IntAmt are summed before the percentage is taken,
                     // so the slab test works on the combined amounts, not on single cost rows.
                     lcsql = lcsql + " GROUP BY t1.FeeDate,t1.branchcode,t1.mpcode,t1.cltCode,t1.commCode,t1.mpName,t1.cltName,t1.commName,t1.productCode,t1.intTrnCode,t1.TrnDate";
-                    lcsql = lcsql + " ,t1.productName ,t1.introducerId,t1.ActualIntName ,t1.IntTrnDate ,t1.clientcode ,t1.intbranch,t1.introduceridname,t1.refid,t1.IntMpCode ,IntDate, BrokMth";
+                    lcsql = lcsql + " ,t1.productName ,t1.introducerId,t1.ActualIntName ,t1.IntTrnDate ,cast(t1.introducerid as varchar2(75)) ,t1.intbranch,t1.introduceridname,t1.refid,t1.IntMpCode ,IntDate, BrokMth";
 
                     OracleDataAdapter loAdapter = new OracleDataAdapter(lcsql, loldclasslibrary.gcConn);
                     // BindByName makes the provider match the :fltN placeholders by name instead
