@@ -144,6 +144,10 @@ namespace quavalor
                                             break;
                                         }
                                     }
+                                    else
+                                    {
+                                        lcSubHoList = lcSubHoList + ")";
+                                    }
                                 }
                                 // Only one column is used for the whole list. Flags are checked in
                                 // this order: family, sub-family, dealer, current dealer, cross
