@@ -109,6 +109,11 @@ namespace quavalor
                                     break;
                                 }
                             }
+                            else //last entry
+                            {
+                                lcFilter = lcFilter + ") ";
+                                lcwFilter = lcwFilter + ") ";
+                            }
                         }
 
                         //Check if there is a dealer filter.If one is exist then use the filter in place of hierarchical
@@ -174,6 +179,10 @@ namespace quavalor
                                         lcBranch = lcBranch + ") ";
                                         break;
                                     }
+                                }
+                                else //last entry
+                                {
+                                    lcBranch = lcBranch + ") ";
                                 }
 
                             }
@@ -443,7 +452,7 @@ namespace quavalor
                 {
                     if (System.Text.RegularExpressions.Regex.Match(e.StackTrace, @":line (\d+)$").Index > 0)
                     {
-                        lnLine = Convert.ToInt32(e.StackTrace.Substring(e.StackTrace.IndexOf(@":line ", 0) + 6));
+                        int.TryParse(System.Text.RegularExpressions.Regex.Match(e.StackTrace.Substring(e.StackTrace.IndexOf(@":line ", 0) + 6), @"^\d+").Value, out lnLine);
                     }
                 }
 
