@@ -182,19 +182,19 @@ namespace quavalor
                 lcSqlstatements = lcSqlstatements + StringTable.GetString(740793) + tdEnddate.ToString(StringTable.GetString(629)) + StringTable.GetString(95164) + lcSubbranchids;
                 if (tnEntirefirm == 0)
                 {
-                    lcSqlstatements = lcSqlstatements + StringTable.GetString(254616) + tcFirmFilter.Replace(StringTable.GetString(21471), StringTable.GetString(254665)) + StringTable.GetString(46361);
+                    lcSqlstatements = lcSqlstatements + StringTable.GetString(254616) + tcFirmFilter.Replace("'", "''").Replace(StringTable.GetString(21471), StringTable.GetString(254665)) + StringTable.GetString(46361);
                 }
                 if (tnEntireExchange == 0)
                 {
-                    lcSqlstatements = lcSqlstatements + StringTable.GetString(254138) + tcExchangefilter.Replace(StringTable.GetString(21471), StringTable.GetString(722425)) + StringTable.GetString(46361);
+                    lcSqlstatements = lcSqlstatements + StringTable.GetString(254138) + tcExchangefilter.Replace("'", "''").Replace(StringTable.GetString(21471), StringTable.GetString(722425)) + StringTable.GetString(46361);
                 }
                 if (tnEntireBooktype == 0)
                 {
-                    lcSqlstatements = lcSqlstatements + StringTable.GetString(254226) + tcBooktypefilter.Replace(StringTable.GetString(21471), StringTable.GetString(254267)) + StringTable.GetString(46361);
+                    lcSqlstatements = lcSqlstatements + StringTable.GetString(254226) + tcBooktypefilter.Replace("'", "''").Replace(StringTable.GetString(21471), StringTable.GetString(254267)) + StringTable.GetString(46361);
                 }
                 if (!string.IsNullOrEmpty(tcProductfilter))
                 {
-                    lcSqlstatements = lcSqlstatements + StringTable.GetString(255269) + tcProductfilter.Replace(StringTable.GetString(21471), StringTable.GetString(255320)) + StringTable.GetString(38334);
+                    lcSqlstatements = lcSqlstatements + StringTable.GetString(255269) + tcProductfilter.Replace("'", "''").Replace(StringTable.GetString(21471), StringTable.GetString(255320)) + StringTable.GetString(38334);
                 }
                 lcSqlstatements += StringTable.GetString(740868);
                 lcSqlstatements += StringTable.GetString(740931);
@@ -312,19 +312,19 @@ namespace quavalor
                 lcSqlstatements = lcSqlstatements + StringTable.GetString(749057) + tdEnddate.ToString(StringTable.GetString(629)) + StringTable.GetString(95164) + lcSubbranchcodes;
                 if (tnEntirefirm == 0)
                 {
-                    lcSqlstatements = lcSqlstatements + StringTable.GetString(261345) + tcFirmFilter.Replace(StringTable.GetString(21471), StringTable.GetString(261398)) + StringTable.GetString(46361);
+                    lcSqlstatements = lcSqlstatements + StringTable.GetString(261345) + tcFirmFilter.Replace("'", "''").Replace(StringTable.GetString(21471), StringTable.GetString(261398)) + StringTable.GetString(46361);
                 }
                 if (tnEntireExchange == 0)
                 {
-                    lcSqlstatements = lcSqlstatements + StringTable.GetString(260790) + tcExchangefilter.Replace(StringTable.GetString(21471), StringTable.GetString(731637)) + StringTable.GetString(46361);
+                    lcSqlstatements = lcSqlstatements + StringTable.GetString(260790) + tcExchangefilter.Replace("'", "''").Replace(StringTable.GetString(21471), StringTable.GetString(731637)) + StringTable.GetString(46361);
                 }
                 if (tnEntireBooktype == 0)
                 {
-                    lcSqlstatements = lcSqlstatements + StringTable.GetString(260886) + tcBooktypefilter.Replace(StringTable.GetString(21471), StringTable.GetString(260931)) + StringTable.GetString(46361);
+                    lcSqlstatements = lcSqlstatements + StringTable.GetString(260886) + tcBooktypefilter.Replace("'", "''").Replace(StringTable.GetString(21471), StringTable.GetString(260931)) + StringTable.GetString(46361);
                 }
                 if (!string.IsNullOrEmpty(tcProductfilter))
                 {
-                    lcSqlstatements = lcSqlstatements + StringTable.GetString(261881) + tcProductfilter.Replace(StringTable.GetString(21471), StringTable.GetString(261936)) + StringTable.GetString(38334);
+                    lcSqlstatements = lcSqlstatements + StringTable.GetString(261881) + tcProductfilter.Replace("'", "''").Replace(StringTable.GetString(21471), StringTable.GetString(261936)) + StringTable.GetString(38334);
                 }
                 lcSqlstatements += StringTable.GetString(749136);
                 lcSqlstatements += StringTable.GetString(749203);
@@ -358,19 +358,19 @@ namespace quavalor
                 lcSqlstatements = lcSqlstatements + StringTable.GetString(734226) + lcSubfilterids;
                 if (tnEntirefirm == 0)
                 {
-                    lcSqlstatements = lcSqlstatements + StringTable.GetString(288020) + tcFirmFilter.Replace(StringTable.GetString(21471), StringTable.GetString(288071)) + StringTable.GetString(46361);
+                    lcSqlstatements = lcSqlstatements + StringTable.GetString(288020) + tcFirmFilter.Replace("'", "''").Replace(StringTable.GetString(21471), StringTable.GetString(288071)) + StringTable.GetString(46361);
                 }
                 if (tnEntirebranch == 0)
                 {
-                    lcSqlstatements = lcSqlstatements + StringTable.GetString(734309) + tcBranchfilter.Replace(StringTable.GetString(21471), StringTable.GetString(287103)) + StringTable.GetString(46361);
+                    lcSqlstatements = lcSqlstatements + StringTable.GetString(734309) + tcBranchfilter.Replace("'", "''").Replace(StringTable.GetString(21471), StringTable.GetString(287103)) + StringTable.GetString(46361);
                 }
                 if (tnEntireZone == 0)
                 {
-                    lcSqlstatements = lcSqlstatements + StringTable.GetString(734352) + tcZonefilter.Replace(StringTable.GetString(21471), StringTable.GetString(286869)) + StringTable.GetString(46361);
+                    lcSqlstatements = lcSqlstatements + StringTable.GetString(734352) + tcZonefilter.Replace("'", "''").Replace(StringTable.GetString(21471), StringTable.GetString(286869)) + StringTable.GetString(46361);
                 }
                 if (tnEntireregion == 0)
                 {
-                    lcSqlstatements = lcSqlstatements + StringTable.GetString(734415) + tcRegionfilter.Replace(StringTable.GetString(21471), StringTable.GetString(286995)) + StringTable.GetString(46361);
+                    lcSqlstatements = lcSqlstatements + StringTable.GetString(734415) + tcRegionfilter.Replace("'", "''").Replace(StringTable.GetString(21471), StringTable.GetString(286995)) + StringTable.GetString(46361);
                 }
                 lcSqlstatements += StringTable.GetString(751483);
                 lcSqlstatements += StringTable.GetString(751546);
@@ -441,7 +441,7 @@ namespace quavalor
                 if (System.Text.RegularExpressions.Regex.IsMatch(exception.StackTrace, StringTable.GetString(21737)))
                 {
                     if (System.Text.RegularExpressions.Regex.Match(exception.StackTrace, StringTable.GetString(21737)).Index > 0)
-                        lnerrorLine = Convert.ToInt32(exception.StackTrace.Substring(exception.StackTrace.IndexOf(StringTable.GetString(21748), 0) + 6));
+                        int.TryParse(System.Text.RegularExpressions.Regex.Match(exception.StackTrace.Substring(exception.StackTrace.IndexOf(StringTable.GetString(21748), 0) + 6), @"^\s*\d+").Value, out lnerrorLine);
                 }
                 loVelmera.gcErrormessage = StringTable.GetString(21761) + exception.Message + Environment.NewLine + StringTable.GetString(21808) + System.Reflection.MethodBase.GetCurrentMethod().Name + StringTable.GetString(21827) + lnerrorLine;
                 loVelmera.WriteToErrorLog(System.Reflection.MethodBase.GetCurrentMethod().Name, exception.StackTrace, loVelmera.gcErrormessage, loVelmera.gcFirmnumber, StringTable.GetString(522), lcSqlstatements);
