@@ -117,7 +117,8 @@ namespace quavalor
                 {
                     if (Regex.Match(ex.StackTrace, @":行").Index > 0)
                     {
-                        liLineNumber = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf(@":行", 0) + 6));
+                        Match loLineMatch = Regex.Match(ex.StackTrace, @":行\s*(\d+)");
+                        if (loLineMatch.Success && !int.TryParse(loLineMatch.Groups[1].Value, out liLineNumber)) { liLineNumber = 0; }
                     }
                 }
                 loVelmera.gcErrormessage = "Error:" + ex.Message + Environment.NewLine + "Method:" + MethodBase.GetCurrentMethod().Name + "行:" + liLineNumber;
