@@ -55,13 +55,13 @@ namespace quavalor.Tests
         }
 
         [Fact]
-        public void Payrequestreinitialize_clears_the_requested_amount_then_stops_at_the_unbound_update()
+        public void Payrequestreinitialize_sets_the_requested_amount_of_each_listed_account()
         {
             QuavalorTests.Exec("delete from uni_loaninfo where uni_account like 'Q8%'",
                  "insert into uni_loaninfo (uni_account, payrequestamt) values ('Q8A1', 500), ('Q8A2', 700)");
             var loVelmera = Open("Q08");
-            Assert.False(new dalderia().Payrequestreinitialize(loVelmera, XmlFile("UNI_ACCOUNT", "PAYREQUESTAMT", "Q8A1", "250")));
-            Assert.Equal(0m, Scalar("select payrequestamt from uni_loaninfo where uni_account = 'Q8A1'"));
+            Assert.True(new dalderia().Payrequestreinitialize(loVelmera, XmlFile("UNI_ACCOUNT", "PAYREQUESTAMT", "Q8A1", "250")));
+            Assert.Equal(250m, Scalar("select payrequestamt from uni_loaninfo where uni_account = 'Q8A1'"));
             Assert.Equal(700m, Scalar("select payrequestamt from uni_loaninfo where uni_account = 'Q8A2'"));
         }
 

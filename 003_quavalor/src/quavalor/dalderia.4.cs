@@ -95,11 +95,12 @@ namespace quavalor
                     // are not part of it.
                     lnindex3 = loCommandObj.ExecuteNonQuery();
 
-                    loCommandObj.CommandText = "update uni_loaninfo set payrequestamt = payrqstflt where uni_account = :uni_account";
+                    loCommandObj.CommandText = "update uni_loaninfo set payrequestamt = :payrqstflt where uni_account = :uni_account";
                     loCommandObj.Parameters.Clear();
-                    // A count of 0 makes the next statement execute once instead of once per
-                    // account.
-                    loCommandObj.ArrayBindCount = 0;
+                    loCommandObj.Parameters.Add(loLineparam);
+                    loCommandObj.Parameters.Add(loAmountparam);
+                    // The next statement also executes once per account with its own amount.
+                    loCommandObj.ArrayBindCount = Convert.ToInt32(lolistofaccounts.Count());
                     loCommandObj.CommandType = CommandType.Text;
                     lnindex4 = loCommandObj.ExecuteNonQuery();
                 }
