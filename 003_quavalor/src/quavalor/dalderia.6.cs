@@ -83,6 +83,10 @@ namespace quavalor
                                     }
                                 }
                             }
+                            if (!lcWrdcwh.EndsWith(") "))
+                            {
+                                lcWrdcwh = lcWrdcwh + (loVelmera.gaSubbranchho.Length == 0 ? "NULL" : "") + ") ";
+                            }
                         }
                         else
                         {
@@ -97,9 +101,9 @@ namespace quavalor
                 dtbLedgerbalance = new System.Data.DataTable();
                 lcSql = string.Empty;
                 lcSql = lcSql + " select  ";
-                lcSql = lcSql + " TRIM(NVL(SUM(CASE WHEN adDb_Cr='D'  ";
+                lcSql = lcSql + " TRIM(DECODE(SIGN(NVL(SUM(CASE WHEN adDb_Cr='D'  ";
                 lcSql = lcSql + " THEN Nvl(ldtrsdt.Adrate,0)*NVL(ldtrsdt.Amount,0)  ";
-                lcSql = lcSql + " ELSE -Nvl(ldtrsdt.Adrate,0)*NVL(ldtrsdt.Amount,0) END ),0),'DR','CR') AS BALANCE";
+                lcSql = lcSql + " ELSE -Nvl(ldtrsdt.Adrate,0)*NVL(ldtrsdt.Amount,0) END ),0)),1,'DR','CR')) AS BALANCE";
                 lcSql = lcSql + ", ";
                 lcSql = lcSql + " TRIM(TO_CHAR(NVL(SUM(CASE WHEN adDb_Cr='D'  ";
                 lcSql = lcSql + " THEN Nvl(ldtrsdt.Adrate,0)*NVL(ldtrsdt.Amount,0)  ";
