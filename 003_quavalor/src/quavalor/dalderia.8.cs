@@ -45,6 +45,7 @@ namespace quavalor
             DataRow lodrow;
             DataRow lodrow1;
             int lnMessgrpseqnrecount;
+            bool llFirstreceipt = true;
 
             try
             {
@@ -128,7 +129,7 @@ namespace quavalor
                     loSql = loSql + "     CMREGIS.REFERRER CREDITOR,";
                     loSql = loSql + "     CMREGIS.REFERRER_PERCAGE COMMISSION ";
                     loSql = loSql + "FROM ACNOTS,";
-                    loSql = loSql + "     CMREGIS";
+                    loSql = loSql + "     CMREGIS ";
                     loSql = loSql + "WHERE ACNOTS.FIRM_NUMBER = CMREGIS.FIRM_NUMBER";
                     loSql = loSql + "  AND ACNOTS.CITIZEN_CODE = CMREGIS.CITIZEN_CODE";
                     loSql = loSql + "  AND ACNOTS.FIRM_NUMBER = '001'";
@@ -186,7 +187,7 @@ namespace quavalor
                         // throws here and fails the whole file, not just the row.
                         if (loRetailpos.Rows[i]["Creditac"].ToString().Substring(0, 2) == "21")
                         {
-                            if (Convert.ToString(loRetailpos.Rows[i]["BRANCH_INI"]).IndexOf("SGVBRSG") > 0)
+                            if (Convert.ToString(loRetailpos.Rows[i]["BRANCH_INI"]).IndexOf("SGVBRSG") >= 0)
                             {
                                 loDa.Clear();
                                 // One key is requested from the JV series for each qualifying row,
@@ -279,7 +280,7 @@ namespace quavalor
                         else if (loRetailpos.Rows[i]["Creditac"].ToString().Substring(0, 2) == "15")
                         {
 
-                            if (Convert.ToString(loRetailpos.Rows[i]["BRANCH_INI"]).IndexOf("SGVBRSG") > 0)
+                            if (Convert.ToString(loRetailpos.Rows[i]["BRANCH_INI"]).IndexOf("SGVBRSG") >= 0)
                             {
                                 loDa.Clear();
                                 // Receipts draw from tcReceiptseries, a separate counter from the
@@ -306,15 +307,16 @@ namespace quavalor
 
                                 lodrow1 = loDd.NewRow();
 
-                                // The cheque number is keyed to the file row index, not to the
-                                // count of receipts written. Row 0 keeps the number passed in, and
-                                // every later receipt row adds one to the previous value. Receipts
+                                // The cheque number is keyed to the count of receipts written. The
+                                // first receipt keeps the number passed in, and every later
+                                // receipt adds one to the previous value. Receipts
                                 // at rows 0, 3 and 5 with "100045" get 100045, 100046 and 100047.
-                                // If the first receipt is at row 2, it already gets 100046. Going
-                                // through Int64 drops leading zeros, so "000123" becomes "124". A
-                                // non-numeric value passes at row 0 but throws on the next
-                                // receipt, which fails the whole batch.
-                                tcChequenumber = (i == 0) ? tcChequenumber : Convert.ToString(Convert.ToInt64(tcChequenumber) + 1);
+                                // If the first receipt is at row 2, it still gets 100045. Leading
+                                // zeros are kept, so "000123" is followed by "000124". A
+                                // non-numeric value passes on the first receipt but throws on the
+                                // next receipt, which fails the whole batch.
+                                tcChequenumber = llFirstreceipt ? tcChequenumber : Convert.ToString(Convert.ToInt64(tcChequenumber) + 1).PadLeft(tcChequenumber.Length, '0');
+                                llFirstreceipt = false;
 
                                 lodrow1["VCHRNUMBER"] = lcVouchernumber;
                                 lodrow1["VOUCHERDATE"] = tdJvdate;
@@ -407,7 +409,7 @@ namespace quavalor
                 {
                     if (Regex.Match(ex.StackTrace, @":line \d+").Index > 0)
                     {
-                        lnMessgrpseqnrecount = Convert.ToInt32(ex.StackTrace.Substring(ex.StackTrace.IndexOf("line") + 4));
+                        int.TryParse(Regex.Match(ex.StackTrace.Substring(ex.StackTrace.IndexOf("line") + 4), @"^\s*\d+").Value, out lnMessgrpseqnrecount);
                     }
                 }
                 // The message keeps the "-001~" prefix that callers test, followed by the
