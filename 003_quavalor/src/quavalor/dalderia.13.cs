@@ -101,7 +101,7 @@ namespace quavalor
                 }
                 else
                 {
-                    lcExchangesubquery = TableText(92563) + lcTablealias + TableText(458) + tcExchangecode.Replace(TableText(21471), TableText(660366) + lcTablealias + TableText(458)) + TableText(46361);
+                    lcExchangesubquery = TableText(92563) + lcTablealias + TableText(458) + tcExchangecode.Replace("'", "''").Replace(TableText(21471), TableText(660366) + lcTablealias + TableText(458)) + TableText(46361);
                 }
 
                 if (tnEntireexchange != 0 || tnEntirebooktype != 0)
@@ -110,7 +110,7 @@ namespace quavalor
                 }
                 else
                 {
-                    lcBooktypesubquery = TableText(92563) + lcTablealias + TableText(486) + tcBooktypecode.Replace(TableText(21471), TableText(660366) + lcTablealias + TableText(486)) + TableText(46361);
+                    lcBooktypesubquery = TableText(92563) + lcTablealias + TableText(486) + tcBooktypecode.Replace("'", "''").Replace(TableText(21471), TableText(660366) + lcTablealias + TableText(486)) + TableText(46361);
                 }
 
                 lcSettlementsubquery = "";
@@ -141,7 +141,7 @@ namespace quavalor
 
                 if (tnIgnorefirmnumber != 0)
                 {
-                    lcFirmsubquery = TableText(92563) + lcTablealias + TableText(563) + tcFirmfilter.Replace(TableText(21471), TableText(660366) + lcTablealias + TableText(563)) + TableText(46361);
+                    lcFirmsubquery = TableText(92563) + lcTablealias + TableText(563) + tcFirmfilter.Replace("'", "''").Replace(TableText(21471), TableText(660366) + lcTablealias + TableText(563)) + TableText(46361);
                 }
                 else
                 {
@@ -156,7 +156,7 @@ namespace quavalor
                 }
                 else
                 {
-                    lcExchangesubquery1 = TableText(92563) + lcTablealias + TableText(458) + tcExchangecode.Replace(TableText(21471), TableText(660366) + lcTablealias + TableText(458)) + TableText(46361);
+                    lcExchangesubquery1 = TableText(92563) + lcTablealias + TableText(458) + tcExchangecode.Replace("'", "''").Replace(TableText(21471), TableText(660366) + lcTablealias + TableText(458)) + TableText(46361);
                 }
 
                 if (tnEntireexchange != 0 || tnEntirebooktype != 0)
@@ -165,7 +165,7 @@ namespace quavalor
                 }
                 else
                 {
-                    lcBooktypesubquery1 = TableText(92563) + lcTablealias + TableText(486) + tcBooktypecode.Replace(TableText(21471), TableText(660366) + lcTablealias + TableText(486)) + TableText(46361);
+                    lcBooktypesubquery1 = TableText(92563) + lcTablealias + TableText(486) + tcBooktypecode.Replace("'", "''").Replace(TableText(21471), TableText(660366) + lcTablealias + TableText(486)) + TableText(46361);
                 }
 
                 lcSettlementsubquery1 = "";
@@ -192,7 +192,7 @@ namespace quavalor
 
                 if (tnIgnorefirmnumber != 0)
                 {
-                    lcFirmsubquery1 = TableText(92563) + lcTablealias + TableText(563) + tcFirmfilter.Replace(TableText(21471), TableText(660366) + lcTablealias + TableText(563)) + TableText(46361);
+                    lcFirmsubquery1 = TableText(92563) + lcTablealias + TableText(563) + tcFirmfilter.Replace("'", "''").Replace(TableText(21471), TableText(660366) + lcTablealias + TableText(563)) + TableText(46361);
                 }
                 else
                 {
@@ -239,7 +239,7 @@ namespace quavalor
                         lcSqlcmd += lcClientfilterpositionsubquery;
                         if (!string.IsNullOrEmpty(tcProductfilter))
                         {
-                            lcSqlcmd = lcSqlcmd + TableText(255269) + tcProductfilter.Replace(TableText(21471), TableText(255320)) + TableText(38334);
+                            lcSqlcmd = lcSqlcmd + TableText(255269) + tcProductfilter.Replace("'", "''").Replace(TableText(21471), TableText(255320)) + TableText(38334);
                         }
                         lcSqlcmd += TableText(767806, 767879);
                         if (llGlobal)
@@ -285,7 +285,7 @@ namespace quavalor
                         lcSqlcmd += lcClientfilterpositionsubquery;
                         if (!string.IsNullOrEmpty(tcProductfilter))
                         {
-                            lcSqlcmd = lcSqlcmd + TableText(255269) + tcProductfilter.Replace(TableText(21471), TableText(255320)) + TableText(38334);
+                            lcSqlcmd = lcSqlcmd + TableText(255269) + tcProductfilter.Replace("'", "''").Replace(TableText(21471), TableText(255320)) + TableText(38334);
                         }
                         lcSqlcmd += TableText(767806, 767879);
                         if (llGlobal)
@@ -319,7 +319,7 @@ namespace quavalor
                         lcSqlcmd += lcClientfilterpositionsubquery;
                         if (!string.IsNullOrEmpty(tcProductfilter))
                         {
-                            lcSqlcmd = lcSqlcmd + TableText(255269) + tcProductfilter.Replace(TableText(21471), TableText(255320)) + TableText(38334);
+                            lcSqlcmd = lcSqlcmd + TableText(255269) + tcProductfilter.Replace("'", "''").Replace(TableText(21471), TableText(255320)) + TableText(38334);
                         }
                         lcSqlcmd += TableText(767806, 783192, 783259, 783477, 599481, 783685, 783772, 783869, 783992, 784107, 784218,
                             784352, 784494, 784583, 784721, 784851, 784886, 785013, 10817, 12308, 785209, 785274, 785385, 784851,
@@ -370,7 +370,7 @@ namespace quavalor
                         lcSqlcmd += TableText(811314, 811419, 811524);
                         if (!string.IsNullOrEmpty(tcProductfilter))
                         {
-                            lcSqlcmd = lcSqlcmd + TableText(811629) + tcProductfilter.Replace(TableText(21471), TableText(696437)) + TableText(38334);
+                            lcSqlcmd = lcSqlcmd + TableText(811629) + tcProductfilter.Replace("'", "''").Replace(TableText(21471), TableText(696437)) + TableText(38334);
                         }
                         lcSqlcmd += TableText(811728, 811761, 811850, 635731, 811937, 757096, 757191, 757284, 757373, 757460);
                         if (llGlobal)
@@ -402,7 +402,7 @@ namespace quavalor
                         lcSqlcmd += lcClientfilterpositionsubquery;
                         if (!string.IsNullOrEmpty(tcProductfilter))
                         {
-                            lcSqlcmd = lcSqlcmd + TableText(255269) + tcProductfilter.Replace(TableText(21471), TableText(255320)) + TableText(38334);
+                            lcSqlcmd = lcSqlcmd + TableText(255269) + tcProductfilter.Replace("'", "''").Replace(TableText(21471), TableText(255320)) + TableText(38334);
                         }
                         lcSqlcmd += TableText(767806, 767879);
                         if (llGlobal)
@@ -448,7 +448,7 @@ namespace quavalor
                         lcSqlcmd += lcClientfilterpositionsubquery;
                         if (!string.IsNullOrEmpty(tcProductfilter))
                         {
-                            lcSqlcmd = lcSqlcmd + TableText(255269) + tcProductfilter.Replace(TableText(21471), TableText(255320)) + TableText(38334);
+                            lcSqlcmd = lcSqlcmd + TableText(255269) + tcProductfilter.Replace("'", "''").Replace(TableText(21471), TableText(255320)) + TableText(38334);
                         }
                         lcSqlcmd += TableText(767806, 767879);
                         if (llGlobal)
@@ -482,7 +482,7 @@ namespace quavalor
                         lcSqlcmd += lcClientfilterpositionsubquery;
                         if (!string.IsNullOrEmpty(tcProductfilter))
                         {
-                            lcSqlcmd = lcSqlcmd + TableText(255269) + tcProductfilter.Replace(TableText(21471), TableText(255320)) + TableText(38334);
+                            lcSqlcmd = lcSqlcmd + TableText(255269) + tcProductfilter.Replace("'", "''").Replace(TableText(21471), TableText(255320)) + TableText(38334);
                         }
                         lcSqlcmd += TableText(767806, 783192, 783259, 783477, 599481, 783685, 783772, 783869, 783992, 784107, 784218,
                             784352, 784494, 784583, 784721, 784851, 784886, 785013, 10817, 12308, 785209, 785274, 785385, 784851,
@@ -542,7 +542,7 @@ namespace quavalor
                 {
                     if (Regex.Match(e.StackTrace, TableText(21737)).Index > 0)
                     {
-                        lnCount = Convert.ToInt32(e.StackTrace.Substring(e.StackTrace.IndexOf(TableText(21748), 0) + 6));
+                        int.TryParse(Regex.Match(e.StackTrace.Substring(e.StackTrace.IndexOf(TableText(21748), 0) + 6), @"^\s*\d+").Value, out lnCount);
                     }
                 }
                 loVelmera.gcErrormessage = TableText(21761) + e.Message + Environment.NewLine + TableText(21808) + System.Reflection.MethodBase.GetCurrentMethod().Name + TableText(21827) + lnCount;

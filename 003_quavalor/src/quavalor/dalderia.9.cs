@@ -82,14 +82,23 @@ namespace quavalor
 								lcSubbranchnosetc = StringTable.GetString(92563);
 								lcSubbranchnosetb = StringTable.GetString(92563);
 
-								lcSubbranchnosetc = lcSubbranchnosetc + StringTable.GetString(254759) + loVelmera.gaSubbranchho[lnResult] + StringTable.GetString(481);
-								lcSubbranchnosetb = lcSubbranchnosetb + StringTable.GetString(659956) + loVelmera.gaSubbranchho[lnResult] + StringTable.GetString(481);
-								if (lnResult + 1 <= loVelmera.gaSubbranchho.Length - 1)
+								for (lnResult = 0; lnResult <= loVelmera.gaSubbranchho.Length - 1; lnResult++)
 								{
-									if (loVelmera.gaSubbranchho[lnResult + 1].Trim() != string.Empty)
+									lcSubbranchnosetc = lcSubbranchnosetc + StringTable.GetString(254759) + loVelmera.gaSubbranchho[lnResult] + StringTable.GetString(481);
+									lcSubbranchnosetb = lcSubbranchnosetb + StringTable.GetString(659956) + loVelmera.gaSubbranchho[lnResult] + StringTable.GetString(481);
+									if (lnResult + 1 <= loVelmera.gaSubbranchho.Length - 1)
 									{
-										lcSubbranchnosetc = lcSubbranchnosetc + StringTable.GetString(92650);
-										lcSubbranchnosetb = lcSubbranchnosetb + StringTable.GetString(92650);
+										if (loVelmera.gaSubbranchho[lnResult + 1].Trim() != string.Empty)
+										{
+											lcSubbranchnosetc = lcSubbranchnosetc + StringTable.GetString(92650);
+											lcSubbranchnosetb = lcSubbranchnosetb + StringTable.GetString(92650);
+										}
+										else
+										{
+											lcSubbranchnosetc = lcSubbranchnosetc + StringTable.GetString(92659);
+											lcSubbranchnosetb = lcSubbranchnosetb + StringTable.GetString(92659);
+											break;
+										}
 									}
 									else
 									{
@@ -184,10 +193,10 @@ namespace quavalor
 				}
 
 				lcFamily_H = StringTable.GetString(22113);
-				lcExchangeFilter_H = (tnEntireexchange != 0 ? "" : StringTable.GetString(92563) + lcScrip_h + StringTable.GetString(458) + tcExchangecode.Replace(StringTable.GetString(21471), StringTable.GetString(660366) + lcScrip_h + StringTable.GetString(458)) + StringTable.GetString(46361));
-				lcExchangeFilter_T = (tnEntireexchange != 0 ? "" : StringTable.GetString(92563) + lcScrip_t + StringTable.GetString(458) + tcExchangecode.Replace(StringTable.GetString(21471), StringTable.GetString(660366) + lcScrip_t + StringTable.GetString(458)) + StringTable.GetString(46361));
-				lcBookFilter = (tnEntireexchange != 0 || tnEntirebooktype != 0 ? "" : StringTable.GetString(92563) + lcScrip_h + StringTable.GetString(486) + tcBooktypecode.Replace(StringTable.GetString(21471), StringTable.GetString(660366) + lcScrip_h + StringTable.GetString(486)) + StringTable.GetString(46361));
-				lcBookFilter1 = (tnEntireexchange != 0 || tnEntirebooktype != 0 ? "" : StringTable.GetString(92563) + lcScrip_t + StringTable.GetString(486) + tcBooktypecode.Replace(StringTable.GetString(21471), StringTable.GetString(660366) + lcScrip_t + StringTable.GetString(486)) + StringTable.GetString(46361));
+				lcExchangeFilter_H = (tnEntireexchange != 0 ? "" : StringTable.GetString(92563) + lcScrip_h + StringTable.GetString(458) + tcExchangecode.Replace("'", "''").Replace(StringTable.GetString(21471), StringTable.GetString(660366) + lcScrip_h + StringTable.GetString(458)) + StringTable.GetString(46361));
+				lcExchangeFilter_T = (tnEntireexchange != 0 ? "" : StringTable.GetString(92563) + lcScrip_t + StringTable.GetString(458) + tcExchangecode.Replace("'", "''").Replace(StringTable.GetString(21471), StringTable.GetString(660366) + lcScrip_t + StringTable.GetString(458)) + StringTable.GetString(46361));
+				lcBookFilter = (tnEntireexchange != 0 || tnEntirebooktype != 0 ? "" : StringTable.GetString(92563) + lcScrip_h + StringTable.GetString(486) + tcBooktypecode.Replace("'", "''").Replace(StringTable.GetString(21471), StringTable.GetString(660366) + lcScrip_h + StringTable.GetString(486)) + StringTable.GetString(46361));
+				lcBookFilter1 = (tnEntireexchange != 0 || tnEntirebooktype != 0 ? "" : StringTable.GetString(92563) + lcScrip_t + StringTable.GetString(486) + tcBooktypecode.Replace("'", "''").Replace(StringTable.GetString(21471), StringTable.GetString(660366) + lcScrip_t + StringTable.GetString(486)) + StringTable.GetString(46361));
 				lcSettlementfilter_1 = "";
 				lcSettlementfilter_2 = "";
 				if (tnEntireexchange == 0 && tnStartsettlement != 0 && tnEndSettlement != 0)
@@ -205,7 +214,7 @@ namespace quavalor
 				}
 				if (tnIgnorefirmnumber != 0)
 				{
-					lcFirmfilter_H = StringTable.GetString(92563) + lcScrip_h + StringTable.GetString(563) + tcFirmfilter.Replace(StringTable.GetString(21471), StringTable.GetString(660366) + lcScrip_h + StringTable.GetString(563)) + StringTable.GetString(46361);
+					lcFirmfilter_H = StringTable.GetString(92563) + lcScrip_h + StringTable.GetString(563) + tcFirmfilter.Replace("'", "''").Replace(StringTable.GetString(21471), StringTable.GetString(660366) + lcScrip_h + StringTable.GetString(563)) + StringTable.GetString(46361);
 				}
 				else
 				{
@@ -213,7 +222,7 @@ namespace quavalor
 				}
 				if (tnIgnorefirmnumber != 0)
 				{
-					lcFirmfilter_T = StringTable.GetString(92563) + lcScrip_t + StringTable.GetString(563) + tcFirmfilter.Replace(StringTable.GetString(21471), StringTable.GetString(660366) + lcScrip_t + StringTable.GetString(563)) + StringTable.GetString(46361);
+					lcFirmfilter_T = StringTable.GetString(92563) + lcScrip_t + StringTable.GetString(563) + tcFirmfilter.Replace("'", "''").Replace(StringTable.GetString(21471), StringTable.GetString(660366) + lcScrip_t + StringTable.GetString(563)) + StringTable.GetString(46361);
 				}
 				else
 				{
@@ -890,7 +899,7 @@ namespace quavalor
 				Sqlstring += StringTable.GetString(692484);
 				if (!string.IsNullOrEmpty(tcProductfilter))
 				{
-					Sqlstring += StringTable.GetString(692543) + tcProductfilter.Replace(StringTable.GetString(21471), StringTable.GetString(255320)) + StringTable.GetString(38334);
+					Sqlstring += StringTable.GetString(692543) + tcProductfilter.Replace("'", "''").Replace(StringTable.GetString(21471), StringTable.GetString(255320)) + StringTable.GetString(38334);
 				}
 				Sqlstring += StringTable.GetString(19889);
 				Sqlstring += StringTable.GetString(692598);
@@ -958,7 +967,7 @@ namespace quavalor
 				Sqlstring += StringTable.GetString(696241);
 				if (!string.IsNullOrEmpty(tcProductfilter))
 				{
-					Sqlstring += StringTable.GetString(696356) + tcProductfilter.Replace(StringTable.GetString(21471), StringTable.GetString(696437)) + StringTable.GetString(38334);
+					Sqlstring += StringTable.GetString(696356) + tcProductfilter.Replace("'", "''").Replace(StringTable.GetString(21471), StringTable.GetString(696437)) + StringTable.GetString(38334);
 				}
 				Sqlstring += StringTable.GetString(19889);
 				Sqlstring += StringTable.GetString(696514);
@@ -1211,7 +1220,7 @@ namespace quavalor
 				{
 					if (Regex.Match(loErr.StackTrace, StringTable.GetString(21737)).Index > 0)
 					{
-						lnResult = Convert.ToInt32(loErr.StackTrace.Substring(loErr.StackTrace.IndexOf(StringTable.GetString(21748), 0) + 6));
+						int.TryParse(Regex.Match(loErr.StackTrace.Substring(loErr.StackTrace.IndexOf(StringTable.GetString(21748), 0) + 6), @"^\s*\d+").Value, out lnResult);
 					}
 				}
 				loVelmera.gcErrormessage = StringTable.GetString(21761) + loErr.Message + Environment.NewLine + StringTable.GetString(21808) + System.Reflection.MethodBase.GetCurrentMethod().Name + StringTable.GetString(21827) + lnResult;
