@@ -206,7 +206,10 @@ namespace quavalor
                 // literal.
                 lcSql += "   WHERE CH.ldc_or_bnk ='B'  and PY.policy_status not in ('2336', '6541') and CH.cheque_entered_date> '20180101'";
 
-                lcSql += "   AND " + loVelmera.gcFirmnumber + "." + lcSqlconn2;
+                if (lcSqlconn2.Trim() != string.Empty)
+                {
+                    lcSql += "   AND (" + lcSqlconn2 + ")";
+                }
 
                 // In Oracle, date plus number adds days. The return must fall more than 27 days
                 // after the plan's effective date, and rows with no plan match are dropped.
@@ -216,7 +219,10 @@ namespace quavalor
                 // The client code is bound rather than concatenated. A null argument is sent as an
                 // empty string.
                 lcSql = lcSql + " AND CH.CLIENT_CODE= :clientcode";
-                lcSql = lcSql + " AND (" + lcSqlconn1 + ")";
+                if (lcSqlconn1.Trim() != string.Empty)
+                {
+                    lcSql = lcSql + " AND (" + lcSqlconn1 + ")";
+                }
 
                 lcSql = lcSql + " ORDER BY cheque_entered_date desc";
                 OracleCommand loCommand = new OracleCommand(lcSql, loVelmera.gcConn);
