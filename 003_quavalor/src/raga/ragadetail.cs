@@ -147,9 +147,9 @@ namespace raga
                 {
                     // This matches firm names that start with the filter. Carriage returns are
                     // stripped and single quotes doubled so the value stays inside the literal.
-                    lcSearch = lcSearch + Constants.vbCr + "AND LOWER(AC.MNAME) " + " LIKE  '" + tcFirmfilter.Replace(Constants.vbCr, String.Empty).Replace("'", "''") + "%'";
-                    lcFamgroupby = lcFamgroupby + Constants.vbCr + "AND LOWER(E.MNAME) " + " LIKE  '" + tcFirmfilter.Replace(Constants.vbCr, String.Empty).Replace("'", "''") + "%'";
-                    lcFamgroupbydetail = lcFamgroupbydetail + Constants.vbCr + "AND LOWER(EAST.MNAME) " + " LIKE  '" + tcFirmfilter.Replace(Constants.vbCr, String.Empty).Replace("'", "''") + "%'";
+                    lcSearch = lcSearch + Constants.vbCr + "AND LOWER(AC.MNAME) " + " LIKE  '" + tcFirmfilter.Replace(Constants.vbCr, String.Empty).Replace("'", "''").ToLower() + "%'";
+                    lcFamgroupby = lcFamgroupby + Constants.vbCr + "AND LOWER(E.MNAME) " + " LIKE  '" + tcFirmfilter.Replace(Constants.vbCr, String.Empty).Replace("'", "''").ToLower() + "%'";
+                    lcFamgroupbydetail = lcFamgroupbydetail + Constants.vbCr + "AND LOWER(EAST.MNAME) " + " LIKE  '" + tcFirmfilter.Replace(Constants.vbCr, String.Empty).Replace("'", "''").ToLower() + "%'";
                 }
 
                 //Branch
@@ -168,9 +168,9 @@ namespace raga
                 if (tcProductFilter.Trim() != String.Empty)
                 {
                     string lcProductparams = BindInList(loCommand, "pd", tcProductFilter.Replace(Constants.vbCr, String.Empty));
-                    lcProductsearch = lcProductsearch + Constants.vbCr + "AND SM.MARKETTYPE " + " in  (" + lcProductparams + ")";
-                    lcFamproduct = lcFamproduct + Constants.vbCr + "AND SM.MARKETTYPE " + " in  (" + lcProductparams + ")";
-                    lcProductdetail = lcProductdetail + Constants.vbCr + "AND SM.MARKETTYPE " + " in  (" + lcProductparams + ")";
+                    lcProductsearch = lcProductsearch + Constants.vbCr + "AND RE.MARKETTYPE " + " in  (" + lcProductparams + ")";
+                    lcFamproduct = lcFamproduct + Constants.vbCr + "AND RE.MARKETTYPE " + " in  (" + lcProductparams + ")";
+                    lcProductdetail = lcProductdetail + Constants.vbCr + "AND RE.MARKETTYPE " + " in  (" + lcProductparams + ")";
                 }
 
                 lcBranchtemp = "";
