@@ -67,6 +67,8 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
             mdTransactionDate = TransactionDate;
             mcClientCode = ClientCode;
             mcSpanClientCode = SpanClientCode;
+            mcReportMainQuery = string.Empty;
+            mcClientShortValues = string.Empty;
             try
             {
                 if (!HASP_Check(mcLoginId, mcPassword, DataString, mcLocalOutPutDirectory, CalledFrom, BranchCode, ComputerName))
@@ -95,7 +97,7 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
                 // The field positions must match the Split indices in ReportMainQuery: 0 is the
                 // date, 1 is IgnoreFO, 2 is the client status and 4 is the hair-cut flag. Booleans
                 // travel as "True"/"False", which Conversions.ToBoolean reads back.
-                mainQueryParameters = mdTransactionDate.ToString("dd/MM/yyyy") + "~" + Conversions.ToString(IgnoreFO) + "~" + ClientStatus + "~" + Conversions.ToString(IncludeTodaysCr) + "~" + Conversions.ToString(IgnoreHairCut);
+                mainQueryParameters = mdTransactionDate.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "~" + Conversions.ToString(IgnoreFO) + "~" + ClientStatus + "~" + Conversions.ToString(IncludeTodaysCr) + "~" + Conversions.ToString(IgnoreHairCut);
                 workers[1] = new System.Threading.Thread(ReportMainQueryThread);
                 workers[1].Start(mainQueryParameters);
                 shortSellParameters = mdTransactionDate.ToString("dd/MM/yyyy");
@@ -331,6 +333,8 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
                 }
 
                 ignoreOptionSales = false;
+                // The follow-up trade joins below depend on this value.
+                followUpOnlyTrades = false;
                 // Only the first behaviour row is read. If the table is empty, the flags keep
                 // their defaults.
                 if (behaviour.Rows.Count > 0)
@@ -341,8 +345,6 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
                         followUpOnlyTrades = true;
                 }
 
-                // The follow-up trade joins below depend on this value.
-                followUpOnlyTrades = false;
                 userFilter = gcUserFilter.Replace("Tblrkclient.", "Tblrkclientcommon.");
                 query = "";
                 query += "               Select /*+ /Full(tblRkcollateral) Full(Tblrkclientcommon) Full(tblrkcldetail) Full(tblrkriskprofile) Full(tblrktodel) */ tblrkcollateral.cclientcode as \"ClientCode\",";
