@@ -67,6 +67,7 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
 
 
                 // Main Query
+                mcMainErrorMessage = string.Empty;
                 Thread oMainQueryThread = new Thread(new ThreadStart(this.ClientPureRiskNonTradeMainQuery_MV));
                 oMainQueryThread.Name = "Main_Query";
                 oMainQueryThread.Start();
