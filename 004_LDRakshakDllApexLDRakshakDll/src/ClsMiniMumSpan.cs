@@ -140,7 +140,7 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
                         lcExpdiry1 = Convert.ToString(loDataTable.Rows[(loDataTable.Rows.Count - 1)]["dExpDate"]);
                     }
                     else
-                        lcExpdiry = Convert.ToString(loDataTable.Rows[0]["Dexpirydate"]);
+                        lcExpdiry = Convert.ToDateTime(loDataTable.Rows[0]["Dexpirydate"]).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -287,13 +287,13 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
                         }
 
                         MinimumSpanErrorMessage = "99";
+                        CalculateDetails();
                         if (string.Compare(MinimumSpanErrorMessage.Substring(0, 2), "99") != 0)
                         {
                             return null;
                         }
 
                         MinimumSpanErrorMessage = "99";
-                        CalculateDetails();
                         return moDataTable;
                     }
                     //'********************** Not For Entire Expiry ***********************
