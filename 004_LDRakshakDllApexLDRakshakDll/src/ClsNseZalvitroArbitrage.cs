@@ -73,7 +73,7 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
                 MsSql = MsSql + "         max(cNsescrip) as cNsescrip,";
                 MsSql = MsSql + "         Max(cBsescrip) as cBsescrip,";
                 MsSql = MsSql + "         Sum(nNsevalue) as nNsevalue,";
-                MsSql = MsSql + "         Sum(nBsevalue) as nBsevalue,";
+                MsSql = MsSql + "         Sum(nZalvitroValue) as nBsevalue,";
                 MsSql = MsSql + "         Sum(nNseValue+nZalvitroValue) As nTotalValue,";
                 // Values are signed, buys positive and sells negative, and MTM is value minus
                 // closing value. Take a buy of 100 at 50 on NSE and a sell of 100 at 51 on ZALVITRO,
@@ -97,7 +97,7 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
                 MsSql = MsSql + "                    'B',";
                 MsSql = MsSql + "                    tblrktranhistory.nquantity * tblrkmarket.nclosingrate,";
                 MsSql = MsSql + "                    (tblrktranhistory.nquantity * tblrkmarket.nclosingrate) * -1)) as nNseMarketValue,";
-                MsSql = MsSql + "                 0 as nBsevalue,";
+                MsSql = MsSql + "                 0 as nZalvitroValue,";
                 MsSql = MsSql + "                 0 as nZalvitroMarketValue";
                 MsSql = MsSql + "            From tblrktranhistory tblrktranhistory,Tblrkmarket,";
                 MsSql = MsSql + "                 (Select Distinct cScRipcode, cScripseries, cIsincode";
