@@ -63,6 +63,7 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
 
             try
             {
+                ExchangeMarginPositionErrorMessage = string.Empty;
                 mcLoginId = LoginId;
                 mcPassword = Password;
                 mcDataString = Conversions.ToString(DataString.Split('~').GetValue(0));
