@@ -228,7 +228,7 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
 			// EXCHANGECODE in the exchange filter is replaced with each part's own exchange
 			// column.
 			lcSqlStr = lcSqlStr + "                 " + gcUserExchangeFilter.Replace("EXCHANGECODE", "Tblrksp.cExchcode");
-			if (!string.IsNullOrEmpty(mcExchange))
+			if (!mbEntireExchange && !string.IsNullOrEmpty(mcExchange))
 				lcSqlStr += string.Format("                 And Tblrksp.cExchcode = '{0}' ", Exchange.Replace("'", "''"));
 			lcSqlStr += "           Group By Tblrksp.Cclientcode ";
 			lcSqlStr += "          Union All ";
@@ -259,7 +259,7 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
 				lcSqlStr += gcUserFilter.Replace("Tblrkclient.", "Tblrkclientcommon.");
 			}
 			lcSqlStr = lcSqlStr + "                 " + gcUserExchangeFilter.Replace("EXCHANGECODE", "Tblrkprevmargin.cExchcode");
-			if (!string.IsNullOrEmpty(mcExchange))
+			if (!mbEntireExchange && !string.IsNullOrEmpty(mcExchange))
 				lcSqlStr += string.Format("                 And Tblrkprevmargin.cExchcode = '{0}' ", Exchange.Replace("'", "''"));
 			lcSqlStr += "           Group By Tblrkprevmargin.Cclientcode ";
 			lcSqlStr += "          Union All ";
@@ -312,7 +312,7 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
 			}
 			lcSqlStr += "                 And Mv_Rkfotransaction.Dtransactiondate = Trunc(SysDate) ";
 			lcSqlStr = lcSqlStr + "                 " + gcUserExchangeFilter.Replace("EXCHANGECODE", "Mv_Rkfotransaction.cExchcode");
-			if (!string.IsNullOrEmpty(mcExchange))
+			if (!mbEntireExchange && !string.IsNullOrEmpty(mcExchange))
 				lcSqlStr += string.Format("                 And Mv_Rkfotransaction.cExchcode = '{0}' ", Exchange.Replace("'", "''"));
 			lcSqlStr += "           Group By Mv_Rkfotransaction.Cclientcode) Spanmargin, Tblrkclientcommon ";
 			// Clients missing from Tblrkclientcommon are still summed, under a null branch code.
@@ -464,7 +464,7 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
 				if (Regex.IsMatch(lcEx.StackTrace, ":line"))
 				{
 					if (Conversion.Val(Regex.Match(lcEx.StackTrace, ":line").Index) > 0)
-						lcRet = Conversions.ToInteger(lcEx.StackTrace.Substring(checked(Regex.Match(lcEx.StackTrace, ":line").Index + 6)));
+						int.TryParse(Regex.Match(lcEx.StackTrace.Substring(checked(Regex.Match(lcEx.StackTrace, ":line").Index + 6)), @"^\d+").Value, out lcRet);
 				}
 				mcCalculateDetailsError = "Error Description : " + lcEx.Message + "\r\nMethod : " + MethodBase.GetCurrentMethod().Name + "\r\nLine No : " + Conversions.ToString(lcRet);
 				return null;
