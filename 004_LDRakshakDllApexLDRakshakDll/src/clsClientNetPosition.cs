@@ -107,7 +107,7 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
 				// When sells exceed buys, the same is done in mirror. Equal quantities give sell
 				// value minus buy value. Decode turns a zero quantity into a 0 average instead of
 				// a division by zero. Example: bought 10 for 1000, sold 6 for 660, close 105 gives
-				// (660 - 600) + (400 - 420) = 40.
+				// (660 - 600) + (420 - 400) = 80.
 				lcStr += "              Round(Sum(Case ";
 				lcStr += "                           When Mv_Rkcashtransaction.Ntodaybuyqty > Mv_Rkcashtransaction.Ntodaysellqty Then ";
 				lcStr += "                            (Mv_Rkcashtransaction.Ntodaysellvalue - ";
@@ -117,19 +117,18 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
 				lcStr += "                                     0, ";
 				lcStr += "                                     (Mv_Rkcashtransaction.Ntodaybuyvalue / Mv_Rkcashtransaction.Ntodaybuyqty)))) + ";
 				lcStr += "                            (((Mv_Rkcashtransaction.Ntodaybuyqty - Mv_Rkcashtransaction.Ntodaysellqty) * ";
+				lcStr += "                            Tblrkmarket.Nclosingrate) - ";
+				lcStr += "                            ((Mv_Rkcashtransaction.Ntodaybuyqty - Mv_Rkcashtransaction.Ntodaysellqty) * ";
 				lcStr += "                            Decode(Mv_Rkcashtransaction.Ntodaybuyqty, ";
 				lcStr += "                                     0, ";
 				lcStr += "                                     0, ";
-				lcStr += "                                     (Mv_Rkcashtransaction.Ntodaybuyvalue / Mv_Rkcashtransaction.Ntodaybuyqty))) - ";
-				lcStr += "                            ((Mv_Rkcashtransaction.Ntodaybuyqty - Mv_Rkcashtransaction.Ntodaysellqty) * ";
-				lcStr += "                            Tblrkmarket.Nclosingrate)) ";
+				lcStr += "                                     (Mv_Rkcashtransaction.Ntodaybuyvalue / Mv_Rkcashtransaction.Ntodaybuyqty)))) ";
 				lcStr += "                           When Mv_Rkcashtransaction.Ntodaybuyqty < Mv_Rkcashtransaction.Ntodaysellqty Then ";
-				lcStr += "                            (Mv_Rkcashtransaction.Ntodaybuyvalue - ";
-				lcStr += "                            (Mv_Rkcashtransaction.Ntodaybuyqty * ";
+				lcStr += "                            ((Mv_Rkcashtransaction.Ntodaybuyqty * ";
 				lcStr += "                            Decode(Mv_Rkcashtransaction.Ntodaysellqty, ";
 				lcStr += "                                     0, ";
 				lcStr += "                                     0, ";
-				lcStr += "                                     (Mv_Rkcashtransaction.Ntodaysellvalue / Mv_Rkcashtransaction.Ntodaysellqty)))) + ";
+				lcStr += "                                     (Mv_Rkcashtransaction.Ntodaysellvalue / Mv_Rkcashtransaction.Ntodaysellqty))) - Mv_Rkcashtransaction.Ntodaybuyvalue) + ";
 				lcStr += "                            (((Mv_Rkcashtransaction.Ntodaysellqty - Mv_Rkcashtransaction.Ntodaybuyqty) * ";
 				lcStr += "                            Decode(Mv_Rkcashtransaction.Ntodaysellqty, ";
 				lcStr += "                                     0, ";
