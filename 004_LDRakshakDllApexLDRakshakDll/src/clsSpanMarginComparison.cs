@@ -481,6 +481,11 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
 
                 // The position rows and the span rows are fetched at the same time.
                 // CalculateDetails merges them only after both threads end or are aborted.
+                SpanMarginComparisonErrorMessage = string.Empty;
+                mcSpanMarginZoomErrMsg = string.Empty;
+                mcSpanMarginZoomMain = string.Empty;
+                mcSpanMarginZoomSpan = string.Empty;
+                mcCalculateDetailsError = string.Empty;
                 lobjMainQuery = new Thread(this.SpanMarginZoomMainQuery);
                 lobjSpan = new Thread(this.SpanMarginZoomSpan);
                 lobjMainQuery.Start();
@@ -506,6 +511,13 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
                 lobjSpan.Abort();
 
                 CalculateDetails();
+
+                if (!mcSpanMarginZoomErrMsg.StartsWith("99") || (mcSpanMarginZoomMain + mcSpanMarginZoomSpan + mcCalculateDetailsError).Trim() != "")
+                {
+                    ErrorMessage = "01" + mcSpanMarginZoomErrMsg + mcSpanMarginZoomMain + mcSpanMarginZoomSpan + mcCalculateDetailsError;
+                    SpanMarginComparisonErrorMessage = ErrorMessage;
+                    return (null);
+                }
 
                 SpanMarginComparisonErrorMessage = "99";
                 ErrorMessage = "99";
@@ -645,6 +657,8 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
 
                 string lcErrorMessage = ErrorMessage;
                 moDataTableSpan = RKDll_LD_DataTable(lcSql, mcLoginId, mcPassword, mcDataString, ref lcErrorMessage);
+                if (!lcErrorMessage.StartsWith("99"))
+                    mcSpanMarginZoomSpan = lcErrorMessage;
             }
             catch (Exception err)
             {
