@@ -156,6 +156,7 @@ namespace WhatsAppMessApi
                         + "Where cFirmnumber='" + FirmNumber + "' and cOperator='" + tcoperator.ToUpper().Replace("'", "''") + "' ");
                     if (lcTable != null && lcTable.Rows.Count > 0)
                     {
+                        tcBranch = lcTable.Rows[0][0].ToString();
                         lnConnStr = LDClassLib.Initconnection(DataString, tcoperator, tcopassword,
                                FirmNumber, FinancialYear, tcpassword, tcdepository, (int)tniauth,
                                ldapppwdexpdate, tcBranch, tbcdsl, tcserver, tniBlockNubmer);
@@ -230,11 +231,11 @@ namespace WhatsAppMessApi
                     if ((p_date.Substring(3, 2) == "01") || (p_date.Substring(3, 2) == "02") || (p_date.Substring(3, 2) == "03"))
                     {
                         // Outside the configured window the setting keys are built from the
-                        // two-digit year in the date. January to March adds one to it, so
-                        // "15/02/24" reads DBName2025 and gcFinYear2025. April to December uses it
+                        // two-digit year in the date. January to March uses the year before it, so
+                        // "15/02/25" reads DBName2024 and gcFinYear2024. April to December uses it
                         // as it stands, so "15/07/24" reads DBName2024 and gcFinYear2024.
-                        key = "DBName20" + (Convert.ToInt16(p_date.Substring(6, 2)) + 1).ToString();
-                        key1 = "gcFinYear20" + (Convert.ToInt16(p_date.Substring(6, 2)) + 1).ToString();
+                        key = "DBName" + (2000 + Convert.ToInt16(p_date.Substring(6, 2)) - 1).ToString();
+                        key1 = "gcFinYear" + (2000 + Convert.ToInt16(p_date.Substring(6, 2)) - 1).ToString();
                     }
                     else
                     {
@@ -690,7 +691,7 @@ namespace WhatsAppMessApi
             string clnsdlclientCode, locDPID;
             locDPID = ConfigurationManager.AppSettings["SELVOTECDpid"];
             clnsdlclientCode = getDPClientCode(p_ClientCode, CYLEDORFirmNumber, locDPID, LDClassLib);
-            if (String.IsNullOrWhiteSpace(clnsdlclientCode))
+            if (String.IsNullOrWhiteSpace(clnsdlclientCode) || (clnsdlclientCode.StartsWith("2-") && clnsdlclientCode.EndsWith("^")))
             {
                 return "SELVOTEC Client Not Found";
             }
@@ -700,7 +701,6 @@ namespace WhatsAppMessApi
             replist.FromDate = replist.ToDate = replist.HoldingDate = System.DateTime.Today;
             replist.ClosingRateDate = System.DateTime.Today;
 
-            replist.FromDate = replist.ToDate = System.DateTime.ParseExact("14/08/2020", "dd/MM/yyyy", null);
             replist.IsClosingDate = true;
             replist.FinancialYear = CYLEDORWebFinYear;
 
