@@ -107,6 +107,24 @@ namespace TelraVio.Tests
         }
 
         [Fact]
+        public void MastersExcel_MastersInstructionIssueBranch_GivesEachBookOnceWithTheDpIdOfItsFirm()
+        {
+            Db.Clear("tblcompany", "tblbrmast", "tblbranchchq", "tblbranchchqdet");
+            Db.Exec("delete from tblcompany where nfirmnumber = 607");
+            Db.Exec("delete from tbldispatchmode where ndispatchcode = 606");
+            Db.Exec("insert into tblcompany (nfirmnumber, ndpid) values (:p0, 12060), (607, 12070)", Db.Firm);
+            Db.Exec("insert into tbldispatchmode (ndispatchcode, cdespatchdesc) values (606, 'Courier')");
+            Db.Exec("insert into tblbrmast (nfirmnumber, cbranchcode, cbranchname) values (:p0, 'B1', 'Head Office')", Db.Firm);
+            Db.Exec("insert into tblbranchchq (nfirmnumber, cbranchcode, ntransactionno, ndispatchcode, dissuedon) values (:p0, 'B1', 1, 606, :p1)", Db.Firm, Db.Day);
+            Db.Exec("insert into tblbranchchqdet (nfirmnumber, cbranchcode, ntransactionno, nbooknumber, nstartslipno, nendslipno) values (:p0, 'B1', 1, 1, 1001, 1100)", Db.Firm);
+
+            DataTable loTable = Db.Open<MastersExcel>().MastersInstructionIssueBranch(Db.Firm, ref lcError);
+            Db.Exec("delete from tblcompany where nfirmnumber = 607");
+
+            Assert.Equal(12060m, Convert.ToDecimal(Assert.Single(loTable.Rows.Cast<DataRow>())["Dp Id"]));
+        }
+
+        [Fact]
         public void MastersExcel_MastersFeeCharges_ListsFeesOfTheFirmWithTheirDpFeeCodes()
         {
             Db.Clear("tblcompany", "tblclfees");

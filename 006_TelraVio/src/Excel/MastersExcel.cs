@@ -641,6 +641,7 @@ namespace TelraVio.Excel
                 sb.AppendLine("   and tblbranchchq.nfirmnumber = tblbrmast.nfirmnumber  ");
                 sb.AppendLine("   and tblbranchchq.cbranchcode = tblbrmast.cbranchcode   ");
                 sb.AppendLine("   and tblbranchchq.ndispatchcode = tbldispatchmode.ndispatchcode   ");
+                sb.AppendLine("   and tblbranchchq.nfirmnumber = tblcompany.nfirmnumber   ");
 
                 if (vFirmNumber > 0)
                 {
