@@ -274,14 +274,35 @@ namespace TelraVio
             // One table is expected per query. Each table's arrival is counted at line 248.
             int lcExpectedCount = lcList.Count;
             Thread yourThread;
+            Exception lcWorkerException = null;
+            var lcThreads = new List<Thread>();
             foreach (var item in lcList)
             {
                 // Copies into per-iteration locals so each thread's lambda captures its own query
                 // and table name, not a variable shared by the loop.
                 var lcNewQuery = item.lcQuery;
                 var lcTableName = item.lcTableName;
-                yourThread = new Thread(() => ExecuteQuery(lcNewQuery, false, lcTableName));
+                yourThread = new Thread(() =>
+                {
+                    try
+                    {
+                        ExecuteQuery(lcNewQuery, false, lcTableName);
+                    }
+                    catch (Exception lcException)
+                    {
+                        lcWorkerException = lcException;
+                    }
+                });
                 yourThread.Start();
+                lcThreads.Add(yourThread);
+            }
+            foreach (var lcThread in lcThreads)
+            {
+                lcThread.Join();
+            }
+            if (lcWorkerException != null)
+            {
+                throw lcWorkerException;
             }
             // Blocks until every worker has added its table. loDataSet must hold no tables when
             // this starts, or the count check will not line up with the four queries.
