@@ -514,6 +514,10 @@ namespace TelraVio
                     lcQuery.AppendFormat("  where x.ntotalvalue > {0} ", vValueGreater);
                     lcQuery.AppendFormat("             and x.nfirmnumber = tblclmast.nfirmnumber ");
                     lcQuery.AppendFormat("             and x.cclientboid = tblclmast.cclientboid ");
+                    if (!string.IsNullOrWhiteSpace(lcFilterClause))
+                    {
+                        lcQuery.AppendLine(lcFilterClause);
+                    }
                 }
 
 
@@ -564,6 +568,7 @@ namespace TelraVio
         {
             int lcListCount = lcList.Count;
             System.Threading.Thread lcThread;
+            List<System.Threading.Thread> loThreads = new List<System.Threading.Thread>();
             foreach (lcQueryList loItem in lcList)
             {
                 //share the values into the function 
@@ -571,18 +576,25 @@ namespace TelraVio
                 string lcTableName = loItem.lcTableName;
                 lcThread = new System.Threading.Thread(delegate()
                 {
-                    ExecuteQuery(lcNewQuery, false, lcTableName);
+                    try
+                    {
+                        ExecuteQuery(lcNewQuery, false, lcTableName);
+                    }
+                    catch (Exception)
+                    {
+                    }
 
                 });
                 // Each query runs on its own thread and adds its own table to the shared
                 // loDataSet.
                 lcThread.Start();
+                loThreads.Add(lcThread);
 
             }
-            // The method returns only once loDataSet holds as many tables as the list has entries.
-            while (loDataSet.Tables.Count != lcListCount)
+            // The method returns only once every query thread has finished.
+            foreach (System.Threading.Thread loThread in loThreads)
             {
-
+                loThread.Join();
             }
         }
         /// <summary>
@@ -605,8 +617,11 @@ namespace TelraVio
                
                 // Tables.Add throws DuplicateNameException when a table of the same name is
                 // already present, so the names in one list must differ.
-                loDataSet.Tables.Add(ldtTemp);
-                int lcTablecount = loDataSet.Tables.Count;
+                lock (loDataSet)
+                {
+                    loDataSet.Tables.Add(ldtTemp);
+                    int lcTablecount = loDataSet.Tables.Count;
+                }
 
                
             }
