@@ -20,8 +20,8 @@ namespace TelraVio
                 vQuery.AppendFormat(" Ciowaybillnumber, Diortodate, Ciortoreason, Cioresenddetails, Rowid As Crowid");
                 vQuery.AppendFormat("  From Tblinwardoutwarddetails");
                 vQuery.AppendFormat(" Where Nfirmnumber ={0} ", vFirmnumber);
-                // Only the date part is used: current culture formats 5 March 2024 as '05Mar2024'.
-                vQuery.AppendFormat(" And Diodate = '{0:ddMMMyyyy}'", vIODate);
+                // Only the date part is used: invariant culture formats 5 March 2024 as '05Mar2024'.
+                vQuery.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, " And Diodate = '{0:ddMMMyyyy}'", vIODate);
                 lcErrorMessage = "OK";
                 return ExecuteDataTable(vQuery.ToString());
             }
