@@ -94,6 +94,7 @@ namespace TelraVio
         {
             int lcCount = 0;
             Thread llThread;
+            Exception loThreadError = null;
             lcCount = lcList.Count;
             foreach (lcQueryList loQueryList in lcList)
             {
@@ -102,14 +103,28 @@ namespace TelraVio
                 // The query and table name are copied into locals inside the loop so each thread's
                 // lambda captures its own pair; under C# 4 the foreach variable is shared across
                 // iterations, and a lambda capturing it directly could run with a later item.
-                llThread = new Thread(() => ExecuteQuery(lcNewQuery, false, lcTableName));
+                llThread = new Thread(() =>
+                {
+                    try
+                    {
+                        ExecuteQuery(lcNewQuery, false, lcTableName);
+                    }
+                    catch (Exception ex)
+                    {
+                        Interlocked.CompareExchange(ref loThreadError, ex, null);
+                    }
+                });
                 llThread.Start();
             }
-            // Waits until every started query has added its table; the count is compared against
-            // the number of queries in the list.
+            // Waits until every started query has added its table or one of them has failed; the
+            // count is compared against the number of queries in the list.
             do
             {
-            } while (loDataSet.Tables.Count != lcCount);
+            } while (loDataSet.Tables.Count != lcCount && Volatile.Read(ref loThreadError) == null);
+            if (loThreadError != null)
+            {
+                throw new Exception(loThreadError.Message, loThreadError);
+            }
         }
 
         /// <summary>
