@@ -1041,6 +1041,7 @@ namespace TelraVio
                         vQry.AppendFormat("  cldata.citpannumber          ");
                     }
 
+                    vQry.AppendFormat(" Having Sum(tblLedger.nLedgerdebitamt) - Sum(tblLedger.nLedgercreditamt) > {0} ", vAmount);
                     vQry.AppendFormat(" Order by 1 ");
                 }
                 #endregion
@@ -1456,6 +1457,10 @@ namespace TelraVio
                         vQry.AppendFormat("  and tblDpstatus.cDpstatus != 'A'  ");
                     }
 
+                    if (vfinalQry != null)
+                    {
+                        vQry.AppendFormat(" {0}  ", vfinalQry);
+                    }
                     vQry.AppendLine("order by tbllasttran.cclientboid ");
                 }
                 #endregion
