@@ -305,7 +305,7 @@ namespace TelraVio
                 lcSql.AppendLine("  and tblboholdingnew.nholdingqty > 0 ");
                 lcSql.AppendLine(string.Format(" and tblboholdingnew.nholdingtype =1 "));
                 lcSql.AppendLine(" and tblboholdingnew.cisincode=tblclosingrate.cisincode ");
-                lcSql.AppendLine(" group by tblboholdingnew.cisincode,tblisin.cisinshortname, tblboholdingnew.nholdingqty, ");
+                lcSql.AppendLine(" group by tblboholdingnew.cisincode,tblisin.cisinshortname, ");
                 lcSql.AppendLine(" tblholdingtype.choldingtypedescription,tblclosingrate.nclosingrate ");
                 lcSql.AppendLine(" order by tblisin.cisinshortname ");
 
