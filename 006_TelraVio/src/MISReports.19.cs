@@ -113,6 +113,7 @@ namespace TelraVio
                     lcSbQuery.AppendLine("   and tblinterdepository.cclientboid = tblclmast.cclientboid	");
                     lcSbQuery.AppendLine("   and tblinterdepository.nfirmnumber = tblclmast.nfirmnumber	");
                     lcSbQuery.AppendLine("   and tblinterdepository.cisincode = tblisin.cisincode		");
+                    lcSbQuery.AppendLine("   and tblinterdepository.nfiletype = 4							");
                     // These three outer joins keep a row even when no market type matches all of
                     // exchange, file type and market code. In that case cmarkettypedesc is null.
                     lcSbQuery.AppendLine("   and tblinterdepository.nexchangeid = tblmarkettype.nexchangecode(+)	");
