@@ -290,11 +290,14 @@ namespace TelraVio
                     lcQuery.AppendLine("          tblclmast.nfirmnumber,Tblclmast.cbranchcode ,Tblclmast.cfamilycode  ");
                     
                     // This HAVING keeps clients whose current balance, or any adjusted period
-                    // balance, is positive.
-                    lcQuery.AppendLine(string.Format(" Having Sum(Ncurrbalance) > 0 Or Sum(Case When Nnetonlydrcr1 < 0 And Nnetfinaldrcr1 > 0 Then(Nnetfinaldrcr1 + Nnetonlydrcr1) Else Nnetfinaldrcr1 End) > 0 Or Sum(Case When Nnetonlydrcr2 < 0 And Nnetfinaldrcr2 > 0 Then(Nnetfinaldrcr2 + Nnetonlydrcr2) Else Nnetfinaldrcr2 End) > 0 Or Sum(Case When Nnetonlydrcr3 < 0 And Nnetfinaldrcr3 > 0 Then(Nnetfinaldrcr3 + Nnetonlydrcr3) Else Nnetfinaldrcr3 End) > 0"));
+                    // balance, is positive. The credit option writes its own HAVING below.
+                    if (vDebitCreditOption.Substring(0, 1) != "C")
+                    {
+                        lcQuery.AppendLine(string.Format(" Having (Sum(Ncurrbalance) > 0 Or Sum(Case When Nnetonlydrcr1 < 0 And Nnetfinaldrcr1 > 0 Then(Nnetfinaldrcr1 + Nnetonlydrcr1) Else Nnetfinaldrcr1 End) > 0 Or Sum(Case When Nnetonlydrcr2 < 0 And Nnetfinaldrcr2 > 0 Then(Nnetfinaldrcr2 + Nnetonlydrcr2) Else Nnetfinaldrcr2 End) > 0 Or Sum(Case When Nnetonlydrcr3 < 0 And Nnetfinaldrcr3 > 0 Then(Nnetfinaldrcr3 + Nnetonlydrcr3) Else Nnetfinaldrcr3 End) > 0)"));
+                    }
                     if (vDebitCreditOption.Substring(0, 1) == "D")
                     {
-                        lcQuery.AppendLine(string.Format(" Having Sum(Ncurrbalance) >0  Or Sum(Nnetfinaldrcr1) >0  Or Sum(Nnetfinaldrcr2) >0  Or Sum(Nnetfinaldrcr3) >0  "));
+                        lcQuery.AppendLine(string.Format(" And (Sum(Ncurrbalance) >0  Or Sum(Nnetfinaldrcr1) >0  Or Sum(Nnetfinaldrcr2) >0  Or Sum(Nnetfinaldrcr3) >0)  "));
                         if (vAmount != 0 && vAmount != null)
                         {
                             lcQuery.AppendLine(string.Format(" and "));
@@ -302,7 +305,7 @@ namespace TelraVio
                     }
                     if (vDebitCreditOption.Substring(0, 1) == "C")
                     {
-                        lcQuery.AppendLine(string.Format(" Having Sum(Ncurrbalance) <0  Or Sum(Nnetfinaldrcr1) <0  Or Sum(Nnetfinaldrcr2) <0  Or Sum(Nnetfinaldrcr3) <0  "));
+                        lcQuery.AppendLine(string.Format(" Having (Sum(Ncurrbalance) <0  Or Sum(Nnetfinaldrcr1) <0  Or Sum(Nnetfinaldrcr2) <0  Or Sum(Nnetfinaldrcr3) <0)  "));
                         if (vAmount != 0 && vAmount != null)
                         {
                             lcQuery.AppendLine(string.Format(" and "));
@@ -312,12 +315,12 @@ namespace TelraVio
                     {
                         if (vAmount != 0 && vAmount != null)
                         {
-                            lcQuery.AppendLine(string.Format(" having "));
+                            lcQuery.AppendLine(string.Format(" and "));
                         }
                     }
                     if (vAmount != 0 && vAmount != null)
                     {
-                        lcQuery.AppendLine(string.Format("  Sum(Case When dledgerdate < To_date('{0}','DD/MM/YYYY') Then nledgerdebitamt-nledgercreditamt Else 0.00 End) {1}{2}   ", lcformatdate.ToString("dd/MM/yyyy"), vAmountfilter.Trim(), vAmount));
+                        lcQuery.AppendLine(string.Format("  Sum(Ncurrbalance) {0}{1}   ", vAmountfilter.Trim(), vAmount));
                     }
                     // Sorts by the third select column, ClientName, as in the other branch.
                     lcQuery.AppendLine(" Order By 3                                                   ");

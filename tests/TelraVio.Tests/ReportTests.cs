@@ -188,6 +188,44 @@ namespace TelraVio.Tests
         }
 
         [Fact]
+        public void DebitCreditAging_OnBalanceWithDebitOptionAndAmountGivesClientsAboveTheAmount()
+        {
+            Db.Clear("tblcompany", "tblclmast", "tblclbackoffdetails", "tblledger");
+            Db.Exec("insert into tblcompany (nfirmnumber, ndpid) values (:p0, 12060)", Db.Firm);
+            Db.Client("1206060000000001", "Asha Rao", "B1");
+            Db.Client("1206060000000002", "Small Debit", "B1");
+            foreach (string lcBoId in new[] { "1206060000000001", "1206060000000002" })
+                Db.Exec("insert into tblclbackoffdetails (nfirmnumber, cclientboid, cfreezaccount) values (:p0, :p1, 'N')", Db.Firm, lcBoId);
+            foreach (var loEntry in new[] { Tuple.Create("1206060000000001", -40, 1000m, 0m), Tuple.Create("1206060000000001", -10, 0m, 300m), Tuple.Create("1206060000000002", -5, 50m, 0m) })
+                Db.Exec("insert into tblledger (nfirmnumber, caccountcode, cfinancialyear, dledgerdate, nledgerdebitamt, nledgercreditamt) values (:p0, :p1, '2024', :p2, :p3, :p4)", Db.Firm, loEntry.Item1, Db.Day.AddDays(loEntry.Item2), loEntry.Item3, loEntry.Item4);
+
+            DataTable loTable = Db.Open<MISReports>().GetDataForDebitCreditAging(Db.Firm, Db.Day, "2024", 30, 60, 90, "", "", "Debit", "All", ">", 500, true, ref lcError);
+
+            DataRow loRow = Assert.Single(loTable.Rows.Cast<DataRow>());
+            Assert.Equal("1206060000000001", loRow["accoutcode"]);
+            Assert.Equal(700m, Convert.ToDecimal(loRow["ncurrbalance"]));
+        }
+
+        [Fact]
+        public void DebitCreditAging_OnBalanceWithCreditOptionGivesClientsInCredit()
+        {
+            Db.Clear("tblcompany", "tblclmast", "tblclbackoffdetails", "tblledger");
+            Db.Exec("insert into tblcompany (nfirmnumber, ndpid) values (:p0, 12060)", Db.Firm);
+            Db.Client("1206060000000001", "In Debit", "B1");
+            Db.Client("1206060000000002", "In Credit", "B1");
+            foreach (string lcBoId in new[] { "1206060000000001", "1206060000000002" })
+                Db.Exec("insert into tblclbackoffdetails (nfirmnumber, cclientboid, cfreezaccount) values (:p0, :p1, 'N')", Db.Firm, lcBoId);
+            foreach (var loEntry in new[] { Tuple.Create("1206060000000001", -40, 1000m, 0m), Tuple.Create("1206060000000002", -40, 0m, 500m) })
+                Db.Exec("insert into tblledger (nfirmnumber, caccountcode, cfinancialyear, dledgerdate, nledgerdebitamt, nledgercreditamt) values (:p0, :p1, '2024', :p2, :p3, :p4)", Db.Firm, loEntry.Item1, Db.Day.AddDays(loEntry.Item2), loEntry.Item3, loEntry.Item4);
+
+            DataTable loTable = Db.Open<MISReports>().GetDataForDebitCreditAging(Db.Firm, Db.Day, "2024", 30, 60, 90, "", "", "Credit", "All", "", null, true, ref lcError);
+
+            DataRow loRow = Assert.Single(loTable.Rows.Cast<DataRow>());
+            Assert.Equal("1206060000000002", loRow["accoutcode"]);
+            Assert.Equal(-500m, Convert.ToDecimal(loRow["ncurrbalance"]));
+        }
+
+        [Fact]
         public void InstscanImageData_GivesSlipsOfOnMarketInstructionsIssuedInPeriod()
         {
             Db.Clear("tblclmast", "tblinstform", "tblonmarket");
