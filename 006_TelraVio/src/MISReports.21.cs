@@ -335,7 +335,7 @@ namespace TelraVio
                 lcQrystmt.AppendLine("                                                                                  'ncustomersubstatuscode',                        ");
                 lcQrystmt.AppendLine("                                                                                  upper('ccustomerstatus'),                        ");
                 lcQrystmt.AppendLine("                                                                                  0)                                               ");
-                lcQrystmt.AppendLine("                                  when tablecolumns.table_name = 'TBLCLFLAGDETAILSCDSL'                                            ");
+                lcQrystmt.AppendLine("                                  when tablecolumns.table_name = 'TBLCLIENTFLAGDETAILSCDSL'                                        ");
                 lcQrystmt.AppendLine("                                       and tablecolumns.column_name like '%CREASONCODE%' then                                      ");
                 lcQrystmt.AppendLine("                                   dpcdsl.pk_executequeryverify.fn_getcolumnvalue(clientrecord.nfirmnumber,                        ");
                 lcQrystmt.AppendLine("                                                                                  clientrecord.cclientboid,                        ");
