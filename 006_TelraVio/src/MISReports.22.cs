@@ -706,9 +706,9 @@ namespace TelraVio
                         lcQueryOffMarketD.AppendLine("  ' ' as CCHECKER,     ");
                         lcQueryOffMarketD.AppendLine("  ' ' as CRECHECKER,   ");
                         lcQueryOffMarketD.AppendLine("  tbltrnhistorynew.NFEESCODE as NFEESCODE, ");
-                        lcQueryOffMarketD.AppendLine("  nvl(dpcdsl.fn_marketclrate(0,tbltrnhistorynew.DTRANSACTIONDATE, tbltrnhistorynew. cisincode, ");
+                        lcQueryOffMarketD.AppendLine(string.Format("  nvl(dpcdsl.fn_marketclrate({0},tbltrnhistorynew.DTRANSACTIONDATE, tbltrnhistorynew. cisincode, ", vFirmnumber));
                         lcQueryOffMarketD.AppendLine("         tbltrnhistorynew.nexchangeid), 0) As NCDSLRATEAPPLICABLE, ");
-                        lcQueryOffMarketD.AppendLine("  nvl(tbltrnhistorynew.nquantity, 0) * nvl(dpcdsl.fn_marketclrate(0,tbltrnhistorynew.DTRANSACTIONDATE, ");
+                        lcQueryOffMarketD.AppendLine(string.Format("  nvl(tbltrnhistorynew.nquantity, 0) * nvl(dpcdsl.fn_marketclrate({0},tbltrnhistorynew.DTRANSACTIONDATE, ", vFirmnumber));
                         lcQueryOffMarketD.AppendLine("         tbltrnhistorynew.cisincode,tbltrnhistorynew.nexchangeid), 0) as nclvalue, ");
                         lcQueryOffMarketD.AppendLine("  to_char(tbltrnhistorynew.ntransactionstatuscode) as cstatussucess, ");
                         lcQueryOffMarketD.AppendLine("  tblerror1.cerrordescription as cerrordesc1, ");
