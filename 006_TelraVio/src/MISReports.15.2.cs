@@ -47,7 +47,7 @@ namespace TelraVio
                 }
                 else
                 {
-                    lcQuery.AppendLine(string.Format(" dpcdsl.fn_marketclrate({0},to_date(tblpledgedtl.ddateofpledge,'dd/mm/yyyy'),tblpledgedtl.cisincode,11)), ", vFirmnumber));
+                    lcQuery.AppendLine(string.Format(" dpcdsl.fn_marketclrate({0},trunc(tblpledgedtl.ddateofpledge),tblpledgedtl.cisincode,11)), ", vFirmnumber));
                 }
                 lcQuery.AppendLine("  sum(tblpledgedtl.npledgevalue)) as npledgevalue, ");
                 // vFormname picks the report. The exact strings "Pledge", "UnPledge" and

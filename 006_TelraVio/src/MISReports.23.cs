@@ -91,7 +91,7 @@ namespace TelraVio
                 }
                 else
                 {
-                    loQuery.AppendLine(string.Format(" dpcdsl.fn_marketclrate({0},to_date(tblpledgedtl.ddateofpledge,'dd/mm/yyyy'),tblpledgedtl.cisincode,11)), ", vFirmnumber));
+                    loQuery.AppendLine(string.Format(" dpcdsl.fn_marketclrate({0},trunc(tblpledgedtl.ddateofpledge),tblpledgedtl.cisincode,11)), ", vFirmnumber));
                 }
                 loQuery.AppendLine("  sum(tblpledgedtl.npledgevalue)) as npledgevalue, ");
                 // vFormname is compared case-sensitively against "Pledge", "UnPledge" and
@@ -237,7 +237,7 @@ namespace TelraVio
                 loQuery.AppendLine(" sum(tblpledgedtl.nquantity) as nquantity, ");
                 // As in GetDataForPledge, a zero or null stored pledge value is replaced by
                 // quantity times the rate at each pledge date.
-                loQuery.AppendLine(string.Format(" decode(nvl(sum(tblpledgedtl.npledgevalue), 0),0,sum(tblpledgedtl.nquantity * dpcdsl.fn_marketclrate({0}, to_date(tblpledgedtl.ddateofpledge,'dd/mm/yyyy'), tblpledgedtl.cisincode,11)), ", vFirmnumber));
+                loQuery.AppendLine(string.Format(" decode(nvl(sum(tblpledgedtl.npledgevalue), 0),0,sum(tblpledgedtl.nquantity * dpcdsl.fn_marketclrate({0}, trunc(tblpledgedtl.ddateofpledge), tblpledgedtl.cisincode,11)), ", vFirmnumber));
                 loQuery.AppendLine("        sum(tblpledgedtl.npledgevalue)) as npledgevalue, ");
                 loQuery.AppendLine(" sum(tblPledgedtl.nUnpledgequantity) as nUnpledgequantity, ");
                 loQuery.AppendLine(" sum(tblPledgedtl.nUnpledgevalue) as nUnpledgevalue , ");
