@@ -444,10 +444,10 @@ namespace TelraVio
                // Holding value is taken on the end date of the billed transaction period, by
                // multiplying quantity by the closing rate from dpcdsl.closingrate.
                lcQuery.AppendLine(" clientholding as ");
-               lcQuery.AppendLine(" (select tblboholdingnew.nfirmnumber, tblboholdingnew.cclientboid, ");
+               lcQuery.AppendLine(" (select tblboholdingnew.nfirmnumber, tblboholdingnew.cclientboid, tblboholdingnew.dholdingdate, ");
                lcQuery.AppendLine("         sum(tblboholdingnew.nholdingqty * dpcdsl.closingrate(tblboholdingnew.cisincode, to_char(tblboholdingnew.dholdingdate,'dd/MM/yyyy'), clrateparameters.cgetfacevalue, clrateparameters.cgetlastclrate) ");
                lcQuery.AppendLine("              .getrate()) as nholdingvalue    ");
-               lcQuery.AppendLine("    from tblboholdingnew, billsummary, clrateparameters ");
+               lcQuery.AppendLine("    from tblboholdingnew, (select distinct nfirmnumber, cclientboid, dendtransactiondate from billsummary) billsummary, clrateparameters ");
                lcQuery.AppendLine(string.Format(" where tblboholdingnew.nfirmnumber = {0} ", vFirmnumber));
                // Joining on the bill's end date ties the holding snapshot to that period, so
                // clients with no holding on that date get no row here.
@@ -456,7 +456,7 @@ namespace TelraVio
                lcQuery.AppendLine("     and tblboholdingnew.cclientboid = billsummary.cclientboid ");
                lcQuery.AppendLine("     and tblboholdingnew.nfirmnumber = clrateparameters.nfirmnumber ");
                lcQuery.AppendLine("     and billsummary.nfirmnumber = clrateparameters.nfirmnumber  ");
-               lcQuery.AppendLine("   group by tblboholdingnew.nfirmnumber, tblboholdingnew.cclientboid) ");
+               lcQuery.AppendLine("   group by tblboholdingnew.nfirmnumber, tblboholdingnew.cclientboid, tblboholdingnew.dholdingdate) ");
                lcQuery.AppendLine("select billsummary.cclientboid, billsummary.cclientname, billsummary.cbranchcode, ");
                lcQuery.AppendLine("       billsummary.cfamilycode, billsummary.nbillnumber, billsummary.nbillamount, ");
                lcQuery.AppendLine("       billsummary.nservicetax, billsummary.nservicetaxii, billsummary.nservicetaxiii, ");
@@ -469,6 +469,7 @@ namespace TelraVio
                // back null, not zero.
                lcQuery.AppendLine(" where billsummary.nfirmnumber = clientholding.nfirmnumber(+) ");
                lcQuery.AppendLine("   and billsummary.cclientboid = clientholding.cclientboid(+) ");
+               lcQuery.AppendLine("   and billsummary.dendtransactiondate = clientholding.dholdingdate(+) ");
                
                
                // On success the message carries "OK" followed by the full query text, whatever
