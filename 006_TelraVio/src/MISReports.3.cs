@@ -175,22 +175,22 @@ namespace TelraVio
                 LineSql.AppendLine(@"Having sum(nvl(tblBillsummary.nServiceTax, 0)) + sum(nvl(tblBillsummary.nServicetaxii, 0)) + sum(nvl(tblBillsummary.nServiceTaxiii, 0))  + sum(nvl(tblBillsummary.nServiceTaxiv, 0))+ sum(nvl(tblBillsummary.nServiceTaxv, 0))+sum(nvl(tblBillsummary.Ncgststax, 0))+sum(nvl(tblBillsummary.Nsgststax, 0))+sum(nvl(tblBillsummary.Nigststax, 0))+sum(nvl(tblBillsummary.Nugststax, 0))+sum(nvl(tblBillsummary.Nservicetaxkerala, 0))  + sum(nvl(tblBillsummary.Nstampduty,0))  >= 0 ");
                 LineSql.AppendLine(@" Order by 2 ), ");
                 // Values each client's holdings on the end date of the billed period: quantity
-                // times the closing rate for that ISIN and date, summed per firm and client.
+                // times the closing rate for that ISIN and date, summed per firm, client and date.
                 LineSql.AppendLine(@" clientholding as ");
 
-                LineSql.AppendLine(@" (select tblboholdingnew.nfirmnumber, tblboholdingnew.cclientboid, ");
+                LineSql.AppendLine(@" (select tblboholdingnew.nfirmnumber, tblboholdingnew.cclientboid, tblboholdingnew.dholdingdate, ");
                 // The holding date is passed as text in the dd/MM/yyyy form, together with the
                 // firm's two rate flags.
                 LineSql.AppendLine(@"         sum(tblboholdingnew.nholdingqty * dpcdsl.closingrate(tblboholdingnew.cisincode, to_char(tblboholdingnew.dholdingdate,'dd/MM/yyyy'), clrateparameters.cgetfacevalue, clrateparameters.cgetlastclrate) ");
                 LineSql.AppendLine(@"              .getrate()) as nholdingvalue    ");
-                LineSql.AppendLine(@"    from tblboholdingnew, billsummary, clrateparameters ");
+                LineSql.AppendLine(@"    from tblboholdingnew, (select distinct nfirmnumber, cclientboid, dendtransactiondate from billsummary) billsummary, clrateparameters ");
                 LineSql.AppendLine(string.Format(@" where tblboholdingnew.nfirmnumber = {0} ", vFirmnumber));
                 LineSql.AppendLine(@"     and tblboholdingnew.dholdingdate = billsummary.dendtransactiondate ");
                 LineSql.AppendLine(@"     and tblboholdingnew.nfirmnumber = billsummary.nfirmnumber ");
                 LineSql.AppendLine(@"     and tblboholdingnew.cclientboid = billsummary.cclientboid ");
                 LineSql.AppendLine(@"     and tblboholdingnew.nfirmnumber = clrateparameters.nfirmnumber ");
                 LineSql.AppendLine(@"     and billsummary.nfirmnumber = clrateparameters.nfirmnumber  ");
-                LineSql.AppendLine(@"   group by tblboholdingnew.nfirmnumber, tblboholdingnew.cclientboid) ");
+                LineSql.AppendLine(@"   group by tblboholdingnew.nfirmnumber, tblboholdingnew.cclientboid, tblboholdingnew.dholdingdate) ");
 
                 LineSql.AppendLine(@"select billsummary.cclientboid, billsummary.cclientname, billsummary.cbranchcode, ");
                 LineSql.AppendLine(@"       billsummary.cfamilycode, billsummary.nbillnumber, billsummary.nbillamount, ");
@@ -204,6 +204,7 @@ namespace TelraVio
                 LineSql.AppendLine(@"  from billsummary, clientholding ");
                 LineSql.AppendLine(@" where billsummary.nfirmnumber = clientholding.nfirmnumber(+) ");
                 LineSql.AppendLine(@"   and billsummary.cclientboid = clientholding.cclientboid(+) ");
+                LineSql.AppendLine(@"   and billsummary.dendtransactiondate = clientholding.dholdingdate(+) ");
 
                 #endregion
                 // On success the message starts with "OK" and carries the full query text after
