@@ -75,6 +75,7 @@ namespace TelraVio
                 {
                     if (vPendingdays != 0)
                     {
+                        lddate = vFromdate.AddDays(-vPendingdays);
                         loStringBuilder.AppendLine("   And (tblremat.crrnstatus  in ( 'S',' ') ) ");
                         loStringBuilder.AppendFormat(" And tblremat.dentrydate >=  TO_DATE('{0}','DD/MM/YYYY') ", lddate.Value.ToString("dd/MM/yyyy"));
                     }
