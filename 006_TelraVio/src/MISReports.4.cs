@@ -776,11 +776,11 @@ namespace TelraVio
                     // adds no condition.
                     if (vDebitCreditOption.Substring(0, 1) == "D")
                     {
-                        lcQrystr.AppendLine(string.Format(" Having  Ncurrbalance  > 0     "));
+                        lcQrystr.AppendLine(string.Format(" And  Ncurrbalance  > 0     "));
                     }
                     if (vDebitCreditOption.Substring(0, 1) == "C")
                     {
-                        lcQrystr.AppendLine(string.Format(" Having Ncurrbalance  < 0  "));
+                        lcQrystr.AppendLine(string.Format(" And Ncurrbalance  < 0  "));
                     }
                     lcQrystr.AppendLine(" Order By 3        )  ");
                     lcQrystr.AppendLine(" Select claging.ndpid, ");
