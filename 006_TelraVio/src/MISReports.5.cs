@@ -520,6 +520,8 @@ namespace TelraVio
                     lcSqlStatement.AppendLine(" tblphysicaltodestat.cchecker    ");
                     lcSqlStatement.AppendLine(" From tblphysicaltodestat, tblclmast, tblrtamast ,tblphysicaltodestatdet,tblisin,tblphytodemrejectioncode ");
                     lcSqlStatement.AppendFormat(" Where tblphysicaltodestat.nfirmnumber = {0} ", vFirmnumber);
+                    lcSqlStatement.AppendLine(" And tblphysicaltodestatdet.nfirmnumber = tblphysicaltodestat.nfirmnumber ");
+                    lcSqlStatement.AppendLine(" And tblphysicaltodestatdet.cdrfnumber = tblphysicaltodestat.cdrfnumber ");
                     lcSqlStatement.AppendFormat(" And tblphysicaltodestat.nfirmnumber = tblclmast.nfirmnumber(+) ");
                     lcSqlStatement.AppendFormat(" And tblphysicaltodestat.cclientboid = tblclmast.cclientboid(+) ");
                     // This cut-off is applied for every status and is strict. The later <=
