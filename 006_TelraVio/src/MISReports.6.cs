@@ -99,6 +99,7 @@ namespace TelraVio
                 {
                     if (vPendingdays != 0)
                     {
+                        ldDate = vFromdate.AddDays(-vPendingdays);
                         // Both 'S' and a single space count as pending, matching the 'Setup'
                         // mapping above.
                         loStr.AppendLine("   And (tblremat.crrnstatus  in ( 'S',' ') ) ");
