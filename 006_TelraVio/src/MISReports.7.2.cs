@@ -846,6 +846,7 @@ namespace TelraVio
                         lcSqlMaster.AppendFormat("  tblcldetails.cemailaddress,        ");
                         lcSqlMaster.AppendFormat("  tblcldetails.citpannumber          ");
                     }
+                    lcSqlMaster.AppendFormat(" Having Sum(tblLedger.nLedgerdebitamt) - Sum(tblLedger.nLedgercreditamt) > {0} ", vAmount);
                     lcSqlMaster.AppendFormat(" Order by 1 ");
 
                 }
