@@ -129,7 +129,7 @@ namespace TelraVio
                     }
                     if (vPendingAmtCreteria)
                     {
-                        Sb.AppendLine(" and tblphysicaltodemat.NDEMATREQQTY-(tblphysicaltodemat.ndematacceptedqty+tblphysicaltodemat.ndematrejectedqty)>0 ");
+                        Sb.AppendLine(" and (nvl(tblphysicaltodemat.NDEMATREQQTY,0)-(nvl(tblphysicaltodemat.ndematacceptedqty,0)+nvl(tblphysicaltodemat.ndematrejectedqty,0)))>0 ");
                     }
                 }
                 if (lcOption == "DESTAT")
@@ -187,7 +187,7 @@ namespace TelraVio
                     }
                     if (vPendingAmtCreteria)
                     {
-                        Sb.AppendLine(" and tblphysicaltodestatdet.nquantity-(tblphysicaltodestatdet.Ndematacceptedqty+tblphysicaltodestatdet.Ndematrejectedqty)>0 ");
+                        Sb.AppendLine(" and (nvl(tblphysicaltodestatdet.nquantity,0)-(nvl(tblphysicaltodestatdet.Ndematacceptedqty,0)+nvl(tblphysicaltodestatdet.Ndematrejectedqty,0)))>0 ");
                     }
                 }
 
@@ -235,7 +235,7 @@ namespace TelraVio
                     }
                     if (vPendingAmtCreteria)
                     {
-                        Sb.AppendLine(" and tblremat.nquantity-(tblremat.Ndematacceptedqty+tblremat.Ndematrejectedqty)>0 ");
+                        Sb.AppendLine(" and (nvl(tblremat.nquantity,0)-(nvl(tblremat.Ndematacceptedqty,0)+nvl(tblremat.Ndematrejectedqty,0)))>0 ");
                     }
                 }
 
