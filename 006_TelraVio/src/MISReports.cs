@@ -97,7 +97,7 @@ namespace TelraVio
                     {
                         // The ledger table joins only when the ledger balance is asked for,
                         // because nledgerdebitamt and nledgercreditamt resolve only through it.
-                        lcsb.AppendLine("  ,tblledger");
+                        lcsb.AppendFormat("  ,(select nfirmnumber, caccountcode, cfinancialyear, max(dledgerdate) as dledgerdate, sum(nledgerdebitamt - nledgercreditamt) as nledgerdebitamt, 0 as nledgercreditamt from tblledger where cfinancialyear = '{0}' and dledgerdate <= to_date('{1}','dd/mm/yyyy') group by nfirmnumber, caccountcode, cfinancialyear) tblledger ", lcFinancialYear, vDLedgerDATE.ToString("dd/MM/yyyy"));
                     }
                     lcsb.AppendLine("  Where h.Nfirmnumber = c.Nfirmnumber   ");
                     lcsb.AppendLine("    And h.Cclientboid = c.Cclientboid   ");
@@ -233,7 +233,7 @@ namespace TelraVio
                     lcsb.AppendFormat("          tblclosingrate                                                                 ");
                     if (vSHOWVALUATIONLEDGER)
                     {
-                        lcsb.AppendLine("  ,tblledger");
+                        lcsb.AppendFormat("  ,(select nfirmnumber, caccountcode, cfinancialyear, max(dledgerdate) as dledgerdate, sum(nledgerdebitamt - nledgercreditamt) as nledgerdebitamt, 0 as nledgercreditamt from tblledger where cfinancialyear = '{0}' and dledgerdate <= to_date('{1}','dd/mm/yyyy') group by nfirmnumber, caccountcode, cfinancialyear) tblledger ", lcFinancialYear, vDLedgerDATE.ToString("dd/MM/yyyy"));
                     }
                     lcsb.AppendFormat("    Where h.Nfirmnumber = c.Nfirmnumber                                                  ");
                     lcsb.AppendFormat("      And h.Cclientboid = c.Cclientboid                                                  ");
@@ -267,7 +267,7 @@ namespace TelraVio
                     lcsb.AppendFormat("             s.Cdpstatusdescription,                                                     ");
                     lcsb.AppendFormat("             tblparameter.CGETFACEVALUE,                                                 ");
                     lcsb.AppendFormat("             tblparameter.cgetlastclrate,tblclosingrate.nclosingrate                     ");
-                    lcsb.AppendFormat("    Order By 2, 4;                                                                       ");
+                    lcsb.AppendFormat("    Order By 2, 4                                                                        ");
 
                 }
 
