@@ -156,7 +156,7 @@ namespace TelraVio
                     if (vIsNoHoldTran)
                     {
                         vAllTran2B.AppendFormat("  union all Select  tblclmast.cclientboid as cclientboid,tblclmast.nfirmnumber as nfirmnumber, ");
-                        vAllTran2B.AppendFormat(" 0 as nbillnumber,to_date('{0}','dd/mm/yyyy') as dtransactiondate,to_char('{0}','dd/mm/yyyy') as cdtransactiondate ,' ' AS CCOUNTERSETTLEMENTID, ", vStartBillDate);
+                        vAllTran2B.AppendFormat(" 0 as nbillnumber,to_date('{0}','dd/mm/yyyy') as dtransactiondate,'{0}' as cdtransactiondate ,' ' AS CCOUNTERSETTLEMENTID, ", vStartBillDate);
                         vAllTran2B.AppendFormat(" 'Y' as ctransactionbilled,'C' as cdrcr, ");
                         vAllTran2B.AppendFormat(" 0 as nquantity,' ' as cisincode,0 as nrateapplied, ");
                         vAllTran2B.AppendFormat(" 0 as nmanualrate,0 as NCDSLRATEAPPLICABLE ,' ' as cisinshortname, ");
@@ -476,8 +476,8 @@ namespace TelraVio
                         vAllTran4.AppendFormat(" and tbltrnhistorynew.dtransactiondate<=to_date('{0}', 'dd/mm/yyyy') )   ", vEndBillDate);
                     }
 
-                    vAllTran4.AppendFormat(" ) a order by cclientboid,mainflag,cisinshortname,cisincode,cfreeorder,ctransactiontype,dtransactiondate ,nflag,cdrcr ");
                     vAllTran4.AppendFormat("{0}", vSqlisinbo);  // for Bottom BalQty
+                    vAllTran4.AppendFormat(" ) a order by cclientboid,mainflag,cisinshortname,cisincode,cfreeorder,ctransactiontype,dtransactiondate ,nflag,cdrcr ");
                 }
             }
         }
