@@ -65,7 +65,7 @@ public partial class MainReport : ValidateConnection
 
                 }
 
-                if (vFormName != "havingTransactionHolding" || vFormName == "havingSpcPeriodTranHolding" || vFormName == "AccountClosedTranHolding")
+                if (vFormName != "havingTransactionHolding" && vFormName != "havingSpcPeriodTranHolding" && vFormName != "AccountClosedTranHolding")
                 {
                 vStringHold.AppendLine("select tblboholdingnew.nfirmnumber,tblclmast.cclientboid,initcap(tblclmast.cclientname) as cclientname, initcap(tblbrmast.cbranchname) AS cbranchname,  ");
                 vStringHold.AppendLine(" tblclmast.cfamilycode AS CFAMILYCODE, initcap(tblfamily.cfamilyname) AS CFAMILYNAME, tblclmast.cbranchcode AS CBRANCHCODE,tblcldetails.citpannumber, ");
@@ -105,6 +105,10 @@ public partial class MainReport : ValidateConnection
                 }
                 vStringHold.AppendLine(" ' ' as  cClientPOA ,' ' as cguardianname , tblcustcategory.ccustomercategory  as ccustomercategory,  ");
                 vStringHold.AppendLine(" nvl(translate(tblcldetails.CEMAILADDRESS,',',';'),' ') as CEMAILADDRESS,NVL(translate(TBLCLBACKOFFDETAILS.CEMAILADDRESSCC,',',';'),' ') as CEMAILADDRESSCC,NVL(translate(TBLCLBACKOFFDETAILS.CEMAILADDRESSBCC,',',';'),' ') as CEMAILADDRESSBCC, ");
+            }
+            else
+            {
+                vStringHold.AppendLine("select ");
             }
             vStringHold.AppendLine("  tblboholdingnew.cisincode AS CISINCODE, ");
             vStringHold.AppendLine("tblisin.CISINSHORTNAME AS CISINSHORTNAME, ");
@@ -181,7 +185,7 @@ public partial class MainReport : ValidateConnection
                 vStringHold.AppendFormat(" and   exists ( select 'X' from tblbodatesnew Where tblbodatesnew.cclientboid = tblclmast.cclientboid ", new object[0]);
                 vStringHold.AppendFormat(" and tblbodatesnew.nfirmnumber = tblclmast.nfirmnumber ", new object[0]);
                 vStringHold.AppendFormat(" And tblbodatesnew.dholdingdate>= to_date('{0:dd/MM/yyyy}','dd/mm/yyyy')  ", vStartDate);
-                vStringHold.AppendFormat(" And tblbodatesnew.dholdingdate<= to_date('{0:dd/MM/yyyy}','dd/mm/yyyy') and tblbodatesnew.nfirmnumber={0}  ) ", vEndDate,vFirmNumber);
+                vStringHold.AppendFormat(" And tblbodatesnew.dholdingdate<= to_date('{0:dd/MM/yyyy}','dd/mm/yyyy') and tblbodatesnew.nfirmnumber={1}  ) ", vEndDate,vFirmNumber);
             }
             if (vFormName == "BILL")
             {
@@ -270,7 +274,7 @@ public partial class MainReport : ValidateConnection
                     }
                     else
                     {
-                        vStringNoHold.AppendLine(" union all ");
+                        vStringNoHold.AppendLine(" union all select ");
                     }
                 
                 vStringNoHold.AppendLine("  'XXXXXXXXXXXX' AS CISINCODE, ");
