@@ -73,7 +73,7 @@ namespace TelraVio
                 mCloseACDetailsQuery.AppendLine(lcQueryCondition);
             }
 
-            mCloseACDetailsQuery.AppendFormat(" ), nmgr1 as  ( select trim(trim(nvl(tblcustnmguardian.cnmguardianfirstname,' '))||' '||trim(nvl(tblcustnmguardian.cnmguardianmiddlename,' '))||trim(nvl(tblcustnmguardian.cnmguardianlastname,' '))) as cnmgrname,  ");
+            mCloseACDetailsQuery.AppendFormat(" ), nmgr1 as  ( select trim(trim(nvl(tblcustnmguardian.cnmguardianfirstname,' '))||' '||trim(nvl(tblcustnmguardian.cnmguardianmiddlename,' '))||' '||trim(nvl(tblcustnmguardian.cnmguardianlastname,' '))) as cnmgrname,  ");
             mCloseACDetailsQuery.AppendFormat("          tblcustnmguardian.nfirmnumber,tblcustnmguardian.cclientboid,tblcustnmguardian.nnomineeno         ");
             mCloseACDetailsQuery.AppendFormat("           From tblcustnmguardian,tblclmast ,tblcldetails,tblclbackoffdetails where tblcustnmguardian.nfirmnumber  = {0} ", lnFirmNumber);
             mCloseACDetailsQuery.AppendFormat("         and  tblcustnmguardian.nnomineeno=1 and tblcustnmguardian.nfirmnumber=tblclmast.nfirmnumber and tblcustnmguardian.cclientboid=tblclmast.cclientboid        ");
@@ -84,7 +84,7 @@ namespace TelraVio
                 mCloseACDetailsQuery.AppendLine(lcQueryCondition);
             }
 
-            mCloseACDetailsQuery.AppendFormat(" ), nmgr2 as  ( select trim(trim(nvl(tblcustnmguardian.cnmguardianfirstname,' '))||' '||trim(nvl(tblcustnmguardian.cnmguardianmiddlename,' '))||trim(nvl(tblcustnmguardian.cnmguardianlastname,' '))) as cnmgrname,  ");
+            mCloseACDetailsQuery.AppendFormat(" ), nmgr2 as  ( select trim(trim(nvl(tblcustnmguardian.cnmguardianfirstname,' '))||' '||trim(nvl(tblcustnmguardian.cnmguardianmiddlename,' '))||' '||trim(nvl(tblcustnmguardian.cnmguardianlastname,' '))) as cnmgrname,  ");
             mCloseACDetailsQuery.AppendFormat("          tblcustnmguardian.nfirmnumber,tblcustnmguardian.cclientboid,tblcustnmguardian.nnomineeno  ");
             mCloseACDetailsQuery.AppendFormat("           From tblcustnmguardian ,tblclmast ,tblcldetails,tblclbackoffdetails where tblcustnmguardian.nfirmnumber  = {0} ", lnFirmNumber);
             mCloseACDetailsQuery.AppendFormat("         and  tblcustnmguardian.nnomineeno=2 and tblcustnmguardian.nfirmnumber=tblclmast.nfirmnumber and tblcustnmguardian.cclientboid=tblclmast.cclientboid     ");
@@ -95,7 +95,7 @@ namespace TelraVio
                 mCloseACDetailsQuery.AppendLine(lcQueryCondition);
             }
 
-            mCloseACDetailsQuery.AppendFormat(" ), nmgr3 as  ( select trim(trim(nvl(tblcustnmguardian.cnmguardianfirstname,' '))||' '||trim(nvl(tblcustnmguardian.cnmguardianmiddlename,' '))||trim(nvl(tblcustnmguardian.cnmguardianlastname,' '))) as cnmgrname,  ");
+            mCloseACDetailsQuery.AppendFormat(" ), nmgr3 as  ( select trim(trim(nvl(tblcustnmguardian.cnmguardianfirstname,' '))||' '||trim(nvl(tblcustnmguardian.cnmguardianmiddlename,' '))||' '||trim(nvl(tblcustnmguardian.cnmguardianlastname,' '))) as cnmgrname,  ");
             mCloseACDetailsQuery.AppendFormat("          tblcustnmguardian.nfirmnumber,tblcustnmguardian.cclientboid,tblcustnmguardian.nnomineeno  ");
             mCloseACDetailsQuery.AppendFormat("           From tblcustnmguardian ,tblclmast ,tblcldetails,tblclbackoffdetails where tblcustnmguardian.nfirmnumber  = {0} ", lnFirmNumber);
             mCloseACDetailsQuery.AppendFormat("         and  tblcustnmguardian.nnomineeno=3 and tblcustnmguardian.nfirmnumber=tblclmast.nfirmnumber and tblcustnmguardian.cclientboid=tblclmast.cclientboid      ");
