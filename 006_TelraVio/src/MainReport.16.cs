@@ -60,7 +60,7 @@ namespace TelraVio
                 lcSqlStatement.AppendFormat("Select tblcompany.ndpid,'{0}' as dBillDate,'{1}' as nBillno, tbldpclfees.cnewFeesdescription as cFeesdescription,904 as nFeescode,tblBillsummary.nServicetaxV as nBillvalue,0 as ncdslamt ", vBillDate, vBillno);
                 lcSqlStatement.AppendFormat("From tblBillsummary tblBillsummary,tblDpclfees tblDpclfees,tblcompany ");
                 lcSqlStatement.AppendFormat("Where tblBillsummary.nFirmnumber = {0} And tblBillsummary.cClientboid='{1}' and tblBillsummary.cBillnumber='{2}' ", vFirmNumber, vBoid, vBillno);
-                lcSqlStatement.AppendFormat("And tblBillsummary.nBillamount>0 And  tblBillsummary.Nservicetaxiii>0 and tblBillsummary.dStarttransactiondate >=to_date('{0}', 'dd/mm/yyyy')  And tblBillsummary.dEndtransactiondate <=to_date('{1}', 'dd/mm/yyyy')  and tblDpclfees.nFeescode=904 and tblbillsummary.nfirmnumber=tblcompany.nfirmnumber ", vFromDate, vToDate);
+                lcSqlStatement.AppendFormat("And tblBillsummary.nBillamount>0 And  tblBillsummary.nServicetaxV>0 and tblBillsummary.dStarttransactiondate >=to_date('{0}', 'dd/mm/yyyy')  And tblBillsummary.dEndtransactiondate <=to_date('{1}', 'dd/mm/yyyy')  and tblDpclfees.nFeescode=904 and tblbillsummary.nfirmnumber=tblcompany.nfirmnumber ", vFromDate, vToDate);
                 lcSqlStatement.AppendFormat(" Union All ");
 
                 lcSqlStatement.AppendFormat("Select tblcompany.ndpid,'{0}' as dBillDate,'{1}' as nBillno, 'Cgst Tax' as cFeesdescription,905 as nFeescode,tblBillsummary.ncgststax as nBillvalue,0 as ncdslamt ", vBillDate, vBillno);
@@ -237,6 +237,7 @@ namespace TelraVio
                     lcSqlStatement.AppendFormat(" And tblobligetorybill.cTransactionbilled = 'Y' ");
                     lcSqlStatement.AppendFormat(" And tblobligetorybill.dTransactiondate>=to_date('{0}' , 'dd/mm/yyyy') ", vFromDate);
                     lcSqlStatement.AppendFormat(" And tblobligetorybill.dTransactiondate<=to_date('{0}', 'dd/mm/yyyy')  And tblobligetorybill.nBillnumber=to_number('{1}') ", vToDate, vBillno);
+                    lcSqlStatement.AppendFormat(" And tblobligetorybill.cClientboid='{0}' And tblobligetorybill.nFirmnumber={1} ", vBoid, vFirmNumber);
                     lcSqlStatement.AppendFormat(" Order by tblobligetorybill.dTransactiondate, tblIsin.cIsinshortname ");
 
                 }
