@@ -38,7 +38,7 @@ namespace TelraVio
 
                 if (!string.IsNullOrWhiteSpace(vClientFromName) & !string.IsNullOrWhiteSpace(vClientToName) & vIsAlpha)
                 {
-                    lsWhere += string.Format(" and (  tblgeneralacct.caccountname  >= '{0}' and  tblgeneralacct.caccountname  <= '{1}' ) ", EscapeSqlLiteral(vClientFromName), EscapeSqlLiteral(vClientToName));
+                    lsWhere += string.Format(" and (  {2}  >= '{0}' and  {2}  <= '{1}' ) ", EscapeSqlLiteral(vClientFromName), EscapeSqlLiteral(vClientToName), vReportOption == "Client" ? "tblclmast.cclientname" : "tblgeneralacct.caccountname");
                 }
 
                 // vClientUds is a free-form list. BuildInList re-quotes each entry, so the user
