@@ -5,6 +5,7 @@ using System;
 using System.Data.SqlTypes;
 using System.Text;
 using System.Data.Common;
+using System.Globalization;
 
 
 namespace TelraVio
@@ -27,11 +28,11 @@ namespace TelraVio
                 insCommand = (DbCommand)OraConnection.GetStoredProcCommand("dpcdsl.pk_data.sp_getdataforclfinsummary");
                 OraConnection.AddInParameter(insCommand, "infirmnumber", DbType.Int64, vFirmnumber);
                 // The procedure takes dates as dd/MM/yyyy text, not as date parameters.
-                OraConnection.AddInParameter(insCommand, "icfromdate", DbType.String, vFromDate.ToString("dd/MM/yyyy"));
-                OraConnection.AddInParameter(insCommand, "ictodate", DbType.String, vToDate.ToString("dd/MM/yyyy"));
-                OraConnection.AddInParameter(insCommand, "icholddate", DbType.String, vHoldingDate.ToString("dd/MM/yyyy"));
-                OraConnection.AddInParameter(insCommand, "icmarketdate", DbType.String, vMarketDate.ToString("dd/MM/yyyy"));
-                OraConnection.AddInParameter(insCommand, "icfinstartdate ", DbType.String, vFinStartDate.ToString("dd/MM/yyyy"));
+                OraConnection.AddInParameter(insCommand, "icfromdate", DbType.String, vFromDate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture));
+                OraConnection.AddInParameter(insCommand, "ictodate", DbType.String, vToDate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture));
+                OraConnection.AddInParameter(insCommand, "icholddate", DbType.String, vHoldingDate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture));
+                OraConnection.AddInParameter(insCommand, "icmarketdate", DbType.String, vMarketDate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture));
+                OraConnection.AddInParameter(insCommand, "icfinstartdate ", DbType.String, vFinStartDate.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture));
                 // Oracle treats an empty string as NULL, so a blank branch is sent as a single
                 // space to keep the argument non-null. The same applies to family.
                 OraConnection.AddInParameter(insCommand, "icbranch", DbType.String, (String.IsNullOrWhiteSpace(vBranch) ? " " : vBranch));
