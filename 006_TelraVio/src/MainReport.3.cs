@@ -409,6 +409,7 @@ namespace TelraVio
                     vSpSQLquery.AppendLine("           tblgeneralacct.cdpaccount in ('N', 'R', 'D'))                                                        ");
                     vSpSQLquery.AppendFormat("       and tblgeneralacct.nfirmnumber = {0} ", vFirmnumber);
                     vSpSQLquery.AppendLine("       and tblledger.nentrycode = 6                                                                             ");
+                    vSpSQLquery.AppendFormat("       and tblledger.cfinancialyear = '{0}' ", vFinancialyear);
                     vSpSQLquery.AppendFormat("     group by tblledger.nfirmnumber,                                                                            ", vFirmnumber);
                     vSpSQLquery.AppendLine("              tblledger.caccountcode,                                                                           ");
                     vSpSQLquery.AppendLine("              tblledger.dledgerdate)                                                                            ");
