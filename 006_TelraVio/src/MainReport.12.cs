@@ -69,7 +69,7 @@ public partial class MainReport : ValidateConnection
                 {
                 vStringHold.AppendLine("select tblboholdingnew.nfirmnumber,tblclmast.cclientboid,initcap(tblclmast.cclientname) as cclientname, initcap(tblbrmast.cbranchname) AS cbranchname,  ");
                 vStringHold.AppendLine(" tblclmast.cfamilycode AS CFAMILYCODE, initcap(tblfamily.cfamilyname) AS CFAMILYNAME, tblclmast.cbranchcode AS CBRANCHCODE,tblcldetails.citpannumber, ");
-                if (vFormName == "HoldingNew")
+                if (vFormName == "HoldingNew" || vFormName == "BILL")
                 {
                     if (vPermAddr == true)
                     {

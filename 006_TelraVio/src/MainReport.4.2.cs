@@ -18,7 +18,7 @@ namespace TelraVio
         {
          vStringHold.AppendLine("select tblboholdingnew.nfirmnumber,tblclmast.cclientboid,initcap(tblclmast.cclientname) as cclientname, initcap(tblbrmast.cbranchname) AS cbranchname,  ");
          vStringHold.AppendLine(" tblclmast.cfamilycode AS CFAMILYCODE, initcap(tblfamily.cfamilyname) AS CFAMILYNAME, tblclmast.cbranchcode AS CBRANCHCODE,tblcldetails.citpannumber, ");
-         if (vFormName == "HoldingNew")
+         if (vFormName == "HoldingNew" || vFormName == "BILL")
          {
             if (vPermAddr)
             {
@@ -256,7 +256,7 @@ namespace TelraVio
                 }
                 else
                 {
-                    vStringNoHold.AppendFormat(" (Select {0} as nfirmnumber,' ' as cAccountcode,0 as nbal  from dual  )  tbltempled ",vFirmNumber);
+                    vStringNoHold.AppendFormat(" (Select {0} as nfirmnumber,' ' as cAccountcode,0 as nbal  from dual  )  tbltempled, ",vFirmNumber);
                 }
                 
                 vStringNoHold.AppendLine(" tblcuststholder, tblcuststatus,tblcustsubstatus, tbldpstatus, tblcustproduct,tblcustcategory, ");
@@ -301,13 +301,13 @@ namespace TelraVio
                     vStringNoHold.AppendFormat(" and tbltrnhistorynew.cclientboid=tblclmast.cclientboid ");
                     vStringNoHold.AppendFormat(" and tbltrnhistorynew.nfirmnumber={0}  ", vFirmNumber);
                     vStringNoHold.AppendFormat(" and tbltrnhistorynew.dtransactiondate>=to_date('{0:dd/MM/yyyy}','dd/mm/yyyy') and tbltrnhistorynew.dtransactiondate<=to_date('{1:dd/MM/yyyy}','dd/mm/yyyy')", vStartDate, vEndDate);
-                    vStringNoHold.AppendFormat(" and (nfeescode!=1 and nfeescode!=2 and nfeescode!=40 and nfeescode!=48 and nfeescode!=55 and nfeescode!=62 ) ");
+                    vStringNoHold.AppendFormat(" and (nfeescode!=1 and nfeescode!=2 and nfeescode!=40 and nfeescode!=48 and nfeescode!=55 and nfeescode!=62 ) ) ");
                 }
                 if (vFormName == "BILL")
                 {
                     if (vIsFilteramt && vFormName == "BILL")
                     {
-                        vStringNoHold.AppendFormat(" and tblboholdingnew.cclientboid in ");
+                        vStringNoHold.AppendFormat(" and tblclmast.cclientboid in ");
                         vStringNoHold.AppendFormat(" (select tblbillsummary.cclientboid ");
                         vStringNoHold.AppendFormat(" from tblbillsummary  where (tblbillsummary.dbilldate >= to_date('{0}', 'dd/mm/yyyy') and tblbillsummary.dbilldate <= to_date('{1}', 'dd/mm/yyyy') ) ", vdBillFromdate, vdBillTodate);
                         vStringNoHold.AppendFormat(" and tblbillsummary.nfirmnumber = {0} and nbillamount > {1} )", vFirmNumber, vFilteramt);
