@@ -371,7 +371,7 @@ public partial class MainReport : ValidateConnection
                 vAllTran3.AppendFormat(" and tbltrnhistorynew.nfirmnumber= {0}  and tbltrnhistorynew.cisincode=tblisin.cisincode and tbltrnhistorynew.dtransactiondate>=   to_date('{1}', 'dd/mm/yyyy')  ", vfirmnumber, vStartBillDate);
                 vAllTran3.AppendFormat(" and tbltrnhistorynew.dtransactiondate<=to_date('{0}', 'dd/mm/yyyy') ", vEndBillDate);
                 vAllTran3.AppendFormat(" and tbltrnhistorynew.nfeescode in (1,2,40,48,55,62,63,64,65,66,67,68,69,70,71,72,73,74,75)  ");
-                vAllTran3.AppendFormat(" and (nvl(tbltrnhistorynew.NRATEAPPLIED,0)+nvl(tbltrnhistorynew.NRATEAPPLIED,0))>0 ");
+                vAllTran3.AppendFormat(" and (nvl(tbltrnhistorynew.NRATEAPPLIED,0)+nvl(tbltrnhistorynew.nmanualrate,0))>0 ");
                 vAllTran3.AppendFormat(" and tbltrnhistorynew.CINCLUDETRANSACTION='Y' ");
                 vAllTran3.AppendFormat(" and (ccdsldescription != 'CDSL AMC FOR CORPORATE CLIENT' or ccdsldescription = 'CDSL AMC FOR CORPORATE CLIENT') ");
                 vAllTran3.AppendFormat(" and tbltrnhistorynew.cclientboid=tblclbackoffdetails.cclientboid and tbltrnhistorynew.nfirmnumber=tblclbackoffdetails.nfirmnumber ");
@@ -419,8 +419,8 @@ public partial class MainReport : ValidateConnection
                     vAllTran4.AppendFormat(" and tbltrnhistorynew.dtransactiondate>=  to_date('{0}', 'dd/mm/yyyy') ", vStartBillDate);
                     vAllTran4.AppendFormat(" and tbltrnhistorynew.dtransactiondate<=to_date('{0}', 'dd/mm/yyyy') )   ", vEndBillDate);
                 }
-                vAllTran4.AppendFormat(" ) a order by cclientboid,mainflag,cisinshortname,cisincode,cfreeorder,ctransactiontype,dtransactiondate ,nflag,cdrcr ");
                 vAllTran4.AppendFormat("{0}", vSqlisinbo);
+                vAllTran4.AppendFormat(" ) a order by cclientboid,mainflag,cisinshortname,cisincode,cfreeorder,ctransactiontype,dtransactiondate ,nflag,cdrcr ");
 
             }
         }
