@@ -227,7 +227,15 @@ namespace TelraVio
                         vStringHold.AppendLine("   (select tblboholdingnew.cisincode,  tblboholdingnew.nfirmnumber              ");
                         vStringHold.AppendLine("   from tblboholdingnew                                                           ");
                         vStringHold.AppendFormat(" where tblboholdingnew.nfirmnumber = {0} ",vFirmNumber);
-                        vStringHold.AppendFormat(" and tblboholdingnew.dholdingdate = TO_DATE('{0}', 'dd/MM/yyyy') ",holdingDate);
+                        if (vFormName == "BILL")
+                        {
+                            vStringHold.AppendFormat(" and tblboholdingnew.dholdingdate=(select nvl(max(dholdingdate),to_date('{0}', 'dd/mm/yyyy')) from tblclholdingdatesnew where tblclholdingdatesnew.nfirmnumber= {1}   ", holdingDate, vFirmNumber);
+                            vStringHold.AppendFormat(" and dholdingdate<= to_date('{0}', 'dd/mm/yyyy')) ", holdingDate);
+                        }
+                        else
+                        {
+                            vStringHold.AppendFormat(" and tblboholdingnew.dholdingdate = TO_DATE('{0}', 'dd/MM/yyyy') ",holdingDate);
+                        }
 
                         
                          if (vFormName == "HoldingNewCLINFO")
@@ -327,14 +335,22 @@ namespace TelraVio
                             vStringHold.AppendLine("and tblboholdingnew.nholdingtype !=13 ");
                         }
                         vStringHold.AppendFormat(" and tblboholdingnew.nfirmnumber = {0} ", vFirmNumber);
-                        vStringHold.AppendFormat(" and tblboholdingnew.dholdingdate = TO_DATE('{0}', 'dd/MM/yyyy') ", holdingDate);
+                        if (vFormName == "BILL")
+                        {
+                            vStringHold.AppendFormat(" and tblboholdingnew.dholdingdate=(select nvl(max(dholdingdate),to_date('{0}', 'dd/mm/yyyy')) from tblclholdingdatesnew where tblclholdingdatesnew.nfirmnumber= {1}   ", holdingDate, vFirmNumber);
+                            vStringHold.AppendFormat(" and dholdingdate<= to_date('{0}', 'dd/mm/yyyy')) ", holdingDate);
+                        }
+                        else
+                        {
+                            vStringHold.AppendFormat(" and tblboholdingnew.dholdingdate = TO_DATE('{0}', 'dd/MM/yyyy') ", holdingDate);
+                        }
                     }
                 }
                 else
                 {
                         vStringHold.AppendLine("select tblboholdingnew.nfirmnumber,tblclmast.cclientboid,initcap(tblclmast.cclientname) as cclientname, initcap(tblbrmast.cbranchname) AS cbranchname,  ");
                         vStringHold.AppendLine(" tblclmast.cfamilycode AS CFAMILYCODE, initcap(tblfamily.cfamilyname) AS CFAMILYNAME, tblclmast.cbranchcode AS CBRANCHCODE,tblcldetails.citpannumber, ");
-                        if(vFormName=="HoldingNew" || vFormName=="HoldingNewCLINFO")
+                        if(vFormName=="HoldingNew" || vFormName=="HoldingNewCLINFO" || vFormName=="BILL")
                         {
                         if (vPermAddr)
                         {
