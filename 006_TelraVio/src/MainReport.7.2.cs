@@ -78,7 +78,7 @@ namespace TelraVio
                 sb.AppendLine(" and tblclmast.nfirmnumber=tblcompany.nfirmnumber");
                 sb.AppendLine(" group by tblclmast.nfirmnumber,tblclmast.cclientboid) tbltemp ");
 
-                sb.AppendLine(string.Concat(" where tblbodatesnew.nfirmnumber='", vFirmnumber, "' "));
+                sb.AppendLine(vFirmnumber > 0 ? string.Concat(" where tblbodatesnew.nfirmnumber='", vFirmnumber, "' ") : " where 1=1 ");
                 sb.AppendLine(" and tblbodatesnew.cclientboid = tblclmast.cclientboid ");
                 sb.AppendLine(" and tblbodatesnew.nfirmnumber = tblclmast.nfirmnumber ");
                 sb.AppendLine(" and tblbodatesnew.dholdingdate >= to_date('" + EscapeSqlLiteral(vTranStDate) + "','dd/mm/yyyy')");
