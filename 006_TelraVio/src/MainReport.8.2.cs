@@ -79,7 +79,7 @@ namespace TelraVio
                 if (vIsDigitalBounceMail & vdDigitalBounceMailFromDate.HasValue) {
                     lcWhereClause += string.Format(" AND exists ( select 'X' from tbldigitalreports where "
                     + " (trunc(tbldigitalreports.DEMAILSENDDATE)>=to_date('{0}','dd/mm/yyyy') and "
-                    + " trunc(tbldigitalreports.DEMAILSENDDATE)<=to_date('{1}','dd/mm/yyyy')) and "
+                    + " trunc(tbldigitalreports.DEMAILSENDDATE)<=nvl(to_date('{1}','dd/mm/yyyy'),trunc(tbldigitalreports.DEMAILSENDDATE))) and "
                     + " tbldigitalreports.cfinancialyear='{2}' and "
                     + " tbldigitalreports.nstatus<>2 and "
                     + " tbldigitalreports.CFILETYPE='CL-TrnStmt' and "
@@ -222,7 +222,7 @@ namespace TelraVio
                 lcSbSelectQuery.AppendFormat(" and tbltrnhistorynew.nfirmnumber=tblcldetails.nfirmnumber " + lcIsinRangeTranscation + " ) ");
 
                 if (vAllHolding) {
-                    lcSbSelectQuery.AppendFormat(" or exists (select tblboholdingnew.* from tblboholdingnew,tblclmast,tblcldetails where tblboholdingnew.nholdingqty > 0 ");
+                    lcSbSelectQuery.AppendFormat(" or exists (select tblboholdingnew.* from tblboholdingnew where tblboholdingnew.nholdingqty > 0 ");
                     // Holdings are taken from the latest snapshot date strictly before the report
                     // start date. If no earlier snapshot exists, the start date itself is used, so
                     // the clients selected are those that held a positive quantity on entering the
