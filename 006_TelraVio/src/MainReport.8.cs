@@ -118,7 +118,7 @@ namespace TelraVio
                 // mask.
                 if (vIsDigitalBounceMail && vdDigitalBounceMailFromDate.HasValue)
                 {
-                    lcBaseCondition += string.Format(" AND exists ( select 'X' from tbldigitalreports where  (trunc(tbldigitalreports.DEMAILSENDDATE)>=to_date('{0}','dd/mm/yyyy') and trunc(tbldigitalreports.DEMAILSENDDATE)<=to_date('{1}','dd/mm/yyyy')) and tbldigitalreports.cfinancialyear='{2}' and tbldigitalreports.nstatus<>2 and  tbldigitalreports.CFILETYPE='CL-TrnStmt' and tblclmast.cclientboid=tbldigitalreports.CCLIENTCODE  and tblclmast.nfirmnumber=tbldigitalreports.nfirmnumber  ) ", string.Format("{0:dd/MM/yyyy}", vdDigitalBounceMailFromDate), string.Format("{0:dd/MM/yyyy}", vdDigitalBounceMailToDate), (vFinancialyear ?? string.Empty).Replace("'", "''"));
+                    lcBaseCondition += string.Format(" AND exists ( select 'X' from tbldigitalreports where  (trunc(tbldigitalreports.DEMAILSENDDATE)>=to_date('{0}','dd/mm/yyyy') and trunc(tbldigitalreports.DEMAILSENDDATE)<=nvl(to_date('{1}','dd/mm/yyyy'),trunc(tbldigitalreports.DEMAILSENDDATE))) and tbldigitalreports.cfinancialyear='{2}' and tbldigitalreports.nstatus<>2 and  tbldigitalreports.CFILETYPE='CL-TrnStmt' and tblclmast.cclientboid=tbldigitalreports.CCLIENTCODE  and tblclmast.nfirmnumber=tbldigitalreports.nfirmnumber  ) ", string.Format("{0:dd/MM/yyyy}", vdDigitalBounceMailFromDate), string.Format("{0:dd/MM/yyyy}", vdDigitalBounceMailToDate), (vFinancialyear ?? string.Empty).Replace("'", "''"));
                     exclDigitalString = " ";
                 }
                 // The same holds for the Easy flags: both set asks for all 'N' and at least one
@@ -230,7 +230,7 @@ namespace TelraVio
                 lcRegClientTran.AppendFormat(" and tbltrnhistorynew.nfirmnumber=tblcldetails.nfirmnumber " + CISIN + " ) ");
                 if (vAllHolding)
                 {
-                    lcRegClientTran.AppendFormat(" or exists (select tblboholdingnew.* from tblboholdingnew,tblclmast,tblcldetails where tblboholdingnew.nholdingqty > 0 ");
+                    lcRegClientTran.AppendFormat(" or exists (select tblboholdingnew.* from tblboholdingnew,tblcldetails where tblboholdingnew.nholdingqty > 0 ");
                     // Holdings are read at the latest holding date strictly before the from date
                     // for this firm. With dates 15/03 and 31/03 and a from date of 01/04, 31/03 is
                     // used. With no earlier date, the from date itself is tried.
