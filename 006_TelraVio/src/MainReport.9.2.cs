@@ -484,9 +484,10 @@ namespace TelraVio
                 tblSRLt5.lcTableName = "TblReportNoteTran";
                 querylist.Add(tblSRLt5);
 
-                // tblSRLt6 is never added to querylist, so the client list query is not run.
+                //TblClientList
                 tblSRLt6.lcQuery = bfrClientList.ToString();
                 tblSRLt6.lcTableName = "TblClientList";
+                querylist.Add(tblSRLt6);
                 // This message is overwritten once the queries run; it only survives if
                 // ExecuteQueryUsingThread throws.
                 if (lbReturnError == true)
