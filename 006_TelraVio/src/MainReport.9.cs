@@ -656,7 +656,7 @@ namespace TelraVio
                 lnLedgersql.AppendFormat("  Null As dledgerdate, ' ' As cledgernarration, 'C' as cledgerdebitcredit, 0 as nledgerdebitamt,  0 as nledgercreditamt ");
                 lnLedgersql.AppendFormat(" From   tblclmast " );
                 lnLedgersql.AppendFormat(" Where tblclmast.NFIRMNUMBER = {0} ", vFIRMNUMBER);
-                lnLedgersql.AppendFormat(" and not exists(select 'x' from tblledger where (DLEDGERDATE >= TO_DATE('({0}', 'dd/mm/yyyy') " , vDLDSTARTDATE.ToString("dd/MM/yyyy"));
+                lnLedgersql.AppendFormat(" and not exists(select 'x' from tblledger where (DLEDGERDATE >= TO_DATE('{0}', 'dd/mm/yyyy') " , vDLDSTARTDATE.ToString("dd/MM/yyyy"));
                 lnLedgersql.AppendFormat(" And DLEDGERDATE <= TO_DATE('{0}', 'dd/mm/yyyy')) ", vDLDENDDATE.ToString("dd/MM/yyyy"));
                 lnLedgersql.AppendFormat(" and tblclmast.nfirmnumber = tblledger.nfirmnumber ");
                 lnLedgersql.AppendFormat("and tblclmast.cclientboid = tblledger.caccountcode ");
