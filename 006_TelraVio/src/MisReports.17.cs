@@ -172,7 +172,7 @@ namespace TelraVio
                 }
                 if (vFromdate != null)
                 {
-                    lcWhereCond = string.Format(" and tblimpbatch.dimportdate = to_date('{0}','dd/mm/yyyy') ", vFromdate.Value.ToString("dd/MM/yyyy"));
+                    lcWhereCond += string.Format(" and tblimpbatch.dimportdate = to_date('{0}','dd/mm/yyyy') ", vFromdate.Value.ToString("dd/MM/yyyy"));
                 }                
                 lsQuery.AppendLine("select tblcompany.ndpid,  ");
                 lsQuery.AppendLine("tblimpbatch.dimportdate as dimportdate, ");
