@@ -86,7 +86,7 @@ namespace TelraVio
                 {
                     if (vIsNONE)
                     {
-                        lcPersonalFilter += string.Format(" And  Tblclmast.Cclientboid in {0} ", vUDSClients);
+                        lcPersonalFilter += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(vUDSClients));
                     }
                 }
                 if (!string.IsNullOrWhiteSpace(vBRANCHCODE))
@@ -328,7 +328,7 @@ namespace TelraVio
                 {
                     if (vIsNONE)
                     {
-                        lcPersonalFilter += string.Format(" And  Tblclmast.Cclientboid in {0} ", vUDSClients);
+                        lcPersonalFilter += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(vUDSClients));
                     }
                 }
                 if (vSORTORDER == 0)
