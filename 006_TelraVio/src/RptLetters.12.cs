@@ -235,7 +235,7 @@ namespace TelraVio
                 }
                 if (!string.IsNullOrWhiteSpace(vEXTRAGROUPCODE))
                 {
-                   lcWhere += string.Format(" And  tblextragrmast.cextragrcode = {0} ",vEXTRAGROUPCODE);
+                   lcWhere += string.Format(" And  tblextragrmast.cextragrcode = {0} ",QuoteSqlText(vEXTRAGROUPCODE));
                 }
                 if (!string.IsNullOrWhiteSpace(vUDSClients))
                 {
