@@ -38,7 +38,7 @@ lcConditionString +=  string.Format(" And Tblclmast.Cclientboid <= '{0}' )",Esca
 }
 }
 if (!string.IsNullOrWhiteSpace(vEXTRAGROUPCODE)) {
-lcConditionString += string.Format(" And  tblextragrmast.cextragrcode = {0} ", vEXTRAGROUPCODE);
+lcConditionString += string.Format(" And  tblextragrmast.cextragrcode = {0} ", QuoteSqlText(vEXTRAGROUPCODE));
 }
 if (!string.IsNullOrWhiteSpace(vUDSClients)) {
 if (vIsNONE) {
