@@ -92,7 +92,7 @@ namespace TelraVio
                 {
                     if (IsNone)
                     {
-                        lcWhereRange += string.Format(" And  Tblclmast.Cclientboid in {0} ", vClientUds);
+                        lcWhereRange += string.Format(" And  Tblclmast.Cclientboid in {0} ", ToQuotedInList(vClientUds));
                     }
                 }
 
@@ -261,7 +261,7 @@ namespace TelraVio
                     {
                         if (IsNone)
                         {
-                            lcWhereRange += string.Format(" And  Tblclmast.Cclientboid in {0} ", vClientUds);
+                            lcWhereRange += string.Format(" And  Tblclmast.Cclientboid in {0} ", ToQuotedInList(vClientUds));
                         }
                     }
 

@@ -115,7 +115,7 @@ namespace TelraVio
                 {
                     if (lbNone == true)
                     {
-                        lcWhereCond += string.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcWhereCond += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
 

@@ -43,7 +43,7 @@ namespace TelraVio
                 {
                     if (vIsNONE)
                     {
-                        lcWhere += string.Format(" And  Tblclmast.Cclientboid in {0} ", vUDSClients);
+                        lcWhere += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(vUDSClients));
                     }
                 }
                 if (vIsBranchlogin)
@@ -241,7 +241,7 @@ namespace TelraVio
                 {
                     if (vIsNONE)
                     {
-                        lcWhere += string.Format(" And  Tblclmast.Cclientboid in {0} ", vUDSClients);
+                        lcWhere += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(vUDSClients));
                     }
                 }
                 switch (vSORTORDER)

@@ -39,7 +39,7 @@ namespace TelraVio
                 {
                     if (lbNone == true)
                     {
-                        lcRange += string.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcRange += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
 

@@ -42,7 +42,7 @@ lcConditionString += string.Format(" And  tblextragrmast.cextragrcode = {0} ", Q
 }
 if (!string.IsNullOrWhiteSpace(vUDSClients)) {
 if (vIsNONE) {
-lcConditionString += string.Format(" And  Tblclmast.Cclientboid in {0} ", vUDSClients);
+lcConditionString += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(vUDSClients));
 }
 }
 if(vIsBranchlogin){

@@ -43,7 +43,7 @@ namespace TelraVio
                 {
                     if (lbNone == true)
                     {
-                        lcWhereClause = lcWhereClause + string.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcWhereClause = lcWhereClause + string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
 

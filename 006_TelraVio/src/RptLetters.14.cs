@@ -54,12 +54,12 @@ string vBRANCHCODE, string vGROUPCODE, string vFROMFAMILYCODE, string vTOFAMILYC
                 {
                     if (vIsNONE)
                     {
-                        lcWhere += string.Format(" And  Tblclmast.Cclientboid in {0} ", vUDSClients);
+                        lcWhere += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(vUDSClients));
                     }
                 }
                 if (!(string.IsNullOrWhiteSpace(vEXTRAGROUPCODE)))
                 {
-                    lcWhere += string.Format(" And tblclientchq.COPERATOR = {0} ", vEXTRAGROUPCODE);
+                    lcWhere += string.Format(" And tblclientchq.COPERATOR = {0} ", QuoteSqlText(vEXTRAGROUPCODE));
                 }
                 if (!(string.IsNullOrWhiteSpace(vBRANCHCODE)))
                 {

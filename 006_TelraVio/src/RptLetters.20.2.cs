@@ -103,7 +103,7 @@ namespace TelraVio
                 {
                     if (lbNone)
                     {
-                        lcWhereClause += string.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcWhereClause += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
                 if (lnSortOn == 1)

@@ -44,7 +44,7 @@ namespace TelraVio
                 {
                     if (lbNone)
                     {
-                        lcWhereString += String.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcWhereString += String.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
 
                 }
@@ -275,7 +275,7 @@ namespace TelraVio
                 {
                     if (lbNone)
                     {
-                        lcWhereString += String.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcWhereString += String.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
 
@@ -372,7 +372,7 @@ namespace TelraVio
                 {
                     if (lbNone)
                     {
-                        lcWhereString += String.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcWhereString += String.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
 
