@@ -280,7 +280,7 @@ namespace TelraVio
                 loSql = new StringBuilder();
                 if (lbCode)
                 {
-                    if ((lnRtaIdFrom < lnRtaIdTo) && (lnRtaIdFrom != null && lnRtaIdTo != null))
+                    if ((lnRtaIdFrom > lnRtaIdTo) && (lnRtaIdFrom != null && lnRtaIdTo != null))
                     {
                         lcErrorMessage = "From RTA Id Can not be less than To RTA Id";
                         ldt = null;
@@ -293,8 +293,11 @@ namespace TelraVio
                         return ldt;
                     }
                     // Both ends of the registrar id range are inclusive.
-                    lcCriteria += string.Format(" And (tblrtamast.nrtaid >= {0} ", lnRtaIdFrom);
-                    lcCriteria += string.Format(" And tblrtamast.nrtaid <= {0} )", lnRtaIdTo);
+                    if (lnRtaIdFrom != null && lnRtaIdTo != null)
+                    {
+                        lcCriteria += string.Format(" And (tblrtamast.nrtaid >= {0} ", lnRtaIdFrom);
+                        lcCriteria += string.Format(" And tblrtamast.nrtaid <= {0} )", lnRtaIdTo);
+                    }
                 }
                 if (!string.IsNullOrWhiteSpace(lcRtaNameFrom) && !string.IsNullOrWhiteSpace(lcRtaNameTo))
                 {
