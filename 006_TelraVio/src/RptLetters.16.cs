@@ -45,7 +45,7 @@ namespace TelraVio
                 lcSubSp = new StringBuilder();
                 if (lbCode == true)
                 {
-                    if (lnRtaIdFrom < lnRtaIdTo)
+                    if (lnRtaIdFrom > lnRtaIdTo)
                     {
                         lcErrorMessage = "From RTA Id Can not be less than To RTA Id";
                         myds = null;
@@ -58,7 +58,7 @@ namespace TelraVio
                         myds = null;
                         return myds;
                     }
-                    else
+                    else if (lnRtaIdFrom != null && lnRtaIdTo != null)
                     {
                         lcquery = lcquery + string.Format(" And (tblrtamast.nrtaid >= {0} ", lnRtaIdFrom);
                         lcquery = lcquery + string.Format(" And tblrtamast.nrtaid <= {0} )", lnRtaIdTo);

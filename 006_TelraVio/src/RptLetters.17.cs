@@ -61,8 +61,11 @@ namespace TelraVio
                     }
 
                     // The registrar id range includes both ends.
-                    idSelectStmt += String.Format(" And (tblrtamast.nrtaid >= {0} ", lnRtaIdFrom);
-                    idSelectStmt += String.Format(" And tblrtamast.nrtaid <= {0} )", lnRtaIdTo);
+                    if (lnRtaIdFrom != null && lnRtaIdTo != null)
+                    {
+                        idSelectStmt += String.Format(" And (tblrtamast.nrtaid >= {0} ", lnRtaIdFrom);
+                        idSelectStmt += String.Format(" And tblrtamast.nrtaid <= {0} )", lnRtaIdTo);
+                    }
                 }
 
                 // The name range applies only when lbAlpha is set and both names are non-blank.
@@ -253,8 +256,11 @@ namespace TelraVio
                         return null;
                     }
 
-                    idSelectStmt += String.Format(" And (tblrtamast.nrtaid >= {0} ", lnRtaIdFrom);
-                    idSelectStmt += String.Format(" And tblrtamast.nrtaid <= {0} )", lnRtaIdTo);
+                    if (lnRtaIdFrom != null && lnRtaIdTo != null)
+                    {
+                        idSelectStmt += String.Format(" And (tblrtamast.nrtaid >= {0} ", lnRtaIdFrom);
+                        idSelectStmt += String.Format(" And tblrtamast.nrtaid <= {0} )", lnRtaIdTo);
+                    }
                 }
 
                 if (!String.IsNullOrWhiteSpace(lcRtaNameFrom) && !String.IsNullOrWhiteSpace(lcRtaNameTo))
