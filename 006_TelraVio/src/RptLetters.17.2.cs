@@ -413,7 +413,7 @@ namespace TelraVio
             {
                 loSQL = new StringBuilder();
                 // This lists each client once for the instruction rejection letter picker, limited
-                // to one instruction file type.
+                // to one instruction file type when one is given.
                 loSQL.AppendLine(" select distinct tblinstreject.nfirmnumber as nfirmnumber, ");
                 loSQL.AppendLine(" tblclmast.cclientboid as cClientBoId,tblclmast.cclientname as cClientName, ");
                 loSQL.AppendLine(" tblclmast.cbranchcode,tblclmast.CFAMILYCODE,tblclmast.cgroupcode,initcap(tbldpstatus.cdpstatusdescription) as cdpstatusdescription ");
@@ -428,7 +428,10 @@ namespace TelraVio
                 loSQL.AppendFormat(" and (tblinstreject.drejectdate  >= to_date('{0}', 'dd/mm/yyyy') ", ldDateFrom.ToString("dd/MM/yyyy"));
                 loSQL.AppendFormat(" and  tblinstreject.drejectdate  <= to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
                 // The file type is written straight into the SQL as a number.
-                loSQL.AppendFormat(" and tblinstreject.nfiletype = {0} ", lnInstId);
+                if (lnInstId.HasValue)
+                {
+                    loSQL.AppendFormat(" and tblinstreject.nfiletype = {0} ", lnInstId);
+                }
 
                 lcErrorMessage = "OK";
                 return ExecuteDataTable(loSQL.ToString());
