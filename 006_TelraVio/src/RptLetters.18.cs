@@ -182,7 +182,7 @@ namespace TelraVio
                 loSQL.AppendLine(" initcap(tblcldetails.cclientcountry) as cclientcountry ,");
                 loSQL.AppendLine(" tblbrmast.cbranchcode,tblbrmast.cbranchname,tblcldetails.cemailaddress, ");
                 loSQL.AppendFormat("   trim(trim(nvl(tblcuststholder.cshsuffix,''))||' '||trim(nvl(tblcuststholder.cshtitle,''))||' '||trim(nvl(tblcuststholder.cshfirstname,''))||' '|| trim(nvl(tblcuststholder.cshmiddlename,'')) ||' '|| trim(nvl(tblcuststholder.cshlastname,'')))  as cClientShName,  ");
-                loSQL.AppendFormat(" trim(trim(nvl(tblcuststholder.cthsuffix,''))||' '||trim(nvl(tblcuststholder.cthtitle,''))||' '||trim(nvl(tblcuststholder.cthfirstname,''))||' '||trim(nvl(tblcuststholder.cthmiddlename,''))||' '||trim(nvl(tblcuststholder.cthlastname,''))) as cClientThName,   ");
+                loSQL.AppendFormat(" trim(trim(nvl(tblcuststholder.cthsuffix,''))||' '||trim(nvl(tblcuststholder.cthtitle,''))||' '||trim(nvl(tblcuststholder.cthfirstname,''))||' '||trim(nvl(tblcuststholder.cthmiddlename,''))||' '||trim(nvl(tblcuststholder.cthlastname,''))) as cClientThName    ");
                 loSQL.AppendLine("   from tblclmast, tblcldetails, tblisin, tblremat, tblcuststatus, tblrtamast  ,tblbrmast,tblcuststholder                                ");
                 loSQL.AppendLine("   where tblremat.cclientboid = tblclmast.cclientboid                                                                                    ");
                 loSQL.AppendLine("   and tblremat.nfirmnumber = tblclmast.nfirmnumber                                                                                      ");
