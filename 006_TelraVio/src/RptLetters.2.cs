@@ -103,18 +103,18 @@ namespace TelraVio
                     lcQuery += String.Format(" tblclmast.cclientboid,  tblclmast.cclientname,  ");
                     lcQuery += String.Format("initcap(tblrtadet.crtaaddress1) as crtaaddress1, initcap(tblrtadet.crtaaddress2) as crtaaddress2, initcap(tblrtadet.crtaaddress3) as crtaaddress3, initcap(tblrtadet.crtacity) as crtacity, initcap(tblrtadet.crtastate) as crtastate,  ");
                     lcQuery += String.Format("initcap(tblrtadet.crtacountry) as crtacountry, tblrtadet.crtazip, tblrtadet.crtaphone1, tblrtadet.crtaphone2, tblisin.cisinshortname,  ");
-                    lcQuery += String.Format("tblclmast.nfirmnumber, tblrtamast.crtafirstname,  ");
+                    lcQuery += String.Format("tblclmast.nfirmnumber, tblrtamast.crtafirstname  ");
 
                     if (lbDateRange == true)
                     {
                         // nage is the whole days from the reference date back to the setup date,
                         // minus one. ROUND absorbs any time part. A gap of 8.75 days rounds to 9,
                         // giving nage 8.
-                        lcQuery += String.Format("ROUND((to_date('{0}', 'dd/MM/yyyy') - tblphysicaltodemat.ddrnsetupdate))-1 as nage  ", ldSetupDatePeriod.ToString("dd/MM/yyyy"));
+                        lcQuery += String.Format(", ROUND((to_date('{0}', 'dd/MM/yyyy') - tblphysicaltodemat.ddrnsetupdate))-1 as nage  ", ldSetupDatePeriod.ToString("dd/MM/yyyy"));
                     }
-                    if (lbSetupDate == true)
+                    else if (lbSetupDate == true)
                     {
-                        lcQuery += String.Format("ROUND((to_date('{0}', 'dd/MM/yyyy') - tblphysicaltodemat.ddrnsetupdate))-1 as nage  ", ldSetupDateTo.ToString("dd/MM/yyyy"));
+                        lcQuery += String.Format(", ROUND((to_date('{0}', 'dd/MM/yyyy') - tblphysicaltodemat.ddrnsetupdate))-1 as nage  ", ldSetupDateTo.ToString("dd/MM/yyyy"));
                     }
 
                     lcQuery += String.Format("from tblclmast, tblisin, tblphysicaltodemat, tblrtadet, tblrtamast  ");
@@ -187,15 +187,15 @@ namespace TelraVio
                     lcQuery += String.Format("        tblclmast.cclientboid,  tblclmast.cclientname, ");
                     lcQuery += String.Format("      tbltemp.crtaaddress1, tbltemp.crtaaddress2, tbltemp.crtaaddress3, tbltemp.crtacity, tbltemp.crtastate, ");
                     lcQuery += String.Format("      tbltemp.crtacountry, tbltemp.crtazip, tbltemp.crtaphone1, tbltemp.crtaphone2, tblisin.cisinshortname, ");
-                    lcQuery += String.Format("      tblclmast.nfirmnumber, tblrtamast.crtafirstname, ");
+                    lcQuery += String.Format("      tblclmast.nfirmnumber, tblrtamast.crtafirstname ");
 
                     if (lbDateRange == true)
                     {
-                        lcQuery += String.Format("     ROUND((to_date('{0}', 'dd/MM/yyyy') - tblphysicaltodemat.ddrnsetupdate))-1 as nage ", ldSetupDatePeriod.ToString("dd/MM/yyyy"));
+                        lcQuery += String.Format("     , ROUND((to_date('{0}', 'dd/MM/yyyy') - tblphysicaltodemat.ddrnsetupdate))-1 as nage ", ldSetupDatePeriod.ToString("dd/MM/yyyy"));
                     }
-                    if (lbSetupDate == true)
+                    else if (lbSetupDate == true)
                     {
-                        lcQuery += String.Format("     ROUND((to_date('{0}', 'dd/MM/yyyy') - tblphysicaltodemat.ddrnsetupdate))-1 as nage ", ldSetupDateTo.ToString("dd/MM/yyyy"));
+                        lcQuery += String.Format("     , ROUND((to_date('{0}', 'dd/MM/yyyy') - tblphysicaltodemat.ddrnsetupdate))-1 as nage ", ldSetupDateTo.ToString("dd/MM/yyyy"));
                     }
 
                     lcQuery += String.Format(" from tblclmast, tblisin, tblphysicaltodemat, tblrtadet, tblrtamast,tbltemp ");
