@@ -178,7 +178,7 @@ namespace TelraVio
 
                     lcQuery.AppendLine("0 as ntransaction ,tblphysicaltodestatdet.nsubtransaction as nsubtransaction, ");
                     lcQuery.AppendLine("  tblclmast.cclientname, tblisin.cisinshortname, ");
-                    lcQuery.AppendLine(" tblisin.csecuritytypedescription as isindesc,  tblrtamast.crtafirstname, ");
+                    lcQuery.AppendLine(" tblisin.csecuritytypedescription as cisindesc,  tblrtamast.crtafirstname, ");
                     lcQuery.AppendLine(" tblphysicaltodestat.clockinstatus as clockinstatus, ");
                     lcQuery.AppendLine(" tblphysicaltodestat.ntypeofsecurities as csecuritydescription,  ");
 
@@ -400,7 +400,7 @@ namespace TelraVio
 
                     lcQuery.AppendLine("0 as ntransaction ,tblphysicaltodestatdet.nsubtransaction as nsubtransaction, ");
                     lcQuery.AppendLine("  tblclmast.cclientname, tblisin.cisinshortname, ");
-                    lcQuery.AppendLine(" tblisin.csecuritytypedescription as isindesc,  tblrtamast.crtafirstname, ");
+                    lcQuery.AppendLine(" tblisin.csecuritytypedescription as cisindesc,  tblrtamast.crtafirstname, ");
                     lcQuery.AppendLine(" tblphysicaltodestat.clockinstatus as clockinstatus, ");
                     lcQuery.AppendLine(" tblphysicaltodestat.ntypeofsecurities as csecuritydescription,  ");
 
