@@ -164,7 +164,7 @@ namespace TelraVio
                 }
                 // The code list applies only when lbNode is set. Its codes pass through
                 // FormatRtaIdList, so a malformed list ends in the catch below.
-                if (!string.IsNullOrWhiteSpace(lcUdsRtas.ToString()) && lbNode)
+                if (lbNode && !string.IsNullOrWhiteSpace(lcUdsRtas))
                 {
                     str = str + string.Format(" And  tblrtamast.nrtaid  in {0} ", FormatRtaIdList(lcUdsRtas.ToString()));
                 }
@@ -321,7 +321,7 @@ namespace TelraVio
                     builder3 = new StringBuilder();
                     str = str + string.Format(builder3.Append(" And tblphysicaltodestatdet.ndrnnumber <= {0} )").ToString(), Convert.ToInt64(lcDrnTo));
                 }
-                if (!string.IsNullOrWhiteSpace(lcUdsRtas.ToString()) && lbNode)
+                if (lbNode && !string.IsNullOrWhiteSpace(lcUdsRtas))
                 {
                     str = str + string.Format(" And  tblrtamast.nrtaid  in {0} ", FormatRtaIdList(lcUdsRtas.ToString()));
                 }
