@@ -63,11 +63,11 @@ namespace TelraVio
                     }
                 }
                 // The request number range is always applied when both ends are given; there is no
-                // flag for it. The values are compared as trimmed text, so "10" sorts before "9".
+                // flag for it. The values are compared as numbers, so 9 sorts before 10.
                 if (!string.IsNullOrWhiteSpace(lcDrnFrom) && !string.IsNullOrWhiteSpace(lcDrnTo))
                 {
-                    lcWhereCondition += string.Format(" And (Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)) >= '{0}' ", lcDrnFrom.Replace("'", "''"));
-                    lcWhereCondition += string.Format(" And Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)) <= '{0}' )", lcDrnTo.Replace("'", "''"));
+                    lcWhereCondition += string.Format(" And (to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))) >= to_number('{0}') ", lcDrnFrom.Replace("'", "''"));
+                    lcWhereCondition += string.Format(" And to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))) <= to_number('{0}') )", lcDrnTo.Replace("'", "''"));
                 }
                 // Both orders group by RTA first, so letters for one RTA stay together. Sort order
                 // 0 puts client name before client code; any other value puts code first.

@@ -60,11 +60,11 @@ namespace TelraVio
 
                 if ((!string.IsNullOrWhiteSpace(lcDrnFrom) && !string.IsNullOrWhiteSpace(lcDrnTo)))
                 {
-                    // Both sides of this comparison are text, so ordering is character by
-                    // character. For example, '10' sorts before '9'. The range applies only when
+                    // Both sides of this comparison are numbers, so ordering is numeric. For
+                    // example, 9 sorts before 10. The range applies only when
                     // both bounds are given, whatever the other flags are.
-                    lcWhereClause = lcWhereClause + string.Format(" And (Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)) >= '{0}' ", EscapeLiteral(lcDrnFrom));
-                    lcWhereClause = lcWhereClause + string.Format(" And Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)) <= '{0}' )", EscapeLiteral(lcDrnTo));
+                    lcWhereClause = lcWhereClause + string.Format(" And (to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))) >= to_number('{0}') ", EscapeLiteral(lcDrnFrom));
+                    lcWhereClause = lcWhereClause + string.Format(" And to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))) <= to_number('{0}') )", EscapeLiteral(lcDrnTo));
                 }
 
                 // Sort order 0 puts client name before BO id. Any other value puts BO id first. In
@@ -199,8 +199,8 @@ namespace TelraVio
 
                 if ((!string.IsNullOrWhiteSpace(lcDrnFrom) && !string.IsNullOrWhiteSpace(lcDrnTo)))
                 {
-                    lcWhereClause = lcWhereClause + string.Format(" And (Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)) >= '{0}' ", EscapeLiteral(lcDrnFrom));
-                    lcWhereClause = lcWhereClause + string.Format(" And Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)) <= '{0}' )", EscapeLiteral(lcDrnTo));
+                    lcWhereClause = lcWhereClause + string.Format(" And (to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))) >= to_number('{0}') ", EscapeLiteral(lcDrnFrom));
+                    lcWhereClause = lcWhereClause + string.Format(" And to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))) <= to_number('{0}') )", EscapeLiteral(lcDrnTo));
                 }
                 if (vIsBranchlogin)
                 {
