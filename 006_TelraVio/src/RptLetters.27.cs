@@ -401,7 +401,10 @@ namespace TelraVio
                 loSbQuery.AppendLine(" and (tblinstreject.drevokeddate is null) ");
                 loSbQuery.AppendFormat(" and (tblinstreject.drejectdate  >= to_date('{0}', 'dd/mm/yyyy') ", ldDateFrom.ToString("dd/MM/yyyy"));
                 loSbQuery.AppendFormat(" and  tblinstreject.drejectdate  <= to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
-                loSbQuery.AppendFormat(" and tblinstreject.nfiletype = {0} ",lnInstId);
+                if (lnInstId.HasValue)
+                {
+                    loSbQuery.AppendFormat(" and tblinstreject.nfiletype = {0} ",lnInstId);
+                }
 
                 // This is the same branch restriction as in the pledge letter data, and the two
                 // appends again form one bracketed subquery.
