@@ -44,10 +44,10 @@ namespace TelraVio
                 sbQuery.AppendLine(" and (tblclmastreject.drevokeddate is null) ");
                 // '/' in a .NET custom date format stands for the current culture's date
                 // separator. This text therefore matches the 'dd/mm/yyyy' mask only where that
-                // separator is a slash. Both bounds are midnight of the given days, and
-                // drejectdate is compared without trunc.
+                // separator is a slash. Both bounds are midnight of the given days, and the
+                // upper bound compares trunc(drejectdate), so any time on ldDateTo counts.
                 sbQuery.AppendFormat(" and ( tblclmastreject.drejectdate  >= to_date('{0}', 'dd/mm/yyyy') ", ldDateFrom.ToString("dd/MM/yyyy"));
-                sbQuery.AppendFormat(" and  tblclmastreject.drejectdate  <= to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
+                sbQuery.AppendFormat(" and  trunc(tblclmastreject.drejectdate)  <= to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
                 if (vIsBranchlogin)
                 {
                     // The branch filter opens a subquery here and closes it at the end of the next
