@@ -557,7 +557,7 @@ namespace TelraVio
                 loSql.AppendLine(" and tblrestatreject.nrejectioncode = tblrejectionmast.nrejectioncode(+) ");
                 loSql.AppendLine(" and tblrestatreject.cisincode = tblisin.cisincode(+) ");
                 loSql.AppendFormat(" and (trunc(tblrestatreject.drejectdate) >= to_date('{0}', 'dd/mm/yyyy')   ", ldDateFrom.ToString("dd/MM/yyyy"));
-                loSql.AppendFormat(" and tblrestatreject.drejectdate <=  to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
+                loSql.AppendFormat(" and trunc(tblrestatreject.drejectdate) <=  to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
                 loSql.AppendLine("  and tblrestatreject.drevokeddate is null ");
 
 
