@@ -338,7 +338,7 @@ namespace TelraVio
                 // cdpstatusdescription left null.
                 lcsqlcmd.AppendLine(" and tblclmast.cclientstatus = tbldpstatus.cdpstatus(+) ");
                 lcsqlcmd.AppendFormat(" and (tblpledgereject.drejectdate  >= to_date('{0}', 'dd/mm/yyyy')   ", ldDateFrom.ToString("dd/MM/yyyy"));
-                lcsqlcmd.AppendFormat(" and  tblpledgereject.drejectdate  <=  to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
+                lcsqlcmd.AppendFormat(" and  trunc(tblpledgereject.drejectdate)  <=  to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
                 if (vIsBranchlogin)
                 {
                     // Same as above: the IN subquery opened here is closed by the union on the
@@ -381,7 +381,7 @@ namespace TelraVio
                 lcsqlcmd.AppendFormat(" and tblpledgereject.nfirmnumber = {0} ", lnFirmNumber);
                 lcsqlcmd.AppendLine(" and (tblpledgereject.drevokeddate is null) ");
                 lcsqlcmd.AppendFormat(" and (tblpledgereject.drejectdate >=  to_date('{0}', 'dd/mm/yyyy') ", ldDateFrom.ToString("dd/MM/yyyy"));
-                lcsqlcmd.AppendFormat(" and  tblpledgereject.drejectdate <=  to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
+                lcsqlcmd.AppendFormat(" and  trunc(tblpledgereject.drejectdate) <=  to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
                 if (LnPrfNumber.HasValue)
                 {
                     // This compares the trimmed column as text against the decimal form of the

@@ -135,10 +135,10 @@ namespace TelraVio
                 loSbQuery.AppendLine(" and tblpledgereject.cisincode = tblisin.cisincode(+) ");
                 // Revoked rejections are left out of every letter.
                 loSbQuery.AppendLine(" and tblpledgereject.drevokeddate is null ");
-                // drejectdate is compared as stored with midnight of each date. The date text
+                // trunc(drejectdate) is compared with midnight of the end date. The date text
                 // written here and the to_date mask must keep the same day, month, year order.
                 loSbQuery.AppendFormat(" and ( tblpledgereject.drejectdate  >= to_date('{0}', 'dd/mm/yyyy')   ", ldDateFrom.ToString("dd/MM/yyyy"));
-		        loSbQuery.AppendFormat(" and  tblpledgereject.drejectdate  <= to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
+		        loSbQuery.AppendFormat(" and  trunc(tblpledgereject.drejectdate)  <= to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
 
                 if (!String.IsNullOrWhiteSpace(lcWhere))
                 {
@@ -400,7 +400,7 @@ namespace TelraVio
                 loSbQuery.AppendLine(" and tblclmast.cclientstatus = tbldpstatus.cdpstatus(+) ");
                 loSbQuery.AppendLine(" and (tblinstreject.drevokeddate is null) ");
                 loSbQuery.AppendFormat(" and (tblinstreject.drejectdate  >= to_date('{0}', 'dd/mm/yyyy') ", ldDateFrom.ToString("dd/MM/yyyy"));
-                loSbQuery.AppendFormat(" and  tblinstreject.drejectdate  <= to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
+                loSbQuery.AppendFormat(" and  trunc(tblinstreject.drejectdate)  <= to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
                 if (lnInstId.HasValue)
                 {
                     loSbQuery.AppendFormat(" and tblinstreject.nfiletype = {0} ",lnInstId);
@@ -456,7 +456,7 @@ namespace TelraVio
                 loSbQuery.AppendFormat(" and tblinstreject.nfirmnumber = {0} ", lnFirmNumber);
                 loSbQuery.AppendLine(" and (tblinstreject.drevokeddate is null) ");
                 loSbQuery.AppendFormat(" and (tblinstreject.drejectdate >=  to_date('{0}', 'dd/mm/yyyy') ", ldDateFrom.ToString("dd/MM/yyyy"));
-                loSbQuery.AppendFormat(" and  tblinstreject.drejectdate <=  to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
+                loSbQuery.AppendFormat(" and  trunc(tblinstreject.drejectdate) <=  to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
                 loSbQuery.AppendFormat(" and tblinstreject.nfiletype = {0} ", lnInstType);
                 // When lnSrNo has no value, every serial in the range is returned.
                 if (lnSrNo.HasValue)
@@ -606,7 +606,7 @@ namespace TelraVio
                 loSbQuery.AppendFormat(" and tblinstreject.nfirmnumber = {0} ", lnFirmNumber);
                 loSbQuery.AppendLine("   and (tblinstreject.drevokeddate is null) ");
                 loSbQuery.AppendFormat("   and ( tblinstreject.drejectdate  >= to_date('{0}', 'dd/mm/yyyy') ", ldDateFrom.ToString("dd/MM/yyyy"));
-                loSbQuery.AppendFormat("   and  tblinstreject.drejectdate  <= to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
+                loSbQuery.AppendFormat("   and  trunc(tblinstreject.drejectdate)  <= to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
                 loSbQuery.AppendFormat("   and tblinstreject.nfiletype = {0} ", lnFileType);
 
                 if (!String.IsNullOrWhiteSpace(lcWhere))

@@ -179,7 +179,7 @@ namespace TelraVio
                 sbQuery.AppendFormat(" and tbldematreject.nfirmnumber = {0} ", lnFirmNumber);
                 sbQuery.AppendLine(" and tblclmast.cclientstatus = tbldpstatus.cdpstatus(+) ");
                 sbQuery.AppendFormat(" and ( tbldematreject.drejectdate  >= to_date('{0}', 'dd/mm/yyyy')   ", ldDateFrom.ToString("dd/MM/yyyy"));
-                sbQuery.AppendFormat(" and  tbldematreject.drejectdate  <=  to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
+                sbQuery.AppendFormat(" and  trunc(tbldematreject.drejectdate)  <=  to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
                 sbQuery.AppendLine(" and tbldematreject.drevokeddate is null ");
                 if (vIsBranchlogin)
                 {
@@ -218,7 +218,7 @@ namespace TelraVio
                 sbQuery.AppendFormat(" and tbldematreject.nfirmnumber = {0} ", lnFirmNumber);
                 sbQuery.AppendLine(" and (tbldematreject.drevokeddate is null) ");
                 sbQuery.AppendFormat(" and (tbldematreject.drejectdate >=  to_date('{0}', 'dd/mm/yyyy') ", ldDateFrom.ToString("dd/MM/yyyy"));
-                sbQuery.AppendFormat(" and  tbldematreject.drejectdate <=  to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
+                sbQuery.AppendFormat(" and  trunc(tbldematreject.drejectdate) <=  to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
 
                 if (lcDrfNo != null)
                 {
@@ -313,7 +313,7 @@ namespace TelraVio
                 sbQuery.AppendLine(" and tbldematreject.nrejectioncode = tblrejectionmast.nrejectioncode(+) ");
                 sbQuery.AppendLine(" and tbldematreject.cisincode = tblisin.cisincode(+) ");
                 sbQuery.AppendFormat(" and (tbldematreject.drejectdate >= to_date('{0}', 'dd/mm/yyyy')   ", ldDateFrom.ToString("dd/MM/yyyy"));
-                sbQuery.AppendFormat(" and tbldematreject.drejectdate <=  to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
+                sbQuery.AppendFormat(" and trunc(tbldematreject.drejectdate) <=  to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
                 sbQuery.AppendLine("  and tbldematreject.drevokeddate is null ");
 
                 if (!String.IsNullOrWhiteSpace(lcWhereString))

@@ -176,7 +176,7 @@ namespace TelraVio
                 sbQuery.AppendLine(" and tblclmast.nfirmnumber = tblbrmast.nfirmnumber  ");
                 sbQuery.AppendLine(" and tblclmast.cbranchcode = tblbrmast.cbranchcode  ");
                 sbQuery.AppendFormat(" and ( tblclmastreject.drejectdate >= to_date('{0}', 'dd/mm/yyyy') ", ldDateFrom.ToString("dd/MM/yyyy"));
-                sbQuery.AppendFormat(" and tblclmastreject.drejectdate <= to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
+                sbQuery.AppendFormat(" and trunc(tblclmastreject.drejectdate) <= to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
                 sbQuery.AppendLine(" and tblclmastreject.drevokeddate is null  ");
 
                 // lcMainCondition starts with "And", so it must follow the fixed where clause and
@@ -403,7 +403,7 @@ namespace TelraVio
                 sbQuery.AppendFormat(" and tbldestatreject.nfirmnumber = {0} ", lnFirmNumber);
                 sbQuery.AppendLine(" and tblclmast.cclientstatus = tbldpstatus.cdpstatus(+) ");
                 sbQuery.AppendFormat(" and ( tbldestatreject.drejectdate  >= to_date('{0}', 'dd/mm/yyyy')   ", ldDateFrom.ToString("dd/MM/yyyy"));
-                sbQuery.AppendFormat(" and  tbldestatreject.drejectdate  <=  to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
+                sbQuery.AppendFormat(" and  trunc(tbldestatreject.drejectdate)  <=  to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
                 sbQuery.AppendLine(" and tbldestatreject.drevokeddate is null ");
                 if (vIsBranchlogin)
                 {
@@ -451,7 +451,7 @@ namespace TelraVio
                 sbQuery.AppendFormat(" and tbldestatreject.nfirmnumber = {0} ", lnFirmNumber);
                 sbQuery.AppendLine(" and (tbldestatreject.drevokeddate is null) ");
                 sbQuery.AppendFormat(" and (tbldestatreject.drejectdate >=  to_date('{0}', 'dd/mm/yyyy') ", ldDateFrom.ToString("dd/MM/yyyy"));
-                sbQuery.AppendFormat(" and  tbldestatreject.drejectdate <=  to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
+                sbQuery.AppendFormat(" and  trunc(tbldestatreject.drejectdate) <=  to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
 
                 // Only null skips the DRF filter. An empty or blank lcDrfNo still adds an equality
                 // condition.
@@ -580,7 +580,7 @@ namespace TelraVio
                 sbQuery.AppendLine(" and tbldestatreject.nrejectioncode = tblrejectionmast.nrejectioncode(+) ");
                 sbQuery.AppendLine(" and tbldestatreject.cisincode = tblisin.cisincode(+) ");
                 sbQuery.AppendFormat(" and (tbldestatreject.drejectdate >= to_date('{0}', 'dd/mm/yyyy')   ", ldDateFrom.ToString("dd/MM/yyyy"));
-                sbQuery.AppendFormat(" and tbldestatreject.drejectdate <=  to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
+                sbQuery.AppendFormat(" and trunc(tbldestatreject.drejectdate) <=  to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
                 sbQuery.AppendLine("  and tbldestatreject.drevokeddate is null ");
 
                 if (!string.IsNullOrWhiteSpace(lcMainCondition))

@@ -227,7 +227,7 @@ namespace TelraVio
                 loSql.AppendFormat(" and tblrestatreject.nfirmnumber = {0} ", lnFirmNumber);
                 loSql.AppendLine(" and tblclmast.cclientstatus = tbldpstatus.cdpstatus(+) ");
                 loSql.AppendFormat(" and ( tblrestatreject.drejectdate  >= to_date('{0}', 'dd/mm/yyyy')   ", ldDateFrom.ToString("dd/MM/yyyy"));
-                loSql.AppendFormat(" and  tblrestatreject.drejectdate  <=  to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
+                loSql.AppendFormat(" and  trunc(tblrestatreject.drejectdate)  <=  to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
                 loSql.AppendLine(" and tblrestatreject.drevokeddate is null ");
 
                 if (vIsBranchlogin == true)
@@ -285,7 +285,7 @@ namespace TelraVio
                 loSql.AppendFormat(" and tblrestatreject.nfirmnumber = {0} ", lnFirmNumber);
                 loSql.AppendLine(" and (tblrestatreject.drevokeddate is null) ");
                 loSql.AppendFormat(" and (tblrestatreject.drejectdate >=  to_date('{0}', 'dd/mm/yyyy') ", ldDateFrom.ToString("dd/MM/yyyy"));
-                loSql.AppendFormat(" and  tblrestatreject.drejectdate <=  to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
+                loSql.AppendFormat(" and  trunc(tblrestatreject.drejectdate) <=  to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
 
                 if (lcDrfNo != null)
                     loSql.AppendFormat(" and tblrestatreject.CMFRRFNUMBER = '{0}' ", EscapeSqlLiteral(lcDrfNo));
@@ -422,7 +422,7 @@ namespace TelraVio
                 loSql.AppendLine(" and tblrestatreject.nrejectioncode = tblrejectionmast.nrejectioncode(+) ");
                 loSql.AppendLine(" and tblrestatreject.cisincode = tblisin.cisincode(+) ");
                 loSql.AppendFormat(" and (tblrestatreject.drejectdate >= to_date('{0}', 'dd/mm/yyyy')   ", ldDateFrom.ToString("dd/MM/yyyy"));
-                loSql.AppendFormat(" and tblrestatreject.drejectdate <=  to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
+                loSql.AppendFormat(" and trunc(tblrestatreject.drejectdate) <=  to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
                 loSql.AppendLine("  and tblrestatreject.drevokeddate is null ");
 
 

@@ -32,10 +32,10 @@ namespace TelraVio
                 // The outer join keeps clients whose status code has no tbldpstatus row; their
                 // description is null.
                 loSql.AppendLine(" and tblclmast.cclientstatus = tbldpstatus.cdpstatus(+) ");
-                // drejectdate is compared with its time part against midnight of each bound. If it
-                // carries a time, only rows stamped exactly at midnight on ldDateTo fall inside.
-                loSql.AppendFormat(" and ( tblrematreject.drejectdate  >= to_date('{0}', 'dd/mm/yyyy')   ", ldDateFrom.ToString("dd/MM/yyyy"));
-                loSql.AppendFormat(" and  tblrematreject.drejectdate  <=  to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
+                // trunc drops the time of day from drejectdate, so a rejection stamped at any hour
+                // on ldDateTo falls inside.
+                loSql.AppendFormat(" and ( trunc(tblrematreject.drejectdate)  >= to_date('{0}', 'dd/mm/yyyy')   ", ldDateFrom.ToString("dd/MM/yyyy"));
+                loSql.AppendFormat(" and  trunc(tblrematreject.drejectdate)  <=  to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
                 loSql.AppendLine(" and tblrematreject.drevokeddate is null ");
                 if (vIsBranchlogin)
                 {
@@ -76,8 +76,8 @@ namespace TelraVio
                 loSql.AppendLine(" and tblrematreject.nfirmnumber = tblclmast.nfirmnumber ");
                 loSql.AppendFormat(" and tblrematreject.nfirmnumber = {0} ", lnFirmNumber);
                 loSql.AppendLine(" and (tblrematreject.drevokeddate is null) ");
-                loSql.AppendFormat(" and (tblrematreject.drejectdate >=  to_date('{0}', 'dd/mm/yyyy') ", ldDateFrom.ToString("dd/MM/yyyy"));
-                loSql.AppendFormat(" and  tblrematreject.drejectdate <=  to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
+                loSql.AppendFormat(" and (trunc(tblrematreject.drejectdate) >=  to_date('{0}', 'dd/mm/yyyy') ", ldDateFrom.ToString("dd/MM/yyyy"));
+                loSql.AppendFormat(" and  trunc(tblrematreject.drejectdate) <=  to_date('{0}', 'dd/mm/yyyy')) ", ldDateTo.ToString("dd/MM/yyyy"));
                 // Only null skips the request filter; any other value, even blank, is matched
                 // exactly.
                 if (lcDrfNo != null)
@@ -189,7 +189,7 @@ namespace TelraVio
                 loSql.AppendLine(" and tblrematreject.nrejectioncode = tblrejectionmast.nrejectioncode(+) ");
                 loSql.AppendLine(" and tblrematreject.cisincode = tblisin.cisincode(+) ");
                 loSql.AppendFormat(" and (tblrematreject.drejectdate >= to_date('{0}', 'dd/mm/yyyy')   ", ldDateFrom.ToString("dd/MM/yyyy"));
-                loSql.AppendFormat(" and tblrematreject.drejectdate <=  to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
+                loSql.AppendFormat(" and trunc(tblrematreject.drejectdate) <=  to_date('{0}', 'dd/mm/yyyy'))  ", ldDateTo.ToString("dd/MM/yyyy"));
                 loSql.AppendLine("  and tblrematreject.drevokeddate is null ");
                 if (!string.IsNullOrWhiteSpace(lcNote))
                 {

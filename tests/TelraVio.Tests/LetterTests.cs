@@ -163,5 +163,46 @@ namespace TelraVio.Tests
             Assert.Equal("RRF1", loRow["cdrfnumber"]);
             Assert.Equal("Link Registry", loRow["crtafirstname"]);
         }
+
+        [Fact]
+        public void ClientModifyLetterData_ClientCodeRangeLimitsBothBranches()
+        {
+            Db.Clear("tblclmast", "tblcldetails", "tblcldetailscdsl", "tblclbackoffdetails", "tblclupdated", "tblclmodifyreport");
+            foreach (string lcBoId in new[] { "1206060000000001", "1206060000000002" })
+            {
+                Db.Client(lcBoId, "Client " + lcBoId.Substring(15), "B1");
+                Db.Exec("insert into tblcldetails (nfirmnumber, cclientboid, cclientcity) values (:p0, :p1, 'PUNE')", Db.Firm, lcBoId);
+                Db.Exec("insert into tblclbackoffdetails (nfirmnumber, cclientboid) values (:p0, :p1)", Db.Firm, lcBoId);
+                Db.Exec("insert into tblclupdated (nfirmnumber, cclientboid, nbatchno, nedittrannumber, duploadedon) values (:p0, :p1, 7, 70, :p2)", Db.Firm, lcBoId, Db.Day);
+                Db.Exec("insert into tblclmodifyreport (nfirmnumber, cclientboid, nbatchno, cdescription, coldvalue, cnewvalue) values (:p0, :p1, 7, 'Mobile', '9800000001', '9800000002')", Db.Firm, lcBoId);
+            }
+
+            DataSet loSet = Db.Open<RptLetters>().GetDataClientModifyLetterData(Db.Firm, Db.Day, Db.Day, "", "", false, "1206060000000001", "1206060000000001", true, "", false, 0, ref lcError);
+
+            Assert.Equal("1206060000000001", Assert.Single(loSet.Tables["TblMain"].Rows.Cast<DataRow>())["cclientboid"]);
+        }
+
+        [Fact]
+        public void LetterData_ReturnsWhenItsQueriesFail()
+        {
+            RptLetters loLetters = new RptLetters { OraConnection = new GenericDatabase("Data Source=ldbo;User Id=ldbo;Password=not-the-password", OracleClientFactory.Instance) };
+
+            Task<DataSet> loCall = Task.Run(() => loLetters.GetDataClientModifyLetterData(Db.Firm, Db.Day, Db.Day, "", "", false, "", "", false, "", false, 0, ref lcError));
+
+            Assert.True(loCall.Wait(TimeSpan.FromSeconds(60)));
+            Assert.Empty(loCall.Result.Tables);
+        }
+
+        [Fact]
+        public void InternalRejectionDematDrfList_KeepsRejectionTimedOnTheEndDay()
+        {
+            Db.Clear("tblclmast", "tbldematreject");
+            Db.Client("1206060000000001", "Asha Rao", "B1");
+            Db.Exec("insert into tbldematreject (nfirmnumber, cdrfnumber, cclientboid, drejectdate) values (:p0, 'DRF1', '1206060000000001', :p1)", Db.Firm, Db.Day.AddHours(15));
+
+            DataTable loTable = Db.Open<RptLetters>().GetDRFDetailsForInternalRejectionDematLetter(Db.Firm, Db.Day, Db.Day, null, false, "2024", "OP1", ref lcError);
+
+            Assert.Equal("DRF1", Assert.Single(loTable.Rows.Cast<DataRow>())["cdrfnumber"]);
+        }
     }
 }
