@@ -53,8 +53,8 @@ namespace TelraVio
                 }
                 if (!string.IsNullOrWhiteSpace(lcDRNNoFrom) && !string.IsNullOrWhiteSpace(lcDRNNoTo))
                 {
-                    lcWhereClause += string.Format(" And ( tblrestat.nrrnnumber  >= {0} ", lcDRNNoFrom);
-                    lcWhereClause += string.Format(" And  tblrestat.nrrnnumber  <= {0} )", lcDRNNoTo);
+                    lcWhereClause += string.Format(" And ( tblrestat.nrrnnumber  >= '{0}' ", lcDRNNoFrom.Replace("'", "''"));
+                    lcWhereClause += string.Format(" And  tblrestat.nrrnnumber  <= '{0}' )", lcDRNNoTo.Replace("'", "''"));
                 }
                  if (!string.IsNullOrWhiteSpace(vDrfNo))
                 {
@@ -263,8 +263,8 @@ namespace TelraVio
 
                 if (!string.IsNullOrWhiteSpace(lcDRNNoFrom) && !string.IsNullOrWhiteSpace(lcDRNNoTo))
                 {
-                    lcWhereClause += string.Format(" And ( TBLRESTAT.NRRNNUMBER   >= {0} ", lcDRNNoFrom);
-                    lcWhereClause += string.Format(" And  TBLRESTAT.NRRNNUMBER   <= {0} )", lcDRNNoTo);
+                    lcWhereClause += string.Format(" And ( TBLRESTAT.NRRNNUMBER   >= '{0}' ", lcDRNNoFrom.Replace("'", "''"));
+                    lcWhereClause += string.Format(" And  TBLRESTAT.NRRNNUMBER   <= '{0}' )", lcDRNNoTo.Replace("'", "''"));
 
                 }
 
