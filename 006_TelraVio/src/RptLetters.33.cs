@@ -162,7 +162,7 @@ namespace TelraVio
                     lcStrSql.AppendLine(" ' ' AS cfolionumber, ");
                     lcStrSql.AppendLine("0 as ntransaction , TBLRESTAT.NTRANSACTION as nsubtransaction, ");
                     lcStrSql.AppendLine("  tblclmast.cclientname, tblisin.cisinshortname, ");
-                    lcStrSql.AppendLine(" tblisin.csecuritytypedescription as isindesc,  tblrtamast.crtafirstname, ");
+                    lcStrSql.AppendLine(" tblisin.csecuritytypedescription as cisindesc,  tblrtamast.crtafirstname, ");
                     lcStrSql.AppendLine(" TBLRESTAT.clockinstatus as clockinstatus, ");
                     lcStrSql.AppendLine(" ' ' as csecuritydescription,  ");
                     lcStrSql.AppendLine(" initcap(tbltemp.crtaaddress1) as crtaaddress1, initcap(tbltemp.crtaaddress2) as crtaaddress2, initcap(tbltemp.crtaaddress3) as crtaaddress3, ");
@@ -403,6 +403,7 @@ namespace TelraVio
                     lcStrSql.AppendLine("   and TBLRESTAT.cisincode = tblisin.cisincode(+)  ");                    
                     lcStrSql.AppendLine("   and TBLRESTAT.cisincode = tblisin.cisincode(+)  ");
                     lcStrSql.AppendLine("   and tblisin.nrtaid = tblrtamast.nrtaid  ");
+                    lcStrSql.AppendLine("   and tblrtamast.nrtaid = tblrtadet.nrtaid(+)  ");
                     lcStrSql.AppendLine("   and tblrtamast.crtastatus = 'A'  ");
                     lcStrSql.AppendFormat(" and TBLRESTAT.nfirmnumber =  {0} ", lnFirmNumber);
                     lcStrSql.AppendFormat(" and TBLRESTAT.dentrydate >=  to_date('{0}', 'dd/mm/yyyy') ", ldDateFrom.ToString("dd/MM/yyyy"));
