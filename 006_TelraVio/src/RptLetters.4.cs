@@ -52,8 +52,8 @@ namespace TelraVio
 
                     // Both bounds are inclusive. From 100 and To 200 give " And
                     // (tblPhysicaltodemat.nrtaid >= 100  And tblPhysicaltodemat.nrtaid <= 200 )".
-                    lcSaveSql += string.Format(" And (tblPhysicaltodemat.nrtaid >= {0} ", lnRtaIdFrom);
-                    lcSaveSql += string.Format(" And tblPhysicaltodemat.nrtaid <= {0} )", lnRtaIdTo);
+                    lcSaveSql += lnRtaIdFrom == null ? " And (1 = 1 " : string.Format(" And (tblPhysicaltodemat.nrtaid >= {0} ", lnRtaIdFrom);
+                    lcSaveSql += lnRtaIdTo == null ? " )" : string.Format(" And tblPhysicaltodemat.nrtaid <= {0} )", lnRtaIdTo);
                 }
 
                 // The name range applies only when both bounds are filled and lbAlpha is set. A
