@@ -202,6 +202,10 @@ namespace TelraVio
                 ltLedgers.lcTableName = "TblLedger";
 
                 ListOfQuery.Add(ltMains);
+                if (IsIncludeFinance == true)
+                {
+                    ListOfQuery.Add(ltLedgers);
+                }
                 ExecuteQueryUsingThread(ListOfQuery);
                 lcErrorMessage = "OK   " + Environment.NewLine + "Query : " + v_sql.ToString() + Environment.NewLine + lcLedgerQuery.ToString();
                 return loDataSet;

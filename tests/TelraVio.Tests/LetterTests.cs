@@ -204,5 +204,19 @@ namespace TelraVio.Tests
 
             Assert.Equal("DRF1", Assert.Single(loTable.Rows.Cast<DataRow>())["cdrfnumber"]);
         }
+
+        [Fact]
+        public void DebitFinancialLetter_WithFinanceGivesTheLedgerTable()
+        {
+            Db.Clear("tblclmast", "tblcldetails", "tblledger");
+            Db.Client("1206060000000001", "Asha Rao", "B1");
+            Db.Exec("insert into tblcldetails (nfirmnumber, cclientboid, cclientcity) values (:p0, '1206060000000001', 'PUNE')", Db.Firm);
+            Db.Exec("insert into tblledger (nfirmnumber, caccountcode, cfinancialyear, dledgerdate, nentrycode, nledgerdebitamt, nledgercreditamt) values (:p0, '1206060000000001', '2024', :p1, 2, 500, 0)", Db.Firm, Db.Day);
+
+            DataSet loSet = Db.Open<RptLetters>().GetDataForRptClientHavingDebitFinancialLetter(Db.Firm, Db.Day, Db.Day, "", "", false, "", "", false, "", false, "2024", true, 0, 1, ref lcError);
+
+            DataRow loRow = Assert.Single(loSet.Tables["TblLedger"].Rows.Cast<DataRow>());
+            Assert.Equal(500m, Convert.ToDecimal(loRow["nledbal"]));
+        }
     }
 }
