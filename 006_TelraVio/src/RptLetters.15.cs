@@ -315,9 +315,9 @@ namespace TelraVio
                     lcCriteria += string.Format(" And ( tblremat.nrrnnumber >= {0} ", Convert.ToUInt64(lcRrnFrom));
                     lcCriteria += string.Format(" And tblremat.nrrnnumber <= {0} )", Convert.ToUInt64(lcRrnTo));
                 }
-                // lcUdsRtas must not be null here, since ToString is called on it; a null ends in
-                // the catch and a null result. The list is used only when lbNode is set.
-                if (!string.IsNullOrWhiteSpace(lcUdsRtas.ToString()))
+                // A null or blank lcUdsRtas adds no list filter. The list is used only when lbNode
+                // is set.
+                if (!string.IsNullOrWhiteSpace(lcUdsRtas))
                 {
                     if (lbNode)
                     {

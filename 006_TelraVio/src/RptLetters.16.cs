@@ -85,9 +85,8 @@ namespace TelraVio
                     lcquery = lcquery + string.Format(" And tblremat.nrrnnumber <= {0} )", Convert.ToUInt64(lcRrnTo));
                 }
 
-                // Only used when lbNode is set. A null lcUdsRtas throws on ToString, which ends in
-                // the catch block.
-                if (string.IsNullOrWhiteSpace(lcUdsRtas.ToString()) == false)
+                // Only used when lbNode is set. A null or blank lcUdsRtas adds no list filter.
+                if (string.IsNullOrWhiteSpace(lcUdsRtas) == false)
                 {
                     if (lbNode == true)
                     {

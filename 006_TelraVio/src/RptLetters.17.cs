@@ -90,10 +90,10 @@ namespace TelraVio
                     idSelectStmt += String.Format(" And tblremat.nrrnnumber <= {0} )", Convert.ToUInt64(lcRrnTo));
                 }
 
-                // lcUdsRtas must not be null, because ToString on null throws and the method
-                // returns null. The list only filters when lbNode is set. A non-blank list with
+                // A null or blank lcUdsRtas adds no list filter. The list only filters when
+                // lbNode is set. A non-blank list with
                 // lbNode false is ignored.
-                if ((!String.IsNullOrWhiteSpace(lcUdsRtas.ToString())))
+                if ((!String.IsNullOrWhiteSpace(lcUdsRtas)))
                 {
 
                     if (lbNode)
@@ -278,7 +278,7 @@ namespace TelraVio
                     idSelectStmt += String.Format(" And tblremat.nrrnnumber <= {0} )", Convert.ToUInt64(lcRrnTo));
                 }
 
-                if ((!String.IsNullOrWhiteSpace(lcUdsRtas.ToString())))
+                if ((!String.IsNullOrWhiteSpace(lcUdsRtas)))
                 {
 
                     if (lbNode)

@@ -39,8 +39,8 @@ namespace TelraVio
                         lcErrorMessage = "From RTA Id can not be Greater than To RTA Id";
                         return null;
                     }
-                    lcWhere += String.Format(" And (tblrtamast.nrtaid >= {0} ", lnRtaIdFrom);
-                    lcWhere += String.Format(" And tblrtamast.nrtaid <= {0} )", lnRtaIdTo);
+                    lcWhere += lnRtaIdFrom == null ? " And (1 = 1 " : String.Format(" And (tblrtamast.nrtaid >= {0} ", lnRtaIdFrom);
+                    lcWhere += lnRtaIdTo == null ? " )" : String.Format(" And tblrtamast.nrtaid <= {0} )", lnRtaIdTo);
                 }
 
                 // The name range applies only when both names are given and lbRtaAlpha is set. It
@@ -71,13 +71,13 @@ namespace TelraVio
                     }
                 }
 
-                // Request numbers are compared as trimmed text, not as numbers, and both bounds
-                // are inclusive. So "100" sorts before "20", and a From of "20" with a To of "100"
-                // matches nothing. The range applies only when both ends are given.
+                // Request numbers are compared as numbers, and both bounds are inclusive. So a
+                // From of "20" with a To of "100" matches 20 to 100. The range applies only when
+                // both ends are given.
                 if (String.IsNullOrWhiteSpace(lcDrnNoFrom) == false && String.IsNullOrWhiteSpace(lcDrnNoTo) == false)
                 {
-                    lcWhere += String.Format(" And (Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)) >= '{0}' ", lcDrnNoFrom.Replace("'", "''"));
-                    lcWhere += String.Format(" And Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)) <= '{0}' )", lcDrnNoTo.Replace("'", "''"));
+                    lcWhere += String.Format(" And (to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))) >= to_number('{0}') ", lcDrnNoFrom.Replace("'", "''"));
+                    lcWhere += String.Format(" And to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))) <= to_number('{0}') )", lcDrnNoTo.Replace("'", "''"));
                 }
 
                 // "Alpha" sorts by RTA name first. Any other value sorts by RTA id first. The

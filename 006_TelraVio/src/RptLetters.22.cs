@@ -77,9 +77,8 @@ namespace TelraVio
                     lcFilter += string.Format(" And tblphysicaltodestatdet.ndrnnumber <= '{0}' )", lcRrnTo.Trim().Replace("'", "''"));
                 }
 
-                // lcUdsRtas must not be null, because ToString on null throws and the catch then
-                // returns null. A blank list or a false lbNode adds no list filter.
-                if (!string.IsNullOrWhiteSpace(lcUdsRtas.ToString()))
+                // A null or blank list, or a false lbNode, adds no list filter.
+                if (!string.IsNullOrWhiteSpace(lcUdsRtas))
                 {
                     if (lbNode == true)
                     {
@@ -306,9 +305,8 @@ namespace TelraVio
                     lcFilter += string.Format(" And tblphysicaltodestatdet.ndrnnumber <= '{0}' )", lcRrnTo.Trim().Replace("'", "''"));
                 }
 
-                // A null lcUdsRtas throws here and ends in a null result. Blank or lbNode false
-                // skips the list filter.
-                if (!string.IsNullOrWhiteSpace(lcUdsRtas.ToString()))
+                // A null or blank lcUdsRtas, or lbNode false, skips the list filter.
+                if (!string.IsNullOrWhiteSpace(lcUdsRtas))
                 {
                     if (lbNode == true)
                     {

@@ -63,18 +63,17 @@ namespace TelraVio
                     }
                 }
 
-                // Both sides are compared as trimmed text, so the range runs character by
-                // character. For example, '100' sorts before '99'. A single bound on its own is
-                // ignored.
+                // Both sides are compared as numbers, so 99 sorts before 100. A single bound on
+                // its own is ignored.
                 if (!string.IsNullOrWhiteSpace(lcDrnFrom) && !string.IsNullOrWhiteSpace(lcDrnTo))
                 {
-                    lcRowFilterCondition += string.Format(" And (Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)) >= '{0}' ", lcDrnFrom.Replace("'", "''"));
-                    lcRowFilterCondition += string.Format(" And Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)) <= '{0}' )", lcDrnTo.Replace("'", "''"));
+                    lcRowFilterCondition += string.Format(" And (to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))) >= to_number('{0}') ", lcDrnFrom.Replace("'", "''"));
+                    lcRowFilterCondition += string.Format(" And to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))) <= to_number('{0}') )", lcDrnTo.Replace("'", "''"));
                 }
 
-                // A null list throws here and ends in the catch block. A non-blank list is applied
+                // A null or blank list adds no filter. A non-blank list is applied
                 // only when lbNone is true.
-                if (!string.IsNullOrWhiteSpace(lcUdsRtas.ToString()))
+                if (!string.IsNullOrWhiteSpace(lcUdsRtas))
                 {
                     if (lbNone)
                     {

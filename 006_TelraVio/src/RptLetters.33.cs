@@ -66,9 +66,9 @@ namespace TelraVio
                      lcWhere += string.Format(" And TBLRESTAT.NRRNNUMBER <= {0} )", Convert.ToInt64(lcRrnTo.Trim()));
                 }
 
-                // A null lcUdsRtas throws on ToString here, and the method returns null. When
-                // lbNode is false, a non-blank list is ignored.
-                if(!string.IsNullOrWhiteSpace(lcUdsRtas.ToString()))
+                // A null or blank lcUdsRtas adds no list filter. When lbNode is false, a
+                // non-blank list is ignored.
+                if(!string.IsNullOrWhiteSpace(lcUdsRtas))
                 {
                    if(lbNode==true)
                     {
@@ -359,7 +359,7 @@ namespace TelraVio
                      lcWhere += string.Format(" And TBLRESTAT.NRRNNUMBER  <= {0} )", Convert.ToInt64(lcDrnTo));
                 }
 
-                if (!string.IsNullOrWhiteSpace(lcUdsRtas.ToString()))
+                if (!string.IsNullOrWhiteSpace(lcUdsRtas))
                 {
                     if (lbNode == true)
                     {

@@ -72,8 +72,8 @@ namespace TelraVio
                         lcErrorMessage = "From RTA Id can not be Greater than To RTA Id";
                         return loDataTable = null;
                     }
-                    lcRTACondition += string.Format(" And (tblrtamast.nrtaid >= {0} ", lnRtaIdFrom);
-                    lcRTACondition += string.Format(" And tblrtamast.nrtaid <= {0} )", lnRtaIdTo);
+                    lcRTACondition += lnRtaIdFrom == null ? " And (1 = 1 " : string.Format(" And (tblrtamast.nrtaid >= {0} ", lnRtaIdFrom);
+                    lcRTACondition += lnRtaIdTo == null ? " )" : string.Format(" And tblrtamast.nrtaid <= {0} )", lnRtaIdTo);
                 }
 
                 // The name range applies only when both ends are non-blank and lbRtaAlpha is set.
@@ -108,12 +108,11 @@ namespace TelraVio
                     }
                 }
 
-                // Request numbers are trimmed and compared as text, so ordering goes character by
-                // character. For example, '10' sorts before '9'.
+                // Request numbers are trimmed and compared as numbers, so 9 sorts before 10.
                 if ((!string.IsNullOrWhiteSpace(lcDrnNoFrom)) && (!string.IsNullOrWhiteSpace(lcDrnNoTo)))
                 {
-                    lcRTACondition += string.Format(" And (Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)) >= '{0}' ", lcDrnNoFrom.Replace("'", "''"));
-                    lcRTACondition += string.Format(" And Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)) <= '{0}' )", lcDrnNoTo.Replace("'", "''"));
+                    lcRTACondition += string.Format(" And (to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))) >= to_number('{0}') ", lcDrnNoFrom.Replace("'", "''"));
+                    lcRTACondition += string.Format(" And to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))) <= to_number('{0}') )", lcDrnNoTo.Replace("'", "''"));
                 }
 
                 // Only the exact value "Alpha" sorts by registrar name first. Any other value,
@@ -139,21 +138,20 @@ namespace TelraVio
                     lcSql += string.Format(" tblclmast.cclientboid,  tblclmast.cclientname,  ");
                     lcSql += string.Format("tblrtadet.crtaaddress1, tblrtadet.crtaaddress2, tblrtadet.crtaaddress3, tblrtadet.crtacity, tblrtadet.crtastate,  ");
                     lcSql += string.Format("tblrtadet.crtacountry, tblrtadet.crtazip, tblrtadet.crtaphone1, tblrtadet.crtaphone2, tblisin.cisinshortname,  ");
-                    lcSql += string.Format("tblclmast.nfirmnumber, tblrtamast.crtafirstname,  ");
+                    lcSql += string.Format("tblclmast.nfirmnumber, tblrtamast.crtafirstname  ");
 
-                    // The column list above ends with a comma, so the query is only well formed
-                    // when exactly one of lbDateRange and lbSetupDate is true.
+                    // nage follows the column list above with its own comma. When both options
+                    // are set, the date-range reference date is used.
                     if (lbDateRange)
                     {
                         // nage is the number of days between the reference date and the setup
                         // date, because Oracle date subtraction yields days. For example, 31/03
                         // minus 01/03 gives 30. A time part on the setup date gives a fraction.
-                        lcSql += string.Format("(to_date('{0}', 'dd/MM/yyyy') - tblphysicaltodemat.ddrnsetupdate) as nage  ", ldSetupDatePeriod.ToString("dd/MM/yyyy"));
+                        lcSql += string.Format(", (to_date('{0}', 'dd/MM/yyyy') - tblphysicaltodemat.ddrnsetupdate) as nage  ", ldSetupDatePeriod.ToString("dd/MM/yyyy"));
                     }
-
-                    if (lbSetupDate)
+                    else if (lbSetupDate)
                     {
-                        lcSql += string.Format("(to_date('{0}', 'dd/MM/yyyy') - tblphysicaltodemat.ddrnsetupdate) as nage  ", ldSetupDateTo.ToString("dd/MM/yyyy"));
+                        lcSql += string.Format(", (to_date('{0}', 'dd/MM/yyyy') - tblphysicaltodemat.ddrnsetupdate) as nage  ", ldSetupDateTo.ToString("dd/MM/yyyy"));
                     }
 
                     lcSql += string.Format("from tblclmast, tblisin, tblphysicaltodemat, tblrtadet, tblrtamast  ");
@@ -237,16 +235,15 @@ namespace TelraVio
                     lcSql += string.Format("        tblclmast.cclientboid,  tblclmast.cclientname, ");
                     lcSql += string.Format("      tbltemp.crtaaddress1, tbltemp.crtaaddress2, tbltemp.crtaaddress3, tbltemp.crtacity, tbltemp.crtastate, ");
                     lcSql += string.Format("      tbltemp.crtacountry, tbltemp.crtazip, tbltemp.crtaphone1, tbltemp.crtaphone2, tblisin.cisinshortname, ");
-                    lcSql += string.Format("      tblclmast.nfirmnumber, tblrtamast.crtafirstname, ");
+                    lcSql += string.Format("      tblclmast.nfirmnumber, tblrtamast.crtafirstname ");
 
                     if (lbDateRange)
                     {
-                        lcSql += string.Format("     (to_date('{0}', 'dd/MM/yyyy') - tblphysicaltodemat.ddrnsetupdate) as nage ", ldSetupDatePeriod.ToString("dd/MM/yyyy"));
+                        lcSql += string.Format("     , (to_date('{0}', 'dd/MM/yyyy') - tblphysicaltodemat.ddrnsetupdate) as nage ", ldSetupDatePeriod.ToString("dd/MM/yyyy"));
                     }
-
-                    if (lbSetupDate)
+                    else if (lbSetupDate)
                     {
-                        lcSql += string.Format("     (to_date('{0}', 'dd/MM/yyyy') - tblphysicaltodemat.ddrnsetupdate) as nage ", ldSetupDateTo.ToString("dd/MM/yyyy"));
+                        lcSql += string.Format("     , (to_date('{0}', 'dd/MM/yyyy') - tblphysicaltodemat.ddrnsetupdate) as nage ", ldSetupDateTo.ToString("dd/MM/yyyy"));
                     }
 
                     lcSql += string.Format(" from tblclmast, tblisin, tblphysicaltodemat, tblrtadet, tblrtamast,tbltemp ");

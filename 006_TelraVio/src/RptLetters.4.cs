@@ -69,15 +69,15 @@ namespace TelraVio
                     }
                 }
 
-                // Request numbers are trimmed and compared as text, not as numbers, so "9" falls
-                // after "10" in this range.
+                // Request numbers are trimmed and compared as numbers, so "9" falls before "10"
+                // in this range.
                 if (!string.IsNullOrWhiteSpace(lcDrnFrom) && !string.IsNullOrWhiteSpace(lcDrnTo))
                 {
-                    lcSaveSql += string.Format(" And (Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)) >= '{0}' ", lcDrnFrom.Replace("'", "''"));
-                    lcSaveSql += string.Format(" And Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)) <= '{0}' )", lcDrnTo.Replace("'", "''"));
+                    lcSaveSql += string.Format(" And (to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))) >= to_number('{0}') ", lcDrnFrom.Replace("'", "''"));
+                    lcSaveSql += string.Format(" And to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))) <= to_number('{0}') )", lcDrnTo.Replace("'", "''"));
                 }
 
-                if (!string.IsNullOrWhiteSpace(lcUdsRtas.ToString()))
+                if (!string.IsNullOrWhiteSpace(lcUdsRtas))
                 {
                     // The user-defined registrar list is applied only when lbNone is true.
                     if (lbNone)

@@ -79,15 +79,15 @@ namespace TelraVio
                 {
                     ///
                     /// If DrnFrom and DrnTo are there then condition will become as follows:-
-                    /// And (Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)) >= '' And Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))  <= '')
+                    /// And (to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))) >= to_number('') And to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)))  <= to_number(''))
                     ///
-                    lcMainCriteria = lcMainCriteria + string.Format(" And (Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)) >= '{0}' ", lcDrnFrom.Replace("'", "''"));
-                    lcMainCriteria = lcMainCriteria + string.Format(" And Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)) <= '{0}' )", lcDrnTo.Replace("'", "''"));
+                    lcMainCriteria = lcMainCriteria + string.Format(" And (to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))) >= to_number('{0}') ", lcDrnFrom.Replace("'", "''"));
+                    lcMainCriteria = lcMainCriteria + string.Format(" And to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))) <= to_number('{0}') )", lcDrnTo.Replace("'", "''"));
                 }
 
                 // The IN filter is added only when lbRtaNone is set. It can combine with the id
                 // and name ranges, and all of them must match.
-                if (!string.IsNullOrWhiteSpace(lcUdsRtas.ToString()))
+                if (!string.IsNullOrWhiteSpace(lcUdsRtas))
                 {
                     if (lbRtaNone == true)
                     {
@@ -292,15 +292,15 @@ namespace TelraVio
                 {
                     ///
                     /// If DrnFrom and DrnTo are there then condition will become as follows:-
-                    /// And (Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)) >= '' And Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))  <= '')
+                    /// And (to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))) >= to_number('') And to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)))  <= to_number(''))
                     ///
-                    lcMainCriteria = lcMainCriteria + string.Format(" And (Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)) >= '{0}' ", lcDrnFrom.Replace("'", "''"));
-                    lcMainCriteria = lcMainCriteria + string.Format(" And Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER)) <= '{0}' )", lcDrnTo.Replace("'", "''"));
+                    lcMainCriteria = lcMainCriteria + string.Format(" And (to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))) >= to_number('{0}') ", lcDrnFrom.Replace("'", "''"));
+                    lcMainCriteria = lcMainCriteria + string.Format(" And to_number(Rtrim(ltrim(tblphysicaltodemat.NDEMATREQUESTNUMBER))) <= to_number('{0}') )", lcDrnTo.Replace("'", "''"));
                 }
 
                 // As above, the list is used only with lbRtaNone and is added to any id and name
                 // ranges.
-                if (!string.IsNullOrWhiteSpace(lcUdsRtas.ToString()))
+                if (!string.IsNullOrWhiteSpace(lcUdsRtas))
                 {
                     if (lbRtaNone == true)
                     {
