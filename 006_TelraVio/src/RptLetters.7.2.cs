@@ -131,6 +131,10 @@ namespace TelraVio
                 // of day. This lets a row uploaded late on vTODATE still pass the <= test.
                 oSb.AppendFormat(" and (to_date(to_char(tblclupdated.duploadedon,'dd/mm/yyyy'),'dd/mm/yyyy') >= to_date('{0}', 'dd/mm/yyyy')  ", vFROMDATE.ToString("dd/MM/yyyy"));
                 oSb.AppendFormat(" and to_date(to_char(tblclupdated.duploadedon,'dd/mm/yyyy'),'dd/mm/yyyy') <= to_date('{0}', 'dd/mm/yyyy'))  ", vTODATE.ToString("dd/MM/yyyy"));
+                if (!string.IsNullOrWhiteSpace(strCondition))
+                {
+                    oSb.AppendLine(strCondition);
+                }
                 // UNION, not UNION ALL, removes rows that the two branches return identically.
                 // This is also why the earlier DISTINCT does not need repeating across branches.
                 oSb.AppendLine(" union ");
@@ -173,9 +177,9 @@ namespace TelraVio
                 oSb.AppendFormat(" and (to_date(to_char(tblclupdated.duploadedon,'dd/mm/yyyy'),'dd/mm/yyyy') >= to_date('{0}', 'dd/mm/yyyy')  ", vFROMDATE.ToString("dd/MM/yyyy"));
                 oSb.AppendFormat(" and to_date(to_char(tblclupdated.duploadedon,'dd/mm/yyyy'),'dd/mm/yyyy') <= to_date('{0}', 'dd/mm/yyyy'))  ", vTODATE.ToString("dd/MM/yyyy"));
 
-                // The extra filters and the ORDER BY are appended once, after the second branch.
-                // So the filters apply only to that branch, and the ordering applies to the whole
-                // UNION.
+                // The extra filters are appended to each branch, and the ORDER BY once, after the
+                // second branch. So the filters apply to both branches, and the ordering applies
+                // to the whole UNION.
                 if (!string.IsNullOrWhiteSpace(strCondition))
                 {
                     oSb.AppendLine(strCondition);
