@@ -138,7 +138,7 @@ namespace TelraVio
                 loStrTmp.AppendLine(" )), ");
 
                 loStrTmp.AppendLine("tblonmrk  as   (select tblclmast.nfirmnumber as nfirmnumber, tblclmast.cclientboid as cclientboid, nbooknumber, nstartchequeno, ntotalcheques,nfiletype ");
-                loStrTmp.AppendFormat("from tblclientchq, tblclmast where tblclmast.nfirmnumber = {0} ", lnFirmNumber);
+                loStrTmp.AppendFormat("from tblclientchq, tblclmast where tblclmast.nfirmnumber = {0} and nfiletype = 3 ", lnFirmNumber);
                 loStrTmp.AppendLine("and tblclmast.nfirmnumber = tblclientchq.nfirmnumber and tblclmast.cclientboid = tblclientchq.cclientboid ");
                 loStrTmp.AppendLine("and nbooknumber = (select min(nbooknumber) from tblclientchq ");
                 loStrTmp.AppendLine("where tblclientchq.cclientboid = tblclmast.cclientboid and tblclientchq.nfirmnumber = tblclientchq.nfirmnumber ");
@@ -150,7 +150,7 @@ namespace TelraVio
                 loStrTmp.AppendLine(" )) , ");
 
                 loStrTmp.AppendLine("tblearlymrk  as (select tblclmast.nfirmnumber as nfirmnumber, tblclmast.cclientboid as cclientboid, nbooknumber, nstartchequeno, ntotalcheques,nfiletype ");
-                loStrTmp.AppendFormat("from tblclientchq, tblclmast where tblclmast.nfirmnumber = {0} ", lnFirmNumber);
+                loStrTmp.AppendFormat("from tblclientchq, tblclmast where tblclmast.nfirmnumber = {0} and nfiletype = 10 ", lnFirmNumber);
                 loStrTmp.AppendLine("and tblclmast.nfirmnumber = tblclientchq.nfirmnumber and tblclmast.cclientboid = tblclientchq.cclientboid and nbooknumber = (select min(nbooknumber) ");
                 loStrTmp.AppendLine("from tblclientchq where tblclientchq.cclientboid = tblclmast.cclientboid and tblclientchq.nfirmnumber = tblclientchq.nfirmnumber ");
                 loStrTmp.AppendLine("and nfiletype = 10 ");
@@ -161,7 +161,7 @@ namespace TelraVio
                 loStrTmp.AppendLine(" )) , ");
 
                 loStrTmp.AppendLine("tbloffmrk  as (select tblclmast.nfirmnumber as nfirmnumber, tblclmast.cclientboid as cclientboid, nbooknumber, nstartchequeno, ntotalcheques,nfiletype ");
-                loStrTmp.AppendFormat("from tblclientchq, tblclmast where tblclmast.nfirmnumber = {0}", lnFirmNumber);
+                loStrTmp.AppendFormat("from tblclientchq, tblclmast where tblclmast.nfirmnumber = {0} and nfiletype = 5 ", lnFirmNumber);
                 loStrTmp.AppendLine("and tblclmast.nfirmnumber = tblclientchq.nfirmnumber and tblclmast.cclientboid = tblclientchq.cclientboid and nbooknumber = (select min(nbooknumber) ");
                 loStrTmp.AppendLine("from tblclientchq  where tblclientchq.cclientboid = tblclmast.cclientboid and tblclientchq.nfirmnumber = tblclientchq.nfirmnumber ");
                 loStrTmp.AppendLine("and nfiletype = 5 ");
@@ -172,7 +172,7 @@ namespace TelraVio
                 loStrTmp.AppendLine(" )) , ");
 
                 loStrTmp.AppendLine("tblinterdepo  as (select tblclmast.nfirmnumber as nfirmnumber, tblclmast.cclientboid as cclientboid, nbooknumber, nstartchequeno, ntotalcheques, nfiletype ");
-                loStrTmp.AppendFormat("from tblclientchq, tblclmast where tblclmast.nfirmnumber = {0}", lnFirmNumber);
+                loStrTmp.AppendFormat("from tblclientchq, tblclmast where tblclmast.nfirmnumber = {0} and nfiletype = 4 ", lnFirmNumber);
                 loStrTmp.AppendLine("and tblclmast.nfirmnumber = tblclientchq.nfirmnumber and tblclmast.cclientboid = tblclientchq.cclientboid and nbooknumber = (select min(nbooknumber) ");
                 loStrTmp.AppendLine("from tblclientchq  where tblclientchq.cclientboid = tblclmast.cclientboid and tblclientchq.nfirmnumber = tblclientchq.nfirmnumber ");
                 loStrTmp.AppendLine("and nfiletype = 4  ");
@@ -221,9 +221,9 @@ namespace TelraVio
                 {
                     loStrTmp.AppendLine(lcFilter);
                 }
-                // In guardian names the middle and last parts are joined with no space between
-                // them. First "F", middle "M" and last "L" give "F ML".
-                loStrTmp.AppendFormat(" ), nmgr1 as  ( select trim(trim(nvl(tblcustnmguardian.cnmguardianfirstname,' '))||' '||trim(nvl(tblcustnmguardian.cnmguardianmiddlename,' '))||trim(nvl(tblcustnmguardian.cnmguardianlastname,' '))) as cnmgrname,  ");
+                // In guardian names the first, middle and last parts are joined with a space between
+                // each. First "F", middle "M" and last "L" give "F M L".
+                loStrTmp.AppendFormat(" ), nmgr1 as  ( select trim(trim(nvl(tblcustnmguardian.cnmguardianfirstname,' '))||' '||trim(nvl(tblcustnmguardian.cnmguardianmiddlename,' '))||' '||trim(nvl(tblcustnmguardian.cnmguardianlastname,' '))) as cnmgrname,  ");
                 loStrTmp.AppendFormat("          tblcustnmguardian.nfirmnumber,tblcustnmguardian.cclientboid,tblcustnmguardian.nnomineeno         ");
                 loStrTmp.AppendFormat("           From tblcustnmguardian,tblclmast  where tblcustnmguardian.nfirmnumber  = {0} ", lnFirmNumber);
                 loStrTmp.AppendFormat("         and  tblcustnmguardian.nnomineeno=1 and tblcustnmguardian.nfirmnumber=tblclmast.nfirmnumber and tblcustnmguardian.cclientboid=tblclmast.cclientboid        ");
@@ -231,7 +231,7 @@ namespace TelraVio
                 {
                     loStrTmp.AppendLine(lcFilter);
                 }
-                loStrTmp.AppendFormat(" ), nmgr2 as  ( select trim(trim(nvl(tblcustnmguardian.cnmguardianfirstname,' '))||' '||trim(nvl(tblcustnmguardian.cnmguardianmiddlename,' '))||trim(nvl(tblcustnmguardian.cnmguardianlastname,' '))) as cnmgrname,  ");
+                loStrTmp.AppendFormat(" ), nmgr2 as  ( select trim(trim(nvl(tblcustnmguardian.cnmguardianfirstname,' '))||' '||trim(nvl(tblcustnmguardian.cnmguardianmiddlename,' '))||' '||trim(nvl(tblcustnmguardian.cnmguardianlastname,' '))) as cnmgrname,  ");
                 loStrTmp.AppendFormat("          tblcustnmguardian.nfirmnumber,tblcustnmguardian.cclientboid,tblcustnmguardian.nnomineeno  ");
                 loStrTmp.AppendFormat("           From tblcustnmguardian ,tblclmast where tblcustnmguardian.nfirmnumber  = {0} ", lnFirmNumber);
                 loStrTmp.AppendFormat("         and  tblcustnmguardian.nnomineeno=2 and tblcustnmguardian.nfirmnumber=tblclmast.nfirmnumber and tblcustnmguardian.cclientboid=tblclmast.cclientboid     ");
@@ -239,7 +239,7 @@ namespace TelraVio
                 {
                     loStrTmp.AppendLine(lcFilter);
                 }
-                loStrTmp.AppendFormat(" ), nmgr3 as  ( select trim(trim(nvl(tblcustnmguardian.cnmguardianfirstname,' '))||' '||trim(nvl(tblcustnmguardian.cnmguardianmiddlename,' '))||trim(nvl(tblcustnmguardian.cnmguardianlastname,' '))) as cnmgrname,  ");
+                loStrTmp.AppendFormat(" ), nmgr3 as  ( select trim(trim(nvl(tblcustnmguardian.cnmguardianfirstname,' '))||' '||trim(nvl(tblcustnmguardian.cnmguardianmiddlename,' '))||' '||trim(nvl(tblcustnmguardian.cnmguardianlastname,' '))) as cnmgrname,  ");
                 loStrTmp.AppendFormat("          tblcustnmguardian.nfirmnumber,tblcustnmguardian.cclientboid,tblcustnmguardian.nnomineeno  ");
                 loStrTmp.AppendFormat("           From tblcustnmguardian ,tblclmast where tblcustnmguardian.nfirmnumber  = {0} ", lnFirmNumber);
                 loStrTmp.AppendFormat("         and  tblcustnmguardian.nnomineeno=3 and tblcustnmguardian.nfirmnumber=tblclmast.nfirmnumber and tblcustnmguardian.cclientboid=tblclmast.cclientboid      ");
