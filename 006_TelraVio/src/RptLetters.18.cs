@@ -43,7 +43,7 @@ namespace TelraVio
                 {
                     if (lbNone)
                     {
-                        lcCondition += string.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcCondition += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
 
@@ -142,7 +142,7 @@ namespace TelraVio
                 {
                     if (lbNone)
                     {
-                        lcCondition += string.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcCondition += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
                 if (!string.IsNullOrWhiteSpace(vDrfNo))

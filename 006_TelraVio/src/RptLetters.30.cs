@@ -80,7 +80,7 @@ namespace TelraVio
                 {
                     if (lbNone == true)
                     {
-                        lcCriteria += string.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcCriteria += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
                 #endregion
@@ -375,7 +375,7 @@ namespace TelraVio
                 {
                     if (lbNone == true)
                     {
-                        lcCriteria += string.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcCriteria += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
                 #endregion
@@ -496,7 +496,7 @@ namespace TelraVio
                 {
                     if (lbNone == true)
                     {
-                        lcCriteria += string.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcCriteria += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
                 #endregion

@@ -48,7 +48,7 @@ namespace TelraVio
                 {
                     if (lbNone == true)
                     {
-                        lcWhereClause += string.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcWhereClause += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
                 if (!string.IsNullOrWhiteSpace(lcDRNNoFrom) && !string.IsNullOrWhiteSpace(lcDRNNoTo))
@@ -257,7 +257,7 @@ namespace TelraVio
                 {
                     if (lbNone == true)
                     {
-                        lcWhereClause += string.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcWhereClause += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
 

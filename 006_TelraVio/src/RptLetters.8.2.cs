@@ -43,12 +43,12 @@ namespace TelraVio
                     {
                         if (vIsNONE == true)
                         {
-                                lcCondition += string.Format(" And  Tblclmast.Cclientboid in {0} ", vUDSClients);
+                                lcCondition += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(vUDSClients));
                         }
                     }                  
                     if (!string.IsNullOrWhiteSpace(vEXTRAGROUPCODE))
                     {
-                        lcCondition += string.Format(" And tblclientchq.COPERATOR = {0} ", vEXTRAGROUPCODE);                
+                        lcCondition += string.Format(" And tblclientchq.COPERATOR = {0} ", QuoteSqlText(vEXTRAGROUPCODE));                
                              
                     }
                     
