@@ -9,9 +9,12 @@ namespace TelraVio
 {
     public partial class RptLetters : ValidateConnection
     {
+        private int lnFailedQueryCount;
+
         private void ExecuteQueryUsingThread(List<lcQueryList> lcList)
         {
             int lnTableCount = lcList.Count;
+            lnFailedQueryCount = 0;
 
             Thread loThread;
             foreach (lcQueryList loQuery in lcList)
@@ -26,10 +29,10 @@ namespace TelraVio
                 loThread.Start();
             }
 
-            // The wait ends only when every started query has added its table, so loDataSet must
-            // hold no other tables when this is called. The empty loop spins on the calling thread
-            // until then.
-            while (loDataSet.Tables.Count != lnTableCount)
+            // The wait ends only when every started query has added its table or failed, so
+            // loDataSet must hold no other tables when this is called. The empty loop spins on the
+            // calling thread until then.
+            while (loDataSet.Tables.Count + Thread.VolatileRead(ref lnFailedQueryCount) != lnTableCount)
             {
             }
         }
@@ -51,6 +54,7 @@ namespace TelraVio
             }
             catch (Exception ex)
             {
+                Interlocked.Increment(ref lnFailedQueryCount);
                 // This message is built but never leaves the method, so a failed query only shows
                 // up as a table that never arrives.
                 lcErrorMessage = "Error : " + ex.StackTrace.ToString();

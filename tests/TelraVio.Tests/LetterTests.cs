@@ -1,6 +1,9 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Threading.Tasks;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using Oracle.ManagedDataAccess.Client;
 using Xunit;
 
 namespace TelraVio.Tests
