@@ -276,6 +276,7 @@ namespace TelraVio
             Thread yourThread;
             Exception lcWorkerException = null;
             var lcThreads = new List<Thread>();
+            loDataSet = new DataSet();
             foreach (var item in lcList)
             {
                 // Copies into per-iteration locals so each thread's lambda captures its own query

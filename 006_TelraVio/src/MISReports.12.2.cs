@@ -96,6 +96,7 @@ namespace TelraVio
             Thread llThread;
             Exception loThreadError = null;
             lcCount = lcList.Count;
+            loDataSet = new DataSet();
             foreach (lcQueryList loQueryList in lcList)
             {
                 string lcNewQuery = loQueryList.lcQuery;

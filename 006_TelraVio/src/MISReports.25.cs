@@ -143,8 +143,8 @@ namespace TelraVio
 
                 ExecuteQueryUsingThread(loExeQuery);
                 lcErrorMessage = "OK";
-                // Returns the instance-wide loDataSet rather than a new set, so calls on one
-                // instance share the same DataSet.
+                // Returns the instance-wide loDataSet, which ExecuteQueryUsingThread replaces with
+                // a new DataSet on each run.
                 return loDataSet;
             }
             catch (Exception ex)

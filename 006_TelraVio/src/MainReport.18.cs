@@ -17,12 +17,16 @@ namespace TelraVio
             public string lcTableName;
         }
 
+        private int lnFailedQueryCount;
+
         /// <summary>
         /// Runs each query on its own thread and waits until every result table is in loDataSet.
         /// </summary>
         private void ExecuteQueryUsingThread(List<lcQueryList> lcList)
         {
             int lnTableCount = lcList.Count;
+            lnFailedQueryCount = 0;
+            loDataSet = new DataSet();
 
             Thread loThread;
             foreach (lcQueryList loQuery in lcList)
@@ -33,7 +37,7 @@ namespace TelraVio
                 loThread.Start();
             }
 
-            while (loDataSet.Tables.Count != lnTableCount)
+            while (loDataSet.Tables.Count + Thread.VolatileRead(ref lnFailedQueryCount) != lnTableCount)
             {
             }
         }
@@ -53,6 +57,7 @@ namespace TelraVio
             }
             catch (Exception ex)
             {
+                Interlocked.Increment(ref lnFailedQueryCount);
                 lcErrorMessage = "Error : " + ex.StackTrace.ToString();
                 if (lbReturnError)
                 {

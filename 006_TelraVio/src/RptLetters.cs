@@ -15,6 +15,7 @@ namespace TelraVio
         {
             int lnTableCount = lcList.Count;
             lnFailedQueryCount = 0;
+            loDataSet = new DataSet();
 
             Thread loThread;
             foreach (lcQueryList loQuery in lcList)
@@ -29,8 +30,8 @@ namespace TelraVio
                 loThread.Start();
             }
 
-            // The wait ends only when every started query has added its table or failed, so
-            // loDataSet must hold no other tables when this is called. The empty loop spins on the
+            // The wait ends only when every started query has added its table or failed; each
+            // call starts loDataSet anew, so it holds no other tables. The empty loop spins on the
             // calling thread until then.
             while (loDataSet.Tables.Count + Thread.VolatileRead(ref lnFailedQueryCount) != lnTableCount)
             {

@@ -17,6 +17,9 @@ namespace TelraVio
         {
             try
             {
+                lcBankAcQuery.Clear();
+                lcReconcilOption.Clear();
+                lcMonthQuery.Clear();
                 lcBankAcQuery.AppendFormat("select caccountcode,substr(caccountname,1,50) as caccountname " +
                     "From tblgeneralacct where cgroupcode='BANKACCTS' " +
                     "and nfirmnumber={0} ", vFirmNumber);
@@ -69,6 +72,8 @@ namespace TelraVio
                 string lcEDate = vEndDate.ToString("dd/MM/yyyy").Substring(6, 4) + vEndDate.ToString("dd/MM/yyyy").Substring(3, 2) +
                     vEndDate.ToString("dd/MM/yyyy").Substring(0, 2);
 
+                lcMainQuery.Clear();
+                lcRecoDetquery.Clear();
                 lcMainQuery.AppendFormat(" select nentrynumber, dtrandate,dvaluedate,cchequeno," +
                     "translate(cparticulars, ',', ' ') as cparticulars, ");
                 lcMainQuery.AppendFormat("ncreditamount, ndebitamount,caccountnumber, cvouchernumber,nbankreco, ");
@@ -188,6 +193,10 @@ namespace TelraVio
                 }
                 long lcDate = Convert.ToInt64(vClearenceDate.Substring(6, 4) + vClearenceDate.Substring(3,2) + vClearenceDate.Substring(0,2));
                 /* gettting Opening balance, closing balance and total values*/
+                lcManualRecoOpBal.Clear();
+                lcManualRecoClBal.Clear();
+                lcManualRecoRunBal.Clear();
+                lcMainQuery.Clear();
                 lcManualRecoOpBal.AppendLine("SELECT SUM(nledgerdebitamt - nledgercreditamt) as nOpenBal   FROM tblledger ");
                 lcManualRecoOpBal.AppendFormat(" WHERE nfirmnumber = {0} ", vFirmNumber);
                 lcManualRecoOpBal.AppendFormat(" AND caccountcode = '{0}' ", lcSqlText(vBankAc));
@@ -849,22 +858,42 @@ namespace TelraVio
         private void ExecuteQueryUsingThread(List<lcQueryList> lcList)
         {
             int chk1 = lcList.Count;
+            Exception loError = null;
+            loDataSet = new DataSet();
 
             foreach (lcQueryList lc in lcList)
             {
                 string lcNewQuery = lc.lcQuery;
                 string lcTableName = lc.lcTableName;
-                Thread T1 = new Thread(() => ExecuteQuery(lcNewQuery, false, lcTableName));
+                Thread T1 = new Thread(() =>
+                {
+                    try
+                    {
+                        ExecuteQuery(lcNewQuery, false, lcTableName);
+                    }
+                    catch (Exception lcEx)
+                    {
+                        Volatile.Write(ref loError, lcEx);
+                    }
+                });
                 T1.Start();
 
             }
 
             do
             {
-                //wait until every table is in the dataset
-                if (loDataSet.Tables.Count == chk1)
+                Exception loThreadError = Volatile.Read(ref loError);
+                if (loThreadError != null)
                 {
-                    break;
+                    throw new InvalidOperationException(loThreadError.Message, loThreadError);
+                }
+                //wait until every table is in the dataset
+                lock (loDataSet)
+                {
+                    if (loDataSet.Tables.Count == chk1)
+                    {
+                        break;
+                    }
                 }
             } while (true);
         }

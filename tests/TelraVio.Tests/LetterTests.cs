@@ -148,6 +148,25 @@ namespace TelraVio.Tests
         }
 
         [Fact]
+        public void InternalRejectionClientLetterData_SecondCallOnTheSameInstanceGivesItsOwnRows()
+        {
+            Db.Clear("tblclmast", "tblcldetails", "tblbrmast", "tblclmastreject");
+            Db.Exec("insert into tblbrmast (nfirmnumber, cbranchcode, cbranchname) values (:p0, 'B1', 'Head Office')", Db.Firm);
+            foreach (string lcBoId in new[] { "1206060000000001", "1206060000000002" })
+            {
+                Db.Client(lcBoId, "Client " + lcBoId.Substring(15), "B1");
+                Db.Exec("insert into tblcldetails (nfirmnumber, cclientboid, cclientcity) values (:p0, :p1, 'PUNE')", Db.Firm, lcBoId);
+                Db.Exec("insert into tblclmastreject (nfirmnumber, cclientboid, cremarks, drejectdate) values (:p0, :p1, 'PAN missing', :p2)", Db.Firm, lcBoId, Db.Day);
+            }
+            RptLetters loLetters = Db.Open<RptLetters>();
+            loLetters.GetDataForInternalRejectionClientLetterData(Db.Firm, 1, true, "1206060000000001", "1206060000000001", false, "", "", false, "", "", "", Db.Day, Db.Day, 0, ref lcError);
+
+            DataSet loSet = loLetters.GetDataForInternalRejectionClientLetterData(Db.Firm, 1, true, "1206060000000002", "1206060000000002", false, "", "", false, "", "", "", Db.Day, Db.Day, 0, ref lcError);
+
+            Assert.Equal("1206060000000002", Assert.Single(loSet.Tables["TblMain"].Rows.Cast<DataRow>())["cclientboid"]);
+        }
+
+        [Fact]
         public void RestatRejectionLetterData_GivesRematRequestsRejectedInPeriod()
         {
             Db.Clear("tblclmast", "tblcldetails", "tblbrmast", "tblrestat");

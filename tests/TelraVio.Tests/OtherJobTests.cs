@@ -156,6 +156,19 @@ namespace TelraVio.Tests
         }
 
         [Fact]
+        public void Transaction_ListForBankReco_SecondCallOnTheSameInstanceGivesTheSameLists()
+        {
+            Db.Clear("tblgeneralacct");
+            Db.Exec("insert into tblgeneralacct (nfirmnumber, caccountcode, caccountname, cgroupcode) values (:p0, 'HDFC1', 'HDFC Bank', 'BANKACCTS')", Db.Firm);
+            Transaction loTransaction = Db.Open<Transaction>();
+            loTransaction.GetListForBankReco(Db.Firm, ref lcError);
+
+            DataSet loSet = loTransaction.GetListForBankReco(Db.Firm, ref lcError);
+
+            Assert.Equal("HDFC1", Assert.Single(loSet.Tables["TblBank"].Rows.Cast<DataRow>())["caccountcode"]);
+        }
+
+        [Fact]
         public void Inspection_BsdaHolding_GivesHoldingValueOfTheDay()
         {
             Db.Clear("tblclmast", "tblclholdingvalue", "tblparameter");

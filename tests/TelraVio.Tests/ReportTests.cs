@@ -132,6 +132,20 @@ namespace TelraVio.Tests
         }
 
         [Fact]
+        public void DpSmsEmailStatus_SecondCallOnTheSameInstanceGivesTheNewLists()
+        {
+            Db.Exec("delete from tbldpstatus where cdpstatus in ('C6', 'C7')");
+            Db.Exec("insert into tbldpstatus (cdpstatus, cdpstatusdescription) values ('C6', 'Closed 606')");
+            MISReports loReports = Db.Open<MISReports>();
+            loReports.GetListForDPSMSEmailSTATUS(Db.Firm, ref lcError);
+            Db.Exec("insert into tbldpstatus (cdpstatus, cdpstatusdescription) values ('C7', 'Closed 607')");
+
+            DataSet loSet = loReports.GetListForDPSMSEmailSTATUS(Db.Firm, ref lcError);
+
+            Assert.Contains("Closed 607", loSet.Tables["DPTable"].Rows.Cast<DataRow>().Select(r => (string)r["cdpstatusdescription"]));
+        }
+
+        [Fact]
         public void DematRequesttype_ListsCategory25Only()
         {
             Db.Exec("delete from tblgencat where ccatdesc like 'T606%'");
