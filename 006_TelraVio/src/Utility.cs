@@ -1185,8 +1185,8 @@ namespace TelraVio
         }
 
         /// <summary>
-        /// One DataSet per Utility instance. GetClientData and GetSmsDetails both fill it through
-        /// ExecuteQueryUsingThread and return this same object, not a new one.
+        /// Holds the DataSet of the latest run. ExecuteQueryUsingThread puts a new DataSet here on
+        /// each call, and GetClientData and GetSmsDetails return that object.
         /// </summary>
         DataSet loDataSet = new DataSet();
 
@@ -1199,6 +1199,9 @@ namespace TelraVio
         private void ExecuteQueryUsingThread(List<lcQueryList> lcList)
         {
             int TotalTable = lcList.Count;
+            loDataSet = new DataSet();
+            Exception loError = null;
+            List<Thread> loThreads = new List<Thread>();
 
             foreach (var list in lcList)
             {
@@ -1207,8 +1210,27 @@ namespace TelraVio
                 // Each pass copies the query and table name into fresh locals before building the
                 // lambda. With C# 4 the foreach variable is shared across iterations, so capturing
                 // list directly could let every thread read the last item.
-                Thread thread = new Thread(() => ExecuteQuery(lcNewQuery, false, lcTableName));
+                Thread thread = new Thread(() =>
+                {
+                    try
+                    {
+                        ExecuteQuery(lcNewQuery, false, lcTableName);
+                    }
+                    catch (Exception ex)
+                    {
+                        loError = ex;
+                    }
+                });
                 thread.Start();
+                loThreads.Add(thread);
+            }
+            foreach (var thread in loThreads)
+            {
+                thread.Join();
+            }
+            if (loError != null)
+            {
+                throw new Exception(loError.Message, loError);
             }
              // This loop spins until loDataSet holds exactly TotalTable tables. It therefore
              // expects loDataSet to start with no tables, because any table already in it counts
