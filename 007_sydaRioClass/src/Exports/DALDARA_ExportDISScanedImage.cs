@@ -93,7 +93,7 @@ namespace sydaRio.Class.Exports
 				DataTable counterTable = this.ExecuteQuery(query, ref queryMessage);
 				// Next batch number is the stored counter plus one, e.g. a stored 41 gives batch
 				// 42, padded below to "00000042".
-				long batchNumber = InstanceHolder0482.ToLong(WardHolder.GetValue(QuayHolder.GetRow(ProductCatalog.GetRows(dataTable), 0), StringTable.ReadString(2021))) + 1L;
+				long batchNumber = InstanceHolder0482.ToLong(WardHolder.GetValue(QuayHolder.GetRow(ProductCatalog.GetRows(counterTable), 0), StringTable.ReadString(2021))) + 1L;
 				query = "";
 				query = InstanceHolder073.Append(query, StringTable.ReadString(11411));
 				query = InstanceHolder073.Append(query, StringTable.ReadString(11470));
@@ -303,9 +303,15 @@ namespace sydaRio.Class.Exports
 					exportedItems = JunctionHolder.ExtractSegment(exportedItems, 1, SharedInstanceHolder035.GetLength(exportedItems) - 3);
 					query = "";
 					query = InstanceHolder073.Append(query, ShipmentTracker.FormatReconciliationMessage(StringTable.ReadString(12768), batchNumber, exportedItems));
-					// The result of the marking query is not checked, so a failed update still
-					// returns the file name as success.
+					// The result of the marking query is checked, so a failed update returns
+					// the error text instead of the file name.
 					DataTable updateTable = this.ExecuteQuery(query, ref queryMessage);
+					failed = !SingletonHolder143.TextEquals(JunctionHolder.ExtractSegment(queryMessage, 0, 150), StringTable.ReadString(205));
+					if (failed)
+					{
+						ExportDISScanedImageErrorMessage = queryMessage;
+						return ExportDISScanedImageErrorMessage;
+					}
 				}
 				ExportDISScanedImageErrorMessage = StringTable.ReadString(205);
 				return fileName;
