@@ -37,7 +37,7 @@ namespace sydaRio.Class.Imports
             string mDescription = string.Empty;
             DateTime mEntryDateAndTime = DateTimeService.SysDateTime();
 
-            mUTCRootDirectory = string.Format(mDISScanedImageImportSourceLocation, mDISScanedImageImportSourceLocationLocalOutPutPath, mEntryDateAndTime.Ticks);
+            mUTCRootDirectory = Path.Combine(Path.Combine(mDISScanedImageImportSourceLocationLocalOutPutPath, mDISScanedImageImportSourceLocation), mEntryDateAndTime.Ticks.ToString());
             try
             {
                 DirectoryInfo mUTCRootDirectoryUTCCreate = Directory.CreateDirectory(mUTCRootDirectory);
@@ -63,29 +63,30 @@ namespace sydaRio.Class.Imports
                 string aSourceFile = Path.GetDirectoryName(LocalOutPutPath).Replace(StringTable.GetMessage(12381), StringTable.GetMessage(12402));
                 Assembly GetReference = Assembly.LoadFrom(aSourceFile);
                 object zipFile = GetReference.CreateInstance("Ionic.Zip.ZipFile");
-                MethodInfo RemoveSelectedInfo = zipFile.GetType().GetMethod("RemoveSelectedEntries");
+                MethodInfo RemoveSelectedInfo = zipFile.GetType().GetMethod("RemoveSelectedEntries", new Type[] { typeof(string) });
                 object ArgRemoveSelectedInfo = zipFile;
                 object[] InvokeRemoveSelectedInfo = new object[1];
                 InvokeRemoveSelectedInfo[0] = "*.*";
                 object RemoveSelectedInfoInvoked = RemoveSelectedInfo.Invoke(ArgRemoveSelectedInfo, InvokeRemoveSelectedInfo);
-                bool RemoveSelectedInfoInvokedOK = Convert.ToBoolean(RemoveSelectedInfoInvoked);
+                bool RemoveSelectedInfoInvokedOK = Convert.ToInt32(RemoveSelectedInfoInvoked) >= 0;
                 if (!RemoveSelectedInfoInvokedOK)
                 {
                     ImportDISScanedImageResponseErrorMessage = "Error In Invoking Ionic.Zip.ZipFile RemoveSelectedEntries";
                     return new DataTable("Invalid Image Response Received");
                 }
-                RemoveSelectedInfo = zipFile.GetType().GetMethod("AddFile");
-                ArgRemoveSelectedInfo = zipFile;
+                RemoveSelectedInfo = zipFile.GetType().GetMethod("Read", new Type[] { typeof(string) });
+                ArgRemoveSelectedInfo = null;
                 InvokeRemoveSelectedInfo = new object[1];
                 InvokeRemoveSelectedInfo[0] = LocalOutPutPath + ZipFileName;
                 RemoveSelectedInfoInvoked = RemoveSelectedInfo.Invoke(ArgRemoveSelectedInfo, InvokeRemoveSelectedInfo);
-                RemoveSelectedInfoInvokedOK = Convert.ToBoolean(RemoveSelectedInfoInvoked);
+                RemoveSelectedInfoInvokedOK = RemoveSelectedInfoInvoked != null;
                 if (!RemoveSelectedInfoInvokedOK)
                 {
-                    ImportDISScanedImageResponseErrorMessage = "Error In Invoking Ionic.Zip.ZipFile AddFile";
+                    ImportDISScanedImageResponseErrorMessage = "Error In Invoking Ionic.Zip.ZipFile Read";
                     return new DataTable("Invalid Image Response Received");
                 }
-                RemoveSelectedInfo = zipFile.GetType().GetMethod("ExtractAll");
+                zipFile = RemoveSelectedInfoInvoked;
+                RemoveSelectedInfo = zipFile.GetType().GetMethod("ExtractAll", new Type[] { typeof(string) });
                 ArgRemoveSelectedInfo = zipFile;
                 InvokeRemoveSelectedInfo = new object[1];
                 InvokeRemoveSelectedInfo[0] = mUTCRootDirectory;
@@ -101,7 +102,8 @@ namespace sydaRio.Class.Imports
                 mISINCode = string.Empty;
                 mPageNo = 0;
                 string mMatchedFile = string.Empty;
-                StreamReader RDPFileReader = File.OpenText(mAllFilesUTC[0]);
+                using (StreamReader RDPFileReader = File.OpenText(mAllFilesUTC[0]))
+                {
                 string ReadLine = RDPFileReader.ReadLine();
                 mIssuer = Convert.ToInt64(ReadLine.Substring(EmbeddedResourceReader.GetConstant(3572), EmbeddedResourceReader.GetConstant(3576)));
                 while (ReadLine != string.Empty)
@@ -131,6 +133,7 @@ namespace sydaRio.Class.Imports
                     }
                 }
                 RDPFileReader.Close();
+                }
                 DISScanedImageResponseStatus.TableName = "Invalid Image Response Received";
                 ImportDISScanedImageResponseErrorMessage = RunTableQuery(DISScanedImageResponseStatus);
                 return DISScanedImageResponseStatus;
