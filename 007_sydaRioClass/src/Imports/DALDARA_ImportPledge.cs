@@ -62,10 +62,10 @@ namespace sydaRio.Class.Imports
                //Storing Parameter in Collection
                ArrayList InputParameters = new ArrayList();
                InputParameters.Add(DbColumnNames.CLIENTPARAMETERS);
-               InputParameters.Add(DbColumnNames.TRANSACTIONNO);
+               InputParameters.Add(DbColumnNames.TRANSACTIONNO + TransactionGenerated);
                InputParameters.Add(DbColumnNames.FIRMNO + FirmNumber);
                InputParameters.Add(DbColumnNames.FILENAME + FileName);
-               InputParameters.Add(DbColumnNames.DATASTRING + TransactionGenerated);
+               InputParameters.Add(DbColumnNames.DATASTRING + DataString);
                InputParameters.Add(DbColumnNames.CREATEDBY + DbDefaultColumnValue.SERVERUSER);
 
                //Executing Call
@@ -94,15 +94,15 @@ namespace sydaRio.Class.Imports
                        ImportPledgeInstructionsErrorMessage = MessageOut;
                        return ReturnError;
                    }
-                   _strValues = System.IO.Directory.GetFiles(String.Format("{0}{1}", LocalOutPutPath, ".XML"));
+                   _strValues = System.IO.Directory.GetFiles(LocalOutPutPath, "*.XML");
                      
                }
                else
                {
-                   _strValues = System.IO.Directory.GetFiles(String.Format("{0}{1}", ServerOutPutPath, ".XML"));
+                   _strValues = System.IO.Directory.GetFiles(ServerOutPutPath, "*.XML");
                }
-               XName _xName = XName.Get(".XML");
-               var oXml = new XElement(_xName, _strValues.Select(x => new { Values = x, Value = x.Split('\\') }).Select(y => new XElement("File",
+               XName _xName = XName.Get("XML");
+               var oXml = new XElement(_xName, _strValues.Select(x => new { Values = x, Value = x.Split('\\').Concat(Enumerable.Repeat(String.Empty, 23)).ToArray() }).Select(y => new XElement("File",
                    new XElement("Field1", y.Value[0]),
                    new XElement("Field2", y.Value[1]),
                    new XElement("Field3", y.Value[2]),
