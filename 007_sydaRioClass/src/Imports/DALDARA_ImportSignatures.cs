@@ -135,10 +135,9 @@ namespace sydaRio.Class.Imports
                 //To steer the XMLFile output to Server or Local Depending upon Folder Access/NOt Availablility 
                 if (!IsDBServerCredentialsAreValid)
                 {
-                    // The separator is appended only when the local path holds no separator
-                    // anywhere, so a path with a separator inside but not at its end is passed on
-                    // unchanged.
-                    if (!LocalOutPutPath.Contains(Cor_Utility.Constants.TWO_BACK_SLASHES))
+                    // The separator is appended only when the local path does not already end
+                    // with one.
+                    if (!LocalOutPutPath.EndsWith(Cor_Utility.Constants.TWO_BACK_SLASHES))
                     {
                         LocalOutPutPath = LocalOutPutPath + Cor_Utility.Constants.TWO_BACK_SLASHES;
                     }
