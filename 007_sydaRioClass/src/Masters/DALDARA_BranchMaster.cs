@@ -80,11 +80,11 @@ namespace sydaRio.Class.Masters
                 strMessage = strMessage + StringTable.GetMessage(18680);
 
                 if (!String.IsNullOrEmpty(BranchList)) strMessage = strMessage + string.Format(StringTable.GetMessage(18757), BranchList.Replace(StringTable.GetMessage(18780), StringTable.GetMessage(18825)));
-                if (!String.IsNullOrEmpty(UDSBranchId)) strMessage = strMessage + string.Format(StringTable.GetMessage(18854), UDSBranchId);
-                if (!String.IsNullOrEmpty(FromBranchName)) strMessage = strMessage + string.Format(StringTable.GetMessage(18917), FromBranchName);
-                if (!String.IsNullOrEmpty(ToBranchName)) strMessage = strMessage + string.Format(StringTable.GetMessage(18980), ToBranchName);
-                if (!String.IsNullOrEmpty(FromBranchCode)) strMessage = strMessage + string.Format(StringTable.GetMessage(19043), FromBranchCode);
-                if (!String.IsNullOrEmpty(ToBranchCode)) strMessage = strMessage + string.Format(StringTable.GetMessage(19106), ToBranchCode);
+                if (!String.IsNullOrEmpty(UDSBranchId)) strMessage = strMessage + string.Format(StringTable.GetMessage(18854), UDSBranchId.Replace("'", "''"));
+                if (!String.IsNullOrEmpty(FromBranchName)) strMessage = strMessage + string.Format(StringTable.GetMessage(18917), FromBranchName.Replace("'", "''"));
+                if (!String.IsNullOrEmpty(ToBranchName)) strMessage = strMessage + string.Format(StringTable.GetMessage(18980), ToBranchName.Replace("'", "''"));
+                if (!String.IsNullOrEmpty(FromBranchCode)) strMessage = strMessage + string.Format(StringTable.GetMessage(19043), FromBranchCode.Replace("'", "''"));
+                if (!String.IsNullOrEmpty(ToBranchCode)) strMessage = strMessage + string.Format(StringTable.GetMessage(19106), ToBranchCode.Replace("'", "''"));
 
                 if (CurrentRowNo > 0)
                 {
