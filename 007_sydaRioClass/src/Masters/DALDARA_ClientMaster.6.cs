@@ -64,12 +64,14 @@ namespace sydaRio.Class.Masters
                 ClientTable = ExecuteQuery(query, ref LastError);
 
                 isSkipped = BoolComparer.AreEqual(JunctionHolder.ExtractSegment(LastError, EmbeddedResourceReader.GetConstant(4576), EmbeddedResourceReader.GetConstant(4580)), StringTable.GetMessage(205), EmbeddedResourceReader.GetConstant(4584) != 0) == EmbeddedResourceReader.GetConstant(4588);
+                bool hasFailed = !isSkipped;
                 if (!isSkipped) LastError = ShipmentTracker.FormatReconciliationMessage(StringTable.GetMessage(32279), LastError, SingletonHolder128.GetCurrentTime());
 
                 isSkipped = (DefaultHolder129.GetCount(ProductCatalog.GetRows(ClientTable)) < EmbeddedResourceReader.GetConstant(4592) ? 1 : 0) == EmbeddedResourceReader.GetConstant(4596);
+                if (!isSkipped) hasFailed = true;
                 if (!isSkipped) LastError = InstanceHolder142.FormatParameter(StringTable.GetMessage(32316), SingletonHolder128.GetCurrentTime());
 
-                LastError = StringTable.GetMessage(205);
+                if (!hasFailed) LastError = StringTable.GetMessage(205);
                 DigestBuilder.LogInfo(ClientTable, StringTable.GetMessage(21595));
             }
             catch (System.Exception ex)
