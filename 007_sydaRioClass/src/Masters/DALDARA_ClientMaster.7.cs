@@ -62,7 +62,10 @@ namespace sydaRio.Class.Masters
                 {
                     clientError = ShipmentTracker.FormatReconciliationMessage(StringTable.ReadString(32739), clientError, SingletonHolder128.GetCurrentTime());
                 }
-                clientError = StringTable.ReadString(205);
+                else
+                {
+                    clientError = StringTable.ReadString(205);
+                }
                 DigestBuilder.LogInfo(FamilyTable, StringTable.ReadString(21620));
             }
             catch (Exception e)
@@ -131,7 +134,10 @@ namespace sydaRio.Class.Masters
                 {
                     contactError = ShipmentTracker.FormatReconciliationMessage(StringTable.ReadString(34055), contactError, SingletonHolder128.GetCurrentTime());
                 }
-                contactError = StringTable.ReadString(205);
+                else
+                {
+                    contactError = StringTable.ReadString(205);
+                }
                 DigestBuilder.LogInfo(BranchTable, StringTable.ReadString(21657));
             }
             catch (Exception e)
@@ -199,7 +205,10 @@ namespace sydaRio.Class.Masters
                 {
                     addressError = ShipmentTracker.FormatReconciliationMessage(StringTable.ReadString(34526), addressError, SingletonHolder128.GetCurrentTime());
                 }
-                addressError = StringTable.ReadString(205);
+                else
+                {
+                    addressError = StringTable.ReadString(205);
+                }
                 DigestBuilder.LogInfo(GroupTable, StringTable.ReadString(21692));
             }
             catch (Exception e)
