@@ -215,7 +215,9 @@ namespace sydaRio.Class.Masters
                             // NumberStyles.Float with the invariant culture accepts "1.5e3" as
                             // 1500. Formatting with the invariant culture keeps the decimal point
                             // a dot whatever the server locale.
-                            if (decimal.TryParse(dataRow.Field<string>("FIELD_VALUE"), NumberStyles.Float, CultureInfo.InvariantCulture, out dNumber))
+                            if (dataRow.Field<string>("OPERATOR").Trim().ToUpperInvariant() == "IS NULL")
+                                strWhere += string.Format(" AND {0} IS NULL", dataRow.Field<string>("COLUMN_NAME"));
+                            else if (decimal.TryParse(dataRow.Field<string>("FIELD_VALUE"), NumberStyles.Float, CultureInfo.InvariantCulture, out dNumber))
                             {
                                 strWhere += string.Format(CultureInfo.InvariantCulture, " AND {0} {1} {2}", dataRow.Field<string>("COLUMN_NAME"), dataRow.Field<string>("OPERATOR"), dNumber);
                             }
@@ -230,7 +232,9 @@ namespace sydaRio.Class.Masters
                             // Only dd/MM/yyyy is accepted, for example "05/03/2024" is 5 March.
                             // The column is truncated so that a time part does not stop an
                             // equality match on the day.
-                            if (DateTime.TryParseExact(dataRow.Field<string>("FIELD_VALUE"), "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtDate))
+                            if (dataRow.Field<string>("OPERATOR").Trim().ToUpperInvariant() == "IS NULL")
+                                strWhere += string.Format(" AND {0} IS NULL", dataRow.Field<string>("COLUMN_NAME"));
+                            else if (DateTime.TryParseExact(dataRow.Field<string>("FIELD_VALUE"), "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtDate))
                             {
                                 strWhere += string.Format(CultureInfo.InvariantCulture, " AND TRUNC({0}) {1} TO_DATE('{2:dd/MM/yyyy}','DD/MM/YYYY')", dataRow.Field<string>("COLUMN_NAME"), dataRow.Field<string>("OPERATOR"), dtDate);
                             }
