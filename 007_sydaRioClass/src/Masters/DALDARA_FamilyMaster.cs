@@ -49,15 +49,15 @@ namespace sydaRio.Class.Masters
                 Final_MessageRequest += StringTable.GetMessage(371738);
                 Final_MessageRequest += StringTable.GetMessage(18680);
                 if (!string.IsNullOrEmpty(UDSFamilyId))
-                    Final_MessageRequest += string.Format(StringTable.GetMessage(371829), UDSFamilyId);
+                    Final_MessageRequest += string.Format(StringTable.GetMessage(371829), UDSFamilyId.Replace("'", "''"));
                 if (!string.IsNullOrEmpty(FromFamilyName))
-                    Final_MessageRequest += string.Format(StringTable.GetMessage(371892), FromFamilyName);
+                    Final_MessageRequest += string.Format(StringTable.GetMessage(371892), FromFamilyName.Replace("'", "''"));
                 if (!string.IsNullOrEmpty(ToFamilyName))
-                    Final_MessageRequest += string.Format(StringTable.GetMessage(371955), ToFamilyName);
+                    Final_MessageRequest += string.Format(StringTable.GetMessage(371955), ToFamilyName.Replace("'", "''"));
                 if (!string.IsNullOrEmpty(FromFamilyCode))
-                    Final_MessageRequest += string.Format(StringTable.GetMessage(372018), FromFamilyCode);
+                    Final_MessageRequest += string.Format(StringTable.GetMessage(372018), FromFamilyCode.Replace("'", "''"));
                 if (!string.IsNullOrEmpty(ToFamilyCode))
-                    Final_MessageRequest += string.Format(StringTable.GetMessage(372081), ToFamilyCode);
+                    Final_MessageRequest += string.Format(StringTable.GetMessage(372081), ToFamilyCode.Replace("'", "''"));
                 if ((CurrentRowNo > EmbeddedResourceReader.GetConstant(13348) ? 1 : 0) != EmbeddedResourceReader.GetConstant(13352))
                 {
                     Final_MessageRequest += string.Format(StringTable.GetMessage(372144), CurrentRowNo);
