@@ -50,10 +50,9 @@ namespace sydaRio.Class.Masters
                     // name becomes an empty string.
                     procedure_cmd = procedure_cmd + "  @pa_login_name	 =	" + "'" + (this.UserName ?? string.Empty).Replace("'", "''") + "'" + Filler.Newline();
                     procedure_cmd = procedure_cmd + ", @pa_firm_no	 =	" + this.firm_no + Filler.Newline();
-                    // The selection asks for the pledgor_preference table, while saves go to the
-                    // pledgee preference table constant. Both names reach the database as they
-                    // stand.
-                    procedure_cmd = procedure_cmd + ", @pa_table_name		    =	" + "'" + "pledgor_preference" + "'" + Filler.Newline();
+                    // The selection asks for the same pledgee preference table constant that saves
+                    // go to. The name reaches the database as it stands.
+                    procedure_cmd = procedure_cmd + ", @pa_table_name		    =	" + "'" + Constants.C_TABLENAME_PLEDGEE_PREFERENC + "'" + Filler.Newline();
                     PledgeePreference_dt = this.ExecuteQuery(procedure_cmd, ref dataset_name);
                     // The first row carries the procedure's status. COUNTERRORNO other than zero
                     // turns the result into an error message and an empty table. A result with no
