@@ -56,7 +56,7 @@ namespace sydaRio.Class.Masters
                 rdataTable = ExecuteQuery(lQry, ref lErrorMessage);
                 // Errors are recognised only by an "ERROR:" prefix, in any letter case, on the
                 // message that ExecuteQuery returns.
-                if (lErrorMessage.ToUpper().Substring(0, "ERROR:".Length) == "ERROR:")
+                if (lErrorMessage.ToUpper().StartsWith("ERROR:", StringComparison.Ordinal))
                 {
                     RemissierMaster_ErrorMessage = "Error in RemissierMaster [RemissierMaster()] : " + lErrorMessage + SingletonHolder128.GetCurrentTime();
                     return new DataTable();
