@@ -50,7 +50,7 @@ namespace sydaRio.Class.Masters
                 rdataTable = ExecuteQuery(lQry, ref lErrorMessage);
                 // As in the listing call, only a message starting with "ERROR:", in any letter
                 // case, counts as a failure.
-                if (lErrorMessage.ToUpper().Substring(0, "ERROR:".Length) == "ERROR:")
+                if (lErrorMessage.ToUpper().StartsWith("ERROR:", StringComparison.Ordinal))
                 {
                     SMSMessageDetails_ErrorMessge = "Error in SMSMessageDetails [SMSMessageDetails()] : " + lErrorMessage + SingletonHolder128.GetCurrentTime();
                     return new DataTable();
