@@ -38,7 +38,7 @@ namespace sydaRio.Class.Masters
 
                 strQuery = "";
                 strQuery = strQuery + "Select * ";
-                strQuery = strQuery + "from torvavo_InstitutionMaster a ";
+                strQuery = strQuery + "from torvavo_SMSProvidermaster a ";
                 strQuery = strQuery + "order by 1 ";
                 dt = ExecuteQuery(strQuery, ref ErrorMsg);
                 result = string.Compare(ErrorMsg, "", true) == 0;
