@@ -48,6 +48,7 @@ namespace sydaRio.Class.Masters
                 strQuery = strQuery + "from " + Globals.SysOwnerPlaceHolder + ".SubFamilyMaster a ";
                 strQuery = strQuery + "inner join  " + Globals.SysOwnerPlaceHolder + ".FamilyMaster b ";
                 strQuery = strQuery + "on a.FirmNumber = b.FirmNumber ";
+                strQuery = strQuery + "and a.FamilyCode = b.FamilyCode ";
                 strQuery = strQuery + "and a.FirmNumber = " + iFirmNumber;
                 strQuery = strQuery + " order by a.SubFamilyCode,b.FamilyCode";
                 dt = ExecuteQuery(strQuery, ref ErrorMsg);
