@@ -207,6 +207,7 @@ namespace sydaRio.Class.Reconcile
                         PhysicalSlip = "CORPORATEWITHDRAWAL";
                         break;
                 }
+                string sInstructionQry = sQry;
                 sQry = ST_CpyService + " UNION";
 
                 ST_CpyService = "SELECT ST_REQ.ST_REQ_ID LIDGIR,ST_CPY_REQ.ST_CPY_ID ST_CPY_ID,ST_CPY_REQ.ST_CPY_REQ_ID ST_CPY_REQ_ID,ST_REQ.PS_REQNO LPSREQNO , STReqHQuantity STHQUANTITY ,STReqLQuantity STLQUANTITY, " +
@@ -305,23 +306,23 @@ namespace sydaRio.Class.Reconcile
                 // and is appended as a number.
                 if (Status != (int)ApplicationStatus.AllSlip)
                 {
-                    sQry = sQry + " AND SD.APP_STATUS=" + Status;
+                    sCondition = sCondition + " AND SD.APP_STATUS=" + Status;
                 }
 
                 // Zero or a negative value means all instruction modes. Only positive values
                 // narrow by INSTR_TYPE.
                 if (InstructionMode > 0)
                 {
-                    sQry = sQry + " AND SD.INSTR_TYPE=" + InstructionMode;
+                    sCondition = sCondition + " AND SD.INSTR_TYPE=" + InstructionMode;
                 }
 
                 // A null or empty branch code means every branch. Single quotes are doubled so a
                 // name such as O'Neil stays inside the literal.
                 if (!String.IsNullOrEmpty(BranchCode))
                 {
-                    sQry = sQry + " AND BD.branch_id='" + BranchCode.Replace("'", "''") + "' ";
+                    sCondition = sCondition + " AND BD.branch_id='" + BranchCode.Replace("'", "''") + "' ";
                 }
-                sQry = sQry + sCondition;
+                sQry = sInstructionQry + sCondition + " UNION " + sQry + sCondition;
                 // Every category except All sorts the same way. A category matching no case adds
                 // no ORDER BY, so row order is then not fixed.
                 switch (InstructionType)
