@@ -36,7 +36,7 @@ namespace sydaRio.Class.Reports
 
                 rSQLString = string.Empty;
 
-                rSQLString = rSQLString + "BEGIN";
+                rSQLString = rSQLString + "BEGIN ";
                 rSQLString = rSQLString + ERD.CC.APCDBPARM + ".BANKSTATEMENT_REP(";
                 rSQLString = rSQLString + "FROM_BANK_DATE";
                 rSQLString = rSQLString + ",TO_BANK_DATE";
