@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 
 namespace sydaRio.Class.Reports
 {
@@ -58,6 +59,8 @@ namespace sydaRio.Class.Reports
                 strQuery = strQuery + " AND CB.FIRM_NO = " + FirmNumber;
                 if (!String.IsNullOrEmpty(BranchList))
                     strQuery = strQuery + String.Format(" AND CB.BRANCH_CODE IN ('{0}')", EscapeSqlText(BranchList).Replace(",", "', '"));
+                if (!String.IsNullOrEmpty(BranchCode))
+                    strQuery = strQuery + String.Format(" AND CB.BRANCH_CODE = '{0}'", EscapeSqlText(BranchCode));
                 strQuery = strQuery + String.Format(" AND CB.FIN_YEAR = '{0}'", EscapeSqlText(FinancialYear));
                 // Strictly before the start date, so movements on the start day fall in the
                 // listing and not in the opening balance.
@@ -89,11 +92,11 @@ namespace sydaRio.Class.Reports
                 strQuery = strQuery + " CB.BRANCH_CODE,";
                 // The balance is written into the SQL as a literal, so every row carries the same
                 // opening figure.
-                strQuery = strQuery + String.Format(" {0} AS OPENING_BALANCE,", decAmount);
+                strQuery = strQuery + String.Format(CultureInfo.InvariantCulture, " {0} AS OPENING_BALANCE,", decAmount);
                 // Running total in date then voucher order: opening 100, receipt 50, then payment
                 // 20 gives 150 and then 130. Rows with the same date and voucher number share one
                 // total.
-                strQuery = strQuery + String.Format(" {0} + SUM(CB.RECEIPT_AMOUNT - CB.PAYMENT_AMOUNT) OVER (ORDER BY CB.CB_DATE, CB.CB_VCHR_NO) AS RUNNING_BALANCE,", decAmount);
+                strQuery = strQuery + String.Format(CultureInfo.InvariantCulture, " {0} + SUM(CB.RECEIPT_AMOUNT - CB.PAYMENT_AMOUNT) OVER (ORDER BY CB.CB_DATE, CB.CB_VCHR_NO) AS RUNNING_BALANCE,", decAmount);
                 strQuery = strQuery + " CB.CB_CODE,";
                 strQuery = strQuery + " CB.FINANCIAL_YEAR,";
                 strQuery = strQuery + " CB.CREATED_BY,";
