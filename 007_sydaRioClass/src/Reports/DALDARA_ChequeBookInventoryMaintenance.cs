@@ -106,16 +106,16 @@ namespace sydaRio.Class.Reports
                 SQLQuery = SQLQuery + (" FROM ACC_PAYMENT" + " ");
                 SQLQuery = SQLQuery + ("WHERE PYT_FIRM_NO_PK = " + FirmNumber + " AND PYT_VOUCHER_DT <= " + ToOracleDate(ToDate) + " AND PYT_PYMT_MODE_CODE_FK = 'CH' AND NVL (PYT_EXPIRYMODE_STATUS_CS1, 0) != '2'" + " ");
                 // This ORDER BY applies to the whole UNION. Oracle resolves its columns by the
-                // names of the first branch, so these PYT_ names must also resolve there.
-                SQLQuery = SQLQuery + ("ORDER BY PYT_CENTRE_CODE_FK, PYT_PAYABLE_BBA_FK, PYT_PAYABLE_ACCOUNT_FK, PYT_CHEQUE_NUMBER" + " ");
+                // names of the first branch, so the shared column aliases are used here.
+                SQLQuery = SQLQuery + ("ORDER BY DOCCENTRECODE, DOCBANKBRANCHCODE, DOC_BANK_ACCOUNT_NUMBER, DOCNO" + " ");
                 SQLQuery = SQLQuery + (")a" + " ");
                 // The filter on ICO_FIRM_IN_ACT_NO_PK sits in the WHERE clause, so rows with no
                 // matching instrument code are dropped. In effect this works as an inner join.
                 SQLQuery = SQLQuery + ("left join ADP_INSTRUMENT_CODES b on (a.CICDSID = ICO_ICDS_ID) where ICO_FIRM_IN_ACT_NO_PK = " + FirmNumber + "" + " ");
                 SQLQuery = SQLQuery + (")" + " ");
-                // SNO falls back to rownum when the rowno column is null or zero. CUM_TRAN_COUNT
+                // SNO is the rownum. CUM_TRAN_COUNT
                 // prefers the value from the z join over the q join.
-                SQLQuery = SQLQuery + ("SELECT case when nvl(a.rowno, 0) <> 0 then a.rowno else rownum end SNO, a.*, nvl(CUM_TRAN_COUNT, CUM1_TRAN_COUNT) as CUM_TRAN_COUNT, CUM_RECEIVED, CUM_PRINTED, CUM_USED, CUM_CANCELLED FROM" + " ");
+                SQLQuery = SQLQuery + ("SELECT rownum SNO, a.*, nvl(z.CUM_TRAN_COUNT, q.CUM_TRAN_COUNT) as CUM_TRAN_COUNT, CUM_RECEIVED, CUM_PRINTED, CUM_USED, CUM_CANCELLED FROM" + " ");
                 SQLQuery = SQLQuery + (" (select * from CTE" + " ");
                 SQLQuery = SQLQuery + (" )a" + " ");
                 SQLQuery = SQLQuery + ("left join " + " ");
