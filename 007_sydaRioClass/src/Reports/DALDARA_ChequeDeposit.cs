@@ -60,6 +60,8 @@ namespace sydaRio.Class.Reports
                 spName = spName + ", " + Utility.DALDARA_Connection.addSingleQuotes(CBCode);
                 if (!String.IsNullOrEmpty(FromVoucherNumber))
                     spName = spName + ", \'" + FromVoucherNumber.Replace("'", "''") + "\'";
+                else if (!String.IsNullOrEmpty(ToVoucherNumber))
+                    spName = spName + ", NULL";
                 if (!String.IsNullOrEmpty(ToVoucherNumber))
                     spName = spName + ", \'" + ToVoucherNumber.Replace("'", "''") + "\'";
                 spName = spName + ");";
