@@ -21,7 +21,7 @@ namespace sydaRio.Class.Reports
         DataTable MainTradingReport_5 = new DataTable();
         DataTable Unbilled_6 = new DataTable();
         string Ret_Party_BillDetails_1_SRC = string.Empty, Ret_DateWiseBilling_2_SRC = string.Empty, Ret_CombinedBouceReport_3_SRC = string.Empty;
-        string Ret_DeliveryInstructionSlip_4_SRC = string.Empty, Ret_Unbilled_6_SRC = string.Empty;
+        string Ret_DeliveryInstructionSlip_4_SRC = string.Empty, Ret_Unbilled_6_SRC = string.Empty, Ret_MainTradingReport_5_SRC = string.Empty;
 
         // constructor of the class
         public DALDARA_ClientCombinedBill() {}
@@ -284,6 +284,7 @@ namespace sydaRio.Class.Reports
                     if (!string.IsNullOrWhiteSpace(Ret_DateWiseBilling_2_SRC)) break;
                     if (!string.IsNullOrWhiteSpace(Ret_CombinedBouceReport_3_SRC)) break;
                     if (!string.IsNullOrWhiteSpace(Ret_Unbilled_6_SRC)) break;
+                    if (!string.IsNullOrWhiteSpace(Ret_MainTradingReport_5_SRC)) break;
                     Thread.Sleep(EmbeddedResourceReader.ReadInt32(8804));
                 }
                 ThrFor_GenRptPartyBillDetails_.Abort();
@@ -298,6 +299,7 @@ namespace sydaRio.Class.Reports
                 ClientCombinedBill_ErrorMessage = ClientCombinedBill_ErrorMessage + Ret_DateWiseBilling_2_SRC;
                 ClientCombinedBill_ErrorMessage = ClientCombinedBill_ErrorMessage + Ret_CombinedBouceReport_3_SRC;
                 ClientCombinedBill_ErrorMessage = ClientCombinedBill_ErrorMessage + Ret_Unbilled_6_SRC;
+                ClientCombinedBill_ErrorMessage = ClientCombinedBill_ErrorMessage + Ret_MainTradingReport_5_SRC;
                 if (!string.IsNullOrWhiteSpace(ClientCombinedBill_ErrorMessage))
                 {
                     ClientCombinedBill_ErrorMessage = StringTable.ReadString(5222) + ClientCombinedBill_ErrorMessage;
@@ -720,14 +722,14 @@ namespace sydaRio.Class.Reports
                 MainTradingReport_5 = ExecuteQuery(query, ref errorText);
                 if (!(string.Compare(JunctionHolder.ExtractSegment(errorText, EmbeddedResourceReader.ReadInt32(8952), EmbeddedResourceReader.ReadInt32(8956)), StringTable.ReadString(205), EmbeddedResourceReader.ReadInt32(8960) != 0) == EmbeddedResourceReader.ReadInt32(8964)))
                 {
-                    errorText = ShipmentTracker.FormatReconciliationMessage(StringTable.ReadString(237483), errorText, SingletonHolder128.GetCurrentTime());
+                    Ret_MainTradingReport_5_SRC = ShipmentTracker.FormatReconciliationMessage(StringTable.ReadString(237483), errorText, SingletonHolder128.GetCurrentTime());
                     return ;
                 }
                 MainTradingReport_5.TableName = StringTable.ReadString(220934);
             }
             catch (Exception ex)
             {
-                errorText = VoucherBook.FormatExceptionMessage(StringTable.ReadString(135028), InstanceHolder049.GetExceptionDetail(ex), SingletonHolder128.GetCurrentTime(), SharedHolder015.FormatStackTrace(InstanceHolder0952.GetCallStack()));
+                Ret_MainTradingReport_5_SRC = VoucherBook.FormatExceptionMessage(StringTable.ReadString(135028), InstanceHolder049.GetExceptionDetail(ex), SingletonHolder128.GetCurrentTime(), SharedHolder015.FormatStackTrace(InstanceHolder0952.GetCallStack()));
             }
         }
         // sub routine for fenerating sub report of the Unbilled report
