@@ -26,7 +26,7 @@ namespace sydaRio.Class.Reports
                     strSQL = InstanceHolder073.Append(strSQL, StringTable.ReadString(256846));
                     strSQL = InstanceHolder073.Append(strSQL, StringTable.ReadString(257028));
                     strSQL = NotificationHub.AppendFirmNumber(strSQL, StringTable.ReadString(257085), clientId);
-                    strSQL = InstanceHolder073.Append(strSQL, InstanceHolder142.FormatParameter(StringTable.ReadString(257150), ClientName));
+                    strSQL = InstanceHolder073.Append(strSQL, InstanceHolder142.FormatParameter(StringTable.ReadString(257150), EscapeSqlLiteral(ClientName)));
                     strSQL = InstanceHolder073.Append(strSQL, InstanceHolder142.FormatParameter(StringTable.ReadString(257241), startDate));
                     strSQL = InstanceHolder073.Append(strSQL, StringTable.ReadString(257395));
                     strSQL = InstanceHolder073.Append(strSQL, StringTable.ReadString(257587));
@@ -34,7 +34,7 @@ namespace sydaRio.Class.Reports
                     strSQL = InstanceHolder073.Append(strSQL, StringTable.ReadString(257830));
                     strSQL = InstanceHolder073.Append(strSQL, StringTable.ReadString(257028));
                     strSQL = NotificationHub.AppendFirmNumber(strSQL, StringTable.ReadString(257085), clientId);
-                    strSQL = InstanceHolder073.Append(strSQL, InstanceHolder142.FormatParameter(StringTable.ReadString(134518), ClientName));
+                    strSQL = InstanceHolder073.Append(strSQL, InstanceHolder142.FormatParameter(StringTable.ReadString(134518), EscapeSqlLiteral(ClientName)));
                     strSQL = InstanceHolder073.Append(strSQL, InstanceHolder142.FormatParameter(StringTable.ReadString(134581), startDate));
                     strSQL = InstanceHolder073.Append(strSQL, InstanceHolder142.FormatParameter(StringTable.ReadString(134664), endDate));
                     strSQL = InstanceHolder073.Append(strSQL, StringTable.ReadString(257951));
@@ -89,14 +89,14 @@ namespace sydaRio.Class.Reports
                         strSQL = InstanceHolder073.Append(strSQL, StringTable.ReadString(260502));
                         strSQL = InstanceHolder073.Append(strSQL, InstanceHolder142.FormatParameter(StringTable.ReadString(260625), startDate));
                         strSQL = InstanceHolder073.Append(strSQL, StringTable.ReadString(260738));
-                        strSQL = InstanceHolder073.Append(strSQL, InstanceHolder142.FormatParameter(StringTable.ReadString(260843), ClientName));
+                        strSQL = InstanceHolder073.Append(strSQL, InstanceHolder142.FormatParameter(StringTable.ReadString(260843), EscapeSqlLiteral(ClientName)));
                         strSQL = InstanceHolder073.Append(strSQL, StringTable.ReadString(260936));
                     }
                     strSQL = InstanceHolder073.Append(strSQL, StringTable.ReadString(260381));
                     strSQL = InstanceHolder073.Append(strSQL, StringTable.ReadString(260502));
                     strSQL = InstanceHolder073.Append(strSQL, ShipmentTracker.FormatReconciliationMessage(StringTable.ReadString(260993), startDate, endDate));
                     strSQL = InstanceHolder073.Append(strSQL, StringTable.ReadString(261135));
-                    strSQL = InstanceHolder073.Append(strSQL, InstanceHolder142.FormatParameter(StringTable.ReadString(260843), ClientName));
+                    strSQL = InstanceHolder073.Append(strSQL, InstanceHolder142.FormatParameter(StringTable.ReadString(260843), EscapeSqlLiteral(ClientName)));
                     strSQL = InstanceHolder073.Append(strSQL, StringTable.ReadString(261236));
                     if (Convert.ToInt32(SingletonHolder100.IsMatch(strClientCode, StringTable.ReadString(430))) != EmbeddedResourceReader.ReadInt32(9560))
                     {
@@ -108,7 +108,7 @@ namespace sydaRio.Class.Reports
                         strSQL = InstanceHolder073.Append(strSQL, StringTable.ReadString(260502));
                         strSQL = InstanceHolder073.Append(strSQL, ShipmentTracker.FormatReconciliationMessage(StringTable.ReadString(260993), startDate, endDate));
                         strSQL = InstanceHolder073.Append(strSQL, StringTable.ReadString(261342));
-                        strSQL = InstanceHolder073.Append(strSQL, InstanceHolder142.FormatParameter(StringTable.ReadString(260843), ClientName));
+                        strSQL = InstanceHolder073.Append(strSQL, InstanceHolder142.FormatParameter(StringTable.ReadString(260843), EscapeSqlLiteral(ClientName)));
                         strSQL = InstanceHolder073.Append(strSQL, StringTable.ReadString(261443));
                     }
                     strSQL = InstanceHolder073.Append(strSQL, StringTable.ReadString(261502));

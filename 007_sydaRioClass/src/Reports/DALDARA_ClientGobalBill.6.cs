@@ -89,7 +89,7 @@ public sealed partial class DALDARA_ClientGobalBill : DALDARA_Connection
                 strsql = InstanceHolder073.Append(strsql, StringTable.GetMessage(269406));
                 strsql = InstanceHolder073.Append(strsql, StringTable.GetMessage(269445));
                 strsql = NotificationHub.AppendFirmNumber(strsql, StringTable.GetMessage(117), clientId);
-                strsql = InstanceHolder073.Append(strsql, InstanceHolder142.FormatParameter(StringTable.GetMessage(269476), ClientName));
+                strsql = InstanceHolder073.Append(strsql, InstanceHolder142.FormatParameter(StringTable.GetMessage(269476), EscapeSqlLiteral(ClientName)));
                 detailTable = ExecuteQuery(strsql, ref errorStatus);
                 fromDate = QuayHolder.GetRow(ProductCatalog.GetRows(detailTable), EmbeddedResourceReader.GetConstant(9680)).Field<DateTime>(StringTable.GetMessage(269533));
                 errorStatus = string.Empty;
@@ -111,7 +111,7 @@ public sealed partial class DALDARA_ClientGobalBill : DALDARA_Connection
                 strsql = InstanceHolder073.Append(strsql, InstanceHolder142.FormatParameter(StringTable.GetMessage(270572), fromDate));
                 strsql = InstanceHolder073.Append(strsql, StringTable.GetMessage(140217));
                 strsql = NotificationHub.AppendFirmNumber(strsql, StringTable.GetMessage(270732), clientId);
-                strsql = InstanceHolder073.Append(strsql, InstanceHolder142.FormatParameter(StringTable.GetMessage(270797), ClientName));
+                strsql = InstanceHolder073.Append(strsql, InstanceHolder142.FormatParameter(StringTable.GetMessage(270797), EscapeSqlLiteral(ClientName)));
                 strsql = InstanceHolder073.Append(strsql, InstanceHolder142.FormatParameter(StringTable.GetMessage(270888), fromDate));
                 check = InstanceHolder103.IsBlank(_clcstr);
                 if (!check) strsql = InstanceHolder073.Append(strsql, InstanceHolder142.FormatParameter(StringTable.GetMessage(237214), _clcstr));
@@ -125,7 +125,7 @@ public sealed partial class DALDARA_ClientGobalBill : DALDARA_Connection
                 strsql = NotificationHub.AppendFirmNumber(strsql, StringTable.GetMessage(270732), clientId);
                 strsql = InstanceHolder073.Append(strsql, InstanceHolder142.FormatParameter(StringTable.GetMessage(271787), fromDate));
                 strsql = InstanceHolder073.Append(strsql, InstanceHolder142.FormatParameter(StringTable.GetMessage(271898), toDate));
-                strsql = InstanceHolder073.Append(strsql, InstanceHolder142.FormatParameter(StringTable.GetMessage(270797), ClientName));
+                strsql = InstanceHolder073.Append(strsql, InstanceHolder142.FormatParameter(StringTable.GetMessage(270797), EscapeSqlLiteral(ClientName)));
                 check = InstanceHolder103.IsBlank(_clcstr);
                 if (!check) strsql = InstanceHolder073.Append(strsql, InstanceHolder142.FormatParameter(StringTable.GetMessage(237214), _clcstr));
                 strsql = InstanceHolder073.Append(strsql, StringTable.GetMessage(272009));

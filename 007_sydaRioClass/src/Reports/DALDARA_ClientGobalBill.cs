@@ -170,7 +170,7 @@ namespace sydaRio.Class.Reports
                     {
                         SubQuery = SubQuery + string.Format(StringTable.ReadString(18757), BranchList.Replace(StringTable.ReadString(18780), StringTable.ReadString(239284)));
                     }
-                    SubQuery = SubQuery + string.Format(StringTable.ReadString(239339), ClientName);
+                    SubQuery = SubQuery + string.Format(StringTable.ReadString(239339), EscapeSqlLiteral(ClientName));
                     SubQuery = SubQuery + string.Format(StringTable.ReadString(239424), startDate);
                     SubQuery = SubQuery + string.Format(StringTable.ReadString(239529), endDate);
                     if (!_CommonMethods.CheckForEmpty(FromClientCode))
@@ -224,7 +224,7 @@ namespace sydaRio.Class.Reports
                     billClosure.ClientCode = billClosure.ClientCode + StringTable.ReadString(218623);
                     billClosure.ClientCode = billClosure.ClientCode + StringTable.ReadString(218746);
                     billClosure.ClientCode = billClosure.ClientCode + StringTable.ReadString(218865) + clientId;
-                    billClosure.ClientCode = billClosure.ClientCode + string.Format(StringTable.ReadString(218924), ClientName);
+                    billClosure.ClientCode = billClosure.ClientCode + string.Format(StringTable.ReadString(218924), EscapeSqlLiteral(ClientName));
                     billClosure.ClientCode = billClosure.ClientCode + StringTable.ReadString(219017);
                     billClosure.ClientCode = billClosure.ClientCode + StringTable.ReadString(219108);
                     if (!string.IsNullOrEmpty(BranchList))
