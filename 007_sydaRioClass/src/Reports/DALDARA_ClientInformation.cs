@@ -57,6 +57,15 @@ namespace sydaRio.Class.Reports
                 __FinancialYear = FinancialYear;
                 __FiredFrom = FiredFrom;
                 __ClientCode = ClientCode;
+                __ClientDetailsError = string.Empty;
+                __HoldingError = string.Empty;
+                __LedgerBalanceError = string.Empty;
+                __TransactionError = string.Empty;
+                __InstructionError = string.Empty;
+                __FeesError = string.Empty;
+                __SignatureError = string.Empty;
+                __DematError = string.Empty;
+                __RematError = string.Empty;
                 // Authentication runs after the fields are set but before any thread starts. On
                 // failure the method returns null, not an empty DataSet, so callers can tell a
                 // refused call from a failed one.
@@ -492,6 +501,7 @@ namespace sydaRio.Class.Reports
                 // The two date columns are added with default values before Merge. Merged rows
                 // carry no values for these columns, so they take the defaults, and every holding
                 // row shows the FromDate and ToDate used.
+                __Holding = new DataTable();
                 __Holding.Columns.Add(StringTable.ReadString(279330), typeof(DateTime));
                 __Holding.Columns.Add(StringTable.ReadString(279355), typeof(DateTime));
                 __Holding.Columns[StringTable.ReadString(279330)].DefaultValue = FromDate;
