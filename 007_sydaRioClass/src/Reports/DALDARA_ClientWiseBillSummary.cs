@@ -44,7 +44,7 @@ namespace sydaRio.Class.Reports
                             ClientWiseBillSummary_DataTable = new DataTable();
 
                             QueryString = QueryString + @"SELECT com_compcd, tnb_noteno, Nvl(Sum(tnb_purvalamt),0.00) BILLAMT, Nvl(Sum(tnb_balamt),0.00) BALANCEAMT,mcl_clientcd cl_cd, mcl_clientname cl_name,mfm_fmcd fm_cd, mfm_fmname fm_name,mun_uniqueid udscd, mun_clientname udsname
-                                            FROM tcl_noteledger,mcl_clients,mfm_family,member_system.mun_uniqueno
+                                            FROM tcl_noteledger,mcl_clients,mfm_family,member_system.mun_uniqueno,com_parameter
                                             WHERE tnb_compcd = com_compcd
                                             AND mfm_compcd = tnb_compcd
                                             AND mcl_compcd = tnb_compcd
@@ -149,12 +149,11 @@ namespace sydaRio.Class.Reports
                                         tnb_refscripamt, tnb_duedt due_on,
                                         desp_name, desp_addr1, desp_addr2, desp_addr3,
                                         desp_addr4, desp_addr5, desp_city, desp_pin, SBCODE, sbname,trim(tnb_sdtcd) Designation, mcl_famcd
-                                    FROM tcl_noteledger,   mcl_clients ntcl,mcl_clients,mcl_despparam, mfm_family,hcl_clientindemailid, com_parameter,mun_uniqueno  
+                                    FROM tcl_noteledger,   mcl_clients,mcl_despparam, mfm_family,hcl_clientindemailid, com_parameter,mun_uniqueno  
                                     WHERE tnb_compcd = com_compcd
                                     AND mfm_compcd = tnb_compcd
                                     AND mcl_compcd = tnb_compcd
-                                    AND ntcl.mcl_compcd = tnb_compcd
-                                    AND ntcl.mcl_clientcd = tnb_sbcd
+                                    AND mcl_clientcd = tnb_sbcd
                                     AND tnb_notetypecd = 'BL' 
                                     AND ((TNB_BALAMT > 0 And tnb_NetAmt <> (TNB_PAYAMT + TNB_PAYCHRG))   Or
                                              (Upper(Nvl(TNB_BALSETT,'NA')) = 'NA' And TNB_RECVAMT <> (TNB_PAYAMT + TNB_PAYCHRG)) )";
@@ -187,10 +186,10 @@ namespace sydaRio.Class.Reports
                             QueryString = QueryString + string.Format(" And To_Date('{0:dd\\/MM\\/yyyy}','DD/MM/YYYY')", ToDate);
 
                             if (!string.IsNullOrEmpty(BranchCode))
-                                QueryString = QueryString + string.Format(" and com_cmbrcd >= '{0}'", Cls_Helper_Codes.ReplaceSingleQuotes(BranchCode));
+                                QueryString = QueryString + string.Format(" and com_cmbrcd = '{0}'", Cls_Helper_Codes.ReplaceSingleQuotes(BranchCode));
 
                             if (!string.IsNullOrEmpty(BranchCode))
-                                QueryString = QueryString + string.Format(" and com_cmbrcd >= '{0}'", Cls_Helper_Codes.ReplaceSingleQuotes(BranchCode));
+                                QueryString = QueryString + string.Format(" and com_cmbrcd = '{0}'", Cls_Helper_Codes.ReplaceSingleQuotes(BranchCode));
 
                             if (!string.IsNullOrEmpty(FromFamilyCode))
                                 QueryString = QueryString + string.Format(" and mfm_fmcd >= '{0}'", Cls_Helper_Codes.ReplaceSingleQuotes(FromFamilyCode));
