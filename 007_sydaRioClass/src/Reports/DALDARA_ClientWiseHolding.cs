@@ -54,11 +54,23 @@ namespace sydaRio.Class.Reports
                 _HoldingDate = HoldingDate;
                 _ClosingDate = ClosingDate;
                 _IsClosingDate = IsClosingDate;
-                _FinancialYear = FinancialYear;
+                _FinancialYear = EscapeSqlValue(FinancialYear);
                 _NoHolding = NoHolding;
                 _ReportOption = ReportOption;
                 _IsLedgerBalance = IsLedgerBalance;
                 if (!DALDARA_ClientWiseHolding_Validate(FiredFrom, ref ClientWiseHolding_ErrorMessage)) { return null; }
+                _dcholding_ERRORMESSAGE = string.Empty;
+                _dctransaction_ERRORMESSAGE = string.Empty;
+                _dcnoholding_ERRORMESSAGE = string.Empty;
+                BranchCode = EscapeSqlValue(BranchCode);
+                FromFamilyCode = EscapeSqlValue(FromFamilyCode);
+                ToFamilyCode = EscapeSqlValue(ToFamilyCode);
+                GroupCode = EscapeSqlValue(GroupCode);
+                UDSClientId = EscapeSqlValue(UDSClientId);
+                FromClientName = EscapeSqlValue(FromClientName);
+                ToClientName = EscapeSqlValue(ToClientName);
+                FromClientCode = EscapeSqlValue(FromClientCode);
+                ToClientCode = EscapeSqlValue(ToClientCode);
 
                 _objCommandText = string.Empty; 
                 if ((IsBounce ? 1 : 0) != EmbeddedResourceReader.ReadInt32(10712))
@@ -295,6 +307,10 @@ namespace sydaRio.Class.Reports
                 string _objCommandText = string.Empty;
 
                 if (!DALDARA_ClientWiseHolding_Validate(FiredFrom, ref ErrorMessage)) { return null; }
+                BranchCode = EscapeSqlValue(BranchCode);
+                FromFamilyCode = EscapeSqlValue(FromFamilyCode);
+                ToFamilyCode = EscapeSqlValue(ToFamilyCode);
+                GroupCode = EscapeSqlValue(GroupCode);
 
                 _objCommandText = "";
                 _objCommandText = _objCommandText + StringTable.ReadString(288510);
@@ -378,10 +394,20 @@ namespace sydaRio.Class.Reports
                 _HoldingDate = HoldingDate;
                 _ClosingDate = ClosingDate;
                 _IsClosingDate = IsClosingDate;
-                _FinancialYear = FinancialYear;
+                _FinancialYear = EscapeSqlValue(FinancialYear);
                 _ReportOption = ReportOption;
                 _IsLedgerBalance = IsLedgerBalance;
                 if (!DALDARA_ClientWiseHolding_Validate(FiredFrom, ref ErrorMessage)) { return null; }
+                _dctransaction_ERRORMESSAGE = string.Empty;
+                BranchCode = EscapeSqlValue(BranchCode);
+                FromFamilyCode = EscapeSqlValue(FromFamilyCode);
+                ToFamilyCode = EscapeSqlValue(ToFamilyCode);
+                GroupCode = EscapeSqlValue(GroupCode);
+                UDSClientId = EscapeSqlValue(UDSClientId);
+                FromClientName = EscapeSqlValue(FromClientName);
+                ToClientName = EscapeSqlValue(ToClientName);
+                FromClientCode = EscapeSqlValue(FromClientCode);
+                ToClientCode = EscapeSqlValue(ToClientCode);
 
                 _objCommandText = string.Empty;
                 if ((IsBounce ? 1 : 0) != EmbeddedResourceReader.ReadInt32(10964))
@@ -498,6 +524,11 @@ namespace sydaRio.Class.Reports
         }
 
         #region Private/Public Functions Of DALDARA_ClientWiseHolding Class
+
+        private static string EscapeSqlValue(string Value)
+        {
+            return Value == null ? null : Value.Replace("'", "''");
+        }
 
         private void LoadHoldingData(string ExtraWhereCondition)
         {
