@@ -43,9 +43,9 @@ namespace sydaRio.Class.Reports
                 ClientWiseInterestCalculation_SQLQuery = ClientWiseInterestCalculation_SQLQuery + OracleString(Constant.FINANCIAL_STATEMENT);
 
                 ClientWiseInterestCalculation_SQLQuery = ClientWiseInterestCalculation_SQLQuery + OracleString(Constant.IS_AUTHENTICUTE);
-                ClientWiseInterestCalculation_SQLQuery = ClientWiseInterestCalculation_SQLQuery + OracleString(Constant.IN_USERNAME);
-                ClientWiseInterestCalculation_SQLQuery = ClientWiseInterestCalculation_SQLQuery + OracleString(Constant.IN_PASSWORD);
-                ClientWiseInterestCalculation_SQLQuery = ClientWiseInterestCalculation_SQLQuery + OracleString(Constant.IN_DATASTRING);
+                ClientWiseInterestCalculation_SQLQuery = ClientWiseInterestCalculation_SQLQuery + OracleString(Constant.IN_USERNAME + EscapeSqlLiteral(UserName) + Constant.SEMI_COLON);
+                ClientWiseInterestCalculation_SQLQuery = ClientWiseInterestCalculation_SQLQuery + OracleString(Constant.IN_PASSWORD + EscapeSqlLiteral(Password) + Constant.SEMI_COLON);
+                ClientWiseInterestCalculation_SQLQuery = ClientWiseInterestCalculation_SQLQuery + OracleString(Constant.IN_DATASTRING + EscapeSqlLiteral(DataString) + Constant.SEMI_COLON);
                 ClientWiseInterestCalculation_SQLQuery = ClientWiseInterestCalculation_SQLQuery + OracleString(Constant.IN_FIRMNUMBER);
                 // Dates are embedded as text through Formatter.OracleDate, so that format has to
                 // match what the block expects for these inputs.
