@@ -214,7 +214,8 @@ namespace sydaRio.Class.Reports
                     System.Threading.Thread.Sleep(100);
                 }
 
-                QueryThreadReport.Join();
+                if (string.IsNullOrEmpty(ExportPath) == true)
+                    QueryThreadReport.Join();
                 QueryThreadGroup.Join();
                 QueryThreadCompany.Join();
 
