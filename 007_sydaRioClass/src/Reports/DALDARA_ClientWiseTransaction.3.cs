@@ -45,7 +45,7 @@ namespace sydaRio.Class.Reports
                     strQuery = strQuery + string.Format(" SELECT MAX(a.RecordDate) AS RecordDate FROM SELVOTEC_LDTransaction a INNER JOIN MAHSBO Holding ON a.ClientID = Holding.BO_ID WHERE a.TransactionDate >= '{0}'", FromTransactionDate);
                     strQuery = strQuery + " AND a.RecordDate IS NOT NULL";
                     strQuery = strQuery + " and Holding.Firm_Number=" + FirmNumber;
-                    strQuery = strQuery + string.Format(" AND a.TransactionDate <= '{0}'", FromTransactionDate);
+                    strQuery = strQuery + string.Format(" AND a.TransactionDate <= '{0}'", ToTransactionDate);
 
                     dtbl = ExecuteQuery(strQuery, ref ErrorMessage);
 
