@@ -41,7 +41,6 @@ namespace sydaRio.Class.Reports
                 strSQL = strSQL + " " + "'' As FromISINCode, \t\t\t\t";
                 strSQL = strSQL + " " + "'' As ISINName, \t\t\t\t\t";
                 strSQL = strSQL + " " + "a.ClTr_Quantity As Qty, \t\t\t\t ";
-                strSQL = strSQL + " " + "Null As ToISINCode, \t\t\t\t";
                 strSQL = strSQL + " " + "f.UDI_ISIN As ToISINCode, \t\t\t ";
                 strSQL = strSQL + " " + "'0' As NoOfCertificates, \t\t\t ";
                 strSQL = strSQL + " " + "Null As From_BenefAccNo,\t\t\t\t";
