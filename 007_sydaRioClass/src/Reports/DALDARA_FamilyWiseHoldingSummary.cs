@@ -39,7 +39,7 @@ namespace sydaRio.Class.Reports
                     qry_FamilyWiseHoldingSummary = qry_FamilyWiseHoldingSummary + "   and IStations.Station_Code = BranchFolioMast.Branch_Code";
                 }
                 else
-                    qry_FamilyWiseHoldingSummary = qry_FamilyWiseHoldingSummary + "   and IStations.Station_Code = BranchFolioMast.Branch_Code";
+                    qry_FamilyWiseHoldingSummary = qry_FamilyWiseHoldingSummary + "   and BranchFolioMast.BeneAccountNo = HoldingMaster.AcCode and BranchFolioMast.ISIN = HoldingMaster.ISIN and IStations.Station_Code = BranchFolioMast.Branch_Code";
 
                 qry_FamilyWiseHoldingSummary = qry_FamilyWiseHoldingSummary + "   and HoldingMaster.InternalNsdlrun = " + FirmNumber + "";
 
