@@ -4,6 +4,7 @@ using System.Security.Cryptography;
 using System.Security.AccessControl;
 using System.Data.OleDb;
 using System.Data.SqlClient;
+using System.Globalization;
 using sydaRio.Class.Utility;
 
 
@@ -89,11 +90,11 @@ namespace sydaRio.Class.Reports
                 strQuery += " End ";
 
                 strQuery += " Declare  @pd_FromTBDate DateTime; ";
-                strQuery += $" Set @pd_FromTBDate = '{FromTBDate}'; ";
+                strQuery += $" Set @pd_FromTBDate = '{FromTBDate.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}'; ";
                 strQuery += " Declare  @pd_OpeningTBDate DateTime; ";
                 // The opening balance is taken as at the day before the range starts, so a range
                 // from 1 April opens on 31 March.
-                strQuery += $" Set @pd_OpeningTBDate = DateAdd(Day, -1, '{FromTBDate}'); ";
+                strQuery += $" Set @pd_OpeningTBDate = DateAdd(Day, -1, @pd_FromTBDate); ";
                 strQuery += " Declare  @pn_rtnVal Int; ";
                 strQuery += " Declare  @pc_rtnDesc nVarChar(8000); ";
                 strQuery += " Exec APS_GroupwiseTrialBalance_Report ";
@@ -101,8 +102,8 @@ namespace sydaRio.Class.Reports
                 if (!string.IsNullOrEmpty(BranchList))
                     strQuery += $" , @pc_BranchList = N'{EscapeSqlText(BranchList)}'";
                 strQuery += $" , @pc_Financialyear = N'{EscapeSqlText(FinancialYear)}'";
-                strQuery += $" , @pd_MinTBDate = '{MinimumTBDate}'";
-                strQuery += $" , @pd_ToTBDate = '{ToTBDate}'";
+                strQuery += $" , @pd_MinTBDate = '{MinimumTBDate.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}'";
+                strQuery += $" , @pd_ToTBDate = '{ToTBDate.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}'";
 
                 // The branch code is passed only when non-empty, which leaves the procedure's own
                 // default in force for all branches.
