@@ -240,10 +240,15 @@ namespace sydaRio.Class.Reports
                 ReturnValue = (InstructionTypeOrderNo == DALDARA_InstructionsStatus.InstructionTypeOrderNoType.All);
                 if (ReturnValue == false)
                 {
-                    // The descending copy of Order_No is used as the last sort key, after the
+                    // Order_No descending is used as the last sort key, after the
                     // type-specific keys.
                     a_ReverseOrderBySelect = ",Order_No desc as OrderNoDesc";
-                    a_ReverseOrderByName = ",OrderNoDesc";
+                    a_ReverseOrderByName = ",Order_No desc";
+                }
+                else
+                {
+                    // The type All has no ORDER BY keyword, so no sort keys are kept.
+                    a_OrderByName = string.Empty;
                 }
 
 
@@ -252,7 +257,7 @@ namespace sydaRio.Class.Reports
                 {
                     // a_Status comes only from the fixed names set in the switch, so it is not
                     // passed through SqlText.
-                    a_Command = a_Command + " and Status = '" + a_Status + "'";
+                    a_Command = a_Command + " and Decode(Status,'E','Exported','N','Not_Verified','V','Verified_But_Not_Exported','VR','Verified_But_Not_ReVerified','RE','ReVerified_But_Not_Exported','R','Rejected') = '" + a_Status + "'";
                 }
                 // The DateTime values are turned into text with the current thread culture and
                 // quoted. Oracle then converts them with the session date format, so both formats
@@ -271,7 +276,7 @@ namespace sydaRio.Class.Reports
                 }
                 if (string.IsNullOrWhiteSpace(RegionCode) == false)
                 {
-                    a_Command = a_Command + " and RegionCode = " + FirmNumber + " and BranchCode = '" + SqlText(RegionCode) + "'";
+                    a_Command = a_Command + " and RegionCode = '" + SqlText(RegionCode) + "'";
                 }
                 if (string.IsNullOrWhiteSpace(FromSlipNo) == false)
                 {
@@ -341,10 +346,10 @@ namespace sydaRio.Class.Reports
                 }
                 else
                 {
-                    // This SELECT inserts a_OrderBySelect with a comma after it. It is set only
-                    // when the type is not All.
+                    // This SELECT inserts a_OrderBySelect with a comma after it when it is set. It
+                    // is set only when the type is not All.
                     a_Command = "Select OrderDate,settno, OrderSts, Sub_Order_No,Client_Account_flag TranSt, BranchCode,RegionCode, FromSlipNo,ToSlipNo,To_Client_Code,OrderTime,"
-                         + a_OrderBySelect + ","
+                         + (string.IsNullOrEmpty(a_OrderBySelect) ? string.Empty : a_OrderBySelect + ",")
                          + "OrderType ,EntType,Client_Code as ClientCode,ClientName,SecurityCode as SecuCode,Security_Name as SecuName,Stock_Name as StockName,quantity as Qty,  "
                          + "PayinCRFN,PayinType,PayinDate,PayinTime ,PayinDPM,PaySlSt,PayClosBalQty,PayClosBalEDt,PayClosBalAvlQty,PayClosBalUnAvlQty,PayClosBalDPM,PayClosBalSt,PayClosBalSlSt,PayHdnAvlQty,PayHdnAvlDPM,PayHdnAvlSt,PayHdnAvlType,PayHdnUnAvlQty,PayHdnUnAvlDPM,PayHdnUnAvlSt,PayHdnUnAvlType,"
                          + "PayoutCRFN,PayoutDate,PayoutType,clipayrf ,PayoutLockinRelease,LockinReasonCode,LockinComment,PayoutRejReason,PayoutDPM,PayoutTime,PayoutReasonCode,PayoutReasonComments ,PaySucMode,PaySucDate,PayDPComments,ModeOfHolding,ChargeBearingType,"
