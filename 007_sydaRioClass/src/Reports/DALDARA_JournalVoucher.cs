@@ -52,7 +52,7 @@ namespace sydaRio.Class.Reports
                 if (!IsSuccess)
                 {
                     actualQuery = actualQuery + @"DECLARE @FIRM_DB_NM_EXTND VARCHAR(100);";
-                    actualQuery = actualQuery + @"SELECT @FIRM_DB_NM_EXTND = '" + (this.ExtractValue_BackOffice_DB_Name(DataString, ref JournalVoucher_ErrorMessage) ?? string.Empty).Replace("'", "''") + "'" + StaticObject.Backoffice_DB_Extension;
+                    actualQuery = actualQuery + @"SELECT @FIRM_DB_NM_EXTND = '" + (this.ExtractValue_BackOffice_DB_Name(DataString, ref JournalVoucher_ErrorMessage) ?? string.Empty).Replace("'", "''") + StaticObject.Backoffice_DB_Extension + "'";
                     actualQuery = actualQuery + @"FROM BACKOFFICE.MFIRM (NOLOCK)";
                     actualQuery = actualQuery + @"WHERE FIRM_NMBR = @FIRM_NMBR";
                 }
