@@ -245,6 +245,7 @@ namespace sydaRio.Class.Reports
                 SqlStatement = SqlStatement + " ,vDPID";
                 SqlStatement = SqlStatement + " ,vClientId";
                 SqlStatement = SqlStatement + " ,td_1";
+                SqlStatement = SqlStatement + " ,sum(QTY) AS [Deliveryqty]";
                 SqlStatement = SqlStatement + " FROM (";
                 SqlStatement = SqlStatement + " SELECT '' AS vName";
                 SqlStatement = SqlStatement + " ,DELEREQ.DPId AS [vDPID]";
