@@ -23,10 +23,10 @@ namespace sydaRio.Class.Reports
                 DataTable _oDataTablePANList = new DataTable();
 
                 _sSQL = "";
-                _sSQL = String.Concat(_sSQL, "DELETE 1=1;");
-                _sSQL = String.Concat(_sSQL, "DELETE FROM TBL_REPORT_PARAMETERS WHERE FIRMNO=@FIRMNO AND FIREDFROM=@FIREDFROM AND REPORTTYPE=@REPORTTYPE;");
-                _sSQL = String.Concat(_sSQL, " AND FIRMNO=", FirmNumber);
-                _sSQL = String.Concat(_sSQL, String.Format("INSERT INTO TBL_REPORT_PARAMETERS (FIRMNO,FIREDFROM,REPORTTYPE,REPORTPARAMETERS,ENTRYDT,ENTEREDBY)VALUES(@FIRMNO,@FIREDFROM,@REPORTTYPE,'{0}',SYSDATE,-1);", (PANDetails ?? string.Empty).Replace("'", "''")));
+                _sSQL = String.Concat(_sSQL, "DELETE FROM TBL_REPORT_PARAMETERS WHERE 1=1");
+                _sSQL = String.Concat(_sSQL, String.Format(" AND FIREDFROM='{0}' AND REPORTTYPE='{1}'", (FiredFrom ?? string.Empty).Replace("'", "''"), (ReportOption ?? string.Empty).Replace("'", "''")));
+                _sSQL = String.Concat(_sSQL, " AND FIRMNO=", FirmNumber, ";");
+                _sSQL = String.Concat(_sSQL, String.Format("INSERT INTO TBL_REPORT_PARAMETERS (FIRMNO,FIREDFROM,REPORTTYPE,REPORTPARAMETERS,ENTRYDT,ENTEREDBY)VALUES({1},'{2}','{3}','{0}',SYSDATE,-1);", (PANDetails ?? string.Empty).Replace("'", "''"), FirmNumber, (FiredFrom ?? string.Empty).Replace("'", "''"), (ReportOption ?? string.Empty).Replace("'", "''")));
 
                 _oDataTablePANList = ExecuteQuery(_sSQL, ref ErrMsg);
                 if (!(ErrMsg.Substring(0, 5) == "00000"))
