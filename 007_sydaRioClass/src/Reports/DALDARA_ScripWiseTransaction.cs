@@ -196,6 +196,10 @@ namespace sydaRio.Class.Reports
                 SSql += StringTable.ReadString(146122);
                 SSql += StringTable.ReadString(551018) + FirmNumber;
 
+                if (!String.IsNullOrEmpty(BranchList))
+                {
+                    SSql += String.Format(StringTable.ReadString(18757), BranchList);
+                }
                 if (!String.IsNullOrEmpty(BranchCode))
                 {
                     SSql += String.Format(StringTable.ReadString(165747), EscapeSqlValue(BranchCode));
