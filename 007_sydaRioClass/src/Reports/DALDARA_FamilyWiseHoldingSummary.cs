@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 
 namespace sydaRio.Class.Reports
 {
@@ -45,10 +46,10 @@ namespace sydaRio.Class.Reports
 
                 if (IsClosingDate == true)
                 {
-                    qry_FamilyWiseHoldingSummary = qry_FamilyWiseHoldingSummary + "   and HoldingMaster.ToDate = '" + ClosingDate + "'";
+                    qry_FamilyWiseHoldingSummary = qry_FamilyWiseHoldingSummary + "   and HoldingMaster.ToDate = TO_DATE('" + ClosingDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "','YYYYMMDD')";
                 }
 
-                qry_FamilyWiseHoldingSummary = qry_FamilyWiseHoldingSummary + "   and HoldingMaster.FromDate = '" + HoldingDate + "'";
+                qry_FamilyWiseHoldingSummary = qry_FamilyWiseHoldingSummary + "   and HoldingMaster.FromDate = TO_DATE('" + HoldingDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "','YYYYMMDD')";
 
                 if (!String.IsNullOrEmpty(BranchList))
                     qry_FamilyWiseHoldingSummary = qry_FamilyWiseHoldingSummary + "    and BranchFolioMast.Branch_code in (" + BranchList + ")";

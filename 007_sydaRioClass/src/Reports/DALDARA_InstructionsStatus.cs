@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Security.Cryptography.X509Certificates;
 using Oracle.ManagedDataAccess.Client;
 using sydaRio.Class.Utility;
@@ -259,10 +260,7 @@ namespace sydaRio.Class.Reports
                     // passed through SqlText.
                     a_Command = a_Command + " and Decode(Status,'E','Exported','N','Not_Verified','V','Verified_But_Not_Exported','VR','Verified_But_Not_ReVerified','RE','ReVerified_But_Not_Exported','R','Rejected') = '" + a_Status + "'";
                 }
-                // The DateTime values are turned into text with the current thread culture and
-                // quoted. Oracle then converts them with the session date format, so both formats
-                // have to agree or the range filter fails or misreads the dates.
-                a_Command = a_Command + " and trunc(OrderDate) >= '" + FromDate + "' and trunc(OrderDate) <= '" + ToDate + "'";
+                a_Command = a_Command + " and trunc(OrderDate) >= TO_DATE('" + FromDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "','YYYYMMDD') and trunc(OrderDate) <= TO_DATE('" + ToDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "','YYYYMMDD')";
                 // FirmNumber is an Int32, so it goes into the SQL unquoted.
                 a_Command = a_Command + " and FRID = " + FirmNumber;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using sydaRio.Class.Utility;
 
 namespace sydaRio.Class.Reports
@@ -32,7 +33,7 @@ namespace sydaRio.Class.Reports
                 }
 
                 strQuery = "";
-                strQuery = strQuery + "   SELECT CLIENT_BENF_ACCT.CLIENT_CODE,ISIN,  ";
+                strQuery = strQuery + "   SELECT CLIENT_BENF_ACCT.CLIENT_CODE,DETAILS.ISIN,  ";
                 strQuery = strQuery + "   ISIN_MASTER.ISIN_NAME, DIS_NUMBER,  ";
                 strQuery = strQuery + "   SELECT_QTY, FREEZE_QTY , PLEDGE_QTY, HOLDING_QTY,   ";
                 if (IsClosingDate == true)
@@ -76,7 +77,7 @@ namespace sydaRio.Class.Reports
                     strQuery = strQuery + "   (SELECT MAX(TO_SETTLEMENT_NO) FROM EASIEST_SETTLEMENT_CALENDAR ";
                 else
                     strQuery = strQuery + "   (SELECT MAX(FROM_SETTLEMENT_NO) FROM EASIEST_SETTLEMENT_CALENDAR ";
-                strQuery = strQuery + "   	WHERE SETTLEMENT_NO LIKE '%" + EscapeSqlText(MarketType) + "%' AND FROM_DATE <= '" + HoldingDate.ToString() + "') SETTLEMENT_NO  ";
+                strQuery = strQuery + "   	WHERE SETTLEMENT_NO LIKE '%" + EscapeSqlText(MarketType) + "%' AND FROM_DATE <= TO_DATE('" + HoldingDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "','YYYYMMDD')) SETTLEMENT_NO  ";
                 strQuery = strQuery + "   FROM TBL_HOLDING_STATEMENT_COMMON  ";
                 strQuery = strQuery + "   WHERE  ";
                 if (FromClientCode != "")
@@ -90,12 +91,12 @@ namespace sydaRio.Class.Reports
                 if (FromSettlement != "")
                     strQuery = strQuery + "   AND SETTLEMENT_NO >= '" + EscapeSqlText(FromSettlement) + "' ";
                 else
-                    strQuery = strQuery + "   AND SETTLEMENT_NO >= '" + (IsClosingDate ? ClosingDate.ToString("yyyyMMdd") : HoldingDate.ToString("yyyyMMdd")) + "' ";
+                    strQuery = strQuery + "   AND SETTLEMENT_NO IS NOT NULL ";
                 if (ToSettlement != "")
                     strQuery = strQuery + "   AND SETTLEMENT_NO <= '" + EscapeSqlText(ToSettlement) + "' ";
                 else
-                    strQuery = strQuery + "   AND SETTLEMENT_NO <= '" + (IsClosingDate ? ClosingDate.ToString("yyyyMMdd") : HoldingDate.ToString("yyyyMMdd")) + "' ";
-                strQuery = strQuery + "   AND HOLDING_DATE = '" + HoldingDate.ToString() + "' ";
+                    strQuery = strQuery + "   AND SETTLEMENT_NO IS NOT NULL ";
+                strQuery = strQuery + "   AND HOLDING_DATE = TO_DATE('" + HoldingDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + "','YYYYMMDD') ";
                 if (FirmNumber > 0)
                     strQuery = strQuery + "   AND BDP_ID = " + FirmNumber + " ";
                 if (UDSClientCode.Trim() != "")
@@ -111,7 +112,7 @@ namespace sydaRio.Class.Reports
                 if (ToSettlement != "")
                     strQuery = strQuery + "   AND SETTLEMENT_NO <= '" + EscapeSqlText(ToSettlement) + "' ";
                 strQuery = strQuery + " ) DETAILS ";
-                strQuery = strQuery + "   , (SELECT FIRM_ID, CLIENT_CODE, BOID, CLIENT_NAME1, 0 CLIENT_FIRST_NAME FROM CDSL_INVESTOR_MASTER ";
+                strQuery = strQuery + "   , (SELECT FIRM_ID, CLIENT_CODE, BOID, CLIENT_NAME1, ' ' CLIENT_FIRST_NAME FROM CDSL_INVESTOR_MASTER ";
                 strQuery = strQuery + "   UNION SELECT FIRM_ID, CLIENT_CODE, BOID, ' ' CLIENT_NAME1, CLIENT_FIRST_NAME FROM SELVOTEC_INVESTOR_MASTER) CLIENT_BENF_ACCT ";
                 strQuery = strQuery + " , CDSL_INVESTOR_MASTER ";
                 strQuery = strQuery + " , SELVOTEC_INVESTOR_MASTER ";
@@ -131,7 +132,7 @@ namespace sydaRio.Class.Reports
                 strQuery = strQuery + "   AND CLIENT_BENF_ACCT.BOID = SELVOTEC_INVESTOR_MASTER.BOID(+) ";
                 strQuery = strQuery + "   AND CLIENT_BENF_ACCT.FIRM_ID = SELVOTEC_INVESTOR_MASTER.FIRM_ID(+) ";
                 strQuery = strQuery + "   AND CLIENT_BENF_ACCT.CLIENT_CODE = CLIENT_BANK_ACCT.CLIENT_CODE(+) ";
-                strQuery = strQuery + "   AND CLIENT_BENF_ACCT.ISIN = ISIN_MASTER.ISIN(+) ";
+                strQuery = strQuery + "   AND DETAILS.ISIN = ISIN_MASTER.ISIN(+) ";
                 strQuery = strQuery + "   AND CLIENT_BENF_ACCT.FIRM_ID = COMPANY_INFORMATION.FIRM_ID(+) ";
                 strQuery = strQuery + "   AND BENF_STATUS.STAT_TYPE = 'BENF_STATUS' ";
 
