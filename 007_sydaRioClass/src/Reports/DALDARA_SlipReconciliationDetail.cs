@@ -71,6 +71,8 @@ namespace sydaRio.Class.Reports
                 // is applied and every branch of the firm is included.
                 if (!string.IsNullOrEmpty(BranchList))
                     strSQL += string.Format(" AND CM.BRANCH_CD IN ({0}) ", BranchList);
+                if (!string.IsNullOrEmpty(BranchCode))
+                    strSQL += string.Format(" AND CM.BRANCH_CD = '{0}' ", BranchCode.Replace("'", "''"));
                 strSQL += ") ";
                 #endregion
 
