@@ -114,22 +114,40 @@ namespace sydaRio.Class.Reports.MIS
 
                 if (!String.IsNullOrEmpty(BranchCode))
                     spName = spName + ", \'" + BranchCode.Replace("'", "''") + "\'";
+                else
+                    spName = spName + ", NULL";
                 if (!String.IsNullOrEmpty(FromFamilyCode))
                     spName = spName + ", \'" + FromFamilyCode.Replace("'", "''") + "\'";
+                else
+                    spName = spName + ", NULL";
                 if (!String.IsNullOrEmpty(ToFamilyCode))
                     spName = spName + ", \'" + ToFamilyCode.Replace("'", "''") + "\'";
+                else
+                    spName = spName + ", NULL";
                 if (!String.IsNullOrEmpty(GroupCode))
                     spName = spName + ", \'" + GroupCode.Replace("'", "''") + "\'";
+                else
+                    spName = spName + ", NULL";
                 if (!String.IsNullOrEmpty(UDSClientId))
                     spName = spName + ", \'" + UDSClientId.Replace("'", "''") + "\'";
+                else
+                    spName = spName + ", NULL";
                 if (!String.IsNullOrEmpty(FromClientName))
                     spName = spName + ", \'" + FromClientName.Replace("'", "''") + "\'";
+                else
+                    spName = spName + ", NULL";
                 if (!String.IsNullOrEmpty(ToClientName))
                     spName = spName + ", \'" + ToClientName.Replace("'", "''") + "\'";
+                else
+                    spName = spName + ", NULL";
                 if (!String.IsNullOrEmpty(FromClientCode))
                     spName = spName + ", \'" + FromClientCode.Replace("'", "''") + "\'";
+                else
+                    spName = spName + ", NULL";
                 if (!String.IsNullOrEmpty(ToClientCode))
                     spName = spName + ", \'" + ToClientCode.Replace("'", "''") + "\'";
+                else
+                    spName = spName + ", NULL";
                 spName = spName + ", 'T');";//Is Brokerage
 
                 _ret = ExecuteQuery(spName, ref spReturn);
