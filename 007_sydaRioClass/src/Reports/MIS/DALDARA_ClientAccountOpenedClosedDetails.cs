@@ -2,6 +2,7 @@ using sydaRio.Class.Utility;
 using System;
 using System.Data;
 using System.Diagnostics;
+using System.Globalization;
 
 namespace sydaRio.Class.Reports.MIS
 {
@@ -51,10 +52,10 @@ namespace sydaRio.Class.Reports.MIS
                 CommandForSQL = CommandForSQL + @"@Excg_Firm_No=" + FirmNumber + ",";
                 if (ClientAccountType == AccountType.Opened)
                 {
-                    // The dates are concatenated using the current culture's DateTime format, so
-                    // the server has to parse that format.
-                    CommandForSQL = CommandForSQL + "@From_Date='" + FromDate + "',";
-                    CommandForSQL = CommandForSQL + "@To_Date='" + ToDate + "',";
+                    // The dates are concatenated in ISO 8601 form with the invariant culture, so
+                    // the server parses them the same way whatever its date settings.
+                    CommandForSQL = CommandForSQL + "@From_Date='" + FromDate.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "',";
+                    CommandForSQL = CommandForSQL + "@To_Date='" + ToDate.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "',";
                     // 'O' selects all opened accounts, 'OA' only opened accounts that are still
                     // active. OnlyActiveClients has no effect on the closed listing.
                     if (OnlyActiveClients == false)
@@ -64,8 +65,8 @@ namespace sydaRio.Class.Reports.MIS
                 }
                 else
                 {
-                    CommandForSQL = CommandForSQL + "@From_Date='" + FromDate + "',";
-                    CommandForSQL = CommandForSQL + "@To_Date='" + ToDate + "',";
+                    CommandForSQL = CommandForSQL + "@From_Date='" + FromDate.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "',";
+                    CommandForSQL = CommandForSQL + "@To_Date='" + ToDate.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "',";
                     CommandForSQL = CommandForSQL + @"@Client_Opened_Closed='C',";
                 }
                 // The branch code is sent as @FamilyCode, with single quotes doubled so they stay
