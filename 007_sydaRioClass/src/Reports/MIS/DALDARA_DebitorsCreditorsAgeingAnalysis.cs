@@ -164,23 +164,23 @@ namespace sydaRio.Class.Reports.MIS
                 if (!string.IsNullOrEmpty(BranchList))
                     Query = Query + (string.Format(StringTable.GetMessage(18757), BranchList));
                 if (!string.IsNullOrEmpty(BranchCode))
-                    Query = Query + (string.Format(StringTable.GetMessage(111017), BranchCode));
+                    Query = Query + (string.Format(StringTable.GetMessage(111017), SqlText(BranchCode)));
                 if (!string.IsNullOrEmpty(UDSBranchCode))
-                    Query = Query + (string.Format(StringTable.GetMessage(387271), UDSBranchCode));
+                    Query = Query + (string.Format(StringTable.GetMessage(387271), SqlText(UDSBranchCode)));
                 if (!string.IsNullOrEmpty(FromBranchCode))
-                    Query = Query + (string.Format(StringTable.GetMessage(387350), FromBranchCode));
+                    Query = Query + (string.Format(StringTable.GetMessage(387350), SqlText(FromBranchCode)));
                 if (!string.IsNullOrEmpty(ToBranchCode))
-                    Query = Query + (string.Format(StringTable.GetMessage(387429), ToBranchCode));
+                    Query = Query + (string.Format(StringTable.GetMessage(387429), SqlText(ToBranchCode)));
                 if (!string.IsNullOrEmpty(ReportBranchCode))
-                    Query = Query + (string.Format(StringTable.GetMessage(387508), ReportBranchCode));
+                    Query = Query + (string.Format(StringTable.GetMessage(387508), SqlText(ReportBranchCode)));
                 if (!string.IsNullOrEmpty(GroupCodeFrom))
-                    Query = Query + (string.Format(StringTable.GetMessage(165380), GroupCodeFrom));
+                    Query = Query + (string.Format(StringTable.GetMessage(165380), SqlText(GroupCodeFrom)));
                 if (!string.IsNullOrEmpty(GroupCodeTo))
-                    Query = Query + (string.Format(StringTable.GetMessage(165459), GroupCodeTo));
+                    Query = Query + (string.Format(StringTable.GetMessage(165459), SqlText(GroupCodeTo)));
                 if (!string.IsNullOrEmpty(CustomerCodeFrom))
-                    Query = Query + (string.Format(StringTable.GetMessage(387587), Convert.ToString(CustomerCodeFrom)));
+                    Query = Query + (string.Format(StringTable.GetMessage(387587), SqlText(Convert.ToString(CustomerCodeFrom))));
                 if (!string.IsNullOrEmpty(CustomerCodeTo))
-                    Query = Query + (string.Format(StringTable.GetMessage(387793), Convert.ToString(CustomerCodeTo)));
+                    Query = Query + (string.Format(StringTable.GetMessage(387793), SqlText(Convert.ToString(CustomerCodeTo))));
                 Query = Query + (StringTable.GetMessage(387999));
                 Query = Query + (StringTable.GetMessage(388106));
                 if (DrCr == StringTable.GetMessage(1354))
@@ -357,23 +357,23 @@ namespace sydaRio.Class.Reports.MIS
                 if (!string.IsNullOrEmpty(BranchList))
                     Query = Query + (string.Format(StringTable.GetMessage(18757), BranchList));
                 if (!string.IsNullOrEmpty(BranchCode))
-                    Query = Query + (string.Format(StringTable.GetMessage(111017), BranchCode));
+                    Query = Query + (string.Format(StringTable.GetMessage(111017), SqlText(BranchCode)));
                 if (!string.IsNullOrEmpty(UDSBranchCode))
-                    Query = Query + (string.Format(StringTable.GetMessage(387271), UDSBranchCode));
+                    Query = Query + (string.Format(StringTable.GetMessage(387271), SqlText(UDSBranchCode)));
                 if (!string.IsNullOrEmpty(FromBranchCode))
-                    Query = Query + (string.Format(StringTable.GetMessage(387350), FromBranchCode));
+                    Query = Query + (string.Format(StringTable.GetMessage(387350), SqlText(FromBranchCode)));
                 if (!string.IsNullOrEmpty(ToBranchCode))
-                    Query = Query + (string.Format(StringTable.GetMessage(387429), ToBranchCode));
+                    Query = Query + (string.Format(StringTable.GetMessage(387429), SqlText(ToBranchCode)));
                 if (!string.IsNullOrEmpty(ReportBranchCode))
-                    Query = Query + (string.Format(StringTable.GetMessage(387508), ReportBranchCode));
+                    Query = Query + (string.Format(StringTable.GetMessage(387508), SqlText(ReportBranchCode)));
                 if (!string.IsNullOrEmpty(GroupCodeFrom))
-                    Query = Query + (string.Format(StringTable.GetMessage(165380), GroupCodeFrom));
+                    Query = Query + (string.Format(StringTable.GetMessage(165380), SqlText(GroupCodeFrom)));
                 if (!string.IsNullOrEmpty(GroupCodeTo))
-                    Query = Query + (string.Format(StringTable.GetMessage(165459), GroupCodeTo));
+                    Query = Query + (string.Format(StringTable.GetMessage(165459), SqlText(GroupCodeTo)));
                 if (!string.IsNullOrEmpty(CustomerCodeFrom))
-                    Query = Query + (string.Format(StringTable.GetMessage(387587), Convert.ToString(CustomerCodeFrom)));
+                    Query = Query + (string.Format(StringTable.GetMessage(387587), SqlText(Convert.ToString(CustomerCodeFrom))));
                 if (!string.IsNullOrEmpty(CustomerCodeTo))
-                    Query = Query + (string.Format(StringTable.GetMessage(387793), Convert.ToString(CustomerCodeTo)));
+                    Query = Query + (string.Format(StringTable.GetMessage(387793), SqlText(Convert.ToString(CustomerCodeTo))));
                 Query = Query + (StringTable.GetMessage(388961));
 
                 if (DrCr == StringTable.GetMessage(1354))
@@ -428,6 +428,11 @@ namespace sydaRio.Class.Reports.MIS
             }
         }
         #endregion
+
+        private static string SqlText(string value)
+        {
+            return value.Replace("'", "''");
+        }
 
     }
 }
