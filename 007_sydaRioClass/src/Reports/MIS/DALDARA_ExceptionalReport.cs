@@ -130,7 +130,7 @@ namespace sydaRio.Class.Reports.MIS
                             strSql += "AND C.CL_NO <= " + DALDARA_FormatDateWithSingleQuotes(SqlValue(ToFamilyCode)) + " ";
                         if (!string.IsNullOrEmpty(BranchList))
                             strSql += "AND C.CL_NO = '" + SqlValue(BranchList) + "' ";
-                        strSql += "ORDER BY 'XCTN_QTY'";
+                        strSql += "ORDER BY S.XCTN_QTY";
                         break;
                     case 2:
                         strSql = "";
@@ -165,7 +165,7 @@ namespace sydaRio.Class.Reports.MIS
                         if (!string.IsNullOrEmpty(ToFamilyCode))
                             strSql += "AND IH.CL_NO <= " + DALDARA_FormatDateWithSingleQuotes(SqlValue(ToFamilyCode)) + " ";
                         if (!string.IsNullOrEmpty(BranchList))
-                            strSql += "AND C.CL_NO = '" + SqlValue(BranchList) + "' ";
+                            strSql += "AND IH.CL_NO = '" + SqlValue(BranchList) + "' ";
                         strSql += "ORDER BY I1.XCTN_QTY";
 
                         break;
@@ -201,8 +201,8 @@ namespace sydaRio.Class.Reports.MIS
                         if (!string.IsNullOrEmpty(ToFamilyCode))
                             strSql += "AND IH.CL_NO <= " + DALDARA_FormatDateWithSingleQuotes(SqlValue(ToFamilyCode)) + " ";
                         if (!string.IsNullOrEmpty(BranchList))
-                            strSql += "AND C.CL_NO = '" + SqlValue(BranchList) + "' ";
-                        strSql += "ORDER BY 'DR1.XCTN_QTY'";
+                            strSql += "AND IH.CL_NO = '" + SqlValue(BranchList) + "' ";
+                        strSql += "ORDER BY DR1.XCTN_QTY";
                         break;
                     case 4:
                         strSql = "";
@@ -235,7 +235,7 @@ namespace sydaRio.Class.Reports.MIS
                         if (!string.IsNullOrEmpty(ToFamilyCode))
                             strSql += "AND IH.CL_NO <= " + DALDARA_FormatDateWithSingleQuotes(SqlValue(ToFamilyCode)) + " ";
                         if (!string.IsNullOrEmpty(BranchList))
-                            strSql += "AND C.CL_NO = '" + SqlValue(BranchList) + "' ";
+                            strSql += "AND IH.CL_NO = '" + SqlValue(BranchList) + "' ";
                         strSql += StringTable.GetMessage(425188);
                         break;
                     case 5:
