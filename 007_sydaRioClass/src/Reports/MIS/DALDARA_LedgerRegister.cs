@@ -51,7 +51,7 @@ namespace sydaRio.Class.Reports.MIS
                 strSql = string.Concat(strSql, string.Format(" and LOC.strPARTY_CD >= '{0}' ", EscapeSqlText(FromAccountName)));
                 if (!string.IsNullOrEmpty(ToAccountName))
                 strSql = string.Concat(strSql, string.Format(" and LOC.strPARTY_CD <= '{0}' ", EscapeSqlText(ToAccountName)));
-                strSql = string.Concat(strSql, " Order By ACCNO,VNO_REP,DATE,CATEGORY desc,VCODE,ENTRY_DATE,VNO ");
+                strSql = string.Concat(strSql, " Order By LOC.strACCNO,LOC.nuVNO_REP,LOC.dtmDATE,LOC.strCATEGORY desc,LOC.nuVCODE,LOC.dtmENTRY_DATE,LOC.strVNO ");
                 reportDT = ExecuteQuery(strSql, ref dbErrorMessage);
 
                 if (string.Compare(dbErrorMessage.Substring(0, 7), "Success", true) != 0)
