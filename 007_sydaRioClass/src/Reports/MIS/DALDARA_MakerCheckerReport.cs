@@ -78,7 +78,10 @@ namespace sydaRio.Class.Reports.MIS
                 // Only the summary joins blocks with UNION ALL. Every other type produces exactly
                 // one SELECT, so Union stays empty and appending it changes nothing.
                 if (TypeofInstructions == InstructionType.AllInstructionSummary)
-                    Union = "UNION ALL ";
+                {
+                    Query = "Select ";
+                    Union = "UNION ALL Select ";
+                }
 
                 // In the summary the Type, Sr.No. and Upload File Name columns are left out and no
                 // ORDER BY is added. ORDER BY may only close the whole union, not each branch
@@ -116,14 +119,14 @@ namespace sydaRio.Class.Reports.MIS
                     Query += " From BO_off_market_T,BO_UPLOAD_FILE Where SVC_ID=26 AND BO_off_market_T.FirmNo=BO_UPLOAD_FILE.FirmNo AND BO_off_market_T.AcctId=BO_UPLOAD_FILE.AcctId ";
                     Query += " AND BO_UPLOAD_FILE.FileName=BO_OFF_MARKET_T.SFileName ";
                     Query += string.Format(" AND BO_UPLOAD_FILE.FirmNo={0}", FirmNumber);
-                    // The date is written as DateTime.ToString() text inside quotes, so the
-                    // literal follows the current culture. BETWEEN includes both ends, so rows on
+                    // The date is written in the sortable ISO 8601 form, so the literal reads the
+                    // same whatever the culture. BETWEEN includes both ends, so rows on
                     // FromDate and ToDate are both kept.
-                    Query += string.Format(" AND ExecutionDt BETWEEN '{0}'", FromDate);
-                    Query += string.Format(" AND '{0}' ", ToDate);
+                    Query += string.Format(" AND ExecutionDt BETWEEN '{0:s}'", FromDate);
+                    Query += string.Format(" AND '{0:s}' ", ToDate);
                     // Rows logged after the closing date are dropped, even when their execution
                     // date lies inside the range.
-                    Query += string.Format(" AND BO_off_market_T.LogDate <= '{0}' ", ClosingDate);
+                    Query += string.Format(" AND BO_off_market_T.LogDate <= '{0:s}' ", ClosingDate);
                     // The branch filter repeats the firm number condition and then limits BranchCd
                     // to the listed codes.
                     if (!string.IsNullOrEmpty(BranchList))
@@ -167,9 +170,9 @@ namespace sydaRio.Class.Reports.MIS
                     Query += " From BO_off_market_T,BO_UPLOAD_FILE Where SVC_ID=29 AND BO_off_market_T.FirmNo=BO_UPLOAD_FILE.FirmNo AND BO_off_market_T.AcctId=BO_UPLOAD_FILE.AcctId ";
                     Query += " AND BO_UPLOAD_FILE.FileName=BO_OFF_MARKET_T.SFileName ";
                     Query += string.Format(" AND BO_UPLOAD_FILE.FirmNo={0}", FirmNumber);
-                    Query += string.Format(" AND ExecutionDt BETWEEN '{0}'", FromDate);
-                    Query += string.Format(" AND '{0}' ", ToDate);
-                    Query += string.Format(" AND BO_off_market_T.LogDate <= '{0}' ", ClosingDate);
+                    Query += string.Format(" AND ExecutionDt BETWEEN '{0:s}'", FromDate);
+                    Query += string.Format(" AND '{0:s}' ", ToDate);
+                    Query += string.Format(" AND BO_off_market_T.LogDate <= '{0:s}' ", ClosingDate);
                     if (!string.IsNullOrEmpty(BranchList))
                         Query += string.Format(" AND BO_off_market_T.FirmNo = {0} AND BO_off_market_T.BranchCd IN ('{1}') ", FirmNumber, BranchList.Replace(",", "','"));
                     Query += " AND SubTrType <> '600' ";
@@ -208,9 +211,9 @@ namespace sydaRio.Class.Reports.MIS
                     Query += " From BO_off_market_T,BO_UPLOAD_FILE Where SVC_ID=29 AND BO_off_market_T.FirmNo=BO_UPLOAD_FILE.FirmNo AND BO_off_market_T.AcctId=BO_UPLOAD_FILE.AcctId ";
                     Query += " AND BO_UPLOAD_FILE.FileName=BO_OFF_MARKET_T.SFileName ";
                     Query += string.Format(" AND BO_UPLOAD_FILE.FirmNo={0}", FirmNumber);
-                    Query += string.Format(" AND ExecutionDt BETWEEN '{0}'", FromDate);
-                    Query += string.Format(" AND '{0}' ", ToDate);
-                    Query += string.Format(" AND BO_off_market_T.LogDate <= '{0}' ", ClosingDate);
+                    Query += string.Format(" AND ExecutionDt BETWEEN '{0:s}'", FromDate);
+                    Query += string.Format(" AND '{0:s}' ", ToDate);
+                    Query += string.Format(" AND BO_off_market_T.LogDate <= '{0:s}' ", ClosingDate);
                     if (!string.IsNullOrEmpty(BranchList))
                         Query += string.Format(" AND BO_off_market_T.FirmNo = {0} AND BO_off_market_T.BranchCd IN ('{1}') ", FirmNumber, BranchList.Replace(",", "','"));
                     Query += " AND SubTrType <> '600' ";
@@ -248,9 +251,9 @@ namespace sydaRio.Class.Reports.MIS
                     Query += " From BO_off_market_T,BO_UPLOAD_FILE Where SVC_ID=29 AND BO_off_market_T.FirmNo=BO_UPLOAD_FILE.FirmNo AND BO_off_market_T.AcctId=BO_UPLOAD_FILE.AcctId ";
                     Query += " AND BO_UPLOAD_FILE.FileName=BO_OFF_MARKET_T.SFileName ";
                     Query += string.Format(" AND BO_UPLOAD_FILE.FirmNo={0}", FirmNumber);
-                    Query += string.Format(" AND ExecutionDt BETWEEN '{0}'", FromDate);
-                    Query += string.Format(" AND '{0}' ", ToDate);
-                    Query += string.Format(" AND BO_off_market_T.LogDate <= '{0}' ", ClosingDate);
+                    Query += string.Format(" AND ExecutionDt BETWEEN '{0:s}'", FromDate);
+                    Query += string.Format(" AND '{0:s}' ", ToDate);
+                    Query += string.Format(" AND BO_off_market_T.LogDate <= '{0:s}' ", ClosingDate);
                     if (!string.IsNullOrEmpty(BranchList))
                         Query += string.Format(" AND BO_off_market_T.FirmNo = {0} AND BO_off_market_T.BranchCd IN ('{1}') ", FirmNumber, BranchList.Replace(",", "','"));
                     Query += " AND SubTrType <> '600' ";
@@ -291,9 +294,9 @@ namespace sydaRio.Class.Reports.MIS
                     Query += " From BO_off_market_T,BO_UPLOAD_FILE Where SVC_ID IN (30) AND BO_off_market_T.FirmNo=BO_UPLOAD_FILE.FirmNo AND BO_off_market_T.AcctId=BO_UPLOAD_FILE.AcctId ";
                     Query += " AND BO_UPLOAD_FILE.FileName=BO_OFF_MARKET_T.SFileName ";
                     Query += string.Format(" AND BO_UPLOAD_FILE.FirmNo={0}", FirmNumber);
-                    Query += string.Format(" AND ExecutionDt BETWEEN '{0}'", FromDate);
-                    Query += string.Format(" AND '{0}' ", ToDate);
-                    Query += string.Format(" AND BO_off_market_T.LogDate <= '{0}' ", ClosingDate);
+                    Query += string.Format(" AND ExecutionDt BETWEEN '{0:s}'", FromDate);
+                    Query += string.Format(" AND '{0:s}' ", ToDate);
+                    Query += string.Format(" AND BO_off_market_T.LogDate <= '{0:s}' ", ClosingDate);
                     if (!string.IsNullOrEmpty(BranchList))
                         Query += string.Format(" AND BO_off_market_T.FirmNo = {0} AND BO_off_market_T.BranchCd IN ('{1}') ", FirmNumber, BranchList.Replace(",", "','"));
                     Query += " AND SubTrType <> '600' ";
@@ -333,9 +336,9 @@ namespace sydaRio.Class.Reports.MIS
                     Query += "\nAND BO_DEMAT_REQUEST_T.AcctId = BO_UPLOAD_FILE.AcctId AND BO_DEMAT_REQUEST_T.FirmNo = BO_UPLOAD_FILE.FirmNo  AND BO_DEMAT_REQUEST_T.DP_ACTION_REQ = BO_UPLOAD_FILE.DP_ACTION_REQ AND BO_UPLOAD_FILE.FileName=BO_DEMAT_REQUEST_T.SFileName ";
                     Query += string.Format(" AND BO_UPLOAD_FILE.FirmNo={0}", FirmNumber);
                     // Demat filters on the request date (ReqDt), not an execution date.
-                    Query += string.Format(" AND ReqDt BETWEEN '{0}'", FromDate);
-                    Query += string.Format(" AND '{0}' ", ToDate);
-                    Query += string.Format(" AND LogDate <= '{0}' ", ClosingDate);
+                    Query += string.Format(" AND ReqDt BETWEEN '{0:s}'", FromDate);
+                    Query += string.Format(" AND '{0:s}' ", ToDate);
+                    Query += string.Format(" AND LogDate <= '{0:s}' ", ClosingDate);
                     if (!string.IsNullOrEmpty(BranchList))
                         Query += string.Format(" AND BO_DEMAT_REQUEST_T.FirmNo = {0} AND BO_DEMAT_REQUEST_T.BranchCd IN ('{1}') ", FirmNumber, BranchList.Replace(",", "','"));
                     Query += "\n AND SubTrType <> '600' ";
@@ -356,8 +359,8 @@ namespace sydaRio.Class.Reports.MIS
                     // count. SubTrType '650' is excluded.
                     Query += "\n WHERE SVC_ID in (23,32,33) AND BO_ACCOUNT_OPEN_T.FirmNo = BO_FILE_UPLOAD.FirmNo AND BO_ACCOUNT_OPEN_T.SFileName = BO_FILE_UPLOAD.FILENAME AND ACTION_TYPE = 'X' AND TransactionType IN ('X','T') AND SubTrType NOT IN ('650') ";
                     Query += string.Format(" AND BO_FILE_UPLOAD.FirmNo={0}", FirmNumber);
-                    Query += string.Format(" AND ReqDt BETWEEN '{0}'", FromDate);
-                    Query += string.Format(" AND '{0}' ", ToDate);
+                    Query += string.Format(" AND ReqDt BETWEEN '{0:s}'", FromDate);
+                    Query += string.Format(" AND '{0:s}' ", ToDate);
                     if (!string.IsNullOrEmpty(BranchList))
                         Query += string.Format(" AND BO_ACCOUNT_OPEN_T.BranchCd IN ('{0}') ", BranchList.Replace(",", "','"));
                     // AccountStatus is read only here. ActiveOnly keeps accounts with status 'A',
@@ -389,9 +392,9 @@ namespace sydaRio.Class.Reports.MIS
                     Query += string.Format(" AND BO_UPLOAD_FILE.FirmNo={0}", FirmNumber);
                     // Pledge request uses SVC_ID 48 to 50.
                     Query += " AND SVC_ID IN (48,49,50) ";
-                    Query += string.Format(" AND ExecutionDt BETWEEN '{0}'", FromDate);
-                    Query += string.Format(" AND '{0}' ", ToDate);
-                    Query += string.Format(" AND LogDate <= '{0}' ", ClosingDate);
+                    Query += string.Format(" AND ExecutionDt BETWEEN '{0:s}'", FromDate);
+                    Query += string.Format(" AND '{0:s}' ", ToDate);
+                    Query += string.Format(" AND LogDate <= '{0:s}' ", ClosingDate);
                     if (!string.IsNullOrEmpty(BranchList))
                         Query += string.Format(" AND BO_PLEDGE_T.FirmNo = {0} AND BO_PLEDGE_T.BranchCd IN ('{1}') ", FirmNumber, BranchList.Replace(",", "','"));
                     Query += "\n AND SubTrType <> '600' ";
@@ -418,9 +421,9 @@ namespace sydaRio.Class.Reports.MIS
                     Query += string.Format(" AND BO_UPLOAD_FILE.FirmNo={0}", FirmNumber);
                     // Confirmation and rejection use SVC_ID 51 to 55.
                     Query += " AND SVC_ID IN (51,52,53,54,55) ";
-                    Query += string.Format(" AND ExecutionDt BETWEEN '{0}'", FromDate);
-                    Query += string.Format(" AND '{0}' ", ToDate);
-                    Query += string.Format(" AND LogDate <= '{0}' ", ClosingDate);
+                    Query += string.Format(" AND ExecutionDt BETWEEN '{0:s}'", FromDate);
+                    Query += string.Format(" AND '{0:s}' ", ToDate);
+                    Query += string.Format(" AND LogDate <= '{0:s}' ", ClosingDate);
                     if (!string.IsNullOrEmpty(BranchList))
                         Query += string.Format(" AND BO_PLEDGE_T.FirmNo = {0} AND BO_PLEDGE_T.BranchCd IN ('{1}') ", FirmNumber, BranchList.Replace(",", "','"));
                     Query += "\n AND SubTrType <> '600' ";
@@ -447,9 +450,9 @@ namespace sydaRio.Class.Reports.MIS
                     Query += string.Format(" AND BO_UPLOAD_FILE.FirmNo={0}", FirmNumber);
                     // Closure request uses SVC_ID 56 to 58.
                     Query += " AND SVC_ID IN (56,57,58) ";
-                    Query += string.Format(" AND ExecutionDt BETWEEN '{0}'", FromDate);
-                    Query += string.Format(" AND '{0}' ", ToDate);
-                    Query += string.Format(" AND LogDate <= '{0}' ", ClosingDate);
+                    Query += string.Format(" AND ExecutionDt BETWEEN '{0:s}'", FromDate);
+                    Query += string.Format(" AND '{0:s}' ", ToDate);
+                    Query += string.Format(" AND LogDate <= '{0:s}' ", ClosingDate);
                     if (!string.IsNullOrEmpty(BranchList))
                         Query += string.Format(" AND BO_PLEDGE_T.FirmNo = {0} AND BO_PLEDGE_T.BranchCd IN ('{1}') ", FirmNumber, BranchList.Replace(",", "','"));
                     Query += "\n AND SubTrType <> '600' ";
@@ -476,9 +479,9 @@ namespace sydaRio.Class.Reports.MIS
                     Query += string.Format(" AND BO_UPLOAD_FILE.FirmNo={0}", FirmNumber);
                     // Closure confirmation uses SVC_ID 59, 60 and 62.
                     Query += " AND SVC_ID IN (59,60,62) ";
-                    Query += string.Format(" AND ExecutionDt BETWEEN '{0}'", FromDate);
-                    Query += string.Format(" AND '{0}' ", ToDate);
-                    Query += string.Format(" AND LogDate <= '{0}' ", ClosingDate);
+                    Query += string.Format(" AND ExecutionDt BETWEEN '{0:s}'", FromDate);
+                    Query += string.Format(" AND '{0:s}' ", ToDate);
+                    Query += string.Format(" AND LogDate <= '{0:s}' ", ClosingDate);
                     if (!string.IsNullOrEmpty(BranchList))
                         Query += string.Format(" AND BO_PLEDGE_T.FirmNo = {0} AND BO_PLEDGE_T.BranchCd IN ('{1}') ", FirmNumber, BranchList.Replace(",", "','"));
                     Query += "\n AND SubTrType <> '600' ";
@@ -505,9 +508,9 @@ namespace sydaRio.Class.Reports.MIS
                     Query += string.Format(" AND BO_UPLOAD_FILE.FirmNo={0}", FirmNumber);
                     // Invocation request uses SVC_ID 64 and 65.
                     Query += " AND SVC_ID IN (64,65) ";
-                    Query += string.Format(" AND ExecutionDt BETWEEN '{0}'", FromDate);
-                    Query += string.Format(" AND '{0}' ", ToDate);
-                    Query += string.Format(" AND LogDate <= '{0}' ", ClosingDate);
+                    Query += string.Format(" AND ExecutionDt BETWEEN '{0:s}'", FromDate);
+                    Query += string.Format(" AND '{0:s}' ", ToDate);
+                    Query += string.Format(" AND LogDate <= '{0:s}' ", ClosingDate);
                     if (!string.IsNullOrEmpty(BranchList))
                         Query += string.Format(" AND BO_PLEDGE_T.FirmNo = {0} AND BO_PLEDGE_T.BranchCd IN ('{1}') ", FirmNumber, BranchList.Replace(",", "','"));
                     Query += "\n AND SubTrType <> '600' ";
@@ -534,9 +537,9 @@ namespace sydaRio.Class.Reports.MIS
                     Query += string.Format(" AND BO_UPLOAD_FILE.FirmNo={0}", FirmNumber);
                     // Invocation confirmation uses SVC_ID 67 and 68.
                     Query += " AND SVC_ID IN (67,68) ";
-                    Query += string.Format(" AND ExecutionDt BETWEEN '{0}'", FromDate);
-                    Query += string.Format(" AND '{0}' ", ToDate);
-                    Query += string.Format(" AND LogDate <= '{0}' ", ClosingDate);
+                    Query += string.Format(" AND ExecutionDt BETWEEN '{0:s}'", FromDate);
+                    Query += string.Format(" AND '{0:s}' ", ToDate);
+                    Query += string.Format(" AND LogDate <= '{0:s}' ", ClosingDate);
                     if (!string.IsNullOrEmpty(BranchList))
                         Query += string.Format(" AND BO_PLEDGE_T.FirmNo = {0} AND BO_PLEDGE_T.BranchCd IN ('{1}') ", FirmNumber, BranchList.Replace(",", "','"));
                     Query += "\n AND SubTrType <> '600' ";
@@ -565,8 +568,8 @@ namespace sydaRio.Class.Reports.MIS
                     Query += "\n From BO_OFF_MARKET_T,BO_UPLOAD_FILE";
                     Query += "\n WHERE BO_OFF_MARKET_T.FirmNo = BO_UPLOAD_FILE.FirmNo AND BO_OFF_MARKET_T.AcctId = BO_UPLOAD_FILE.AcctId AND BO_UPLOAD_FILE.FileName=BO_OFF_MARKET_T.SFileName ";
                     Query += string.Format(" AND BO_UPLOAD_FILE.FirmNo={0}", FirmNumber);
-                    Query += string.Format(" AND ExecutionDt BETWEEN '{0}'", FromDate);
-                    Query += string.Format(" AND '{0}' ", ToDate);
+                    Query += string.Format(" AND ExecutionDt BETWEEN '{0:s}'", FromDate);
+                    Query += string.Format(" AND '{0:s}' ", ToDate);
                     // Here the branch code is read from the upload file row, not the instruction
                     // row.
                     if (!string.IsNullOrEmpty(BranchList))
@@ -598,8 +601,8 @@ namespace sydaRio.Class.Reports.MIS
                     // FirmNo condition that follows.
                     Query += "\n WHERE BO_INTRIM_CONF_STAT_T.InfoId = BO_INFO_T.IntfId AND BO_UPLOAD_FILE.FileName=BO_INTRIM_CONF_STAT_T.SFileName ";
                     Query += string.Format(" AND BO_UPLOAD_FILE.FirmNo={0}", FirmNumber);
-                    Query += string.Format(" AND DueDt BETWEEN '{0}'", FromDate);
-                    Query += string.Format(" AND '{0}' ", ToDate);
+                    Query += string.Format(" AND DueDt BETWEEN '{0:s}'", FromDate);
+                    Query += string.Format(" AND '{0:s}' ", ToDate);
                     if (!string.IsNullOrEmpty(BranchList))
                         Query += string.Format(" AND BO_UPLOAD_FILE.FirmNo = {0} AND BO_UPLOAD_FILE.BranchCd IN ('{1}') ", FirmNumber, BranchList.Replace(",", "','"));
                     Query += " AND SubTrType <> '600' ";
@@ -621,9 +624,9 @@ namespace sydaRio.Class.Reports.MIS
                     Query += string.Format(" AND BO_FILE_UPLOAD.FirmNo={0}", FirmNumber);
                     // Closure keeps transaction types 'C' and 'AC' with SvcId 22.
                     Query += "\nAND ACTION_TYPE = 'X' AND TransactionType IN ('C','AC') AND SvcId = 22  ";
-                    Query += string.Format(" AND ExecutionDt BETWEEN '{0}'", FromDate);
-                    Query += string.Format(" AND '{0}' ", ToDate);
-                    Query += string.Format(" AND LogDate <= '{0}' ", ClosingDate);
+                    Query += string.Format(" AND ExecutionDt BETWEEN '{0:s}'", FromDate);
+                    Query += string.Format(" AND '{0:s}' ", ToDate);
+                    Query += string.Format(" AND LogDate <= '{0:s}' ", ClosingDate);
                     if (!string.IsNullOrEmpty(BranchList))
                         Query += string.Format(" AND BO_ACCOUNT_OPEN_T.FirmNo = {0} AND BO_ACCOUNT_OPEN_T.BranchCd IN ('{1}') ", FirmNumber, BranchList.Replace(",", "','"));
                     Query += "\n AND SubTrType <> '600' ";
@@ -645,9 +648,9 @@ namespace sydaRio.Class.Reports.MIS
                     // Transmission uses SvcId 55 and excludes SubTrType '650'. It also excludes
                     // '600' further down.
                     Query += "\nAND ACTION_TYPE = 'X' AND SubTrType NOT IN ('650') AND SvcId = 55";
-                    Query += string.Format(" AND ExecutionDt BETWEEN '{0}'", FromDate);
-                    Query += string.Format(" AND '{0}' ", ToDate);
-                    Query += string.Format(" AND LogDate <= '{0}' ", ClosingDate);
+                    Query += string.Format(" AND ExecutionDt BETWEEN '{0:s}'", FromDate);
+                    Query += string.Format(" AND '{0:s}' ", ToDate);
+                    Query += string.Format(" AND LogDate <= '{0:s}' ", ClosingDate);
                     if (!string.IsNullOrEmpty(BranchList))
                         Query += string.Format(" AND BO_ACCOUNT_OPEN_T.FirmNo = {0} AND BO_ACCOUNT_OPEN_T.BranchCd IN ('{1}') ", FirmNumber, BranchList.Replace(",", "','"));
                     Query += "\n AND SubTrType <> '600' ";
@@ -668,8 +671,8 @@ namespace sydaRio.Class.Reports.MIS
                     Query += "\n From BO_DIS_STAT_REQ_T, BO_UPLOAD_FILE";
                     Query += string.Format("\n WHERE BO_UPLOAD_FILE.FirmNo={0}", FirmNumber);
                     Query += " AND SVC_ID = 40 AND BO_DIS_STAT_REQ_T.FirmNo=BO_UPLOAD_FILE.FirmNo AND BO_DIS_STAT_REQ_T.ISIN=BO_UPLOAD_FILE.ISIN AND BO_UPLOAD_FILE.FileName=BO_DIS_STAT_REQ_T.SFileName ";
-                    Query += string.Format(" AND ReqDt BETWEEN '{0}'", FromDate);
-                    Query += string.Format(" AND '{0}' ", ToDate);
+                    Query += string.Format(" AND ReqDt BETWEEN '{0:s}'", FromDate);
+                    Query += string.Format(" AND '{0:s}' ", ToDate);
                     if (!string.IsNullOrEmpty(BranchList))
                         Query += string.Format(" AND BO_UPLOAD_FILE.FirmNo = {0} AND BO_UPLOAD_FILE.BranchCd IN ('{1}') ", FirmNumber, BranchList.Replace(",", "','"));
                     Query += " AND SubTrType <> '600' ";
@@ -686,8 +689,8 @@ namespace sydaRio.Class.Reports.MIS
                     Query += "\n From BO_DIS_STAT_REQ_T, BO_UPLOAD_FILE";
                     Query += string.Format("\n WHERE BO_UPLOAD_FILE.FirmNo={0}", FirmNumber);
                     Query += " AND SVC_ID = 42 AND BO_DIS_STAT_REQ_T.FirmNo=BO_UPLOAD_FILE.FirmNo AND BO_DIS_STAT_REQ_T.ISIN=BO_UPLOAD_FILE.ISIN AND BO_UPLOAD_FILE.FileName=BO_DIS_STAT_REQ_T.SFileName ";
-                    Query += string.Format(" AND ReqDt BETWEEN '{0}'", FromDate);
-                    Query += string.Format(" AND '{0}' ", ToDate);
+                    Query += string.Format(" AND ReqDt BETWEEN '{0:s}'", FromDate);
+                    Query += string.Format(" AND '{0:s}' ", ToDate);
                     if (!string.IsNullOrEmpty(BranchList))
                         Query += string.Format(" AND BO_UPLOAD_FILE.FirmNo = {0} AND BO_UPLOAD_FILE.BranchCd IN ('{1}') ", FirmNumber, BranchList.Replace(",", "','"));
                     Query += " AND SubTrType <> '600' ";
