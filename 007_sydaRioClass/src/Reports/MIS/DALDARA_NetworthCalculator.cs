@@ -151,6 +151,10 @@ namespace sydaRio.Class.Reports.MIS
 
                 #region New Task: 9216
                 /// Run the other calculations in parallel
+                this.NetworthCalculator_ErrorMessage_PanIndian = string.Empty;
+                this.NetworthCalculator_ErrorMessage_FourteenMetro = string.Empty;
+                this.NetworthCalculator_ErrorMessage_OtherBranches = string.Empty;
+                this.NetworthCalculator_ErrorMessage_InactiveBranches = string.Empty;
                 Task[] ForParallelProcessing = new Task[4];
                 // Each task body catches its own exceptions and records them in its error field. A
                 // failed query therefore shows up in the concatenated message below, not as an
