@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Data.OleDb;
 using System.Xml.Serialization;
 using System.Xml.Schema;
+using System.Globalization;
 using sydaRio.Class.Utility;
 
 namespace sydaRio.Class.Reports.MIS
@@ -126,9 +127,9 @@ namespace sydaRio.Class.Reports.MIS
                 RematAgeingAnalysisSQLCommand = String.Concat(RematAgeingAnalysisSQLCommand, "null as BILL_NO,null as TRADE_CONFIRM_DATE,null as TAS_ID,null as OFFMKT_EXEC_TIME_FRM_BRKR,");
                 RematAgeingAnalysisSQLCommand = String.Concat(RematAgeingAnalysisSQLCommand, "DRF.ISIN_CODE as ISIN,CN_USR_NAME   AS HOLDER_NAME,");
                 // Scheme name falls back through the four joins of SELVOTEC_SECURITY_ISIN. It returns
-                // nsi's ISIN if present, else nsi2's ISIN, else nsi3's scheme code, else nsi4's
+                // nsi's scheme name if present, else nsi2's scheme name, else nsi3's scheme code, else nsi4's
                 // scheme code. nsi is an inner join, so the first test is normally met.
-                RematAgeingAnalysisSQLCommand = String.Concat(RematAgeingAnalysisSQLCommand, "decode(NSI.ISIN_CODE,null,decode(nsi2.isin_code,null,decode(nsi3.isin_code,null,nsi4.scheme_code,nsi3.scheme_code),nsi2.isin_code),nsi.isin_code) as SCHEME_NAME");
+                RematAgeingAnalysisSQLCommand = String.Concat(RematAgeingAnalysisSQLCommand, "decode(NSI.ISIN_CODE,null,decode(nsi2.isin_code,null,decode(nsi3.isin_code,null,nsi4.scheme_code,nsi3.scheme_code),nsi2.scheme_name),nsi.scheme_name) as SCHEME_NAME");
                 // The FROM list uses comma joins, so every table pairing depends on a matching
                 // condition in the WHERE clause. Dropping one turns that pair into a cross
                 // product.
@@ -138,7 +139,7 @@ namespace sydaRio.Class.Reports.MIS
                 // The upper bound is moved to the last second of ToDate's calendar day, so a
                 // ToDate of any day at 14:30 becomes 23:59:59 of that day. Requests from the whole
                 // final day are then included. FromDate is used with its time part as given.
-                RematAgeingAnalysisSQLCommand = String.Format(RematAgeingAnalysisSQLCommand + " WHERE drf.CREATED_DT between {0}{1}{2} and {0}{3}{2}", "'", FromDate, "'", ToDate.Date.AddDays(1).AddSeconds(-1));
+                RematAgeingAnalysisSQLCommand = String.Format(CultureInfo.InvariantCulture, RematAgeingAnalysisSQLCommand + " WHERE drf.CREATED_DT between TO_DATE({0}{1:yyyy-MM-dd HH:mm:ss}{2},'YYYY-MM-DD HH24:MI:SS') and TO_DATE({0}{3:yyyy-MM-dd HH:mm:ss}{2},'YYYY-MM-DD HH24:MI:SS')", "'", FromDate, "'", ToDate.Date.AddDays(1).AddSeconds(-1));
                 // ERROR_CODE '5001' limits holdings to one reconciliation outcome. drf.RC_ID links
                 // each DRF request to its holding row.
                 RematAgeingAnalysisSQLCommand = String.Concat(RematAgeingAnalysisSQLCommand, " and drf.RC_ID = hnz.ID AND hnz.ERROR_CODE = '5001' AND drf.ISIN_CODE = trd.ISIN_CODE");
@@ -250,7 +251,7 @@ namespace sydaRio.Class.Reports.MIS
                             RematAgeingAnalysisSQLCommand = String.Concat(RematAgeingAnalysisSQLCommand, " null AS DEMAT_TRANS_TYPE,");
                             RematAgeingAnalysisSQLCommand = String.Concat(RematAgeingAnalysisSQLCommand, " null AS DEMAT_TRANS_SERIAL_NO,");
                             RematAgeingAnalysisSQLCommand = String.Concat(RematAgeingAnalysisSQLCommand, " BDRM.REQ_NO AS CLIENT_SLIP_NO,");
-                            RematAgeingAnalysisSQLCommand = String.Concat(RematAgeingAnalysisSQLCommand, " CASE WHEN BO_ACCT_TYPE = '17' THEN  'PMS' ELSE 'CL'");
+                            RematAgeingAnalysisSQLCommand = String.Concat(RematAgeingAnalysisSQLCommand, " CASE WHEN ACCT.BO_ACCT_TYPE = '17' THEN  'PMS' ELSE 'CL'");
                             RematAgeingAnalysisSQLCommand = String.Concat(RematAgeingAnalysisSQLCommand, " END AS INTERFACE_TYPE,");
                             // Prefixes the BO ID with its leading digits. For example, BO_ID
                             // 1234567890123456 / 100000000 truncates to 12345678, giving
