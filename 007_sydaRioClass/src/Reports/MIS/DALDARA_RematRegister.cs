@@ -1,6 +1,7 @@
 using sydaRio.Class.Utility;
 using System;
 using System.Data;
+using System.Globalization;
 
 namespace sydaRio.Class.Reports.MIS
 {
@@ -99,6 +100,7 @@ namespace sydaRio.Class.Reports.MIS
                 SqlCmd = SqlCmd + "  firmdb.DPAC_DTLS_OF_SECS_DMRQ, ";
                 SqlCmd = SqlCmd + "  firmdb.RMAT_VRCS_T, ";
                 SqlCmd = SqlCmd + "  firmdb.SECS_TRAN, ";
+                SqlCmd = SqlCmd + "  firmdb.DPAC_DMRQ_REJT, ";
                 SqlCmd = SqlCmd + "  firmdb.RMAT_VRCS_S, ";
                 SqlCmd = SqlCmd + "  firmdb.CLRP_CLIENT_MASTER ";
                 SqlCmd = SqlCmd + "  WHERE  ";
@@ -126,9 +128,11 @@ namespace sydaRio.Class.Reports.MIS
                 SqlCmd = SqlCmd + "  AND DPAC_DMRQ_RQST.FIRM_ID =  " + FirmNumber;
                 SqlCmd = SqlCmd + "  AND RMAT_VRCS_T.FIRM_ID(+) = DPAC_DMRQ_RQST.FIRM_ID ";
                 SqlCmd = SqlCmd + "  AND RMAT_VRCS_T.RMAT_VRCS_T_RQST_NO(+) = DPAC_DMRQ_RQST.DPAC_DMRQ_RQST_NO ";
-                SqlCmd = SqlCmd + " AND RMAT_VRCS_T.RMAT_VRCS_T_RQST_DT >= '" + FromDate + "' ";
-                SqlCmd = SqlCmd + " AND RMAT_VRCS_T.RMAT_VRCS_T_RQST_DT <= '" + ToDate + "' ";
-                SqlCmd = SqlCmd + " AND (DPAC_DMRQ_DRFT_DT >= '" + FromDate + "' AND DPAC_DMRQ_DRFT_DT <= '" + ToDate + "') ";
+                string FromDateText = "TO_DATE('" + FromDate.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "', 'DD/MM/YYYY HH24:MI:SS')";
+                string ToDateText = "TO_DATE('" + ToDate.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "', 'DD/MM/YYYY HH24:MI:SS')";
+                SqlCmd = SqlCmd + " AND RMAT_VRCS_T.RMAT_VRCS_T_RQST_DT >= " + FromDateText + " ";
+                SqlCmd = SqlCmd + " AND RMAT_VRCS_T.RMAT_VRCS_T_RQST_DT <= " + ToDateText + " ";
+                SqlCmd = SqlCmd + " AND (DPAC_DMRQ_DRFT_DT >= " + FromDateText + " AND DPAC_DMRQ_DRFT_DT <= " + ToDateText + ") ";
                 SqlCmd = SqlCmd + "  AND RMAT_VRCS_S.FIRM_ID(+) = RMAT_VRCS_T.FIRM_ID ";
                 SqlCmd = SqlCmd + "  AND RMAT_VRCS_S.CORS_ID(+) = RMAT_VRCS_T.CORS_ID ";
                 SqlCmd = SqlCmd + "  AND RMAT_VRCS_S.DPMS_ISIN_NO(+)=RMAT_VRCS_T.DPMS_ISIN_NO ";
