@@ -78,11 +78,13 @@ namespace sydaRio.Class.Transactions.BankReconciliation
                 // FinancialYear "2023-24", Month 6 gives 1 June 2023 and Month 2 gives 1 February
                 // 2024.
                 bln = (Month < 4 || Month > 12) ? true : false;
-                if (bln == false) _FromDate = new DateTime(Convert.ToInt16(FinancialYear.Substring(0, 4)), Month, 1);
+                if (Month == 0) _FromDate = new DateTime(Convert.ToInt16(FinancialYear.Substring(0, 4)), 4, 1);
+                else if (bln == false) _FromDate = new DateTime(Convert.ToInt16(FinancialYear.Substring(0, 4)), Month, 1);
                 else _FromDate = new DateTime(Convert.ToInt16(FinancialYear.Substring(0, 4)) + 1, Month, 1);
-                // _ToDate is the last day of the same month, so February gives the 28th or 29th
-                // depending on the year.
-                _ToDate = new DateTime(_FromDate.Year, _FromDate.Month, DateTime.DaysInMonth(_FromDate.Year, _FromDate.Month));
+                // _ToDate is the last day of the same month (or of the financial year for Month 0),
+                // so February gives the 28th or 29th depending on the year.
+                if (Month == 0) _ToDate = _FromDate.AddYears(1).AddDays(-1);
+                else _ToDate = new DateTime(_FromDate.Year, _FromDate.Month, DateTime.DaysInMonth(_FromDate.Year, _FromDate.Month));
                 _DtVchDetails = new DataTable();
                 _DtBankDetails = new DataTable();
                 _DtSumBanklDetails = new DataTable();
@@ -165,9 +167,9 @@ namespace sydaRio.Class.Transactions.BankReconciliation
             strsql = strsql + " AND T.DELETED='0' AND T.BANK_CODE='" + EscapeSql(_BankCode) + "'  AND T.FINYEAR = '" + EscapeSql(_FinancialYear) + "'";
             strsql = strsql + " AND EXTRACT(MONTH FROM VOUCHER_DATE)=" + _Month + " ";
             strsql = strsql + " AND TRANSACTION_TYPE='RECEIPT' ";
-            // UNION, unlike UNION ALL, removes duplicate inner rows, so two sources with equal
-            // totals in the same column are counted only once in the outer SUM.
-            strsql = strsql + " UNION ";
+            // UNION ALL keeps duplicate inner rows, so two sources with equal totals in the same
+            // column are each counted in the outer SUM.
+            strsql = strsql + " UNION ALL ";
             strsql = strsql + " SELECT 0 AS DEP_AMT_CLEARANCE,SUM(T.AMOUNT) AS WITHDRAW_AMT_CLEARANCE FROM T_BANK_VOUCHER T WHERE ";
             strsql = strsql + " T.FIRM_NUMBER='" + _FirmNumber + "'AND T.CLEARANCE_DATE IS NULL ";
             strsql = strsql + " AND T.DELETED='0' AND T.BANK_CODE='" + EscapeSql(_BankCode) + "'  AND T.FINYEAR = '" + EscapeSql(_FinancialYear) + "'";
@@ -179,13 +181,12 @@ namespace sydaRio.Class.Transactions.BankReconciliation
             strsql = strsql + " AND T.CLEARANCE_DATE IS NULL ";
             strsql = strsql + " AND T.DELETED='0' AND T.BANK_CODE='" + EscapeSql(_BankCode) + "' ";
             // Payment advices carry no FINYEAR filter; the year is bounded by 1 April of the first
-            // year through 31 March of the two-digit second year, and the suffix '00' is replaced
-            // by '99'.
+            // year through 31 March of the following year.
             strsql = strsql + " and to_date(to_char(T.TRANSACTION_DATE,'dd/mm/yyyy'),'dd/mm/yyyy') between ";
-            strsql = strsql + " to_date('01/04/'||substr(FINYEAR,1,4),'dd/mm/yyyy') and TO_DATE('31/03/'|| case substr(FINYEAR,6,2) when '00' then '99' else substr(FINYEAR,6,2) end ||'','dd/mm/yyyy')";
+            strsql = strsql + " to_date('01/04/'||substr(FINYEAR,1,4),'dd/mm/yyyy') and TO_DATE('31/03/'|| to_char(to_number(substr(FINYEAR,1,4))+1) ||'','dd/mm/yyyy')";
             strsql = strsql + " AND EXTRACT(MONTH FROM T.TRANSACTION_DATE)=" + _Month + " ";
 
-            strsql = strsql + " UNION";
+            strsql = strsql + " UNION ALL";
             strsql = strsql + " SELECT SUM(T.amount) AS DEP_AMT_CLEARANCE,0 AS WITHDRAW_AMT_CLEARANCE FROM T_CCAVCHP T WHERE ";
             strsql = strsql + " T.firm_number='" + _FirmNumber + "' AND T.clearance_date IS NULL ";
             strsql = strsql + " AND T.deleted='0' AND T.bank_code='" + EscapeSql(_BankCode) + "' and t.finyear = '" + EscapeSql(_FinancialYear) + "' ";
