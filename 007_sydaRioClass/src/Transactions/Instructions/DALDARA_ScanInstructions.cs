@@ -52,8 +52,8 @@ namespace sydaRio.Class.Transactions.Instructions
                 query.AppendFormat("    and D.C4=C.C4                                                   ");
                 query.AppendFormat("    and D.C1={0}                                                    ", FirmNumber);
                 query.AppendFormat("    and D.C5=C.C5                                                   ");
-                query.AppendFormat("    and date(H.C17) >= '{0:yyyy-MM-dd}'                             ", FromDate);
-                query.AppendFormat("    and date(H.C17) <= '{0:yyyy-MM-dd}'                             ", ToDate);
+                query.AppendFormat("    and date(D.C17) >= '{0:yyyy-MM-dd}'                             ", FromDate);
+                query.AppendFormat("    and date(D.C17) <= '{0:yyyy-MM-dd}'                             ", ToDate);
 
                 if (!String.IsNullOrEmpty(SlipBookTag))
                     query.AppendFormat("and C.C3=N'{0}'                                  ", SlipBookTag.Replace("'", "''"));
