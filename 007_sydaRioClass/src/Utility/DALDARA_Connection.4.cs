@@ -15,9 +15,11 @@ namespace sydaRio.Class.Utility
         /// </summary>
         internal string RunTableQuery(DataTable dtbl)
         {
+            DbConnection connection = null;
+            DbCommand cmd = null;
+            DbTransaction txn = null;
             try
             {
-                DbConnection connection = null;
                 // With no dbObject, a new OracleConnection is built from DataSource, UserId and
                 // Password and kept in dbConnection; otherwise the connection of dbObject is
                 // reused.
@@ -34,8 +36,8 @@ namespace sydaRio.Class.Utility
                 // The connection is expected to be closed here, because Open throws on a
                 // connection that is already open.
                 connection.Open();
-                DbCommand cmd = connection.CreateCommand();
-                DbTransaction txn = connection.BeginTransaction();
+                cmd = connection.CreateCommand();
+                txn = connection.BeginTransaction();
                 cmd.Transaction = txn;
                 try
                 {
@@ -94,13 +96,19 @@ namespace sydaRio.Class.Utility
                     // A failure on any row rolls back the rows before it, so every row's
                     // result_status says nothing about the database.
                     txn.Rollback();
-                    return string.Format("GEN_ERR", ex.Message, Misc.setEDTagsforTrace(), Misc.makeMandatoryTags(new StackTrace()));
+                    return string.Format("GEN_ERR: {0} {1} {2}", ex.Message, Misc.setEDTagsforTrace(), Misc.makeMandatoryTags(new StackTrace()));
                 }
                 return base.RT_SUCC;
             }
             catch (Exception ex)
             {
-                return string.Format("GEN_ERR", ex.Message, Misc.setEDTagsforTrace(), Misc.makeMandatoryTags(new StackTrace()));
+                return string.Format("GEN_ERR: {0} {1} {2}", ex.Message, Misc.setEDTagsforTrace(), Misc.makeMandatoryTags(new StackTrace()));
+            }
+            finally
+            {
+                if (txn != null) txn.Dispose();
+                if (cmd != null) cmd.Dispose();
+                if (connection != null) connection.Close();
             }
         }
     }
