@@ -301,7 +301,7 @@ namespace sydaRio.Class.Utility
         /// <returns>Returns true if operation completed successfully else returns false.</returns>
         internal bool ReadOracleData(ref string strMessage)
         {
-            DbConnection oraConnection = null;
+            DbConnection oraConnection = new OracleConnection();
             try
             {
                 oraConnection.ConnectionString = String.Format("User Id={0};Password={1};Data Source={2}", this.OraUserName,
