@@ -119,5 +119,19 @@ namespace AldeRia.Tests
             Assert.EndsWith("CN_20240405_C1_NSE77_1.Pdf", lcFile);
             Assert.Equal("contract 77", File.ReadAllText(Path.Combine(lcFolder, "t8note.pdf")));
         }
+
+        [Fact]
+        public void DigtalContract_writes_the_stored_note_over_an_older_longer_copy()
+        {
+            string lcFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Stale");
+            string lcNote = Path.Combine(lcFolder, "CN_20240405_C1_NSE77_1.zip");
+            byte[] laNote = { 1, 2, 3 };
+            Directory.CreateDirectory(lcFolder);
+            File.WriteAllBytes(lcNote, new byte[] { 9, 9, 9, 9, 9, 9 });
+            Rows();
+            Db.Exec("insert into tblscannedimage (cfirmnumber, cclientcode, cfilename, pscannedimage) values ('T8WAP', 'C1', 'CN_20240405_C1_NSE77_1.zip', :1)", laNote);
+            moApi.DigtalContract(new System.Collections.Generic.List<MelraTec.DigitalContract> { new MelraTec.DigitalContract { Clientcode = "C1", Exchange = "NSE", BookType = "NORMAL", ContDate = new DateTime(2024, 4, 5), Contract = 77, Product = 1 } }, lcFolder, cFirm);
+            Assert.Equal(laNote, File.ReadAllBytes(lcNote));
+        }
     }
 }

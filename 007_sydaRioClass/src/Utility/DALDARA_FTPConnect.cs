@@ -78,9 +78,9 @@ namespace sydaRio.Class.Utility
                 objftpRequest.Method = WebRequestMethods.Ftp.DownloadFile;
                 FtpWebResponse objResponse = (FtpWebResponse)objftpRequest.GetResponse();
                 Stream objStream = objResponse.GetResponseStream();
-                // OpenOrCreate does not truncate, so an older, longer local file keeps its
-                // trailing bytes past the new length.
-                FileStream objFile = new FileStream(string.Concat(str_V_INWARD_FILE_PATH, str_V_FTP_FILE), FileMode.OpenOrCreate, FileAccess.Write);
+                // Create truncates an existing file, so no bytes of an older, longer local
+                // copy remain past the new length.
+                FileStream objFile = new FileStream(string.Concat(str_V_INWARD_FILE_PATH, str_V_FTP_FILE), FileMode.Create, FileAccess.Write);
                 try
                 {
                     byte[] arr_Buffer = new byte[2048];
