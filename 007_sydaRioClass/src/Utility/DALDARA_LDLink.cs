@@ -262,7 +262,7 @@ namespace sydaRio.Class.Utility
                 }
                 else 
                 {
-                    ErrorMsg = this.resultTextField + SingletonHolder128.GetCurrentTime() + InstanceHolder020.GetConnectionString(this);
+                    ErrorMsg = this.resultTextField;
                     return new DataTable(); 
                 }
 
