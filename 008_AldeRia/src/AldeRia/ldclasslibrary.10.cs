@@ -116,7 +116,7 @@ namespace AldeRia
                                     else if (loVelmera.gnCurDealerfilter == 1)
                                         lcFilterfield = lcFilterfield + " Ldfibs.cCurDealercode='" + QuoteLiteral(loVelmera.gaSubbranchcode[lnCtr]) + "' ";
                                     else if (loVelmera.gnCrossdealerfilter==1)
-                                        lcBranchcondition = lcBranchcondition + " Ldfibs.Dealercode='" + QuoteLiteral(loVelmera.gaSubbranchcode[lnCtr]) + "' or Ldfibs.cCurDealercode='" + QuoteLiteral(loVelmera.gaSubbranchcode[lnCtr]) + "' ";
+                                        lcFilterfield = lcFilterfield + " Ldfibs.Dealercode='" + QuoteLiteral(loVelmera.gaSubbranchcode[lnCtr]) + "' or Ldfibs.cCurDealercode='" + QuoteLiteral(loVelmera.gaSubbranchcode[lnCtr]) + "' ";
                                     else if (loVelmera.gnTeamleaderfilter == 1)
                                         lcFilterfield = lcFilterfield + " Ldfibs.cTeamleader='" + QuoteLiteral(loVelmera.gaSubbranchcode[lnCtr]) + "' ";
                                     else if (loVelmera.gnIntroducerfilter == 1)
@@ -511,8 +511,11 @@ namespace AldeRia
                             lcCommand = lcCommand + "                nvl(Accountaddressdetail.Fax,' ') as cFax, ";
                             lcCommand = lcCommand + "                Settle.Payin_date_f as dSettlePaydate ";
                             lcCommand = lcCommand + "       From Billsum Billsum,Accountaddressdetail Accountaddressdetail, ";
-                            lcCommand = lcCommand + "            Exgroup Exgroup,Settle Settle ";
+                            lcCommand = lcCommand + "            Exgroup Exgroup,Settle Settle,Ldfibs Ldfibs ";
                             lcCommand = lcCommand + "     Where Billsum.Firmnumber='" + QuoteLiteral(loVelmera.gcFirmnumber) + "' ";
+                            lcCommand = lcCommand + "       and Billsum.Firmnumber=Ldfibs.Firmnumber ";
+                            lcCommand = lcCommand + "       and Billsum.Code=Ldfibs.Oowncode ";
+                            lcCommand = lcCommand + "       and Ldfibs.nFinancialyear=" + loVelmera.gnFinancialyear.ToString() + " ";
                             lcCommand = lcCommand + "       " + lcFilterfield + lcBranchcondition + " ";
                             lcCommand = lcCommand + "       and Billsum.Firmnumber=AccountAddressdetail.Firmnumber(+) ";
                             lcCommand = lcCommand + "       and Billsum.Code=Accountaddressdetail.Oowncode(+) ";
