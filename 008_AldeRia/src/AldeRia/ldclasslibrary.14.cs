@@ -99,6 +99,7 @@ namespace AldeRia
                         lcSqlstring += "Company.cBondscrip as cBondscrip,Company.Demat as Demat,Company.nHaircut as nHaircut, ";
                         lcSqlstring += "Company.nValfactor as nValfactor,Company.Bookdate as Book_date,Company.Dividend as Dividend,Company.Marklot as Mark_lot ";
                         lcSqlstring += "From Company Company Where Company.Firmnumber=:tcFirmnumber and Company.Category='EQUITY' ";
+                        lcSqlstring = lcSqlstring + tcMainstring + tcSubstring;
                         break;
                     case 11:
                         lcSqlstring = "Select Company.Oowncode as Oowncode,Company.Fibsacct as Fibsacct, ";
