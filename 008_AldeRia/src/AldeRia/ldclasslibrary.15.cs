@@ -102,6 +102,14 @@ namespace AldeRia
                                     break;
                                 }
                             }
+                            else
+                            {
+                                cSelfclause = cSelfclause + ")";
+                            }
+                        }
+                        if (loVelmera.gaSubbranchho.Length == 0)
+                        {
+                            cSelfclause = cSelfclause + " 1=0)";
                         }
                         // A hierarchy filter is added on top of the branch list, so a row must
                         // match both a listed branch and a listed hierarchy code.
@@ -152,6 +160,10 @@ namespace AldeRia
                                         cSelfclause = cSelfclause + ")";
                                         break;
                                     }
+                                }
+                                else
+                                {
+                                    cSelfclause = cSelfclause + ")";
                                 }
                             }
                         }
