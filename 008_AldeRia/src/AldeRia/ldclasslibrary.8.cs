@@ -46,6 +46,7 @@ namespace AldeRia
                             {
                                 if (loVelmera.gaSubbranchho[lnI + 1].Trim() != string.Empty) { lcBranch += " or "; } else { lcBranch += ")"; break; }
                             }
+                            else { lcBranch += ")"; }
                         }
                         if (loVelmera.gnFamilyfilter == 1 || loVelmera.gnSubFamilyfilter == 1 || loVelmera.gnDealerfilter == 1
                             || loVelmera.gnTeamleaderfilter == 1 || loVelmera.gnIntroducerfilter == 1 || loVelmera.gnRelationshipfilter == 1
@@ -66,6 +67,7 @@ namespace AldeRia
                                 {
                                     if (loVelmera.gaSubbranchcode[lnI + 1].Trim() != string.Empty) { lcBranch += " or "; } else { lcBranch += ")"; break; }
                                 }
+                                else { lcBranch += ")"; }
                             }
                         }
                     }
@@ -425,7 +427,7 @@ namespace AldeRia
                         lcSql = lcSql + " " + tcMainstring + " and Company.Firmnumber='" + loVelmera.gcFirmnumber + "' and Demat.Compcode=Company.Oowncode " + lcBranch;
                         lcSql = lcSql + " and Demat.Firmnumber=tblBenmaster.cFirmnumber and Demat.Dpid=tblBenmaster.cBendpid and Demat.Dpcode=tblBenmaster.cBendpcode ";
                         lcSql = lcSql + lcDate + "  and Demat.Firmnumber=Markethistory.Firmnumber and Demat.Compcode=Markethistory.Code  ";
-                        lcSql = lcSql + " and Markethistory.Dtoftran=to_date('" + tdUptodate.ToString("dd/MM/yyyy") + "','dd/mm/yyyy') and Demat.Firmnumber=tblScripvalhistory.cFirmnumber ";
+                        lcSql = lcSql + " and Markethistory.Dtoftran=to_date('" + tdMarketdate.ToString("dd/MM/yyyy") + "','dd/mm/yyyy') and Demat.Firmnumber=tblScripvalhistory.cFirmnumber ";
                         lcSql = lcSql + " and Demat.Compcode=tblScripvalhistory.cScripcode and tblScripvalhistory.nFinancialyear=" + loVelmera.gnFinancialyear + " ";
                         lcSql = lcSql + " and tblScripvalhistory.dApplieddate=to_date('" + tdIllstartdate.ToString("dd/MM/yyyy") + "','dd/mm/yyyy') ";
                         lcSql = lcSql + " group by Demat.Dpcode,Demat.Dpid,Demat.Compcode,Demat.Clientocode,Company.Fibsacct,tblScripvalhistory.nIlliquid, ";
