@@ -133,5 +133,36 @@ namespace AldeRia.Tests
             moApi.DigtalContract(new System.Collections.Generic.List<MelraTec.DigitalContract> { new MelraTec.DigitalContract { Clientcode = "C1", Exchange = "NSE", BookType = "NORMAL", ContDate = new DateTime(2024, 4, 5), Contract = 77, Product = 1 } }, lcFolder, cFirm);
             Assert.Equal(laNote, File.ReadAllBytes(lcNote));
         }
+
+        [Fact]
+        public void getBalance_keeps_a_margin_only_balance_off_the_clients_ledger_line()
+        {
+            Rows("insert into accountgensub (firmnumber, oowncode, clifomarac) values ('T8WAP', 'C1', 'C1M')",
+                 "insert into ledger (firmnumber, oowncode, voucher, dtoftran, damount, camount, bankreco, nproductcode) values ('T8WAP', 'C1M', 'RE3', date '2024-04-05', 0, 40, 1, 1)");
+            string lcMessage = moApi.getBalance(new DateTime(2024, 4, 1), new DateTime(2024, 4, 30), "C1", "", Db.Login(cFirm), null);
+            string lcNl = Environment.NewLine;
+            Assert.Equal("Your *Current Ledger* Balance is 0 Dr " + lcNl + "*Unclear Balance* 0 Dr " + lcNl + " and *Margin A/c Balance* 40 Cr " + lcNl, lcMessage);
+        }
+
+        [Fact]
+        public void getContractDetails_gives_one_file_when_two_stored_notes_match()
+        {
+            Rows("insert into contract (firmnumber, code, exchange, egroup, vallan, contract, contractdate, nfinancialyear, nproductcode) values " +
+                 "('T8WAP', 'C1', 'NSE', 'N', '5', '78', date '2024-04-05', 2024, 1)");
+            Db.Exec("delete from exgroup where firmnumber = 'T8WAP'");
+            Db.Exec("insert into exgroup (firmnumber, code, groupcode, booktype) values ('T8WAP', 'NSE', 'N', 'NORMAL')");
+            foreach (string lcName in new[] { "CN_20240405_C1_NSE78_1", "CN_C1_20240405_NSE78" })
+            {
+                var loZip = new MemoryStream();
+                using (var loArchive = new ZipArchive(loZip, ZipArchiveMode.Create, true))
+                using (var loWriter = new StreamWriter(loArchive.CreateEntry(lcName + ".pdf").Open()))
+                    loWriter.Write("note");
+                Db.Exec("insert into tblscannedimage (cfirmnumber, cclientcode, cfilename, pscannedimage) values ('T8WAP', 'C1', :1, :2)", lcName + ".zip", loZip.ToArray());
+            }
+            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Download"));
+            string lcFile = moApi.getContractDetails(new DateTime(2024, 4, 1), new DateTime(2024, 4, 30), "NSE", "C1", cFirm, Db.Login(cFirm), null);
+            Assert.EndsWith(".Pdf", lcFile);
+            Assert.Equal(lcFile.IndexOf("CN_"), lcFile.LastIndexOf("CN_"));
+        }
     }
 }

@@ -299,6 +299,15 @@ namespace MelraTec
                 {
                     lcShowUnClear = "Y";
                 }
+                // When only the margin account returned a row, a zero row is placed first so
+                // row 0 stays the client's own ledger.
+                if (loDataTable.Rows.Count > 0 && Convert.ToString(loDataTable.Rows[0]["CCLIENTCODE"]).Trim() != Convert.ToString(tcClientcode).Trim())
+                {
+                    DataRow loOwnRow = loDataTable.NewRow();
+                    loOwnRow["NTILLFINAMT"] = 0;
+                    loOwnRow["NTILLUNRELAMT"] = 0;
+                    loDataTable.Rows.InsertAt(loOwnRow, 0);
+                }
                 if (loDataTable.Rows.Count > 0)
                 {
                     lcMessage = "";
@@ -856,7 +865,7 @@ namespace MelraTec
                 foreach (DataRow dr in loDt.Rows)
                 {
                     // Writes the stored bytes to disk under the stored file name before unzipping.
-                    FileStream fp = new FileStream(tcFileLocation + @"\" + dr["cFilename"], FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    FileStream fp = new FileStream(tcFileLocation + @"\" + dr["cFilename"], FileMode.Create, FileAccess.ReadWrite);
                     Zip zip = new Zip();
                     zip.UnlockComponent("CHILKAT_UNLOCK_CODE");
                     byte[] btImage = (byte[])dr["pscannedimage"];
@@ -865,9 +874,9 @@ namespace MelraTec
                     fp = null;
                     try
                     {
-                        // lcFile is appended to on each row, not reset, so with several rows the
-                        // paths run together.
-                        lcFile = lcFile + tcFileLocation + @"\" + dr["cFilename"];
+                        // lcFile is set to this row's path, so with several rows the last one
+                        // is returned.
+                        lcFile = tcFileLocation + @"\" + dr["cFilename"];
                         zip.OpenZip(lcFile);
                         zip.Unzip(tcFileLocation);
                         zip.CloseZip();
