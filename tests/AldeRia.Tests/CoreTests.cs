@@ -147,5 +147,15 @@ namespace AldeRia.Tests
             Assert.Equal(4, loVelmera.Qtytounitconversion(20, "Bales", "Bales", 5, ""), 6);
             Assert.Equal(7, loVelmera.Qtytounitconversion(7, "NOS", "NOS", 0, ""), 6);
         }
+
+        [Fact]
+        public void Loginoperatorfilter_closes_a_sub_branch_list_with_no_blank_after_its_last_entry()
+        {
+            var loVelmera = Db.Login("T8LOGIN");
+            loVelmera.gcBranchid = "T07";
+            loVelmera.gnSubho = 1;
+            loVelmera.gaSubbranchho = new[] { "B1", "B2" };
+            Assert.Equal(" and ( trim(Ldfibs.Brcode) ='B1'  or  trim(Ldfibs.Brcode) ='B2' )", loVelmera.Loginoperatorfilter("Ldfibs", "Brcode", 1, true));
+        }
     }
 }

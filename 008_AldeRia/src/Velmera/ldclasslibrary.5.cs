@@ -187,6 +187,10 @@ namespace Velmera
 
                             }
                         }
+                        if (i == gaSubbranchho.Length)
+                        {
+                            lcOperators = lcOperators + (i == 0 ? " 1=0)" : ")");
+                        }
                     }
                     else
                     {
@@ -281,6 +285,10 @@ namespace Velmera
                                     }
                                 }
 
+                            }
+                            if (i == gaSubbranchcode.Length)
+                            {
+                                lcTraders = lcTraders + ")";
                             }
                         }
                     }
