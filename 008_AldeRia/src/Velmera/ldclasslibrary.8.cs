@@ -143,6 +143,7 @@ namespace Velmera
                 lcSql += "     :pFailure, ";
                 lcSql += "     to_date(:pFiledate, 'dd/MM/yyyy hh24:mi:ss'),:pUsername,:pMachineip,";
                 lcSql += "     :pLengthofFile,:pModulename) ";
+                lcSql += " Returning Rowid into :pRowid ";
 
                 loCommand.CommandText = lcSql;
                 loCommand.CommandType = CommandType.Text;
@@ -167,6 +168,7 @@ namespace Velmera
                 loCommand.Parameters.Add("pMachineip", OracleDbType.Varchar2).Value = lcMachineip;
                 loCommand.Parameters.Add("pLengthofFile", OracleDbType.Int64).Value = tnlengthoffile;
                 loCommand.Parameters.Add("pModulename", OracleDbType.Varchar2).Value = lcModulename;
+                loCommand.Parameters.Add("pRowid", OracleDbType.Varchar2, 4000).Direction = ParameterDirection.Output;
 
                 //execute the insert command
                 loCommand.ExecuteNonQuery();
@@ -186,6 +188,7 @@ namespace Velmera
                 lcSql += "     and tblUserImportFilesstat.cExchcode = :pExchcode ";
                 lcSql += "     and tblUserImportFilesstat.cBooktypecode = :pBooktypecode ";
                 lcSql += "     and tblUserImportFilesstat.nSettlement = :pSettlement ";
+                lcSql += "     and tblUserImportFilesstat.Rowid = chartorowid(:pRowid) ";
 
                 OracleCommand loSelectcommand = gcConn.CreateCommand();
                 loSelectcommand.CommandText = lcSql;
@@ -199,6 +202,7 @@ namespace Velmera
                 loSelectcommand.Parameters.Add("pExchcode", OracleDbType.Varchar2).Value = tcExchange;
                 loSelectcommand.Parameters.Add("pBooktypecode", OracleDbType.Varchar2).Value = tcBooktypecode;
                 loSelectcommand.Parameters.Add("pSettlement", OracleDbType.Int32).Value = tnSettlement;
+                loSelectcommand.Parameters.Add("pRowid", OracleDbType.Varchar2).Value = Convert.ToString(loCommand.Parameters["pRowid"].Value);
 
                 moDataadapter = new OracleDataAdapter(loSelectcommand);
                 moDataadapter.Fill(loUserip);
