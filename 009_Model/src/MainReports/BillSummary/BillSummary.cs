@@ -52,17 +52,16 @@ namespace Model.MainReports.BillSummary
         }
 
         /// <summary>
-        /// The family members reuse the branch Display names. Display-name lookups cannot tell the
-        /// two pairs apart.
+        /// The family members have their own Display names, distinct from the branch pair.
         /// </summary>
-        [Display(Name = "cbranchcode")]
+        [Display(Name = "cfamilycode")]
         public string CFAMILYCODE
         {
             get { return this._CFAMILYCODE; }
             set { this.SetValue(ref _CFAMILYCODE, value, "CFAMILYCODE"); }
         }
 
-        [Display(Name = "cbranchname")]
+        [Display(Name = "cfamilyname")]
         public string CFAMILYNAME
         {
             get { return this._CFAMILYNAME; }
