@@ -26,9 +26,9 @@ namespace Model.MainReports
         public Model.Masters.modFamilyCode SelectedToFamily { get { return _SelectedToFamily; } set { SetValue(ref _SelectedToFamily, value, "SelectedToFamily"); } }
         public Model.Masters.modCustomerBOID SelectedClientFrom { get { return _SelectedClientFrom; } set { SetValue(ref _SelectedClientFrom, value, "SelectedClientFrom"); } }
         /// <summary>
-        /// The quoted name here is "SelectedClientTo", so listeners watching for that name get this
+        /// The quoted name here is "selectedClientTo", so listeners watching for that name get this
         /// property's changes.
         /// </summary>
-        public Model.Masters.modCustomerBOID selectedClientTo { get { return _SelectedClientTo; } set { SetValue(ref _SelectedClientTo, value, "SelectedClientTo"); } }
+        public Model.Masters.modCustomerBOID selectedClientTo { get { return _SelectedClientTo; } set { SetValue(ref _SelectedClientTo, value, "selectedClientTo"); } }
     }
 }
