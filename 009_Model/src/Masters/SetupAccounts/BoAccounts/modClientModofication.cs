@@ -1755,7 +1755,7 @@ namespace Model.Masters.SetupAccounts.BoAccounts
         }
 
         [Display(Name = "DOB of Karta")]
-        [DisplayFormat(DataFormatString = "YYYY/MM/DD")]
+        [DisplayFormat(DataFormatString = "{0:yyyy/MM/dd}")]
         public Nullable<DateTime> DDOBOFKARTA
         {
             get { return _DDOBOFKARTA; }
