@@ -26,7 +26,7 @@ namespace Model.Masters.ViewDetails
         public DateTime DDEADLINEDATE { get { return _DDEADLINEDATE.Date; } set { SetValue(ref _DDEADLINEDATE, value, "DDEADLINEDATE"); } }
         private string _CDEADLINETIME;
         [Display(Name = "ddeadlinetime", AutoGenerateField = false)]
-        public string CDEADLINETIME { get { return (this._CDEADLINETIME != null && !this._CDEADLINETIME.Contains(":")) ? this._CDEADLINETIME.Insert(2, ":") : this._CDEADLINETIME; } set { SetValue(ref _CDEADLINETIME, value, "CDEADLINETIME"); } }
+        public string CDEADLINETIME { get { return (this._CDEADLINETIME != null && this._CDEADLINETIME.Length > 2 && !this._CDEADLINETIME.Contains(":")) ? this._CDEADLINETIME.Insert(this._CDEADLINETIME.Length - 2, ":") : this._CDEADLINETIME; } set { SetValue(ref _CDEADLINETIME, value, "CDEADLINETIME"); } }
         private DateTime _DPAYINDATE;
         [Display(Name = "dpayindate", AutoGenerateField = false)]
         public DateTime DPAYINDATE { get { return _DPAYINDATE.Date; } set { SetValue(ref _DPAYINDATE, value, "DPAYINDATE"); } }
