@@ -887,7 +887,7 @@ namespace Model.Masters
         /// DisplayFormat only affects how the value is shown by components that honour the
         /// attribute. The stored value stays a DateTime.
         /// </summary>
-        [DisplayFormat(DataFormatString = "YYYY/MM/DD")]
+        [DisplayFormat(DataFormatString = "{0:yyyy/MM/dd}")]
         public Nullable<System.DateTime> DDOBOFKARTA
         {
             get { return _DDOBOFKARTA; }

@@ -3191,7 +3191,7 @@ namespace Model.Masters
                 SetValue(ref this._NGENDEROFKARTA, value, "NGENDEROFKARTA");
             }
         }
-        [DisplayFormat(DataFormatString = "YYYY/MM/DD")]
+        [DisplayFormat(DataFormatString = "{0:yyyy/MM/dd}")]
         public DateTime? DDOBOFKARTA
         {
             get
