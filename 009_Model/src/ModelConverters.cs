@@ -321,13 +321,13 @@ namespace Model
                         }
                         else
                         {
-                            // Unparseable text gives 0 here, not null, and DBNull also gives 0.
-                            // Only a parsed zero becomes null.
+                            // Unparseable text gives 0 here, not null.
+                            // Only a parsed zero or DBNull becomes null.
                             return mvReturn;
                         }
                     }
                     else
-                        return 0;
+                        return default(Int32?);
                 }
                 catch (Exception ex)
                 {
@@ -347,8 +347,8 @@ namespace Model
                         {
                             if (mvReturn == 0)
                             {
-                                // Same rules as Int32: a parsed zero gives null, while unparseable
-                                // text and DBNull give 0.
+                                // Same rules as Int32: a parsed zero or DBNull gives null, while
+                                // unparseable text gives 0.
                                 return default(Int64?);
                             }
 
@@ -360,7 +360,7 @@ namespace Model
                         }
                     }
                     else
-                        return 0;
+                        return default(Int64?);
                 }
                 catch (Exception ex)
                 {

@@ -115,6 +115,8 @@ namespace Model.Tests
             Assert.Equal(0, ModelConverters.Int32(DBNull.Value));
             Assert.Null(ModelConverters.Nullable.Int32("0"));
             Assert.Equal(0, ModelConverters.Nullable.Int32("x"));
+            Assert.Null(ModelConverters.Nullable.Int32(DBNull.Value));
+            Assert.Null(ModelConverters.Nullable.Int64(DBNull.Value));
             Assert.Null(ModelConverters.Nullable.Double(DBNull.Value));
             Assert.Equal("", ModelConverters.String(DBNull.Value));
             Assert.False(ModelConverters.Boolean("Y"));
