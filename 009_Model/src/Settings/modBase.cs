@@ -284,7 +284,7 @@ namespace Model.Settings
         public bool ValidateStringLength(string mValue, int mMin, int mMax)
         {
             // Min equal to max means an exact length, and in that case an empty value passes. In
-            // the range case, a null value throws.
+            // the range case, a null value counts as empty.
             if (mMin == mMax)
             {
                 if (string.IsNullOrWhiteSpace(mValue)) return true;
@@ -298,7 +298,7 @@ namespace Model.Settings
                     return true;
                 }
             }
-            else if (mValue.Length < mMin || mValue.Length > mMax)
+            else if ((mValue ?? string.Empty).Length < mMin || (mValue ?? string.Empty).Length > mMax)
             {
                 SetErrorInfo(CurrErrorInfo, "Between " + mMin.ToString() + " to " + mMax.ToString() + " Characters expected in " + GetCurrPropertyDisplayName());
                 return false;
