@@ -658,7 +658,7 @@ namespace Model.Transactions
         {
             // Each Header is paired with the Content and Identity written beside it in the same
             // initializer, and callers receive exactly those pairings.
-            return new List<ClientInstructionType>() { new ClientInstructionType() { Header = "CM Delivery", Content = InstructionType.CMReceipt, Identity = 934 }, new ClientInstructionType() { Header = "CM Recipt  ", Content = InstructionType.CMDelivery, Identity = 935 }, new ClientInstructionType() { Header = "Account Transfer", Content = InstructionType.AccountTransfer, Identity = 801 } };
+            return new List<ClientInstructionType>() { new ClientInstructionType() { Header = "CM Delivery", Content = InstructionType.CMDelivery, Identity = 934 }, new ClientInstructionType() { Header = "CM Recipt  ", Content = InstructionType.CMReceipt, Identity = 935 }, new ClientInstructionType() { Header = "Account Transfer", Content = InstructionType.AccountTransfer, Identity = 801 } };
         }
     }
 }
