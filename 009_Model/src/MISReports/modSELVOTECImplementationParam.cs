@@ -20,7 +20,7 @@ namespace Model.MISReports
         public int OnLineOffLine
         {
             get { return _OnLineOffLine; }
-            set { SetValue<int>(ref _OnLineOffLine, value, "INSTRUCTIONTYPE"); }
+            set { SetValue<int>(ref _OnLineOffLine, value, "OnLineOffLine"); }
         }
         public int INSTRUCTIONTYPE
         {

@@ -592,7 +592,7 @@ namespace Model.Transactions
         public string CMODEOFPAYMENT
         {
             get { return _CMODEOFPAYMNT; }
-            set { SetValue(ref _CMODEOFPAYMNT, value, "CMODEOFPAYMNT"); }
+            set { SetValue(ref _CMODEOFPAYMNT, value, "CMODEOFPAYMENT"); }
         }
 
         public string CBUYERSNAMES

@@ -27,7 +27,7 @@ namespace Model.Utility
                 return _ValueMember;
             }
             set {
-                SetValue(ref _ValueMember, value, "_ValueMember");
+                SetValue(ref _ValueMember, value, "ValueMember");
             }
         }
     }

@@ -1636,14 +1636,10 @@ namespace Model.MainReports.Letters
             set { SetValue(ref _CCORRADDRESS1, value, "CCORRADDRESS1"); }
         }
 
-        /// <summary>
-        /// The name passed to SetValue for this property carries a leading underscore, so any
-        /// listener matching on "CCORRADDRESS2" will not see its change notice.
-        /// </summary>
         public string CCORRADDRESS2
         {
             get { return _CCORRADDRESS2; }
-            set { SetValue(ref _CCORRADDRESS2, value, "_CCORRADDRESS2"); }
+            set { SetValue(ref _CCORRADDRESS2, value, "CCORRADDRESS2"); }
         }
 
         public string CCORRADDRESS3
