@@ -227,8 +227,9 @@ namespace Model.Transactions
 
             // An empty or whitespace quantity gives "Empty". A value that parses to 0 gives
             // "zero". Negative values pass this check.
+            double quantity;
             if (!string.IsNullOrWhiteSpace(NQUANTITY))
-            { if (Convert.ToDouble(NQUANTITY) == 0) { SetErrorInfo(info, "Quantity can't be zero", ErrorIcon.Critical); } }
+            { if (!double.TryParse(NQUANTITY, out quantity)) { SetErrorInfo(info, "Quantity must be numeric", ErrorIcon.Critical); } else if (quantity == 0) { SetErrorInfo(info, "Quantity can't be zero", ErrorIcon.Critical); } }
             else { SetErrorInfo(info, "Quantity can't be Empty", ErrorIcon.Critical); }
 
             // "#00-IN000000" is treated the same as no selection.
@@ -269,8 +270,9 @@ namespace Model.Transactions
                         SetErrorInfo(info, "Please Provide ISIN Name", ErrorIcon.Critical);
                     break;
                 case "NQUANTITY":
+                    double quantity;
                     if (!string.IsNullOrWhiteSpace(NQUANTITY))
-                    { if (Convert.ToDouble(NQUANTITY) == 0) { SetErrorInfo(info, "Quantity can't be zero", ErrorIcon.Critical); } }
+                    { if (!double.TryParse(NQUANTITY, out quantity)) { SetErrorInfo(info, "Quantity must be numeric", ErrorIcon.Critical); } else if (quantity == 0) { SetErrorInfo(info, "Quantity can't be zero", ErrorIcon.Critical); } }
                     else { SetErrorInfo(info, "Quantity can't be Empty", ErrorIcon.Critical); }
                     break;
                 case "CMarketType":
