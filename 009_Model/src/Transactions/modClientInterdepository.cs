@@ -18,7 +18,7 @@ namespace Model.Transactions
             {
                 // A null or DateTime.MinValue issue date reads as today, so this getter never
                 // returns null; unlike the combined model, the time part is kept.
-                return _ISSUEDATE != default(DateTime) ? _ISSUEDATE : DateTime.Today;
+                return _ISSUEDATE.HasValue && _ISSUEDATE.Value != default(DateTime) ? _ISSUEDATE : DateTime.Today;
             }
 
             set
