@@ -510,7 +510,10 @@ namespace Model.Transactions
             // value is parsed as a double, for example "0", "0.0" or "000" all count as zero.
             if (!string.IsNullOrWhiteSpace(QUANTITY))
             {
-                if (Convert.ToDouble(QUANTITY) == 0)
+                double quantityValue;
+                if (!double.TryParse(QUANTITY, out quantityValue))
+                    SetErrorInfo(info, "Quantity should be a number", ErrorIcon.Critical);
+                else if (quantityValue == 0)
                     SetErrorInfo(info, "Quantity can't be zero", ErrorIcon.Critical);
             }
             else
@@ -544,7 +547,10 @@ namespace Model.Transactions
                 case "QUANTITY":
                     if (!string.IsNullOrWhiteSpace(QUANTITY))
                     {
-                        if (Convert.ToDouble(QUANTITY) == 0)
+                        double quantityValue;
+                        if (!double.TryParse(QUANTITY, out quantityValue))
+                            SetErrorInfo(info, "Quantity should be a number", ErrorIcon.Critical);
+                        else if (quantityValue == 0)
                             SetErrorInfo(info, "Quantity can't be zero", ErrorIcon.Critical);
                     }
                     else
