@@ -109,6 +109,19 @@ namespace Model.Tests
         }
 
         [Fact]
+        public void NonNumericQuantityIsReportedNotThrown()
+        {
+            var loOff = new modOffMarket { NQUANTITY = "12a" };
+            Assert.Equal("Quantity must be a number", Error(loOff, "NQUANTITY"));
+            var loInfo = new ErrorInfo();
+            loOff.GetError(loInfo);
+            Assert.Equal("Quantity must be a number", loInfo.ErrorText);
+            Assert.Equal("Quantity must be numeric", Error(new modClientCloseOnMarket { NQUANTITY = "12a" }, "NQUANTITY"));
+            Assert.Equal("Quantity should be a number", Error(new modInterDepositoryInstructionsDetail { QUANTITY = "12a" }, "QUANTITY"));
+            Assert.Equal("Please Provide a valid Quantity", Error(new modPledgeRequestInstruction { NQUANTITY = "12a" }, "NQUANTITY"));
+        }
+
+        [Fact]
         public void ModelConvertersRules()
         {
             Assert.Equal(0, ModelConverters.Int32("12.5"));

@@ -300,7 +300,9 @@ namespace Model.Transactions
             if (String.IsNullOrWhiteSpace(CCOMPANYNAME)) SetErrorInfo(info, @"Please provide Company Name", ErrorIcon.Critical);
             if (!String.IsNullOrWhiteSpace(NQUANTITY))
             {
-                if (Convert.ToDouble(NQUANTITY) == 0) SetErrorInfo(info, @"Quantity can't be zero", ErrorIcon.Critical);
+                double qty;
+                if (!Double.TryParse(NQUANTITY, out qty)) SetErrorInfo(info, @"Quantity must be a number", ErrorIcon.Critical);
+                else if (qty == 0) SetErrorInfo(info, @"Quantity can't be zero", ErrorIcon.Critical);
             }
             else SetErrorInfo(info, @"Quantity can't be Empty", ErrorIcon.Critical);
         }
@@ -334,8 +336,10 @@ namespace Model.Transactions
                 case "NQUANTITY":
                     if (!String.IsNullOrWhiteSpace(NQUANTITY))
                     {
-                        // Same parse as in GetError; non-numeric input throws here too.
-                        if (Convert.ToDouble(NQUANTITY) == 0) SetErrorInfo(info, @"Quantity can't be zero", ErrorIcon.Critical);
+                        // Same parse as in GetError; non-numeric input is reported here too.
+                        double qty;
+                        if (!Double.TryParse(NQUANTITY, out qty)) SetErrorInfo(info, @"Quantity must be a number", ErrorIcon.Critical);
+                        else if (qty == 0) SetErrorInfo(info, @"Quantity can't be zero", ErrorIcon.Critical);
                     }
                     else SetErrorInfo(info, @"Quantity can't be Empty", ErrorIcon.Critical);
                     break;
