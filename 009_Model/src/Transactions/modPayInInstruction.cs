@@ -260,10 +260,9 @@ namespace Model.Transactions
                 SetValue(ref _DPFINANCE, value, "DPFINANCE");
                 if (value.HasValue)
                 {
-                    // Zero maps to "Cr", a positive value to "Dr", and a negative value to the
-                    // empty string. This mapping differs from the balance indicator on journal
-                    // voucher lines.
-                    CreditDebit = value == 0.00 ? "Cr" : (value > 0.00 ? "Dr" : string.Empty);
+                    // A positive value maps to "Dr", a negative value to "Cr", and zero to the
+                    // empty string.
+                    CreditDebit = value > 0.00 ? "Dr" : (value < 0.00 ? "Cr" : string.Empty);
                 }
             }
         }
