@@ -73,7 +73,7 @@ namespace Model.Transactions
         [Display(Name = "dtransactiondate")]
         public DateTime? DTRANSACTIONDATE
         {
-            get { return _DTRANSACTIONDATE == DateTime.MinValue ? null : _DEXECUTIONDATE; }
+            get { return _DTRANSACTIONDATE == DateTime.MinValue ? null : _DTRANSACTIONDATE; }
             set { SetValue(ref _DTRANSACTIONDATE, value, "DTRANSACTIONDATE"); }
         }
 
