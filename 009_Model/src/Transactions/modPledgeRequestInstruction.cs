@@ -93,7 +93,10 @@ namespace Model.Transactions
             if (!string.IsNullOrWhiteSpace(NQUANTITY))
             {
 
-                if (Convert.ToDouble(NQUANTITY) == 0)
+                double quantity;
+                if (!double.TryParse(NQUANTITY, out quantity))
+                    this.SetErrorInfo(info, "Please Provide a valid Quantity", ErrorIcon.Critical);
+                else if (quantity == 0)
                     this.SetErrorInfo(info, "Quantity can't be zero", ErrorIcon.Critical);
             }
             else
@@ -123,8 +126,11 @@ namespace Model.Transactions
                     if (!string.IsNullOrWhiteSpace(NQUANTITY))
             {
 
-                // Non-numeric text throws here instead of setting an error.
-                if (Convert.ToDouble(NQUANTITY) == 0)
+                // Non-numeric text sets an error instead of a zero check.
+                double quantity;
+                if (!double.TryParse(NQUANTITY, out quantity))
+                    this.SetErrorInfo(info, "Please Provide a valid Quantity", ErrorIcon.Critical);
+                else if (quantity == 0)
                     this.SetErrorInfo(info, "Quantity can't be zero", ErrorIcon.Critical);
             }
             else
