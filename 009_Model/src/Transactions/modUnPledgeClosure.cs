@@ -88,10 +88,11 @@ namespace Model.Transactions
             set { SetValue(ref _CACTION, value, "CACTION"); }
         }
 
+        private string _NQUANTITY=null;
         public string NQUANTITY
         {
-            get { return _CACTION; }
-            set { SetValue(ref _CACTION, value, "CACTION"); }
+            get { return _NQUANTITY; }
+            set { SetValue(ref _NQUANTITY, value, "NQUANTITY"); }
         }
         
         /// <summary>
