@@ -490,14 +490,14 @@ namespace Model.User
             get { return _CINCLUDEZEROBILLINVOICENO; }
             // The name passed here is the exact string sent with the change notification. A
             // listener that compares names must match this literal character for character.
-            set { SetValue<string>(ref _CINCLUDEZEROBILLINVOICENO, value, "CINCLUDEZEROBILLINVOICENO "); }
+            set { SetValue<string>(ref _CINCLUDEZEROBILLINVOICENO, value, "CINCLUDEZEROBILLINVOICENO"); }
         }
         public string  CEXCLUDEPENDINGAMCPOSTING
         {
             get { return _CEXCLUDEPENDINGAMCPOSTING; }
             // As with the previous property, the notification carries the literal given here, not
             // the result of nameof.
-            set { SetValue<string>(ref _CEXCLUDEPENDINGAMCPOSTING, value, "CEXCLUDEPENDINGAMCPOSTING "); }
+            set { SetValue<string>(ref _CEXCLUDEPENDINGAMCPOSTING, value, "CEXCLUDEPENDINGAMCPOSTING"); }
         }
     }
 }
