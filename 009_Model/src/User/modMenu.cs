@@ -264,9 +264,9 @@ namespace Model.User
         public bool UnVerify
         {
             get { return _UnVerify; }
-            // The name passed here is "Unverify", not the property name "UnVerify"; listeners
-            // matching on the exact property name will not see this change.
-            set { SetValue(ref _UnVerify, value, "Unverify"); }
+            // The name passed here is the property name "UnVerify", so listeners matching on it
+            // see this change.
+            set { SetValue(ref _UnVerify, value, "UnVerify"); }
         }
 
         public bool Others
@@ -316,8 +316,8 @@ namespace Model.User
         public bool VFUnVerify
         {
             get { return _VFUnVerify; }
-            // Raised as "VFUnverify", which differs in case from the property name VFUnVerify.
-            set { SetValue(ref _VFUnVerify, value, "VFUnverify"); }
+            // Raised as "VFUnVerify", matching the property name VFUnVerify.
+            set { SetValue(ref _VFUnVerify, value, "VFUnVerify"); }
         }
 
         public bool VFOthers
@@ -367,8 +367,8 @@ namespace Model.User
         public string CUnVerify
         {
             get { return _CUnVerify; }
-            // Raised as "CUnverify", which differs in case from the property name CUnVerify.
-            set { SetValue(ref _CUnVerify, value, "CUnverify"); }
+            // Raised as "CUnVerify", matching the property name CUnVerify.
+            set { SetValue(ref _CUnVerify, value, "CUnVerify"); }
         }
 
         public string COthers
