@@ -249,5 +249,20 @@ namespace AldeRia.Tests
             Assert.Equal("C2", Assert.Single(loAldeRia.getAccountlisttable(54, 1, "", "", "", "", Db.Login("T8ACB")).Select())["Oowncode"]);
             Assert.Equal(5m, Assert.Single(loAldeRia.getAccountlisttable(35, 1, "", "", "", "", Db.Login("T8ACB")).Select())["Roundamt"]);
         }
+
+        [Fact]
+        public void getBillsummaryInformation_filters_a_branch_login_by_its_branches()
+        {
+            Rows("T8BSB", cBill, cGroup, "insert into ldfibs (firmnumber, oowncode, fibsacct, subcode, brcode) values (@F, 'C1', 'Client One', 'SB1', 'B01')");
+            var loVelmera = Db.Login("T8BSB");
+            loVelmera.gcBranchid = "T01";
+            loVelmera.gcBranchcode = "B01";
+            var loAldeRia = new AldeRia.ldclasslibrary();
+            Assert.Equal("C1", Assert.Single(loAldeRia.getBillsummaryInformation(0, "NSE", 0, "N", 5, 5, 5, 1, "Oracle", "", "", loVelmera, DateTime.Today, DateTime.Today).Select())["Oowncode"]);
+            loVelmera.gnSubho = 1;
+            loVelmera.gaSubbranchho = new[] { "B01" };
+            Assert.Equal("B5", Assert.Single(loAldeRia.getBillsummaryInformation(0, "NSE", 0, "N", 5, 5, 1, 1, "Oracle", "", "", loVelmera, DateTime.Today, DateTime.Today).Select())["Billnumber"]);
+            Assert.Equal("SB1", Assert.Single(loAldeRia.getBillsummaryInformation(0, "NSE", 0, "N", 5, 5, 2, 1, "Oracle", "", "", loVelmera, DateTime.Today, DateTime.Today).Select())["Subcode"]);
+        }
     }
 }

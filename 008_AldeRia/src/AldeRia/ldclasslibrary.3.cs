@@ -49,7 +49,7 @@ namespace AldeRia
 				lcBranchstring="";
 				if (loVelmera.gcBranchid.Substring(0,1)=="T" && loVelmera.gcBranchid != "TCPIP")
 				{
-					if ( Math.Abs(tnAngleselection)==1 || Math.Abs(tnAngleselection)==4 || tnAngleselection==9 || Math.Abs(tnAngleselection)==6 || Math.Abs(tnAngleselection)==7 || tnAngleselection==12)
+					if ( Math.Abs(tnAngleselection)==1 || Math.Abs(tnAngleselection)==4 || Math.Abs(tnAngleselection)==5 || tnAngleselection==9 || Math.Abs(tnAngleselection)==6 || Math.Abs(tnAngleselection)==7 || tnAngleselection==12)
 					{
 						if ( loVelmera.gnSubho == 1 )
 						{
@@ -59,6 +59,10 @@ namespace AldeRia
 							for (i=0; i<= loVelmera.gaSubbranchho.Length-1;i++)
 							{
 								lcBranchstring=lcBranchstring+ " Billsum.Brcode ='" + loVelmera.gaSubbranchho[i] + "' ";
+								if ( i == loVelmera.gaSubbranchho.Length-1)
+								{
+									lcBranchstring=lcBranchstring+")";
+								}
 								if ( i+1 <= loVelmera.gaSubbranchho.Length-1)
 								{
 									if( loVelmera.gaSubbranchho[i+1].Trim() != string.Empty)
@@ -87,6 +91,10 @@ namespace AldeRia
 							for (i=0; i<= loVelmera.gaSubbranchho.Length-1;i++)
 							{
 								lcBranchstring=lcBranchstring+ " Ldfibs.Brcode ='" + loVelmera.gaSubbranchho[i] + "' ";
+								if ( i == loVelmera.gaSubbranchho.Length-1)
+								{
+									lcBranchstring=lcBranchstring+")";
+								}
 								if ( i+1 <= loVelmera.gaSubbranchho.Length-1)
 								{
 									if( loVelmera.gaSubbranchho[i+1].Trim() != string.Empty)

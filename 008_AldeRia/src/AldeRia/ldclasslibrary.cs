@@ -82,6 +82,10 @@ namespace AldeRia
                                     break;
                                 }
                             }
+                            else
+                            {
+                                lcBranchcodefilter += ")";
+                            }
                         }
 
                         if (Velmera.gnClientfilter == 1)
@@ -121,6 +125,10 @@ namespace AldeRia
                                         lcBranchcodefilter += ")";
                                         break;
                                     }
+                                }
+                                else
+                                {
+                                    lcBranchcodefilter += ")";
                                 }
                             }
                         }
