@@ -264,5 +264,14 @@ namespace AldeRia.Tests
             Assert.Equal("B5", Assert.Single(loAldeRia.getBillsummaryInformation(0, "NSE", 0, "N", 5, 5, 1, 1, "Oracle", "", "", loVelmera, DateTime.Today, DateTime.Today).Select())["Billnumber"]);
             Assert.Equal("SB1", Assert.Single(loAldeRia.getBillsummaryInformation(0, "NSE", 0, "N", 5, 5, 2, 1, "Oracle", "", "", loVelmera, DateTime.Today, DateTime.Today).Select())["Subcode"]);
         }
+
+        [Fact]
+        public void getClientlisttable_orders_the_bank_accounts_once_by_the_order_asked()
+        {
+            Rows("T8CLO", "insert into ldfibs (firmnumber, oowncode, fibsacct, fibstype) values (@F, 'C1', 'Zeta Bank', 'Bank Accounts'), (@F, 'C2', 'Alpha Bank', 'Bank Accounts')",
+                 "insert into ledger (firmnumber, oowncode, dtoftran, damount, camount, voucher) values (@F, 'C1', date '2024-04-01', 5, 0, 'JV1'), (@F, 'C2', date '2024-04-01', 0, 5, 'JV2')");
+            var loBanks = new AldeRia.ldclasslibrary().getClientlisttable(90, 1, "", "FIBSACCT", "", "", "Oracle", Db.Login("T8CLO"));
+            Assert.Equal(new[] { "C2", "C1" }, loBanks.Select().Select(r => (string)r["Oowncode"]));
+        }
     }
 }

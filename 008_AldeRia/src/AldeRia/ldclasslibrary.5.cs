@@ -643,7 +643,7 @@ namespace AldeRia
                         break;
                     case 49:
                     case 51:
-                        lcCode = tnAngleselection == 49 ? " and Substr(Ldfibs.Code,1,2)='In' ": "";
+                        lcCode = Math.Abs(tnAngleselection) == 49 ? " and Substr(Ldfibs.Code,1,2)='In' ": "";
                         lcCmdstring = lcCmdstring + "Select Ldfibs.Oowncode as Oowncode,Ldfibs.Fibsacct as Fibsacct, ";
                         lcCmdstring = lcCmdstring + "Ldfibs.Brcode as Brcode,Ldfibs.Family as Family,Ldfibs.Subcode as Subcode,Ldfibs.Subfamily as Subfamily, ";
                         lcCmdstring = lcCmdstring + "Ldfibs.cTermcode as cTermcode,Ldfibs.Fibstype as Fibstype,Ldfibs.Code as Code,Ldfibs.Groupcode as Groupcode ";
@@ -653,7 +653,7 @@ namespace AldeRia
                     case 52:
                     case 55:
                     case 58:
-                        lcCode = tnAngleselection == 50 ? " and Rownum<=1 " : "";
+                        lcCode = Math.Abs(tnAngleselection) == 50 ? " and Rownum<=1 " : "";
                         lcCmdstring = lcCmdstring + "Select Ldfibs.Oowncode as Oowncode,Ldfibs.Fibsacct as Fibsacct, ";
                         lcCmdstring = lcCmdstring + "Ldfibs.Brcode as Brcode,Ldfibs.Family as Family,Ldfibs.Subcode as Subcode,Ldfibs.Subfamily as Subfamily, ";
                         lcCmdstring = lcCmdstring + "Ldfibs.cTermcode as cTermcode,Ldfibs.Fibstype as Fibstype,Ldfibs.Code as Code,Ldfibs.Groupcode as Groupcode, ";
@@ -771,7 +771,7 @@ namespace AldeRia
                         break;
                     case 103:
                     case 106:
-                        if (tnAngleselection == 103)
+                        if (Math.Abs(tnAngleselection) == 103)
                         {
                             lcCmdstring = "Select Ldfibs.Oowncode as Oowncode,Ldfibs.Fibsacct as Fibsacct, ";
                             lcCmdstring = lcCmdstring + "Ldfibs.Brcode as Brcode,Ldfibs.cTermcode as cTermcode ";
@@ -945,7 +945,7 @@ namespace AldeRia
                         break;
                     case 86:
                     case 87:
-                        if(tnAngleselection  == 86) 
+                        if(Math.Abs(tnAngleselection)  == 86) 
                         {
                             lcCmdstring = lcCmdstring + "Select Ldfibs.Oowncode as Oowncode,Ldfibs.Fibsacct as Fibsacct, ";
                             lcCmdstring = lcCmdstring + "Ldfibs.Brcode as Brcode,Ldfibs.cTermcode as cTermcode,Ldfibs.Fibstype as Fibstype,Ldfibs.Code as Code ";
@@ -1235,7 +1235,7 @@ namespace AldeRia
                         break;
                 }
 
-                    switch (tcOrdercriteria)
+                    switch ((Math.Abs(tnAngleselection) == 89 || Math.Abs(tnAngleselection) == 90) ? "" : tcOrdercriteria)
                     {
                         case "FIBSACCT":
                             lcCmdstring = lcCmdstring + "  Order by 2 ";
