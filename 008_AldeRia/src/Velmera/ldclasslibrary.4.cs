@@ -476,7 +476,7 @@ namespace Velmera
                         lcStr = lcStr + "     Where Compexist.Firmnumber=:Firmnumber ";
                         lcStr = lcStr + "       and Compexist.Exchange=:Exchangecode ";
                         lcStr = lcStr + "       and Compexist.Bookshort=:Booktypecode ";
-                        lcStr = lcStr + "       and Compexist.Firmnumber=:Firmnumber and ";
+                        lcStr = lcStr + "       and Company.Firmnumber=:Firmnumber and ";
                         lcStr = lcStr + "       Compexist.Oowncode=Company.Oowncode " + tcMainstring;
                         break;
 
