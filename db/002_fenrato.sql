@@ -44,7 +44,7 @@ CREATE TABLE IF NOT EXISTS ldclientmargin (firmnumber varchar(10), oowncode varc
 CREATE TABLE IF NOT EXISTS ldinterestrate (firmnumber varchar(10), oowncode varchar(20), ndebitrate numeric, ncreditrate numeric);
 ALTER TABLE ledger ADD COLUMN IF NOT EXISTS cnarration varchar(200);
 ALTER TABLE sauda ADD COLUMN IF NOT EXISTS nstt numeric;
--- BLL issue 11 (wave 2): finance screen, request tokens, cheque setup, user audit, firm process, settlement master
+-- BLL: finance screen, request tokens, cheque setup, user audit, firm process, settlement master
 ALTER TABLE companymaster ADD COLUMN IF NOT EXISTS cinnumber varchar(30);
 ALTER TABLE ldfibs ADD COLUMN IF NOT EXISTS ctermcode varchar(20), ADD COLUMN IF NOT EXISTS emailid varchar(100);
 CREATE TABLE IF NOT EXISTS collateral (firmnumber varchar(100));
@@ -58,7 +58,7 @@ ALTER TABLE tblprechqsetup ADD COLUMN IF NOT EXISTS caccountpayableprint varchar
   ADD COLUMN IF NOT EXISTS cchequebearerprint varchar(10), ADD COLUMN IF NOT EXISTS cchequebearerxposition varchar(10), ADD COLUMN IF NOT EXISTS cchequebeareryposition varchar(10),
   ADD COLUMN IF NOT EXISTS cchequedtxposition varchar(10), ADD COLUMN IF NOT EXISTS cchequedtyposition varchar(10), ADD COLUMN IF NOT EXISTS cchequeheight varchar(10),
   ADD COLUMN IF NOT EXISTS cchequepayeexposition varchar(10), ADD COLUMN IF NOT EXISTS cchequepayeeyposition varchar(10), ADD COLUMN IF NOT EXISTS cchequewidth varchar(10);
--- BLL issue 11 (bll4): classes the duplex service needs (letters, run statistics, register setup, cash/bank log, bank reco,
+-- BLL: classes the duplex service needs (letters, run statistics, register setup, cash/bank log, bank reco,
 -- POA holdings, sub-brokerage, digital clients, WhatsApp/mail flags, MTF positions, client bills)
 CREATE TABLE IF NOT EXISTS ldletter (cfirmnumber varchar(10), cgroupname varchar(50), nserial numeric, bletter bytea);
 CREATE TABLE IF NOT EXISTS ldreportgenstats (cfirmnumber varchar(10), cusername varchar(50), creportname varchar(100), dstarttime timestamp, dendtime timestamp, nid numeric, ninvalid numeric, ntotal numeric, nsuccess numeric);

@@ -1,4 +1,4 @@
--- 002 business-layer mends (issue 11): the firm's contract record fields GetContractLogo hands on (website, email,
+-- 002 business-layer mends: the firm's contract record fields GetContractLogo hands on (website, email,
 -- special message) and the register setup's financial year, email and phone (fnGenerateRegisterAdd).
 ALTER TABLE companymaster ADD COLUMN IF NOT EXISTS cwebsite varchar(100);
 ALTER TABLE companymaster ADD COLUMN IF NOT EXISTS cemailid varchar(100);

@@ -129,7 +129,7 @@ ALTER TABLE tblteammanager ADD COLUMN IF NOT EXISTS cteammanagercode varchar(100
 CREATE TABLE IF NOT EXISTS tblzonalmaster (firmnumber varchar(100));
 ALTER TABLE tblzonalmaster ADD COLUMN IF NOT EXISTS firmnumber varchar(100), ADD COLUMN IF NOT EXISTS cfirmnumber varchar(100), ADD COLUMN IF NOT EXISTS czocode varchar(100), ADD COLUMN IF NOT EXISTS czoname varchar(100);
 
--- Per-job tests of issues 3 and 6 (tests/AldeRia.Tests/MasterJobTests.cs, WhatsAppApiTests.cs): the columns their SQL reads.
+-- Per-job tests (tests/AldeRia.Tests/MasterJobTests.cs, WhatsAppApiTests.cs): the columns their SQL reads.
 ALTER TABLE tblexchangeparameters ADD COLUMN IF NOT EXISTS cixvatoeqorientedheader varchar(100);
 CREATE TABLE IF NOT EXISTS tblsetupparameterchkrmkr (LIKE tblsetupparameters);
 CREATE TABLE IF NOT EXISTS tblexchangeparameterschqrmkr (LIKE tblexchangeparameters);

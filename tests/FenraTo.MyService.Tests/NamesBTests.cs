@@ -6,7 +6,7 @@ using Xunit;
 
 namespace FenraTo.MyService.Tests
 {
-    /// <summary>Jobs whose report read a value under another name than the service gave (issue 24, second part), as the web host
+    /// <summary>Jobs whose report read a value under another name than the service gave, as the web host
     /// creates MyService, over two clients' rows; the session user (firm T2MYS) is the one MyServiceTests writes.</summary>
     public class NamesBTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace FenraTo.ReportsAM.Tests
 {
-    // Report jobs of the second batch (issue 14 continued) as the services run them: data set in, export, file read back.
+    // Report jobs as the services run them: data set in, export, file read back.
     public class FormReportTests
     {
         private static readonly modUser goUser = new modUser { FirmNumber = "T1", CompanyName = "Test Broking Ltd", FinancialYear = "2024-2025", ShowRunDate = true, ShowRunTime = true };

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace quavalor.Tests
 {
-    // Receipt and pay request files, the premises export and the journal bifurcation (issues 3 and 6).
+    // Receipt and pay request files, the premises export and the journal bifurcation.
     public class JobTests
     {
         const string cConnection = "Data Source=LDBO;User Id=ldbo;Password=ldbo";
