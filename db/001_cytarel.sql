@@ -1,4 +1,4 @@
--- 001_AldeRia's Cytarel lookups (built into 008's AldeRia.dll): tables their SQL reads (plainest form).
+-- 001's Cytarel lookups (AldeRia/src/Cytarel) (built into 008's AldeRia.dll): tables their SQL reads (plainest form).
 -- Cytarel.getAnalystmaster (managers of the firm, contrano = the login firm; angle 1 only sales and active ones).
 CREATE TABLE IF NOT EXISTS smast (contrano varchar(10));
 ALTER TABLE smast ADD COLUMN IF NOT EXISTS managercode varchar(20), ADD COLUMN IF NOT EXISTS managername varchar(100), ADD COLUMN IF NOT EXISTS handledcategory varchar(20), ADD COLUMN IF NOT EXISTS primarycategory varchar(20), ADD COLUMN IF NOT EXISTS segmentation varchar(20), ADD COLUMN IF NOT EXISTS activeflag varchar(1), ADD COLUMN IF NOT EXISTS salesflag varchar(1), ADD COLUMN IF NOT EXISTS okflag varchar(1), ADD COLUMN IF NOT EXISTS defaultflag varchar(1), ADD COLUMN IF NOT EXISTS inactivereason varchar(100), ADD COLUMN IF NOT EXISTS category varchar(20);

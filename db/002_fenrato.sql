@@ -1,4 +1,4 @@
--- 002_FenraTo (SolvoRa.Report): tables the business layer BLL reads and writes.
+-- FenraTo (SolvoRa.Report): tables the business layer BLL reads and writes.
 CREATE SCHEMA IF NOT EXISTS ldbo;
 CREATE TABLE IF NOT EXISTS companymaster (firmnumber varchar(10));
 ALTER TABLE companymaster ADD COLUMN IF NOT EXISTS logo bytea;

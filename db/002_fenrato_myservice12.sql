@@ -1,4 +1,4 @@
--- 002_FenraTo, MyService.12 (bllCashCollateral): the status of a collateral, which GetCashEquivalents chooses by.
+-- FenraTo, MyService.12 (bllCashCollateral): the status of a collateral, which GetCashEquivalents chooses by.
 CREATE TABLE IF NOT EXISTS collateral (firmnumber varchar(100));
 ALTER TABLE collateral ADD COLUMN IF NOT EXISTS ccollateralstatus varchar(20);
 -- MyService.12 getExtraCharges (BLLCrossMonth): the GST of each trade.

@@ -1,4 +1,4 @@
--- 003_quavalor: tables read by the jobs the tests run (plainest form).
+-- quavalor: tables read by the jobs the tests run (plainest form).
 CREATE TABLE IF NOT EXISTS ft_m_exchange (exch_uniq_code varchar(10), zalvitro_code varchar(10), nse_code varchar(10), nfo_code varchar(10), cde_code varchar(10), ncdexpr_code varchar(10), mcx_code varchar(10), ncomdex_code varchar(10), ncx_code varchar(10), ngx_code varchar(10), logo_path varchar(200), exch_seg char(1), srno numeric);
 
 CREATE TABLE IF NOT EXISTS zonalmaster (recordnumber numeric, zonalcode varchar(20), zonaldescription varchar(100), fiscalid numeric);

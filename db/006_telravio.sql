@@ -1,4 +1,4 @@
--- 006_TelraVio: tables read by the jobs the tests run (plainest form). Oracle NUMBER -> numeric, DATE -> timestamp.
+-- TelraVio: tables read by the jobs the tests run (plainest form). Oracle NUMBER -> numeric, DATE -> timestamp.
 -- dba_role_privs stands for Oracle's dictionary view of granted roles (ValidateConnection.checkRoles).
 CREATE TABLE IF NOT EXISTS dba_role_privs (grantee varchar(128), granted_role varchar(128));
 CREATE TABLE IF NOT EXISTS tblmenuroles (crolecode varchar(30));

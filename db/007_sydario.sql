@@ -1,4 +1,4 @@
--- 007_sydaRioClass: tables read by the jobs the tests call (plainest form). Oracle NUMBER -> numeric, DATE -> timestamp.
+-- sydaRio: tables read by the jobs the tests call (plainest form). Oracle NUMBER -> numeric, DATE -> timestamp.
 -- cash_book: DALDARA_CashBankReceipt / DALDARA_CashBankPayment.
 CREATE TABLE IF NOT EXISTS cash_book (firm_number numeric);
 ALTER TABLE cash_book ADD COLUMN IF NOT EXISTS cb_vchr_no varchar(20), ADD COLUMN IF NOT EXISTS cb_date timestamp, ADD COLUMN IF NOT EXISTS pacs_acc_no varchar(20), ADD COLUMN IF NOT EXISTS pacs_account_name varchar(100), ADD COLUMN IF NOT EXISTS uds_acc_no varchar(20), ADD COLUMN IF NOT EXISTS narration varchar(200), ADD COLUMN IF NOT EXISTS cash_amount numeric, ADD COLUMN IF NOT EXISTS transfer_amount numeric, ADD COLUMN IF NOT EXISTS branch_code varchar(10), ADD COLUMN IF NOT EXISTS cb_code varchar(10), ADD COLUMN IF NOT EXISTS financial_year varchar(10), ADD COLUMN IF NOT EXISTS voucher_type varchar(40), ADD COLUMN IF NOT EXISTS created_by varchar(30), ADD COLUMN IF NOT EXISTS created_on timestamp;

@@ -1,4 +1,4 @@
--- 008_AldeRia: tables read and written by the library's jobs that the tests run (plainest form).
+-- AldeRia: tables read and written by the library's jobs that the tests run (plainest form).
 -- Oracle's own views and packages that the jobs read stand here as small PostgreSQL objects.
 CREATE SCHEMA IF NOT EXISTS ldbo;
 CREATE SCHEMA IF NOT EXISTS sys;

@@ -15,12 +15,12 @@ using Xunit;
 
 namespace FenraTo.Duplex.Tests
 {
-    // The net.tcp host the project ships (002_FenraTo/host, SolvoRa.Report.NetTcpHost.exe in the web root's bin), started on a
+    // The net.tcp host the project ships (FenraTo/host, SolvoRa.Report.NetTcpHost.exe in the web root's bin), started on a
     // free port for the tests of this class and stopped after them.
     public class NetTcpHostProcess : IDisposable
     {
         public readonly string Address;
-        public readonly string WebRoot = Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory + "/../../../../002_FenraTo/src/SolvoRa/Report");
+        public readonly string WebRoot = Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory + "/../../../../FenraTo/src/SolvoRa/Report");
         private readonly Process moHost;
 
         public NetTcpHostProcess()

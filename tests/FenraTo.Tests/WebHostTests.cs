@@ -124,7 +124,7 @@ namespace FenraTo.Tests
                 + "<p_DataString>LD</p_DataString><p_FirmNumber>70045</p_FirmNumber><p_FinancialYear>2024-25</p_FinancialYear></getWASpanMarginConc>", "70045");
 
             string lcName = Regex.Match(lcReply, @"/SolvoRa/Report/temp\\(rptSpanMarginClient[^<]*\.pdf)</tcPDFFileName>").Groups[1].Value;
-            Assert.True(File.Exists(Path.Combine(WebHost.Root(), "002_FenraTo/src/SolvoRa/Report/Temp", lcName)));
+            Assert.True(File.Exists(Path.Combine(WebHost.Root(), "FenraTo/src/SolvoRa/Report/Temp", lcName)));
             string lcPdf = Encoding.GetEncoding(28591).GetString(Convert.FromBase64String(Regex.Match(lcReply, "<getWASpanMarginConcResult>([^<]*)<").Groups[1].Value));
             Assert.StartsWith("%PDF", lcPdf);
             Assert.Contains("(Web Span Heading) Tj", lcPdf);

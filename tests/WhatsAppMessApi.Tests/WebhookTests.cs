@@ -206,7 +206,7 @@ namespace WhatsAppMessApi.Tests
         public void FirmNotOnTheList_IsRefused()
         {
             // The fixture's firm is on FirmCheck's list; a second host gets a copy of the web root whose Web.config names one that is not.
-            string lcSrc = Path.Combine(WebhookFixture.Root(), "005_WhatsAppMessApi/src"), lcRoot = Path.Combine(Path.GetTempPath(), "wa" + Guid.NewGuid().ToString("N"));
+            string lcSrc = Path.Combine(WebhookFixture.Root(), "WhatsAppMessApi/src"), lcRoot = Path.Combine(Path.GetTempPath(), "wa" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(lcRoot);
             File.WriteAllText(Path.Combine(lcRoot, "Web.config"), File.ReadAllText(Path.Combine(lcSrc, "Web.config")).Replace(WebhookFixture.Firm, "XYZ-000001"));
             File.Copy(Path.Combine(lcSrc, "Global.asax"), Path.Combine(lcRoot, "Global.asax"));
