@@ -3,7 +3,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
     public partial class UltimateStatusDeliveryRpt : ReportBase
     {
         // Written from the group-header handlers that call them (they exist nowhere else), on the
-        // pattern of reset2ndpage / resetDelayCntr in UltimateStatusDeliveryRpt.2.cs: a page holds
+        // pattern of reset2ndpage / resetDelayCntr in UltimateStatusDeliveryRpt.DelayCounters.cs: a page holds
         // 30 lines; the lines counted so far decide whether the next group starts a new page.
         private bool FindCurrentLineNumberPerPage(int tnPage, int tnGrpCount, int tnGrpCount1, string tcText)
         {
