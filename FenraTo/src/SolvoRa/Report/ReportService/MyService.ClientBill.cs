@@ -143,7 +143,7 @@ namespace SolvoRa.Report.ReportService
                 loDataExchangeTable = loBllConnection.getCashSegmentCostBasisReport(tnEntireExchange, tcEXchangeCode, tnEntirebooktype, tcBooktypeCode, tnStartsettlement, tnEndsettlement, tdStartdate, tdEnddate, tnIgnorefirmnumber, tnAngleselection, tnDatasessionid, tcBackend, tcClientfilter, tcSubstring, tchavingfilter, tcFirmFilter, tnMarkethistory, tdMarketdate, EntireClients, FileExt, OptType, tcProductfilter, tnShowPendingTrades, 1);
             }
             BLL.XmlFileWriter.DataTableToXml(loDataExchangeTable, FileExt, true);
-            // CostBaseEtrPdf(); -- names none of the eleven arguments CostBaseEtrPdf (MyService.14.cs) takes and its result is
+            // CostBaseEtrPdf(); -- names none of the eleven arguments CostBaseEtrPdf (MyService.ClientBill.cs) takes and its result is
             // unused; it cannot compile, so it is left as a comment.
             return FileExt;
         }

@@ -109,7 +109,7 @@ namespace SolvoRa.Report.ReportService
             // ErrorlogPath comes back holding the serialized contract files that are later read
             // one by one; every filter string is empty and the date is today, so all of the day's
             // contracts are covered.
-            // The merged contract of the day, in bllContracts.MergedContract's form (MyService.9.svc's): no filter, all clients.
+            // The merged contract of the day, in bllContracts.MergedContract's form (MyService.SaudaMergedContract.svc.cs's): no filter, all clients.
             string strFinanceBal;
             clsZipFile objclsZipFile = objbllContracts.MergedContract("", "", "", "", "", "", "", "", "", vdtdate, 0, 0, 0, false, "", "", 0, 1, 0, 0, 0, 0, 0, "", 0, "", "", "", 0,
                 out vds, out strExpname, out ErrorlogPath, out errorPath, false, out strFinanceBal, CommMergeContract: MergedContract);
@@ -256,7 +256,7 @@ namespace SolvoRa.Report.ReportService
             return null;
         }
 
-        // SqlQuote: in MyService.svcgaps.cs (.15.svc uses it too).
+        // SqlQuote: in MyService.svcgaps.cs (MyService.WACashCumulativeSpan.svc.cs uses it too).
 
         /// <summary>
         /// Sends one ASCII message and reads one reply of at most 1024 bytes, so a longer reply is

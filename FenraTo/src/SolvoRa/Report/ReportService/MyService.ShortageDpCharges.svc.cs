@@ -289,7 +289,7 @@ namespace SolvoRa.Report.ReportService
         /// <summary>
         /// Written from its call sites (GetBenificiaryClientPDF): the charge rows of the clients the user picked in ListCode.
         /// RangeType "A" takes a range of client names (first letters of the first two entries), "O" the listed DP accounts;
-        /// both through GetCompareSpanInterestFilters (.10), the project's filter of dpChargesOffSet rows by such a list.
+        /// both through GetCompareSpanInterestFilters (MyService.SpanInterestPdf.cs), the project's filter of dpChargesOffSet rows by such a list.
         /// </summary>
         private List<dpChargesOffSet> SendOffsetChargesDetails(List<dpChargesOffSet> Listdp, List<dpChargesOffSet> ListCode, string RangeType)
         {
