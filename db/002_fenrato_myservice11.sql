@@ -1,4 +1,4 @@
--- 002 FenraTo, MyService.11 (masters, DP instructions, segment closure, opening letters, span interest, initial margin exposure)
+-- 002 FenraTo, MyService.PayoutMastersDos (masters, DP instructions, segment closure, opening letters, span interest, initial margin exposure)
 CREATE TABLE IF NOT EXISTS ldfibs (firmnumber varchar(10));
 ALTER TABLE ldfibs ADD COLUMN IF NOT EXISTS oowncode varchar(20), ADD COLUMN IF NOT EXISTS fibsacct varchar(100), ADD COLUMN IF NOT EXISTS emailid varchar(100), ADD COLUMN IF NOT EXISTS cpanno varchar(10), ADD COLUMN IF NOT EXISTS caddress1 varchar(100), ADD COLUMN IF NOT EXISTS caddress2 varchar(100), ADD COLUMN IF NOT EXISTS caddress3 varchar(100), ADD COLUMN IF NOT EXISTS dopendate date;
 CREATE TABLE IF NOT EXISTS cldetail (firmnumber varchar(10));

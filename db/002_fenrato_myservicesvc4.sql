@@ -1,4 +1,4 @@
--- 002 MyService.4.svc (DP charges of the clients: bllBeneficaryCharges.bllInsertData; shortage in delivery: bllShortageDelivery.getShortageDeliveryRpt)
+-- 002 MyService.ShortageDpCharges.svc (DP charges of the clients: bllBeneficaryCharges.bllInsertData; shortage in delivery: bllShortageDelivery.getShortageDeliveryRpt)
 CREATE TABLE IF NOT EXISTS ldbencharges (cfirmnumber varchar(10), cclientcode varchar(20), cclientname varchar(100), cfirstname varchar(100), csecondname varchar(100), cthirdname varchar(100), cbranchcode varchar(10), cdpid varchar(16), cclientid varchar(16), ndpaccounttype numeric, cchildlevelgroupname varchar(60), caddress1 varchar(60), caddress2 varchar(60), caddress3 varchar(60), ccity varchar(40), cstate varchar(40), npincode varchar(10), dtransdate date, ndpamount numeric);
 CREATE TABLE IF NOT EXISTS sauda (firmnumber varchar(10));
 ALTER TABLE sauda ADD COLUMN IF NOT EXISTS oowncode varchar(20), ADD COLUMN IF NOT EXISTS exchcode varchar(10), ADD COLUMN IF NOT EXISTS compcode varchar(20), ADD COLUMN IF NOT EXISTS vallan numeric, ADD COLUMN IF NOT EXISTS buysell varchar(1), ADD COLUMN IF NOT EXISTS quantity numeric;

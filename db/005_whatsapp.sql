@@ -1,5 +1,5 @@
 -- WhatsAppMessApi: tables the webhook's chat commands read (ValuesController, MelraTec.WhatsAppApi,
--- MyService.005, bllHolding) and the access log it writes. Plainest form; Oracle NUMBER -> numeric, DATE -> timestamp.
+-- MyService.StanChartForm10DB, bllHolding) and the access log it writes. Plainest form; Oracle NUMBER -> numeric, DATE -> timestamp.
 CREATE TABLE IF NOT EXISTS ldfibs (firmnumber varchar(10));
 ALTER TABLE ldfibs ADD COLUMN IF NOT EXISTS oowncode varchar(20), ADD COLUMN IF NOT EXISTS fibsacct varchar(100), ADD COLUMN IF NOT EXISTS brcode varchar(10), ADD COLUMN IF NOT EXISTS ctermcode varchar(20), ADD COLUMN IF NOT EXISTS code varchar(20), ADD COLUMN IF NOT EXISTS family varchar(20), ADD COLUMN IF NOT EXISTS nfinancialyear numeric;
 CREATE TABLE IF NOT EXISTS accountaddressdetail (firmnumber varchar(10));

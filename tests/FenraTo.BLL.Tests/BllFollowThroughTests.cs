@@ -43,7 +43,7 @@ namespace FenraTo.BLL.Tests
             }
         }
 
-        // Ledger of every client, letter by letter (MyService.4 GetFinancialReportName_PDF): each letter's filter gives only
+        // Ledger of every client, letter by letter (MyService.FinancialReportPdf GetFinancialReportName_PDF): each letter's filter gives only
         // the clients of that letter, the last (Z) also those that begin with no letter A-Y, under ClientNo / Client_Name.
         [Fact]
         public void getClientprintinformation_gives_the_clients_of_one_letter()

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace FenraTo.MyService.Tests
 {
-    /// <summary>The delivery reports of MyService.5.svc, whose rows the service writes to a data file that the report reads back,
+    /// <summary>The delivery reports of MyService.DeliveryTransfers.svc, whose rows the service writes to a data file that the report reads back,
     /// as the web host creates the service; rows of firm T2DLV; the session user is the one MyServiceTests writes.</summary>
     public class DeliveryFilesTests
     {

@@ -12,7 +12,7 @@ namespace FenraTo.MyService.Tests
     {
         const string cFirm = "T2MYS";
 
-        // Running balance (MyService.18): the report reads the interest rows GetRunningBalanceName saved and sums them per branch.
+        // Running balance (MyService.RunningBalanceArbitrage): the report reads the interest rows GetRunningBalanceName saved and sums them per branch.
         [Fact]
         public void ExportRunningBalance_prints_the_interest_it_saved()
         {
@@ -30,7 +30,7 @@ namespace FenraTo.MyService.Tests
             Assert.DoesNotContain("(20.0)", lcText);  // C2's interest is not C1's
         }
 
-        // Running balance (MyService.18): the PDF is written in the download folder, where DownloadFile finds it by its name.
+        // Running balance (MyService.RunningBalanceArbitrage): the PDF is written in the download folder, where DownloadFile finds it by its name.
         [Fact]
         public void ExportRunningBalance_pdf_can_be_downloaded()
         {
@@ -46,7 +46,7 @@ namespace FenraTo.MyService.Tests
             Assert.Equal(System.IO.File.ReadAllBytes(lcPdf), loFile.ZipStream);
         }
 
-        // Mail lists of the transactions and the notional P&L (MyService.2): one line per e-mail address, with the firm's company name.
+        // Mail lists of the transactions and the notional P&L (MyService.ConfirmAndNotional): one line per e-mail address, with the firm's company name.
         [Fact]
         public void EmailSend_lists_each_address_with_the_company()
         {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace FenraTo.MyService.Tests
 {
-    /// <summary>MyService.11 (build/MyService11.props) as the web host creates the service, over rows in the database; the session
+    /// <summary>MyService.PayoutMastersDos (build/MyService11.props) as the web host creates the service, over rows in the database; the session
     /// user (firm T2MYS) is the one MyServiceTests writes.</summary>
     public class MyService11Tests
     {
@@ -145,7 +145,7 @@ namespace FenraTo.MyService.Tests
             Assert.Equal(600m, loTable.Rows[0]["Shortfall"]);
         }
 
-        // Trial balance (MyService.11): each account's debits and credits of the period and its balance with the Dr/Cr side.
+        // Trial balance (MyService.PayoutMastersDos): each account's debits and credits of the period and its balance with the Dr/Cr side.
         [Fact]
         public void getFinancialsummary_gives_each_accounts_balance_of_the_period()
         {

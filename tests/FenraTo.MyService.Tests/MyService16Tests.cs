@@ -7,7 +7,7 @@ using Xunit;
 
 namespace FenraTo.MyService.Tests
 {
-    /// <summary>MyService.16's jobs as the web host creates the service, over rows in the database; the session user (firm T2MYS) is
+    /// <summary>MyService.AuditsTaxesRegisters's jobs as the web host creates the service, over rows in the database; the session user (firm T2MYS) is
     /// the one MyServiceTests writes.</summary>
     public class MyService16Tests
     {

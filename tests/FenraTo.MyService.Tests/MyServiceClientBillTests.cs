@@ -5,7 +5,7 @@ using Xunit;
 
 namespace FenraTo.MyService.Tests
 {
-    /// <summary>MyService.14 (client bill PDF) as the web host creates the service, over rows in the database; the session user
+    /// <summary>MyService.ClientBill (client bill PDF) as the web host creates the service, over rows in the database; the session user
     /// (firm T2MYS) is the one MyServiceTests writes.</summary>
     public class MyServiceClientBillTests
     {

@@ -12,7 +12,7 @@ namespace FenraTo.MyService.Tests
     {
         const string cFirm = "T2MYS";
 
-        // Stock register (MyService.15): the demat holdings of the period go to a data file, which the DOS file prints and the zip carries.
+        // Stock register (MyService.MarginDeclStockRegister): the demat holdings of the period go to a data file, which the DOS file prints and the zip carries.
         [Fact]
         public void StockRegister_data_file_feeds_the_dos_file_and_the_zip()
         {
@@ -33,7 +33,7 @@ namespace FenraTo.MyService.Tests
             Assert.Contains(Path.GetFileName(loDos.Path), Encoding.ASCII.GetString(File.ReadAllBytes(lcZip)));  // the entry's name
         }
 
-        // Demat confirmation (MyService.17): the clients with demat movements of the period and those movements, for PoolDematConf.
+        // Demat confirmation (MyService.DematContractRegisters): the clients with demat movements of the period and those movements, for PoolDematConf.
         [Fact]
         public void getWindowRptdemattrans_finds_the_movements_of_the_period()
         {
@@ -53,7 +53,7 @@ namespace FenraTo.MyService.Tests
             Assert.Equal("Demat Co", loOutput[0]);
         }
 
-        // DOS files of MyService.17: margin of the period, client turnover plus brokerage, dishonoured cheques of a client.
+        // DOS files of MyService.DematContractRegisters: margin of the period, client turnover plus brokerage, dishonoured cheques of a client.
         [Fact]
         public void Dos_files_print_the_rows_of_the_period()
         {
@@ -77,7 +77,7 @@ namespace FenraTo.MyService.Tests
             Assert.Equal("1", loCheque.Records);                                  // C2's cheque is left out
         }
 
-        // Delivery of shares to demat (MyService.17): the trades of the date per client, scrip and side are saved for the report.
+        // Delivery of shares to demat (MyService.DematContractRegisters): the trades of the date per client, scrip and side are saved for the report.
         [Fact]
         public void GetDelSharesDematName_saves_the_days_deliveries()
         {
@@ -95,7 +95,7 @@ namespace FenraTo.MyService.Tests
             Assert.Equal("15", Convert.ToString(loSaved.Rows[0]["DelQty"]));   // 10 + 5 bought
         }
 
-        // NBFC control DOS file (MyService.18): each client's ledger balance to the finance date beside the stock held to the POA date.
+        // NBFC control DOS file (MyService.RunningBalanceArbitrage): each client's ledger balance to the finance date beside the stock held to the POA date.
         [Fact]
         public void DosNbfcctrl_prints_each_clients_balance_and_stock()
         {
@@ -111,7 +111,7 @@ namespace FenraTo.MyService.Tests
             Assert.Contains("C1|380|7", File.ReadAllText(loDos.Path));   // 500 - 120; the May receipt is after the finance date
         }
 
-        // Global arbitrage (MyService.18): per client, scrip and exchange the quantities bought and sold on the update date, saved; the DOS
+        // Global arbitrage (MyService.RunningBalanceArbitrage): per client, scrip and exchange the quantities bought and sold on the update date, saved; the DOS
         // file prints the saved rows.
         [Fact]
         public void GlobalArbitrage_saves_the_days_trades_and_the_dos_file_prints_them()

@@ -42,7 +42,7 @@ namespace FenraTo.MyService.Tests
             Assert.Null(loService.DownloadPDF("../E6Download.pdf", 0, 100));
         }
 
-        // Profile audit (MyService.16): the user profiles of the firm, and the "Profile" module's changes of the period.
+        // Profile audit (MyService.AuditsTaxesRegisters): the user profiles of the firm, and the "Profile" module's changes of the period.
         [Fact]
         public void Profile_audit_lists_the_firms_profiles_and_the_periods_profile_changes()
         {
@@ -60,7 +60,7 @@ namespace FenraTo.MyService.Tests
             Assert.Equal("1", loService.WinReportProfileAudit("", ldFrom, ldTo, out lcType).Records);   // the Group row and September's are left out
         }
 
-        // STT calculation (MyService.6.svc): per client of the code range the turnover and STT of the period, as a CSV file.
+        // STT calculation (MyService.VouchersBrokerageDos.svc): per client of the code range the turnover and STT of the period, as a CSV file.
         [Fact]
         public void getSttcalculation_writes_each_clients_turnover_and_stt()
         {
@@ -79,7 +79,7 @@ namespace FenraTo.MyService.Tests
             Assert.Equal(1.5m, decimal.Parse(laLines[1].Split(',')[2], System.Globalization.CultureInfo.InvariantCulture));
         }
 
-        // SEBI MTF file (MyService.11.svc): per client the turnover of the exchange in the period.
+        // SEBI MTF file (MyService.PasswordsCollateral.svc): per client the turnover of the exchange in the period.
         [Fact]
         public void SebiMTFDatFiles_writes_each_clients_turnover_on_the_exchange()
         {
@@ -92,7 +92,7 @@ namespace FenraTo.MyService.Tests
             Assert.Equal("E6C1|1000", File.ReadAllLines(loDat.Path)[1]);   // the BSE trade is left out
         }
 
-        // Span margin export (MyService.8.svc): the client's margin of the day through SpanMarginReport as a PDF. FileExt is set as
+        // Span margin export (MyService.ClientBillBankReco.svc): the client's margin of the day through SpanMarginReport as a PDF. FileExt is set as
         // LDMobClientService sets it on the MyService it creates.
         [Fact]
         public void ExportSpanMarginRpt_prints_the_clients_margin_of_the_day()
@@ -111,7 +111,7 @@ namespace FenraTo.MyService.Tests
             Assert.DoesNotContain("E6C2", lcText);
         }
 
-        // Settlement master DOS data (MyService.9.svc): the settlements of the exchange, all book types when none is given.
+        // Settlement master DOS data (MyService.SaudaMergedContract.svc): the settlements of the exchange, all book types when none is given.
         [Fact]
         public void getDosReportSettelmentMaster_lists_the_settlements_of_the_exchange()
         {
@@ -127,7 +127,7 @@ namespace FenraTo.MyService.Tests
             Assert.Equal(new[] { "N5", "T7" }, ldtSettle.Rows.Cast<DataRow>().Select(r => r["BookType"] + Convert.ToString(r["Settlement"])).ToArray());   // E6Y is another exchange
         }
 
-        // Cost basis (MyService.14): the period's trades per client and scrip go to a data file, which CostBaseEtrPdf prints into
+        // Cost basis (MyService.ClientBill): the period's trades per client and scrip go to a data file, which CostBaseEtrPdf prints into
         // the B2C folder under a new name (it hands back no name).
         [Fact]
         public void CostBasis_data_file_feeds_the_cost_basis_print()

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace FenraTo.MyService.Tests
 {
-    /// <summary>MyService.3 (build/MyService.props) through the service over rows in the database; the session user (firm T2MYS) is
+    /// <summary>MyService.TransactionReports (build/MyService.props) through the service over rows in the database; the session user (firm T2MYS) is
     /// the one MyServiceTests writes.</summary>
     public class MyServiceMobClientTests
     {

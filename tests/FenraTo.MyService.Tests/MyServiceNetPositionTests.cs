@@ -6,7 +6,7 @@ using Xunit;
 
 namespace FenraTo.MyService.Tests
 {
-    /// <summary>MyService.ExportNetPositionRpt (MyService.13, the duplex service calls it) as the web host creates the service,
+    /// <summary>MyService.ExportNetPositionRpt (MyService.NetPosition, the duplex service calls it) as the web host creates the service,
     /// over rows in the database; the session user (firm T2MYS) is the one MyServiceTests writes.</summary>
     public class MyServiceNetPositionTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace FenraTo.MyService.Tests
 {
-    /// <summary>MyService.4.svc (shortage report, DP charges and JV transfer) as the web host creates the service, over rows in
+    /// <summary>MyService.ShortageDpCharges.svc (shortage report, DP charges and JV transfer) as the web host creates the service, over rows in
     /// the database; the session user (firm T2MYS) is the one MyServiceTests writes.</summary>
     public class MyServiceSvc4Tests
     {

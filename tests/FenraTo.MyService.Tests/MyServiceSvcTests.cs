@@ -12,7 +12,7 @@ namespace FenraTo.MyService.Tests
     {
         const string cFirm = "T2MYS";
 
-        // Ultimate status of delivery (MyService.5.svc, the mobile service's call): the PDF carries the firm master's company name and address.
+        // Ultimate status of delivery (MyService.DeliveryTransfers.svc, the mobile service's call): the PDF carries the firm master's company name and address.
         [Fact]
         public void getUltimateDeliveryPDFFile_prints_the_firms_company_to_a_pdf()
         {
@@ -48,7 +48,7 @@ namespace FenraTo.MyService.Tests
             Assert.Equal(File.ReadAllBytes(lcPdf), laPdf);
         }
 
-        // Schedule (MyService.5.svc): each ledger account's debits, credits and balance of the period, also written as XML.
+        // Schedule (MyService.DeliveryTransfers.svc): each ledger account's debits, credits and balance of the period, also written as XML.
         [Fact]
         public void getSchedule_balances_each_account_of_the_period()
         {
@@ -64,7 +64,7 @@ namespace FenraTo.MyService.Tests
             Assert.True(File.Exists(BLL.bllBase.getDownloadPath("") + lcXml));
         }
 
-        // Commodity turnover DOS file (MyService.5.svc): each client's traded value on the commodity exchanges.
+        // Commodity turnover DOS file (MyService.DeliveryTransfers.svc): each client's traded value on the commodity exchanges.
         [Fact]
         public void GetDosCommodityTurnOver_writes_each_clients_commodity_turnover()
         {
@@ -79,7 +79,7 @@ namespace FenraTo.MyService.Tests
             Assert.Contains("C1|MCX|310", File.ReadAllText(loZip.Path));  // 2 x 100 + 1 x 110; the NSE trade is left out
         }
 
-        // WhatsApp span margin break-up (MyService.15.svc): the client's margin of the day, printed with the firm master's name.
+        // WhatsApp span margin break-up (MyService.WACashCumulativeSpan.svc): the client's margin of the day, printed with the firm master's name.
         [Fact]
         public void getWASpanMarginBreakUp_prints_the_clients_margin_of_the_day()
         {
@@ -98,7 +98,7 @@ namespace FenraTo.MyService.Tests
             Assert.Contains("1000  1250  250", lcText);   // required, available, excess (available - required), of 2 April only
         }
 
-        // Delivery position (MyService.10.svc): each client's net delivery per scrip, of the client code range.
+        // Delivery position (MyService.DeliveryPosition.svc): each client's net delivery per scrip, of the client code range.
         [Fact]
         public void DeliveryPosition_nets_each_clients_scrips_within_the_code_range()
         {

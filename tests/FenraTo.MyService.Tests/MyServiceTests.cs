@@ -108,7 +108,7 @@ namespace FenraTo.MyService.Tests
             Assert.Throws<ArgumentException>(() => loService.SaveReportTemplate(loSetting, "../../Blue"));
         }
 
-        // Client-wise brokerage (MyService.7.svc): each client's turnover and brokerage of the period, of the chosen exchange only.
+        // Client-wise brokerage (MyService.CashSegment.svc): each client's turnover and brokerage of the period, of the chosen exchange only.
         [Fact]
         public void getBrokerage_sums_each_clients_turnover_and_brokerage_of_the_exchange()
         {
@@ -128,7 +128,7 @@ namespace FenraTo.MyService.Tests
             Assert.Equal(7m, loTable.Rows[0]["Brokerage"]);
         }
 
-        // NBFC exposure (MyService.7.svc): each client's stock per scrip valued at the last closing rate up to the market date.
+        // NBFC exposure (MyService.CashSegment.svc): each client's stock per scrip valued at the last closing rate up to the market date.
         [Fact]
         public void getNbfcExpo_values_the_stock_at_the_last_closing_rate_before_the_market_date()
         {
@@ -168,7 +168,7 @@ namespace FenraTo.MyService.Tests
             Assert.Equal("INFY", loSet.Tables["OpTrade"].Rows[0]["Scrip"]);
         }
 
-        // Financial statement (MyService.5): each client's ledger entries of the period in a file of their own.
+        // Financial statement (MyService.FinancialReportName): each client's ledger entries of the period in a file of their own.
         [Fact]
         public void GetFinancialReportName_writes_each_clients_statement()
         {

@@ -137,7 +137,7 @@ namespace FenraTo.MyService.Tests
             Assert.Equal(4, System.Text.RegularExpressions.Regex.Matches(ContractsCORPNTests.ReadPdf(lcPdf), @"Td \(Phy\) Tj").Count);
         }
 
-        // WhatsApp cash cumulative (MyService.15.svc, option 1): the service writes the client list related to each client's
+        // WhatsApp cash cumulative (MyService.WACashCumulativeSpan.svc, option 1): the service writes the client list related to each client's
         // cumulative rows in the download folder, and its report (CashSegGlobalReport) prints those rows from that file.
         [Fact]
         public void getWACashCumulativeDetails_file_prints_in_the_cash_report()

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace FenraTo.MyService.Tests
 {
-    /// <summary>MyService.11.svc as the web host creates the service; the session user (firm T2MYS) is the one MyServiceTests writes.</summary>
+    /// <summary>MyService.PasswordsCollateral.svc as the web host creates the service; the session user (firm T2MYS) is the one MyServiceTests writes.</summary>
     public class ReviewTests
     {
         static ReviewTests()

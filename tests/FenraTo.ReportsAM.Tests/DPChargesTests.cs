@@ -4,7 +4,7 @@ using Xunit;
 
 namespace FenraTo.ReportsAM.Tests
 {
-    // MyService.4 (DP charges and JV transfer). The letter before each group writes the amount in
+    // MyService.FinancialReportPdf (DP charges and JV transfer). The letter before each group writes the amount in
     // words through hidden strings (GetNoInWords), so the whole job cannot print here; the
     // two-digit words it is built from are the report's own.
     public class DPChargesTests

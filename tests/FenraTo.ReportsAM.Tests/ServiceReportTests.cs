@@ -105,7 +105,7 @@ namespace FenraTo.ReportsAM.Tests
             Assert.Contains("For the year ending : 2024-2025", lcPdf);
         }
 
-        // MyService.10 (span interest mail): each client code gets its own header, built again
+        // MyService.SpanInterestPdf (span interest mail): each client code gets its own header, built again
         // for every group rather than added beside the one before.
         [Fact]
         public void SpanInterest_prints_one_header_per_client()

@@ -250,7 +250,7 @@ namespace FenraTo.ReportsNZ.Tests
             Assert.Contains("ICCL Clearing", lcXls);
         }
 
-        // MyService.2.svc (SEBI ledger) and the duplex service: the firm's header, footer and PAN come
+        // MyService.FinancialStatementShareIO.svc (SEBI ledger) and the duplex service: the firm's header, footer and PAN come
         // from tblLDAdmin; a blank header falls back to the fixed wording.
         [Fact]
         public void RptFinLedger_prints_header_and_pan_from_the_admin_row()
@@ -266,7 +266,7 @@ namespace FenraTo.ReportsNZ.Tests
             Assert.Contains("PAN NUMBER : AAACA1234B", lcXls);
         }
 
-        // ReportProgressDuplexService.26 (weekly ledger, one account): the period end the service sets
+        // ReportProgressDuplexService.WeeklyLedgerExport (weekly ledger, one account): the period end the service sets
         // heads the confirmation lines; the all-accounts heading replaces the letterhead (detail layout).
         [Fact]
         public void RptWeeklyLedger_heads_the_confirmation_with_the_period_end()
@@ -285,7 +285,7 @@ namespace FenraTo.ReportsNZ.Tests
             Assert.Contains("Confirmation of Account or " + lcEnd + "-Debit(Receipt", lcXls);
             Assert.Contains("Confirmation of Account or " + lcEnd + "-Credit(Delivery", lcXls);
         }
-        // MyService (actual profit/loss by transaction segment, MyService.18/.23): the rows the service wrote to
+        // MyService (actual profit/loss by transaction segment, MyService.RunningBalanceArbitrage/.23): the rows the service wrote to
         // <download>/<name>.xml.gz are read back; the heading carries the user's company and financial year.
         [Fact]
         public void ProLossTransSegmentRpt_reads_the_segment_rows_and_prints_the_heading()

@@ -63,7 +63,7 @@ namespace FenraTo.Web.Tests
             Assert.Contains("(Test Broking)", lcText);
         }
 
-        // MyService (net position summaries, MyService.13): the service writes accounts and rows to
+        // MyService (net position summaries, MyService.NetPosition): the service writes accounts and rows to
         // <name>.xml in the download folder; the report groups the rows by Model and prints each row's columns.
         [Fact]
         public void DerivativeSegGlobalRep_prints_net_position_rows()
@@ -96,7 +96,7 @@ namespace FenraTo.Web.Tests
             Assert.Contains("(% of Unrealised M2M Profit to MTM Loss)", lcText);
         }
 
-        // MyService (cumulative P&L, MyService.13): accounts and rows from <name>.xml, one group per
+        // MyService (cumulative P&L, MyService.NetPosition): accounts and rows from <name>.xml, one group per
         // client, the date range of the request in the criteria line.
         [Fact]
         public void CashSegCumReport_prints_cumulative_rows_and_criteria()
@@ -131,7 +131,7 @@ namespace FenraTo.Web.Tests
             Assert.Contains("(From Date : " + new DateTime(2024, 4, 1).ToString("dd/MM/yyyy") + " To Date : " + new DateTime(2025, 3, 31).ToString("dd/MM/yyyy") + ")", lcText);
         }
 
-        // MyService (cost basis, MyService.13), Transaction view: rows grouped by transaction type,
+        // MyService (cost basis, MyService.NetPosition), Transaction view: rows grouped by transaction type,
         // opening cost printed with thousands separators and negatives in parentheses.
         [Fact]
         public void CashSegmentCostBasis_prints_transaction_view()
@@ -213,7 +213,7 @@ namespace FenraTo.Web.Tests
             Assert.Contains("(from C01 to )", lcText);
             Assert.Contains("(0.00)", lcText);
         }
-        // MyService (cash segment global report, MyService.20): the rows come with the report; the CashSegment
+        // MyService (cash segment global report, MyService.WAPortfolioPosition): the rows come with the report; the CashSegment
         // type groups them by group code and client and captions the client total.
         [Fact]
         public void CashSegGlobalReport_groups_cash_segment_rows()
@@ -265,7 +265,7 @@ namespace FenraTo.Web.Tests
             Assert.Contains("(3)", lcText);
             Assert.Contains("( Branch Selected)", lcText);
         }
-        // MyService (global transactions, MyService.13): the filter travels serialized in CustomeParameter, the rows
+        // MyService (global transactions, MyService.NetPosition): the filter travels serialized in CustomeParameter, the rows
         // in the XML named by FileName; the Trading option groups by client and prints each scrip line.
         [Fact]
         public void GlobalTransaction_prints_trading_rows_per_client()

@@ -5,7 +5,7 @@ using Model;
 namespace BLL
 {
     /// <summary>
-    /// Trial balance reports (MyService.11): per account (client) of the firm the debit and credit totals of the ledger in
+    /// Trial balance reports (MyService.PayoutMastersDos): per account (client) of the firm the debit and credit totals of the ledger in
     /// the period and the balance (credit - debit, Dr/Cr type). The callers' SQL fragments (main/sub strings, having,
     /// firm/product/zone/region/branch filters) are SQL Server text and are not run; exchange-, firm- and summary-wise
     /// variants show nothing more of what they compute and return the same rows. Current/future also splits the

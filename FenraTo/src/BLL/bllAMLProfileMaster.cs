@@ -3,7 +3,7 @@ using Model;
 
 namespace BLL
 {
-    /// <summary>AML profile master DOS list: the AML profiles of the firm (ldamlprofile: code, description, risk). Written from its caller (MyService.11): the copies, company name and action show nothing more and are not used.</summary>
+    /// <summary>AML profile master DOS list: the AML profiles of the firm (ldamlprofile: code, description, risk). Written from its caller (MyService.PayoutMastersDos): the copies, company name and action show nothing more and are not used.</summary>
     public partial class bllAMLProfileMaster : bllBase
     {
         public bllAMLProfileMaster(modUser toUser) : base(toUser) { }

@@ -4,7 +4,7 @@ using Model;
 
 namespace BLL
 {
-    /// <summary>Account opening letters (written from the callers, MyService.11 and ReportProgressDuplexService): the clients whose account
+    /// <summary>Account opening letters (written from the callers, MyService.PayoutMastersDos and ReportProgressDuplexService): the clients whose account
     /// was opened (ldfibs.dopendate) between the two days, with names within the name range when given, as modOpeningLetter rows; the list
     /// is saved compressed in the download folder (ZipName) for the letters and the DOS print-out. The job/delivery/futures exchange and
     /// book type choices, the client SQL filter and the option show nothing more and are not used.</summary>

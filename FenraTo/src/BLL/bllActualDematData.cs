@@ -5,7 +5,7 @@ namespace BLL
 {
     /// <summary>Actual demat data of the DP: the DP instructions of type ACTUALDEMAT executed on the day (see bllBase.DpInstructionList),
     /// and their DOS print-out (header: company, DP and DP id, CM client id and market type, execution day). Written from its callers
-    /// (MyService.11): the slip book, parent broker, club/order/market-value choices, "for last" and the action show nothing more and are not used.</summary>
+    /// (MyService.PayoutMastersDos): the slip book, parent broker, club/order/market-value choices, "for last" and the action show nothing more and are not used.</summary>
     public partial class bllActualDematData : bllBase
     {
         public bllActualDematData(modUser toUser) : base(toUser) { }

@@ -8,7 +8,7 @@ namespace BLL
 {
     public partial class bllBeneficaryCharges
     {
-        /// <summary>Written from its callers (MyService.4.svc RefreshBenChgParam, GetBenificiaryClientPDF, BenChgCSV): the DP
+        /// <summary>Written from its callers (MyService.ShortageDpCharges.svc RefreshBenChgParam, GetBenificiaryClientPDF, BenChgCSV): the DP
         /// charges of the firm's clients (ldbencharges; tcBranch limits them to a branch), one dpChargesOffSet per charge, a
         /// letter group (NGRNO) per client; NOTPAYNOTRCV marks a client whose charges net to nil, Non_Settlement a client with no
         /// trading account (ldfibs) to transfer them to. Saves the file GetBenificiaryClientPDF reads back (entry 0 the option

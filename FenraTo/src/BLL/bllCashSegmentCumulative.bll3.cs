@@ -49,7 +49,7 @@ namespace BLL
             return getCumulative(tnEntireExchange, tcEXchangeCode, tdStartdate, tdEnddate, "");
         }
 
-        /// <summary>Trade book (Tradebook) of the client tcClientfilter (the code before '#' or ',', as getGlobalReport and MyService.9 give it; all when blank):
+        /// <summary>Trade book (Tradebook) of the client tcClientfilter (the code before '#' or ',', as getGlobalReport and MyService.GlobalCashFoStatement give it; all when blank):
         /// one row per trade, with the settlement, contract and sort columns its callers sort on.</summary>
         public DataTable getCashPlustTransReport(int tnEntireExchange, string tcEXchangeCode, int tnEntirebooktype, string tcBooktypeCode, int tnStartsettlement, int tnEndsettlement,
             DateTime tdStartdate, DateTime tdEnddate, int tnIgnorefirmnumber, int tnAngleselection, int tnDatasessionid, string tcBackend, string tcMainstring, string tcSubstring,

@@ -19,7 +19,7 @@ namespace BLL
             return getCostBasis(tnEntireExchange, tcEXchangeCode, tnEntirebooktype, tcBooktypeCode, tdStartdate, tdEnddate, tnEntireClients == 1 ? "" : tcClientfilter);
         }
 
-        /// <summary>The cost basis of the cost-and-ETR options (MyService.14): the same rows; the scrip, strike, option and sort
+        /// <summary>The cost basis of the cost-and-ETR options (MyService.ClientBill): the same rows; the scrip, strike, option and sort
         /// choices show nothing more and are not used.</summary>
         public DataTable getRealCashSegmentCostBasisReport(int tnEntireExchange, string tcEXchangeCode, int tnEntirebooktype, string tcBooktypeCode, int tnStartsettlement, int tnEndsettlement,
             DateTime tdStartdate, DateTime tdEnddate, int tnIgnorefirmnumber, int tnAngleselection, int tnDatasessionid, string tcBackend, string tcClientfilter, string tcSubstring,

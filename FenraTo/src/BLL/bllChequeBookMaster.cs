@@ -3,7 +3,7 @@ using Model;
 
 namespace BLL
 {
-    /// <summary>Cheque book master DOS list: the cheque books of the firm (ldchequebook: bank, first and last cheque number, issue date). Written from its caller (MyService.11): the copies, company name and action show nothing more and are not used.</summary>
+    /// <summary>Cheque book master DOS list: the cheque books of the firm (ldchequebook: bank, first and last cheque number, issue date). Written from its caller (MyService.PayoutMastersDos): the copies, company name and action show nothing more and are not used.</summary>
     public partial class bllChequeBookMaster : bllBase
     {
         public bllChequeBookMaster(modUser toUser) : base(toUser) { }

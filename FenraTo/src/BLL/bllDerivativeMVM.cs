@@ -3,7 +3,7 @@ using Model;
 
 namespace BLL
 {
-    /// <summary>Derivative MVM DOS list: the derivative instruments of the firm with their market values (the list of bllDerivativesMarket: strike, option type, previous close, high, low). Written from its caller (MyService.11): the copies, company name and action show nothing more and are not used.</summary>
+    /// <summary>Derivative MVM DOS list: the derivative instruments of the firm with their market values (the list of bllDerivativesMarket: strike, option type, previous close, high, low). Written from its caller (MyService.PayoutMastersDos): the copies, company name and action show nothing more and are not used.</summary>
     public partial class bllDerivativeMVM : bllBase
     {
         public bllDerivativeMVM(modUser toUser) : base(toUser) { }

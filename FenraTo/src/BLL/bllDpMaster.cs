@@ -3,7 +3,7 @@ using Model;
 
 namespace BLL
 {
-    /// <summary>DP master DOS list: the depositories of the firm (lddpmaster: the columns of DpMasterSC); the main string (a SQL fragment of the screen) shows nothing more either. Written from its caller (MyService.11): the copies, company name and action show nothing more and are not used.</summary>
+    /// <summary>DP master DOS list: the depositories of the firm (lddpmaster: the columns of DpMasterSC); the main string (a SQL fragment of the screen) shows nothing more either. Written from its caller (MyService.PayoutMastersDos): the copies, company name and action show nothing more and are not used.</summary>
     public partial class bllDpMaster : bllBase
     {
         public bllDpMaster(modUser toUser) : base(toUser) { }

@@ -4,7 +4,7 @@ using Model;
 
 namespace BLL
 {
-    /// <summary>Firm initial margin exposure (derivative position summary; written from its caller, MyService.11): per client the initial
+    /// <summary>Firm initial margin exposure (derivative position summary; written from its caller, MyService.PayoutMastersDos): per client the initial
     /// margin required and available on the transaction date (ldclientmargin) and the shortfall; only the clients whose shortfall is above
     /// tnViolationamount when tnOnlyviolation is 1. Written to an XML file (vXmlFileName) and returned compressed. The session, exchange,
     /// book type, settlement, finance/illiquid/market dates, family, sub-broker, stock, collateral and LTP choices and the order show

@@ -5,7 +5,7 @@ using Model;
 namespace BLL
 {
     /// <summary>
-    /// User audit reports of the admin screens (MyService.16): what the users of the firm did, from the option history
+    /// User audit reports of the admin screens (MyService.AuditsTaxesRegisters): what the users of the firm did, from the option history
     /// every screen writes (tbloptionhistory: user, option, module, old/new value, time), and the user profiles
     /// (tblusprofile). Group and profile audits are the history rows of the modules "Group" / "Profile"; logins those of
     /// "Login". The period is DtFrom..DtTo; ChkDate shows nothing of what it changes and is not used.

@@ -3,7 +3,7 @@ using Model;
 
 namespace BLL
 {
-    /// <summary>Holiday master DOS list: the holidays of the firm (ldholiday: date, description) in date order; the option name shows nothing more either. Written from its caller (MyService.11): the copies, company name and action show nothing more and are not used.</summary>
+    /// <summary>Holiday master DOS list: the holidays of the firm (ldholiday: date, description) in date order; the option name shows nothing more either. Written from its caller (MyService.PayoutMastersDos): the copies, company name and action show nothing more and are not used.</summary>
     public partial class bllHolidayMaster : bllBase
     {
         public bllHolidayMaster(modUser toUser) : base(toUser) { }

@@ -4,7 +4,7 @@ using Model;
 namespace BLL
 {
     /// <summary>Inter-settlement transfers: the DP instructions of type INTERSETTLEMENT executed on the day (see bllBase.DpInstructionList),
-    /// and their DOS print-out (header: company, DP and DP id, execution day). Written from the callers (MyService.11): the slip book, parent
+    /// and their DOS print-out (header: company, DP and DP id, execution day). Written from the callers (MyService.PayoutMastersDos): the slip book, parent
     /// broker, club/order/market-value choices and the action show nothing more and are not used.</summary>
     public partial class bllInterSettlementTransfer
     {

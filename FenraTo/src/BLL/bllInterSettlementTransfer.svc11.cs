@@ -4,7 +4,7 @@ using Model;
 namespace BLL
 {
     /// <summary>Unpledge instructions (type UNPLEDGE, see bllBase.DpInstructionList) and the DOS print-outs of pledge / unpledge lists an
-    /// earlier step saved (header: company, DP and DP id, execution day). Written from the callers (MyService.19); the action shows nothing
+    /// earlier step saved (header: company, DP and DP id, execution day). Written from the callers (MyService.PledgeDormantVolumes); the action shows nothing
     /// more and is not used.</summary>
     public partial class bllInterSettlementTransfer
     {

@@ -3,7 +3,7 @@ using Model;
 
 namespace BLL
 {
-    /// <summary>Investor group master DOS list: the investor groups of the firm (ldinvestorgroup: code, name). Written from its caller (MyService.11): the copies, company name and action show nothing more and are not used.</summary>
+    /// <summary>Investor group master DOS list: the investor groups of the firm (ldinvestorgroup: code, name). Written from its caller (MyService.PayoutMastersDos): the copies, company name and action show nothing more and are not used.</summary>
     public partial class bllInvestorGroupMaster : bllBase
     {
         public bllInvestorGroupMaster(modUser toUser) : base(toUser) { }

@@ -3,7 +3,7 @@ using Model;
 
 namespace BLL
 {
-    /// <summary>Notes prefix master DOS list: the note prefixes of the firm (ldnotesprefix: prefix, description). Written from its caller (MyService.11): the copies, company name and action show nothing more and are not used.</summary>
+    /// <summary>Notes prefix master DOS list: the note prefixes of the firm (ldnotesprefix: prefix, description). Written from its caller (MyService.PayoutMastersDos): the copies, company name and action show nothing more and are not used.</summary>
     public partial class bllNotesPrefixMaster : bllBase
     {
         public bllNotesPrefixMaster(modUser toUser) : base(toUser) { }

@@ -5,7 +5,7 @@ using Model;
 namespace BLL
 {
     /// <summary>Payout delivery instructions of the DP: the DP instructions of type PAYOUT executed on the day (see bllBase.DpInstructionList),
-    /// and their DOS print-out (header: DP name when asked, DP id, execution day). Written from its callers (MyService.11): the slip book,
+    /// and their DOS print-out (header: DP name when asked, DP id, execution day). Written from its callers (MyService.PayoutMastersDos): the slip book,
     /// parent broker, club/order/market-value/client-type choices, the action and user state show nothing more and are not used.</summary>
     public partial class bllPayoutDeliveryInstruction : bllBase
     {

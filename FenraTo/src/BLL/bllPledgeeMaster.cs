@@ -5,7 +5,7 @@ using Model;
 namespace BLL
 {
     /// <summary>Pledgee master: the pledgees of the firm (ldpledgee: code, name, DP id, BO id) as a DOS file, or compressed (all rows,
-    /// or the first RecordNum). Written from its callers (MyService.11): the copies, company name, action and the called-for text
+    /// or the first RecordNum). Written from its callers (MyService.PayoutMastersDos): the copies, company name, action and the called-for text
     /// show nothing more and are not used, and nothing in the repository names the role buttons (RoleButton is empty).</summary>
     public partial class bllPledgeeMaster : bllBase
     {

@@ -3,7 +3,7 @@ using Model;
 
 namespace BLL
 {
-    /// <summary>Risk profile master DOS list: the risk profiles of the firm (ldriskprofile: code, description). Written from its caller (MyService.11): the copies, company name and action show nothing more and are not used.</summary>
+    /// <summary>Risk profile master DOS list: the risk profiles of the firm (ldriskprofile: code, description). Written from its caller (MyService.PayoutMastersDos): the copies, company name and action show nothing more and are not used.</summary>
     public partial class bllRiskProfileMaster : bllBase
     {
         public bllRiskProfileMaster(modUser toUser) : base(toUser) { }

@@ -5,7 +5,7 @@ using Model;
 
 namespace BLL
 {
-    /// <summary>Segment closures (written from the callers, MyService.11 and ReportProgressDuplexService.20): the closed exchange segments of
+    /// <summary>Segment closures (written from the callers, MyService.PayoutMastersDos and ReportProgressDuplexService.AccountClosing): the closed exchange segments of
     /// the clients (ldsegmentclosure), one row per client and segment (SEGMENT: exchange and segment), of the client range unless all
     /// clients are asked and of the closure-date range unless all dates are asked, of the exchanges and segments given (comma lists; blank:
     /// all); the list is saved compressed in the download folder (ZipName) for the closing letters and the DOS print-out. The client SQL

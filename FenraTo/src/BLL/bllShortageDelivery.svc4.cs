@@ -6,7 +6,7 @@ namespace BLL
 {
     public partial class bllShortageDelivery
     {
-        /// <summary>Written from its caller (MyService.4.svc GetShortageReportName, "new report replace"): the shortage in
+        /// <summary>Written from its caller (MyService.ShortageDpCharges.svc GetShortageReportName, "new report replace"): the shortage in
         /// delivery of the settlement: per client and scrip the quantity sold net of purchases in the settlement (sauda) less
         /// the quantity the client delivered (demat.recqty); rows with a shortage only. The rows are written with their schema
         /// as an XML file in the download folder; returns the file name.</summary>

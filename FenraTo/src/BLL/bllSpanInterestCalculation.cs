@@ -4,7 +4,7 @@ using Model;
 
 namespace BLL
 {
-    /// <summary>Span interest letters (MyService.10): of the clients of the XML list the run wrote (column CCLIENTCODE), those who
+    /// <summary>Span interest letters (MyService.SpanInterestPdf): of the clients of the XML list the run wrote (column CCLIENTCODE), those who
     /// take their documents digitally (ldfibs.cdigital 'Y'): code, name and mail address, for the DAT file of the mailer.</summary>
     public partial class bllSpanInterestCalculation : bllBase
     {

@@ -8,7 +8,7 @@ using Model;
 
 namespace BLL
 {
-    /// <summary>Span interest (written from its callers, MyService.11 and MyService.10, and the client rates of cldetail): per client of the
+    /// <summary>Span interest (written from its callers, MyService.PayoutMastersDos and MyService.SpanInterestPdf, and the client rates of cldetail): per client of the
     /// firm (all, or tcClientCode) over the days of the period in the client margin table (ldclientmargin), the interest on the span
     /// margin shortfall (required less available) at the client's yearly rate cldetail.chargeinterest, less, when tnCreditInterest is 1,
     /// the credit interest on the excess at cldetail.ncreditinterest, per day over 365, rounded to paise; clients whose interest is above

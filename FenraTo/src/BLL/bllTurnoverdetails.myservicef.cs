@@ -5,7 +5,7 @@ namespace BLL
 {
     public partial class bllTurnoverdetails
     {
-        /// <summary>Client turnover plus brokerage (MyService.getDosClientTurnplusbrok; MyService.8 calls it too). No caller reads a column,
+        /// <summary>Client turnover plus brokerage (MyService.getDosClientTurnplusbrok; MyService.GlobalReport calls it too). No caller reads a column,
         /// so the plainest query the name implies is written: per client the turnover (quantity x rate) and brokerage of the trades (sauda)
         /// from tdStartdate to tdEnddate, client tcStartclientcode..tcEndclientcode when given, as one DOS file tcfilename. The SQL
         /// fragments of the criteria, the option and the copies are not run.</summary>

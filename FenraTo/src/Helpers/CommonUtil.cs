@@ -1,4 +1,4 @@
-// Date helpers ReportProgressDuplexService.17 calls (Common.Util.GetDateTimeNow().ToAnsiDateTimeString()).
+// Date helpers ReportProgressDuplexService.ClientBillPdf calls (Common.Util.GetDateTimeNow().ToAnsiDateTimeString()).
 using System;
 
 namespace Common

@@ -1,4 +1,4 @@
-// The add-on's string resource (LDAddon.Properties.Resources) read by ReportProgressDuplexService.30;
+// The add-on's string resource (LDAddon.Properties.Resources) read by ReportProgressDuplexService.PortfolioTransfer;
 // its .resx is not in the repository: each entry compiles and returns an empty string.
 namespace LDAddon.Properties
 {

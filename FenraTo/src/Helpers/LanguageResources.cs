@@ -1,4 +1,4 @@
-// The language resource holder (LanguageResources.Adr_Resx_MF) read by RptFinLedger.4; its .resx is not
+// The language resource holder (LanguageResources.Adr_Resx_MF) read by RptFinLedger.PrintHandlers; its .resx is not
 // in the repository: each entry the code reads compiles and returns an empty string.
 namespace LanguageResources
 {

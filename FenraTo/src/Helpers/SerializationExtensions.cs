@@ -1,4 +1,4 @@
-// list.Serialize() as ReportProgressDuplexService.22 calls it: the same binary serialization as
+// list.Serialize() as ReportProgressDuplexService.ClientPledgeNbfcDrCr calls it: the same binary serialization as
 // Serialization.Server.Serialize.
 namespace Serialization
 {

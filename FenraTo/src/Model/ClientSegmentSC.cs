@@ -7,7 +7,7 @@ namespace Model
     [Serializable]
     public class ClientSegmentSC
     {
-        // The client, under the names the ledger runs key their relations on (MyService.4: firm_cd, MyService.6: FirmCode).
+        // The client, under the names the ledger runs key their relations on (MyService.FinancialReportPdf: firm_cd, MyService.ExportFinancialReport: FirmCode).
         public string firm_cd { get; set; }
         public string FirmCode { get; set; }
     }

@@ -1,6 +1,6 @@
 namespace Model
 {
-    // The client's closed segments joined with "," (set by ReportProgressDuplexService.20).
+    // The client's closed segments joined with "," (set by ReportProgressDuplexService.AccountClosing).
     public partial class ModSegmentClosure
     {
         public string SEGMENT { get; set; }

@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 
 namespace SolvoRa.Report.ReportService
 {
-    // The client-bill status ReportProgressDuplexService.17 (GenerateClientBillPDF) sends through the
+    // The client-bill status ReportProgressDuplexService.ClientBillPdf (GenerateClientBillPDF) sends through the
     // callback: one member per value it sets, typed by that value.
     public partial class ReportStatusByre
     {

@@ -1,6 +1,6 @@
 namespace Model
 {
-    /// <summary>Report, brokerage-range and bill-month kinds ReportProgressDuplexService.43 (ExportToExcel) switches on; written
+    /// <summary>Report, brokerage-range and bill-month kinds ReportProgressDuplexService.ClientBillExcel (ExportToExcel) switches on; written
     /// from its uses (the class is not in the repository): the members it names.</summary>
     public static class WebEnums
     {

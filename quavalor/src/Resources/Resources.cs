@@ -20,7 +20,7 @@ namespace Resources
 
 namespace quavalor
 {
-    // Messages of dalderia.2.cs (Resources.*) and dalderia.10.cs (Strings.*, aliased to this class).
+    // Messages of dalderia.ReceiptEntries.cs (Resources.*) and dalderia.PortfolioExport.cs (Strings.*, aliased to this class).
     internal static class Resources
     {
         internal static readonly string Constring = string.Empty;

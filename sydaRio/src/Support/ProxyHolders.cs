@@ -8,7 +8,7 @@ using sydaRio.Class.Utility;
 namespace Support
 {
     // Call proxies of the part's obfuscated files: each member makes the one framework call or base-class
-    // access its name and callers stand for. Only the members DALDARA_Connection.6 (Login) calls are here.
+    // access its name and callers stand for. Only the members DALDARA_Connection.UploadDataReport (Login) calls are here.
     internal static class LoomHolder { internal static void ValidateUserName(DALDARA_Connection o, string v) { o.OraUserName = v; } }
     internal static class DahliaHolder { internal static void ValidatePassword(DALDARA_Connection o, string v) { o.OraPassword = v; } }
     internal static class SingletonHolder087 { internal static void ValidateDataString(DALDARA_Connection o, string v) { o.OraDataString = v; } }

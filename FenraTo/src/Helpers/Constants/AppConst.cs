@@ -1,5 +1,5 @@
-// Constants of the single contract note report (CommonContractSingleCORPN.7.cs). Parameter names,
-// codes and report types as CommonContractCORPN1stAug24.2.Designer.cs spells them out (gst_flag,
+// Constants of the single contract note report (CommonContractSingleCORPN.RunningSummaries.cs). Parameter names,
+// codes and report types as CommonContractCORPN1stAug24.Summaries.Designer.cs spells them out (gst_flag,
 // cotclientid, 1/2 A/K E-contracts, 9 manual contract, BSEAPIPO); column names are the names.
 namespace SolvoRa.Report
 {

@@ -1,4 +1,4 @@
-// Codes, column names and formats of the cash/bank book handlers of GlobalTransaction (GlobalTransaction.3.cs).
+// Codes, column names and formats of the cash/bank book handlers of GlobalTransaction (GlobalTransaction.PrintHandlers.cs).
 // Segment and book codes, column and marker values are the names (Cr/Dr for the positive/negative markers);
 // the formats are the two-decimal format the handlers write themselves.
 namespace FenraTo.Report

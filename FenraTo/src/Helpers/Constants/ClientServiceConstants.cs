@@ -1,4 +1,4 @@
-// Constants of the mobile client service (LDMobClientService.6.cs: probable shortage report and
+// Constants of the mobile client service (LDMobClientService.ShortageAndSettlements.cs: probable shortage report and
 // the settlement master strings). Values follow their use there; SQL fragments and message texts
 // no use shows are hidden strings and hold "".
 namespace SolvoRa.Report.ReportService

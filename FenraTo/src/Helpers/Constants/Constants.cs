@@ -41,7 +41,7 @@ namespace SolvoRa.Report
         }
     }
 
-    /// <summary>Report parameters of the trade confirmation (MyService.3.svc.cs).</summary>
+    /// <summary>Report parameters of the trade confirmation (MyService.ContractFilePdf.svc.cs).</summary>
     public static class ConstantReports
     {
         public const string Subject = "Subject";

@@ -1,4 +1,4 @@
-// Report types of the cash segment global report (CashSegGlobalReport.2.cs): item 0 of its CustomeParameter.
+// Report types of the cash segment global report (CashSegGlobalReport.BeforePrint.cs): item 0 of its CustomeParameter.
 // The values are the names.
 namespace FenraTo.Report
 {

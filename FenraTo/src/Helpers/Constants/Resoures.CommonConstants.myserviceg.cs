@@ -1,6 +1,6 @@
 namespace SolvoRa.Resoures.Common
 {
-    /// <summary>Names MyService.2 uses: the zip extension, and the column names it checks before reading the column of that name
+    /// <summary>Names MyService.ConfirmAndNotional uses: the zip extension, and the column names it checks before reading the column of that name
     /// (row["contractno"] after Contains(Contractno), …).</summary>
     public static partial class CommonConstants
     {

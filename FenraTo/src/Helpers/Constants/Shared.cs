@@ -1,4 +1,4 @@
-// Shared date format the weekly-ledger subreports print their period with (RptWeeklyLedger.4); held nowhere
+// Shared date format the weekly-ledger subreports print their period with (RptWeeklyLedger.PrintHandlers); held nowhere
 // in the repository: the day/month/year form the same report uses for its other dates.
 namespace FenraTo.Web.Reports
 {

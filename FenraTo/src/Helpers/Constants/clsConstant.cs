@@ -1,5 +1,5 @@
 // Constants of the portfolio report (CashDerFinPortfolioRpt) and of the span interest service
-// (MyService.10.cs). Table names, binding property, amount format and parameter names follow their
+// (MyService.SpanInterestPdf.cs). Table names, binding property, amount format and parameter names follow their
 // use; the caption text no use shows (Money) is a hidden string and holds "".
 using System;
 

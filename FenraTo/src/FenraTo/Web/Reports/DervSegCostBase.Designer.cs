@@ -59,7 +59,7 @@ namespace FenraTo.Web.Reports {
 			this.XrTable1.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] { this.XrTableRow1 });
 			this.Detail.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { this.XrTable1 });
 			this.PageFooter.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { this.xrLabel12 });
-			// MyService.13 fills these by name; MyService.18 fills param1 to param6.
+			// MyService.NetPosition fills these by name; MyService.RunningBalanceArbitrage fills param1 to param6.
 			this.Parameter1.Name = "tcExchange";
 			this.Parameter2.Name = "tcBookType";
 			this.Parameter3.Name = "tdFromDate";

@@ -9,7 +9,7 @@ using DevExpress.XtraReports.UI;
 
 namespace FenraTo.Web.Reports
 {
-    // The designer half of QtrDematConf (quarterly demat statement; ReportProgressDuplexService.42 prints it) is not in the
+    // The designer half of QtrDematConf (quarterly demat statement; ReportProgressDuplexService.BulkPdfWorkers prints it) is not in the
     // repository: its controls, declared in QtrDematConf.Designer.cs, are created here in the plainest layout (header labels,
     // logo and page numbers in the group header, the other labels in the detail band), the parameters the callers set are
     // added by name, and the handlers of QtrDematConf.cs are wired to the controls they name. Hidden-name fields are declared

@@ -182,10 +182,10 @@ namespace FenraTo.Web.Reports {
 			this.cclcode_nocrdrlen.Name = "cclcode_nocrdrlen";
 			foreach (string lcName in new[] { "ParamIsOpening", "ParamIsCompanyNamePrint", "ParamSpecialMessage", "ParamIsVoucherTracked",
 				"CCLCODE", "CFROMDATE", "CTODATE", "CLANGCODE", "CSTAMP", "CLBCODE", "CBRANCHCODE", "CHEADERIDNO", "CPRINT",
-				// MyService.6 fills these:
+				// MyService.ExportFinancialReport fills these:
 				"CompanyName", "TransDate", "Date_From", "Date_To", "LedgerType", "Address", "SebiRegNo", "ShowDate", "CIN",
 				"IsShowPageNumber", "IsPrintShowFirmDetails", "Headertext",
-				// MyService.2.svc fills these:
+				// MyService.FinancialStatementShareIO.svc fills these:
 				"Parameter1", "pFinanYear", "s_date", "e_date", "psubtitle", "p_address", "lbsebinum", "year", "f46", "f1f",
 				"p_shownoopenbal", "AngleBut", "p_wtfrhdr" })
 				this.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = lcName });

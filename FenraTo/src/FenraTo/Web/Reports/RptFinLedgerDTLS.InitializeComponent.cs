@@ -170,7 +170,7 @@ namespace FenraTo.Web.Reports {
 			this.ccece819277272959676005d525cfbe8b.Name = "ccece819277272959676005d525cfbe8b";
 			this.pcShowAreaWise.Name = "pcShowAreaWise";
 			this.txtDataSet.Name = "txtDataSet";
-			// The code reads the first five by name; ReportProgressDuplexService.9 fills the others.
+			// The code reads the first five by name; ReportProgressDuplexService.LedgerPdf fills the others.
 			foreach (string lcName in new[] { "Export", "PCompanyPanNumber", "ShowAllCust", "ToDate", "pcSpecialMessage", "Building", "DetailReport",
 				"Developer", "FromDate", "GridFilter", "HideFrom", "HideTo", "Manager", "OwnerInformation", "Sortby", "SubReport", "fiscalYear", "pThu" })
 				this.Parameters.Add(new Parameter { Name = lcName });

@@ -252,7 +252,7 @@ namespace FenraTo.Web.Reports
     }
 
     /// <summary>
-    /// The ledger's parameter-name resource (Resource1.resx), read by RptFinLedger_Galvinia.3; the
+    /// The ledger's parameter-name resource (Resource1.resx), read by RptFinLedger_Galvinia.PrintHandlers; the
     /// .resx is not in the repository: each entry the code reads compiles and returns an empty string.
     /// </summary>
     internal static class Resource1

@@ -220,7 +220,7 @@ namespace FenraTo.Web.Reports {
 			this.pcCompanyName.Name = "Firmname";
 			this.pcDetail.Name = "pcDetail";
 			this.c8aeb1a41c84454c0842b81258e8fa6d9.Name = "c8aeb1a41c84454c0842b81258e8fa6d9";
-			// The code reads pnPage and IsHideDesc by name; ReportProgressDuplexService.26 fills the others
+			// The code reads pnPage and IsHideDesc by name; ReportProgressDuplexService.WeeklyLedgerExport fills the others
 			// (Firmname, Date and enddate go to pcCompanyName, cFromDate and Dateto above).
 			foreach (string lcName in new[] { "pnPage", "IsHideDesc", "FinYear", "IconImage", "Address", "sSEBINo", "peri", "CinNo", "LogoID", "AddressVisible" })
 				this.Parameters.Add(new Parameter { Name = lcName });

@@ -523,7 +523,7 @@ namespace FenraTo.Web.Reports
             this.xrTableCell516 = new Parameter { Name = "xrTableCell516" };
             this.xrTableCell568 = new Parameter { Name = "xrTableCell568" };
             this.Parameters.AddRange(new Parameter[] { this.c6f250498a020dcb72518c6a701d5725d, this.clcFromDateTo, this.ddlAppName, this.fromDate, this.hdnShowDescOnNewLine, this.prmFooterBlank, this.selectpipPrint, this.toDate, this.xrTableCell484, this.xrTableCell487, this.xrTableCell516, this.xrTableCell568 });
-            // Parameters ReportProgressDuplexService.26 fills.
+            // Parameters ReportProgressDuplexService.WeeklyLedgerExport fills.
             this.Parameters.AddRange(new Parameter[] { new Parameter { Name = "p018_Report_Type", Value = 0 }, new Parameter { Name = "p019_IsHideExportButton==1", Value = true } });
             foreach (string lcName in new string[] { "Firmname", "FinYear", "Date", "enddate", "IconImage", "Address", "sSEBINo", "peri", "CinNo", "LogoID", "AddressVisible" })
                 this.Parameters.Add(new Parameter { Name = lcName });

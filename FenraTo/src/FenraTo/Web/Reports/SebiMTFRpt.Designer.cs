@@ -53,7 +53,7 @@ namespace FenraTo.Web.Reports {
 
 		/// <summary>
 		/// Designer half in its plainest form: the bands, the controls the report's code sets or
-		/// reads, and the parameters ReportProgressDuplexService.25 fills.
+		/// reads, and the parameters ReportProgressDuplexService.SebiMtfCallbacks fills.
 		/// </summary>
 		private void InitializeComponent() {
 			this.Detail = new DetailBand();

@@ -22,7 +22,7 @@ namespace FenraTo.Web.Reports
         // The column the client-code expression compares against; named by its generated name.
         private string Reference3785E32EBF70150135FD62D85F6FA6CC = "";
 
-        /// <summary>MyService.10 binds its own table after building the report.</summary>
+        /// <summary>MyService.SpanInterestPdf binds its own table after building the report.</summary>
         public ShortLongTermSummRpt()
         {
             InitializeComponent();

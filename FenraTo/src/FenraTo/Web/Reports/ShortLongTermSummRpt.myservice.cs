@@ -2,7 +2,7 @@ using DevExpress.XtraReports.Parameters;
 
 namespace FenraTo.Web.Reports
 {
-    /// <summary>The parameters MyService.13 (ExportNetPositionRpt, short/long term summary) sets by name as fields.</summary>
+    /// <summary>The parameters MyService.NetPosition (ExportNetPositionRpt, short/long term summary) sets by name as fields.</summary>
     public partial class ShortLongTermSummRpt
     {
         public Parameter tcBookType { get { return Param("tcBookType"); } }

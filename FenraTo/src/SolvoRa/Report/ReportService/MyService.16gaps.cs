@@ -2,7 +2,7 @@ namespace SolvoRa.Report.ReportService
 {
     public partial class MyService
     {
-        /// <summary>The file name MyService.16 getDOSPercOfExch hands to BLLPercOfExchTurn; declared nowhere and set by nothing
+        /// <summary>The file name MyService.AuditsTaxesRegisters getDOSPercOfExch hands to BLLPercOfExchTurn; declared nowhere and set by nothing
         /// (BLLPercOfExchTurn reads the period again).</summary>
         private string clientmasterexcelfilename;
     }

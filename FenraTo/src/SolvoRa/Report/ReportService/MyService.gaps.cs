@@ -12,7 +12,7 @@ namespace SolvoRa.Report.ReportService
 
         private void DisposeModUser() { mUser = null; }
 
-        // LogOutfunc ends the cash-segment data steps (MyService.7.svc): it releases their business object only; the session user
+        // LogOutfunc ends the cash-segment data steps (MyService.CashSegment.svc): it releases their business object only; the session user
         // stays, since the caller (ExportNetPositionRpt) prints the company heading from it right after.
         private void LogOutfunc() { DisposeCashCumulative(); }
 
@@ -54,7 +54,7 @@ namespace SolvoRa.Report.ReportService
             return string.Join(",", laInvalid);
         }
 
-        // getGlobalReport (MyService.8) asks this for the outside requests (nAccessFrom other than 1): the session's user must be a
+        // getGlobalReport (MyService.GlobalReport) asks this for the outside requests (nAccessFrom other than 1): the session's user must be a
         // login of the firm (bllUserConfig.UserExists), else the request stops with the message getGlobalReport gives a wrong client.
         private void CheckUserExistsOrNot(string OptionType, int nAccessFrom)
         {
@@ -71,7 +71,7 @@ namespace SolvoRa.Report.ReportService
             return "";
         }
 
-        // getGlobalReport's initial-margin run: the statement's parameters as MyService.9 sets them (InitObjInitialMarginParam).
+        // getGlobalReport's initial-margin run: the statement's parameters as MyService.GlobalCashFoStatement sets them (InitObjInitialMarginParam).
         private Model.InitialMarginParam savegetInitialMarginStatement(System.DateTime tdStartdate, System.DateTime tdEnddate, bool tlGlobal, string tcClientcode)
         {
             return InitObjInitialMarginParam(tdStartdate, tdEnddate, tlGlobal, tcClientcode);

@@ -34,7 +34,7 @@ namespace SolvoRa.Report.ReportService
             return loRpt;
         }
 
-        // The profit/loss reports of MyService.18, joined to the builders of MyService.10.svc that make them from the same
+        // The profit/loss reports of MyService.RunningBalanceArbitrage, joined to the builders of MyService.DeliveryPosition.svc that make them from the same
         // getWinActualprofitloss / cost basis rows (entity name = OptType, accounting breakup = PDFTF).
         private ShortLongTermCapitalGains gettShortLongTermCapitalGains(ModTurnoverSC paramData, string OptType, bool PDFTF, out string p_OutputType, int nAccessFrom)
         {

@@ -5,14 +5,14 @@ namespace SolvoRa.Report.ReportService
 {
     public partial class MyService
     {
-        /// <summary>The client filter of the confirmation statement (MyService.2): the client code(s) (comma list) as a quoted list.</summary>
+        /// <summary>The client filter of the confirmation statement (MyService.ConfirmAndNotional): the client code(s) (comma list) as a quoted list.</summary>
         private string FilterSearch(string tcCodes)
         {
             return string.Join(",", (tcCodes ?? "").Split(',').Select(x => x.Trim()).Where(x => x != "").Select(x => "'" + x.Replace("'", "''") + "'"));
         }
     }
 
-    /// <summary>The report types of the confirmation statement (NotionalPrfLossFilterCriteria.ReportType, MyService.2). Their texts
+    /// <summary>The report types of the confirmation statement (NotionalPrfLossFilterCriteria.ReportType, MyService.ConfirmAndNotional). Their texts
     /// stand in no file: each holds its own name.</summary>
     public static class ConfirmationStatementReportTypeName
     {
@@ -20,7 +20,7 @@ namespace SolvoRa.Report.ReportService
         public const string Download = "Download";
     }
 
-    /// <summary>The same report types under the other name MyService.2 uses.</summary>
+    /// <summary>The same report types under the other name MyService.ConfirmAndNotional uses.</summary>
     public static class ConfermationStatementReportTypeClase
     {
         public const string Download = "Download";

@@ -6,7 +6,7 @@ namespace SolvoRa.Report.ReportService
     /// <summary>Members the MyService *.svc.cs pieces use that no piece holds.</summary>
     public partial class MyService
     {
-        // Moved unchanged from MyService.13.svc.cs (which waits for bllContracts.MergedContract); .15.svc uses it too.
+        // Moved unchanged from MyService.AutoContract.svc.cs (which waits for bllContracts.MergedContract); .15.svc uses it too.
         /// <summary>
         /// Doubles single quotes so a value cannot end its SQL string literal; null becomes an
         /// empty literal.
@@ -17,7 +17,7 @@ namespace SolvoRa.Report.ReportService
         }
 
         /// <summary>The report header of the session user: the company name and address lines of its firm (LDFIRMMST), as the
-        /// report builders of MyService.10.svc print them.</summary>
+        /// report builders of MyService.DeliveryPosition.svc print them.</summary>
         private void _getReportHeader()
         {
             DataTable ldt = new BLL.bllLDClassLibrary(_loUser).getFirmHeader(_loUser.FirmNumber);

@@ -37,7 +37,7 @@ namespace FenraTo.Web.Reports.DayToDay
         DataTable mdtExchangeParameter;
 
         /// <summary>
-        /// MyService.4 builds it with the user, the firm's logo, the letter head and the exchange
+        /// MyService.FinancialReportPdf builds it with the user, the firm's logo, the letter head and the exchange
         /// parameters, then sets the named parameters and binds the list of dpChargesOffSet.
         /// </summary>
         public BenDPCharges(modUser CurrentUser, MemoryStream tcLogoImage, string tcLetterHead, DataTable tdtExchangeParameter)

@@ -22,7 +22,7 @@ namespace FenraTo.Web.Reports.MISReports
         DataTable mdtExchangeParameter;
 
         /// <summary>
-        /// MyService.10 builds it with the user, the firm's logo, the letter head text and the
+        /// MyService.SpanInterestPdf builds it with the user, the firm's logo, the letter head text and the
         /// exchange parameters, then sets the PROPERTY_* parameters and binds the list of
         /// SpanInterestCalculationSC (one client per report or all clients in one).
         /// </summary>

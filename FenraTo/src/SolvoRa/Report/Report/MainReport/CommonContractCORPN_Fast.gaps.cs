@@ -10,7 +10,7 @@ using Model.MainReport;
 namespace SolvoRa.Report.Report.MainReport
 {
     // Members of CommonContractCORPN_Fast its pieces use and no piece holds, written from their callers and names
-    // (the per-client export as its sibling CommonContractCORPN.3 does it).
+    // (the per-client export as its sibling CommonContractCORPN.ClientNote does it).
     public partial class CommonContractCORPN_Fast
     {
         // The texts the report compares with and the parameter/style names it looks up, each written as its own name.

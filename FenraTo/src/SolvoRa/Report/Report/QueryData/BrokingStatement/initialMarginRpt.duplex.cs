@@ -2,7 +2,7 @@ using System.Data;
 
 namespace SolvoRa.Report.Report.QueryData.BrokingStatement
 {
-    // Members of the initial margin statement the duplex service calls (ReportProgressDuplexService.21: the statement for the
+    // Members of the initial margin statement the duplex service calls (ReportProgressDuplexService.InitialMargin: the statement for the
     // session user, or over a data set the service built, which then stands for the XML file; CmsDataService: ExportPdf).
     public partial class initialMarginRpt
     {

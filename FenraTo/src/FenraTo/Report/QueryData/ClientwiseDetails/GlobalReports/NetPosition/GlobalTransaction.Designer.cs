@@ -27,7 +27,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
             lblGroupHeaderValue, lblGroupHeaderSubValue, lblGroupFooterCaption, lblGroupFooterValue, lblGroupTotalCaption, lblTotalCaption, lblOpening, lblOpeningBalance, lblClosingBalance,
             lblInstrumentType, lblInstrumentDate, lblInstrumentValue, lblInstrumentFooter;
         private XRTableCell cellSymbol, cellSeries, cellScript, cellDescription;
-        // The cash/bank book controls of the handlers in GlobalTransaction.3.cs (not laid out: no handler is wired).
+        // The cash/bank book controls of the handlers in GlobalTransaction.PrintHandlers.cs (not laid out: no handler is wired).
         private XRLabel XRChequeNo, XRLedgerTotal, XRSegmentTotal, XRDescription, XRLblBook, XRSegRECNetValue, XRSegPAYNetValue, XRSegNetValue, XRClosingNetValue, XRClosingType,
             XRLblRECBookTotal, XRLblPAYBookTotal, XRCashLedgerNetValue, XRTDaySegBookRec, XRTDaySegBookPay, XRTDayBookNetValue, XRDlbType, XRLedgerCount, XRPaiedREC;
         private XRLine XRPayLine;

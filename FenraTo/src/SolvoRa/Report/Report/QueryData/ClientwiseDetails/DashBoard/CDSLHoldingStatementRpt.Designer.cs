@@ -20,7 +20,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.DashBoard {
 				this.Address = new Parameter { Name = "Address" },
 				this.Date = new Parameter { Name = "Date" },
 				this.BSEID = new Parameter { Name = "BSEID" } });
-			// The parameters the services fill by name (MyService.12, ClsLDMobClient, ReportProgressDuplexService).
+			// The parameters the services fill by name (MyService.TurnoverLiquidation, ClsLDMobClient, ReportProgressDuplexService).
 			foreach (string lcName in new[] { "_ScripName", "_Enterdate", "_Enterdate1", "CompanyAddress1", "CompanyAddress2", "HoldingDate", "StartDate", "EndDate",
 				"pMsg", "pToDate", "pFromDate", "pCompanyName", "pCompanyAddress1", "pCompanyAddress2" })
 				this.Parameters.Add(new Parameter { Name = lcName });

@@ -2,7 +2,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
 {
     public partial class UltimateStatusDeliveryRpt
     {
-        // Names UltimateStatusDeliveryRpt.2.cs uses for members the main piece declares (joined by
+        // Names UltimateStatusDeliveryRpt.DelayCounters.cs uses for members the main piece declares (joined by
         // their uses: the same hide/widen steps stand in both pieces) and its own line counters.
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 => components;
         private Model.UltimateStatusDeliveryCriteria c24f4d3d7e6f903ee599407700f41cf4e => ProcessCriteria;
