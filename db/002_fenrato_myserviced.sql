@@ -1,4 +1,4 @@
--- 002 MyService part D (MyService.SaudaMergedContract.svc: sauda register, duplicate IDs, scrip exposure, bulk deals, merged contract)
+-- 002 MyService (MyService.SaudaMergedContract.svc.cs: sauda register, duplicate IDs, scrip exposure, bulk deals, merged contract)
 CREATE TABLE IF NOT EXISTS ldfibs (firmnumber varchar(10));
 ALTER TABLE ldfibs ADD COLUMN IF NOT EXISTS oowncode varchar(20), ADD COLUMN IF NOT EXISTS fibsacct varchar(100), ADD COLUMN IF NOT EXISTS cpanno varchar(10), ADD COLUMN IF NOT EXISTS cbranchcode varchar(10), ADD COLUMN IF NOT EXISTS family varchar(20);
 CREATE TABLE IF NOT EXISTS sauda (firmnumber varchar(10));

@@ -1,4 +1,4 @@
--- 002 MyService part F (MyService.MarginDeclStockRegister: stock register; MyService.DematContractRegisters: pledge / delivery DOS files, delivery of shares to demat)
+-- 002 MyService (MyService.MarginDeclStockRegister.cs: stock register; MyService.DematContractRegisters.cs: pledge / delivery DOS files, delivery of shares to demat)
 CREATE TABLE IF NOT EXISTS demat (firmnumber varchar(100));
 ALTER TABLE demat ADD COLUMN IF NOT EXISTS clientocode varchar(20), ADD COLUMN IF NOT EXISTS compcode varchar(20), ADD COLUMN IF NOT EXISTS isincode varchar(12), ADD COLUMN IF NOT EXISTS exchcode varchar(10), ADD COLUMN IF NOT EXISTS dpcode varchar(20), ADD COLUMN IF NOT EXISTS dpid varchar(20), ADD COLUMN IF NOT EXISTS givqty numeric, ADD COLUMN IF NOT EXISTS recqty numeric, ADD COLUMN IF NOT EXISTS dtoftran date;
 CREATE TABLE IF NOT EXISTS ldfibs (firmnumber varchar(10));

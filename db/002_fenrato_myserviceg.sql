@@ -1,4 +1,4 @@
--- 002 MyService part G (MyService.ClientBill: client bill report getClientBillRpt / ExportClientBillRpt)
+-- 002 MyService (MyService.ClientBill.cs: client bill report getClientBillRpt / ExportClientBillRpt)
 CREATE TABLE IF NOT EXISTS ldclientbill (firmnumber varchar(10), oowncode varchar(20), cclientname varchar(100), cbillnumber varchar(30), dbilldate date, cexch varchar(10), namount numeric);
 ALTER TABLE ldclientbill ADD COLUMN IF NOT EXISTS csegment varchar(10);
 CREATE TABLE IF NOT EXISTS ldfibs (firmnumber varchar(10));

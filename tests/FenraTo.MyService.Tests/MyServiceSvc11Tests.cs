@@ -7,7 +7,7 @@ using Xunit;
 
 namespace FenraTo.MyService.Tests
 {
-    /// <summary>MyService's pieces of build/MyServiceSvc11.props (.11.svc, .19, .svc) as the web host creates the service, over rows in
+    /// <summary>MyService's pieces of build/MyServiceSvc11.props (MyService.PasswordsCollateral.svc.cs, MyService.PledgeDormantVolumes.cs, MyService.svc.cs) as the web host creates the service, over rows in
     /// the database; the session user (firm T2MYS) is the one MyServiceTests writes.</summary>
     public class MyServiceSvc11Tests
     {
@@ -18,7 +18,7 @@ namespace FenraTo.MyService.Tests
             return BLL.Compressor.DecompExecute<DataTable>(toZip.ZipStream);
         }
 
-        // Client passwords (.19 GenerateCliPwd, .11.svc GetgeneratePwdDosFile): each client of the range gets a password of the length and
+        // Client passwords (MyService.PledgeDormantVolumes.cs GenerateCliPwd, MyService.PasswordsCollateral.svc.cs GetgeneratePwdDosFile): each client of the range gets a password of the length and
         // character sets asked; a client keeps it unless the reset is asked; the DOS file prints code, name and password.
         [Fact]
         public void ClientPasswords_follow_the_rules_are_kept_without_reset_and_print_in_the_dos_file()
@@ -46,7 +46,7 @@ namespace FenraTo.MyService.Tests
             Assert.Contains("C1|Client One|" + ldtFirst.Rows[0]["cpassword"], lcDos);
         }
 
-        // Trading volume DOS files (.19): business volume per exchange, monthly volume per exchange and month; dormant accounts (no trade in
+        // Trading volume DOS files (MyService.PledgeDormantVolumes.cs): business volume per exchange, monthly volume per exchange and month; dormant accounts (no trade in
         // the days before the date).
         [Fact]
         public void Volume_and_dormant_dos_files_print_the_trades_of_the_period()
@@ -71,7 +71,7 @@ namespace FenraTo.MyService.Tests
             Assert.DoesNotContain("C1|", lcDormant);
         }
 
-        // Client AGTS (.11.svc): the clients with trades of the period go to a compressed list file in the download folder.
+        // Client AGTS (MyService.PasswordsCollateral.svc.cs): the clients with trades of the period go to a compressed list file in the download folder.
         [Fact]
         public void ClientAGTS_lists_the_clients_with_trades_in_the_file_it_names()
         {
@@ -89,7 +89,7 @@ namespace FenraTo.MyService.Tests
             Assert.Equal("Road 2", loList.Single().CADDRESS1);
         }
 
-        // Client AGTS entire PDF (.11.svc getClientATGSEntirePDF): the mailing list in the zip holds the period line and one line per
+        // Client AGTS entire PDF (MyService.PasswordsCollateral.svc.cs getClientATGSEntirePDF): the mailing list in the zip holds the period line and one line per
         // client of the list file; a client without a second or third address line is listed too.
         [Fact]
         public void ClientATGSEntirePDF_lists_each_client_on_its_own_line()

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace FenraTo.MyService.Tests
 {
-    /// <summary>MyService.VouchersBrokerageDos.svc / .8.svc (build/MyServiceSvc2.props) as the web host creates the service, over rows in the database;
+    /// <summary>MyService.VouchersBrokerageDos.svc.cs / MyService.ClientBillBankReco.svc.cs (build/MyServiceSvc2.props) as the web host creates the service, over rows in the database;
     /// the session user (firm T2MYS) is the one MyServiceTests writes.</summary>
     public class MyServiceSvcETests
     {
@@ -22,7 +22,7 @@ namespace FenraTo.MyService.Tests
                  "(@F, 'C2', date '2024-04-03', 'NSE', 'INFY', 'S', 1, 100, 1, 0.1, 'SB2'), (@F, 'C9', date '2024-05-03', 'NSE', 'INFY', 'B', 1, 100, 1, 0.1, 'SB2')");
         }
 
-        // Brokerage print-outs (.6.svc): per client (per scrip for the consolidated one) turnover and brokerage of the clients in the range.
+        // Brokerage print-outs (MyService.VouchersBrokerageDos.svc.cs): per client (per scrip for the consolidated one) turnover and brokerage of the clients in the range.
         [Fact]
         public void Brokerage_printouts_sum_each_clients_or_scrips_trades_in_the_range()
         {
@@ -35,7 +35,7 @@ namespace FenraTo.MyService.Tests
             Assert.Contains("INFY|1100|6", File.ReadAllText(loZip.Path));  // C1's and C2's INFY trades
         }
 
-        // Master lists (.6.svc / .8.svc): the firm's dealers, and the slip books of one book type unless all types are asked.
+        // Master lists (MyService.VouchersBrokerageDos.svc.cs / MyService.ClientBillBankReco.svc.cs): the firm's dealers, and the slip books of one book type unless all types are asked.
         [Fact]
         public void Master_lists_write_the_firms_rows()
         {
@@ -51,7 +51,7 @@ namespace FenraTo.MyService.Tests
             Assert.Equal("2", Service().GetDosSlipMaster("", "PLG", "Slip.txt", 1, 1, 1, 1, "", out lcType).Records);
         }
 
-        // Vouchers (.6.svc): the ledger entries of the period in the voucher range, as XML and as a DOS file.
+        // Vouchers (MyService.VouchersBrokerageDos.svc.cs): the ledger entries of the period in the voucher range, as XML and as a DOS file.
         [Fact]
         public void Voucher_details_keep_the_period_and_voucher_range()
         {
@@ -68,7 +68,7 @@ namespace FenraTo.MyService.Tests
             Assert.Equal("2", loZip.Records);
         }
 
-        // STT annexure and exchange obligation (.6.svc): STT per client of the period; buy / sell value per exchange and day.
+        // STT annexure and exchange obligation (MyService.VouchersBrokerageDos.svc.cs): STT per client of the period; buy / sell value per exchange and day.
         [Fact]
         public void Stt_annexure_and_exchange_obligation_sum_the_periods_trades()
         {
@@ -85,7 +85,7 @@ namespace FenraTo.MyService.Tests
             Assert.EndsWith("|0|100", laLines[2]);
         }
 
-        // Bank reconciliation and cash/bank statement (.8.svc): cleared or uncleared entries up to the date; running balance from the opening.
+        // Bank reconciliation and cash/bank statement (MyService.ClientBillBankReco.svc.cs): cleared or uncleared entries up to the date; running balance from the opening.
         [Fact]
         public void Bank_reco_and_statement_follow_clearing_and_running_balance()
         {
@@ -99,7 +99,7 @@ namespace FenraTo.MyService.Tests
             Assert.EndsWith("|1300", File.ReadAllLines(loZip.Path)[2]);  // 1000 + 500 - 200
         }
 
-        // Client bills (.8.svc): the year's bills of the client as a DOS file.
+        // Client bills (MyService.ClientBillBankReco.svc.cs): the year's bills of the client as a DOS file.
         [Fact]
         public void GetClientBillDosReport_writes_the_clients_bills_of_the_period()
         {

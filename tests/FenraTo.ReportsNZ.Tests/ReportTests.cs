@@ -285,7 +285,7 @@ namespace FenraTo.ReportsNZ.Tests
             Assert.Contains("Confirmation of Account or " + lcEnd + "-Debit(Receipt", lcXls);
             Assert.Contains("Confirmation of Account or " + lcEnd + "-Credit(Delivery", lcXls);
         }
-        // MyService (actual profit/loss by transaction segment, MyService.RunningBalanceArbitrage/.23): the rows the service wrote to
+        // MyService (actual profit/loss by transaction segment, MyService.RunningBalanceArbitrage.cs/MyService.WAGlobalProfitLoss.cs): the rows the service wrote to
         // <download>/<name>.xml.gz are read back; the heading carries the user's company and financial year.
         [Fact]
         public void ProLossTransSegmentRpt_reads_the_segment_rows_and_prints_the_heading()

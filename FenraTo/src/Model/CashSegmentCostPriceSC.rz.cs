@@ -1,6 +1,6 @@
 namespace Model
 {
-    // Members ShortLongTermCapitalGains (.2) reads of the cost-price rows: the scrip, its ISIN and
+    // Members ShortLongTermCapitalGains (ShortLongTermCapitalGains.DataSource.cs) reads of the cost-price rows: the scrip, its ISIN and
     // its tax status ("S" short term).
     public partial class CashSegmentCostPriceSC
     {

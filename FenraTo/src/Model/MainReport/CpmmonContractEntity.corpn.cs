@@ -1,6 +1,6 @@
 namespace Model.MainReport
 {
-    // Members of the contract row that the contract notes CommonContractSingle (per-contract split, piece 5),
+    // Members of the contract row that the contract notes CommonContractSingle (per-contract split, CommonContractSingle.BandHandlers.cs),
     // CommonContractCORPN_Fast and CommonContractCORPN1stAug24 read and no piece holds; written from those callers.
     public partial class CpmmonContractEntity
     {
@@ -16,7 +16,8 @@ namespace Model.MainReport
         public bool IsCommonContract { get; set; }
         public string SegType { get; set; }
 
-        // CommonContractCORPN_Fast groups, filters and splits by these (pieces 3, 4, 5, 6).
+        // CommonContractCORPN_Fast groups, filters and splits by these (CommonContractCORPN_Fast.GenerateSinglePDF.cs, CommonContractCORPN_Fast.PrepareReportData.cs,
+        // CommonContractCORPN_Fast.GenerateContract.cs, CommonContractCORPN_Fast.FastModeSplit.cs).
         public System.DateTime? ExcutiveDate { get; set; }
         public System.DateTime au { get; set; }
         public string PROTOCOLisOK { get; set; }
@@ -32,7 +33,8 @@ namespace Model.MainReport
         public string END_VALUE { get; set; }
         public string DRIV_PROJECT_POST_NUMBER { get; set; }
 
-        // CommonContractCORPN1stAug24 groups and splits by these (pieces 4, 6, 8).
+        // CommonContractCORPN1stAug24 groups and splits by these (CommonContractCORPN1stAug24.CompanyPrinting.cs, CommonContractCORPN1stAug24.PageHandlers.cs,
+        // CommonContractCORPN1stAug24.ReportFilter.cs).
         public string ProductTypeName { get; set; }
         public string DRevGroupForDrev { get; set; }
         public string DRevGroupForDrevName { get; set; }
@@ -56,7 +58,7 @@ namespace Model.MainReport
         public string Maturity_Date { get; set; }
         public string InstrumentName { get; set; }
 
-        // CommonContractCORPN_GALVINIA splits and filters by these (pieces 3, 7).
+        // CommonContractCORPN_GALVINIA splits and filters by these (CommonContractCORPN_GALVINIA.GenerateSinglePDF.cs, CommonContractCORPN_GALVINIA.Bookmarks.cs).
         public string PoNoorContractNo { get; set; }
         public bool IsContractSummarySheetForSupplier { get; set; }
         public double FromSharesIssued { get; set; }

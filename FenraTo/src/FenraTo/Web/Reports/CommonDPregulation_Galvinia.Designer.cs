@@ -1,7 +1,7 @@
 namespace FenraTo.Web.Reports
 {
-    // Field declarations of CommonDPregulation_Galvinia's designer half (InitializeComponent in the
-    // .2 piece creates most of them; the rest are created here).
+    // Field declarations of CommonDPregulation_Galvinia's designer half (InitializeComponent in
+    // CommonDPregulation_Galvinia.Layout.cs creates most of them; the rest are created here).
     public partial class CommonDPregulation_Galvinia
     {
         private DevExpress.XtraReports.UI.GroupHeaderBand GroupFooter1;
@@ -72,7 +72,7 @@ namespace FenraTo.Web.Reports
         private DevExpress.XtraReports.UI.XRTableRow xrTableRow7;
         private DevExpress.XtraReports.UI.XRTableRow xrTableRow8;
 
-        // Wired by the .2 piece to the fixed-text cell of xrTable14: the cell prints its designer
+        // Wired by CommonDPregulation_Galvinia.Layout.cs to the fixed-text cell of xrTable14: the cell prints its designer
         // text unchanged.
         private void xrTableCell61_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {

@@ -95,7 +95,7 @@ namespace FenraTo.Web.Reports
             this.cf685f46a373f9b4097633d3abef889a1.Visible = this.c3aa62cef6bb95f04d9421deeb1e33a2f.Visible = toSettings.ShowRunTime;
         }
 
-        // The client block's text controls get the trimmed-caption form the handlers of .7 give them.
+        // The client block's text controls get the trimmed-caption form the handlers of MarginDeclStatusFast_GALVINIA.EventHandlers.cs give them.
         private void FormatControl(XRControl toControl)
         {
             foreach (XRControl loControl in toControl.Controls)

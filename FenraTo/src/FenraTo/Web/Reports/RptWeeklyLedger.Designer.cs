@@ -18,7 +18,7 @@ namespace FenraTo.Web.Reports {
 				return new SessionFirm { FirmNumber = lnFirm, lcLicVal = lnLic };
 			}
 		}
-		// Names the other pieces use for fields RptWeeklyLedger.cs / .2 hold.
+		// Names the other pieces use for fields RptWeeklyLedger.cs / RptWeeklyLedger.Setup.cs hold.
 		private Model.modUser moUser => mocurrentUser;
 		private DataTable moRptLogo => tblLogo;
 		private IContainer c575a65a29a6a4af780203eef8ee99f32 => components;

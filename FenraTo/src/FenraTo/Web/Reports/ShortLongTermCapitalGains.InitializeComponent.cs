@@ -149,7 +149,7 @@ namespace FenraTo.Web.Reports
                 new Parameter { Name = "IsGLAC", Value = 0 }, new Parameter { Name = "PageBreak", Value = false }, new Parameter { Name = "Detailed", Value = "1" },
                 new Parameter { Name = "invParam", Value = "" }, new Parameter { Name = "IsClientPDFWiseRequired", Value = "No" },
                 new Parameter { Name = "CompanyCode", Value = "" }, new Parameter { Name = "Cocode", Value = "" } });
-            // Parameters the services fill (ReportProgressDuplexService.CashSegmentCostBasis, MyService.GlobalReport, .10.svc, .21).
+            // Parameters the services fill (ReportProgressDuplexService.CashSegmentCostBasis.cs, MyService.GlobalReport.cs, MyService.DeliveryPosition.svc.cs, MyService.WAShortLong.cs).
             foreach (string lcName in new string[] { "EntireExchange", "EntireBooktype", "ReportSubTitle", "dateFrom", "dateTo", "Status", "IsSegmentWise", "draftMode",
                 "ProdGroup", "PageRange2", "tcParameter1", "tcParameter2", "tcParameter3", "tcParameter4", "tcParameter5", "ReportTitle", "tlShowcaption",
                 "Address2", "Address1", "filterBy", "tcSubstring", "ToDate", "PdfCaption", "SummaryOrDetailed", "SEGMENT", "BOOKTYPE",

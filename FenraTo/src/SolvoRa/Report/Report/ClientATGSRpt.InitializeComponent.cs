@@ -13,7 +13,7 @@ namespace SolvoRa.Report.Report
         // Members the code names by their generated names: the user's list, logo, status batch,
         // callback, container, the five exchange-parameter arrays and their counter join the
         // report's own fields; the logos, office/website/CIN labels, run date/time labels and the
-        // header line are declared here, with the labels and amounts the firm layout (.3) sets.
+        // header line are declared here, with the labels and amounts the firm layout (ClientATGSRpt.PrintHandlers.cs) sets.
         private List<ClientAGTSReportSC> c03b3ee8526e26235e4a4b9b94845b672 { get { return _listClientpledge; } set { _listClientpledge = value; } }
         private MemoryStream cfbc68893ebf378e7f135321f30562eb7 { get { return _mslogo; } }
         private List<ReportStatus> cde91959e0667cb8e940601df99d21caf { get { return _ReportStatus; } set { _ReportStatus = value; } }

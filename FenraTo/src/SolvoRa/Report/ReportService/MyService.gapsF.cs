@@ -8,14 +8,15 @@ using Model;
 
 namespace SolvoRa.Report.ReportService
 {
-    // Members MyService's pieces .15 .17 .18 use that no piece holds (part F).
+    // Members MyService's pieces MyService.MarginDeclStockRegister.cs MyService.DematContractRegisters.cs
+    // MyService.RunningBalanceArbitrage.cs use that no piece holds.
     public partial class MyService
     {
-        // the wait handles and file list of MultiThreaded (.15)
+        // the wait handles and file list of MultiThreaded (MyService.MarginDeclStockRegister.cs)
         private ManualResetEvent[] doneEvents;
         private List<string> FileList = new List<string>();
 
-        /// <summary>The stock register of the rows (.15 GenerateClientStockRegister), filled as the duplex service's
+        /// <summary>The stock register of the rows (MyService.MarginDeclStockRegister.cs GenerateClientStockRegister), filled as the duplex service's
         /// ExportStockRegReports fills it; the caller exports it to tcFile.</summary>
         private FenraTo.Web.Reports.RptStockReg GenerateClientCurrHoldRpt(string tcFile, List<modStockReg> toData, DateTime tdStartdate, DateTime tdEnddate,
             string tcCompanyName, string tcAddress1, string tcAddress2, string tcFinYear, Image toLogo, string tcExchangeFormat, DataTable toCharges)

@@ -6,7 +6,7 @@ namespace SolvoRa.Report.ReportService
     /// <summary>Members the MyService *.svc.cs pieces use that no piece holds.</summary>
     public partial class MyService
     {
-        // Moved unchanged from MyService.AutoContract.svc.cs (which waits for bllContracts.MergedContract); .15.svc uses it too.
+        // Moved unchanged from MyService.AutoContract.svc.cs (which waits for bllContracts.MergedContract); MyService.WACashCumulativeSpan.svc.cs uses it too.
         /// <summary>
         /// Doubles single quotes so a value cannot end its SQL string literal; null becomes an
         /// empty literal.

@@ -105,11 +105,11 @@ namespace SolvoRa.Report.ReportService
             return new FenraTo.Web.Reports.InterestCalcDPC5050(tdsData, toUser);
         }
 
-        // CmsDataService's name for initialMargin(DataSet, string) of piece .21.
+        // CmsDataService's name for initialMargin(DataSet, string) of piece ReportProgressDuplexService.InitialMargin.cs.
         private Report.QueryData.BrokingStatement.initialMarginRpt getintmgn(DataSet customDataSource, string SstDt) { return initialMargin(customDataSource, SstDt); }
 
         // GenerateContractPdf's workers, one per contract-note format: each prints the contract note
-        // of one client data file against the data set file as GeneratePdfOrg (piece .3.svc) does, the PDF going to CallVack.
+        // of one client data file against the data set file as GeneratePdfOrg (piece ReportProgressDuplexService.QfoPortfolioContracts.svc.cs) does, the PDF going to CallVack.
         private void PrintToPdf(string DataFile, string Date, string tcTag, string AlterNateColor, int pMCSFormat, int tnSquence, int tnAscFont, string tcPropertyFileName, string tcDigitalprovider, int tnOriginalCopy) { PrintContractPdf(DataFile, Date); }
         private void PrintToPdfADS_MAS(string DataFile, string Date, string tcTag, string AlterNateColor, int pMCSFormat, int tnSquence, int tnAscFont, string tcPropertyFileName, string tcDigitalprovider, int tnOriginalCopy) { PrintContractPdf(DataFile, Date); }
         private void PrintToPdfADSImage(string DataFile, string Date, string tcTag, string AlterNateColor, int pMCSFormat, int tnSquence, int tnAscFont, string tcPropertyFileName, string tcDigitalprovider, int tnOriginalCopy) { PrintContractPdf(DataFile, Date); }
@@ -149,7 +149,7 @@ namespace SolvoRa.Report.ReportService
             CallProcessForWebSocket("", File.ReadAllBytes(tcPath), Path.GetFileName(tcPath), !string.IsNullOrEmpty(tcError), tcError);
         }
 
-        // Weekly ledger (piece .26): the summary table a client without summary rows gets, one line
+        // Weekly ledger (piece ReportProgressDuplexService.WeeklyLedgerExport.cs): the summary table a client without summary rows gets, one line
         // per generated file, and the per-batch client list and run log.
         private DataTable GetMainTable()
         {
@@ -585,7 +585,7 @@ namespace SolvoRa.Report.ReportService
             RunDuplexMethod(taInputs, taInputs, string.Join("~", taInputs), null, null, taBills);
         }
     
-        // BEFS_LinkDataUpload: the PDFs of one uploaded data file (GeneratePdfFiles, .16); returns the
+        // BEFS_LinkDataUpload: the PDFs of one uploaded data file (GeneratePdfFiles, ReportProgressDuplexService.StatementPdfFiles.cs); returns the
         // names of the files that failed.
         private List<string> ExcelPDFReport(DataTable tdtAll, DataSet tdsJuridiction, DataSet tdsAll, DataTable tdtDelList, DataSet tdsQfoParm, DateTime tdFrom, DateTime tdTo, string tcParentFolder,
             List<PDFAnnexure> taAnnex, List<PDFqfoFin> taFin, List<PDFqfoDemat> taDemat, string tcDocFolder, string tcDownloadDir, string tcBankLogo, string tcGuid, string tcBanner, string tcSpecialNames, int tnSpecialNames, string tcShowWebsite)

@@ -5,7 +5,7 @@ using Model.MainReport;
 
 namespace SolvoRa.Report.ReportService
 {
-    // Members the duplex piece .10.svc (folder-wise contract notes, folder zip, download links by SMS, December annexure) uses and no
+    // Members the duplex piece ReportProgressDuplexService.FolderContracts.svc.cs (folder-wise contract notes, folder zip, download links by SMS, December annexure) uses and no
     // piece holds, written from its uses: the run's values (nothing in the repository sets them) and the folder zip.
     public partial class ReportProgressDuplexService
     {

@@ -8,10 +8,11 @@ using Model;
 
 namespace SolvoRa.Report.ReportService
 {
-    // Members the duplex pieces .34 .36 .43 use and no piece holds, written from their uses.
+    // Members the duplex pieces ReportProgressDuplexService.CostPriceRowMapper.cs ReportProgressDuplexService.ContractNoteBatches.cs
+    // ReportProgressDuplexService.ClientBillExcel.cs use and no piece holds, written from their uses.
     public partial class ReportProgressDuplexService
     {
-        // .34: the table whose columns the cost-price mapper checks.
+        // ReportProgressDuplexService.CostPriceRowMapper.cs: the table whose columns the cost-price mapper checks.
         private sealed partial class CashSegmentCostPriceRowMapper
         {
             private readonly DataTable sourceTable;
@@ -19,7 +20,7 @@ namespace SolvoRa.Report.ReportService
             internal CashSegmentCostPriceRowMapper(DataTable toSourceTable) { sourceTable = toSourceTable; }
         }
 
-        // .34: the sum of the named columns of the row that its table has (a missing or empty column counts 0).
+        // ReportProgressDuplexService.CostPriceRowMapper.cs: the sum of the named columns of the row that its table has (a missing or empty column counts 0).
         private static class DataRowHelper
         {
             internal static double SumColumns(DataRow toRow, DataTable toTable, params string[] taColumns)
@@ -28,14 +29,14 @@ namespace SolvoRa.Report.ReportService
             }
         }
 
-        // .36: runs the report step given (each step catches and logs its own errors).
+        // ReportProgressDuplexService.ContractNoteBatches.cs: runs the report step given (each step catches and logs its own errors).
         private void Invoke(Action toAction) { toAction(); }
 
-        // .36: the order details data file the contract notes of buildReport read (AttachDatasource); nothing sets it.
+        // ReportProgressDuplexService.ContractNoteBatches.cs: the order details data file the contract notes of buildReport read (AttachDatasource); nothing sets it.
         private string OrderDetailsEntities;
     }
 
-    // .43: the Excel bill of the clients (ExportToExcel): per path entry (client code followed by the PDF path) the bills of that client,
+    // ReportProgressDuplexService.ClientBillExcel.cs: the Excel bill of the clients (ExportToExcel): per path entry (client code followed by the PDF path) the bills of that client,
     // one line each (client, bill number, bill date, amount), as a sheet beside the PDF (.xlsx); the colours and month kind show nothing more.
     public class CommonClass
     {

@@ -7,7 +7,7 @@ using SolvoRa.Report.Report.MainReport;
 
 namespace SolvoRa.Report.ReportService
 {
-    // Members the duplex piece .40 (ContractReportJob.GenerateReport: one contract note file of a batch, in the CORPN variants) uses
+    // Members the duplex piece ReportProgressDuplexService.ContractReportJob.cs (ContractReportJob.GenerateReport: one contract note file of a batch, in the CORPN variants) uses
     // and no piece holds, written from its uses: the job's request and service scopes (the batch's values; nothing in the repository
     // fills them), the per-file callback scope, the annexure row filter, and the service's callback channels (null-checked only).
     // Every file handler hands the file's status to the client (CallVack).

@@ -4,7 +4,7 @@ using Model;
 
 namespace SolvoRa.Report.ReportService
 {
-    // Members the duplex piece .41 (GenerateCommonContraceReportSingleCORPN: one contract note per date, on the thread pool) uses and no
+    // Members the duplex piece ReportProgressDuplexService.SingleCorpnContracts.cs (GenerateCommonContraceReportSingleCORPN: one contract note per date, on the thread pool) uses and no
     // piece holds, written from its uses: the run's values (nothing in the repository sets them) and the handlers of the printed files.
     public partial class ReportProgressDuplexService
     {

@@ -4,7 +4,7 @@ using Model;
 
 namespace SolvoRa.Report.ReportService
 {
-    // Members the duplex piece .4.svc (GenerateClientBill) uses and no piece holds, written from its uses.
+    // Members the duplex piece ReportProgressDuplexService.ClientBill.svc.cs (GenerateClientBill) uses and no piece holds, written from its uses.
     public partial class ReportProgressDuplexService
     {
         // The columns of the client bill data set the piece reads (upper-cased names).

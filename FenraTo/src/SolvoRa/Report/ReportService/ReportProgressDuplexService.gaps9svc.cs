@@ -5,10 +5,10 @@ using Model;
 
 namespace SolvoRa.Report.ReportService
 {
-    // Members the duplex piece .9.svc (contract file print steps) uses and no piece holds, written from its uses.
+    // Members the duplex piece ReportProgressDuplexService.ContractFilePrint.svc.cs (contract file print steps) uses and no piece holds, written from its uses.
     public partial class ReportProgressDuplexService
     {
-        // The contract print the steps of .9.svc work on.
+        // The contract print the steps of ReportProgressDuplexService.ContractFilePrint.svc.cs work on.
         private sealed class ContractPrintTask
         {
             public string BatchId, ContractNo, ReportTitle, Watermark, TemplateFile, SignDate, Signer, Remark;

@@ -7,7 +7,7 @@ namespace FenraTo.Web.Reports.MainReport
     {
         // Members the code names and no other piece declares: the header labels, the page-total
         // labels, the logo, the group bands BindReport groups, the three sub reports over the data
-        // set's relations, and the cells and totals the handlers of .2.cs name by their generated names.
+        // set's relations, and the cells and totals the handlers of ConfirmationStatementReport.PrintHandlers.cs name by their generated names.
         private XRLabel contractNoteSheetTitle, lblCORRESPONDENT, trxtTitleStockbroker, trxtStockbroker, lblDate, lblRunDate, lblTime, lblRunTime;
         private XRLabel trxtPageTotTitle, TotalAmt, txtPageTotal, DotOrCr, lblGrandTotal, lblName, lblDAY, SummDesc;
         private XRTableCell clDescFinYEar, _SymbolDescription;

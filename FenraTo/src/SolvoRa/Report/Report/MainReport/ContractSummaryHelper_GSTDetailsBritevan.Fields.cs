@@ -6,10 +6,10 @@ namespace SolvoRa.Report.Report.MainReport
 {
     /// <summary>
     /// The rest of the GST details sub-report of the Britevan contract notes. Its layout (Designer)
-    /// names the controls afresh; the .2 piece reads them under their generated names, joined here
+    /// names the controls afresh; ContractSummaryHelper_GSTDetailsBritevan.PrintHandlers.cs reads them under their generated names, joined here
     /// onto the layout's cells (the layout is the one ContractSummaryHelper_GSTDetails_Fast builds
     /// under the generated names, cell for cell; the resource keys of the heading texts give the
-    /// same pairs). The layout's handlers hand on to the .2 piece's; the constructor's own cells
+    /// same pairs). The layout's handlers hand on to those of ContractSummaryHelper_GSTDetailsBritevan.PrintHandlers.cs; the constructor's own cells
     /// (xrTableCell…) are created by CreateFormatCells and stand outside the printed bands.
     /// </summary>
     public partial class ContractSummaryHelper_GSTDetailsBritevan

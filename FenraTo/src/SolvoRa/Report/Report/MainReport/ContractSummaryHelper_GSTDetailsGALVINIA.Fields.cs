@@ -5,9 +5,9 @@ using DevExpress.XtraReports.UI;
 namespace SolvoRa.Report.Report.MainReport
 {
     /// <summary>
-    /// The rest of the GST details sub-report of the GALVINIA contract notes. Its layout (.3) is the
+    /// The rest of the GST details sub-report of the GALVINIA contract notes. Its layout (ContractSummaryHelper_GSTDetailsGALVINIA.Layout.cs) is the
     /// layout ContractSummaryHelper_GSTDetails_Fast builds under generated names, control for control,
-    /// with readable names; the pieces .cs and .2 read the generated names, joined here onto the
+    /// with readable names; the pieces ContractSummaryHelper_GSTDetailsGALVINIA.cs and ContractSummaryHelper_GSTDetailsGALVINIA.TableColor.cs read the generated names, joined here onto the
     /// layout's cells. The layout's handlers hand on to the report's own (the same signatures, in the
     /// same order). The cells the constructor relabels per format that the layout does not hold are
     /// created by CreateFormatCells and stand outside the printed bands.

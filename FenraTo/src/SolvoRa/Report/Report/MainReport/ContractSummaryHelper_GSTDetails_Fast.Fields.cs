@@ -6,7 +6,7 @@ namespace SolvoRa.Report.Report.MainReport
 {
     /// <summary>
     /// The rest of the GST details sub-report of the fast contract notes: the controls its layout
-    /// (.2, c5845…) creates under their generated names, the constructor its callers use
+    /// (ContractSummaryHelper_GSTDetails_Fast.Designer.cs, c5845…) creates under their generated names, the constructor its callers use
     /// (format, UCC, firm, firm kind) and the handlers the layout wires. The handlers it shares with
     /// ContractSummaryHelper_GST_Fast (the same generated names on the same cells) do what that
     /// sub-report's do; the bodies of the four heading-cell handlers are not in the repository.

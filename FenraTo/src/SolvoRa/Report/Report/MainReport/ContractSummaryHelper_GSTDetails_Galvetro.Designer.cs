@@ -5,7 +5,7 @@ namespace SolvoRa.Report.Report.MainReport
 {
     public partial class ContractSummaryHelper_GSTDetails_Galvetro
     {
-        // The cells SetColor (.2) restyles under their generated names (the same names the fast GST
+        // The cells SetColor (ContractSummaryHelper_GSTDetails_Galvetro.Colors.cs) restyles under their generated names (the same names the fast GST
         // details sub-report gives its heading and amount cells), the firm it compares and the
         // container it disposes.
         private XRTableCell c0b51c5d4761249fbf7faa39844fb1530, c0b9a56a510ac1cc25531abc697b5830c, c0fd129243fcbd24cc1daef300ca56d83,

@@ -5,9 +5,9 @@ namespace SolvoRa.Report.Report.MainReport
 {
     public partial class ContractSummaryHelper_GST_Fast
     {
-        // The layout .3 builds (c5845…) under its generated names: the controls it creates, the
-        // handlers it wires joined onto the report's own methods, and the format the .2 piece
-        // compares.
+        // The layout ContractSummaryHelper_GST_Fast.Layout.cs builds (c5845…) under its generated names: the controls it creates, the
+        // handlers it wires joined onto the report's own methods, and the format
+        // ContractSummaryHelper_GST_Fast.AmountCells.cs compares.
         private BottomMarginBand c7f4a597312cd0a66fba213b67bf8af57;
         private CalculatedField c73301239c9c29ae1839c7540a299728f;
         private DetailBand c84c2de18c434843e8e4fbb88f71ce638;
@@ -44,7 +44,7 @@ namespace SolvoRa.Report.Report.MainReport
         private void c9d1d5ffecc6f1324bdbad6ced5724202(object sender, PrintOnPageEventArgs e) { xrLblInWords_PrintOnPage(sender, e); }
 
         /// <summary>
-        /// Builds the layout (.3), then the controls under their designer names that the
+        /// Builds the layout (ContractSummaryHelper_GST_Fast.Layout.cs), then the controls under their designer names that the
         /// constructor rearranges per contract format; those stand outside the printed bands.
         /// </summary>
         private void InitializeComponent()
