@@ -13,7 +13,7 @@ namespace BLL
     /// margin shortfall (required less available) at the client's yearly rate cldetail.chargeinterest, less, when tnCreditInterest is 1,
     /// the credit interest on the excess at cldetail.ncreditinterest, per day over 365, rounded to paise; clients whose interest is above
     /// tnChargeabove. Returns the clients as a saved file of compressed SpanInterestCalculationSC chunks (ZipName, read by
-    /// MyService.10.GetSpaninterestcalculationPDF), the CSV of the calculation (CsvFileName, in the download folder) and the JV import
+    /// MyService.GetSpaninterestcalculationPDF in MyService.SpanInterestPdf.cs), the CSV of the calculation (CsvFileName, in the download folder) and the JV import
     /// file (client, interest, narration). The F&amp;O exclusion, set-off, exchange, margin inclusion, angle, options, the Rakshak login
     /// and the GST accounts, state and flag show nothing more and are not used.</summary>
     public partial class bllSpanInterestCalculation

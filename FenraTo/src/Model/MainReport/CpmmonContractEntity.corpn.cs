@@ -1,7 +1,7 @@
 namespace Model.MainReport
 {
     // Members of the contract row that the contract notes CommonContractSingle (per-contract split, CommonContractSingle.BandHandlers.cs),
-    // CommonContractCORPN_Fast and CommonContractCORPN1stAug24 read and no piece holds; written from those callers.
+    // CommonContractCORPN_Fast and CommonContractCORPN1stAug24 read; written from those callers.
     public partial class CpmmonContractEntity
     {
         public string CustomerId { get; set; }

@@ -9,7 +9,7 @@ using Model;
 
 namespace FenraTo.Web.Reports
 {
-    // Gaps of MarginDeclStatus: the controls and fields its handlers use that no piece declares, the members
+    // Members of MarginDeclStatus: the controls and fields its handlers use that no piece declares, the members
     // MyService.MarginDeclEntirePDF calls (constructor, AttachDatasource, GenerateSinglePDF), written after
     // MarginDeclStatusFast, and the designer half (its layout is not in the repository) in its plainest form.
     public partial class MarginDeclStatus

@@ -7,7 +7,7 @@ using Model;
 
 namespace FenraTo.Web.Reports
 {
-    // Gaps of MarginDeclStatusFast_GALVINIA: the controls and fields its code uses that no piece declares, the names
+    // Members of MarginDeclStatusFast_GALVINIA: the controls and fields its code uses that no piece declares, the names
     // joined onto the members that hold them (the user, the data set, the logo stream, the data-file parameter), the
     // helpers its pieces call, and the designer half (its layout is not in the repository) in its plainest form.
     public partial class MarginDeclStatusFast_GALVINIA

@@ -6,7 +6,7 @@ using Model;
 
 namespace FenraTo.Web.Reports
 {
-    // Gaps of MarginDeclStatusFast_ProdType: the controls and fields its code uses that no piece declares, the names
+    // Members of MarginDeclStatusFast_ProdType: the controls and fields its code uses that no piece declares, the names
     // joined onto the members that hold them (the user, the data set, the data-file parameter), and the designer
     // half (its layout is not in the repository) in its plainest form.
     public partial class MarginDeclStatusFast_ProdType

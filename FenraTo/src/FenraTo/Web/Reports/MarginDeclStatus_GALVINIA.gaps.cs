@@ -8,7 +8,7 @@ using Model;
 
 namespace FenraTo.Web.Reports
 {
-    // Gaps of MarginDeclStatus_GALVINIA: the controls and fields its code uses that no piece declares, the names
+    // Members of MarginDeclStatus_GALVINIA: the controls and fields its code uses that no piece declares, the names
     // joined onto the members that hold them (the user, the data set, the logo stream, the data-file parameter), the
     // helpers its pieces call (the same ones MarginDeclStatusFast_GALVINIA calls under other names), and the
     // designer half (its layout is not in the repository) in its plainest form.
