@@ -140,7 +140,7 @@ namespace FenraTo.Duplex.Tests
             return BLL.bllBase.getDownloadPath("", false).Replace(AppDomain.CurrentDomain.BaseDirectory, moHost.WebRoot + "/") + tcName;
         }
 
-        // The list packed as the letter jobs unpack it (also used by DuplexJobsCTests).
+        // The list packed as the letter jobs unpack it (also used by DuplexFileJobsTests).
         internal static byte[] Packed<T>(T toData)
         {
             return BLL.Compressor.Execute(toData).ZipStream;

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace FenraTo.MyService.Tests
 {
-    /// <summary>MyService's job groups that had no test yet (survey §2), as the web host creates the service, over rows in the
+    /// <summary>MyService's job groups that no other test class covers, as the web host creates the service, over rows in the
     /// database; the session user (firm T2MYS) is the one MyServiceTests writes. Client codes E6… keep these rows apart.</summary>
     public class MyServiceJobsTests
     {

@@ -305,7 +305,7 @@ namespace FenraTo.Web.Reports
             this.Parameters.AddRange(new Parameter[] { this.c8aeb1a41c84454c0842b81258e8fa6d9, this.cFooterDate, this.cUptoDate, this.cReportPath,
                 this.pDealingBranch, this.pNoWordWrap, this.pbIncCompCode, this.pcCompanyName,
                 new Parameter { Name = "pnBranchWise", Value = 0 }, new Parameter { Name = "pbPreview", Type = typeof(bool), Value = true } });
-            // Parameters MyService.c fills.
+            // Parameters MyService.WeeklyLedgerEntirePdf fills.
             foreach (string lcName in new string[] { "Address", "CINNumber", "ClientAuditFileName", "CompanyName", "Filter_Date", "FinancialYear", "Fromdate",
                 "MerchantID", "ShowTest", "Title", "Todate" })
                 this.Parameters.Add(new Parameter { Name = lcName });

@@ -256,7 +256,7 @@ namespace SolvoRa.Report.ReportService
             return null;
         }
 
-        // SqlQuote: in MyService.svcgaps.cs (MyService.WACashCumulativeSpan.svc.cs uses it too).
+        // SqlQuote: in MyService.SqlQuoteAndHeader.cs (MyService.WACashCumulativeSpan.svc.cs uses it too).
 
         /// <summary>
         /// Sends one ASCII message and reads one reply of at most 1024 bytes, so a longer reply is
