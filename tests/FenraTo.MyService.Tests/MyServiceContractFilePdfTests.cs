@@ -8,7 +8,7 @@ using Xunit;
 
 namespace FenraTo.MyService.Tests
 {
-    /// <summary>MyService.ContractFilePdf.svc (getBritevanContractFilePDF, build/MyServiceSvc3.props) and the contract note it prints,
+    /// <summary>MyService.ContractFilePdf.svc (getBritevanContractFilePDF, build/MyServiceContractFilePdf.props) and the contract note it prints,
     /// CommonContractSingleCORPN; the session user (firm T2MYS) is the one MyServiceTests writes.</summary>
     public class MyServiceContractFilePdfTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace FenraTo.MyService.Tests
 {
-    /// <summary>MyService's pieces of build/MyServiceSvc11.props (MyService.PasswordsCollateral.svc.cs, MyService.PledgeDormantVolumes.cs, MyService.svc.cs) as the web host creates the service, over rows in
+    /// <summary>MyService's pieces of build/MyServicePasswordsPledges.props (MyService.PasswordsCollateral.svc.cs, MyService.PledgeDormantVolumes.cs, MyService.svc.cs) as the web host creates the service, over rows in
     /// the database; the session user (firm T2MYS) is the one MyServiceTests writes.</summary>
     public class MyServicePasswordsPledgesTests
     {

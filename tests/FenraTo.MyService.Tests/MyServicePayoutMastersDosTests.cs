@@ -6,7 +6,7 @@ using Xunit;
 
 namespace FenraTo.MyService.Tests
 {
-    /// <summary>MyService.PayoutMastersDos (build/MyService11.props) as the web host creates the service, over rows in the database; the session
+    /// <summary>MyService.PayoutMastersDos (build/MyServicePayoutMastersDos.props) as the web host creates the service, over rows in the database; the session
     /// user (firm T2MYS) is the one MyServiceTests writes.</summary>
     public class MyServicePayoutMastersDosTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace FenraTo.MyService.Tests
 {
-    /// <summary>MyService's pieces of build/MyServiceF.props as the web host creates the service, over rows in the database;
+    /// <summary>MyService's pieces of build/MyServiceRegistersArbitrage.props as the web host creates the service, over rows in the database;
     /// the session user (firm T2MYS) is the one MyServiceTests writes.</summary>
     public class MyServiceRegistersArbitrageTests
     {

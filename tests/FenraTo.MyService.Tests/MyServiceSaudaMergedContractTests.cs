@@ -6,7 +6,7 @@ using Xunit;
 
 namespace FenraTo.MyService.Tests
 {
-    /// <summary>MyService.SaudaMergedContract.svc.cs (build/MyServiceSvc.props) through the service over rows in the database; the session user
+    /// <summary>MyService.SaudaMergedContract.svc.cs (build/MyServiceDeliveryContracts.props) through the service over rows in the database; the session user
     /// (firm T2MYS) is the one MyServiceTests writes.</summary>
     public class MyServiceSaudaMergedContractTests
     {

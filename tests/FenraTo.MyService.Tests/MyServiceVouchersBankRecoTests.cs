@@ -6,7 +6,7 @@ using Xunit;
 
 namespace FenraTo.MyService.Tests
 {
-    /// <summary>MyService.VouchersBrokerageDos.svc.cs / MyService.ClientBillBankReco.svc.cs (build/MyServiceSvc2.props) as the web host creates the service, over rows in the database;
+    /// <summary>MyService.VouchersBrokerageDos.svc.cs / MyService.ClientBillBankReco.svc.cs (build/MyServiceVouchersBankReco.props) as the web host creates the service, over rows in the database;
     /// the session user (firm T2MYS) is the one MyServiceTests writes.</summary>
     public class MyServiceVouchersBankRecoTests
     {

@@ -6,7 +6,7 @@ namespace BLL
 {
     /// <summary>Cheque dishonour and VaR margin (MyService.GetChequeDishonourDet, getChequeDishonourDosFile, GetVarMarginDetails). No caller
     /// reads a column, so the plainest queries the names imply are written: the dishonoured cheques (ldchequedishonour, in
-    /// db/002_fenrato_myservicef.sql) of the period, client tcClientcode when given; the clients' margin required (ldclientmargin) of
+    /// db/002_fenrato_dematregisters.sql) of the period, client tcClientcode when given; the clients' margin required (ldclientmargin) of
     /// the period. The data comes back compressed, the DOS file as tcOutputFileName; the header texts and copies are not used.</summary>
     public partial class bllChequeDishonour : bllBase
     {
