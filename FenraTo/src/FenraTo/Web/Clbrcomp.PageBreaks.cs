@@ -27,7 +27,7 @@ namespace FenraTo.Web
 				// The total is recomputed from scratch each call, so every counter must already
 				// include the band that triggered the call. Callers therefore increment before
 				// calling.
-				c45e4ed6c18eb9eb4f84e254c1f15b614 = c68a926cd926eaf09887d683cd249ff08 + c8f49a40c282a7a88ee33c1a9b7ccebbc + c450ecd8f4ca9309029f628197635e2c0 + c6d0a3862016804e917ea82520ddfd4ad + cd6f698f60ff1e533d5a493d89fe85a44 + cdfb17c2de0f28bb642b09ec8ac66ba1d;
+				c45e4ed6c18eb9eb4f84e254c1f15b614 = pageRowCount + c8f49a40c282a7a88ee33c1a9b7ccebbc + c450ecd8f4ca9309029f628197635e2c0 + c6d0a3862016804e917ea82520ddfd4ad + cd6f698f60ff1e533d5a493d89fe85a44 + cdfb17c2de0f28bb642b09ec8ac66ba1d;
 				if (cb9499721de8eba103391cf169f0719d2 == TestRepUtil.ccCFM)
 				{
 					if (c45e4ed6c18eb9eb4f84e254c1f15b614 == 37)
@@ -36,7 +36,7 @@ namespace FenraTo.Web
 						// starts counting from an empty sum. If only some were cleared, the old
 						// counts would carry into the new page's total.
 						returnValue = true;
-						c68a926cd926eaf09887d683cd249ff08 = 0;
+						pageRowCount = 0;
 						c8f49a40c282a7a88ee33c1a9b7ccebbc = 0;
 						c450ecd8f4ca9309029f628197635e2c0 = 0;
 						c6d0a3862016804e917ea82520ddfd4ad = 0;
@@ -57,7 +57,7 @@ namespace FenraTo.Web
 					if (c45e4ed6c18eb9eb4f84e254c1f15b614 >= 40)
 					{
 						returnValue = true;
-						c68a926cd926eaf09887d683cd249ff08 = 0;
+						pageRowCount = 0;
 						c8f49a40c282a7a88ee33c1a9b7ccebbc = 0;
 						c450ecd8f4ca9309029f628197635e2c0 = 0;
 						c6d0a3862016804e917ea82520ddfd4ad = 0;
@@ -83,9 +83,9 @@ namespace FenraTo.Web
 		{
 			if (cb9499721de8eba103391cf169f0719d2 != TestRepUtil.ccBTU && cb9499721de8eba103391cf169f0719d2 != TestRepUtil.ccCFM)
 			{
-				c68a926cd926eaf09887d683cd249ff08++;
-				c48d45a2ab4d00d3ba79a186570e8badb = CalculatePageBreak(c68a926cd926eaf09887d683cd249ff08, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44, cdfb17c2de0f28bb642b09ec8ac66ba1d);
-				if (c48d45a2ab4d00d3ba79a186570e8badb == true)
+				pageRowCount++;
+				needsPageBreak = CalculatePageBreak(pageRowCount, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44, cdfb17c2de0f28bb642b09ec8ac66ba1d);
+				if (needsPageBreak == true)
 				{
 					c84c2de18c434843e8e4fbb88f71ce638.PageBreak = PageBreak.AfterBand;
 				}
@@ -110,13 +110,13 @@ namespace FenraTo.Web
 		{
 			if (cb9499721de8eba103391cf169f0719d2 != TestRepUtil.ccBTU && cb9499721de8eba103391cf169f0719d2 != TestRepUtil.ccCFM)
 			{
-				c68a926cd926eaf09887d683cd249ff08++;
+				pageRowCount++;
 				if (cb9499721de8eba103391cf169f0719d2 == TestRepUtil.ccCFM)
 				{
-					if (c68a926cd926eaf09887d683cd249ff08 == 22)
+					if (pageRowCount == 22)
 					{
 						c84c2de18c434843e8e4fbb88f71ce638.PageBreak = PageBreak.AfterBand;
-						c68a926cd926eaf09887d683cd249ff08 = 0;
+						pageRowCount = 0;
 					}
 					else
 					{
@@ -125,10 +125,10 @@ namespace FenraTo.Web
 				}
 				else
 				{
-					if (c68a926cd926eaf09887d683cd249ff08 == 35)
+					if (pageRowCount == 35)
 					{
 						c84c2de18c434843e8e4fbb88f71ce638.PageBreak = PageBreak.AfterBand;
-						c68a926cd926eaf09887d683cd249ff08 = 0;
+						pageRowCount = 0;
 					}
 					else
 					{
@@ -147,8 +147,8 @@ namespace FenraTo.Web
 			if (cb9499721de8eba103391cf169f0719d2 != TestRepUtil.ccBTU && cb9499721de8eba103391cf169f0719d2 != TestRepUtil.ccCFM)
 			{
 				c8f49a40c282a7a88ee33c1a9b7ccebbc++;
-				c48d45a2ab4d00d3ba79a186570e8badb = CalculatePageBreak(c68a926cd926eaf09887d683cd249ff08, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44, cdfb17c2de0f28bb642b09ec8ac66ba1d);
-				if (c48d45a2ab4d00d3ba79a186570e8badb == true)
+				needsPageBreak = CalculatePageBreak(pageRowCount, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44, cdfb17c2de0f28bb642b09ec8ac66ba1d);
+				if (needsPageBreak == true)
 				{
 					cc868f79ab1c0cc18dc902a1a9386d5c8.PageBreak = PageBreak.AfterBand;
 				}
@@ -168,8 +168,8 @@ namespace FenraTo.Web
 			if (cb9499721de8eba103391cf169f0719d2 != TestRepUtil.ccBTU && cb9499721de8eba103391cf169f0719d2 != TestRepUtil.ccCFM)
 			{
 				c450ecd8f4ca9309029f628197635e2c0++;
-				c48d45a2ab4d00d3ba79a186570e8badb = CalculatePageBreak(c68a926cd926eaf09887d683cd249ff08, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44, cdfb17c2de0f28bb642b09ec8ac66ba1d);
-				if (c48d45a2ab4d00d3ba79a186570e8badb == true)
+				needsPageBreak = CalculatePageBreak(pageRowCount, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44, cdfb17c2de0f28bb642b09ec8ac66ba1d);
+				if (needsPageBreak == true)
 				{
 					c9be709545d68f90b324abedf75bb58da.PageBreak = PageBreak.AfterBand;
 				}
@@ -188,8 +188,8 @@ namespace FenraTo.Web
 			if (cb9499721de8eba103391cf169f0719d2 != TestRepUtil.ccBTU && cb9499721de8eba103391cf169f0719d2 != TestRepUtil.ccCFM)
 			{
 				c6d0a3862016804e917ea82520ddfd4ad++;
-				c48d45a2ab4d00d3ba79a186570e8badb = CalculatePageBreak(c68a926cd926eaf09887d683cd249ff08, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44, cdfb17c2de0f28bb642b09ec8ac66ba1d);
-				if (c48d45a2ab4d00d3ba79a186570e8badb == true)
+				needsPageBreak = CalculatePageBreak(pageRowCount, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44, cdfb17c2de0f28bb642b09ec8ac66ba1d);
+				if (needsPageBreak == true)
 				{
 					c4c8c1c39d28c86b82ba93e56321250ac.PageBreak = PageBreak.AfterBand;
 				}
@@ -209,8 +209,8 @@ namespace FenraTo.Web
 			if (cb9499721de8eba103391cf169f0719d2 != TestRepUtil.ccBTU && cb9499721de8eba103391cf169f0719d2 != TestRepUtil.ccCFM)
 			{
 				cd6f698f60ff1e533d5a493d89fe85a44++;
-				c48d45a2ab4d00d3ba79a186570e8badb = CalculatePageBreak(c68a926cd926eaf09887d683cd249ff08, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44, cdfb17c2de0f28bb642b09ec8ac66ba1d);
-				if (c48d45a2ab4d00d3ba79a186570e8badb == true)
+				needsPageBreak = CalculatePageBreak(pageRowCount, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44, cdfb17c2de0f28bb642b09ec8ac66ba1d);
+				if (needsPageBreak == true)
 				{
 					c07bdd37dd3fd40a3ab1412969e56a856.PageBreak = PageBreak.AfterBand;
 				}
@@ -226,8 +226,8 @@ namespace FenraTo.Web
 			if (cb9499721de8eba103391cf169f0719d2 != TestRepUtil.ccBTU && cb9499721de8eba103391cf169f0719d2 != TestRepUtil.ccCFM)
 			{
 				cdfb17c2de0f28bb642b09ec8ac66ba1d++;
-				c48d45a2ab4d00d3ba79a186570e8badb = CalculatePageBreak(c68a926cd926eaf09887d683cd249ff08, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44, cdfb17c2de0f28bb642b09ec8ac66ba1d);
-				if (c48d45a2ab4d00d3ba79a186570e8badb == true)
+				needsPageBreak = CalculatePageBreak(pageRowCount, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44, cdfb17c2de0f28bb642b09ec8ac66ba1d);
+				if (needsPageBreak == true)
 				{
 					c5ec88f829d83ac7df080b60fed976e2b.PageBreak = PageBreak.AfterBand;
 				}

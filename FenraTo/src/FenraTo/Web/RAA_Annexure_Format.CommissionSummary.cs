@@ -28,11 +28,11 @@ namespace FenraTo.Web
                 if (totBalance > 0)
                 {
                     ccd82d08226ab6165fc77f33980c7c4f4.Text = string.Format("{0:0.00}", totBalance);
-                    cb30ecf9a38b817d90b2cbe6baf6fb3aa.Text = string.Format("{0:0.00}", 0);
+                    xrTotalBalance.Text = string.Format("{0:0.00}", 0);
                 }
                 else
                 {
-                    cb30ecf9a38b817d90b2cbe6baf6fb3aa.Text = string.Format("{0:0.00}", totBalance);
+                    xrTotalBalance.Text = string.Format("{0:0.00}", totBalance);
                     ccd82d08226ab6165fc77f33980c7c4f4.Text = string.Format("{0:0.00}", 0);
                 }
         }

@@ -9,7 +9,7 @@ namespace FenraTo.Web
         // Controls the code names by their generated names: the commission and TDS totals the summary
         // handler reads, the two balance cells it writes, and the container Dispose names.
         private XRLabel c2e51e71d9eebcb52ffd1b79aae1f4798, c62bf1f019f82166ceeb31d143a2e38ea, c68cf0b366ec2f6cacf2caeaa26b482e4,
-            c6a7b3589d764716acb7aa1be19bc0ad4, ccd82d08226ab6165fc77f33980c7c4f4, cb30ecf9a38b817d90b2cbe6baf6fb3aa;
+            c6a7b3589d764716acb7aa1be19bc0ad4, ccd82d08226ab6165fc77f33980c7c4f4, xrTotalBalance;
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
 
         /// <summary>
@@ -63,12 +63,12 @@ namespace FenraTo.Web
             this.c68cf0b366ec2f6cacf2caeaa26b482e4 = NewLabel(240F, 0F, 120F);
             this.c6a7b3589d764716acb7aa1be19bc0ad4 = NewLabel(360F, 0F, 120F);
             this.ccd82d08226ab6165fc77f33980c7c4f4 = NewLabel(0F, 16F, 120F);
-            this.cb30ecf9a38b817d90b2cbe6baf6fb3aa = NewLabel(120F, 16F, 120F);
+            this.xrTotalBalance = NewLabel(120F, 16F, 120F);
             this.xrLabel8 = NewLabel(240F, 16F, 240F, "Balance");
             this.xrLabel8.BeforePrint += new BeforePrintEventHandler(this.XrLabel8_SummaryCalculated);
             this.xrPageInfo1 = new XRPageInfo { PageInfo = DevExpress.XtraPrinting.PageInfo.NumberOfTotal, TextFormatString = "Page {0} of {1}", LocationFloat = new DevExpress.Utils.PointFloat(0F, 40F), SizeF = new System.Drawing.SizeF(130F, 16F) };
             this.PageFooter.Controls.AddRange(new XRControl[] { this.c2e51e71d9eebcb52ffd1b79aae1f4798, this.c62bf1f019f82166ceeb31d143a2e38ea, this.c68cf0b366ec2f6cacf2caeaa26b482e4,
-                this.c6a7b3589d764716acb7aa1be19bc0ad4, this.xrLabel8, this.ccd82d08226ab6165fc77f33980c7c4f4, this.cb30ecf9a38b817d90b2cbe6baf6fb3aa, this.xrPageInfo1 });
+                this.c6a7b3589d764716acb7aa1be19bc0ad4, this.xrLabel8, this.ccd82d08226ab6165fc77f33980c7c4f4, this.xrTotalBalance, this.xrPageInfo1 });
 
             this.Bands.AddRange(new Band[] { this.TopMargin, this.PageHeader, this.Detail, this.PageFooter, this.BottomMargin });
             this.Parameters.AddRange(new Parameter[] { this.parameter1, this.parameter2, this.parameter3, this.parameter4, this.parameter5, this.parameter6, this.parameter7, this.parameter8, this.parameter9, this.parameter10 });

@@ -8,9 +8,9 @@ namespace ZendaDor.Reports
         // Parameters the code reads by their generated names: correspondence and permanent address,
         // bank, demat, family e-mail, family mobile, e-confirmation flag and the other details
         // ("#"-delimited values); and the container Dispose names.
-        private Parameter cdcc64857f08a3bd0f1b3ac40578f7d35, c5b0556033107a8fe2850b4af71cbd7f4, cf33c6faab859df97effe0968becd53ba,
-            c4f746b1fbbf4cf1a885bfde4dc201a84, cd800387ed1883f64c916405f28e3b2dc, cb9a690f337e98151f376d6612846d74e,
-            c4b9432467ce95e6b158eaf0bf5577e4f, cb49709058652182fbd542daf75f61a02;
+        private Parameter paramCorrAddress, paramPerAddress, paramBank,
+            paramDemat, paramEmailFamily, paramMobileFamily,
+            paramEConfirmation, paramOtherDetails;
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
 
         /// <summary>One value cell under the last one of its band.</summary>
@@ -57,14 +57,14 @@ namespace ZendaDor.Reports
             this.paramShowProof2 = Param("paramShowProof2", 0);
             this.paramShowBank = Param("paramShowBank", 0);
             this.paramShowDemat = Param("paramShowDemat", 0);
-            this.cdcc64857f08a3bd0f1b3ac40578f7d35 = Param("paramCorrAddress", "");
-            this.c5b0556033107a8fe2850b4af71cbd7f4 = Param("paramPerAddress", "");
-            this.cf33c6faab859df97effe0968becd53ba = Param("paramBank", "");
-            this.c4f746b1fbbf4cf1a885bfde4dc201a84 = Param("paramDemat", "");
-            this.cd800387ed1883f64c916405f28e3b2dc = Param("paramEmailFamily", "");
-            this.cb9a690f337e98151f376d6612846d74e = Param("paramMobileFamily", "");
-            this.c4b9432467ce95e6b158eaf0bf5577e4f = Param("paramEConfirmation", "");
-            this.cb49709058652182fbd542daf75f61a02 = Param("paramOtherDetails", "");
+            this.paramCorrAddress = Param("paramCorrAddress", "");
+            this.paramPerAddress = Param("paramPerAddress", "");
+            this.paramBank = Param("paramBank", "");
+            this.paramDemat = Param("paramDemat", "");
+            this.paramEmailFamily = Param("paramEmailFamily", "");
+            this.paramMobileFamily = Param("paramMobileFamily", "");
+            this.paramEConfirmation = Param("paramEConfirmation", "");
+            this.paramOtherDetails = Param("paramOtherDetails", "");
 
             this.tcClientcode1 = Cell(this.PageHeader);
             this.txtClientName = Cell(this.GroupHeaderPersonal);
@@ -139,8 +139,8 @@ namespace ZendaDor.Reports
                 this.GroupHeaderBank, this.GroupHeaderDemat, this.GroupHeaderFatca, this.GroupHeaderDeclaration, this.Detail, this.PageFooter, this.BottomMargin });
             this.Parameters.AddRange(new Parameter[] { this.paramClientDetails, this.paramFatcaDetails, this.paramShowPersonal, this.paramShowAddress1, this.paramShowAddress2,
                 this.paramShowFatca, this.paramShowProof1, this.paramShowProof2, this.paramShowBank, this.paramShowDemat,
-                this.cdcc64857f08a3bd0f1b3ac40578f7d35, this.c5b0556033107a8fe2850b4af71cbd7f4, this.cf33c6faab859df97effe0968becd53ba, this.c4f746b1fbbf4cf1a885bfde4dc201a84,
-                this.cd800387ed1883f64c916405f28e3b2dc, this.cb9a690f337e98151f376d6612846d74e, this.c4b9432467ce95e6b158eaf0bf5577e4f, this.cb49709058652182fbd542daf75f61a02 });
+                this.paramCorrAddress, this.paramPerAddress, this.paramBank, this.paramDemat,
+                this.paramEmailFamily, this.paramMobileFamily, this.paramEConfirmation, this.paramOtherDetails });
             this.Margins = new DevExpress.Drawing.DXMargins(40, 40, 40, 40);
         }
     }

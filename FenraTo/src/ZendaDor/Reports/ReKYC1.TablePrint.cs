@@ -13,7 +13,7 @@ namespace ZendaDor.Reports
     /// </summary>
     private void xrTable1_BeforePrint(object sender, CancelEventArgs e)
     {
-      string strCorp = Convert.ToString(cdcc64857f08a3bd0f1b3ac40578f7d35.Value);
+      string strCorp = Convert.ToString(paramCorrAddress.Value);
       // StringSplitOptions.None keeps empty fields, so "a##c" still yields three entries and each
       // value stays at its fixed position.
       string[] arrCorp = strCorp.Split(new string[] { "#" }, StringSplitOptions.None);
@@ -92,7 +92,7 @@ namespace ZendaDor.Reports
         txtCorExpiryDate.Text = arrCorp[10];
       }
 
-      string strPer = Convert.ToString(c5b0556033107a8fe2850b4af71cbd7f4.Value);
+      string strPer = Convert.ToString(paramPerAddress.Value);
       // Same layout as the correspondence value: three address lines, city, pin code, state,
       // country, proof code, reference, issue date and expiry date.
       string[] arrPer = strPer.Split(new string[] { "#" }, StringSplitOptions.None);
@@ -173,7 +173,7 @@ namespace ZendaDor.Reports
 
     private void xrTable2_BeforePrint(object sender, CancelEventArgs e)
     {
-      string strTemp = Convert.ToString(cf33c6faab859df97effe0968becd53ba.Value);
+      string strTemp = Convert.ToString(paramBank.Value);
       string[] arrTemp = strTemp.Split(new string[] { "#" }, StringSplitOptions.None);
       // Eight fields are required although field 0 is never printed; the bank name starts at index
       // 1.
@@ -193,7 +193,7 @@ namespace ZendaDor.Reports
 
     private void xrTable3_BeforePrint(object sender, CancelEventArgs e)
     {
-      string strTemp = Convert.ToString(c4f746b1fbbf4cf1a885bfde4dc201a84.Value);
+      string strTemp = Convert.ToString(paramDemat.Value);
       string[] arrTemp = strTemp.Split(new string[] { "#" }, StringSplitOptions.None);
       // Anything shorter than code, ID and demat name leaves all three controls unchanged.
       if (arrTemp.Length >= 3)
@@ -208,10 +208,10 @@ namespace ZendaDor.Reports
     {
       // These three are set directly, so they print even when the delimited value below is too
       // short.
-      txtEmailFamily.Text =Convert.ToString(cd800387ed1883f64c916405f28e3b2dc.Value);
-      txtMobileFamily.Text = Convert.ToString(cb9a690f337e98151f376d6612846d74e.Value);
-      txtEConfirmationFLAG.Text = Convert.ToString(c4b9432467ce95e6b158eaf0bf5577e4f.Value);
-      string strTemp = Convert.ToString(cb49709058652182fbd542daf75f61a02.Value);
+      txtEmailFamily.Text =Convert.ToString(paramEmailFamily.Value);
+      txtMobileFamily.Text = Convert.ToString(paramMobileFamily.Value);
+      txtEConfirmationFLAG.Text = Convert.ToString(paramEConfirmation.Value);
+      string strTemp = Convert.ToString(paramOtherDetails.Value);
       string[] arrTemp = strTemp.Split(new string[] { "#" }, StringSplitOptions.None);
       // Six fields in order: birth date, identity number, education, internet trading flag, DP fee
       // and IBT fee.

@@ -29,9 +29,9 @@ namespace FenraTo.Web.Reports
 
             // The match is exact and case-sensitive after trimming. A null parameter value throws
             // here.
-            cd02b111e549d55b0b303e8ac4eff0313 = Parameters["prmreportname"].Value.ToString().Trim();
+            parameterValue = Parameters["prmreportname"].Value.ToString().Trim();
             // Only the "SLC-001" report gets alternating shading on the three bands.
-            if (cd02b111e549d55b0b303e8ac4eff0313 == "SLC-001")
+            if (parameterValue == "SLC-001")
             {
                 caec5721492dbc6fc725421799a431a60.EvenStyleName = "OddRowStyle";
                 ce7002701277fcfd2d13769880e6ab70c.EvenStyleName = "OddRowStyle";
@@ -66,10 +66,10 @@ namespace FenraTo.Web.Reports
         {
             try
             {
-                c982dd288d4a02ab6752b4ea29248a1a8 = ce41c76eca30a7bc5d8d8f610b0343053.Text.Trim();
+                cellText = ce41c76eca30a7bc5d8d8f610b0343053.Text.Trim();
                 // Only the row whose label cell reads exactly "Total:" is reformatted. Other rows
                 // keep their text.
-                if (c982dd288d4a02ab6752b4ea29248a1a8 == "Total:")
+                if (cellText == "Total:")
                 {
                     double res = Math.Round(Convert.ToDouble(c6c5267c52db22ddfa8b9dbe4546edac3.Text.ToString()), 2);
                     c6c5267c52db22ddfa8b9dbe4546edac3.Text = String.Format("{0:0.00}", res);
@@ -86,8 +86,8 @@ namespace FenraTo.Web.Reports
         {
             try
             {
-                c982dd288d4a02ab6752b4ea29248a1a8 = ce41c76eca30a7bc5d8d8f610b0343053.Text.Trim();
-                if (c982dd288d4a02ab6752b4ea29248a1a8 == "Total:")
+                cellText = ce41c76eca30a7bc5d8d8f610b0343053.Text.Trim();
+                if (cellText == "Total:")
                 {
                     double res = Math.Round(Convert.ToDouble(cca376c8a6c99dd1eb0896030e21f0642.Text.ToString()), 2);
                     cca376c8a6c99dd1eb0896030e21f0642.Text = String.Format("{0:0.00}", res);

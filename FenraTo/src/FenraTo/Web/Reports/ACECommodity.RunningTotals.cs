@@ -17,13 +17,13 @@ namespace FenraTo.Web.Reports
                 // Resets the per-row counter and running sums when Detail prints. The two
                 // grand-total figures and the fifth running figure are not reset here, so they
                 // keep adding across the whole report.
-                ca5d6d7b2a563df1157062840a24b8f0f = 0;
+                detailRowCount = 0;
                 cc461b39952a68508cbeab56955d1c1f2 = 0;
-                c20518da21b43e93cfa4d49d42b7ee6ea = 0;
+                sellAmountTotal = 0;
                 c05e1f9fd0dd2a281ad7d1862665c3e7f = 0;
-                cefc0412a5b81acbc17aadf5769bbdba7 = 0;
-                cef1a5a202050d1184531e94fc3818c08 = 0;
-                cfb672a117a636f815626d073b7a3f8cf = 0;
+                buyAmountTotal = 0;
+                netQuantityTotal = 0;
+                amountDifference = 0;
 
             }
             catch (Exception ex)
@@ -34,11 +34,11 @@ namespace FenraTo.Web.Reports
 
         private void DescReady_BeforePrint(object sender, CancelEventArgs e)
         {
-            double[] sumsBefore = { c381c6e14d88e695b3c4eda2d01c1ce2c, c2d4a5454d462e142fd492af7b4ae8b37, cc461b39952a68508cbeab56955d1c1f2, c20518da21b43e93cfa4d49d42b7ee6ea, c05e1f9fd0dd2a281ad7d1862665c3e7f, cefc0412a5b81acbc17aadf5769bbdba7 };
+            double[] sumsBefore = { buyAmountGrandTotal, c2d4a5454d462e142fd492af7b4ae8b37, cc461b39952a68508cbeab56955d1c1f2, sellAmountTotal, c05e1f9fd0dd2a281ad7d1862665c3e7f, buyAmountTotal };
             try
             {
 
-                ca5d6d7b2a563df1157062840a24b8f0f++;
+                detailRowCount++;
                 // Keeps only the text after the first character of the first match of
                 // MainModule.MySQL.DBName. A match at index 0 falls to the else branch, which
                 // keeps the last 9 characters. Text shorter than 9 throws, and the catch leaves
@@ -55,7 +55,7 @@ namespace FenraTo.Web.Reports
                     // grand-total level. The other column set is then blanked, so the column sums
                     // below take only the columns that apply. An empty cell becomes "0" and adds
                     // zero.
-                    c381c6e14d88e695b3c4eda2d01c1ce2c += Convert.ToDouble(this.c51c1f58c87c5d56acdaf7508893aab7e.Text.ToString().Trim() == string.Empty ? "0" + this.c51c1f58c87c5d56acdaf7508893aab7e.Text : this.c51c1f58c87c5d56acdaf7508893aab7e.Text);
+                    buyAmountGrandTotal += Convert.ToDouble(this.c51c1f58c87c5d56acdaf7508893aab7e.Text.ToString().Trim() == string.Empty ? "0" + this.c51c1f58c87c5d56acdaf7508893aab7e.Text : this.c51c1f58c87c5d56acdaf7508893aab7e.Text);
                     this.c876d81bc5ac69f1ba46c4f42aa8c11ec.Text = "";
                     this.c6c5267c52db22ddfa8b9dbe4546edac3.Text = "";
                     this.cc41f67371326dd816978abc565f7d443.Text = "";
@@ -77,45 +77,45 @@ namespace FenraTo.Web.Reports
 
                 cc461b39952a68508cbeab56955d1c1f2 += Convert.ToDouble(this.c876d81bc5ac69f1ba46c4f42aa8c11ec.Text.ToString().Trim() == string.Empty ? "0" + this.c876d81bc5ac69f1ba46c4f42aa8c11ec.Text : this.c876d81bc5ac69f1ba46c4f42aa8c11ec.Text);
 
-                c20518da21b43e93cfa4d49d42b7ee6ea += Convert.ToDouble(this.c51c1f58c87c5d56acdaf7508893aab7e.Text.ToString().Trim() == string.Empty ? "0" + this.c51c1f58c87c5d56acdaf7508893aab7e.Text : this.c51c1f58c87c5d56acdaf7508893aab7e.Text);
+                sellAmountTotal += Convert.ToDouble(this.c51c1f58c87c5d56acdaf7508893aab7e.Text.ToString().Trim() == string.Empty ? "0" + this.c51c1f58c87c5d56acdaf7508893aab7e.Text : this.c51c1f58c87c5d56acdaf7508893aab7e.Text);
 
                 c05e1f9fd0dd2a281ad7d1862665c3e7f += Convert.ToDouble(this.cd2f96be50c1e3a6e832a5e7680af74d1.Text.ToString().Trim() == string.Empty ? "0" + this.cd2f96be50c1e3a6e832a5e7680af74d1.Text : this.cd2f96be50c1e3a6e832a5e7680af74d1.Text);
 
-                cefc0412a5b81acbc17aadf5769bbdba7 += Convert.ToDouble(this.c73645ad6d27f8890e2e687b5a18cd5c5.Text.ToString().Trim() == string.Empty ? "0" + this.c73645ad6d27f8890e2e687b5a18cd5c5.Text : this.c73645ad6d27f8890e2e687b5a18cd5c5.Text);
+                buyAmountTotal += Convert.ToDouble(this.c73645ad6d27f8890e2e687b5a18cd5c5.Text.ToString().Trim() == string.Empty ? "0" + this.c73645ad6d27f8890e2e687b5a18cd5c5.Text : this.c73645ad6d27f8890e2e687b5a18cd5c5.Text);
 
                 // This is the absolute gap between the two running sums. For example, 120 and 95
                 // give 25, and so do 95 and 120. It is never negative, so the Math.Abs calls below
                 // leave it unchanged.
-                cef1a5a202050d1184531e94fc3818c08 = cc461b39952a68508cbeab56955d1c1f2 > c05e1f9fd0dd2a281ad7d1862665c3e7f ? cc461b39952a68508cbeab56955d1c1f2 - c05e1f9fd0dd2a281ad7d1862665c3e7f : c05e1f9fd0dd2a281ad7d1862665c3e7f - cc461b39952a68508cbeab56955d1c1f2;
-                cfb672a117a636f815626d073b7a3f8cf = c20518da21b43e93cfa4d49d42b7ee6ea > cefc0412a5b81acbc17aadf5769bbdba7 ? c20518da21b43e93cfa4d49d42b7ee6ea - cefc0412a5b81acbc17aadf5769bbdba7 : cefc0412a5b81acbc17aadf5769bbdba7 - c20518da21b43e93cfa4d49d42b7ee6ea;
+                netQuantityTotal = cc461b39952a68508cbeab56955d1c1f2 > c05e1f9fd0dd2a281ad7d1862665c3e7f ? cc461b39952a68508cbeab56955d1c1f2 - c05e1f9fd0dd2a281ad7d1862665c3e7f : c05e1f9fd0dd2a281ad7d1862665c3e7f - cc461b39952a68508cbeab56955d1c1f2;
+                amountDifference = sellAmountTotal > buyAmountTotal ? sellAmountTotal - buyAmountTotal : buyAmountTotal - sellAmountTotal;
 
                 this.cd2b00c3816dca2fb8c269ba6f7893e08.Text = cc461b39952a68508cbeab56955d1c1f2.ToString();
-                this.c9bd877b81f84710345834414d09b6c09.Text = string.Format("{0:#,##0.00}", c20518da21b43e93cfa4d49d42b7ee6ea);
+                this.c9bd877b81f84710345834414d09b6c09.Text = string.Format("{0:#,##0.00}", sellAmountTotal);
 
                 this.c82faacfb8e4a84a1e65d583de6bd3b92.Text = c05e1f9fd0dd2a281ad7d1862665c3e7f.ToString();
-                this.c2c313bb33b5a6f8d8ceafa4df88f45a0.Text = string.Format("{0:#,##0.00}", cefc0412a5b81acbc17aadf5769bbdba7);
+                this.c2c313bb33b5a6f8d8ceafa4df88f45a0.Text = string.Format("{0:#,##0.00}", buyAmountTotal);
 
                 // A zero gap writes nothing, and the difference labels keep whatever text they
                 // last held.
-                if (cef1a5a202050d1184531e94fc3818c08 > 0)
+                if (netQuantityTotal > 0)
                 {
                     // The larger running sum decides which column pair shows the gap, and the
                     // other pair is blanked. Note that this branch tests one pair of sums while
                     // the gap shown comes from the other pair.
-                    if (c20518da21b43e93cfa4d49d42b7ee6ea > cefc0412a5b81acbc17aadf5769bbdba7)
+                    if (sellAmountTotal > buyAmountTotal)
                     {
-                        cfb672a117a636f815626d073b7a3f8cf = System.Math.Round(Convert.ToDouble(System.Math.Abs(cfb672a117a636f815626d073b7a3f8cf)), 2);
-                        this.c4f582a998fdf8f5d13d7c723beeeeed0.Text = cef1a5a202050d1184531e94fc3818c08.ToString();
-                        this.c66f7e94a0524b5cb79df3b281417e1d9.Text = string.Format("{0:#,##0.00}", cfb672a117a636f815626d073b7a3f8cf);
+                        amountDifference = System.Math.Round(Convert.ToDouble(System.Math.Abs(amountDifference)), 2);
+                        this.c4f582a998fdf8f5d13d7c723beeeeed0.Text = netQuantityTotal.ToString();
+                        this.c66f7e94a0524b5cb79df3b281417e1d9.Text = string.Format("{0:#,##0.00}", amountDifference);
                         this.cf84ab16e42252c3f0699665467b5f2ad.Text = "";
                         this.c0c98881384645f0577781c34e6a1f0cc.Text = "";
                     }
                     else
                     {
 
-                        cfb672a117a636f815626d073b7a3f8cf = System.Math.Round(Convert.ToDouble(System.Math.Abs(cfb672a117a636f815626d073b7a3f8cf)), 2);
-                        this.cf84ab16e42252c3f0699665467b5f2ad.Text = System.Math.Abs(cef1a5a202050d1184531e94fc3818c08).ToString();
-                        this.c0c98881384645f0577781c34e6a1f0cc.Text = string.Format("{0:#,##0.00}", cfb672a117a636f815626d073b7a3f8cf);
+                        amountDifference = System.Math.Round(Convert.ToDouble(System.Math.Abs(amountDifference)), 2);
+                        this.cf84ab16e42252c3f0699665467b5f2ad.Text = System.Math.Abs(netQuantityTotal).ToString();
+                        this.c0c98881384645f0577781c34e6a1f0cc.Text = string.Format("{0:#,##0.00}", amountDifference);
                         this.c4f582a998fdf8f5d13d7c723beeeeed0.Text = "";
                         this.c66f7e94a0524b5cb79df3b281417e1d9.Text = "";
                     }
@@ -125,12 +125,12 @@ namespace FenraTo.Web.Reports
             {
                 // Puts the running sums back as they were before this row, so they stay in step
                 // with the total and difference labels, and logs the problem.
-                c381c6e14d88e695b3c4eda2d01c1ce2c = sumsBefore[0];
+                buyAmountGrandTotal = sumsBefore[0];
                 c2d4a5454d462e142fd492af7b4ae8b37 = sumsBefore[1];
                 cc461b39952a68508cbeab56955d1c1f2 = sumsBefore[2];
-                c20518da21b43e93cfa4d49d42b7ee6ea = sumsBefore[3];
+                sellAmountTotal = sumsBefore[3];
                 c05e1f9fd0dd2a281ad7d1862665c3e7f = sumsBefore[4];
-                cefc0412a5b81acbc17aadf5769bbdba7 = sumsBefore[5];
+                buyAmountTotal = sumsBefore[5];
                 System.Diagnostics.Trace.TraceError(ex.ToString());
             }
         }
@@ -179,17 +179,17 @@ namespace FenraTo.Web.Reports
                 // shown code. If the label prints more than once, the figure grows each time.
                 c820ad5d688f9487f91910a83fea9f4e8 += Convert.ToDouble(this.c091ba85731477d76124fde7e48b315f9.Text.ToString().Trim() == string.Empty ? "0" + this.c091ba85731477d76124fde7e48b315f9.Text : this.c091ba85731477d76124fde7e48b315f9.Text);
                 // Both branches write the same text, so the comparison does not change the output.
-                if (c381c6e14d88e695b3c4eda2d01c1ce2c > c2d4a5454d462e142fd492af7b4ae8b37)
+                if (buyAmountGrandTotal > c2d4a5454d462e142fd492af7b4ae8b37)
                 {
-                    this.c7e1e6f4f9054f18cb626b9c6b77df483.Text = "EXCESS FOUNDATION FUND:";
+                    this.xrExcessFoundationFundCaption.Text = "EXCESS FOUNDATION FUND:";
                     this.c23376f17b3028156f99b7f7716de831f.Text = string.Format("{0:#,##0.00}", (Math.Abs(c2d4a5454d462e142fd492af7b4ae8b37) + c820ad5d688f9487f91910a83fea9f4e8));
-                    this.c781e09a467e53efbbbfb068d0ee9cc58.Text = string.Format("{0:#,##0.00}", Math.Abs(c381c6e14d88e695b3c4eda2d01c1ce2c));
+                    this.c781e09a467e53efbbbfb068d0ee9cc58.Text = string.Format("{0:#,##0.00}", Math.Abs(buyAmountGrandTotal));
                 }
                 else
                 {
-                    this.c7e1e6f4f9054f18cb626b9c6b77df483.Text = "EXCESS FOUNDATION FUND:";
+                    this.xrExcessFoundationFundCaption.Text = "EXCESS FOUNDATION FUND:";
                     this.c23376f17b3028156f99b7f7716de831f.Text = string.Format("{0:#,##0.00}", (Math.Abs(c2d4a5454d462e142fd492af7b4ae8b37) + c820ad5d688f9487f91910a83fea9f4e8));
-                    this.c781e09a467e53efbbbfb068d0ee9cc58.Text = string.Format("{0:#,##0.00}", Math.Abs(c381c6e14d88e695b3c4eda2d01c1ce2c));
+                    this.c781e09a467e53efbbbfb068d0ee9cc58.Text = string.Format("{0:#,##0.00}", Math.Abs(buyAmountGrandTotal));
                 }
 
                 ccdbff6aa7306f36500ca642fc5a10e2f = Convert.ToDouble(this.c23376f17b3028156f99b7f7716de831f.Text.ToString().Trim() == string.Empty ? "0" + this.c23376f17b3028156f99b7f7716de831f.Text : this.c23376f17b3028156f99b7f7716de831f.Text);

@@ -14,13 +14,13 @@ namespace FenraTo.Web.Reports {
                    
         #region Methods 
         private void RenderDateTime() {
-            c67f9a35c06b5809d52d7fc3e67eca2db.Visible = c01d0dff52979479b111d1e358e2d2e05.Visible = CurrentUser.ShowRunDate;
-            c7b8c5f240b174b6996473f59819b2ee1.Visible = c2fe60bedd0cb0e86c8d51a52026c5fe9.Visible = CurrentUser.ShowRunTime;
+            c67f9a35c06b5809d52d7fc3e67eca2db.Visible = xrRunDate.Visible = CurrentUser.ShowRunDate;
+            xrRunTimeCaption.Visible = xrRunDateTime.Visible = CurrentUser.ShowRunTime;
         }
         
         private void Detail_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {
             ++_resultCount;
-            c8b79bd328f980aabbb2925f3ba95ee2c.Text = Convert.ToString(_resultCount);
+            xrResultCount.Text = Convert.ToString(_resultCount);
         }
 
         private void rptReport_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {

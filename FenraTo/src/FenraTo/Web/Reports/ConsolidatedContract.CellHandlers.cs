@@ -22,7 +22,7 @@ namespace FenraTo.Web.Reports
 			// additions made before the failure.
 			try
 			{
-				ca5d6d7b2a563df1157062840a24b8f0f++;
+				detailRowCount++;
 				c74247d7b1a041c7f919f59e76657be9f=c9743598347c0577148e16f4aad51b137.Text;
 				cc5c49e683377f09cbbf0ab1698f0535f=c7c58decd81d72300de2f0f4677220a2b.Text;
 				// Blank text gets a prefix before conversion. Convert.ToInt16 accepts only -32768
@@ -40,8 +40,8 @@ namespace FenraTo.Web.Reports
 				{
 					// The same amount goes into two separate totals, so they stay equal unless
 					// something outside this handler changes one of them.
-					cefc0412a5b81acbc17aadf5769bbdba7 += Convert.ToDouble(c73645ad6d27f8890e2e687b5a18cd5c5.Text.ToString().Trim()==string.Empty?A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297)+c73645ad6d27f8890e2e687b5a18cd5c5.Text:c73645ad6d27f8890e2e687b5a18cd5c5.Text); 
-					c381c6e14d88e695b3c4eda2d01c1ce2c += Convert.ToDouble(c73645ad6d27f8890e2e687b5a18cd5c5.Text.ToString().Trim()==string.Empty?A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297)+c73645ad6d27f8890e2e687b5a18cd5c5.Text:c73645ad6d27f8890e2e687b5a18cd5c5.Text); 
+					buyAmountTotal += Convert.ToDouble(c73645ad6d27f8890e2e687b5a18cd5c5.Text.ToString().Trim()==string.Empty?A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297)+c73645ad6d27f8890e2e687b5a18cd5c5.Text:c73645ad6d27f8890e2e687b5a18cd5c5.Text); 
+					buyAmountGrandTotal += Convert.ToDouble(c73645ad6d27f8890e2e687b5a18cd5c5.Text.ToString().Trim()==string.Empty?A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297)+c73645ad6d27f8890e2e687b5a18cd5c5.Text:c73645ad6d27f8890e2e687b5a18cd5c5.Text); 
 					// The other amount cell is cleared for this entry type, so it prints blank.
 					cc8fc4e9ff31bb80e154a69f9959e97d8.Text="";
 				}
@@ -50,15 +50,15 @@ namespace FenraTo.Web.Reports
 					// The cell read here is the one the first branch clears. That only happens on
 					// other rows, because the branches exclude each other.
 					cc461b39952a68508cbeab56955d1c1f2 += Convert.ToDouble(cc8fc4e9ff31bb80e154a69f9959e97d8.Text.ToString().Trim()==string.Empty?A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297)+cc8fc4e9ff31bb80e154a69f9959e97d8.Text:cc8fc4e9ff31bb80e154a69f9959e97d8.Text); 
-					c20518da21b43e93cfa4d49d42b7ee6ea += Convert.ToDouble(c73645ad6d27f8890e2e687b5a18cd5c5.Text.ToString().Trim()==string.Empty?A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297)+c73645ad6d27f8890e2e687b5a18cd5c5.Text:c73645ad6d27f8890e2e687b5a18cd5c5.Text); 
+					sellAmountTotal += Convert.ToDouble(c73645ad6d27f8890e2e687b5a18cd5c5.Text.ToString().Trim()==string.Empty?A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297)+c73645ad6d27f8890e2e687b5a18cd5c5.Text:c73645ad6d27f8890e2e687b5a18cd5c5.Text); 
 					c2d4a5454d462e142fd492af7b4ae8b37 += Convert.ToDouble(c73645ad6d27f8890e2e687b5a18cd5c5.Text.ToString().Trim()==string.Empty?A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297)+c73645ad6d27f8890e2e687b5a18cd5c5.Text:c73645ad6d27f8890e2e687b5a18cd5c5.Text); 
 				}
 				// Absolute difference, so the result is never negative. For example, 150 and 100
 				// give 50, and 100 and 150 also give 50. The sign of which side is larger is lost.
-				cef1a5a202050d1184531e94fc3818c08= cc461b39952a68508cbeab56955d1c1f2>c05e1f9fd0dd2a281ad7d1862665c3e7f?cc461b39952a68508cbeab56955d1c1f2-c05e1f9fd0dd2a281ad7d1862665c3e7f:c05e1f9fd0dd2a281ad7d1862665c3e7f-cc461b39952a68508cbeab56955d1c1f2;
+				netQuantityTotal= cc461b39952a68508cbeab56955d1c1f2>c05e1f9fd0dd2a281ad7d1862665c3e7f?cc461b39952a68508cbeab56955d1c1f2-c05e1f9fd0dd2a281ad7d1862665c3e7f:c05e1f9fd0dd2a281ad7d1862665c3e7f-cc461b39952a68508cbeab56955d1c1f2;
 				// Same absolute difference for the other pair of totals, recomputed after every
 				// row so it always reflects the rows printed so far.
-				cfb672a117a636f815626d073b7a3f8cf=c20518da21b43e93cfa4d49d42b7ee6ea>cefc0412a5b81acbc17aadf5769bbdba7?c20518da21b43e93cfa4d49d42b7ee6ea-cefc0412a5b81acbc17aadf5769bbdba7:cefc0412a5b81acbc17aadf5769bbdba7-c20518da21b43e93cfa4d49d42b7ee6ea;
+				amountDifference=sellAmountTotal>buyAmountTotal?sellAmountTotal-buyAmountTotal:buyAmountTotal-sellAmountTotal;
 			}
 			catch(Exception el)
 			{
@@ -234,8 +234,8 @@ namespace FenraTo.Web.Reports
 				c2b2d5235ab4520a66332ee9205f71ea7++;
 				// The array grows by one per page, and its last slot receives the zero-based page
 				// index of that page.
-				System.Array.Resize(ref ccc18c649eb47a24c62e97156ae2505bd,c2b2d5235ab4520a66332ee9205f71ea7);
-				ccc18c649eb47a24c62e97156ae2505bd[c2b2d5235ab4520a66332ee9205f71ea7-1]=e.PageIndex;
+				System.Array.Resize(ref groupStartPages,c2b2d5235ab4520a66332ee9205f71ea7);
+				groupStartPages[c2b2d5235ab4520a66332ee9205f71ea7-1]=e.PageIndex;
 				// The label is cleared on every page it prints on.
 				xrLabel8.Text="";
 			}
@@ -260,10 +260,10 @@ namespace FenraTo.Web.Reports
 		{
 			try
 			{
-				c982dd288d4a02ab6752b4ea29248a1a8 = cad4480611892f9859063995303c87ed9.Text.Trim();
+				cellText = cad4480611892f9859063995303c87ed9.Text.Trim();
 				// Rounding applies only when the adjacent cell trims to an exact match. Other rows
 				// keep their text unformatted.
-				if(c982dd288d4a02ab6752b4ea29248a1a8==A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(153142))
+				if(cellText==A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(153142))
 				{
 					// Same rounding as elsewhere: a prefix is added, the value is rounded half to
 					// even to two places, and non-numeric text throws and keeps the original text.

@@ -54,11 +54,11 @@ namespace FenraTo.Web.Reports
         {
             if (e.PageIndex != 0)
             {
-                this.c8940b1b8535f940ffdb852d3950f9e54.Text = Model.BusinessPartnerFields.SeqNo.ToString();
+                this.xrSeqNo.Text = Model.BusinessPartnerFields.SeqNo.ToString();
             }
             else
             {
-                this.c8940b1b8535f940ffdb852d3950f9e54.Text = "";
+                this.xrSeqNo.Text = "";
             }
         }
 

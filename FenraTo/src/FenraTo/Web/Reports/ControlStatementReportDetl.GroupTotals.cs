@@ -20,11 +20,11 @@ namespace FenraTo.Web.Reports
                 // double to the shown precision and use the current culture's decimal separator.
                 if (lcIgnoreDecimal == "Y")
                 {
-                    c4443d9836635f59e66324b61d4a18b79.Text = string.Format("{0:0}", lnSpanReq);
+                    xrSpanRequired.Text = string.Format("{0:0}", lnSpanReq);
                 }
                 else
                 {
-                    c4443d9836635f59e66324b61d4a18b79.Text = string.Format("{0:0.00}", lnSpanReq);
+                    xrSpanRequired.Text = string.Format("{0:0.00}", lnSpanReq);
                 }
             }
         }
@@ -39,11 +39,11 @@ namespace FenraTo.Web.Reports
             {
                 if (lcIgnoreDecimal == "Y")
                 {
-                    cd2164a5201569d5570d14b379b6ca41a.Text = string.Format("{0:0}", lnOverall);
+                    xrOverallTotal.Text = string.Format("{0:0}", lnOverall);
                 }
                 else
                 {
-                    cd2164a5201569d5570d14b379b6ca41a.Text = string.Format("{0:0.00}", lnOverall);
+                    xrOverallTotal.Text = string.Format("{0:0.00}", lnOverall);
                 }
             }
         }

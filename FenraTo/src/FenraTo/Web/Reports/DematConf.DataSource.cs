@@ -16,7 +16,7 @@ namespace FenraTo.Web.Reports
 
             try
             {
-                cf13ebf207704187e322699456d619b76();
+                HelperMethod();
 
                 // The data is loaded only while moRpt is null, so a later call reuses it and only
                 // redoes the binding and visibility steps.
@@ -172,7 +172,7 @@ namespace FenraTo.Web.Reports
             }
         }
 
-        private void c3929b59848dfde0c5f151cd566415c7d(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private void ctxtCompanyName_BeforePrint(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             // A null value leaves the designed company name in place.
             if (c6c6aa017fe386c1ca269733daa6fc8cf.Value != null)
@@ -181,7 +181,7 @@ namespace FenraTo.Web.Reports
             }
         }
 
-        private void cf85eaac7eb128cd1c2c13eebefaf8d0f(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private void ctxtComplianceOfficer_BeforePrint(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             string l_ComplianceOfficer = string.Empty;
             string l_ComplianceContact = string.Empty;
@@ -207,7 +207,7 @@ namespace FenraTo.Web.Reports
             ctxtComplianceContact.Text = l_ComplianceContact;
             ctxtComplianceEmail.Text = l_ComplianceEmail;
         }
-        private void cb9b5d39cef30418a1944665a9944b818(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private void ctxtExchange_BeforePrint(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (System.Convert.ToString(this.Parameters[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(378528)].Value).Trim() != string.Empty)
             {
@@ -216,7 +216,7 @@ namespace FenraTo.Web.Reports
             }
         }
 
-        private void c1b1073b2cf90a0f80d414e00ff27002e(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private void ctxtFromToDate_BeforePrint(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Both dates must be set. Each is printed with the same format and followed by a third
             // parameter value.
@@ -244,7 +244,7 @@ namespace FenraTo.Web.Reports
 
         }
 
-        private void c1aadfe5416fbbd7fbef596e4b852a0a8(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private void xrLabel24_BeforePrint(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             // An empty header line falls back to a fixed text.
             if (lcHeaderLine == string.Empty)
@@ -258,7 +258,7 @@ namespace FenraTo.Web.Reports
 
         }
 
-        private void ca7aaf426db96018e49f3d4c8bcc5c195(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private void xrLabel25_BeforePrint(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (lcFooterLine1 == string.Empty)
             {
@@ -272,7 +272,7 @@ namespace FenraTo.Web.Reports
             }
         }
 
-        private void c573262b69de201830456351ccd5530ec(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private void xrLabel26_BeforePrint(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
             var lc_Traslates = string.Empty;
             // Each matching text is replaced by its paired text after trimming. Text that matches
@@ -327,7 +327,7 @@ namespace FenraTo.Web.Reports
             }
         }
 
-        private void c8be685ca380e1c69fadafe5fd460f82d(System.Object sender, System.ComponentModel.CancelEventArgs e)
+        private void Detail_BeforePrint(System.Object sender, System.ComponentModel.CancelEventArgs e)
         {
 
         }

@@ -12,7 +12,6 @@ namespace FenraTo.Web.Reports
         // the logo stream and picture box the constructors fill, the header helper and the container, under their other names
         private MemoryStream cfbc68893ebf378e7f135321f30562eb7 => logoms;
         private XRPictureBox c1c37e8d1afac91ac8e6ce7a2f308af8e => xrPictureBox1;
-        private void cf13ebf207704187e322699456d619b76() => HelperMethod();
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 => components;
 
         /// <summary>
@@ -60,12 +59,12 @@ namespace FenraTo.Web.Reports
                 c4007bb623318eac17d3df9441ab217be = new Parameter { Name = "c4007bb623318eac17d3df9441ab217be" }, c1c5cf8257af8b82728a270a73dc2cdf7 = new Parameter { Name = "c1c5cf8257af8b82728a270a73dc2cdf7" },
                 c377c45b01fba439a7b147be0178681d2 = new Parameter { Name = "c377c45b01fba439a7b147be0178681d2" } });
             ctxtCompanyName.WidthF = ctxtCompAdd.WidthF = ctxtCorrAdd.WidthF = ctxtFromToDate.WidthF = xrLabel24.WidthF = xrLabel25.WidthF = ctxtSplMsg.WidthF = 650F;
-            ctxtCompanyName.BeforePrint += c3929b59848dfde0c5f151cd566415c7d;
-            ctxtComplianceOfficer.BeforePrint += cf85eaac7eb128cd1c2c13eebefaf8d0f;
-            ctxtFromToDate.BeforePrint += c1b1073b2cf90a0f80d414e00ff27002e;
-            xrLabel24.BeforePrint += c1aadfe5416fbbd7fbef596e4b852a0a8;
-            xrLabel25.BeforePrint += ca7aaf426db96018e49f3d4c8bcc5c195;
-            xrLabel26.BeforePrint += c573262b69de201830456351ccd5530ec;
+            ctxtCompanyName.BeforePrint += ctxtCompanyName_BeforePrint;
+            ctxtComplianceOfficer.BeforePrint += ctxtComplianceOfficer_BeforePrint;
+            ctxtFromToDate.BeforePrint += ctxtFromToDate_BeforePrint;
+            xrLabel24.BeforePrint += xrLabel24_BeforePrint;
+            xrLabel25.BeforePrint += xrLabel25_BeforePrint;
+            xrLabel26.BeforePrint += xrLabel26_BeforePrint;
             cc41f67371326dd816978abc565f7d443.BeforePrint += cbd0612cae04d991962e8a06399d763ce;
             c51c1f58c87c5d56acdaf7508893aab7e.BeforePrint += cfb322cea01a950bfd11123189869db56;
             GroupHeader1.Controls.AddRange(new XRControl[] { xrPictureBox1, ctxtCompanyName, ctxtCompAdd, ctxtCorrAdd, ctxtExchange, ctxtFromToDate, xrLabel24,

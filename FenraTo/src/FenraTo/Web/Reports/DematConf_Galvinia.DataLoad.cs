@@ -191,9 +191,9 @@ namespace FenraTo.Web.Reports
         {
             // Contact lines are chosen per detail row: only the CDS exchange (case-insensitive)
             // gets the depository contact, and every other value gets the trading contact.
-            c204f5f52446b4777f28fd7348532a628 = Convert.ToString(this.GetCurrentColumnValue("Exch")).Trim();
+            currentColumnValue = Convert.ToString(this.GetCurrentColumnValue("Exch")).Trim();
 
-            if (c204f5f52446b4777f28fd7348532a628.ToUpper() == "CDS")
+            if (currentColumnValue.ToUpper() == "CDS")
             {
                 ctxtComplianceEmail_Tele.Text = "000 - 0000 0000 or write to us at compliance@depository-partner.example";
                 ctxtCompanyWebSite.Text = "www.depository-partner.example";
@@ -315,10 +315,10 @@ namespace FenraTo.Web.Reports
 
         private void symbolTextControl_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            c204f5f52446b4777f28fd7348532a628 = Convert.ToString(this.GetCurrentColumnValue("Exch")).Trim();
+            currentColumnValue = Convert.ToString(this.GetCurrentColumnValue("Exch")).Trim();
                         // Only the exact text "NET AS PER EXCHANGE ONLY" (case-insensitive) keeps
                         // its own symbol; every other exchange is drawn as CDS.
-                        if (c204f5f52446b4777f28fd7348532a628.ToUpper() == "NET AS PER EXCHANGE ONLY") GenerateSymbol("NET AS PER EXCHANGE ONLY");
+                        if (currentColumnValue.ToUpper() == "NET AS PER EXCHANGE ONLY") GenerateSymbol("NET AS PER EXCHANGE ONLY");
             else GenerateSymbol("CDS");
         }
     }

@@ -21,12 +21,12 @@ namespace FenraTo.Web.Reports
             // default, the first replaces it in the branch below, and the third is used in both
             // cases.
             c5bb0eccd3b0df82a533de01cdb8e86df = ExtensionMethods.HelperMethods.ClientLogoUrl1(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber);
-            c35b0928d1fd0575c7f1093346e6cc61f = ExtensionMethods.HelperMethods.ClientLogoUrl2(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber);
+            clientLogoUrl2 = ExtensionMethods.HelperMethods.ClientLogoUrl2(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber);
             ca16ecf1cc113a2d5107608faaae78518 = ExtensionMethods.HelperMethods.ClientLogoUrl3(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber);
 
-            c1c37e8d1afac91ac8e6ce7a2f308af8e.ImageUrl = c35b0928d1fd0575c7f1093346e6cc61f;
+            c1c37e8d1afac91ac8e6ce7a2f308af8e.ImageUrl = clientLogoUrl2;
             c1c37e8d1afac91ac8e6ce7a2f308af8e.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
-            c29b9491059ec8ea6a426229e89cf67de.ImageUrl = c35b0928d1fd0575c7f1093346e6cc61f;
+            c29b9491059ec8ea6a426229e89cf67de.ImageUrl = clientLogoUrl2;
             c29b9491059ec8ea6a426229e89cf67de.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
             cbe67cf50a0c5593204089fa9acabf693.ImageUrl = ca16ecf1cc113a2d5107608faaae78518;
             ctxtCompanyWebSite.Text = "galvinia.com";
@@ -129,10 +129,10 @@ namespace FenraTo.Web.Reports
         {
             // A null column value becomes an empty string, and the result is trimmed so that
             // padded values still match the comparison below.
-            c204f5f52446b4777f28fd7348532a628 = Convert.ToString(GetCurrentColumnValue(FenraTo.ConstVariables.cFirmNumber)).Trim();
+            currentColumnValue = Convert.ToString(GetCurrentColumnValue(FenraTo.ConstVariables.cFirmNumber)).Trim();
             // The query contact depends on the firm number of the current row, compared
             // case-insensitively. Any other value gets the default contact line.
-            if (c204f5f52446b4777f28fd7348532a628.ToUpper() == "PELREVIA")
+            if (currentColumnValue.ToUpper() == "PELREVIA")
                 ctxtQwery.Text = string.Format("QuERy? @ researchopinion@pelreviasec.com");
             else
                 ctxtQwery.Text = string.Format("QuERy? @ servicedesk@galvinia.com");

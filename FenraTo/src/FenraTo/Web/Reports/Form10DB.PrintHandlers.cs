@@ -12,7 +12,7 @@ namespace FenraTo.Web.Reports {
         private void xrTableRow13_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {
             // Both running totals go back to zero when this row prints, so the sums that follow
             // start fresh.
-            cb58e97cb2045775d34f769649f172c18 = 0; c271fef3ab641010ef31c791c726961ba = 0;
+            cb58e97cb2045775d34f769649f172c18 = 0; firstTableTotal = 0;
         }
         // ตารางแรก แถวสรุป
         private void xrTableRow5_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {
@@ -36,17 +36,17 @@ namespace FenraTo.Web.Reports {
             ca48e7afd979432e0938b8493a603ef38.Text = c92de5cf04e72e5fa7491ba4884eb7ed3.Text;
             c361e449830a9c18e6cd759a7a528ffad.Text = c92de5cf04e72e5fa7491ba4884eb7ed3.Text;
             c8c4002a3ca38e5341b481fe780937302.Text = c92de5cf04e72e5fa7491ba4884eb7ed3.Text;
-            c271fef3ab641010ef31c791c726961ba += Convert.ToDouble(ced14bb6ca8fb435662187110546104a8.Text.ToString().Trim() == string.Empty ? "0" + ced14bb6ca8fb435662187110546104a8.Text : ced14bb6ca8fb435662187110546104a8.Text);
-            c271fef3ab641010ef31c791c726961ba += Convert.ToDouble(ccd3151ce031455d43cac3cdccef18300.Text.ToString().Trim() == string.Empty ? "0" + ccd3151ce031455d43cac3cdccef18300.Text : ccd3151ce031455d43cac3cdccef18300.Text);
-            c271fef3ab641010ef31c791c726961ba += Convert.ToDouble(c77d9421abca5cdbfd84da3f937a0bb52.Text.ToString().Trim() == string.Empty ? "0" + c77d9421abca5cdbfd84da3f937a0bb52.Text : c77d9421abca5cdbfd84da3f937a0bb52.Text);
-            c271fef3ab641010ef31c791c726961ba += Convert.ToDouble(c86facfce67eabe4bc7a06fad51d46178.Text.ToString().Trim() == string.Empty ? "0" + c86facfce67eabe4bc7a06fad51d46178.Text : c86facfce67eabe4bc7a06fad51d46178.Text);
-            c271fef3ab641010ef31c791c726961ba += Convert.ToDouble(ca4a72634fbd3e39ac3cfb318869a0526.Text.ToString().Trim() == string.Empty ? "0" + ca4a72634fbd3e39ac3cfb318869a0526.Text : ca4a72634fbd3e39ac3cfb318869a0526.Text);
+            firstTableTotal += Convert.ToDouble(ced14bb6ca8fb435662187110546104a8.Text.ToString().Trim() == string.Empty ? "0" + ced14bb6ca8fb435662187110546104a8.Text : ced14bb6ca8fb435662187110546104a8.Text);
+            firstTableTotal += Convert.ToDouble(ccd3151ce031455d43cac3cdccef18300.Text.ToString().Trim() == string.Empty ? "0" + ccd3151ce031455d43cac3cdccef18300.Text : ccd3151ce031455d43cac3cdccef18300.Text);
+            firstTableTotal += Convert.ToDouble(c77d9421abca5cdbfd84da3f937a0bb52.Text.ToString().Trim() == string.Empty ? "0" + c77d9421abca5cdbfd84da3f937a0bb52.Text : c77d9421abca5cdbfd84da3f937a0bb52.Text);
+            firstTableTotal += Convert.ToDouble(c86facfce67eabe4bc7a06fad51d46178.Text.ToString().Trim() == string.Empty ? "0" + c86facfce67eabe4bc7a06fad51d46178.Text : c86facfce67eabe4bc7a06fad51d46178.Text);
+            firstTableTotal += Convert.ToDouble(ca4a72634fbd3e39ac3cfb318869a0526.Text.ToString().Trim() == string.Empty ? "0" + ca4a72634fbd3e39ac3cfb318869a0526.Text : ca4a72634fbd3e39ac3cfb318869a0526.Text);
             // This cell's text was already kept as is by the blanking step above, so the blank
             // test here still sees the original whitespace and reads it as zero.
-            c271fef3ab641010ef31c791c726961ba += Convert.ToDouble(c6f33678354cacf5a69a3c9678fbbb2cc.Text.ToString().Trim() == string.Empty ? "0" + c6f33678354cacf5a69a3c9678fbbb2cc.Text : c6f33678354cacf5a69a3c9678fbbb2cc.Text);
+            firstTableTotal += Convert.ToDouble(c6f33678354cacf5a69a3c9678fbbb2cc.Text.ToString().Trim() == string.Empty ? "0" + c6f33678354cacf5a69a3c9678fbbb2cc.Text : c6f33678354cacf5a69a3c9678fbbb2cc.Text);
             // The running total is shown with a thousands separator and two decimals, so 1234567.5
             // prints as 1,234,567.50.
-            c7083fef5aff92d397a6f2543bb6a57ee.Text = string.Format("{0:#,0.00}", c271fef3ab641010ef31c791c726961ba);
+            c7083fef5aff92d397a6f2543bb6a57ee.Text = string.Format("{0:#,0.00}", firstTableTotal);
         }
         //ตารางที่ 2 .. แถวสรุป
         private void xrTableCell255_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {
@@ -65,7 +65,7 @@ namespace FenraTo.Web.Reports {
             c09c0b1ab69eaedbf577f66d7284e4172 = c8f6d25856c2ffa61f1a17f2c0dd39b2b = cdc159bbe2ecdcdc88cd39558763df17d = null;
             // Both totals are cleared after printing, so a second print of the same instance does
             // not add onto the values from the first.
-            cb58e97cb2045775d34f769649f172c18 = c271fef3ab641010ef31c791c726961ba = 0;
+            cb58e97cb2045775d34f769649f172c18 = firstTableTotal = 0;
             // moRpt is cleared, disposed and set to null, which makes this handler harmless if it
             // runs again.
             if (moRpt != null) {

@@ -14,9 +14,9 @@ namespace FenraTo.Web.Reports
         {
             // The parameter value must be non-null, or ToString throws. It is trimmed so padded
             // IDs still match.
-            cd02b111e549d55b0b303e8ac4eff0313 = ((object)this.Parameters["ContractID"].Value).ToString().Trim();
+            parameterValue = ((object)this.Parameters["ContractID"].Value).ToString().Trim();
 
-            if (cd02b111e549d55b0b303e8ac4eff0313 == "52ffb9ac95230ba62f5f398ff087f23b")
+            if (parameterValue == "52ffb9ac95230ba62f5f398ff087f23b")
             {
                 this.caec5721492dbc6fc725421799a431a60.EvenStyleName = "Header";
                 this.ce7002701277fcfd2d13769880e6ab70c.EvenStyleName = "Header";
@@ -36,10 +36,10 @@ namespace FenraTo.Web.Reports
             // Any parse failure leaves the cell text unchanged, and the print goes ahead.
             try
             {
-                c982dd288d4a02ab6752b4ea29248a1a8 = this.c264028115bd34f4b3c6d3704e5a0fdbf.Text.Trim();
+                cellText = this.c264028115bd34f4b3c6d3704e5a0fdbf.Text.Trim();
                 // The text is reformatted only when the compared cell reads exactly "0.00" after
                 // trimming.
-                if (c982dd288d4a02ab6752b4ea29248a1a8 == "0.00")
+                if (cellText == "0.00")
                 {
                     double value = Math.Round(Convert.ToDouble(this.c6c5267c52db22ddfa8b9dbe4546edac3.Text.ToString()), 2);
                     this.c6c5267c52db22ddfa8b9dbe4546edac3.Text = string.Format("{0}", value);
@@ -53,8 +53,8 @@ namespace FenraTo.Web.Reports
         {
             try
             {
-                c982dd288d4a02ab6752b4ea29248a1a8 = this.c264028115bd34f4b3c6d3704e5a0fdbf.Text.Trim();
-                if (c982dd288d4a02ab6752b4ea29248a1a8 == "0.00")
+                cellText = this.c264028115bd34f4b3c6d3704e5a0fdbf.Text.Trim();
+                if (cellText == "0.00")
                 {
                     double value = Math.Round(Convert.ToDouble(this.cca376c8a6c99dd1eb0896030e21f0642.Text.ToString()), 2);
                     this.cca376c8a6c99dd1eb0896030e21f0642.Text = string.Format("{0}", value);

@@ -173,7 +173,7 @@ namespace FenraTo.Web.Reports
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 => components;
 
         // The cell text as it is shown; the callers parse it as the amount.
-        private string c3b3df31caf4444a72a26d6b0f058ddec(string tcText)
+        private string PassThroughText(string tcText)
         {
             return tcText;
         }
@@ -231,7 +231,7 @@ namespace FenraTo.Web.Reports
             xrTableRow2.Cells.AddRange(new[] { xrTableCell60, c05ad50b18283245b2e3af9b5ed58d8f4, c92872db99585ac020d80a8fa712a4c92, cfa196ddb8d0b53b6c5a267c1efe237a3 });
             xrTable2.Rows.Add(xrTableRow2);
             xrTable1.WidthF = xrTable2.WidthF = xrTable3.WidthF = 750F;
-            GroupHeader2.BeforePrint += c963e7450004685d10d609bfe7a087663;
+            GroupHeader2.BeforePrint += GroupHeader2_BeforePrint;
             GroupHeader3.BeforePrint += GroupHeader3_BeforePrint;
             xrTableCell6.BeforePrint += xrTableCell92_BeforePrint;
             ccb43f057ce1072df24070ac47f6e9af8.BeforePrint += c6fae4fa78a80ddb4d47d6d67c9d720e9;

@@ -11,7 +11,7 @@ namespace FenraTo.Web.Reports {
         /// Clears some of the running totals before a new group, so the group subtotals start from
         /// zero. The overall totals kept in other fields are not cleared here.
         /// </summary>
-        private void c963e7450004685d10d609bfe7a087663(object sender, CancelEventArgs e) {
+        private void GroupHeader2_BeforePrint(object sender, CancelEventArgs e) {
             ccdbd0534f292038f7dee348fd735fdef = 0;
             c3ffc63de519260f261d7c931a9743819 = 0;
             c2f87a7ffc52fa0c8e9f355ada9931756 = 0;
@@ -19,13 +19,13 @@ namespace FenraTo.Web.Reports {
         }
 
         /// <summary>
-        /// The cell is passed through c3b3df31caf4444a72a26d6b0f058ddec before it is parsed, so the
+        /// The cell is passed through PassThroughText before it is parsed, so the
         /// amount added is the displayed value. Each call adds the amount to two totals and shows
         /// both with two decimals.
         /// </summary>
         private void c6fae4fa78a80ddb4d47d6d67c9d720e9(object sender, CancelEventArgs e) {
             XRTableCell cell = ccb43f057ce1072df24070ac47f6e9af8;
-            cell.Text =  this.c3b3df31caf4444a72a26d6b0f058ddec(this.ccb43f057ce1072df24070ac47f6e9af8.Text);
+            cell.Text =  this.PassThroughText(this.ccb43f057ce1072df24070ac47f6e9af8.Text);
             double num = Convert.ToDouble((this.ccb43f057ce1072df24070ac47f6e9af8.Text.ToString().Trim() == string.Empty) ? ("0" + this.ccb43f057ce1072df24070ac47f6e9af8.Text) : this.ccb43f057ce1072df24070ac47f6e9af8.Text);
             cbb2663fad3e9fcca8ceca254f583e561 += num;
             this.c05ad50b18283245b2e3af9b5ed58d8f4.Text = string.Format("{0:n2}", cbb2663fad3e9fcca8ceca254f583e561);
@@ -35,10 +35,10 @@ namespace FenraTo.Web.Reports {
         private  void c59b0a7f7d3c82ee4bc8031a4a0c7958c(object sender, CancelEventArgs e)
         {
             XRTableCell cell = ccb43f057ce1072df24070ac47f6e9af8;
-            cell.Text = this.c3b3df31caf4444a72a26d6b0f058ddec(this.ccb43f057ce1072df24070ac47f6e9af8.Text);
+            cell.Text = this.PassThroughText(this.ccb43f057ce1072df24070ac47f6e9af8.Text);
 
-            this.c6f33678354cacf5a69a3c9678fbbb2cc.Text = this.c3b3df31caf4444a72a26d6b0f058ddec(this.c6f33678354cacf5a69a3c9678fbbb2cc.Text);
-            this.cbc7a331071c11a81f4f9a3de2c760e8c.Text = this.c3b3df31caf4444a72a26d6b0f058ddec(this.cbc7a331071c11a81f4f9a3de2c760e8c.Text);
+            this.c6f33678354cacf5a69a3c9678fbbb2cc.Text = this.PassThroughText(this.c6f33678354cacf5a69a3c9678fbbb2cc.Text);
+            this.cbc7a331071c11a81f4f9a3de2c760e8c.Text = this.PassThroughText(this.cbc7a331071c11a81f4f9a3de2c760e8c.Text);
 
             double num = Convert.ToDouble((this.ccb43f057ce1072df24070ac47f6e9af8.Text.ToString().Trim() == string.Empty) ? ("0" + this.ccb43f057ce1072df24070ac47f6e9af8.Text) : this.ccb43f057ce1072df24070ac47f6e9af8.Text);
             double num2 = Convert.ToDouble((this.c6f33678354cacf5a69a3c9678fbbb2cc.Text.ToString().Trim() == string.Empty) ? ("0" + this.c6f33678354cacf5a69a3c9678fbbb2cc.Text) : this.c6f33678354cacf5a69a3c9678fbbb2cc.Text);
@@ -58,7 +58,7 @@ namespace FenraTo.Web.Reports {
         }
         private void cdf6a6d9c7a419261b11db8cd3c63a71d(object sender, CancelEventArgs e) {
             XRTableCell cell = ca59b5a1ea899e5d9e9a35c8191ed04c5;
-            cell.Text = this.c3b3df31caf4444a72a26d6b0f058ddec(this.ca59b5a1ea899e5d9e9a35c8191ed04c5.Text);
+            cell.Text = this.PassThroughText(this.ca59b5a1ea899e5d9e9a35c8191ed04c5.Text);
             double num = Convert.ToDouble((this.ca59b5a1ea899e5d9e9a35c8191ed04c5.Text.ToString().Trim() == string.Empty) ? ("0" + this.ca59b5a1ea899e5d9e9a35c8191ed04c5.Text) : this.ca59b5a1ea899e5d9e9a35c8191ed04c5.Text);
             c9df3e2e03ca034da052b58356c0cdea1 += num;
             this.cfa196ddb8d0b53b6c5a267c1efe237a3.Text = string.Format("{0:n2}", c9df3e2e03ca034da052b58356c0cdea1);

@@ -5,7 +5,7 @@ namespace FenraTo.Web.Reports
 {
     public partial class JournalPrint
     {
-        private XRTableCell cf14bdd6823f6028465fa8f83e1ec6cb7;
+        private XRTableCell voucherTitleCell;
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32;
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace FenraTo.Web.Reports
             logoPictureBox = new XRPictureBox();
             voucherTable = new XRTable();
             voucherRow = new XRTableRow();
-            cf14bdd6823f6028465fa8f83e1ec6cb7 = new XRTableCell();
+            voucherTitleCell = new XRTableCell();
             columnHeaderTable = new XRTable();
             columnHeaderRow = new XRTableRow();
             columnHeaderCell1 = new XRTableCell();
@@ -73,7 +73,7 @@ namespace FenraTo.Web.Reports
             companyAddressLabel.DataBindings.Add(new XRBinding(Parameters["pFirmAddress"], "Text", ""));
             runTimeInfo.PageInfo = runDateInfo.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
             companyNameLabel.WidthF = companyAddressLabel.WidthF = reportTitleLabel.WidthF = 650F;
-            voucherRow.Cells.Add(cf14bdd6823f6028465fa8f83e1ec6cb7);
+            voucherRow.Cells.Add(voucherTitleCell);
             voucherTable.Rows.Add(voucherRow);
             columnHeaderRow.Cells.AddRange(new[] { columnHeaderCell1, columnHeaderCell2, columnHeaderCell3, columnHeaderCell4, columnHeaderCell5, columnHeaderCell6 });
             columnHeaderTable.Rows.Add(columnHeaderRow);
@@ -82,7 +82,7 @@ namespace FenraTo.Web.Reports
             footerRow.Cells.AddRange(new[] { amountInWordsCell, footerDebitCell, footerCreditCell });
             footerTable.Rows.Add(footerRow);
             voucherTable.WidthF = columnHeaderTable.WidthF = detailTable.WidthF = footerTable.WidthF = 750F;
-            cf14bdd6823f6028465fa8f83e1ec6cb7.BeforePrint += xrTableCell_Title_BeforePrint;
+            voucherTitleCell.BeforePrint += xrTableCell_Title_BeforePrint;
             voucherGroupHeader.BeforePrint += voucherGroupHeader_BeforePrint;
             serialCell.BeforePrint += serialCell_BeforePrint;
             debitCell.BeforePrint += debitCell_BeforePrint;

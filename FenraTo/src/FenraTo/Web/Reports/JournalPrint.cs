@@ -33,12 +33,12 @@ namespace FenraTo.Web.Reports
             if (ss.Count == 0)
             {
                 ss.Add("记账凭证");
-                cf14bdd6823f6028465fa8f83e1ec6cb7.Text = string.Join(Environment.NewLine, ss.ToArray());
+                voucherTitleCell.Text = string.Join(Environment.NewLine, ss.ToArray());
             }
             else
             {
                 ss.Add("记账凭证");
-                cf14bdd6823f6028465fa8f83e1ec6cb7.Text = string.Join(Environment.NewLine, ss.ToArray());
+                voucherTitleCell.Text = string.Join(Environment.NewLine, ss.ToArray());
             }
         }
 

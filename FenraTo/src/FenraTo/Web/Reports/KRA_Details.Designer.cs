@@ -4,7 +4,7 @@ namespace FenraTo.Web.Reports {
 		/// Designer half in its plainest form: the bands, the controls the report's code uses and
 		/// the parameters the services set.
 		/// </summary>
-		private void c5845645691e21f008a7dd1580ae7b029() {
+		private void InitializeReportLayout() {
 			this.Detail = new DevExpress.XtraReports.UI.DetailBand();
 			this.TopMargin = new DevExpress.XtraReports.UI.TopMarginBand();
 			this.BottomMargin = new DevExpress.XtraReports.UI.BottomMarginBand();

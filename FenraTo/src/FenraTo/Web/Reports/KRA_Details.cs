@@ -255,7 +255,7 @@ namespace FenraTo.Web.Reports {
         /// created and not when it prints.
         /// </summary>
         public KRA_Details() {
-            this.c5845645691e21f008a7dd1580ae7b029();
+            this.InitializeReportLayout();
             // With this set to false, the report does not ask for parameter values, so every
             // parameter must be assigned in code before the report is shown or exported. A
             // parameter left unset prints with its default value.

@@ -22,35 +22,35 @@ namespace FenraTo.Web.Reports
 		{
 			try
 			{				
-				c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0;				
+				GroupFooterSummary.HeightF = 0;				
 				// A zero flag hides the band and skips the rebuild, removing any table from an
 				// earlier pass.
 				if (c9742623b7e8b45683b6bd5a7f0a76d31.Text.Trim() == GlobalDefinationTable.ZeroString)
 				{
-					while (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count > 0)
-						c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+					while (GroupFooterSummary.Controls.Count > 0)
+						GroupFooterSummary.Controls.RemoveAt(0);
 				    return;
 				}
 				// Clears the table added on an earlier print pass so tables do not pile up; only
 				// counts of one to three are handled, and a larger count is left in place.
-				if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 1)
+				if (GroupFooterSummary.Controls.Count == 1)
 				{
-					c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+					GroupFooterSummary.Controls.RemoveAt(0);
 				}
-				else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 2)
+				else if (GroupFooterSummary.Controls.Count == 2)
 				{
-					c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-					c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+					GroupFooterSummary.Controls.RemoveAt(0);
+					GroupFooterSummary.Controls.RemoveAt(0);
 				}
-				else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 3)
+				else if (GroupFooterSummary.Controls.Count == 3)
 				{
-					c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-					c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-					c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+					GroupFooterSummary.Controls.RemoveAt(0);
+					GroupFooterSummary.Controls.RemoveAt(0);
+					GroupFooterSummary.Controls.RemoveAt(0);
 				}
-				c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0;
+				GroupFooterSummary.HeightF = 0;
 				// A value of 1 keeps the band empty with height 0 after the clear.
-				if (ca5d6d7b2a563df1157062840a24b8f0f == 1)
+				if (detailRowCount == 1)
 				{
 					return;
 				}
@@ -59,15 +59,15 @@ namespace FenraTo.Web.Reports
 					cnt = cnt + 1;
 				if (c05e1f9fd0dd2a281ad7d1862665c3e7f != 0)
 					cnt = cnt + 1;
-				if (cef1a5a202050d1184531e94fc3818c08 != 0)
+				if (netQuantityTotal != 0)
 					cnt = cnt + 1;
 				// One or two rows get 15 and three rows get 45, so two rows may overflow the band
 				// height; zero rows leave the height at 0.
 				if (cnt == 1 || cnt == 2)
-					c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 15;
+					GroupFooterSummary.HeightF = 15;
 				else if(cnt == 3)
-					c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 45;
-				int indx = c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(CreateMCXCashChargesTable(cnt, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, cef1a5a202050d1184531e94fc3818c08, c20518da21b43e93cfa4d49d42b7ee6ea, cefc0412a5b81acbc17aadf5769bbdba7, cfb672a117a636f815626d073b7a3f8cf));
+					GroupFooterSummary.HeightF = 45;
+				int indx = GroupFooterSummary.Controls.Add(CreateMCXCashChargesTable(cnt, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, netQuantityTotal, sellAmountTotal, buyAmountTotal, amountDifference));
 			}
 			catch (Exception ex)
 			{
@@ -153,8 +153,8 @@ namespace FenraTo.Web.Reports
 		{
 			try
 			{
-				c982dd288d4a02ab6752b4ea29248a1a8 = cad4480611892f9859063995303c87ed9.Text.Trim();
-				if (c982dd288d4a02ab6752b4ea29248a1a8 == GlobalDefinationTable.CreditText)
+				cellText = cad4480611892f9859063995303c87ed9.Text.Trim();
+				if (cellText == GlobalDefinationTable.CreditText)
 				{
 					// Prefixing "-" turns a credit total negative, e.g. "125.456" becomes -125.46;
 					// text that already starts with "-" gives "--" and throws, and the empty catch
@@ -193,7 +193,7 @@ namespace FenraTo.Web.Reports
 				// The charges are negated before the rate is applied, e.g. 200 at 9 gives -18.00;
 				// a parse failure leaves the tax cell untouched.
 				double _SCharges = Convert.ToDouble("-"+cca376c8a6c99dd1eb0896030e21f0642.Text.ToString());
-				Tax = _SCharges * c83b0c833de865561d5a4361c73fe6697 / 100;
+				Tax = _SCharges * ratePercent / 100;
 				cc41f67371326dd816978abc565f7d443.Text = String.Format("{0:n}", Tax);
 			}
 			catch (Exception ex)
@@ -207,8 +207,8 @@ namespace FenraTo.Web.Reports
 		{
 			// A zero setting turns on alternate-row shading for the three bands; any other value
 			// clears it.
-			cd02b111e549d55b0b303e8ac4eff0313 = ((object)base.Parameters[GlobalDefinationTable.HourlyReportChargesDisplyChk].Value).ToString().Trim();
-			if (cd02b111e549d55b0b303e8ac4eff0313 == GlobalDefinationTable.ZeroString)
+			parameterValue = ((object)base.Parameters[GlobalDefinationTable.HourlyReportChargesDisplyChk].Value).ToString().Trim();
+			if (parameterValue == GlobalDefinationTable.ZeroString)
 			{
 				caec5721492dbc6fc725421799a431a60.EvenStyleName = "EvenStyle";
 				ce7002701277fcfd2d13769880e6ab70c.EvenStyleName = "EvenStyle";

@@ -24,35 +24,35 @@ namespace FenraTo.Web.Reports {
                 // Each element of this array after the first is a page position, and the last
                 // element is handled separately below. The loop skips index 0 and the last index,
                 // so arrays shorter than three elements insert nothing here.
-                for (int memberIndex = 1; memberIndex < ccc18c649eb47a24c62e97156ae2505bd.Length - 1; memberIndex++) {
+                for (int memberIndex = 1; memberIndex < groupStartPages.Length - 1; memberIndex++) {
                     insertedCount++;
-                    ca7535b6ad1ca4230acefbaf0549a0f39.CreateDocument();
+                    insertPageReport.CreateDocument();
                     // Every earlier insert shifts later pages down by one, so memberIndex - 1 is
                     // added to the stored position. For example, with positions 3 and 7 at indexes
                     // 1 and 2, pages go in at 3, then at 7 + 1 = 8.
-                    this.Pages.Insert(ccc18c649eb47a24c62e97156ae2505bd[memberIndex] + memberIndex - 1, ca7535b6ad1ca4230acefbaf0549a0f39.Pages.First);
+                    this.Pages.Insert(groupStartPages[memberIndex] + memberIndex - 1, insertPageReport.Pages.First);
                 }
 
                 // When the loop inserted nothing, the document is still built once so that
                 // Pages.First can be tested below.
                 if (insertedCount == 0)
-                    ca7535b6ad1ca4230acefbaf0549a0f39.CreateDocument();
+                    insertPageReport.CreateDocument();
 
-                int lastIndex = ccc18c649eb47a24c62e97156ae2505bd.Length - 1;
-                if (ccc18c649eb47a24c62e97156ae2505bd[lastIndex] > 0) {
-                    if (ca7535b6ad1ca4230acefbaf0549a0f39.Pages.First != null) {
-                        ca7535b6ad1ca4230acefbaf0549a0f39.CreateDocument();
+                int lastIndex = groupStartPages.Length - 1;
+                if (groupStartPages[lastIndex] > 0) {
+                    if (insertPageReport.Pages.First != null) {
+                        insertPageReport.CreateDocument();
                         // By this point Length - 2 pages have already been inserted, so the stored
                         // position is shifted by that count. The insert happens only when that
                         // position is positive.
-                        this.Pages.Insert(ccc18c649eb47a24c62e97156ae2505bd[lastIndex] + (ccc18c649eb47a24c62e97156ae2505bd.Length - 2), ca7535b6ad1ca4230acefbaf0549a0f39.Pages.First);
+                        this.Pages.Insert(groupStartPages[lastIndex] + (groupStartPages.Length - 2), insertPageReport.Pages.First);
                     }
                 }
 
                 // The document is built again, and its first page is always appended at the very
                 // end of the report.
-                ca7535b6ad1ca4230acefbaf0549a0f39.CreateDocument();
-                this.Pages.Insert(this.Pages.Count, ca7535b6ad1ca4230acefbaf0549a0f39.Pages.First);
+                insertPageReport.CreateDocument();
+                this.Pages.Insert(this.Pages.Count, insertPageReport.Pages.First);
             } catch (Exception) {
             }
         }
@@ -65,7 +65,7 @@ namespace FenraTo.Web.Reports {
         /// </summary>
         private void GroupFooter1_BeforePrint(object sender, CancelEventArgs e) {
             try {
-                (this.c8c9bc1ee5ba64cbc2a52889466baadbf as XRControl).HeightF = 0;
+                (this.GroupFooterSummary as XRControl).HeightF = 0;
 
                 // The height is reset before this check, so a blank instruction collapses the
                 // container to zero height.
@@ -73,17 +73,17 @@ namespace FenraTo.Web.Reports {
 
                 // Up to three controls left over from the previous group are removed, so that
                 // tables do not pile up from one group to the next.
-                if ((this.c8c9bc1ee5ba64cbc2a52889466baadbf as XRControl).Controls.Count == 1) {
-                    (this.c8c9bc1ee5ba64cbc2a52889466baadbf as XRControl).Controls.RemoveAt(0);
+                if ((this.GroupFooterSummary as XRControl).Controls.Count == 1) {
+                    (this.GroupFooterSummary as XRControl).Controls.RemoveAt(0);
                 }
-                else if ((this.c8c9bc1ee5ba64cbc2a52889466baadbf as XRControl).Controls.Count == 2) {
-                    (this.c8c9bc1ee5ba64cbc2a52889466baadbf as XRControl).Controls.RemoveAt(0);
-                    (this.c8c9bc1ee5ba64cbc2a52889466baadbf as XRControl).Controls.RemoveAt(0);
+                else if ((this.GroupFooterSummary as XRControl).Controls.Count == 2) {
+                    (this.GroupFooterSummary as XRControl).Controls.RemoveAt(0);
+                    (this.GroupFooterSummary as XRControl).Controls.RemoveAt(0);
                 }
-                else if ((this.c8c9bc1ee5ba64cbc2a52889466baadbf as XRControl).Controls.Count == 3) {
-                    (this.c8c9bc1ee5ba64cbc2a52889466baadbf as XRControl).Controls.RemoveAt(0);
-                    (this.c8c9bc1ee5ba64cbc2a52889466baadbf as XRControl).Controls.RemoveAt(0);
-                    (this.c8c9bc1ee5ba64cbc2a52889466baadbf as XRControl).Controls.RemoveAt(0);
+                else if ((this.GroupFooterSummary as XRControl).Controls.Count == 3) {
+                    (this.GroupFooterSummary as XRControl).Controls.RemoveAt(0);
+                    (this.GroupFooterSummary as XRControl).Controls.RemoveAt(0);
+                    (this.GroupFooterSummary as XRControl).Controls.RemoveAt(0);
                 }
 
                 double S_MCXGoldTotal = 0;
@@ -94,7 +94,7 @@ namespace FenraTo.Web.Reports {
                 DataTable dtFilterQuantity = new DataTable();
                 DataRow[] dr;
 
-                dtFilterQuantity = c8efb8def4ac448c32d69dc396fcf246d.Tables["TMP_SET_MAP_SPL_C_INST_DATEWISE"].DefaultView.ToTable();
+                dtFilterQuantity = reportDataSet.Tables["TMP_SET_MAP_SPL_C_INST_DATEWISE"].DefaultView.ToTable();
 
                 // EscapeFilterValue doubles single quotes so that a member or date value
                 // containing a quote cannot break the DataTable filter expression. The two numeric
@@ -113,25 +113,25 @@ namespace FenraTo.Web.Reports {
                 }
 
                 int itemCount = 0;
-                (this.c8c9bc1ee5ba64cbc2a52889466baadbf as XRControl).HeightF = 0;
+                (this.GroupFooterSummary as XRControl).HeightF = 0;
 
                 // When the flag is 1, only the combined total row is shown, and all per-commodity
                 // quantities are passed as zero.
-                if (ca5d6d7b2a563df1157062840a24b8f0f == 1 && cc17632e9dd231c7e1e9e9ad620a2e496 == 0) {
+                if (detailRowCount == 1 && cc17632e9dd231c7e1e9e9ad620a2e496 == 0) {
                     return;
                 }
-                else if (ca5d6d7b2a563df1157062840a24b8f0f == 1 && cc17632e9dd231c7e1e9e9ad620a2e496 > 0) {
+                else if (detailRowCount == 1 && cc17632e9dd231c7e1e9e9ad620a2e496 > 0) {
                     if (cc17632e9dd231c7e1e9e9ad620a2e496 != 0)
                         itemCount++;
 
-                    (this.c8c9bc1ee5ba64cbc2a52889466baadbf as XRControl).Controls.Add(ReportContTableMCXContract(itemCount, 0, 0, 0, 0, 0, 0, cc17632e9dd231c7e1e9e9ad620a2e496));
+                    (this.GroupFooterSummary as XRControl).Controls.Add(ReportContTableMCXContract(itemCount, 0, 0, 0, 0, 0, 0, cc17632e9dd231c7e1e9e9ad620a2e496));
                 }
-                else if (ca5d6d7b2a563df1157062840a24b8f0f > 1 && cc17632e9dd231c7e1e9e9ad620a2e496 != 0) {
+                else if (detailRowCount > 1 && cc17632e9dd231c7e1e9e9ad620a2e496 != 0) {
                     if (cc461b39952a68508cbeab56955d1c1f2 != 0)
                         itemCount++;
                     if (c05e1f9fd0dd2a281ad7d1862665c3e7f != 0)
                         itemCount++;
-                    if (cef1a5a202050d1184531e94fc3818c08 != 0)
+                    if (netQuantityTotal != 0)
                         itemCount++;
                     if (cc17632e9dd231c7e1e9e9ad620a2e496 != 0)
                         itemCount++;
@@ -139,21 +139,21 @@ namespace FenraTo.Web.Reports {
                     // The height steps with the number of non-zero items: 1 or 2 give 15, 3 gives
                     // 40, and 4 gives 60.
                     if ((itemCount == 1) || (itemCount == 2))
-                        (this.c8c9bc1ee5ba64cbc2a52889466baadbf as XRControl).HeightF = 15;
+                        (this.GroupFooterSummary as XRControl).HeightF = 15;
                     else if (itemCount == 3)
-                        (this.c8c9bc1ee5ba64cbc2a52889466baadbf as XRControl).HeightF = 40;
+                        (this.GroupFooterSummary as XRControl).HeightF = 40;
                     else if (itemCount == 4)
-                        (this.c8c9bc1ee5ba64cbc2a52889466baadbf as XRControl).HeightF = 60;
+                        (this.GroupFooterSummary as XRControl).HeightF = 60;
 
                     // A positive total always overrides the heights chosen above with 70. A
                     // negative total is forced to zero before it is passed to the table.
                     if (cc17632e9dd231c7e1e9e9ad620a2e496 > 0) {
-                        (this.c8c9bc1ee5ba64cbc2a52889466baadbf as XRControl).HeightF = 70;
+                        (this.GroupFooterSummary as XRControl).HeightF = 70;
                     }
                     else
                         cc17632e9dd231c7e1e9e9ad620a2e496 = 0;
 
-                    (this.c8c9bc1ee5ba64cbc2a52889466baadbf as XRControl).Controls.Add(ReportContTableMCXContract(itemCount, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, cef1a5a202050d1184531e94fc3818c08, c20518da21b43e93cfa4d49d42b7ee6ea, cefc0412a5b81acbc17aadf5769bbdba7, cfb672a117a636f815626d073b7a3f8cf, cc17632e9dd231c7e1e9e9ad620a2e496));
+                    (this.GroupFooterSummary as XRControl).Controls.Add(ReportContTableMCXContract(itemCount, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, netQuantityTotal, sellAmountTotal, buyAmountTotal, amountDifference, cc17632e9dd231c7e1e9e9ad620a2e496));
                 }
             } catch (Exception) {
             }
@@ -287,8 +287,8 @@ namespace FenraTo.Web.Reports {
             try {
                 // A displayed value of "0.00" triggers rounding and thousands formatting of the
                 // companion field.
-                c982dd288d4a02ab6752b4ea29248a1a8 = c264028115bd34f4b3c6d3704e5a0fdbf.Text.Trim();
-                if (c982dd288d4a02ab6752b4ea29248a1a8 == "0.00") {
+                cellText = c264028115bd34f4b3c6d3704e5a0fdbf.Text.Trim();
+                if (cellText == "0.00") {
                     // Prefixing "0" lets empty text parse as zero. Text that already has a sign or
                     // separators can fail to parse, and in that case the field is left as it was.
                     double strTemp = Math.Round(Convert.ToDouble("0" + c6c5267c52db22ddfa8b9dbe4546edac3.Text.ToString()), 2);
@@ -303,8 +303,8 @@ namespace FenraTo.Web.Reports {
         #region ***txtAMT_BeforePrint***
         private void txtAMT_BeforePrint(object sender, CancelEventArgs e) {
             try {
-                c982dd288d4a02ab6752b4ea29248a1a8 = c264028115bd34f4b3c6d3704e5a0fdbf.Text.Trim();
-                if (c982dd288d4a02ab6752b4ea29248a1a8 == "0.00") {
+                cellText = c264028115bd34f4b3c6d3704e5a0fdbf.Text.Trim();
+                if (cellText == "0.00") {
                     double strTemp = Math.Round(Convert.ToDouble("0" + cca376c8a6c99dd1eb0896030e21f0642.Text.ToString()), 2);
                     cca376c8a6c99dd1eb0896030e21f0642.Text = string.Format("{0:#,##0.00}", strTemp);
                 }
@@ -320,8 +320,8 @@ namespace FenraTo.Web.Reports {
         /// removes that shading.
         /// </summary>
         private void SetMemberSealStyle() {
-            cd02b111e549d55b0b303e8ac4eff0313 = ((object)Parameters["MemberSeall"].Value).ToString().Trim();
-            if (cd02b111e549d55b0b303e8ac4eff0313 == "") {
+            parameterValue = ((object)Parameters["MemberSeall"].Value).ToString().Trim();
+            if (parameterValue == "") {
                 caec5721492dbc6fc725421799a431a60.EvenStyleName = "xrStyle5";
                 ce7002701277fcfd2d13769880e6ab70c.EvenStyleName = "xrStyle5";
                 c48c0194efd75b5cb97a4744999bb5287.EvenStyleName = "xrStyle5";

@@ -17,12 +17,12 @@ namespace FenraTo.Web.Reports
             : base()
         {
             InitializeComponent();
-            ce82c42a52694b8e1c80c0dad207deea7 = loCompanyDetails;
+            companyDetails = loCompanyDetails;
 
-            c8efb8def4ac448c32d69dc396fcf246d = new DataSet();
+            reportDataSet = new DataSet();
             // Keeps a copy so later changes to the caller's DataSet do not alter what the report
             // prints.
-            c8efb8def4ac448c32d69dc396fcf246d = _dataSet.Copy();
+            reportDataSet = _dataSet.Copy();
             // Stops the parameter prompt so printing proceeds without user input.
             this.RequestParameters = false;
             this.c4d0ff5ecbfc7bbf79a3dea8615a014f2 = _modUser;

@@ -16,8 +16,8 @@ namespace FenraTo.Web.Reports
         {
             try
             {
-                c982dd288d4a02ab6752b4ea29248a1a8 = c58430640879c8d2c17a75177ab2590ee.Text.Trim();
-                if (c982dd288d4a02ab6752b4ea29248a1a8 == "Z")
+                cellText = c58430640879c8d2c17a75177ab2590ee.Text.Trim();
+                if (cellText == "Z")
                 {
                     // Math.Round uses round-half-to-even by default, so 1.125 shows as 1.12.
                     // Rounding only happens when the flag cell reads "Z". Text that can't be
@@ -58,30 +58,30 @@ namespace FenraTo.Web.Reports
         {
             try
             {
-                c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0;
+                GroupFooterSummary.HeightF = 0;
                 if (c51e482411a90491ebeda51fc291abade.Text.Trim() == "NORMAL")
                 {
                     return;
                 }
-                if(c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 1)
+                if(GroupFooterSummary.Controls.Count == 1)
                 {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                else if(c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 2)
+                else if(GroupFooterSummary.Controls.Count == 2)
                 { 
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 3)
+                else if (GroupFooterSummary.Controls.Count == 3)
                 {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
                 }
                   
-                c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0;
+                GroupFooterSummary.HeightF = 0;
                 // When this value is 1 the panel stays empty at zero height.
-                if (ca5d6d7b2a563df1157062840a24b8f0f == 1)
+                if (detailRowCount == 1)
                 { 
                     return;
                 }
@@ -92,13 +92,13 @@ namespace FenraTo.Web.Reports
                     rows++;
                 if (c05e1f9fd0dd2a281ad7d1862665c3e7f != 0)
                     rows++;
-                if (cef1a5a202050d1184531e94fc3818c08 != 0)
+                if (netQuantityTotal != 0)
                     rows++;
                 if (rows == 1 || rows == 2)
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 15;
+                    GroupFooterSummary.HeightF = 15;
                 else if (rows == 3)
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 45;
-                int a = c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(this.CreateSubTable(rows, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, cef1a5a202050d1184531e94fc3818c08, c20518da21b43e93cfa4d49d42b7ee6ea, cefc0412a5b81acbc17aadf5769bbdba7, cfb672a117a636f815626d073b7a3f8cf));
+                    GroupFooterSummary.HeightF = 45;
+                int a = GroupFooterSummary.Controls.Add(this.CreateSubTable(rows, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, netQuantityTotal, sellAmountTotal, buyAmountTotal, amountDifference));
 
             }
             catch (Exception ex)
@@ -341,7 +341,7 @@ namespace FenraTo.Web.Reports
                 ne = System.Convert.ToDouble(" " + cca376c8a6c99dd1eb0896030e21f0642.Text.ToString());
                 // The field is treated as a percentage of the parsed value. For example, 200 at 5
                 // gives 200 * 5 / 100 = 10.
-                g = ne * c83b0c833de865561d5a4361c73fe6697 / 100;
+                g = ne * ratePercent / 100;
                 cc41f67371326dd816978abc565f7d443.Text = String.Format(" {0}", g);
             }
             catch (Exception ex)
@@ -357,8 +357,8 @@ namespace FenraTo.Web.Reports
         /// </summary>
         void setevenrow()
         {
-            cd02b111e549d55b0b303e8ac4eff0313 = ((System.Object)Parameters["ruletypeparam"].Value).ToString().Trim();
-            if (cd02b111e549d55b0b303e8ac4eff0313 == "NORMAL")
+            parameterValue = ((System.Object)Parameters["ruletypeparam"].Value).ToString().Trim();
+            if (parameterValue == "NORMAL")
             {
                 caec5721492dbc6fc725421799a431a60.EvenStyleName = "EvenStyle1";
                 ce7002701277fcfd2d13769880e6ab70c.EvenStyleName = "EvenStyle1";

@@ -22,28 +22,28 @@ namespace FenraTo.Web.Reports {
                 // The band is reset on every detail row, and up to three tables left from the
                 // previous row are removed. Without this, tables would pile up in the panel from
                 // row to row.
-                c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0;
+                GroupFooterSummary.HeightF = 0;
 
                 if (c51e482411a90491ebeda51fc291abade.Text.Trim() == "Yes") {
                     return;
                 }
 
-                if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 1) {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                } else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 2) {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                } else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 3) {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                if (GroupFooterSummary.Controls.Count == 1) {
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                } else if (GroupFooterSummary.Controls.Count == 2) {
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                } else if (GroupFooterSummary.Controls.Count == 3) {
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
                 }
 
-                c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0;
+                GroupFooterSummary.HeightF = 0;
 
 
                 // The panel stays at zero height and empty when this value is 1.
-                if (ca5d6d7b2a563df1157062840a24b8f0f == 1) {
+                if (detailRowCount == 1) {
                     return;
                 }
 
@@ -52,17 +52,17 @@ namespace FenraTo.Web.Reports {
                 int cnt = 0;
                 if (cc461b39952a68508cbeab56955d1c1f2 != 0) cnt += 1;
                 if (c05e1f9fd0dd2a281ad7d1862665c3e7f != 0) cnt += 1;
-                if (cef1a5a202050d1184531e94fc3818c08 != 0) cnt += 1;
+                if (netQuantityTotal != 0) cnt += 1;
 
                 if (cnt == 1 || cnt == 2) {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 15f;
+                    GroupFooterSummary.HeightF = 15f;
                 } else if (cnt == 3) {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 45f;
+                    GroupFooterSummary.HeightF = 45f;
                 }
 
                 // Any exception here, such as a failed number conversion in CreateRow, is
                 // swallowed, and the band prints with the panel cleared.
-                c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(GetAmountReportTable(cnt, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, cef1a5a202050d1184531e94fc3818c08, c20518da21b43e93cfa4d49d42b7ee6ea, cefc0412a5b81acbc17aadf5769bbdba7, cfb672a117a636f815626d073b7a3f8cf));
+                GroupFooterSummary.Controls.Add(GetAmountReportTable(cnt, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, netQuantityTotal, sellAmountTotal, buyAmountTotal, amountDifference));
             } catch (Exception) {
             }
         }
@@ -231,8 +231,8 @@ namespace FenraTo.Web.Reports {
 
         private void Detail_BeforePrint2(object sender, System.ComponentModel.CancelEventArgs e) {
             try {
-                c982dd288d4a02ab6752b4ea29248a1a8 = c58430640879c8d2c17a75177ab2590ee.Text.Trim();
-                if (c982dd288d4a02ab6752b4ea29248a1a8 == "Yes") {
+                cellText = c58430640879c8d2c17a75177ab2590ee.Text.Trim();
+                if (cellText == "Yes") {
                     // Prefixing "0" makes empty text parse as 0 instead of throwing. Values are
                     // rounded to two places before Indian-style formatting.
                     double z = Math.Round(Convert.ToDouble("0" + c537d518123606c11ea679aeb4d5b19e6.Text.ToString()), 2);
@@ -262,7 +262,7 @@ namespace FenraTo.Web.Reports {
                 double z = 0;
                 double x = Convert.ToDouble("0" + cca376c8a6c99dd1eb0896030e21f0642.Text.ToString());
                 // This value is a percentage of the field: 2000 at a rate of 5 gives 100.00.
-                z = x * c83b0c833de865561d5a4361c73fe6697 / 100;
+                z = x * ratePercent / 100;
 
                 cc41f67371326dd816978abc565f7d443.Text = String.Format("{0:#,##,##,##,##,##,##,##0.00}", z);
             } catch (Exception) {
@@ -272,8 +272,8 @@ namespace FenraTo.Web.Reports {
         private void SetTradingStyle() {
             // The "Trading" parameter must exist and hold a value, or this line throws. Only the
             // exact trimmed text "Yes" turns alternate-row shading on.
-            cd02b111e549d55b0b303e8ac4eff0313 = Parameters["Trading"].Value.ToString().Trim();
-            if (cd02b111e549d55b0b303e8ac4eff0313 == "Yes") {
+            parameterValue = Parameters["Trading"].Value.ToString().Trim();
+            if (parameterValue == "Yes") {
                 caec5721492dbc6fc725421799a431a60.EvenStyleName = "Band #x4";
                 ce7002701277fcfd2d13769880e6ab70c.EvenStyleName = "Band #x4";
                 c48c0194efd75b5cb97a4744999bb5287.EvenStyleName = "Band #x4";

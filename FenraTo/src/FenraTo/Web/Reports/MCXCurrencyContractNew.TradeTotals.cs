@@ -27,8 +27,8 @@ namespace FenraTo.Web.Reports
             try
             {
                 ++c2b2d5235ab4520a66332ee9205f71ea7;
-                Array.Resize(ref ccc18c649eb47a24c62e97156ae2505bd, c2b2d5235ab4520a66332ee9205f71ea7);
-                ccc18c649eb47a24c62e97156ae2505bd[c2b2d5235ab4520a66332ee9205f71ea7 - 1] = e.PageIndex;
+                Array.Resize(ref groupStartPages, c2b2d5235ab4520a66332ee9205f71ea7);
+                groupStartPages[c2b2d5235ab4520a66332ee9205f71ea7 - 1] = e.PageIndex;
                 ((XRControl)xrLabel8).Text = "";
             }
             catch (Exception ex)
@@ -43,29 +43,29 @@ namespace FenraTo.Web.Reports
                 int PChk = 0;
                 // Entry 0 and the last entry are left out here. The last one is placed separately
                 // below, and a final copy is always appended after all pages.
-                for (int I = 1; I < ccc18c649eb47a24c62e97156ae2505bd.Length - 1; I++)
+                for (int I = 1; I < groupStartPages.Length - 1; I++)
                 {
                     PChk++;
-                    ca7535b6ad1ca4230acefbaf0549a0f39.CreateDocument();
-                    Pages.Insert(ccc18c649eb47a24c62e97156ae2505bd[I] + I - 1, ca7535b6ad1ca4230acefbaf0549a0f39.Pages.First);
+                    insertPageReport.CreateDocument();
+                    Pages.Insert(groupStartPages[I] + I - 1, insertPageReport.Pages.First);
                 }
 
                 // With fewer than three recorded pages the loop never runs. The document is built
                 // here anyway so that Pages.First can be tested below.
                 if (PChk == 0)
-                    ca7535b6ad1ca4230acefbaf0549a0f39.CreateDocument();
+                    insertPageReport.CreateDocument();
                 // Length - 2 + 1 is the last entry. Length - 2 is the number of pages the loop
                 // inserted before it, which is the shift applied to its position.
-                if (ccc18c649eb47a24c62e97156ae2505bd[ccc18c649eb47a24c62e97156ae2505bd.Length - 2 + 1] > 0)
-                    if (ca7535b6ad1ca4230acefbaf0549a0f39.Pages.First != null)
+                if (groupStartPages[groupStartPages.Length - 2 + 1] > 0)
+                    if (insertPageReport.Pages.First != null)
                     {
-                        ca7535b6ad1ca4230acefbaf0549a0f39.CreateDocument();
-                        Pages.Insert(ccc18c649eb47a24c62e97156ae2505bd[ccc18c649eb47a24c62e97156ae2505bd.Length - 2 + 1] + ccc18c649eb47a24c62e97156ae2505bd.Length - 2, ca7535b6ad1ca4230acefbaf0549a0f39.Pages.First);
+                        insertPageReport.CreateDocument();
+                        Pages.Insert(groupStartPages[groupStartPages.Length - 2 + 1] + groupStartPages.Length - 2, insertPageReport.Pages.First);
                     }
 
                 // Always adds one more copy at the very end, after the last note.
-                ca7535b6ad1ca4230acefbaf0549a0f39.CreateDocument();
-                Pages.Insert(Pages.Count, ca7535b6ad1ca4230acefbaf0549a0f39.Pages.First);
+                insertPageReport.CreateDocument();
+                Pages.Insert(Pages.Count, insertPageReport.Pages.First);
             }
             catch (Exception ex)
             {
@@ -81,21 +81,21 @@ namespace FenraTo.Web.Reports
         {
             try
             {
-                ca5d6d7b2a563df1157062840a24b8f0f++;
+                detailRowCount++;
                 if (((XRControl)ca60811d28a03502bfe33003c75e1b203).Text.Trim() == "B")
                 {
                     // The same parsed value goes into two running totals. Both must be updated
                     // together, or the net figures below drift apart. A blank cell becomes "0"
                     // plus spaces, which parses as 0.
-                    c381c6e14d88e695b3c4eda2d01c1ce2c = c381c6e14d88e695b3c4eda2d01c1ce2c + Convert.ToDouble(((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text.ToString().Trim() == String.Empty ? "0" + ((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text : ((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text);
-                    cefc0412a5b81acbc17aadf5769bbdba7 = cefc0412a5b81acbc17aadf5769bbdba7 + Convert.ToDouble(((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text.ToString().Trim() == String.Empty ? "0" + ((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text : ((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text);
+                    buyAmountGrandTotal = buyAmountGrandTotal + Convert.ToDouble(((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text.ToString().Trim() == String.Empty ? "0" + ((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text : ((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text);
+                    buyAmountTotal = buyAmountTotal + Convert.ToDouble(((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text.ToString().Trim() == String.Empty ? "0" + ((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text : ((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text);
                     ((XRControl)cc8fc4e9ff31bb80e154a69f9959e97d8).Text = "";
                 }
                 else
                     if (((XRControl)ca60811d28a03502bfe33003c75e1b203).Text.Trim() == "S")
                     {
                         c2d4a5454d462e142fd492af7b4ae8b37 = c2d4a5454d462e142fd492af7b4ae8b37 + Convert.ToDouble(((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text.ToString().Trim() == String.Empty ? "0" + ((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text : ((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text);
-                        c20518da21b43e93cfa4d49d42b7ee6ea = c20518da21b43e93cfa4d49d42b7ee6ea + Convert.ToDouble(((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text.ToString().Trim() == String.Empty ? "0" + ((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text : ((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text);
+                        sellAmountTotal = sellAmountTotal + Convert.ToDouble(((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text.ToString().Trim() == String.Empty ? "0" + ((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text : ((XRControl)c73645ad6d27f8890e2e687b5a18cd5c5).Text);
                         ((XRControl)c51c1f58c87c5d56acdaf7508893aab7e).Text = "";
                     }
 
@@ -105,10 +105,10 @@ namespace FenraTo.Web.Reports
                 c05e1f9fd0dd2a281ad7d1862665c3e7f = c05e1f9fd0dd2a281ad7d1862665c3e7f + Convert.ToDouble(((XRControl)c51c1f58c87c5d56acdaf7508893aab7e).Text.ToString().Trim() == String.Empty ? "0" + ((XRControl)c51c1f58c87c5d56acdaf7508893aab7e).Text : ((XRControl)c51c1f58c87c5d56acdaf7508893aab7e).Text);
                 // Absolute difference of the two totals, so the result is never negative whichever
                 // side is larger. For example, 800 against 1,050 gives 250.
-                cef1a5a202050d1184531e94fc3818c08 = cc461b39952a68508cbeab56955d1c1f2 > c05e1f9fd0dd2a281ad7d1862665c3e7f ? cc461b39952a68508cbeab56955d1c1f2 - c05e1f9fd0dd2a281ad7d1862665c3e7f : c05e1f9fd0dd2a281ad7d1862665c3e7f - cc461b39952a68508cbeab56955d1c1f2;
+                netQuantityTotal = cc461b39952a68508cbeab56955d1c1f2 > c05e1f9fd0dd2a281ad7d1862665c3e7f ? cc461b39952a68508cbeab56955d1c1f2 - c05e1f9fd0dd2a281ad7d1862665c3e7f : c05e1f9fd0dd2a281ad7d1862665c3e7f - cc461b39952a68508cbeab56955d1c1f2;
                 // Same absolute difference for the other pair of totals. The direction is not kept
                 // here.
-                cfb672a117a636f815626d073b7a3f8cf = c20518da21b43e93cfa4d49d42b7ee6ea > cefc0412a5b81acbc17aadf5769bbdba7 ? c20518da21b43e93cfa4d49d42b7ee6ea - cefc0412a5b81acbc17aadf5769bbdba7 : cefc0412a5b81acbc17aadf5769bbdba7 - c20518da21b43e93cfa4d49d42b7ee6ea;
+                amountDifference = sellAmountTotal > buyAmountTotal ? sellAmountTotal - buyAmountTotal : buyAmountTotal - sellAmountTotal;
             }
             catch (Exception ex)
             {
@@ -139,18 +139,18 @@ namespace FenraTo.Web.Reports
             {
                 c820ad5d688f9487f91910a83fea9f4e8 = c820ad5d688f9487f91910a83fea9f4e8 + Convert.ToDouble(((XRControl)cd17851cb352a2c6c705474d576fd4b25).Text.ToString().Trim() == String.Empty ? "0" + ((XRControl)cd17851cb352a2c6c705474d576fd4b25).Text : ((XRControl)cd17851cb352a2c6c705474d576fd4b25).Text);
                 ((XRControl)c3c43341a58ca1898bf9c49e6d609e7d4).Text = String.Format("{0:###,###,##0.00}", (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8));
-                ((XRControl)c781e09a467e53efbbbfb068d0ee9cc58).Text = String.Format("{0:###,###,##0.00}", (c381c6e14d88e695b3c4eda2d01c1ce2c));
+                ((XRControl)c781e09a467e53efbbbfb068d0ee9cc58).Text = String.Format("{0:###,###,##0.00}", (buyAmountGrandTotal));
                 // The branch depends only on which side is larger. Equal sums fall to the else
                 // branch and give 0.00.
-                if ((c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8) > c381c6e14d88e695b3c4eda2d01c1ce2c)
+                if ((c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8) > buyAmountGrandTotal)
                 {
-                    ((XRControl)c6937483495cde0547abab66ca59c30a4).Text = String.Format("{0:###,###,##0.00}", (c381c6e14d88e695b3c4eda2d01c1ce2c - (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8)));
+                    ((XRControl)c6937483495cde0547abab66ca59c30a4).Text = String.Format("{0:###,###,##0.00}", (buyAmountGrandTotal - (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8)));
                     ((XRControl)c8794298baaefb8f7a63c0240759ec044).Text = "";
                     // The words line is filled only for a non-zero net, using its absolute value.
                     // A zero net leaves it blank.
-                    if (Math.Abs(Convert.ToDouble(c381c6e14d88e695b3c4eda2d01c1ce2c - (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8))) > 0)
+                    if (Math.Abs(Convert.ToDouble(buyAmountGrandTotal - (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8))) > 0)
                     {
-                        ((XRControl)ctxtAmountInRs).Text = " " + GetNoInWords(Math.Abs(Convert.ToDouble(c381c6e14d88e695b3c4eda2d01c1ce2c - (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8))));
+                        ((XRControl)ctxtAmountInRs).Text = " " + GetNoInWords(Math.Abs(Convert.ToDouble(buyAmountGrandTotal - (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8))));
                     }
                     else
                     {
@@ -159,11 +159,11 @@ namespace FenraTo.Web.Reports
                 }
                 else
                 {
-                    ((XRControl)c6937483495cde0547abab66ca59c30a4).Text = String.Format("{0:###,###,##0.00}", ((c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8) - c381c6e14d88e695b3c4eda2d01c1ce2c));
+                    ((XRControl)c6937483495cde0547abab66ca59c30a4).Text = String.Format("{0:###,###,##0.00}", ((c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8) - buyAmountGrandTotal));
                     ((XRControl)c8794298baaefb8f7a63c0240759ec044).Text = "";
-                    if (Math.Abs(Convert.ToDouble(((c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8) - c381c6e14d88e695b3c4eda2d01c1ce2c))) > 0)
+                    if (Math.Abs(Convert.ToDouble(((c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8) - buyAmountGrandTotal))) > 0)
                     {
-                        ((XRControl)ctxtAmountInRs).Text = " " + GetNoInWords(Math.Abs(Convert.ToDouble(((c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8) - c381c6e14d88e695b3c4eda2d01c1ce2c))));
+                        ((XRControl)ctxtAmountInRs).Text = " " + GetNoInWords(Math.Abs(Convert.ToDouble(((c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8) - buyAmountGrandTotal))));
                     }
                     else
                     {

@@ -26,7 +26,7 @@ namespace FenraTo.Web.Reports
         /// </summary>
         private void MCXCurrencyContractNew_AfterPrint(object sender, CancelEventArgs e)
         {
-            ca5d6d7b2a563df1157062840a24b8f0f = 0.00; cc461b39952a68508cbeab56955d1c1f2 = 0.00; c20518da21b43e93cfa4d49d42b7ee6ea = 0.00; c05e1f9fd0dd2a281ad7d1862665c3e7f = 0.00; cefc0412a5b81acbc17aadf5769bbdba7 = 0.00; cef1a5a202050d1184531e94fc3818c08 = 0.00; cfb672a117a636f815626d073b7a3f8cf = 0.00;
+            detailRowCount = 0.00; cc461b39952a68508cbeab56955d1c1f2 = 0.00; sellAmountTotal = 0.00; c05e1f9fd0dd2a281ad7d1862665c3e7f = 0.00; buyAmountTotal = 0.00; netQuantityTotal = 0.00; amountDifference = 0.00;
         }
 
 
@@ -42,21 +42,21 @@ namespace FenraTo.Web.Reports
                 ShowHideStaticText();
                 // The saved file is read only when nothing was loaded in memory and a download
                 // path was given; an in-memory set with any table is used as it stands.
-                if (c8efb8def4ac448c32d69dc396fcf246d.Tables.Count < 1 && parametercontractbilldownloadpath.Value.ToString() != "")
+                if (reportDataSet.Tables.Count < 1 && parametercontractbilldownloadpath.Value.ToString() != "")
                 {
-                    c8efb8def4ac448c32d69dc396fcf246d = new System.Data.DataSet();
+                    reportDataSet = new System.Data.DataSet();
                     // Only the file name of the parameter is kept and joined to the server
                     // download folder, so any folder part in the parameter is ignored.
-                    c8efb8def4ac448c32d69dc396fcf246d.ReadXml(bllBase.getDownloadPath("", false) + System.IO.Path.GetFileName(System.Convert.ToString(parametercontractbilldownloadpath.Value.ToString())));
+                    reportDataSet.ReadXml(bllBase.getDownloadPath("", false) + System.IO.Path.GetFileName(System.Convert.ToString(parametercontractbilldownloadpath.Value.ToString())));
                 }
                 // The rest of the setup runs only when the trade table has rows; an empty bill
                 // leaves the report without a data source, relations or grouping.
-                if (c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.qryTrn].Rows.Count > 0)
+                if (reportDataSet.Tables[StaticColumnName.qryTrn].Rows.Count > 0)
                 {
                     Byte[] xImg = null;
                     Byte[] yImg = null;
 
-                    System.Data.DataTable dt = c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.tblSetBill];
+                    System.Data.DataTable dt = reportDataSet.Tables[StaticColumnName.tblSetBill];
                     if (dt.Rows.Count > 0)
                     {
                         xImg = bllBase.Byte(dt.Rows[0][StaticColumnName.ClientLogo]);
@@ -78,50 +78,50 @@ namespace FenraTo.Web.Reports
                     // The exchange and bank tables get their key column renamed to the ID name so
                     // the relations below can pair them with the bill's ID column; running this
                     // twice on the same set would fail on the missing source column.
-                    c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.qryExchange].Columns[StaticColumnName.trade_nse_mem_code].ColumnName = StaticColumnName.ID;
-                    c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.qryBank].Columns[StaticColumnName.BranchCode].ColumnName = StaticColumnName.ID;
-                    ctxtDirector1.Text = cc93d56cf4c0a892b4db1501adede7a4c.Trim() == "" ? "" : cc93d56cf4c0a892b4db1501adede7a4c.Trim();
-                    ctxtDirector2.Text = c678f3eda48c218ea1c7ca14fd152ff02.Trim() == "" ? "" : c678f3eda48c218ea1c7ca14fd152ff02.Trim();
-                    ctxtDirector3.Text = c4faea5a0c57c042253800ed951b09d40.Trim() == "" ? "" : c4faea5a0c57c042253800ed951b09d40.Trim();
-                    ctxtDirector4.Text = cf38a60a2964521515dfb450487d033e5.Trim() == "" ? "" : cf38a60a2964521515dfb450487d033e5.Trim();
-                    ctxtDirector5.Text = c507b2cea841bd97778ef68852ad8582a.Trim() == "" ? "" : c507b2cea841bd97778ef68852ad8582a.Trim();
+                    reportDataSet.Tables[StaticColumnName.qryExchange].Columns[StaticColumnName.trade_nse_mem_code].ColumnName = StaticColumnName.ID;
+                    reportDataSet.Tables[StaticColumnName.qryBank].Columns[StaticColumnName.BranchCode].ColumnName = StaticColumnName.ID;
+                    ctxtDirector1.Text = director1Name.Trim() == "" ? "" : director1Name.Trim();
+                    ctxtDirector2.Text = director2Name.Trim() == "" ? "" : director2Name.Trim();
+                    ctxtDirector3.Text = director3.Trim() == "" ? "" : director3.Trim();
+                    ctxtDirector4.Text = director4.Trim() == "" ? "" : director4.Trim();
+                    ctxtDirector5.Text = director5.Trim() == "" ? "" : director5.Trim();
                     // A DBNull value is not null, so an empty field becomes an empty string
                     // through ToString rather than through this test; a missing company row throws
                     // instead.
-                    ca2c276c0000c01ddb08f671d9717d3f1 = c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.tblSetCompany].Rows[0][StaticColumnName.AuthorisedSignatory1] == null ? "" : c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.tblSetCompany].Rows[0][StaticColumnName.AuthorisedSignatory1].ToString().Trim();
-                    c205361f05c51ccaa46668466c4a48615 = c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.tblSetCompany].Rows[0][StaticColumnName.AuthorisedSignatory2] == null ? "" : c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.tblSetCompany].Rows[0][StaticColumnName.AuthorisedSignatory2].ToString().Trim();
-                    ctxtAuthorizedSignatory1.Text = ca2c276c0000c01ddb08f671d9717d3f1;
-                    ctxtAuthorizedSignatory2.Text = c205361f05c51ccaa46668466c4a48615;
-                    c8f623fc7141592ef5f6dfe46b9100725 = c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.tblSetCompany].Rows[0][StaticColumnName.STAX_REGN].ToString().Trim();
+                    authorizedSignatory1 = reportDataSet.Tables[StaticColumnName.tblSetCompany].Rows[0][StaticColumnName.AuthorisedSignatory1] == null ? "" : reportDataSet.Tables[StaticColumnName.tblSetCompany].Rows[0][StaticColumnName.AuthorisedSignatory1].ToString().Trim();
+                    authorisedSignatory2 = reportDataSet.Tables[StaticColumnName.tblSetCompany].Rows[0][StaticColumnName.AuthorisedSignatory2] == null ? "" : reportDataSet.Tables[StaticColumnName.tblSetCompany].Rows[0][StaticColumnName.AuthorisedSignatory2].ToString().Trim();
+                    ctxtAuthorizedSignatory1.Text = authorizedSignatory1;
+                    ctxtAuthorizedSignatory2.Text = authorisedSignatory2;
+                    c8f623fc7141592ef5f6dfe46b9100725 = reportDataSet.Tables[StaticColumnName.tblSetCompany].Rows[0][StaticColumnName.STAX_REGN].ToString().Trim();
                     ctxtSTaxRegn.Text = "Service Tax Regn No : " + c8f623fc7141592ef5f6dfe46b9100725;
-                    cc2969cf025c6f7edee77c900f1525ae6 = c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.tblSetCompany].Rows[0][StaticColumnName.Pan_No].ToString().Trim();
-                    c04755ba503b6a733d17ce470b177d6db = c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.tblSetCompany].Rows[0][StaticColumnName.GSTIN_UIN_No].ToString().Trim();
-                    ctxtCompanyPANNo.Text = StaticColumnName.StrWithOut_Pan_GST + c46c1563aac82dda91a4a8d70b69165c4;
-                    c84b17a8bcfc229f0754c6cad2e51e092 = c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.tblSetCompany].Rows[0][StaticColumnName.NSE_MEM_CODE].ToString().Trim();
-                    c32e503d66cb541fa30bc4745a1df0b9c = c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.tblSetCompany].Rows[0][StaticColumnName.NSE_CM_CODE].ToString().Trim();
+                    cc2969cf025c6f7edee77c900f1525ae6 = reportDataSet.Tables[StaticColumnName.tblSetCompany].Rows[0][StaticColumnName.Pan_No].ToString().Trim();
+                    c04755ba503b6a733d17ce470b177d6db = reportDataSet.Tables[StaticColumnName.tblSetCompany].Rows[0][StaticColumnName.GSTIN_UIN_No].ToString().Trim();
+                    ctxtCompanyPANNo.Text = StaticColumnName.StrWithOut_Pan_GST + companyPanNo;
+                    c84b17a8bcfc229f0754c6cad2e51e092 = reportDataSet.Tables[StaticColumnName.tblSetCompany].Rows[0][StaticColumnName.NSE_MEM_CODE].ToString().Trim();
+                    c32e503d66cb541fa30bc4745a1df0b9c = reportDataSet.Tables[StaticColumnName.tblSetCompany].Rows[0][StaticColumnName.NSE_CM_CODE].ToString().Trim();
                     ctxtTradingClearing.Text = "NSE Trading Member Code " + c32e503d66cb541fa30bc4745a1df0b9c + "  NSE Clearing Member Code " + c84b17a8bcfc229f0754c6cad2e51e092;
                     ctxtComplianceOfficer.Text = $"Compilance Officer 022-00000000/00 DEALING OFFICE : {c096f43cfd71f0f42ea0c55f09d0b3fdd}/{c8fcb95ad98844de7a311ccff72d43061}/{caaeea8c9f23bd2b28717b761aafc13dc}";
-                    c2914915585e70e6c6695ef949f45ffdc = c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.tblSetCompany].Rows[0][StaticColumnName.PlaceofSupply].ToString().Trim();
-                    ctxtPlaceInstalled.Text = c2914915585e70e6c6695ef949f45ffdc;
+                    placeInstalled = reportDataSet.Tables[StaticColumnName.tblSetCompany].Rows[0][StaticColumnName.PlaceofSupply].ToString().Trim();
+                    ctxtPlaceInstalled.Text = placeInstalled;
                     // The footer table is renamed so it no longer answers to its original name
                     // once the relations and bands are bound.
-                    c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.qryTrnFoot].TableName = StaticColumnName.qryTrnFootClone;
+                    reportDataSet.Tables[StaticColumnName.qryTrnFoot].TableName = StaticColumnName.qryTrnFootClone;
                     // Adding this column throws if it already exists, so this block must run once
                     // per loaded data set.
-                    c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.qryTrn].Columns.Add(StaticColumnName.TotalGstAmt, typeof(System.Double));
+                    reportDataSet.Tables[StaticColumnName.qryTrn].Columns.Add(StaticColumnName.TotalGstAmt, typeof(System.Double));
                     ctxtForCompanyName.Text = "(" + StaticColumnName.For + Parameters["parameterCompanyName"].Value.ToString().Trim();
                     ctxtSpecialMessage.Text = Parameters["parameterSpecialMessage"].Value.ToString().Trim();
 
                     // The three relations all hang off the bill ID; each child ID value must match
                     // a bill ID or adding the relation throws, which the catch below passes
                     // on to the caller.
-                    System.Data.DataRelation relation = new DataRelation(StaticColumnName.DetailTRNCONTRACTMCXCurrency, c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.qryBill].Columns[StaticColumnName.ID], c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.qryTrn].Columns[StaticColumnName.ID]);
-                    System.Data.DataRelation relation1 = new DataRelation(StaticColumnName.DetailTRNFOOTERCONTRACTMCXCurrency, c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.qryBill].Columns[StaticColumnName.ID], c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.qryExchange].Columns[StaticColumnName.ID]);
-                    System.Data.DataRelation relation2 = new DataRelation(StaticColumnName.DetailLedgerCONTRACTMCXCurrency, c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.qryBill].Columns[StaticColumnName.ID], c8efb8def4ac448c32d69dc396fcf246d.Tables[StaticColumnName.qryBank].Columns[StaticColumnName.ID]);
+                    System.Data.DataRelation relation = new DataRelation(StaticColumnName.DetailTRNCONTRACTMCXCurrency, reportDataSet.Tables[StaticColumnName.qryBill].Columns[StaticColumnName.ID], reportDataSet.Tables[StaticColumnName.qryTrn].Columns[StaticColumnName.ID]);
+                    System.Data.DataRelation relation1 = new DataRelation(StaticColumnName.DetailTRNFOOTERCONTRACTMCXCurrency, reportDataSet.Tables[StaticColumnName.qryBill].Columns[StaticColumnName.ID], reportDataSet.Tables[StaticColumnName.qryExchange].Columns[StaticColumnName.ID]);
+                    System.Data.DataRelation relation2 = new DataRelation(StaticColumnName.DetailLedgerCONTRACTMCXCurrency, reportDataSet.Tables[StaticColumnName.qryBill].Columns[StaticColumnName.ID], reportDataSet.Tables[StaticColumnName.qryBank].Columns[StaticColumnName.ID]);
 
-                    c8efb8def4ac448c32d69dc396fcf246d.Relations.Add(relation);
-                    c8efb8def4ac448c32d69dc396fcf246d.Relations.Add(relation1);
-                    c8efb8def4ac448c32d69dc396fcf246d.Relations.Add(relation2);
+                    reportDataSet.Relations.Add(relation);
+                    reportDataSet.Relations.Add(relation1);
+                    reportDataSet.Relations.Add(relation2);
                     // For this one firm number the director heading and all five director fields
                     // are hidden.
                     if (c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber == "<firm number>")
@@ -135,7 +135,7 @@ namespace FenraTo.Web.Reports
                     }
                     // The data source must be set after the relations are added, because the
                     // detail bands bind by relation name.
-                    this.DataSource = c8efb8def4ac448c32d69dc396fcf246d;
+                    this.DataSource = reportDataSet;
 
                     this.c73ccb0299901440ef26921d6c0f95253.DataMember = StaticColumnName.DetailTRNCONTRACTMCXCurrency;
                     this.c73ccb0299901440ef26921d6c0f95253.DataSource = this.DataSource;

@@ -11,11 +11,11 @@ namespace FenraTo.Web.Reports
         public MCXDerivativesContract(modUser _modUser, DataSet _dataSet,string loCompanyDetails,System.IO.MemoryStream str)
         {            
             InitializeComponent();
-            ce82c42a52694b8e1c80c0dad207deea7 = loCompanyDetails;
-            c8efb8def4ac448c32d69dc396fcf246d = new DataSet();
+            companyDetails = loCompanyDetails;
+            reportDataSet = new DataSet();
             // Working on a copy means later changes the caller makes to its DataSet do not reach
             // the report, and the report's edits do not reach the caller.
-            c8efb8def4ac448c32d69dc396fcf246d = _dataSet.Copy();
+            reportDataSet = _dataSet.Copy();
             RequestParameters = false;
             c4d0ff5ecbfc7bbf79a3dea8615a014f2 = _modUser;
             // An empty stream leaves the logo control unchanged, since Image.FromStream cannot

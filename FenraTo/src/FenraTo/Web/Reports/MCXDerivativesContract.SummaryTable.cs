@@ -15,32 +15,32 @@ namespace FenraTo.Web.Reports
             {
                 // The height is reset first so that a footer skipped by the early returns below
                 // takes no space.
-                this.c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0f;
+                this.GroupFooterSummary.HeightF = 0f;
                 if (this.c9742623b7e8b45683b6bd5a7f0a76d31.Text.Trim() == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(153142))
                 {
                     return;
                 }
                 // This removes up to three controls left over from the previous group, so summary
                 // tables do not pile up across groups.
-                if (this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 1)
+                if (this.GroupFooterSummary.Controls.Count == 1)
                 {
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    this.GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                else if (this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 2)
+                else if (this.GroupFooterSummary.Controls.Count == 2)
                 {
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    this.GroupFooterSummary.Controls.RemoveAt(0);
+                    this.GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                else if (this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 3)
+                else if (this.GroupFooterSummary.Controls.Count == 3)
                 {
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    this.GroupFooterSummary.Controls.RemoveAt(0);
+                    this.GroupFooterSummary.Controls.RemoveAt(0);
+                    this.GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                this.c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0f;
+                this.GroupFooterSummary.HeightF = 0f;
                 // The checks above run first, so an early return here still leaves the footer
                 // cleared and at zero height.
-                if (this.ca5d6d7b2a563df1157062840a24b8f0f == 1.0)
+                if (this.detailRowCount == 1.0)
                 {
                     return;
                 }
@@ -56,19 +56,19 @@ namespace FenraTo.Web.Reports
                 {
                     d++;
                 }
-                if (this.cef1a5a202050d1184531e94fc3818c08 != 0.0)
+                if (this.netQuantityTotal != 0.0)
                 {
                     d++;
                 }
                 if (d == 1 | d == 2)
                 {
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 15f;
+                    this.GroupFooterSummary.HeightF = 15f;
                 }
                 else if (d == 3)
                 {
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 45f;
+                    this.GroupFooterSummary.HeightF = 45f;
                 }
-                this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(this.CreateSummaryTable(d, this.cc461b39952a68508cbeab56955d1c1f2, this.c05e1f9fd0dd2a281ad7d1862665c3e7f, this.cef1a5a202050d1184531e94fc3818c08, this.c20518da21b43e93cfa4d49d42b7ee6ea, this.cefc0412a5b81acbc17aadf5769bbdba7, this.cfb672a117a636f815626d073b7a3f8cf));
+                this.GroupFooterSummary.Controls.Add(this.CreateSummaryTable(d, this.cc461b39952a68508cbeab56955d1c1f2, this.c05e1f9fd0dd2a281ad7d1862665c3e7f, this.netQuantityTotal, this.sellAmountTotal, this.buyAmountTotal, this.amountDifference));
             }
             catch (Exception)
             {
@@ -175,36 +175,36 @@ namespace FenraTo.Web.Reports
                 int d = 0;
                 // The loop skips the first and last entries of the break array. The last entry is
                 // handled below, and each loop pass adds one inserted page.
-                for (int e = 1; e < (this.ccc18c649eb47a24c62e97156ae2505bd.Length - 1); e++)
+                for (int e = 1; e < (this.groupStartPages.Length - 1); e++)
                 {
                     d++;
                     // The subreport document is rebuilt before each insert so that every inserted
                     // page is a fresh first page.
-                    this.ca7535b6ad1ca4230acefbaf0549a0f39.CreateDocument();
+                    this.insertPageReport.CreateDocument();
                     // Each earlier insert shifts later page positions by one, so e - 1 is added.
                     // With break positions 3 and 7 at e=1 and e=2, pages go in at 3 and then at
                     // 7+1=8.
-                    this.Pages.Insert(this.ccc18c649eb47a24c62e97156ae2505bd[e] + e - 1, this.ca7535b6ad1ca4230acefbaf0549a0f39.Pages.First);
+                    this.Pages.Insert(this.groupStartPages[e] + e - 1, this.insertPageReport.Pages.First);
                 }
                 // If the loop made no inserts, the document is still built once so that
                 // Pages.First can be tested below.
                 if (d == 0)
                 {
-                    this.ca7535b6ad1ca4230acefbaf0549a0f39.CreateDocument();
+                    this.insertPageReport.CreateDocument();
                 }
-                if (this.ccc18c649eb47a24c62e97156ae2505bd[this.ccc18c649eb47a24c62e97156ae2505bd.Length - 2 + 1] > 0)
+                if (this.groupStartPages[this.groupStartPages.Length - 2 + 1] > 0)
                 {
-                    if (this.ca7535b6ad1ca4230acefbaf0549a0f39.Pages.First != null)
+                    if (this.insertPageReport.Pages.First != null)
                     {
-                        this.ca7535b6ad1ca4230acefbaf0549a0f39.CreateDocument();
+                        this.insertPageReport.CreateDocument();
                         // Length - 2 is the number of pages the loop inserted, which moves the
                         // last break position by that many.
-                        this.Pages.Insert(this.ccc18c649eb47a24c62e97156ae2505bd[this.ccc18c649eb47a24c62e97156ae2505bd.Length - 2 + 1] + (this.ccc18c649eb47a24c62e97156ae2505bd.Length - 2), this.ca7535b6ad1ca4230acefbaf0549a0f39.Pages.First);
+                        this.Pages.Insert(this.groupStartPages[this.groupStartPages.Length - 2 + 1] + (this.groupStartPages.Length - 2), this.insertPageReport.Pages.First);
                     }
                 }
                 // One more page is always appended after the last page of the report.
-                this.ca7535b6ad1ca4230acefbaf0549a0f39.CreateDocument();
-                this.Pages.Insert(this.Pages.Count, this.ca7535b6ad1ca4230acefbaf0549a0f39.Pages.First);
+                this.insertPageReport.CreateDocument();
+                this.Pages.Insert(this.Pages.Count, this.insertPageReport.Pages.First);
             }
             catch (Exception)
             {
@@ -233,7 +233,7 @@ namespace FenraTo.Web.Reports
                 double e = Convert.ToDouble(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) + this.cca376c8a6c99dd1eb0896030e21f0642.Text.ToString());
                 // The charge is the cell value times the rate, taken as a percentage. For example,
                 // 2000 at a rate of 0.5 gives 2000 * 0.5 / 100 = 10.
-                d = e * this.c83b0c833de865561d5a4361c73fe6697 / 100;
+                d = e * this.ratePercent / 100;
                 this.cc41f67371326dd816978abc565f7d443.Text = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(170657), d);
             }
             catch (Exception)
@@ -245,8 +245,8 @@ namespace FenraTo.Web.Reports
         {
             // The parameter is trimmed before the comparison, so stray spaces do not turn shading
             // off.
-            this.cd02b111e549d55b0b303e8ac4eff0313 = Parameters[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(251952)].Value.ToString().Trim();
-            if (this.cd02b111e549d55b0b303e8ac4eff0313 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(153142))
+            this.parameterValue = Parameters[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(251952)].Value.ToString().Trim();
+            if (this.parameterValue == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(153142))
             {
                 this.caec5721492dbc6fc725421799a431a60.EvenStyleName = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(4226);
                 this.ce7002701277fcfd2d13769880e6ab70c.EvenStyleName = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(4226);

@@ -16,10 +16,10 @@ namespace FenraTo.Web.Reports
         public MCXFutureContract(Model.modUser _modUser,DataSet _dataSet ,string loCompanyDetails,IO.MemoryStream str)
         {
             InitializeComponent();
-            ce82c42a52694b8e1c80c0dad207deea7 = loCompanyDetails;
-            c8efb8def4ac448c32d69dc396fcf246d = new DataSet();
+            companyDetails = loCompanyDetails;
+            reportDataSet = new DataSet();
             // Copy() includes the rows and the schema.
-            c8efb8def4ac448c32d69dc396fcf246d = _dataSet.Copy();
+            reportDataSet = _dataSet.Copy();
             RequestParameters = false;
             c4d0ff5ecbfc7bbf79a3dea8615a014f2=_modUser;
             if(str!=null && str.Length > 0)

@@ -13,8 +13,8 @@ namespace FenraTo.Web.Reports
         {
             // The comparison is case-sensitive and made after trimming. Only "New" turns on
             // even-row shading, and any other status clears it.
-            cd02b111e549d55b0b303e8ac4eff0313 = Parameters["Status"].Value.ToString().Trim();
-            if (cd02b111e549d55b0b303e8ac4eff0313 == "New")
+            parameterValue = Parameters["Status"].Value.ToString().Trim();
+            if (parameterValue == "New")
             {
                 ((XRControl)caec5721492dbc6fc725421799a431a60).EvenStyleName = "Style1";
                 ((XRControl)ce7002701277fcfd2d13769880e6ab70c).EvenStyleName = "Style1";
@@ -34,8 +34,8 @@ namespace FenraTo.Web.Reports
             try
             {
 
-                c982dd288d4a02ab6752b4ea29248a1a8 = ((XRControl)cad4480611892f9859063995303c87ed9).Text.Trim();
-                if (c982dd288d4a02ab6752b4ea29248a1a8 == "D")
+                cellText = ((XRControl)cad4480611892f9859063995303c87ed9).Text.Trim();
+                if (cellText == "D")
                 {
                     // Prefixing "0" lets an empty cell convert to 0 instead of throwing. The value
                     // is rounded to two places, so "3.14159" prints as 3.14. Any conversion
@@ -75,7 +75,7 @@ namespace FenraTo.Web.Reports
                 double baseValue = Convert.ToDouble("0"+((XRControl)cca376c8a6c99dd1eb0896030e21f0642).Text.ToString());
                 // The charge is a percentage of the base cell. For example, a base of 2000 at a
                 // rate of 0.5 gives 10. An empty base cell gives 0 through the "0" prefix.
-                result = baseValue * c83b0c833de865561d5a4361c73fe6697 / 100;
+                result = baseValue * ratePercent / 100;
                 ((XRControl)cc41f67371326dd816978abc565f7d443).Text = string.Format("{0}", result);
             }
             catch (Exception ex)
@@ -87,7 +87,7 @@ namespace FenraTo.Web.Reports
         { 
             try
             {
-                ((XRControl)c8c9bc1ee5ba64cbc2a52889466baadbf).HeightF = 0f;
+                ((XRControl)GroupFooterSummary).HeightF = 0f;
                 // The height is zeroed before this return, so on "HT" any previously added table
                 // stays attached but is given no height.
                 if (((XRControl)c9742623b7e8b45683b6bd5a7f0a76d31).Text.Trim() == "HT")
@@ -95,24 +95,24 @@ namespace FenraTo.Web.Reports
                     return;
                 }
                 //Delete App Controls
-                if (((XRControl)c8c9bc1ee5ba64cbc2a52889466baadbf).Controls.Count == 1)
+                if (((XRControl)GroupFooterSummary).Controls.Count == 1)
                 {
-                    ((XRControl)c8c9bc1ee5ba64cbc2a52889466baadbf).Controls.RemoveAt(0);
+                    ((XRControl)GroupFooterSummary).Controls.RemoveAt(0);
                 }
-                else if (((XRControl)c8c9bc1ee5ba64cbc2a52889466baadbf).Controls.Count == 2)
+                else if (((XRControl)GroupFooterSummary).Controls.Count == 2)
                 {
-                    ((XRControl)c8c9bc1ee5ba64cbc2a52889466baadbf).Controls.RemoveAt(0);
-                    ((XRControl)c8c9bc1ee5ba64cbc2a52889466baadbf).Controls.RemoveAt(0);
+                    ((XRControl)GroupFooterSummary).Controls.RemoveAt(0);
+                    ((XRControl)GroupFooterSummary).Controls.RemoveAt(0);
                 }
-                else if (((XRControl)c8c9bc1ee5ba64cbc2a52889466baadbf).Controls.Count == 3)
+                else if (((XRControl)GroupFooterSummary).Controls.Count == 3)
                 {
-                    ((XRControl)c8c9bc1ee5ba64cbc2a52889466baadbf).Controls.RemoveAt(0);
-                    ((XRControl)c8c9bc1ee5ba64cbc2a52889466baadbf).Controls.RemoveAt(0);
-                    ((XRControl)c8c9bc1ee5ba64cbc2a52889466baadbf).Controls.RemoveAt(0);
+                    ((XRControl)GroupFooterSummary).Controls.RemoveAt(0);
+                    ((XRControl)GroupFooterSummary).Controls.RemoveAt(0);
+                    ((XRControl)GroupFooterSummary).Controls.RemoveAt(0);
                 }
-                ((XRControl)c8c9bc1ee5ba64cbc2a52889466baadbf).HeightF = 0f;
+                ((XRControl)GroupFooterSummary).HeightF = 0f;
                 // A flag value of 1 leaves the footer cleared and at zero height.
-                if (ca5d6d7b2a563df1157062840a24b8f0f == 1)
+                if (detailRowCount == 1)
                 {
                     return;
                 }
@@ -122,29 +122,29 @@ namespace FenraTo.Web.Reports
                     rowCount += 1;
                 if (c05e1f9fd0dd2a281ad7d1862665c3e7f != 0)
                     rowCount += 1;
-                if (cef1a5a202050d1184531e94fc3818c08 != 0)
+                if (netQuantityTotal != 0)
                     rowCount += 1;
-                else if (cfb672a117a636f815626d073b7a3f8cf != 0)
+                else if (amountDifference != 0)
                     rowCount += 1;
 
                 // Each row is 15 high, so one row gets 15, two get 30 and three get 45. With no
                 // rows the height stays 0, but an empty table is still added.
                 if (rowCount == 1)
                 {
-                    ((XRControl)c8c9bc1ee5ba64cbc2a52889466baadbf).HeightF = 15f;
+                    ((XRControl)GroupFooterSummary).HeightF = 15f;
                 }
                 else if (rowCount == 2)
                 {
-                    ((XRControl)c8c9bc1ee5ba64cbc2a52889466baadbf).HeightF = 30f;
+                    ((XRControl)GroupFooterSummary).HeightF = 30f;
                 }
                 else if (rowCount == 3)
                 {
-                    ((XRControl)c8c9bc1ee5ba64cbc2a52889466baadbf).HeightF = 45f;
+                    ((XRControl)GroupFooterSummary).HeightF = 45f;
                 }
                 // This is rebuilt on every print of the footer, which is why the earlier controls
                 // are removed first. Only up to three existing controls are cleared, always from
                 // index 0.
-                int controlIndex = ((XRControl)c8c9bc1ee5ba64cbc2a52889466baadbf).Controls.Add((XRControl)CreateSpreadTable(rowCount, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, cef1a5a202050d1184531e94fc3818c08, c20518da21b43e93cfa4d49d42b7ee6ea, cefc0412a5b81acbc17aadf5769bbdba7, cfb672a117a636f815626d073b7a3f8cf));
+                int controlIndex = ((XRControl)GroupFooterSummary).Controls.Add((XRControl)CreateSpreadTable(rowCount, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, netQuantityTotal, sellAmountTotal, buyAmountTotal, amountDifference));
             }
             catch (Exception ex)
             {

@@ -86,13 +86,13 @@ namespace FenraTo.Web.Reports
         /// </summary>
         private void xrTableCell_totdependantclassamt_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (c3c194da340daeb28b505dd54106df79a == 0)
+            if (feeTotal == 0)
             {
                 c6d496b9c0a5c9e354e35f64f0a5dedce.Text = "";
             }
             else
             {
-                c6d496b9c0a5c9e354e35f64f0a5dedce.Text = c3c194da340daeb28b505dd54106df79a > 0 ? String.Format("{0:n}", c3c194da340daeb28b505dd54106df79a) + "Dr" : String.Format("{0:n}", c3c194da340daeb28b505dd54106df79a) + "Cr";
+                c6d496b9c0a5c9e354e35f64f0a5dedce.Text = feeTotal > 0 ? String.Format("{0:n}", feeTotal) + "Dr" : String.Format("{0:n}", feeTotal) + "Cr";
             }
         }
 
@@ -101,13 +101,13 @@ namespace FenraTo.Web.Reports
         /// </summary>
         private void xrTableCell_adsdependantclass_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (c1a917690e8d3f9fc5f4a3ff64c31c1a5 == 0)
+            if (grandTotal == 0)
             {
                 c7bc341db2eb3f9441d861b704562cc22.Text = "";
             }
             else
             {
-                c7bc341db2eb3f9441d861b704562cc22.Text = c1a917690e8d3f9fc5f4a3ff64c31c1a5 > 0 ? String.Format("{0:n}", c1a917690e8d3f9fc5f4a3ff64c31c1a5) + "Dr" : String.Format("{0:n}", c1a917690e8d3f9fc5f4a3ff64c31c1a5) + "Cr";
+                c7bc341db2eb3f9441d861b704562cc22.Text = grandTotal > 0 ? String.Format("{0:n}", grandTotal) + "Dr" : String.Format("{0:n}", grandTotal) + "Cr";
             }
         }
 
@@ -116,19 +116,19 @@ namespace FenraTo.Web.Reports
         /// </summary>
         private void xrTableCell_orddependantclas_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (c6468f738d81cdae2d6fc59c3142b203a == 0)
+            if (netBalanceTotal == 0)
             {
                 cadc995edbe5b57fbb34b40cc6e25af75.Text = "";
             }
             else
             {
-                if (c6468f738d81cdae2d6fc59c3142b203a > 0)
+                if (netBalanceTotal > 0)
                 {
-                    this.cadc995edbe5b57fbb34b40cc6e25af75.Text = String.Format("{0:n}", this.c6468f738d81cdae2d6fc59c3142b203a) + "Dr";
+                    this.cadc995edbe5b57fbb34b40cc6e25af75.Text = String.Format("{0:n}", this.netBalanceTotal) + "Dr";
                 }
                 else
                 {
-                    this.cadc995edbe5b57fbb34b40cc6e25af75.Text = String.Format("{0:n}", this.c6468f738d81cdae2d6fc59c3142b203a) + "Cr";
+                    this.cadc995edbe5b57fbb34b40cc6e25af75.Text = String.Format("{0:n}", this.netBalanceTotal) + "Cr";
                 }
             }
         }
@@ -300,17 +300,17 @@ namespace FenraTo.Web.Reports
             string amtstr = "";
 
             //remove Dr & Cr symbole for calcution amt
-            amtstr = (cedb8839154f958d3ed3e5558bb0674c2.Text.Trim() == "") ? "0" : ""; //if empty then set value to zero to avoid exception.
-            amtstr += cedb8839154f958d3ed3e5558bb0674c2.Text.Trim().Replace("Dr", "");
+            amtstr = (xrDrCrAmount.Text.Trim() == "") ? "0" : ""; //if empty then set value to zero to avoid exception.
+            amtstr += xrDrCrAmount.Text.Trim().Replace("Dr", "");
             amtstr = amtstr.Replace("Cr", "");
-            amtstr = (cedb8839154f958d3ed3e5558bb0674c2.Text.Trim().Contains("Cr")) ? "-" + amtstr : amtstr;//put "-" for Cr to reverse bal
+            amtstr = (xrDrCrAmount.Text.Trim().Contains("Cr")) ? "-" + amtstr : amtstr;//put "-" for Cr to reverse bal
             amt = System.Convert.ToDouble(amtstr);
-            string str = (cedb8839154f958d3ed3e5558bb0674c2.Text.Trim().Contains("Cr")) ? "Cr" : "Dr";
+            string str = (xrDrCrAmount.Text.Trim().Contains("Cr")) ? "Cr" : "Dr";
 
             if (amt != 0)
             {
                 str = String.Format("{0:n}", amt) + str;
-                cedb8839154f958d3ed3e5558bb0674c2.Text = str;
+                xrDrCrAmount.Text = str;
             }
         }
 
@@ -400,7 +400,7 @@ namespace FenraTo.Web.Reports
                 // PageIndex is zero-based, so this stores the position of that page in the whole
                 // document. If numbering restarts more than once, the last restart is the one
                 // kept.
-                c80213c35a81ef5c4d477847dc1c2a661 = e.PageIndex;
+                currentPageIndex = e.PageIndex;
             }
         }
     }

@@ -20,22 +20,22 @@ namespace FenraTo.Web.Reports
                 if (cbd4dbffe5c8ad57d9ed9fd7f3667fd20 < 0 & c2ef08755feb1b34a64605185f336a2e0 > 0)
                 {
                     ce10c3f7ba08eef74b7fb8a391c734204 = (Math.Abs(cbd4dbffe5c8ad57d9ed9fd7f3667fd20) - c2ef08755feb1b34a64605185f336a2e0) * (-1);
-                    c6468f738d81cdae2d6fc59c3142b203a = c6468f738d81cdae2d6fc59c3142b203a + ce10c3f7ba08eef74b7fb8a391c734204;
+                    netBalanceTotal = netBalanceTotal + ce10c3f7ba08eef74b7fb8a391c734204;
                 }
                 else if (cbd4dbffe5c8ad57d9ed9fd7f3667fd20 == 0)
                 {
                     ce10c3f7ba08eef74b7fb8a391c734204 = c2ef08755feb1b34a64605185f336a2e0 - cbd4dbffe5c8ad57d9ed9fd7f3667fd20;
-                    c6468f738d81cdae2d6fc59c3142b203a = c6468f738d81cdae2d6fc59c3142b203a + ce10c3f7ba08eef74b7fb8a391c734204;
+                    netBalanceTotal = netBalanceTotal + ce10c3f7ba08eef74b7fb8a391c734204;
                 }
                 else if (cbd4dbffe5c8ad57d9ed9fd7f3667fd20 > 0 & c2ef08755feb1b34a64605185f336a2e0 > 0)
                 {
                     ce10c3f7ba08eef74b7fb8a391c734204 = cbd4dbffe5c8ad57d9ed9fd7f3667fd20 + c2ef08755feb1b34a64605185f336a2e0;
-                    c6468f738d81cdae2d6fc59c3142b203a = c6468f738d81cdae2d6fc59c3142b203a + ce10c3f7ba08eef74b7fb8a391c734204;
+                    netBalanceTotal = netBalanceTotal + ce10c3f7ba08eef74b7fb8a391c734204;
                 }
                 else
                 {
                     ce10c3f7ba08eef74b7fb8a391c734204 = cbd4dbffe5c8ad57d9ed9fd7f3667fd20 + c2ef08755feb1b34a64605185f336a2e0;
-                    c6468f738d81cdae2d6fc59c3142b203a = c6468f738d81cdae2d6fc59c3142b203a + ce10c3f7ba08eef74b7fb8a391c734204;
+                    netBalanceTotal = netBalanceTotal + ce10c3f7ba08eef74b7fb8a391c734204;
                 }
                 // A zero result blanks the cell instead of printing "0.00 Cr".
                 if (ce10c3f7ba08eef74b7fb8a391c734204 == 0)
@@ -58,21 +58,21 @@ namespace FenraTo.Web.Reports
         {
             try
             {
-                c083333f3e800aa06a44a686c8adff060.HeightF = 0;
+                xrDetailTablePanel.HeightF = 0;
                 // Any controls already in the band are removed before the new table is added.
-                int existingCount = c083333f3e800aa06a44a686c8adff060.Controls.Count;
+                int existingCount = xrDetailTablePanel.Controls.Count;
                 if (existingCount > 0)
                 {
                     for (int j = 0; j <= (existingCount - 1); j++)
                     {
                         // This always removes index 0, because each removal shifts the remaining
                         // controls down by one.
-                        c083333f3e800aa06a44a686c8adff060.Controls.RemoveAt(0);
+                        xrDetailTablePanel.Controls.RemoveAt(0);
                     }
 
 
                 }
-                c083333f3e800aa06a44a686c8adff060.Controls.Add(InitializeDynamicTable());
+                xrDetailTablePanel.Controls.Add(InitializeDynamicTable());
 
             }
 
@@ -145,9 +145,9 @@ namespace FenraTo.Web.Reports
             // Each of the five arrays must hold at least this many entries. A shorter array throws
             // IndexOutOfRangeException, which the catch in CalculateTotSubTotals swallows, so no
             // table is added.
-            for (int i = 0; i < c99e2c646b2cead35b17a583ca3971421; i++)
+            for (int i = 0; i < rowCount; i++)
             {
-                dynamicTable.Rows.Add(RowinsertSubTot(c1a9a10a479588f1185790cf95e8e624b[i], cc2969cf025c6f7edee77c900f1525ae6[i], ced3827955229c63eb2625c137ce6ba73[i], cc9cbd177e44a57c99cbc2999eab77085[i], c52e8eff6b05713dbcffd0a224fae2a30[i]));
+                dynamicTable.Rows.Add(RowinsertSubTot(c1a9a10a479588f1185790cf95e8e624b[i], cc2969cf025c6f7edee77c900f1525ae6[i], ced3827955229c63eb2625c137ce6ba73[i], processCCAmount[i], c52e8eff6b05713dbcffd0a224fae2a30[i]));
             }
 
             dynamicTable.BeforePrint += new BeforePrintEventHandler(DynamicTable_BeforePrint);
@@ -188,7 +188,7 @@ namespace FenraTo.Web.Reports
 
                 // The value is added to the running total before the zero check, so a zero row
                 // still counts and simply adds 0.
-                ca62ce3d59dc0ce99e4eef3d38f827c1d = ca62ce3d59dc0ce99e4eef3d38f827c1d + c83f3b077ee17034a1843f2a09a1d23f8;
+                balanceTotal = balanceTotal + c83f3b077ee17034a1843f2a09a1d23f8;
 
                 // A zero balance leaves the cell text as it was read.
                 if (c83f3b077ee17034a1843f2a09a1d23f8 != 0)
@@ -220,7 +220,7 @@ namespace FenraTo.Web.Reports
             {
                 // The counter is raised before any parsing, so rows that later fail to parse are
                 // counted too.
-                c06331f39b04279dc4ce1f529bf85134c = c06331f39b04279dc4ce1f529bf85134c + 1;
+                printedRowCount = printedRowCount + 1;
 
                 // There are three cases: sub-totals on for an ordinary row, sub-totals on for the
                 // "Total :" row, and sub-totals off.

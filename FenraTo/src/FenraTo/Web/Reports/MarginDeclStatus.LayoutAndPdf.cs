@@ -25,16 +25,16 @@ namespace FenraTo.Web.Reports
             xrTableStockPledgeLedger, xrTableBodPledgeLedger;
         private double TotalAmt, TotalAmt7, TotalAmt14, TotalOpen_Amt, TotalClose_Amt, TotalDiff_Amt, Close_Amt7, Open_Amt7, Amt7,
             Charge_Amt7, TotalMv_Amt, TotalClose_Amt7, TotalOpen_Amt7, TotalAmt37, TotalDiff_Amt7, TotalMv_Amt7, TotalOpen_Amt14,
-            TotalClose_Amt14, c83f3b077ee17034a1843f2a09a1d23f8, ca62ce3d59dc0ce99e4eef3d38f827c1d, cbd4dbffe5c8ad57d9ed9fd7f3667fd20,
-            c2ef08755feb1b34a64605185f336a2e0, ce10c3f7ba08eef74b7fb8a391c734204, c06331f39b04279dc4ce1f529bf85134c,
-            c6468f738d81cdae2d6fc59c3142b203a, c4e7bb54dcf8877150d1e7d1046da2b05, c4a68d89aa367fbd639dc1fc3a90993b1,
+            TotalClose_Amt14, c83f3b077ee17034a1843f2a09a1d23f8, balanceTotal, cbd4dbffe5c8ad57d9ed9fd7f3667fd20,
+            c2ef08755feb1b34a64605185f336a2e0, ce10c3f7ba08eef74b7fb8a391c734204, printedRowCount,
+            netBalanceTotal, c4e7bb54dcf8877150d1e7d1046da2b05, c4a68d89aa367fbd639dc1fc3a90993b1,
             c52653e6e3f316f40c6a75c380e5bb399, cf93277ebff67f185f470c6f74cc87848, c65794d6aadb90f0ec9e4a8c3307da7e9, componentOne,
             componentTwo, rowTotal, componentThree, reversedAmount, adjustmentAmount, rowTotalSum, marginAmount, marginTotal,
             balanceAmount, balanceWithMargin, balanceWithMarginTotal, combinedAmount, combinedTotal, reversedAmountTotal, releaseAmount,
-            releaseTotal, firstSummaryAmount, secondSummaryAmount, adjustmentTotal, c1a917690e8d3f9fc5f4a3ff64c31c1a5,
+            releaseTotal, firstSummaryAmount, secondSummaryAmount, adjustmentTotal, grandTotal,
             cb9197747fe05be8d4294870a7a5228cc, caeef95d112b7d7478c729b31e3e7246a, c205fd12aca9020bbfa07e57bea1f40c2,
             cd58ecf642fbc55454455098871c99ec3, c73efec2cb04d1963db4b1434d610ebcb, c72aa8683855b811f518c5ae05482bf5f,
-            c3c194da340daeb28b505dd54106df79a;
+            feeTotal;
         private XRTableCell xrTableCellCloseAmt7, cf2a921093c6caab8458f4acf84186286, cbce1fedb762b50d7296109233e6f9ade,
             cbfc0a752f4c5935eacbde581e56761f9, c537d518123606c11ea679aeb4d5b19e6, c11aa282f29e22a0b8a01d2fb4e372c7c,
             c540207731fcc49db57c87e2bc1778fbc, c211bfb78e65b394fd17dabab6d7ecf16, cec708570c6eac9822e8cb75918139049,
@@ -44,15 +44,15 @@ namespace FenraTo.Web.Reports
             adjustmentCell, c7bc341db2eb3f9441d861b704562cc22, cadc995edbe5b57fbb34b40cc6e25af75, c9bd877b81f84710345834414d09b6c09,
             c5cb986a8ba116d0f5ec5dbdfd93045fe, c213a07108e8100f1a444eaf0eef908d0, cbc852c4d7d950f1364c70af44cc60b35,
             c6cdf9cd6d3c196f4e54f2e292302d7ba, c9a7937e8d01e7500d6cea0aaf038f940, c7be2eb486ff0e1a9f68b73fe18dc53fd,
-            c82faacfb8e4a84a1e65d583de6bd3b92, cedb8839154f958d3ed3e5558bb0674c2, c013fa4be402703eb73bf3efd4493ec50,
+            c82faacfb8e4a84a1e65d583de6bd3b92, xrDrCrAmount, c013fa4be402703eb73bf3efd4493ec50,
             c2494718b98fa97955ad776a2e84b2efb, c23da66acbec437e2b9b641ba9eb3c0e5, cd2b00c3816dca2fb8c269ba6f7893e08,
             c6d496b9c0a5c9e354e35f64f0a5dedce;
         private string boid = "", ctz_no = "";
         private DataSet ds;
-        private int c99e2c646b2cead35b17a583ca3971421, c80213c35a81ef5c4d477847dc1c2a661;
-        private string[] ced3827955229c63eb2625c137ce6ba73, cc9cbd177e44a57c99cbc2999eab77085, c52e8eff6b05713dbcffd0a224fae2a30,
+        private int rowCount, currentPageIndex;
+        private string[] ced3827955229c63eb2625c137ce6ba73, processCCAmount, c52e8eff6b05713dbcffd0a224fae2a30,
             c1a9a10a479588f1185790cf95e8e624b, cc2969cf025c6f7edee77c900f1525ae6;
-        private XRPanel c083333f3e800aa06a44a686c8adff060;
+        private XRPanel xrDetailTablePanel;
 
         public MarginDeclStatus()
         {

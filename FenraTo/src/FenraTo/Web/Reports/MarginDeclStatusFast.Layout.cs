@@ -27,7 +27,7 @@ namespace FenraTo.Web.Reports
         private XRLabel lblMobileNo2B, lblBindTag1, lblBindTag2, lblBindTag3, lblBindTag4, ctxtExchangeInfo, ctxtEmailLine, xlbl_rundate,
             lbl_rundate, xlbl_runtime, lbl_runtime, ctxtdiv, ctxtstcg, ctxtstt, ctxtIXVATOAddnl, ctxtltcg, ctxtClientAddress1,
             ctxtClientAddress2, xrlblsttprevyear, xrlblsttthisyear;
-        private XRTableCell cedb8839154f958d3ed3e5558bb0674c2;
+        private XRTableCell xrDrCrAmount;
         private XRPanel ctrlWealthBanner1, ctrlWealthBanner2, xrPanel1, xrPanel4;
         private XRTable twoTone1, categoryXRTable2, xrTable3, xrTable4, xrTable5, xrTable6, xrTable8, xrTable9, xrTable10, xrTable12,
             xrtbldividend, xrtblltcg, xrtblIXVATOAddnl, xrtblstcg, xrtblstt;
@@ -37,7 +37,7 @@ namespace FenraTo.Web.Reports
         private GroupHeaderBand grpBreakBand, GrpDatetime;
         private GroupFooterBand xrpagebreak3, xrpagebreak4, xrpagebreak5, xrpagebreak6, xrpagebreak7;
 
-        private void c5845645691e21f008a7dd1580ae7b029()
+        private void InitializeReportLayout()
         {
             ReportsMDesignerFill.CreateControls(this);
             MarginDeclPath.Name = "tcClient";
@@ -52,7 +52,7 @@ namespace FenraTo.Web.Reports
                 ctxtCompEmail, ctxtExchangeInfo, ctxtEmailLine, ctxtReportHeading, ctxtSplMsg });
             this.xrPanel1.Controls.AddRange(new XRControl[] { ctxtClientCodeName, ctxtClientAddress1, ctxtClientAddress2, ctxtClientAddress3,
                 xrLabel2, xrLabel3, ctxtMobileNo, ctxtEmailID });
-            this.xrPanel4.Controls.AddRange(new XRControl[] { xrLabel120, ctxtdiv, ctxtstcg, ctxtstt, ctxtIXVATOAddnl, ctxtltcg, cedb8839154f958d3ed3e5558bb0674c2 });
+            this.xrPanel4.Controls.AddRange(new XRControl[] { xrLabel120, ctxtdiv, ctxtstcg, ctxtstt, ctxtIXVATOAddnl, ctxtltcg, xrDrCrAmount });
             this.Detail.Controls.AddRange(new XRControl[] { xrPanel1, xrPanel4 });
             this.GrpDatetime.Controls.AddRange(new XRControl[] { ctxtExchange, ctxtSEBIRegn, ctxtComplianceOff, ctxtComplianceEmail, ctxtComplianceContact });
             foreach (DetailReportBand loBand in new DetailReportBand[] { DetailReport, DetailReport2, DetailReportCMS_BankMandate, DetailReportCMS_BankMandate1,
@@ -68,13 +68,13 @@ namespace FenraTo.Web.Reports
             this.ctxtstt.BeforePrint += XrTotalstt_BeforePrint;
             this.ctxtIXVATOAddnl.BeforePrint += XrTotalsIXVATOAddnl_BeforePrint;
             this.ctxtltcg.BeforePrint += XrTotalsltcg_BeforePrint;
-            this.cedb8839154f958d3ed3e5558bb0674c2.BeforePrint += xrTableCell3_TextChanged;
+            this.xrDrCrAmount.BeforePrint += xrTableCell3_TextChanged;
             this.Bands.AddRange(new Band[] { TopMargin, pageHeaderBand1, GrpDatetime, Detail, DetailReport, DetailReport2, DetailReportCMS_BankMandate,
                 DetailReportCMS_BankMandate1, DetailReportCMS_BankMandate2, DetailReportCBSL_BankMandate1, DetailReportCBSL_BankMandate2, BottomMargin });
         }
 
         // Called by the constructors once the user is known: the run date/time labels follow the user's settings.
-        private void ca0a802bb092dd62ec253ca7a102347dc()
+        private void ApplyRunDateTimeSettings()
         {
             SetRunDateTimeVisibility();
         }

@@ -56,12 +56,12 @@ namespace FenraTo.Web.Reports
         {
             // Runs before RequestParameters and the handler are set, since those members must
             // exist first.
-            c5845645691e21f008a7dd1580ae7b029()
+            InitializeReportLayout()
 ;
             this.RequestParameters = false;
             // Reads the user from AppUser rather than taking it as an argument.
             currentUser = AppUser.GetUserObj();
-            ca0a802bb092dd62ec253ca7a102347dc()
+            ApplyRunDateTimeSettings()
 ;
             this.DataSourceDemanded += OnDataSourceDemanded;
         }
@@ -77,7 +77,7 @@ namespace FenraTo.Web.Reports
         {
             try
             {
-                c5845645691e21f008a7dd1580ae7b029()
+                InitializeReportLayout()
 ;
                 companyDetails = loCompanyDetails;
                 this.RequestParameters = false;
@@ -88,7 +88,7 @@ namespace FenraTo.Web.Reports
                 // without data.
                 reportDataSet = dataSet.Copy();
                 logoStream = str;
-                ca0a802bb092dd62ec253ca7a102347dc()
+                ApplyRunDateTimeSettings()
 ;
                 this.DataSourceDemanded += OnDataSourceDemanded;
             }
@@ -105,7 +105,7 @@ namespace FenraTo.Web.Reports
         {
             try
             {
-                c5845645691e21f008a7dd1580ae7b029()
+                InitializeReportLayout()
 ;
                 companyDetails = loCompanyDetails;
                 this.RequestParameters = false;
@@ -114,7 +114,7 @@ namespace FenraTo.Web.Reports
                 reportDataSet = new System.Data.DataSet();
                 reportDataSet = dataSet.Copy();
                 logoStream = str;
-                ca0a802bb092dd62ec253ca7a102347dc()
+                ApplyRunDateTimeSettings()
 ;
             }
             catch (Exception ex)

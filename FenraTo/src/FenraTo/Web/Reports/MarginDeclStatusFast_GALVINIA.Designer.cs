@@ -6,17 +6,17 @@ using BLL;
 namespace FenraTo.Web.Reports {
     public partial class MarginDeclStatusFast_GALVINIA : DevExpress.XtraReports.UI.XtraReport {
         private void ResetTotals_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {
-            c06331f39b04279dc4ce1f529bf85134c = 0.0;
+            printedRowCount = 0.0;
             c52653e6e3f316f40c6a75c380e5bb399 = 0.0;
-            ca62ce3d59dc0ce99e4eef3d38f827c1d = 0.0;
+            balanceTotal = 0.0;
             c4a68d89aa367fbd639dc1fc3a90993b1 = 0.0;
             c205fd12aca9020bbfa07e57bea1f40c2 = 0.0;
             cd58ecf642fbc55454455098871c99ec3 = 0.0;
             c73efec2cb04d1963db4b1434d610ebcb = 0.0;
             c72aa8683855b811f518c5ae05482bf5f = 0.0;
-            c3c194da340daeb28b505dd54106df79a = 0.0;
-            c1a917690e8d3f9fc5f4a3ff64c31c1a5 = 0.0;
-            c6468f738d81cdae2d6fc59c3142b203a = 0.0;
+            feeTotal = 0.0;
+            grandTotal = 0.0;
+            netBalanceTotal = 0.0;
             cb9197747fe05be8d4294870a7a5228cc = 0.0;
             caeef95d112b7d7478c729b31e3e7246a = 0.0;
             xrLabel120.Visible = false;

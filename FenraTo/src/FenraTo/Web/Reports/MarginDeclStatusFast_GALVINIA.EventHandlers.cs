@@ -37,11 +37,11 @@ namespace FenraTo.Web.Reports
         /// <param name="e">The <see cref="System.ComponentModel.CancelEventArgs" /> instance containing the event data.</param>
         private void templeEvnevelDeclaration_BeforePrint(object sender, CancelEventArgs e)
         {
-            this.c204f5f52446b4777f28fd7348532a628 = Convert.ToString(this.GetCurrentColumnValue("loan_purpose")).Trim().ToUpper();
+            this.currentColumnValue = Convert.ToString(this.GetCurrentColumnValue("loan_purpose")).Trim().ToUpper();
 
             // Only "REF" counts as a refinance. A null or DBNull column becomes an empty string
             // through Convert.ToString, so it takes the other branch.
-            if (this.c204f5f52446b4777f28fd7348532a628 == "REF")
+            if (this.currentColumnValue == "REF")
                 TempleRefManual("REF");
             else
                 TempleRefManual("REF OR BUY");
@@ -54,25 +54,25 @@ namespace FenraTo.Web.Reports
         /// <param name="e">The <see cref="System.ComponentModel.CancelEventArgs" /> instance containing the event data.</param>
         private void xrPictureBox27_BeforePrint(object sender, CancelEventArgs e)
         {
-            c204f5f52446b4777f28fd7348532a628 = Convert.ToString(GetCurrentColumnValue("loan_purpose")).Trim().ToUpper();
+            currentColumnValue = Convert.ToString(GetCurrentColumnValue("loan_purpose")).Trim().ToUpper();
 
             //Get Firm Logo 
             c5bb0eccd3b0df82a533de01cdb8e86df = ExtensionMethods.HelperMethods.ClientLogoUrl1(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber);
-            c35b0928d1fd0575c7f1093346e6cc61f = ExtensionMethods.HelperMethods.ClientLogoUrl2(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber);
+            clientLogoUrl2 = ExtensionMethods.HelperMethods.ClientLogoUrl2(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber);
             ca16ecf1cc113a2d5107608faaae78518 = ExtensionMethods.HelperMethods.ClientLogoUrl3(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber);
 
             // Only a column value of exactly "REF OR BUY" (after trim and upper-case) selects the
             // second logo. "REF", empty and every other value fall to the first logo.
-            if (c204f5f52446b4777f28fd7348532a628 == "REF OR BUY")
+            if (currentColumnValue == "REF OR BUY")
             {
-                c1c37e8d1afac91ac8e6ce7a2f308af8e.ImageUrl = c4dc0f5816dccb8bddbc246e9946381e2.ImageUrl = c0b074c300b056780f0f3ad048994983e.ImageUrl = c35b0928d1fd0575c7f1093346e6cc61f;
+                c1c37e8d1afac91ac8e6ce7a2f308af8e.ImageUrl = xrLogo.ImageUrl = c0b074c300b056780f0f3ad048994983e.ImageUrl = clientLogoUrl2;
                 // The fourth picture gets the third logo in both branches.
-                c200fa9f18214d662cf13ab3caf0d6055.ImageUrl = ca16ecf1cc113a2d5107608faaae78518;
+                xrClientLogo3.ImageUrl = ca16ecf1cc113a2d5107608faaae78518;
             }
             else
             {
-                c1c37e8d1afac91ac8e6ce7a2f308af8e.ImageUrl = c4dc0f5816dccb8bddbc246e9946381e2.ImageUrl = c0b074c300b056780f0f3ad048994983e.ImageUrl = c5bb0eccd3b0df82a533de01cdb8e86df;
-                c200fa9f18214d662cf13ab3caf0d6055.ImageUrl = ca16ecf1cc113a2d5107608faaae78518;
+                c1c37e8d1afac91ac8e6ce7a2f308af8e.ImageUrl = xrLogo.ImageUrl = c0b074c300b056780f0f3ad048994983e.ImageUrl = c5bb0eccd3b0df82a533de01cdb8e86df;
+                xrClientLogo3.ImageUrl = ca16ecf1cc113a2d5107608faaae78518;
             }
         }
 
@@ -113,8 +113,8 @@ namespace FenraTo.Web.Reports
         {
             // Each handler re-reads loan_purpose instead of trusting the shared field, so the
             // order in which the handlers run does not matter.
-            this.c204f5f52446b4777f28fd7348532a628 = Convert.ToString(this.GetCurrentColumnValue("loan_purpose")).Trim();
-            if (this.c204f5f52446b4777f28fd7348532a628.ToUpper() == "REF")
+            this.currentColumnValue = Convert.ToString(this.GetCurrentColumnValue("loan_purpose")).Trim();
+            if (this.currentColumnValue.ToUpper() == "REF")
                 this.xrLabel207.Text = string.Format("ESTIMATED CASH BACK TO BORROWER AFTER PAYOFF $ ");
             else
                 this.xrLabel207.Text = string.Format("ESTIMATED CASH TO BORROWER AT CLOSING $ ");
@@ -127,8 +127,8 @@ namespace FenraTo.Web.Reports
         /// <param name="e">The <see cref="System.ComponentModel.CancelEventArgs"/> instance containing the event data.</param>
         private void xrLabel4_BeforePrint(object sender, CancelEventArgs e)
         {
-            this.c204f5f52446b4777f28fd7348532a628 = Convert.ToString(this.GetCurrentColumnValue("loan_purpose")).Trim();
-            if (this.c204f5f52446b4777f28fd7348532a628.ToUpper() == "REF")
+            this.currentColumnValue = Convert.ToString(this.GetCurrentColumnValue("loan_purpose")).Trim();
+            if (this.currentColumnValue.ToUpper() == "REF")
                 this.xrLabel153.Text = "REFINANCE";
             else
                 this.xrLabel153.Text = "PURCHASE";
@@ -150,7 +150,7 @@ namespace FenraTo.Web.Reports
             double dbl_vcq2 = Convert.ToDouble((this.cbc852c4d7d950f1364c70af44cc60b35.Text.ToString().Trim() == string.Empty) ? "0" + this.cbc852c4d7d950f1364c70af44cc60b35.Text.Replace("$", "") : this.cbc852c4d7d950f1364c70af44cc60b35.Text.Replace("$", ""));
             double dbl_vcq3 = Convert.ToDouble((this.c82faacfb8e4a84a1e65d583de6bd3b92.Text.ToString().Trim() == string.Empty) ? "0" + this.c82faacfb8e4a84a1e65d583de6bd3b92.Text.Replace("$", "") : this.c82faacfb8e4a84a1e65d583de6bd3b92.Text.Replace("$", ""));
             double dbl_vcq4 = Convert.ToDouble((this.c9a7937e8d01e7500d6cea0aaf038f940.Text.ToString().Trim() == string.Empty) ? "0" + this.c9a7937e8d01e7500d6cea0aaf038f940.Text.Replace("$", "") : this.c9a7937e8d01e7500d6cea0aaf038f940.Text.Replace("$", ""));
-            double dbl_vcq5 = Convert.ToDouble((this.cedb8839154f958d3ed3e5558bb0674c2.Text.ToString().Trim() == string.Empty) ? "0" + this.cedb8839154f958d3ed3e5558bb0674c2.Text.Replace("$", "") : this.cedb8839154f958d3ed3e5558bb0674c2.Text.Replace("$", ""));
+            double dbl_vcq5 = Convert.ToDouble((this.xrDrCrAmount.Text.ToString().Trim() == string.Empty) ? "0" + this.xrDrCrAmount.Text.Replace("$", "") : this.xrDrCrAmount.Text.Replace("$", ""));
 
             // All six values are summed before formatting. For example, 1200 + 34.5 prints as
             // "$1,234.50" under an en-US culture, rounded to two decimals.

@@ -19,21 +19,21 @@ namespace FenraTo.Web.Reports
             try
             {
 
-                c083333f3e800aa06a44a686c8adff060.HeightF = 0;
+                xrDetailTablePanel.HeightF = 0;
 
                 // Old controls are cleared before the new table is added.
-                if (c083333f3e800aa06a44a686c8adff060.Controls.Count > 0)
+                if (xrDetailTablePanel.Controls.Count > 0)
                 {
 
-                    for (int i = c083333f3e800aa06a44a686c8adff060.Controls.Count - 1; i >= 0; i--)
+                    for (int i = xrDetailTablePanel.Controls.Count - 1; i >= 0; i--)
                     {
 
-                        c083333f3e800aa06a44a686c8adff060.Controls.RemoveAt(0);
+                        xrDetailTablePanel.Controls.RemoveAt(0);
                     }
                 }
                 // Any exception while rebuilding is swallowed, so the band can stay empty at zero
                 // height.
-                c083333f3e800aa06a44a686c8adff060.Controls.Add(xrTable());
+                xrDetailTablePanel.Controls.Add(xrTable());
             }
             catch (Exception) { }
         }
@@ -84,9 +84,9 @@ namespace FenraTo.Web.Reports
             table.BeginInit();
             // Each value array must have at least as many entries as the row count, or indexing
             // throws.
-            for (int rowIndex = 0; rowIndex < c99e2c646b2cead35b17a583ca3971421; rowIndex++)
+            for (int rowIndex = 0; rowIndex < rowCount; rowIndex++)
             {
-                int index = table.Rows.Add(NewTableRow(c1a9a10a479588f1185790cf95e8e624b[rowIndex], cc2969cf025c6f7edee77c900f1525ae6[rowIndex], ced3827955229c63eb2625c137ce6ba73[rowIndex], cc9cbd177e44a57c99cbc2999eab77085[rowIndex], c52e8eff6b05713dbcffd0a224fae2a30[rowIndex]));
+                int index = table.Rows.Add(NewTableRow(c1a9a10a479588f1185790cf95e8e624b[rowIndex], cc2969cf025c6f7edee77c900f1525ae6[rowIndex], ced3827955229c63eb2625c137ce6ba73[rowIndex], processCCAmount[rowIndex], c52e8eff6b05713dbcffd0a224fae2a30[rowIndex]));
             }
             table.BeforePrint += this.Table_BeforePrint;
             table.AdjustSize();
@@ -146,7 +146,7 @@ namespace FenraTo.Web.Reports
             // The page index is stored only when the label text is exactly "Page Number".
             if (c8a1a1b1c553da15180e279086e9ab073.Text == "Page Number")
             {
-                this.c80213c35a81ef5c4d477847dc1c2a661 = e.PageIndex;
+                this.currentPageIndex = e.PageIndex;
             }
         }
 
@@ -164,13 +164,13 @@ namespace FenraTo.Web.Reports
         {
             if (c65794d6aadb90f0ec9e4a8c3307da7e9 == 0)
             {
-                cc70141cd142066482603b94b7b40c53f.Text = "";
+                xrBalanceDrCr.Text = "";
             }
             else
             {
                 // Positive amounts get "Dr" and negative ones "Cr". The format has one section, so
                 // a negative value still shows its minus sign before "Cr". Zero prints as blank.
-                cc70141cd142066482603b94b7b40c53f.Text = c65794d6aadb90f0ec9e4a8c3307da7e9 > 0 ?
+                xrBalanceDrCr.Text = c65794d6aadb90f0ec9e4a8c3307da7e9 > 0 ?
                 string.Format("{0:,0.00}", c65794d6aadb90f0ec9e4a8c3307da7e9) + " Dr" : string.Format("{0:,0.00}", c65794d6aadb90f0ec9e4a8c3307da7e9) + " Cr";
             }
         }
@@ -187,7 +187,7 @@ namespace FenraTo.Web.Reports
 
                 // The amount is added to the running total before the cell text is replaced with
                 // the "Dr"/"Cr" string, which no longer parses as a number.
-                cd75b50b47e470566e7d77f8280820a00 = cd75b50b47e470566e7d77f8280820a00 + cb96c880b2fa8269d25b6d95552e177e5;
+                runningBalance = runningBalance + cb96c880b2fa8269d25b6d95552e177e5;
                 if (cb96c880b2fa8269d25b6d95552e177e5 != 0.0)
                     c8794298baaefb8f7a63c0240759ec044.Text = cb96c880b2fa8269d25b6d95552e177e5 > 0 ?
                    string.Format("{0:,0.00}", cb96c880b2fa8269d25b6d95552e177e5) + " Dr" : string.Format("{0:,0.00}", cb96c880b2fa8269d25b6d95552e177e5) + " Cr";
@@ -198,14 +198,14 @@ namespace FenraTo.Web.Reports
      
         private void group_total_credit(object sender, CancelEventArgs e)
         {
-            if (cd75b50b47e470566e7d77f8280820a00 == 0)
+            if (runningBalance == 0)
             {
                 c4a692b9f7146e02002e8ada2f4ac869a.Text = "";
             }
             else
             {
-                c4a692b9f7146e02002e8ada2f4ac869a.Text = cd75b50b47e470566e7d77f8280820a00 > 0 ?
-                string.Format("{0:,0.00}", cd75b50b47e470566e7d77f8280820a00) + " Dr" : string.Format("{0:,0.00}", cd75b50b47e470566e7d77f8280820a00) + " Cr";
+                c4a692b9f7146e02002e8ada2f4ac869a.Text = runningBalance > 0 ?
+                string.Format("{0:,0.00}", runningBalance) + " Dr" : string.Format("{0:,0.00}", runningBalance) + " Cr";
             }
         }
     }

@@ -26,8 +26,8 @@ namespace FenraTo.Web.Reports
         private string companyAddress1 = "", THEME_CULTURE = "", CURRENCY_SYMBOL = "", BankName = "", BankAcNo = "", BankIFSCCode = "",
             logoUrl1 = "", logoUrl2 = "", logoUrl3 = "", FilterFrom = "", Errofile = "", currentNo = "", maskedNumber = "",
             PaySysDescription = "", PaymentPurpose = "", InvoiceNumberAndDate = "", hcr_21856_1Url = "", hcr_21856_2Url = "",
-            hcr_21856_3Url = "", c204f5f52446b4777f28fd7348532a628 = "", c5bb0eccd3b0df82a533de01cdb8e86df = "",
-            c35b0928d1fd0575c7f1093346e6cc61f = "", ca16ecf1cc113a2d5107608faaae78518 = "";
+            hcr_21856_3Url = "", currentColumnValue = "", c5bb0eccd3b0df82a533de01cdb8e86df = "",
+            clientLogoUrl2 = "", ca16ecf1cc113a2d5107608faaae78518 = "";
         private XRLabel xrLabel118, ctxtCompAddress, lblGroup1A, lblGroup1B, lblGroup2A, lblGroup2B, lblGroup3A, lblGroup3B, lblGroup4A,
             lblGroup4B, lblGroup5A, lblGroup5B, lblGroup6A, lblGroup6B, lblGroup7A, lblGroup7B, lblGroup8A, lblGroup8B, lblClosing1,
             lblClosing2, lblClosing3, lblClosing4, lblNameLine1, lblNameLine2, lblAddressLine, lblMaskedLine, lblCopyNameLine1,
@@ -41,28 +41,28 @@ namespace FenraTo.Web.Reports
         private XRTableCell xrTableCell61, xrTableCell74, xrTableCell88, xrTableCell118, xrTableCell119, xrTableCell155, xrTableCell128,
             xrTableCell129, XrTableCell73, xrTableCell87, xrTableCell223, xrTableCell230, xrTableCell224, xrTableCell232,
             c8a1a1b1c553da15180e279086e9ab073, cfaa233f3ce2db33990e620cafd6dc7cb, c086884d2e01c914e7f0749f5624330cd,
-            cf685f46a373f9b4097633d3abef889a1, c3aa62cef6bb95f04d9421deeb1e33a2f, cc70141cd142066482603b94b7b40c53f,
+            cf685f46a373f9b4097633d3abef889a1, c3aa62cef6bb95f04d9421deeb1e33a2f, xrBalanceDrCr,
             c8794298baaefb8f7a63c0240759ec044, c4a692b9f7146e02002e8ada2f4ac869a, c213a07108e8100f1a444eaf0eef908d0,
             c7be2eb486ff0e1a9f68b73fe18dc53fd, cbc852c4d7d950f1364c70af44cc60b35, c82faacfb8e4a84a1e65d583de6bd3b92,
-            c9a7937e8d01e7500d6cea0aaf038f940, cedb8839154f958d3ed3e5558bb0674c2, c013fa4be402703eb73bf3efd4493ec50;
+            c9a7937e8d01e7500d6cea0aaf038f940, xrDrCrAmount, c013fa4be402703eb73bf3efd4493ec50;
         private DetailReportBand DataSet11, subTRACOLLECTDebitDne, subReportIvDetails, subDNETable, TRACOLLECTDebit,
             subTRACOLLECTDebitDetailTable, subSection1, subSection2, subSection3, subSection4;
         private XRPictureBox xrPictureBox4, xrPictureBoxCompanyLogo, xrPictureBoxCompanyLogob, xrPictureBox3, xrPictureBox6, xrPictureBox7,
-            c0b074c300b056780f0f3ad048994983e, c1c37e8d1afac91ac8e6ce7a2f308af8e, c4dc0f5816dccb8bddbc246e9946381e2,
-            c200fa9f18214d662cf13ab3caf0d6055;
-        private int rTend, c80213c35a81ef5c4d477847dc1c2a661, c99e2c646b2cead35b17a583ca3971421;
+            c0b074c300b056780f0f3ad048994983e, c1c37e8d1afac91ac8e6ce7a2f308af8e, xrLogo,
+            xrClientLogo3;
+        private int rTend, currentPageIndex, rowCount;
         private string[] arrTRASTLOther, arITems_copy, arrBankName, arrAccountNo, arrIfscCode, cc2969cf025c6f7edee77c900f1525ae6,
-            ced3827955229c63eb2625c137ce6ba73, cc9cbd177e44a57c99cbc2999eab77085, c52e8eff6b05713dbcffd0a224fae2a30,
+            ced3827955229c63eb2625c137ce6ba73, processCCAmount, c52e8eff6b05713dbcffd0a224fae2a30,
             c1a9a10a479588f1185790cf95e8e624b;
         private GroupHeaderBand ds581_table1, sectionBand1, sectionBand2, sectionBand3, sectionBand4;
         private XRControl contentControl;
-        private double c65794d6aadb90f0ec9e4a8c3307da7e9, cb96c880b2fa8269d25b6d95552e177e5, cd75b50b47e470566e7d77f8280820a00,
-            c52653e6e3f316f40c6a75c380e5bb399, ca62ce3d59dc0ce99e4eef3d38f827c1d, c4a68d89aa367fbd639dc1fc3a90993b1,
+        private double c65794d6aadb90f0ec9e4a8c3307da7e9, cb96c880b2fa8269d25b6d95552e177e5, runningBalance,
+            c52653e6e3f316f40c6a75c380e5bb399, balanceTotal, c4a68d89aa367fbd639dc1fc3a90993b1,
             c205fd12aca9020bbfa07e57bea1f40c2, cd58ecf642fbc55454455098871c99ec3, c73efec2cb04d1963db4b1434d610ebcb,
-            c72aa8683855b811f518c5ae05482bf5f, c3c194da340daeb28b505dd54106df79a, c1a917690e8d3f9fc5f4a3ff64c31c1a5,
-            c6468f738d81cdae2d6fc59c3142b203a, cb9197747fe05be8d4294870a7a5228cc, caeef95d112b7d7478c729b31e3e7246a,
-            c06331f39b04279dc4ce1f529bf85134c;
-        private XRPanel c083333f3e800aa06a44a686c8adff060;
+            c72aa8683855b811f518c5ae05482bf5f, feeTotal, grandTotal,
+            netBalanceTotal, cb9197747fe05be8d4294870a7a5228cc, caeef95d112b7d7478c729b31e3e7246a,
+            printedRowCount;
+        private XRPanel xrDetailTablePanel;
         private XRLine xrLineTop, xrLineBottom, xrLine24, xrLine19, xrLine29, xrLine18, xrLine28, xrLine27, xrLine26, xrLine25;
 
         private void InitializeComponent()

@@ -31,7 +31,7 @@ namespace FenraTo.Web.Reports
         private XRTableRow trAuthorizedPerson, xrTableRow2;
         private XRPictureBox picQrCode, xrCompanyLogo, xrPictureBox1, xrPictureBox2;
         private XRRichText xrRichText1;
-        private XRTableCell c9a7937e8d01e7500d6cea0aaf038f940, cedb8839154f958d3ed3e5558bb0674c2;
+        private XRTableCell c9a7937e8d01e7500d6cea0aaf038f940, xrDrCrAmount;
         private XRLabel xrLabelMobile2B, ctxtMobileNo2B, ctxtMobileNo, xrLabel128, xrLabel124, xrLabel11, xrLabel12, xrLabel13, xrLabel3,
             xrLabel157, xrLabel113, xrLabel144, xrLabel145, xrLabel146, xrLabel154, xrLabel142, xrLabel156, xrLabel155, xrLabel117,
             xrLabel10, xrLabel77, xrLabel89, xrLabel90, xrLabel7, xrLabel115, xrLabel114, xrLabel116, xrLabel38, xrLabel52, xrLabel104,
@@ -60,7 +60,7 @@ namespace FenraTo.Web.Reports
             ReportsMDesignerFill.CreateControls(this);
             this.PageHeader.Controls.AddRange(new XRControl[] { xrCompanyLogo, picQrCode, ctxtRegOff, ctxtCorrAdd, ctxtCompEmail, ctxtCompWebSite,
                 ctxtCompCIN, ctxtCOPANNo, ctxtEmailIds, ctxtReportHeading, ctxtSplMsg });
-            this.xrTableRow2.Cells.AddRange(new XRTableCell[] { c9a7937e8d01e7500d6cea0aaf038f940, cedb8839154f958d3ed3e5558bb0674c2 });
+            this.xrTableRow2.Cells.AddRange(new XRTableCell[] { c9a7937e8d01e7500d6cea0aaf038f940, xrDrCrAmount });
             this.xrTable7.Rows.Add(xrTableRow2);
             this.xrTable5.Controls.AddRange(new XRControl[] { ctxtClientCodeName, ctxtClientJurisdiction, ctxtClientAddress2, ctxtClientAddress3,
                 ctxtClientAddress4, ctxtJurrisationBoardPanNo, ctxtMobileNo, ctxtEmailID, xrLabel2, xrLabel120 });
@@ -79,7 +79,7 @@ namespace FenraTo.Web.Reports
             this.xrLabel210.BeforePrint += xrLabel210_BeforePrint;
             this.xrLabel211.BeforePrint += xrLabel211_BeforePrint;
             this.c9a7937e8d01e7500d6cea0aaf038f940.BeforePrint += FirstMarginCell_BeforePrint;
-            this.cedb8839154f958d3ed3e5558bb0674c2.BeforePrint += SecondMarginCell_BeforePrint;
+            this.xrDrCrAmount.BeforePrint += SecondMarginCell_BeforePrint;
             this.Bands.AddRange(new Band[] { TopMargin, PageHeader, groupField1, Detail, ClassHirchy, AvailableColumn, PICL, CdsSchema, Elevel11,
                 CdsSchemaWhere, ExtraSchema, BottomMargin });
         }

@@ -16,8 +16,8 @@ namespace FenraTo.Web.Reports
         /// </summary>
         private void SecondMarginCell_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            double d = System.Convert.ToDouble(string.IsNullOrWhiteSpace(cedb8839154f958d3ed3e5558bb0674c2.Text) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) + cedb8839154f958d3ed3e5558bb0674c2.Text : cedb8839154f958d3ed3e5558bb0674c2.Text);
-            if (d == 0d) cedb8839154f958d3ed3e5558bb0674c2.Text = ""; else cedb8839154f958d3ed3e5558bb0674c2.Text = d < 0d ? System.Math.Abs(d).ToString() + A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(217049) : d.ToString() + A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(215214);
+            double d = System.Convert.ToDouble(string.IsNullOrWhiteSpace(xrDrCrAmount.Text) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) + xrDrCrAmount.Text : xrDrCrAmount.Text);
+            if (d == 0d) xrDrCrAmount.Text = ""; else xrDrCrAmount.Text = d < 0d ? System.Math.Abs(d).ToString() + A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(217049) : d.ToString() + A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(215214);
         }
         protected override void Dispose(bool disposing)
         {

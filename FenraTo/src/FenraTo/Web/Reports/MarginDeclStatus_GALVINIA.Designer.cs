@@ -134,25 +134,25 @@ namespace FenraTo.Web.Reports
             try
             {
                 string pPurchaseAmt;
-                if (((XRControl)(c55db14f0cdf29a3bfd251fc255626487)).Text.ToString().Trim() != "")
+                if (((XRControl)(xrPurchaseAmount)).Text.ToString().Trim() != "")
                 {
-                    pPurchaseAmt = ((XRControl)(c55db14f0cdf29a3bfd251fc255626487)).Text;
+                    pPurchaseAmt = ((XRControl)(xrPurchaseAmount)).Text;
                 }
                 else
-                    pPurchaseAmt = "0" + ((XRControl)(c55db14f0cdf29a3bfd251fc255626487)).Text;
+                    pPurchaseAmt = "0" + ((XRControl)(xrPurchaseAmount)).Text;
 
                 double pLocalCurrAmt = Convert.ToDouble(pPurchaseAmt);
 
                 if (Parameters["_L_ProdCode"].Value.ToString().Trim() == "AF")
                 {
                     double pLocalCurrTariffAmt = 0;
-                    pLocalCurrTariffAmt = Convert.ToDouble(((XRControl)(ceaed84588049d9454221c03a2b0c555e)).Text.ToString().Trim() == ""
-                        ? "0" + ((XRControl)(ceaed84588049d9454221c03a2b0c555e)).Text
-                        : ((XRControl)(ceaed84588049d9454221c03a2b0c555e)).Text);
+                    pLocalCurrTariffAmt = Convert.ToDouble(((XRControl)(xrLocalCurrTariffAmt)).Text.ToString().Trim() == ""
+                        ? "0" + ((XRControl)(xrLocalCurrTariffAmt)).Text
+                        : ((XRControl)(xrLocalCurrTariffAmt)).Text);
                     pLocalCurrTariffAmt = pLocalCurrTariffAmt + pLocalCurrAmt;
 
-                    c3584c277aad0464792b50101f99c3cea = -1 * pLocalCurrTariffAmt;
-                    cd58ecf642fbc55454455098871c99ec3 = cd58ecf642fbc55454455098871c99ec3 + c3584c277aad0464792b50101f99c3cea;
+                    tariffAmount = -1 * pLocalCurrTariffAmt;
+                    cd58ecf642fbc55454455098871c99ec3 = cd58ecf642fbc55454455098871c99ec3 + tariffAmount;
                     if (pLocalCurrTariffAmt == 0)
                     {
                         ((XRControl)(c6c5267c52db22ddfa8b9dbe4546edac3)).Text = "";
@@ -167,8 +167,8 @@ namespace FenraTo.Web.Reports
                     double pLocalCurrTariffAmt = 0;
                     pLocalCurrTariffAmt += pLocalCurrAmt;
 
-                    c3584c277aad0464792b50101f99c3cea = -1 * pLocalCurrTariffAmt;
-                    cd58ecf642fbc55454455098871c99ec3 = cd58ecf642fbc55454455098871c99ec3 + c3584c277aad0464792b50101f99c3cea;
+                    tariffAmount = -1 * pLocalCurrTariffAmt;
+                    cd58ecf642fbc55454455098871c99ec3 = cd58ecf642fbc55454455098871c99ec3 + tariffAmount;
                     if (pLocalCurrTariffAmt == 0)
                     {
                         ((XRControl)(c6c5267c52db22ddfa8b9dbe4546edac3)).Text = "";
@@ -186,7 +186,7 @@ namespace FenraTo.Web.Reports
 
         private void CalculateRowTotal(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            cbd4dbffe5c8ad57d9ed9fd7f3667fd20 = c83f3b077ee17034a1843f2a09a1d23f8 + c4e7bb54dcf8877150d1e7d1046da2b05 + cf93277ebff67f185f470c6f74cc87848 + c8773f33a50393bb16da0273a06e624f9 + c3584c277aad0464792b50101f99c3cea;
+            cbd4dbffe5c8ad57d9ed9fd7f3667fd20 = c83f3b077ee17034a1843f2a09a1d23f8 + c4e7bb54dcf8877150d1e7d1046da2b05 + cf93277ebff67f185f470c6f74cc87848 + c8773f33a50393bb16da0273a06e624f9 + tariffAmount;
             c73efec2cb04d1963db4b1434d610ebcb = c73efec2cb04d1963db4b1434d610ebcb + cbd4dbffe5c8ad57d9ed9fd7f3667fd20;
             if (cbd4dbffe5c8ad57d9ed9fd7f3667fd20 == 0)
             {
@@ -221,9 +221,9 @@ namespace FenraTo.Web.Reports
                 double MP_DB_AMT = Convert.ToDouble(((XRControl)(c474d900af41b1803359e90227df9fe17)).Text.ToString().Trim() == ""
                     ? "0" + ((XRControl)(c474d900af41b1803359e90227df9fe17)).Text
                     : ((XRControl)(c474d900af41b1803359e90227df9fe17)).Text);
-                double MP_FINE_AMT = Convert.ToDouble(((XRControl)(c48440aaf8c5de07f936600bebf36315b)).Text.ToString().Trim() == ""
-                    ? "0" + ((XRControl)(c48440aaf8c5de07f936600bebf36315b)).Text
-                    : ((XRControl)(c48440aaf8c5de07f936600bebf36315b)).Text);
+                double MP_FINE_AMT = Convert.ToDouble(((XRControl)(xrMpFineAmt)).Text.ToString().Trim() == ""
+                    ? "0" + ((XRControl)(xrMpFineAmt)).Text
+                    : ((XRControl)(xrMpFineAmt)).Text);
                 string time1 = ((XRControl)(c51c1f58c87c5d56acdaf7508893aab7e)).Text.Replace("", "").Replace("", "");
 
                 double LatePayFine = Convert.ToDouble(time1 == "" ? "0" + time1 : time1);

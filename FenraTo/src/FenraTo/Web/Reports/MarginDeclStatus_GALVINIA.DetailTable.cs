@@ -14,7 +14,7 @@ namespace FenraTo.Web.Reports {
                 c2ef08755feb1b34a64605185f336a2e0 = c6a227c749c0e5a65eda3638bfb4034f9 + c7f73b10f4e20510d240b39d5015754e6 + cb96c880b2fa8269d25b6d95552e177e5;
                 // The running net total is updated before the zero check, so lines that show blank
                 // still count toward the total.
-                c1a917690e8d3f9fc5f4a3ff64c31c1a5 = c1a917690e8d3f9fc5f4a3ff64c31c1a5 + c2ef08755feb1b34a64605185f336a2e0;
+                grandTotal = grandTotal + c2ef08755feb1b34a64605185f336a2e0;
                 if(c2ef08755feb1b34a64605185f336a2e0 == 0) {
                     this.cd2f96be50c1e3a6e832a5e7680af74d1.Text = "";
                 } else {
@@ -35,22 +35,22 @@ namespace FenraTo.Web.Reports {
                 if(cbd4dbffe5c8ad57d9ed9fd7f3667fd20 < 0 & c2ef08755feb1b34a64605185f336a2e0 > 0) {
                     ce10c3f7ba08eef74b7fb8a391c734204 = Math.Abs(cbd4dbffe5c8ad57d9ed9fd7f3667fd20) - c2ef08755feb1b34a64605185f336a2e0;
                     ce10c3f7ba08eef74b7fb8a391c734204 = ce10c3f7ba08eef74b7fb8a391c734204 * -1;
-                    c6468f738d81cdae2d6fc59c3142b203a = c6468f738d81cdae2d6fc59c3142b203a + ce10c3f7ba08eef74b7fb8a391c734204;
+                    netBalanceTotal = netBalanceTotal + ce10c3f7ba08eef74b7fb8a391c734204;
                 } else {
                     // With a zero balance the result equals the net.
                     if(cbd4dbffe5c8ad57d9ed9fd7f3667fd20 == 0) {
                         ce10c3f7ba08eef74b7fb8a391c734204 = c2ef08755feb1b34a64605185f336a2e0 - cbd4dbffe5c8ad57d9ed9fd7f3667fd20;
-                        c6468f738d81cdae2d6fc59c3142b203a = c6468f738d81cdae2d6fc59c3142b203a + ce10c3f7ba08eef74b7fb8a391c734204;
+                        netBalanceTotal = netBalanceTotal + ce10c3f7ba08eef74b7fb8a391c734204;
                     } else {
                         // In every other case, including a negative balance with a non-positive
                         // net, the result is the plain sum of balance and net. Both remaining
                         // branches compute the same thing.
                         if(cbd4dbffe5c8ad57d9ed9fd7f3667fd20 > 0 & c2ef08755feb1b34a64605185f336a2e0 > 0) {
                             ce10c3f7ba08eef74b7fb8a391c734204 = cbd4dbffe5c8ad57d9ed9fd7f3667fd20 + c2ef08755feb1b34a64605185f336a2e0;
-                            c6468f738d81cdae2d6fc59c3142b203a = c6468f738d81cdae2d6fc59c3142b203a + ce10c3f7ba08eef74b7fb8a391c734204;
+                            netBalanceTotal = netBalanceTotal + ce10c3f7ba08eef74b7fb8a391c734204;
                         } else {
                             ce10c3f7ba08eef74b7fb8a391c734204 = cbd4dbffe5c8ad57d9ed9fd7f3667fd20 + c2ef08755feb1b34a64605185f336a2e0;
-                            c6468f738d81cdae2d6fc59c3142b203a = c6468f738d81cdae2d6fc59c3142b203a + ce10c3f7ba08eef74b7fb8a391c734204;
+                            netBalanceTotal = netBalanceTotal + ce10c3f7ba08eef74b7fb8a391c734204;
                         }
                     }
                 }
@@ -69,17 +69,17 @@ namespace FenraTo.Web.Reports {
             try {
                 // The band is collapsed first so that the height of the previous group's table
                 // does not carry over.
-                this.c083333f3e800aa06a44a686c8adff060.HeightF = 0;
+                this.xrDetailTablePanel.HeightF = 0;
                 // Earlier controls are removed whenever the band holds any, so the new table
                 // replaces the previous group's table.
-                if(this.c083333f3e800aa06a44a686c8adff060.Controls.Count > 0) {
+                if(this.xrDetailTablePanel.Controls.Count > 0) {
                     // This always removes index 0, so each pass takes the current first control.
                     // The loop runs once per control in the band.
-                    for(int index = this.c083333f3e800aa06a44a686c8adff060.Controls.Count - 1;!(index < 0);index--) {
-                        this.c083333f3e800aa06a44a686c8adff060.Controls.RemoveAt(0);
+                    for(int index = this.xrDetailTablePanel.Controls.Count - 1;!(index < 0);index--) {
+                        this.xrDetailTablePanel.Controls.RemoveAt(0);
                     }
                 }
-                this.c083333f3e800aa06a44a686c8adff060.Controls.Add(CreateDetailTable());
+                this.xrDetailTablePanel.Controls.Add(CreateDetailTable());
             }
             catch(Exception) { }
         }
@@ -122,8 +122,8 @@ namespace FenraTo.Web.Reports {
             table.BeginInit();
             // Each of the five arrays must hold at least as many items as the row count. A shorter
             // array throws, and the exception is swallowed by the group header's catch.
-            for(int index = 0;index < c99e2c646b2cead35b17a583ca3971421;index++) {
-                table.Rows.Add(CreateRow(c1a9a10a479588f1185790cf95e8e624b[index], cc2969cf025c6f7edee77c900f1525ae6[index], ced3827955229c63eb2625c137ce6ba73[index], cc9cbd177e44a57c99cbc2999eab77085[index], c52e8eff6b05713dbcffd0a224fae2a30[index]));
+            for(int index = 0;index < rowCount;index++) {
+                table.Rows.Add(CreateRow(c1a9a10a479588f1185790cf95e8e624b[index], cc2969cf025c6f7edee77c900f1525ae6[index], ced3827955229c63eb2625c137ce6ba73[index], processCCAmount[index], c52e8eff6b05713dbcffd0a224fae2a30[index]));
             }
             table.BeforePrint+=DetailTable_BeforePrint;
             // The table is resized only after all its rows are added, so the size reflects the
@@ -147,7 +147,7 @@ namespace FenraTo.Web.Reports {
                 c83f3b077ee17034a1843f2a09a1d23f8 = Convert.ToDouble(amountText);
                 suffix = this.cf2a921093c6caab8458f4acf84186286.Text.Trim().Contains("-") ? "-" : " ";
                 // The absolute value is added to the total whichever sign the text carries.
-                ca62ce3d59dc0ce99e4eef3d38f827c1d = ca62ce3d59dc0ce99e4eef3d38f827c1d + c83f3b077ee17034a1843f2a09a1d23f8;
+                balanceTotal = balanceTotal + c83f3b077ee17034a1843f2a09a1d23f8;
                 // A zero amount leaves the cell text as it was.
                 if(c83f3b077ee17034a1843f2a09a1d23f8 != 0) {
                     suffix = string.Format(BLL.clsIndocPayment.formatNum,c83f3b077ee17034a1843f2a09a1d23f8) + suffix;
@@ -165,7 +165,7 @@ namespace FenraTo.Web.Reports {
             try {
                 // This counter is incremented before any parsing, so it counts a print even when
                 // parsing later fails.
-                c06331f39b04279dc4ce1f529bf85134c += 1;
+                printedRowCount += 1;
                 // Rows whose label matches this literal are handled by the next branch, which
                 // reads a different source cell.
                 if(this.Parameters["isformA"].Value.ToString().Trim() == "Y" & this.cbce1fedb762b50d7296109233e6f9ade.Text.ToString().Trim() != "2020-1 22Fk Total") {

@@ -46,17 +46,17 @@ namespace FenraTo.Web.Reports
             string DrAmtset = string.Empty;
             string DrIndicator = string.Empty;
 
-            DrAmtset = cedb8839154f958d3ed3e5558bb0674c2.Text.Trim() == "" ? "0" : "";
-            DrAmtset = DrAmtset + cedb8839154f958d3ed3e5558bb0674c2.Text.Trim().Replace("Dr", "");
+            DrAmtset = xrDrCrAmount.Text.Trim() == "" ? "0" : "";
+            DrAmtset = DrAmtset + xrDrCrAmount.Text.Trim().Replace("Dr", "");
             DrAmtset = DrAmtset.Replace("Cr", "");
-            DrAmtset = (cedb8839154f958d3ed3e5558bb0674c2.Text.Trim().Contains("Cr") ? "-" : "") + DrAmtset;
+            DrAmtset = (xrDrCrAmount.Text.Trim().Contains("Cr") ? "-" : "") + DrAmtset;
             DrAmt = Convert.ToDouble(DrAmtset);
-            DrIndicator = (cedb8839154f958d3ed3e5558bb0674c2.Text.Trim().Contains("Cr") ? "Cr" : "Dr");
+            DrIndicator = (xrDrCrAmount.Text.Trim().Contains("Cr") ? "Cr" : "Dr");
 
             if (DrAmt != 0)
             {
                 DrIndicator = string.Format("{0:0,0.00}", DrAmt) + DrIndicator;
-                cedb8839154f958d3ed3e5558bb0674c2.Text = DrIndicator;
+                xrDrCrAmount.Text = DrIndicator;
             }
 
         }
@@ -151,7 +151,7 @@ namespace FenraTo.Web.Reports
             {
                 // Records the page on which the cheque copy subreport starts, matched by its
                 // caption text.
-                c80213c35a81ef5c4d477847dc1c2a661 = e.PageIndex;
+                currentPageIndex = e.PageIndex;
             }
         }
 
@@ -160,10 +160,10 @@ namespace FenraTo.Web.Reports
         {
             // A null TrnNo keeps the previous group's number, so that group is compared again.
             if (base.GetCurrentColumnValue("TrnNo") != null)
-                c498f00d65f222413fb74ca8faa827ddd = base.GetCurrentColumnValue("TrnNo").ToString();
+                currentTrnNo = base.GetCurrentColumnValue("TrnNo").ToString();
             // The group number is compared with a second value; a match counts a repeat and shows
             // the repeat label, and any other number hides it and resets the count.
-            if (c498f00d65f222413fb74ca8faa827ddd == c74247d7b1a041c7f919f59e76657be9f)
+            if (currentTrnNo == c74247d7b1a041c7f919f59e76657be9f)
             {
                 c2b2d5235ab4520a66332ee9205f71ea7++;
                 if (!(c2b2d5235ab4520a66332ee9205f71ea7 < 1))
@@ -197,11 +197,11 @@ namespace FenraTo.Web.Reports
             // A zero total prints as blank; negative totals print with a minus sign and "Cr".
             if (c65794d6aadb90f0ec9e4a8c3307da7e9 == 0)
             {
-                cc70141cd142066482603b94b7b40c53f.Text = "";
+                xrBalanceDrCr.Text = "";
             }
             else
             {
-                cc70141cd142066482603b94b7b40c53f.Text = c65794d6aadb90f0ec9e4a8c3307da7e9 > 0 ? string.Format("{0:0,0.00}", c65794d6aadb90f0ec9e4a8c3307da7e9) + "Dr" : string.Format("{0:0,0.00}", c65794d6aadb90f0ec9e4a8c3307da7e9) + "Cr";
+                xrBalanceDrCr.Text = c65794d6aadb90f0ec9e4a8c3307da7e9 > 0 ? string.Format("{0:0,0.00}", c65794d6aadb90f0ec9e4a8c3307da7e9) + "Dr" : string.Format("{0:0,0.00}", c65794d6aadb90f0ec9e4a8c3307da7e9) + "Cr";
             }
 
 
@@ -217,7 +217,7 @@ namespace FenraTo.Web.Reports
                 cb96c880b2fa8269d25b6d95552e177e5 = Convert.ToDouble(c8794298baaefb8f7a63c0240759ec044.Text.ToString().Trim() == string.Empty ? "0" + c8794298baaefb8f7a63c0240759ec044.Text : c8794298baaefb8f7a63c0240759ec044.Text);
                 // The running net-cash total is added to once per print of this cell, so it must
                 // run before NetCashTotAmt_BeforePrint reads the total.
-                cd75b50b47e470566e7d77f8280820a00 = cd75b50b47e470566e7d77f8280820a00 + cb96c880b2fa8269d25b6d95552e177e5;
+                runningBalance = runningBalance + cb96c880b2fa8269d25b6d95552e177e5;
                 if (!(cb96c880b2fa8269d25b6d95552e177e5 == 0))
                 {
                     // Only non-zero amounts are rewritten with the Dr/Cr indicator; a positive
@@ -237,13 +237,13 @@ namespace FenraTo.Web.Reports
 
             // Zero leaves the total cell blank; otherwise the sign chooses "Dr" or "Cr", as in the
             // detail cell.
-            if (cd75b50b47e470566e7d77f8280820a00 == 0)
+            if (runningBalance == 0)
             {
                 c4a692b9f7146e02002e8ada2f4ac869a.Text = "";
             }
             else
             {
-                c4a692b9f7146e02002e8ada2f4ac869a.Text = cd75b50b47e470566e7d77f8280820a00 > 0 ? string.Format("{0:0,0.00}", cd75b50b47e470566e7d77f8280820a00) + "Dr" : string.Format("{0:0,0.00}", cd75b50b47e470566e7d77f8280820a00) + "Cr";
+                c4a692b9f7146e02002e8ada2f4ac869a.Text = runningBalance > 0 ? string.Format("{0:0,0.00}", runningBalance) + "Dr" : string.Format("{0:0,0.00}", runningBalance) + "Cr";
             }
 
         }

@@ -63,11 +63,11 @@ namespace FenraTo.Web.Reports
             pbInvoiceLogoMain1, PictureBox_PP_ClientLogo3, PictureBox_PP_ClientLogo1, PictureBox_PP_ClientLogo2;
         private string headerText1 = "", headerText2 = "", headerText3 = "", logoUrl1 = "", logoUrl2 = "", logoUrl3 = "", logourl1 = "",
             logourl2 = "", logourl3 = "", clientCode = "", ContractNo = "", ClientCode = "",
-            c498f00d65f222413fb74ca8faa827ddd = "", c74247d7b1a041c7f919f59e76657be9f = "", signtureimg = "", logoimg = "",
+            currentTrnNo = "", c74247d7b1a041c7f919f59e76657be9f = "", signtureimg = "", logoimg = "",
             Client2logoimg = "", Client3logoimg = "", Slgmt = "", temp1 = "", temp2 = "",
             temp3 = "";
         private string[] ccGrpEmail, ccoGroupID, ccGrpName, ccGrpName1, ccGrpName2, ced3827955229c63eb2625c137ce6ba73,
-            cc9cbd177e44a57c99cbc2999eab77085, c52e8eff6b05713dbcffd0a224fae2a30, c1a9a10a479588f1185790cf95e8e624b,
+            processCCAmount, c52e8eff6b05713dbcffd0a224fae2a30, c1a9a10a479588f1185790cf95e8e624b,
             cc2969cf025c6f7edee77c900f1525ae6;
         private System.Drawing.Color headerBackColor, rowBackColor, color;
         private XRTable xrTableRow85, xrTableRow70, xrTableRow21, xrTableRow17, xrTableRow39, xrTableRow50, xrTableRow55, xrTableRow37,
@@ -87,26 +87,26 @@ namespace FenraTo.Web.Reports
             cc0942fdc7fb1638107f7d0bc78d98491, c58430640879c8d2c17a75177ab2590ee, c51c1f58c87c5d56acdaf7508893aab7e,
             c264028115bd34f4b3c6d3704e5a0fdbf, c8a1a1b1c553da15180e279086e9ab073, cfaa233f3ce2db33990e620cafd6dc7cb,
             c086884d2e01c914e7f0749f5624330cd, cf685f46a373f9b4097633d3abef889a1, c3aa62cef6bb95f04d9421deeb1e33a2f,
-            cc70141cd142066482603b94b7b40c53f, c8794298baaefb8f7a63c0240759ec044, c82faacfb8e4a84a1e65d583de6bd3b92,
-            c4a692b9f7146e02002e8ada2f4ac869a, cedb8839154f958d3ed3e5558bb0674c2, c013fa4be402703eb73bf3efd4493ec50,
-            c876d81bc5ac69f1ba46c4f42aa8c11ec, c55db14f0cdf29a3bfd251fc255626487, ceaed84588049d9454221c03a2b0c555e,
+            xrBalanceDrCr, c8794298baaefb8f7a63c0240759ec044, c82faacfb8e4a84a1e65d583de6bd3b92,
+            c4a692b9f7146e02002e8ada2f4ac869a, xrDrCrAmount, c013fa4be402703eb73bf3efd4493ec50,
+            c876d81bc5ac69f1ba46c4f42aa8c11ec, xrPurchaseAmount, xrLocalCurrTariffAmt,
             c6c5267c52db22ddfa8b9dbe4546edac3, cc41f67371326dd816978abc565f7d443, c211bfb78e65b394fd17dabab6d7ecf16,
             c33d8fa8817c47acedcd61c45ea1e15d0, cade221dac0d27d08a3a0e6ed3c212fd3, c11aff940584fcaa3ff5ac45d397c3ade,
-            ca4e8193ff49a19266e4d8d2b9e699034, c48440aaf8c5de07f936600bebf36315b, cec708570c6eac9822e8cb75918139049,
+            ca4e8193ff49a19266e4d8d2b9e699034, xrMpFineAmt, cec708570c6eac9822e8cb75918139049,
             ccb5c4fe0ed36d27218752feed0ab35af, cb71333cd7f30febc442e3c780918d6ff;
         private DetailReportBand DetailReport, xrTable21, xrTable42, xrTable38, xrTable3, xrTable88;
         private GroupHeaderBand BranchHeader, DetailReport4, DetailReport5, DetailReport6, DetailReport7, DetailReport8, DetailReport20;
-        private int count, c99e2c646b2cead35b17a583ca3971421, c80213c35a81ef5c4d477847dc1c2a661, c2b2d5235ab4520a66332ee9205f71ea7;
-        private double c06331f39b04279dc4ce1f529bf85134c, c52653e6e3f316f40c6a75c380e5bb399, ca62ce3d59dc0ce99e4eef3d38f827c1d,
+        private int count, rowCount, currentPageIndex, c2b2d5235ab4520a66332ee9205f71ea7;
+        private double printedRowCount, c52653e6e3f316f40c6a75c380e5bb399, balanceTotal,
             c4a68d89aa367fbd639dc1fc3a90993b1, c205fd12aca9020bbfa07e57bea1f40c2, cd58ecf642fbc55454455098871c99ec3,
-            c73efec2cb04d1963db4b1434d610ebcb, c72aa8683855b811f518c5ae05482bf5f, c3c194da340daeb28b505dd54106df79a,
-            c1a917690e8d3f9fc5f4a3ff64c31c1a5, c6468f738d81cdae2d6fc59c3142b203a, cb9197747fe05be8d4294870a7a5228cc,
+            c73efec2cb04d1963db4b1434d610ebcb, c72aa8683855b811f518c5ae05482bf5f, feeTotal,
+            grandTotal, netBalanceTotal, cb9197747fe05be8d4294870a7a5228cc,
             caeef95d112b7d7478c729b31e3e7246a, cb96c880b2fa8269d25b6d95552e177e5, c2ef08755feb1b34a64605185f336a2e0,
             c6a227c749c0e5a65eda3638bfb4034f9, c7f73b10f4e20510d240b39d5015754e6, c83f3b077ee17034a1843f2a09a1d23f8,
             c4e7bb54dcf8877150d1e7d1046da2b05, cbd4dbffe5c8ad57d9ed9fd7f3667fd20, ce10c3f7ba08eef74b7fb8a391c734204,
-            c65794d6aadb90f0ec9e4a8c3307da7e9, cd75b50b47e470566e7d77f8280820a00, c8773f33a50393bb16da0273a06e624f9,
-            c3584c277aad0464792b50101f99c3cea, cf93277ebff67f185f470c6f74cc87848, cd31cada0fc6b7ba533145b74404de5d6;
-        private XRPanel c083333f3e800aa06a44a686c8adff060;
+            c65794d6aadb90f0ec9e4a8c3307da7e9, runningBalance, c8773f33a50393bb16da0273a06e624f9,
+            tariffAmount, cf93277ebff67f185f470c6f74cc87848, cd31cada0fc6b7ba533145b74404de5d6;
+        private XRPanel xrDetailTablePanel;
 
         private void InitializeComponent()
         {

@@ -49,7 +49,7 @@ namespace FenraTo.Web.Reports
                     // The fee counts as zero, but adding it keeps this branch parallel with the
                     // else branch.
                     c7f73b10f4e20510d240b39d5015754e6 = 0;
-                    c3c194da340daeb28b505dd54106df79a += c7f73b10f4e20510d240b39d5015754e6;
+                    feeTotal += c7f73b10f4e20510d240b39d5015754e6;
                     // The raw fee text is copied before line 55 may blank the fee cell, so the
                     // other cell still shows the amount.
                     c58430640879c8d2c17a75177ab2590ee.Text = c51c1f58c87c5d56acdaf7508893aab7e.Text;
@@ -60,7 +60,7 @@ namespace FenraTo.Web.Reports
                 {
                     // Blank text reads as zero, as in the other cells.
                     c7f73b10f4e20510d240b39d5015754e6 =Convert.ToDouble(c51c1f58c87c5d56acdaf7508893aab7e.Text.ToString().Trim() == "" ? "0" + c51c1f58c87c5d56acdaf7508893aab7e.Text : c51c1f58c87c5d56acdaf7508893aab7e.Text);
-                    c3c194da340daeb28b505dd54106df79a += c7f73b10f4e20510d240b39d5015754e6;
+                    feeTotal += c7f73b10f4e20510d240b39d5015754e6;
                 }
                 // A zero fee, whether excluded or genuine, blanks the cell unless the row is
                 // "INDIRECT". An indirect row keeps its original text.
@@ -86,13 +86,13 @@ namespace FenraTo.Web.Reports
         /// </summary>
         private void xrTableCell24_BeforePrint(object sender, CancelEventArgs e)
         {
-            if (ca62ce3d59dc0ce99e4eef3d38f827c1d == 0)
+            if (balanceTotal == 0)
             {
                 c264028115bd34f4b3c6d3704e5a0fdbf.Text = "";
             }
             else
             {
-                c264028115bd34f4b3c6d3704e5a0fdbf.Text = ca62ce3d59dc0ce99e4eef3d38f827c1d > 0 ? string.Format("{0}", ca62ce3d59dc0ce99e4eef3d38f827c1d) + ".00" : string.Format("{0}", ca62ce3d59dc0ce99e4eef3d38f827c1d) + " ";
+                c264028115bd34f4b3c6d3704e5a0fdbf.Text = balanceTotal > 0 ? string.Format("{0}", balanceTotal) + ".00" : string.Format("{0}", balanceTotal) + " ";
             }
         }
 
@@ -161,25 +161,25 @@ namespace FenraTo.Web.Reports
 
         private void xrTableCell34_BeforePrint(object sender, CancelEventArgs e)
         {
-            if (c1a917690e8d3f9fc5f4a3ff64c31c1a5 == 0)
+            if (grandTotal == 0)
             {
                 c7bc341db2eb3f9441d861b704562cc22.Text = "";
             }
             else
             {
-                c7bc341db2eb3f9441d861b704562cc22.Text = c1a917690e8d3f9fc5f4a3ff64c31c1a5 > 0 ? string.Format("{0}", c1a917690e8d3f9fc5f4a3ff64c31c1a5) + ".00" : string.Format("{0}", c1a917690e8d3f9fc5f4a3ff64c31c1a5) + " ";
+                c7bc341db2eb3f9441d861b704562cc22.Text = grandTotal > 0 ? string.Format("{0}", grandTotal) + ".00" : string.Format("{0}", grandTotal) + " ";
             }
         }
 
         private void xrTableCell37_BeforePrint(object sender, CancelEventArgs e)
         {
-            if (c6468f738d81cdae2d6fc59c3142b203a == 0)
+            if (netBalanceTotal == 0)
             {
                 cadc995edbe5b57fbb34b40cc6e25af75.Text = "";
             }
             else
             {
-                cadc995edbe5b57fbb34b40cc6e25af75.Text = c6468f738d81cdae2d6fc59c3142b203a > 0 ? string.Format("{0}", c6468f738d81cdae2d6fc59c3142b203a) + ".00" : string.Format("{0}", c6468f738d81cdae2d6fc59c3142b203a) + " ";
+                cadc995edbe5b57fbb34b40cc6e25af75.Text = netBalanceTotal > 0 ? string.Format("{0}", netBalanceTotal) + ".00" : string.Format("{0}", netBalanceTotal) + " ";
             }
         }
 

@@ -15,14 +15,14 @@ namespace FenraTo.Web.Reports
         private PageHeaderBand c53f4b70da7e5dabf0b11ce3e02b54d28;
         private XRLine c30cfffdf05cc18471d2a2f23cec9a0d9;
         private XRLabel c67f9a35c06b5809d52d7fc3e67eca2db;
-        private XRPageInfo c01d0dff52979479b111d1e358e2d2e05;
+        private XRPageInfo xrRunDate;
         private XRLabel cebe2eebb142dc1e07d3f75b20f3e5bcd;
         private XRPageInfo c186303447afe39974675d7a4395e59c2;
-        private XRLabel c7b8c5f240b174b6996473f59819b2ee1;
-        private XRPageInfo c2fe60bedd0cb0e86c8d51a52026c5fe9;
+        private XRLabel xrRunTimeCaption;
+        private XRPageInfo xrRunDateTime;
         internal XRPictureBox c0b074c300b056780f0f3ad048994983e;
-        private XRLabel cb81450ab1282c682cae2e55e9c89c7f8;
-        private XRLabel c497cc7c2ae912fe11a4af1d50272d880;
+        private XRLabel xrCompanyName;
+        private XRLabel xrCompanyAddress;
         private XRLabel ce718d4b82f1b23bdd7b9ff750c4a66c6;
         private GroupHeaderBand c70e3c0dfabdcb91712cc1ccd53c6eb04;
         private XRLabel c26cb548325ae042ac81873e9172a515e;
@@ -76,17 +76,17 @@ namespace FenraTo.Web.Reports
         private XRTableCell c47b3e78115f802ce49676d75156215dd;
         private XRTable c4917745f0f9256d51634d90354915a2d;
         private XRTableRow cb99395e12032e0c6452d85c7b2f32cea;
-        private XRTableCell c04eaccabe0dccc5dc478381b8aec579b;
+        private XRTableCell xrClientName;
         private XRTableCell cfaa086b27ddf52321bb689320d77504c;
         private XRTableCell c03e985a9da56a368c1a5b0615dce223d;
-        private XRTableCell c6453b4c75181e460e144309683c57ae5;
+        private XRTableCell xrTraderName;
         private XRTableCell c118d8733144608ede81bda4f4a389726;
-        private XRTableCell cd93d92e973db68f7d83c7e630ed6312b;
+        private XRTableCell xrClientPan;
         private XRTableCell c4ba97acc5eb2eb151237447a0a041f85;
         private XRTableCell c489f02a7fbb2d6c01d32df955582102e;
         private XRTableCell c59566058ebfec2f3f585126297ea79e0;
         private XRTableCell c04e04bebc1f2840dfa6eb75f2fbe2580;
-        private XRTableCell cf8848f6408752a63cd83ad6866cc7293;
+        private XRTableCell xrDebitCreditCaption;
         private XRTableCell cd36b38c9295ae48bca0e102b556d3739;
         private XRTableCell cc2530f177e19b7bd4f2b16ce283a5215;
         private XRTable ce7002701277fcfd2d13769880e6ab70c;
@@ -126,11 +126,11 @@ namespace FenraTo.Web.Reports
         private XRTableCell cc8fc4e9ff31bb80e154a69f9959e97d8;
         private XRTable c9b9990379486f664417555c579d1e665;
         private XRTableRow cd47668a19500f6ecb020910f5a2dc140;
-        private XRTableCell ce81b29df8da9275350889323da24e37b;
+        private XRTableCell xrLotMarginTotal;
         private XRTableCell ca6565635aa25388bf7ccdc32fed5eefa;
         private XRTableCell c6e24fa1ec25d05784e97dd8d37a577b9;
         private XRTableCell cfad7ac47ff2bbad4600122a4b1e844ef;
-        private XRTableCell ce00a919896baf719a5642e43cab25b5a;
+        private XRTableCell xrAmount;
         private XRTableCell c7f1654123c6780e5b500e1051a62ef3f;
         private XRTableCell c028f25f00722827d09d1beb2758d3310;
         private XRTableCell c545ca99fd7013d2821a177ace9c05b48;
@@ -142,7 +142,7 @@ namespace FenraTo.Web.Reports
         private XRTable ce77b15bb4194e572b7cb73ecb4f962d5;
         private XRTableRow c3103b4767ec16c7ed64f1894a461e447;
         private XRTableCell cab8f50bab8f8e2c9434aa17d92e836fe;
-        private XRTableCell c55db14f0cdf29a3bfd251fc255626487;
+        private XRTableCell xrPurchaseAmount;
         private XRTableCell c9a33d926bdc1462525461a88658667ba;
         private XRTableCell c211bfb78e65b394fd17dabab6d7ecf16;
         private XRTableCell c8794298baaefb8f7a63c0240759ec044;
@@ -170,11 +170,11 @@ namespace FenraTo.Web.Reports
         private XRTableCell c710254d80f9d4d4ed253bccd57145b39;
         private XRTableCell c01f3bcacfa0d0775e11cd8d662c56561;
         private XRTableCell c64477801d5399dd7ade32037c5ecabee;
-        private XRTableCell c7e1e6f4f9054f18cb626b9c6b77df483;
+        private XRTableCell xrExcessFoundationFundCaption;
         private XRTableCell cb8851b1535a7ee43dd20b21bc167fd93;
         private XRTableCell c5404aa4f6389397dc3591f8b4f28511c;
-        private XRTableCell c6eec162947604b4f8429863b5edfb011;
-        private XRTableCell ccc8b9567d4e4472c7c8267bc8bc814bd;
+        private XRTableCell xrTraderCaption;
+        private XRTableCell xrBranchTitle;
         private XRTableCell c23376f17b3028156f99b7f7716de831f;
         private XRTableCell ce775f08bb39cc4bafd73e8533ef81c9d;
         private XRTableCell c0cee9e8e48ac04c38054813a1838e2c0;
@@ -196,16 +196,16 @@ namespace FenraTo.Web.Reports
         private XRTableCell cbc852c4d7d950f1364c70af44cc60b35;
         private XRTableCell c82faacfb8e4a84a1e65d583de6bd3b92;
         private XRTableCell c9a7937e8d01e7500d6cea0aaf038f940;
-        private XRControlStyle c6fc8c7a13687f12e0390ef058109a1b4;
-        private XRControlStyle cf0793a2cc676861449ab66d0a3abbd8c;
-        private XRControlStyle c7d4cbd52bd4ef9c28bcd073c813ad1e3;
+        private XRControlStyle MainCaptionStyle;
+        private XRControlStyle TitleCaptionStyle;
+        private XRControlStyle BarcodeStyle;
         private XRControlStyle cc2b0aaf4ecca8ea7f75c25048025187e;
         private XRControlStyle c9c09168d2fa79a7335c53875ec48ee08;
-        private XRControlStyle ccbf086207b865b0deeb555258eb01fe2;
+        private XRControlStyle SubSectionCaption;
         private XRControlStyle c70459f691cf4429abc3c944f61e5afc1;
         private XRControlStyle cb742850fc53c82aa719993ec8fe6a0e9;
         private XRControlStyle c7223c0aed4aaf8c129ff93faf630efd6;
-        private XRControlStyle c5cfc612629ab2618f7438093e94f77f5;
+        private XRControlStyle DetailsStyle;
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 = null;
 
         public NBFCControlSheetRpt()
@@ -213,7 +213,7 @@ namespace FenraTo.Web.Reports
             // The designer-generated setup must run first. Every control and parameter field used
             // below is created there, and touching them earlier would throw a
             // NullReferenceException.
-            c5845645691e21f008a7dd1580ae7b029();
+            InitializeReportLayout();
             // The parameter prompt is turned off because the caller supplies "myFile" in code and
             // the user is never asked for it.
             base.RequestParameters = false;
@@ -235,10 +235,10 @@ namespace FenraTo.Web.Reports
         {
             XRLabel runDateLabel = c67f9a35c06b5809d52d7fc3e67eca2db;
             bool visible;
-            c01d0dff52979479b111d1e358e2d2e05.Visible = visible = CurrentUser.ShowRunDate;
+            xrRunDate.Visible = visible = CurrentUser.ShowRunDate;
             runDateLabel.Visible = visible;
-            XRLabel runTimeLabel = c7b8c5f240b174b6996473f59819b2ee1;
-            c2fe60bedd0cb0e86c8d51a52026c5fe9.Visible = visible = CurrentUser.ShowRunTime;
+            XRLabel runTimeLabel = xrRunTimeCaption;
+            xrRunDateTime.Visible = visible = CurrentUser.ShowRunTime;
             runTimeLabel.Visible = visible;
         }
 
@@ -252,10 +252,10 @@ namespace FenraTo.Web.Reports
             // The logo is only replaced when a URL comes back. Otherwise the picture box keeps
             // whatever image it was given at design time.
             if (!string.IsNullOrWhiteSpace(logoUrl)) c0b074c300b056780f0f3ad048994983e.ImageUrl = logoUrl;
-            cb81450ab1282c682cae2e55e9c89c7f8.Text = CurrentUser.CompanyName;
+            xrCompanyName.Text = CurrentUser.CompanyName;
             // The two address lines are joined with a single space. An empty second line leaves a
             // trailing space.
-            c497cc7c2ae912fe11a4af1d50272d880.Text = CurrentUser.CompanyAddress1 + " " + CurrentUser.CompanyAddress2;
+            xrCompanyAddress.Text = CurrentUser.CompanyAddress1 + " " + CurrentUser.CompanyAddress2;
             ce718d4b82f1b23bdd7b9ff750c4a66c6.Text = "FY: " + CurrentUser.FinancialYear;
             DataTable table = new DataTable();
             // A missing "myFile" value becomes null here. ResolveDataFile then rejects it, so the

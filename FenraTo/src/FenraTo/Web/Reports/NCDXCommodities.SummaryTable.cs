@@ -152,48 +152,48 @@ namespace FenraTo.Web.Reports
             try
             {
                 // The band collapses first, so every early return below leaves it at zero height.
-                c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0;
+                GroupFooterSummary.HeightF = 0;
                 if (c2494718b98fa97955ad776a2e84b2efb.Text.Trim() == "0")//买入记录为
                 {
-                    while (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count > 0)
-                        c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    while (GroupFooterSummary.Controls.Count > 0)
+                        GroupFooterSummary.Controls.RemoveAt(0);
                     return;
                 }
 
                 // Tables added on an earlier print pass are removed so the summary does not stack
                 // up. This handles up to three child controls.
-                if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 1)
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 2)
+                if (GroupFooterSummary.Controls.Count == 1)
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                else if (GroupFooterSummary.Controls.Count == 2)
                 {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 3)
+                else if (GroupFooterSummary.Controls.Count == 3)
                 {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0;
+                GroupFooterSummary.HeightF = 0;
                 // The band is cleared before this check, so a value of 1 leaves the summary empty.
-                if (ca5d6d7b2a563df1157062840a24b8f0f == 1)
+                if (detailRowCount == 1)
                 {
                     return;
                 }
                 int iStatistics = 0;
                 if (cc461b39952a68508cbeab56955d1c1f2 != 0) iStatistics++;
                 if (c05e1f9fd0dd2a281ad7d1862665c3e7f != 0) iStatistics++;
-                if (cef1a5a202050d1184531e94fc3818c08 != 0) iStatistics++;
+                if (netQuantityTotal != 0) iStatistics++;
                 // Three nonzero figures give a 45-unit band; one or two give a single 15-unit row
                 // height.
                 if (iStatistics == 1 || iStatistics == 2)
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 15F;
+                    GroupFooterSummary.HeightF = 15F;
                 else if (iStatistics == 3)
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 45F;
+                    GroupFooterSummary.HeightF = 45F;
                 // The nonzero count is passed as Days, but xrLables decides its rows from the
                 // values themselves.
-                c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(xrLables(iStatistics, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, cef1a5a202050d1184531e94fc3818c08, c20518da21b43e93cfa4d49d42b7ee6ea, cefc0412a5b81acbc17aadf5769bbdba7, cfb672a117a636f815626d073b7a3f8cf));
+                GroupFooterSummary.Controls.Add(xrLables(iStatistics, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, netQuantityTotal, sellAmountTotal, buyAmountTotal, amountDifference));
             }
             catch (Exception ex)
             {
@@ -205,9 +205,9 @@ namespace FenraTo.Web.Reports
         {
             try
             {
-                c982dd288d4a02ab6752b4ea29248a1a8 = c264028115bd34f4b3c6d3704e5a0fdbf.Text.Trim();
+                cellText = c264028115bd34f4b3c6d3704e5a0fdbf.Text.Trim();
                 // Rounding applies only when the ware type reads exactly "GWYK" after trimming.
-                if (c982dd288d4a02ab6752b4ea29248a1a8 == "GWYK")
+                if (cellText == "GWYK")
                 {
                     // Prefixing "0" lets empty text parse as 0; for example, "1234.567" becomes
                     // "01234.567", which prints as "1,234.57". A value with a leading minus, such
@@ -227,8 +227,8 @@ namespace FenraTo.Web.Reports
         {
             try
             {
-                c982dd288d4a02ab6752b4ea29248a1a8 = c264028115bd34f4b3c6d3704e5a0fdbf.Text.Trim();
-                if (c982dd288d4a02ab6752b4ea29248a1a8 == "GWYK")
+                cellText = c264028115bd34f4b3c6d3704e5a0fdbf.Text.Trim();
+                if (cellText == "GWYK")
                 {
                     // The profit column uses the same "0"-prefix parse and N2 format as the sell
                     // column.
@@ -246,10 +246,10 @@ namespace FenraTo.Web.Reports
         {
             // The parameter must exist; a missing entry or a null Value throws here, because
             // nothing in this method catches it.
-            cd02b111e549d55b0b303e8ac4eff0313 = ((object)this.Parameters["CLOSED_PROFIT_RECOCRD"].Value).ToString().Trim();
+            parameterValue = ((object)this.Parameters["CLOSED_PROFIT_RECOCRD"].Value).ToString().Trim();
             // Only the value "0" turns on alternate row shading for the three detail areas; any
             // other value clears it.
-            if (cd02b111e549d55b0b303e8ac4eff0313 == "0")
+            if (parameterValue == "0")
             {
                 caec5721492dbc6fc725421799a431a60.EvenStyleName = "SCEvenStyle";
                 ce7002701277fcfd2d13769880e6ab70c.EvenStyleName = "SCEvenStyle";

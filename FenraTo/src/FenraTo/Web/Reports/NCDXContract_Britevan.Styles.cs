@@ -16,36 +16,36 @@ namespace FenraTo.Web.Reports {
                 int a = 0;
                 // The first and last boundaries are skipped here; the last one is handled after
                 // the loop.
-                for (int i = 1; i < ccc18c649eb47a24c62e97156ae2505bd.Length - 1; i++)
+                for (int i = 1; i < groupStartPages.Length - 1; i++)
                 {
                     a = a + 1;
-                    ca7535b6ad1ca4230acefbaf0549a0f39.CreateDocument();
+                    insertPageReport.CreateDocument();
                     // Each earlier insert shifts later pages down by one, so the boundary is
                     // offset by the i - 1 pages already added. For example, boundaries {0, 3, 7,
                     // 9} insert at 3, then at 7 + 1 = 8.
-                    this.Pages.Insert(ccc18c649eb47a24c62e97156ae2505bd[i] + i - 1, ca7535b6ad1ca4230acefbaf0549a0f39.Pages.First);
+                    this.Pages.Insert(groupStartPages[i] + i - 1, insertPageReport.Pages.First);
                     
                 }
                 // With fewer than three boundaries the loop never runs, so the section must still
                 // be built before Pages.First is read below.
                 if (a == 0)
-                    ca7535b6ad1ca4230acefbaf0549a0f39.CreateDocument();
+                    insertPageReport.CreateDocument();
 
-                int last = ccc18c649eb47a24c62e97156ae2505bd.Length - 1;
-                if (ccc18c649eb47a24c62e97156ae2505bd[last] > 0)
+                int last = groupStartPages.Length - 1;
+                if (groupStartPages[last] > 0)
                 {
-                    if (ca7535b6ad1ca4230acefbaf0549a0f39.Pages.First != null)
+                    if (insertPageReport.Pages.First != null)
                     {
                         // By now Length - 2 pages have already been inserted, so the stored
                         // boundary is shifted by that count.
-                        this.Pages.Insert(ccc18c649eb47a24c62e97156ae2505bd[last] + (ccc18c649eb47a24c62e97156ae2505bd.Length - 2), ca7535b6ad1ca4230acefbaf0549a0f39.Pages.First);
-                        ca7535b6ad1ca4230acefbaf0549a0f39.CreateDocument();
+                        this.Pages.Insert(groupStartPages[last] + (groupStartPages.Length - 2), insertPageReport.Pages.First);
+                        insertPageReport.CreateDocument();
                     }
                 }
                     
-                ca7535b6ad1ca4230acefbaf0549a0f39.CreateDocument();
+                insertPageReport.CreateDocument();
                 // Inserting at Pages.Count appends the section after every other page.
-                this.Pages.Insert(this.Pages.Count, ca7535b6ad1ca4230acefbaf0549a0f39.Pages.First);
+                this.Pages.Insert(this.Pages.Count, insertPageReport.Pages.First);
             }
             catch(Exception)
             {
@@ -55,11 +55,11 @@ namespace FenraTo.Web.Reports {
 
         private void ChkFlag_And_AddStyle()
         {
-            cd02b111e549d55b0b303e8ac4eff0313 = Parameters["WorkForADITYAILMSL"].Value.ToString().Trim();
+            parameterValue = Parameters["WorkForADITYAILMSL"].Value.ToString().Trim();
             
             // The match is exact and case-sensitive after trimming, so any other value turns the
             // alternate shading off.
-            if(cd02b111e549d55b0b303e8ac4eff0313=="WorkForADITYAILMSL")
+            if(parameterValue=="WorkForADITYAILMSL")
             {
                 ce7002701277fcfd2d13769880e6ab70c.EvenStyleName = "oddstyle";
                 c48c0194efd75b5cb97a4744999bb5287.EvenStyleName = "oddstyle";

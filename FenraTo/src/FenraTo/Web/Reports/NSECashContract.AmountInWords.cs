@@ -153,7 +153,7 @@ namespace FenraTo.Web.Reports
                 // This takes a percentage of the net amount shown in
                 // cca376c8a6c99dd1eb0896030e21f0642. For example, 10000 at a rate of 0.5 gives
                 // 50.00.
-                TransAmountDE = TransAmountDEwithoutDP * c83b0c833de865561d5a4361c73fe6697 / 100;
+                TransAmountDE = TransAmountDEwithoutDP * ratePercent / 100;
                 cc41f67371326dd816978abc565f7d443.Text = string.Format("{0:N2}", TransAmountDE);
             }
             catch (Exception ex)
@@ -169,7 +169,7 @@ namespace FenraTo.Web.Reports
                 // preceded by "0" and fail to parse, and the empty catch would leave the label
                 // unchanged.
                 double NetAmount = Convert.ToDouble("0" + cd8c1148fd8a7db47028e06f9481b331c.Text.ToString());
-                double BrokExchLevies = Convert.ToDouble("0" + c3486babc7d60322ff55fb0d1fb790629.Text.ToString());
+                double BrokExchLevies = Convert.ToDouble("0" + xrBrokExchLevies.Text.ToString());
                 // This label is later parsed by dtxtTransAmountDE_BeforePrint, so the two must
                 // print in this order for that value to be current.
                 cca376c8a6c99dd1eb0896030e21f0642.Text = String.Format("{0:N2}", NetAmount - BrokExchLevies);
@@ -185,9 +185,9 @@ namespace FenraTo.Web.Reports
         {
             // Only the exact text "False" turns on alternate-row shading. Any other value,
             // including "True", clears it.
-            cd02b111e549d55b0b303e8ac4eff0313 = ((object)this.Parameters["p_BuySide"].Value).ToString().Trim();
+            parameterValue = ((object)this.Parameters["p_BuySide"].Value).ToString().Trim();
 
-            if (cd02b111e549d55b0b303e8ac4eff0313 == "False")
+            if (parameterValue == "False")
             {
                 caec5721492dbc6fc725421799a431a60.EvenStyleName = "EvenStyle1";
                 ce7002701277fcfd2d13769880e6ab70c.EvenStyleName = "EvenStyle1";
@@ -219,22 +219,22 @@ namespace FenraTo.Web.Reports
             // The difference is always shown as a non-negative amount. Which side is larger
             // decides only the order of subtraction. For example, 100 against 80 + 30 gives 10.00
             // either way.
-            if (c381c6e14d88e695b3c4eda2d01c1ce2c > c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8)
+            if (buyAmountGrandTotal > c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8)
             {
-                c6937483495cde0547abab66ca59c30a4.Text = string.Format("{0:N2}", (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8 - c381c6e14d88e695b3c4eda2d01c1ce2c));
+                c6937483495cde0547abab66ca59c30a4.Text = string.Format("{0:N2}", (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8 - buyAmountGrandTotal));
             }
             else
             {
-                c6937483495cde0547abab66ca59c30a4.Text = string.Format("{0:N2}", (c381c6e14d88e695b3c4eda2d01c1ce2c - (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8)));
+                c6937483495cde0547abab66ca59c30a4.Text = string.Format("{0:N2}", (buyAmountGrandTotal - (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8)));
             }
 
         }
 
         private void ctxtAmountInRs_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            c19c6150a2d9275f57b045f347c932199 = (c6937483495cde0547abab66ca59c30a4.Text.Trim() == string.Empty) ? 0 : Convert.ToDouble(c6937483495cde0547abab66ca59c30a4.Text);
+            netPayableAmount = (c6937483495cde0547abab66ca59c30a4.Text.Trim() == string.Empty) ? 0 : Convert.ToDouble(c6937483495cde0547abab66ca59c30a4.Text);
 
-            if (c19c6150a2d9275f57b045f347c932199 == 0)
+            if (netPayableAmount == 0)
                 ctxtAmountInRs.Text = string.Empty;
             else
                 ctxtAmountInRs.Text = "Rupees " + GetNoInWords(Convert.ToDouble(((c6937483495cde0547abab66ca59c30a4.Text.Trim() == string.Empty) ? "0" : c6937483495cde0547abab66ca59c30a4.Text)));

@@ -20,8 +20,8 @@ namespace FenraTo.Web.Reports {
         private void XRSubReport_BeforePrint(object sender, PrintOnPageEventArgs e) {
             try {
                 c2b2d5235ab4520a66332ee9205f71ea7++;
-                Array.Resize(ref ccc18c649eb47a24c62e97156ae2505bd, c2b2d5235ab4520a66332ee9205f71ea7);
-                ccc18c649eb47a24c62e97156ae2505bd[c2b2d5235ab4520a66332ee9205f71ea7 - 1] = e.PageIndex;
+                Array.Resize(ref groupStartPages, c2b2d5235ab4520a66332ee9205f71ea7);
+                groupStartPages[c2b2d5235ab4520a66332ee9205f71ea7 - 1] = e.PageIndex;
                 xrLabel8.Text = "";
             }
             catch (Exception ex) {
@@ -37,8 +37,8 @@ namespace FenraTo.Web.Reports {
         /// </summary>
         private void xrTable2_EvaluateBinding(object sender, System.ComponentModel.CancelEventArgs e) {
             try {
-                c982dd288d4a02ab6752b4ea29248a1a8 = cad4480611892f9859063995303c87ed9.Text.Trim();
-                if (c982dd288d4a02ab6752b4ea29248a1a8 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(153142))
+                cellText = cad4480611892f9859063995303c87ed9.Text.Trim();
+                if (cellText == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(153142))
                 {
                     double dVal = Convert.ToDouble(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) + c537d518123606c11ea679aeb4d5b19e6.Text.ToString());
                     c537d518123606c11ea679aeb4d5b19e6.Text = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(170657), dVal);
@@ -76,45 +76,45 @@ namespace FenraTo.Web.Reports {
         /// </summary>
         private void GroupFooter12_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {
             try {
-                c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0;
+                GroupFooterSummary.HeightF = 0;
                 if (c9742623b7e8b45683b6bd5a7f0a76d31.Text.Trim() == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(153142))
                 {
-                    while (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count > 0)
-                        c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    while (GroupFooterSummary.Controls.Count > 0)
+                        GroupFooterSummary.Controls.RemoveAt(0);
                     return;
                 }
 
                 // Removing at index 0 repeatedly works because the remaining controls shift down
                 // after each removal. Only counts of one to four are handled; with more controls,
                 // none are removed.
-                if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 1)
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 2) {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0); }
-                else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 3) {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                if (GroupFooterSummary.Controls.Count == 1)
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                else if (GroupFooterSummary.Controls.Count == 2) {
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0); }
+                else if (GroupFooterSummary.Controls.Count == 3) {
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 4) {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                else if (GroupFooterSummary.Controls.Count == 4) {
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
                 }
 
-                c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0;
+                GroupFooterSummary.HeightF = 0;
                 // With this mode at 1, a summary table holding only the total rows is added.
                 // Execution then continues and the general table below is added as well. If the
                 // total is not above zero, the method returns with the band height at zero.
-                if (ca5d6d7b2a563df1157062840a24b8f0f == 1) {
+                if (detailRowCount == 1) {
                     double dTradesell = 0;
                     double dTradebuy = 0;
                     double dAssignbuy = 0;
                     // DefaultView.ToTable copies the rows through the view, so any filter or sort
                     // already set on the view applies before Select runs.
-                    DataTable dtFOExtractTradeTotal = c8efb8def4ac448c32d69dc396fcf246d.Tables[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(481021)].DefaultView.ToTable();
+                    DataTable dtFOExtractTradeTotal = reportDataSet.Tables[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(481021)].DefaultView.ToTable();
                     // The filter joins four current group values into one Select expression. Only
                     // the first matching row is read.
                     DataRow[] dr1Transtype = dtFOExtractTradeTotal.Select(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(221467) + c74247d7b1a041c7f919f59e76657be9f
@@ -134,7 +134,7 @@ namespace FenraTo.Web.Reports {
                     }
 
                     if (cc17632e9dd231c7e1e9e9ad620a2e496 > 0) {
-                        c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(CreateTable(1
+                        GroupFooterSummary.Controls.Add(CreateTable(1
                                , 0
                                , 0
                                , 0
@@ -160,7 +160,7 @@ namespace FenraTo.Web.Reports {
                 // leaves the height at 0.
                 if (cc461b39952a68508cbeab56955d1c1f2 != 0F) dealcountAlltype++;
                 if (c05e1f9fd0dd2a281ad7d1862665c3e7f != 0F) dealcountAlltype++;
-                if (cef1a5a202050d1184531e94fc3818c08 != 0F) dealcountAlltype++;
+                if (netQuantityTotal != 0F) dealcountAlltype++;
                 if (cc17632e9dd231c7e1e9e9ad620a2e496 != 0F) dealcountAlltype++;
 
 
@@ -168,10 +168,10 @@ namespace FenraTo.Web.Reports {
                 // The height assignments run in order and a later one overrides an earlier one.
                 // For example, a count of 3 gives 40, but a positive total in mode 1 changes it to
                 // 18, and line 158 can change it again to 15.
-                if (dealcountAlltype == 1 | dealcountAlltype == 2) c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 10;
-                else if (dealcountAlltype == 3) c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 40;
-                else if (dealcountAlltype == 4) c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 40;
-                if (ca5d6d7b2a563df1157062840a24b8f0f == 1 && cc17632e9dd231c7e1e9e9ad620a2e496 > 0) c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 18;
+                if (dealcountAlltype == 1 | dealcountAlltype == 2) GroupFooterSummary.HeightF = 10;
+                else if (dealcountAlltype == 3) GroupFooterSummary.HeightF = 40;
+                else if (dealcountAlltype == 4) GroupFooterSummary.HeightF = 40;
+                if (detailRowCount == 1 && cc17632e9dd231c7e1e9e9ad620a2e496 > 0) GroupFooterSummary.HeightF = 18;
 
                 double dtradessell = 0;
                 double dtradesbuy = 0;
@@ -179,7 +179,7 @@ namespace FenraTo.Web.Reports {
 
                 // The totals table is queried again with the same filter, so these local amounts
                 // are refreshed even when the mode-1 block did not run.
-                DataTable dtFOExtractTradeTotal1 = c8efb8def4ac448c32d69dc396fcf246d.Tables[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(481021)].DefaultView.ToTable();
+                DataTable dtFOExtractTradeTotal1 = reportDataSet.Tables[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(481021)].DefaultView.ToTable();
                 DataRow[] dr1Transtype1 = dtFOExtractTradeTotal1.Select(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(221467) + c74247d7b1a041c7f919f59e76657be9f
                      + A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(481497) + cc5c49e683377f09cbbf0ab1698f0535f
                      + A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(481538) + cce62b1c69953e3cba5c3d2218896c09e.ToString()
@@ -193,7 +193,7 @@ namespace FenraTo.Web.Reports {
 
                 // A positive total fixes the band at 15 no matter what the trade count gave.
                 if (cc17632e9dd231c7e1e9e9ad620a2e496 > 0) {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 15;
+                    GroupFooterSummary.HeightF = 15;
                 }
                 else {
                     // A zero or negative total is stored as 0. CreateTable then skips all of its
@@ -204,13 +204,13 @@ namespace FenraTo.Web.Reports {
 
                 // One more table is always added here when the method gets this far, even when
                 // every amount is zero. In that case the table can end up with no rows.
-                c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(CreateTable(dealcountAlltype
+                GroupFooterSummary.Controls.Add(CreateTable(dealcountAlltype
                                 , cc461b39952a68508cbeab56955d1c1f2
                             , c05e1f9fd0dd2a281ad7d1862665c3e7f
-                            , cef1a5a202050d1184531e94fc3818c08
-                            , c20518da21b43e93cfa4d49d42b7ee6ea
-                            , cefc0412a5b81acbc17aadf5769bbdba7
-                            , cfb672a117a636f815626d073b7a3f8cf
+                            , netQuantityTotal
+                            , sellAmountTotal
+                            , buyAmountTotal
+                            , amountDifference
                               , cc17632e9dd231c7e1e9e9ad620a2e496
                               , dtradesbuy
                               , dtradessell
@@ -364,7 +364,7 @@ namespace FenraTo.Web.Reports {
 
             // The rows from here on need the mode value above 1, so in mode 1 only the total rows
             // above can appear. The buy row's price column shows dOptionExcerciseSell.
-            if (dTradeBuy != 0F && ca5d6d7b2a563df1157062840a24b8f0f > 1)
+            if (dTradeBuy != 0F && detailRowCount > 1)
                 tableTrnBuyTypeTotal.Rows.Add(CreateDetailRow(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(472956)
                      , dTradeBuy.ToString()
                      , string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(174834), dOptionExcerciseSell)
@@ -374,7 +374,7 @@ namespace FenraTo.Web.Reports {
             // The sell row's price column shows dAssignationBuy, and its value sits in the second
             // middle column.
             if (dTradeSell != 0F
-                && ca5d6d7b2a563df1157062840a24b8f0f > 1) tableTrnBuyTypeTotal.Rows.Add(CreateDetailRow(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(472975)
+                && detailRowCount > 1) tableTrnBuyTypeTotal.Rows.Add(CreateDetailRow(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(472975)
                     , dTradeSell + ""
                     , string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(174834), dAssignationBuy)
                     , A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(254574)
@@ -384,7 +384,7 @@ namespace FenraTo.Web.Reports {
             // This row appears only when buy and sell are both nonzero, buy is greater than sell,
             // and dOptionExcerciseBuy is nonzero. When buy equals sell, neither this row nor the
             // one at 322 is added through these two conditions.
-            if (dTradeBuy != 0F && dTradeSell != 0F && dOptionExcerciseBuy != 0F && dTradeBuy > dTradeSell && ca5d6d7b2a563df1157062840a24b8f0f > 1)
+            if (dTradeBuy != 0F && dTradeSell != 0F && dOptionExcerciseBuy != 0F && dTradeBuy > dTradeSell && detailRowCount > 1)
 
                 tableTrnBuyTypeTotal.Rows.Add(CreateDetailRow(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(472884)
                     , dOptionExcerciseBuy + ""
@@ -395,7 +395,7 @@ namespace FenraTo.Web.Reports {
             // The else branch below runs whenever this condition is false, including the case
             // where buy is greater than sell. The row at 314 can therefore be followed by the row
             // at 329.
-            if (dTradeBuy != 0F && dTradeSell != 0F && dOptionExcerciseBuy != 0F && dTradeBuy < dTradeSell && ca5d6d7b2a563df1157062840a24b8f0f > 1)
+            if (dTradeBuy != 0F && dTradeSell != 0F && dOptionExcerciseBuy != 0F && dTradeBuy < dTradeSell && detailRowCount > 1)
                 tableTrnBuyTypeTotal.Rows.Add(CreateDetailRow(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(472884)
               , (dOptionExcerciseBuy == 0F) ? "" : dOptionExcerciseBuy.ToString()
               , string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(174834), dAssignationSell)
@@ -404,7 +404,7 @@ namespace FenraTo.Web.Reports {
             else {
                 // This fallback adds the same kind of row only when dAssignationSell is nonzero
                 // and dOptionExcerciseBuy is zero. Its quantity cell then holds an empty string.
-                if ((dAssignationSell != 0F && dOptionExcerciseBuy == 0F) && ca5d6d7b2a563df1157062840a24b8f0f > 1)
+                if ((dAssignationSell != 0F && dOptionExcerciseBuy == 0F) && detailRowCount > 1)
 
                     tableTrnBuyTypeTotal.Rows.Add(CreateDetailRow(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(472884)
                     , (dOptionExcerciseBuy == 0F) ? "" : dOptionExcerciseBuy.ToString()

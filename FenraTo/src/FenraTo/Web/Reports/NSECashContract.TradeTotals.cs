@@ -12,13 +12,13 @@ namespace FenraTo.Web.Reports
         /// </summary>
         private void ResetTradeTotals(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            ca5d6d7b2a563df1157062840a24b8f0f = 0;
+            detailRowCount = 0;
             cc461b39952a68508cbeab56955d1c1f2 = 0;
-            c20518da21b43e93cfa4d49d42b7ee6ea = 0;
+            sellAmountTotal = 0;
             c05e1f9fd0dd2a281ad7d1862665c3e7f = 0;
-            cefc0412a5b81acbc17aadf5769bbdba7 = 0;
-            cef1a5a202050d1184531e94fc3818c08 = 0;
-            cfb672a117a636f815626d073b7a3f8cf = 0;
+            buyAmountTotal = 0;
+            netQuantityTotal = 0;
+            amountDifference = 0;
         }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace FenraTo.Web.Reports
         private void ResetSummaryTotals(object sender, System.ComponentModel.CancelEventArgs e)
         {
             c2d4a5454d462e142fd492af7b4ae8b37 = 0;
-            c381c6e14d88e695b3c4eda2d01c1ce2c = 0;
+            buyAmountGrandTotal = 0;
             c820ad5d688f9487f91910a83fea9f4e8 = 0;
             c6937483495cde0547abab66ca59c30a4.Text = string.Empty;
         }
@@ -61,7 +61,7 @@ namespace FenraTo.Web.Reports
                 // If the trimmed text has 8 or more characters, it is cut to a trailing
                 // 8-character part. Shorter text is only trimmed. For example, "ABCDEFGHIJ"
                 // becomes "CDEFGHIJ".
-                if (c061f88bb79d9e02983266a05c670c602 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2006)) cf2a921093c6caab8458f4acf84186286.Text = cf2a921093c6caab8458f4acf84186286.Text.Trim().Length < 8 ? cf2a921093c6caab8458f4acf84186286.Text.Trim() : cf2a921093c6caab8458f4acf84186286.Text.Substring(cf2a921093c6caab8458f4acf84186286.Text.Trim().Length - 8);
+                if (exchange == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2006)) cf2a921093c6caab8458f4acf84186286.Text = cf2a921093c6caab8458f4acf84186286.Text.Trim().Length < 8 ? cf2a921093c6caab8458f4acf84186286.Text.Trim() : cf2a921093c6caab8458f4acf84186286.Text.Substring(cf2a921093c6caab8458f4acf84186286.Text.Trim().Length - 8);
                 // Only rows whose trimmed type text matches one of the two looked-up values add to
                 // a side. Any other value leaves every total unchanged, but the net figures below
                 // are still recomputed.
@@ -72,12 +72,12 @@ namespace FenraTo.Web.Reports
                     c05e1f9fd0dd2a281ad7d1862665c3e7f += System.Convert.ToDouble(c51c1f58c87c5d56acdaf7508893aab7e.Text.ToString().Trim() == string.Empty
                         ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) + c51c1f58c87c5d56acdaf7508893aab7e.Text
                         : c51c1f58c87c5d56acdaf7508893aab7e.Text);
-                    cefc0412a5b81acbc17aadf5769bbdba7 += System.Convert.ToDouble(c264028115bd34f4b3c6d3704e5a0fdbf.Text.ToString().Trim() == string.Empty
+                    buyAmountTotal += System.Convert.ToDouble(c264028115bd34f4b3c6d3704e5a0fdbf.Text.ToString().Trim() == string.Empty
                         ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) + c264028115bd34f4b3c6d3704e5a0fdbf.Text
                         : c264028115bd34f4b3c6d3704e5a0fdbf.Text);
                     // This adds the same value as the line above to a second total. That total is
                     // reset only in ResetSummaryTotals, so it keeps growing across trade groups.
-                    c381c6e14d88e695b3c4eda2d01c1ce2c += System.Convert.ToDouble(c264028115bd34f4b3c6d3704e5a0fdbf.Text.ToString().Trim() == string.Empty
+                    buyAmountGrandTotal += System.Convert.ToDouble(c264028115bd34f4b3c6d3704e5a0fdbf.Text.ToString().Trim() == string.Empty
                         ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) + c264028115bd34f4b3c6d3704e5a0fdbf.Text
                         : c264028115bd34f4b3c6d3704e5a0fdbf.Text);
                     // The other side's amount label is cleared, so a row shows an amount on one
@@ -91,7 +91,7 @@ namespace FenraTo.Web.Reports
                     cc461b39952a68508cbeab56955d1c1f2 += System.Convert.ToDouble(cc8fc4e9ff31bb80e154a69f9959e97d8.Text.ToString().Trim() == string.Empty
                         ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) + cc8fc4e9ff31bb80e154a69f9959e97d8.Text
                         : cc8fc4e9ff31bb80e154a69f9959e97d8.Text);
-                    c20518da21b43e93cfa4d49d42b7ee6ea += System.Convert.ToDouble(c264028115bd34f4b3c6d3704e5a0fdbf.Text.ToString().Trim() == string.Empty
+                    sellAmountTotal += System.Convert.ToDouble(c264028115bd34f4b3c6d3704e5a0fdbf.Text.ToString().Trim() == string.Empty
                         ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) + c264028115bd34f4b3c6d3704e5a0fdbf.Text
                         : c264028115bd34f4b3c6d3704e5a0fdbf.Text);
                     // This total feeds the bill amount in AccumulateCharges together with the
@@ -105,14 +105,14 @@ namespace FenraTo.Web.Reports
                 }
 
                 // The row is counted only after its amounts have been converted and added.
-                ca5d6d7b2a563df1157062840a24b8f0f = ca5d6d7b2a563df1157062840a24b8f0f + 1;
+                detailRowCount = detailRowCount + 1;
                 // Net quantity is the absolute difference of the two running quantity totals, so
                 // it is never negative and does not show which side is larger. For example, 300 on
                 // one side and 500 on the other give 200 either way.
-                cef1a5a202050d1184531e94fc3818c08 = cc461b39952a68508cbeab56955d1c1f2 > c05e1f9fd0dd2a281ad7d1862665c3e7f ? cc461b39952a68508cbeab56955d1c1f2 - c05e1f9fd0dd2a281ad7d1862665c3e7f : c05e1f9fd0dd2a281ad7d1862665c3e7f - cc461b39952a68508cbeab56955d1c1f2;
+                netQuantityTotal = cc461b39952a68508cbeab56955d1c1f2 > c05e1f9fd0dd2a281ad7d1862665c3e7f ? cc461b39952a68508cbeab56955d1c1f2 - c05e1f9fd0dd2a281ad7d1862665c3e7f : c05e1f9fd0dd2a281ad7d1862665c3e7f - cc461b39952a68508cbeab56955d1c1f2;
                 // Net value uses the same absolute difference as the line above, built from the
                 // two running value totals.
-                cfb672a117a636f815626d073b7a3f8cf = c20518da21b43e93cfa4d49d42b7ee6ea > cefc0412a5b81acbc17aadf5769bbdba7 ? c20518da21b43e93cfa4d49d42b7ee6ea - cefc0412a5b81acbc17aadf5769bbdba7 : cefc0412a5b81acbc17aadf5769bbdba7 - c20518da21b43e93cfa4d49d42b7ee6ea;
+                amountDifference = sellAmountTotal > buyAmountTotal ? sellAmountTotal - buyAmountTotal : buyAmountTotal - sellAmountTotal;
             }
             catch (System.Exception)
             {
@@ -159,7 +159,7 @@ namespace FenraTo.Web.Reports
                 // AccumulateTradeRow plus all charges so far. It is reformatted on every call, so
                 // it shows the running figure.
                 c3c43341a58ca1898bf9c49e6d609e7d4.Text = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(174834), c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8);
-                c781e09a467e53efbbbfb068d0ee9cc58.Text = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(174834), c381c6e14d88e695b3c4eda2d01c1ce2c);
+                c781e09a467e53efbbbfb068d0ee9cc58.Text = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(174834), buyAmountGrandTotal);
             }
             catch (System.Exception)
             {

@@ -28,7 +28,7 @@ namespace FenraTo.Web.Reports{
 		void GroupFooterBeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			try{
-			((XRControl)c8c9bc1ee5ba64cbc2a52889466baadbf).HeightF =0f;
+			((XRControl)GroupFooterSummary).HeightF =0f;
 			// When this field is "Y", the earlier table is left in place and no new one is built.
 			if(((XRControl)c51e482411a90491ebeda51fc291abade).Text.Trim()=="Y"){
 				return;
@@ -36,34 +36,34 @@ namespace FenraTo.Web.Reports{
 
 			// Tables from earlier groups are removed here, at most three, so footers don't
 			// accumulate them.
-			if(c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count ==1){
-				c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+			if(GroupFooterSummary.Controls.Count ==1){
+				GroupFooterSummary.Controls.RemoveAt(0);
 			}
-			else if(c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count ==2){
-				c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-				c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+			else if(GroupFooterSummary.Controls.Count ==2){
+				GroupFooterSummary.Controls.RemoveAt(0);
+				GroupFooterSummary.Controls.RemoveAt(0);
 			}
-			else if(c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count ==3){
-				c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-				c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-				c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+			else if(GroupFooterSummary.Controls.Count ==3){
+				GroupFooterSummary.Controls.RemoveAt(0);
+				GroupFooterSummary.Controls.RemoveAt(0);
+				GroupFooterSummary.Controls.RemoveAt(0);
 			}
 
-			c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF =0f;
+			GroupFooterSummary.HeightF =0f;
 			// When this flag is 1 the footer stays empty and collapsed.
-			if( ca5d6d7b2a563df1157062840a24b8f0f==1){
+			if( detailRowCount==1){
 				return;
 			}
 			int termCount=0;
 			if(cc461b39952a68508cbeab56955d1c1f2!=0) termCount++;
 			if(c05e1f9fd0dd2a281ad7d1862665c3e7f!=0) termCount++;
-			if(cef1a5a202050d1184531e94fc3818c08!=0) termCount++;
+			if(netQuantityTotal!=0) termCount++;
 			// One or two rows fit in 15. Three rows need 40.
 			if(termCount==1 || termCount ==2)
-				c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF =15;
+				GroupFooterSummary.HeightF =15;
 			else if(termCount ==3 )
-				c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF =40;
-			c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(CreatePaymentTermsTable(termCount,cc461b39952a68508cbeab56955d1c1f2,c05e1f9fd0dd2a281ad7d1862665c3e7f, cef1a5a202050d1184531e94fc3818c08, c20518da21b43e93cfa4d49d42b7ee6ea, cefc0412a5b81acbc17aadf5769bbdba7, cfb672a117a636f815626d073b7a3f8cf));
+				GroupFooterSummary.HeightF =40;
+			GroupFooterSummary.Controls.Add(CreatePaymentTermsTable(termCount,cc461b39952a68508cbeab56955d1c1f2,c05e1f9fd0dd2a281ad7d1862665c3e7f, netQuantityTotal, sellAmountTotal, buyAmountTotal, amountDifference));
 
 			}
 			catch(Exception ){
@@ -237,7 +237,7 @@ namespace FenraTo.Web.Reports{
 			// Amount is percentage times base over 100. For example, 40% of 250000 gives
 			// 100000.00.
 			double value= Convert.ToDouble("0"+((XRControl)cca376c8a6c99dd1eb0896030e21f0642).Text.ToString());
-			amount=value*c83b0c833de865561d5a4361c73fe6697/100;
+			amount=value*ratePercent/100;
 			((XRControl)cc41f67371326dd816978abc565f7d443).Text = string.Format("{0:#,##0.00}", amount); 
 			}
 			catch(Exception ){
@@ -248,8 +248,8 @@ namespace FenraTo.Web.Reports{
 		{
 			// When DeviationAmount is "Y", even rows use EvenStyle1. Otherwise the alternating
 			// style is removed.
-			cd02b111e549d55b0b303e8ac4eff0313 =((Object) Parameters["DeviationAmount"].Value).ToString().Trim();
-            if (cd02b111e549d55b0b303e8ac4eff0313 == "Y")
+			parameterValue =((Object) Parameters["DeviationAmount"].Value).ToString().Trim();
+            if (parameterValue == "Y")
             {
                 caec5721492dbc6fc725421799a431a60.EvenStyleName = "EvenStyle1";
                 ce7002701277fcfd2d13769880e6ab70c.EvenStyleName = "EvenStyle1";
@@ -280,7 +280,7 @@ namespace FenraTo.Web.Reports{
 			// print pass. The shown total is the base plus this running sum.
 			c820ad5d688f9487f91910a83fea9f4e8 = c820ad5d688f9487f91910a83fea9f4e8 + Convert.ToDouble(((XRControl)cd17851cb352a2c6c705474d576fd4b25).Text.ToString().Trim()==string.Empty?"0"+((XRControl)cd17851cb352a2c6c705474d576fd4b25).Text:((XRControl)cd17851cb352a2c6c705474d576fd4b25).Text);
 			((XRControl)c3c43341a58ca1898bf9c49e6d609e7d4).Text = string.Format("{0:#,##0.00}", (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8));
-			((XRControl)c2c55f8646885f9030fc13d3e72025def).Text = string.Format("{0:#,##0.00}",c381c6e14d88e695b3c4eda2d01c1ce2c);
+			((XRControl)c2c55f8646885f9030fc13d3e72025def).Text = string.Format("{0:#,##0.00}",buyAmountGrandTotal);
 		}
 
 		
@@ -288,8 +288,8 @@ namespace FenraTo.Web.Reports{
 		{
 			// Balance is the contract amount minus the amount paid so far, rounded to two places.
 			// It can be negative.
-			double balance = Math.Round(Convert.ToDouble(c381c6e14d88e695b3c4eda2d01c1ce2c - (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8)),2);
-			if(c381c6e14d88e695b3c4eda2d01c1ce2c>(c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8)){
+			double balance = Math.Round(Convert.ToDouble(buyAmountGrandTotal - (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8)),2);
+			if(buyAmountGrandTotal>(c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8)){
 				((XRControl)c781e09a467e53efbbbfb068d0ee9cc58).Text= string.Format("{0:#,##0.00}",balance);
 			}else {
 				((XRControl)c781e09a467e53efbbbfb068d0ee9cc58).Text = string.Format("{0:#,##0.00}",balance);
@@ -302,8 +302,8 @@ namespace FenraTo.Web.Reports{
 
 			// The balance is read back from its formatted text, with grouping commas, and a zero
 			// balance leaves the words blank.
-			c19c6150a2d9275f57b045f347c932199 = Convert.ToDouble(((XRControl)c781e09a467e53efbbbfb068d0ee9cc58).Text.Trim()==string.Empty?"0":((XRControl)c781e09a467e53efbbbfb068d0ee9cc58).Text);
-			if(c19c6150a2d9275f57b045f347c932199==0)((XRControl)ctxtAmountInRs).Text=string.Empty;
+			netPayableAmount = Convert.ToDouble(((XRControl)c781e09a467e53efbbbfb068d0ee9cc58).Text.Trim()==string.Empty?"0":((XRControl)c781e09a467e53efbbbfb068d0ee9cc58).Text);
+			if(netPayableAmount==0)((XRControl)ctxtAmountInRs).Text=string.Empty;
 			else
 				((XRControl) ctxtAmountInRs).Text = "Rs. "+GetNoInWords(Convert.ToDouble(((XRControl)c781e09a467e53efbbbfb068d0ee9cc58).Text.Trim()==string.Empty?"0":((XRControl)c781e09a467e53efbbbfb068d0ee9cc58).Text));
 

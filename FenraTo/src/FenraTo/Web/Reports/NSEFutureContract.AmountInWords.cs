@@ -141,8 +141,8 @@ namespace FenraTo.Web.Reports
         {
             // Product type "C" gives the three tables the HighlightedOdd style on even rows. Any
             // other value leaves them unshaded.
-            cd02b111e549d55b0b303e8ac4eff0313 = ((object)Parameters["ProductType"].Value).ToString().Trim();
-            if (cd02b111e549d55b0b303e8ac4eff0313 == "C")
+            parameterValue = ((object)Parameters["ProductType"].Value).ToString().Trim();
+            if (parameterValue == "C")
             {
                 caec5721492dbc6fc725421799a431a60.EvenStyleName = "HighlightedOdd";
                 ce7002701277fcfd2d13769880e6ab70c.EvenStyleName = "HighlightedOdd";
@@ -171,16 +171,16 @@ namespace FenraTo.Web.Reports
             // The net amount is the third value minus the sum of the first two, and the "n" format
             // adds group separators.
             c2c55f8646885f9030fc13d3e72025def.Text = string.Format("{0:n}", c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8);
-            c781e09a467e53efbbbfb068d0ee9cc58.Text = string.Format("{0:n}", c381c6e14d88e695b3c4eda2d01c1ce2c);
-            c6937483495cde0547abab66ca59c30a4.Text = string.Format("{0:n}", c381c6e14d88e695b3c4eda2d01c1ce2c - (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8));
+            c781e09a467e53efbbbfb068d0ee9cc58.Text = string.Format("{0:n}", buyAmountGrandTotal);
+            c6937483495cde0547abab66ca59c30a4.Text = string.Format("{0:n}", buyAmountGrandTotal - (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8));
         }
         private void xrTableCell10_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Empty text counts as zero, and a zero net amount leaves the amount in words blank.
             string val = c6937483495cde0547abab66ca59c30a4.Text.Trim() == string.Empty ? "0" : c6937483495cde0547abab66ca59c30a4.Text;
             double tot = Convert.ToDouble(val);
-            this.c19c6150a2d9275f57b045f347c932199 = tot;
-            if (c19c6150a2d9275f57b045f347c932199 == 0) ctxtAmountInRs.Text = string.Empty;
+            this.netPayableAmount = tot;
+            if (netPayableAmount == 0) ctxtAmountInRs.Text = string.Empty;
             else ctxtAmountInRs.Text = "Rupees " + GetNoInWords(Convert.ToDouble(c6937483495cde0547abab66ca59c30a4.Text.Trim() == string.Empty ? "0" : c6937483495cde0547abab66ca59c30a4.Text));
         }
         private void xrTableCell15_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)

@@ -25,8 +25,8 @@ namespace FenraTo.Web.Reports
             {
                 // The type code read here is kept in a field, and the cell handler for the next
                 // column tests that field, so this cell must print before that one.
-                c982dd288d4a02ab6752b4ea29248a1a8 = cad4480611892f9859063995303c87ed9.Text.Trim().ToString();
-                if (c982dd288d4a02ab6752b4ea29248a1a8 == "FUTIDX")
+                cellText = cad4480611892f9859063995303c87ed9.Text.Trim().ToString();
+                if (cellText == "FUTIDX")
                 {
                     double value = Math.Round(Convert.ToDouble(" " + c537d518123606c11ea679aeb4d5b19e6.Text.ToString()), 2);
                     c537d518123606c11ea679aeb4d5b19e6.Text = string.Format("{0:#,##0.00}", value);
@@ -47,7 +47,7 @@ namespace FenraTo.Web.Reports
                 c364b248743b4f454a0e50f413d0d324e = c311d421b9b9dbf0356bd640d7affbdcb.Text.Trim();
                 // This tests the type code stored by XRTableCell536_BeforePrint and not the value
                 // just read into c364b248743b4f454a0e50f413d0d324e.
-                if (c982dd288d4a02ab6752b4ea29248a1a8 == "FUTIDX")
+                if (cellText == "FUTIDX")
                 {
                     double value = Math.Round(Convert.ToDouble(" " + ccb5c4fe0ed36d27218752feed0ab35af.Text.ToString()), 2);
                     ccb5c4fe0ed36d27218752feed0ab35af.Text = string.Format("{0:#,##0.00}", value);
@@ -65,52 +65,52 @@ namespace FenraTo.Web.Reports
             {
                 // The container starts at zero height so it takes no space when the method returns
                 // early.
-                c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0;
+                GroupFooterSummary.HeightF = 0;
                 // For this code nothing is removed or added, so the controls from the previous
                 // print stay in place.
                 if (c9742623b7e8b45683b6bd5a7f0a76d31.Text.Trim() == "000101")
                 { return; }
                 // The tables added on earlier prints are removed here so they do not pile up. Only
                 // counts from one to four are handled, and any other count is left as it is.
-                if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 1)
+                if (GroupFooterSummary.Controls.Count == 1)
                 {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 2)
+                else if (GroupFooterSummary.Controls.Count == 2)
                 {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 3)
+                else if (GroupFooterSummary.Controls.Count == 3)
                 {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 4)
+                else if (GroupFooterSummary.Controls.Count == 4)
                 {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
                 }
 
 
-                c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0;
+                GroupFooterSummary.HeightF = 0;
                 int noOfRows = 0;
 
                 // When this flag is 1 a summary table for options only is added. If the option
                 // total is not positive the method returns, and the container is left at height
                 // zero.
-                if (ca5d6d7b2a563df1157062840a24b8f0f == 1)
+                if (detailRowCount == 1)
                 {
                     double pBFutOptTotal = 0;
                     double oBFutOptTotal = 0;
                     DataRow[] rowFut;
-                    DataTable dtData1Fut = c8efb8def4ac448c32d69dc396fcf246d.Tables["dtIndividualtype"].DefaultView.ToTable();
+                    DataTable dtData1Fut = reportDataSet.Tables["dtIndividualtype"].DefaultView.ToTable();
                     // The filter is built from field values spliced into quotes. If a value
                     // contains a quote, Select throws and the catch ends the method.
-                    rowFut = dtData1Fut.Select("symbol = '" + c74247d7b1a041c7f919f59e76657be9f + "' and settlementType='" + cc5c49e683377f09cbbf0ab1698f0535f + "' and expiration= '" + cba87450766a4eff86576fbe89895a1da + "' and callOrPut=" + c99f6bd0f998c8ab54c5bac8023e05c2d.ToString() + " and price=" + cda6d55cd848de2735c7c29b0489383dd.ToString());
+                    rowFut = dtData1Fut.Select("symbol = '" + c74247d7b1a041c7f919f59e76657be9f + "' and settlementType='" + cc5c49e683377f09cbbf0ab1698f0535f + "' and expiration= '" + expiryDate + "' and callOrPut=" + c99f6bd0f998c8ab54c5bac8023e05c2d.ToString() + " and price=" + cda6d55cd848de2735c7c29b0489383dd.ToString());
                     cc17632e9dd231c7e1e9e9ad620a2e496 = 0;
                     if (rowFut.Length > 0)
                     {
@@ -122,7 +122,7 @@ namespace FenraTo.Web.Reports
                     }
                     if (cc17632e9dd231c7e1e9e9ad620a2e496 > 0)
                     {
-                        c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(SetIndividualdetailstype(1, 0.00, 0.00, 0.00, 0.00, 0.00, 0.00, cc17632e9dd231c7e1e9e9ad620a2e496, pBFutOptTotal, oBFutOptTotal));
+                        GroupFooterSummary.Controls.Add(SetIndividualdetailstype(1, 0.00, 0.00, 0.00, 0.00, 0.00, 0.00, cc17632e9dd231c7e1e9e9ad620a2e496, pBFutOptTotal, oBFutOptTotal));
                     }
                     else
                     {
@@ -138,27 +138,27 @@ namespace FenraTo.Web.Reports
                     noOfRows++;
                 if (!(c05e1f9fd0dd2a281ad7d1862665c3e7f == 0))
                     noOfRows++;
-                if (!(cef1a5a202050d1184531e94fc3818c08 == 0))
+                if (!(netQuantityTotal == 0))
                     noOfRows++;
                 if (!(cc17632e9dd231c7e1e9e9ad620a2e496 == 0))
                     noOfRows++;
 
                 if (noOfRows == 1 || noOfRows == 2)
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 15;
+                    GroupFooterSummary.HeightF = 15;
                 if (noOfRows == 3)
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 40;
+                    GroupFooterSummary.HeightF = 40;
                 if (noOfRows == 4)
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 60;
+                    GroupFooterSummary.HeightF = 60;
 
 
                 double pBOptTotal = 0;
                 double oBOptTotal = 0;
 
                 DataRow[] row;
-                DataTable dtData1Ind = c8efb8def4ac448c32d69dc396fcf246d.Tables["dtIndividualtype"].DefaultView.ToTable();
+                DataTable dtData1Ind = reportDataSet.Tables["dtIndividualtype"].DefaultView.ToTable();
                 // The same lookup is repeated so that pBOptTotal and oBOptTotal are filled for the
                 // main table, whatever the branch above did.
-                row = dtData1Ind.Select("symbol = '" + c74247d7b1a041c7f919f59e76657be9f + "' and settlementType='" + cc5c49e683377f09cbbf0ab1698f0535f + "' and expiration= '" + cba87450766a4eff86576fbe89895a1da + "' and callOrPut=" + c99f6bd0f998c8ab54c5bac8023e05c2d.ToString() + " and price=" + cda6d55cd848de2735c7c29b0489383dd.ToString());
+                row = dtData1Ind.Select("symbol = '" + c74247d7b1a041c7f919f59e76657be9f + "' and settlementType='" + cc5c49e683377f09cbbf0ab1698f0535f + "' and expiration= '" + expiryDate + "' and callOrPut=" + c99f6bd0f998c8ab54c5bac8023e05c2d.ToString() + " and price=" + cda6d55cd848de2735c7c29b0489383dd.ToString());
                 if (row.Length > 0)
                 {
                     pBOptTotal = Convert.ToDouble((row[0]["PBOptqty"]).ToString());
@@ -169,7 +169,7 @@ namespace FenraTo.Web.Reports
                 {
                     // A positive option total overrides the height set from the row count with a
                     // fixed 70.
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 70;
+                    GroupFooterSummary.HeightF = 70;
                 }
                 else
                 {
@@ -177,7 +177,7 @@ namespace FenraTo.Web.Reports
                     // the option rows.
                     cc17632e9dd231c7e1e9e9ad620a2e496 = 0;
                 }
-                c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(SetIndividualdetailstype(noOfRows, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, cef1a5a202050d1184531e94fc3818c08, c20518da21b43e93cfa4d49d42b7ee6ea, cefc0412a5b81acbc17aadf5769bbdba7, cfb672a117a636f815626d073b7a3f8cf, cc17632e9dd231c7e1e9e9ad620a2e496, pBOptTotal, oBOptTotal));
+                GroupFooterSummary.Controls.Add(SetIndividualdetailstype(noOfRows, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, netQuantityTotal, sellAmountTotal, buyAmountTotal, amountDifference, cc17632e9dd231c7e1e9e9ad620a2e496, pBOptTotal, oBOptTotal));
             }
             catch (Exception ex)
             {
@@ -323,7 +323,7 @@ namespace FenraTo.Web.Reports
                 double value = Convert.ToDouble(" " + cca376c8a6c99dd1eb0896030e21f0642.Text.ToString());
                 // The price is the value multiplied by a percentage factor. Example: 250 × 12 /
                 // 100 = 30, shown as "30.00".
-                optionPrice = (value * c83b0c833de865561d5a4361c73fe6697 / 100);
+                optionPrice = (value * ratePercent / 100);
                 cc41f67371326dd816978abc565f7d443.Text = string.Format("{0:#,##0.00}", optionPrice);
             }
             catch (Exception Ex)

@@ -19,7 +19,7 @@ namespace FenraTo.Web.Reports
         {
             try
             {
-                c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0.00F;
+                GroupFooterSummary.HeightF = 0.00F;
                 if (c2494718b98fa97955ad776a2e84b2efb.Text.Trim() == "Female")
                 {
                     return;
@@ -29,24 +29,24 @@ namespace FenraTo.Web.Reports
                     // Clears up to three children left by an earlier pass so tables do not pile up
                     // when the band prints again. A host with more than three children is left as
                     // it is.
-                    if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 1)
-                        c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 2)
+                    if (GroupFooterSummary.Controls.Count == 1)
+                        GroupFooterSummary.Controls.RemoveAt(0);
+                    else if (GroupFooterSummary.Controls.Count == 2)
                     {
-                        c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                        c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                        GroupFooterSummary.Controls.RemoveAt(0);
+                        GroupFooterSummary.Controls.RemoveAt(0);
                     }
-                    else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 3)
+                    else if (GroupFooterSummary.Controls.Count == 3)
                     {
-                        c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                        c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                        c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                        GroupFooterSummary.Controls.RemoveAt(0);
+                        GroupFooterSummary.Controls.RemoveAt(0);
+                        GroupFooterSummary.Controls.RemoveAt(0);
                     }
                 }
 
-                c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0.00F;
+                GroupFooterSummary.HeightF = 0.00F;
                 // When this value is 1 no table is added and the host keeps zero height.
-                if (ca5d6d7b2a563df1157062840a24b8f0f == 1)
+                if (detailRowCount == 1)
                     return;
 
                 else
@@ -57,19 +57,19 @@ namespace FenraTo.Web.Reports
                         ctr_recordCount++;
                     if (c05e1f9fd0dd2a281ad7d1862665c3e7f != 0)
                         ctr_recordCount++;
-                    if (cef1a5a202050d1184531e94fc3818c08 != 0)
+                    if (netQuantityTotal != 0)
                         ctr_recordCount++;
 
                     // One or two rows take 15; three rows take 15 + 5 * 5 = 40. A count of zero
                     // leaves the height at 0, yet an empty table is still added.
                     if (ctr_recordCount == 1 || ctr_recordCount == 2)
-                        c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 15.00F;
+                        GroupFooterSummary.HeightF = 15.00F;
                     else if (ctr_recordCount == 3)
-                        c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 15.00F + (5 * 5);
+                        GroupFooterSummary.HeightF = 15.00F + (5 * 5);
 
                     // All three amounts and their paired values go to the builder, which decides
                     // which rows to show.
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(SubReportControl(ctr_recordCount, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, cef1a5a202050d1184531e94fc3818c08, c20518da21b43e93cfa4d49d42b7ee6ea, cefc0412a5b81acbc17aadf5769bbdba7, cfb672a117a636f815626d073b7a3f8cf));
+                    GroupFooterSummary.Controls.Add(SubReportControl(ctr_recordCount, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, netQuantityTotal, sellAmountTotal, buyAmountTotal, amountDifference));
                 }
             }
             catch (Exception)
@@ -168,9 +168,9 @@ namespace FenraTo.Web.Reports
         {
             try
             {
-                c982dd288d4a02ab6752b4ea29248a1a8 = c264028115bd34f4b3c6d3704e5a0fdbf.Text.Trim();
+                cellText = c264028115bd34f4b3c6d3704e5a0fdbf.Text.Trim();
                 // Tidies the amount only when the paired label reads "0.00".
-                if (c982dd288d4a02ab6752b4ea29248a1a8 == "0.00")
+                if (cellText == "0.00")
                 {
                     // The leading "0" lets empty text parse as zero. The value is rounded to two
                     // places and then regrouped with separators.
@@ -189,8 +189,8 @@ namespace FenraTo.Web.Reports
         {
             try
             {
-                c982dd288d4a02ab6752b4ea29248a1a8 = c264028115bd34f4b3c6d3704e5a0fdbf.Text.Trim();
-                if (c982dd288d4a02ab6752b4ea29248a1a8 == "0.00")
+                cellText = c264028115bd34f4b3c6d3704e5a0fdbf.Text.Trim();
+                if (cellText == "0.00")
                 {
                     double cr = Math.Round(Convert.ToDouble("0" + cca376c8a6c99dd1eb0896030e21f0642.Text.ToString()), 2);
                     cca376c8a6c99dd1eb0896030e21f0642.Text = string.Format("{0:N}", cr);
@@ -206,8 +206,8 @@ namespace FenraTo.Web.Reports
         {
             // This report option turns shading of alternate rows on or off for the three listed
             // bands.
-            cd02b111e549d55b0b303e8ac4eff0313 = ((object)Parameters["cArbitration"].Value).ToString().Trim();
-            if (cd02b111e549d55b0b303e8ac4eff0313 == "Female")
+            parameterValue = ((object)Parameters["cArbitration"].Value).ToString().Trim();
+            if (parameterValue == "Female")
             {
                 caec5721492dbc6fc725421799a431a60.EvenStyleName = "ViewStyle";
                 ce7002701277fcfd2d13769880e6ab70c.EvenStyleName = "ViewStyle";

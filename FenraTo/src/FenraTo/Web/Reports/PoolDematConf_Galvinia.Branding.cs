@@ -24,11 +24,11 @@ namespace FenraTo.Web.Reports
             // All three logo URLs are looked up from the firm number before the branch, so either
             // path can pick from them without a second lookup.
             c5bb0eccd3b0df82a533de01cdb8e86df = ExtensionMethods.HelperMethods.ClientLogoUrl1(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber);
-            c35b0928d1fd0575c7f1093346e6cc61f = ExtensionMethods.HelperMethods.ClientLogoUrl2(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber);
+            clientLogoUrl2 = ExtensionMethods.HelperMethods.ClientLogoUrl2(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber);
             ca16ecf1cc113a2d5107608faaae78518 = ExtensionMethods.HelperMethods.ClientLogoUrl3(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber);
-            c1c37e8d1afac91ac8e6ce7a2f308af8e.ImageUrl = c35b0928d1fd0575c7f1093346e6cc61f;
+            c1c37e8d1afac91ac8e6ce7a2f308af8e.ImageUrl = clientLogoUrl2;
             c1c37e8d1afac91ac8e6ce7a2f308af8e.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
-            c29b9491059ec8ea6a426229e89cf67de.ImageUrl = c35b0928d1fd0575c7f1093346e6cc61f;
+            c29b9491059ec8ea6a426229e89cf67de.ImageUrl = clientLogoUrl2;
             c29b9491059ec8ea6a426229e89cf67de.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
             cbe67cf50a0c5593204089fa9acabf693.ImageUrl = ca16ecf1cc113a2d5107608faaae78518;
             ctxtCompanyWebSite.Text = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(167190);
@@ -112,10 +112,10 @@ namespace FenraTo.Web.Reports
         {
             // The column value is read per row, so the query text can differ between rows. A null
             // column becomes an empty string and takes the else branch.
-            c204f5f52446b4777f28fd7348532a628 = Convert.ToString(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(166719))).Trim();
+            currentColumnValue = Convert.ToString(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(166719))).Trim();
             // This uses the same constant that ApplyBrandColors tests, so the query text follows
             // the same client split as the colours and logos.
-            if (c204f5f52446b4777f28fd7348532a628.ToUpper() == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(166812))
+            if (currentColumnValue.ToUpper() == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(166812))
                 ctxtQwery.Text = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(166825));
             else
                 ctxtQwery.Text = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(167020));
@@ -128,8 +128,8 @@ namespace FenraTo.Web.Reports
         /// </summary>
         private void ComplianceContact_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            c204f5f52446b4777f28fd7348532a628 = Convert.ToString(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(166719))).Trim();
-            if (c204f5f52446b4777f28fd7348532a628.ToUpper() == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(166812))
+            currentColumnValue = Convert.ToString(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(166719))).Trim();
+            if (currentColumnValue.ToUpper() == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(166812))
             {
                 ctxtComplianceEmail_Tele.Text = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(468575);
                 ctxtCompanyWebSite.Text = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(166993);

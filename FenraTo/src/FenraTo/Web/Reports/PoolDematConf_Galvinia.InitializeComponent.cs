@@ -12,8 +12,8 @@ namespace FenraTo.Web.Reports
         private XRTableCell c23da66acbec437e2b9b641ba9eb3c0e5, c2494718b98fa97955ad776a2e84b2efb, c26cb548325ae042ac81873e9172a515e, c35a36cd23fa19880170efeb99ebb81d6, c3d119aa356676d6c9087934302b46b57, c589dbbe85d37f4eadcaf07f4692518af, c5e9aaf116e2d93dedf5ac2bcf3db9666, c62bf1f019f82166ceeb31d143a2e38ea, c65aca3544dbef93144776564a1fbef11, c6a7b3589d764716acb7aa1be19bc0ad4, c6cdf9cd6d3c196f4e54f2e292302d7ba, c6d496b9c0a5c9e354e35f64f0a5dedce, c6f1db9144c1d00f25cf36fd369ae7e92, c7bc341db2eb3f9441d861b704562cc22, c810dadfa06729298070920a4df631bfe, c811e4d58846acf9fdfe9f785cfd7d03a, ca21fc2e7ea2d7bab2cae813a1460a67a, ca8cfe2b2f1088c95080ac74093ae7c31, cadc995edbe5b57fbb34b40cc6e25af75, cc5d13990003759a309fbbf27a5ba75da, ccb5c4fe0ed36d27218752feed0ab35af, cccca19f8fc21bec22a30192d03182978, cd2b00c3816dca2fb8c269ba6f7893e08;
         private XRLabel c6469fddbaa8fab1f875f0d10eab9d9d7;
         private DetailReportBand cf49403adbff186e337169e9a4f2f37b8, c6f26446da851b90a5b98a79873f2c24b;
-        private string c204f5f52446b4777f28fd7348532a628, c35b0928d1fd0575c7f1093346e6cc61f, c5bb0eccd3b0df82a533de01cdb8e86df,
-            ca16ecf1cc113a2d5107608faaae78518, ce82c42a52694b8e1c80c0dad207deea7;
+        private string currentColumnValue, clientLogoUrl2, c5bb0eccd3b0df82a533de01cdb8e86df,
+            ca16ecf1cc113a2d5107608faaae78518, companyDetails;
         private Model.modUser c4d0ff5ecbfc7bbf79a3dea8615a014f2 { get { return CurrentUser; } }
         private System.IO.MemoryStream cfbc68893ebf378e7f135321f30562eb7 { get { return Sr_Signature; } }
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
@@ -52,9 +52,9 @@ namespace FenraTo.Web.Reports
             this.c4007bb623318eac17d3df9441ab217be = new Parameter { Name = "p_dt_start_date" };
             this.c1c5cf8257af8b82728a270a73dc2cdf7 = new Parameter { Name = "p_dt_end_date" };
             this.ccece819277272959676005d525cfbe8b = new Parameter { Name = "ccece819277272959676005d525cfbe8b", Value = "" };
-            this.xrLabel183.BeforePrint += new BeforePrintEventHandler(this.c815879f1827b6c05d3f0fc2f9dfca412);
-            this.Detail.BeforePrint += new BeforePrintEventHandler(this.c8be685ca380e1c69fadafe5fd460f82d);
-            this.GroupHeader1.BeforePrint += new BeforePrintEventHandler(this.c7fe023ffc622ca090f7f8a47a32d566f);
+            this.xrLabel183.BeforePrint += new BeforePrintEventHandler(this.xrLabel183_BeforePrint);
+            this.Detail.BeforePrint += new BeforePrintEventHandler(this.Detail_BeforePrint);
+            this.GroupHeader1.BeforePrint += new BeforePrintEventHandler(this.GroupHeader1_BeforePrint);
             this.ctxtCompliancePerson.BeforePrint += new BeforePrintEventHandler(this.CompliancePerson_BeforePrint);
             this.xrTxtFromDate.BeforePrint += new BeforePrintEventHandler(this.FromDate_BeforePrint);
             this.ctxtQwery.BeforePrint += new BeforePrintEventHandler(this.Query_BeforePrint);

@@ -130,13 +130,13 @@ namespace FenraTo.Web.Reports
             {
                 // Cleared so the string the contract lookup fills by ref starts empty. This makes
                 // the following check always true.
-                ce82c42a52694b8e1c80c0dad207deea7 = string.Empty;
-                if (string.IsNullOrWhiteSpace(ce82c42a52694b8e1c80c0dad207deea7))
+                companyDetails = string.Empty;
+                if (string.IsNullOrWhiteSpace(companyDetails))
                 {
                     System.IO.MemoryStream loLogoStream = new System.IO.MemoryStream();
                     // Without contract settings the stream stays empty and no logo is set.
                     if (c4d0ff5ecbfc7bbf79a3dea8615a014f2 != null)
-                        loLogoStream = new BLL.bllContracts(c4d0ff5ecbfc7bbf79a3dea8615a014f2).GetContractLogo(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber, c4d0ff5ecbfc7bbf79a3dea8615a014f2.FinancialYear, ref ce82c42a52694b8e1c80c0dad207deea7);
+                        loLogoStream = new BLL.bllContracts(c4d0ff5ecbfc7bbf79a3dea8615a014f2).GetContractLogo(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber, c4d0ff5ecbfc7bbf79a3dea8615a014f2.FinancialYear, ref companyDetails);
                     if (loLogoStream != null && loLogoStream.Length > 0)
                     {
                         c1c37e8d1afac91ac8e6ce7a2f308af8e.Image = System.Drawing.Image.FromStream(loLogoStream);
@@ -201,22 +201,22 @@ namespace FenraTo.Web.Reports
 
         }
 
-        private void c7fe023ffc622ca090f7f8a47a32d566f(object sender, System.ComponentModel.CancelEventArgs e)
+        private void GroupHeader1_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
         }
 
-        private void c8be685ca380e1c69fadafe5fd460f82d(object sender, System.ComponentModel.CancelEventArgs e)
+        private void Detail_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Rows whose status reads "inactive" in any case are passed "INACTIVE". Every other
             // status, including an empty one, is passed "Pending".
-            this.c204f5f52446b4777f28fd7348532a628 = Convert.ToString(this.GetCurrentColumnValue("REC_vchStatus")).Trim();
-            if (this.c204f5f52446b4777f28fd7348532a628.ToUpper() == "INACTIVE")
+            this.currentColumnValue = Convert.ToString(this.GetCurrentColumnValue("REC_vchStatus")).Trim();
+            if (this.currentColumnValue.ToUpper() == "INACTIVE")
                 this.ApplyBrandColors("INACTIVE");
             else
                 this.ApplyBrandColors("Pending");
         }
 
-        private void c815879f1827b6c05d3f0fc2f9dfca412(object sender, System.ComponentModel.CancelEventArgs e)
+        private void xrLabel183_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
             DevExpress.XtraReports.UI.XRLabel f = xrLabel183;
             // Converts the account type to title case before printing. Blank text is replaced with

@@ -20,7 +20,7 @@ namespace FenraTo.Web.Reports
             var nodes = this.Pages[0].Document.BookmarkNodes.Cast<BookmarkNode>().ToList();
             var indexes = Enumerable.Range(0, nodes.Count).ToList();
             int cntrl = 0;
-            cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
+            reportStatusEntries = new List<Model.ReportStatus>();
             string lcAccCode = string.Empty;
             foreach (var i in indexes)
             {
@@ -61,21 +61,21 @@ namespace FenraTo.Web.Reports
 
                     // A status is queued for every account, including failed ones, which carry the
                     // exception message.
-                    cde91959e0667cb8e940601df99d21caf.Add(new Model.ReportStatus() { ClientID = nodes[currentIndex].Text, Status = A.Y(156675), FileName = System.IO.Path.GetFileName(FileName), FileLocation = FileName, ErrorDescription = lcErrorDescription });
+                    reportStatusEntries.Add(new Model.ReportStatus() { ClientID = nodes[currentIndex].Text, Status = A.Y(156675), FileName = System.IO.Path.GetFileName(FileName), FileLocation = FileName, ErrorDescription = lcErrorDescription });
                     // The counter is still zero on the first account, so the first batch holds one
                     // status and each later batch holds 100. For example, 250 accounts are sent as
                     // 1, 100, 100 and a final 49.
                     if (cntrl % 100 == 0)
                     {
-                        ce31033bd53cd1185b9234a823b55687f.Invoke(new SolvoRa.Report.ReportService.ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-                        cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
+                        ce31033bd53cd1185b9234a823b55687f.Invoke(new SolvoRa.Report.ReportService.ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
+                        reportStatusEntries = new List<Model.ReportStatus>();
                     }
                     cntrl++;
                 }
             }
             // Sends whatever is left after the last full batch.
-            if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
-                ce31033bd53cd1185b9234a823b55687f.Invoke(new SolvoRa.Report.ReportService.ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+            if (reportStatusEntries != null && reportStatusEntries.Count > 0)
+                ce31033bd53cd1185b9234a823b55687f.Invoke(new SolvoRa.Report.ReportService.ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
         }
         public void ExportPdf(string FileName)
         {
@@ -109,7 +109,7 @@ namespace FenraTo.Web.Reports
         }
         private void HandlevisViewPerBeforePrint(object sender, System.EventArgs e)
         {
-            var textArray = ce82c42a52694b8e1c80c0dad207deea7.Split(new string[] { A.Y(156091) }, StringSplitOptions.None);
+            var textArray = companyDetails.Split(new string[] { A.Y(156091) }, StringSplitOptions.None);
             // Field 20 is read only when the split gives at least 21 parts.
             if (textArray.Length > 20)
             {

@@ -35,19 +35,19 @@ namespace FenraTo.Web.Reports
                     if (cdc5885937e36eb9930f42f95321d49dc.Trim() == "CORPMUTEQCOM") //Corporate Mutual
                     {
                         ce743e900400c5b9b6d5b6e19360c754a = GetCurrentColumnValue("CMPNAM").ToString().Trim();
-                        c24e1b35e9eadc5da327ca9b5f46554a8 = GetCurrentColumnValue("CMPREGOFF1").ToString().Trim();
-                        c041e2c65c1c51a2afff28daaad581964 = GetCurrentColumnValue("CMPREGOFF2").ToString().Trim();
+                        addressLine1 = GetCurrentColumnValue("CMPREGOFF1").ToString().Trim();
+                        address2 = GetCurrentColumnValue("CMPREGOFF2").ToString().Trim();
                         cc00551f6a8fa5ed0f7d6d26406e788e1 = GetCurrentColumnValue("CMPREGOFF3").ToString().Trim();
                         c80e236189d065453da9268f2977ac359 = GetCurrentColumnValue("CMPCIN").ToString().Trim();
 
                         // All three of name, office line 1 and office line 2 must be present;
                         // office line 3 and the registration number may be blank and are copied as
                         // they are.
-                        if (ce743e900400c5b9b6d5b6e19360c754a.Trim() != string.Empty && c24e1b35e9eadc5da327ca9b5f46554a8.Trim() != string.Empty && c041e2c65c1c51a2afff28daaad581964.Trim() != string.Empty)
+                        if (ce743e900400c5b9b6d5b6e19360c754a.Trim() != string.Empty && addressLine1.Trim() != string.Empty && address2.Trim() != string.Empty)
                         {
                             ctxtClientCodeName.Text = ce743e900400c5b9b6d5b6e19360c754a.Trim();
-                            ctxtClientAddress1.Text = c24e1b35e9eadc5da327ca9b5f46554a8.Trim();
-                            ctxtClientAddress2.Text = c041e2c65c1c51a2afff28daaad581964.Trim();
+                            ctxtClientAddress1.Text = addressLine1.Trim();
+                            ctxtClientAddress2.Text = address2.Trim();
                             ctxtClientAddress3.Text = cc00551f6a8fa5ed0f7d6d26406e788e1.Trim();
                             c4649459b20b3473d4b0a1849bb8b5198.Text = c80e236189d065453da9268f2977ac359.Trim();
                             ctxtPANNo.Text = "";
@@ -131,8 +131,8 @@ namespace FenraTo.Web.Reports
         private void RALRATIX_MutualContract_PrintOnPage(object sender, PrintOnPageEventArgs e)
         {
             c2b2d5235ab4520a66332ee9205f71ea7++;
-            Array.Resize(ref ccc18c649eb47a24c62e97156ae2505bd, c2b2d5235ab4520a66332ee9205f71ea7);
-            ccc18c649eb47a24c62e97156ae2505bd[c2b2d5235ab4520a66332ee9205f71ea7 - 1] = e.PageIndex;
+            Array.Resize(ref groupStartPages, c2b2d5235ab4520a66332ee9205f71ea7);
+            groupStartPages[c2b2d5235ab4520a66332ee9205f71ea7 - 1] = e.PageIndex;
             xrLabel8.Text = "";
         }
       

@@ -12,13 +12,13 @@ namespace FenraTo.Web.Reports
         private void report_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // These counters start again at zero each time the whole report prints.
-            ca5d6d7b2a563df1157062840a24b8f0f = 0;
+            detailRowCount = 0;
             cc461b39952a68508cbeab56955d1c1f2 = 0;
-            c20518da21b43e93cfa4d49d42b7ee6ea = 0;
+            sellAmountTotal = 0;
             c05e1f9fd0dd2a281ad7d1862665c3e7f = 0;
-            cefc0412a5b81acbc17aadf5769bbdba7 = 0;
-            cef1a5a202050d1184531e94fc3818c08 = 0;
-            cfb672a117a636f815626d073b7a3f8cf = 0;
+            buyAmountTotal = 0;
+            netQuantityTotal = 0;
+            amountDifference = 0;
         }
 
         private void compTotals_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
@@ -26,7 +26,7 @@ namespace FenraTo.Web.Reports
             // This counter starts again at zero for each totals section, so it holds only the rows
             // printed since the last reset.
             c2d4a5454d462e142fd492af7b4ae8b37 = 0;
-            c381c6e14d88e695b3c4eda2d01c1ce2c = 0;
+            buyAmountGrandTotal = 0;
             c820ad5d688f9487f91910a83fea9f4e8 = 0;
         }
         private void xrTableCell9_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)

@@ -83,14 +83,14 @@ namespace FenraTo.Web.Reports
         {
             // The designer-generated initialisation must run first, since the controls set later,
             // such as the logo picture, do not exist until it has run.
-            c5845645691e21f008a7dd1580ae7b029();
+            InitializeReportLayout();
             // Turning off RequestParameters stops the viewer from prompting for parameter values
             // before the report is built.
             this.RequestParameters = false;
             m_modUser = AppUser.GetUserObj();
             // The data is bound when the report asks for it, not at construction. Each constructor
             // attaches this handler once, so the handler runs only once per data request.
-            this.DataSourceDemanded += new EventHandler<EventArgs>(c95b6350053d58156b871edcdc805dc59);
+            this.DataSourceDemanded += new EventHandler<EventArgs>(OnDataSourceDemanded);
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace FenraTo.Web.Reports
         /// </summary>
         public RALRILOR_MutualContract(modUser _modUser, DataSet _dataSet, string loCompanyDetails, MemoryStream str)
         {
-            c5845645691e21f008a7dd1580ae7b029();
+            InitializeReportLayout();
             m_strCompanyDetails = loCompanyDetails;
             m_DataSet = new DataSet();
             // Copy() takes the tables, relations and rows of the caller's DataSet, so later
@@ -119,7 +119,7 @@ namespace FenraTo.Web.Reports
             {
                 c1c37e8d1afac91ac8e6ce7a2f308af8e.Image = Image.FromStream(str);
             }
-            this.DataSourceDemanded += new EventHandler<EventArgs>(c95b6350053d58156b871edcdc805dc59);
+            this.DataSourceDemanded += new EventHandler<EventArgs>(OnDataSourceDemanded);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace FenraTo.Web.Reports
     public partial class RALRILOR_MutualContract : ReportBase
     {
         
-        private void c95b6350053d58156b871edcdc805dc59(object sender, EventArgs e)
+        private void OnDataSourceDemanded(object sender, EventArgs e)
         {
             cd36f9955d94a850df718f448e471bc37();
             string url;
@@ -28,20 +28,20 @@ namespace FenraTo.Web.Reports
             // The file is loaded only when the data set has no tables yet and a file parameter is
             // set. Only the file-name part of the parameter is kept and appended to the download
             // path, so any folder given in the value is ignored.
-            if ((c8efb8def4ac448c32d69dc396fcf246d.Tables.Count < 1) && (((object)c7bb78d19c512dc3aa26a3d910342b0f8.Value).ToString() != ""))
+            if ((reportDataSet.Tables.Count < 1) && (((object)c7bb78d19c512dc3aa26a3d910342b0f8.Value).ToString() != ""))
             {
-                c8efb8def4ac448c32d69dc396fcf246d = new DataSet();
-                XmlReadMode readMode = c8efb8def4ac448c32d69dc396fcf246d.ReadXml(BLL.bllBase.getDownloadPath("", false) + Path.GetFileName(Convert.ToString(((object)c7bb78d19c512dc3aa26a3d910342b0f8.Value).ToString())));
+                reportDataSet = new DataSet();
+                XmlReadMode readMode = reportDataSet.ReadXml(BLL.bllBase.getDownloadPath("", false) + Path.GetFileName(Convert.ToString(((object)c7bb78d19c512dc3aa26a3d910342b0f8.Value).ToString())));
                 // Flags the last row of each contract run so the layout can tell where a merged
                 // contract ends. Add throws if the table already has a MergeContract01 column.
-                c8efb8def4ac448c32d69dc396fcf246d.Tables["InstrumentTable"].Columns.Add("MergeContract01", typeof(string));
+                reportDataSet.Tables["InstrumentTable"].Columns.Add("MergeContract01", typeof(string));
                 string refNo = "";
-                for (int i = 0; i < c8efb8def4ac448c32d69dc396fcf246d.Tables["SegmentLocation"].Rows.Count; i++)
+                for (int i = 0; i < reportDataSet.Tables["SegmentLocation"].Rows.Count; i++)
                 {
-                    refNo = Convert.ToString(c8efb8def4ac448c32d69dc396fcf246d.Tables["SegmentLocation"].Rows[i]["Unique_RefNo"]);
+                    refNo = Convert.ToString(reportDataSet.Tables["SegmentLocation"].Rows[i]["Unique_RefNo"]);
                     // Single quotes in the reference are doubled so the Select expression stays a
                     // valid string literal.
-                    DataRow[] instrumentRows = c8efb8def4ac448c32d69dc396fcf246d.Tables["InstrumentTable"].Select("Unique_RefNo = '" + refNo.Replace("'", "''") + "'");
+                    DataRow[] instrumentRows = reportDataSet.Tables["InstrumentTable"].Select("Unique_RefNo = '" + refNo.Replace("'", "''") + "'");
                     // Every reference in SegmentLocation must have at least one instrument row;
                     // otherwise instrumentRows[0] throws.
                     string contractNo = Convert.ToString(instrumentRows[0]["ContractUniqueNo"]);
@@ -67,12 +67,12 @@ namespace FenraTo.Web.Reports
             else
             {
                 // Same flagging as the reload branch, run on the data set that is already loaded.
-                DataColumn mergeColumn = c8efb8def4ac448c32d69dc396fcf246d.Tables["InstrumentTable"].Columns.Contains("MergeContract01") ? c8efb8def4ac448c32d69dc396fcf246d.Tables["InstrumentTable"].Columns["MergeContract01"] : c8efb8def4ac448c32d69dc396fcf246d.Tables["InstrumentTable"].Columns.Add("MergeContract01", typeof(string));
+                DataColumn mergeColumn = reportDataSet.Tables["InstrumentTable"].Columns.Contains("MergeContract01") ? reportDataSet.Tables["InstrumentTable"].Columns["MergeContract01"] : reportDataSet.Tables["InstrumentTable"].Columns.Add("MergeContract01", typeof(string));
                 string refNo = "";
-                for (int i = 0; i < c8efb8def4ac448c32d69dc396fcf246d.Tables["SegmentLocation"].Rows.Count; i++)
+                for (int i = 0; i < reportDataSet.Tables["SegmentLocation"].Rows.Count; i++)
                 {
-                    refNo = Convert.ToString(c8efb8def4ac448c32d69dc396fcf246d.Tables["SegmentLocation"].Rows[i]["Unique_RefNo"]);
-                    DataRow[] instrumentRows = c8efb8def4ac448c32d69dc396fcf246d.Tables["InstrumentTable"].Select("Unique_RefNo = '" + refNo.Replace("'", "''") + "'");
+                    refNo = Convert.ToString(reportDataSet.Tables["SegmentLocation"].Rows[i]["Unique_RefNo"]);
+                    DataRow[] instrumentRows = reportDataSet.Tables["InstrumentTable"].Select("Unique_RefNo = '" + refNo.Replace("'", "''") + "'");
                     string contractNo = Convert.ToString(instrumentRows[0]["ContractUniqueNo"]);
                     for (int j = 0; j <= instrumentRows.Length - 1; j++)
                     {
@@ -100,7 +100,7 @@ namespace FenraTo.Web.Reports
 
             headerImage = null;
 
-            companyTable = c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyParameterTable"];
+            companyTable = reportDataSet.Tables["CompanyParameterTable"];
             if (companyTable.Rows.Count > 0)
             {
                 cd8f48a3ab2bc41436d605bdabef938f8.Value = companyTable.Rows[0]["MyCompanyName"].ToString();
@@ -119,40 +119,40 @@ namespace FenraTo.Web.Reports
             c88cceeb509bc1b3f2167ffbb57b0bd4d.Image = byteArrayToImage(headerImage);
             // CompanyAuthorisedSignatory must contain at least one row; director names and the
             // other company constants are all read from row 0.
-            cc93d56cf4c0a892b4db1501adede7a4c = c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["VA2"] == null ? "" : c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["VA2"].ToString().Trim();
-            c678f3eda48c218ea1c7ca14fd152ff02 = c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["VA3"] == null ? "" : c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["VA3"].ToString().Trim();
-            c4faea5a0c57c042253800ed951b09d40 = c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["VA4"] == null ? "" : c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["VA4"].ToString().Trim();
-            cf38a60a2964521515dfb450487d033e5 = c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["VA5"] == null ? "" : c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["VA5"].ToString().Trim();
-            c507b2cea841bd97778ef68852ad8582a = c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["VA7"] == null ? "" : c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["VA7"].ToString().Trim();
+            director1Name = reportDataSet.Tables["CompanyAuthorisedSignatory"].Rows[0]["VA2"] == null ? "" : reportDataSet.Tables["CompanyAuthorisedSignatory"].Rows[0]["VA2"].ToString().Trim();
+            director2Name = reportDataSet.Tables["CompanyAuthorisedSignatory"].Rows[0]["VA3"] == null ? "" : reportDataSet.Tables["CompanyAuthorisedSignatory"].Rows[0]["VA3"].ToString().Trim();
+            director3 = reportDataSet.Tables["CompanyAuthorisedSignatory"].Rows[0]["VA4"] == null ? "" : reportDataSet.Tables["CompanyAuthorisedSignatory"].Rows[0]["VA4"].ToString().Trim();
+            director4 = reportDataSet.Tables["CompanyAuthorisedSignatory"].Rows[0]["VA5"] == null ? "" : reportDataSet.Tables["CompanyAuthorisedSignatory"].Rows[0]["VA5"].ToString().Trim();
+            director5 = reportDataSet.Tables["CompanyAuthorisedSignatory"].Rows[0]["VA7"] == null ? "" : reportDataSet.Tables["CompanyAuthorisedSignatory"].Rows[0]["VA7"].ToString().Trim();
 
             // Director names are trimmed. A blank value leaves the label empty rather than null.
-            ctxtDirector1.Text = (cc93d56cf4c0a892b4db1501adede7a4c.Trim() == "") ? "" : cc93d56cf4c0a892b4db1501adede7a4c.Trim();
-            ctxtDirector2.Text = (c678f3eda48c218ea1c7ca14fd152ff02.Trim() == "") ? "" : c678f3eda48c218ea1c7ca14fd152ff02.Trim();
-            ctxtDirector3.Text = (c4faea5a0c57c042253800ed951b09d40.Trim() == "") ? "" : c4faea5a0c57c042253800ed951b09d40.Trim();
-            ctxtDirector4.Text = (cf38a60a2964521515dfb450487d033e5.Trim() == "") ? "" : cf38a60a2964521515dfb450487d033e5.Trim();
-            ctxtDirector5.Text = (c507b2cea841bd97778ef68852ad8582a.Trim() == "") ? "" : c507b2cea841bd97778ef68852ad8582a.Trim();
+            ctxtDirector1.Text = (director1Name.Trim() == "") ? "" : director1Name.Trim();
+            ctxtDirector2.Text = (director2Name.Trim() == "") ? "" : director2Name.Trim();
+            ctxtDirector3.Text = (director3.Trim() == "") ? "" : director3.Trim();
+            ctxtDirector4.Text = (director4.Trim() == "") ? "" : director4.Trim();
+            ctxtDirector5.Text = (director5.Trim() == "") ? "" : director5.Trim();
             // Relations, bindings, grouping and the filter are set up only when there are
             // instrument rows. Without them the report shows only the header values set above.
-            if (c8efb8def4ac448c32d69dc396fcf246d.Tables["InstrumentTable"].Rows.Count > 0)
+            if (reportDataSet.Tables["InstrumentTable"].Rows.Count > 0)
             {
                 // Renames the client key to Unique_RefNo so the relations below can bind. The
                 // check makes the rename run only once per data set. If Client has no cl_code, the
                 // Seller table must already be named SellerClient, because later lines read it by
                 // that name.
-                if (c8efb8def4ac448c32d69dc396fcf246d.Tables["Client"].Columns.Contains("cl_code"))
+                if (reportDataSet.Tables["Client"].Columns.Contains("cl_code"))
                 {
-                    c8efb8def4ac448c32d69dc396fcf246d.Tables["Client"].Columns["cl_code"].ColumnName = "Unique_RefNo";
-                    c8efb8def4ac448c32d69dc396fcf246d.Tables["login"].Columns["cl_code"].ColumnName = "Unique_RefNo";
-                    c8efb8def4ac448c32d69dc396fcf246d.Tables["BankerInfo"].Columns["cl_code"].ColumnName = "Unique_RefNo";
-                    c8efb8def4ac448c32d69dc396fcf246d.Tables["Seller"].TableName = "SellerClient";
+                    reportDataSet.Tables["Client"].Columns["cl_code"].ColumnName = "Unique_RefNo";
+                    reportDataSet.Tables["login"].Columns["cl_code"].ColumnName = "Unique_RefNo";
+                    reportDataSet.Tables["BankerInfo"].Columns["cl_code"].ColumnName = "Unique_RefNo";
+                    reportDataSet.Tables["Seller"].TableName = "SellerClient";
                 }
                 // ADO.NET requires parent and child tables of a relation to share a Locale.
                 // Putting every table on en-GB here lets Relations.Add succeed.
-                if ((c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber == "CUBE" || c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber == "RALTETOR") || (c8efb8def4ac448c32d69dc396fcf246d.Tables["SegmentLocation"].Locale.IetfLanguageTag != "en-GB"))
+                if ((c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber == "CUBE" || c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber == "RALTETOR") || (reportDataSet.Tables["SegmentLocation"].Locale.IetfLanguageTag != "en-GB"))
                 {
                     // Walks the tables the way a foreach would, disposing the enumerator in the
                     // finally block.
-                    IEnumerator tableEnumerator = c8efb8def4ac448c32d69dc396fcf246d.Tables.GetEnumerator();
+                    IEnumerator tableEnumerator = reportDataSet.Tables.GetEnumerator();
                     try
                     {
                         while (tableEnumerator.MoveNext())
@@ -173,20 +173,20 @@ namespace FenraTo.Web.Reports
                 // These relations are created with constraints. Adding them puts a unique
                 // constraint on SegmentLocation.Unique_RefNo and a foreign key on each child. Add
                 // then throws on duplicate references, or on child rows with no matching parent.
-                buyerRelation = new DataRelation("RelBuyer", c8efb8def4ac448c32d69dc396fcf246d.Tables["SegmentLocation"].Columns["Unique_RefNo"], c8efb8def4ac448c32d69dc396fcf246d.Tables["InstrumentTable"].Columns["Unique_RefNo"]);
-                sellerRelation = new DataRelation("RelSeller", c8efb8def4ac448c32d69dc396fcf246d.Tables["SegmentLocation"].Columns["Unique_RefNo"], c8efb8def4ac448c32d69dc396fcf246d.Tables["login"].Columns["Unique_RefNo"]);
-                instrumentRelation = new DataRelation("RelInstrument", c8efb8def4ac448c32d69dc396fcf246d.Tables["SegmentLocation"].Columns["Unique_RefNo"], c8efb8def4ac448c32d69dc396fcf246d.Tables["BankerInfo"].Columns["Unique_RefNo"]);
+                buyerRelation = new DataRelation("RelBuyer", reportDataSet.Tables["SegmentLocation"].Columns["Unique_RefNo"], reportDataSet.Tables["InstrumentTable"].Columns["Unique_RefNo"]);
+                sellerRelation = new DataRelation("RelSeller", reportDataSet.Tables["SegmentLocation"].Columns["Unique_RefNo"], reportDataSet.Tables["login"].Columns["Unique_RefNo"]);
+                instrumentRelation = new DataRelation("RelInstrument", reportDataSet.Tables["SegmentLocation"].Columns["Unique_RefNo"], reportDataSet.Tables["BankerInfo"].Columns["Unique_RefNo"]);
                 // The last argument false creates no constraints for this relation.
-                bankerInfoRelation = new DataRelation("RelBankerInfo", c8efb8def4ac448c32d69dc396fcf246d.Tables["SegmentLocation"].Columns["Unique_RefNo"], c8efb8def4ac448c32d69dc396fcf246d.Tables["BankerInfo"].Columns["Unique_RefNo"], false);
-                if (!c8efb8def4ac448c32d69dc396fcf246d.Relations.Contains("RelBuyer")) c8efb8def4ac448c32d69dc396fcf246d.Relations.Add(buyerRelation);
-                if (!c8efb8def4ac448c32d69dc396fcf246d.Relations.Contains("RelSeller")) c8efb8def4ac448c32d69dc396fcf246d.Relations.Add(sellerRelation);
-                if (!c8efb8def4ac448c32d69dc396fcf246d.Relations.Contains("RelInstrument")) c8efb8def4ac448c32d69dc396fcf246d.Relations.Add(instrumentRelation);
-                if (!c8efb8def4ac448c32d69dc396fcf246d.Relations.Contains("RelBankerInfo")) c8efb8def4ac448c32d69dc396fcf246d.Relations.Add(bankerInfoRelation);
-                c83b0c833de865561d5a4361c73fe6697 = Convert.ToDouble(c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["DealingExpenses"].ToString().Trim());
-                c32e503d66cb541fa30bc4745a1df0b9c = "CIN No: " + c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["CIN_No"].ToString().Trim();
-                c9bf817b9fd85a9d0c1885b5685faa95f = "Membership No(SEBI REG CM)-" + c8efb8def4ac448c32d69dc396fcf246d.Tables["SegmentLocation"].Rows[0]["ExchangeMemberCode"].ToString().Trim();
-                c9fb89d871cb33e33777bdc928ceb7ac7 = "Exchange: " + c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["MyExchangeName"].ToString().Trim();
-                c04755ba503b6a733d17ce470b177d6db = c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyKeyInformationTable"].Rows[0]["Registration_No"].ToString().Trim();
+                bankerInfoRelation = new DataRelation("RelBankerInfo", reportDataSet.Tables["SegmentLocation"].Columns["Unique_RefNo"], reportDataSet.Tables["BankerInfo"].Columns["Unique_RefNo"], false);
+                if (!reportDataSet.Relations.Contains("RelBuyer")) reportDataSet.Relations.Add(buyerRelation);
+                if (!reportDataSet.Relations.Contains("RelSeller")) reportDataSet.Relations.Add(sellerRelation);
+                if (!reportDataSet.Relations.Contains("RelInstrument")) reportDataSet.Relations.Add(instrumentRelation);
+                if (!reportDataSet.Relations.Contains("RelBankerInfo")) reportDataSet.Relations.Add(bankerInfoRelation);
+                ratePercent = Convert.ToDouble(reportDataSet.Tables["CompanyAuthorisedSignatory"].Rows[0]["DealingExpenses"].ToString().Trim());
+                c32e503d66cb541fa30bc4745a1df0b9c = "CIN No: " + reportDataSet.Tables["CompanyAuthorisedSignatory"].Rows[0]["CIN_No"].ToString().Trim();
+                membershipNoText = "Membership No(SEBI REG CM)-" + reportDataSet.Tables["SegmentLocation"].Rows[0]["ExchangeMemberCode"].ToString().Trim();
+                c9fb89d871cb33e33777bdc928ceb7ac7 = "Exchange: " + reportDataSet.Tables["CompanyAuthorisedSignatory"].Rows[0]["MyExchangeName"].ToString().Trim();
+                c04755ba503b6a733d17ce470b177d6db = reportDataSet.Tables["CompanyKeyInformationTable"].Rows[0]["Registration_No"].ToString().Trim();
                 // For these firm numbers the tax label is bound per row to the BankerInfo GST
                 // number. All other firms get a fixed Service Tax text taken from the signatory
                 // row.
@@ -201,28 +201,28 @@ namespace FenraTo.Web.Reports
                 {
                     ctxtGSTNO.Visible = false;
                     ctxtSTaxRegn.Visible = true;
-                    ctxtSTaxRegn.Text = "Service Tax Regn. No: " + c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["STaxRegnNo"].ToString().Trim();
+                    ctxtSTaxRegn.Text = "Service Tax Regn. No: " + reportDataSet.Tables["CompanyAuthorisedSignatory"].Rows[0]["STaxRegnNo"].ToString().Trim();
                 }
-                cc2969cf025c6f7edee77c900f1525ae6 = c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["MyContactNo"].ToString().Trim();
-                c46c1563aac82dda91a4a8d70b69165c4 = c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyKeyInformationTable"].Rows[0]["PAN_GIR_No"].ToString().Trim();
-                ctxtCompanyPANNo.Text = "Pan No: " + c46c1563aac82dda91a4a8d70b69165c4;
-                ca2c276c0000c01ddb08f671d9717d3f1 = c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["NameAuthSignatory"] == null ? "" : c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["NameAuthSignatory"].ToString().Trim();
-                c205361f05c51ccaa46668466c4a48615 = c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["NameSecondAuthSignatory"] == null ? "" : c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["NameSecondAuthSignatory"].ToString().Trim();
-                ctxtAuthorizedSignatory1.Text = ca2c276c0000c01ddb08f671d9717d3f1;
-                ctxtAuthorizedSignatory2.Text = c205361f05c51ccaa46668466c4a48615;
-                c2914915585e70e6c6695ef949f45ffdc = c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyKeyInformationTable"].Rows[0]["PLACE_OF_INSTALL_SELVOTEC"].ToString().Trim();
-                ctxtPlaceInstalled.Text = c2914915585e70e6c6695ef949f45ffdc;
+                cc2969cf025c6f7edee77c900f1525ae6 = reportDataSet.Tables["CompanyAuthorisedSignatory"].Rows[0]["MyContactNo"].ToString().Trim();
+                companyPanNo = reportDataSet.Tables["CompanyKeyInformationTable"].Rows[0]["PAN_GIR_No"].ToString().Trim();
+                ctxtCompanyPANNo.Text = "Pan No: " + companyPanNo;
+                authorizedSignatory1 = reportDataSet.Tables["CompanyAuthorisedSignatory"].Rows[0]["NameAuthSignatory"] == null ? "" : reportDataSet.Tables["CompanyAuthorisedSignatory"].Rows[0]["NameAuthSignatory"].ToString().Trim();
+                authorisedSignatory2 = reportDataSet.Tables["CompanyAuthorisedSignatory"].Rows[0]["NameSecondAuthSignatory"] == null ? "" : reportDataSet.Tables["CompanyAuthorisedSignatory"].Rows[0]["NameSecondAuthSignatory"].ToString().Trim();
+                ctxtAuthorizedSignatory1.Text = authorizedSignatory1;
+                ctxtAuthorizedSignatory2.Text = authorisedSignatory2;
+                placeInstalled = reportDataSet.Tables["CompanyKeyInformationTable"].Rows[0]["PLACE_OF_INSTALL_SELVOTEC"].ToString().Trim();
+                ctxtPlaceInstalled.Text = placeInstalled;
                 // Trade time and date come only from the first SellerClient row. When there are no
                 // rows, both fields keep their earlier values.
-                if (c8efb8def4ac448c32d69dc396fcf246d.Tables["SellerClient"].Rows.Count > 0)
+                if (reportDataSet.Tables["SellerClient"].Rows.Count > 0)
                 {
-                    c798ebb99cd346ba3061a20078e2400b6 = c8efb8def4ac448c32d69dc396fcf246d.Tables["SellerClient"].Rows[0]["TradeTime"].ToString().Trim();
+                    sellerTradeTime = reportDataSet.Tables["SellerClient"].Rows[0]["TradeTime"].ToString().Trim();
                     // Convert.ToDateTime throws if TradeDate is DBNull or cannot be parsed.
-                    cbef4c5f3d555d4ca70f5a1d49b416e86 = Convert.ToDateTime(c8efb8def4ac448c32d69dc396fcf246d.Tables["SellerClient"].Rows[0]["TradeDate"]);
+                    cbef4c5f3d555d4ca70f5a1d49b416e86 = Convert.ToDateTime(reportDataSet.Tables["SellerClient"].Rows[0]["TradeDate"]);
                 }
                 ctxtForCompanyName.Text = "For " + ((object)Parameters["sp_myname"].Value).ToString().Trim();
                 ctxtSpecialMessage.Text = ((object)Parameters["sp_message"].Value).ToString().Trim();
-                c84b17a8bcfc229f0754c6cad2e51e092 = "" + c8efb8def4ac448c32d69dc396fcf246d.Tables["CompanyAuthorisedSignatory"].Rows[0]["CIN_No"].ToString().Trim();
+                c84b17a8bcfc229f0754c6cad2e51e092 = "" + reportDataSet.Tables["CompanyAuthorisedSignatory"].Rows[0]["CIN_No"].ToString().Trim();
                 // For this firm number the directors caption and all five director labels are
                 // hidden.
                 if (c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber == "ZENLEFEN")
@@ -243,13 +243,13 @@ namespace FenraTo.Web.Reports
                 // The data source is assigned after the relations are added. The detail bands pick
                 // their rows by relation name, so these DataMember strings must match the names
                 // given above.
-                base.DataSource = c8efb8def4ac448c32d69dc396fcf246d;
+                base.DataSource = reportDataSet;
                 this.c73ccb0299901440ef26921d6c0f95253.DataMember = "RelBuyer";
                 this.c73ccb0299901440ef26921d6c0f95253.DataSource = base.DataSource;
                 this.c759b72898b3309ad2cc6de8c5bf27ef4.DataMember = "RelInstrument";
                 this.c759b72898b3309ad2cc6de8c5bf27ef4.DataSource = base.DataSource;
-                this.ca8a6f8141f7de7c6801f388c1897efc0.DataMember = "RelBankerInfo";
-                this.ca8a6f8141f7de7c6801f388c1897efc0.DataSource = base.DataSource;
+                this.DetailReportRelBankerInfo.DataMember = "RelBankerInfo";
+                this.DetailReportRelBankerInfo.DataSource = base.DataSource;
                 // The grouping parameter picks the group fields. A value not listed here adds
                 // none, so rows print in data order without group breaks.
                 if (((object)base.Parameters["contractGrouping"].Value).ToString().Trim() == "CounterParty")

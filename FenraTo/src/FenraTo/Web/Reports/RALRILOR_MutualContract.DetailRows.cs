@@ -27,15 +27,15 @@ namespace FenraTo.Web.Reports {
                 int label10Value = Convert.ToInt32(xrLabel10.Text);
                 // Single quotes in the key are doubled so the value stays one string literal
                 // inside the DataTable.Select filter expression.
-                DataRow[] rows = c8efb8def4ac448c32d69dc396fcf246d.Tables["RALRILOR_MutualContract"].Select("borExSqNo='" + exSqNo.Replace("'", "''") + "'");
+                DataRow[] rows = reportDataSet.Tables["RALRILOR_MutualContract"].Select("borExSqNo='" + exSqNo.Replace("'", "''") + "'");
                 if (rows.Length > 0) {
                     DataTable detailTable = rows.CopyToDataTable();
                     // CopyToDataTable throws on an empty array, which is why the no-match case
                     // binds a new empty table instead.
-                    ca8a6f8141f7de7c6801f388c1897efc0.DataSource = detailTable;
+                    DetailReportRelBankerInfo.DataSource = detailTable;
                 } else {
                     DataTable detailTable = new DataTable();
-                    ca8a6f8141f7de7c6801f388c1897efc0.DataSource = detailTable;
+                    DetailReportRelBankerInfo.DataSource = detailTable;
                 }
             }
         }

@@ -14,7 +14,7 @@ namespace FenraTo.Web.Reports
         {
             // This value is reset to zero before each detail row prints, so nothing from the
             // previous row carries over.
-            ca5d6d7b2a563df1157062840a24b8f0f = 0;
+            detailRowCount = 0;
         }
 
         private void ReportFooter_BeforePrint(object sender, CancelEventArgs e)
@@ -78,8 +78,8 @@ namespace FenraTo.Web.Reports
                 // Convert.ToString turns a null column value into an empty string, so the Trim
                 // calls here cannot fail on a missing value. The later direct ToString calls do
                 // not have that protection, and a failure there is swallowed by the catch.
-                cc834c06ba52473022cf917294f1285de = Convert.ToString(base.GetCurrentColumnValue("Acc_Code")).Trim();
-                cba418624bcd7fe77c5f3f0053d39ef2f = Convert.ToString(base.GetCurrentColumnValue("Acc_name")).Trim();
+                accCode = Convert.ToString(base.GetCurrentColumnValue("Acc_Code")).Trim();
+                accountName = Convert.ToString(base.GetCurrentColumnValue("Acc_name")).Trim();
                 c11ecc097bff4c34a6160e6c15880aed5 = Convert.ToString(base.GetCurrentColumnValue("Cmp_Mem_NSEID")).Trim();
                 c731c4210cd3bd6e0d1f8625a48d643a2 = Convert.ToString(base.GetCurrentColumnValue("Cmp_OfficerName")).Trim();
                 cdc5885937e36eb9930f42f95321d49dc = Convert.ToString(base.GetCurrentColumnValue("CmpOff_Email")).Trim();
@@ -89,18 +89,18 @@ namespace FenraTo.Web.Reports
                 if (cdc5885937e36eb9930f42f95321d49dc.Trim() == "COMPLIANCE@BROKER.EXAMPLE")
                 {
                     ce743e900400c5b9b6d5b6e19360c754a = base.GetCurrentColumnValue("ad2_add1").ToString().Trim();
-                    c24e1b35e9eadc5da327ca9b5f46554a8 = base.GetCurrentColumnValue("Acc_Address1").ToString().Trim();
-                    c041e2c65c1c51a2afff28daaad581964 = base.GetCurrentColumnValue("Acc_Address2").ToString().Trim();
+                    addressLine1 = base.GetCurrentColumnValue("Acc_Address1").ToString().Trim();
+                    address2 = base.GetCurrentColumnValue("Acc_Address2").ToString().Trim();
                     cc00551f6a8fa5ed0f7d6d26406e788e1 = base.GetCurrentColumnValue("Acc_CityName").ToString().Trim();
                     c80e236189d065453da9268f2977ac359 = base.GetCurrentColumnValue("Acc_StateName").ToString().Trim();
                     // The account address fields are used only when ad2_add1, Acc_Address1 and
                     // Acc_Address2 are all non-empty. If any one of them is blank, the whole block
                     // is built from the Ad2 or branch fields instead.
-                    if (ce743e900400c5b9b6d5b6e19360c754a.Trim() != string.Empty && c24e1b35e9eadc5da327ca9b5f46554a8.Trim() != string.Empty && c041e2c65c1c51a2afff28daaad581964.Trim() != string.Empty)
+                    if (ce743e900400c5b9b6d5b6e19360c754a.Trim() != string.Empty && addressLine1.Trim() != string.Empty && address2.Trim() != string.Empty)
                     {
                         ctxtClientCodeName.Text = ce743e900400c5b9b6d5b6e19360c754a.Trim();
-                        ctxtClientAddress1.Text = c24e1b35e9eadc5da327ca9b5f46554a8.Trim();
-                        ctxtClientAddress2.Text = c041e2c65c1c51a2afff28daaad581964.Trim();
+                        ctxtClientAddress1.Text = addressLine1.Trim();
+                        ctxtClientAddress2.Text = address2.Trim();
                         ctxtClientAddress3.Text = cc00551f6a8fa5ed0f7d6d26406e788e1.Trim();
                         ctxtClientAddress4.Text = c80e236189d065453da9268f2977ac359.Trim();
                     }
@@ -152,7 +152,7 @@ namespace FenraTo.Web.Reports
 
                     // This line combines the account name, the account code and the NSE member id
                     // into one line.
-                    ctxtClientCodeName.Text = cba418624bcd7fe77c5f3f0053d39ef2f + " - [" + cc834c06ba52473022cf917294f1285de + "-" + c11ecc097bff4c34a6160e6c15880aed5;
+                    ctxtClientCodeName.Text = accountName + " - [" + accCode + "-" + c11ecc097bff4c34a6160e6c15880aed5;
                     // This uses the same choice between client and branch address as the other
                     // path, so both paths lay out the address lines in the same way.
                     if (base.GetCurrentColumnValue("Cmp_BO1").ToString().Trim() == string.Empty)

@@ -49,8 +49,8 @@ namespace FenraTo.Web.Reports
             // The counter and the array length grow together, so the last slot always holds the
             // page index of the latest print.
             c2b2d5235ab4520a66332ee9205f71ea7 = c2b2d5235ab4520a66332ee9205f71ea7 + 1;
-            Array.Resize(ref ccc18c649eb47a24c62e97156ae2505bd, c2b2d5235ab4520a66332ee9205f71ea7);
-            ccc18c649eb47a24c62e97156ae2505bd[c2b2d5235ab4520a66332ee9205f71ea7 - 1] = e.PageIndex;
+            Array.Resize(ref groupStartPages, c2b2d5235ab4520a66332ee9205f71ea7);
+            groupStartPages[c2b2d5235ab4520a66332ee9205f71ea7 - 1] = e.PageIndex;
             xrLabel8.Text = "";
         }
         /// <summary>
@@ -63,50 +63,50 @@ namespace FenraTo.Web.Reports
             try
             {
                 // The band collapses to zero height unless a later step gives it rows.
-                c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0.0F;
+                GroupFooterSummary.HeightF = 0.0F;
                 // On the total row the first child is removed and the six running amounts are
                 // reset to zero, so the next member starts from zero.
                 if (c9742623b7e8b45683b6bd5a7f0a76d31.Text.Trim() == "Total Contribution")
                 {
-                    if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count > 0)
-                        c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    cef1a5a202050d1184531e94fc3818c08 = 0;
-                    cfb672a117a636f815626d073b7a3f8cf = 0;
+                    if (GroupFooterSummary.Controls.Count > 0)
+                        GroupFooterSummary.Controls.RemoveAt(0);
+                    netQuantityTotal = 0;
+                    amountDifference = 0;
                     c05e1f9fd0dd2a281ad7d1862665c3e7f = 0;
                     cc461b39952a68508cbeab56955d1c1f2 = 0;
-                    c20518da21b43e93cfa4d49d42b7ee6ea = 0;
-                    cefc0412a5b81acbc17aadf5769bbdba7 = 0;
+                    sellAmountTotal = 0;
+                    buyAmountTotal = 0;
                     return;
                 }
                 // Clears tables left from the previous record so they do not pile up. Only counts
                 // from one to four are cleared; a fifth control would stay.
-                if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 1)
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 2)
+                if (GroupFooterSummary.Controls.Count == 1)
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                else if (GroupFooterSummary.Controls.Count == 2)
                 {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0); c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0); GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 3)
+                else if (GroupFooterSummary.Controls.Count == 3)
                 {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0); c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0); c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0); GroupFooterSummary.Controls.RemoveAt(0); GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 4)
+                else if (GroupFooterSummary.Controls.Count == 4)
                 {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0); c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0); c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0); c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0); GroupFooterSummary.Controls.RemoveAt(0); GroupFooterSummary.Controls.RemoveAt(0); GroupFooterSummary.Controls.RemoveAt(0);
                 }
 
-                c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0.0F;
+                GroupFooterSummary.HeightF = 0.0F;
                 int iRecCount;
                 double dSubs, dPF, dIndig;
                 DataRow[] dr;
 
                 // Arrears table is built only in this mode. If the arrears sum is not positive,
                 // the method returns early and no contribution table is added.
-                if (ca5d6d7b2a563df1157062840a24b8f0f == 1)
+                if (detailRowCount == 1)
                 {
                     double dSubsARR = 0, dPFARR = 0, dIndigARR = 0;
                     DataRow[] drPFARR;
-                    DataTable dtDistinctArrears = c8efb8def4ac448c32d69dc396fcf246d.Tables["GridReport"].DefaultView.ToTable();
+                    DataTable dtDistinctArrears = reportDataSet.Tables["GridReport"].DefaultView.ToTable();
                     // The filter is built as text; string values are quoted and BranchID and FY
                     // are left unquoted as numbers. Only the first matching row is read.
                     drPFARR = dtDistinctArrears.Select("ACC_NO='" + c74247d7b1a041c7f919f59e76657be9f + "'" + " and Company='" + cc5c49e683377f09cbbf0ab1698f0535f + "'" + " and BranchID=" + cce62b1c69953e3cba5c3d2218896c09e.ToString() + " and FY=" + cda6d55cd848de2735c7c29b0489383dd.ToString());
@@ -121,7 +121,7 @@ namespace FenraTo.Web.Reports
                     }
                     if (cc17632e9dd231c7e1e9e9ad620a2e496 > 0)
                     {
-                        c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(ShowTables(1, 0, 0, 0, 0, 0, 0, cc17632e9dd231c7e1e9e9ad620a2e496));
+                        GroupFooterSummary.Controls.Add(ShowTables(1, 0, 0, 0, 0, 0, 0, cc17632e9dd231c7e1e9e9ad620a2e496));
                     }
                     else
                     {
@@ -136,22 +136,22 @@ namespace FenraTo.Web.Reports
                     iRecCount++;
                 if (c05e1f9fd0dd2a281ad7d1862665c3e7f != 0.0F)
                     iRecCount++;
-                if (cef1a5a202050d1184531e94fc3818c08 != 0.0F)
+                if (netQuantityTotal != 0.0F)
                     iRecCount++;
                 if (cc17632e9dd231c7e1e9e9ad620a2e496 != 0.0F)
                     iRecCount++;
 
                 if (iRecCount == 1 | iRecCount == 2)
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 15;
+                    GroupFooterSummary.HeightF = 15;
                 else if (iRecCount == 3)
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 40;
+                    GroupFooterSummary.HeightF = 40;
                 else if (iRecCount == 4)
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 60;
+                    GroupFooterSummary.HeightF = 60;
 
                 dSubs = 0;
                 dPF = 0;
                 dIndig = 0;
-                DataTable dtDistinctNoArrears = c8efb8def4ac448c32d69dc396fcf246d.Tables["GridReport"].DefaultView.ToTable();
+                DataTable dtDistinctNoArrears = reportDataSet.Tables["GridReport"].DefaultView.ToTable();
                 dr = dtDistinctNoArrears.Select("ACC_NO='" + c74247d7b1a041c7f919f59e76657be9f + "'" + " and Company='" + cc5c49e683377f09cbbf0ab1698f0535f + "'" + " and BranchID=" + cce62b1c69953e3cba5c3d2218896c09e.ToString() + " and FY=" + cda6d55cd848de2735c7c29b0489383dd.ToString());
 
                 if (dr.Length > 0)
@@ -165,8 +165,8 @@ namespace FenraTo.Web.Reports
                 {
                     // This resets the height to 15 after the count-based sizing above, and the
                     // table then sizes itself.
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 15;
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(ShowTables(iRecCount, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, cef1a5a202050d1184531e94fc3818c08, c20518da21b43e93cfa4d49d42b7ee6ea, cefc0412a5b81acbc17aadf5769bbdba7, cfb672a117a636f815626d073b7a3f8cf, ca5d6d7b2a563df1157062840a24b8f0f == 1 ? 0 : cc17632e9dd231c7e1e9e9ad620a2e496));
+                    GroupFooterSummary.HeightF = 15;
+                    GroupFooterSummary.Controls.Add(ShowTables(iRecCount, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, netQuantityTotal, sellAmountTotal, buyAmountTotal, amountDifference, detailRowCount == 1 ? 0 : cc17632e9dd231c7e1e9e9ad620a2e496));
                 }
                 else
                 {

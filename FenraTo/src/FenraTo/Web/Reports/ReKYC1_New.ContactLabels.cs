@@ -11,11 +11,11 @@ namespace FenraTo.Web.Reports
     {
         private void label_PrintOnPage(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            txtEmailFamily.Text = Convert.ToString(cd800387ed1883f64c916405f28e3b2dc.Value);
-            txtMobileFamily.Text = Convert.ToString(cb9a690f337e98151f376d6612846d74e.Value);
-            txtEConfirmationFLAG.Text = Convert.ToString(c4b9432467ce95e6b158eaf0bf5577e4f.Value);
+            txtEmailFamily.Text = Convert.ToString(paramEmailFamily.Value);
+            txtMobileFamily.Text = Convert.ToString(paramMobileFamily.Value);
+            txtEConfirmationFLAG.Text = Convert.ToString(paramEConfirmation.Value);
 
-            string colMyconcatenate = Convert.ToString(cb49709058652182fbd542daf75f61a02.Value);
+            string colMyconcatenate = Convert.ToString(paramOtherDetails.Value);
             // StringSplitOptions.None keeps empty segments, so each value stays at its fixed
             // position even when a field is blank.
             string[] strSplit = colMyconcatenate.Split(new string[] { "@$@" }, StringSplitOptions.None);
@@ -37,9 +37,9 @@ namespace FenraTo.Web.Reports
         /// </summary>
         private void label_PrintOnPage1(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            txtEmailFamily.Text = Convert.ToString(cd800387ed1883f64c916405f28e3b2dc.Value);
-            txtMobileFamily.Text = Convert.ToString(cb9a690f337e98151f376d6612846d74e.Value);
-            txtEConfirmationFLAG.Text = Convert.ToString(c4b9432467ce95e6b158eaf0bf5577e4f.Value);
+            txtEmailFamily.Text = Convert.ToString(paramEmailFamily.Value);
+            txtMobileFamily.Text = Convert.ToString(paramMobileFamily.Value);
+            txtEConfirmationFLAG.Text = Convert.ToString(paramEConfirmation.Value);
         }
 
         protected override void Dispose(bool disposing)

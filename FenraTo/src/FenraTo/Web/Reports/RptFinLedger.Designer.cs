@@ -10,7 +10,7 @@ namespace FenraTo.Web.Reports {
 		// Names the other pieces use for fields RptFinLedger.cs holds.
 		private modUser Evy => loLogin;
 		private modUser c4d0ff5ecbfc7bbf79a3dea8615a014f2 => loLogin;
-		private List<ReportStatus> cde91959e0667cb8e940601df99d21caf { get => lstReportStatus; set => lstReportStatus = value; }
+		private List<ReportStatus> reportStatusEntries { get => lstReportStatus; set => lstReportStatus = value; }
 		private PDFGenerated ce31033bd53cd1185b9234a823b55687f => PDFGenerates;
 		private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 => components;
 		private List<Model.MainReport.AdsReportImage> grouping_params { get => loAdsRptImg; set => loAdsRptImg = value; }

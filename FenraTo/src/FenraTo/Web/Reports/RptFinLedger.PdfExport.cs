@@ -32,7 +32,7 @@ namespace FenraTo.Web.Reports
             int lccount = 0;
 
             int safeTop = 0;
-            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+            reportStatusEntries = new List<ReportStatus>();
 
             // Any non-blank value must parse as a 16-bit integer, and only 1 turns on safe-top
             // mode.
@@ -152,14 +152,14 @@ namespace FenraTo.Web.Reports
 
 
                 // The status is always "Completed"; ErrorDescription is the only sign of failure.
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus() { ClientID = bookmarkNode.Text, OptionName = "Aging Statement", Status = "Completed", FileName = FlNew, FileLocation = FlNew, ErrorDescription = cComplEx });
+                reportStatusEntries.Add(new ReportStatus() { ClientID = bookmarkNode.Text, OptionName = "Aging Statement", Status = "Completed", FileName = FlNew, FileLocation = FlNew, ErrorDescription = cComplEx });
 
                 // lccount is still zero on the first pass, so the first flush carries one status;
                 // after that, batches hold 100.
                 if (lccount % 100 == 0 && ce31033bd53cd1185b9234a823b55687f != null)
                 {
-                    ce31033bd53cd1185b9234a823b55687f(new ReportStatusByre() { ClientDetails = Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-                    cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                    ce31033bd53cd1185b9234a823b55687f(new ReportStatusByre() { ClientDetails = Server.Serialize(reportStatusEntries) });
+                    reportStatusEntries = new List<ReportStatus>();
                 }
 
                 lccount = lccount + 1;
@@ -167,9 +167,9 @@ namespace FenraTo.Web.Reports
             }
 
             // This sends whatever is left after the last full batch.
-            if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
+            if (reportStatusEntries != null && reportStatusEntries.Count > 0)
                 if (ce31033bd53cd1185b9234a823b55687f != null)
-                    ce31033bd53cd1185b9234a823b55687f(new ReportStatusByre() { ClientDetails = Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                    ce31033bd53cd1185b9234a823b55687f(new ReportStatusByre() { ClientDetails = Server.Serialize(reportStatusEntries) });
         }
         public void ExportPdf(string FileName)
         {

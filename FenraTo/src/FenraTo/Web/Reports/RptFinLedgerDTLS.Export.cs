@@ -23,7 +23,7 @@ namespace FenraTo.Web.Reports
 			InitializeComponent();
 			cfbc68893ebf378e7f135321f30562eb7 = logo;
 			this.moRpt = moRpt;
-			cef920ba91f7d0ea21da332e8d3eaa24a = moDemat;
+			reportDataSet = moDemat;
 			this.DataSourceDemanded += new EventHandler<EventArgs>(FinLedgerDTLS_DataSourceDemanded);
 		}
 
@@ -32,10 +32,10 @@ namespace FenraTo.Web.Reports
 		public RptFinLedgerDTLS(DataSet moRpt, modUser CurrentUser, System.Drawing.Image mLogo, string OptType = "", List<AdsReportImage> loAdsRptImg = null)
 		{
 			InitializeComponent();
-			cd193082f8f33be296ddf9c57eb4c4ab5 = mLogo;
+			headerImage = mLogo;
 			c4d0ff5ecbfc7bbf79a3dea8615a014f2 = CurrentUser;
 			this.moRpt = moRpt;
-			c5c47aee0225eedb2b145ec6322cd4094 = loAdsRptImg;
+			reportImages = loAdsRptImg;
 			// When OptType is "18", no data-source handler is attached, so AttachDatasource is not
 			// called on demand.
 			if (OptType != System.Convert.ToString(18))
@@ -57,7 +57,7 @@ namespace FenraTo.Web.Reports
 			// The bookmarks are read in document order, and each one marks where a client starts.
 			List<BookmarkNode> list = Pages[0].Document.BookmarkNodes.Cast<BookmarkNode>().ToList();
 			List<int> range = Enumerable.Range(0, list.Count).ToList();
-			cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+			reportStatusEntries = new List<ReportStatus>();
 			// A missing or blank ReportGeneration setting counts as 0.
 			int lnRptGeneration = !string.IsNullOrWhiteSpace(BLL.bllBase.WebConfigVal(c4d0ff5ecbfc7bbf79a3dea8615a014f2, "ReportGeneration")) ? Convert.ToInt16(BLL.bllBase.WebConfigVal(c4d0ff5ecbfc7bbf79a3dea8615a014f2, "ReportGeneration")) : 0;
 			foreach (int item in range)
@@ -126,7 +126,7 @@ namespace FenraTo.Web.Reports
 					// moves on to the next client.
 					errDescription = ex.Message;
 				}
-				cde91959e0667cb8e940601df99d21caf.Add(new Model.ReportStatus()
+				reportStatusEntries.Add(new Model.ReportStatus()
 				{
 					ClientID = page.Text,
 					OptionName = "RptFinLedgerDTLS",
@@ -142,20 +142,20 @@ namespace FenraTo.Web.Reports
 				{
 					ce31033bd53cd1185b9234a823b55687f(new SolvoRa.Report.ReportService.ReportStatusByre()
 					{
-						ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf)
+						ClientDetails = Serialization.Server.Serialize(reportStatusEntries)
 					});
-					cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+					reportStatusEntries = new List<ReportStatus>();
 				}
 				
 				i++;
 			}
 			// This sends whatever has built up since the last batch, so results after the final
 			// multiple of 100 still reach listeners.
-			if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0 && ce31033bd53cd1185b9234a823b55687f != null)
+			if (reportStatusEntries != null && reportStatusEntries.Count > 0 && ce31033bd53cd1185b9234a823b55687f != null)
 			{
 				ce31033bd53cd1185b9234a823b55687f(new SolvoRa.Report.ReportService.ReportStatusByre()
 				{
-					ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf)
+					ClientDetails = Serialization.Server.Serialize(reportStatusEntries)
 				});
 			}
 		}

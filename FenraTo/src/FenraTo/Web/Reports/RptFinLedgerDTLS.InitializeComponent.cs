@@ -10,14 +10,11 @@ namespace FenraTo.Web.Reports {
 		// Names the other pieces use for fields RptFinLedgerDTLS.cs holds.
 		private modUser c4d0ff5ecbfc7bbf79a3dea8615a014f2 { get => objUser; set => objUser = value; }
 		private modUser SessionVariables => objUser;
-		private List<Model.MainReport.AdsReportImage> c5c47aee0225eedb2b145ec6322cd4094 { get => reportImages; set => reportImages = value; }
 		private List<Model.MainReport.AdsReportImage> AdsLogo => reportImages;
-		private Image cd193082f8f33be296ddf9c57eb4c4ab5 { get => headerImage; set => headerImage = value; }
 		private Image defaultLogo => headerImage;
 		private MemoryStream cfbc68893ebf378e7f135321f30562eb7 { get => contractLogoStream; set => contractLogoStream = value; }
 		private MemoryStream lcClientLogo => contractLogoStream;
-		private List<ReportStatus> cde91959e0667cb8e940601df99d21caf { get => reportStatusList; set => reportStatusList = value; }
-		private System.Data.DataSet cef920ba91f7d0ea21da332e8d3eaa24a { get => reportDataSet; set => reportDataSet = value; }
+		private List<ReportStatus> reportStatusEntries { get => reportStatusList; set => reportStatusList = value; }
 		private PDFGenerated ce31033bd53cd1185b9234a823b55687f;
 		private string lcAccountCode;
 

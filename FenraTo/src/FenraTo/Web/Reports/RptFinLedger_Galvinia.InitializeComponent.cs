@@ -15,7 +15,7 @@ namespace FenraTo.Web.Reports
         private modUser gLicUserRow { get { return currentuser; } }
         private modUser clsSV { get { return currentuser; } }
         private modUser c4d0ff5ecbfc7bbf79a3dea8615a014f2 { get { return currentuser; } }
-        private List<ReportStatus> cde91959e0667cb8e940601df99d21caf { get { return reportStstus; } set { reportStstus = value; } }
+        private List<ReportStatus> reportStatusEntries { get { return reportStstus; } set { reportStstus = value; } }
         private PDFGenerated ce31033bd53cd1185b9234a823b55687f { get { return PDFGenerates; } }
         private MemoryStream moLogoUrl { get { return mLogomemory; } }
         private Image moDefaultImage { get { return mlogo; } }
@@ -53,7 +53,7 @@ namespace FenraTo.Web.Reports
 
         private void RptPnLTrialBalanceNew_DataSourceDemanded(object sender, EventArgs e)
         {
-            c45a429bb319f23308eeb080860b3fc0c(sender, e);
+            HandleDataSourceDemanded(sender, e);
         }
 
         /// <summary>

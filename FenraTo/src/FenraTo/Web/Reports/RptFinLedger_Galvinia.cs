@@ -25,7 +25,7 @@ namespace FenraTo.Web.Reports
             var oBookmarkNodes = Pages[0].Document.BookmarkNodes.Cast<BookmarkNode>().ToList();
             var oArrayIndexes = Enumerable.Range(0, oBookmarkNodes.Count).ToList();
             var inc = 0;
-            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+            reportStatusEntries = new List<ReportStatus>();
             int _PDFPass;
             // Convert.ToInt16 throws on a non-numeric setting, and that exception is not caught
             // here, so the export stops before any file is written.
@@ -106,22 +106,22 @@ namespace FenraTo.Web.Reports
 
                 // A status entry is added for every bookmark, whether it failed or not;
                 // ErrorDescription stays empty on success.
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { ClientID = oBookmarkNode.Text, OptionName = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(413723), Status = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(156675), FileName = ClientPDF, FileLocation = ClientPDF, ErrorDescription = errormsg });
+                reportStatusEntries.Add(new ReportStatus { ClientID = oBookmarkNode.Text, OptionName = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(413723), Status = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(156675), FileName = ClientPDF, FileLocation = ClientPDF, ErrorDescription = errormsg });
                 // The first status goes out on its own when inc is 0; after that a batch goes out
                 // every 100 bookmarks. Each batch starts a new list, so no entry is sent twice.
                 if (inc % 100 == 0 && ce31033bd53cd1185b9234a823b55687f != null)
                 {
-                    ce31033bd53cd1185b9234a823b55687f(new SolvoRa.Report.ReportService.ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-                    cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                    ce31033bd53cd1185b9234a823b55687f(new SolvoRa.Report.ReportService.ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
+                    reportStatusEntries = new List<ReportStatus>();
                 }
                 inc++;
             }
 
             // Sends whatever is left after the last full batch, and only when at least one entry
             // is waiting.
-            if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0 && ce31033bd53cd1185b9234a823b55687f != null)
+            if (reportStatusEntries != null && reportStatusEntries.Count > 0 && ce31033bd53cd1185b9234a823b55687f != null)
             {
-                ce31033bd53cd1185b9234a823b55687f(new SolvoRa.Report.ReportService.ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                ce31033bd53cd1185b9234a823b55687f(new SolvoRa.Report.ReportService.ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
             }
         }
 
@@ -144,7 +144,7 @@ namespace FenraTo.Web.Reports
         /// <summary>
         /// Hides the page footer labels for a specific firm.
         /// </summary>
-        private void cf13ebf207704187e322699456d619b76()
+        private void HelperMethod()
         {
             if (c4d0ff5ecbfc7bbf79a3dea8615a014f2!=null && c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(13053))
             {
@@ -152,7 +152,7 @@ namespace FenraTo.Web.Reports
             }
         }
 
-        private void c45a429bb319f23308eeb080860b3fc0c(object sender, EventArgs e)
+        private void HandleDataSourceDemanded(object sender, EventArgs e)
         {
             AttachDatasource();
         }

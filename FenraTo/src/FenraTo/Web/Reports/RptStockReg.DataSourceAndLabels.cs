@@ -16,7 +16,7 @@ namespace FenraTo.Web.Reports
                 // no URL is returned.
                 string logoUrl = ExtensionMethods.HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
                 if (!string.IsNullOrWhiteSpace(logoUrl)) { c8d880851beb67da0973c654eea7491b7.ImageUrl = logoUrl; }
-                else if (c04c629da42b169923cd5cbf44fbacf80 != null) c8d880851beb67da0973c654eea7491b7.Image = c04c629da42b169923cd5cbf44fbacf80;
+                else if (mRegLogo != null) c8d880851beb67da0973c654eea7491b7.Image = mRegLogo;
 
                 FormatFields();
 
@@ -85,8 +85,8 @@ namespace FenraTo.Web.Reports
                 string format = Parameters["DetailFormat"].Value.ToString();
                 // The match is exact and case-sensitive: only "long" selects the long layout, and
                 // any other value gives the short one.
-                cfe7f1a79de8b9bedc10367e7cc4d54c1 = (format.Equals("long"));
-                if (cfe7f1a79de8b9bedc10367e7cc4d54c1)
+                isLongFormat = (format.Equals("long"));
+                if (isLongFormat)
                 {
                     cd6cd99df3e7a35ccd9a0002e9b88bc29.Visible = ca8a10ea96116d83d7769d8f75cc82a74.Visible = false;
                     c555fea050d53684909458c774f483f48.Visible = c9b1fd72bbd092e22d38f89804477c896.Visible = true;
@@ -118,11 +118,11 @@ namespace FenraTo.Web.Reports
             
             // The counter is shared across the whole print run. Prints 1 to 31 clear the break,
             // and the 32nd forces a page break before the band and restarts the count at 0.
-            c68a926cd926eaf09887d683cd249ff08++;
-            if (c68a926cd926eaf09887d683cd249ff08 == 32)
+            pageRowCount++;
+            if (pageRowCount == 32)
             {
                 this.c84c2de18c434843e8e4fbb88f71ce638.PageBreak = DevExpress.XtraReports.UI.PageBreak.BeforeBand;
-                c68a926cd926eaf09887d683cd249ff08 = 0;
+                pageRowCount = 0;
             }
             else
             {
@@ -137,21 +137,21 @@ namespace FenraTo.Web.Reports
             // A null value converts to 0, which leaves the unit number off the label.
             var unitNumber = Convert.ToDouble(GetCurrentColumnValue("Unit"));
 
-            ce4ca8886317c9e7902189b882935b329.Text = string.Empty;
-            ce4ca8886317c9e7902189b882935b329.Text = address;
+            unitNumberXrLabel.Text = string.Empty;
+            unitNumberXrLabel.Text = address;
 
             // The second address part is joined with a bare comma, so "Main St" and "Block B" give
             // "Main St,Block B".
             if (!string.IsNullOrEmpty(address2))
             {
-                ce4ca8886317c9e7902189b882935b329.Text = ce4ca8886317c9e7902189b882935b329.Text + "," + address2;
+                unitNumberXrLabel.Text = unitNumberXrLabel.Text + "," + address2;
             }
 
             // Two spaces separate the unit number. Its default double formatting gives "12" for 12
             // and "12.5" for 12.5, so the result reads "Main St,Block B  12".
             if (unitNumber != 0.0)
             {
-                ce4ca8886317c9e7902189b882935b329.Text = ce4ca8886317c9e7902189b882935b329.Text + "  " + unitNumber.ToString().Trim();
+                unitNumberXrLabel.Text = unitNumberXrLabel.Text + "  " + unitNumber.ToString().Trim();
             }
         }
 
@@ -166,7 +166,7 @@ namespace FenraTo.Web.Reports
             this.xrlRegCompanyAdd1.Text = string.Empty;
             // The three address parameters are trimmed and joined with ", ". An empty part still
             // leaves its separator in place.
-            this.xrlRegCompanyAdd1.Text = this.c708cadff16b7c3ca9f2bd3e8523ed39e.Value.ToString().Trim() + ", " + this.cd34f7f199ac1bdc6aa33fa6115c9d27f.Value.ToString().Trim() + ", " + this.c18be9d374ef47771d5c2e52e6e4f6577.Value.ToString().Trim();
+            this.xrlRegCompanyAdd1.Text = this.paramCompanyAddress1.Value.ToString().Trim() + ", " + this.companyAddress2.Value.ToString().Trim() + ", " + this.paramCompanyAddress3.Value.ToString().Trim();
         }
 
         private void revRegDateXrLabel_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
@@ -179,12 +179,12 @@ namespace FenraTo.Web.Reports
             // date and the activity description are blanked.
             if (sFc == "NOT REGISTERED")
             {
-                this.cb2fec1c9f49899ee437e8a61c4e149c1.Text = this.ca40044f96cc79908d1f9eadff2c674d1.Text = "";
+                this.xrRevRegDate.Text = this.xrActDesc.Text = "";
             }
             else
             {
-                this.cb2fec1c9f49899ee437e8a61c4e149c1.Text = revRegDate;
-                this.ca40044f96cc79908d1f9eadff2c674d1.Text = actDesc;
+                this.xrRevRegDate.Text = revRegDate;
+                this.xrActDesc.Text = actDesc;
             }
         }
 

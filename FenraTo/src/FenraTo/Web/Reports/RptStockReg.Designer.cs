@@ -8,15 +8,14 @@ namespace FenraTo.Web.Reports
         // Members the code names by their generated names: logo, short/long format columns, the
         // office group, the page-break band, the address and date cells, the contract parameters.
         private XRPictureBox c8d880851beb67da0973c654eea7491b7;
-        private System.Drawing.Image c04c629da42b169923cd5cbf44fbacf80 { get { return mRegLogo; } }
-        private bool cfe7f1a79de8b9bedc10367e7cc4d54c1;
+        private bool isLongFormat;
         private XRLabel cd6cd99df3e7a35ccd9a0002e9b88bc29, ca8a10ea96116d83d7769d8f75cc82a74, c555fea050d53684909458c774f483f48, c9b1fd72bbd092e22d38f89804477c896;
         private GroupHeaderBand c9be709545d68f90b324abedf75bb58da, c84c2de18c434843e8e4fbb88f71ce638;
-        private int c68a926cd926eaf09887d683cd249ff08;
-        private XRLabel ce4ca8886317c9e7902189b882935b329, cb2fec1c9f49899ee437e8a61c4e149c1, ca40044f96cc79908d1f9eadff2c674d1,
+        private int pageRowCount;
+        private XRLabel unitNumberXrLabel, xrRevRegDate, xrActDesc,
             c49a443ac233bf6ec5f7139e5b90386df, c0ffadf7cb516adc7d1badfa4206146ec, c0fd129243fcbd24cc1daef300ca56d83,
             cb95f43a406af091f9aca7cf8cd17322d, ca2333022a3e1c7bf68be83d3eb641678, c7ec532922590e1f8b316699e28ffc288;
-        private Parameter c9fce3b0ba2b377250cacb9ed31b88aa0, c708cadff16b7c3ca9f2bd3e8523ed39e, cd34f7f199ac1bdc6aa33fa6115c9d27f, c18be9d374ef47771d5c2e52e6e4f6577;
+        private Parameter c9fce3b0ba2b377250cacb9ed31b88aa0, paramCompanyAddress1, companyAddress2, paramCompanyAddress3;
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
 
         /// <summary>
@@ -50,19 +49,19 @@ namespace FenraTo.Web.Reports
             XRLabel[] laCells = new XRLabel[] {
                 this.cd6cd99df3e7a35ccd9a0002e9b88bc29 = new XRLabel(), this.ca8a10ea96116d83d7769d8f75cc82a74 = new XRLabel(),
                 this.c555fea050d53684909458c774f483f48 = new XRLabel(), this.c9b1fd72bbd092e22d38f89804477c896 = new XRLabel(),
-                this.ce4ca8886317c9e7902189b882935b329 = new XRLabel { WidthF = 300F }, this.cb2fec1c9f49899ee437e8a61c4e149c1 = new XRLabel(),
-                this.ca40044f96cc79908d1f9eadff2c674d1 = new XRLabel(), this.c49a443ac233bf6ec5f7139e5b90386df = new XRLabel(),
+                this.unitNumberXrLabel = new XRLabel { WidthF = 300F }, this.xrRevRegDate = new XRLabel(),
+                this.xrActDesc = new XRLabel(), this.c49a443ac233bf6ec5f7139e5b90386df = new XRLabel(),
                 this.c0ffadf7cb516adc7d1badfa4206146ec = new XRLabel(), this.c0fd129243fcbd24cc1daef300ca56d83 = new XRLabel(),
                 this.cb95f43a406af091f9aca7cf8cd17322d = new XRLabel(), this.ca2333022a3e1c7bf68be83d3eb641678 = new XRLabel(),
                 this.c7ec532922590e1f8b316699e28ffc288 = new XRLabel() };
             this.c9fce3b0ba2b377250cacb9ed31b88aa0 = new Parameter { Name = "CompanyFax", Value = "" };
-            this.c708cadff16b7c3ca9f2bd3e8523ed39e = new Parameter { Name = "CompanyAddress1", Value = "" };
-            this.cd34f7f199ac1bdc6aa33fa6115c9d27f = new Parameter { Name = "CompanyAddress2", Value = "" };
-            this.c18be9d374ef47771d5c2e52e6e4f6577 = new Parameter { Name = "CompanyAddress3", Value = "" };
+            this.paramCompanyAddress1 = new Parameter { Name = "CompanyAddress1", Value = "" };
+            this.companyAddress2 = new Parameter { Name = "CompanyAddress2", Value = "" };
+            this.paramCompanyAddress3 = new Parameter { Name = "CompanyAddress3", Value = "" };
             this.parameter1 = new Parameter { Name = "CompanyName" };
             this.xrLabel1.DataBindings.Add(new XRBinding(this.parameter1, "Text", ""));
-            this.ce4ca8886317c9e7902189b882935b329.BeforePrint += new BeforePrintEventHandler(this.unitNumberXrLabel_BeforePrint);
-            this.cb2fec1c9f49899ee437e8a61c4e149c1.BeforePrint += new BeforePrintEventHandler(this.revRegDateXrLabel_BeforePrint);
+            this.unitNumberXrLabel.BeforePrint += new BeforePrintEventHandler(this.unitNumberXrLabel_BeforePrint);
+            this.xrRevRegDate.BeforePrint += new BeforePrintEventHandler(this.revRegDateXrLabel_BeforePrint);
             this.c49a443ac233bf6ec5f7139e5b90386df.BeforePrint += new BeforePrintEventHandler(this.lateNewDateXrLabel_BeforePrint);
             this.cb95f43a406af091f9aca7cf8cd17322d.BeforePrint += new BeforePrintEventHandler(this.expiryDateXrLabel_BeforePrint);
             this.xrlRegCompanyFax.BeforePrint += new BeforePrintEventHandler(this.contractFaxNumberXrLabel_BeforePrint);
@@ -78,7 +77,7 @@ namespace FenraTo.Web.Reports
             this.Detail.Controls.Add(this.xrTable1);
             this.Detail.Controls.AddRange(laCells);
             this.Parameters.AddRange(new Parameter[] {
-                this.parameter1, this.c708cadff16b7c3ca9f2bd3e8523ed39e, this.cd34f7f199ac1bdc6aa33fa6115c9d27f, this.c18be9d374ef47771d5c2e52e6e4f6577,
+                this.parameter1, this.paramCompanyAddress1, this.companyAddress2, this.paramCompanyAddress3,
                 this.c9fce3b0ba2b377250cacb9ed31b88aa0, new Parameter { Name = "ExportResultUrl", Value = "" }, new Parameter { Name = "DetailFormat", Value = "" },
                 new Parameter { Name = SolvoRa.Report.Parameter_Keys.DateRangeExists, Value = "0" } });
             // Further parameters the code fills from the saved file or the services set.

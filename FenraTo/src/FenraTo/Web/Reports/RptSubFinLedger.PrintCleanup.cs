@@ -21,12 +21,12 @@ namespace FenraTo.Web.Reports
         {
             // Runs after the report prints, dropping loaded details and report references so a
             // later run starts without stale state.
-            lcAAAA = lcClientCode = lcComplianceOfficer = lcComplianceEmailId = lcComplianceContact = lcCompanayPANNo = lcHeader1 = lcHeader2 = lcHeader3 = lcLastLine1 = lcLastLine2 = lcLastLine4 = lcLastLine5 = ce82c42a52694b8e1c80c0dad207deea7 = null;
+            lcAAAA = lcClientCode = lcComplianceOfficer = lcComplianceEmailId = lcComplianceContact = lcCompanayPANNo = lcHeader1 = lcHeader2 = lcHeader3 = lcLastLine1 = lcLastLine2 = lcLastLine4 = lcLastLine5 = companyDetails = null;
             // Running debit and credit totals restart at zero for the next print.
             lnDrAmount = lnCrAmount = lnNetDrBal = lnNetCrBal = lnDrBalance = lnCrBalance = 0;
-            moRpt = cef920ba91f7d0ea21da332e8d3eaa24a = null;
+            moRpt = reportDataSet = null;
             c4d0ff5ecbfc7bbf79a3dea8615a014f2 = null;
-            c5c47aee0225eedb2b145ec6322cd4094 = null;
+            reportImages = null;
         }
 
         protected override void Dispose(bool disposing)

@@ -66,7 +66,7 @@ namespace FenraTo.Web.Reports
             xrTableCell30, xrTableCell47, xrTableCell53, xrTableCell58, xrTableCell683, xrTableCell69,
             xrTableCell71, xrTableCell73, xrTableCell79, xrTableCell83;
         private XRPictureBox
-            c0b074c300b056780f0f3ad048994983e, c1c37e8d1afac91ac8e6ce7a2f308af8e, c4dc0f5816dccb8bddbc246e9946381e2, c5ab51b5750bc35a7da1852b7f9d57158, c8ac0d12687566434294c2b58f80b0a52, c9ceeacc8f5271fd8fc39b64b1aee9123,
+            c0b074c300b056780f0f3ad048994983e, c1c37e8d1afac91ac8e6ce7a2f308af8e, xrLogo, c5ab51b5750bc35a7da1852b7f9d57158, c8ac0d12687566434294c2b58f80b0a52, c9ceeacc8f5271fd8fc39b64b1aee9123,
             cdac960fc849aa45c60b77ed65c6e19b1, cec13d78cbb4866a9b73d1044fb783125, xrPBAllSigns, xrPBR1C1, xrPBR1C9, xrPBR2C1,
             xrPBR2C9, xrPBR3C1, xrPBR3C9, xrPBR4C1, xrPictureBox1, xrPictureBox10,
             xrPictureBox19, xrPictureBox20, xrPictureBox6, xrPictureBox9, xrPictureBoxEmail;
@@ -82,7 +82,7 @@ namespace FenraTo.Web.Reports
         private XRRichTextLines GroupFooter11;
         private XRPageInfo xrF8;
         private string
-            _clientImagePath, _clientImagePath1, _clientImagePath2, c204f5f52446b4777f28fd7348532a628, c35b0928d1fd0575c7f1093346e6cc61f, c5bb0eccd3b0df82a533de01cdb8e86df,
+            _clientImagePath, _clientImagePath1, _clientImagePath2, currentColumnValue, clientLogoUrl2, c5bb0eccd3b0df82a533de01cdb8e86df,
             ca16ecf1cc113a2d5107608faaae78518, lcClientCode, lcCompanayPANNo, lcComplianceContact, lcComplianceEmailId, lcComplianceOfficer,
             lcHeader1, lcHeader2, lcHeader3, lcLastLine1, lcLastLine2, lcLastLine3,
             lcLastLine4, lcLastLine5, lsClientLogoUrl1, lsClientLogoUrl2, lsClientLogoUrl3;
@@ -409,7 +409,7 @@ namespace FenraTo.Web.Reports
             this.xrTableCell83 = new XRTableCell();
             this.c0b074c300b056780f0f3ad048994983e = new XRPictureBox();
             this.c1c37e8d1afac91ac8e6ce7a2f308af8e = new XRPictureBox();
-            this.c4dc0f5816dccb8bddbc246e9946381e2 = new XRPictureBox();
+            this.xrLogo = new XRPictureBox();
             this.c5ab51b5750bc35a7da1852b7f9d57158 = new XRPictureBox();
             this.c8ac0d12687566434294c2b58f80b0a52 = new XRPictureBox();
             this.c9ceeacc8f5271fd8fc39b64b1aee9123 = new XRPictureBox();
@@ -484,7 +484,7 @@ namespace FenraTo.Web.Reports
             this.xrLabel85, this.xrLabel86, this.xrLabel87, this.xrLabel88, this.xrLabel89, this.xrLabel9,
             this.xrLabel90, this.xrLabel92, this.xrLabel93, this.xrLabel94, this.xrLabel95, this.xrLabel96,
             this.xrLabel97, this.xrLabel98, this.xrLabel99, this.xrLabelPageInfo1, this.xrLabelPageNum, this.xrLblFooterBlank,
-            this.xrLblHeaderBlank1, this.xrLblHeaderBlank2, this.c0b074c300b056780f0f3ad048994983e, this.c1c37e8d1afac91ac8e6ce7a2f308af8e, this.c4dc0f5816dccb8bddbc246e9946381e2, this.c5ab51b5750bc35a7da1852b7f9d57158,
+            this.xrLblHeaderBlank1, this.xrLblHeaderBlank2, this.c0b074c300b056780f0f3ad048994983e, this.c1c37e8d1afac91ac8e6ce7a2f308af8e, this.xrLogo, this.c5ab51b5750bc35a7da1852b7f9d57158,
             this.c8ac0d12687566434294c2b58f80b0a52, this.c9ceeacc8f5271fd8fc39b64b1aee9123, this.cdac960fc849aa45c60b77ed65c6e19b1, this.cec13d78cbb4866a9b73d1044fb783125, this.xrPBAllSigns, this.xrPBR1C1,
             this.xrPBR1C9, this.xrPBR2C1, this.xrPBR2C9, this.xrPBR3C1, this.xrPBR3C9, this.xrPBR4C1,
             this.xrPictureBox1, this.xrPictureBox10, this.xrPictureBox19, this.xrPictureBox20, this.xrPictureBox6, this.xrPictureBox9,

@@ -11,10 +11,10 @@ namespace FenraTo.Web.Reports
     {
         private void xrPictureBox1_BeforePrint(object sender, CancelEventArgs e)
         {
-            c204f5f52446b4777f28fd7348532a628 = Convert.ToString(GetCurrentColumnValue("CompanyName")).Trim();
+            currentColumnValue = Convert.ToString(GetCurrentColumnValue("CompanyName")).Trim();
             // The match ignores case and surrounding spaces. Any other name, including an empty or
             // missing one, falls back to the GALNONO logo.
-            if(c204f5f52446b4777f28fd7348532a628.ToUpper()== "FIS_DOM")
+            if(currentColumnValue.ToUpper()== "FIS_DOM")
                 LoadCompanyLogo("FIS_DOM");
             else
                 LoadCompanyLogo("GALNONO");
@@ -37,14 +37,14 @@ namespace FenraTo.Web.Reports
 
         private void xrPictureBox4_BeforePrint(object sender, CancelEventArgs e)
         {
-            c204f5f52446b4777f28fd7348532a628 = Convert.ToString(GetCurrentColumnValue("CompanyName")).Trim();
+            currentColumnValue = Convert.ToString(GetCurrentColumnValue("CompanyName")).Trim();
             // These logo URLs depend on the firm number, not on the row's company name, so every
             // row of one firm resolves the same three URLs.
             c5bb0eccd3b0df82a533de01cdb8e86df = ExtensionMethods.HelperMethods.ClientLogoUrl1(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber);
-            c35b0928d1fd0575c7f1093346e6cc61f = ExtensionMethods.HelperMethods.ClientLogoUrl2(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber);
+            clientLogoUrl2 = ExtensionMethods.HelperMethods.ClientLogoUrl2(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber);
             ca16ecf1cc113a2d5107608faaae78518 = ExtensionMethods.HelperMethods.ClientLogoUrl3(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber);
 
-            if (c204f5f52446b4777f28fd7348532a628.ToUpper() == "FIS_DOM")
+            if (currentColumnValue.ToUpper() == "FIS_DOM")
             {
                 // Nothing is assigned when the first client logo URL is blank, so the picture
                 // boxes keep whatever image they already had.
@@ -52,20 +52,20 @@ namespace FenraTo.Web.Reports
                 {
                     // For FIS_DOM the second client logo URL fills the pictures, while the third
                     // URL still goes to its own picture box.
-                    c1c37e8d1afac91ac8e6ce7a2f308af8e.ImageUrl = c35b0928d1fd0575c7f1093346e6cc61f;
+                    c1c37e8d1afac91ac8e6ce7a2f308af8e.ImageUrl = clientLogoUrl2;
                     c1c37e8d1afac91ac8e6ce7a2f308af8e.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
-                    c0b074c300b056780f0f3ad048994983e.ImageUrl = c35b0928d1fd0575c7f1093346e6cc61f;
+                    c0b074c300b056780f0f3ad048994983e.ImageUrl = clientLogoUrl2;
                     c0b074c300b056780f0f3ad048994983e.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
-                    c9ceeacc8f5271fd8fc39b64b1aee9123.ImageUrl = c35b0928d1fd0575c7f1093346e6cc61f;
+                    c9ceeacc8f5271fd8fc39b64b1aee9123.ImageUrl = clientLogoUrl2;
                     c9ceeacc8f5271fd8fc39b64b1aee9123.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
-                    cdac960fc849aa45c60b77ed65c6e19b1.ImageUrl = c35b0928d1fd0575c7f1093346e6cc61f;
+                    cdac960fc849aa45c60b77ed65c6e19b1.ImageUrl = clientLogoUrl2;
                     // This box takes the third URL and its sizing is left as designed.
-                    c4dc0f5816dccb8bddbc246e9946381e2.ImageUrl = ca16ecf1cc113a2d5107608faaae78518;
-                    c5ab51b5750bc35a7da1852b7f9d57158.ImageUrl = c35b0928d1fd0575c7f1093346e6cc61f;
+                    xrLogo.ImageUrl = ca16ecf1cc113a2d5107608faaae78518;
+                    c5ab51b5750bc35a7da1852b7f9d57158.ImageUrl = clientLogoUrl2;
                     c5ab51b5750bc35a7da1852b7f9d57158.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
-                    c8ac0d12687566434294c2b58f80b0a52.ImageUrl = c35b0928d1fd0575c7f1093346e6cc61f;
+                    c8ac0d12687566434294c2b58f80b0a52.ImageUrl = clientLogoUrl2;
                     c8ac0d12687566434294c2b58f80b0a52.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
-                    cec13d78cbb4866a9b73d1044fb783125.ImageUrl = c35b0928d1fd0575c7f1093346e6cc61f;
+                    cec13d78cbb4866a9b73d1044fb783125.ImageUrl = clientLogoUrl2;
                     cec13d78cbb4866a9b73d1044fb783125.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
                 }
             }
@@ -80,7 +80,7 @@ namespace FenraTo.Web.Reports
                     c9ceeacc8f5271fd8fc39b64b1aee9123.ImageUrl = c5bb0eccd3b0df82a533de01cdb8e86df;
                     c9ceeacc8f5271fd8fc39b64b1aee9123.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
                     cdac960fc849aa45c60b77ed65c6e19b1.ImageUrl = c5bb0eccd3b0df82a533de01cdb8e86df;
-                    c4dc0f5816dccb8bddbc246e9946381e2.ImageUrl = ca16ecf1cc113a2d5107608faaae78518;
+                    xrLogo.ImageUrl = ca16ecf1cc113a2d5107608faaae78518;
                     c5ab51b5750bc35a7da1852b7f9d57158.ImageUrl = c5bb0eccd3b0df82a533de01cdb8e86df;
                     c5ab51b5750bc35a7da1852b7f9d57158.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
                     c8ac0d12687566434294c2b58f80b0a52.ImageUrl = c5bb0eccd3b0df82a533de01cdb8e86df;
@@ -133,8 +133,8 @@ namespace FenraTo.Web.Reports
             
             // Only GALNONO gets the customer contact. Every other company, FIS_DOM included, gets
             // the vendor contact.
-            c204f5f52446b4777f28fd7348532a628 = Convert.ToString(GetCurrentColumnValue("CompanyName")).Trim();
-            if (c204f5f52446b4777f28fd7348532a628.ToUpper() == "GALNONO")
+            currentColumnValue = Convert.ToString(GetCurrentColumnValue("CompanyName")).Trim();
+            if (currentColumnValue.ToUpper() == "GALNONO")
             {
                 ctxtQwery.Text = String.Format("For any query please contact-\nE-mail : compliance.support@customer.example &\nWhatsApp/Tele: +91 9000000001");
             }
@@ -146,10 +146,10 @@ namespace FenraTo.Web.Reports
 
         private void ctxtComplianceEmail_Tele_BeforePrint(object sender, CancelEventArgs e)
         {
-            c204f5f52446b4777f28fd7348532a628 = Convert.ToString(GetCurrentColumnValue("CompanyName")).Trim();
+            currentColumnValue = Convert.ToString(GetCurrentColumnValue("CompanyName")).Trim();
             // The website label is filled here together with the e-mail and telephone, so it stays
             // in step with the same company check.
-            if (c204f5f52446b4777f28fd7348532a628.ToUpper() == "GALNONO")
+            if (currentColumnValue.ToUpper() == "GALNONO")
             {
                 ctxtComplianceEmail_Tele.Text = "E-mail : compliance.support@customer.example & WhatsApp/Tele: +91 9000000001";
                 ctxtCompanyWebSite.Text = "www.customer.example";

@@ -24,13 +24,13 @@ namespace FenraTo.Web.Reports {
         /// surrounding spaces in the data never change the branch; any value other than the first
         /// constant, including null or empty, takes the second branch.
         /// </summary>
-        private void EntryType_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {c204f5f52446b4777f28fd7348532a628 = Convert.ToString(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(166719))).Trim(); if (c204f5f52446b4777f28fd7348532a628.ToUpper() == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(167219)) c694412534ab8aaa5d2b229b6dbf3fc51(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(167219)); else c694412534ab8aaa5d2b229b6dbf3fc51(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(166812)); }
+        private void EntryType_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {currentColumnValue = Convert.ToString(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(166719))).Trim(); if (currentColumnValue.ToUpper() == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(167219)) ApplyHeaderTheme(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(167219)); else ApplyHeaderTheme(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(166812)); }
         /// <summary>
         /// Uses the same trimmed, upper-cased column value as EntryType but tests it against the
         /// other constant, so the two handlers must keep their constants paired to stay consistent
         /// on a row.
         /// </summary>
-        private void ctxtQwery_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {c204f5f52446b4777f28fd7348532a628 = Convert.ToString(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(166719))).Trim(); if (c204f5f52446b4777f28fd7348532a628.ToUpper() == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(166812)) ctxtQwery.Text = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(166825)); else ctxtQwery.Text = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(167020));}
+        private void ctxtQwery_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {currentColumnValue = Convert.ToString(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(166719))).Trim(); if (currentColumnValue.ToUpper() == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(166812)) ctxtQwery.Text = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(166825)); else ctxtQwery.Text = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(167020));}
         /// <summary>
         /// Disposes the held component only when disposing from code, then always lets the base
         /// report release its own resources.

@@ -28,17 +28,17 @@ using SolvoRa.Report;
                 {
                     double pipcom = Convert.ToDouble("" + cc41f67371326dd816978abc565f7d443.Text.ToString()) - Convert.ToDouble("" + c51c1f58c87c5d56acdaf7508893aab7e.Text.ToString());
                     pipcom = pipcom * smin;//总佣金
-                    c3d45239119b4a7b3958a1d0e358770cf += pipcom;
+                    halfwayCommissionTotal += pipcom;
                     // The label shows "+" followed by the running total only while the total is
                     // above zero. At zero or below it shows "+" alone.
-                    xrLabel555.Text = c3d45239119b4a7b3958a1d0e358770cf > 0 ? "+" + string.Format("{0}", c3d45239119b4a7b3958a1d0e358770cf) : "+";
+                    xrLabel555.Text = halfwayCommissionTotal > 0 ? "+" + string.Format("{0}", halfwayCommissionTotal) : "+";
                     cd2f96be50c1e3a6e832a5e7680af74d1.Text = string.Format("{0}", pipcom);///返佣结果
                     // Grand figure is the sum of three running totals, one of which is the Halfway
                     // total just updated.
                     xrLabel44.Text = string.Format("{0}",
                         cf96836a3dbe3a17981931710479c5913 +
                         ce08766651e2acb2d70838e08d587df8f +
-                        c3d45239119b4a7b3958a1d0e358770cf
+                        halfwayCommissionTotal
                         );
                     c73645ad6d27f8890e2e687b5a18cd5c5.Text = string.Empty;
                 }
@@ -74,19 +74,19 @@ using SolvoRa.Report;
         /// </summary>
         private void xrTableCell28_BeforePrint(object sender, CancelEventArgs e)
         {
-            c4432e6b15ecf78a6fdb990005121f08a += Convert.ToDouble("" + c72c134f7970f4fc06b45bf207742368f.Text.ToString());
+            rebateTotal += Convert.ToDouble("" + c72c134f7970f4fc06b45bf207742368f.Text.ToString());
             // Strips the fixed prefix and suffix to get back the number shown in the label.
             string totalText = xrLabel888.Text.Replace("返佣合计：", "");
             totalText = totalText.Replace("(下周上班后发放哦)", "");
             double shownTotal = Convert.ToDouble("" + totalText.Trim());
-            xrLabel888.Text = "返佣合计：" + string.Format("{0}", shownTotal + c4432e6b15ecf78a6fdb990005121f08a) + "(下周上班后发放哦)";
+            xrLabel888.Text = "返佣合计：" + string.Format("{0}", shownTotal + rebateTotal) + "(下周上班后发放哦)";
             double amount1 = Convert.ToDouble(string.IsNullOrWhiteSpace(c0fd129243fcbd24cc1daef300ca56d83.Text) ? "" : c0fd129243fcbd24cc1daef300ca56d83.Text);
             double amount2 = Convert.ToDouble(string.IsNullOrWhiteSpace(c51b43258599efecc86b39bdf00dd1c10.Text) ? "" : c51b43258599efecc86b39bdf00dd1c10.Text);
             double amount3 = Convert.ToDouble(string.IsNullOrWhiteSpace(c9743598347c0577148e16f4aad51b137.Text) ? "" : c9743598347c0577148e16f4aad51b137.Text);
             double amount4 = Convert.ToDouble(string.IsNullOrWhiteSpace(c4f582a998fdf8f5d13d7c723beeeeed0.Text) ? "" : c4f582a998fdf8f5d13d7c723beeeeed0.Text);
             // Final text is amount1 - amount2 + amount3 + amount4 + accumulator. For example, 100
             // - 20 + 5 + 3 + 2 = 90.
-            xrLabel888.Text = "返佣合计：" + string.Format("{0}", amount1 - amount2 + (amount3 + amount4 + c4432e6b15ecf78a6fdb990005121f08a)) + "(下周上班后发放哦)";
+            xrLabel888.Text = "返佣合计：" + string.Format("{0}", amount1 - amount2 + (amount3 + amount4 + rebateTotal)) + "(下周上班后发放哦)";
         }
 
         private void xrTableCell2_BeforePrint(object sender, CancelEventArgs e)
@@ -100,8 +100,8 @@ using SolvoRa.Report;
         /// </summary>
         private void GroupByParas()
         {
-            cd02b111e549d55b0b303e8ac4eff0313 = ((System.Object)this.Parameters["groupname"].Value).ToString().Trim();
-            if (cd02b111e549d55b0b303e8ac4eff0313 == "acctcode")
+            parameterValue = ((System.Object)this.Parameters["groupname"].Value).ToString().Trim();
+            if (parameterValue == "acctcode")
             {
                 this.caec5721492dbc6fc725421799a431a60.EvenStyleName = "Zebra";
                 this.ce7002701277fcfd2d13769880e6ab70c.EvenStyleName = "Zebra";
@@ -191,19 +191,19 @@ using SolvoRa.Report;
         private void Contract_BeforePrint(object sender, CancelEventArgs e)
         {
             cc461b39952a68508cbeab56955d1c1f2 = 0;
-            c20518da21b43e93cfa4d49d42b7ee6ea = 0;
+            sellAmountTotal = 0;
             ce08766651e2acb2d70838e08d587df8f = 0;
             cbb3a29b2442c9def109bce9c5d84b16e = 0;
-            c3d45239119b4a7b3958a1d0e358770cf = 0;
+            halfwayCommissionTotal = 0;
             c38bccd4d4f7f630b2f92159561ba4e79 = 0;
             cf96836a3dbe3a17981931710479c5913 = 0;
             c7841af304187c51bcfcb3a39fb15c711 = 0;
             c05e1f9fd0dd2a281ad7d1862665c3e7f = 0;
-            cefc0412a5b81acbc17aadf5769bbdba7 = 0;
-            cef1a5a202050d1184531e94fc3818c08 = 0;
-            cfb672a117a636f815626d073b7a3f8cf = 0;
+            buyAmountTotal = 0;
+            netQuantityTotal = 0;
+            amountDifference = 0;
             c2d4a5454d462e142fd492af7b4ae8b37 = 0;
-            c381c6e14d88e695b3c4eda2d01c1ce2c = 0;
+            buyAmountGrandTotal = 0;
             c820ad5d688f9487f91910a83fea9f4e8 = 0;
             c8b953421e881b86c914d036ab0a060ae = 0;
             c3008b3b4362badc883979fdfd0da24ed = 0;
@@ -236,7 +236,7 @@ using SolvoRa.Report;
         /// </summary>
         private void topDate_BeforePrint(object sender, CancelEventArgs e)
         {
-            c4432e6b15ecf78a6fdb990005121f08a = 0;
+            rebateTotal = 0;
         }
 
         /// <summary>

@@ -95,11 +95,11 @@ namespace FenraTo.Web.Reports
         /// </summary>
         private void ReportFooter_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            c381c6e14d88e695b3c4eda2d01c1ce2c = 0;
+            buyAmountGrandTotal = 0;
 
             c05e1f9fd0dd2a281ad7d1862665c3e7f = 0;
 
-            cefc0412a5b81acbc17aadf5769bbdba7 = 0;
+            buyAmountTotal = 0;
 
             cbb3a29b2442c9def109bce9c5d84b16e = 0;
 
@@ -107,7 +107,7 @@ namespace FenraTo.Web.Reports
 
             cc461b39952a68508cbeab56955d1c1f2 = 0;
 
-            c20518da21b43e93cfa4d49d42b7ee6ea = 0;
+            sellAmountTotal = 0;
 
             ce08766651e2acb2d70838e08d587df8f = 0;
         }

@@ -31,21 +31,21 @@ namespace FenraTo.Web.Reports
                 // The file is read only when the data set holds no tables and a file parameter is
                 // set. Only the file name part of the parameter is used, joined to the download
                 // folder.
-                if (c8efb8def4ac448c32d69dc396fcf246d.Tables.Count < 1 && c7bb78d19c512dc3aa26a3d910342b0f8.Value.ToString() != "")
+                if (reportDataSet.Tables.Count < 1 && c7bb78d19c512dc3aa26a3d910342b0f8.Value.ToString() != "")
                 {
-                    c8efb8def4ac448c32d69dc396fcf246d = new System.Data.DataSet();
-                    c8efb8def4ac448c32d69dc396fcf246d.ReadXml(BLL.bllBase.getDownloadPath(string.Empty, false) + System.IO.Path.GetFileName(Convert.ToString(c7bb78d19c512dc3aa26a3d910342b0f8.Value.ToString())));
+                    reportDataSet = new System.Data.DataSet();
+                    reportDataSet.ReadXml(BLL.bllBase.getDownloadPath(string.Empty, false) + System.IO.Path.GetFileName(Convert.ToString(c7bb78d19c512dc3aa26a3d910342b0f8.Value.ToString())));
                 }
 
 
                 // Stops here when there are no parent rows, since the steps below read Rows[0] of
                 // this table.
-                if (c8efb8def4ac448c32d69dc396fcf246d.Tables["DistributorDetailParent"].Rows.Count < 1)
+                if (reportDataSet.Tables["DistributorDetailParent"].Rows.Count < 1)
                     return;
 
                 byte[] headerRowByteArray = null;
                 byte[] footerRowByteArray = null;
-                System.Data.DataTable dt = c8efb8def4ac448c32d69dc396fcf246d.Tables["OfficeAddress"];
+                System.Data.DataTable dt = reportDataSet.Tables["OfficeAddress"];
 
 
                 // With no office address row, both image arrays stay null and the labels keep
@@ -64,50 +64,50 @@ namespace FenraTo.Web.Reports
 
                 // Both renames must run before the relations are built, because each relation
                 // looks up a column named UserIDPartyCode in these tables.
-                c8efb8def4ac448c32d69dc396fcf246d.Tables["DistributorDetailChild"].Columns["DistributorID"].ColumnName = "UserIDPartyCode";
-                c8efb8def4ac448c32d69dc396fcf246d.Tables["TempParentChild"].Columns["ParentUserIDPartyCode"].ColumnName = "UserIDPartyCode";
+                reportDataSet.Tables["DistributorDetailChild"].Columns["DistributorID"].ColumnName = "UserIDPartyCode";
+                reportDataSet.Tables["TempParentChild"].Columns["ParentUserIDPartyCode"].ColumnName = "UserIDPartyCode";
                 // Every relation uses the SpecialMessage table's UserIDPartyCode as parent key, so
                 // each client's rows in the other tables hang off that one row.
-                DataRelation drDistributorDetailParent = new DataRelation("DistributorDetailParent", c8efb8def4ac448c32d69dc396fcf246d.Tables["SpecialMessage"].Columns["UserIDPartyCode"],
-                   c8efb8def4ac448c32d69dc396fcf246d.Tables["DistributorDetailParent"].Columns["UserIDPartyCode"]);
+                DataRelation drDistributorDetailParent = new DataRelation("DistributorDetailParent", reportDataSet.Tables["SpecialMessage"].Columns["UserIDPartyCode"],
+                   reportDataSet.Tables["DistributorDetailParent"].Columns["UserIDPartyCode"]);
 
-                DataRelation drDistributorDetailChild = new DataRelation("DistributorDetailChild", c8efb8def4ac448c32d69dc396fcf246d.Tables["SpecialMessage"].Columns["UserIDPartyCode"],
-                   c8efb8def4ac448c32d69dc396fcf246d.Tables["DistributorDetailChild"].Columns["UserIDPartyCode"]);
+                DataRelation drDistributorDetailChild = new DataRelation("DistributorDetailChild", reportDataSet.Tables["SpecialMessage"].Columns["UserIDPartyCode"],
+                   reportDataSet.Tables["DistributorDetailChild"].Columns["UserIDPartyCode"]);
 
-                DataRelation drDistributorDetailTempParentChild = new DataRelation("DistributorDetailTempParentChild", c8efb8def4ac448c32d69dc396fcf246d.Tables["SpecialMessage"].Columns["UserIDPartyCode"],
-                   c8efb8def4ac448c32d69dc396fcf246d.Tables["TempParentChild"].Columns["UserIDPartyCode"]);
+                DataRelation drDistributorDetailTempParentChild = new DataRelation("DistributorDetailTempParentChild", reportDataSet.Tables["SpecialMessage"].Columns["UserIDPartyCode"],
+                   reportDataSet.Tables["TempParentChild"].Columns["UserIDPartyCode"]);
 
-                DataRelation drTradeSummary = new DataRelation("TradeSummary", c8efb8def4ac448c32d69dc396fcf246d.Tables["SpecialMessage"].Columns["UserIDPartyCode"],
-                  c8efb8def4ac448c32d69dc396fcf246d.Tables["TradeSummary"].Columns["UserIDPartyCode"]);
+                DataRelation drTradeSummary = new DataRelation("TradeSummary", reportDataSet.Tables["SpecialMessage"].Columns["UserIDPartyCode"],
+                  reportDataSet.Tables["TradeSummary"].Columns["UserIDPartyCode"]);
 
-                c8efb8def4ac448c32d69dc396fcf246d.Relations.Add(drDistributorDetailParent);
-                c8efb8def4ac448c32d69dc396fcf246d.Relations.Add(drDistributorDetailChild);
-                c8efb8def4ac448c32d69dc396fcf246d.Relations.Add(drDistributorDetailTempParentChild);
-                c8efb8def4ac448c32d69dc396fcf246d.Relations.Add(drTradeSummary);
-                if (c8efb8def4ac448c32d69dc396fcf246d.Tables["TradeSummary"].Rows.Count > 0)
+                reportDataSet.Relations.Add(drDistributorDetailParent);
+                reportDataSet.Relations.Add(drDistributorDetailChild);
+                reportDataSet.Relations.Add(drDistributorDetailTempParentChild);
+                reportDataSet.Relations.Add(drTradeSummary);
+                if (reportDataSet.Tables["TradeSummary"].Rows.Count > 0)
                 {
                     // Only the first trade summary row supplies the party code.
-                    c2e0c7e2f0bfed33ef4386dc2b3859cf8 = c8efb8def4ac448c32d69dc396fcf246d.Tables["TradeSummary"].Rows[0]["PartyCode"].ToString().Trim() + " ()";
+                    partyCode = reportDataSet.Tables["TradeSummary"].Rows[0]["PartyCode"].ToString().Trim() + " ()";
                 }
 
                 // Client details always come from the first parent row.
-                cb127432e80218ce2c1b2c3866cc97ea3 = c8efb8def4ac448c32d69dc396fcf246d.Tables["DistributorDetailParent"].Rows[0]["ShortName"].ToString().Trim();
-                this.xrLabel65.Text = cb127432e80218ce2c1b2c3866cc97ea3;
+                distributorShortName = reportDataSet.Tables["DistributorDetailParent"].Rows[0]["ShortName"].ToString().Trim();
+                this.xrLabel65.Text = distributorShortName;
 
-                c84b17a8bcfc229f0754c6cad2e51e092 = "Address :" + c8efb8def4ac448c32d69dc396fcf246d.Tables["DistributorDetailParent"].Rows[0]["CompleteAddress"].ToString().Trim();
-                c8f623fc7141592ef5f6dfe46b9100725 = "Tax Status :" + c8efb8def4ac448c32d69dc396fcf246d.Tables["DistributorDetailParent"].Rows[0]["TaxStatus"].ToString().Trim();
-                c04755ba503b6a733d17ce470b177d6db = c8efb8def4ac448c32d69dc396fcf246d.Tables["DistributorDetailParent"].Rows[0]["ClientCode"].ToString().Trim();
-                c2914915585e70e6c6695ef949f45ffdc = c8efb8def4ac448c32d69dc396fcf246d.Tables["DistributorDetailParent"].Rows[0]["CompleteAddress"].ToString().Trim();
-                this.ctxtPlaceInstalled.Text = c2914915585e70e6c6695ef949f45ffdc;
+                c84b17a8bcfc229f0754c6cad2e51e092 = "Address :" + reportDataSet.Tables["DistributorDetailParent"].Rows[0]["CompleteAddress"].ToString().Trim();
+                c8f623fc7141592ef5f6dfe46b9100725 = "Tax Status :" + reportDataSet.Tables["DistributorDetailParent"].Rows[0]["TaxStatus"].ToString().Trim();
+                c04755ba503b6a733d17ce470b177d6db = reportDataSet.Tables["DistributorDetailParent"].Rows[0]["ClientCode"].ToString().Trim();
+                placeInstalled = reportDataSet.Tables["DistributorDetailParent"].Rows[0]["CompleteAddress"].ToString().Trim();
+                this.ctxtPlaceInstalled.Text = placeInstalled;
 
-                c46c1563aac82dda91a4a8d70b69165c4 = c8efb8def4ac448c32d69dc396fcf246d.Tables["DistributorDetailParent"].Rows[0]["PANGIRNo"].ToString().Trim();
-                this.ctxtCompanyPANNo.Text = "PAN: " + c46c1563aac82dda91a4a8d70b69165c4;
+                companyPanNo = reportDataSet.Tables["DistributorDetailParent"].Rows[0]["PANGIRNo"].ToString().Trim();
+                this.ctxtCompanyPANNo.Text = "PAN: " + companyPanNo;
 
 
                 this.ctxtForCompanyName.Text = "For " + Parameters["BrokerName"].Value.ToString().Trim();
                 this.ctxtSpecialMessage.Text = Parameters["SpecialMessage"].Value.ToString().Trim();
 
-                this.DataSource = c8efb8def4ac448c32d69dc396fcf246d;
+                this.DataSource = reportDataSet;
                 c73ccb0299901440ef26921d6c0f95253.DataMember = "DistributorDetailParent";
                 c73ccb0299901440ef26921d6c0f95253.DataSource = this.DataSource;
                 // This DataMember is a relation name, not a table name, so it must match the name
@@ -169,13 +169,13 @@ namespace FenraTo.Web.Reports
         /// </summary>
         private void topDetailReportBand1_AfterPrint(object sender, CancelEventArgs e)
         {
-            ca5d6d7b2a563df1157062840a24b8f0f = 0.00;
+            detailRowCount = 0.00;
             cc461b39952a68508cbeab56955d1c1f2 = 0.00;
-            c20518da21b43e93cfa4d49d42b7ee6ea = 0.00;
+            sellAmountTotal = 0.00;
             c05e1f9fd0dd2a281ad7d1862665c3e7f = 0.00;
-            cefc0412a5b81acbc17aadf5769bbdba7 = 0.00;
-            cef1a5a202050d1184531e94fc3818c08 = 0.00;
-            cfb672a117a636f815626d073b7a3f8cf = 0.00;
+            buyAmountTotal = 0.00;
+            netQuantityTotal = 0.00;
+            amountDifference = 0.00;
         }
 
         /// <summary>
@@ -185,7 +185,7 @@ namespace FenraTo.Web.Reports
         private void bottomDetailReportBand1_AfterPrint(object sender, CancelEventArgs e)
         {
             c2d4a5454d462e142fd492af7b4ae8b37 = 0.00;
-            c381c6e14d88e695b3c4eda2d01c1ce2c = 0.00;
+            buyAmountGrandTotal = 0.00;
         }
 
         private void btimgSignature_BeforePrint(object sender, CancelEventArgs e)
@@ -224,7 +224,7 @@ namespace FenraTo.Web.Reports
             try
             {
                 // Keeps the trimmed label text after the band prints.
-                c982dd288d4a02ab6752b4ea29248a1a8 = this.c264028115bd34f4b3c6d3704e5a0fdbf.Text.Trim();
+                cellText = this.c264028115bd34f4b3c6d3704e5a0fdbf.Text.Trim();
             }
             catch (Exception err)
             {

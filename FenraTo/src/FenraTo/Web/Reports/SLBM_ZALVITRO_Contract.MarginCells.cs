@@ -78,10 +78,10 @@ namespace FenraTo.Web.Reports
                 double vTotLotMargin = (vRate - vMktRate) * vLotSize;
                 c9743598347c0577148e16f4aad51b137.Text = string.Format("{0:#,##0.00}", vTotLotMargin);
                 // Math.Abs means this total only grows, whatever the sign of the row.
-                cee436ecb58a715553c41c0624bd84149 += Math.Abs(vTotLotMargin);
+                lotMarginTotal += Math.Abs(vTotLotMargin);
 
-                c58430640879c8d2c17a75177ab2590ee.Text = string.Format("{0:#,##0.00}", cee436ecb58a715553c41c0624bd84149);
-                ce81b29df8da9275350889323da24e37b.Text = string.Format("{0:#,##0.00}", cee436ecb58a715553c41c0624bd84149);
+                c58430640879c8d2c17a75177ab2590ee.Text = string.Format("{0:#,##0.00}", lotMarginTotal);
+                xrLotMarginTotal.Text = string.Format("{0:#,##0.00}", lotMarginTotal);
             }
             catch (Exception)
             {
@@ -128,7 +128,7 @@ namespace FenraTo.Web.Reports
         {
             // The total takes the value before negation, while the cell shows it negated: "40"
             // adds 40 and prints "-40.00".
-            ca0bc6ead0ec4750815018472764114a2 += System.Convert.ToDouble(!string.IsNullOrWhiteSpace(c72c134f7970f4fc06b45bf207742368f.Text) ? c72c134f7970f4fc06b45bf207742368f.Text.ToString() : "0");
+            rebateTotal += System.Convert.ToDouble(!string.IsNullOrWhiteSpace(c72c134f7970f4fc06b45bf207742368f.Text) ? c72c134f7970f4fc06b45bf207742368f.Text.ToString() : "0");
             double vTotPMargin = System.Convert.ToDouble(string.IsNullOrWhiteSpace(c72c134f7970f4fc06b45bf207742368f.Text) ? "0" : c72c134f7970f4fc06b45bf207742368f.Text.ToString()) * -1.00;
             c72c134f7970f4fc06b45bf207742368f.Text = string.Format("{0:#,##0.00}", vTotPMargin);
         }
@@ -137,15 +137,15 @@ namespace FenraTo.Web.Reports
         {
             // Net equals margin minus lot margin minus rebate, for example 1000 - 250 - 40 =
             // 710.00. The totals are then zeroed so the next table starts from nothing.
-            c781e09a467e53efbbbfb068d0ee9cc58.Text = string.Format("{0:#,##0.00}", ca93f8d3371a98362314a4360d6d2b789 - cee436ecb58a715553c41c0624bd84149 - ca0bc6ead0ec4750815018472764114a2);
-            ca93f8d3371a98362314a4360d6d2b789 = cee436ecb58a715553c41c0624bd84149 = ca0bc6ead0ec4750815018472764114a2 = 0.00;
+            c781e09a467e53efbbbfb068d0ee9cc58.Text = string.Format("{0:#,##0.00}", ca93f8d3371a98362314a4360d6d2b789 - lotMarginTotal - rebateTotal);
+            ca93f8d3371a98362314a4360d6d2b789 = lotMarginTotal = rebateTotal = 0.00;
         }
 
         private void LotMarginTotalCell_BeforePrint(object sender, CancelEventArgs e)
         {
             // This flips the sign of the displayed total, so "250.00" becomes "-250.00".
-            double vTotalLotMargin = System.Convert.ToDouble(string.IsNullOrWhiteSpace(ce81b29df8da9275350889323da24e37b.Text) ? "0" : ce81b29df8da9275350889323da24e37b.Text.ToString()) * -1.00;
-            ce81b29df8da9275350889323da24e37b.Text = string.Format("{0:#,##0.00}", vTotalLotMargin);
+            double vTotalLotMargin = System.Convert.ToDouble(string.IsNullOrWhiteSpace(xrLotMarginTotal.Text) ? "0" : xrLotMarginTotal.Text.ToString()) * -1.00;
+            xrLotMarginTotal.Text = string.Format("{0:#,##0.00}", vTotalLotMargin);
         }
 
         protected override void Dispose(bool disposing)

@@ -96,8 +96,8 @@ namespace FenraTo.Web.Reports
                 this.c6c4c723efbe18f7ed0d80a262df34c01.Visible = true;
                 this.c1fff1a7838280e1fbe1d5b0724b7d4e8.Visible = true;
 
-                cb81450ab1282c682cae2e55e9c89c7f8.Text = CurrentUser.CompanyName;
-                c497cc7c2ae912fe11a4af1d50272d880.Text = CurrentUser.CompanyAddress1 + "\n" + CurrentUser.CompanyAddress2;
+                xrCompanyName.Text = CurrentUser.CompanyName;
+                xrCompanyAddress.Text = CurrentUser.CompanyAddress1 + "\n" + CurrentUser.CompanyAddress2;
                 
                 string sURL = ExtensionMethods.HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
                 if (!string.IsNullOrWhiteSpace(sURL))
@@ -124,8 +124,8 @@ namespace FenraTo.Web.Reports
                 this.c4ecd3fe7aefbfe3fbc35310909a01fe7.Visible = true;
 
 
-                cb81450ab1282c682cae2e55e9c89c7f8.Text = CurrentUser.CompanyName;
-                c497cc7c2ae912fe11a4af1d50272d880.Text = CurrentUser.CompanyAddress1 + "\n" + CurrentUser.CompanyAddress2;
+                xrCompanyName.Text = CurrentUser.CompanyName;
+                xrCompanyAddress.Text = CurrentUser.CompanyAddress1 + "\n" + CurrentUser.CompanyAddress2;
 
                 string sURL = ExtensionMethods.HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
                 if (!string.IsNullOrWhiteSpace(sURL))
@@ -152,8 +152,8 @@ namespace FenraTo.Web.Reports
                 this.c4ecd3fe7aefbfe3fbc35310909a01fe7.Visible = false;
 
 
-                cb81450ab1282c682cae2e55e9c89c7f8.Text = CurrentUser.CompanyName;
-                c497cc7c2ae912fe11a4af1d50272d880.Text = CurrentUser.CompanyAddress1 + "\n" + CurrentUser.CompanyAddress2;
+                xrCompanyName.Text = CurrentUser.CompanyName;
+                xrCompanyAddress.Text = CurrentUser.CompanyAddress1 + "\n" + CurrentUser.CompanyAddress2;
                 
                 string sURL = ExtensionMethods.HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
                 if (!string.IsNullOrWhiteSpace(sURL))
@@ -174,10 +174,10 @@ namespace FenraTo.Web.Reports
                     c77c54fc84d93abe45d72783b75446a23.Text = "Acct Name";
                     cd2f96be50c1e3a6e832a5e7680af74d1.Text = "Acct Type";
                     
-                    c1524374a93b70825c7640bc9e844ad19.DataBindings.AddRange(
+                    xrAcctClassDesc.DataBindings.AddRange(
                         new DevExpress.XtraReports.UI.XRBinding[] {
                             new DevExpress.XtraReports.UI.XRBinding("Text", null, "Acct_class_desc")});
-                    c492010c9125ac4645c9c7711dba3d8d5.DataBindings.AddRange(
+                    xrAccountDescription.DataBindings.AddRange(
                         new DevExpress.XtraReports.UI.XRBinding[] {
                             new DevExpress.XtraReports.UI.XRBinding("Text", null, "Acct_Class_Desc")});
                     
@@ -190,10 +190,10 @@ namespace FenraTo.Web.Reports
                     cd2f96be50c1e3a6e832a5e7680af74d1.Text = "Company Type";
 
                     
-                    c1524374a93b70825c7640bc9e844ad19.DataBindings.AddRange(
+                    xrAcctClassDesc.DataBindings.AddRange(
                     new DevExpress.XtraReports.UI.XRBinding[] {
                         new DevExpress.XtraReports.UI.XRBinding("Text", null, "Passthru_Nbr")});
-                    c492010c9125ac4645c9c7711dba3d8d5.DataBindings.AddRange(
+                    xrAccountDescription.DataBindings.AddRange(
                         new DevExpress.XtraReports.UI.XRBinding[] {
                             new DevExpress.XtraReports.UI.XRBinding("Text", null, "Acct_type_desc")});
                 }
@@ -233,9 +233,9 @@ namespace FenraTo.Web.Reports
         {
             // Each chained assignment gives a pair of controls the same visibility, so the run
             // date and its partner control are shown or hidden together.
-            c67f9a35c06b5809d52d7fc3e67eca2db.Visible = c01d0dff52979479b111d1e358e2d2e05.Visible = CurrentUser.ShowRunDate;
+            c67f9a35c06b5809d52d7fc3e67eca2db.Visible = xrRunDate.Visible = CurrentUser.ShowRunDate;
             // The run time pair follows CurrentUser.ShowRunTime in the same way.
-            c7b8c5f240b174b6996473f59819b2ee1.Visible = c2fe60bedd0cb0e86c8d51a52026c5fe9.Visible = CurrentUser.ShowRunTime;
+            xrRunTimeCaption.Visible = xrRunDateTime.Visible = CurrentUser.ShowRunTime;
         }
         /// <summary>
         /// This handler checks dtClientData, which only the FullData and CAdote layouts fill. In
@@ -247,10 +247,10 @@ namespace FenraTo.Web.Reports
             {
                 c77c54fc84d93abe45d72783b75446a23.Text = "Acct Name";
                 cd2f96be50c1e3a6e832a5e7680af74d1.Text = "Acct Type";
-                c1524374a93b70825c7640bc9e844ad19.DataBindings.AddRange(
+                xrAcctClassDesc.DataBindings.AddRange(
                     new DevExpress.XtraReports.UI.XRBinding[] {
                         new DevExpress.XtraReports.UI.XRBinding("Text", null, "Acct_class_desc")});
-                c492010c9125ac4645c9c7711dba3d8d5.DataBindings.AddRange(
+                xrAccountDescription.DataBindings.AddRange(
                     new DevExpress.XtraReports.UI.XRBinding[] {
                         new DevExpress.XtraReports.UI.XRBinding("Text", null, "Acct_Class_Desc")});
             }

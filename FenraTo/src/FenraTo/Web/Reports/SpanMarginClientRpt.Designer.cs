@@ -13,10 +13,10 @@ namespace FenraTo.Web.Reports
             cf08a52e631e49c805c9cc8240cb86f44, c1fff1a7838280e1fbe1d5b0724b7d4e8, c8c8690484e2e665575e9aa5e3431a303;
         private GroupHeaderBand cc868f79ab1c0cc18dc902a1a9386d5c8, c9be709545d68f90b324abedf75bb58da;
         private XRPictureBox c0b074c300b056780f0f3ad048994983e;
-        private XRLabel c6f1db9144c1d00f25cf36fd369ae7e92, cb81450ab1282c682cae2e55e9c89c7f8, c497cc7c2ae912fe11a4af1d50272d880,
-            c77c54fc84d93abe45d72783b75446a23, cd2f96be50c1e3a6e832a5e7680af74d1, c67f9a35c06b5809d52d7fc3e67eca2db, c7b8c5f240b174b6996473f59819b2ee1;
-        private XRPageInfo c01d0dff52979479b111d1e358e2d2e05, c2fe60bedd0cb0e86c8d51a52026c5fe9;
-        private XRTableCell c1524374a93b70825c7640bc9e844ad19, c492010c9125ac4645c9c7711dba3d8d5, c72c134f7970f4fc06b45bf207742368f;
+        private XRLabel c6f1db9144c1d00f25cf36fd369ae7e92, xrCompanyName, xrCompanyAddress,
+            c77c54fc84d93abe45d72783b75446a23, cd2f96be50c1e3a6e832a5e7680af74d1, c67f9a35c06b5809d52d7fc3e67eca2db, xrRunTimeCaption;
+        private XRPageInfo xrRunDate, xrRunDateTime;
+        private XRTableCell xrAcctClassDesc, xrAccountDescription, c72c134f7970f4fc06b45bf207742368f;
 
         /// <summary>
         /// Designer half in its plainest form: the bands, the controls the code shows, hides, sets
@@ -33,12 +33,12 @@ namespace FenraTo.Web.Reports
             this.c9be709545d68f90b324abedf75bb58da = new GroupHeaderBand();
             this.c0b074c300b056780f0f3ad048994983e = new XRPictureBox();
             this.c6f1db9144c1d00f25cf36fd369ae7e92 = new XRLabel { WidthF = 650F };
-            this.cb81450ab1282c682cae2e55e9c89c7f8 = new XRLabel { WidthF = 650F };
-            this.c497cc7c2ae912fe11a4af1d50272d880 = new XRLabel { WidthF = 650F };
+            this.xrCompanyName = new XRLabel { WidthF = 650F };
+            this.xrCompanyAddress = new XRLabel { WidthF = 650F };
             this.c67f9a35c06b5809d52d7fc3e67eca2db = new XRLabel { Text = "Run Date :" };
-            this.c01d0dff52979479b111d1e358e2d2e05 = new XRPageInfo { PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime };
-            this.c7b8c5f240b174b6996473f59819b2ee1 = new XRLabel { Text = "Run Time :" };
-            this.c2fe60bedd0cb0e86c8d51a52026c5fe9 = new XRPageInfo { PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime };
+            this.xrRunDate = new XRPageInfo { PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime };
+            this.xrRunTimeCaption = new XRLabel { Text = "Run Time :" };
+            this.xrRunDateTime = new XRPageInfo { PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime };
             this.c77c54fc84d93abe45d72783b75446a23 = new XRLabel();
             this.cd2f96be50c1e3a6e832a5e7680af74d1 = new XRLabel();
             XRLabel[] laToggled = new XRLabel[] {
@@ -50,18 +50,18 @@ namespace FenraTo.Web.Reports
                 this.c1fff1a7838280e1fbe1d5b0724b7d4e8 = new XRLabel(), this.c8c8690484e2e665575e9aa5e3431a303 = new XRLabel() };
             this.table1 = new XRTable { WidthF = 600F };
             this.tableRow1 = new XRTableRow();
-            this.c1524374a93b70825c7640bc9e844ad19 = new XRTableCell { WidthF = 200F };
-            this.c492010c9125ac4645c9c7711dba3d8d5 = new XRTableCell { WidthF = 200F };
+            this.xrAcctClassDesc = new XRTableCell { WidthF = 200F };
+            this.xrAccountDescription = new XRTableCell { WidthF = 200F };
             this.c72c134f7970f4fc06b45bf207742368f = new XRTableCell();
             this.c72c134f7970f4fc06b45bf207742368f.BeforePrint += new BeforePrintEventHandler(this.xrTableCell_BeforePrint);
             this.detailBand.BeforePrint += new BeforePrintEventHandler(this.Data_BeforePrint);
             this.pageHeaderBand.Controls.AddRange(new XRControl[] {
-                this.c0b074c300b056780f0f3ad048994983e, this.cb81450ab1282c682cae2e55e9c89c7f8, this.c497cc7c2ae912fe11a4af1d50272d880,
-                this.c6f1db9144c1d00f25cf36fd369ae7e92, this.c67f9a35c06b5809d52d7fc3e67eca2db, this.c01d0dff52979479b111d1e358e2d2e05,
-                this.c7b8c5f240b174b6996473f59819b2ee1, this.c2fe60bedd0cb0e86c8d51a52026c5fe9 });
+                this.c0b074c300b056780f0f3ad048994983e, this.xrCompanyName, this.xrCompanyAddress,
+                this.c6f1db9144c1d00f25cf36fd369ae7e92, this.c67f9a35c06b5809d52d7fc3e67eca2db, this.xrRunDate,
+                this.xrRunTimeCaption, this.xrRunDateTime });
             this.pageHeaderBand.Controls.AddRange(laToggled);
             this.cc868f79ab1c0cc18dc902a1a9386d5c8.Controls.AddRange(new XRControl[] { this.c77c54fc84d93abe45d72783b75446a23, this.cd2f96be50c1e3a6e832a5e7680af74d1 });
-            this.tableRow1.Cells.AddRange(new XRTableCell[] { this.c1524374a93b70825c7640bc9e844ad19, this.c492010c9125ac4645c9c7711dba3d8d5, this.c72c134f7970f4fc06b45bf207742368f });
+            this.tableRow1.Cells.AddRange(new XRTableCell[] { this.xrAcctClassDesc, this.xrAccountDescription, this.c72c134f7970f4fc06b45bf207742368f });
             this.table1.Rows.Add(this.tableRow1);
             this.detailBand.Controls.Add(this.table1);
             this.Parameters.AddRange(new Parameter[] { new Parameter { Name = "reportUIShow", Value = "" }, new Parameter { Name = "strFullFilePath", Value = "" } });

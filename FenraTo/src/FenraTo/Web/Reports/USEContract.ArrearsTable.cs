@@ -18,8 +18,8 @@ namespace FenraTo.Web.Reports {
 		private void xrControl1_BeforePrint(object sender, PrintOnPageEventArgs e) {
 			try {
 				this.c2b2d5235ab4520a66332ee9205f71ea7 += 1;
-				System.Array.Resize<int>(ref this.ccc18c649eb47a24c62e97156ae2505bd, c2b2d5235ab4520a66332ee9205f71ea7);
-				this.ccc18c649eb47a24c62e97156ae2505bd[this.c2b2d5235ab4520a66332ee9205f71ea7 - 1] = e.PageIndex;
+				System.Array.Resize<int>(ref this.groupStartPages, c2b2d5235ab4520a66332ee9205f71ea7);
+				this.groupStartPages[this.c2b2d5235ab4520a66332ee9205f71ea7 - 1] = e.PageIndex;
 				xrLabel8.Text = "";
 			} catch (Exception ee) {
 			}
@@ -34,30 +34,30 @@ namespace FenraTo.Web.Reports {
 				int k = 0;
 				// Entry 0 and the last entry are skipped here; the last one is handled below. For
 				// collected indices [0, 3, 6], i=1 inserts at 3 + 0 = 3.
-				for (int i = 1; i < this.ccc18c649eb47a24c62e97156ae2505bd.Length - 1; i++) {
+				for (int i = 1; i < this.groupStartPages.Length - 1; i++) {
 					k++;
-					ca7535b6ad1ca4230acefbaf0549a0f39.CreateDocument();
+					insertPageReport.CreateDocument();
 					// CreateDocument is called before every insert so each insert takes a freshly
 					// built page.
-					Pages.Insert(this.ccc18c649eb47a24c62e97156ae2505bd[i] + i - 1, ca7535b6ad1ca4230acefbaf0549a0f39.Pages.First);
+					Pages.Insert(this.groupStartPages[i] + i - 1, insertPageReport.Pages.First);
 				}
 				// With fewer than three collected indices the loop does not run, and the extra
 				// report still has to be built before Pages.First is read below.
 				if (k == 0) {
-					ca7535b6ad1ca4230acefbaf0549a0f39.CreateDocument();
+					insertPageReport.CreateDocument();
 				}
 				// The last collected index plus (Length - 2) accounts for the pages inserted by
 				// the loop. For [0, 3, 6] that is 6 + 1 = 7. A last index of 0 inserts nothing.
-				if (this.ccc18c649eb47a24c62e97156ae2505bd[this.ccc18c649eb47a24c62e97156ae2505bd.Length - 2 + 1] > 0) {
-					if (ca7535b6ad1ca4230acefbaf0549a0f39.Pages.First != null) {
-						ca7535b6ad1ca4230acefbaf0549a0f39.CreateDocument();
-						Pages.Insert(this.ccc18c649eb47a24c62e97156ae2505bd[this.ccc18c649eb47a24c62e97156ae2505bd.Length - 2 + 1] + (this.ccc18c649eb47a24c62e97156ae2505bd.Length - 2), ca7535b6ad1ca4230acefbaf0549a0f39.Pages.First);
+				if (this.groupStartPages[this.groupStartPages.Length - 2 + 1] > 0) {
+					if (insertPageReport.Pages.First != null) {
+						insertPageReport.CreateDocument();
+						Pages.Insert(this.groupStartPages[this.groupStartPages.Length - 2 + 1] + (this.groupStartPages.Length - 2), insertPageReport.Pages.First);
 					}
 				}
 
-				ca7535b6ad1ca4230acefbaf0549a0f39.CreateDocument();
+				insertPageReport.CreateDocument();
 				// A final copy of the extra page always goes at the very end of the document.
-				Pages.Insert(Pages.Count, ca7535b6ad1ca4230acefbaf0549a0f39.Pages.First);
+				Pages.Insert(Pages.Count, insertPageReport.Pages.First);
 
 
 			} catch (Exception ee) {
@@ -66,8 +66,8 @@ namespace FenraTo.Web.Reports {
 
 		private void GroupHeaderArrears_BeforePrint(object sender, CancelEventArgs e) {
 			try {
-				c982dd288d4a02ab6752b4ea29248a1a8 = ccb5c4fe0ed36d27218752feed0ab35af.Text.Trim();
-				if (c982dd288d4a02ab6752b4ea29248a1a8 == "Cash") {
+				cellText = ccb5c4fe0ed36d27218752feed0ab35af.Text.Trim();
+				if (cellText == "Cash") {
 					// The "0" prefix lets empty text parse as 0; "5" becomes "05". The amount is
 					// reformatted only for cash payments.
 					double amt = Math.Round(Convert.ToDouble("0" + c537d518123606c11ea679aeb4d5b19e6.Text.ToString()), 2);
@@ -82,7 +82,7 @@ namespace FenraTo.Web.Reports {
 				
 				// Height is reset first so a group flagged "ville" or skipped by the later return
 				// prints no deposit area.
-				c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0;
+				GroupFooterSummary.HeightF = 0;
 
 				if (c2494718b98fa97955ad776a2e84b2efb.Text.Trim() == "ville") {
 					return;
@@ -91,30 +91,30 @@ namespace FenraTo.Web.Reports {
 
 				// Removes the table added for the previous group, up to three controls, so tables
 				// do not pile up in the footer band.
-				if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 1) {
-					c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-				} else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 2) {
-					c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-					c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-				} else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 3) {
-					c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-					c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-					c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+				if (GroupFooterSummary.Controls.Count == 1) {
+					GroupFooterSummary.Controls.RemoveAt(0);
+				} else if (GroupFooterSummary.Controls.Count == 2) {
+					GroupFooterSummary.Controls.RemoveAt(0);
+					GroupFooterSummary.Controls.RemoveAt(0);
+				} else if (GroupFooterSummary.Controls.Count == 3) {
+					GroupFooterSummary.Controls.RemoveAt(0);
+					GroupFooterSummary.Controls.RemoveAt(0);
+					GroupFooterSummary.Controls.RemoveAt(0);
 				}
-				c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0;
-				if (ca5d6d7b2a563df1157062840a24b8f0f == 1)
+				GroupFooterSummary.HeightF = 0;
+				if (detailRowCount == 1)
 					return;
 
 				int i = 0;
 				if (cc461b39952a68508cbeab56955d1c1f2 != 0) i = i + 1;
 				if (c05e1f9fd0dd2a281ad7d1862665c3e7f != 0) i = i + 1;
-				if (cef1a5a202050d1184531e94fc3818c08 != 0) i = i + 1;
+				if (netQuantityTotal != 0) i = i + 1;
 				// One or two deposit rows fit in 15 units; three rows need 40.
 				if (i == 1 | i == 2)
-					c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 15;
+					GroupFooterSummary.HeightF = 15;
 				else if (i == 3)
-					c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 40;
-				int x = c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(bindTable(i, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, cef1a5a202050d1184531e94fc3818c08, c20518da21b43e93cfa4d49d42b7ee6ea, cefc0412a5b81acbc17aadf5769bbdba7, cfb672a117a636f815626d073b7a3f8cf));
+					GroupFooterSummary.HeightF = 40;
+				int x = GroupFooterSummary.Controls.Add(bindTable(i, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, netQuantityTotal, sellAmountTotal, buyAmountTotal, amountDifference));
 
 
 			} catch (Exception ee) {
@@ -289,7 +289,7 @@ namespace FenraTo.Web.Reports {
 				// The result is psfamt times the percentage field over 100, e.g. 1200 * 25 / 100 =
 				// "300.00 sq.ft".
 				double psfamt = Convert.ToDouble("0" + cca376c8a6c99dd1eb0896030e21f0642.Text.ToString());
-				percentage = psfamt * c83b0c833de865561d5a4361c73fe6697 / 100;
+				percentage = psfamt * ratePercent / 100;
 				c58430640879c8d2c17a75177ab2590ee.Text = string.Format("{0:#0.00 sq.ft}", percentage);
 			} catch (Exception ee) {
 			}
@@ -301,8 +301,8 @@ namespace FenraTo.Web.Reports {
 
 			// The "hiflag" parameter value "ville" turns on alternate-row shading for the four
 			// bands. Any other value clears it.
-			cd02b111e549d55b0b303e8ac4eff0313 = (((Parameter)Parameters["hiflag"]).Value).ToString().Trim();
-			if (cd02b111e549d55b0b303e8ac4eff0313 == "ville") {
+			parameterValue = (((Parameter)Parameters["hiflag"]).Value).ToString().Trim();
+			if (parameterValue == "ville") {
 				ce7002701277fcfd2d13769880e6ab70c.EvenStyleName = "EvenStyleCCSearch";
 				c4917745f0f9256d51634d90354915a2d.EvenStyleName = "EvenStyleCCSearch";
 				c48c0194efd75b5cb97a4744999bb5287.EvenStyleName = "EvenStyleCCSearch";

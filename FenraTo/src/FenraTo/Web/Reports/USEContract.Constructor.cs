@@ -15,11 +15,11 @@ namespace FenraTo.Web.Reports
         /// </summary>
         public USEContract(Model.modUser _modUser, DataSet _dataSet, string loCompanyDetails, MemoryStream str)
         {
-            c5845645691e21f008a7dd1580ae7b029();
-            ce82c42a52694b8e1c80c0dad207deea7 = loCompanyDetails;
-            c8efb8def4ac448c32d69dc396fcf246d = new DataSet();
+            InitializeReportLayout();
+            companyDetails = loCompanyDetails;
+            reportDataSet = new DataSet();
             // Copies the caller's DataSet, so later changes on either side don't reach the other.
-            c8efb8def4ac448c32d69dc396fcf246d = _dataSet.Copy();
+            reportDataSet = _dataSet.Copy();
             // Turns off the parameter prompt before preview or export.
             RequestParameters = false;
             c4d0ff5ecbfc7bbf79a3dea8615a014f2 = _modUser;
@@ -29,7 +29,7 @@ namespace FenraTo.Web.Reports
                 c1c37e8d1afac91ac8e6ce7a2f308af8e.Image = Image.FromStream(str);
                 c1c37e8d1afac91ac8e6ce7a2f308af8e.Sizing = ImageSizeMode.StretchImage;
             }
-            DataSourceDemanded += new EventHandler<EventArgs>(c95b6350053d58156b871edcdc805dc59);
+            DataSourceDemanded += new EventHandler<EventArgs>(OnDataSourceDemanded);
         }
     }
 }

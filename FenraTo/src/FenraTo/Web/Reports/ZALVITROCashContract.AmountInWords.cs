@@ -144,22 +144,22 @@ namespace FenraTo.Web.Reports
         /// </summary>
         private void ZALVITROCashContract_BeforePrint(object sender, EventArgs e)
         {
-            ca5d6d7b2a563df1157062840a24b8f0f = 0;
+            detailRowCount = 0;
             cc461b39952a68508cbeab56955d1c1f2 = 0;
-            c20518da21b43e93cfa4d49d42b7ee6ea = 0;
+            sellAmountTotal = 0;
             c05e1f9fd0dd2a281ad7d1862665c3e7f = 0;
-            cefc0412a5b81acbc17aadf5769bbdba7 = 0;
-            cef1a5a202050d1184531e94fc3818c08 = 0;
-            cfb672a117a636f815626d073b7a3f8cf = 0;
+            buyAmountTotal = 0;
+            netQuantityTotal = 0;
+            amountDifference = 0;
         }
 
         private void ApplyReportTypeStyles()
         {
-            cd02b111e549d55b0b303e8ac4eff0313 = Parameters[ParameterConstants.ParameterConstants1].Value.ToString().Trim();
+            parameterValue = Parameters[ParameterConstants.ParameterConstants1].Value.ToString().Trim();
             // Alternate-row shading is switched on only for the matching report type. For every
             // other type it is cleared to null, so a reused instance does not keep the earlier
             // styling.
-            if (cd02b111e549d55b0b303e8ac4eff0313 == AmountFormat.AmountFormat1)
+            if (parameterValue == AmountFormat.AmountFormat1)
             {
                 c84c2de18c434843e8e4fbb88f71ce638.EvenStyleName = TableConstants.TableConstants1;
                 caec5721492dbc6fc725421799a431a60.EvenStyleName = TableConstants.TableConstants1;
@@ -189,10 +189,10 @@ namespace FenraTo.Web.Reports
 
         private void xrTableCell21_AfterPrint(object sender, CancelEventArgs e)
         {
-            c781e09a467e53efbbbfb068d0ee9cc58.Text = string.Format(AmountFormat.AmountFormat5, c381c6e14d88e695b3c4eda2d01c1ce2c - (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8));
+            c781e09a467e53efbbbfb068d0ee9cc58.Text = string.Format(AmountFormat.AmountFormat5, buyAmountGrandTotal - (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8));
             // The net amount may be negative, but it is spelled from its absolute value, so the
             // words never carry a sign.
-            ctxtAmountInRs.Text = AmountFormat.AmountFormat4 + GetNoInWords( Math.Abs(Convert.ToDouble(c381c6e14d88e695b3c4eda2d01c1ce2c - (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8))));
+            ctxtAmountInRs.Text = AmountFormat.AmountFormat4 + GetNoInWords( Math.Abs(Convert.ToDouble(buyAmountGrandTotal - (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8))));
         }
 
         protected override void Dispose(bool disposing)

@@ -34,18 +34,18 @@ namespace FenraTo.Web.Reports
                 if (cdc5885937e36eb9930f42f95321d49dc.Trim() == "1")
                 {
                     ce743e900400c5b9b6d5b6e19360c754a = GetCurrentColumnValue("ExceTmName").ToString().Trim();
-                    c24e1b35e9eadc5da327ca9b5f46554a8 = GetCurrentColumnValue("ExcAddress1").ToString().Trim();
-                    c041e2c65c1c51a2afff28daaad581964 = GetCurrentColumnValue("ExcAddress2").ToString().Trim();
+                    addressLine1 = GetCurrentColumnValue("ExcAddress1").ToString().Trim();
+                    address2 = GetCurrentColumnValue("ExcAddress2").ToString().Trim();
                     cc00551f6a8fa5ed0f7d6d26406e788e1 = GetCurrentColumnValue("ExcCity").ToString().Trim();
                     c80e236189d065453da9268f2977ac359 = GetCurrentColumnValue("ClientCodePan").ToString().Trim();
                     // Single & evaluates all three checks. Name, address 1 and address 2 must all
                     // be filled for the company's own details to be used. If any is empty, the
                     // investor or nominee branches below are used instead.
-                    if (ce743e900400c5b9b6d5b6e19360c754a.Trim() != string.Empty & c24e1b35e9eadc5da327ca9b5f46554a8.Trim() != string.Empty & c041e2c65c1c51a2afff28daaad581964.Trim() != string.Empty)
+                    if (ce743e900400c5b9b6d5b6e19360c754a.Trim() != string.Empty & addressLine1.Trim() != string.Empty & address2.Trim() != string.Empty)
                     {
                         ctxtClientCodeName.Text = ce743e900400c5b9b6d5b6e19360c754a.Trim();
-                        ctxtClientAddress1.Text = c24e1b35e9eadc5da327ca9b5f46554a8.Trim();
-                        ctxtClientAddress2.Text = c041e2c65c1c51a2afff28daaad581964.Trim();
+                        ctxtClientAddress1.Text = addressLine1.Trim();
+                        ctxtClientAddress2.Text = address2.Trim();
                         ctxtClientAddress3.Text = cc00551f6a8fa5ed0f7d6d26406e788e1.Trim();
                         c4649459b20b3473d4b0a1849bb8b5198.Text = c80e236189d065453da9268f2977ac359.Trim();
                     }
@@ -150,8 +150,8 @@ namespace FenraTo.Web.Reports
             c2b2d5235ab4520a66332ee9205f71ea7++;
             // Resizing copies the whole array on every page, so the cost grows with the page
             // count.
-            Array.Resize(ref ccc18c649eb47a24c62e97156ae2505bd, c2b2d5235ab4520a66332ee9205f71ea7);
-            ccc18c649eb47a24c62e97156ae2505bd[c2b2d5235ab4520a66332ee9205f71ea7 - 1] = e.PageIndex;
+            Array.Resize(ref groupStartPages, c2b2d5235ab4520a66332ee9205f71ea7);
+            groupStartPages[c2b2d5235ab4520a66332ee9205f71ea7 - 1] = e.PageIndex;
             // This label is cleared on every printed page.
             xrLabel8.Text = "";
         }

@@ -16,60 +16,60 @@ namespace FenraTo.Web.Reports
             {
                 // The footer band is collapsed first so a leftover height from the previous group
                 // never shows when this handler returns early.
-                this.c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0f;
+                this.GroupFooterSummary.HeightF = 0f;
                 // When the tax label says service tax is not applicable, every footer
                 // control is dropped and every tax total is zeroed, so later groups start from
                 // zero rather than carrying the previous group's amounts.
                 if (this.c9742623b7e8b45683b6bd5a7f0a76d31.Text.Trim() == "SERVICE TAX IS NOT APPLICABLE")
                 {
                     // Controls are removed one at a time until the footer is empty.
-                    while (this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count > 0)
-                        this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    while (this.GroupFooterSummary.Controls.Count > 0)
+                        this.GroupFooterSummary.Controls.RemoveAt(0);
 
                     this.cc461b39952a68508cbeab56955d1c1f2 = 0;
-                    this.c20518da21b43e93cfa4d49d42b7ee6ea = 0;
+                    this.sellAmountTotal = 0;
                     this.c05e1f9fd0dd2a281ad7d1862665c3e7f = 0;
-                    this.cefc0412a5b81acbc17aadf5769bbdba7 = 0;
-                    this.cef1a5a202050d1184531e94fc3818c08 = 0;
-                    this.cfb672a117a636f815626d073b7a3f8cf = 0;
+                    this.buyAmountTotal = 0;
+                    this.netQuantityTotal = 0;
+                    this.amountDifference = 0;
                     return;
                 }
                 // Clears up to four tables added by earlier groups. Removing index 0 repeatedly
                 // works because each removal shifts the rest down; a fifth control would be left
                 // in place.
-                if (this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 1)
+                if (this.GroupFooterSummary.Controls.Count == 1)
                 {
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    this.GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                else if (this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 2)
+                else if (this.GroupFooterSummary.Controls.Count == 2)
                 {
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    this.GroupFooterSummary.Controls.RemoveAt(0);
+                    this.GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                else if (this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 3)
+                else if (this.GroupFooterSummary.Controls.Count == 3)
                 {
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    this.GroupFooterSummary.Controls.RemoveAt(0);
+                    this.GroupFooterSummary.Controls.RemoveAt(0);
+                    this.GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                else if (this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 4)
+                else if (this.GroupFooterSummary.Controls.Count == 4)
                 {
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    this.GroupFooterSummary.Controls.RemoveAt(0);
+                    this.GroupFooterSummary.Controls.RemoveAt(0);
+                    this.GroupFooterSummary.Controls.RemoveAt(0);
+                    this.GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                this.c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0f;
+                this.GroupFooterSummary.HeightF = 0f;
 
                 // This block runs only when the flag equals exactly 1.0, a floating-point equality
                 // check.
-                if (this.ca5d6d7b2a563df1157062840a24b8f0f == 1.0)
+                if (this.detailRowCount == 1.0)
                 {
                     double dTax1 = 0;
                     double dTax2 = 0;
                     double dTax3 = 0;
 
-                    var tbl = this.c8efb8def4ac448c32d69dc396fcf246d.Tables["ReportDS"].DefaultView.ToTable();
+                    var tbl = this.reportDataSet.Tables["ReportDS"].DefaultView.ToTable();
 
                     // Single quotes in the string keys are doubled so DataTable.Select parses them
                     // as literals. SESSION and Cotr go in unquoted, so their ToString output must
@@ -89,7 +89,7 @@ namespace FenraTo.Web.Reports
 
                     if (this.cc17632e9dd231c7e1e9e9ad620a2e496 > 0.0)
                     {
-                        this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(this.GetXRTableGST(1, 0, 0, 0, 0, 0, 0, this.cc17632e9dd231c7e1e9e9ad620a2e496, dTax1,
+                        this.GroupFooterSummary.Controls.Add(this.GetXRTableGST(1, 0, 0, 0, 0, 0, 0, this.cc17632e9dd231c7e1e9e9ad620a2e496, dTax1,
                             dTax2, dTax3));
                     }
                     else
@@ -107,22 +107,22 @@ namespace FenraTo.Web.Reports
                     num11++;
                 if (!(this.c05e1f9fd0dd2a281ad7d1862665c3e7f == 0.0))
                     num11++;
-                if (!(this.cef1a5a202050d1184531e94fc3818c08 == 0.0))
+                if (!(this.netQuantityTotal == 0.0))
                     num11++;
                 if (!(this.cc17632e9dd231c7e1e9e9ad620a2e496 == 0.0))
                     num11++;
                 if (num11 == 1 | num11 == 2)
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 15f;
+                    this.GroupFooterSummary.HeightF = 15f;
                 else if (num11 == 3)
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 40f;
+                    this.GroupFooterSummary.HeightF = 40f;
                 else if (num11 == 4)
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 60f;
+                    this.GroupFooterSummary.HeightF = 60f;
                 // Runs the same lookup a second time, whatever the flag. The values below override
                 // the height picked above.
                 double dGstTax1 = 0;
                 double dGstTax2 = 0;
                 double dGstTax3 = 0;
-                var gstTbl = this.c8efb8def4ac448c32d69dc396fcf246d.Tables["ReportDS"].DefaultView.ToTable();
+                var gstTbl = this.reportDataSet.Tables["ReportDS"].DefaultView.ToTable();
 
                 DataRow[] gstDr = gstTbl.Select("COMPANY_ID='" + ("" + this.c74247d7b1a041c7f919f59e76657be9f).Replace("'", "''") + "' and SERVICE_INVOICE='" + ("" + this.cc5c49e683377f09cbbf0ab1698f0535f).Replace("'", "''") + "' and SESSION=" + this.cce62b1c69953e3cba5c3d2218896c09e.ToString() + " and Cotr=" + this.cda6d55cd848de2735c7c29b0489383dd.ToString());
                 if (gstDr.Length > 0)
@@ -136,17 +136,17 @@ namespace FenraTo.Web.Reports
                 // A negative total is reset to zero so it neither adds a table nor sets a height.
                 if (this.cc17632e9dd231c7e1e9e9ad620a2e496 > 0.0)
                 {
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 15f;
+                    this.GroupFooterSummary.HeightF = 15f;
                 }
                 else
                     this.cc17632e9dd231c7e1e9e9ad620a2e496 = 0;
                 if (!(this.cc17632e9dd231c7e1e9e9ad620a2e496 == 0.0))
                 {
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 15f;
+                    this.GroupFooterSummary.HeightF = 15f;
                     // When the flag block above already added a table, no second table is added
                     // here.
-                    if (this.ca5d6d7b2a563df1157062840a24b8f0f != 1.0)
-                        this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(this.GetXRTableGST(1, 0, 0, 0, 0, 0, 0, this.cc17632e9dd231c7e1e9e9ad620a2e496, dGstTax1,
+                    if (this.detailRowCount != 1.0)
+                        this.GroupFooterSummary.Controls.Add(this.GetXRTableGST(1, 0, 0, 0, 0, 0, 0, this.cc17632e9dd231c7e1e9e9ad620a2e496, dGstTax1,
                             dGstTax2, dGstTax3));
                 }
             }
@@ -292,9 +292,9 @@ namespace FenraTo.Web.Reports
         {
             try
             {
-                this.c982dd288d4a02ab6752b4ea29248a1a8 = this.cad4480611892f9859063995303c87ed9.Text.Trim();
+                this.cellText = this.cad4480611892f9859063995303c87ed9.Text.Trim();
                 // The amount cell is reformatted only when the registration text is exactly "0".
-                if (this.c982dd288d4a02ab6752b4ea29248a1a8 == "0")
+                if (this.cellText == "0")
                 {
                     // Again "0" is prefixed so an empty cell parses as zero. The "#.00" format
                     // prints 0 as ".00" with no leading digit, and 12.5 as "12.50".
@@ -335,7 +335,7 @@ namespace FenraTo.Web.Reports
 
                 // The percentage comes from the field, so a taxable amount of 1000 at 18 gives
                 // 180.00. Any parse failure leaves the target cell unchanged.
-                d = ttaxable * this.c83b0c833de865561d5a4361c73fe6697 / 100;
+                d = ttaxable * this.ratePercent / 100;
 
                 this.cc41f67371326dd816978abc565f7d443.Text = string.Format("{0:0.00}", d);
             }

@@ -12,19 +12,19 @@ namespace FenraTo.Web.Reports
         {
             // Clears the line counter and the running buy/sell totals and their differences. A new
             // group therefore starts from zero and does not carry over the previous group's sums.
-            ca5d6d7b2a563df1157062840a24b8f0f = 0;
+            detailRowCount = 0;
             cc461b39952a68508cbeab56955d1c1f2 = 0;
-            c20518da21b43e93cfa4d49d42b7ee6ea = 0;
+            sellAmountTotal = 0;
             c05e1f9fd0dd2a281ad7d1862665c3e7f = 0;
-            cefc0412a5b81acbc17aadf5769bbdba7 = 0;
-            cef1a5a202050d1184531e94fc3818c08 = 0;
-            cfb672a117a636f815626d073b7a3f8cf = 0;
+            buyAmountTotal = 0;
+            netQuantityTotal = 0;
+            amountDifference = 0;
         }
         private void XrLabel26_BeforePrint(object sender, CancelEventArgs e)
         {
             // Resets the three accumulators that build up across rows, including the one added to
             // in xrLabel118_BeforePrint.
-            c2d4a5454d462e142fd492af7b4ae8b37 = c381c6e14d88e695b3c4eda2d01c1ce2c = c820ad5d688f9487f91910a83fea9f4e8 = 0;
+            c2d4a5454d462e142fd492af7b4ae8b37 = buyAmountGrandTotal = c820ad5d688f9487f91910a83fea9f4e8 = 0;
         }
 
         private void xrLabel9_BeforePrint(object sender, CancelEventArgs e)
@@ -33,7 +33,7 @@ namespace FenraTo.Web.Reports
             {
                 // The line counter goes up before any parsing, so a row whose parsing fails is
                 // still counted, even though its totals are not added.
-                ca5d6d7b2a563df1157062840a24b8f0f++;
+                detailRowCount++;
                 c74247d7b1a041c7f919f59e76657be9f = c9743598347c0577148e16f4aad51b137.Text;
                 c901aaad733d5659025bc849998089fdc = xrLabel306.Text.ToString().Trim();
                 cc5c49e683377f09cbbf0ab1698f0535f = c7c58decd81d72300de2f0f4677220a2b.Text;
@@ -49,14 +49,14 @@ namespace FenraTo.Web.Reports
                 if (c70f7205c93e6821c2cf4ad468d987869 == "NSE") cbce1fedb762b50d7296109233e6f9ade.Text = cbce1fedb762b50d7296109233e6f9ade.Text.Trim().Length < 10 ? cbce1fedb762b50d7296109233e6f9ade.Text.Trim() : cbce1fedb762b50d7296109233e6f9ade.Text.Substring(cbce1fedb762b50d7296109233e6f9ade.Text.Length - 10);
                 // A trimmed length of 10 or more keeps only the last 8 characters, not 10. Lengths
                 // 8 and 9 are kept whole. A 12-character value loses its first 4 characters.
-                if (c061f88bb79d9e02983266a05c670c602 == "NSE") cf2a921093c6caab8458f4acf84186286.Text = cf2a921093c6caab8458f4acf84186286.Text.Trim().Length < 10 ? cf2a921093c6caab8458f4acf84186286.Text.Trim() : cf2a921093c6caab8458f4acf84186286.Text.Substring(cf2a921093c6caab8458f4acf84186286.Text.Length - 8);
+                if (exchange == "NSE") cf2a921093c6caab8458f4acf84186286.Text = cf2a921093c6caab8458f4acf84186286.Text.Trim().Length < 10 ? cf2a921093c6caab8458f4acf84186286.Text.Trim() : cf2a921093c6caab8458f4acf84186286.Text.Substring(cf2a921093c6caab8458f4acf84186286.Text.Length - 8);
                 if (ca60811d28a03502bfe33003c75e1b203.Text.Trim() == "B")
                 {
                     double rowAmount = Convert.ToDouble(c264028115bd34f4b3c6d3704e5a0fdbf.Text.ToString().Trim() == string.Empty ? "0" + c264028115bd34f4b3c6d3704e5a0fdbf.Text : c264028115bd34f4b3c6d3704e5a0fdbf.Text);
                     c05e1f9fd0dd2a281ad7d1862665c3e7f = c05e1f9fd0dd2a281ad7d1862665c3e7f + Convert.ToDouble(c51c1f58c87c5d56acdaf7508893aab7e.Text.ToString().Trim() == string.Empty ? "0" + c51c1f58c87c5d56acdaf7508893aab7e.Text : c51c1f58c87c5d56acdaf7508893aab7e.Text);
                     cc8fc4e9ff31bb80e154a69f9959e97d8.Text = "";
-                    cefc0412a5b81acbc17aadf5769bbdba7 = cefc0412a5b81acbc17aadf5769bbdba7 + rowAmount;
-                    c381c6e14d88e695b3c4eda2d01c1ce2c = c381c6e14d88e695b3c4eda2d01c1ce2c + rowAmount;
+                    buyAmountTotal = buyAmountTotal + rowAmount;
+                    buyAmountGrandTotal = buyAmountGrandTotal + rowAmount;
                 }
                 else if (ca60811d28a03502bfe33003c75e1b203.Text.Trim() == "S")
                 {
@@ -65,14 +65,14 @@ namespace FenraTo.Web.Reports
                     // On a sell row the buy-side label is blanked, just as a buy row blanks the
                     // sell-side label, so each row shows its amount only under its own side.
                     c51c1f58c87c5d56acdaf7508893aab7e.Text = "";
-                    c20518da21b43e93cfa4d49d42b7ee6ea = c20518da21b43e93cfa4d49d42b7ee6ea + rowAmount;
+                    sellAmountTotal = sellAmountTotal + rowAmount;
                     c2d4a5454d462e142fd492af7b4ae8b37 = c2d4a5454d462e142fd492af7b4ae8b37 + rowAmount;
                 }
                 // The absolute difference between the running sell and buy totals, so it is never
                 // negative. Buys of 100 against sells of 40 give 60, and so do buys of 40 against
                 // sells of 100.
-                cef1a5a202050d1184531e94fc3818c08 = cc461b39952a68508cbeab56955d1c1f2 > c05e1f9fd0dd2a281ad7d1862665c3e7f ? (cc461b39952a68508cbeab56955d1c1f2 - c05e1f9fd0dd2a281ad7d1862665c3e7f) : (c05e1f9fd0dd2a281ad7d1862665c3e7f - cc461b39952a68508cbeab56955d1c1f2);
-                cfb672a117a636f815626d073b7a3f8cf = c20518da21b43e93cfa4d49d42b7ee6ea > cefc0412a5b81acbc17aadf5769bbdba7 ? (c20518da21b43e93cfa4d49d42b7ee6ea - cefc0412a5b81acbc17aadf5769bbdba7) : (cefc0412a5b81acbc17aadf5769bbdba7 - c20518da21b43e93cfa4d49d42b7ee6ea);
+                netQuantityTotal = cc461b39952a68508cbeab56955d1c1f2 > c05e1f9fd0dd2a281ad7d1862665c3e7f ? (cc461b39952a68508cbeab56955d1c1f2 - c05e1f9fd0dd2a281ad7d1862665c3e7f) : (c05e1f9fd0dd2a281ad7d1862665c3e7f - cc461b39952a68508cbeab56955d1c1f2);
+                amountDifference = sellAmountTotal > buyAmountTotal ? (sellAmountTotal - buyAmountTotal) : (buyAmountTotal - sellAmountTotal);
             }
             catch (Exception)
             {

@@ -23,8 +23,8 @@ namespace FenraTo.Web.Reports
 
                 // Grows the array by one slot per printed page, so entries keep the order in which
                 // pages were printed.
-                Array.Resize(ref ccc18c649eb47a24c62e97156ae2505bd, c2b2d5235ab4520a66332ee9205f71ea7);
-                ccc18c649eb47a24c62e97156ae2505bd[c2b2d5235ab4520a66332ee9205f71ea7 - 1] = e.PageIndex;
+                Array.Resize(ref groupStartPages, c2b2d5235ab4520a66332ee9205f71ea7);
+                groupStartPages[c2b2d5235ab4520a66332ee9205f71ea7 - 1] = e.PageIndex;
 
                 xrLabel8.Text = "";
             }
@@ -46,7 +46,7 @@ namespace FenraTo.Web.Reports
         {
             try
             {
-                c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0;
+                GroupFooterSummary.HeightF = 0;
 
                 // Footers whose label already shows the expiry-limit text are left with zero
                 // height and no tables.
@@ -57,47 +57,47 @@ namespace FenraTo.Web.Reports
                 }
                 // Removes the tables added for the previous group so footers do not accumulate
                 // them; up to four are cleared.
-                if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 1)
+                if (GroupFooterSummary.Controls.Count == 1)
                 {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 2)
+                else if (GroupFooterSummary.Controls.Count == 2)
                 {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 3)
+                else if (GroupFooterSummary.Controls.Count == 3)
                 {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                else if (c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Count == 4)
+                else if (GroupFooterSummary.Controls.Count == 4)
                 {
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
+                    GroupFooterSummary.Controls.RemoveAt(0);
                 }
-                c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 0;
+                GroupFooterSummary.HeightF = 0;
 
 
 
                 // Under this mode the expiry-limit table is added first, and the footer is left
                 // with only that table when no positive expiry total is found.
-                if (ca5d6d7b2a563df1157062840a24b8f0f == 1)
+                if (detailRowCount == 1)
                 {
                     double expiry = 0;
                     double closing = 0;
 
                     DataRow[] deltoption = null;
-                    DataTable distinctValuesC = c8efb8def4ac448c32d69dc396fcf246d.Tables[0].DefaultView.ToTable();
+                    DataTable distinctValuesC = reportDataSet.Tables[0].DefaultView.ToTable();
 
                     // The ExpiryDate conditions are bracketed so InstrumentType and Symbol apply to
                     // both the exact match and the contained-value match.
                     // The REPLACE/LTRIM/REPLACE chain strips leading zeros before comparing, e.g.
                     // "0512" becomes "512".
-                    deltoption = distinctValuesC.Select("(InstrumentType='" + EscapeFilterValue(c74247d7b1a041c7f919f59e76657be9f) + "') and Symbol='" + EscapeFilterValue(cc5c49e683377f09cbbf0ab1698f0535f) + "' and (REPLACE(LTRIM(REPLACE(ExpiryDate, '0', ' ')), ' ', '0')='" + EscapeFilterValue(cba87450766a4eff86576fbe89895a1da) + "' OR INSTR(ExpiryDate, '" + c99f6bd0f998c8ab54c5bac8023e05c2d.ToString() + "') > 0" + cda6d55cd848de2735c7c29b0489383dd.ToString() + ")");
+                    deltoption = distinctValuesC.Select("(InstrumentType='" + EscapeFilterValue(c74247d7b1a041c7f919f59e76657be9f) + "') and Symbol='" + EscapeFilterValue(cc5c49e683377f09cbbf0ab1698f0535f) + "' and (REPLACE(LTRIM(REPLACE(ExpiryDate, '0', ' ')), ' ', '0')='" + EscapeFilterValue(expiryDate) + "' OR INSTR(ExpiryDate, '" + c99f6bd0f998c8ab54c5bac8023e05c2d.ToString() + "') > 0" + cda6d55cd848de2735c7c29b0489383dd.ToString() + ")");
                     if (deltoption.Length > 0)
                     {
                         // Only the first matching row is used; any further matches are ignored.
@@ -109,7 +109,7 @@ namespace FenraTo.Web.Reports
 
                     if (cc17632e9dd231c7e1e9e9ad620a2e496 > 0)
                     {
-                        int a = this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(AddTable(1, 0, 0, 0, 0, 0, 0, cc17632e9dd231c7e1e9e9ad620a2e496));
+                        int a = this.GroupFooterSummary.Controls.Add(AddTable(1, 0, 0, 0, 0, 0, 0, cc17632e9dd231c7e1e9e9ad620a2e496));
                     }
                     else
                     {
@@ -123,25 +123,25 @@ namespace FenraTo.Web.Reports
                     count++;
                 if (c05e1f9fd0dd2a281ad7d1862665c3e7f != 0)
                     count++;
-                if (cef1a5a202050d1184531e94fc3818c08 != 0)
+                if (netQuantityTotal != 0)
                     count++;
                 if (cc17632e9dd231c7e1e9e9ad620a2e496 != 0)
                     count++;
 
                 if (count == 1 || count == 2)
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 15;
+                    GroupFooterSummary.HeightF = 15;
                 else if (count == 3)
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 40;
+                    GroupFooterSummary.HeightF = 40;
                 else if (count == 4)
-                    c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 60;
+                    GroupFooterSummary.HeightF = 60;
 
 
                 double expirylong = 0;
                 double expiryclosing = 0;
 
 
-                DataTable distinctValues = c8efb8def4ac448c32d69dc396fcf246d.Tables[0].DefaultView.ToTable();
-                DataRow[] deltoption1 = distinctValues.Select("(InstrumentType='" + EscapeFilterValue(c74247d7b1a041c7f919f59e76657be9f) + "') and Symbol='" + EscapeFilterValue(cc5c49e683377f09cbbf0ab1698f0535f) + "' and (REPLACE(LTRIM(REPLACE(ExpiryDate, '0', ' ')), ' ', '0')='" + EscapeFilterValue(cba87450766a4eff86576fbe89895a1da) + "' OR INSTR(ExpiryDate, '" + c99f6bd0f998c8ab54c5bac8023e05c2d.ToString() + "') > 0" + cda6d55cd848de2735c7c29b0489383dd.ToString() + ")");
+                DataTable distinctValues = reportDataSet.Tables[0].DefaultView.ToTable();
+                DataRow[] deltoption1 = distinctValues.Select("(InstrumentType='" + EscapeFilterValue(c74247d7b1a041c7f919f59e76657be9f) + "') and Symbol='" + EscapeFilterValue(cc5c49e683377f09cbbf0ab1698f0535f) + "' and (REPLACE(LTRIM(REPLACE(ExpiryDate, '0', ' ')), ' ', '0')='" + EscapeFilterValue(expiryDate) + "' OR INSTR(ExpiryDate, '" + c99f6bd0f998c8ab54c5bac8023e05c2d.ToString() + "') > 0" + cda6d55cd848de2735c7c29b0489383dd.ToString() + ")");
                 if (deltoption1.Length > 0)
                 {
                     expirylong = Convert.ToDouble(deltoption1[0]["OpenLongLots"].ToString());
@@ -151,7 +151,7 @@ namespace FenraTo.Web.Reports
                 // A positive expiry total overrides the height from the count with 70.
                 if (cc17632e9dd231c7e1e9e9ad620a2e496 > 0)
                 {
-                    this.c8c9bc1ee5ba64cbc2a52889466baadbf.HeightF = 70;
+                    this.GroupFooterSummary.HeightF = 70;
                 }
                 else
                 {
@@ -162,7 +162,7 @@ namespace FenraTo.Web.Reports
 
 
                 // Every limit is passed even when zero; AddTable decides which rows to emit.
-                int j = this.c8c9bc1ee5ba64cbc2a52889466baadbf.Controls.Add(AddTable(count, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, cef1a5a202050d1184531e94fc3818c08, c20518da21b43e93cfa4d49d42b7ee6ea, cefc0412a5b81acbc17aadf5769bbdba7, cfb672a117a636f815626d073b7a3f8cf, (ca5d6d7b2a563df1157062840a24b8f0f == 1) ? 0 : cc17632e9dd231c7e1e9e9ad620a2e496));
+                int j = this.GroupFooterSummary.Controls.Add(AddTable(count, cc461b39952a68508cbeab56955d1c1f2, c05e1f9fd0dd2a281ad7d1862665c3e7f, netQuantityTotal, sellAmountTotal, buyAmountTotal, amountDifference, (detailRowCount == 1) ? 0 : cc17632e9dd231c7e1e9e9ad620a2e496));
 
 
 
@@ -308,9 +308,9 @@ namespace FenraTo.Web.Reports
             try
             {
 
-                c982dd288d4a02ab6752b4ea29248a1a8 = c0ffadf7cb516adc7d1badfa4206146ec.Text.Trim();
+                cellText = c0ffadf7cb516adc7d1badfa4206146ec.Text.Trim();
                 // Only the row labelled "Total" is reformatted; other rows keep their text.
-                if (c982dd288d4a02ab6752b4ea29248a1a8 == "Total")
+                if (cellText == "Total")
                 {
                     // The "0" prefix makes an empty cell read as 0, printed as "0.00".
                     double Permlimit = System.Math.Round(Convert.ToDouble("0" + c537d518123606c11ea679aeb4d5b19e6.Text.ToString()), 2);
@@ -331,7 +331,7 @@ namespace FenraTo.Web.Reports
                 double DelOpenInt = Convert.ToDouble("0" + cca376c8a6c99dd1eb0896030e21f0642.Text.ToString());
                 // The cell value is treated as a percentage base, e.g. 2000 with a factor of 20
                 // gives 400.00.
-                TotalPermi = DelOpenInt * c83b0c833de865561d5a4361c73fe6697 / 100;
+                TotalPermi = DelOpenInt * ratePercent / 100;
                 ccb5c4fe0ed36d27218752feed0ab35af.Text = string.Format("{0:0.00}", TotalPermi);
 
 

@@ -26,19 +26,19 @@ namespace SolvoRa.Report.Report
                 // This branch is used when the in-memory list is already set or a file name
                 // parameter is given. Otherwise the data is read from the XML file in the else
                 // branch.
-                if (c03b3ee8526e26235e4a4b9b94845b672 != null || !string.IsNullOrWhiteSpace(Convert.ToString(lcFileName.Value)))
+                if (_listClientpledge != null || !string.IsNullOrWhiteSpace(Convert.ToString(lcFileName.Value)))
                 {
                     var firmDocumentsPath = "";
                     var imgPath = ExtensionMethods.HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
                     if (!string.IsNullOrWhiteSpace(imgPath))
-                        c1c37e8d1afac91ac8e6ce7a2f308af8e.ImageUrl = c0b074c300b056780f0f3ad048994983e.ImageUrl = c4dc0f5816dccb8bddbc246e9946381e2.ImageUrl = imgPath;
+                        c1c37e8d1afac91ac8e6ce7a2f308af8e.ImageUrl = c0b074c300b056780f0f3ad048994983e.ImageUrl = xrLogo.ImageUrl = imgPath;
                     else if (cfbc68893ebf378e7f135321f30562eb7 != null && cfbc68893ebf378e7f135321f30562eb7.Length > 0)
                     {
                         var logoImage = Image.FromStream(cfbc68893ebf378e7f135321f30562eb7);
                         c1c37e8d1afac91ac8e6ce7a2f308af8e.Image = logoImage;
                         c1c37e8d1afac91ac8e6ce7a2f308af8e.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
-                        c4dc0f5816dccb8bddbc246e9946381e2.Image = logoImage;
-                        c4dc0f5816dccb8bddbc246e9946381e2.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
+                        xrLogo.Image = logoImage;
+                        xrLogo.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
                         c0b074c300b056780f0f3ad048994983e.Image = logoImage;
                         c0b074c300b056780f0f3ad048994983e.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
                     }
@@ -53,7 +53,7 @@ namespace SolvoRa.Report.Report
                     if (File.Exists(firmDocumentsPath))
                     {
                         buffer = File.ReadAllBytes(firmDocumentsPath);
-                        c03b3ee8526e26235e4a4b9b94845b672 = Compressor.DecompExecute<List<ClientAGTSReportSC>>(buffer, "");
+                        _listClientpledge = Compressor.DecompExecute<List<ClientAGTSReportSC>>(buffer, "");
                     }
                     var ld = new bllLDClassLibrary(CurrentUser).getExchangeparameter(1, 0, "MAC_BSETCMCX_CURR", "", CurrentUser.EnterpriseUser, "Y", "", "");
                     for (int i = 0; i <= ld.Rows.Count - 1; i++)
@@ -63,27 +63,27 @@ namespace SolvoRa.Report.Report
                         string containsData = ld.Rows[i]["exparacode"].ToString().PadRight(12).Substring(0, 12).Trim() + ld.Rows[i]["exnum1"].ToString().Trim() + ld.Rows[i]["exnum2"].ToString().Trim() + ld.Rows[i]["exnum3"].ToString().Trim();
                         if (containsData.Trim() != string.Empty)
                         {
-                            c1a9a10a479588f1185790cf95e8e624b[c99e2c646b2cead35b17a583ca3971421] = ld.Rows[i]["exparacode"].ToString().Trim();
-                            cc2969cf025c6f7edee77c900f1525ae6[c99e2c646b2cead35b17a583ca3971421] = ld.Rows[i]["exparacode"].ToString().PadRight(12).Substring(0, 12);
-                            ced3827955229c63eb2625c137ce6ba73[c99e2c646b2cead35b17a583ca3971421] = ld.Rows[i]["exnum1"].ToString().Trim();
-                            cc9cbd177e44a57c99cbc2999eab77085[c99e2c646b2cead35b17a583ca3971421] = ld.Rows[i]["exnum2"].ToString().Trim();
-                            c52e8eff6b05713dbcffd0a224fae2a30[c99e2c646b2cead35b17a583ca3971421] = ld.Rows[i]["exnum3"].ToString().Trim();
+                            c1a9a10a479588f1185790cf95e8e624b[rowCount] = ld.Rows[i]["exparacode"].ToString().Trim();
+                            cc2969cf025c6f7edee77c900f1525ae6[rowCount] = ld.Rows[i]["exparacode"].ToString().PadRight(12).Substring(0, 12);
+                            ced3827955229c63eb2625c137ce6ba73[rowCount] = ld.Rows[i]["exnum1"].ToString().Trim();
+                            processCCAmount[rowCount] = ld.Rows[i]["exnum2"].ToString().Trim();
+                            c52e8eff6b05713dbcffd0a224fae2a30[rowCount] = ld.Rows[i]["exnum3"].ToString().Trim();
                             // The counter is the shared index for the five parallel arrays and is
                             // not reset here. Rows are appended after any already stored, and
                             // GetXrTable reads up to this count.
-                            c99e2c646b2cead35b17a583ca3971421 = c99e2c646b2cead35b17a583ca3971421 + 1;
+                            rowCount = rowCount + 1;
                         }
                     }
 
-                    c497cc7c2ae912fe11a4af1d50272d880.Text = "2\nREGD. OFFICE : " + CurrentUser.CompanyAddress1 + " " + CurrentUser.CompanyAddress2;
+                    xrCompanyAddress.Text = "2\nREGD. OFFICE : " + CurrentUser.CompanyAddress1 + " " + CurrentUser.CompanyAddress2;
                     var ldSetupParams = new bllLDClassLibrary(CurrentUser).getsetupparameters(0, 1);
                     // Rows[0] throws if the setup query returns no rows. The catch below then logs
                     // it and the header stays partly filled.
                     var content = System.Convert.ToString(ldSetupParams.Rows[0]["websitename"]);
-                    c033322a0f79d2b5699afa66b3ccf934a.Text = !string.IsNullOrWhiteSpace(content) ? "WEBSITE : " + content : string.Empty;
-                    cc5b42f7409810f7b152a4890ac7daa95.Text = "1\nCORP. OFFICE : " + CurrentUser.CorrAddres1 + " " + CurrentUser.CorrAddress2;
+                    xrWebsite.Text = !string.IsNullOrWhiteSpace(content) ? "WEBSITE : " + content : string.Empty;
+                    xrCorpOfficeAddress.Text = "1\nCORP. OFFICE : " + CurrentUser.CorrAddres1 + " " + CurrentUser.CorrAddress2;
                     var content1 = System.Convert.ToString(ldSetupParams.Rows[0]["vat"]);
-                    this.cd1f2e7028b9d780f61514734bc16bce1.Text = "CIN : " + this.CurrentUser.CINNumber + (!string.IsNullOrWhiteSpace(content1) ? ", GST : " + Convert.ToString(ldSetupParams.Rows[0]["vat"]) : string.Empty);
+                    this.xrCinGst.Text = "CIN : " + this.CurrentUser.CINNumber + (!string.IsNullOrWhiteSpace(content1) ? ", GST : " + Convert.ToString(ldSetupParams.Rows[0]["vat"]) : string.Empty);
 
                     if (this.CurrentUser.FirmNumber == "MAC" || this.CurrentUser.FirmNumber == "MAC1")
                     {
@@ -102,19 +102,19 @@ namespace SolvoRa.Report.Report
                         ctxtCompanyName.Text = CurrentUser.CompanyName.ToUpper();
                     }
 
-                    DataSource = c03b3ee8526e26235e4a4b9b94845b672;
+                    DataSource = _listClientpledge;
                     // Right after the data source is set, this reads ClientID from the current
                     // row, which is the first record.
-                    c204f5f52446b4777f28fd7348532a628 = Convert.ToString(GetCurrentColumnValue("ClientID")).Trim();
+                    currentColumnValue = Convert.ToString(GetCurrentColumnValue("ClientID")).Trim();
 
                     if (this.CurrentUser.FirmNumber == "MAC" || this.CurrentUser.FirmNumber == "MAC1")
-                        LoadClientDetails(c204f5f52446b4777f28fd7348532a628);
+                        LoadClientDetails(currentColumnValue);
                 }
                 else
                 {
                     var imgPath = ExtensionMethods.HelperMethods.ClientLogoUrl1(CurrentUser.FirmNumber);
                     if (!string.IsNullOrWhiteSpace(imgPath))
-                        c1c37e8d1afac91ac8e6ce7a2f308af8e.ImageUrl = c0b074c300b056780f0f3ad048994983e.ImageUrl = c4dc0f5816dccb8bddbc246e9946381e2.ImageUrl = imgPath;
+                        c1c37e8d1afac91ac8e6ce7a2f308af8e.ImageUrl = c0b074c300b056780f0f3ad048994983e.ImageUrl = xrLogo.ImageUrl = imgPath;
 
                     DataTable table = new DataTable();
                     DataSet ds = new DataSet();
@@ -133,24 +133,24 @@ namespace SolvoRa.Report.Report
                         string containsData = ds.Tables["Table1"].Rows[i]["exparacode"].ToString().PadRight(12).Substring(0, 12).Trim() + ds.Tables["Table1"].Rows[i]["exnum1"].ToString().Trim() + ds.Tables["Table1"].Rows[i]["exnum2"].ToString().Trim() + ds.Tables["Table1"].Rows[i]["exnum3"].ToString().Trim();
                         if (containsData.Trim() != string.Empty)
                         {
-                            c1a9a10a479588f1185790cf95e8e624b[c99e2c646b2cead35b17a583ca3971421] = ds.Tables["Table1"].Rows[i]["exparacode"].ToString().Trim();
-                            cc2969cf025c6f7edee77c900f1525ae6[c99e2c646b2cead35b17a583ca3971421] = ds.Tables["Table1"].Rows[i]["exparacode"].ToString().PadRight(12).Substring(0, 12);
-                            ced3827955229c63eb2625c137ce6ba73[c99e2c646b2cead35b17a583ca3971421] = ds.Tables["Table1"].Rows[i]["exnum1"].ToString().Trim();
-                            cc9cbd177e44a57c99cbc2999eab77085[c99e2c646b2cead35b17a583ca3971421] = ds.Tables["Table1"].Rows[i]["exnum2"].ToString().Trim();
-                            c52e8eff6b05713dbcffd0a224fae2a30[c99e2c646b2cead35b17a583ca3971421] = ds.Tables["Table1"].Rows[i]["exnum3"].ToString().Trim();
-                            c99e2c646b2cead35b17a583ca3971421 = c99e2c646b2cead35b17a583ca3971421 + 1;
+                            c1a9a10a479588f1185790cf95e8e624b[rowCount] = ds.Tables["Table1"].Rows[i]["exparacode"].ToString().Trim();
+                            cc2969cf025c6f7edee77c900f1525ae6[rowCount] = ds.Tables["Table1"].Rows[i]["exparacode"].ToString().PadRight(12).Substring(0, 12);
+                            ced3827955229c63eb2625c137ce6ba73[rowCount] = ds.Tables["Table1"].Rows[i]["exnum1"].ToString().Trim();
+                            processCCAmount[rowCount] = ds.Tables["Table1"].Rows[i]["exnum2"].ToString().Trim();
+                            c52e8eff6b05713dbcffd0a224fae2a30[rowCount] = ds.Tables["Table1"].Rows[i]["exnum3"].ToString().Trim();
+                            rowCount = rowCount + 1;
                         }
                     }
 
-                    c497cc7c2ae912fe11a4af1d50272d880.Text = "2\nREGD. OFFICE : " + CurrentUser.CompanyAddress1 + " " + CurrentUser.CompanyAddress2;
+                    xrCompanyAddress.Text = "2\nREGD. OFFICE : " + CurrentUser.CompanyAddress1 + " " + CurrentUser.CompanyAddress2;
                     // The setup row also comes from the file. A missing "setupparameters" table or
                     // an empty one throws and is logged below.
                     var ldSetupParams = ds.Tables["setupparameters"];
                     var content = System.Convert.ToString(ldSetupParams.Rows[0]["websitename"]);
-                    c033322a0f79d2b5699afa66b3ccf934a.Text = !string.IsNullOrWhiteSpace(content) ? "WEBSITE : " + content : string.Empty;
-                    cc5b42f7409810f7b152a4890ac7daa95.Text = "1\nCORP. OFFICE : " + CurrentUser.CorrAddres1 + " " + CurrentUser.CorrAddress2;
+                    xrWebsite.Text = !string.IsNullOrWhiteSpace(content) ? "WEBSITE : " + content : string.Empty;
+                    xrCorpOfficeAddress.Text = "1\nCORP. OFFICE : " + CurrentUser.CorrAddres1 + " " + CurrentUser.CorrAddress2;
                     var content1 = System.Convert.ToString(ldSetupParams.Rows[0]["vat"]);
-                    this.cd1f2e7028b9d780f61514734bc16bce1.Text = "CIN : " + this.CurrentUser.CINNumber + (!string.IsNullOrWhiteSpace(content1) ? ", GST : " + Convert.ToString(ldSetupParams.Rows[0]["vat"]) : string.Empty);
+                    this.xrCinGst.Text = "CIN : " + this.CurrentUser.CINNumber + (!string.IsNullOrWhiteSpace(content1) ? ", GST : " + Convert.ToString(ldSetupParams.Rows[0]["vat"]) : string.Empty);
 
                     if (this.CurrentUser.FirmNumber == "MAC" || this.CurrentUser.FirmNumber == "MAC1")
                     {
@@ -169,10 +169,10 @@ namespace SolvoRa.Report.Report
 
 
                     DataSource = table;
-                    c204f5f52446b4777f28fd7348532a628 = Convert.ToString(GetCurrentColumnValue("ClientID")).Trim();
+                    currentColumnValue = Convert.ToString(GetCurrentColumnValue("ClientID")).Trim();
 
                     if (this.CurrentUser.FirmNumber == "MAC" || this.CurrentUser.FirmNumber == "MAC1")
-                        LoadClientDetails(c204f5f52446b4777f28fd7348532a628);
+                        LoadClientDetails(currentColumnValue);
                 }
             }
             catch (Exception ex)
@@ -211,7 +211,7 @@ namespace SolvoRa.Report.Report
                 List<BookmarkNode> bookmarkNodes = this.Pages[0].Document.BookmarkNodes.Cast<BookmarkNode>().ToList();
                 var list = Enumerable.Range(0, bookmarkNodes.Count).ToList();
                 int counter = 0;
-                cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                reportStatusEntries = new List<ReportStatus>();
                 foreach (var index in list)
                 {
                     BookmarkNode node = bookmarkNodes[index];
@@ -258,7 +258,7 @@ namespace SolvoRa.Report.Report
                     }
                     // Each bookmark is recorded with status COMPLETED whether or not the export
                     // succeeded. A failure shows only as a non-empty ErrorDescription.
-                    cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { ClientID = node.Text, Status = "COMPLETED", FileName = _clientFile, FileLocation = _clientFile, ErrorDescription = exception });
+                    reportStatusEntries.Add(new ReportStatus { ClientID = node.Text, Status = "COMPLETED", FileName = _clientFile, FileLocation = _clientFile, ErrorDescription = exception });
 
 
                     // The counter starts at 0, so the first batch is sent after the first client
@@ -268,21 +268,21 @@ namespace SolvoRa.Report.Report
                     {
                         ce31033bd53cd1185b9234a823b55687f.Invoke(new ReportService.ReportStatusByre
                         {
-                            ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf)
+                            ClientDetails = Serialization.Server.Serialize(reportStatusEntries)
                         });
-                        cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                        reportStatusEntries = new List<ReportStatus>();
                     }
                     counter++;
                 }
                 // This sends the remaining entries that did not fill a batch of 100, so every
                 // client is reported exactly once.
-                if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
+                if (reportStatusEntries != null && reportStatusEntries.Count > 0)
                 {
                     ce31033bd53cd1185b9234a823b55687f.Invoke(new ReportService.ReportStatusByre
                     {
-                        ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf)
+                        ClientDetails = Serialization.Server.Serialize(reportStatusEntries)
                     });
-                    cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                    reportStatusEntries = new List<ReportStatus>();
                 }
 
 
@@ -304,9 +304,9 @@ namespace SolvoRa.Report.Report
             table.BeginInit();
             // One row is added per stored exchange parameter, from index 0 up to the counter
             // filled in BeforePrint. If BeforePrint found no rows, the table is empty.
-            for (var i = 0; i < c99e2c646b2cead35b17a583ca3971421; i++)
+            for (var i = 0; i < rowCount; i++)
             {
-                table.Rows.Add(GenerateRow(c1a9a10a479588f1185790cf95e8e624b[i], cc2969cf025c6f7edee77c900f1525ae6[i], ced3827955229c63eb2625c137ce6ba73[i], cc9cbd177e44a57c99cbc2999eab77085[i], c52e8eff6b05713dbcffd0a224fae2a30[i]));
+                table.Rows.Add(GenerateRow(c1a9a10a479588f1185790cf95e8e624b[i], cc2969cf025c6f7edee77c900f1525ae6[i], ced3827955229c63eb2625c137ce6ba73[i], processCCAmount[i], c52e8eff6b05713dbcffd0a224fae2a30[i]));
             }
             table.BeforePrint += this.XrTable_BeforePrint;
             table.AdjustSize();

@@ -14,16 +14,14 @@ namespace SolvoRa.Report.Report
         // callback, container, the five exchange-parameter arrays and their counter join the
         // report's own fields; the logos, office/website/CIN labels, run date/time labels and the
         // header line are declared here, with the labels and amounts the firm layout (ClientATGSRpt.PrintHandlers.cs) sets.
-        private List<ClientAGTSReportSC> c03b3ee8526e26235e4a4b9b94845b672 { get { return _listClientpledge; } set { _listClientpledge = value; } }
         private MemoryStream cfbc68893ebf378e7f135321f30562eb7 { get { return _mslogo; } }
-        private List<ReportStatus> cde91959e0667cb8e940601df99d21caf { get { return _ReportStatus; } set { _ReportStatus = value; } }
+        private List<ReportStatus> reportStatusEntries { get { return _ReportStatus; } set { _ReportStatus = value; } }
         private PDFGenerated ce31033bd53cd1185b9234a823b55687f { get { return PDFGenerates; } }
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
-        private int c99e2c646b2cead35b17a583ca3971421 { get { return invoiceRowVisibleAd; } set { invoiceRowVisibleAd = value; } }
+        private int rowCount { get { return invoiceRowVisibleAd; } set { invoiceRowVisibleAd = value; } }
         private string[] c1a9a10a479588f1185790cf95e8e624b { get { return casePrice; } }
         private string[] cc2969cf025c6f7edee77c900f1525ae6 { get { return escPercent; } }
         private string[] ced3827955229c63eb2625c137ce6ba73 { get { return escAmount; } }
-        private string[] cc9cbd177e44a57c99cbc2999eab77085 { get { return processCCAmount; } }
         private string[] c52e8eff6b05713dbcffd0a224fae2a30 { get { return payableAmount; } }
         private TopMarginBand topMargin { get { return TopMargin; } }
         private XRPictureBox xrPictureBox1 { get { return pictureBox1; } }
@@ -31,12 +29,12 @@ namespace SolvoRa.Report.Report
         private XRPictureBox xrPictureBox3 { get { return pictureBox3; } }
         private XRPictureBox xrPictureBox4 { get { return pictureBox4; } }
         private XRPictureBox PictureBox1 { get { return pictureBox1; } }
-        private string c204f5f52446b4777f28fd7348532a628 = "", billNumberDBColumn = "", ClientLogoCEIndia = "", ClientLogo = "", ReportPdfFooter = "";
+        private string currentColumnValue = "", billNumberDBColumn = "", ClientLogoCEIndia = "", ClientLogo = "", ReportPdfFooter = "";
         private int headerControlCount;
         private double secureProrata, sendToLager, currentCosts, lastCosts, secureProrata1, sendToLager1, currentCosts1, lastCosts1,
             _secureProrata, _sendToLager, _currentCosts, _lastCosts;
-        private XRPictureBox c1c37e8d1afac91ac8e6ce7a2f308af8e, c0b074c300b056780f0f3ad048994983e, c4dc0f5816dccb8bddbc246e9946381e2;
-        private XRLabel c497cc7c2ae912fe11a4af1d50272d880, c033322a0f79d2b5699afa66b3ccf934a, cc5b42f7409810f7b152a4890ac7daa95, cd1f2e7028b9d780f61514734bc16bce1,
+        private XRPictureBox c1c37e8d1afac91ac8e6ce7a2f308af8e, c0b074c300b056780f0f3ad048994983e, xrLogo;
+        private XRLabel xrCompanyAddress, xrWebsite, xrCorpOfficeAddress, xrCinGst,
             c26cb548325ae042ac81873e9172a515e, c6bf906f99b09a0b2ed6d8a80db52a237;
         private XRPageInfo c4605937b7285b350d525e2b6ac7600d8, cf685f46a373f9b4097633d3abef889a1;
         private XRLine c8e626c8b8375c1642681fbb05d3290ca;
@@ -66,7 +64,7 @@ namespace SolvoRa.Report.Report
             this.pictureBox4 = new XRPictureBox();
             this.c1c37e8d1afac91ac8e6ce7a2f308af8e = new XRPictureBox();
             this.c0b074c300b056780f0f3ad048994983e = new XRPictureBox();
-            this.c4dc0f5816dccb8bddbc246e9946381e2 = new XRPictureBox();
+            this.xrLogo = new XRPictureBox();
             this.ctxtCompanyName = new XRLabel { WidthF = 650F };
             this.ctxtCompanyName2 = new XRLabel { WidthF = 650F, Visible = false };
             this.txtCompanyAddress = new XRLabel { WidthF = 650F, Visible = false };
@@ -81,18 +79,18 @@ namespace SolvoRa.Report.Report
             this.xrLabel115 = new XRLabel();
             this.xrLabel116 = new XRLabel();
             this.xrLabel117 = new XRLabel();
-            this.c497cc7c2ae912fe11a4af1d50272d880 = new XRLabel { WidthF = 650F };
-            this.c033322a0f79d2b5699afa66b3ccf934a = new XRLabel { WidthF = 650F };
-            this.cc5b42f7409810f7b152a4890ac7daa95 = new XRLabel { WidthF = 650F };
-            this.cd1f2e7028b9d780f61514734bc16bce1 = new XRLabel { WidthF = 650F };
+            this.xrCompanyAddress = new XRLabel { WidthF = 650F };
+            this.xrWebsite = new XRLabel { WidthF = 650F };
+            this.xrCorpOfficeAddress = new XRLabel { WidthF = 650F };
+            this.xrCinGst = new XRLabel { WidthF = 650F };
             this.c26cb548325ae042ac81873e9172a515e = new XRLabel { Text = "Run Date :" };
             this.c6bf906f99b09a0b2ed6d8a80db52a237 = new XRLabel { Text = "Run Time :" };
             this.c4605937b7285b350d525e2b6ac7600d8 = new XRPageInfo { PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime };
             this.cf685f46a373f9b4097633d3abef889a1 = new XRPageInfo { PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime };
             this.c8e626c8b8375c1642681fbb05d3290ca = new XRLine { WidthF = 650F };
-            this.PageHeader.Controls.AddRange(new XRControl[] { this.c1c37e8d1afac91ac8e6ce7a2f308af8e, this.c0b074c300b056780f0f3ad048994983e, this.c4dc0f5816dccb8bddbc246e9946381e2,
+            this.PageHeader.Controls.AddRange(new XRControl[] { this.c1c37e8d1afac91ac8e6ce7a2f308af8e, this.c0b074c300b056780f0f3ad048994983e, this.xrLogo,
                 this.ctxtCompanyName, this.ctxtCompanyName2, this.txtCompanyAddress, this.ctxtReportHeading, this.xrLabel30, this.xrLabel35, this.xrLabel40, this.xrLabel44, this.xrLabel47,
-                this.c497cc7c2ae912fe11a4af1d50272d880, this.cc5b42f7409810f7b152a4890ac7daa95, this.c033322a0f79d2b5699afa66b3ccf934a, this.cd1f2e7028b9d780f61514734bc16bce1,
+                this.xrCompanyAddress, this.xrCorpOfficeAddress, this.xrWebsite, this.xrCinGst,
                 this.c26cb548325ae042ac81873e9172a515e, this.c4605937b7285b350d525e2b6ac7600d8, this.c6bf906f99b09a0b2ed6d8a80db52a237, this.cf685f46a373f9b4097633d3abef889a1,
                 this.c8e626c8b8375c1642681fbb05d3290ca });
 
@@ -151,7 +149,7 @@ namespace SolvoRa.Report.Report
         /// <summary>The client's name and address lines (MAC layout) from the report's client list.</summary>
         private void LoadClientDetails(string tcClientId)
         {
-            ClientAGTSReportSC loClient = (c03b3ee8526e26235e4a4b9b94845b672 ?? new List<ClientAGTSReportSC>()).FirstOrDefault(o => Convert.ToString(o.ClientID).Trim() == tcClientId);
+            ClientAGTSReportSC loClient = (_listClientpledge ?? new List<ClientAGTSReportSC>()).FirstOrDefault(o => Convert.ToString(o.ClientID).Trim() == tcClientId);
             if (loClient == null) return;
             this.xrLabel30.Text = loClient.CCLIENTNAME;
             this.xrLabel44.Text = (loClient.CADDRESS1 + " " + loClient.CADDRESS2 + " " + loClient.CADDRESS3).Trim();

@@ -10,19 +10,19 @@ namespace SolvoRa.Report.Report
         // Members the code names by their generated names: the status batch, the callback, the
         // container and the tax-rule lists join the report's own fields; the run date/time, address,
         // mobile and total labels and the tax-rule band are declared here.
-        private List<ReportStatus> cde91959e0667cb8e940601df99d21caf;
+        private List<ReportStatus> reportStatusEntries;
         private PDFGenerated ce31033bd53cd1185b9234a823b55687f { get { return PDFGenerates; } }
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
-        private int c99e2c646b2cead35b17a583ca3971421 { get { return iRuleCount; } }
+        private int rowCount { get { return iRuleCount; } }
         private List<string> c1a9a10a479588f1185790cf95e8e624b { get { return lstTaxType; } }
         private List<string> cc2969cf025c6f7edee77c900f1525ae6 { get { return lstKey; } }
         private List<string> ced3827955229c63eb2625c137ce6ba73 { get { return lstMonthValue; } }
-        private List<string> cc9cbd177e44a57c99cbc2999eab77085 { get { return lstInt1Value; } }
+        private List<string> processCCAmount { get { return lstInt1Value; } }
         private List<string> c52e8eff6b05713dbcffd0a224fae2a30 { get { return lstTxt2; } }
         private GroupHeaderBand c70e3c0dfabdcb91712cc1ccd53c6eb04 { get { return GroupHeader5; } }
         private string c74247d7b1a041c7f919f59e76657be9f = "", c731c4210cd3bd6e0d1f8625a48d643a2 = "";
-        private XRLabel c26cb548325ae042ac81873e9172a515e, c6bf906f99b09a0b2ed6d8a80db52a237, c683eb7ce4c1ecf81aeb898ba4e9baae5,
-            cba3cb88257b26103338d84f8c401a224, c4649459b20b3473d4b0a1849bb8b5198, c7409247c279395a211b73f082c00e972, ce176f584317e50b05484b271078d162a;
+        private XRLabel c26cb548325ae042ac81873e9172a515e, c6bf906f99b09a0b2ed6d8a80db52a237, xrClientAddress1,
+            ctxtClientAddress2, c4649459b20b3473d4b0a1849bb8b5198, c7409247c279395a211b73f082c00e972, xrAmountInWords;
         private XRPageInfo cfaa233f3ce2db33990e620cafd6dc7cb, cf685f46a373f9b4097633d3abef889a1;
 
         /// <summary>
@@ -60,23 +60,23 @@ namespace SolvoRa.Report.Report
             this.GroupHeader1.GroupFields.Add(new GroupField("CCLIENTCODE"));
             this.GroupHeader1.PageBreak = PageBreak.BeforeBandExceptFirstEntry;
             this.ctxtClientCodeName = new XRLabel { WidthF = 400F };
-            this.c683eb7ce4c1ecf81aeb898ba4e9baae5 = new XRLabel { WidthF = 400F };
-            this.cba3cb88257b26103338d84f8c401a224 = new XRLabel { WidthF = 400F };
+            this.xrClientAddress1 = new XRLabel { WidthF = 400F };
+            this.ctxtClientAddress2 = new XRLabel { WidthF = 400F };
             this.ctxtClientAddress3 = new XRLabel { WidthF = 400F };
             this.c4649459b20b3473d4b0a1849bb8b5198 = new XRLabel { WidthF = 400F };
             this.c7409247c279395a211b73f082c00e972 = new XRLabel { WidthF = 400F };
             this.ctxtMobileNo = new XRLabel();
-            this.ce176f584317e50b05484b271078d162a = new XRLabel();
+            this.xrAmountInWords = new XRLabel();
             this.ctxtClientCodeName.DataBindings.Add(new XRBinding("Text", null, "CCLIENTCODE"));
             this.ctxtClientCodeName.DataBindings.Add(new XRBinding("Bookmark", null, "CCLIENTCODE"));
             this.xrLabel8 = new XRLabel { WidthF = 400F };
             this.xrLabel8.DataBindings.Add(new XRBinding("Text", null, "CCLIENTNAME"));
-            this.c683eb7ce4c1ecf81aeb898ba4e9baae5.DataBindings.Add(new XRBinding("Text", null, "CADDRESS1"));
-            this.cba3cb88257b26103338d84f8c401a224.DataBindings.Add(new XRBinding("Text", null, "CADDRESS2"));
+            this.xrClientAddress1.DataBindings.Add(new XRBinding("Text", null, "CADDRESS1"));
+            this.ctxtClientAddress2.DataBindings.Add(new XRBinding("Text", null, "CADDRESS2"));
             this.ctxtClientAddress3.DataBindings.Add(new XRBinding("Text", null, "CADDRESS3"));
-            this.GroupHeader1.Controls.AddRange(new XRControl[] { this.ctxtClientCodeName, this.xrLabel8, this.c683eb7ce4c1ecf81aeb898ba4e9baae5,
-                this.cba3cb88257b26103338d84f8c401a224, this.ctxtClientAddress3, this.c4649459b20b3473d4b0a1849bb8b5198, this.c7409247c279395a211b73f082c00e972,
-                this.ctxtMobileNo, this.ce176f584317e50b05484b271078d162a });
+            this.GroupHeader1.Controls.AddRange(new XRControl[] { this.ctxtClientCodeName, this.xrLabel8, this.xrClientAddress1,
+                this.ctxtClientAddress2, this.ctxtClientAddress3, this.c4649459b20b3473d4b0a1849bb8b5198, this.c7409247c279395a211b73f082c00e972,
+                this.ctxtMobileNo, this.xrAmountInWords });
 
             // The tax rules of the firm (MOA_TAX) as a table built when the band prints.
             this.GroupHeader5.BeforePrint += new BeforePrintEventHandler(this.AddTableToGroupHeader);

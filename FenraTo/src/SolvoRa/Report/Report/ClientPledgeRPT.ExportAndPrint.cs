@@ -70,7 +70,7 @@ namespace SolvoRa.Report.Report
                 List<DevExpress.XtraPrinting.BookmarkNode> nodesList = this.Pages[0].Document.BookmarkNodes.Cast<DevExpress.XtraPrinting.BookmarkNode>().ToList();
                 List<int> indices = Enumerable.Range(0, nodesList.Count).ToList();
                 int loopCount = 0;
-                cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                reportStatusEntries = new List<ReportStatus>();
                 foreach (int i in indices)
                 {
                     int startInd = nodesList[i].PageIndex;
@@ -111,14 +111,14 @@ namespace SolvoRa.Report.Report
                         // the loop goes on to the next client.
                         reportErrorDescription = ex.Message;
                     }
-                    cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { ClientID = bookmarkNode.Text, Status = "Successful", FileName = Document, FileLocation = Document, ErrorDescription = reportErrorDescription });
+                    reportStatusEntries.Add(new ReportStatus { ClientID = bookmarkNode.Text, Status = "Successful", FileName = Document, FileLocation = Document, ErrorDescription = reportErrorDescription });
                     // loopCount is still 0 when this test first runs, so the first client is sent
                     // on its own. After that a batch goes out on every 100th iteration (counts
                     // 100, 200 and so on), so each of those batches holds 100 entries.
                     if (loopCount % 100 == 0)
                     {
-                        this.ce31033bd53cd1185b9234a823b55687f.Invoke(new ReportService.ReportStatusByre { ClientDetails = Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-                        cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                        this.ce31033bd53cd1185b9234a823b55687f.Invoke(new ReportService.ReportStatusByre { ClientDetails = Server.Serialize(reportStatusEntries) });
+                        reportStatusEntries = new List<ReportStatus>();
 
                     }
                     loopCount++;
@@ -126,10 +126,10 @@ namespace SolvoRa.Report.Report
 
                 // This sends whatever is left after the last full batch. If there were no
                 // bookmarks, the list stays empty and nothing is sent.
-                if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
+                if (reportStatusEntries != null && reportStatusEntries.Count > 0)
                 {
-                    this.ce31033bd53cd1185b9234a823b55687f.Invoke(new ReportService.ReportStatusByre { ClientDetails = Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-                    cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                    this.ce31033bd53cd1185b9234a823b55687f.Invoke(new ReportService.ReportStatusByre { ClientDetails = Server.Serialize(reportStatusEntries) });
+                    reportStatusEntries = new List<ReportStatus>();
                 }
             }
         }
@@ -150,10 +150,10 @@ namespace SolvoRa.Report.Report
             table.BeginInit();
             // One row is built per entry. Each of the five arrays read here has to hold at least
             // this many elements, or the indexing throws.
-            for (int i = 0; i < this.c99e2c646b2cead35b17a583ca3971421; i++)
+            for (int i = 0; i < this.rowCount; i++)
             {
                 XRTableRow row = this.CreateTableRow(this.c1a9a10a479588f1185790cf95e8e624b[i], this.cc2969cf025c6f7edee77c900f1525ae6[i],
-                    this.ced3827955229c63eb2625c137ce6ba73[i], this.cc9cbd177e44a57c99cbc2999eab77085[i], this.c52e8eff6b05713dbcffd0a224fae2a30[i]);
+                    this.ced3827955229c63eb2625c137ce6ba73[i], this.processCCAmount[i], this.c52e8eff6b05713dbcffd0a224fae2a30[i]);
                 table.Rows.Add(row);
             }
             table.AdjustSize();
@@ -269,9 +269,9 @@ namespace SolvoRa.Report.Report
             //------------if only the second address line has value-------------
             if (GetCurrentColumnValue("ADDRESS1").ToString().Trim() == string.Empty)
             {
-                c683eb7ce4c1ecf81aeb898ba4e9baae5.Text = (GetCurrentColumnValue("ADDRESS1").ToString().Trim()) == string.Empty ?
+                xrClientAddress1.Text = (GetCurrentColumnValue("ADDRESS1").ToString().Trim()) == string.Empty ?
                        (GetCurrentColumnValue("ADDRESS2").ToString().Trim()) : (GetCurrentColumnValue("ADDRESS1").ToString().Trim());
-                cba3cb88257b26103338d84f8c401a224.Text = (GetCurrentColumnValue("ADDRESS2").ToString().Trim()) == string.Empty ?
+                ctxtClientAddress2.Text = (GetCurrentColumnValue("ADDRESS2").ToString().Trim()) == string.Empty ?
                        (GetCurrentColumnValue("CITY").ToString().Trim()) : (GetCurrentColumnValue("ADDRESS2").ToString().Trim());
                 // When CITY is empty, this line takes the province, postcode and mobile number,
                 // and the line after it takes the masked number. Only the masked number
@@ -291,9 +291,9 @@ namespace SolvoRa.Report.Report
             }
             else
             {
-                c683eb7ce4c1ecf81aeb898ba4e9baae5.Text = (GetCurrentColumnValue("ADDRESS1").ToString().Trim()) == string.Empty ?
+                xrClientAddress1.Text = (GetCurrentColumnValue("ADDRESS1").ToString().Trim()) == string.Empty ?
                         (GetCurrentColumnValue("ADDRESS2").ToString().Trim()) : (GetCurrentColumnValue("ADDRESS1").ToString().Trim());
-                cba3cb88257b26103338d84f8c401a224.Text = (GetCurrentColumnValue("ADDRESS2").ToString().Trim()) == string.Empty ?
+                ctxtClientAddress2.Text = (GetCurrentColumnValue("ADDRESS2").ToString().Trim()) == string.Empty ?
                        (GetCurrentColumnValue("CITY").ToString().Trim()) : (GetCurrentColumnValue("ADDRESS2").ToString().Trim());
                 ctxtClientAddress3.Text = (GetCurrentColumnValue("CITY").ToString().Trim()) == string.Empty ?
                        (GetCurrentColumnValue("ST_PROVINCE").ToString().Trim()) + " " + (GetCurrentColumnValue("POSTCODE").ToString().Trim()) + " " + this.c731c4210cd3bd6e0d1f8625a48d643a2 :
@@ -318,9 +318,9 @@ namespace SolvoRa.Report.Report
             // NullReferenceException. Both branches below write the same text.
             ValueInPlainText = Convert.ToDouble(GetCurrentColumnValue("TOTAL_AMOUNT").ToString());
             if (ValueInPlainText > 0)
-                ce176f584317e50b05484b271078d162a.Text = Convert.ToString(ValueInPlainText.ToString() + " Baht");
+                xrAmountInWords.Text = Convert.ToString(ValueInPlainText.ToString() + " Baht");
             else
-                ce176f584317e50b05484b271078d162a.Text = Convert.ToString(ValueInPlainText.ToString() + " Baht");
+                xrAmountInWords.Text = Convert.ToString(ValueInPlainText.ToString() + " Baht");
         }
 
         /// <summary>

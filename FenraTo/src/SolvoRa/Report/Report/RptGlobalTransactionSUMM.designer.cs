@@ -15,15 +15,15 @@ namespace SolvoRa.Report.Report
                                     ? ("0" + cf2a921093c6caab8458f4acf84186286.Text)
                                     : cf2a921093c6caab8458f4acf84186286.Text));
 
-                c8c83530f542bc34cbf5638cf111978fa += rowBalance;
+                cumulativeBalance += rowBalance;
                 c51c1f58c87c5d56acdaf7508893aab7e.Text = string.Format("{0:c2}", rowBalance);
                 c9bd877b81f84710345834414d09b6c09.Text = string.Format("{0:c2}",
-                                                                                        c8c83530f542bc34cbf5638cf111978fa);
+                                                                                        cumulativeBalance);
             }
         }
         private void ResetBalance_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            c8c83530f542bc34cbf5638cf111978fa = 0;
+            cumulativeBalance = 0;
         }
         private void Band_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
@@ -58,7 +58,7 @@ namespace SolvoRa.Report.Report
                 cc5ce78cb74af5520e2e133e69e145dd3.Visible = !show;
                 cbd85dbd89257b1f67094c025b0171d24.Visible = !show;
                 c06403f7d10f001bc186c982dcbe802a4.Visible = !show;
-                c22ffb671d3cdded69d9d5eda4f8bb919.Visible = !show;
+                xrLabel10.Visible = !show;
                 c34d36efac4409fc95cec46b5714698b0.Visible = !show;
                 cd7f45d83f33243388f79f28f15b3be4c.Visible = false;
                 c1fbc04db0aefcc993efeda00249fb1ba.Visible = false;
@@ -145,7 +145,7 @@ namespace SolvoRa.Report.Report
                 cc5ce78cb74af5520e2e133e69e145dd3.Visible = true;
                 cbd85dbd89257b1f67094c025b0171d24.Visible = true;
                 c06403f7d10f001bc186c982dcbe802a4.Visible = true;
-                c22ffb671d3cdded69d9d5eda4f8bb919.Visible = true;
+                xrLabel10.Visible = true;
                 c34d36efac4409fc95cec46b5714698b0.Visible = true;
                 c4ecd3fe7aefbfe3fbc35310909a01fe7.Visible = false;
                 c759ada97898ce19028d656695096f184.Visible = false;

@@ -62,8 +62,8 @@ namespace SolvoRa.Report.ReportService
             listSummaryInfo = new List<CashTransactionSegSC>();
             int Type = 20; //For Header Information
             XmlFilename = string.Empty;
-            c72a80b6b2898cf9b4efbb45e6de73a9b = new bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
-            headerDT = c72a80b6b2898cf9b4efbb45e6de73a9b.getClientList(Type, string.Empty, string.Empty, string.Empty);
+            mBLL = new bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+            headerDT = mBLL.getClientList(Type, string.Empty, string.Empty, string.Empty);
 
             string FileName = string.Format("{0}", Guid.NewGuid());
 

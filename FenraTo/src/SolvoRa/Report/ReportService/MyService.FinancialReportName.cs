@@ -81,7 +81,7 @@ namespace SolvoRa.Report.ReportService
         {
             IUriStreamService service = documentServer.GetService<IUriStreamService>();
             // Registers a provider so the document server can resolve logo URIs during mail merge.
-            service.RegisterProvider(new GetLogoForMailMerge(c3aa289815a1826144d6b1f8dc90d1a86));
+            service.RegisterProvider(new GetLogoForMailMerge(firmlogo));
         }
     }
 }

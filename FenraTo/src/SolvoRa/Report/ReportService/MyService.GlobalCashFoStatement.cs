@@ -154,8 +154,8 @@ namespace SolvoRa.Report.ReportService
                     c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress1 = dt2.Rows[0][1].ToString();
                     c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyAddress2 = dt2.Rows[0][2].ToString();
                 }
-                c72a80b6b2898cf9b4efbb45e6de73a9b = new bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
-                dtCashPlusTransReportEntity = c72a80b6b2898cf9b4efbb45e6de73a9b.getCashPlustTransReport(objCashSegListParam.tnEntireExchange, objCashSegListParam.tcEXchangeCode,
+                mBLL = new bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+                dtCashPlusTransReportEntity = mBLL.getCashPlustTransReport(objCashSegListParam.tnEntireExchange, objCashSegListParam.tcEXchangeCode,
                     objCashSegListParam.tnEntirebooktype, objCashSegListParam.tcBooktypeCode, objCashSegListParam.tnStartsettlement, objCashSegListParam.tnEndsettlement,
                     objCashSegListParam.tdStartdate, objCashSegListParam.tdEnddate, objCashSegListParam.tnIgnorefirmnumber, tlCutathb, objCashSegListParam.tnDatasessionid,
                     objCashSegListParam.tcBackend, objCashSegListParam.tcMainstring, objCashSegListParam.tcSubstring, objCashSegListParam.tnIgnoreexchange, objCashSegListParam.tchavingfilter,
@@ -200,8 +200,8 @@ namespace SolvoRa.Report.ReportService
 
                 objGlobalTransaction.ExportToPdf(filePath);
 
-                c72a80b6b2898cf9b4efbb45e6de73a9b.Dispose();
-                c72a80b6b2898cf9b4efbb45e6de73a9b = null;
+                mBLL.Dispose();
+                mBLL = null;
 
                 objLDClassLibrary.Dispose();
                 objLDClassLibrary = null;

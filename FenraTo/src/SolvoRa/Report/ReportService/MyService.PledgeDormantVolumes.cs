@@ -73,9 +73,9 @@ namespace SolvoRa.Report.ReportService
         [OperationContract]
         public Model.clsZipFile getBillsummaryInformation(int tnEntireexchange, string tcExchangecode, int tnEntirebooktype, string tcBooktypecode, int tnStartvallan, int tnEndvallan, string MainString, DateTime tdStartDate, DateTime tdEndDate, string OptionType)
         {
-            c72a80b6b2898cf9b4efbb45e6de73a9b = new BLL.bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+            mBLL = new BLL.bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
 
-            Model.clsZipFile response = c72a80b6b2898cf9b4efbb45e6de73a9b.getBillsummaryInformation(tnEntireexchange, tcExchangecode, tnEntirebooktype, tcBooktypecode, tnStartvallan, tnEndvallan, MainString, tdStartDate, tdEndDate, OptionType,1);
+            Model.clsZipFile response = mBLL.getBillsummaryInformation(tnEntireexchange, tcExchangecode, tnEntirebooktype, tcBooktypecode, tnStartvallan, tnEndvallan, MainString, tdStartDate, tdEndDate, OptionType,1);
             GC.Collect();
             return response;
         }
@@ -83,9 +83,9 @@ namespace SolvoRa.Report.ReportService
         [OperationContract]
         public string getBillsummaryInformationMail(int tnEntireexchange, string tcExchangecode, int tnEntirebooktype, string tcBooktypecode, int tnStartvallan, int tnEndvallan, string MainString, DateTime tdStartDate, DateTime tdEndDate, string OptionType,int nAccessFrom = 1)
         {
-            c72a80b6b2898cf9b4efbb45e6de73a9b = new BLL.bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+            mBLL = new BLL.bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
 
-            Model.clsZipFile response = c72a80b6b2898cf9b4efbb45e6de73a9b.getBillsummaryInformation(tnEntireexchange, tcExchangecode, tnEntirebooktype, tcBooktypecode, tnStartvallan, tnEndvallan, "http://localhost:1067" + MainString, tdStartDate, tdEndDate, OptionType, nAccessFrom);
+            Model.clsZipFile response = mBLL.getBillsummaryInformation(tnEntireexchange, tcExchangecode, tnEntirebooktype, tcBooktypecode, tnStartvallan, tnEndvallan, "http://localhost:1067" + MainString, tdStartDate, tdEndDate, OptionType, nAccessFrom);
 
 
             SolvoRa.Report.Report.QueryData.ClientwiseDetails.RPTBillSummary objReport = new SolvoRa.Report.Report.QueryData.ClientwiseDetails.RPTBillSummary(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
@@ -254,8 +254,8 @@ namespace SolvoRa.Report.ReportService
             }
             else
             {
-                c72a80b6b2898cf9b4efbb45e6de73a9b = new BLL.bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
-                var response = c72a80b6b2898cf9b4efbb45e6de73a9b.getPortfolioDosFile(tdStartdate, tdEnddate, tnIgnorefirmnumber, tnAngleselection, tcBackend, tcMainstring, tcSubstring,
+                mBLL = new BLL.bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+                var response = mBLL.getPortfolioDosFile(tdStartdate, tdEnddate, tnIgnorefirmnumber, tnAngleselection, tcBackend, tcMainstring, tcSubstring,
                 tcClientfilter, tnMarkethistory, tdMarketdate, tcFirmfilter, tnFileType, tncopies, tcfilename, tcOptionType, tcCriteria, out  p_OutputType);
                 GC.Collect();
                 return response;
@@ -269,8 +269,8 @@ namespace SolvoRa.Report.ReportService
         private FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition.CashSegGlobalReport CashSegPdfforPortfolioReport(DateTime tdStartdate, DateTime tdEnddate, int tnIgnorefirmnumber, int tnAngleselection, string tcBackend, string tcMainstring, string tcSubstring,
         string tcClientfilter, int tnMarkethistory, DateTime tdMarketdate, string tcFirmfilter, int tnFileType, int tncopies, string tcfilename, string tcOptionType, string tcCriteria, out string p_OutputType)
         {
-            c72a80b6b2898cf9b4efbb45e6de73a9b = new BLL.bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
-            var response = c72a80b6b2898cf9b4efbb45e6de73a9b.getPortfolioDosFile(tdStartdate, tdEnddate, tnIgnorefirmnumber, tnAngleselection, tcBackend, tcMainstring, tcSubstring,
+            mBLL = new BLL.bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+            var response = mBLL.getPortfolioDosFile(tdStartdate, tdEnddate, tnIgnorefirmnumber, tnAngleselection, tcBackend, tcMainstring, tcSubstring,
             tcClientfilter, tnMarkethistory, tdMarketdate, tcFirmfilter, tnFileType, tncopies, tcfilename, tcOptionType, tcCriteria, out  p_OutputType);
             DataTable dtsource = new DataTable();
             if (!string.IsNullOrEmpty(p_OutputType))

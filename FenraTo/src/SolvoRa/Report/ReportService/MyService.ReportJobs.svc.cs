@@ -18,11 +18,11 @@ namespace SolvoRa.Report.ReportService
         private sealed partial class ce7c4dc2aec93613f2b5bf4c22bde5e56
         {
             // Declared from their uses: the data sets, the service, the report parameters, logo and ad images the ledger is printed with.
-            public List<DataSet> ccb61fdbc30c6d5723534d7260cdeafb9;
-            public MyService c2772e8c47c35c1b087d4aec941f553a8;
-            public List<string> cccb742cd2bc6ceb10bda89566589896e;
-            public System.Drawing.Image c04c629da42b169923cd5cbf44fbacf80;
-            public List<Model.MainReport.AdsReportImage> c5c47aee0225eedb2b145ec6322cd4094;
+            public List<DataSet> ledgerDataSets;
+            public MyService parentService;
+            public List<string> reportParams;
+            public System.Drawing.Image mRegLogo;
+            public List<Model.MainReport.AdsReportImage> reportImages;
 
             internal void GenerateLedger(object state)
             {
@@ -33,7 +33,7 @@ namespace SolvoRa.Report.ReportService
                 {
                     // Each worker writes the ledger for the one entry its index selects; the
                     // shared fields are read, not changed, so many workers can run this at once.
-                    new ReportProgressDuplexService().GenerateLedgerPdf(ccb61fdbc30c6d5723534d7260cdeafb9[index], c2772e8c47c35c1b087d4aec941f553a8.Firm, cccb742cd2bc6ceb10bda89566589896e, c04c629da42b169923cd5cbf44fbacf80, c5c47aee0225eedb2b145ec6322cd4094);
+                    new ReportProgressDuplexService().GenerateLedgerPdf(ledgerDataSets[index], parentService.Firm, reportParams, mRegLogo, reportImages);
                 }
                 catch (Exception ex)
                 {

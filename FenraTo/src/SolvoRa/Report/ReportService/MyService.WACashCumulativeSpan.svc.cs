@@ -96,8 +96,8 @@ namespace SolvoRa.Report.ReportService
 
                 #region We Check Option Type
 
-                c72a80b6b2898cf9b4efbb45e6de73a9b = new bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
-                ldtFillclientcombo = c72a80b6b2898cf9b4efbb45e6de73a9b.getClientList(lnEmpcode, string.Empty, lcWhere, p_FirmNumber);
+                mBLL = new bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+                ldtFillclientcombo = mBLL.getClientList(lnEmpcode, string.Empty, lcWhere, p_FirmNumber);
 
                 string lcModelType = "";
                 int lnRDebitType = 0;
@@ -168,8 +168,8 @@ namespace SolvoRa.Report.ReportService
                     dd = string.Format("{0}", Guid.NewGuid());
                 #endregion
 
-                c72a80b6b2898cf9b4efbb45e6de73a9b = new bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
-                ldtReport = c72a80b6b2898cf9b4efbb45e6de73a9b.getCashCumulativeReport(lnAngleSelection, lcEntireAlphabeticalSelect, lnPageSkipPerClient, lcFileName,
+                mBLL = new bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+                ldtReport = mBLL.getCashCumulativeReport(lnAngleSelection, lcEntireAlphabeticalSelect, lnPageSkipPerClient, lcFileName,
                 lnNoOfCopies, lnEndClientCode, tdStartdate, tdEnddate, lnEntireAccounts, lnRDebitType, lnEntireRange, lcReportType, lcScripFilter,
                 lcEndScrip, lnPageSkip, lcRPdfDirectCall, lcRPdfPreview, lcRExcel, lcClientFilter, lnTranDate, lnAppJournal, tdMarketDate, lcDeBalance, lcfinancialyear, lcFinancialYearStartDate, lcModelType, lnFifoCalculation,
                 lblnIncludeCharges, ln_ApplicationType, 1);

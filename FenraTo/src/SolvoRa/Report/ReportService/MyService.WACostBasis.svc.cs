@@ -110,10 +110,10 @@ namespace SolvoRa.Report.ReportService
                     obj.StartDate = tdStartDate;
                     obj.tcFileName = "";
                     obj.TransactionDate = DateTime.Now;
-                    c72a80b6b2898cf9b4efbb45e6de73a9b = new bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+                    mBLL = new bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
                     // The settlement range 1 to 9999999 covers every settlement, so only the date
                     // range and the client filter limit the rows.
-                    dtEntireReport = c72a80b6b2898cf9b4efbb45e6de73a9b.getCashSegmentCostBasisReport(1, "", 1, "", 1, 9999999, tdStartDate, tdEndDate, 0, tnAngleSelection, 0, A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(156262), tcClientCode, "", "", c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber, 1, DateTime.Now, 0, FileExt, tcOptionType, "", 0, 1);
+                    dtEntireReport = mBLL.getCashSegmentCostBasisReport(1, "", 1, "", 1, 9999999, tdStartDate, tdEndDate, 0, tnAngleSelection, 0, A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(156262), tcClientCode, "", "", c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber, 1, DateTime.Now, 0, FileExt, tcOptionType, "", 0, 1);
                     // An empty result is treated as an error, so a PDF is never produced without
                     // data.
                     if (dtEntireReport == null || dtEntireReport.Rows.Count == 0)
@@ -183,10 +183,10 @@ namespace SolvoRa.Report.ReportService
                     pobjParam.tnTradePending = 0;
                     pobjParam.tnTransfermodeclearance = 0;
                     pobjParam.tnTurnonStrike = 0;
-                    c72a80b6b2898cf9b4efbb45e6de73a9b = new bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+                    mBLL = new bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
                     // errMsg comes back from this call and is later handed to the derivative
                     // report as a parameter. It is not checked here.
-                    dtEntireReport = c72a80b6b2898cf9b4efbb45e6de73a9b.getWinActualprofitloss(pobjParam, tcOptionType, false, out errMsg);
+                    dtEntireReport = mBLL.getWinActualprofitloss(pobjParam, tcOptionType, false, out errMsg);
                     if (dtEntireReport == null || dtEntireReport.Rows.Count == 0)
                         throw new Exception(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(375401));
                 }
@@ -290,16 +290,16 @@ namespace SolvoRa.Report.ReportService
                     memoryStream = null;
                     DisposeDataTable(ref dtEntireReport);
 
-                    c72a80b6b2898cf9b4efbb45e6de73a9b.Dispose();
-                    c72a80b6b2898cf9b4efbb45e6de73a9b = null;
+                    mBLL.Dispose();
+                    mBLL = null;
                     obj = null;
                     pobjParam = null;
                     bllcontract.Dispose();
                     bllcontract = null;
 
-                    if (c72a80b6b2898cf9b4efbb45e6de73a9b != null)
-                        c72a80b6b2898cf9b4efbb45e6de73a9b.Dispose();
-                    c72a80b6b2898cf9b4efbb45e6de73a9b = null;
+                    if (mBLL != null)
+                        mBLL.Dispose();
+                    mBLL = null;
 
                     if (File.Exists(PDFFile))
                     {
@@ -349,16 +349,16 @@ namespace SolvoRa.Report.ReportService
                     memoryStream = null;
                     DisposeDataTable(ref dtEntireReport);
 
-                    c72a80b6b2898cf9b4efbb45e6de73a9b.Dispose();
-                    c72a80b6b2898cf9b4efbb45e6de73a9b = null;
+                    mBLL.Dispose();
+                    mBLL = null;
                     obj = null;
                     pobjParam = null;
                     bllcontract.Dispose();
                     bllcontract = null;
 
-                    if (c72a80b6b2898cf9b4efbb45e6de73a9b != null)
-                        c72a80b6b2898cf9b4efbb45e6de73a9b.Dispose();
-                    c72a80b6b2898cf9b4efbb45e6de73a9b = null;
+                    if (mBLL != null)
+                        mBLL.Dispose();
+                    mBLL = null;
                     if (File.Exists(PDFFile))
                     {
                         tcPDFFileName = PDFFile;

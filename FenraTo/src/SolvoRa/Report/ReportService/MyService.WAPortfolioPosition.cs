@@ -62,8 +62,8 @@ namespace SolvoRa.Report.ReportService
                 // object is built from it.
                 if (nAccessFrom == 5)   
                     c4d0ff5ecbfc7bbf79a3dea8615a014f2.ClientCode = tcClientcode;
-                c72a80b6b2898cf9b4efbb45e6de73a9b = new bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
-                tDTblText = c72a80b6b2898cf9b4efbb45e6de73a9b.getWAPortfolioposition(tdStartdate, tdEnddate, 0, txta, "0", "", "", clicode, 0, tdMarketdate, p_FirmNumber, CompanyName, nAccessFrom);
+                mBLL = new bllCashSegmentCumulative(c4d0ff5ecbfc7bbf79a3dea8615a014f2);
+                tDTblText = mBLL.getWAPortfolioposition(tdStartdate, tdEnddate, 0, txta, "0", "", "", clicode, 0, tdMarketdate, p_FirmNumber, CompanyName, nAccessFrom);
                 tDTblText.TableName = "Portfolioposition";
                 tDSet.Tables.Add(tDTblText);
                 string strDownLoadPath = string.Format("{0}", BLL.bllBase.getDownloadPath("", false));

@@ -117,7 +117,7 @@ namespace SolvoRa.Report.ReportService
                 tomodWAPDetails = null;
                 objBll.Dispose();
                 objBll = null;
-                c72a80b6b2898cf9b4efbb45e6de73a9b.Dispose(); c72a80b6b2898cf9b4efbb45e6de73a9b = null;
+                mBLL.Dispose(); mBLL = null;
 
                 if (System.IO.File.Exists(reportFile1))
                 {

@@ -70,7 +70,7 @@ namespace SolvoRa.Report.ReportService
                 }
                 BLL.XmlFileWriter.FileWrite(tempPath, FullName + " [" + DateTime.Now.ToString() + "] Data Preperation Completed ");
                 List<Model.CashSegmentCostPriceSC> lit_WAShortLongList = null;
-                BLL.bllCashSegmentCumulative bllCSCumulative = c72a80b6b2898cf9b4efbb45e6de73a9b = new BLL.bllCashSegmentCumulative(lmodUser);
+                BLL.bllCashSegmentCumulative bllCSCumulative = mBLL = new BLL.bllCashSegmentCumulative(lmodUser);
                 lit_WAShortLongList = bllCSCumulative.getWACashSegmentCostBasisReportPDF(1, "", 1, "", 1, 9999999, tdStartdate, tdEnddate, 0, CallFrom, 0, "ASC", tcFilter, "", "", p_FirmNumber, 0, tdMarketdate, 0, "", "SPECIFIC", null, tnShowpendingtrades, 1);
                 if (lit_WAShortLongList == null || lit_WAShortLongList.Count == 0) { tcPDFFileName = "No records found for selected criteria.";  throw new Exception(tcPDFFileName); }
 

@@ -39,14 +39,12 @@ namespace SolvoRa.Report.ReportService
         private Model.modUser p_User { get { return mUser; } set { mUser = value; } }
         // The firm logo bytes (set by ExportFinancialReport, read by the mail-merge logo provider) under both names.
         private byte[] firmlogo = null;
-        private byte[] c3aa289815a1826144d6b1f8dc90d1a86 { get { return firmlogo; } set { firmlogo = value; } }
         private BLL.bllCashSegmentCumulative mBLL = null;
-        // The cash-segment business object is named mBLL, c72a80b6b2898cf9b4efbb45e6de73a9b, _objCashCumulative, ObjblCashSegmentCum, loBllConnection, _lobllMarketNetPosition and bllCashSegmentCumulative: one field.
+        // The cash-segment business object is named mBLL, mBLL, _objCashCumulative, ObjblCashSegmentCum, loBllConnection, _lobllMarketNetPosition and bllCashSegmentCumulative: one field.
         private BLL.bllCashSegmentCumulative _objCashCumulative { get { return mBLL; } set { mBLL = value; } }
         private BLL.bllCashSegmentCumulative ObjblCashSegmentCum { get { return mBLL; } set { mBLL = value; } }
         private BLL.bllCashSegmentCumulative loBllConnection { get { return mBLL; } set { mBLL = value; } }
         private BLL.bllCashSegmentCumulative _lobllMarketNetPosition { get { return mBLL; } set { mBLL = value; } }
-        private BLL.bllCashSegmentCumulative c72a80b6b2898cf9b4efbb45e6de73a9b { get { return mBLL; } set { mBLL = value; } }
         private BLL.bllCashSegmentCumulative bllCashSegmentCumulative { get { return mBLL; } set { mBLL = value; } }
         private string message = string.Empty;
         private string _reportPDFPath = string.Empty;

@@ -40,7 +40,7 @@ namespace SolvoRa.Report.ReportService
 
             if (e.VariableName == "_MergeDetailBefore_")
             {
-                bool pp1 = richEditDocumentServer_main.LoadDocument(ccdec81c0bd3a707c55765f1772f16b82, DevExpress.XtraRichEdit.DocumentFormat.Doc);
+                bool pp1 = richEditDocumentServer_main.LoadDocument(letterOneStream, DevExpress.XtraRichEdit.DocumentFormat.Doc);
                 // The jobbing rows become the data source of the merge; the field value is set
                 // below to the merged document.
                 richEditDocumentServer_main.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 4);
@@ -69,7 +69,7 @@ namespace SolvoRa.Report.ReportService
 
             if (e.VariableName == "_MergeDetailAfter_")
             {
-                bool pp1 = richEditDocumentServer_main.LoadDocument(c9f5714c2c4c630d338ff095330261b3c, DevExpress.XtraRichEdit.DocumentFormat.Doc);
+                bool pp1 = richEditDocumentServer_main.LoadDocument(firstRetainerFooterStream, DevExpress.XtraRichEdit.DocumentFormat.Doc);
                 richEditDocumentServer_main.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 1);
                 richEditDocumentServer_main.MailMerge(options, richEditDocumentServer_segment);
 
@@ -95,7 +95,7 @@ namespace SolvoRa.Report.ReportService
 
             if (e.VariableName == "_MergeDetailAfter_")
             {
-                bool pp1 = richEditDocumentServer_main.LoadDocument(cfbc03b36a12ae58e807d5febd731289c, DevExpress.XtraRichEdit.DocumentFormat.Doc);
+                bool pp1 = richEditDocumentServer_main.LoadDocument(a4DocumentStream, DevExpress.XtraRichEdit.DocumentFormat.Doc);
                 richEditDocumentServer_main.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 2);
                 richEditDocumentServer_main.MailMerge(options, richEditDocumentServer_segment);
 
@@ -122,7 +122,7 @@ namespace SolvoRa.Report.ReportService
 
             if (e.VariableName == "_MergeDetailBeforeAsItIs_")
             {
-                richEditDocumentServer_main.LoadDocument(c8a595be364c64646a9df0e4f7feb9275, DevExpress.XtraRichEdit.DocumentFormat.Doc);
+                richEditDocumentServer_main.LoadDocument(specialMessageDocStream, DevExpress.XtraRichEdit.DocumentFormat.Doc);
                 richEditDocumentServer_main.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 3);
                 richEditDocumentServer_main.MailMerge(options, richEditDocumentServer_segment);
 
@@ -150,7 +150,7 @@ namespace SolvoRa.Report.ReportService
 
             if (e.VariableName == "_MergeDetailAfterAsItIs_")
             {
-                richEditDocumentServer_main.LoadDocument(ccdec81c0bd3a707c55765f1772f16b82, DevExpress.XtraRichEdit.DocumentFormat.Doc);
+                richEditDocumentServer_main.LoadDocument(letterOneStream, DevExpress.XtraRichEdit.DocumentFormat.Doc);
                 richEditDocumentServer_main.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 5);
                 richEditDocumentServer_main.MailMerge(options, richEditDocumentServer_segment);
 
@@ -192,7 +192,7 @@ namespace SolvoRa.Report.ReportService
                     // The callback channel must be taken from the current operation context on the
                     // request thread, before any per-letter work, so progress can be sent back to
                     // this caller.
-                    cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+                    progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
                     List<ReportStatus> stsArray = new List<ReportStatus>();
 
                     foreach (ModBranchShiftLetter letter in completeListTemp)
@@ -245,29 +245,29 @@ namespace SolvoRa.Report.ReportService
                 // indexer throw.
                 byte[] letter = letterFormat[0];
 
-                c72709fe8437a382024cf4614682eeb14 = new MemoryStream(letter);
+                letterStream = new MemoryStream(letter);
 
                 byte[] readBytes = Compressor.ConvertFileToByteArr(GetPathInDownloadFolder(bllBase.getDownloadPath("", false), filename));
-                cef401eb35e93f5f6e1e7bb056beeeb7d = Compressor.DecompExecute<List<ModSegmentClosure>>(readBytes, "");
+                segmentClosures = Compressor.DecompExecute<List<ModSegmentClosure>>(readBytes, "");
 
                 // Every row of a client ends up with the same comma-joined list of all that
                 // client's segments, so a client with rows "CM" and "FO" shows "CM,FO" on each
                 // row. Every joined list is built before any row is rewritten, so no row sees
                 // segments already joined for another row.
-                List<string> joinedSegments = cef401eb35e93f5f6e1e7bb056beeeb7d.Select(x1 => string.Join(",", cef401eb35e93f5f6e1e7bb056beeeb7d.Where(x2 => x2.CCLIENTCODE == x1.CCLIENTCODE).Select(x3 => x3.SEGMENT))).ToList();
-                for (int i = 0; i < joinedSegments.Count; i++) { cef401eb35e93f5f6e1e7bb056beeeb7d[i].SEGMENT = joinedSegments[i]; }
+                List<string> joinedSegments = segmentClosures.Select(x1 => string.Join(",", segmentClosures.Where(x2 => x2.CCLIENTCODE == x1.CCLIENTCODE).Select(x3 => x3.SEGMENT))).ToList();
+                for (int i = 0; i < joinedSegments.Count; i++) { segmentClosures[i].SEGMENT = joinedSegments[i]; }
  
                 RichEditDocumentServer richEditDocumentServer = new RichEditDocumentServer();
                 RichEditDocumentServer richEditDocumentServer1 = new RichEditDocumentServer();
 
                 // The template is loaded once and reused as the merge source for every client;
                 // only its data source changes per pass.
-                bool retSt = richEditDocumentServer.LoadDocument(c72709fe8437a382024cf4614682eeb14, DevExpress.XtraRichEdit.DocumentFormat.Doc);
+                bool retSt = richEditDocumentServer.LoadDocument(letterStream, DevExpress.XtraRichEdit.DocumentFormat.Doc);
                 if (SelectedText.Equals(GlobalValue.gPrint) || SelectedText.Equals(GlobalValue.gMail))
                 {
                     List<string> FilesToZip = new List<string>();
-                    cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
-                    List<string> sentClientCode = cef401eb35e93f5f6e1e7bb056beeeb7d.Select(x => x.CCLIENTCODE).Distinct().ToList();
+                    progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+                    List<string> sentClientCode = segmentClosures.Select(x => x.CCLIENTCODE).Distinct().ToList();
                     List<ReportStatus> stsArray = new List<ReportStatus>();
 
                     foreach (string singleClient in sentClientCode)
@@ -280,7 +280,7 @@ namespace SolvoRa.Report.ReportService
                         // Each pass merges only the rows of one client, giving one PDF per client
                         // code; the full list stays in the field so GetDetails can filter it again
                         // for the nested merge.
-                        richEditDocumentServer.Options.MailMerge.DataSource = cef401eb35e93f5f6e1e7bb056beeeb7d.Where((scc => scc.CCLIENTCODE == singleClient)).Select(x => x).ToList();
+                        richEditDocumentServer.Options.MailMerge.DataSource = segmentClosures.Where((scc => scc.CCLIENTCODE == singleClient)).Select(x => x).ToList();
 
                         MailMergeOptions options = richEditDocumentServer.CreateMailMergeOptions();
                         // NewSection starts each merged record in its own section, and unlinking
@@ -301,7 +301,7 @@ namespace SolvoRa.Report.ReportService
                         if (SelectedText.Equals(GlobalValue.gMail))
                         {
                             string acMailBody = string.Empty;
-                            List<ModSegmentClosure> selectedClient = cef401eb35e93f5f6e1e7bb056beeeb7d.Where((scc => scc.CCLIENTCODE == singleClient)).ToList();
+                            List<ModSegmentClosure> selectedClient = segmentClosures.Where((scc => scc.CCLIENTCODE == singleClient)).ToList();
 
                             // FirstOrDefault is safe here only because singleClient came from this
                             // same list, so at least one row always matches.
@@ -332,7 +332,7 @@ namespace SolvoRa.Report.ReportService
 
                     // Without print or mail, every row is merged into a single document under one
                     // generated file name and zipped alone.
-                    richEditDocumentServer.Options.MailMerge.DataSource = cef401eb35e93f5f6e1e7bb056beeeb7d;
+                    richEditDocumentServer.Options.MailMerge.DataSource = segmentClosures;
 
                     MailMergeOptions options = richEditDocumentServer.CreateMailMergeOptions();
                     options.MergeMode = MergeMode.NewSection;
@@ -370,7 +370,7 @@ namespace SolvoRa.Report.ReportService
             {
                 RichEditDocumentServer richEditDocumentServer_main = new RichEditDocumentServer();
                 RichEditDocumentServer richEditDocumentServer_main1 = new RichEditDocumentServer();
-                richEditDocumentServer_main.LoadDocument(c72709fe8437a382024cf4614682eeb14, DevExpress.XtraRichEdit.DocumentFormat.Doc);
+                richEditDocumentServer_main.LoadDocument(letterStream, DevExpress.XtraRichEdit.DocumentFormat.Doc);
                 // The nested merge uses only the rows of the client code given as the field
                 // argument, and JoinTables puts those rows into the single document that replaces
                 // the field.
@@ -381,7 +381,7 @@ namespace SolvoRa.Report.ReportService
 
                 if (e.VariableName == "_MergeDetail_")
                 {
-                    bool pp1 = richEditDocumentServer_main.LoadDocument(c72709fe8437a382024cf4614682eeb14, DevExpress.XtraRichEdit.DocumentFormat.Doc);
+                    bool pp1 = richEditDocumentServer_main.LoadDocument(letterStream, DevExpress.XtraRichEdit.DocumentFormat.Doc);
                     e.Value = GetDetails(e.Arguments[0].Value);
                     richEditDocumentServer_main.MailMerge(options, richEditDocumentServer_main1);
 
@@ -400,7 +400,7 @@ namespace SolvoRa.Report.ReportService
             List<ModSegmentClosure> filteredList = new List<ModSegmentClosure>();
 
             List<ModSegmentClosure> sourceList = new List<ModSegmentClosure>();
-            sourceList = cef401eb35e93f5f6e1e7bb056beeeb7d;
+            sourceList = segmentClosures;
             filteredList = sourceList.Where(x => x.CCLIENTCODE == arguments).ToList();
             return filteredList;
         }

@@ -18,25 +18,25 @@ namespace SolvoRa.Report.ReportService
     {
         #region /* Bulk PDF Direct Report */
 
-        private sealed partial class c5e423bac445c5c488e058ec8e709ded4
+        private sealed partial class BulkPdfExportContext
         {
             internal void ExportAnnexureFormat(object state)
             {
-                FenraTo.Web.RAA_Annexure_Format loSchCP = new FenraTo.Web.RAA_Annexure_Format(c2772e8c47c35c1b087d4aec941f553a8.CurrentUser);
+                FenraTo.Web.RAA_Annexure_Format loSchCP = new FenraTo.Web.RAA_Annexure_Format(parentService.CurrentUser);
 
-                loSchCP.Parameters["CompanyName"].Value = c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyName;
+                loSchCP.Parameters["CompanyName"].Value = parentService.CurrentUser.CompanyName;
 
                 // Each address line is trimmed on its own, and a null or blank line becomes an
                 // empty string, so the report parameter is never null.
-                loSchCP.Parameters["CompanyAddr1"].Value = (string.IsNullOrWhiteSpace(c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress1) ? "" : c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress1.Trim());
+                loSchCP.Parameters["CompanyAddr1"].Value = (string.IsNullOrWhiteSpace(parentService.CurrentUser.CompanyAddress1) ? "" : parentService.CurrentUser.CompanyAddress1.Trim());
 
-                loSchCP.Parameters["CompanyAddr2"].Value = (string.IsNullOrWhiteSpace(c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress2) ? "" : c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress2.Trim());
+                loSchCP.Parameters["CompanyAddr2"].Value = (string.IsNullOrWhiteSpace(parentService.CurrentUser.CompanyAddress2) ? "" : parentService.CurrentUser.CompanyAddress2.Trim());
 
-                loSchCP.Parameters["CorrAddr1"].Value = (string.IsNullOrWhiteSpace(c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddres1) ? "" : c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddres1.Trim());
+                loSchCP.Parameters["CorrAddr1"].Value = (string.IsNullOrWhiteSpace(parentService.CurrentUser.CorrAddres1) ? "" : parentService.CurrentUser.CorrAddres1.Trim());
 
-                loSchCP.Parameters["CorrAddr2"].Value = (string.IsNullOrWhiteSpace(c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddress2) ? "" : c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddress2.Trim());
+                loSchCP.Parameters["CorrAddr2"].Value = (string.IsNullOrWhiteSpace(parentService.CurrentUser.CorrAddress2) ? "" : parentService.CurrentUser.CorrAddress2.Trim());
 
-                loSchCP.Parameters["FinancialYear"].Value = c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.FinancialYear;
+                loSchCP.Parameters["FinancialYear"].Value = parentService.CurrentUser.FinancialYear;
 
                 loSchCP.Parameters["FromDate"].Value = c239b24d55e6dacfc60241b9bd1c7cca9;
 
@@ -48,7 +48,7 @@ namespace SolvoRa.Report.ReportService
 
                 loSchCP.Parameters["ClientID"].Value = c5c1794f5085f50cd48335f089b067777;
 
-                loSchCP.moRpt = ceae91ec1d8bbe4140952467ca39d2371;
+                loSchCP.moRpt = pdfAnnexures;
 
                 // Each export writes under the same download path plus the same folder value.
                 loSchCP.Folderath = BLL.bllBase.getDownloadPath("") + cb7be31bdd9430b7b968fe40f94827821;
@@ -60,7 +60,7 @@ namespace SolvoRa.Report.ReportService
         private sealed class QuarterlyStatementWorker
         {
             public int DaysBack;
-            public ReportProgressDuplexService.c5e423bac445c5c488e058ec8e709ded4 Owner;
+            public ReportProgressDuplexService.BulkPdfExportContext Owner;
 
             public QuarterlyStatementWorker()
             {
@@ -75,26 +75,26 @@ namespace SolvoRa.Report.ReportService
                 if (Owner.c937694900ab69bcb09c37f5dab18ecd9.Contains("91AQ0100"))
                     DaysBack = 90;
 
-                FenraTo.Web.Reports.QtrSEBIRptFinLedger loCP = new FenraTo.Web.Reports.QtrSEBIRptFinLedger(Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser, null);
+                FenraTo.Web.Reports.QtrSEBIRptFinLedger loCP = new FenraTo.Web.Reports.QtrSEBIRptFinLedger(Owner.parentService.CurrentUser, null);
 
-                loCP.Parameters["CompanyName"].Value = Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyName;
+                loCP.Parameters["CompanyName"].Value = Owner.parentService.CurrentUser.CompanyName;
 
-                loCP.Parameters["FinancialYear"].Value = Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.FinancialYear;
+                loCP.Parameters["FinancialYear"].Value = Owner.parentService.CurrentUser.FinancialYear;
 
                 // FromDate and the ReportDate heading both step back by the same DaysBack, so the
                 // parameter and the printed period agree. Changing one without the other splits
                 // them.
-                loCP.Parameters["FromDate"].Value = Owner.ce0d795577a9b02435281649cfae10c2d.AddDays(-DaysBack);
+                loCP.Parameters["FromDate"].Value = Owner.statementToDate.AddDays(-DaysBack);
 
-                loCP.Parameters["ToDate"].Value = Owner.ce0d795577a9b02435281649cfae10c2d;
+                loCP.Parameters["ToDate"].Value = Owner.statementToDate;
 
                 loCP.Parameters["Source"].Value = "CAMS";
 
                 // Empty or whitespace parts become "" rather than null, so the join always yields
                 // text. When both parts are blank, the value is just ", ".
-                loCP.Parameters["CompanyAddr1"].Value = (string.IsNullOrWhiteSpace(Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress1) ? "" : Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress1.Trim()) + ", " + (string.IsNullOrWhiteSpace(Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress2) ? "" : Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress2.Trim());
+                loCP.Parameters["CompanyAddr1"].Value = (string.IsNullOrWhiteSpace(Owner.parentService.CurrentUser.CompanyAddress1) ? "" : Owner.parentService.CurrentUser.CompanyAddress1.Trim()) + ", " + (string.IsNullOrWhiteSpace(Owner.parentService.CurrentUser.CompanyAddress2) ? "" : Owner.parentService.CurrentUser.CompanyAddress2.Trim());
 
-                loCP.Parameters["CompanyAddr2"].Value = (string.IsNullOrWhiteSpace(Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddres1) ? "" : Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddres1.Trim()) + ", " + (string.IsNullOrWhiteSpace(Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddress2) ? "" : Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddress2.Trim());
+                loCP.Parameters["CompanyAddr2"].Value = (string.IsNullOrWhiteSpace(Owner.parentService.CurrentUser.CorrAddres1) ? "" : Owner.parentService.CurrentUser.CorrAddres1.Trim()) + ", " + (string.IsNullOrWhiteSpace(Owner.parentService.CurrentUser.CorrAddress2) ? "" : Owner.parentService.CurrentUser.CorrAddress2.Trim());
 
                 loCP.Parameters["Filter"].Value = Owner.c239b24d55e6dacfc60241b9bd1c7cca9;
 
@@ -102,9 +102,9 @@ namespace SolvoRa.Report.ReportService
                 // statement date never reaches the heading. With DaysBack 90 and a statement date
                 // of 31-Mar-2024, the heading reads STATEMENT AS ON 01-Jan-2024 TO 31-Mar-2024 OF
                 // FY followed by the trimmed financial year.
-                loCP.Parameters["ReportDate"].Value = "STATEMENT AS ON " + Owner.ce0d795577a9b02435281649cfae10c2d.AddDays(-DaysBack).Date.ToString("dd-MMM-yyyy") + " TO " + Owner.ce0d795577a9b02435281649cfae10c2d.Date.ToString("dd-MMM-yyyy") + " OF FY" + Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.FinancialYear.Trim();
+                loCP.Parameters["ReportDate"].Value = "STATEMENT AS ON " + Owner.statementToDate.AddDays(-DaysBack).Date.ToString("dd-MMM-yyyy") + " TO " + Owner.statementToDate.Date.ToString("dd-MMM-yyyy") + " OF FY" + Owner.parentService.CurrentUser.FinancialYear.Trim();
 
-                loCP.Parameters["CIN"].Value = Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CINNumber;
+                loCP.Parameters["CIN"].Value = Owner.parentService.CurrentUser.CINNumber;
 
                 loCP.Parameters["CmpyLev"].Value = true;
 
@@ -112,37 +112,37 @@ namespace SolvoRa.Report.ReportService
 
                 // The prepared-by details have no fallback. Whatever sits at indexes 0 to 2 is
                 // passed as is, null included.
-                loCP.Parameters["reptpreparedby_name"].Value = Owner.cc3d8ccd633b76bd5369d8211d5726a18[0];
+                loCP.Parameters["reptpreparedby_name"].Value = Owner.reportPreparedBy[0];
 
-                loCP.Parameters["reptpreparedby_email"].Value = Owner.cc3d8ccd633b76bd5369d8211d5726a18[1];
+                loCP.Parameters["reptpreparedby_email"].Value = Owner.reportPreparedBy[1];
 
-                loCP.Parameters["reptpreparedby_phone"].Value = Owner.cc3d8ccd633b76bd5369d8211d5726a18[2];
+                loCP.Parameters["reptpreparedby_phone"].Value = Owner.reportPreparedBy[2];
 
                 // The approver and authoriser fields each fall back on their own, one index at a
                 // time. A blank name can therefore print beside a supplied email. Indexes 0 to 2
                 // are name, email and phone, so each array needs at least three elements.
-                loCP.Parameters["reptapprovedby_name"].Value = (!string.IsNullOrWhiteSpace(Owner.cea05882ce2f0a43323d934a8b5c83886[0]) ? Owner.cea05882ce2f0a43323d934a8b5c83886[0] : "RAVI KUMAR");
+                loCP.Parameters["reptapprovedby_name"].Value = (!string.IsNullOrWhiteSpace(Owner.approvedBy[0]) ? Owner.approvedBy[0] : "RAVI KUMAR");
 
-                loCP.Parameters["reptapprovedby_email"].Value = (!string.IsNullOrWhiteSpace(Owner.cea05882ce2f0a43323d934a8b5c83886[1]) ? Owner.cea05882ce2f0a43323d934a8b5c83886[1] : "ravi.kumar@registrar.example");
+                loCP.Parameters["reptapprovedby_email"].Value = (!string.IsNullOrWhiteSpace(Owner.approvedBy[1]) ? Owner.approvedBy[1] : "ravi.kumar@registrar.example");
 
-                loCP.Parameters["reptapprovedby_phone"].Value = (!string.IsNullOrWhiteSpace(Owner.cea05882ce2f0a43323d934a8b5c83886[2]) ? Owner.cea05882ce2f0a43323d934a8b5c83886[2] : "9000000001");
+                loCP.Parameters["reptapprovedby_phone"].Value = (!string.IsNullOrWhiteSpace(Owner.approvedBy[2]) ? Owner.approvedBy[2] : "9000000001");
 
-                loCP.Parameters["reportauthorizedby_name"].Value = (!string.IsNullOrWhiteSpace(Owner.c2019f46b27440d1db4fb4fbab5c149a9[0]) ? Owner.c2019f46b27440d1db4fb4fbab5c149a9[0] : "A B SHARMA");
+                loCP.Parameters["reportauthorizedby_name"].Value = (!string.IsNullOrWhiteSpace(Owner.reportAuthorizedBy[0]) ? Owner.reportAuthorizedBy[0] : "A B SHARMA");
 
-                loCP.Parameters["reportauthorizedby_email"].Value = (!string.IsNullOrWhiteSpace(Owner.c2019f46b27440d1db4fb4fbab5c149a9[1]) ? Owner.c2019f46b27440d1db4fb4fbab5c149a9[1] : "ab.sharma@registrar.example (Sample Registry Services Ltd)");
+                loCP.Parameters["reportauthorizedby_email"].Value = (!string.IsNullOrWhiteSpace(Owner.reportAuthorizedBy[1]) ? Owner.reportAuthorizedBy[1] : "ab.sharma@registrar.example (Sample Registry Services Ltd)");
 
-                loCP.Parameters["reportauthorizedby_phone"].Value = (!string.IsNullOrWhiteSpace(Owner.c2019f46b27440d1db4fb4fbab5c149a9[2]) ? Owner.c2019f46b27440d1db4fb4fbab5c149a9[2] : "9000000002");
+                loCP.Parameters["reportauthorizedby_phone"].Value = (!string.IsNullOrWhiteSpace(Owner.reportAuthorizedBy[2]) ? Owner.reportAuthorizedBy[2] : "9000000002");
 
                 // The authoriser array needs at least five elements, since indexes 3 and 4 feed
                 // SebiNo and Gstin. A blank Gstin stays empty rather than falling back to a
                 // default.
-                loCP.Parameters["SebiNo"].Value = (!string.IsNullOrWhiteSpace(Owner.c2019f46b27440d1db4fb4fbab5c149a9[3]) ? Owner.c2019f46b27440d1db4fb4fbab5c149a9[3] : "IN/RTA/000000");
+                loCP.Parameters["SebiNo"].Value = (!string.IsNullOrWhiteSpace(Owner.reportAuthorizedBy[3]) ? Owner.reportAuthorizedBy[3] : "IN/RTA/000000");
 
-                loCP.Parameters["Gstin"].Value = (!string.IsNullOrWhiteSpace(Owner.c2019f46b27440d1db4fb4fbab5c149a9[4]) ? Owner.c2019f46b27440d1db4fb4fbab5c149a9[4] : "");
+                loCP.Parameters["Gstin"].Value = (!string.IsNullOrWhiteSpace(Owner.reportAuthorizedBy[4]) ? Owner.reportAuthorizedBy[4] : "");
 
-                loCP.loFinPDF = Owner.c78ae5ae18b459a7ab1c053b33abc421c;
+                loCP.loFinPDF = Owner.finPdfList;
 
-                loCP.loClient = Owner.ceae91ec1d8bbe4140952467ca39d2371;
+                loCP.loClient = Owner.pdfAnnexures;
 
                 loCP.Folderath = BLL.bllBase.getDownloadPath("") + Owner.cb7be31bdd9430b7b968fe40f94827821;
 
@@ -158,7 +158,7 @@ namespace SolvoRa.Report.ReportService
                 if (Owner.c937694900ab69bcb09c37f5dab18ecd9.Contains("91AQ0100"))
                     DaysBack = 90;
 
-                FenraTo.Web.Reports.QtrDematConf loDematConf001 = new FenraTo.Web.Reports.QtrDematConf(Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser, null);
+                FenraTo.Web.Reports.QtrDematConf loDematConf001 = new FenraTo.Web.Reports.QtrDematConf(Owner.parentService.CurrentUser, null);
 
                 // Both the history and the current statement sections are switched on, and
                 // investor mode is switched off further down.
@@ -166,17 +166,17 @@ namespace SolvoRa.Report.ReportService
 
                 loDematConf001.Parameters["p_stmtcurr"].Value = true;
 
-                loDematConf001.Parameters["CompanyName"].Value = Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyName;
+                loDematConf001.Parameters["CompanyName"].Value = Owner.parentService.CurrentUser.CompanyName;
 
-                loDematConf001.Parameters["FinancialYear"].Value = Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.FinancialYear;
+                loDematConf001.Parameters["FinancialYear"].Value = Owner.parentService.CurrentUser.FinancialYear;
 
-                loDematConf001.Parameters["FromDate"].Value = Owner.ce0d795577a9b02435281649cfae10c2d.AddDays(-DaysBack);
+                loDematConf001.Parameters["FromDate"].Value = Owner.statementToDate.AddDays(-DaysBack);
 
-                loDematConf001.Parameters["ToDate"].Value = Owner.ce0d795577a9b02435281649cfae10c2d;
+                loDematConf001.Parameters["ToDate"].Value = Owner.statementToDate;
 
-                loDematConf001.Parameters["CompanyAddr1"].Value = (string.IsNullOrWhiteSpace(Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress1) ? "" : Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress1.Trim()) + ", " + (string.IsNullOrWhiteSpace(Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress2) ? "" : Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CompanyAddress2.Trim());
+                loDematConf001.Parameters["CompanyAddr1"].Value = (string.IsNullOrWhiteSpace(Owner.parentService.CurrentUser.CompanyAddress1) ? "" : Owner.parentService.CurrentUser.CompanyAddress1.Trim()) + ", " + (string.IsNullOrWhiteSpace(Owner.parentService.CurrentUser.CompanyAddress2) ? "" : Owner.parentService.CurrentUser.CompanyAddress2.Trim());
 
-                loDematConf001.Parameters["CompanyAddr2"].Value = (string.IsNullOrWhiteSpace(Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddres1) ? "" : Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddres1.Trim()) + ", " + (string.IsNullOrWhiteSpace(Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddress2) ? "" : Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CorrAddress2.Trim());
+                loDematConf001.Parameters["CompanyAddr2"].Value = (string.IsNullOrWhiteSpace(Owner.parentService.CurrentUser.CorrAddres1) ? "" : Owner.parentService.CurrentUser.CorrAddres1.Trim()) + ", " + (string.IsNullOrWhiteSpace(Owner.parentService.CurrentUser.CorrAddress2) ? "" : Owner.parentService.CurrentUser.CorrAddress2.Trim());
 
                 loDematConf001.Parameters["Filter"].Value = Owner.c239b24d55e6dacfc60241b9bd1c7cca9;
 
@@ -184,19 +184,19 @@ namespace SolvoRa.Report.ReportService
 
                 loDematConf001.Parameters["P_INVESTOR"].Value = false;
 
-                loDematConf001.Parameters["CIN"].Value = Owner.c2772e8c47c35c1b087d4aec941f553a8.CurrentUser.CINNumber;
+                loDematConf001.Parameters["CIN"].Value = Owner.parentService.CurrentUser.CINNumber;
 
                 loDematConf001.Parameters["CmpyLev"].Value = true;
 
-                loDematConf001.Parameters["reptpreparedby_name"].Value = Owner.cc3d8ccd633b76bd5369d8211d5726a18[0];
+                loDematConf001.Parameters["reptpreparedby_name"].Value = Owner.reportPreparedBy[0];
 
-                loDematConf001.Parameters["reptpreparedby_email"].Value = Owner.cc3d8ccd633b76bd5369d8211d5726a18[1];
+                loDematConf001.Parameters["reptpreparedby_email"].Value = Owner.reportPreparedBy[1];
 
-                loDematConf001.Parameters["reptpreparedby_phone"].Value = Owner.cc3d8ccd633b76bd5369d8211d5726a18[2];
+                loDematConf001.Parameters["reptpreparedby_phone"].Value = Owner.reportPreparedBy[2];
 
-                loDematConf001.loDematPDF = Owner.cdfd638ac4aae35c258156d9cb04d2fab;
+                loDematConf001.loDematPDF = Owner.dematPdfList;
 
-                loDematConf001.loClient = Owner.ceae91ec1d8bbe4140952467ca39d2371;
+                loDematConf001.loClient = Owner.pdfAnnexures;
 
                 loDematConf001.Folderath = BLL.bllBase.getDownloadPath("") + Owner.cb7be31bdd9430b7b968fe40f94827821;
 
@@ -256,7 +256,7 @@ namespace SolvoRa.Report.ReportService
 
                 // The log line records the path before the uniqueness check, so it can differ from
                 // the file that is finally written.
-                Service.c2f659109d2c69c2ed2253b34331f6485.Add(
+                Service.exportLogLines.Add(
                     $"Exporting File : {FolderName}; Export Path : {opdfExportFIle}");
 
                 // An existing file is never overwritten. The folder name inside the path gets a

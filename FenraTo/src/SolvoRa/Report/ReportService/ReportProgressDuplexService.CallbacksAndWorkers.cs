@@ -9,25 +9,25 @@ using Model;
 namespace SolvoRa.Report.ReportService
 {
     // Members the other pieces use and no piece declares, written from their uses. The pieces name
-    // the one callback channel (cf0996a15180bba97964bde3db1faa372, the one CallVack sends on) and the
+    // the one callback channel (progressClient, the one CallVack sends on) and the
     // in-process delegates (the PdfGeneratedEvent / PDFGenerates backing fields) under several
     // names: each such name reads and writes that one field.
     public partial class ReportProgressDuplexService
     {
-        IReportProgressClient channel { get { return cf0996a15180bba97964bde3db1faa372; } set { cf0996a15180bba97964bde3db1faa372 = value; } }
-        IReportProgressClient client { get { return cf0996a15180bba97964bde3db1faa372; } set { cf0996a15180bba97964bde3db1faa372 = value; } }
-        IReportProgressClient CallBack { get { return cf0996a15180bba97964bde3db1faa372; } set { cf0996a15180bba97964bde3db1faa372 = value; } }
-        IReportProgressClient Callback { get { return cf0996a15180bba97964bde3db1faa372; } set { cf0996a15180bba97964bde3db1faa372 = value; } }
-        IReportProgressClient Proxy { get { return cf0996a15180bba97964bde3db1faa372; } set { cf0996a15180bba97964bde3db1faa372 = value; } }
-        IReportProgressClient _callback { get { return cf0996a15180bba97964bde3db1faa372; } set { cf0996a15180bba97964bde3db1faa372 = value; } }
-        IReportProgressClient callbackChannel { get { return cf0996a15180bba97964bde3db1faa372; } set { cf0996a15180bba97964bde3db1faa372 = value; } }
-        IReportProgressClient m_Callback { get { return cf0996a15180bba97964bde3db1faa372; } set { cf0996a15180bba97964bde3db1faa372 = value; } }
+        IReportProgressClient channel { get { return progressClient; } set { progressClient = value; } }
+        IReportProgressClient client { get { return progressClient; } set { progressClient = value; } }
+        IReportProgressClient CallBack { get { return progressClient; } set { progressClient = value; } }
+        IReportProgressClient Callback { get { return progressClient; } set { progressClient = value; } }
+        IReportProgressClient Proxy { get { return progressClient; } set { progressClient = value; } }
+        IReportProgressClient _callback { get { return progressClient; } set { progressClient = value; } }
+        IReportProgressClient callbackChannel { get { return progressClient; } set { progressClient = value; } }
+        IReportProgressClient m_Callback { get { return progressClient; } set { progressClient = value; } }
 
-        PdfGeneratedHandler pdfEvent { get { return c931f7650bacab419324040e35abf08ee; } }
-        PdfGeneratedHandler Send { get { return c931f7650bacab419324040e35abf08ee; } }
-        PdfGeneratedHandler callbackClient { get { return c931f7650bacab419324040e35abf08ee; } }
-        PdfGeneratedHandler callbackForNotification { get { return c931f7650bacab419324040e35abf08ee; } }
-        PdfGeneratedHandler CallBackDelegateFile { get { return c931f7650bacab419324040e35abf08ee; } }
+        PdfGeneratedHandler pdfEvent { get { return pdfGeneratedHandlers; } }
+        PdfGeneratedHandler Send { get { return pdfGeneratedHandlers; } }
+        PdfGeneratedHandler callbackClient { get { return pdfGeneratedHandlers; } }
+        PdfGeneratedHandler callbackForNotification { get { return pdfGeneratedHandlers; } }
+        PdfGeneratedHandler CallBackDelegateFile { get { return pdfGeneratedHandlers; } }
         PDFGenerated CallBackDelegate { get { return ce31033bd53cd1185b9234a823b55687f; } }
 
         // Status lists each job fills and sends in batches through CallVack.
@@ -95,7 +95,7 @@ namespace SolvoRa.Report.ReportService
         // The web-socket route of CallVack: the same parameters as CallProcessForWebSocket.
         private string SendClientDetails(string Status, byte[] bytPdf, string cFileStatus, bool blnError, string cErrorMsg) { return CallProcessForWebSocket(Status, bytPdf, cFileStatus, blnError, cErrorMsg); }
 
-        PdfGeneratedHandler connectedCodes { get { return c931f7650bacab419324040e35abf08ee; } }
+        PdfGeneratedHandler connectedCodes { get { return pdfGeneratedHandlers; } }
         PDFGenerated getFunctionalityDetails { get { return ce31033bd53cd1185b9234a823b55687f; } }
         string _financialYear;
         object lstMtmReportData;
@@ -334,11 +334,11 @@ namespace SolvoRa.Report.ReportService
             e.Value = server2;
             e.Handled = true;
         }
-        protected void rei_CalculateDocumentVariable_letterOne(object sender, DevExpress.XtraRichEdit.CalculateDocumentVariableEventArgs e) { MergeSubLetter(e, "UnreadableVariable1", ccdec81c0bd3a707c55765f1772f16b82, 5); }
-        protected void rei_CalculateDocumentVariable_joFooter(object sender, DevExpress.XtraRichEdit.CalculateDocumentVariableEventArgs e) { MergeSubLetter(e, "FirstRetainerFooterLetter", c9f5714c2c4c630d338ff095330261b3c, 1); }
-        protected void rei_CalculateDocumentVariable_rlFooter(object sender, DevExpress.XtraRichEdit.CalculateDocumentVariableEventArgs e) { MergeSubLetter(e, "SecondRetainerFooterLetter", c0120605ec29eeee541e30deb1663244a, 4); }
-        protected void rei_CalculateDocumentVariable_jrrLetter(object sender, DevExpress.XtraRichEdit.CalculateDocumentVariableEventArgs e) { MergeSubLetter(e, "SecondRetainerLetter", cfbc03b36a12ae58e807d5febd731289c, 2); }
-        protected void rei_CalculateDocumentVariable_rrsLetter(object sender, DevExpress.XtraRichEdit.CalculateDocumentVariableEventArgs e) { MergeSubLetter(e, "SecondRetainerGreyLetter", c8a595be364c64646a9df0e4f7feb9275, 3); }
+        protected void rei_CalculateDocumentVariable_letterOne(object sender, DevExpress.XtraRichEdit.CalculateDocumentVariableEventArgs e) { MergeSubLetter(e, "UnreadableVariable1", letterOneStream, 5); }
+        protected void rei_CalculateDocumentVariable_joFooter(object sender, DevExpress.XtraRichEdit.CalculateDocumentVariableEventArgs e) { MergeSubLetter(e, "FirstRetainerFooterLetter", firstRetainerFooterStream, 1); }
+        protected void rei_CalculateDocumentVariable_rlFooter(object sender, DevExpress.XtraRichEdit.CalculateDocumentVariableEventArgs e) { MergeSubLetter(e, "SecondRetainerFooterLetter", secondRetainerFooterStream, 4); }
+        protected void rei_CalculateDocumentVariable_jrrLetter(object sender, DevExpress.XtraRichEdit.CalculateDocumentVariableEventArgs e) { MergeSubLetter(e, "SecondRetainerLetter", a4DocumentStream, 2); }
+        protected void rei_CalculateDocumentVariable_rrsLetter(object sender, DevExpress.XtraRichEdit.CalculateDocumentVariableEventArgs e) { MergeSubLetter(e, "SecondRetainerGreyLetter", specialMessageDocStream, 3); }
     
         // Names the callers use for pieces that stand under another name in this class.
         // getNotionalProfitLossPDF / getClientTransDtlsPDF: one notional P&L PDF per client row of the

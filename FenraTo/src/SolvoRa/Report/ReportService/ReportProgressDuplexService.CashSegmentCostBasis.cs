@@ -25,13 +25,13 @@ namespace SolvoRa.Report.ReportService
             {
                 loUser = CurrentUser;
             }
-            else if (c41794093ed3a7e49faf1173490061fcb != null)
+            else if (serviceUser != null)
             {
-                loUser = c41794093ed3a7e49faf1173490061fcb;
+                loUser = serviceUser;
             }
             else if (ce31033bd53cd1185b9234a823b55687f == null)
             {
-                cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+                progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
                 loUser = AppUser.GetUserObj();
             }
 
@@ -99,7 +99,7 @@ namespace SolvoRa.Report.ReportService
             if (!string.IsNullOrWhiteSpace(tcBackend) && tcBackend.Contains("E_"))
             {
                 Compressor.createZip(tcBackend, clientCodes.ToArray());
-                c41794093ed3a7e49faf1173490061fcb.FilterData = string.Join("|", clientCodes.ToArray()) + "|";
+                serviceUser.FilterData = string.Join("|", clientCodes.ToArray()) + "|";
             }
             else
             {
@@ -321,7 +321,7 @@ namespace SolvoRa.Report.ReportService
 
                 // A final flush is made only when a callback channel was taken from the operation
                 // context.
-                if (cf0996a15180bba97964bde3db1faa372 != null && clist != null && clist.Count > 0)
+                if (progressClient != null && clist != null && clist.Count > 0)
                 {
                     CallVack(new ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(clist) });
                     clist = new List<ReportStatus>();

@@ -22,12 +22,12 @@ namespace SolvoRa.Report.ReportService
             {
                 // This branch forwards only ReportStatus.ClientDetails and drops every other
                 // field.
-                if (c931f7650bacab419324040e35abf08ee != null)
+                if (pdfGeneratedHandlers != null)
                     SendClientDetails("", ReportStatus.ClientDetails, "", false, "");
                 else if (ce31033bd53cd1185b9234a823b55687f != null)
                    ce31033bd53cd1185b9234a823b55687f(ReportStatus);
-                else if (cf0996a15180bba97964bde3db1faa372 != null && ReportStatus!=null)
-                    cf0996a15180bba97964bde3db1faa372.PdfGeneratedCount(ReportStatus);                        
+                else if (progressClient != null && ReportStatus!=null)
+                    progressClient.PdfGeneratedCount(ReportStatus);                        
             }
             catch(Exception ex)
             {
@@ -100,8 +100,8 @@ namespace SolvoRa.Report.ReportService
                     // The duplex callback channel is taken only when neither of the other two
                     // targets is set. This needs OperationContext.Current, so this path must run
                     // inside a WCF call.
-                    if (ce31033bd53cd1185b9234a823b55687f == null && c931f7650bacab419324040e35abf08ee == null)
-                        cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+                    if (ce31033bd53cd1185b9234a823b55687f == null && pdfGeneratedHandlers == null)
+                        progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
                 }
 
                 if (ce31033bd53cd1185b9234a823b55687f == null) LoadFirmCreationConfig(CurrentUser);
@@ -125,7 +125,7 @@ namespace SolvoRa.Report.ReportService
 
                 // The pending status list is reset for each run, so statuses from an earlier run
                 // are never sent again.
-                cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
+                reportStatusEntries = new List<Model.ReportStatus>();
 
                 // Entries are added in a fixed order, and GetClientBillReport receives them in
                 // this order. Inserting or reordering entries changes which value lands in which
@@ -307,10 +307,10 @@ namespace SolvoRa.Report.ReportService
 
                 // Any statuses still collected are sent together in one final serialized message,
                 // and the list is then emptied so they are never sent twice.
-                if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
+                if (reportStatusEntries != null && reportStatusEntries.Count > 0)
                 {
-                    CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-                    cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
+                    CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
+                    reportStatusEntries = new List<Model.ReportStatus>();
                 }
                 // The caller's out list is replaced only at the end of a successful run. On an
                 // exception it stays as the empty list set at the start.

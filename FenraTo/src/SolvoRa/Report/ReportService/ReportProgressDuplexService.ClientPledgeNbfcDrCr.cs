@@ -48,7 +48,7 @@ namespace SolvoRa.Report.ReportService
                 rpt = new ClientPledgeRPT();
                 // Outside the default report, progress from ExportSinglePdf is forwarded to the
                 // duplex client through CallVack.
-                cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+                progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
                 rpt.PDFGenerates += CallVack;
             }
             else
@@ -98,11 +98,11 @@ namespace SolvoRa.Report.ReportService
             {
                 modUser objUser = AppUser.GetUserObj();
                 
-                cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+                progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
                 DataSet dataSet = new DataSet();
                 dataSet.ReadXml(ResolveInFolder(AppDomain.CurrentDomain.BaseDirectory, tcFileName));
                 int recordCount = 0;
-                cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
+                reportStatusEntries = new List<Model.ReportStatus>();
                 // clients details
                 foreach (DataRow dataRow in dataSet.Tables[0].Rows)
                 {
@@ -156,7 +156,7 @@ namespace SolvoRa.Report.ReportService
                     rpt.Parameters["tcBankID"].Value = "";
 
                     rpt.ExportPdf(lcFilePath);
-                    cde91959e0667cb8e940601df99d21caf.Add(new Model.ReportStatus { ClientID = id, Status = LDType.ExecutionVariables.Generated, FileName = fName, FileLocation = c328c85213bc1808882d2ed07f9bd9b3f });
+                    reportStatusEntries.Add(new Model.ReportStatus { ClientID = id, Status = LDType.ExecutionVariables.Generated, FileName = fName, FileLocation = c328c85213bc1808882d2ed07f9bd9b3f });
                   
                     recordCount++;
                     // Progress is sent every 50 clients, and the remainder is sent after the loop.
@@ -165,15 +165,15 @@ namespace SolvoRa.Report.ReportService
                     {
                         CallVack(new ReportStatusByre()
                         {
-                            ClientDetails = cde91959e0667cb8e940601df99d21caf.Serialize()
+                            ClientDetails = reportStatusEntries.Serialize()
                         });
-                        cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
+                        reportStatusEntries = new List<Model.ReportStatus>();
                     }
                 }
-                if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
+                if (reportStatusEntries != null && reportStatusEntries.Count > 0)
                     CallVack(new ReportStatusByre()
                     {
-                        ClientDetails = cde91959e0667cb8e940601df99d21caf.Serialize()
+                        ClientDetails = reportStatusEntries.Serialize()
                     });
             }
             catch (Exception e)
@@ -190,8 +190,8 @@ namespace SolvoRa.Report.ReportService
         
         public Model.clsZipFile getDrCrDup(string tcFileName, string ccboDrCrSelection, DateTime dtpFromDate, DateTime dtpToDate, bool tlEmail, out string Emailfilepath)
         {
-            if (this.ce31033bd53cd1185b9234a823b55687f == null && this.c931f7650bacab419324040e35abf08ee == null)
-                cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+            if (this.ce31033bd53cd1185b9234a823b55687f == null && this.pdfGeneratedHandlers == null)
+                progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
 
             if (this.CurrentUser == null)
                 this.CurrentUser = AppUser.GetUserObj();
@@ -211,7 +211,7 @@ namespace SolvoRa.Report.ReportService
             List<string> fileAttachmentWithPath = new List<string>();
             int lnRecordCount = 0;
 
-            cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
+            reportStatusEntries = new List<Model.ReportStatus>();
             DataTable objCNSDrCrClient = new DataTable();
             // The client table is located by swapping one file-name token in the ledger path. Both
             // XML files must therefore sit side by side.
@@ -282,7 +282,7 @@ namespace SolvoRa.Report.ReportService
 
                         string lcFilePath = filePath + fName;
                         if (!tlEmail)
-                            cde91959e0667cb8e940601df99d21caf.Add(new Model.ReportStatus { ClientID = pl[LDType.ColName.ClientID].ToString(), ClientName = Convert.ToString(pl["REPNAME"]), Status = LDType.ExecutionVariables.Generated, FileName = fName, FileLocation = lcFilePath });
+                            reportStatusEntries.Add(new Model.ReportStatus { ClientID = pl[LDType.ColName.ClientID].ToString(), ClientName = Convert.ToString(pl["REPNAME"]), Status = LDType.ExecutionVariables.Generated, FileName = fName, FileLocation = lcFilePath });
 
                         if (tlEmail)
                         {
@@ -297,10 +297,10 @@ namespace SolvoRa.Report.ReportService
                                 new BLL.SendEmail(CurrentUser).SendSingleEmail(null, Convert.ToString(dtPrimEmail.Rows[0][0]), Convert.ToString(pl["CEMAIL"]), ("P/L Month"+" "+ Convert.ToString(pl[LDType.ColName.ClientID]).Trim()), String.Empty, true, null, lcFilePath,Convert.ToString(pl["CEMAILBCC"]), Convert.ToString(pl["CEMAILCC"]), String.Empty, String.Empty, 0,String.Empty, "PL");
 
                                 fileAttachmentWithPath.Add(lcFilePath);
-                                cde91959e0667cb8e940601df99d21caf.Add(new Model.ReportStatus { ClientID = pl[LDType.ColName.ClientID].ToString(), ClientName = Convert.ToString(pl["REPNAME"]), Status = LDType.ExecutionVariables.Generated, FileName = fName, FileLocation = lcFilePath, CEMAIL = Convert.ToString(pl["CEMAIL"]).Trim(), CEMAILCC = Convert.ToString(pl["CEMAILCC"]).Trim(), CEMAILBCC = Convert.ToString(pl["CEMAILBCC"]).Trim()});
+                                reportStatusEntries.Add(new Model.ReportStatus { ClientID = pl[LDType.ColName.ClientID].ToString(), ClientName = Convert.ToString(pl["REPNAME"]), Status = LDType.ExecutionVariables.Generated, FileName = fName, FileLocation = lcFilePath, CEMAIL = Convert.ToString(pl["CEMAIL"]).Trim(), CEMAILCC = Convert.ToString(pl["CEMAILCC"]).Trim(), CEMAILBCC = Convert.ToString(pl["CEMAILBCC"]).Trim()});
                             }
                             else
-                                cde91959e0667cb8e940601df99d21caf.Add(new Model.ReportStatus { ClientID = pl[LDType.ColName.ClientID].ToString(), ClientName = Convert.ToString(pl["REPNAME"]), Status = LDType.ExecutionVariables.NotSent, FileName = fName, FileLocation = lcFilePath, ErrorDescription="Investor Email Not Found" });
+                                reportStatusEntries.Add(new Model.ReportStatus { ClientID = pl[LDType.ColName.ClientID].ToString(), ClientName = Convert.ToString(pl["REPNAME"]), Status = LDType.ExecutionVariables.NotSent, FileName = fName, FileLocation = lcFilePath, ErrorDescription="Investor Email Not Found" });
 
                         }
                     }
@@ -323,23 +323,23 @@ namespace SolvoRa.Report.ReportService
 
                     // Progress is pushed to the callback once per window. The list is then
                     // replaced with a fresh one, so entries are not sent twice.
-                    if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
+                    if (reportStatusEntries != null && reportStatusEntries.Count > 0)
                     {
                         CallVack(new ReportStatusByre()
                         {
-                            ClientDetails = cde91959e0667cb8e940601df99d21caf.Serialize()
+                            ClientDetails = reportStatusEntries.Serialize()
                         });
-                        cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
+                        reportStatusEntries = new List<Model.ReportStatus>();
                     }
                 }
 
 
                 // This runs after every window has already flushed, so it only fires if entries
                 // were added outside the loop.
-                if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
+                if (reportStatusEntries != null && reportStatusEntries.Count > 0)
                     CallVack(new ReportStatusByre()
                     {
-                        ClientDetails = cde91959e0667cb8e940601df99d21caf.Serialize()
+                        ClientDetails = reportStatusEntries.Serialize()
                     });
 
                 string page = string.Format("{0}-to-{1}", dtpFromDate.ToString("yyyy-MM-dd"), dtpToDate.ToString("yyyy-MM-dd"));
@@ -362,7 +362,7 @@ namespace SolvoRa.Report.ReportService
                 }
                 fileAttachmentWithPath = null;
                 objFinLedg = null;
-                cde91959e0667cb8e940601df99d21caf = null;
+                reportStatusEntries = null;
                 // The shared fields are cleared so the next call re-reads the user and rebuilds
                 // the status list.
                 CurrentUser = null;

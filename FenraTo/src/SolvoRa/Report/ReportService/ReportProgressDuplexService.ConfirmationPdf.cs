@@ -73,8 +73,8 @@ namespace SolvoRa.Report.ReportService
                 {
                     userLoggedIn = FenraTo.Web.AppUser.GetUserObj();
 
-                    if (this.ce31033bd53cd1185b9234a823b55687f == null && this.c931f7650bacab419324040e35abf08ee == null)
-                        this.cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+                    if (this.ce31033bd53cd1185b9234a823b55687f == null && this.pdfGeneratedHandlers == null)
+                        this.progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
                 }
 
                 DateTime TransactionDate = DateTime.ParseExact(TxnDate, "MM/dd/yyyy", new CultureInfo("en-US"));
@@ -91,7 +91,7 @@ namespace SolvoRa.Report.ReportService
                 System.Data.XmlReadMode xmlMode = ds.ReadXml(getPathInBaseDirectory(DataSetPath));
 
                 long i = 0;
-                cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
+                reportStatusEntries = new List<Model.ReportStatus>();
 
                 foreach (var dr in ds.Tables[0].Rows)
                 {
@@ -209,7 +209,7 @@ namespace SolvoRa.Report.ReportService
                         File.Copy(savePath, copyPath, true);
                     }
 
-                    cde91959e0667cb8e940601df99d21caf.Add(new Model.ReportStatus
+                    reportStatusEntries.Add(new Model.ReportStatus
                     {
                         ClientID = clientCode,
                         ClientName = clientName,
@@ -221,12 +221,12 @@ namespace SolvoRa.Report.ReportService
                     i++;
                     if (i % 50 == 0)
                     {
-                        CallVack(new ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-                        cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
+                        CallVack(new ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
+                        reportStatusEntries = new List<Model.ReportStatus>();
                     }
                 }
-                if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
-                    CallVack(new ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                if (reportStatusEntries != null && reportStatusEntries.Count > 0)
+                    CallVack(new ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
             }
             catch (Exception ex)
             {

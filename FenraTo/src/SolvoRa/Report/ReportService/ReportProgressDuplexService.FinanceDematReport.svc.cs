@@ -28,19 +28,19 @@ namespace SolvoRa.Report.ReportService
             {
                 modUser LoggedInUser = null;
 
-                // The caller's user is taken first, then c41794093ed3a7e49faf1173490061fcb (the user
+                // The caller's user is taken first, then serviceUser (the user
                 // the service was made with); the callback channel and web user are fetched only when
                 // ce31033bd53cd1185b9234a823b55687f is null, so LoggedInUser can stay null if none
                 // of these branches runs.
                 if (objFinanceFilterCriteria.CurrentUser != null && !string.IsNullOrWhiteSpace(objFinanceFilterCriteria.CurrentUser.UserName))
                     LoggedInUser = objFinanceFilterCriteria.CurrentUser;
-                else if (c41794093ed3a7e49faf1173490061fcb != null)
+                else if (serviceUser != null)
                 {
-                    LoggedInUser = c41794093ed3a7e49faf1173490061fcb;
+                    LoggedInUser = serviceUser;
                 }
                 else if (ce31033bd53cd1185b9234a823b55687f == null)
                 {
-                    cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+                    progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
                     LoggedInUser = FenraTo.Web.AppUser.GetUserObj();
                 }
 
@@ -66,9 +66,9 @@ namespace SolvoRa.Report.ReportService
                     BLL.XmlFileWriter.DataTableToXml(tmpdata, "FirmDetails", true);
                     items.Add(bllBase.getDownloadPath(string.Empty) +  "\\FirmDetails.xml");
                     
-                    // This writes FilterData on c41794093ed3a7e49faf1173490061fcb, the user the service was
+                    // This writes FilterData on serviceUser, the user the service was
                     // made with (MyService.CommonCallMethod, which sets GeneData, hands in its session user).
-                    c41794093ed3a7e49faf1173490061fcb.FilterData = String.Concat(string.Join("",items.ToArray()),"");
+                    serviceUser.FilterData = String.Concat(string.Join("",items.ToArray()),"");
                     clsZipFile objclsZipFile;
                     // The zip holds the filter string and the FirmDetails.xml path written just
                     // above, so the XML must exist before this call.

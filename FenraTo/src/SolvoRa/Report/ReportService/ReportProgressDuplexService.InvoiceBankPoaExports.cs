@@ -56,7 +56,7 @@ namespace SolvoRa.Report.ReportService
                 System.IO.MemoryStream inputStream = null;
 
                 if (ce31033bd53cd1185b9234a823b55687f == null)
-                    cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+                    progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     var clientID = dt.Rows[i]["ICLIENTID"].ToString().Trim().ToUpper();
@@ -153,10 +153,10 @@ namespace SolvoRa.Report.ReportService
                 CurrentUser = AppUser.GetUserObj();
 
             bllBankRecoSummary _bllReportProgress = new bllBankRecoSummary(CurrentUser);
-            if (c931f7650bacab419324040e35abf08ee == null)
-                cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+            if (pdfGeneratedHandlers == null)
+                progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
 
-            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+            reportStatusEntries = new List<ReportStatus>();
             String gcTaskStatus = string.Empty;
             Timer aTimer = new Timer();
             aTimer.Interval = 50000;
@@ -172,8 +172,8 @@ namespace SolvoRa.Report.ReportService
             {
                 aTimer.Stop();
                 bllBase.WriteLog("MachineName ", "Excetion is : " + E.Message + E.StackTrace, "", true, true);
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { Status = "E", ErrorDescription = E.Message + E.StackTrace });
-                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                reportStatusEntries.Add(new ReportStatus { Status = "E", ErrorDescription = E.Message + E.StackTrace });
+                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
                 vFile = null;
             }
             aTimer.Stop();
@@ -184,8 +184,8 @@ namespace SolvoRa.Report.ReportService
                 {
                     gcTaskStatus = File.ReadAllText(bllBase.getDownloadPath("", false) + "" + lcName + @".csv");
                 }
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { Status = gcTaskStatus, FileName = bllBase.getDownloadPath("", false) + "" + vFile.ZipName.Replace(@".zip", @".dbf"), FileLocation = "" });
-                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                reportStatusEntries.Add(new ReportStatus { Status = gcTaskStatus, FileName = bllBase.getDownloadPath("", false) + "" + vFile.ZipName.Replace(@".zip", @".dbf"), FileLocation = "" });
+                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
             }
             _bllReportProgress.Dispose();
             _bllReportProgress = null;
@@ -197,10 +197,10 @@ namespace SolvoRa.Report.ReportService
             cFilefinalsegregationalloc = string.Empty;
             if (CurrentUser == null)
                 CurrentUser = AppUser.GetUserObj();
-            if (c931f7650bacab419324040e35abf08ee == null)
-                cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+            if (pdfGeneratedHandlers == null)
+                progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
             bllBankRecoSummary _bllReportProgress = new bllBankRecoSummary(CurrentUser);
-            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+            reportStatusEntries = new List<ReportStatus>();
 
              string gcTaskStatus = string.Empty;
 
@@ -219,8 +219,8 @@ namespace SolvoRa.Report.ReportService
             {
                 aTimer.Stop();
                 bllBase.WriteLog("MachineName ", "Excetion is : " + E.Message + E.StackTrace, "", true, true);
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { Status = "E", ErrorDescription = E.Message + E.StackTrace + E.StackTrace });
-                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                reportStatusEntries.Add(new ReportStatus { Status = "E", ErrorDescription = E.Message + E.StackTrace + E.StackTrace });
+                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
                 vFile = null;
             }
           
@@ -230,14 +230,14 @@ namespace SolvoRa.Report.ReportService
                 bllBase.WriteLog("MachineName ", "process completed. " + System.DateTime.Now.ToString(), "", true, true);
            
 
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus
+                reportStatusEntries.Add(new ReportStatus
                 {
                     Status = gcTaskStatus,
                     FileName = bllBase.getDownloadPath("", false) + "" + vFile.ZipName.Replace(@".zip", @""),
                     ClientID= cFileName1,
                     ClientName= cFilefinalsegregationalloc
                 });
-                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
 
             }
             aTimer.Dispose();
@@ -253,9 +253,9 @@ namespace SolvoRa.Report.ReportService
             if (CurrentUser == null)
                 CurrentUser = AppUser.GetUserObj();
 
-            if (c931f7650bacab419324040e35abf08ee == null)
-                cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
-            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+            if (pdfGeneratedHandlers == null)
+                progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+            reportStatusEntries = new List<ReportStatus>();
     
             bllPOABeneficiaryStock _bllReportProgress = new bllPOABeneficiaryStock(CurrentUser);
             Timer aTimer = new Timer();
@@ -284,16 +284,16 @@ namespace SolvoRa.Report.ReportService
             {
                 aTimer.Stop();
                 bllBase.WriteLog("MachineName ", "Excetion is : " + E.Message + E.StackTrace, "", true, true);
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { Status = "E", ErrorDescription = E.Message });
-                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                reportStatusEntries.Add(new ReportStatus { Status = "E", ErrorDescription = E.Message });
+                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
                 vFile = null;
             }
             aTimer.Stop();
             if (vFile != null)
             {
                 bllBase.WriteLog("MachineName ", "process completed " + System.DateTime.Now.ToString(), "", true, true);
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { Status = "" as string, FileName = bllBase.getDownloadPath("", false) + "" + vFile.ZipName.Replace(@".zip", @"") });
-                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                reportStatusEntries.Add(new ReportStatus { Status = "" as string, FileName = bllBase.getDownloadPath("", false) + "" + vFile.ZipName.Replace(@".zip", @"") });
+                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
             }
             CurrentUser.Dispose();
             CurrentUser = null;
@@ -309,10 +309,10 @@ namespace SolvoRa.Report.ReportService
                 CurrentUser = AppUser.GetUserObj();
 
             BLLFTOdinMarginUpload _bllReportProgress = new BLLFTOdinMarginUpload(CurrentUser);
-            if (c931f7650bacab419324040e35abf08ee == null)
-                cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+            if (pdfGeneratedHandlers == null)
+                progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
 
-            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+            reportStatusEntries = new List<ReportStatus>();
             Timer aTimer = new Timer();
             aTimer.Interval = 50000;
             aTimer.Elapsed += OnTimedEventOdinMarginHeartBeats;
@@ -332,16 +332,16 @@ namespace SolvoRa.Report.ReportService
             {
                 bllBase.WriteLog("MachineName ", "Excetion is : " + E.Message + E.StackTrace, "", true, true);
                 aTimer.Stop();
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { Status = "E", ErrorDescription = E.Message });
-                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                reportStatusEntries.Add(new ReportStatus { Status = "E", ErrorDescription = E.Message });
+                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
                 vFile = null;
             }
 
             aTimer.Stop();
             if (vFile != null)
             {
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { Status = "" as string, FileName = bllBase.getDownloadPath("", false) + "" + vFile.ZipName.Replace(@".zip", @""), lcList = lcList });
-                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                reportStatusEntries.Add(new ReportStatus { Status = "" as string, FileName = bllBase.getDownloadPath("", false) + "" + vFile.ZipName.Replace(@".zip", @""), lcList = lcList });
+                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
             }
             _bllReportProgress.Dispose();
         }

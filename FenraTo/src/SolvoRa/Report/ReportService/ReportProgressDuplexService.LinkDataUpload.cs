@@ -17,9 +17,9 @@ namespace SolvoRa.Report.ReportService {
             int i_SpecialNames = 0;
             string s_SpecialNames = string.Empty;
 
-            if ((!(lcFileName.Contains("~")) && (c931f7650bacab419324040e35abf08ee == null)))
+            if ((!(lcFileName.Contains("~")) && (pdfGeneratedHandlers == null)))
             {
-                cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+                progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
             }
             else if (((CurrentUser == null) 
                         && lcFileName.Contains("~")))
@@ -51,7 +51,7 @@ namespace SolvoRa.Report.ReportService {
             {
                 int iStartPos = L_AlFA;
                 int iEndPos = L_alfl;
-                if ((cf0996a15180bba97964bde3db1faa372 != null) || (c931f7650bacab419324040e35abf08ee != null))
+                if ((progressClient != null) || (pdfGeneratedHandlers != null))
                 {
                     string[] arrParam = lcFileName.ToString().Split(new string[] { "~###" }, StringSplitOptions.None);
                     s_SpecialNames = arrParam[7];
@@ -169,7 +169,7 @@ namespace SolvoRa.Report.ReportService {
                     }
                 }
 
-                BLL.bllBase.WriteLog("#STARTERRORFile#", string.Join(Environment.NewLine, c2f659109d2c69c2ed2253b34331f6485.ToArray()), "LANVELIX_LINK_API", true, true);
+                BLL.bllBase.WriteLog("#STARTERRORFile#", string.Join(Environment.NewLine, exportLogLines.ToArray()), "LANVELIX_LINK_API", true, true);
                 string FileName = BLL.bllBase.getFileName();
                 lcMessage = FileName;
                 Model.clsZipFile Res = new Model.clsZipFile();

@@ -49,7 +49,7 @@ namespace SolvoRa.Report.ReportService
                         else
                         {
                                 if (ce31033bd53cd1185b9234a823b55687f == null)
-                                        cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+                                        progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
                                 userObj = AppUser.GetUserObj();
                         }
 
@@ -194,7 +194,7 @@ namespace SolvoRa.Report.ReportService
                         else
                         {
                                 if (ce31033bd53cd1185b9234a823b55687f == null)
-                                        cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+                                        progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
                                 userObj = AppUser.GetUserObj();
                         }
 
@@ -306,7 +306,7 @@ namespace SolvoRa.Report.ReportService
                         else
                         {
                                 if (ce31033bd53cd1185b9234a823b55687f == null)
-                                        cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+                                        progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
                                 userObj = AppUser.GetUserObj();
                         }
 

@@ -31,7 +31,7 @@ namespace SolvoRa.Report.ReportService
             {
                 RichEditDocumentServer server1 = new RichEditDocumentServer();
                 RichEditDocumentServer server2 = new RichEditDocumentServer();
-                server1.LoadDocument(ccdec81c0bd3a707c55765f1772f16b82, DocumentFormat.Doc);
+                server1.LoadDocument(letterOneStream, DocumentFormat.Doc);
                 // Index 5 filters to matter-fee records where both the current and next retainer
                 // amounts are non-zero.
                 server1.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 5);
@@ -57,7 +57,7 @@ namespace SolvoRa.Report.ReportService
             {
                 RichEditDocumentServer server1 = new RichEditDocumentServer();
                 RichEditDocumentServer server2 = new RichEditDocumentServer();
-                bool xyz = server1.LoadDocument(c5be6298c9f15cad53eebd2df7a1f0978, DocumentFormat.Doc);
+                bool xyz = server1.LoadDocument(tableTemplateStream, DocumentFormat.Doc);
                 server1.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 8);
                 MailMergeOptions mOptions = server1.CreateMailMergeOptions();
                 mOptions.MergeMode = MergeMode.NewSection;
@@ -75,7 +75,7 @@ namespace SolvoRa.Report.ReportService
 
                 RichEditDocumentServer server1 = new RichEditDocumentServer();
                 RichEditDocumentServer server2 = new RichEditDocumentServer();
-                server1.LoadDocument(c9f5714c2c4c630d338ff095330261b3c, DocumentFormat.Doc);
+                server1.LoadDocument(firstRetainerFooterStream, DocumentFormat.Doc);
                 // Index 1 keeps matter-fee records whose current retainer amount is not "0.00".
                 server1.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 1);
                 MailMergeOptions mOptions = server1.CreateMailMergeOptions();
@@ -98,7 +98,7 @@ namespace SolvoRa.Report.ReportService
 
                 RichEditDocumentServer server1 = new RichEditDocumentServer();
                 RichEditDocumentServer server2 = new RichEditDocumentServer();
-                bool xyz = server1.LoadDocument(c0120605ec29eeee541e30deb1663244a, DocumentFormat.Doc);
+                bool xyz = server1.LoadDocument(secondRetainerFooterStream, DocumentFormat.Doc);
                 // Index 4 keeps matter-fee records with a non-zero retainer amount and overwrites
                 // their client name, see GetJobbingDetails.
                 server1.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 4);
@@ -153,7 +153,7 @@ namespace SolvoRa.Report.ReportService
 
                 RichEditDocumentServer server1 = new RichEditDocumentServer();
                 RichEditDocumentServer server2 = new RichEditDocumentServer();
-                bool xyz = server1.LoadDocument(cfbc03b36a12ae58e807d5febd731289c, DocumentFormat.Doc);
+                bool xyz = server1.LoadDocument(a4DocumentStream, DocumentFormat.Doc);
                 // Index 2 requires both the next and current retainer amounts to be non-zero for
                 // matter-fee records.
                 server1.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 2);
@@ -175,7 +175,7 @@ namespace SolvoRa.Report.ReportService
 
                 RichEditDocumentServer server1 = new RichEditDocumentServer();
                 RichEditDocumentServer server2 = new RichEditDocumentServer();
-                bool xyz = server1.LoadDocument(c8a595be364c64646a9df0e4f7feb9275, DocumentFormat.Doc);
+                bool xyz = server1.LoadDocument(specialMessageDocStream, DocumentFormat.Doc);
                 // Index 3 keeps only non-matter-fee records, those with ISMATTERFEE "0".
                 server1.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 3);
                 MailMergeOptions mOptions = server1.CreateMailMergeOptions();
@@ -210,7 +210,7 @@ namespace SolvoRa.Report.ReportService
             if (e.VariableName == "UnreadableVariable2")
             {
 
-                bool xyz = server1.LoadDocument(c8a595be364c64646a9df0e4f7feb9275, DocumentFormat.Doc);
+                bool xyz = server1.LoadDocument(specialMessageDocStream, DocumentFormat.Doc);
                 // The jobbing rows become the data source of the merge.
                 server1.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 8);
                 server1.MailMerge(mOptions, server2);
@@ -234,7 +234,7 @@ namespace SolvoRa.Report.ReportService
             if (e.VariableName == "UnreadableVariable4")
             {
 
-                bool xyz = server1.LoadDocument(c8a595be364c64646a9df0e4f7feb9275, DocumentFormat.Doc);
+                bool xyz = server1.LoadDocument(specialMessageDocStream, DocumentFormat.Doc);
                 server1.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 6);
                 server1.MailMerge(mOptions, server2);
                 e.Value = server2;
@@ -257,7 +257,7 @@ namespace SolvoRa.Report.ReportService
             if (e.VariableName == "UnreadableVariable5")
             {
 
-                bool xyz = server1.LoadDocument(c8a595be364c64646a9df0e4f7feb9275, DocumentFormat.Doc);
+                bool xyz = server1.LoadDocument(specialMessageDocStream, DocumentFormat.Doc);
                 server1.Options.MailMerge.DataSource = GetJobbingDetails(e.Arguments[0].Value, 7);
                 server1.MailMerge(mOptions, server2);
                 e.Value = server2;
@@ -289,7 +289,7 @@ namespace SolvoRa.Report.ReportService
             }
             else if (index == 3)
             {
-                newlst = c65e4958ef4cb3d5f6852bc573d158f6f;
+                newlst = openingLetterList;
                 current = newlst.Where(x => x.ISMATTERFEE == "0").ToList();
                 return current;
             }

@@ -30,20 +30,20 @@ namespace SolvoRa.Report.ReportService
             // Entries 0, 1 and 8 are always read, so the list of letters must hold at least nine
             // entries.
             var lstA = lst[0];
-            c72709fe8437a382024cf4614682eeb14 = new MemoryStream(lstA);
+            letterStream = new MemoryStream(lstA);
 
             var lstA1 = lst[1];
-            ccdec81c0bd3a707c55765f1772f16b82 = new MemoryStream(lstA1);
+            letterOneStream = new MemoryStream(lstA1);
 
             var lstTbl = lst[8];
-            c5be6298c9f15cad53eebd2df7a1f0978 = new MemoryStream(lstTbl);
+            tableTemplateStream = new MemoryStream(lstTbl);
 
             // Each template slot is filled only when its flag is exactly 1 and otherwise set to
             // null, so no stream from an earlier call is kept.
             if (tnDpPerticuler == 1)
             {
                 var lstA2 = lst[2];
-                c0120605ec29eeee541e30deb1663244a = new MemoryStream(lstA2);
+                secondRetainerFooterStream = new MemoryStream(lstA2);
 
                 var lstB1 = lst[6];
                 cb179febcab966165696698a442aded49 = new MemoryStream(lstB1);
@@ -53,30 +53,30 @@ namespace SolvoRa.Report.ReportService
             }
             else
             {
-                c0120605ec29eeee541e30deb1663244a = null;
+                secondRetainerFooterStream = null;
                 cb179febcab966165696698a442aded49 = null;
                 cbe9c139a4b3288db1d5c6e646f9733ad = null;
             }
             if (tnJobBrok == 1)
             {
                 var lstA3 = lst[3];
-                c9f5714c2c4c630d338ff095330261b3c = new MemoryStream(lstA3);
+                firstRetainerFooterStream = new MemoryStream(lstA3);
             }
-            else c9f5714c2c4c630d338ff095330261b3c = null;
+            else firstRetainerFooterStream = null;
 
             if (tnDelBrok == 1)
             {
                 var lstA4 = lst[4];
-                cfbc03b36a12ae58e807d5febd731289c = new MemoryStream(lstA4);
+                a4DocumentStream = new MemoryStream(lstA4);
             }
-            else cfbc03b36a12ae58e807d5febd731289c = null;
+            else a4DocumentStream = null;
 
             if (tnDerBrok == 1)
             {
                 var SomeMemoryStreamSpecialMsgD = lst[5];
-                c8a595be364c64646a9df0e4f7feb9275 = new MemoryStream(SomeMemoryStreamSpecialMsgD);
+                specialMessageDocStream = new MemoryStream(SomeMemoryStreamSpecialMsgD);
             }
-            else c8a595be364c64646a9df0e4f7feb9275 = null;
+            else specialMessageDocStream = null;
 
             byte[] fileIn = Compressor.ConvertFileToByteArr(ResolveDownloadFile(bllBase.getDownloadPath(string.Empty, false), FileName));
             // The file is expected to hold at least seven containers, read by position 0 to 6.
@@ -84,7 +84,7 @@ namespace SolvoRa.Report.ReportService
             c523316db029a4ec1e3ebc264322951ae = Compressor.DecompExecute<List<Model.modOpeningLetter>>(lstContainers[0].ListItem, string.Empty);
             cb99c27e53d4d01c63789c98733e7ed61 = Compressor.DecompExecute<List<Model.modOpeningLetter>>(lstContainers[1].ListItem, string.Empty);
             c86ea5ea04a27d3f11f6bb78db3d4bbce = Compressor.DecompExecute<List<Model.modOpeningLetter>>(lstContainers[2].ListItem, string.Empty);
-            c65e4958ef4cb3d5f6852bc573d158f6f = Compressor.DecompExecute<List<Model.modOpeningLetter>>(lstContainers[3].ListItem, string.Empty);
+            openingLetterList = Compressor.DecompExecute<List<Model.modOpeningLetter>>(lstContainers[3].ListItem, string.Empty);
             c46af8c09931f7b09e46e596d6bc47177 = Compressor.DecompExecute<List<Model.modOpeningLetter>>(lstContainers[4].ListItem, string.Empty);
             c154ee86585adf6b85a2cc72d5e7e8241 = Compressor.DecompExecute<List<Model.modOpeningLetter>>(lstContainers[5].ListItem, string.Empty);
             c0620d408cc2d51cf0436803d72a82516 = Compressor.DecompExecute<List<Model.modOpeningLetter>>(lstContainers[6].ListItem, string.Empty);
@@ -108,7 +108,7 @@ namespace SolvoRa.Report.ReportService
             RichEditDocumentServer richEdit = new RichEditDocumentServer();
             RichEditDocumentServer finalDoc = new RichEditDocumentServer();
 
-            bool loaded = richEdit.LoadDocument(c72709fe8437a382024cf4614682eeb14, DocumentFormat.Doc);
+            bool loaded = richEdit.LoadDocument(letterStream, DocumentFormat.Doc);
             //set opening letter logo
             MemoryStream FinalImageStream = new MemoryStream();
             string logo = string.Empty;
@@ -132,7 +132,7 @@ namespace SolvoRa.Report.ReportService
 
                 // The callback channel is taken from the current call, so progress goes back to
                 // the client that made this request.
-                cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+                progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
 
                 c523316db029a4ec1e3ebc264322951ae.ForEach(x =>
                 {

@@ -20,11 +20,11 @@ namespace SolvoRa.Report.ReportService
             // The callback channel can only be read from OperationContext while this operation is
             // running, so it is stored here for the timer handler and the later status callbacks
             // to use.
-            cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+            progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
 
             // A new list is started on each call, so the statuses sent to the client belong to
             // this export only.
-            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+            reportStatusEntries = new List<ReportStatus>();
             var aTimer = new Timer();
             // The interval is in milliseconds: 50000 fires OnTimedEvent every 50 seconds while the
             // export runs.
@@ -41,14 +41,14 @@ namespace SolvoRa.Report.ReportService
             catch (Exception ex)
             {
                 aTimer.Stop();
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus
+                reportStatusEntries.Add(new ReportStatus
                 {
                     Status = A.LabelFilegenerationError,
                     ErrorDescription = ex.Message
                 });
                 CallVack(new ReportStatusByre
                 {
-                    ClientDetails = Server.Serialize(cde91959e0667cb8e940601df99d21caf)
+                    ClientDetails = Server.Serialize(reportStatusEntries)
                 });
                 return;
             }
@@ -58,14 +58,14 @@ namespace SolvoRa.Report.ReportService
             {
                 // FileName joins the download folder path with the zip name, so the client gets a
                 // path it can download from.
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus
+                reportStatusEntries.Add(new ReportStatus
                 {
                     Status = A.FileGenerationCompleted,
                     FileName = bllBase.getDownloadPath("", false) + zipFile.ZipName
                 });
                 CallVack(new ReportStatusByre
                 {
-                    ClientDetails = Server.Serialize(cde91959e0667cb8e940601df99d21caf)
+                    ClientDetails = Server.Serialize(reportStatusEntries)
                 });
             }
         }

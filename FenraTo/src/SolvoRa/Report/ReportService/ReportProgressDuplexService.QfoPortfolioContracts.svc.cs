@@ -191,7 +191,7 @@ namespace SolvoRa.Report.ReportService
             {
                 ReportStatusByre static_entity = new ReportStatusByre();
                 static_entity.ClientDetails = Serialization.Server.Serialize(StatusList);
-                cf0996a15180bba97964bde3db1faa372.PdfGeneratedCount(static_entity);
+                progressClient.PdfGeneratedCount(static_entity);
             }
         }
 
@@ -212,7 +212,7 @@ namespace SolvoRa.Report.ReportService
                 static_report.PDFGenerates += new Report.MainReport.CommonContract.PDFGenerated(this.CallVack);
 
                 static_report.AttachDatasource(list1[1], null);
-                ca238d0c712d02cd5f47c479965b3c58a[(int)Convert.ToInt16(list1[0])].Set();
+                doneEvents[(int)Convert.ToInt16(list1[0])].Set();
 
             }
             catch (Exception ex)
@@ -226,24 +226,24 @@ namespace SolvoRa.Report.ReportService
             List<CpmmonContractEntity> LIST = (List<CpmmonContractEntity>)list;
             try
             {
-                CommonContract static_report = new CommonContract(c9e55ca81efd063fe5d1eb8222524500c, c07a7742a65442d70d6524e516812b207, "");
-                static_report.Parameters["MainDataParameter"].Value = c9e55ca81efd063fe5d1eb8222524500c;
+                CommonContract static_report = new CommonContract(firmCode, firmNo, "");
+                static_report.Parameters["MainDataParameter"].Value = firmCode;
                 static_report.Parameters["FileParameter"].Value = "";
                 static_report.Parameters["PrintToPdf"].Value = true;
                 static_report.Parameters["PrintToPrinter"].Value = false;
-                static_report.Parameters["FinalClient"].Value = c24c6b8d3c8aef49ee8fd2b19dcf37d5e;
+                static_report.Parameters["FinalClient"].Value = finalClientFile;
                 static_report.Parameters["clientCount"].Value = c888d18a1ce322813bc5d4766b19cfebb;
 
                 static_report.PDFGenerates += new CommonContract.PDFGenerated(this.CallVack);
 
                 static_report.AttachDatasource(c328c85213bc1808882d2ed07f9bd9b3f, LIST);
                 static_report.Dispose();
-                ca238d0c712d02cd5f47c479965b3c58a[LIST[LIST.Count() - 1].INDEX].Set();
+                doneEvents[LIST[LIST.Count() - 1].INDEX].Set();
             }
             catch (Exception ex)
             {
                 File.WriteAllText(String.Format(@"{0}\{1}ss.txt", BLL.bllBase.getDownloadPath("", false), BLL.bllBase.getFileName()), string.Format(@"{0}\{1}", (LIST != null && LIST.Count > 0 ? LIST[LIST.Count - 1].INDEX : 0), ex.Message));
-                if (LIST != null && LIST.Count > 0) ca238d0c712d02cd5f47c479965b3c58a[LIST[LIST.Count - 1].INDEX].Set();
+                if (LIST != null && LIST.Count > 0) doneEvents[LIST[LIST.Count - 1].INDEX].Set();
             }
         }
 
@@ -256,7 +256,7 @@ namespace SolvoRa.Report.ReportService
             {
                 for (int i = 0; i < DataFile.Length; i++)
                 {
-                    cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+                    progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
                     CommonContract static_report = new  SolvoRa.Report.Report.MainReport.CommonContract(Date, (DataFile[i]), "");
                     static_report.Parameters["MainDataParameter"].Value = Date;
                     static_report.Parameters["FileParameter"].Value = DataFile[i];
@@ -279,9 +279,9 @@ namespace SolvoRa.Report.ReportService
         {
             modUser signedUser = AppUser.GetUserObj();
             List<CpmmonContractEntity> list = new List<CpmmonContractEntity>();
-            this.c9e55ca81efd063fe5d1eb8222524500c = FirmCode;
-            this.c24c6b8d3c8aef49ee8fd2b19dcf37d5e = fileName;
-            c07a7742a65442d70d6524e516812b207 = signedUser.FirmNumber;
+            this.firmCode = FirmCode;
+            this.finalClientFile = fileName;
+            firmNo = signedUser.FirmNumber;
             this.c328c85213bc1808882d2ed07f9bd9b3f = process;
             this.c888d18a1ce322813bc5d4766b19cfebb = cp;
             int M = 0;
@@ -294,18 +294,18 @@ namespace SolvoRa.Report.ReportService
 
                     list = Serialization.Server.Deserialize(File.ReadAllBytes(DataFile[k].ToString())) as List<CpmmonContractEntity>;
                     var uniqQoures = list.Select(x => x.CClient_1x).Distinct().ToList();
-                    c824cf692fefd913f6d46f1bb2854723e = uniqQoures.Count();
+                    uniqueClientCount = uniqQoures.Count();
                     int geriKaLan = 0;
                     c0f46428a7fef11e0db3880ac3baa1175 = 0;
                     c3b797c3d7009655ed7a69407d6ac733d = 0;
-                    if (c824cf692fefd913f6d46f1bb2854723e > 64)
+                    if (uniqueClientCount > 64)
                     {
-                        c0f46428a7fef11e0db3880ac3baa1175 = c824cf692fefd913f6d46f1bb2854723e / 64;
-                        geriKaLan = c824cf692fefd913f6d46f1bb2854723e % 64;
+                        c0f46428a7fef11e0db3880ac3baa1175 = uniqueClientCount / 64;
+                        geriKaLan = uniqueClientCount % 64;
                     }
                     else
                     {
-                        geriKaLan = c824cf692fefd913f6d46f1bb2854723e;
+                        geriKaLan = uniqueClientCount;
                     }
                     if (geriKaLan > 0)
                     {
@@ -322,10 +322,10 @@ namespace SolvoRa.Report.ReportService
                         else
                             M = 64;
 
-                        ca238d0c712d02cd5f47c479965b3c58a = new ManualResetEvent[M];
+                        doneEvents = new ManualResetEvent[M];
                         for (int j = 0; j < M; j++)
                         {
-                            ca238d0c712d02cd5f47c479965b3c58a[j] = new ManualResetEvent(false);
+                            doneEvents[j] = new ManualResetEvent(false);
                             var trdInformations = list
                                 .Select(x => new CpmmonContractEntity { CClient_1x = x.CClient_1x, INDEX = 64 - 1 }).Where(x => x.CClient_1x == uniqQoures[(l - 1) * 64 + j]).ToList();
 
@@ -336,7 +336,7 @@ namespace SolvoRa.Report.ReportService
                             ThreadPool.QueueUserWorkItem(new WaitCallback(GetData), trdInformations);
                             c3b797c3d7009655ed7a69407d6ac733d++;
                         }
-                        System.Threading.WaitHandle[] waitHandle = ca238d0c712d02cd5f47c479965b3c58a;
+                        System.Threading.WaitHandle[] waitHandle = doneEvents;
                         WaitHandle.WaitAll(waitHandle);
                         l++;
                         System.Threading.Thread.Sleep(1000);

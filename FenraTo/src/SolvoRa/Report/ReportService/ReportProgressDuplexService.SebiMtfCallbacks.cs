@@ -119,7 +119,7 @@ namespace SolvoRa.Report.ReportService
                 // The files are zipped only when a transaction type is given and neither callback
                 // field is set. In that case no client is listening. Otherwise the statuses go
                 // back through the callback instead.
-                if (!string.IsNullOrWhiteSpace(tType) && c931f7650bacab419324040e35abf08ee == null && cf0996a15180bba97964bde3db1faa372 == null)
+                if (!string.IsNullOrWhiteSpace(tType) && pdfGeneratedHandlers == null && progressClient == null)
                 {
                     var result = Compressor.Execute(statuses, false, false, "");
                     BLL.bllBase.WriteLog("Zip created for Transaction Type : " + tType + " = ", result.ZipName, "ReportLog", false, true);
@@ -214,7 +214,7 @@ namespace SolvoRa.Report.ReportService
             // This stores the caller's callback channel so that later progress calls and the
             // zip-or-send choice reach this client. The ping then echoes vParam back as UTF-8
             // bytes.
-            this.cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+            this.progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
             CallVack(new ReportStatusByre() { ClientDetails = Encoding.UTF8.GetBytes(vParam) });
             Thread.Sleep(1000);
         }

@@ -162,7 +162,7 @@ namespace SolvoRa.Report.ReportService
                             // Compression and logging are chosen only when PathAnnx is set and
                             // both fields are null; every other case serializes and returns
                             // statuses to the caller.
-                            if (!string.IsNullOrWhiteSpace(PathAnnx) && c931f7650bacab419324040e35abf08ee == null && cf0996a15180bba97964bde3db1faa372 == null)
+                            if (!string.IsNullOrWhiteSpace(PathAnnx) && pdfGeneratedHandlers == null && progressClient == null)
                             {
                                 var obj1 = Compressor.Execute(ReportStatusCollection1, false, false, "");
                                 bllBase.WriteLog("Demat Services Report Processing CS" + PathAnnx, obj1.ZipName, "ddMMyyyyhhmmsstt", false, true);
@@ -201,7 +201,7 @@ namespace SolvoRa.Report.ReportService
                     // batch's hand-off threw before the reset.
                     try
                     {
-                        if (!string.IsNullOrWhiteSpace(PathAnnx) && c931f7650bacab419324040e35abf08ee == null && cf0996a15180bba97964bde3db1faa372 == null)
+                        if (!string.IsNullOrWhiteSpace(PathAnnx) && pdfGeneratedHandlers == null && progressClient == null)
                         {
                             var obj1 = Compressor.Execute(ReportStatusCollection1, false, false, "");
                             bllBase.WriteLog("Demat Services Report Processing CS" + PathAnnx, obj1.ZipName, "ddMMyyyyhhmmsstt", false, true);

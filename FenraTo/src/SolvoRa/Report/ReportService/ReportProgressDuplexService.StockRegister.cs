@@ -43,7 +43,7 @@ namespace SolvoRa.Report.ReportService
             string firmnoLogo = string.Empty;
 
             Image imglogo = null;
-            cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+            progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
             DataTable DTCheque = new DataTable();
 
             modUser objLDSession = FenraTo.Web.AppUser.GetUserObj();
@@ -206,12 +206,12 @@ namespace SolvoRa.Report.ReportService
         {
             // The serial number only advances when the file name differs from the previous call,
             // so repeated calls for one file share a number.
-            if (filename == c1877ac34a47bb00fe80fc1dcb56ec487)
-                return c12c1f1fe6ebdcb10202bfeda41896f1b;
+            if (filename == previousFileName)
+                return fileSerialNumber;
             else
             {
-                c1877ac34a47bb00fe80fc1dcb56ec487 = filename;
-                c12c1f1fe6ebdcb10202bfeda41896f1b = c12c1f1fe6ebdcb10202bfeda41896f1b + 1;
+                previousFileName = filename;
+                fileSerialNumber = fileSerialNumber + 1;
                 // Post-increment returns the value before it is bumped.
                 return cda19673545e0a1cb7d7ba9f10fd2c7e1++;
             }

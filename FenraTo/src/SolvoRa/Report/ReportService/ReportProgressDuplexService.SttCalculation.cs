@@ -40,7 +40,7 @@ namespace SolvoRa.Report.ReportService
                     // OperationContext.Current exists only inside a WCF call.
                     if (this.ce31033bd53cd1185b9234a823b55687f == null)
                     {
-                        cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+                        progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
                     }
                 }
                

@@ -48,7 +48,7 @@ namespace SolvoRa.Report.ReportService
                 { LogginUser = CurrentUser; }
                 else
                 {
-                    cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+                    progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
 
                 }
 
@@ -64,7 +64,7 @@ namespace SolvoRa.Report.ReportService
                 // letter. Fewer than three entries throws here.
                 List<byte[]> lstWordDocumentFiles = new bllAccountOpeningLetter(LogginUser).getSuperSaverLetters();
                 byte[] byWordDocumentFile = (lstWordDocumentFiles)[0];
-                c72709fe8437a382024cf4614682eeb14 = new MemoryStream(byWordDocumentFile);
+                letterStream = new MemoryStream(byWordDocumentFile);
                 byWordDocumentFile = (lstWordDocumentFiles)[1];
                 c55f10f6fd86d8844572e834d97e39334 = new MemoryStream(byWordDocumentFile);
                 byWordDocumentFile = (lstWordDocumentFiles)[2];
@@ -98,7 +98,7 @@ namespace SolvoRa.Report.ReportService
 
                 DevExpress.XtraRichEdit.RichEditDocumentServer richServer = new DevExpress.XtraRichEdit.RichEditDocumentServer();
                 DevExpress.XtraRichEdit.RichEditDocumentServer richServerTemp = new DevExpress.XtraRichEdit.RichEditDocumentServer();
-                bool blTermPolicy = richServer.LoadDocument(c72709fe8437a382024cf4614682eeb14, DevExpress.XtraRichEdit.DocumentFormat.Doc);
+                bool blTermPolicy = richServer.LoadDocument(letterStream, DevExpress.XtraRichEdit.DocumentFormat.Doc);
 
 
                 MemoryStream msLogoSourceBase = new MemoryStream();
@@ -143,8 +143,8 @@ namespace SolvoRa.Report.ReportService
                         // the unmerged document. The chosen type also picks the output subfolder.
                         if (type == "Term Policy")
                         {
-                            c72709fe8437a382024cf4614682eeb14.Position = 0;
-                            richServer.LoadDocument(c72709fe8437a382024cf4614682eeb14, DevExpress.XtraRichEdit.DocumentFormat.Doc);
+                            letterStream.Position = 0;
+                            richServer.LoadDocument(letterStream, DevExpress.XtraRichEdit.DocumentFormat.Doc);
                             outputAddition = "SS Term Policy/";
                         }
                         else if (type == "Certificate of Things")

@@ -42,7 +42,7 @@ namespace SolvoRa.Report.ReportService
                 myUser.DownloadDirec = new bllLDClassLibrary(myUser).DownloadLocation();
                 
                 if((lcSelectedText.Equals("WhatsApp") || lcSelectedText.Equals("Both")) && callbackForNotification ==null)
-                    cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+                    progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
 
                 lstReportStatus = new List<ReportStatus>();
                 List<AgeingAcrossYearSC> lstData = null;

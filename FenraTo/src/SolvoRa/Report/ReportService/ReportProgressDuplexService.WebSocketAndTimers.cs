@@ -39,7 +39,7 @@ namespace SolvoRa.Report.ReportService
             {
                 // Nothing is raised when no handler is subscribed; the method then returns an
                 // empty string as on success.
-                if (c931f7650bacab419324040e35abf08ee != null)
+                if (pdfGeneratedHandlers != null)
                 {
                     PdfGeneratedArgs args;
                     if (blnError)
@@ -56,7 +56,7 @@ namespace SolvoRa.Report.ReportService
                     args.cStatus = "200";
                     // The returned task is not awaited, so a fault inside the handler is not
                     // caught by the catch below.
-                    Task task = c931f7650bacab419324040e35abf08ee(this, args);
+                    Task task = pdfGeneratedHandlers(this, args);
                 }
             }
             catch (Exception Ex)
@@ -83,8 +83,8 @@ namespace SolvoRa.Report.ReportService
         public void GetMasterFileTransmissionUpdate(MasterFileTransmissionPara vMasterFileTransmissionPara)
         {
             modUser objUser = FenraTo.Web.AppUser.GetUserObj();
-            cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
-            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+            progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+            reportStatusEntries = new List<ReportStatus>();
 
             System.Timers.Timer timer = new System.Timers.Timer();
             // System.Timers.Timer raises Elapsed on a thread-pool thread, so the tick handlers run
@@ -103,8 +103,8 @@ namespace SolvoRa.Report.ReportService
             {
                 timer.Stop();
                 // A failed build sends only this failure notice and returns here.
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { Status = "The Report has been Failed.", ErrorDescription = ex.Message });
-                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                reportStatusEntries.Add(new ReportStatus { Status = "The Report has been Failed.", ErrorDescription = ex.Message });
+                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
                 return;
             }
             timer.Stop();
@@ -112,12 +112,12 @@ namespace SolvoRa.Report.ReportService
             // stops receiving progress ticks.
             if (ZipFile != null)
             {
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus
+                reportStatusEntries.Add(new ReportStatus
                 {
                     Status = "The Report has been Generated.",
                     FileName = BLL.bllBase.getDownloadPath("", false) + ZipFile.ZipName.Replace(System.IO.Path.DirectorySeparatorChar.ToString(), "/")
                 });
-                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
             }
         }
 
@@ -129,12 +129,12 @@ namespace SolvoRa.Report.ReportService
 
             // The callback channel is refreshed only when the event field is null, so a subscribed
             // event keeps whatever channel was stored before.
-            if (c931f7650bacab419324040e35abf08ee == null)
-                cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+            if (pdfGeneratedHandlers == null)
+                progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
 
             // A fresh list per call keeps statuses from an earlier request on this instance out of
             // this one.
-            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+            reportStatusEntries = new List<ReportStatus>();
             System.Timers.Timer timer = new System.Timers.Timer();
             timer.Interval = 50000; //Miliseconds - 50 sec
             timer.Elapsed += Timer_Tick_CurListOfReports8;
@@ -165,19 +165,19 @@ namespace SolvoRa.Report.ReportService
             catch (Exception ex)
             {
                 timer.Stop();
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { Status = "The Report has been Failed.", ErrorDescription = ex.Message });
-                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                reportStatusEntries.Add(new ReportStatus { Status = "The Report has been Failed.", ErrorDescription = ex.Message });
+                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
                 return;
             }
             timer.Stop();
             if (ZipFile != null)
             {
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus
+                reportStatusEntries.Add(new ReportStatus
                 {
                     Status = "The Report has been Generated.",
                     FileName = BLL.bllBase.getDownloadPath("", false) + ZipFile.ZipName.Replace(System.IO.Path.DirectorySeparatorChar.ToString(), "/")
                 });
-                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
             }
         }
         private void releaseObject(ref DataTable obj)
@@ -206,41 +206,41 @@ namespace SolvoRa.Report.ReportService
         {
             // Each tick sends a one-item list holding only the progress notice and then starts a
             // fresh list, so statuses are never repeated across ticks.
-            cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { Status = "The Report is In progress" });
-            CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+            reportStatusEntries.Add(new ReportStatus { Status = "The Report is In progress" });
+            CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
             // The list is replaced rather than cleared because the serialized copy has already
             // been handed to the callback.
-            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+            reportStatusEntries = new List<ReportStatus>();
         }
         private void Timer_Tick_CurListOfReports1(object sender, ElapsedEventArgs e)
         {
-            cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { Status = "The Report is In progress" });
-            CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+            reportStatusEntries.Add(new ReportStatus { Status = "The Report is In progress" });
+            CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
+            reportStatusEntries = new List<ReportStatus>();
         }
         private void Timer_Tick_CurListOfReports2(object sender, ElapsedEventArgs e)
         {
-            cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { Status = "The Report is In progress" });
-            CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+            reportStatusEntries.Add(new ReportStatus { Status = "The Report is In progress" });
+            CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
+            reportStatusEntries = new List<ReportStatus>();
         }
         private void Timer_Tick_CurListOfReports3(object sender, ElapsedEventArgs e)
         {
-            cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { Status = "The Report is In progress" });
-            CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+            reportStatusEntries.Add(new ReportStatus { Status = "The Report is In progress" });
+            CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
+            reportStatusEntries = new List<ReportStatus>();
         }
         private void Timer_Tick_CurListOfReports4(object sender, ElapsedEventArgs e)
         {
-            cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { Status = "The Report is In progress" });
-            CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+            reportStatusEntries.Add(new ReportStatus { Status = "The Report is In progress" });
+            CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
+            reportStatusEntries = new List<ReportStatus>();
         }
         private void Timer_Tick_CurListOfReports8(object sender, ElapsedEventArgs e)
         {
-            cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { Status = "The Report is In progress" });
-            CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+            reportStatusEntries.Add(new ReportStatus { Status = "The Report is In progress" });
+            CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
+            reportStatusEntries = new List<ReportStatus>();
         }
     }
 }

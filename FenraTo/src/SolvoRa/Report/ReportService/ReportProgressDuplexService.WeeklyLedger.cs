@@ -27,9 +27,9 @@ namespace SolvoRa.Report.ReportService
                         {
                             ClientDetails = bytes
                         });
-                        if (!string.IsNullOrWhiteSpace(c9e55ca81efd063fe5d1eb8222524500c))
+                        if (!string.IsNullOrWhiteSpace(firmCode))
                         {
-                            CopyClient(bytes, c9e55ca81efd063fe5d1eb8222524500c, FilePathName, pageIndex, fileName);                           
+                            CopyClient(bytes, firmCode, FilePathName, pageIndex, fileName);                           
                         }
                         try
                         {

@@ -51,18 +51,18 @@ namespace SolvoRa.Report.ReportService
         }
         /// <summary>
         /// This overload stores the user in objuser, in the public CurrentUser field and in
-        /// c41794093ed3a7e49faf1173490061fcb, the name the pieces read it under.
+        /// serviceUser, the name the pieces read it under.
         /// </summary>
         public ReportProgressDuplexService(modUser CurrentUser)
         {
-            objuser = this.CurrentUser = c41794093ed3a7e49faf1173490061fcb = CurrentUser;
+            objuser = this.CurrentUser = serviceUser = CurrentUser;
             // This repeats the culture setup from the parameterless constructor. Both constructors
             // need it so that number formatting is the same whichever one creates the service.
             Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
             Thread.CurrentThread.CurrentCulture.NumberFormat.NumberGroupSizes = new int[] { 3, 2, 2, 2, 2, 2 };
         }
 
-        public event PdfGeneratedHandler PdfGeneratedEvent { add { c931f7650bacab419324040e35abf08ee += value; } remove { c931f7650bacab419324040e35abf08ee -= value; } }
+        public event PdfGeneratedHandler PdfGeneratedEvent { add { pdfGeneratedHandlers += value; } remove { pdfGeneratedHandlers -= value; } }
 
         MemoryStream mainStreams = null;
         MemoryStream s2 = null;

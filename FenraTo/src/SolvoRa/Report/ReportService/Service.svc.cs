@@ -50,11 +50,11 @@ namespace SolvoRa.Report.ReportService
                 };
                 //Callback code for indicating progress logic
                 if ((ConfigurationManager.AppSettings["ProgressCSharpDll.WebConfigSetting.Setting"] == null || ConfigurationManager.AppSettings["ProgressCSharpDll.WebConfigSetting.Setting"] == "false")
-                    && c931f7650bacab419324040e35abf08ee == null && string.IsNullOrWhiteSpace(lcGuid))
-                    cf0996a15180bba97964bde3db1faa372 = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
+                    && pdfGeneratedHandlers == null && string.IsNullOrWhiteSpace(lcGuid))
+                    progressClient = OperationContext.Current.GetCallbackChannel<IReportProgressClient>();
               
                 int iIncrement = 0;
-                 cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                 reportStatusEntries = new List<ReportStatus>();
 
                 DataSet ds = new DataSet();
                 string lcPassword = "0,0";
@@ -179,7 +179,7 @@ namespace SolvoRa.Report.ReportService
 
                             string clientfile = (ccboDrCrSelection == "Date" ? "ClientATGSbydate" : "ClientATGS") + j + @"\CLIENT-" + DatasetListClient[j].CCLIENTCODE.Trim() + ".pdf";
                             if (!tlEmail)
-                                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus() { ClientID = DatasetListClient[j].CCLIENTCODE.ToString(), ClientName = DatasetListClient[j].CCLIENTNAME.ToString(), Status = "Yes", FileName = System.IO.Path.GetFileName(clientfile), FileLocation = DownloadLocationFolder + clientfile });
+                                reportStatusEntries.Add(new ReportStatus() { ClientID = DatasetListClient[j].CCLIENTCODE.ToString(), ClientName = DatasetListClient[j].CCLIENTNAME.ToString(), Status = "Yes", FileName = System.IO.Path.GetFileName(clientfile), FileLocation = DownloadLocationFolder + clientfile });
                             else
                                 emailfiles.Add(DownloadLocationFolder + clientfile);
 
@@ -273,24 +273,24 @@ namespace SolvoRa.Report.ReportService
                                     throw new Exception(mess);
                             }
 
-                            if (cde91959e0667cb8e940601df99d21caf != null)
-                                cde91959e0667cb8e940601df99d21caf.RemoveAll(r => !File.Exists(r.FileLocation));
-                            if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
+                            if (reportStatusEntries != null)
+                                reportStatusEntries.RemoveAll(r => !File.Exists(r.FileLocation));
+                            if (reportStatusEntries != null && reportStatusEntries.Count > 0)
                             {
-                                if (!string.IsNullOrWhiteSpace(lcGuid) && c931f7650bacab419324040e35abf08ee == null && cf0996a15180bba97964bde3db1faa372 == null)
+                                if (!string.IsNullOrWhiteSpace(lcGuid) && pdfGeneratedHandlers == null && progressClient == null)
                                 {
-                                    var ZipData = Compressor.Execute(cde91959e0667cb8e940601df99d21caf);
+                                    var ZipData = Compressor.Execute(reportStatusEntries);
                                     bllBase.WriteLog("LD_SVRJSON" + lcGuid, ZipData.ZipName, "", false, true);
 
                                 }
                                 else
                                 {
-                                    CallVack(new ReportStatusByre() { ClientDetails = Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                                    CallVack(new ReportStatusByre() { ClientDetails = Server.Serialize(reportStatusEntries) });
                                     if (!string.IsNullOrWhiteSpace(bllBase.WebConfigDirectVal("ProgressCSharpDll.WebConfigSetting.Setting")) && !string.IsNullOrWhiteSpace(lcGuid))
                                         getClientATGSStatus(lcGuid, "", "", 0, "");
 
                                 }
-                                cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                                reportStatusEntries = new List<ReportStatus>();
                             }
 
                         }
@@ -320,7 +320,7 @@ namespace SolvoRa.Report.ReportService
 
                 emailfiles = null;
                 ds = null;
-                cde91959e0667cb8e940601df99d21caf = null;
+                reportStatusEntries = null;
                 CurrentUser = null;
                 return new clsZipFile { ZipName = Data.ZipName };
             }

@@ -119,11 +119,11 @@ namespace FenraTo.Web.Reports.DayToDay
 
                 // Both arrays grow together by one slot per new group, so a page index and its
                 // header text share the same position.
-                Array.Resize(ref ccc18c649eb47a24c62e97156ae2505bd, c2b2d5235ab4520a66332ee9205f71ea7);
+                Array.Resize(ref groupStartPages, c2b2d5235ab4520a66332ee9205f71ea7);
                 Array.Resize(ref c74247d7b1a041c7f919f59e76657be9f, c2b2d5235ab4520a66332ee9205f71ea7);
                 // The counter is used as a length, and the new slot is its value minus one, so the
                 // counter must run one ahead of the filled slots before it is incremented.
-                ccc18c649eb47a24c62e97156ae2505bd[c2b2d5235ab4520a66332ee9205f71ea7 - 1] = e.PageIndex;
+                groupStartPages[c2b2d5235ab4520a66332ee9205f71ea7 - 1] = e.PageIndex;
                 c74247d7b1a041c7f919f59e76657be9f[c2b2d5235ab4520a66332ee9205f71ea7 - 1] = ca4882d8ecfa79feb27f0e98a634e7168;
                 c2b2d5235ab4520a66332ee9205f71ea7++;
             }
@@ -138,25 +138,25 @@ namespace FenraTo.Web.Reports.DayToDay
             GetGeneratedTablesFields(c74247d7b1a041c7f919f59e76657be9f[index]);
             GetGeneratedTableData(c74247d7b1a041c7f919f59e76657be9f[index]);
 
-            c979cdfa17e73f68e11e86bf4e1cc642e.CreateDocument();
+            chargesLetter.CreateDocument();
 
             // Only the first page of the generated letter goes in, at the group's starting
             // position.
-            this.Pages.Insert(position, c979cdfa17e73f68e11e86bf4e1cc642e.Pages.First);
+            this.Pages.Insert(position, chargesLetter.Pages.First);
 
         }
 
         private void BenDPCharges_AfterPrint(object sender, EventArgs e)
         {
-            for (int i = 0; i < ccc18c649eb47a24c62e97156ae2505bd.Length; ++i)
-                PageGroup_BeforePageGroup(ccc18c649eb47a24c62e97156ae2505bd[i] + i, i);
+            for (int i = 0; i < groupStartPages.Length; ++i)
+                PageGroup_BeforePageGroup(groupStartPages[i] + i, i);
         }
         private void detailReport1_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
             c5e9aaf116e2d93dedf5ac2bcf3db9666.Text = string.Empty;
             // The label is rebuilt from three trimmed parameter values joined by the same
             // separator.
-            c5e9aaf116e2d93dedf5ac2bcf3db9666.Text = c708cadff16b7c3ca9f2bd3e8523ed39e.Value.ToString().Trim() + A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2154) + cd34f7f199ac1bdc6aa33fa6115c9d27f.Value.ToString().Trim() + A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2154) + c18be9d374ef47771d5c2e52e6e4f6577.Value.ToString().Trim();
+            c5e9aaf116e2d93dedf5ac2bcf3db9666.Text = paramCompanyAddress1.Value.ToString().Trim() + A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2154) + companyAddress2.Value.ToString().Trim() + A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2154) + paramCompanyAddress3.Value.ToString().Trim();
         }
         private void Detail_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
@@ -169,9 +169,9 @@ namespace FenraTo.Web.Reports.DayToDay
             c676f047d03876fbfe5687519d5d985e4.HeightF = 0;
             // Old controls are removed only when the count matches the expected number, and then a
             // fresh header control is added on every print.
-            if (c676f047d03876fbfe5687519d5d985e4.Controls.Count == c99e2c646b2cead35b17a583ca3971421)
+            if (c676f047d03876fbfe5687519d5d985e4.Controls.Count == rowCount)
             {
-                for (int i = 0; i <= c99e2c646b2cead35b17a583ca3971421 - 1; i++)
+                for (int i = 0; i <= rowCount - 1; i++)
                 {
                     c676f047d03876fbfe5687519d5d985e4.Controls.RemoveAt(0);
                 }

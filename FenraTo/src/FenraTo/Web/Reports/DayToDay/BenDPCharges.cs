@@ -86,9 +86,9 @@ namespace FenraTo.Web.Reports.DayToDay
                 returnTable.BeginInit();
                 // Each of the five arrays must have at least as many entries as the row count,
                 // since all are indexed by i.
-                for (int i = 0; i < c99e2c646b2cead35b17a583ca3971421; i++)
+                for (int i = 0; i < rowCount; i++)
                 {
-                    returnTable.Rows.Add(BuildRow(c1a9a10a479588f1185790cf95e8e624b[i], cc2969cf025c6f7edee77c900f1525ae6[i], ced3827955229c63eb2625c137ce6ba73[i], cc9cbd177e44a57c99cbc2999eab77085[i], c52e8eff6b05713dbcffd0a224fae2a30[i]));
+                    returnTable.Rows.Add(BuildRow(c1a9a10a479588f1185790cf95e8e624b[i], cc2969cf025c6f7edee77c900f1525ae6[i], ced3827955229c63eb2625c137ce6ba73[i], processCCAmount[i], c52e8eff6b05713dbcffd0a224fae2a30[i]));
                 }
                 // Resizing happens after all rows are added so the table fits its content before
                 // EndInit.
@@ -101,11 +101,11 @@ namespace FenraTo.Web.Reports.DayToDay
         {
             // This counter persists across BeforePrint calls. On the 32nd call the band starts a
             // new page and the count restarts, giving 32 rows per page.
-            c68a926cd926eaf09887d683cd249ff08++;
-            if (c68a926cd926eaf09887d683cd249ff08 == 32)
+            pageRowCount++;
+            if (pageRowCount == 32)
             {
                 c84c2de18c434843e8e4fbb88f71ce638.PageBreak = PageBreak.BeforeBand;
-                c68a926cd926eaf09887d683cd249ff08 = 0;
+                pageRowCount = 0;
             }
             else
             {
@@ -119,16 +119,16 @@ namespace FenraTo.Web.Reports.DayToDay
         {
             // Rows are picked by the current group counter, which GetGeneratedTableData advances.
             // datalist[0] needs at least one row with that NGRNO.
-            var datalist = (DataSource as List<dpChargesOffSet>).Where(dpchg => dpchg.NGRNO == c0ae64205dca726b30c49b1b0818c1154).ToList();
-            cf9c212c2ea4e3255b1afe70fe16e3b2f.Text = String.Empty;
-            cf9c212c2ea4e3255b1afe70fe16e3b2f.Text = datalist[0].CCITY;
+            var datalist = (DataSource as List<dpChargesOffSet>).Where(dpchg => dpchg.NGRNO == currentGroupNo).ToList();
+            xrCityStatePin.Text = String.Empty;
+            xrCityStatePin.Text = datalist[0].CCITY;
             if (!String.IsNullOrEmpty(datalist[0].CSTATE))
             {
-                cf9c212c2ea4e3255b1afe70fe16e3b2f.Text += ", " + datalist[0].CSTATE;
+                xrCityStatePin.Text += ", " + datalist[0].CSTATE;
             }
             if (!String.IsNullOrEmpty(datalist[0].NPINCODE.ToString()))
             {
-                cf9c212c2ea4e3255b1afe70fe16e3b2f.Text += "-" + datalist[0].NPINCODE;
+                xrCityStatePin.Text += "-" + datalist[0].NPINCODE;
             }
         }
 
@@ -140,7 +140,7 @@ namespace FenraTo.Web.Reports.DayToDay
             double totalvalue = 0;
             // Only "Demat" and "Remat" are handled; any other transaction type leaves the total at
             // 0.
-            if (c0793e5416326ad6b4216b9f4f911a42a.Value.ToString() == "Demat")
+            if (paramRequestType.Value.ToString() == "Demat")
             {
                 // The three Yes/No flags choose which charge cells are summed. For example,
                 // Yes/No/Yes adds the first and third charges. All "No", or any value other than
@@ -174,7 +174,7 @@ namespace FenraTo.Web.Reports.DayToDay
                     totalvalue = (Convert.ToDouble(cd2f96be50c1e3a6e832a5e7680af74d1.Text) + Convert.ToDouble(c537d518123606c11ea679aeb4d5b19e6.Text));
                 }
             }
-            else if (c0793e5416326ad6b4216b9f4f911a42a.Value.ToString() == "Remat")
+            else if (paramRequestType.Value.ToString() == "Remat")
             {
                 // Remat reads a different first charge cell from Demat; the other two charge cells
                 // are the same in both branches.
@@ -209,7 +209,7 @@ namespace FenraTo.Web.Reports.DayToDay
             }
             // The total is written with default double formatting, not with the two-decimal format
             // used in the letter.
-            cdf1aba8b3706faee572b364e7ddc1036.Text = totalvalue.ToString();
+            xrTotalValue.Text = totalvalue.ToString();
         }
 
         private void GetGeneratedTableData(string grNo)
@@ -240,10 +240,10 @@ namespace FenraTo.Web.Reports.DayToDay
                 c4f8feb707c8276f41375b292bc055b81 += "% ";
                 c4f8feb707c8276f41375b292bc055b81 = c4f8feb707c8276f41375b292bc055b81 + c3faa65e4ac46e6ffd68e794094ee56fa.Value.ToString() + "% only";
                 c4f8feb707c8276f41375b292bc055b81 = c4f8feb707c8276f41375b292bc055b81 ?? "";
-                c979cdfa17e73f68e11e86bf4e1cc642e.xrTotalAmount.Text = c4f8feb707c8276f41375b292bc055b81;
+                chargesLetter.xrTotalAmount.Text = c4f8feb707c8276f41375b292bc055b81;
                 // Advancing the counter here moves the address lookup in xrTblhdraft_BeforePrint
                 // to the next group, so this must run once per group letter.
-                c0ae64205dca726b30c49b1b0818c1154++;
+                currentGroupNo++;
             }
         }
 
@@ -251,24 +251,24 @@ namespace FenraTo.Web.Reports.DayToDay
         {
             List<dpChargesOffSet> dpClientsData = (DataSource as List<dpChargesOffSet>)
                 .Where(dpClients => Convert.ToString(dpClients.NGRNO).ToUpper() == grNo.ToUpper()).ToList();
-            c979cdfa17e73f68e11e86bf4e1cc642e.xrState.Text = String.Empty;
+            chargesLetter.xrState.Text = String.Empty;
             // dpClientsData[0] assumes at least one row matches grNo; the first row supplies every
             // client and address field.
-            c979cdfa17e73f68e11e86bf4e1cc642e.xrClCode.Text = dpClientsData[0].CCLIENTCODE;
-            c979cdfa17e73f68e11e86bf4e1cc642e.xrClName.Text = dpClientsData[0].CCLIENTNAME;
-            c979cdfa17e73f68e11e86bf4e1cc642e.xrBranchCode.Text = dpClientsData[0].CBRANCHCODE;
-            c979cdfa17e73f68e11e86bf4e1cc642e.xrAdd1.Text = dpClientsData[0].CADDRESS1;
-            c979cdfa17e73f68e11e86bf4e1cc642e.xrAdd2.Text = dpClientsData[0].CADDRESS2;
-            c979cdfa17e73f68e11e86bf4e1cc642e.xrAdd3.Text = dpClientsData[0].CADDRESS3;
+            chargesLetter.xrClCode.Text = dpClientsData[0].CCLIENTCODE;
+            chargesLetter.xrClName.Text = dpClientsData[0].CCLIENTNAME;
+            chargesLetter.xrBranchCode.Text = dpClientsData[0].CBRANCHCODE;
+            chargesLetter.xrAdd1.Text = dpClientsData[0].CADDRESS1;
+            chargesLetter.xrAdd2.Text = dpClientsData[0].CADDRESS2;
+            chargesLetter.xrAdd3.Text = dpClientsData[0].CADDRESS3;
             // The city comes first, then ", state" if a state is present, then "-pincode".
-            c979cdfa17e73f68e11e86bf4e1cc642e.xrState.Text = dpClientsData[0].CCITY;
+            chargesLetter.xrState.Text = dpClientsData[0].CCITY;
             if (!String.IsNullOrEmpty(dpClientsData[0].CSTATE))
             {
-                c979cdfa17e73f68e11e86bf4e1cc642e.xrState.Text += ", " + dpClientsData[0].CSTATE;
+                chargesLetter.xrState.Text += ", " + dpClientsData[0].CSTATE;
             }
             if (!String.IsNullOrEmpty(dpClientsData[0].NPINCODE.ToString()))
             {
-                c979cdfa17e73f68e11e86bf4e1cc642e.xrState.Text += "-" + dpClientsData[0].NPINCODE;
+                chargesLetter.xrState.Text += "-" + dpClientsData[0].NPINCODE;
             }
         }
         #endregion

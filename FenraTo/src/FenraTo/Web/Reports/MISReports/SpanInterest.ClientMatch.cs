@@ -13,6 +13,6 @@ namespace FenraTo.Web.Reports.MISReports
         /// True only when the row's client code exactly equals the label text; comparison is
         /// ordinal and case-sensitive, with no trimming.
         /// </summary>
-        bool MatchesClientCode(Model.SpanInterestCalculationSC calculation) => calculation.CCLIENTCODE == c0e537c5a51554936da7b3009ba77911d.Text;
+        bool MatchesClientCode(Model.SpanInterestCalculationSC calculation) => calculation.CCLIENTCODE == xrClientCode.Text;
     }
 }

@@ -13,9 +13,9 @@ namespace FenraTo.Web.Reports.MISReports
         private DetailBand Detail;
         private BottomMarginBand BottomMargin;
         private GroupHeaderBand c4c8c1c39d28c86b82ba93e56321250ac;
-        private XRLabel c0e537c5a51554936da7b3009ba77911d;
+        private XRLabel xrClientCode;
         private XRLabel lblClientId;
-        private int c99e2c646b2cead35b17a583ca3971421;
+        private int rowCount;
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 = null;
         MemoryStream moLogo;
         string msLetterHead;
@@ -46,7 +46,7 @@ namespace FenraTo.Web.Reports.MISReports
             Detail = new DetailBand();
             BottomMargin = new BottomMarginBand();
             c4c8c1c39d28c86b82ba93e56321250ac = new GroupHeaderBand();
-            c0e537c5a51554936da7b3009ba77911d = new XRLabel();
+            xrClientCode = new XRLabel();
             lblClientId = new XRLabel();
             foreach (string lcName in new[] { clsAddonConstants.PROPERTY_START_DATE, clsAddonConstants.PROPERTY_END_DATE, clsAddonConstants.PROPERTY_FIRM_NAME,
                 clsAddonConstants.PROPERTY_COMPANY_NAME, clsAddonConstants.PROPERTY_INN_NUMBER, clsAddonConstants.PROPERTY_INN_ADDRESS, clsAddonConstants.PROPERTY_INN_ADDRESS2,
@@ -54,13 +54,13 @@ namespace FenraTo.Web.Reports.MISReports
                 clsAddonConstants.PROPERTY_ADDRESS1, clsAddonConstants.PROPERTY_ADDRESS2, clsAddonConstants.PROPERTY_ADDRESS3, clsAddonConstants.PROPERTY_ADDRESS4,
                 clsAddonConstants.PROPERTY_ADDRESS5, clsAddonConstants.PROPERTY_ADDRESS_RIGHT1, clsAddonConstants.PROPERTY_QS })
                 Parameters.Add(new Parameter { Name = lcName, Value = "" });
-            c0e537c5a51554936da7b3009ba77911d.DataBindings.Add(new XRBinding("Text", null, "CCLIENTCODE"));
+            xrClientCode.DataBindings.Add(new XRBinding("Text", null, "CCLIENTCODE"));
             lblClientId.DataBindings.Add(new XRBinding("Text", null, "CCLIENTCID"));
             // the group header holds only the header PageHeader() builds; one control per group
-            c99e2c646b2cead35b17a583ca3971421 = 1;
+            rowCount = 1;
             c4c8c1c39d28c86b82ba93e56321250ac.GroupFields.Add(new GroupField("CCLIENTCODE", XRColumnSortOrder.Ascending));
             c4c8c1c39d28c86b82ba93e56321250ac.BeforePrint += GroupHeader3_BeforePrint;
-            Detail.Controls.AddRange(new XRControl[] { c0e537c5a51554936da7b3009ba77911d, lblClientId });
+            Detail.Controls.AddRange(new XRControl[] { xrClientCode, lblClientId });
             Bands.AddRange(new Band[] { TopMargin, c4c8c1c39d28c86b82ba93e56321250ac, Detail, BottomMargin });
         }
 

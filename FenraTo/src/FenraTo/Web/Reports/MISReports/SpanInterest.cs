@@ -10,9 +10,9 @@ namespace FenraTo.Web.Reports.MISReports
             this.c4c8c1c39d28c86b82ba93e56321250ac.HeightF = 0;
             // Clears the old controls only when the count equals this stored number; any other
             // count leaves them in place and the new header is added beside them.
-            if (c4c8c1c39d28c86b82ba93e56321250ac.Controls.Count == c99e2c646b2cead35b17a583ca3971421)
+            if (c4c8c1c39d28c86b82ba93e56321250ac.Controls.Count == rowCount)
             {
-                for (int i = 0; i <= c99e2c646b2cead35b17a583ca3971421 - 1; i++)
+                for (int i = 0; i <= rowCount - 1; i++)
                 {
                     // Removes index 0 each pass because the remaining controls shift down after
                     // every removal.

@@ -16,7 +16,7 @@ namespace FenraTo.Web.Reports.MISReports
         private XRLabel lblBranchAdd;
         private XRLabel lblVoucherType;
         private XRLabel lblPeriod;
-        private XRLabel c0e537c5a51554936da7b3009ba77911d;
+        private XRLabel xrClientCode;
         private XRLabel lblClientId;
         private XRLabel lblPrintingBy;
         private XRPageInfo xrPageInfo1;
@@ -38,7 +38,7 @@ namespace FenraTo.Web.Reports.MISReports
             lblBranchAdd = new XRLabel();
             lblVoucherType = new XRLabel();
             lblPeriod = new XRLabel();
-            c0e537c5a51554936da7b3009ba77911d = new XRLabel();
+            xrClientCode = new XRLabel();
             lblClientId = new XRLabel();
             lblPrintingBy = new XRLabel();
             xrPageInfo1 = new XRPageInfo();
@@ -49,12 +49,12 @@ namespace FenraTo.Web.Reports.MISReports
             lblVoucherType.DataBindings.Add(new XRBinding(Parameters["pVoucherType"], "Text", ""));
             lblPeriod.DataBindings.Add(new XRBinding(Parameters["pPer"], "Text", ""));
             lblPrintingBy.DataBindings.Add(new XRBinding(Parameters["tcReportPrintingBy"], "Text", ""));
-            c0e537c5a51554936da7b3009ba77911d.DataBindings.Add(new XRBinding("Text", null, "CCLIENTCODE"));
+            xrClientCode.DataBindings.Add(new XRBinding("Text", null, "CCLIENTCODE"));
             lblClientId.DataBindings.Add(new XRBinding("Text", null, "CCLIENTCID"));
             lblBranchName.WidthF = lblBranchAdd.WidthF = lblVoucherType.WidthF = lblPeriod.WidthF = 650F;
             GroupHeader1.GroupFields.Add(new GroupField("CCLIENTCODE", XRColumnSortOrder.Ascending));
             PageHeader.Controls.AddRange(new XRControl[] { picLogo, lblBranchName, lblBranchAdd, lblVoucherType, lblPeriod });
-            GroupHeader1.Controls.Add(c0e537c5a51554936da7b3009ba77911d);
+            GroupHeader1.Controls.Add(xrClientCode);
             Detail.Controls.Add(lblClientId);
             PageFooter.Controls.AddRange(new XRControl[] { lblPrintingBy, xrPageInfo1 });
             Bands.AddRange(new Band[] { TopMargin, PageHeader, GroupHeader1, Detail, PageFooter, BottomMargin });

@@ -24,7 +24,7 @@ namespace FenraTo.Web.Reports.MISReports
         /// Matches only when the record's client code equals the label text exactly; comparison is
         /// case-sensitive and ordinal.
         /// </summary>
-        bool Findclient(Model.SpanInterestCalculationSC xrsp) => xrsp.CCLIENTCODE == c0e537c5a51554936da7b3009ba77911d.Text;
+        bool Findclient(Model.SpanInterestCalculationSC xrsp) => xrsp.CCLIENTCODE == xrClientCode.Text;
 
     }
 }

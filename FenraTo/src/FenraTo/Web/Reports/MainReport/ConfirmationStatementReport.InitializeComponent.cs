@@ -15,17 +15,17 @@ namespace FenraTo.Web.Reports.MainReport
         private GroupHeaderBand GroupHeader1, LedgerHeader;
         private DetailReportBand subReport1, subReport3, subReport4;
         private XRTableCell ca9475d4a6ffd7d62b63da92312eb94ab, c843f6eaafc7896ae5b656e788487ccb0, c2ef442c34f99e7c84a0a83a0d3307071, cd5225ab95a181cc366b22bf00659c768,
-            cedb6c5deb33f718d51d358919ebe372b, c374cd34c4a23c2d5b51902b66bd5ce30, cf1ba7db4010010968e07ed04cd9ea8f1, c2f2c995096277b0f07919f0cb66c3a6d,
-            cdec93d72e513d1f7db8b6bea3ae69e82, ce4af0b8d877733e438dee90bcc43246b, c517f5e727311411506959b97b5832679, c76e3287f0672f34fd6dd10f9e71e5fe4,
-            cf4653368801bb8a63490284a2b153952, cbc852c4d7d950f1364c70af44cc60b35, ca7e3d60a0d30248a97283e12de5b2e84, cf8848f6408752a63cd83ad6866cc7293,
+            cedb6c5deb33f718d51d358919ebe372b, c374cd34c4a23c2d5b51902b66bd5ce30, xrCashChangeCaption, c2f2c995096277b0f07919f0cb66c3a6d,
+            cdec93d72e513d1f7db8b6bea3ae69e82, ce4af0b8d877733e438dee90bcc43246b, xrYtdValue, c76e3287f0672f34fd6dd10f9e71e5fe4,
+            cf4653368801bb8a63490284a2b153952, cbc852c4d7d950f1364c70af44cc60b35, ca7e3d60a0d30248a97283e12de5b2e84, xrDebitCreditCaption,
             c347fda5603e8eb2ab011e82d41447d07, c24462c6a9c83f80d48c9217440646f93, c253b2015cf91c9c70b0b565f90754b9b, c6600789259383823cb5a8457836c8761,
             c0e6950e6cb6cb4d5a50c4361fe867b8c, cdec4d56a33d0e406b013cee584548876, c54de41195852d57127cc88305f1794c7, cd5eed4b22e835264c4c887d9a3dca3b8,
             c82f188eb232744d4a36263685248cfc3, c53b220a6a9dc4ba7379b8513f78ede48, cdfd695cfecf4e5e42d4e5549e2ecb842;
         private XRLabel ca276b73ab9bbcb1dc65dfee719a1184f, ced239c776ddd6a327064d5759106cafc, c2a1f4b1311d9e9bb4194a96d684f28ab;
         private XRControl c082bf5c395233ec6c465c8a5d9e199a9;
-        private double cad6d7c8e4d61fb1234b6a5a2645659a6, cf5652e5fb9048a282e2d44312301d816, cb52fcd6ff384302b666fb89b2cf23728, cdfd06a8aeb66ada306f65ba795ce3511,
+        private double cad6d7c8e4d61fb1234b6a5a2645659a6, cf5652e5fb9048a282e2d44312301d816, cashEquivalentsChange, ticplusTotal,
             cd330682e36e20e9ce5c4ed57999ca7ed, c7ff8b99067c873509fbf22e7d98ac1a9, c2ef926ae8c77ecdfbb00d99dd382c9ef, c31a80da235bde0cfced9fbec84d92e95;
-        private int caf28811241e47b2f27a528d01798e92c, c001b65c70c3f22bd0eddac9dfad614a0 = 1, c3b797c3d7009655ed7a69407d6ac733d = 1;
+        private int groupFooterCount, seRowColorToggle = 1, c3b797c3d7009655ed7a69407d6ac733d = 1;
 
         /// <summary>
         /// BindReport calls this when pWithhold is "Yes": the symbol description column is shown

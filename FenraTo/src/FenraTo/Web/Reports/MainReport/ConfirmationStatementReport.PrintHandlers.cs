@@ -66,21 +66,21 @@ namespace FenraTo.Web.Reports.MainReport
             // read them as long as this handler has run before it.
             cad6d7c8e4d61fb1234b6a5a2645659a6 = Convert.ToDouble(((XRLabel)ca276b73ab9bbcb1dc65dfee719a1184f).Summary.GetResult());
             cf5652e5fb9048a282e2d44312301d816 = Convert.ToDouble(((XRLabel)ced239c776ddd6a327064d5759106cafc).Summary.GetResult());
-            cb52fcd6ff384302b666fb89b2cf23728 = cad6d7c8e4d61fb1234b6a5a2645659a6 - cf5652e5fb9048a282e2d44312301d816;
+            cashEquivalentsChange = cad6d7c8e4d61fb1234b6a5a2645659a6 - cf5652e5fb9048a282e2d44312301d816;
             // The difference is shown as an absolute value, and its direction is carried by the
             // cash-flow caption instead. For example 500 - 800 = -300, which is shown as 300.00.
-            if (cb52fcd6ff384302b666fb89b2cf23728 < 0)// to get the absolute value of negative numbres.
-                cb52fcd6ff384302b666fb89b2cf23728 = cb52fcd6ff384302b666fb89b2cf23728 * (-1);
+            if (cashEquivalentsChange < 0)// to get the absolute value of negative numbres.
+                cashEquivalentsChange = cashEquivalentsChange * (-1);
             // When debits equal credits the cell is left unchanged, so it keeps any earlier text.
-            if (cb52fcd6ff384302b666fb89b2cf23728 > 0)
-                ((XRTableCell)c374cd34c4a23c2d5b51902b66bd5ce30).Text = cb52fcd6ff384302b666fb89b2cf23728.ToString("#,###,##0.00");
+            if (cashEquivalentsChange > 0)
+                ((XRTableCell)c374cd34c4a23c2d5b51902b66bd5ce30).Text = cashEquivalentsChange.ToString("#,###,##0.00");
         }
         private void XRLabelCashFlow_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // When the two totals are equal, neither branch runs and the caption keeps whatever
             // text it already had.
-            if (cad6d7c8e4d61fb1234b6a5a2645659a6 > cf5652e5fb9048a282e2d44312301d816) ((XRTableCell)cf1ba7db4010010968e07ed04cd9ea8f1).Text = "Increase (Decrease) in Cash and Cash Equivalents";
-            if (cad6d7c8e4d61fb1234b6a5a2645659a6 < cf5652e5fb9048a282e2d44312301d816) ((XRTableCell)cf1ba7db4010010968e07ed04cd9ea8f1).Text = "Decrease (Increase) in Cash and Cash Equivalents";
+            if (cad6d7c8e4d61fb1234b6a5a2645659a6 > cf5652e5fb9048a282e2d44312301d816) ((XRTableCell)xrCashChangeCaption).Text = "Increase (Decrease) in Cash and Cash Equivalents";
+            if (cad6d7c8e4d61fb1234b6a5a2645659a6 < cf5652e5fb9048a282e2d44312301d816) ((XRTableCell)xrCashChangeCaption).Text = "Decrease (Increase) in Cash and Cash Equivalents";
         }
 
         private void lb4473_item_AmountDv_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
@@ -106,7 +106,7 @@ namespace FenraTo.Web.Reports.MainReport
                 // is still > 0, so it is printed.
                 if (TotalAMTDV4 > 0) YTDValue = (TotalAMTDV4 * 100) / TotalAMTDV2;
                 // Zero or negative results leave the cell untouched.
-                if (YTDValue > 0) ((XRTableCell)c517f5e727311411506959b97b5832679).Text = Convert.ToString(String.Format("{0:#,##0.00;(#,##0.00);0.00}", YTDValue));
+                if (YTDValue > 0) ((XRTableCell)xrYtdValue).Text = Convert.ToString(String.Format("{0:#,##0.00;(#,##0.00);0.00}", YTDValue));
             }
         }
 
@@ -133,15 +133,15 @@ namespace FenraTo.Web.Reports.MainReport
                     // The field toggles between 1 and 2, so consecutive SE rows alternate between
                     // LightCyan and Transparent. A starting value other than 1 makes the first SE
                     // row Transparent.
-                    if (c001b65c70c3f22bd0eddac9dfad614a0 == 1)
+                    if (seRowColorToggle == 1)
                     {
                         ((XRTableCell)c76e3287f0672f34fd6dd10f9e71e5fe4).BackColor = Color.LightCyan;
-                        c001b65c70c3f22bd0eddac9dfad614a0 = 2;
+                        seRowColorToggle = 2;
                     }
                     else
                     {
                         ((XRTableCell)c76e3287f0672f34fd6dd10f9e71e5fe4).BackColor = Color.Transparent;
-                        c001b65c70c3f22bd0eddac9dfad614a0 = 1;
+                        seRowColorToggle = 1;
                     }
                 }
             }
@@ -198,12 +198,12 @@ namespace FenraTo.Web.Reports.MainReport
             if (fs_debits > 0 && fs_credits == 0)
             {
                 ((XRTableCell)cbc852c4d7d950f1364c70af44cc60b35).Text = string.Format("{0:#,##0.00;(#,##0.00);0.00}", fs_debits);
-                ((XRTableCell)cf8848f6408752a63cd83ad6866cc7293).Text = "Debit";
+                ((XRTableCell)xrDebitCreditCaption).Text = "Debit";
             }
             else
             {
                 ((XRTableCell)cbc852c4d7d950f1364c70af44cc60b35).Text = string.Format("{0:#,##0.00;(#,##0.00);0.00}", fs_credits);
-                ((XRTableCell)cf8848f6408752a63cd83ad6866cc7293).Text = "Credits";
+                ((XRTableCell)xrDebitCreditCaption).Text = "Credits";
             }
         }
         private void xrTableCell25_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
@@ -211,7 +211,7 @@ namespace FenraTo.Web.Reports.MainReport
             // These are running totals that are added to every time this cell prints. They are
             // reset only in the top-margin handler, so values carry over until that band prints
             // again.
-            cdfd06a8aeb66ada306f65ba795ce3511 += string.IsNullOrWhiteSpace(((XRTableCell)c347fda5603e8eb2ab011e82d41447d07).Text) ? 0 : Convert.ToDouble(((XRTableCell)c347fda5603e8eb2ab011e82d41447d07).Text);
+            ticplusTotal += string.IsNullOrWhiteSpace(((XRTableCell)c347fda5603e8eb2ab011e82d41447d07).Text) ? 0 : Convert.ToDouble(((XRTableCell)c347fda5603e8eb2ab011e82d41447d07).Text);
             cd330682e36e20e9ce5c4ed57999ca7ed += string.IsNullOrWhiteSpace(((XRTableCell)c24462c6a9c83f80d48c9217440646f93).Text) ? 0 : Convert.ToDouble(((XRTableCell)c24462c6a9c83f80d48c9217440646f93).Text);
             c7ff8b99067c873509fbf22e7d98ac1a9 += string.IsNullOrWhiteSpace(((XRTableCell)c253b2015cf91c9c70b0b565f90754b9b).Text) ? 0 : Convert.ToDouble(((XRTableCell)c253b2015cf91c9c70b0b565f90754b9b).Text);
             c2ef926ae8c77ecdfbb00d99dd382c9ef += string.IsNullOrWhiteSpace(((XRTableCell)c6600789259383823cb5a8457836c8761).Text) ? 0 : Convert.ToDouble(((XRTableCell)c6600789259383823cb5a8457836c8761).Text);
@@ -220,7 +220,7 @@ namespace FenraTo.Web.Reports.MainReport
 
         private void xrTicplusTotal_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            ((XRTableCell)cdec4d56a33d0e406b013cee584548876).Text = string.Format("{0:#,##0.00;(#,##0.00);0.00}", cdfd06a8aeb66ada306f65ba795ce3511);
+            ((XRTableCell)cdec4d56a33d0e406b013cee584548876).Text = string.Format("{0:#,##0.00;(#,##0.00);0.00}", ticplusTotal);
         }
 
         private void xrTicVerusLtdTotal_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
@@ -244,7 +244,7 @@ namespace FenraTo.Web.Reports.MainReport
         {
             // These fields must be cleared before the first detail row adds to them, or the totals
             // from an earlier page or run would leak in.
-            cdfd06a8aeb66ada306f65ba795ce3511 = 0;
+            ticplusTotal = 0;
             cd330682e36e20e9ce5c4ed57999ca7ed = 0;
             c7ff8b99067c873509fbf22e7d98ac1a9 = 0;
             c2ef926ae8c77ecdfbb00d99dd382c9ef = 0;
@@ -254,15 +254,15 @@ namespace FenraTo.Web.Reports.MainReport
         private void GroupFooterBand3_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // This resets the footer counter, so the next group starts counting from zero.
-            caf28811241e47b2f27a528d01798e92c = 0;
+            groupFooterCount = 0;
         }
 
         private void GroupFooter_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // The first footer after a reset hides the control, and every later footer shows it,
             // for example on the second and third print.
-            caf28811241e47b2f27a528d01798e92c = caf28811241e47b2f27a528d01798e92c + 1;
-            if (caf28811241e47b2f27a528d01798e92c > 1)
+            groupFooterCount = groupFooterCount + 1;
+            if (groupFooterCount > 1)
                 c082bf5c395233ec6c465c8a5d9e199a9.Visible = true;
             else
                 c082bf5c395233ec6c465c8a5d9e199a9.Visible = false;

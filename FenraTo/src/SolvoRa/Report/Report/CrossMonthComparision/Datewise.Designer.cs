@@ -1315,7 +1315,7 @@ namespace SolvoRa.Report.Report.CrossMonthComparision {
             this.currentMonthCaptionLabel.StylePriority.UseTextAlignment = false;
             this.currentMonthCaptionLabel.Text = "Current Month:";
             this.currentMonthCaptionLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            this.currentMonthCaptionLabel.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.ce507083bbf810ed25912ab4be3650b46);
+            this.currentMonthCaptionLabel.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.currentMonthCaptionLabel_BeforePrint);
             // 
             // outletBrandLabel
             // 

@@ -223,7 +223,7 @@ namespace SolvoRa.Report.Report.CrossMonthComparision
         private void xrPictureBox1_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
         }
-        private void ce507083bbf810ed25912ab4be3650b46(object sender, System.ComponentModel.CancelEventArgs e)
+        private void currentMonthCaptionLabel_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
         }
         #endregion //Designer Controls

@@ -11,7 +11,7 @@ namespace SolvoRa.Report.Report.MainReport {
 
             // Codes match after trimming both sides; the first match wins when duplicates exist. A
             // null OOWNCODE or CCLIENTCODE throws here.
-            var cinfo = c77e47482840c73847df81a3cff5786d1.FirstOrDefault(s => s.OOWNCODE.Trim().Equals(clientBill.CCLIENTCODE.Trim()));
+            var cinfo = accountList.FirstOrDefault(s => s.OOWNCODE.Trim().Equals(clientBill.CCLIENTCODE.Trim()));
             // With no matching client, the bill keeps its existing name, address, branch and
             // terminal.
             if (cinfo is null)

@@ -46,17 +46,17 @@ namespace SolvoRa.Report.Report.MainReport
             // below also reads Tables[4], so a file with three or four tables fails there.
             if (moRpt.Tables.Count >= 3)
             {
-                c77e47482840c73847df81a3cff5786d1 = new BLL.bllClientBill(CurrentUser).FillAccounts(moRpt.Tables[0]);
-                ce3fbe24c91ec460bcb7010edc3bbc946 = new BLL.bllClientBill(CurrentUser).FillClientBill(moRpt.Tables[1], true);
-                c4a5b2db9df96b46661587b12f1f8edfb = new BLL.bllClientBill(CurrentUser).FillExchangemaster(moRpt.Tables[2]);
+                accountList = new BLL.bllClientBill(CurrentUser).FillAccounts(moRpt.Tables[0]);
+                clientBills = new BLL.bllClientBill(CurrentUser).FillClientBill(moRpt.Tables[1], true);
+                sebiJurisdictions = new BLL.bllClientBill(CurrentUser).FillExchangemaster(moRpt.Tables[2]);
 
             }
             // FirstOrDefault returns null on an empty exchange list, so this line needs at least
             // one exchange row.
-            if (string.IsNullOrWhiteSpace(c4a5b2db9df96b46661587b12f1f8edfb.FirstOrDefault().CCINNUMBER.ToString())) c8a8eac88df825423635da2811749a564.Text = string.Empty;
-            else c8a8eac88df825423635da2811749a564.Text = "CIN No. : " + c4a5b2db9df96b46661587b12f1f8edfb.FirstOrDefault().CCINNUMBER.ToString();
+            if (string.IsNullOrWhiteSpace(sebiJurisdictions.FirstOrDefault().CCINNUMBER.ToString())) xrCinNo.Text = string.Empty;
+            else xrCinNo.Text = "CIN No. : " + sebiJurisdictions.FirstOrDefault().CCINNUMBER.ToString();
 
-            ce3fbe24c91ec460bcb7010edc3bbc946.ForEach(x =>
+            clientBills.ForEach(x =>
             {
                 // Only rows typed "Net" carry the bill number, date and ledger balance; a bill
                 // takes them from the row whose nId equals its NSETTLEMENT, and with duplicates
@@ -81,7 +81,7 @@ namespace SolvoRa.Report.Report.MainReport
 
             // Keeps the first bill for each exchange, bill number and party; its count decides
             // below whether the header repeats on every page.
-            List<GetClientBill> lList = ce3fbe24c91ec460bcb7010edc3bbc946.GroupBy(x => new { x.ExchangeName, x.CBillnumber, x.CParty }).Select(g => g.First()).ToList();
+            List<GetClientBill> lList = clientBills.GroupBy(x => new { x.ExchangeName, x.CBillnumber, x.CParty }).Select(g => g.First()).ToList();
             foreach (var oBill in lList)
             {
                 foreach (var dr in moRpt.Tables[4].AsEnumerable().Where(r => r.Field<string>("CBillType") == "Net"))
@@ -111,16 +111,16 @@ namespace SolvoRa.Report.Report.MainReport
             c2e041d4a9b3e939207a542d6d2cfe9b5.DataBindings.AddRange(new XRBinding[] { new XRBinding("", null, "cAddress") });
             cf7f31f13d4416a33374c4dcf6c09bd06.DataBindings.AddRange(new XRBinding[] { new XRBinding("", null, "refCMBillnumber1") });
             c1b14b92f5616a7fb8e4739551734a6cf.DataBindings.AddRange(new XRBinding[] { new XRBinding("", null, "ExchangeName") });
-            c01972935cc153f4da9114fa9eab199e8.DataBindings.AddRange(new XRBinding[] { new XRBinding("", null, "Address") });
-            c0fe6a8e9831041f32f04c6d07d668354.DataBindings.AddRange(new XRBinding[] { new XRBinding("", null, "CertificateNumber") });
-            ca28c39fc0d20b273e53dda3c6c84494c.DataBindings.AddRange(new XRBinding[] { new XRBinding("", null, "TradeDate") });
-            cf55a5bb64b844e36a93711010d2b0b5b.DataBindings.AddRange(new XRBinding[] { new XRBinding("", null, "NEXCHID") });
+            xrAddress.DataBindings.AddRange(new XRBinding[] { new XRBinding("", null, "Address") });
+            xrCertificateNumber.DataBindings.AddRange(new XRBinding[] { new XRBinding("", null, "CertificateNumber") });
+            xrTradeDate.DataBindings.AddRange(new XRBinding[] { new XRBinding("", null, "TradeDate") });
+            xrExchangeId.DataBindings.AddRange(new XRBinding[] { new XRBinding("", null, "NEXCHID") });
             cd885907bbcb911ea90345e55202cc1f4.DataBindings.AddRange(new XRBinding[] { new XRBinding("", null, "CParty") });
             // Only parties whose name, lower-cased and trimmed, contains "mcx_brokeage bill" are
             // bound; when none match, DataSource is left as it was.
-            c0c64d9faaa1ae4f5caafc1c854478863 = ce3fbe24c91ec460bcb7010edc3bbc946.Where(x => x.CParty.ToLower().Trim().Contains("mcx_brokeage bill")).ToList();
-            if (c0c64d9faaa1ae4f5caafc1c854478863.Count > 0)
-                this.DataSource = c0c64d9faaa1ae4f5caafc1c854478863;
+            mcxBrokerageBills = clientBills.Where(x => x.CParty.ToLower().Trim().Contains("mcx_brokeage bill")).ToList();
+            if (mcxBrokerageBills.Count > 0)
+                this.DataSource = mcxBrokerageBills;
 
         }
 
@@ -137,20 +137,20 @@ namespace SolvoRa.Report.Report.MainReport
             if (cGetValue != c143e001966ad24c6be6772923e1aee94)
             {
                 c143e001966ad24c6be6772923e1aee94 = cGetValue;
-                c410b868dea98e499a3711952e168f4cb = c6431d6e9e74ba523fcb17835ee6927fd = 0.0;
+                netValueTotal = nvalueTotal = 0.0;
             }
             // Drcr "B" adds Nvalue to the buy totals and "S" to the sell totals; rows with any
             // other or null Drcr add nothing.
             if (GetCurrentColumnValue("Drcr") != null && GetCurrentColumnValue("Drcr").ToString() == "B")
-                c410b868dea98e499a3711952e168f4cb += Convert.ToDouble(GetCurrentColumnValue("Nvalue"));
+                netValueTotal += Convert.ToDouble(GetCurrentColumnValue("Nvalue"));
             if (GetCurrentColumnValue("Drcr") != null)
                 if (GetCurrentColumnValue("Drcr").ToString() == "S")
-                    c6431d6e9e74ba523fcb17835ee6927fd += Convert.ToDouble(GetCurrentColumnValue("Nvalue"));
+                    nvalueTotal += Convert.ToDouble(GetCurrentColumnValue("Nvalue"));
             if (GetCurrentColumnValue("Drcr") != null && GetCurrentColumnValue("Drcr").ToString() == "B")
-                cb820a54f1aa52be00a5686b6954ff893 += Convert.ToDouble(GetCurrentColumnValue("Nvalue"));
+                reportBuyTotal += Convert.ToDouble(GetCurrentColumnValue("Nvalue"));
             if (GetCurrentColumnValue("Drcr") != null)
                 if (GetCurrentColumnValue("Drcr").ToString() == "S")
-                    c7c73b3e4feaaf59ac2bed028dd517ce3 += Convert.ToDouble(GetCurrentColumnValue("Nvalue"));
+                    sellTotal += Convert.ToDouble(GetCurrentColumnValue("Nvalue"));
         }
         private void lblRegNo_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
@@ -158,13 +158,13 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // Picks the exchange registration whose name equals the current row's exchange; if
                 // none matches, the labels keep their previous text.
-                List<GetSebiRegJurisdiction> objSebiJURIDICATION = c4a5b2db9df96b46661587b12f1f8edfb.Where(x => x.CEXCHANGENAME == GetCurrentColumnValue("ExchangeName").ToString()).ToList();
+                List<GetSebiRegJurisdiction> objSebiJURIDICATION = sebiJurisdictions.Where(x => x.CEXCHANGENAME == GetCurrentColumnValue("ExchangeName").ToString()).ToList();
                 if (objSebiJURIDICATION.Count > 0)
                 {
-                    cdfcd96596f65e9c238039f3929c4fb23.Text = objSebiJURIDICATION.FirstOrDefault().CSEBIREGNO.ToString();
+                    lblRegNo.Text = objSebiJURIDICATION.FirstOrDefault().CSEBIREGNO.ToString();
                     // The clearing label is blanked when no clearing number exists, so a value
                     // from an earlier exchange does not carry over.
-                    if (!string.IsNullOrWhiteSpace(objSebiJURIDICATION.FirstOrDefault().CLEARINGNO)) c5eb5b54716af04abc981ab117be7cb35.Text = "Clearing No. : " + objSebiJURIDICATION.FirstOrDefault().CLEARINGNO.Trim().ToString(); else c5eb5b54716af04abc981ab117be7cb35.Text = string.Empty;
+                    if (!string.IsNullOrWhiteSpace(objSebiJURIDICATION.FirstOrDefault().CLEARINGNO)) xrClearingNo.Text = "Clearing No. : " + objSebiJURIDICATION.FirstOrDefault().CLEARINGNO.Trim().ToString(); else xrClearingNo.Text = string.Empty;
                 }
             }
 
@@ -173,34 +173,34 @@ namespace SolvoRa.Report.Report.MainReport
         {
             if (GetCurrentColumnValue("ExchangeName") != null)
             {
-                List<GetSebiRegJurisdiction> objSebiJURIDICATION = c4a5b2db9df96b46661587b12f1f8edfb.Where(x => x.CEXCHANGENAME == GetCurrentColumnValue("ExchangeName").ToString()).ToList();
+                List<GetSebiRegJurisdiction> objSebiJURIDICATION = sebiJurisdictions.Where(x => x.CEXCHANGENAME == GetCurrentColumnValue("ExchangeName").ToString()).ToList();
                 if (objSebiJURIDICATION.Count > 0)
-                    c4eee8c28226a10753cb80e41017e8568.Text = objSebiJURIDICATION.FirstOrDefault().JURIDICATION.Trim().ToString() + " Segment";
+                    xrJurisdictionSegment.Text = objSebiJURIDICATION.FirstOrDefault().JURIDICATION.Trim().ToString() + " Segment";
             }
         }
         private void DetailReport11325_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Net amount from the report-wide buy total minus the sell total; for example buys of
             // 1500 and sells of 2000 give -500, shown as "Total (Cr) ₹500.00".
-            double undue = Convert.ToDouble(cb820a54f1aa52be00a5686b6954ff893) - Convert.ToDouble(c7c73b3e4feaaf59ac2bed028dd517ce3);
+            double undue = Convert.ToDouble(reportBuyTotal) - Convert.ToDouble(sellTotal);
 
             if (undue < 0)
-                cd9a99f6b601e150ad14cb78388404f7f.Text = "Total (Cr) ₹" + Math.Abs(undue).ToString("#,##,##0.00", CultureInfo.InvariantCulture);
+                xrUndueTotal.Text = "Total (Cr) ₹" + Math.Abs(undue).ToString("#,##,##0.00", CultureInfo.InvariantCulture);
             else
-                cd9a99f6b601e150ad14cb78388404f7f.Text = "Total (Dr) ₹" + undue.ToString("#,##,##0.00", CultureInfo.InvariantCulture);
+                xrUndueTotal.Text = "Total (Dr) ₹" + undue.ToString("#,##,##0.00", CultureInfo.InvariantCulture);
         }
         private void xrTable11_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Shows the running sell subtotal of the current bill using default double formatting,
             // without fixed decimals.
-            c5221019ab3417f78a727ebe538e9d875.Text = string.Format("Σ₹{0}", c6431d6e9e74ba523fcb17835ee6927fd);
+            c5221019ab3417f78a727ebe538e9d875.Text = string.Format("Σ₹{0}", nvalueTotal);
         }
 
         private void xrTable10_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Shows the running buy subtotal of the current bill using default double formatting,
             // without fixed decimals.
-            cb076368e9320ac782fedd5b229e7c453.Text = string.Format("Σ₹{0}", c410b868dea98e499a3711952e168f4cb);
+            xrBuySubtotal.Text = string.Format("Σ₹{0}", netValueTotal);
         }
         private void TransSummary_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {

@@ -8,20 +8,20 @@ namespace SolvoRa.Report.Report.MainReport
     {
         // Generated names the pieces use, declared with the types their uses need.
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 = null;
-        private List<Model.GetAccountlists> c77e47482840c73847df81a3cff5786d1;
-        private List<Model.GetClientBill> ce3fbe24c91ec460bcb7010edc3bbc946;
-        private List<Model.GetSebiRegJurisdiction> c4a5b2db9df96b46661587b12f1f8edfb;
-        private List<Model.GetClientBill> c0c64d9faaa1ae4f5caafc1c854478863;
+        private List<Model.GetAccountlists> accountList;
+        private List<Model.GetClientBill> clientBills;
+        private List<Model.GetSebiRegJurisdiction> sebiJurisdictions;
+        private List<Model.GetClientBill> mcxBrokerageBills;
         private string c143e001966ad24c6be6772923e1aee94;
-        private double c410b868dea98e499a3711952e168f4cb, c6431d6e9e74ba523fcb17835ee6927fd, cb820a54f1aa52be00a5686b6954ff893, c7c73b3e4feaaf59ac2bed028dd517ce3;
-        private double ce161d75db5e639fdafaee62455a9c772, c75a60710920c4703503c7b586a1f749d, cfe290cb593c13f89b8e3650c8d218731, c9a9c1ee2d86f30bb749475ad9c76270d;
+        private double netValueTotal, nvalueTotal, reportBuyTotal, sellTotal;
+        private double originalAmountTotal, currentBalanceTotal, cfe290cb593c13f89b8e3650c8d218731, netReturns;
         private GroupHeaderBand c082bf5c395233ec6c465c8a5d9e199a9, c70e3c0dfabdcb91712cc1ccd53c6eb04;
         private GroupFooterBand c07bdd37dd3fd40a3ab1412969e56a856;
-        private XRLabel c8a8eac88df825423635da2811749a564, ce5c0e08dcbcdf8d8056a6594365eba5e, c2e041d4a9b3e939207a542d6d2cfe9b5, cf7f31f13d4416a33374c4dcf6c09bd06,
-            c1b14b92f5616a7fb8e4739551734a6cf, c01972935cc153f4da9114fa9eab199e8, c0fe6a8e9831041f32f04c6d07d668354, ca28c39fc0d20b273e53dda3c6c84494c,
-            cf55a5bb64b844e36a93711010d2b0b5b, cd885907bbcb911ea90345e55202cc1f4, cdfcd96596f65e9c238039f3929c4fb23, c5eb5b54716af04abc981ab117be7cb35,
-            c4eee8c28226a10753cb80e41017e8568, cd9a99f6b601e150ad14cb78388404f7f, c5221019ab3417f78a727ebe538e9d875, cb076368e9320ac782fedd5b229e7c453,
-            c82149ba2c0650ccec5c0d0fc22b1b3d7, c4cde295e161c2307a436be776d97cec1, c836086b7647eae43cbc99152a634d462, c2e51e71d9eebcb52ffd1b79aae1f4798;
+        private XRLabel xrCinNo, ce5c0e08dcbcdf8d8056a6594365eba5e, c2e041d4a9b3e939207a542d6d2cfe9b5, cf7f31f13d4416a33374c4dcf6c09bd06,
+            c1b14b92f5616a7fb8e4739551734a6cf, xrAddress, xrCertificateNumber, xrTradeDate,
+            xrExchangeId, cd885907bbcb911ea90345e55202cc1f4, lblRegNo, xrClearingNo,
+            xrJurisdictionSegment, xrUndueTotal, c5221019ab3417f78a727ebe538e9d875, xrBuySubtotal,
+            c82149ba2c0650ccec5c0d0fc22b1b3d7, c4cde295e161c2307a436be776d97cec1, xrTotalNetLedgerBalance, c2e51e71d9eebcb52ffd1b79aae1f4798;
 
         /// <summary>
         /// Designer half in its plainest form: the bands, the labels the code fills or binds, the run date/time pairs, the
@@ -47,25 +47,25 @@ namespace SolvoRa.Report.Report.MainReport
             this.xrWebSite = new XRLabel();
             this.xrBillDecription = new XRLabel();
             this.xrLabel17 = new XRLabel();
-            XRLabel[] laGenerated = new XRLabel[] { this.c8a8eac88df825423635da2811749a564 = new XRLabel(), this.ce5c0e08dcbcdf8d8056a6594365eba5e = new XRLabel(),
+            XRLabel[] laGenerated = new XRLabel[] { this.xrCinNo = new XRLabel(), this.ce5c0e08dcbcdf8d8056a6594365eba5e = new XRLabel(),
                 this.c2e041d4a9b3e939207a542d6d2cfe9b5 = new XRLabel(), this.cf7f31f13d4416a33374c4dcf6c09bd06 = new XRLabel(), this.c1b14b92f5616a7fb8e4739551734a6cf = new XRLabel(),
-                this.c01972935cc153f4da9114fa9eab199e8 = new XRLabel(), this.c0fe6a8e9831041f32f04c6d07d668354 = new XRLabel(), this.ca28c39fc0d20b273e53dda3c6c84494c = new XRLabel(),
-                this.cf55a5bb64b844e36a93711010d2b0b5b = new XRLabel(), this.cd885907bbcb911ea90345e55202cc1f4 = new XRLabel(), this.cdfcd96596f65e9c238039f3929c4fb23 = new XRLabel(),
-                this.c5eb5b54716af04abc981ab117be7cb35 = new XRLabel(), this.c4eee8c28226a10753cb80e41017e8568 = new XRLabel() };
+                this.xrAddress = new XRLabel(), this.xrCertificateNumber = new XRLabel(), this.xrTradeDate = new XRLabel(),
+                this.xrExchangeId = new XRLabel(), this.cd885907bbcb911ea90345e55202cc1f4 = new XRLabel(), this.lblRegNo = new XRLabel(),
+                this.xrClearingNo = new XRLabel(), this.xrJurisdictionSegment = new XRLabel() };
             this.PageHeader.Controls.AddRange(new XRControl[] { this.xrCompanyLogo, this.xrLblPageInfo, this.xrLblPgInfo, this.xrlblTime, this.xrLabel90, this.xrWebSite });
             this.c082bf5c395233ec6c465c8a5d9e199a9.Controls.AddRange(laGenerated);
-            this.Detail.Controls.AddRange(new XRControl[] { this.xrBillDecription, this.xrLabel17, this.c836086b7647eae43cbc99152a634d462 = new XRLabel(),
+            this.Detail.Controls.AddRange(new XRControl[] { this.xrBillDecription, this.xrLabel17, this.xrTotalNetLedgerBalance = new XRLabel(),
                 this.c2e51e71d9eebcb52ffd1b79aae1f4798 = new XRLabel() });
-            this.c07bdd37dd3fd40a3ab1412969e56a856.Controls.AddRange(new XRControl[] { this.cb076368e9320ac782fedd5b229e7c453 = new XRLabel(),
+            this.c07bdd37dd3fd40a3ab1412969e56a856.Controls.AddRange(new XRControl[] { this.xrBuySubtotal = new XRLabel(),
                 this.c5221019ab3417f78a727ebe538e9d875 = new XRLabel() });
-            this.GroupFooter2.Controls.AddRange(new XRControl[] { this.cd9a99f6b601e150ad14cb78388404f7f = new XRLabel(), this.c82149ba2c0650ccec5c0d0fc22b1b3d7 = new XRLabel(),
+            this.GroupFooter2.Controls.AddRange(new XRControl[] { this.xrUndueTotal = new XRLabel(), this.c82149ba2c0650ccec5c0d0fc22b1b3d7 = new XRLabel(),
                 this.c4cde295e161c2307a436be776d97cec1 = new XRLabel() });
             this.Detail.BeforePrint += ClientBillDerivatives_BeforePrint;
-            this.cdfcd96596f65e9c238039f3929c4fb23.BeforePrint += lblRegNo_BeforePrint;
-            this.c4eee8c28226a10753cb80e41017e8568.BeforePrint += lblRegAdd_BeforePrint;
-            this.c836086b7647eae43cbc99152a634d462.BeforePrint += lbClosing_0_BeforePrint;
+            this.lblRegNo.BeforePrint += lblRegNo_BeforePrint;
+            this.xrJurisdictionSegment.BeforePrint += lblRegAdd_BeforePrint;
+            this.xrTotalNetLedgerBalance.BeforePrint += lbClosing_0_BeforePrint;
             this.c2e51e71d9eebcb52ffd1b79aae1f4798.BeforePrint += lblaftercb_BeforePrint;
-            this.cb076368e9320ac782fedd5b229e7c453.BeforePrint += xrTable10_BeforePrint;
+            this.xrBuySubtotal.BeforePrint += xrTable10_BeforePrint;
             this.c5221019ab3417f78a727ebe538e9d875.BeforePrint += xrTable11_BeforePrint;
             this.GroupFooter2.BeforePrint += DetailReport11325_BeforePrint;
             this.GroupFooter2.BeforePrint += DetailReport_BeforePrint;

@@ -23,7 +23,7 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 if ((bool)c199696b9f58217cf91eaef377a8b7ca2.Value)
                 {
-                    IEnumerable<string> mainList = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(s => s.TradingCode).Distinct().ToList();
+                    IEnumerable<string> mainList = lstInfo.Select(s => s.TradingCode).Distinct().ToList();
                     List<CpmmonContractEntity> data2 = new List<CpmmonContractEntity>();
 
                     bllBase.WriteLog("CommonContract", string.Format("{0}-{1}", mainList.Count(), DateTime.Now));
@@ -31,10 +31,10 @@ namespace SolvoRa.Report.Report.MainReport
                     int TotalLength = 0;
                     // Print appends to this list, so it must be created before the first client is
                     // printed.
-                    cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                    reportStatusEntries = new List<ReportStatus>();
                     foreach (var item in mainList)
                     {
-                        data2 = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(x => x).Where(x => x.TradingCode == item).ToList();
+                        data2 = lstInfo.Select(x => x).Where(x => x.TradingCode == item).ToList();
                         if (data2.Count == 0)
                             continue;
                         Print(data2);
@@ -46,27 +46,27 @@ namespace SolvoRa.Report.Report.MainReport
                         // For example, 120 clients go out as batches of 50, 50 and then 20.
                         if (TotalLength % 50 == 0)
                         {
-                            ce31033bd53cd1185b9234a823b55687f(new ReportStatusByre { ClientDetails = Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-                            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                            ce31033bd53cd1185b9234a823b55687f(new ReportStatusByre { ClientDetails = Server.Serialize(reportStatusEntries) });
+                            reportStatusEntries = new List<ReportStatus>();
                         }
                     }
                     // Sends the last partial batch. When the client count is an exact multiple of
                     // 50 the list was just reset, so nothing is sent twice.
-                    if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
-                        ce31033bd53cd1185b9234a823b55687f(new ReportStatusByre { ClientDetails = Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                    if (reportStatusEntries != null && reportStatusEntries.Count > 0)
+                        ce31033bd53cd1185b9234a823b55687f(new ReportStatusByre { ClientDetails = Server.Serialize(reportStatusEntries) });
                 }
                 else
                 {
                     // Reads the first row, so an empty data source throws here and lands in the
                     // catch below.
-                    if (cf9c2ba9951cd83287ab3340bd25bf6f0[0].INSTITUTE)
+                    if (lstInfo[0].INSTITUTE)
                     {
                         // Removing the handler before adding it keeps exactly one subscription
                         // even if this branch runs more than once.
                         c38aff2a056ccd27e6a84059c8395f18a.BeforePrint -= new BeforePrintEventHandler(this.labelTotalOptionContractOTEamt_BeforePrint);
                         c38aff2a056ccd27e6a84059c8395f18a.BeforePrint += new BeforePrintEventHandler(this.labelTotalOptionContractOTEamt_BeforePrint);
                     }
-                    DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                    DataSource = lstInfo;
                 }
 
             }
@@ -81,8 +81,8 @@ namespace SolvoRa.Report.Report.MainReport
 
         private bool IsValidForSecurepdf()
         {
-            if (c07a7742a65442d70d6524e516812b207 == EventCodes.IPO || c07a7742a65442d70d6524e516812b207 == EventCodes.IPOPin || c07a7742a65442d70d6524e516812b207 == EventCodes.NCDEX
-                || c07a7742a65442d70d6524e516812b207 == EventCodes.NSE || c07a7742a65442d70d6524e516812b207 == EventCodes.NSEPin
+            if (firmNo == EventCodes.IPO || firmNo == EventCodes.IPOPin || firmNo == EventCodes.NCDEX
+                || firmNo == EventCodes.NSE || firmNo == EventCodes.NSEPin
                 || (bllBase.WebConfigVal(null, "IsSecurepdf") == "2"))
                 return true;
             return false;
@@ -100,13 +100,13 @@ namespace SolvoRa.Report.Report.MainReport
                 // The settlement date is formatted as "MMM-dd", so the file name holds the month
                 // abbreviation and day but no year.
                 string filename = string.Format("{0}_{1}_{2}.pdf", Convert.ToDateTime(data[0].SettlementDate).ToString("MMM-dd"), tradingCode.Trim(), "Contract");
-                bllBase.WriteLog(tradingCode, string.Format("{0}_{1}_{2}_{3}_{4}_{5}", filename, c7ddf0de92368c40cdf09c40c077aec11.Value.ToString(), c07a7742a65442d70d6524e516812b207, tradingCode, cf9c2ba9951cd83287ab3340bd25bf6f0[0].Exchange, cf9c2ba9951cd83287ab3340bd25bf6f0[0].ContractNumber + "_#"));
+                bllBase.WriteLog(tradingCode, string.Format("{0}_{1}_{2}_{3}_{4}_{5}", filename, c7ddf0de92368c40cdf09c40c077aec11.Value.ToString(), firmNo, tradingCode, lstInfo[0].Exchange, lstInfo[0].ContractNumber + "_#"));
                 
                 // The Substring offsets assume the parameter text is laid out as dd?MM?yyyy, and
                 // they reorder it to yyyyMMdd. Shorter text throws ArgumentOutOfRangeException.
-                if (c07a7742a65442d70d6524e516812b207 == EventCodes.CurrDisclosure || c07a7742a65442d70d6524e516812b207 == EventCodes.CurrTerm_condition || c07a7742a65442d70d6524e516812b207 == EventCodes.ComodtyTerm_Condition || c07a7742a65442d70d6524e516812b207 == EventCodes.NCDEXOfflineMsg || c07a7742a65442d70d6524e516812b207 == EventCodes.MCXOfflineMsg)
+                if (firmNo == EventCodes.CurrDisclosure || firmNo == EventCodes.CurrTerm_condition || firmNo == EventCodes.ComodtyTerm_Condition || firmNo == EventCodes.NCDEXOfflineMsg || firmNo == EventCodes.MCXOfflineMsg)
                     filename = string.Format("{0}_{1}_{2}.pdf",string.Concat(c7ddf0de92368c40cdf09c40c077aec11.Value.ToString().Substring(6, 4), c7ddf0de92368c40cdf09c40c077aec11.Value.ToString().Substring(3, 2), c7ddf0de92368c40cdf09c40c077aec11.Value.ToString().Substring(0, 2)), tradingCode.Trim(), data[0].Exchange.Trim());
-                if (c07a7742a65442d70d6524e516812b207 == EventCodes.NSEOfflineMsg || c07a7742a65442d70d6524e516812b207 == EventCodes.ZALVITROOfflineMsg)
+                if (firmNo == EventCodes.NSEOfflineMsg || firmNo == EventCodes.ZALVITROOfflineMsg)
                     filename = string.Format("{0}_{1}_{2}_{3}_{4}_{5}.pdf",string.Concat(c7ddf0de92368c40cdf09c40c077aec11.Value.ToString().Substring(6, 4), c7ddf0de92368c40cdf09c40c077aec11.Value.ToString().Substring(3, 2), c7ddf0de92368c40cdf09c40c077aec11.Value.ToString().Substring(0, 2)), tradingCode.Trim(), data[0].Exchange.Trim(), data[0].ContractNumber.Trim(), "P" , data[0].ProductCode);
 
                 string pdfpath = string.Format("{0}{1}", System.AppDomain.CurrentDomain.BaseDirectory, filename);
@@ -124,7 +124,7 @@ namespace SolvoRa.Report.Report.MainReport
                         PdfExportOptions pdfexportOption = new PdfExportOptions();
                         // The open password is ClientPANUnMask when the flag is 1; otherwise it is
                         // the trimmed trading code.
-                        pdfexportOption.PasswordSecurityOptions.OpenPassword = cda74e56dcf06edf7f64a6bb058ac8abb == 1 ? data[0].ClientPANUnMask : tradingCode.Trim();
+                        pdfexportOption.PasswordSecurityOptions.OpenPassword = usePanAsPassword == 1 ? data[0].ClientPANUnMask : tradingCode.Trim();
                         this.ExportToPdf(pdfpath, pdfexportOption);
                     }
                     else
@@ -152,7 +152,7 @@ namespace SolvoRa.Report.Report.MainReport
                         Model.modUser objUser = FenraTo.Web.AppUser.GetUserObj();
                         // Numbers of 10 characters or fewer get "91" put in front; longer numbers
                         // are passed unchanged.
-                        Status = new BLL.bllWhatsapp(objUser).SendwhatsApp1(data[0].ClientTelephone.Length > 10 ? data[0].ClientTelephone : "91" + data[0].ClientTelephone, pdfpath, c07a7742a65442d70d6524e516812b207, tradingCode, Convert.ToDateTime(cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettleDate), data[0].ClientName);
+                        Status = new BLL.bllWhatsapp(objUser).SendwhatsApp1(data[0].ClientTelephone.Length > 10 ? data[0].ClientTelephone : "91" + data[0].ClientTelephone, pdfpath, firmNo, tradingCode, Convert.ToDateTime(lstInfo[0].SettleDate), data[0].ClientName);
                     }
                     if (Directory.Exists(c8ade9df384f518c8b93dc42a8ce00c31))
                     {
@@ -169,10 +169,10 @@ namespace SolvoRa.Report.Report.MainReport
                 this.DataSourceDemanded += new System.EventHandler<System.EventArgs>(this.XtraReport1_DataSourceDemanded);
                 // The status is Success both for a fresh export and for a file that already
                 // existed.
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus
+                reportStatusEntries.Add(new ReportStatus
                 {
                     ClientID = tradingCode,
-                    OptionName = c07a7742a65442d70d6524e516812b207,
+                    OptionName = firmNo,
                     Status = "Success",
                     FileName = filename,
                     FileLocation = pdfpath,
@@ -185,9 +185,9 @@ namespace SolvoRa.Report.Report.MainReport
                 this.DataSourceDemanded -= new System.EventHandler<System.EventArgs>(this.XtraReport1_DataSourceDemanded);
                 this.DataSourceDemanded += new System.EventHandler<System.EventArgs>(this.XtraReport1_DataSourceDemanded);
                 this.Pages.Clear();
-                bllBase.WriteLog(tradingCode, String.Format("{0}_{1}_{2}_{3}_{4}_{5}", "Law_", c7ddf0de92368c40cdf09c40c077aec11.Value.ToString(), c07a7742a65442d70d6524e516812b207, tradingCode, cf9c2ba9951cd83287ab3340bd25bf6f0[0].Exchange, cf9c2ba9951cd83287ab3340bd25bf6f0[0].ContractNumber + "_#" + ex.Message + "\n" + ex.StackTrace));
+                bllBase.WriteLog(tradingCode, String.Format("{0}_{1}_{2}_{3}_{4}_{5}", "Law_", c7ddf0de92368c40cdf09c40c077aec11.Value.ToString(), firmNo, tradingCode, lstInfo[0].Exchange, lstInfo[0].ContractNumber + "_#" + ex.Message + "\n" + ex.StackTrace));
                 // A failed status carries no file name or location, only the exception message.
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { ClientID = tradingCode, OptionName = c07a7742a65442d70d6524e516812b207, Status = "Failed", ErrorDescription = ex.Message, TRDATE = data[0].SettlementDate});
+                reportStatusEntries.Add(new ReportStatus { ClientID = tradingCode, OptionName = firmNo, Status = "Failed", ErrorDescription = ex.Message, TRDATE = data[0].SettlementDate});
             }
         }
 
@@ -281,38 +281,38 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 c1a9bb0baef1bec082441b214f33f9faa++;
                 c6b4774bff2dba830ca0c5235f1669d77 += BuyOptions;
-                c97276ee184439033aefc5c186fc4ce8a += NetClientIXVATOAmt;
+                amountSum += NetClientIXVATOAmt;
             }
             else if (objInst.ToString() == "Fut Option")
             {
-                cc897005ee3f3117335026063cc6751ea++;
+                sellCount++;
                 c2cfec0f4d13c80443f50d4a9fd10add4 += SellOptions;
-                ce102b62da3e0d9976b22311e1bd776ca += NetClientIXVATOAmtSell;
+                amountTotal += NetClientIXVATOAmtSell;
             }
 
             c45141edafc3a54b6847576e19063a431 += Futures;
-            c727f09eadab5f3de0401df38f8c95608 += ChrgNAMT;
+            sumForAverage += ChrgNAMT;
 
         }
 
         private void Report_Summary_BeforePrint(object sender, EventArgs e)
         {
             c1a9bb0baef1bec082441b214f33f9faa = 0;
-            cc897005ee3f3117335026063cc6751ea = 0;
+            sellCount = 0;
             c242f301b6e7966ea1b266fbe6c2788ab = 0;
             c6b4774bff2dba830ca0c5235f1669d77 = 0;
             c2cfec0f4d13c80443f50d4a9fd10add4 = 0;
             c45141edafc3a54b6847576e19063a431 = 0;
-            c97276ee184439033aefc5c186fc4ce8a = 0;
-            ce102b62da3e0d9976b22311e1bd776ca = 0;
-            c727f09eadab5f3de0401df38f8c95608 = 0;
+            amountSum = 0;
+            amountTotal = 0;
+            sumForAverage = 0;
         }
 
         private void labelTotalOptionContractOTEamt_BeforePrint(object sender, CancelEventArgs e)
         {
             // The sign comes from the total built up in xrTable8_AfterPrint. Exactly zero shows as
             // Credit.
-            if (ca759cc511185499ff37f9e49fa6c5957 > 0)
+            if (netAmountTotal > 0)
             {
                 c38aff2a056ccd27e6a84059c8395f18a.Text = "Total Trx Amt (Debit)";
             }
@@ -326,13 +326,13 @@ namespace SolvoRa.Report.Report.MainReport
         {
             double NetClientOltTotalAT = 0;
             bool IsparseNetClientOltTotalAT = double.TryParse(Convert.ToString(GetCurrentColumnValue("netgst")), out NetClientOltTotalAT);
-            ca759cc511185499ff37f9e49fa6c5957 += NetClientOltTotalAT;
+            netAmountTotal += NetClientOltTotalAT;
         }
 
         private void xrLabel2_BeforePrint(object sender, EventArgs e)
         {
             // Zeroes the running total before the rows that xrTable8_AfterPrint adds to.
-            ca759cc511185499ff37f9e49fa6c5957 = 0;
+            netAmountTotal = 0;
         }
 
 
@@ -346,7 +346,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // This gives the average per unit, with the sign dropped by Math.Abs. For example,
                 // a charge total of -1500 over 30 futures gives 50. A zero divisor gives 0 instead
                 // of a division error.
-                e.Result = Math.Abs(c727f09eadab5f3de0401df38f8c95608 / c45141edafc3a54b6847576e19063a431);
+                e.Result = Math.Abs(sumForAverage / c45141edafc3a54b6847576e19063a431);
             }
             else
             {
@@ -362,7 +362,7 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // The same averaging as above: the summed amount is divided by the summed
                 // quantity, and the result is 0 when the quantity is 0.
-                e.Result = Math.Abs(ce102b62da3e0d9976b22311e1bd776ca / c2cfec0f4d13c80443f50d4a9fd10add4);
+                e.Result = Math.Abs(amountTotal / c2cfec0f4d13c80443f50d4a9fd10add4);
             }
             else
             {
@@ -378,7 +378,7 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // The same averaging again. The absolute value means a net debit and a net credit
                 // of equal size print the same figure.
-                e.Result = Math.Abs(c97276ee184439033aefc5c186fc4ce8a / c6b4774bff2dba830ca0c5235f1669d77);
+                e.Result = Math.Abs(amountSum / c6b4774bff2dba830ca0c5235f1669d77);
             }
             else
             {

@@ -35,7 +35,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// <summary>Between two exports the report is bound back to the contract rows.</summary>
         private void XtraReport1_DataSourceDemanded(object sender, EventArgs e)
         {
-            DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+            DataSource = lstInfo;
         }
 
         /// <summary>The thank-you letter sender's address from the xml replaces the field.</summary>

@@ -45,14 +45,14 @@ namespace SolvoRa.Report.Report.MainReport
             // Flag combinations: ZALVITRO only puts the ZALVITRO pages in the first subreport; DP only puts
             // the DP pages there. When both are set, ZALVITRO goes in the first subreport and DP in the
             // second. When neither is set, no report source is assigned here.
-            if (cad80754dc922c07bd94f5efdccde931b == 1 && c6937d0996a0122c3e1fc720647c3a34c == 0)
-                c25eb733559af01fe5f2af69bd75d498b.ReportSource = new FenraTo.Web.Reports.CommonBSEregulation(cBranchAddress, cBranchZip, cBranchTel,
+            if (cad80754dc922c07bd94f5efdccde931b == 1 && dpRegulationFlag == 0)
+                xrRegulationSubreport.ReportSource = new FenraTo.Web.Reports.CommonBSEregulation(cBranchAddress, cBranchZip, cBranchTel,
                     cBranchFax, cBranchEmail, cBranchWebsite, cBranchGSTINNumberDetail,
                     cClientCode, cClientName, cBranchCode, cPAN, cPAN2,
                     cPAN3, cAddress1, cAddress2, cAddress3, "", "", "", "", cCity,
                     cSegmentName, cEmail, LanguageCode, ComponyLogo, SignLogo, "", "");
-            if (c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 0)
-                c25eb733559af01fe5f2af69bd75d498b.ReportSource = new FenraTo.Web.Reports.CommonDPregulation_Galvinia(cBranchAddress, cBranchZip, cBranchTel,
+            if (dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 0)
+                xrRegulationSubreport.ReportSource = new FenraTo.Web.Reports.CommonDPregulation_Galvinia(cBranchAddress, cBranchZip, cBranchTel,
                     cBranchFax, cBranchEmail, cBranchWebsite, cBranchGSTINNumberDetail,
                     cClientCode, cClientName, cBranchCode, cPAN, cPAN2,
                     cPAN3, cAddress1, cAddress2, cAddress3, "", "", "", "", cCity,
@@ -60,15 +60,15 @@ namespace SolvoRa.Report.Report.MainReport
            
             // Both flags set: the DP pages move to the second subreport, so the first subreport
             // can hold the ZALVITRO pages.
-            if (c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
+            if (dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
            {
-               c25eb733559af01fe5f2af69bd75d498b.ReportSource = new FenraTo.Web.Reports.CommonBSEregulation(cBranchAddress, cBranchZip, cBranchTel,
+               xrRegulationSubreport.ReportSource = new FenraTo.Web.Reports.CommonBSEregulation(cBranchAddress, cBranchZip, cBranchTel,
                     cBranchFax, cBranchEmail, cBranchWebsite, cBranchGSTINNumberDetail,
                     cClientCode, cClientName, cBranchCode, cPAN, cPAN2,
                     cPAN3, cAddress1, cAddress2, cAddress3, "", "", "", "", cCity,
                     cSegmentName, cEmail, LanguageCode, ComponyLogo, SignLogo, "", "");
 
-                c6af30aa5b6102f406ad4ffa49b22cc60.ReportSource = new FenraTo.Web.Reports.CommonDPregulation_Galvinia(cBranchAddress, cBranchZip, cBranchTel,
+                xrDpRegulationSubreport.ReportSource = new FenraTo.Web.Reports.CommonDPregulation_Galvinia(cBranchAddress, cBranchZip, cBranchTel,
                     cBranchFax, cBranchEmail, cBranchWebsite, cBranchGSTINNumberDetail,
                     cClientCode, cClientName, cBranchCode, cPAN, cPAN2,
                     cPAN3, cAddress1, cAddress2, cAddress3, "", "", "", "", cCity,
@@ -103,7 +103,7 @@ namespace SolvoRa.Report.Report.MainReport
             var cSegmentName = ce86742156e4a13b3ca5b6afb129c0131;
             var cEmail = Convert.ToString(GetCurrentColumnValue("cEmail"));
 
-            c6af30aa5b6102f406ad4ffa49b22cc60.ReportSource = new FenraTo.Web.Reports.CommonDPregulation_Galvinia(cBranchAddress, cBranchZip, cBranchTel,
+            xrDpRegulationSubreport.ReportSource = new FenraTo.Web.Reports.CommonDPregulation_Galvinia(cBranchAddress, cBranchZip, cBranchTel,
                     cBranchFax, cBranchEmail, cBranchWebsite, cBranchGSTINNumberDetail,
                     cClientCode, cClientName, cBranchCode, cPAN, cPAN2,
                     cPAN3, cAddress1, cAddress2, cAddress3, "", "", "", "", cCity,
@@ -163,12 +163,12 @@ namespace SolvoRa.Report.Report.MainReport
         private void xrLabel48_BeforePrint(object sender, CancelEventArgs e)
         {
             if (Convert.ToInt64(Parameters["OnlyD"].Value) == 1)
-                ccba71a837bfafbca0ad42d13725c8a44.Text = "CDSL BR NAME :" + Convert.ToString((GetCurrentColumnValue("DPBranchName")).ToString());
+                xrDpBranchName.Text = "CDSL BR NAME :" + Convert.ToString((GetCurrentColumnValue("DPBranchName")).ToString());
         }
 
         private void referenceNumberCell_BeforePrint(object sender, CancelEventArgs e)
         {
-            if (c07a7742a65442d70d6524e516812b207 == "PRINT_TYPE")
+            if (firmNo == "PRINT_TYPE")
             {
                 string cDateText = cf84ab16e42252c3f0699665467b5f2ad.Text;
                 string cReference = Convert.ToString(GetCurrentColumnValue("REFERENCE_COLUMN"));
@@ -201,10 +201,10 @@ namespace SolvoRa.Report.Report.MainReport
             // Both the advertisement image and the special message are hidden first, so a client
             // with no matching entry shows neither. Every entry is checked, so the last match wins
             // the image.
-            if (c5c47aee0225eedb2b145ec6322cd4094 != null && c5c47aee0225eedb2b145ec6322cd4094.Count() > 0)
+            if (reportImages != null && reportImages.Count() > 0)
             {
-                c0b074c300b056780f0f3ad048994983e.Visible = c5dc69227f206c72d0ada0fb058a54265.Visible = false;
-                foreach (var objAd in c5c47aee0225eedb2b145ec6322cd4094)
+                c0b074c300b056780f0f3ad048994983e.Visible = xrSpecialMessage.Visible = false;
+                foreach (var objAd in reportImages)
                 {
                     // Branch, family and client ranges are inclusive at both ends. They use
                     // culture-sensitive string comparison after trimming, so "B10" falls between
@@ -244,8 +244,8 @@ namespace SolvoRa.Report.Report.MainReport
                     // one shown.
                     if (!string.IsNullOrWhiteSpace(objAd.cspecialmessage))
                     {
-                        c5dc69227f206c72d0ada0fb058a54265.Visible = true;
-                        c5dc69227f206c72d0ada0fb058a54265.Text = objAd.cspecialmessage;
+                        xrSpecialMessage.Visible = true;
+                        xrSpecialMessage.Text = objAd.cspecialmessage;
                     }
                 }
             }
@@ -259,7 +259,7 @@ namespace SolvoRa.Report.Report.MainReport
                 cad80754dc922c07bd94f5efdccde931b = 1;
 
             if (Convert.ToDouble(GetCurrentColumnValue("isDeliveryProject")) == 1)
-                c6937d0996a0122c3e1fc720647c3a34c = 1;
+                dpRegulationFlag = 1;
         }
 
         private void xrSubreport3_BeforePrint_1(object sender, CancelEventArgs e)
@@ -271,19 +271,19 @@ namespace SolvoRa.Report.Report.MainReport
 
         private void xrLabel16_BeforePrint(object sender, CancelEventArgs e)
         {
-            if (!string.IsNullOrWhiteSpace(cd93d92e973db68f7d83c7e630ed6312b.Text))
+            if (!string.IsNullOrWhiteSpace(xrClientPan.Text))
             {
-                string pancard = cd93d92e973db68f7d83c7e630ed6312b.Text.Trim();
+                string pancard = xrClientPan.Text.Trim();
                 // PAN masking keeps the last four characters. For example, "ABCDE1234F" becomes
                 // "******234F". Text shorter than four characters is left as it is.
                 string cPANLastFour = pancard.Length > 4 ? pancard.Substring(pancard.Length - 4, 4) : "";
                 if (pancard.Length < 4)
                 {
-                    cd93d92e973db68f7d83c7e630ed6312b.Text = pancard;
+                    xrClientPan.Text = pancard;
                 }
                 else
                 {
-                    cd93d92e973db68f7d83c7e630ed6312b.Text = new string('*', pancard.Length - 4) + cPANLastFour;
+                    xrClientPan.Text = new string('*', pancard.Length - 4) + cPANLastFour;
                 }
             }
         }

@@ -162,11 +162,11 @@ namespace SolvoRa.Report.Report.MainReport
                     // The amount is formatted to two decimals and the currency text and commas are
                     // removed before parsing. The sign is kept, so a payable balance reaches
                     // GetNoInWords as a negative number.
-                    var parsed = double.TryParse(string.Format("{0:0.00}", ca759cc511185499ff37f9e49fa6c5957)
+                    var parsed = double.TryParse(string.Format("{0:0.00}", netAmountTotal)
                             .Replace("Rs.", "").Replace(",", ""), out amount);
                     // Only a positive balance counts as receivable. Zero falls to the payable
                     // wording.
-                    if (ca759cc511185499ff37f9e49fa6c5957 > 0)
+                    if (netAmountTotal > 0)
                     {
                         e.Result = string.Format("Net Balance Receivable in words : {0}", amount.GetNoInWords());
                         e.Handled = true;
@@ -205,7 +205,7 @@ namespace SolvoRa.Report.Report.MainReport
             System.IO.File.AppendAllText(filename, string.Format("command : {0}\n", c7ddf0de92368c40cdf09c40c077aec11.Value));
             // Distinct removes repeated client rows, because anonymous types compare by value.
             // Null rows become an entry with all fields null.
-            var myList = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(d => new { TradingCode = d?.ClientCode, ClientName = d?.ClientName, ClientAddress = d?.ClientAddress }).Distinct().ToList();
+            var myList = lstInfo.Select(d => new { TradingCode = d?.ClientCode, ClientName = d?.ClientName, ClientAddress = d?.ClientAddress }).Distinct().ToList();
             foreach (var mylist in myList)
             {
                 // Only clients with code, name and address all present are written. The "<br>"

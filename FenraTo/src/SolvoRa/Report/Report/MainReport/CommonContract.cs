@@ -128,7 +128,7 @@ namespace SolvoRa.Report.Report.MainReport
         public CommonContract(string Date, string DataPath, string vFirmNumber = "")
         {
             InitializeComponent();
-            this.c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            this.firmNo = vFirmNumber;
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             // Release runs after the date is set and before the data path, so the layout is chosen
             // from the designer's parameter defaults plus the date.
@@ -146,7 +146,7 @@ namespace SolvoRa.Report.Report.MainReport
             InitializeComponent();
 
             Param = param;
-            this.c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            this.firmNo = vFirmNumber;
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             this.lsAdsRpt = loAdsRpt;
             this.lsWxMenu = loWhatsApp;
@@ -162,7 +162,7 @@ namespace SolvoRa.Report.Report.MainReport
 
             // Firm "11300" gets a moved logo and title and one extra visible control; every other
             // firm keeps the designer layout.
-            if (this.c07a7742a65442d70d6524e516812b207 == "11300")
+            if (this.firmNo == "11300")
             {
                 c07a17986bec284dd3efbf8894f18419c.LocationF = new PointF(500, 2);
                 this.ce7002701277fcfd2d13769880e6ab70c.LocationF = new PointF(270, 42);
@@ -210,7 +210,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                 this.c6c5267c52db22ddfa8b9dbe4546edac3.Visible = false;
                 this.cc41f67371326dd816978abc565f7d443.Visible = false;
-                this.cd93d92e973db68f7d83c7e630ed6312b.Visible = false;
+                this.xrClientPan.Visible = false;
 
                 this.c8f0cc88198427c7f2f027afc25d94caa.Visible = false;
                 this.c267ef5061f7d96d1f8da4a8255315dcf.Visible = false;
@@ -236,8 +236,8 @@ namespace SolvoRa.Report.Report.MainReport
                 // Two Replace calls run in sequence on the same text; both remove or shorten a
                 // label, and neither replacement text contains the other pattern, so their order
                 // has no effect on the result.
-                this.c46f92fef175a44bf5b45933e1be935b8.Text = this.c46f92fef175a44bf5b45933e1be935b8.Text.Replace("最新单位净值", "");
-                this.c46f92fef175a44bf5b45933e1be935b8.Text = this.c46f92fef175a44bf5b45933e1be935b8.Text.Replace("单位净值(不含分红支出)增长率", "净值增长率");
+                this.xrTermsAndConditions.Text = this.xrTermsAndConditions.Text.Replace("最新单位净值", "");
+                this.xrTermsAndConditions.Text = this.xrTermsAndConditions.Text.Replace("单位净值(不含分红支出)增长率", "净值增长率");
             }
             else if (Convert.ToInt16(this.Parameters["PerformanceUnit"].Value) == 9)
             {
@@ -254,7 +254,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                 this.c6c5267c52db22ddfa8b9dbe4546edac3.Visible = false;
                 this.cc41f67371326dd816978abc565f7d443.Visible = false;
-                this.cd93d92e973db68f7d83c7e630ed6312b.Visible = false;
+                this.xrClientPan.Visible = false;
 
                 this.c4b82b39e0ac4d80787e09667f6c66622.BeforePrint += XrTable1_BeforePrint;
                 this.c6edd778d5dc1b1d24f1ac5e2f9613acf.Text = this.c6edd778d5dc1b1d24f1ac5e2f9613acf.Text.Replace("估值表", "");
@@ -263,8 +263,8 @@ namespace SolvoRa.Report.Report.MainReport
                 this.c9b9990379486f664417555c579d1e665.Visible = true;
                 this.cd673b987edcf0eded803cfde401b2800.Visible = true;
                 this.c646f5d50630e49a020634d09128b4cb6.Text = this.c6edd778d5dc1b1d24f1ac5e2f9613acf.Text.Replace("每日", "机构");
-                this.c46f92fef175a44bf5b45933e1be935b8.Text = this.c46f92fef175a44bf5b45933e1be935b8.Text.Replace("最新单位净值", "");
-                this.c46f92fef175a44bf5b45933e1be935b8.Text = this.c46f92fef175a44bf5b45933e1be935b8.Text.Replace("单位净值(不含分红支出)增长率", "净值增长率");
+                this.xrTermsAndConditions.Text = this.xrTermsAndConditions.Text.Replace("最新单位净值", "");
+                this.xrTermsAndConditions.Text = this.xrTermsAndConditions.Text.Replace("单位净值(不含分红支出)增长率", "净值增长率");
                 // Extra controls hidden only for unit 9, beyond what units 1 and 2 hide.
                 this.c81676c1b6d4bf2a2b339c4ec1eb41b6a.Visible = false;
                 this.cd4fa34f5f9a8555018948c2899bdcb69.Visible = false;

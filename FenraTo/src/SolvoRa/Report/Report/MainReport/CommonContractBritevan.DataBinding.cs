@@ -16,7 +16,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// </summary>
         private void CommonContractBritevan_BeforePrint(object sender, CancelEventArgs e)
         {
-            cd02b111e549d55b0b303e8ac4eff0313 = Parameters["UCC"].Value.ToString().Trim();
+            parameterValue = Parameters["UCC"].Value.ToString().Trim();
             string ContractNotBLL = GetCurrentColumnValue("ORDERNO").ToString().Trim();
 
             List<CpOpenPosition> lstOpenPosition = new List<CpOpenPosition>();
@@ -34,13 +34,13 @@ namespace SolvoRa.Report.Report.MainReport
                 // null, Visible is left as it was.
                 if (lstOpenPosition.Count() > 0)
                 {
-                    this.c6af30aa5b6102f406ad4ffa49b22cc60.Visible = true;
-                    c6af30aa5b6102f406ad4ffa49b22cc60.ReportSource = new ContractCarryForward(cd02b111e549d55b0b303e8ac4eff0313);
-                    c6af30aa5b6102f406ad4ffa49b22cc60.ReportSource.DataSource = lstOpenPosition;
+                    this.xrDpRegulationSubreport.Visible = true;
+                    xrDpRegulationSubreport.ReportSource = new ContractCarryForward(parameterValue);
+                    xrDpRegulationSubreport.ReportSource.DataSource = lstOpenPosition;
                 }
                 else
                 {
-                    this.c6af30aa5b6102f406ad4ffa49b22cc60.Visible = false;
+                    this.xrDpRegulationSubreport.Visible = false;
                 }
             }
         }
@@ -56,12 +56,12 @@ namespace SolvoRa.Report.Report.MainReport
         /// </summary>
         private void CommonContractBritevan_DataSourceDemanded(object sender, CancelEventArgs e)
         {
-            c0c31e1607ec748b2b3247cc995159255 = new List<SummaryHelper>();
-            cd02b111e549d55b0b303e8ac4eff0313 = Parameters["UCC"].Value.ToString().Trim();
+            summaryList = new List<SummaryHelper>();
+            parameterValue = Parameters["UCC"].Value.ToString().Trim();
             string ContractNotBLL = GetCurrentColumnValue("ORDERNO").ToString();
 
             List<CpmmonContractEntity> ObjContractNoteHelpers = new List<CpmmonContractEntity>();
-            ObjContractNoteHelpers = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(m =>
+            ObjContractNoteHelpers = lstInfo.Select(m =>
             {
                 // Uses the same prefix stripping as the open positions, so "AB-123" compares as
                 // "123" against ORDERNO.
@@ -73,7 +73,7 @@ namespace SolvoRa.Report.Report.MainReport
             var key = ObjContractNoteHelpers.Select(m => new { m.Exchange, m.SettleDate }).Distinct().ToList();
             foreach (var item in key)
             {
-                c86f0c722790b5368b9ea505a7603b09c = new SummaryHelper();
+                exchangeSummary = new SummaryHelper();
                 // Rows are picked by Exchange and SettleDate, so each summary holds only the rows
                 // of its own settlement date.
                 foreach (CpmmonContractEntity Rows in ObjContractNoteHelpers.Where(m => m.Exchange == item.Exchange && m.SettleDate == item.SettleDate))
@@ -87,9 +87,9 @@ namespace SolvoRa.Report.Report.MainReport
                         #region Settlement Details
                         // Exchange and SettleDate are overwritten by each row, so the last row
                         // read decides the "-CM" suffix and the date.
-                        c86f0c722790b5368b9ea505a7603b09c.Exchange = item.Exchange + (Rows.BookType.Contains("LOCOCODE") ? "-CM" : "");
-                        c86f0c722790b5368b9ea505a7603b09c.SettlementDet = item.Exchange;
-                        c86f0c722790b5368b9ea505a7603b09c.SettleDate = Rows.SettleDate;
+                        exchangeSummary.Exchange = item.Exchange + (Rows.BookType.Contains("LOCOCODE") ? "-CM" : "");
+                        exchangeSummary.SettlementDet = item.Exchange;
+                        exchangeSummary.SettleDate = Rows.SettleDate;
                         #endregion
 
                         #region Summary Table
@@ -100,149 +100,149 @@ namespace SolvoRa.Report.Report.MainReport
                         if (new String[] { "SERF5", "NINSTSERFT", "NMCSEFIGST", "NMCSEUGST", "NMCSESGST", "NINSTSECG", "NINSTSESG" }.Any(m => Rows.ChargeType.Contains(m)))
                         {
                             //IXVATO
-                            c86f0c722790b5368b9ea505a7603b09c.IXVATO = c86f0c722790b5368b9ea505a7603b09c.IXVATO + (Rows.NetTotsl);
+                            exchangeSummary.IXVATO = exchangeSummary.IXVATO + (Rows.NetTotsl);
                         }
                         else if (new String[] { "NINSTSGST", "NINSTCGST" }.Any(m => Rows.ChargeType.Contains(m)))
                         {
-                            c86f0c722790b5368b9ea505a7603b09c.NINSTCGST = c86f0c722790b5368b9ea505a7603b09c.NINSTCGST + (Rows.NetTotsl);
+                            exchangeSummary.NINSTCGST = exchangeSummary.NINSTCGST + (Rows.NetTotsl);
                         }
                         else if (new String[] { "NINSTNSDLSGST", "NINSTNSDLCGST" }.Any(m => Rows.ChargeType.Contains(m)))
                         {
-                            c86f0c722790b5368b9ea505a7603b09c.NINSTSGST = c86f0c722790b5368b9ea505a7603b09c.NINSTSGST + (Rows.NetTotsl);
+                            exchangeSummary.NINSTSGST = exchangeSummary.NINSTSGST + (Rows.NetTotsl);
                         }
                         else if (new String[] { "NINSTBFSGST", "NINSTBFCGST" }.Any(m => Rows.ChargeType.Contains(m)))
                         {
-                            c86f0c722790b5368b9ea505a7603b09c.NINSTIGST = c86f0c722790b5368b9ea505a7603b09c.NINSTIGST + (Rows.NetTotsl);
+                            exchangeSummary.NINSTIGST = exchangeSummary.NINSTIGST + (Rows.NetTotsl);
                         }
                         else if (new String[] { "NSDLIGST", "NSDLUGST" }.Any(m => Rows.ChargeType.Contains(m)))
                         {
                             //GST
-                            c86f0c722790b5368b9ea505a7603b09c.NINSTUGST = c86f0c722790b5368b9ea505a7603b09c.NINSTUGST + (Rows.NetTotsl);
+                            exchangeSummary.NINSTUGST = exchangeSummary.NINSTUGST + (Rows.NetTotsl);
                         }
                         else if (new String[] { "MARGINSQOFF" }.Any(m => Rows.ChargeType.Contains(m)))
                         {
                             // Assigned, not summed, so the last MARGINSQOFF row wins.
-                            c86f0c722790b5368b9ea505a7603b09c.MarginAmt = Rows.MARGINSQOFF;
+                            exchangeSummary.MarginAmt = Rows.MARGINSQOFF;
                         }
                         else if (new String[] { "KKCESS" }.Any(m => Rows.ChargeType.Contains(m)))
                         {
-                            c86f0c722790b5368b9ea505a7603b09c.KCESS = c86f0c722790b5368b9ea505a7603b09c.KCESS + (Rows.NetTotsl);
+                            exchangeSummary.KCESS = exchangeSummary.KCESS + (Rows.NetTotsl);
                         }
                         else if (new String[] { "BROK", "NINSTBRK", "KKCESS", "NINSTCESS" }.Any(m => Rows.ChargeType.Contains(m)))
                         {
-                            c86f0c722790b5368b9ea505a7603b09c.ServiceTax = c86f0c722790b5368b9ea505a7603b09c.ServiceTax + (Rows.NetTotsl);
+                            exchangeSummary.ServiceTax = exchangeSummary.ServiceTax + (Rows.NetTotsl);
 
                         }
                         else if (new String[] { "NMCSEFIGST", "NMCSEUGST", "NMCSESGST", "NMCSETSAT", "NMCSETCAT", "NMCSEIGST", "NMCSECGST", "NMCSEESGST", "NMCSESEBICSGST", "NMCSESEBIIGST", "NMCSESEBISGST" }.Any(m => Rows.ChargeType.Contains(m)))
                         {
                             //ExchangeTransCharges
-                            c86f0c722790b5368b9ea505a7603b09c.ExchangeTransferCharge = c86f0c722790b5368b9ea505a7603b09c.ExchangeTransferCharge + (Rows.NetTotsl);
+                            exchangeSummary.ExchangeTransferCharge = exchangeSummary.ExchangeTransferCharge + (Rows.NetTotsl);
                             // When DispClientSumAmt is 1 or 2, the same amount goes into Other as
                             // well. Both fields feed the total, so a charge of 10 raises TotalAmt
                             // by 20.
                             if (Convert.ToInt16(Parameters["DispClientSumAmt"].Value) == 1 || Convert.ToInt16(Parameters["DispClientSumAmt"].Value) == 2)
                             {
-                                c86f0c722790b5368b9ea505a7603b09c.Other = c86f0c722790b5368b9ea505a7603b09c.Other + (Rows.NetTotsl);
+                                exchangeSummary.Other = exchangeSummary.Other + (Rows.NetTotsl);
                             }
                         }
                         else if (Rows.ScripCode == "TURN")
                         {
                             //SEBITurnOverCharges
-                            c86f0c722790b5368b9ea505a7603b09c.SebiTurnoverChg = c86f0c722790b5368b9ea505a7603b09c.SebiTurnoverChg + (Rows.NetTotsl);
+                            exchangeSummary.SebiTurnoverChg = exchangeSummary.SebiTurnoverChg + (Rows.NetTotsl);
                             // Same double posting into Other as the exchange charges, under the
                             // same DispClientSumAmt rule.
                             if (Convert.ToInt16(Parameters["DispClientSumAmt"].Value) == 1 || Convert.ToInt16(Parameters["DispClientSumAmt"].Value) == 2)
                             {
-                                c86f0c722790b5368b9ea505a7603b09c.Other = c86f0c722790b5368b9ea505a7603b09c.Other + (Rows.NetTotsl);
+                                exchangeSummary.Other = exchangeSummary.Other + (Rows.NetTotsl);
                             }
                         }
                         else if (new String[] { "SBDTYINSTGST", "SBDTYINSTGST5", "SBDTYINSTT1", "SBDTYINST", "STMPDTYT1" }.Any(m => Rows.ChargeType.Contains(m)))
                         {
-                            c86f0c722790b5368b9ea505a7603b09c.StampDuty = c86f0c722790b5368b9ea505a7603b09c.StampDuty + (Rows.NetTotsl);
+                            exchangeSummary.StampDuty = exchangeSummary.StampDuty + (Rows.NetTotsl);
                             // "SBDTYINST" also matches the longer SBDTYINST codes, so all of them
                             // go to StampDuty, with the same DispClientSumAmt double posting.
                             if (Convert.ToInt16(Parameters["DispClientSumAmt"].Value) == 1 || Convert.ToInt16(Parameters["DispClientSumAmt"].Value) == 2)
                             {
-                                c86f0c722790b5368b9ea505a7603b09c.Other = c86f0c722790b5368b9ea505a7603b09c.Other + (Rows.NetTotsl);
+                                exchangeSummary.Other = exchangeSummary.Other + (Rows.NetTotsl);
                             }
                         }
                         else
                         {
                             // Charge types that match nothing above still count, through Other.
-                            c86f0c722790b5368b9ea505a7603b09c.Other = c86f0c722790b5368b9ea505a7603b09c.Other + (Rows.NetTotsl);
+                            exchangeSummary.Other = exchangeSummary.Other + (Rows.NetTotsl);
                         }
                         #endregion
                     }
                     else
                     {
                         //other
-                        c86f0c722790b5368b9ea505a7603b09c.Exchange = item.Exchange + (Rows.BookType.Contains("LOCOCODE") ? "-CM" : "");
-                        c86f0c722790b5368b9ea505a7603b09c.SettleDate = Rows.SettleDate;
-                        c86f0c722790b5368b9ea505a7603b09c.PayInPayout = c86f0c722790b5368b9ea505a7603b09c.PayInPayout + (Rows.NetTotsl);
+                        exchangeSummary.Exchange = item.Exchange + (Rows.BookType.Contains("LOCOCODE") ? "-CM" : "");
+                        exchangeSummary.SettleDate = Rows.SettleDate;
+                        exchangeSummary.PayInPayout = exchangeSummary.PayInPayout + (Rows.NetTotsl);
                     }
                     #region GST
                     // A rate is replaced only by a nonzero value, so the last nonzero rate seen
                     // for the exchange is kept and zero rows never clear it.
                     if (!(Convert.ToDouble(Rows.CGSTPERCENT) == 0))
-                        c86f0c722790b5368b9ea505a7603b09c.CGSTPERCENT = Convert.ToDouble(Rows.CGSTPERCENT);
+                        exchangeSummary.CGSTPERCENT = Convert.ToDouble(Rows.CGSTPERCENT);
                     if (!(Convert.ToDouble(Rows.SGSTPERCENT) == 0))
-                        c86f0c722790b5368b9ea505a7603b09c.SGSTPERCENT = Convert.ToDouble(Rows.SGSTPERCENT);
+                        exchangeSummary.SGSTPERCENT = Convert.ToDouble(Rows.SGSTPERCENT);
                     if (!(Convert.ToDouble(Rows.IGSTPERCENT) == 0))
-                        c86f0c722790b5368b9ea505a7603b09c.IGSTPERCENT = Convert.ToDouble(Rows.IGSTPERCENT);
+                        exchangeSummary.IGSTPERCENT = Convert.ToDouble(Rows.IGSTPERCENT);
                     if (!(Convert.ToDouble(Rows.UGSTPERCENT) == 0))
-                        c86f0c722790b5368b9ea505a7603b09c.UGSTPERCENT = Convert.ToDouble(Rows.UGSTPERCENT);
+                        exchangeSummary.UGSTPERCENT = Convert.ToDouble(Rows.UGSTPERCENT);
 
                     // These row-level tax columns add on top of any NetTotsl already put in the
                     // same field by the charge type branches.
                     if (!(Convert.ToDouble(Rows.NINSTCGST) == 0))
-                        c86f0c722790b5368b9ea505a7603b09c.NINSTCGST = c86f0c722790b5368b9ea505a7603b09c.NINSTCGST + Convert.ToDouble(Rows.NINSTCGST);
+                        exchangeSummary.NINSTCGST = exchangeSummary.NINSTCGST + Convert.ToDouble(Rows.NINSTCGST);
                     if (!(Convert.ToDouble(Rows.NINSTSGST) == 0))
-                        c86f0c722790b5368b9ea505a7603b09c.NINSTSGST = c86f0c722790b5368b9ea505a7603b09c.NINSTSGST + Convert.ToDouble(Rows.NINSTSGST);
+                        exchangeSummary.NINSTSGST = exchangeSummary.NINSTSGST + Convert.ToDouble(Rows.NINSTSGST);
                     if (!(Convert.ToDouble(Rows.NINSTUGST) == 0))
-                        c86f0c722790b5368b9ea505a7603b09c.NINSTUGST = c86f0c722790b5368b9ea505a7603b09c.NINSTUGST + Convert.ToDouble(Rows.NINSTUGST);
+                        exchangeSummary.NINSTUGST = exchangeSummary.NINSTUGST + Convert.ToDouble(Rows.NINSTUGST);
                     if (!(Convert.ToDouble(Rows.NINSTIGST) == 0))
-                        c86f0c722790b5368b9ea505a7603b09c.NINSTIGST = c86f0c722790b5368b9ea505a7603b09c.NINSTIGST + Convert.ToDouble(Rows.NINSTIGST);
+                        exchangeSummary.NINSTIGST = exchangeSummary.NINSTIGST + Convert.ToDouble(Rows.NINSTIGST);
                     // Service tax, cess and KK cess columns all add into ServiceTax.
                     if (!(Convert.ToDouble(Rows.NINSTSERVICETAX) == 0))
-                        c86f0c722790b5368b9ea505a7603b09c.ServiceTax = c86f0c722790b5368b9ea505a7603b09c.ServiceTax + Convert.ToDouble(Rows.NINSTSERVICETAX);
+                        exchangeSummary.ServiceTax = exchangeSummary.ServiceTax + Convert.ToDouble(Rows.NINSTSERVICETAX);
                     if (!(Convert.ToDouble(Rows.NINSTCESS) == 0))
-                        c86f0c722790b5368b9ea505a7603b09c.ServiceTax = c86f0c722790b5368b9ea505a7603b09c.ServiceTax + Convert.ToDouble(Rows.NINSTCESS);
+                        exchangeSummary.ServiceTax = exchangeSummary.ServiceTax + Convert.ToDouble(Rows.NINSTCESS);
                     if (!(Convert.ToDouble(Rows.NINSTKKCESS) == 0))
-                        c86f0c722790b5368b9ea505a7603b09c.ServiceTax = c86f0c722790b5368b9ea505a7603b09c.ServiceTax + Convert.ToDouble(Rows.NINSTKKCESS);
+                        exchangeSummary.ServiceTax = exchangeSummary.ServiceTax + Convert.ToDouble(Rows.NINSTKKCESS);
                     if (!(Convert.ToDouble(Rows.NINCLUDEKKCESS) == 0))
-                        c86f0c722790b5368b9ea505a7603b09c.ServiceTax = c86f0c722790b5368b9ea505a7603b09c.ServiceTax + Convert.ToDouble(Rows.NINCLUDEKKCESS);
+                        exchangeSummary.ServiceTax = exchangeSummary.ServiceTax + Convert.ToDouble(Rows.NINCLUDEKKCESS);
                     if (!(Convert.ToDouble(Rows.NINSTSTTAMOUNT) == 0))
-                        c86f0c722790b5368b9ea505a7603b09c.IXVATO = c86f0c722790b5368b9ea505a7603b09c.IXVATO + Convert.ToDouble(Rows.NINSTSTTAMOUNT);
+                        exchangeSummary.IXVATO = exchangeSummary.IXVATO + Convert.ToDouble(Rows.NINSTSTTAMOUNT);
                     if (!(Convert.ToDouble(Rows.NINSTOTHERCHARGE) == 0))
-                        c86f0c722790b5368b9ea505a7603b09c.SebiTurnoverChg = c86f0c722790b5368b9ea505a7603b09c.SebiTurnoverChg + Convert.ToDouble(Rows.NINSTOTHERCHARGE);
+                        exchangeSummary.SebiTurnoverChg = exchangeSummary.SebiTurnoverChg + Convert.ToDouble(Rows.NINSTOTHERCHARGE);
                     if (!(Convert.ToDouble(Rows.NINSTTURNOVERTAX) == 0))
-                        c86f0c722790b5368b9ea505a7603b09c.ExchangeTransferCharge = c86f0c722790b5368b9ea505a7603b09c.ExchangeTransferCharge + Convert.ToDouble(Rows.NINSTTURNOVERTAX);
+                        exchangeSummary.ExchangeTransferCharge = exchangeSummary.ExchangeTransferCharge + Convert.ToDouble(Rows.NINSTTURNOVERTAX);
                     if (!(Convert.ToDouble(Rows.NINSTSTAMPCHARGE) == 0))
-                        c86f0c722790b5368b9ea505a7603b09c.StampDuty = c86f0c722790b5368b9ea505a7603b09c.StampDuty + Convert.ToDouble(Rows.NINSTSTAMPCHARGE);
+                        exchangeSummary.StampDuty = exchangeSummary.StampDuty + Convert.ToDouble(Rows.NINSTSTAMPCHARGE);
                     // Brokerage and taxable value are added for every row with no zero check.
-                    c86f0c722790b5368b9ea505a7603b09c.BROKERAGEAMOUNT = c86f0c722790b5368b9ea505a7603b09c.BROKERAGEAMOUNT + Convert.ToDouble(Rows.BROKERAGEAMOUNT);
+                    exchangeSummary.BROKERAGEAMOUNT = exchangeSummary.BROKERAGEAMOUNT + Convert.ToDouble(Rows.BROKERAGEAMOUNT);
 
-                    c86f0c722790b5368b9ea505a7603b09c.NTOTGSTTAXABLE = c86f0c722790b5368b9ea505a7603b09c.NTOTGSTTAXABLE + Convert.ToDouble(Rows.NTOTGSTTAXABLE);
+                    exchangeSummary.NTOTGSTTAXABLE = exchangeSummary.NTOTGSTTAXABLE + Convert.ToDouble(Rows.NTOTGSTTAXABLE);
 
                     #endregion
                 }
                 // The object is added after all its rows are read. A new instance per key keeps
                 // the summaries from sharing totals.
-                c0c31e1607ec748b2b3247cc995159255.Add(c86f0c722790b5368b9ea505a7603b09c);
+                summaryList.Add(exchangeSummary);
             }
-            cd02b111e549d55b0b303e8ac4eff0313 = Parameters["UCC"].Value.ToString().Trim();
+            parameterValue = Parameters["UCC"].Value.ToString().Trim();
 
             // GST set to 1 selects the GST summary and the GST details subreport. Otherwise only
             // the plain summary is set and the details subreport is not assigned here.
             if (Convert.ToInt64(Parameters["GST"].Value) == 1)
             {
-                c1b47bb15b008bdfb0c633d4f3a2cf71a.ReportSource = new ContractSummaryHelper_GST("SETTLEMENT", cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, "", "");
-                c3d477bbce63675c31510c93860917593.ReportSource = new ContractSummaryHelper_GSTDetailsBritevan("SETTLEMENT", cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
+                xrSummarySubreport.ReportSource = new ContractSummaryHelper_GST("SETTLEMENT", parameterValue, firmNo, "", "");
+                xrGstDetailsSubreport.ReportSource = new ContractSummaryHelper_GSTDetailsBritevan("SETTLEMENT", parameterValue, firmNo);
             }
             else
-                c1b47bb15b008bdfb0c633d4f3a2cf71a.ReportSource = new ContractSummaryHelper("SETTLEMENT", cd02b111e549d55b0b303e8ac4eff0313, "", "");
+                xrSummarySubreport.ReportSource = new ContractSummaryHelper("SETTLEMENT", parameterValue, "", "");
 
-            foreach (SummaryHelper row in c0c31e1607ec748b2b3247cc995159255)
+            foreach (SummaryHelper row in summaryList)
             {
                 double total;
                 // NetTotal is never set in this method, so it adds whatever value the object
@@ -257,11 +257,11 @@ namespace SolvoRa.Report.Report.MainReport
                 row.TotalPlusGST = row.TotalAmt + row.NINSTCGST + row.NINSTSGST + row.NINSTIGST + row.NINSTUGST + row.KCESS;
             }
             // With no rows for this order, the subreports get no DataSource from this method.
-            if (c0c31e1607ec748b2b3247cc995159255.Count() > 0)
+            if (summaryList.Count() > 0)
             {
-                c1b47bb15b008bdfb0c633d4f3a2cf71a.ReportSource.DataSource = c0c31e1607ec748b2b3247cc995159255;
+                xrSummarySubreport.ReportSource.DataSource = summaryList;
                 if (Convert.ToInt64(Parameters["GST"].Value) == 1)
-                    c3d477bbce63675c31510c93860917593.ReportSource.DataSource = c0c31e1607ec748b2b3247cc995159255;
+                    xrGstDetailsSubreport.ReportSource.DataSource = summaryList;
             }
         }
 

@@ -15,18 +15,18 @@ namespace SolvoRa.Report.Report.MainReport
         public CommonContractBritevan(string Date, string[] param, string vFirmNumber, string tcIsHSNCode, bool tlIsPOSTax, Model.modUser toUser)
         {
             InitializeComponent();
-            c2adcb73f3edb7117ed16e8d5e04327fc = param;
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            reportArgs = param;
+            firmNo = vFirmNumber;
             Parameters["printdate"].Value = Date;
         }
 
         /// <summary>Binds the client rows (ClientList, else none) and the open positions of the file param[2] names.</summary>
         public void AttachDatasource(string FilePath, List<CpmmonContractEntity> ClientList = null)
         {
-            cf9c2ba9951cd83287ab3340bd25bf6f0 = ClientList ?? new List<CpmmonContractEntity>();
-            if (c2adcb73f3edb7117ed16e8d5e04327fc != null && c2adcb73f3edb7117ed16e8d5e04327fc.Length > 2 && File.Exists(c2adcb73f3edb7117ed16e8d5e04327fc[2]))
-                c45c5f391cd5043cc125c4ddbae99c7f0 = Serialization.Server.Deserialize(File.ReadAllBytes(c2adcb73f3edb7117ed16e8d5e04327fc[2])) as List<CpOpenPosition>;
-            DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+            lstInfo = ClientList ?? new List<CpmmonContractEntity>();
+            if (reportArgs != null && reportArgs.Length > 2 && File.Exists(reportArgs[2]))
+                c45c5f391cd5043cc125c4ddbae99c7f0 = Serialization.Server.Deserialize(File.ReadAllBytes(reportArgs[2])) as List<CpOpenPosition>;
+            DataSource = lstInfo;
         }
 
         /// <summary>One PDF per data file (a serialized list of contract rows), all zipped; returns the zip name.</summary>
@@ -39,8 +39,8 @@ namespace SolvoRa.Report.Report.MainReport
                 List<string> lstPdf = new List<string>();
                 foreach (string lcFile in DataFile)
                 {
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = Serialization.Server.Deserialize(File.ReadAllBytes(lcFile)) as List<CpmmonContractEntity>;
-                    DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                    lstInfo = Serialization.Server.Deserialize(File.ReadAllBytes(lcFile)) as List<CpmmonContractEntity>;
+                    DataSource = lstInfo;
                     PdfFileName = string.Format("{0}{1}.pdf", bllBase.getDownloadPath("", false), Guid.NewGuid().ToString());
                     ExportToPdf(PdfFileName);
                     lstPdf.Add(PdfFileName);

@@ -42,16 +42,16 @@ namespace SolvoRa.Report.Report.MainReport
                 // The buy average uses TradeValue, while the sell side uses TotalBrokerageValue
                 // and the overall side uses Consideration. Each is divided by its own quantity sum
                 // in the SummaryGetResult handlers.
-                c97276ee184439033aefc5c186fc4ce8a += groupRate;
+                amountSum += groupRate;
             }
             else if (rowType.ToString() == "S1")
             {
-                cc897005ee3f3117335026063cc6751ea++;
+                sellCount++;
                 c2cfec0f4d13c80443f50d4a9fd10add4 += sQuantity;
-                ce102b62da3e0d9976b22311e1bd776ca += bRate;
+                amountTotal += bRate;
             }
             c45141edafc3a54b6847576e19063a431 += groupQty;
-            c727f09eadab5f3de0401df38f8c95608 += sRate;
+            sumForAverage += sRate;
         }
         /// <summary>
         /// All running totals are cleared before each render, so printing or previewing again does
@@ -60,14 +60,14 @@ namespace SolvoRa.Report.Report.MainReport
         private void CommonContractBritevan_BeforePrint(object sender, EventArgs e)
         {
             c1a9bb0baef1bec082441b214f33f9faa = 0;
-            cc897005ee3f3117335026063cc6751ea = 0;
+            sellCount = 0;
             c242f301b6e7966ea1b266fbe6c2788ab = 0;
             c6b4774bff2dba830ca0c5235f1669d77 = 0;
             c2cfec0f4d13c80443f50d4a9fd10add4 = 0;
             c45141edafc3a54b6847576e19063a431 = 0;
-            c97276ee184439033aefc5c186fc4ce8a = 0;
-            ce102b62da3e0d9976b22311e1bd776ca = 0;
-            c727f09eadab5f3de0401df38f8c95608 = 0;
+            amountSum = 0;
+            amountTotal = 0;
+            sumForAverage = 0;
 
         }
 
@@ -75,7 +75,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             // A positive TradeQuantity sum is labelled as opening trades. Zero or a negative sum
             // is labelled as closing trades.
-            if (ca759cc511185499ff37f9e49fa6c5957 > 0)
+            if (netAmountTotal > 0)
             {
                 c38aff2a056ccd27e6a84059c8395f18a.Text = "OPENING TRADES";
             }
@@ -90,14 +90,14 @@ namespace SolvoRa.Report.Report.MainReport
             double tbrokerage = 0;
             double.TryParse(Convert.ToString(GetCurrentColumnValue("TradeQuantity")), out tbrokerage);
             // A value that fails to parse adds 0.
-            ca759cc511185499ff37f9e49fa6c5957 += tbrokerage;
+            netAmountTotal += tbrokerage;
         }
 
         private void xrLabel67_BeforePrint_1(object sender, EventArgs e)
         {
             // The TradeQuantity sum is restarted here, so Detail_BeforePrint builds one total per
             // block before xrLabel67's caption is chosen.
-            ca759cc511185499ff37f9e49fa6c5957 = 0;
+            netAmountTotal = 0;
         }
 
 
@@ -106,7 +106,7 @@ namespace SolvoRa.Report.Report.MainReport
             // The overall average is |sum of Consideration / sum of Quantity|. For example, 25000
             // over 400 gives 62.5. When the quantity sum is zero, 0 is shown instead of dividing.
             if (c45141edafc3a54b6847576e19063a431 != 0)
-            { e.Result = Math.Abs(c727f09eadab5f3de0401df38f8c95608 / c45141edafc3a54b6847576e19063a431); }
+            { e.Result = Math.Abs(sumForAverage / c45141edafc3a54b6847576e19063a431); }
             else
             {
                 e.Result = 0;
@@ -121,7 +121,7 @@ namespace SolvoRa.Report.Report.MainReport
             // The sell average is |sum of TotalBrokerageValue / sum of SellQuantity|. For example,
             // 9000 over 300 gives 30. A zero quantity sum shows 0.
             if (c2cfec0f4d13c80443f50d4a9fd10add4 != 0)
-            { e.Result = Math.Abs(ce102b62da3e0d9976b22311e1bd776ca / c2cfec0f4d13c80443f50d4a9fd10add4); }
+            { e.Result = Math.Abs(amountTotal / c2cfec0f4d13c80443f50d4a9fd10add4); }
             else
             {
                 e.Result = 0;
@@ -134,7 +134,7 @@ namespace SolvoRa.Report.Report.MainReport
             // The buy average is |sum of TradeValue / sum of BuyQuantity|. For example, 12000 over
             // 200 gives 60. A zero quantity sum shows 0.
             if (c6b4774bff2dba830ca0c5235f1669d77 != 0)
-            { e.Result = Math.Abs(c97276ee184439033aefc5c186fc4ce8a / c6b4774bff2dba830ca0c5235f1669d77); }
+            { e.Result = Math.Abs(amountSum / c6b4774bff2dba830ca0c5235f1669d77); }
             else
             {
                 e.Result = 0;
@@ -162,11 +162,11 @@ namespace SolvoRa.Report.Report.MainReport
             var brokerageRate_free = GetCurrentColumnValue("BrokerageRate_FREE").ToString();
             var nbrokerageRate = GetCurrentColumnValue("NBrokerageRate").ToString();
             var stampRate = GetCurrentColumnValue("StampRate").ToString();
-            cf59733b3efb6ed29853746e1c7222745.Exchange = string.Format("{0}-{1}", nbrokerageRate, stampRate);
+            currentSummary.Exchange = string.Format("{0}-{1}", nbrokerageRate, stampRate);
             // Index 0 requires at least one item in that list, otherwise this throws.
-            cf59733b3efb6ed29853746e1c7222745.SettleDate = cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate;
-            cf59733b3efb6ed29853746e1c7222745.ServiceTaxLabel = ce5d42dbee276f5e60e9296a1aa90f6fe;
-            BindValue(cf59733b3efb6ed29853746e1c7222745, scripName, marginValue, brokerageRate_free);
+            currentSummary.SettleDate = lstInfo[0].SettlementDate;
+            currentSummary.ServiceTaxLabel = serviceTaxLabel;
+            BindValue(currentSummary, scripName, marginValue, brokerageRate_free);
         }
 
         private void DataTableChargesSummary_BeforePrint(object sender, EventArgs e)
@@ -174,7 +174,7 @@ namespace SolvoRa.Report.Report.MainReport
 
             // A fresh helper per charges table starts every bucket at zero, so totals do not carry
             // over from the previous block.
-            cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
+            currentSummary = new SummaryHelper();
         }
 
         private void tableCell75_BeforePrint(object sender, DevExpress.XtraReports.UI.TextFormatEventArgs e)
@@ -182,7 +182,7 @@ namespace SolvoRa.Report.Report.MainReport
 
             // This stores the helper as it stands when the cell is formatted, so it should run
             // after the group rows have been bound.
-            ca4ae082606e4f9967c14d3ad9e7b901a.Add(cf59733b3efb6ed29853746e1c7222745);
+            summaryHelperList.Add(currentSummary);
         }
 
         private void BindValue(SummaryHelper SummaryBind, string scripName, double marginValue, string brokerageRate_free)

@@ -29,10 +29,10 @@ namespace SolvoRa.Report.Report.MainReport {
         string emailbc = !string.IsNullOrWhiteSpace(ccEntity[0].cEmailbc) ? ccEntity[0].cEmailbc : "";
         try {
                 string fileStatus = string.Empty;
-                this.c0f23793abdf7bf27d2b149bff84bd67e = string.Empty;
+                this.whatsAppStatus = string.Empty;
                 // The handler is detached while this client's data is bound and exported, then
                 // re-attached below; after a failure the catch re-attaches it.
-                this.DataSourceDemanded -= new System.EventHandler<System.EventArgs>(c3d157602bf77c91abccc6d30bea90e5f);
+                this.DataSourceDemanded -= new System.EventHandler<System.EventArgs>(OnDataSourceDemanded);
                 string sFileNameBase = "";
                 // Every branch starts from date-code-CM and switches to THR when thirdPartyReport
                 // is 2 or 3; only the one-stop branch adds the contract number and uses OS, and
@@ -60,8 +60,8 @@ namespace SolvoRa.Report.Report.MainReport {
                         sFileNameBase = string.Format("{0}-{1}-THR", Convert.ToDateTime(ccEntity[0].SettlementDate).ToString("yyyyMMdd"), tradingCode.Trim());
                 }
             }
-                if (this.c07a7742a65442d70d6524e516812b207 == "Clientstatement" || this.c07a7742a65442d70d6524e516812b207 == "ClientstatementNewLayout" || this.c07a7742a65442d70d6524e516812b207 == "ClientStatementJiasi"
-                        || this.c07a7742a65442d70d6524e516812b207 == "InvoiceNoteWithFUTiVol") {
+                if (this.firmNo == "Clientstatement" || this.firmNo == "ClientstatementNewLayout" || this.firmNo == "ClientStatementJiasi"
+                        || this.firmNo == "InvoiceNoteWithFUTiVol") {
                 // The date text is taken as dd?MM?yyyy and reordered to yyyyMMdd by position, so
                 // any other date text format gives a wrong name or throws.
                 sFileNameBase = string.Format("{0}{1}-{2}-{3}-{4}",
@@ -78,7 +78,7 @@ namespace SolvoRa.Report.Report.MainReport {
             var sFileName = string.Format(@"{0}{2}\{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, sFileNameBase, this.c64a5fbf667b80bc3c6baca5d64f98434);
                 // An existing PDF is reused unless the check returns true; a reused file is still
                 // e-mailed below and recorded as "FileExists".
-                if (!System.IO.File.Exists(sFileName) || this.cb813abcc4b39edcabfcee5b1d3eaec42()) {
+                if (!System.IO.File.Exists(sFileName) || this.ShouldRegenerateFile()) {
                     string dataMember = null;
                     this.DataMember = null;
                 // DataMember and DataSource are cleared before the new list is bound so nothing
@@ -89,7 +89,7 @@ namespace SolvoRa.Report.Report.MainReport {
                         DevExpress.XtraPrinting.PdfExportOptions pDFOptions = new DevExpress.XtraPrinting.PdfExportOptions();
                         // With protection on, the open password is either the unmasked PAN or the
                         // trimmed trading code, chosen by the flag.
-                        pDFOptions.PasswordSecurityOptions.OpenPassword = this.cda74e56dcf06edf7f64a6bb058ac8abb == 1 ? ccEntity[0].ClientPANUnMask : tradingCode.Trim();
+                        pDFOptions.PasswordSecurityOptions.OpenPassword = this.usePanAsPassword == 1 ? ccEntity[0].ClientPANUnMask : tradingCode.Trim();
                         this.ExportToPdf(sFileName, pDFOptions);
                     }
             else {
@@ -114,9 +114,9 @@ namespace SolvoRa.Report.Report.MainReport {
                     this.Pages.Clear();
                     if (Convert.ToString(this.c933405fd82487f633b297b09c3a5332b.Value).ToLower() == "true") {
                         if (!string.IsNullOrWhiteSpace(ccEntity[0].ClientTelephone)) {
-                            this.c0f23793abdf7bf27d2b149bff84bd67e = new bllWhatsapp(this.c4d0ff5ecbfc7bbf79a3dea8615a014f2).SendwhatsApp1(
+                            this.whatsAppStatus = new bllWhatsapp(this.c4d0ff5ecbfc7bbf79a3dea8615a014f2).SendwhatsApp1(
                                 ccEntity[0].ClientTelephone.Length > 10 ? ccEntity[0].ClientTelephone : ccEntity[0].ClientTelephone
-                                , sFileName, "", tradingCode, this.cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate, ccEntity[0].ClientName);
+                                , sFileName, "", tradingCode, this.lstInfo[0].SettlementDate, ccEntity[0].ClientName);
 
                         }
                     }
@@ -143,24 +143,24 @@ namespace SolvoRa.Report.Report.MainReport {
 
                     }
                 }
-                this.DataSourceDemanded += new System.EventHandler<System.EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
+                this.DataSourceDemanded += new System.EventHandler<System.EventArgs>(this.OnDataSourceDemanded);
                 // When the messenger flag is on, the status is the messenger result rather than
                 // "Generated".
-                if (Convert.ToString(this.c933405fd82487f633b297b09c3a5332b.Value).ToLower() == "true") this.cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus() { ClientID = tradingCode, ClientName = clientName, OptionName = "CommonContractCORPN", Status = this.c0f23793abdf7bf27d2b149bff84bd67e, FileName = sFileNameBase, FileLocation = sFileName, TRDATE = ccEntity[0].SettlementDate, ErrorDescription = this.c0f23793abdf7bf27d2b149bff84bd67e + ";" + fileStatus });
+                if (Convert.ToString(this.c933405fd82487f633b297b09c3a5332b.Value).ToLower() == "true") this.reportStatusEntries.Add(new ReportStatus() { ClientID = tradingCode, ClientName = clientName, OptionName = "CommonContractCORPN", Status = this.whatsAppStatus, FileName = sFileNameBase, FileLocation = sFileName, TRDATE = ccEntity[0].SettlementDate, ErrorDescription = this.whatsAppStatus + ";" + fileStatus });
                 else if (Convert.ToString(this.Parameters["ExSegment"].Value).ToUpper() == "NO") {
-                    if (Convert.ToString(this.Parameters["OneStop"].Value).ToUpper() == "NO")  this.cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus() { ClientID = tradingCode, ClientName = clientName, OptionName = "CommonContractCORPN", Status = "Generated", FileName = sFileNameBase, FileLocation = sFileName, TRDATE = ccEntity[0].SettlementDate, ErrorDescription = fileStatus });
-                    else this.cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus() { ClientID = tradingCode, ClientName = clientName, CONTRACT = contractNumber, OptionName = "CommonContractCORPN", Status = "Generated", FileName = sFileNameBase, FileLocation = sFileName, TRDATE = ccEntity[0].SettlementDate, ErrorDescription = fileStatus });
+                    if (Convert.ToString(this.Parameters["OneStop"].Value).ToUpper() == "NO")  this.reportStatusEntries.Add(new ReportStatus() { ClientID = tradingCode, ClientName = clientName, OptionName = "CommonContractCORPN", Status = "Generated", FileName = sFileNameBase, FileLocation = sFileName, TRDATE = ccEntity[0].SettlementDate, ErrorDescription = fileStatus });
+                    else this.reportStatusEntries.Add(new ReportStatus() { ClientID = tradingCode, ClientName = clientName, CONTRACT = contractNumber, OptionName = "CommonContractCORPN", Status = "Generated", FileName = sFileNameBase, FileLocation = sFileName, TRDATE = ccEntity[0].SettlementDate, ErrorDescription = fileStatus });
             }
-                else this.cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus() { ClientID = tradingCode, ClientName = clientName, OptionName = "CommonContractCORPN", CONTRACT = contractNumber, Status = "Generated", FileName = sFileNameBase, FileLocation = sFileName, TRDATE = ccEntity[0].SettlementDate, ErrorDescription = fileStatus });
+                else this.reportStatusEntries.Add(new ReportStatus() { ClientID = tradingCode, ClientName = clientName, OptionName = "CommonContractCORPN", CONTRACT = contractNumber, Status = "Generated", FileName = sFileNameBase, FileLocation = sFileName, TRDATE = ccEntity[0].SettlementDate, ErrorDescription = fileStatus });
         }
         catch (Exception ex) {
             // Any failure clears pages, logs with the trading code, and records a "Fail" status
             // with no file name.
-            this.DataSourceDemanded -= new System.EventHandler<System.EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
-            this.DataSourceDemanded += new System.EventHandler<System.EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
+            this.DataSourceDemanded -= new System.EventHandler<System.EventArgs>(this.OnDataSourceDemanded);
+            this.DataSourceDemanded += new System.EventHandler<System.EventArgs>(this.OnDataSourceDemanded);
             this.Pages.Clear();
-                c6868fc0064aac664cacccaf428e450d1("CommonContractCORPN", string.Format("<{0}>{1}", tradingCode.Trim(), ex.Message + "" + ex.StackTrace));
-                this.cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus() { ClientID = tradingCode, ClientName = clientName, OptionName = "CommonContractCORPN", Status = "Fail", ErrorDescription = ex.Message, TRDATE = ccEntity[0].SettlementDate });
+                AppendLog("CommonContractCORPN", string.Format("<{0}>{1}", tradingCode.Trim(), ex.Message + "" + ex.StackTrace));
+                this.reportStatusEntries.Add(new ReportStatus() { ClientID = tradingCode, ClientName = clientName, OptionName = "CommonContractCORPN", Status = "Fail", ErrorDescription = ex.Message, TRDATE = ccEntity[0].SettlementDate });
     }
 }
         /// <summary>
@@ -275,16 +275,16 @@ namespace SolvoRa.Report.Report.MainReport {
             if (detailEng.ToString() == "LIFFE") {
                 this.c1a9bb0baef1bec082441b214f33f9faa++;
                 this.c6b4774bff2dba830ca0c5235f1669d77 += trdc_1;
-                this.c97276ee184439033aefc5c186fc4ce8a += tenInsAmount;
+                this.amountSum += tenInsAmount;
             }
             else if (detailEng.ToString() == "SGXDT") {
-                this.cc897005ee3f3117335026063cc6751ea++;
+                this.sellCount++;
                 this.c2cfec0f4d13c80443f50d4a9fd10add4 += trdc_2;
-                this.ce102b62da3e0d9976b22311e1bd776ca += tc_1;
+                this.amountTotal += tc_1;
             }
 
             this.c45141edafc3a54b6847576e19063a431 += sct;
-            this.c727f09eadab5f3de0401df38f8c95608 += tc_2;
+            this.sumForAverage += tc_2;
         }
 
         /// <summary>
@@ -292,14 +292,14 @@ namespace SolvoRa.Report.Report.MainReport {
         /// </summary>
         private void resetTotals(object sender, EventArgs e) {
             this.c1a9bb0baef1bec082441b214f33f9faa = 0;
-            this.cc897005ee3f3117335026063cc6751ea = 0;
+            this.sellCount = 0;
             this.c242f301b6e7966ea1b266fbe6c2788ab = 0;
             this.c6b4774bff2dba830ca0c5235f1669d77 = 0;
             this.c2cfec0f4d13c80443f50d4a9fd10add4 = 0;
             this.c45141edafc3a54b6847576e19063a431 = 0;
-            this.c97276ee184439033aefc5c186fc4ce8a = 0.0;
-            this.ce102b62da3e0d9976b22311e1bd776ca = 0.0;
-            this.c727f09eadab5f3de0401df38f8c95608 = 0.0;
+            this.amountSum = 0.0;
+            this.amountTotal = 0.0;
+            this.sumForAverage = 0.0;
         }
 
         /// <summary>
@@ -307,7 +307,7 @@ namespace SolvoRa.Report.Report.MainReport {
         /// stale total.
         /// </summary>
         private void cashOtherCurrency_BeforePrint(object sender, CancelEventArgs e) {
-            if (this.ca759cc511185499ff37f9e49fa6c5957 > 0) {
+            if (this.netAmountTotal > 0) {
                 this.c38aff2a056ccd27e6a84059c8395f18a.Text = "Cash Amount in Other Currency(s)";
             }
             else {
@@ -318,11 +318,11 @@ namespace SolvoRa.Report.Report.MainReport {
         private void reportTotal(object sender, EventArgs e) {
             double sCB;
             double.TryParse(Convert.ToString(GetCurrentColumnValue("settleCommission")), out sCB);
-            this.ca759cc511185499ff37f9e49fa6c5957 += sCB;
+            this.netAmountTotal += sCB;
         }
 
         private void resetGStoreValue(object sender, EventArgs e) {
-                this.ca759cc511185499ff37f9e49fa6c5957 = 0.0;
+                this.netAmountTotal = 0.0;
     }
 
         /// <summary>
@@ -331,7 +331,7 @@ namespace SolvoRa.Report.Report.MainReport {
         /// </summary>
         private void averageTotal_SummaryGetResult(object sender, SummaryGetResultEventArgs e) {
             if (this.c45141edafc3a54b6847576e19063a431 != 0) {
-                e.Result = Math.Abs(this.c727f09eadab5f3de0401df38f8c95608 / (this.c45141edafc3a54b6847576e19063a431));
+                e.Result = Math.Abs(this.sumForAverage / (this.c45141edafc3a54b6847576e19063a431));
             } else {
                 e.Result = 0;
     }
@@ -343,7 +343,7 @@ namespace SolvoRa.Report.Report.MainReport {
         /// </summary>
         private void averageSgx_SummaryGetResult(object sender, SummaryGetResultEventArgs e) {
             if (this.c2cfec0f4d13c80443f50d4a9fd10add4 != 0) {
-                e.Result = Math.Abs(this.ce102b62da3e0d9976b22311e1bd776ca / (this.c2cfec0f4d13c80443f50d4a9fd10add4));
+                e.Result = Math.Abs(this.amountTotal / (this.c2cfec0f4d13c80443f50d4a9fd10add4));
             } else {
                 e.Result = 0;
     }
@@ -355,7 +355,7 @@ namespace SolvoRa.Report.Report.MainReport {
         /// </summary>
         private void averageLiffe_SummaryGetResult(object sender, SummaryGetResultEventArgs e) {
             if (this.c6b4774bff2dba830ca0c5235f1669d77 != 0) {
-                e.Result = Math.Abs(this.c97276ee184439033aefc5c186fc4ce8a / (this.c6b4774bff2dba830ca0c5235f1669d77));
+                e.Result = Math.Abs(this.amountSum / (this.c6b4774bff2dba830ca0c5235f1669d77));
             } else {
                 e.Result = 0;
     }

@@ -26,7 +26,7 @@ namespace SolvoRa.Report.Report.MainReport
 
         // The ads images and the contract rows under the names the pieces use.
         private List<AdsReportImage> _model11 { get { return lstAdsImages; } }
-        private List<CpmmonContractEntity> CpmmonContractList { get { return cf9c2ba9951cd83287ab3340bd25bf6f0; } set { cf9c2ba9951cd83287ab3340bd25bf6f0 = value; } }
+        private List<CpmmonContractEntity> CpmmonContractList { get { return lstInfo; } set { lstInfo = value; } }
 
         public CommonContractCORPN()
         {
@@ -39,7 +39,7 @@ namespace SolvoRa.Report.Report.MainReport
             InitializeComponent();
             this.c4d0ff5ecbfc7bbf79a3dea8615a014f2 = CurrentUser;
             this.param = param;
-            this.c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            this.firmNo = vFirmNumber;
             this.c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             this.lstAdsImages = loAdsRpt;
             this.loWhatsApp = loWhatsApp;
@@ -53,7 +53,7 @@ namespace SolvoRa.Report.Report.MainReport
             AttachDatasource(BLL.bllBase.getDownloadPath("") + Convert.ToString(cc7f51ebc3dcf2afecd295e8ffd02a326.Value));
         }
 
-        private void c3d157602bf77c91abccc6d30bea90e5f(object sender, EventArgs e)
+        private void OnDataSourceDemanded(object sender, EventArgs e)
         {
             CommonContractCORPN_DataSourceDemanded(sender, e);
         }
@@ -61,7 +61,7 @@ namespace SolvoRa.Report.Report.MainReport
         // The rows of one client become the report's data.
         private void InitializeReportData(List<CpmmonContractEntity> lstData)
         {
-            cf9c2ba9951cd83287ab3340bd25bf6f0 = lstData;
+            lstInfo = lstData;
             DataSource = lstData;
         }
 
@@ -101,7 +101,7 @@ namespace SolvoRa.Report.Report.MainReport
         private string ExportCSVString()
         {
             string lcName = "Contract" + Guid.NewGuid().ToString();
-            foreach (CpmmonContractEntity loRow in cf9c2ba9951cd83287ab3340bd25bf6f0 ?? new List<CpmmonContractEntity>())
+            foreach (CpmmonContractEntity loRow in lstInfo ?? new List<CpmmonContractEntity>())
                 File1Create(lcName, string.Format("{0},{1},{2}", loRow.ContractNumber, loRow.ClientName, loRow.SettlementDate));
             return BLL.bllBase.getDownloadPath("", false) + lcName + "_" + Path.GetFileName(BLL.bllBase.getDownloadPath("", false) + Convert.ToString(cc7f51ebc3dcf2afecd295e8ffd02a326.Value));
         }
@@ -113,7 +113,7 @@ namespace SolvoRa.Report.Report.MainReport
 
         // Whether an existing PDF is made again (the caller reuses it only when this says no): no caller or neighbour
         // implies the rule (each variant's own check reads other modes and settings), so it is always made again.
-        private bool cb813abcc4b39edcabfcee5b1d3eaec42()
+        private bool ShouldRegenerateFile()
         {
             return true;
         }
@@ -125,7 +125,7 @@ namespace SolvoRa.Report.Report.MainReport
         }
 
         // Error log of the per-client export: one line per failure in Logs\<source>.txt.
-        private void c6868fc0064aac664cacccaf428e450d1(string tcSource, string tcMessage)
+        private void AppendLog(string tcSource, string tcMessage)
         {
             File.AppendAllText(string.Format(@"{0}Logs\{1}.txt", AppDomain.CurrentDomain.BaseDirectory, tcSource), tcMessage + Environment.NewLine);
         }

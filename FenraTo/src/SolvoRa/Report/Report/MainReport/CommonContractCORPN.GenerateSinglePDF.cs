@@ -24,7 +24,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             try
             {
-                this.DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                this.DataSource = lstInfo;
                 // This path has no extension. It is both the zip target and the prefix for batch
                 // PDF names, which end up like "<guid>1.pdf", "<guid>2.pdf".
                 string ZIP = AppDomain.CurrentDomain.BaseDirectory + Guid.NewGuid().ToString();
@@ -36,16 +36,16 @@ namespace SolvoRa.Report.Report.MainReport
                 int PDFCounter = 0;
                 foreach (var File in DataFile)
                 {
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<CpmmonContractEntity>();
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = Server.Deserialize((byte[])System.IO.File.ReadAllBytes(File)) as List<CpmmonContractEntity>;
+                    lstInfo = new List<CpmmonContractEntity>();
+                    lstInfo = Server.Deserialize((byte[])System.IO.File.ReadAllBytes(File)) as List<CpmmonContractEntity>;
                     // The report date comes from the first row only. An empty list throws here,
                     // the catch logs it, and the method returns "" with nothing zipped.
-                    cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate).ToString("dd/MM/yyyy");
-                    DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                    cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(lstInfo[0].SettlementDate).ToString("dd/MM/yyyy");
+                    DataSource = lstInfo;
 
                     // The MF report type, or the flag, goes through the download-path export with
                     // CSV files. Every other type is gathered into the zip.
-                    if (this.c07a7742a65442d70d6524e516812b207 == "CommonContractMF" || this.c89390da3aa0774901e7429f1a0ab6054)
+                    if (this.firmNo == "CommonContractMF" || this.duplexPrinting)
                     {
                         CreateDocument();
                         string FileName = BLL.bllBase.getDownloadPath(BLL.bllBase.moduleName) + Guid.NewGuid().ToString();
@@ -69,20 +69,20 @@ namespace SolvoRa.Report.Report.MainReport
 
                         // Each file adds a PDF path followed by its CSV entry, so the list
                         // alternates PDF and CSV.
-                        c925a95a1b81359dcb10cb6b1c6aa9f14.Add(FileName);
-                        c925a95a1b81359dcb10cb6b1c6aa9f14.Add(ExportCSVString());
+                        generatedFileList.Add(FileName);
+                        generatedFileList.Add(ExportCSVString());
                     }
                     // Clearing the pages keeps the next file's document from carrying over this
                     // file's pages.
                     this.Pages.Clear();
                     // The data is released before the next file is read.
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = null;
+                    lstInfo = null;
                 }
                 // The collected entries are appended to the list that gets zipped. Entries already
                 // in that list are zipped as well.
-                c1e42415df0309e7d322239e0d61ed6b1.AddRange(c925a95a1b81359dcb10cb6b1c6aa9f14);
+                zipFileList.AddRange(generatedFileList);
                 Model.clsZipFile objzip;
-                objzip = BLL.Compressor.createZip(ZIP, c1e42415df0309e7d322239e0d61ed6b1.ToArray());
+                objzip = BLL.Compressor.createZip(ZIP, zipFileList.ToArray());
                 // This is reattached here on the success path and in the catch on failure.
                 this.DataSourceDemanded += CommonContractCORPN_DataSourceDemanded;
 
@@ -131,17 +131,17 @@ namespace SolvoRa.Report.Report.MainReport
                         {
                             // Grouping here is by ClientID alone, so every row of a client goes
                             // into one run.
-                            List<string> lstmarkedAndNotForManual = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(c => c.ClientID).Distinct().ToList();
+                            List<string> lstmarkedAndNotForManual = lstInfo.Select(c => c.ClientID).Distinct().ToList();
                             List<CpmmonContractEntity> lstData = new List<CpmmonContractEntity>();
                             File1Create("Marked_ClientID.txt", "Started execution for Marked ClientID " + lstmarkedAndNotForManual.Count() + ". Time :" + DateTime.Now);
                             int intCount = 0;
-                            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                            reportStatusEntries = new List<ReportStatus>();
 
                             foreach (var ID in lstmarkedAndNotForManual)
                             {
                                 // Each row is copied into a new entity before filtering. Only the
                                 // properties listed here carry over.
-                                lstData = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(o => new CpmmonContractEntity { ClientID = o.ClientID, ClientName = o.ClientName, CpmmonContractEntity1 = o.CpmmonContractEntity1, CpmmonContractEntity2 = o.CpmmonContractEntity2, CpmmonContractEntity3 = o.CpmmonContractEntity3, CpmmonContractEntity4 = o.CpmmonContractEntity4, CpmmonContractEntity5 = o.CpmmonContractEntity5, CpmmonContractEntity6 = o.CpmmonContractEntity6, AMCCode = o.AMCCode, CommonContractTypeCode = o.CommonContractTypeCode, Filler = o.Filler, GuardianName = o.GuardianName, INSTITUTE = o.INSTITUTE, LocalAddress = o.LocalAddress, NomineeAddress = o.NomineeAddress, NomineeName = o.NomineeName, NomineeOptOption = o.NomineeOptOption, NomineePercentage = o.NomineePercentage, NomineeRelationship = o.NomineeRelationship, PANGNo = o.PANGNo, PassWord = o.PassWord, PermanentAddress = o.PermanentAddress, PoliticalExposed = o.PoliticalExposed, PoliticalExposedPosition = o.PoliticalExposedPosition, RndIdd = o.RndIdd, SettlementDate = o.SettlementDate, TermsConditions = o.TermsConditions, UserName = o.UserName }).Where(v => v.ClientID == ID).ToList();
+                                lstData = lstInfo.Select(o => new CpmmonContractEntity { ClientID = o.ClientID, ClientName = o.ClientName, CpmmonContractEntity1 = o.CpmmonContractEntity1, CpmmonContractEntity2 = o.CpmmonContractEntity2, CpmmonContractEntity3 = o.CpmmonContractEntity3, CpmmonContractEntity4 = o.CpmmonContractEntity4, CpmmonContractEntity5 = o.CpmmonContractEntity5, CpmmonContractEntity6 = o.CpmmonContractEntity6, AMCCode = o.AMCCode, CommonContractTypeCode = o.CommonContractTypeCode, Filler = o.Filler, GuardianName = o.GuardianName, INSTITUTE = o.INSTITUTE, LocalAddress = o.LocalAddress, NomineeAddress = o.NomineeAddress, NomineeName = o.NomineeName, NomineeOptOption = o.NomineeOptOption, NomineePercentage = o.NomineePercentage, NomineeRelationship = o.NomineeRelationship, PANGNo = o.PANGNo, PassWord = o.PassWord, PermanentAddress = o.PermanentAddress, PoliticalExposed = o.PoliticalExposed, PoliticalExposedPosition = o.PoliticalExposedPosition, RndIdd = o.RndIdd, SettlementDate = o.SettlementDate, TermsConditions = o.TermsConditions, UserName = o.UserName }).Where(v => v.ClientID == ID).ToList();
                                 // Skipping an empty result leaves the counter unchanged.
                                 if (lstData.Count == 0) continue;
                                 InitializeReportData(lstData);
@@ -151,54 +151,54 @@ namespace SolvoRa.Report.Report.MainReport
                                 // collected. The list is then replaced so no status is sent twice.
                                 // For example, 120 clients send at 50 and 100, and the remaining
                                 // 20 go in the flush after the loop.
-                                if (intCount % 50 == 0 && ce31033bd53cd1185b9234a823b55687f != null && cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
+                                if (intCount % 50 == 0 && ce31033bd53cd1185b9234a823b55687f != null && reportStatusEntries != null && reportStatusEntries.Count > 0)
                                 {
-                                    ce31033bd53cd1185b9234a823b55687f.Invoke(new global::SolvoRa.Report.ReportService.ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-                                    cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                                    ce31033bd53cd1185b9234a823b55687f.Invoke(new global::SolvoRa.Report.ReportService.ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
+                                    reportStatusEntries = new List<ReportStatus>();
                                 }
                             }
                             // This flushes whatever is left after the last full batch of fifty.
-                            if (cde91959e0667cb8e940601df99d21caf != null && ce31033bd53cd1185b9234a823b55687f != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
-                                ce31033bd53cd1185b9234a823b55687f.Invoke(new global::SolvoRa.Report.ReportService.ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                            if (reportStatusEntries != null && ce31033bd53cd1185b9234a823b55687f != null && reportStatusEntries.Count > 0)
+                                ce31033bd53cd1185b9234a823b55687f.Invoke(new global::SolvoRa.Report.ReportService.ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
                         }
                         else
                         {
                             // Anonymous types compare by value, so this is distinct on the
                             // (ClientID, ClientName) pair. One ClientID with two different names
                             // is processed twice, once per name.
-                            var lstNotForManual = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(c => new { c.ClientID, c.ClientName }).Distinct().ToList();
+                            var lstNotForManual = lstInfo.Select(c => new { c.ClientID, c.ClientName }).Distinct().ToList();
                             List<CpmmonContractEntity> lstData = new List<CpmmonContractEntity>();
                             File1Create("Marked_ClientID.txt", "Started execution for Marked ClientID " + lstNotForManual.Count() + ". Time :" + DateTime.Now);
                             int intCount = 0;
-                            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                            reportStatusEntries = new List<ReportStatus>();
 
                             foreach (var ID in lstNotForManual)
                             {
-                                lstData = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(o => new CpmmonContractEntity { ClientID = o.ClientID, ClientName = o.ClientName, CpmmonContractEntity1 = o.CpmmonContractEntity1, CpmmonContractEntity2 = o.CpmmonContractEntity2, CpmmonContractEntity3 = o.CpmmonContractEntity3, CpmmonContractEntity4 = o.CpmmonContractEntity4, CpmmonContractEntity5 = o.CpmmonContractEntity5, CpmmonContractEntity6 = o.CpmmonContractEntity6, AMCCode = o.AMCCode, CommonContractTypeCode = o.CommonContractTypeCode, Filler = o.Filler, GuardianName = o.GuardianName, INSTITUTE = o.INSTITUTE, LocalAddress = o.LocalAddress, NomineeAddress = o.NomineeAddress, NomineeName = o.NomineeName, NomineeOptOption = o.NomineeOptOption, NomineePercentage = o.NomineePercentage, NomineeRelationship = o.NomineeRelationship, PANGNo = o.PANGNo, PassWord = o.PassWord, PermanentAddress = o.PermanentAddress, PoliticalExposed = o.PoliticalExposed, PoliticalExposedPosition = o.PoliticalExposedPosition, RndIdd = o.RndIdd, SettlementDate = o.SettlementDate, TermsConditions = o.TermsConditions, UserName = o.UserName }).Where(v => v.ClientID == ID.ClientID && v.ClientName == ID.ClientName).ToList();
+                                lstData = lstInfo.Select(o => new CpmmonContractEntity { ClientID = o.ClientID, ClientName = o.ClientName, CpmmonContractEntity1 = o.CpmmonContractEntity1, CpmmonContractEntity2 = o.CpmmonContractEntity2, CpmmonContractEntity3 = o.CpmmonContractEntity3, CpmmonContractEntity4 = o.CpmmonContractEntity4, CpmmonContractEntity5 = o.CpmmonContractEntity5, CpmmonContractEntity6 = o.CpmmonContractEntity6, AMCCode = o.AMCCode, CommonContractTypeCode = o.CommonContractTypeCode, Filler = o.Filler, GuardianName = o.GuardianName, INSTITUTE = o.INSTITUTE, LocalAddress = o.LocalAddress, NomineeAddress = o.NomineeAddress, NomineeName = o.NomineeName, NomineeOptOption = o.NomineeOptOption, NomineePercentage = o.NomineePercentage, NomineeRelationship = o.NomineeRelationship, PANGNo = o.PANGNo, PassWord = o.PassWord, PermanentAddress = o.PermanentAddress, PoliticalExposed = o.PoliticalExposed, PoliticalExposedPosition = o.PoliticalExposedPosition, RndIdd = o.RndIdd, SettlementDate = o.SettlementDate, TermsConditions = o.TermsConditions, UserName = o.UserName }).Where(v => v.ClientID == ID.ClientID && v.ClientName == ID.ClientName).ToList();
                                 if (lstData.Count == 0) continue;
                                 InitializeReportData(lstData);
                                 intCount = intCount + 1;
-                                if (intCount % 50 == 0 && ce31033bd53cd1185b9234a823b55687f != null && cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
+                                if (intCount % 50 == 0 && ce31033bd53cd1185b9234a823b55687f != null && reportStatusEntries != null && reportStatusEntries.Count > 0)
                                 {
-                                    ce31033bd53cd1185b9234a823b55687f.Invoke(new global::SolvoRa.Report.ReportService.ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-                                    cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                                    ce31033bd53cd1185b9234a823b55687f.Invoke(new global::SolvoRa.Report.ReportService.ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
+                                    reportStatusEntries = new List<ReportStatus>();
                                 }
                             }
-                            if (cde91959e0667cb8e940601df99d21caf != null && ce31033bd53cd1185b9234a823b55687f != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
-                                ce31033bd53cd1185b9234a823b55687f.Invoke(new global::SolvoRa.Report.ReportService.ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                            if (reportStatusEntries != null && ce31033bd53cd1185b9234a823b55687f != null && reportStatusEntries.Count > 0)
+                                ce31033bd53cd1185b9234a823b55687f.Invoke(new global::SolvoRa.Report.ReportService.ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
                         }
                     }
                     else
                     {
-                        List<string> lstMarkedForManual = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(c => c.ClientID).Distinct().ToList();
+                        List<string> lstMarkedForManual = lstInfo.Select(c => c.ClientID).Distinct().ToList();
                         List<CpmmonContractEntity> lstData = new List<CpmmonContractEntity>();
                         File1Create("Marked_ClientID.txt", "Started execution for Marked ClientID " + lstMarkedForManual.Count() + ". Time :" + DateTime.Now);
                         int intCount = 0;
-                        cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                        reportStatusEntries = new List<ReportStatus>();
 
                         foreach (var ID in lstMarkedForManual)
                         {
-                            lstData = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(o => new CpmmonContractEntity { ClientID = o.ClientID, ClientName = o.ClientName, CpmmonContractEntity1 = o.CpmmonContractEntity1, CpmmonContractEntity2 = o.CpmmonContractEntity2, CpmmonContractEntity3 = o.CpmmonContractEntity3, CpmmonContractEntity4 = o.CpmmonContractEntity4, CpmmonContractEntity5 = o.CpmmonContractEntity5, CpmmonContractEntity6 = o.CpmmonContractEntity6, AMCCode = o.AMCCode, CommonContractTypeCode = o.CommonContractTypeCode, Filler = o.Filler, GuardianName = o.GuardianName, INSTITUTE = o.INSTITUTE, LocalAddress = o.LocalAddress, NomineeAddress = o.NomineeAddress, NomineeName = o.NomineeName, NomineeOptOption = o.NomineeOptOption, NomineePercentage = o.NomineePercentage, NomineeRelationship = o.NomineeRelationship, PANGNo = o.PANGNo, PassWord = o.PassWord, PermanentAddress = o.PermanentAddress, PoliticalExposed = o.PoliticalExposed, PoliticalExposedPosition = o.PoliticalExposedPosition, RndIdd = o.RndIdd, SettlementDate = o.SettlementDate, TermsConditions = o.TermsConditions, UserName = o.UserName }).Where(v => v.ClientID == ID).ToList();
+                            lstData = lstInfo.Select(o => new CpmmonContractEntity { ClientID = o.ClientID, ClientName = o.ClientName, CpmmonContractEntity1 = o.CpmmonContractEntity1, CpmmonContractEntity2 = o.CpmmonContractEntity2, CpmmonContractEntity3 = o.CpmmonContractEntity3, CpmmonContractEntity4 = o.CpmmonContractEntity4, CpmmonContractEntity5 = o.CpmmonContractEntity5, CpmmonContractEntity6 = o.CpmmonContractEntity6, AMCCode = o.AMCCode, CommonContractTypeCode = o.CommonContractTypeCode, Filler = o.Filler, GuardianName = o.GuardianName, INSTITUTE = o.INSTITUTE, LocalAddress = o.LocalAddress, NomineeAddress = o.NomineeAddress, NomineeName = o.NomineeName, NomineeOptOption = o.NomineeOptOption, NomineePercentage = o.NomineePercentage, NomineeRelationship = o.NomineeRelationship, PANGNo = o.PANGNo, PassWord = o.PassWord, PermanentAddress = o.PermanentAddress, PoliticalExposed = o.PoliticalExposed, PoliticalExposedPosition = o.PoliticalExposedPosition, RndIdd = o.RndIdd, SettlementDate = o.SettlementDate, TermsConditions = o.TermsConditions, UserName = o.UserName }).Where(v => v.ClientID == ID).ToList();
                             if (lstData.Count == 0) continue;
                             // Institute rows are dropped after the empty check. A client whose
                             // rows are all institute rows still reaches InitializeReportData with
@@ -206,20 +206,20 @@ namespace SolvoRa.Report.Report.MainReport
                             lstData = lstData.Where(x => x.INSTITUTE == false).ToList();
                             InitializeReportData(lstData);
                             intCount = intCount + 1;
-                            if (intCount % 50 == 0 && ce31033bd53cd1185b9234a823b55687f != null && cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
+                            if (intCount % 50 == 0 && ce31033bd53cd1185b9234a823b55687f != null && reportStatusEntries != null && reportStatusEntries.Count > 0)
                             {
-                                ce31033bd53cd1185b9234a823b55687f.Invoke(new global::SolvoRa.Report.ReportService.ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-                                cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                                ce31033bd53cd1185b9234a823b55687f.Invoke(new global::SolvoRa.Report.ReportService.ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
+                                reportStatusEntries = new List<ReportStatus>();
                             }
                         }
-                        if (ce31033bd53cd1185b9234a823b55687f != null && cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
-                            ce31033bd53cd1185b9234a823b55687f.Invoke(new global::SolvoRa.Report.ReportService.ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                        if (ce31033bd53cd1185b9234a823b55687f != null && reportStatusEntries != null && reportStatusEntries.Count > 0)
+                            ce31033bd53cd1185b9234a823b55687f.Invoke(new global::SolvoRa.Report.ReportService.ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
                     }
                 }
                 else
                 {
                     // Only the first row's INSTITUTE value is checked.
-                    if (cf9c2ba9951cd83287ab3340bd25bf6f0[0].INSTITUTE)
+                    if (lstInfo[0].INSTITUTE)
                     {
                         // Removing before adding keeps the handler attached exactly once on
                         // repeated calls.
@@ -227,7 +227,7 @@ namespace SolvoRa.Report.Report.MainReport
                         c38aff2a056ccd27e6a84059c8395f18a.BeforePrint += clientSigning_BeforePrint;
                     }
                     // Institute rows are removed from the data that gets printed.
-                    this.DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(x => x.INSTITUTE == false).ToList();
+                    this.DataSource = lstInfo.Where(x => x.INSTITUTE == false).ToList();
                 }
             }
             catch (Exception ex)
@@ -241,11 +241,11 @@ namespace SolvoRa.Report.Report.MainReport
 		{
 			// This returns true for the listed report types, or when the MethodC setting is
 			// exactly "FALSE". The comparison is case-sensitive.
-			if (c07a7742a65442d70d6524e516812b207 == "CommonContractCORP"
-			|| c07a7742a65442d70d6524e516812b207 == "CommonContractHUFCORP"
-			|| c07a7742a65442d70d6524e516812b207 == "CommonContractKYC"
-			|| c07a7742a65442d70d6524e516812b207 == "CommonContractMASTERKYC"
-			|| c07a7742a65442d70d6524e516812b207 == "CommonContractMASTER"
+			if (firmNo == "CommonContractCORP"
+			|| firmNo == "CommonContractHUFCORP"
+			|| firmNo == "CommonContractKYC"
+			|| firmNo == "CommonContractMASTERKYC"
+			|| firmNo == "CommonContractMASTER"
 			|| BLL.bllBase.WebConfigVal(null, "MethodC") == "FALSE")
 				return true;
 			else

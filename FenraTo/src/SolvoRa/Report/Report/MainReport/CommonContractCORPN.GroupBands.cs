@@ -23,11 +23,11 @@ namespace SolvoRa.Report.Report.MainReport {
 			{
 				// Only the control for the current scheme is made visible; the others keep
 				// whatever visibility they already have, because this branch never hides them.
-				if (c07a7742a65442d70d6524e516812b207 == "A")
+				if (firmNo == "A")
 				{
 					c06403f7d10f001bc186c982dcbe802a4.Visible = true;
 				}
-				else if (c07a7742a65442d70d6524e516812b207 == "B" || c07a7742a65442d70d6524e516812b207 == "C")
+				else if (firmNo == "B" || firmNo == "C")
 				{
 					cbd85dbd89257b1f67094c025b0171d24.Visible = true;
 				}
@@ -41,7 +41,7 @@ namespace SolvoRa.Report.Report.MainReport {
 			else
 			{
 				c6edd778d5dc1b1d24f1ac5e2f9613acf.Visible = true;
-				if (c07a7742a65442d70d6524e516812b207 == "A")
+				if (firmNo == "A")
 				{
 					c06403f7d10f001bc186c982dcbe802a4.Visible = false;
 				}
@@ -82,7 +82,7 @@ namespace SolvoRa.Report.Report.MainReport {
 			// The subreport is rebuilt each time it prints, so it picks up the current row's
 			// terms. The argument order must match the CommonDPregulation constructor, because
 			// nearly every argument is a string and a swap would still compile.
-			c6af30aa5b6102f406ad4ffa49b22cc60.ReportSource = new global::FenraTo.Web.Reports.CommonDPregulation(paymentterm, deliveryterm, importcertifie, useforproduct, country, shipment, productionschedule, reportcode, materialavalibale, latecancel, returnmaterial, litigation, nondisclosure, defectivepercent, buyerinspection, limitinspection, "", "", "", "", otherspecial, otherspecialby, nooperation, isShowItemCode, ComponyLogo, SignLogo, "", "");
+			xrDpRegulationSubreport.ReportSource = new global::FenraTo.Web.Reports.CommonDPregulation(paymentterm, deliveryterm, importcertifie, useforproduct, country, shipment, productionschedule, reportcode, materialavalibale, latecancel, returnmaterial, litigation, nondisclosure, defectivepercent, buyerinspection, limitinspection, "", "", "", "", otherspecial, otherspecialby, nooperation, isShowItemCode, ComponyLogo, SignLogo, "", "");
 		}
 
 		private void GroupFooter1_BeforePrint(object sender, EventArgs e)
@@ -96,11 +96,11 @@ namespace SolvoRa.Report.Report.MainReport {
 			// the header for each account type and scheme.
 			if (Convert.ToInt64(Parameters["IsAR"].Value) == 1)
 			{
-				if (c07a7742a65442d70d6524e516812b207 == "A")
+				if (firmNo == "A")
 				{
 					c06403f7d10f001bc186c982dcbe802a4.Visible = true;
 				}
-				else if (c07a7742a65442d70d6524e516812b207 == "B" || c07a7742a65442d70d6524e516812b207 == "C")
+				else if (firmNo == "B" || firmNo == "C")
 				{
 					cbd85dbd89257b1f67094c025b0171d24.Visible = true;
 				}
@@ -114,7 +114,7 @@ namespace SolvoRa.Report.Report.MainReport {
 			else
 			{
 				c6edd778d5dc1b1d24f1ac5e2f9613acf.Visible = true;
-				if (c07a7742a65442d70d6524e516812b207 == "A")
+				if (firmNo == "A")
 				{
 					c06403f7d10f001bc186c982dcbe802a4.Visible = false;
 				}
@@ -128,7 +128,7 @@ namespace SolvoRa.Report.Report.MainReport {
         private void subCommonContractCORPN_BeforePrint_1(object sender, CancelEventArgs e)
         {
 			// Only scheme "A" changes the text; any other scheme leaves the label text unchanged.
-			if (c07a7742a65442d70d6524e516812b207 == "A") cd5949d32ba859156a054cc2aa6ecff96.Text = "Consignment";
+			if (firmNo == "A") cd5949d32ba859156a054cc2aa6ecff96.Text = "Consignment";
 		}
 
 		protected override void Dispose(bool disposing) {

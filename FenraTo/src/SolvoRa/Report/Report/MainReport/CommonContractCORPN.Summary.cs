@@ -16,26 +16,26 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 if (Convert.ToInt64(Parameters["CONTRACTYEAR"].Value) != 9)
                 {
-                    c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper_GST(Parameters["CONTRACTYEAR"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, "", ce5d42dbee276f5e60e9296a1aa90f6fe);
+                    c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper_GST(Parameters["CONTRACTYEAR"].Value.ToString(), parameterValue, firmNo, "", serviceTaxLabel);
 
                     if (Convert.ToInt16(Parameters["CONTRACTYEAR"].Value) == 1 || Convert.ToInt16(Parameters["CONTRACTYEAR"].Value) == 2)
-                        c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(Parameters["CONTRACTYEAR"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
+                        xrGstDetailsSubreport.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(Parameters["CONTRACTYEAR"].Value.ToString(), parameterValue, firmNo);
                     else
-                        c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelper_GSTDetails(Parameters["CONTRACTYEAR"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, "", "");
+                        xrGstDetailsSubreport.ReportSource = new ContractSummaryHelper_GSTDetails(Parameters["CONTRACTYEAR"].Value.ToString(), parameterValue, firmNo, "", "");
                 }
             }
             else
             {
                 if (Convert.ToInt64(Parameters["CONTRACTYEAR"].Value) != 9)
-                c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper(Parameters["CONTRACTYEAR"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, ce5d42dbee276f5e60e9296a1aa90f6fe);
+                c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper(Parameters["CONTRACTYEAR"].Value.ToString(), parameterValue, firmNo, serviceTaxLabel);
             }
 
 
             // Duplicate rows are dropped by the group comparer before totalling, so each exchange
             // and segment is counted once.
             IEqualityComparer<SummaryHelper> comparer = new ListComparerGroup();
-            ca4ae082606e4f9967c14d3ad9e7b901a = ca4ae082606e4f9967c14d3ad9e7b901a.Distinct(comparer).ToList();
-            foreach (SummaryHelper sumlist in ca4ae082606e4f9967c14d3ad9e7b901a)
+            summaryHelperList = summaryHelperList.Distinct(comparer).ToList();
+            foreach (SummaryHelper sumlist in summaryHelperList)
             {
                 double TotalAmt = sumlist.PayInPayout + sumlist.IXVATO + sumlist.CTT + sumlist.ServiceTax +
                                   sumlist.ExchangeTransferCharge + sumlist.SebiTurnoverChg + sumlist.StampDuty + sumlist.NetTotal +
@@ -78,29 +78,29 @@ namespace SolvoRa.Report.Report.MainReport
             // would fail; the data source is only set when a source exists.
             if (Convert.ToInt64(Parameters["CONTRACTYEAR"].Value) != 9)
             if (Convert.ToInt64(Parameters["IsGSTON"].Value) == 1)
-                ((XtraReport)c39f529b6ea9fac148b76371c9d6e345c.ReportSource).DataSource = ca4ae082606e4f9967c14d3ad9e7b901a;
+                ((XtraReport)xrGstDetailsSubreport.ReportSource).DataSource = summaryHelperList;
 
 
             if (Convert.ToInt64(Parameters["CONTRACTYEAR"].Value) != 9)
-            ((XtraReport)c8eea5889209249c10e5aa77ea6002d58.ReportSource).DataSource = ca4ae082606e4f9967c14d3ad9e7b901a;
+            ((XtraReport)c8eea5889209249c10e5aa77ea6002d58.ReportSource).DataSource = summaryHelperList;
             // The collected rows have been handed to the subreports; starting a new list and row
             // keeps the next group from adding onto them.
-            cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
-            ca4ae082606e4f9967c14d3ad9e7b901a = new List<SummaryHelper>();
+            currentSummary = new SummaryHelper();
+            summaryHelperList = new List<SummaryHelper>();
             // When either flag is 1, the label for IXVATO or CTT is left unchanged; otherwise, for
             // IXVATO or CTT, "Others Exchange" is removed from it.
-            if (cad80754dc922c07bd94f5efdccde931b == 1 || c6937d0996a0122c3e1fc720647c3a34c == 1)
+            if (cad80754dc922c07bd94f5efdccde931b == 1 || dpRegulationFlag == 1)
             {
-                if (c07a7742a65442d70d6524e516812b207 == "IXVATO" || c07a7742a65442d70d6524e516812b207 == "CTT")
+                if (firmNo == "IXVATO" || firmNo == "CTT")
                 {
                     c646f5d50630e49a020634d09128b4cb6.Text = c646f5d50630e49a020634d09128b4cb6.Text;
                 }
             }
             else
             {
-                if (c07a7742a65442d70d6524e516812b207 == "IXVATO" || c07a7742a65442d70d6524e516812b207 == "CTT" || c07a7742a65442d70d6524e516812b207 == "BROK")
+                if (firmNo == "IXVATO" || firmNo == "CTT" || firmNo == "BROK")
                 {
-                    if (c07a7742a65442d70d6524e516812b207 != "BROK")
+                    if (firmNo != "BROK")
                     {
                         c646f5d50630e49a020634d09128b4cb6.Text = c646f5d50630e49a020634d09128b4cb6.Text.Replace("Others Exchange", "");
                     }
@@ -126,15 +126,15 @@ namespace SolvoRa.Report.Report.MainReport
             var cat = GetCurrentColumnValue("Category").ToString().Trim();
             var Exchange_Abbrivation = Convert.ToString(GetCurrentColumnValue("ExchangeAbbrivation")).Trim();
 
-            cf59733b3efb6ed29853746e1c7222745.Exchange = string.Format("{0} {1} - {2}", exchnage, cat, Exchange_Abbrivation);
-            cf59733b3efb6ed29853746e1c7222745.ServiceTaxLabel = ce5d42dbee276f5e60e9296a1aa90f6fe;
+            currentSummary.Exchange = string.Format("{0} {1} - {2}", exchnage, cat, Exchange_Abbrivation);
+            currentSummary.ServiceTaxLabel = serviceTaxLabel;
 
-            cf59733b3efb6ed29853746e1c7222745.GSTHeader1 = ce6f31f8b30bc92ed99f6712ee8dc51ab;
-            cf59733b3efb6ed29853746e1c7222745.GSTHeader2 = ce8067f3c8c077a720306b15bde572e22;
-            cf59733b3efb6ed29853746e1c7222745.GSTHeader3 = c757741a7df9e9472b61b5372c6a2519d;
-            cf59733b3efb6ed29853746e1c7222745.GSTHeader4 = c401c2fcb277c3eb566263220b1b2a3c0;
+            currentSummary.GSTHeader1 = gstHeader1;
+            currentSummary.GSTHeader2 = gstHeader2;
+            currentSummary.GSTHeader3 = gstHeader3;
+            currentSummary.GSTHeader4 = gstHeader4;
 
-            Get_GSTDetails(cf59733b3efb6ed29853746e1c7222745,  cat, srtax, exchnage, Exchange_Abbrivation);
+            Get_GSTDetails(currentSummary,  cat, srtax, exchnage, Exchange_Abbrivation);
             // Running CD_SNT total over the detail rows, reset to 0 in the report header.
             c30fd0a9ad81669d8c884afc430e597c4 = c30fd0a9ad81669d8c884afc430e597c4 + Convert.ToDouble(GetCurrentColumnValue("CD_SNT"));
         }
@@ -145,15 +145,15 @@ namespace SolvoRa.Report.Report.MainReport
         private void ReportHeader_BeforePrint(object sender, EventArgs e)
         {
             c30fd0a9ad81669d8c884afc430e597c4 = 0;
-            cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
+            currentSummary = new SummaryHelper();
         }
 
         private void PageFooter_BeforePrint(object sender, TextFormatEventArgs e)
         {
            // Rounds PayInPayout to two places through the N2 format before the row is added, so
            // the summed totals use the displayed value.
-           cf59733b3efb6ed29853746e1c7222745.PayInPayout = Convert.ToDouble(cf59733b3efb6ed29853746e1c7222745.PayInPayout.ToString("N2"));
-            ca4ae082606e4f9967c14d3ad9e7b901a.Add(cf59733b3efb6ed29853746e1c7222745);
+           currentSummary.PayInPayout = Convert.ToDouble(currentSummary.PayInPayout.ToString("N2"));
+            summaryHelperList.Add(currentSummary);
         }
     }
 }

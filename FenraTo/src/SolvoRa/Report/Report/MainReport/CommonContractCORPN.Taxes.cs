@@ -150,11 +150,11 @@ namespace SolvoRa.Report.Report.MainReport
                 // The amount is formatted to two decimals and parentheses are stripped before
                 // parsing. If parsing fails, TransAmount stays 0 and the words are produced for
                 // zero.
-                Double.TryParse(String.Format("{0:0.00}", ca759cc511185499ff37f9e49fa6c5957).Replace("(", "").Replace(")", ""), out TransAmount);
+                Double.TryParse(String.Format("{0:0.00}", netAmountTotal).Replace("(", "").Replace(")", ""), out TransAmount);
 
                 // Only a strictly positive net amount reads as a credit. Zero and negative amounts
                 // are printed as a debit.
-                if (ca759cc511185499ff37f9e49fa6c5957 > 0)
+                if (netAmountTotal > 0)
                 {
                     e.Result = string.Format("YOUR ACCOUNT HAS BEEN CREDITED WITH ₹ {0} Only", ExtendedMethods.GetNoInWords(TransAmount));
                     e.Handled = true;
@@ -183,7 +183,7 @@ namespace SolvoRa.Report.Report.MainReport
             File.AppendAllText(sFileName, string.Format("AllreadyGenerated{0}", c7ddf0de92368c40cdf09c40c077aec11.Value));
             // Distinct compares the anonymous type by all three fields, so one code with two
             // different addresses gives two rows.
-            var DistinctItems = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(x => new { x.TradingCode, x.ClientName, x.ClientAddress }).Distinct().ToList();
+            var DistinctItems = lstInfo.Select(x => new { x.TradingCode, x.ClientName, x.ClientAddress }).Distinct().ToList();
             foreach (var item in DistinctItems)
             {
                 // Rows with a null code, name or address are skipped. CRLF is removed from the

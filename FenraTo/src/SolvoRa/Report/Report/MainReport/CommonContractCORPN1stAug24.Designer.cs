@@ -9,8 +9,8 @@ namespace SolvoRa.Report.Report.MainReport
     {
         bool isOTRS()
         {
-            if (c07a7742a65442d70d6524e516812b207 == Enumrations.CpmmonContractReportType.DGX.ToAmt() || c07a7742a65442d70d6524e516812b207 == Enumrations.CpmmonContractReportType.DGX_Mobile.ToAmt() 
-                || c07a7742a65442d70d6524e516812b207 == Enumrations.CpmmonContractReportType.DGX4.ToAmt() || c07a7742a65442d70d6524e516812b207 == Enumrations.CpmmonContractReportType.DGX3.ToAmt() || c07a7742a65442d70d6524e516812b207 == Enumrations.CpmmonContractReportType.DEMCRAVAL.ToAmt() || (BLL.bllBase.WebConfigVal(null,Enumrations.ApConfig.IsOTRSSetting.ToAmt()) == Enumrations.SettingValue.Yes.ToAmt())
+            if (firmNo == Enumrations.CpmmonContractReportType.DGX.ToAmt() || firmNo == Enumrations.CpmmonContractReportType.DGX_Mobile.ToAmt() 
+                || firmNo == Enumrations.CpmmonContractReportType.DGX4.ToAmt() || firmNo == Enumrations.CpmmonContractReportType.DGX3.ToAmt() || firmNo == Enumrations.CpmmonContractReportType.DEMCRAVAL.ToAmt() || (BLL.bllBase.WebConfigVal(null,Enumrations.ApConfig.IsOTRSSetting.ToAmt()) == Enumrations.SettingValue.Yes.ToAmt())
                )
             {
                 return true;
@@ -28,7 +28,7 @@ namespace SolvoRa.Report.Report.MainReport
             try
             {
                 string errDesc = string.Empty;
-                c0f23793abdf7bf27d2b149bff84bd67e = string.Empty;
+                whatsAppStatus = string.Empty;
                 this.DataSourceDemanded -= ReportEvent_DataSourceDemanded;
                 string fileName = "";
 
@@ -61,7 +61,7 @@ namespace SolvoRa.Report.Report.MainReport
                         fileName = string.Format(Enumrations.DesktopFileChar.Merg.ToAmt() + "{0}" + Enumrations.DesktopFileChar.Underscore.ToAmt() + "{1}" + Enumrations.FileExtensions.pdf, Convert.ToDateTime(data[0].SettlementDate).ToString(Enumrations.Date.DateFormat.ToAmt()), tradingCode.Trim());
                     }
                 }
-                if (c07a7742a65442d70d6524e516812b207 == Enumrations.CpmmonContractReportType.DGX.ToAmt() || c07a7742a65442d70d6524e516812b207 == Enumrations.CpmmonContractReportType.DGX_Mobile.ToAmt() || c07a7742a65442d70d6524e516812b207 == Enumrations.CpmmonContractReportType.DEMCRAVAL.ToAmt() || c07a7742a65442d70d6524e516812b207 == Enumrations.CpmmonContractReportType.DGX3.ToAmt())
+                if (firmNo == Enumrations.CpmmonContractReportType.DGX.ToAmt() || firmNo == Enumrations.CpmmonContractReportType.DGX_Mobile.ToAmt() || firmNo == Enumrations.CpmmonContractReportType.DEMCRAVAL.ToAmt() || firmNo == Enumrations.CpmmonContractReportType.DGX3.ToAmt())
                 {
                     fileName = string.Format(Enumrations.DesktopFileChar.DGX.ToAmt() + "{0}" + Enumrations.DesktopFileChar.Hyphen.ToAmt() + "{1}" + Enumrations.DesktopFileChar.Hyphen.ToAmt() + "{2}" + Enumrations.DesktopFileChar.Hyphen.ToAmt() + "{3}" + Enumrations.FileExtensions.pdf,
                                                         c7ddf0de92368c40cdf09c40c077aec11.Value.ToString().Substring(6, 4) + c7ddf0de92368c40cdf09c40c077aec11.Value.ToString().Substring(3, 2) + c7ddf0de92368c40cdf09c40c077aec11.Value.ToString().Substring(0, 2),
@@ -78,7 +78,7 @@ namespace SolvoRa.Report.Report.MainReport
                     if (c3cf9e1df5d48753d5e90892e6045ea70 == 1)
                     {
                         DevExpress.XtraPrinting.PdfExportOptions opts = new DevExpress.XtraPrinting.PdfExportOptions();
-                        opts.PasswordSecurityOptions.OpenPassword = cda74e56dcf06edf7f64a6bb058ac8abb == 1 ? data[0].ClientPANUnMask : tradingCode.Trim();
+                        opts.PasswordSecurityOptions.OpenPassword = usePanAsPassword == 1 ? data[0].ClientPANUnMask : tradingCode.Trim();
                         this.ExportToPdf(archivePath, opts);
                     }
                     else
@@ -112,7 +112,7 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         if (!string.IsNullOrWhiteSpace(data[0].ClientTelephone))
                         {
-                            c0f23793abdf7bf27d2b149bff84bd67e = new BLL.bllWhatsapp(c4d0ff5ecbfc7bbf79a3dea8615a014f2).SendwhatsApp1(data[0].ClientTelephone.Length > 10 ? data[0].ClientTelephone : data[0].ClientTelephone, archivePath, Enumrations.ReportString.ContractNote.ToAmt(), tradingCode, cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate, data[0].ClientName);
+                            whatsAppStatus = new BLL.bllWhatsapp(c4d0ff5ecbfc7bbf79a3dea8615a014f2).SendwhatsApp1(data[0].ClientTelephone.Length > 10 ? data[0].ClientTelephone : data[0].ClientTelephone, archivePath, Enumrations.ReportString.ContractNote.ToAmt(), tradingCode, lstInfo[0].SettlementDate, data[0].ClientName);
                         }
                     }
                     if (System.IO.Directory.Exists(c8ade9df384f518c8b93dc42a8ce00c31))
@@ -136,21 +136,21 @@ namespace SolvoRa.Report.Report.MainReport
                 }
                 this.DataSourceDemanded += ReportEvent_DataSourceDemanded;
                 if (!string.IsNullOrWhiteSpace(Convert.ToString(c933405fd82487f633b297b09c3a5332b.Value)) && (bool)c933405fd82487f633b297b09c3a5332b.Value)
-                    cde91959e0667cb8e940601df99d21caf.Add(new Model.ReportStatus
+                    reportStatusEntries.Add(new Model.ReportStatus
                     {
                         ClientID = tradingCode,
                         ClientName = clientName,
                         OptionName = Enumrations.GenOption.GenerateOption.ToAmt(),
-                        Status = c0f23793abdf7bf27d2b149bff84bd67e,
+                        Status = whatsAppStatus,
                         FileName = fileName,
                         FileLocation = archivePath,
                         TRDATE = data[0].SettlementDate,
-                        ErrorDescription = c0f23793abdf7bf27d2b149bff84bd67e + Enumrations.ReportString.Hyphen.ToAmt() + errDesc
+                        ErrorDescription = whatsAppStatus + Enumrations.ReportString.Hyphen.ToAmt() + errDesc
                     });
                 else if (Convert.ToString(Parameters[Enumrations.GenOption.ExchangeSegmentWise.ToAmt()].Value).ToUpper() == Enumrations.Exchange.ZALVITRO.ToAmt())
                 {
                     if (Convert.ToString(Parameters[Enumrations.GenOption.DateWise.ToAmt()].Value).ToUpper() == Enumrations.Exchange.ZALVITRO.ToAmt())
-                        cde91959e0667cb8e940601df99d21caf.Add(new Model.ReportStatus
+                        reportStatusEntries.Add(new Model.ReportStatus
                         {
                             ClientID = tradingCode,
                             ClientName = clientName,
@@ -162,7 +162,7 @@ namespace SolvoRa.Report.Report.MainReport
                             ErrorDescription = errDesc
                         });
                     else
-                        cde91959e0667cb8e940601df99d21caf.Add(new Model.ReportStatus
+                        reportStatusEntries.Add(new Model.ReportStatus
                         {
                             ClientID = tradingCode,
                             ClientName = clientName,
@@ -176,7 +176,7 @@ namespace SolvoRa.Report.Report.MainReport
                         });
                 }
                 else
-                    cde91959e0667cb8e940601df99d21caf.Add(new Model.ReportStatus
+                    reportStatusEntries.Add(new Model.ReportStatus
                     {
                         ClientID = tradingCode,
                         ClientName = clientName,
@@ -194,7 +194,7 @@ namespace SolvoRa.Report.Report.MainReport
                 this.DataSourceDemanded += ReportEvent_DataSourceDemanded;
                 this.Pages.Clear();
                 WriteLog(Enumrations.ReportString.Failed.ToAmt(), string.Format(Enumrations.ReportString.DevError.ToAmt(), tradingCode.Trim(), ex.Message + Enumrations.ReportString.Method.ToAmt() + ex.StackTrace));
-                cde91959e0667cb8e940601df99d21caf.Add(new Model.ReportStatus
+                reportStatusEntries.Add(new Model.ReportStatus
                 {
                     ClientID = tradingCode,
                     ClientName = clientName,
@@ -292,34 +292,34 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 c1a9bb0baef1bec082441b214f33f9faa++;
                 c6b4774bff2dba830ca0c5235f1669d77 += futQuantity;
-                c97276ee184439033aefc5c186fc4ce8a += futAmount;
+                amountSum += futAmount;
             }
             else if (contractType.ToString() == Enumrations.InstrumentType.Option.ToAmt())
             {
-                cc897005ee3f3117335026063cc6751ea++;
+                sellCount++;
                 c2cfec0f4d13c80443f50d4a9fd10add4 += optQuantity;
-                ce102b62da3e0d9976b22311e1bd776ca += optAmount;
+                amountTotal += optAmount;
             }
             c45141edafc3a54b6847576e19063a431 += strQuantity;
-            c727f09eadab5f3de0401df38f8c95608 += billAmount;
+            sumForAverage += billAmount;
         }
 
         private void GroupFooter5_AfterPrint(object sender, System.EventArgs e)
         {
             c1a9bb0baef1bec082441b214f33f9faa = 0;
-            cc897005ee3f3117335026063cc6751ea = 0;
+            sellCount = 0;
             c242f301b6e7966ea1b266fbe6c2788ab = 0;
             c6b4774bff2dba830ca0c5235f1669d77 = 0;
             c2cfec0f4d13c80443f50d4a9fd10add4 = 0;
             c45141edafc3a54b6847576e19063a431 = 0;
-            c97276ee184439033aefc5c186fc4ce8a = 0;
-            ce102b62da3e0d9976b22311e1bd776ca = 0;
-            c727f09eadab5f3de0401df38f8c95608 = 0;
+            amountSum = 0;
+            amountTotal = 0;
+            sumForAverage = 0;
         }
 
         private void GroupFooter5_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (ca759cc511185499ff37f9e49fa6c5957 > 0)
+            if (netAmountTotal > 0)
             {
                 c38aff2a056ccd27e6a84059c8395f18a.Text = " TOTAL (Derivatives IXVATO & Vanishing Benefit)";
             }
@@ -333,11 +333,11 @@ namespace SolvoRa.Report.Report.MainReport
         {
             double varval = 0;
             double.TryParse(Convert.ToString(GetCurrentColumnValue(SqlDataField.Vanishing_Benefit.ToAmt())), out varval);
-            ca759cc511185499ff37f9e49fa6c5957 += varval;
+            netAmountTotal += varval;
         }
         private void GroupHeader5_AfterPrint(object sender, System.EventArgs e)
         {
-            ca759cc511185499ff37f9e49fa6c5957 = 0;
+            netAmountTotal = 0;
         }
     }
     }

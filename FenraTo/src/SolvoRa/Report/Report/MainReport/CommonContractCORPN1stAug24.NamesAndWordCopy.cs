@@ -42,7 +42,7 @@ namespace SolvoRa.Report.Report.MainReport
         // One list / one user / one callback under the names the pieces use.
         private List<AdsReportImage> AdsImage { get { return CAdsReport; } }
         private List<AdsReportImage> adscommonyybimages { get { return CAdsReport; } }
-        private List<CpmmonContractEntity> _rptSource { get { return cf9c2ba9951cd83287ab3340bd25bf6f0 ?? new List<CpmmonContractEntity>(); } }
+        private List<CpmmonContractEntity> _rptSource { get { return lstInfo ?? new List<CpmmonContractEntity>(); } }
         private Model.modUser c4d0ff5ecbfc7bbf79a3dea8615a014f2 { get { return clsUser; } }
         private PDFGenerated reportStatusByreObj { get { return ce31033bd53cd1185b9234a823b55687f; } }
 
@@ -79,8 +79,8 @@ namespace SolvoRa.Report.Report.MainReport
         // The contract rows of the client: the report's own rows when it has them.
         private void FillUdentifyDetails()
         {
-            if (cf9c2ba9951cd83287ab3340bd25bf6f0 == null)
-                cf9c2ba9951cd83287ab3340bd25bf6f0 = resultClientList;
+            if (lstInfo == null)
+                lstInfo = resultClientList;
         }
 
         // "Not confirmed" company address: the label does not print.
@@ -96,7 +96,7 @@ namespace SolvoRa.Report.Report.MainReport
         }
 
         // The GST part of the summary: the row's amount.
-        private void c453e1f6435dde6f933a7c8ee58cee9c6(SummaryHelper toSummary, string tcCodeDesc, double tnAmount, string tcAccountNo, string tcGstinNo)
+        private void AddSummaryAmount(SummaryHelper toSummary, string tcCodeDesc, double tnAmount, string tcAccountNo, string tcGstinNo)
         {
             toSummary.NetTotal += tnAmount;
         }

@@ -44,7 +44,7 @@ namespace SolvoRa.Report.Report.MainReport
                     // Finds the contract whose Code matches the bookmark text. If no contract
                     // matches, carEntity is null and the isLocale check below throws. The catch
                     // block then logs it, and every file not yet written for this run is skipped.
-                    CarInfoContractS carEntity = (from p in cf9c2ba9951cd83287ab3340bd25bf6f0
+                    CarInfoContractS carEntity = (from p in lstInfo
                                                   where p.Code == currentNode.Text
                                                   select new CarInfoContractS() { StartIndex = startIndex, EndIndex = endIndex, CarEntity = p }).FirstOrDefault();
                     currentNode = null;
@@ -55,11 +55,11 @@ namespace SolvoRa.Report.Report.MainReport
                         isHasCarRpt = true;
                         var tmpPages = Pages.Where(p => p.Index >= startIndex && p.Index <= endIndex).Select(p => p).ToList();
                         outXrCarRpt.Pages.AddRange(Pages.Where(p => p.Index >= startIndex && p.Index <= endIndex).Select(p => p));
-                        if (c89390da3aa0774901e7429f1a0ab6054 && tmpPages.Count % 2 != 0)
+                        if (duplexPrinting && tmpPages.Count % 2 != 0)
                         {
                             // Records the page count after an odd-length contract, which is where
                             // a blank page is inserted later. Pages are only padded when the
-                            // c89390da3aa0774901e7429f1a0ab6054 flag is set.
+                            // duplexPrinting flag is set.
                             StartPageIndex1.Add(outXrCarRpt.Pages.Count);
                         }
                         NoCarStartAndIndex.Add(carEntity);
@@ -88,7 +88,7 @@ namespace SolvoRa.Report.Report.MainReport
                         string tmpOutCarFile = TempResourceHelper.GetTempDirectory() + Guid.NewGuid().ToString();
                         tmpOutCarFile = string.Format(@"{0}\Rpt\TempResource\{1}", AppDomain.CurrentDomain.BaseDirectory, tmpOutCarFile);
                         outXrCarRpt.ExportToPdf(tmpOutCarFile);
-                        c925a95a1b81359dcb10cb6b1c6aa9f14.Add(tmpOutCarFile);
+                        generatedFileList.Add(tmpOutCarFile);
                     }
 
                     // This second pass rebuilds the same page ranges. Here, contracts where
@@ -98,7 +98,7 @@ namespace SolvoRa.Report.Report.MainReport
                     var currentNode = bookmarkNodes[item];
                     var startIndex = currentNode.PageIndex;
                     var endIndex = item == bookmarkNodes.Count - 1 ? Pages.Count - 1 : bookmarkNodes[item + 1].PageIndex - 1;
-                    CarInfoContractS carEntity = (from p in cf9c2ba9951cd83287ab3340bd25bf6f0
+                    CarInfoContractS carEntity = (from p in lstInfo
                                                   where p.Code == currentNode.Text
                                                   select new CarInfoContractS() { StartIndex = startIndex, EndIndex = endIndex, CarEntity = p }).FirstOrDefault();
                     currentNode = null;
@@ -112,7 +112,7 @@ namespace SolvoRa.Report.Report.MainReport
                         // from that contract.
                         if (cb6a20250b92af95299947ec08dac916e.Value.Equals(true))
                         {
-                            if (c89390da3aa0774901e7429f1a0ab6054)
+                            if (duplexPrinting)
                             {
                                 var model = new BlankRpt();
                                 model.CreateDocument();
@@ -139,7 +139,7 @@ namespace SolvoRa.Report.Report.MainReport
                             tmpOutFile = string.Format(@"{0}\Rpt\TempResource\{1}", AppDomain.CurrentDomain.BaseDirectory, tmpOutFile);
 
                             outXr.ExportToPdf(tmpOutFile);
-                            c1e42415df0309e7d322239e0d61ed6b1.Add(tmpOutFile);
+                            zipFileList.Add(tmpOutFile);
 
                             outXr = null;
                             outXr = new XtraReport();
@@ -153,7 +153,7 @@ namespace SolvoRa.Report.Report.MainReport
                     string tmpOutFile = TempResourceHelper.GetTempDirectory() + Guid.NewGuid().ToString();
                     tmpOutFile = string.Format(@"{0}\Rpt\TempResource\{1}", AppDomain.CurrentDomain.BaseDirectory, tmpOutFile);
                     outXr.ExportToPdf(tmpOutFile);
-                    c1e42415df0309e7d322239e0d61ed6b1.Add(tmpOutFile);
+                    zipFileList.Add(tmpOutFile);
                 }
                 // If no bookmark produced any output, all pages are exported as one file into the
                 // same list as the outXrCarRpt batch.
@@ -164,7 +164,7 @@ namespace SolvoRa.Report.Report.MainReport
                     tmpOutNoCarFile = string.Format(@"{0}\Rpt\TempResource\{1}", AppDomain.CurrentDomain.BaseDirectory, tmpOutNoCarFile);
                     outXrCarRpt.Pages.AddRange(Pages);
                     outXrCarRpt.ExportToPdf(tmpOutNoCarFile);
-                    c925a95a1b81359dcb10cb6b1c6aa9f14.Add(tmpOutNoCarFile);
+                    generatedFileList.Add(tmpOutNoCarFile);
                 }
                 if (CarStartAndIndex.Count > 0)
                 {
@@ -178,7 +178,7 @@ namespace SolvoRa.Report.Report.MainReport
                         // a single line of the summary file.
                         File.AppendAllText(tmpCarState, string.Format(@"合同编码:{0}\t承租人：{1}\t承租地址：{2}\r\n", item.Code, item.ClientName, (item.ClientAddress ?? "").Replace("\r", "").Replace("\n", "")));
                     }
-                    c1e42415df0309e7d322239e0d61ed6b1.Add(tmpCarState);
+                    zipFileList.Add(tmpCarState);
                 }
                 if (NoCarStartAndIndex.Count > 0)
                 {
@@ -188,7 +188,7 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         File.AppendAllText(tmpCarState, string.Format(@"合同编码:{0}\t承租人：{1}\t承租地址：{2}\r\n", item.Code, item.ClientName, (item.ClientAddress ?? "").Replace("\r", "").Replace("\n", "")));
                     }
-                    c925a95a1b81359dcb10cb6b1c6aa9f14.Add(tmpCarState);
+                    generatedFileList.Add(tmpCarState);
                 }
                 #endregion
             }
@@ -294,9 +294,9 @@ namespace SolvoRa.Report.Report.MainReport
             // Rates without an assignment code are shown as percentages; otherwise the raw number
             // is printed.
             if (string.IsNullOrWhiteSpace(Convert.ToString(GetCurrentColumnValue("ContractAssignmentCode"))))
-                ce00a919896baf719a5642e43cab25b5a.Text = Double2Dig(ce00a919896baf719a5642e43cab25b5a.Text);
+                xrAmount.Text = Double2Dig(xrAmount.Text);
             else
-                ce00a919896baf719a5642e43cab25b5a.Text = string.Format("{0:G}", Convert.ToDouble(ce00a919896baf719a5642e43cab25b5a.Text));
+                xrAmount.Text = string.Format("{0:G}", Convert.ToDouble(xrAmount.Text));
         }
         private void XrTableRow68_PrintOnPage(object sender, CancelEventArgs e)
         {
@@ -315,11 +315,11 @@ namespace SolvoRa.Report.Report.MainReport
                 // The rounding difference is the whole-number value minus the exact one. Example:
                 // 1234.56 gives 0.44. The difference is added to a running total and also feeds
                 // the summary below.
-                ca0809c0835f33006ef3ba30dd1c7c233 = Math.Round(tmpValue, MidpointRounding.AwayFromZero) - tmpValue;
-                if (ca0809c0835f33006ef3ba30dd1c7c233 != 0)
+                roundOffAmount = Math.Round(tmpValue, MidpointRounding.AwayFromZero) - tmpValue;
+                if (roundOffAmount != 0)
                 {
-                    c00a70f0c5e728d4a8e646bc44af65710.Text = string.Format("{0:G}", ca0809c0835f33006ef3ba30dd1c7c233);
-                    ca759cc511185499ff37f9e49fa6c5957 += ca0809c0835f33006ef3ba30dd1c7c233;
+                    xrRoundOff.Text = string.Format("{0:G}", roundOffAmount);
+                    netAmountTotal += roundOffAmount;
                     e.Cancel = false;
                 }
                 else e.Cancel = true;
@@ -332,7 +332,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// </summary>
         private void XrTableCellUpfrontAdvalueTotal_SummaryGetResult(object sender, SummaryGetResultEventArgs e)
         {
-            e.Result = c30fd0a9ad81669d8c884afc430e597c4 + ca0809c0835f33006ef3ba30dd1c7c233;
+            e.Result = c30fd0a9ad81669d8c884afc430e597c4 + roundOffAmount;
             e.Handled = true;
         }
 
@@ -351,9 +351,9 @@ namespace SolvoRa.Report.Report.MainReport
                 }
                 else
                 {
-                    if (!string.IsNullOrWhiteSpace(tmpContractCode) && c2df4adf7d763dad7646f1774199f1539 != null && c2df4adf7d763dad7646f1774199f1539.Count > 0)
+                    if (!string.IsNullOrWhiteSpace(tmpContractCode) && cpFinanceBalances != null && cpFinanceBalances.Count > 0)
                     {
-                        cpFinanceBalanceEntities = (from p in c2df4adf7d763dad7646f1774199f1539
+                        cpFinanceBalanceEntities = (from p in cpFinanceBalances
                                                     where p.ContractCode == tmpContractCode
                                                     select p).ToList();
                         if (cpFinanceBalanceEntities.Count == 0)
@@ -364,7 +364,7 @@ namespace SolvoRa.Report.Report.MainReport
                         // Only the first matching entry is used. A positive balance is labelled as
                         // moved to the final payment, and any other value as spread over the final
                         // payment.
-                        c460f50605688035a36aec569ca5f5e7b.Text = "增减原因：" + string.Format("{0:G}", Convert.ToDouble(cpFinanceBalanceEntities[0].FinanceBalance)) + "，" + (Convert.ToDouble(cpFinanceBalanceEntities[0].FinanceBalance) > 0 ? "转入尾款" : "分摊到尾款");
+                        xrFinanceBalance.Text = "增减原因：" + string.Format("{0:G}", Convert.ToDouble(cpFinanceBalanceEntities[0].FinanceBalance)) + "，" + (Convert.ToDouble(cpFinanceBalanceEntities[0].FinanceBalance) > 0 ? "转入尾款" : "分摊到尾款");
                         e.Cancel = false;
                     }
                     else e.Cancel = true;

@@ -229,14 +229,14 @@ namespace SolvoRa.Report.Report.MainReport
                     // A positive amount prints as "... ONLY"; zero or less is wrapped in brackets,
                     // e.g. -500 becomes "(... ONLY)". The words come from the value as it stands,
                     // so the sign handling is left to GetNoInWords.
-                    if (c41d3e4885b4ddf39dd0416217560af4b > 0)
+                    if (amountForWords > 0)
                     {
-                        e.Result = string.Format("{0} ONLY", ExtendedMethods.GetNoInWords(c41d3e4885b4ddf39dd0416217560af4b));
+                        e.Result = string.Format("{0} ONLY", ExtendedMethods.GetNoInWords(amountForWords));
                         e.Handled = true;
                     }
                     else
                     {
-                        e.Result = string.Format("({0} ONLY)", ExtendedMethods.GetNoInWords(c41d3e4885b4ddf39dd0416217560af4b));
+                        e.Result = string.Format("({0} ONLY)", ExtendedMethods.GetNoInWords(amountForWords));
                         e.Handled = true;
                     }
                 }
@@ -269,7 +269,7 @@ namespace SolvoRa.Report.Report.MainReport
             const string path = @"{0}\Logs\ContractReportLog_{1}.txt";
             var Log = string.Format(path, AppDomain.CurrentDomain.BaseDirectory, Guid.NewGuid().ToString());
             System.IO.File.AppendAllText(Log, $"{c7ddf0de92368c40cdf09c40c077aec11.Value}{Environment.NewLine}");
-            List<CpmmonContractEntity> dataList = cf9c2ba9951cd83287ab3340bd25bf6f0;
+            List<CpmmonContractEntity> dataList = lstInfo;
 
             // Distinct on an anonymous type compares all three fields, so one code with two
             // different addresses gives two entries.

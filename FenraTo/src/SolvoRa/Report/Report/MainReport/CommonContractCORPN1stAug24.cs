@@ -99,7 +99,7 @@ public partial class CommonContractCORPN1stAug24 : XtraReport
 		InitializeComponent();
 		// The firm number is set before customizeLedger, because SetColumnVisibilites and
 		// customizeLedger both branch on it.
-		c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+		firmNo = vFirmNumber;
 		c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
 		customizeLedger();
 		cc7f51ebc3dcf2afecd295e8ffd02a326.Value = DataPath;
@@ -111,7 +111,7 @@ public partial class CommonContractCORPN1stAug24 : XtraReport
 		InitializeComponent();
 		this.clsUser = CurrentUser;
 		ParamFillColor = param;
-		c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+		firmNo = vFirmNumber;
 		c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
 		CAdsReport = loAdsRpt;
 		WhatsappObejctList = loWhatsApp;
@@ -126,7 +126,7 @@ public partial class CommonContractCORPN1stAug24 : XtraReport
 		}
 		// For this firm only, the logo and its neighbouring control are moved to fixed positions
 		// and an extra control is shown.
-		if (c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(11300))
+		if (firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(11300))
 		{
 			c07a17986bec284dd3efbf8894f18419c.LocationF = new PointF(500f, 2f);
 			ce7002701277fcfd2d13769880e6ab70c.LocationF = new PointF(270f, 42f);
@@ -169,7 +169,7 @@ public partial class CommonContractCORPN1stAug24 : XtraReport
 		}
 		// One firm hides these two controls; any other firm, an empty firm number included, shows
 		// them.
-		if (c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(14441))
+		if (firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(14441))
 		{
 			ceac9259cac15f5a5444f3c07b1b8143b.Visible = false;
 			c1882a6243f197494e3093852d9f05591.Visible = false;
@@ -198,7 +198,7 @@ public partial class CommonContractCORPN1stAug24 : XtraReport
 			c57e9a2d69c170cb8ee7c02b675440c95.Visible = false;
 			c6c5267c52db22ddfa8b9dbe4546edac3.Visible = false;
 			cc41f67371326dd816978abc565f7d443.Visible = false;
-			cd93d92e973db68f7d83c7e630ed6312b.Visible = false;
+			xrClientPan.Visible = false;
 			c8f0cc88198427c7f2f027afc25d94caa.Visible = false;
 			c267ef5061f7d96d1f8da4a8255315dcf.Visible = false;
 			cb125f45ae082b546da947108a7a2d7cf.Visible = false;
@@ -220,7 +220,7 @@ public partial class CommonContractCORPN1stAug24 : XtraReport
 			c06403f7d10f001bc186c982dcbe802a4.Visible = false;
 			// Two firms get a separate note control; every other firm gets the shared note with
 			// its wording substituted.
-			if (c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(274266) || c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(13137))
+			if (firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(274266) || firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(13137))
 			{
 				cbd85dbd89257b1f67094c025b0171d24.Visible = true;
 			}
@@ -230,8 +230,8 @@ public partial class CommonContractCORPN1stAug24 : XtraReport
 				c646f5d50630e49a020634d09128b4cb6.Text = c646f5d50630e49a020634d09128b4cb6.Text.Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252050), A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(274554));
 				c646f5d50630e49a020634d09128b4cb6.Text = c646f5d50630e49a020634d09128b4cb6.Text.Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(284200), A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(284243));
 			}
-			c46f92fef175a44bf5b45933e1be935b8.Text = c46f92fef175a44bf5b45933e1be935b8.Text.Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252418), "");
-			c46f92fef175a44bf5b45933e1be935b8.Text = c46f92fef175a44bf5b45933e1be935b8.Text.Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252451), A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252490));
+			xrTermsAndConditions.Text = xrTermsAndConditions.Text.Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252418), "");
+			xrTermsAndConditions.Text = xrTermsAndConditions.Text.Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252451), A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252490));
 		}
 	}
 

@@ -46,7 +46,7 @@ namespace SolvoRa.Report.Report.MainReport {
                     var end = i == count - 1 ? Pages.Count - 1 : Bookmarks[i + 1].PageIndex - 1;
                     // Matches on ClientBatchNo equal to the bookmark text. Only the first match is
                     // used.
-                    var currentEntity = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(k => k.ClientBatchNo == currentBookMark.Text).Select((item) => new Code2Account()
+                    var currentEntity = lstInfo.Where(k => k.ClientBatchNo == currentBookMark.Text).Select((item) => new Code2Account()
                     {
                         Code = item.TradingCode,
                         ClientName = item.ClientName,
@@ -69,7 +69,7 @@ namespace SolvoRa.Report.Report.MainReport {
                         // report's current length is recorded. That marks the place after this
                         // group where a blank page goes, so the next group starts on a fresh
                         // sheet.
-                        if (c89390da3aa0774901e7429f1a0ab6054 && indexPageCount.Count % 2 != 0)
+                        if (duplexPrinting && indexPageCount.Count % 2 != 0)
                         {
                             addPage_After_Even.Add(_RemoteIndex.Pages.Count);
                         }
@@ -104,7 +104,7 @@ namespace SolvoRa.Report.Report.MainReport {
                     fileName = string.Format("{0}{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, fileName);
                     _RemoteIndex.ExportToPdf(fileName);
 
-                    c925a95a1b81359dcb10cb6b1c6aa9f14.Add(fileName);
+                    generatedFileList.Add(fileName);
                 }
 
                 // Second pass over the same bookmarks, for delivered groups. The mail batch takes
@@ -114,7 +114,7 @@ namespace SolvoRa.Report.Report.MainReport {
                     var currentBookMark = Bookmarks[i];
                     var start = currentBookMark.PageIndex;
                     var end = i == count - 1 ? Pages.Count - 1 : Bookmarks[i + 1].PageIndex - 1;
-                    var currentEntity = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(k => k.ClientBatchNo == currentBookMark.Text).Select((item) => new Code2Account()
+                    var currentEntity = lstInfo.Where(k => k.ClientBatchNo == currentBookMark.Text).Select((item) => new Code2Account()
                     {
                         Code = item.TradingCode,
                         ClientName = item.ClientName,
@@ -135,7 +135,7 @@ namespace SolvoRa.Report.Report.MainReport {
                         {
                             // The flag chooses the extra page: a blank page, or an InlandLetter
                             // page built from this group's code, name and address.
-                            if (c89390da3aa0774901e7429f1a0ab6054)
+                            if (duplexPrinting)
                             {
                                 BlankRpt blankPage = new BlankRpt();
                                 blankPage.CreateDocument();
@@ -168,7 +168,7 @@ namespace SolvoRa.Report.Report.MainReport {
                             var fileName = "203.0.113.10/Upload/Temp/" + Guid.NewGuid().ToString();
                             fileName = string.Format("{0}{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, fileName);
                             _MailReport.ExportToPdf(fileName);
-                            c1e42415df0309e7d322239e0d61ed6b1.Add(fileName);
+                            zipFileList.Add(fileName);
 
                             _MailReport = null;
                             _MailReport = new XtraReport();
@@ -184,7 +184,7 @@ namespace SolvoRa.Report.Report.MainReport {
                     var fileName = "203.0.113.10/Upload/Temp/" + Guid.NewGuid().ToString();
                     fileName = string.Format("{0}{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, fileName);
                     _MailReport.ExportToPdf(fileName);
-                    c1e42415df0309e7d322239e0d61ed6b1.Add(fileName);
+                    zipFileList.Add(fileName);
                 }
 
                 // If no group went to either batch, the whole document is exported to the remote
@@ -195,7 +195,7 @@ namespace SolvoRa.Report.Report.MainReport {
                     fileName = string.Format("{0}{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, fileName);
                     _RemoteIndex.Pages.AddRange(Pages);
                     _RemoteIndex.ExportToPdf(fileName);
-                    c925a95a1b81359dcb10cb6b1c6aa9f14.Add(fileName);
+                    generatedFileList.Add(fileName);
                 }
 
                 // Writes a code, name and address list for the mailed groups. The header line is
@@ -210,7 +210,7 @@ namespace SolvoRa.Report.Report.MainReport {
                     {
                         File.AppendAllText(fileName, string.Format("\r{0},{1},{2}", item.Code, item.ClientName, (item.ClientAddress ?? "").Replace("地址:", "").Replace(" ", "")));
                     }
-                    c1e42415df0309e7d322239e0d61ed6b1.Add(fileName);
+                    zipFileList.Add(fileName);
                 }
 
                 // Same list format for the remote groups, added to the remote file list.
@@ -222,7 +222,7 @@ namespace SolvoRa.Report.Report.MainReport {
                     {
                         File.AppendAllText(fileName, string.Format("\r{0},{1},{2}", item.Code, item.ClientName, (item.ClientAddress ?? "").Replace("地址:", "").Replace(" ", "")));
                     }
-                    c925a95a1b81359dcb10cb6b1c6aa9f14.Add(fileName);
+                    generatedFileList.Add(fileName);
                 }
             }
             catch (Exception er)
@@ -244,7 +244,7 @@ namespace SolvoRa.Report.Report.MainReport {
         {
             var fileName = string.Format("{0}{1}", AppDomain.CurrentDomain.BaseDirectory, Guid.NewGuid().ToString());
             File.AppendAllText(fileName, string.Format("项目编号,发行人,注册地址{0}", c7ddf0de92368c40cdf09c40c077aec11.Value));
-            var t = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(item =>
+            var t = lstInfo.Select(item =>
             {
                 return new
                 {
@@ -299,8 +299,8 @@ namespace SolvoRa.Report.Report.MainReport {
         {
             // Without an ApprovedCount the amount is cut to two decimals. With one it is rounded
             // by the F2 format.
-            if (string.IsNullOrWhiteSpace(Convert.ToString(GetCurrentColumnValue("ApprovedCount")))) ce00a919896baf719a5642e43cab25b5a.Text = Double2Dig(ce00a919896baf719a5642e43cab25b5a.Text);
-            else ce00a919896baf719a5642e43cab25b5a.Text = string.Format("{0:F2}", Convert.ToDouble(ce00a919896baf719a5642e43cab25b5a.Text));
+            if (string.IsNullOrWhiteSpace(Convert.ToString(GetCurrentColumnValue("ApprovedCount")))) xrAmount.Text = Double2Dig(xrAmount.Text);
+            else xrAmount.Text = string.Format("{0:F2}", Convert.ToDouble(xrAmount.Text));
         }
 
 
@@ -329,7 +329,7 @@ namespace SolvoRa.Report.Report.MainReport {
             if (c0645d60316ea7736aab7451be4dd2b5a == "10" || string.IsNullOrWhiteSpace(Convert.ToString(GetCurrentColumnValue("FullName"))) || Convert.ToString(GetCurrentColumnValue("FullName")) == "10" || Convert.ToBoolean(GetCurrentColumnValue("IsBC")) || Convert.ToBoolean(GetCurrentColumnValue("IsOTC")) || Convert.ToBoolean(GetCurrentColumnValue("IsOther"))) e.Cancel = true;
             else
             {
-                if (!string.IsNullOrEmpty(c00a70f0c5e728d4a8e646bc44af65710.Text)) e.Cancel = false;
+                if (!string.IsNullOrEmpty(xrRoundOff.Text)) e.Cancel = false;
                 else e.Cancel = true;
             }
         }
@@ -347,15 +347,15 @@ namespace SolvoRa.Report.Report.MainReport {
                 ABSCode = Convert.ToString(GetCurrentColumnValue("ABSCode")),
             };
             if (Convert.ToBoolean(GetCurrentColumnValue("IsBC")) || Convert.ToBoolean(GetCurrentColumnValue("IsOther"))) { e.Cancel = true; return; }
-            if (!string.IsNullOrWhiteSpace(currentEntity.ABSCode) && c2df4adf7d763dad7646f1774199f1539 != null && c2df4adf7d763dad7646f1774199f1539.Count > 0)
+            if (!string.IsNullOrWhiteSpace(currentEntity.ABSCode) && cpFinanceBalances != null && cpFinanceBalances.Count > 0)
             {
                 // Only the first balance whose Code equals the row's ABSCode is used. No match
                 // hides the line.
-                var blance = c2df4adf7d763dad7646f1774199f1539.Where(item => item.Code == currentEntity.ABSCode).ToList();
+                var blance = cpFinanceBalances.Where(item => item.Code == currentEntity.ABSCode).ToList();
                 if (blance.Count == 0) { e.Cancel = true; return; }
                 // A positive balance is worded "余额". Zero or negative is worded "超拨". The amount
                 // is shown to two decimals.
-                c460f50605688035a36aec569ca5f5e7b.Text = "截至" + string.Format("{0:F2}", Convert.ToDouble(blance[0].FinanceBalance)) + "结算保证金使用情况--" + (Convert.ToDouble(blance[0].FinanceBalance) > 0 ? "余额" : "超拨");
+                xrFinanceBalance.Text = "截至" + string.Format("{0:F2}", Convert.ToDouble(blance[0].FinanceBalance)) + "结算保证金使用情况--" + (Convert.ToDouble(blance[0].FinanceBalance) > 0 ? "余额" : "超拨");
                 e.Cancel = false;
             }
             else e.Cancel = true;

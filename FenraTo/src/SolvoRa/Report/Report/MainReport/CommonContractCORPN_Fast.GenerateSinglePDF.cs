@@ -23,7 +23,7 @@ namespace SolvoRa.Report.Report.MainReport
             try
             {
 
-                DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                DataSource = lstInfo;
                 string destFolder = "Procedures\\Reports\\Temp\\" + Guid.NewGuid().ToString();
 
                 // The handler is detached while DataSource is set directly for each file and
@@ -33,13 +33,13 @@ namespace SolvoRa.Report.Report.MainReport
 
                 foreach (string item in DataFile)
                 {
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<Item>();
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = Serialization.Server.Deserialize(File.ReadAllBytes(item)) as List<Model.MainReport.CpmmonContractEntity>;
+                    lstInfo = new List<Item>();
+                    lstInfo = Serialization.Server.Deserialize(File.ReadAllBytes(item)) as List<Model.MainReport.CpmmonContractEntity>;
                     // Only the first record's SettlementDate is used, so an empty deserialized
                     // list throws here and ends the whole batch in the catch. The value is
                     // formatted like "2023/04/05".
-                    cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate).ToString("yyyy/MM/dd");
-                    DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                    cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(lstInfo[0].SettlementDate).ToString("yyyy/MM/dd");
+                    DataSource = lstInfo;
                     // ReportType "1" is the only type that gets summary subreports; any other
                     // value exports the main report alone.
                     if(Convert.ToString(Parameters["ReportType"].Value) == "1")
@@ -51,11 +51,11 @@ namespace SolvoRa.Report.Report.MainReport
                         // and au fall in the same year and month, with one record per ContractCode
                         // and au_code pair.
                         if (Convert.ToString(Parameters["Sumarize"].Value) == "1")
-                            ExclusionData = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(i => i).Where(j => ((DateTime)j.ExcutiveDate).ToString("yyyy/MM") == j.au.ToString("yyyy/MM"))
+                            ExclusionData = lstInfo.Select(i => i).Where(j => ((DateTime)j.ExcutiveDate).ToString("yyyy/MM") == j.au.ToString("yyyy/MM"))
                                             .GroupBy(j => new { j.ContractCode, j.au_code })
                                             .Select(i => i.First()).ToList();
                         else
-                            ExclusionData = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(i => i).Where(j => ((DateTime)j.ExcutiveDate).ToString("yyyy/MM") == j.au.ToString("yyyy/MM"))
+                            ExclusionData = lstInfo.Select(i => i).Where(j => ((DateTime)j.ExcutiveDate).ToString("yyyy/MM") == j.au.ToString("yyyy/MM"))
                                             .GroupBy(j => new { j.ContractCode, j.au_code })
                                             .Select(i => i.First()).ToList();
                         // The subreport is given a source and bindings only when rows exist.
@@ -63,39 +63,39 @@ namespace SolvoRa.Report.Report.MainReport
                         // across iterations.
                         if (ExclusionData != null && ExclusionData.Count > 0)
                         {
-                            ((SubreportBase)cbcd90c0c7109a1cdd0fcd0272dfb5286).ReportSource = new ContractEquitySummary("", "");
+                            ((SubreportBase)xrEquitySummarySubreport).ReportSource = new ContractEquitySummary("", "");
                             //here we assign a parameter to the passed object
-                            ((XRSubreport)cbcd90c0c7109a1cdd0fcd0272dfb5286).ParameterBindings.Add(new ParameterBinding("mainReportparameter", null, "MainReportPar"));
-                            ((XRSubreport)cbcd90c0c7109a1cdd0fcd0272dfb5286).ParameterBindings.Add(new ParameterBinding("par_ReportType", null, "ReportType"));
+                            ((XRSubreport)xrEquitySummarySubreport).ParameterBindings.Add(new ParameterBinding("mainReportparameter", null, "MainReportPar"));
+                            ((XRSubreport)xrEquitySummarySubreport).ParameterBindings.Add(new ParameterBinding("par_ReportType", null, "ReportType"));
 
-                            ((XtraReportBase)((SubreportBase)cbcd90c0c7109a1cdd0fcd0272dfb5286).ReportSource).DataSource = ExclusionData;
+                            ((XtraReportBase)((SubreportBase)xrEquitySummarySubreport).ReportSource).DataSource = ExclusionData;
                         }
                         else
-                            ((SubreportBase)cbcd90c0c7109a1cdd0fcd0272dfb5286).ReportSource = null;
+                            ((SubreportBase)xrEquitySummarySubreport).ReportSource = null;
                         // Same month filter as above, but grouping also by Weight, Status and
                         // AppNumber, so this list holds at least as many rows as ExclusionData.
                         if (Convert.ToString(Parameters["Sumarize"].Value) == "1")
-                            AppNumSummarizeList = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(i => i).Where(j => ((DateTime)j.ExcutiveDate).ToString("yyyy/MM") == j.au.ToString("yyyy/MM"))
+                            AppNumSummarizeList = lstInfo.Select(i => i).Where(j => ((DateTime)j.ExcutiveDate).ToString("yyyy/MM") == j.au.ToString("yyyy/MM"))
                                             .GroupBy(j => new { j.ContractCode, j.au_code, j.Weight, j.Status, j.AppNumber })
                                             .Select(i => i.First()).ToList();
                         else
-                            AppNumSummarizeList = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(i => i).Where(j => ((DateTime)j.ExcutiveDate).ToString("yyyy/MM") == j.au.ToString("yyyy/MM"))
+                            AppNumSummarizeList = lstInfo.Select(i => i).Where(j => ((DateTime)j.ExcutiveDate).ToString("yyyy/MM") == j.au.ToString("yyyy/MM"))
                                             .GroupBy(j => new { j.ContractCode, j.au_code, j.Weight, j.Status, j.AppNumber })
                                             .Select(i => i.First()).ToList();
 
                         if (AppNumSummarizeList != null && AppNumSummarizeList.Count > 0)
                         {
-                            ((SubreportBase)c1b47bb15b008bdfb0c633d4f3a2cf71a).ReportSource = new ContractDrevSummary("", "", "");
+                            ((SubreportBase)xrSummarySubreport).ReportSource = new ContractDrevSummary("", "", "");
                             //here we assign a parameter to the passed object
-                            ((XRSubreport)c1b47bb15b008bdfb0c633d4f3a2cf71a).ParameterBindings.Add(new ParameterBinding("mainReportparameter", null, "MainReportPar"));
+                            ((XRSubreport)xrSummarySubreport).ParameterBindings.Add(new ParameterBinding("mainReportparameter", null, "MainReportPar"));
 
-                            ((XtraReportBase)((SubreportBase)c1b47bb15b008bdfb0c633d4f3a2cf71a).ReportSource).DataSource = AppNumSummarizeList;
+                            ((XtraReportBase)((SubreportBase)xrSummarySubreport).ReportSource).DataSource = AppNumSummarizeList;
                         }
                         else
-                            ((SubreportBase)c1b47bb15b008bdfb0c633d4f3a2cf71a).ReportSource = null;
+                            ((SubreportBase)xrSummarySubreport).ReportSource = null;
                     }
 
-                    if (c07a7742a65442d70d6524e516812b207 == "singlePDF" || c89390da3aa0774901e7429f1a0ab6054)
+                    if (firmNo == "singlePDF" || duplexPrinting)
                     {
                         // The document must be built before export so the PDF reflects the
                         // DataSource and subreports just assigned.
@@ -119,18 +119,18 @@ namespace SolvoRa.Report.Report.MainReport
                         string fileName = string.Format(@"{0}{1}\{2}.pdf", AppDomain.CurrentDomain.BaseDirectory, destFolder, c64a5fbf667b80bc3c6baca5d64f98434);
                         if (!File.Exists(fileName))
                             this.ExportToPdf(fileName);
-                        c925a95a1b81359dcb10cb6b1c6aa9f14.Add(fileName);
-                        c925a95a1b81359dcb10cb6b1c6aa9f14.Add(GetDataFileName());
+                        generatedFileList.Add(fileName);
+                        generatedFileList.Add(GetDataFileName());
                     }
                     //Clear the pages so that next time the report will not be considered as new.
                     this.Pages.Clear();
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = null;
+                    lstInfo = null;
                 }
 
                 // The collected files are appended to the zip list after the loop, so a zip is
                 // created even when the singlePDF path queued nothing.
-                c1e42415df0309e7d322239e0d61ed6b1.AddRange(c925a95a1b81359dcb10cb6b1c6aa9f14);
-                Model.clsZipFile zipFile = BLL.Compressor.createZip(destFolder, c1e42415df0309e7d322239e0d61ed6b1.ToArray());
+                zipFileList.AddRange(generatedFileList);
+                Model.clsZipFile zipFile = BLL.Compressor.createZip(destFolder, zipFileList.ToArray());
 
 
 

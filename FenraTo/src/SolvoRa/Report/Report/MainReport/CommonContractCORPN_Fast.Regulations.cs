@@ -38,13 +38,13 @@ namespace SolvoRa.Report.Report.MainReport {
             string columnValue9 = Convert.ToString(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256628)));
             // This branch and the next are exclusive, because each also requires the other flag to
             // be 0.
-            if (cad80754dc922c07bd94f5efdccde931b == 1 && c6937d0996a0122c3e1fc720647c3a34c == 0) c25eb733559af01fe5f2af69bd75d498b.ReportSource = new FenraTo.Web.Reports.CommonBSEregulation(cellText1, cellText2, cellText3, cellText4, cellText5, cellText6, cellText7, clientCode, columnValue1, branchCode, columnValue2, columnValue3, columnValue4, columnValue5, columnValue6, columnValue7, "", "", "", "", columnValue8, fieldValue, columnValue9, reportParameter, ComponyLogo, SignLogo, "", "");
-            if (c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 0) c25eb733559af01fe5f2af69bd75d498b.ReportSource = new FenraTo.Web.Reports.CommonDPregulation(cellText1, cellText2, cellText3, cellText4, cellText5, cellText6, cellText7, clientCode, columnValue1, branchCode, columnValue2, columnValue3, columnValue4, columnValue5, columnValue6, columnValue7, "", "", "", "", columnValue8, fieldValue, columnValue9, reportParameter, ComponyLogo, SignLogo, "", "");
+            if (cad80754dc922c07bd94f5efdccde931b == 1 && dpRegulationFlag == 0) xrRegulationSubreport.ReportSource = new FenraTo.Web.Reports.CommonBSEregulation(cellText1, cellText2, cellText3, cellText4, cellText5, cellText6, cellText7, clientCode, columnValue1, branchCode, columnValue2, columnValue3, columnValue4, columnValue5, columnValue6, columnValue7, "", "", "", "", columnValue8, fieldValue, columnValue9, reportParameter, ComponyLogo, SignLogo, "", "");
+            if (dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 0) xrRegulationSubreport.ReportSource = new FenraTo.Web.Reports.CommonDPregulation(cellText1, cellText2, cellText3, cellText4, cellText5, cellText6, cellText7, clientCode, columnValue1, branchCode, columnValue2, columnValue3, columnValue4, columnValue5, columnValue6, columnValue7, "", "", "", "", columnValue8, fieldValue, columnValue9, reportParameter, ComponyLogo, SignLogo, "", "");
             // With both flags set, the first subreport carries the exchange regulation and the
             // second carries the depository one.
-            if (c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 1) {
-                c25eb733559af01fe5f2af69bd75d498b.ReportSource = new FenraTo.Web.Reports.CommonBSEregulation(cellText1, cellText2, cellText3, cellText4, cellText5, cellText6, cellText7, clientCode, columnValue1, branchCode, columnValue2, columnValue3, columnValue4, columnValue5, columnValue6, columnValue7, "", "", "", "", columnValue8, fieldValue, columnValue9, reportParameter, ComponyLogo, SignLogo, "", "");
-                c6af30aa5b6102f406ad4ffa49b22cc60.ReportSource = new FenraTo.Web.Reports.CommonDPregulation(cellText1, cellText2, cellText3, cellText4, cellText5, cellText6, cellText7, clientCode, columnValue1, branchCode, columnValue2, columnValue3, columnValue4, columnValue5, columnValue6, columnValue7, "", "", "", "", columnValue8, fieldValue, columnValue9, reportParameter, ComponyLogo, SignLogo, "", "");
+            if (dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 1) {
+                xrRegulationSubreport.ReportSource = new FenraTo.Web.Reports.CommonBSEregulation(cellText1, cellText2, cellText3, cellText4, cellText5, cellText6, cellText7, clientCode, columnValue1, branchCode, columnValue2, columnValue3, columnValue4, columnValue5, columnValue6, columnValue7, "", "", "", "", columnValue8, fieldValue, columnValue9, reportParameter, ComponyLogo, SignLogo, "", "");
+                xrDpRegulationSubreport.ReportSource = new FenraTo.Web.Reports.CommonDPregulation(cellText1, cellText2, cellText3, cellText4, cellText5, cellText6, cellText7, clientCode, columnValue1, branchCode, columnValue2, columnValue3, columnValue4, columnValue5, columnValue6, columnValue7, "", "", "", "", columnValue8, fieldValue, columnValue9, reportParameter, ComponyLogo, SignLogo, "", "");
             }
         }
 
@@ -73,7 +73,7 @@ namespace SolvoRa.Report.Report.MainReport {
             string columnValue8 = Convert.ToString(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256776)));
             string fieldValue = ce86742156e4a13b3ca5b6afb129c0131;
             string columnValue9 = Convert.ToString(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256628)));
-            c6af30aa5b6102f406ad4ffa49b22cc60.ReportSource = new FenraTo.Web.Reports.CommonDPregulation(cellText1, cellText2, cellText3, cellText4, cellText5, cellText6, cellText7, clientCode, columnValue1, branchCode, columnValue2, columnValue3, columnValue4, columnValue5, columnValue6, columnValue7, "", "", "", "", columnValue8, fieldValue, columnValue9, reportParameter, ComponyLogo, SignLogo, "", "");
+            xrDpRegulationSubreport.ReportSource = new FenraTo.Web.Reports.CommonDPregulation(cellText1, cellText2, cellText3, cellText4, cellText5, cellText6, cellText7, clientCode, columnValue1, branchCode, columnValue2, columnValue3, columnValue4, columnValue5, columnValue6, columnValue7, "", "", "", "", columnValue8, fieldValue, columnValue9, reportParameter, ComponyLogo, SignLogo, "", "");
         }
 
         /// <summary>
@@ -90,26 +90,26 @@ namespace SolvoRa.Report.Report.MainReport {
             if (Convert.ToInt64(Parameters[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252709)].Value) == 1) {
                 // Only one of the three blocks is turned on here. The others are never turned off,
                 // so one left visible from an earlier call stays visible.
-                if (c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(12843)) c06403f7d10f001bc186c982dcbe802a4.Visible = true; else if (c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(274266) || c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(13137)) cbd85dbd89257b1f67094c025b0171d24.Visible = true; else c646f5d50630e49a020634d09128b4cb6.Visible = true;
+                if (firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(12843)) c06403f7d10f001bc186c982dcbe802a4.Visible = true; else if (firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(274266) || firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(13137)) cbd85dbd89257b1f67094c025b0171d24.Visible = true; else c646f5d50630e49a020634d09128b4cb6.Visible = true;
                 c6edd778d5dc1b1d24f1ac5e2f9613acf.Visible = false;
             } else {
                 c6edd778d5dc1b1d24f1ac5e2f9613acf.Visible = true;
                 // In the non-matching case the chained assignment hides both remaining blocks at
                 // once.
-                if (c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(12843)) c06403f7d10f001bc186c982dcbe802a4.Visible = false; else c646f5d50630e49a020634d09128b4cb6.Visible = cbd85dbd89257b1f67094c025b0171d24.Visible = false;
+                if (firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(12843)) c06403f7d10f001bc186c982dcbe802a4.Visible = false; else c646f5d50630e49a020634d09128b4cb6.Visible = cbd85dbd89257b1f67094c025b0171d24.Visible = false;
             }
         }
 
         private void c4a74c1868c0c5fa3d839b03bb498979d(object sender, CancelEventArgs e) {
             // When the list is null or empty, the image and message controls are not touched and
             // keep their state from the previous record.
-            if (c5c47aee0225eedb2b145ec6322cd4094 != null && c5c47aee0225eedb2b145ec6322cd4094.Count() > 0) {
+            if (reportImages != null && reportImages.Count() > 0) {
                 // Both controls are hidden before the loop, so a client that matches no rule
                 // prints with neither shown.
-                c0b074c300b056780f0f3ad048994983e.Visible = c5dc69227f206c72d0ada0fb058a54265.Visible = false;
+                c0b074c300b056780f0f3ad048994983e.Visible = xrSpecialMessage.Visible = false;
                 // Every image is checked in list order. A later match overwrites the ImageUrl of
                 // an earlier one, so the last matching entry in the list wins.
-                foreach (AdsReportImage image in c5c47aee0225eedb2b145ec6322cd4094) {
+                foreach (AdsReportImage image in reportImages) {
                     // Per image, only the first rule that holds in this else-if chain applies. A
                     // rule is skipped unless both of its bounds are non-blank. Ranges are
                     // inclusive and compared as strings after trimming, not as numbers. For
@@ -138,8 +138,8 @@ namespace SolvoRa.Report.Report.MainReport {
                     // non-blank message shows it, and the last such image in the list sets the
                     // final text.
                     if (!string.IsNullOrWhiteSpace(image.cspecialmessage)) {
-                        c5dc69227f206c72d0ada0fb058a54265.Visible = true;
-                        c5dc69227f206c72d0ada0fb058a54265.Text = image.cspecialmessage;
+                        xrSpecialMessage.Visible = true;
+                        xrSpecialMessage.Text = image.cspecialmessage;
                     }
                 }
             }
@@ -150,7 +150,7 @@ namespace SolvoRa.Report.Report.MainReport {
             // first, or flags from an earlier client would leak into the next one. A null column
             // converts to 0 and leaves the flag unchanged.
             if (Convert.ToDouble(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(257155))) == 1d) cad80754dc922c07bd94f5efdccde931b = 1;
-            if (Convert.ToDouble(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(257184))) == 1d) c6937d0996a0122c3e1fc720647c3a34c = 1;
+            if (Convert.ToDouble(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(257184))) == 1d) dpRegulationFlag = 1;
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace SolvoRa.Report.Report.MainReport {
         /// raises them.
         /// </summary>
         private void ce2c90510bb1dba9019eddb9dfb7c8b1e(object sender, CancelEventArgs e) {
-            cad80754dc922c07bd94f5efdccde931b = c6937d0996a0122c3e1fc720647c3a34c = 0;
+            cad80754dc922c07bd94f5efdccde931b = dpRegulationFlag = 0;
             c072829ba132d5aa4b1e49620f31fce4d.Visible = false;
         }
 
@@ -175,7 +175,7 @@ namespace SolvoRa.Report.Report.MainReport {
         /// </summary>
         private void c531547eb3734868907eb906a0008f29d() {
             if (Convert.ToInt64(Parameters[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252709)].Value) == 1) {
-                if (c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(12843)) {
+                if (firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(12843)) {
                     c06403f7d10f001bc186c982dcbe802a4.Visible = true;
                     c646f5d50630e49a020634d09128b4cb6.Visible = cbd85dbd89257b1f67094c025b0171d24.Visible = false;
                     c6987d92fd0bcbc616448f7fe1ec6a948.Visible = false;
@@ -187,7 +187,7 @@ namespace SolvoRa.Report.Report.MainReport {
                     c4917745f0f9256d51634d90354915a2d.LocationFloat = new DevExpress.Utils.PointFloat(20F, 63.85434F);
                     c8c8690484e2e665575e9aa5e3431a303.LocationFloat = new DevExpress.Utils.PointFloat(20F, 81.58353F);
                     c8c8690484e2e665575e9aa5e3431a303.SizeF = new SizeF(114F, 55.33208F);
-                } else if (c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(274266) || c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(13137)) {
+                } else if (firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(274266) || firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(13137)) {
                     cbd85dbd89257b1f67094c025b0171d24.Visible = true;
                     c646f5d50630e49a020634d09128b4cb6.Visible = c06403f7d10f001bc186c982dcbe802a4.Visible = false;
                     c6987d92fd0bcbc616448f7fe1ec6a948.Visible = true;
@@ -199,7 +199,7 @@ namespace SolvoRa.Report.Report.MainReport {
                     c5476bab65055ecfbe7fc103cfb48d546.Visible = false;
                 }
             } else {
-                if (c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(12843)) {
+                if (firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(12843)) {
                     c06403f7d10f001bc186c982dcbe802a4.Visible = false;
                     c646f5d50630e49a020634d09128b4cb6.Visible = cbd85dbd89257b1f67094c025b0171d24.Visible = false;
                     c6987d92fd0bcbc616448f7fe1ec6a948.Visible = false;
@@ -216,7 +216,7 @@ namespace SolvoRa.Report.Report.MainReport {
         private void c178b8f616299a929c03a787ae68305f5(object sender, CancelEventArgs e) {
             // The row prints only for the two matching values and only when the NRI column equals
             // 1. Every other case cancels it.
-            if (c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(11300) || c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(13137)) {
+            if (firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(11300) || firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(13137)) {
                 if (Convert.ToDouble(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(254405))) == 1d) {
                     // When the third cell is blank, the first two cells are cleared but the row
                     // still prints, leaving a blank line rather than dropping the row.

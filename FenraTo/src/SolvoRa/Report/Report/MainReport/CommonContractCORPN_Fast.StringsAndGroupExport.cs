@@ -46,7 +46,7 @@ namespace SolvoRa.Report.Report.MainReport
         // One list / one user under the names the pieces use.
         private List<AdsReportImage> QRCodeLogo { get { return loAdsRpt; } }
         private modUser DBCONN { get { return CurrentUser; } }
-        private List<CpmmonContractEntity> cpmmonContractEntity_List { get { return cf9c2ba9951cd83287ab3340bd25bf6f0; } }
+        private List<CpmmonContractEntity> cpmmonContractEntity_List { get { return lstInfo; } }
         private List<ReportStatus> list_ReportStatus { get { return statusList ?? (statusList = new List<ReportStatus>()); } }
         private PDFGenerated reportCompleted { get { return ce31033bd53cd1185b9234a823b55687f; } }
 
@@ -76,14 +76,14 @@ namespace SolvoRa.Report.Report.MainReport
         // The single PDF just exported is listed with its data file.
         private void SaveSinglePDF()
         {
-            c925a95a1b81359dcb10cb6b1c6aa9f14.Add(GetDataFileName());
+            generatedFileList.Add(GetDataFileName());
         }
 
         // The trade rows become the report's data.
         private void BindXRTableData()
         {
-            if (cf9c2ba9951cd83287ab3340bd25bf6f0 != null)
-                DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+            if (lstInfo != null)
+                DataSource = lstInfo;
         }
 
         // The client rows just read become the report's data.

@@ -76,7 +76,7 @@ namespace SolvoRa.Report.Report.MainReport
             InitializeComponent();
             // This must be set before SetPrintValues, because SetHeadingStyle compares it to the
             // firm constants.
-            this.c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            this.firmNo = vFirmNumber;
             this.c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
 
             this.SetPrintValues();
@@ -94,7 +94,7 @@ namespace SolvoRa.Report.Report.MainReport
             this.param = param;
             // This must be set before SetPrintValues, because SetHeadingStyle compares it to the
             // firm constants.
-            this.c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            this.firmNo = vFirmNumber;
             this.c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             this.loAdsRpt = loAdsRpt;
             this.loWhatsApp = loWhatsApp;
@@ -163,7 +163,7 @@ namespace SolvoRa.Report.Report.MainReport
                 this.c57e9a2d69c170cb8ee7c02b675440c95.Visible = false;
                 this.c6c5267c52db22ddfa8b9dbe4546edac3.Visible = false;
                 this.cc41f67371326dd816978abc565f7d443.Visible = false;
-                this.cd93d92e973db68f7d83c7e630ed6312b.Visible = false;
+                this.xrClientPan.Visible = false;
                 this.c8f0cc88198427c7f2f027afc25d94caa.Visible = false;
                 this.c267ef5061f7d96d1f8da4a8255315dcf.Visible = false;
                 this.cb125f45ae082b546da947108a7a2d7cf.Visible = false;
@@ -187,13 +187,13 @@ namespace SolvoRa.Report.Report.MainReport
                 // The inner else repeats the same firm test, so only its final branch can run
                 // here: for any firm other than the two named ones, the label is shown with
                 // Strings.ActSPLFirm replaced by Strings.ActCAEvFirm.
-                if (c07a7742a65442d70d6524e516812b207 == Strings.ActCAEvFirm || c07a7742a65442d70d6524e516812b207 == Strings.ActEvFirmClosed)
+                if (firmNo == Strings.ActCAEvFirm || firmNo == Strings.ActEvFirmClosed)
                 {
                     this.cbd85dbd89257b1f67094c025b0171d24.Visible = true;
                 }
                 else
                 {
-                    if (c07a7742a65442d70d6524e516812b207 == Strings.ActCAEvFirm || c07a7742a65442d70d6524e516812b207 == Strings.ActEvFirmClosed)
+                    if (firmNo == Strings.ActCAEvFirm || firmNo == Strings.ActEvFirmClosed)
                         this.cbd85dbd89257b1f67094c025b0171d24.Visible = true;
                     else
                     {
@@ -203,8 +203,8 @@ namespace SolvoRa.Report.Report.MainReport
                 }
                 // The special folio value is removed before the step-3 text is swapped for step 2;
                 // both replacements act on the text already held by the label.
-                this.c46f92fef175a44bf5b45933e1be935b8.Text = this.c46f92fef175a44bf5b45933e1be935b8.Text.Replace(Strings.SplFolioVal, String.Empty);
-                this.c46f92fef175a44bf5b45933e1be935b8.Text = this.c46f92fef175a44bf5b45933e1be935b8.Text.Replace(Strings.ContractPrintStep3, Strings.ContractPrintStep2);
+                this.xrTermsAndConditions.Text = this.xrTermsAndConditions.Text.Replace(Strings.SplFolioVal, String.Empty);
+                this.xrTermsAndConditions.Text = this.xrTermsAndConditions.Text.Replace(Strings.ContractPrintStep3, Strings.ContractPrintStep2);
             }
         }
 

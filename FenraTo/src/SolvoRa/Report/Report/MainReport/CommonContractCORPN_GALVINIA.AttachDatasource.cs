@@ -29,7 +29,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                 // The section beside this is only made visible here, never hidden, so it keeps its
                 // prior state when the collection is null or empty.
-                if (c5c47aee0225eedb2b145ec6322cd4094 != null && c5c47aee0225eedb2b145ec6322cd4094.ToList().Count() > 0)
+                if (reportImages != null && reportImages.ToList().Count() > 0)
                     c5dcb2e3141097026b7d8d46bd54e935b.Visible = true;
 
                 if (Convert.ToString(base.Parameters["IsPerpetualInheritanceAcquisition"].Value) == "ბ")
@@ -76,7 +76,7 @@ namespace SolvoRa.Report.Report.MainReport
                 }
 
                 if (!string.IsNullOrWhiteSpace(bllBase.getDownloadPath("", false) + c0d7f1801fd04e22f566a4dae29ce0bd9.Value.ToString()) && File.Exists(bllBase.getDownloadPath("", false) + c0d7f1801fd04e22f566a4dae29ce0bd9.Value.ToString()))
-                    c2df4adf7d763dad7646f1774199f1539 = Serialization.Server.Deserialize(File.ReadAllBytes(bllBase.getDownloadPath("", false) + c0d7f1801fd04e22f566a4dae29ce0bd9.Value.ToString())) as List<CpFinanceBalance>;
+                    cpFinanceBalances = Serialization.Server.Deserialize(File.ReadAllBytes(bllBase.getDownloadPath("", false) + c0d7f1801fd04e22f566a4dae29ce0bd9.Value.ToString())) as List<CpFinanceBalance>;
 
                 // These reads assume the FinanceBalance and PhoneNumbers tables exist and have at
                 // least one row. Otherwise the rest of the method is skipped.
@@ -84,41 +84,41 @@ namespace SolvoRa.Report.Report.MainReport
                 c0645d60316ea7736aab7451be4dd2b5a =  Convert.ToString(ds.Tables["PhoneNumbers"].Rows[0]["mobile"]);
 
                 cfdd32a9a731f223efff44ed7ac782fe9.Value = c7ddf0de92368c40cdf09c40c077aec11.Value;
-                c6de172d189ed1ace8ca3c81d834d553d = ds.Tables["PaperSignDoc"];
+                companyInfoTable = ds.Tables["PaperSignDoc"];
 
                 // A value that is already set is kept. The table value is used only when it is
                 // empty or whitespace.
-                if (string.IsNullOrWhiteSpace(c07a7742a65442d70d6524e516812b207))
-                    c07a7742a65442d70d6524e516812b207 = ds.Tables["_DeliveryType"].Rows[0]["DeliveryType"].ToString();
+                if (string.IsNullOrWhiteSpace(firmNo))
+                    firmNo = ds.Tables["_DeliveryType"].Rows[0]["DeliveryType"].ToString();
 
                 c531547eb3734868907eb906a0008f29d();
-                if (c6de172d189ed1ace8ca3c81d834d553d.Rows.Count > 0)
+                if (companyInfoTable.Rows.Count > 0)
                 {
-                    cfef709b3fff7284d3dbb7ea3e812b08d.Value = c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["StaticFile"].ToString().Trim();
-                    c8be319807f5d0e708173c79d9f6be457.Value = c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["Source_Balance_Reconciliation"].ToString();
-                    c69b4a17f4aa1379414f911977df8a538.Value = c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["Source_Probation"].ToString();
-                    cd910902cb7c9b5361d6420c8a7082dd6.Value = c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["Source_Asset_Transfer"].ToString();
-                    c63da21d577da6f68b449cb6a71b46781.Value = c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["Number_Asset_Transfer"].ToString();
-                    ComponyLogo = bllBase.Byte(c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["OrganizationLogo"]);
-                    SignLogo = bllBase.Byte(c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["SignatureLogo"]);
-                    c4a35be37bdd6d9da2bfda72d0f6efcde.Value = c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["signatory"].ToString();
-                    c0ca94ad1c78628cc4914bacb9d6bc90a.Value = "დაეკისროს " + c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["PaymentImpossibility"].ToString();
-                    ca9a5ee00c308f5ff8db92d4fa990ca35.Value = c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["UnreadableColumn"].ToString();
+                    cfef709b3fff7284d3dbb7ea3e812b08d.Value = companyInfoTable.Rows[0]["StaticFile"].ToString().Trim();
+                    c8be319807f5d0e708173c79d9f6be457.Value = companyInfoTable.Rows[0]["Source_Balance_Reconciliation"].ToString();
+                    c69b4a17f4aa1379414f911977df8a538.Value = companyInfoTable.Rows[0]["Source_Probation"].ToString();
+                    cd910902cb7c9b5361d6420c8a7082dd6.Value = companyInfoTable.Rows[0]["Source_Asset_Transfer"].ToString();
+                    c63da21d577da6f68b449cb6a71b46781.Value = companyInfoTable.Rows[0]["Number_Asset_Transfer"].ToString();
+                    ComponyLogo = bllBase.Byte(companyInfoTable.Rows[0]["OrganizationLogo"]);
+                    SignLogo = bllBase.Byte(companyInfoTable.Rows[0]["SignatureLogo"]);
+                    c4a35be37bdd6d9da2bfda72d0f6efcde.Value = companyInfoTable.Rows[0]["signatory"].ToString();
+                    c0ca94ad1c78628cc4914bacb9d6bc90a.Value = "დაეკისროს " + companyInfoTable.Rows[0]["PaymentImpossibility"].ToString();
+                    ca9a5ee00c308f5ff8db92d4fa990ca35.Value = companyInfoTable.Rows[0]["UnreadableColumn"].ToString();
                     // These are direct unboxing casts, so each column must hold a boxed short. An
                     // int or DBNull throws.
-                    c3cf9e1df5d48753d5e90892e6045ea70 = (short)c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["F1Quantity"];
-                    cda74e56dcf06edf7f64a6bb058ac8abb = (short)c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["F2Quantity"];
+                    c3cf9e1df5d48753d5e90892e6045ea70 = (short)companyInfoTable.Rows[0]["F1Quantity"];
+                    usePanAsPassword = (short)companyInfoTable.Rows[0]["F2Quantity"];
 
                     // The percent sign is added only when the value is non-blank, so an empty
                     // value leaves the earlier text unchanged.
-                    if (!string.IsNullOrWhiteSpace(c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["DelayFex"].ToString()))
-                        c8ade9df384f518c8b93dc42a8ce00c31 = c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["DelayFex"].ToString() + "%";
+                    if (!string.IsNullOrWhiteSpace(companyInfoTable.Rows[0]["DelayFex"].ToString()))
+                        c8ade9df384f518c8b93dc42a8ce00c31 = companyInfoTable.Rows[0]["DelayFex"].ToString() + "%";
                 }
 
 
                 // This runs even when the PaperSignDoc table has no rows, using whatever logo
                 // bytes are already held.
-                cbf54657b4f7e917873b9ab6e112a09fc.Image = byteArrayToImage(ComponyLogo);
+                xrCompanyLogo.Image = byteArrayToImage(ComponyLogo);
                 c88cceeb509bc1b3f2167ffbb57b0bd4d.Image = byteArrayToImage(SignLogo);
                 c88cceeb509bc1b3f2167ffbb57b0bd4d.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
 
@@ -141,10 +141,10 @@ namespace SolvoRa.Report.Report.MainReport
                 if (StorageTypesList != null && StorageTypesList.Rows.Count > 0)
                 {
 
-                    ce6f31f8b30bc92ed99f6712ee8dc51ab = Convert.ToString(StorageTypesList.Rows[0]["Source_Property_Label"]);
-                    if (StorageTypesList.Rows.Count > 1) ce8067f3c8c077a720306b15bde572e22 = Convert.ToString(StorageTypesList.Rows[1]["Source_Property_Label"]);
-                    if (StorageTypesList.Rows.Count > 2) c757741a7df9e9472b61b5372c6a2519d = Convert.ToString(StorageTypesList.Rows[2]["Source_Property_Label"]);
-                    if (StorageTypesList.Rows.Count > 3) c401c2fcb277c3eb566263220b1b2a3c0 = Convert.ToString(StorageTypesList.Rows[3]["Source_Property_Label"]);
+                    gstHeader1 = Convert.ToString(StorageTypesList.Rows[0]["Source_Property_Label"]);
+                    if (StorageTypesList.Rows.Count > 1) gstHeader2 = Convert.ToString(StorageTypesList.Rows[1]["Source_Property_Label"]);
+                    if (StorageTypesList.Rows.Count > 2) gstHeader3 = Convert.ToString(StorageTypesList.Rows[2]["Source_Property_Label"]);
+                    if (StorageTypesList.Rows.Count > 3) gstHeader4 = Convert.ToString(StorageTypesList.Rows[3]["Source_Property_Label"]);
 
                 }
 
@@ -153,17 +153,17 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     // The shown value is the sum of the room, compartment and warehouse counts.
                     // For example, 2 + 1 + 1 is shown as "4".
-                    ce5d42dbee276f5e60e9296a1aa90f6fe = string.Format("{0}", Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["Room_Quantity"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["Compartment_Quantity"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["Warehouse_Quantity"]));
-                    if (c07a7742a65442d70d6524e516812b207 == "სრული მეწილეობის პასუხისმგებლობის საზოგადოება")
-                        ce5d42dbee276f5e60e9296a1aa90f6fe = string.Format("სსიპ - სუსხარტის {0} ", (Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["Room_Quantity"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["Compartment_Quantity"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["Warehouse_Quantity"])));
+                    serviceTaxLabel = string.Format("{0}", Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["Room_Quantity"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["Compartment_Quantity"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["Warehouse_Quantity"]));
+                    if (firmNo == "სრული მეწილეობის პასუხისმგებლობის საზოგადოება")
+                        serviceTaxLabel = string.Format("სსიპ - სუსხარტის {0} ", (Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["Room_Quantity"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["Compartment_Quantity"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["Warehouse_Quantity"])));
 
                     foreach (DataRow row in c1f873a68f610673aecfc630823be6e78.Rows)
                     {
                         // The first row with a non-blank address wins. Later rows never overwrite
                         // it.
-                        if (string.IsNullOrWhiteSpace(ce4324a18046a5910a6851dd277ed2c6e))
+                        if (string.IsNullOrWhiteSpace(propertyAddress))
                             if (!string.IsNullOrWhiteSpace(bllBase.String(row.Field<string>("Property_Address"), true)))
-                                ce4324a18046a5910a6851dd277ed2c6e = bllBase.String(row.Field<string>("Property_Address"), true);
+                                propertyAddress = bllBase.String(row.Field<string>("Property_Address"), true);
 
                         // Runs for every row, so the last row's value is the one that remains.
                         if (!(Convert.ToInt64(base.Parameters["IsStorageAcquisition"].Value) == 1))
@@ -171,7 +171,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                         // For this case only the first two name columns of the current row are
                         // collected. The break then stops the loop over later rows.
-                        if (c2adcb73f3edb7117ed16e8d5e04327fc != null && c2adcb73f3edb7117ed16e8d5e04327fc.Length != 0 && c2adcb73f3edb7117ed16e8d5e04327fc[0] == "დამფუძნე" && c07a7742a65442d70d6524e516812b207 == "დავალიანება")
+                        if (reportArgs != null && reportArgs.Length != 0 && reportArgs[0] == "დამფუძნე" && firmNo == "დავალიანება")
                         {
                             foreach (string item_2 in new List<string>() { "Buy_Person_Name", "Sale_Person_Name" })
                             {
@@ -191,7 +191,7 @@ namespace SolvoRa.Report.Report.MainReport
                 }
 
 
-                c03e985a9da56a368c1a5b0615dce223d.Text = "თბილისი " + ce4324a18046a5910a6851dd277ed2c6e;
+                c03e985a9da56a368c1a5b0615dce223d.Text = "თბილისი " + propertyAddress;
 
 
 
@@ -204,10 +204,10 @@ namespace SolvoRa.Report.Report.MainReport
                 if (ClientNameList != null && ClientNameList.Count > 0)
                 {
                     if (ClientNameList.Count >= 1)
-                        c04eaccabe0dccc5dc478381b8aec579b.Text = ClientNameList[0].ToUpper();
+                        xrClientName.Text = ClientNameList[0].ToUpper();
 
                     if (ClientNameList.Count >= 2)
-                        c04eaccabe0dccc5dc478381b8aec579b.Text = c04eaccabe0dccc5dc478381b8aec579b.Text + " " + ClientNameList[1].ToUpper();
+                        xrClientName.Text = xrClientName.Text + " " + ClientNameList[1].ToUpper();
 
                     if (ClientNameList.Count >= 3)
                         c028f25f00722827d09d1beb2758d3310.Text = ClientNameList[2].ToUpper();
@@ -217,7 +217,7 @@ namespace SolvoRa.Report.Report.MainReport
                 }
                 else
                 {
-                    c04eaccabe0dccc5dc478381b8aec579b.Text = "";
+                    xrClientName.Text = "";
                     c028f25f00722827d09d1beb2758d3310.Text = "";
                 }
 
@@ -226,16 +226,16 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     #region ContractList
 
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<CpmmonContractEntity>();
+                    lstInfo = new List<CpmmonContractEntity>();
 
                     if (ClientList != null)
-                        cf9c2ba9951cd83287ab3340bd25bf6f0 = ClientList;
+                        lstInfo = ClientList;
                     else
-                        cf9c2ba9951cd83287ab3340bd25bf6f0 = Serialization.Server.Deserialize(File.ReadAllBytes(bllBase.getDownloadPath("", false) + cc7f51ebc3dcf2afecd295e8ffd02a326.Value.ToString())) as List<CpmmonContractEntity>;
+                        lstInfo = Serialization.Server.Deserialize(File.ReadAllBytes(bllBase.getDownloadPath("", false) + cc7f51ebc3dcf2afecd295e8ffd02a326.Value.ToString())) as List<CpmmonContractEntity>;
 
                     // Indexes the first contract, so an empty or null list, or a failed cast,
                     // throws into the catch. The date replaces the value assigned earlier.
-                    cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate).ToString("dd MMMM yyyy");
+                    cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(lstInfo[0].SettlementDate).ToString("dd MMMM yyyy");
 
                     c9fc3cdaab6d4cd61285c667a552e9fe7();
                     #endregion
@@ -253,7 +253,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// Event handler that fills the report from the file whose name is taken from the
         /// parameter, under the download path.
         /// </summary>
-        private void c3d157602bf77c91abccc6d30bea90e5f(object sender, EventArgs e)
+        private void OnDataSourceDemanded(object sender, EventArgs e)
         {
             AttachDatasource(bllBase.getDownloadPath("", false) + c91f75730363828451b72c15574e10220.Value.ToString());
         }

@@ -36,12 +36,12 @@ namespace SolvoRa.Report.Report.MainReport
             {
 
                 string sFileName2 = string.Empty;
-                c0f23793abdf7bf27d2b149bff84bd67e = string.Empty;
+                whatsAppStatus = string.Empty;
 
                 // The handler is detached while this method rebinds DataSource and exports, and
                 // reattached further down after the file work. Rebinding with it attached would
                 // raise DataSourceDemanded again in the middle of this export.
-                this.DataSourceDemanded -= c3d157602bf77c91abccc6d30bea90e5f;
+                this.DataSourceDemanded -= OnDataSourceDemanded;
 
                 DateTime ENDDT = Convert.ToDateTime(objrepcontractList[0].SettlementDate);
 
@@ -49,7 +49,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // For these four values the file name also includes the exchange, contract number
                 // and product code. Its date comes from the report parameter, not from
                 // SettlementDate.
-                if (c07a7742a65442d70d6524e516812b207 == "GALVINIA" || c07a7742a65442d70d6524e516812b207 == "MIVENOR" || c07a7742a65442d70d6524e516812b207 == "MELVATIA" || c07a7742a65442d70d6524e516812b207 == "TELLALIO")
+                if (firmNo == "GALVINIA" || firmNo == "MIVENOR" || firmNo == "MELVATIA" || firmNo == "TELLALIO")
                 {
                     sourcefileName = string.Format(Resource.ExchangeWiseTradingConfirmation, Convert.ToDateTime(c7ddf0de92368c40cdf09c40c077aec11.Value).ToString("dd-MM-yyyy"), tempCode.Trim(), objrepcontractList[0].Exchange.Trim(), objrepcontractList[0].ContractNumber.Trim(), objrepcontractList[0].ProductCode);
                 }
@@ -59,7 +59,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // An existing file is only rebuilt when the check below returns true. Otherwise
                 // the export, message send and day-wise copy are all skipped, and the outcome is
                 // recorded as "File already exist.".
-                if (!File.Exists(sourcefileName1_Copy) || cb813abcc4b39edcabfcee5b1d3eaec42())
+                if (!File.Exists(sourcefileName1_Copy) || ShouldRegenerateFile())
                 {
 
 
@@ -72,7 +72,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                         // The PDF open password is ClientPANUnMask when the flag equals 1. For any
                         // other value it is the trimmed trading code.
-                        po.PasswordSecurityOptions.OpenPassword = cda74e56dcf06edf7f64a6bb058ac8abb == 1 ? objrepcontractList[0].ClientPANUnMask : tempCode.Trim();
+                        po.PasswordSecurityOptions.OpenPassword = usePanAsPassword == 1 ? objrepcontractList[0].ClientPANUnMask : tempCode.Trim();
                         ExportToPdf(sourcefileName1_Copy, po);
                     }
                     else
@@ -94,7 +94,7 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         if (!string.IsNullOrWhiteSpace(objrepcontractList[0].ClientTelephone))
                         {
-                            c0f23793abdf7bf27d2b149bff84bd67e = new bllWhatsapp(c4d0ff5ecbfc7bbf79a3dea8615a014f2).SendwhatsApp1(objrepcontractList[0].ClientTelephone.Length > 10 ? objrepcontractList[0].ClientTelephone : objrepcontractList[0].ClientTelephone, sourcefileName1_Copy, "TRADING CONFIRMATION", tempCode, cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate, objrepcontractList[0].ClientName);
+                            whatsAppStatus = new bllWhatsapp(c4d0ff5ecbfc7bbf79a3dea8615a014f2).SendwhatsApp1(objrepcontractList[0].ClientTelephone.Length > 10 ? objrepcontractList[0].ClientTelephone : objrepcontractList[0].ClientTelephone, sourcefileName1_Copy, "TRADING CONFIRMATION", tempCode, lstInfo[0].SettlementDate, objrepcontractList[0].ClientName);
                         }
                     }
                     //Copy PDF to another location for Daywise Confirmation
@@ -113,26 +113,26 @@ namespace SolvoRa.Report.Report.MainReport
 
 
 
-                this.DataSourceDemanded += c3d157602bf77c91abccc6d30bea90e5f;
+                this.DataSourceDemanded += OnDataSourceDemanded;
 
                 // When messaging is on, the result returned by the send call becomes the status.
                 // If the send was skipped because there is no telephone number, that result is
                 // empty (it is cleared at the start of each client).
                 if ((bool)c933405fd82487f633b297b09c3a5332b.Value == true)
-                    cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { ClientID = tempCode, OptionName = "CONFTRADWHATSAPP", Status = c0f23793abdf7bf27d2b149bff84bd67e, FileName = sourcefileName, FileLocation = sourcefileName1_Copy, TRDATE = objrepcontractList[0].SettlementDate, ErrorDescription = c0f23793abdf7bf27d2b149bff84bd67e + "\r" + sFileName2 });
+                    reportStatusEntries.Add(new ReportStatus { ClientID = tempCode, OptionName = "CONFTRADWHATSAPP", Status = whatsAppStatus, FileName = sourcefileName, FileLocation = sourcefileName1_Copy, TRDATE = objrepcontractList[0].SettlementDate, ErrorDescription = whatsAppStatus + "\r" + sFileName2 });
                 else
-                    cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { ClientID = tempCode, OptionName = "CONFTRADWHATSAPP", Status = "Success", FileName = sourcefileName, FileLocation = sourcefileName1_Copy, TRDATE = objrepcontractList[0].SettlementDate, ErrorDescription = sFileName2 });
+                    reportStatusEntries.Add(new ReportStatus { ClientID = tempCode, OptionName = "CONFTRADWHATSAPP", Status = "Success", FileName = sourcefileName, FileLocation = sourcefileName1_Copy, TRDATE = objrepcontractList[0].SettlementDate, ErrorDescription = sFileName2 });
 
             }
             catch (Exception ex)
             {
                 // One failed client is logged and recorded as "Error", then the method returns
                 // normally so the caller can go on to the next client.
-                this.DataSourceDemanded -= c3d157602bf77c91abccc6d30bea90e5f;
-                this.DataSourceDemanded += c3d157602bf77c91abccc6d30bea90e5f;
+                this.DataSourceDemanded -= OnDataSourceDemanded;
+                this.DataSourceDemanded += OnDataSourceDemanded;
                 Pages.Clear();
-                c6868fc0064aac664cacccaf428e450d1("CONFTRADWHATSAPP", string.Format("TradingCode : {0} Exception : {1}", tempCode.Trim(), ex.Message + "\r" + ex.StackTrace));
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { ClientID = tempCode, OptionName = "CONFTRADWHATSAPP", Status = "Error", ErrorDescription = ex.Message, TRDATE = objrepcontractList[0].SettlementDate });
+                AppendLog("CONFTRADWHATSAPP", string.Format("TradingCode : {0} Exception : {1}", tempCode.Trim(), ex.Message + "\r" + ex.StackTrace));
+                reportStatusEntries.Add(new ReportStatus { ClientID = tempCode, OptionName = "CONFTRADWHATSAPP", Status = "Error", ErrorDescription = ex.Message, TRDATE = objrepcontractList[0].SettlementDate });
 
             }
         }
@@ -298,18 +298,18 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     c1a9bb0baef1bec082441b214f33f9faa++;
                     c6b4774bff2dba830ca0c5235f1669d77 = c6b4774bff2dba830ca0c5235f1669d77 + sell;
-                    c97276ee184439033aefc5c186fc4ce8a = c97276ee184439033aefc5c186fc4ce8a + amtsell;
+                    amountSum = amountSum + amtsell;
 
                 }
                 else if (sPerType.ToString() == "DEL_ARD")
                 {
-                    cc897005ee3f3117335026063cc6751ea++;
+                    sellCount++;
                     c2cfec0f4d13c80443f50d4a9fd10add4 = c2cfec0f4d13c80443f50d4a9fd10add4 + buy;
-                    ce102b62da3e0d9976b22311e1bd776ca = ce102b62da3e0d9976b22311e1bd776ca + amtbuy;
+                    amountTotal = amountTotal + amtbuy;
                 }
                 c45141edafc3a54b6847576e19063a431 = c45141edafc3a54b6847576e19063a431 + rec;
 
-                c727f09eadab5f3de0401df38f8c95608 = c727f09eadab5f3de0401df38f8c95608 + scset;
+                sumForAverage = sumForAverage + scset;
 
             }
             catch (Exception ex)
@@ -326,14 +326,14 @@ namespace SolvoRa.Report.Report.MainReport
                 // GroupHeader1 rows of its group, or totals from the previous group carry into
                 // this group's averages.
                 c1a9bb0baef1bec082441b214f33f9faa = 0;
-                cc897005ee3f3117335026063cc6751ea = 0;
+                sellCount = 0;
                 c6b4774bff2dba830ca0c5235f1669d77 = 0;
                 c2cfec0f4d13c80443f50d4a9fd10add4 = 0;
                 c45141edafc3a54b6847576e19063a431 = 0;
                 c242f301b6e7966ea1b266fbe6c2788ab = 0;
-                c97276ee184439033aefc5c186fc4ce8a = 0;
-                ce102b62da3e0d9976b22311e1bd776ca = 0;
-                c727f09eadab5f3de0401df38f8c95608 = 0;
+                amountSum = 0;
+                amountTotal = 0;
+                sumForAverage = 0;
 
 
             }
@@ -350,7 +350,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                 // A positive brokerage sum switches the caption to brokerage. A zero or negative
                 // sum keeps the service tax caption.
-                if (ca759cc511185499ff37f9e49fa6c5957 > 0)
+                if (netAmountTotal > 0)
                 {
 
                     c38aff2a056ccd27e6a84059c8395f18a.Text = "Total Brokerage (in Rs.)";
@@ -372,7 +372,7 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 double BRKFF;
                 bool bBRKFF = Double.TryParse(Convert.ToString(GetCurrentColumnValue("BRKFF")), out BRKFF);
-                ca759cc511185499ff37f9e49fa6c5957 = ca759cc511185499ff37f9e49fa6c5957 + BRKFF;
+                netAmountTotal = netAmountTotal + BRKFF;
             }
             catch (Exception ex)
             {
@@ -387,7 +387,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // The brokerage total restarts for each DetailReport1 pass.
                 // GrpHeadServTax_PreviewClick reads this total, so its caption depends on what has
                 // been summed up to the point where it runs.
-                ca759cc511185499ff37f9e49fa6c5957 = 0;
+                netAmountTotal = 0;
             }
             catch (Exception ex)
             {
@@ -406,7 +406,7 @@ namespace SolvoRa.Report.Report.MainReport
                     // group, shown as an absolute value. For example, SCSET values of -300 and
                     // -150 with BREC values of 2 and 1 give |-450 / 3| = 150. A group whose BREC
                     // sum is zero shows 0 and does not divide.
-                    e.Result = Math.Abs(c727f09eadab5f3de0401df38f8c95608 / c45141edafc3a54b6847576e19063a431);
+                    e.Result = Math.Abs(sumForAverage / c45141edafc3a54b6847576e19063a431);
                 }
                 else
                 {
@@ -431,7 +431,7 @@ namespace SolvoRa.Report.Report.MainReport
                     // Gives the average buy rate, which is total DEL_ARD buy amount divided by
                     // total DEL_ARD buy quantity. For example, 1000.0 over 40 plus 500.0 over 20
                     // gives 1500 / 60 = 25.
-                    e.Result = Math.Abs(ce102b62da3e0d9976b22311e1bd776ca / c2cfec0f4d13c80443f50d4a9fd10add4);
+                    e.Result = Math.Abs(amountTotal / c2cfec0f4d13c80443f50d4a9fd10add4);
                 }
                 else
                 {
@@ -453,7 +453,7 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     // Gives the average sell rate in the same way, using only DEL_PER rows. For
                     // example, 900.0 over 30 gives 30.
-                    e.Result = Math.Abs(c97276ee184439033aefc5c186fc4ce8a / c6b4774bff2dba830ca0c5235f1669d77);
+                    e.Result = Math.Abs(amountSum / c6b4774bff2dba830ca0c5235f1669d77);
                 }
                 else
                 {

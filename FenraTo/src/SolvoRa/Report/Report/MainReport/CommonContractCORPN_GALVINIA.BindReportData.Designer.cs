@@ -19,17 +19,17 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 if ((bool)c199696b9f58217cf91eaef377a8b7ca2.Value)
                 {
-                    List<string> contractNumbers = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(x => GetContractNumber(x)).Distinct().ToList();
+                    List<string> contractNumbers = lstInfo.Select(x => GetContractNumber(x)).Distinct().ToList();
                     List<CpmmonContractEntity> contractRows = new List<CpmmonContractEntity>();
                     WriteLog("CommonContract", string.Format("Contracts: {0}, started: {1}", contractNumbers.Count(), DateTime.Now));
                     int processed = 0;
-                    cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
+                    reportStatusEntries = new List<Model.ReportStatus>();
                     foreach (string contractNumber in contractNumbers)
                     {
-                        contractRows = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(x => MapContractRow(x)).Where(x => IsSameContract(x, contractNumber)).ToList();
+                        contractRows = lstInfo.Select(x => MapContractRow(x)).Where(x => IsSameContract(x, contractNumber)).ToList();
                         if (Convert.ToString(Parameters["IsSummary"].Value) == "1")
                         {
-                            List<CpmmonContractEntity> equityRows = cf9c2ba9951cd83287ab3340bd25bf6f0
+                            List<CpmmonContractEntity> equityRows = lstInfo
                                 .Select(x => MapEquityRow(x))
                                 .Where(x => IsEquityRow(x))
                                 .GroupBy(x => EquityGroupKey(x))
@@ -37,11 +37,11 @@ namespace SolvoRa.Report.Report.MainReport
                                 .ToList();
                             if (equityRows != null && equityRows.Count > 0)
                             {
-                                cbcd90c0c7109a1cdd0fcd0272dfb5286.ReportSource = new ContractEquitySummary("", "", c07a7742a65442d70d6524e516812b207, c204f5f52446b4777f28fd7348532a628);
-                                cbcd90c0c7109a1cdd0fcd0272dfb5286.ParameterBindings.Add(new ParameterBinding("Period", null, "PERIOD"));
-                                cbcd90c0c7109a1cdd0fcd0272dfb5286.ReportSource.DataSource = equityRows;
+                                xrEquitySummarySubreport.ReportSource = new ContractEquitySummary("", "", firmNo, currentColumnValue);
+                                xrEquitySummarySubreport.ParameterBindings.Add(new ParameterBinding("Period", null, "PERIOD"));
+                                xrEquitySummarySubreport.ReportSource.DataSource = equityRows;
                             }
-                            List<CpmmonContractEntity> drevRows = cf9c2ba9951cd83287ab3340bd25bf6f0
+                            List<CpmmonContractEntity> drevRows = lstInfo
                                 .Select(x => MapDrevRow(x))
                                 .Where(x => IsDrevRow(x))
                                 .GroupBy(x => DrevGroupKey(x))
@@ -49,10 +49,10 @@ namespace SolvoRa.Report.Report.MainReport
                                 .ToList();
                             if (drevRows != null && drevRows.Count > 0)
                             {
-                                c1b47bb15b008bdfb0c633d4f3a2cf71a.ReportSource = new ContractDrevSummary("", "", c07a7742a65442d70d6524e516812b207, c204f5f52446b4777f28fd7348532a628);
-                                c1b47bb15b008bdfb0c633d4f3a2cf71a.ParameterBindings.Add(new ParameterBinding("Period", null, "PERIOD"));
-                                c1b47bb15b008bdfb0c633d4f3a2cf71a.ParameterBindings.Add(new ParameterBinding("Institute", null, "INSTITUTE"));
-                                c1b47bb15b008bdfb0c633d4f3a2cf71a.ReportSource.DataSource = drevRows;
+                                xrSummarySubreport.ReportSource = new ContractDrevSummary("", "", firmNo, currentColumnValue);
+                                xrSummarySubreport.ParameterBindings.Add(new ParameterBinding("Period", null, "PERIOD"));
+                                xrSummarySubreport.ParameterBindings.Add(new ParameterBinding("Institute", null, "INSTITUTE"));
+                                xrSummarySubreport.ReportSource.DataSource = drevRows;
                             }
                         }
                         if (contractRows.Count > 0)
@@ -63,23 +63,23 @@ namespace SolvoRa.Report.Report.MainReport
                             {
                                 ce31033bd53cd1185b9234a823b55687f(new SolvoRa.Report.ReportService.ReportStatusByre()
                                 {
-                                    ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf)
+                                    ClientDetails = Serialization.Server.Serialize(reportStatusEntries)
                                 });
-                                cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
+                                reportStatusEntries = new List<Model.ReportStatus>();
                             }
                         }
                     }
-                    if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
+                    if (reportStatusEntries != null && reportStatusEntries.Count > 0)
                         ce31033bd53cd1185b9234a823b55687f(new SolvoRa.Report.ReportService.ReportStatusByre()
                         {
-                            ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf)
+                            ClientDetails = Serialization.Server.Serialize(reportStatusEntries)
                         });
                 }
                 else
                 {
                     if (Convert.ToString(Parameters["IsSummary"].Value) == "1")
                     {
-                        List<CpmmonContractEntity> equityRows = cf9c2ba9951cd83287ab3340bd25bf6f0
+                        List<CpmmonContractEntity> equityRows = lstInfo
                             .Select(x => MapEquityRow(x))
                             .Where(x => IsEquityRow(x))
                             .GroupBy(x => EquityGroupKey(x))
@@ -87,11 +87,11 @@ namespace SolvoRa.Report.Report.MainReport
                             .ToList();
                         if (equityRows != null && equityRows.Count > 0)
                         {
-                            cbcd90c0c7109a1cdd0fcd0272dfb5286.ReportSource = new ContractEquitySummary("", "", c07a7742a65442d70d6524e516812b207, c204f5f52446b4777f28fd7348532a628);
-                            cbcd90c0c7109a1cdd0fcd0272dfb5286.ParameterBindings.Add(new ParameterBinding("Period", null, "PERIOD"));
-                            cbcd90c0c7109a1cdd0fcd0272dfb5286.ReportSource.DataSource = equityRows;
+                            xrEquitySummarySubreport.ReportSource = new ContractEquitySummary("", "", firmNo, currentColumnValue);
+                            xrEquitySummarySubreport.ParameterBindings.Add(new ParameterBinding("Period", null, "PERIOD"));
+                            xrEquitySummarySubreport.ReportSource.DataSource = equityRows;
                         }
-                        List<CpmmonContractEntity> drevRows = cf9c2ba9951cd83287ab3340bd25bf6f0
+                        List<CpmmonContractEntity> drevRows = lstInfo
                             .Select(x => MapDrevRow(x))
                             .Where(x => IsDrevRow(x))
                             .GroupBy(x => DrevGroupKey(x))
@@ -99,18 +99,18 @@ namespace SolvoRa.Report.Report.MainReport
                             .ToList();
                         if (drevRows != null && drevRows.Count > 0)
                         {
-                            c1b47bb15b008bdfb0c633d4f3a2cf71a.ReportSource = new ContractDrevSummary("", "", c07a7742a65442d70d6524e516812b207, c204f5f52446b4777f28fd7348532a628);
-                            c1b47bb15b008bdfb0c633d4f3a2cf71a.ParameterBindings.Add(new ParameterBinding("Period", null, "PERIOD"));
-                            c1b47bb15b008bdfb0c633d4f3a2cf71a.ParameterBindings.Add(new ParameterBinding("Institute", null, "INSTITUTE"));
-                            c1b47bb15b008bdfb0c633d4f3a2cf71a.ReportSource.DataSource = drevRows;
+                            xrSummarySubreport.ReportSource = new ContractDrevSummary("", "", firmNo, currentColumnValue);
+                            xrSummarySubreport.ParameterBindings.Add(new ParameterBinding("Period", null, "PERIOD"));
+                            xrSummarySubreport.ParameterBindings.Add(new ParameterBinding("Institute", null, "INSTITUTE"));
+                            xrSummarySubreport.ReportSource.DataSource = drevRows;
                         }
                     }
-                    if (cf9c2ba9951cd83287ab3340bd25bf6f0[0].INSTITUTE)
+                    if (lstInfo[0].INSTITUTE)
                     {
                         c38aff2a056ccd27e6a84059c8395f18a.BeforePrint -= InstituteCell_BeforePrint;
                         c38aff2a056ccd27e6a84059c8395f18a.BeforePrint += InstituteCell_BeforePrint;
                     }
-                    DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                    DataSource = lstInfo;
                 }
             }
             catch (Exception ex)
@@ -121,7 +121,7 @@ namespace SolvoRa.Report.Report.MainReport
 
         private bool CheckRetailMaxContractCreateFormat()
         {
-            if (c07a7742a65442d70d6524e516812b207 == ModReportCode.GPPZU || c07a7742a65442d70d6524e516812b207 == ModReportCode.VIE || c07a7742a65442d70d6524e516812b207 == ModReportCode.BE || c07a7742a65442d70d6524e516812b207 == ModReportCode.IMPORT || c07a7742a65442d70d6524e516812b207 == ModReportCode.Donut || bllBase.WebConfigVal(null, Constants.v_5_12) == "1") return true;
+            if (firmNo == ModReportCode.GPPZU || firmNo == ModReportCode.VIE || firmNo == ModReportCode.BE || firmNo == ModReportCode.IMPORT || firmNo == ModReportCode.Donut || bllBase.WebConfigVal(null, Constants.v_5_12) == "1") return true;
             else return false;
         }
     }

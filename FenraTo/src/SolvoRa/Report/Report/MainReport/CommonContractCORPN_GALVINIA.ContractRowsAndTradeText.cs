@@ -35,8 +35,8 @@ namespace SolvoRa.Report.Report.MainReport
         }
 
         // The report's rows, the ads images and the user under the names the pieces use.
-        private List<CpmmonContractEntity> cpmmonContractEntities { get { return cf9c2ba9951cd83287ab3340bd25bf6f0 ?? new List<CpmmonContractEntity>(); } }
-        private List<CpmmonContractEntity> reportData { get { return cf9c2ba9951cd83287ab3340bd25bf6f0 ?? new List<CpmmonContractEntity>(); } }
+        private List<CpmmonContractEntity> cpmmonContractEntities { get { return lstInfo ?? new List<CpmmonContractEntity>(); } }
+        private List<CpmmonContractEntity> reportData { get { return lstInfo ?? new List<CpmmonContractEntity>(); } }
         private List<AdsReportImage> imgReportImage { get { return lstImage; } }
         private modUser c4d0ff5ecbfc7bbf79a3dea8615a014f2 { get { return curSer; } }
 
@@ -89,20 +89,20 @@ namespace SolvoRa.Report.Report.MainReport
         private void cd36f9955d94a850df718f448e471bc37()
         {
             if (string.IsNullOrWhiteSpace(CompId))
-                CompId = c07a7742a65442d70d6524e516812b207;
+                CompId = firmNo;
         }
 
         // The paper-sign table the caller reads next: empty when the data file has none.
         private void c531547eb3734868907eb906a0008f29d()
         {
-            if (c6de172d189ed1ace8ca3c81d834d553d == null)
-                c6de172d189ed1ace8ca3c81d834d553d = new DataTable();
+            if (companyInfoTable == null)
+                companyInfoTable = new DataTable();
         }
 
         // The contract rows become the report's data.
         private void c9fc3cdaab6d4cd61285c667a552e9fe7()
         {
-            DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+            DataSource = lstInfo;
         }
 
         // Rows without a contract number do not print.
@@ -113,12 +113,12 @@ namespace SolvoRa.Report.Report.MainReport
 
         // Whether an existing PDF is made again (the caller reuses it only when this says no): no caller or neighbour
         // implies the rule (each variant's own check reads other modes and settings), so it is always made again.
-        private bool cb813abcc4b39edcabfcee5b1d3eaec42()
+        private bool ShouldRegenerateFile()
         {
             return true;
         }
 
-        private void c6868fc0064aac664cacccaf428e450d1(string tcSource, string tcMessage)
+        private void AppendLog(string tcSource, string tcMessage)
         {
             WriteLog(tcSource, tcMessage);
         }

@@ -17,8 +17,8 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 #region ContractSummaryHelper
 
-                c19f388f2f73055e5befa26f0632e41c8.ReportSource = new ContractExchangeHelper(c07a7742a65442d70d6524e516812b207, c204f5f52446b4777f28fd7348532a628);
-                c19f388f2f73055e5befa26f0632e41c8.ReportSource.DataSource = c1f873a68f610673aecfc630823be6e78;
+                xrContractExchangeSubreport.ReportSource = new ContractExchangeHelper(firmNo, currentColumnValue);
+                xrContractExchangeSubreport.ReportSource.DataSource = c1f873a68f610673aecfc630823be6e78;
 
                 // Contract level 1 uses the GST summary helpers; pre-bill level 9 leaves the
                 // summary subreport without a new source.
@@ -26,27 +26,27 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     if (Convert.ToInt64(@Parameters["PreBillContractLevel"].Value) != 9)
                     {
-                        c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper_GST((Convert.ToString(@Parameters["PreBillContractLevel"].Value)), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, c204f5f52446b4777f28fd7348532a628, "frmContractAccountWise");
+                        c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper_GST((Convert.ToString(@Parameters["PreBillContractLevel"].Value)), parameterValue, firmNo, currentColumnValue, "frmContractAccountWise");
                         // Pre-bill levels 1 and 2 use the master GST details helper; any other
                         // level except 9 uses the GALVINIA variant.
                         if (Convert.ToInt16(@Parameters["PreBillContractLevel"].Value) == 1 || Convert.ToInt16(@Parameters["PreBillContractLevel"].Value) == 2)
-                            c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails((Convert.ToString(@Parameters["PreBillContractLevel"].Value)), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
+                            xrGstDetailsSubreport.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails((Convert.ToString(@Parameters["PreBillContractLevel"].Value)), parameterValue, firmNo);
                         else
-                            c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelper_GSTDetailsGALVINIA((Convert.ToString(@Parameters["PreBillContractLevel"].Value)), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, c204f5f52446b4777f28fd7348532a628);
+                            xrGstDetailsSubreport.ReportSource = new ContractSummaryHelper_GSTDetailsGALVINIA((Convert.ToString(@Parameters["PreBillContractLevel"].Value)), parameterValue, firmNo, currentColumnValue);
                     }
                 }
                 else
                 {
                     if (Convert.ToInt64(@Parameters["PreBillContractLevel"].Value) != 9)
-                        c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper((Convert.ToString(@Parameters["PreBillContractLevel"].Value)), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, "frmContractAccountWise");
+                        c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper((Convert.ToString(@Parameters["PreBillContractLevel"].Value)), parameterValue, firmNo, "frmContractAccountWise");
                 }
 
                 IEqualityComparer<SummaryHelper> comparer = new ListComparerGroup();
                 // Duplicate summary lines, as judged by ListComparerGroup, are dropped before
                 // totals are worked out, so each group is summed and rounded once.
-                ca4ae082606e4f9967c14d3ad9e7b901a = ca4ae082606e4f9967c14d3ad9e7b901a.Distinct(comparer).ToList();
+                summaryHelperList = summaryHelperList.Distinct(comparer).ToList();
 
-                foreach (SummaryHelper S in ca4ae082606e4f9967c14d3ad9e7b901a)
+                foreach (SummaryHelper S in summaryHelperList)
                 {
                     double TotalWithServiceTax = (S.PayInPayout) + S.IXVATO + S.CTT + S.ServiceTax + S.ExchangeTransferCharge + S.SebiTurnoverChg + S.StampDuty + S.NetTotal + S.Other;
                     // NECIS is the gap between the total rounded to whole rupees (half away from
@@ -115,25 +115,25 @@ namespace SolvoRa.Report.Report.MainReport
                 // conditions.
                 if (Convert.ToInt64(@Parameters["PreBillContractLevel"].Value) != 9)
                     if (Convert.ToInt64(@Parameters["ContractLevel"].Value) == 1)
-                        c39f529b6ea9fac148b76371c9d6e345c.ReportSource.DataSource = ca4ae082606e4f9967c14d3ad9e7b901a;
+                        xrGstDetailsSubreport.ReportSource.DataSource = summaryHelperList;
 
                 if (Convert.ToInt64(@Parameters["PreBillContractLevel"].Value) != 9)
-                    c8eea5889209249c10e5aa77ea6002d58.ReportSource.DataSource = ca4ae082606e4f9967c14d3ad9e7b901a;
+                    c8eea5889209249c10e5aa77ea6002d58.ReportSource.DataSource = summaryHelperList;
                 // The accumulator and list are reset after binding so the next contract note
                 // starts from empty.
-                cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
-                ca4ae082606e4f9967c14d3ad9e7b901a = new List<SummaryHelper>();
+                currentSummary = new SummaryHelper();
+                summaryHelperList = new List<SummaryHelper>();
 
                 c7a0291db730dade24cdf2cfe1e129e63.Visible = false;
-                c186ee280b57685800f3ddc6711f4bda9.Visible = false;
+                GroupFooterSecond.Visible = false;
                 // Exactly one of the two flags set shows the first footer; both set shows both
                 // footers; neither set hides both.
-                if ((c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 0) || (cad80754dc922c07bd94f5efdccde931b == 1 && c6937d0996a0122c3e1fc720647c3a34c == 0))
+                if ((dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 0) || (cad80754dc922c07bd94f5efdccde931b == 1 && dpRegulationFlag == 0))
                     c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
-                if (c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
+                if (dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
                 {
                     c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
-                    c186ee280b57685800f3ddc6711f4bda9.Visible = true;
+                    GroupFooterSecond.Visible = true;
                 }
 
                 #endregion
@@ -163,13 +163,13 @@ namespace SolvoRa.Report.Report.MainReport
                 var exchangeTran = ((object)GetCurrentColumnValue("ExchangeTran")).ToString();                
                 var clientId = Convert.ToString(GetCurrentColumnValue("CLTDPId")).Trim();
 
-                cf59733b3efb6ed29853746e1c7222745.Exchange = $"{securityType} | {securityName} | {exchangeTran}";
-                cf59733b3efb6ed29853746e1c7222745.ServiceTaxLabel = ce5d42dbee276f5e60e9296a1aa90f6fe;
-                cf59733b3efb6ed29853746e1c7222745.GSTHeader1 = ce6f31f8b30bc92ed99f6712ee8dc51ab;
-                cf59733b3efb6ed29853746e1c7222745.GSTHeader2 = ce8067f3c8c077a720306b15bde572e22;
-                cf59733b3efb6ed29853746e1c7222745.GSTHeader3 = c757741a7df9e9472b61b5372c6a2519d;
-                cf59733b3efb6ed29853746e1c7222745.GSTHeader4 = c401c2fcb277c3eb566263220b1b2a3c0;
-                AddToSummaryHelper(cf59733b3efb6ed29853746e1c7222745, contractNo, conRef, marketType, clientId);
+                currentSummary.Exchange = $"{securityType} | {securityName} | {exchangeTran}";
+                currentSummary.ServiceTaxLabel = serviceTaxLabel;
+                currentSummary.GSTHeader1 = gstHeader1;
+                currentSummary.GSTHeader2 = gstHeader2;
+                currentSummary.GSTHeader3 = gstHeader3;
+                currentSummary.GSTHeader4 = gstHeader4;
+                AddToSummaryHelper(currentSummary, contractNo, conRef, marketType, clientId);
                 // Running net amount for the current exchange group, reset in
                 // ReportExchange_BeforePrint.
                 double netTotal;
@@ -188,7 +188,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // Clears the running total and starts a fresh summary line for each exchange
                 // group.
                 c30fd0a9ad81669d8c884afc430e597c4 = 0;
-                cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
+                currentSummary = new SummaryHelper();
             }
             catch (Exception exe)
             {
@@ -201,11 +201,11 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // Trims pay-in/pay-out to two decimals before the line is stored, so later totals
                 // build on the printed value.
-                cf59733b3efb6ed29853746e1c7222745.PayInPayout = Convert.ToDouble(cf59733b3efb6ed29853746e1c7222745.PayInPayout.ToString("0.00"));
+                currentSummary.PayInPayout = Convert.ToDouble(currentSummary.PayInPayout.ToString("0.00"));
 
                 // The same summary object is added each time this formatting event fires;
                 // duplicates are removed later by the Distinct step.
-                ca4ae082606e4f9967c14d3ad9e7b901a.Add(cf59733b3efb6ed29853746e1c7222745);
+                summaryHelperList.Add(currentSummary);
             }
             catch (Exception exe)
             {

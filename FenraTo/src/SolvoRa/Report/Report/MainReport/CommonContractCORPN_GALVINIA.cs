@@ -113,7 +113,7 @@ namespace SolvoRa.Report.Report.MainReport
         public CommonContractCORPN_GALVINIA(string Date, string DataPath, string vFirmNumber = "")
         {
             InitializeComponent();
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            firmNo = vFirmNumber;
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             // The binding reads the parameters, so it has to run after the date is stored and
             // after InitializeComponent.
@@ -135,7 +135,7 @@ namespace SolvoRa.Report.Report.MainReport
             // checks them for null.
             curSer = CurrentUser;
             lParam = param;
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            firmNo = vFirmNumber;
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             lstImage = loAdsRpt;
             lWhatsApp = loWhatsApp;
@@ -150,9 +150,9 @@ namespace SolvoRa.Report.Report.MainReport
 
             // For this firm number two header controls are moved to fixed positions, overriding
             // the designer layout.
-            if (c07a7742a65442d70d6524e516812b207 == Resources.R_modStockIndex.Str11300)
+            if (firmNo == Resources.R_modStockIndex.Str11300)
             {
-                cbf54657b4f7e917873b9ab6e112a09fc.LocationF = new PointF(500, 2);
+                xrCompanyLogo.LocationF = new PointF(500, 2);
                 ce7002701277fcfd2d13769880e6ab70c.LocationF = new PointF(270, 42);
             }
         }
@@ -190,7 +190,7 @@ namespace SolvoRa.Report.Report.MainReport
                 c8de34c2721223ec19b1d0bf4bde8621a.Visible = false;
                 cd673b987edcf0eded803cfde401b2800.Text = Resources.R_modStockIndex.Str252006;
                 c2652c04bd530db2c273430a9941c7096.Text = string.Empty;
-                cd93d92e973db68f7d83c7e630ed6312b.Visible = false;
+                xrClientPan.Visible = false;
                 c8f0cc88198427c7f2f027afc25d94caa.Visible = false;
                 c267ef5061f7d96d1f8da4a8255315dcf.Visible = false;
                 cb125f45ae082b546da947108a7a2d7cf.Visible = false;

@@ -37,12 +37,12 @@ namespace SolvoRa.Report.Report.MainReport
             // the financing contract title.
             if (Convert.ToInt64(Parameters["PurchType"].Value) == 1)
             {
-                this.cdaa9a1e0486dabebc6a160bb28ddacaf.Text = "现货购销合同";
+                this.xrContractTitle.Text = "现货购销合同";
 
             }
             else
             {
-                this.cdaa9a1e0486dabebc6a160bb28ddacaf.Text = "现代粮油流动资金融通合同";
+                this.xrContractTitle.Text = "现代粮油流动资金融通合同";
             }
 
             // The redeem and non-redeem layouts show opposite controls. Keep both branches in step
@@ -61,7 +61,7 @@ namespace SolvoRa.Report.Report.MainReport
                 this.c662d2b1016e4e6a07fff3811bfdb8381.Visible = false;
                 this.c3f9f082adb76220247869595e66f2228.Visible = false;
                 this.c402177aaf3b682f38e236835fa079889.Visible = false;
-                this.c46f92fef175a44bf5b45933e1be935b8.Visible = false;
+                this.xrTermsAndConditions.Visible = false;
                 this.c2e03dbd76285545cc481426e4c8ffc30.Visible = false;
 
                 this.c9b9990379486f664417555c579d1e665.Visible = true;
@@ -103,7 +103,7 @@ namespace SolvoRa.Report.Report.MainReport
 
             if (!string.IsNullOrWhiteSpace(bllBase.getDownloadPath() + c0d7f1801fd04e22f566a4dae29ce0bd9.Value.ToString()))
                 if (File.Exists(bllBase.getDownloadPath() + c0d7f1801fd04e22f566a4dae29ce0bd9.Value.ToString()))
-                    c2df4adf7d763dad7646f1774199f1539 = Serialization.Server.Deserialize(File.ReadAllBytes(GetDownloadFilePath(c0d7f1801fd04e22f566a4dae29ce0bd9.Value.ToString()))) as List<CpFinanceBalance>;
+                    cpFinanceBalances = Serialization.Server.Deserialize(File.ReadAllBytes(GetDownloadFilePath(c0d7f1801fd04e22f566a4dae29ce0bd9.Value.ToString()))) as List<CpFinanceBalance>;
 
             // REPORT_SIGNER_DATE, REPORT_CONTRACT_EXRATE and VIEW_CONTRACT are read at row 0
             // without checks, so each must have at least one row.
@@ -116,9 +116,9 @@ namespace SolvoRa.Report.Report.MainReport
 
             // The buyer way keeps any value already set and falls back to VIEW_CONTRACT only when
             // it is blank.
-            if (string.IsNullOrWhiteSpace(c07a7742a65442d70d6524e516812b207))
+            if (string.IsNullOrWhiteSpace(firmNo))
             {
-                c07a7742a65442d70d6524e516812b207 = dataSet.Tables["VIEW_CONTRACT"].Rows[0]["BUYER_WAY"].ToString();
+                firmNo = dataSet.Tables["VIEW_CONTRACT"].Rows[0]["BUYER_WAY"].ToString();
             }
 
             if (rexchange.Rows.Count > 0)
@@ -136,7 +136,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // These casts need the columns to hold a boxed short. A DBNull or another numeric
                 // type throws InvalidCastException.
                 this.c3cf9e1df5d48753d5e90892e6045ea70 = (short)rexchange.Rows[0]["SEAL_LOGO_FILES"];
-                this.cda74e56dcf06edf7f64a6bb058ac8abb = (short)rexchange.Rows[0]["IS_NEW_LOGO"];
+                this.usePanAsPassword = (short)rexchange.Rows[0]["IS_NEW_LOGO"];
                 // The margin text is set only when the column is non-blank, so an empty margin
                 // keeps its previous value.
                 if (!string.IsNullOrWhiteSpace(rexchange.Rows[0]["MARGIN_AMOUNT"].ToString()))
@@ -152,16 +152,16 @@ namespace SolvoRa.Report.Report.MainReport
 
             // The second element is used only when the array has at least two entries and that
             // entry is non-blank. Otherwise the label keeps its design-time text.
-            if (c2adcb73f3edb7117ed16e8d5e04327fc != null && c2adcb73f3edb7117ed16e8d5e04327fc.Length > 1 && !string.IsNullOrWhiteSpace(c2adcb73f3edb7117ed16e8d5e04327fc[1]))
-                cc348ffdabd77dc9ceeae6b5d6c78a47c.Text = c2adcb73f3edb7117ed16e8d5e04327fc[1];
+            if (reportArgs != null && reportArgs.Length > 1 && !string.IsNullOrWhiteSpace(reportArgs[1]))
+                cc348ffdabd77dc9ceeae6b5d6c78a47c.Text = reportArgs[1];
             c1f873a68f610673aecfc630823be6e78 = dataSet.Tables["CPNS_SEC_REPORT_CONSTRUCTION"]; //交易所信息
 
             #region 格式化代码
             List<string> shareCompanyLst = new List<string>();
 
             string constructiontype = (Parameters["contructiontype"].Value).ToString().Trim();
-            c19f388f2f73055e5befa26f0632e41c8.ReportSource = new ContractExchangeHelper();
-            c19f388f2f73055e5befa26f0632e41c8.ReportSource.DataSource = c1f873a68f610673aecfc630823be6e78;
+            xrContractExchangeSubreport.ReportSource = new ContractExchangeHelper();
+            xrContractExchangeSubreport.ReportSource.DataSource = c1f873a68f610673aecfc630823be6e78;
 
             // 详情单
             Dictionary<string, string> driValuesList = new Dictionary<string, string>();
@@ -174,20 +174,20 @@ namespace SolvoRa.Report.Report.MainReport
             // index.
             if (table != null && table.Rows.Count > 0)
             {
-                this.ce6f31f8b30bc92ed99f6712ee8dc51ab = Convert.ToString(table.Rows[0]["TEAM"]);
-                this.ce8067f3c8c077a720306b15bde572e22 = Convert.ToString(table.Rows[1]["TEAM"]);
-                this.c757741a7df9e9472b61b5372c6a2519d = Convert.ToString(table.Rows[2]["TEAM"]);
-                this.c401c2fcb277c3eb566263220b1b2a3c0 = Convert.ToString(table.Rows[3]["TEAM"]);
+                this.gstHeader1 = Convert.ToString(table.Rows[0]["TEAM"]);
+                this.gstHeader2 = Convert.ToString(table.Rows[1]["TEAM"]);
+                this.gstHeader3 = Convert.ToString(table.Rows[2]["TEAM"]);
+                this.gstHeader4 = Convert.ToString(table.Rows[3]["TEAM"]);
             }
 
             if (c1f873a68f610673aecfc630823be6e78 != null && c1f873a68f610673aecfc630823be6e78.Rows.Count > 0)
             {
                 // The three fees are summed and prefixed with "^". For example, TON_SIZE 100,
                 // TOTAL_FEE 5 and UNACCRUED_FEE 2 give "^107".
-                this.ce5d42dbee276f5e60e9296a1aa90f6fe = string.Format("^{0}", (Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["TON_SIZE"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["TOTAL_FEE"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["UNACCRUED_FEE"])));
+                this.serviceTaxLabel = string.Format("^{0}", (Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["TON_SIZE"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["TOTAL_FEE"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["UNACCRUED_FEE"])));
 
-                if (c07a7742a65442d70d6524e516812b207 == "是")
-                    ce5d42dbee276f5e60e9296a1aa90f6fe = string.Format("$<b>{0:N0}</b>-<br style='font-size:0.2mm'/> ¥<b>{1:N0}</b>", ((Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["TON_SIZE"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["TOTAL_FEE"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["UNACCRUED_FEE"]))));
+                if (firmNo == "是")
+                    serviceTaxLabel = string.Format("$<b>{0:N0}</b>-<br style='font-size:0.2mm'/> ¥<b>{1:N0}</b>", ((Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["TON_SIZE"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["TOTAL_FEE"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["UNACCRUED_FEE"]))));
 
                 // Each row adds its non-blank goods texts to the list. Repeats are removed after
                 // the loop.
@@ -199,7 +199,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                     // With this code and the buyer way "第三方", only the quality and result texts of
                     // the first row are taken.
-                    if (c2adcb73f3edb7117ed16e8d5e04327fc != null && c2adcb73f3edb7117ed16e8d5e04327fc.Length > 0 && c2adcb73f3edb7117ed16e8d5e04327fc[0] == "3858" && c07a7742a65442d70d6524e516812b207 == "第三方")
+                    if (reportArgs != null && reportArgs.Length > 0 && reportArgs[0] == "3858" && firmNo == "第三方")
                     {
                         if (!string.IsNullOrWhiteSpace(bllBase.String(rdr.Field<string>("GOODS_PARAMS"), true)))
                             shareCompanyLst.Add(bllBase.String(rdr.Field<string>("GOODS_PARAMS"), true));
@@ -236,19 +236,19 @@ namespace SolvoRa.Report.Report.MainReport
 
             this.ce86742156e4a13b3ca5b6afb129c0131 = c55eee3006c686dd2e9b83cfa6bcff120.Text;
 
-            this.c19f388f2f73055e5befa26f0632e41c8.Report.DataSource = dataSet.Tables[""];
+            this.xrContractExchangeSubreport.Report.DataSource = dataSet.Tables[""];
             // In this mode the client list comes from the caller when one is given. Otherwise it
             // is read from the serialized download file.
             if (!(bool)c1e85d6bfa52fcc59cf60d1105cc7ef89.Value)
             {
-                cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<CpmmonContractEntity>();
+                lstInfo = new List<CpmmonContractEntity>();
                 if (ClientList != null)
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = ClientList;
+                    lstInfo = ClientList;
                 else
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = Serialization.Server.Deserialize(File.ReadAllBytes(GetDownloadFilePath(cc7f51ebc3dcf2afecd295e8ffd02a326.Value.ToString()))) as List<CpmmonContractEntity>;
+                    lstInfo = Serialization.Server.Deserialize(File.ReadAllBytes(GetDownloadFilePath(cc7f51ebc3dcf2afecd295e8ffd02a326.Value.ToString()))) as List<CpmmonContractEntity>;
                 // The settlement date of the first entry is shown as a Chinese date. For example,
                 // 2024-03-05 prints as "2024年3月5日". The list must not be empty.
-                cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate).ToString("yyyy年M月d日");
+                cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(lstInfo[0].SettlementDate).ToString("yyyy年M月d日");
 
                 InitializeReportDetails();
             }
@@ -304,7 +304,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // This name is both the prefix of each non-party contract PDF name and the name of
                 // the returned archive.
                 string tempFilePath = "报表测试" + Guid.NewGuid().ToString();
-                this.DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;//数据源
+                this.DataSource = lstInfo;//数据源
                 // Without this, each CreateDocument would raise DataSourceDemanded and reload the
                 // single contract file, replacing the per-file list set in the loop.
                 DataSourceDemanded -= CommonContractCommodity_DataSourceDemanded; //解除绑定，否则循环中会重新加载数据源
@@ -312,16 +312,16 @@ namespace SolvoRa.Report.Report.MainReport
                 //批量处理                 
                 foreach (var dataforder in DataFile)
                 {
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<CpmmonContractEntity>();
+                    lstInfo = new List<CpmmonContractEntity>();
                     // Each batch file must deserialize to a non-empty list of
                     // CpmmonContractEntity, because entry 0 is read on the next line.
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = Serialization.Server.Deserialize(File.ReadAllBytes(dataforder)) as List<CpmmonContractEntity>;//重要
-                    cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate).ToString("yyyy年M月d日");//生成交割时间
-                    DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                    lstInfo = Serialization.Server.Deserialize(File.ReadAllBytes(dataforder)) as List<CpmmonContractEntity>;//重要
+                    cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(lstInfo[0].SettlementDate).ToString("yyyy年M月d日");//生成交割时间
+                    DataSource = lstInfo;
 
-                    // Party-signed contracts, or those with c89390da3aa0774901e7429f1a0ab6054 set,
+                    // Party-signed contracts, or those with duplexPrinting set,
                     // get their own PDF with a new Guid name and the exchange seal.
-                    if (c07a7742a65442d70d6524e516812b207 == "买卖双方" || c07a7742a65442d70d6524e516812b207 == "买方" || c07a7742a65442d70d6524e516812b207 == "卖方" || c89390da3aa0774901e7429f1a0ab6054)                   
+                    if (firmNo == "买卖双方" || firmNo == "买方" || firmNo == "卖方" || duplexPrinting)                   
                     {
                         CreateDocument();
                         string pdfFileName = "weldevel" + Guid.NewGuid().ToString();
@@ -344,21 +344,21 @@ namespace SolvoRa.Report.Report.MainReport
                             ExportToPdf(pdfFileName, null);
 
                         //单个PDF放入集合
-                        c925a95a1b81359dcb10cb6b1c6aa9f14.Add(pdfFileName);
-                        c925a95a1b81359dcb10cb6b1c6aa9f14.Add(LoggerDist());
+                        generatedFileList.Add(pdfFileName);
+                        generatedFileList.Add(LoggerDist());
                     }                   
                     // The pages are cleared so the next CreateDocument starts empty instead of
                     // appending to the previous contract.
                     Pages.Clear();
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = null;
+                    lstInfo = null;
                 }
                 // The collected PDF paths are added to the archive list only after all files have
                 // been processed.
-                c1e42415df0309e7d322239e0d61ed6b1.AddRange(c925a95a1b81359dcb10cb6b1c6aa9f14);
+                zipFileList.AddRange(generatedFileList);
 
 
                 //压缩批量pdf文件
-                clsZipFile entity = Compressor.createZip(tempFilePath, c1e42415df0309e7d322239e0d61ed6b1.ToArray());
+                clsZipFile entity = Compressor.createZip(tempFilePath, zipFileList.ToArray());
 
                 // The handler is re-attached so later single prints load their data again.
                 DataSourceDemanded += CommonContractCommodity_DataSourceDemanded;

@@ -21,14 +21,14 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 if ((bool)c199696b9f58217cf91eaef377a8b7ca2.Value)
                 {
-                    var clients = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(x => x.TradingCode).Distinct().ToList();
+                    var clients = lstInfo.Select(x => x.TradingCode).Distinct().ToList();
                     var clientData = new List<CpmmonContractEntity>();
                     WriteLog("Info", string.Format("Total clients - {0}. Started at - {1}", clients.Count(), DateTime.Now));
                     int generatedCount = 0;
-                    cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                    reportStatusEntries = new List<ReportStatus>();
                     foreach (var client in clients)
                     {
-                        clientData = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(x => x).Where(x => x.TradingCode == client).ToList();
+                        clientData = lstInfo.Select(x => x).Where(x => x.TradingCode == client).ToList();
                         if (clientData.Count > 0)
                         {
                             GenerateReport(clientData);
@@ -38,29 +38,29 @@ namespace SolvoRa.Report.Report.MainReport
                                 // Each flush sends the statuses gathered so far; the list is then
                                 // replaced so the next batch starts empty. For example, 23 clients
                                 // are sent as batches of 10, 10 and 3.
-                                ce31033bd53cd1185b9234a823b55687f(new ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-                                cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                                ce31033bd53cd1185b9234a823b55687f(new ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
+                                reportStatusEntries = new List<ReportStatus>();
                             }
                         }
                     }
                     // This sends the remainder left after the last full batch of ten. When the
                     // client count is an exact multiple of ten, the list is empty here and nothing
                     // more is sent.
-                    if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
-                        ce31033bd53cd1185b9234a823b55687f(new ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                    if (reportStatusEntries != null && reportStatusEntries.Count > 0)
+                        ce31033bd53cd1185b9234a823b55687f(new ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
                 }
                 else
                 {
                     // The institute flag is read from the first row only. An empty list throws
                     // here, and the exception is caught and logged below.
-                    if (cf9c2ba9951cd83287ab3340bd25bf6f0[0].INSTITUTE)
+                    if (lstInfo[0].INSTITUTE)
                     {
                         // Removing the handler before adding it keeps exactly one subscription
                         // when this runs more than once.
                         c38aff2a056ccd27e6a84059c8395f18a.BeforePrint -= new BeforePrintEventHandler(InstituteCell_BeforePrint);
                         c38aff2a056ccd27e6a84059c8395f18a.BeforePrint += new BeforePrintEventHandler(InstituteCell_BeforePrint);
                     }
-                    this.DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                    this.DataSource = lstInfo;
                 }
             }
             catch (Exception ex)
@@ -73,7 +73,7 @@ namespace SolvoRa.Report.Report.MainReport
         private bool WebConfigParameter()
         {
             //IF Report is normal version
-            if (c07a7742a65442d70d6524e516812b207 != "EXCEL" && c07a7742a65442d70d6524e516812b207 != "IR_PDF" && c07a7742a65442d70d6524e516812b207 != "DTCC" && c07a7742a65442d70d6524e516812b207 != "EXCEL_BALERIO" && c07a7742a65442d70d6524e516812b207 != "MORNING_UPLOAD")
+            if (firmNo != "EXCEL" && firmNo != "IR_PDF" && firmNo != "DTCC" && firmNo != "EXCEL_BALERIO" && firmNo != "MORNING_UPLOAD")
             {
                 // Modes outside the listed ones allow overwriting only when the FilterEntity
                 // setting equals Utilitys.Set.
@@ -117,7 +117,7 @@ namespace SolvoRa.Report.Report.MainReport
                         var exportOptions = new PdfExportOptions();
                         // The open password is either the client's unmasked PAN or the trimmed
                         // trading code, depending on the flag.
-                        exportOptions.PasswordSecurityOptions.OpenPassword = cda74e56dcf06edf7f64a6bb058ac8abb == 1 ? param[0].ClientPANUnMask : param1.Trim();
+                        exportOptions.PasswordSecurityOptions.OpenPassword = usePanAsPassword == 1 ? param[0].ClientPANUnMask : param1.Trim();
                         this.ExportToPdf(_pdfFilepath, exportOptions);
                     }
                     else
@@ -155,7 +155,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                 this.DataSourceDemanded += new EventHandler<EventArgs>(CommonContractCommodity_DataSourceDemanded);
 
-                cde91959e0667cb8e940601df99d21caf.Add(
+                reportStatusEntries.Add(
                     new ReportStatus
                     {
                         ClientID = param1,
@@ -175,7 +175,7 @@ namespace SolvoRa.Report.Report.MainReport
                 this.Pages.Clear();
                 WriteLog("Error", string.Format("ClientID - {0} request error. Detail message - {1}", param1.Trim(), ex.Message));
 
-                cde91959e0667cb8e940601df99d21caf.Add(
+                reportStatusEntries.Add(
                     new ReportStatus
                     {
                         ClientID = param1,
@@ -284,16 +284,16 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 c1a9bb0baef1bec082441b214f33f9faa++;
                 c6b4774bff2dba830ca0c5235f1669d77 += qty;
-                c97276ee184439033aefc5c186fc4ce8a += qtyAmount;
+                amountSum += qtyAmount;
             }
             else if (ptype.ToString() == "CDT")
             {
-                cc897005ee3f3117335026063cc6751ea++;
+                sellCount++;
                 c2cfec0f4d13c80443f50d4a9fd10add4 += contract;
-                ce102b62da3e0d9976b22311e1bd776ca += contractAmount;
+                amountTotal += contractAmount;
             }
             c45141edafc3a54b6847576e19063a431 += lotsize;
-            c727f09eadab5f3de0401df38f8c95608 += lotAmount;
+            sumForAverage += lotAmount;
         }
         #endregion
 
@@ -304,7 +304,7 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // This gives the absolute average per unit. For example, amounts summing to -150
                 // over a quantity of 30 give 5. A zero quantity yields 0 instead of dividing.
-                e.Result = Math.Abs(c97276ee184439033aefc5c186fc4ce8a / c6b4774bff2dba830ca0c5235f1669d77);
+                e.Result = Math.Abs(amountSum / c6b4774bff2dba830ca0c5235f1669d77);
             }
             else
             {
@@ -317,7 +317,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             if (c2cfec0f4d13c80443f50d4a9fd10add4 != 0)
             {
-                e.Result = Math.Abs(ce102b62da3e0d9976b22311e1bd776ca / c2cfec0f4d13c80443f50d4a9fd10add4);
+                e.Result = Math.Abs(amountTotal / c2cfec0f4d13c80443f50d4a9fd10add4);
             }
             else
             {
@@ -330,7 +330,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             if (c45141edafc3a54b6847576e19063a431 != 0)
             {
-                e.Result = Math.Abs(c727f09eadab5f3de0401df38f8c95608 / c45141edafc3a54b6847576e19063a431);
+                e.Result = Math.Abs(sumForAverage / c45141edafc3a54b6847576e19063a431);
             }
             else
             {
@@ -347,14 +347,14 @@ namespace SolvoRa.Report.Report.MainReport
         {
             // All running totals are reset here so one grid's sums do not leak into the next.
             c1a9bb0baef1bec082441b214f33f9faa = 0;
-            cc897005ee3f3117335026063cc6751ea = 0;
+            sellCount = 0;
             c242f301b6e7966ea1b266fbe6c2788ab = 0;
             c6b4774bff2dba830ca0c5235f1669d77 = 0;
             c2cfec0f4d13c80443f50d4a9fd10add4 = 0;
             c45141edafc3a54b6847576e19063a431 = 0;
-            c97276ee184439033aefc5c186fc4ce8a = 0;
-            ce102b62da3e0d9976b22311e1bd776ca = 0;
-            c727f09eadab5f3de0401df38f8c95608 = 0;
+            amountSum = 0;
+            amountTotal = 0;
+            sumForAverage = 0;
         }
         #endregion
 
@@ -363,7 +363,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             // Only a strictly positive total reads Net Credit. Zero and negative totals read Net
             // Debit.
-            if (ca759cc511185499ff37f9e49fa6c5957 > 0)
+            if (netAmountTotal > 0)
             {
                 c38aff2a056ccd27e6a84059c8395f18a.Text = "Net Credit";
             }
@@ -377,14 +377,14 @@ namespace SolvoRa.Report.Report.MainReport
         {
             double total;
             bool isTotal = double.TryParse(Convert.ToString(GetCurrentColumnValue("TotalUsdQty")), out total);
-            ca759cc511185499ff37f9e49fa6c5957 += total;
+            netAmountTotal += total;
         }
 
         private void ClientSummary_Reset(object sender, EventArgs e)
         {
             // The total restarts at 0 for each group, so the label reflects only that group's
             // rows.
-            ca759cc511185499ff37f9e49fa6c5957 = 0;
+            netAmountTotal = 0;
         }
         #endregion
         #endregion

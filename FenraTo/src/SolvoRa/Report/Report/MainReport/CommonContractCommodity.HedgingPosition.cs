@@ -213,7 +213,7 @@ namespace SolvoRa.Report.Report.MainReport
             File.AppendAllText(filepath, string.Format("ContractID -- {0}", par.Value));
              // Distinct on the anonymous type compares all three string values, so a row is
              // dropped only when code, name and address all repeat.
-             var distResult = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(args => new
+             var distResult = lstInfo.Select(args => new
             {
                 TradingCode = args.TradingCode.ToString(),
                 ClientName = args.ClientName.ToString(),

@@ -20,8 +20,8 @@ namespace SolvoRa.Report.Report.MainReport
         /// <summary>A new batch starts with no PDFs collected for the archive.</summary>
         private void BindContractInfoAndAttach()
         {
-            c925a95a1b81359dcb10cb6b1c6aa9f14 = new List<string>();
-            c1e42415df0309e7d322239e0d61ed6b1 = new List<string>();
+            generatedFileList = new List<string>();
+            zipFileList = new List<string>();
         }
 
         /// <summary>The exchange's seal (SignLogo) goes on the contract's pages as the watermark.</summary>

@@ -22,24 +22,24 @@ namespace SolvoRa.Report.Report.MainReport
             // ContractSummaryHelper is used and the GST details control keeps its previous source.
             if (Convert.ToInt64(Parameters["isSubreport"].Value) == 1)
             {
-                c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper_GST(Parameters["BrokerID"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, "DP", "");
+                c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper_GST(Parameters["BrokerID"].Value.ToString(), parameterValue, firmNo, "DP", "");
                 // These four exchange codes use the master GST details layout; any other code uses
                 // the per-exchange GST details report.
-                if (c07a7742a65442d70d6524e516812b207 == "MCX" || c07a7742a65442d70d6524e516812b207 == "NSX" || c07a7742a65442d70d6524e516812b207 == "SEBI" || c07a7742a65442d70d6524e516812b207 == "ENTITY4")
-                    c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(Parameters["BrokerID"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
+                if (firmNo == "MCX" || firmNo == "NSX" || firmNo == "SEBI" || firmNo == "ENTITY4")
+                    xrGstDetailsSubreport.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(Parameters["BrokerID"].Value.ToString(), parameterValue, firmNo);
                 else
-                    c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelper_GSTDetails(Parameters["BrokerID"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, "", "");
+                    xrGstDetailsSubreport.ReportSource = new ContractSummaryHelper_GSTDetails(Parameters["BrokerID"].Value.ToString(), parameterValue, firmNo, "", "");
             }
             else
-                c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper(Parameters["BrokerID"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, "DP");
+                c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper(Parameters["BrokerID"].Value.ToString(), parameterValue, firmNo, "DP");
 
             IEqualityComparer<SummaryHelper> comparer = new ListComparerGroup();
 
             // Rows collected by the format handler can repeat, so duplicates as defined by
             // ListComparerGroup are removed before the totals are worked out.
-            ca4ae082606e4f9967c14d3ad9e7b901a = ca4ae082606e4f9967c14d3ad9e7b901a.Distinct(comparer).ToList();
+            summaryHelperList = summaryHelperList.Distinct(comparer).ToList();
 
-            foreach (SummaryHelper sh in ca4ae082606e4f9967c14d3ad9e7b901a)
+            foreach (SummaryHelper sh in summaryHelperList)
             {
                 double sh_TotalAmt;
                 var shTotalAmt_tmp = sh.PayInPayout + sh.IXVATO + sh.ServiceTax + sh.ExchangeTransferCharge + sh.SebiTurnoverChg + sh.StampDuty + sh.NetTotal + sh.Other;
@@ -81,16 +81,16 @@ namespace SolvoRa.Report.Report.MainReport
             }
             // The GST details subreport gets the same list only when its source was set above.
             if (Convert.ToInt64(Parameters["isSubreport"].Value) == 1)
-                c39f529b6ea9fac148b76371c9d6e345c.ReportSource.DataSource = ca4ae082606e4f9967c14d3ad9e7b901a;
-            c8eea5889209249c10e5aa77ea6002d58.ReportSource.DataSource = ca4ae082606e4f9967c14d3ad9e7b901a;
+                xrGstDetailsSubreport.ReportSource.DataSource = summaryHelperList;
+            c8eea5889209249c10e5aa77ea6002d58.ReportSource.DataSource = summaryHelperList;
             // A fresh summary and list are created after binding. The subreports keep the old list
             // instance, so the next group starts empty without changing what they show.
-            cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
-            ca4ae082606e4f9967c14d3ad9e7b901a = new List<SummaryHelper>();
+            currentSummary = new SummaryHelper();
+            summaryHelperList = new List<SummaryHelper>();
             c7a0291db730dade24cdf2cfe1e129e63.Visible = false;
             // The GST footer is shown if any entry is not interstate. A null GSTType would throw
             // here.
-            if (cf9c2ba9951cd83287ab3340bd25bf6f0.Where(x => x.GSTType.ToUpper().Trim() != "INTERSTATE").Count() > 0) c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
+            if (lstInfo.Where(x => x.GSTType.ToUpper().Trim() != "INTERSTATE").Count() > 0) c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
         }
         /// <summary>
         /// Adds TotalSummary value
@@ -110,13 +110,13 @@ namespace SolvoRa.Report.Report.MainReport
             string TransactionCharercentage_Rate = (GetCurrentColumnValue("TransactionCharercentage_Rate")).ToString();
             // The arguments are swapped on purpose in the format: the transaction rate goes first
             // and the SEBI rate second.
-            cf59733b3efb6ed29853746e1c7222745.Exchange = string.Format("({1}% + SEBI {0}%)", ExchangeSEBITransactionChargeRate, TransactionCharercentage_Rate);
-            cf59733b3efb6ed29853746e1c7222745.ServiceTaxLabel = ce5d42dbee276f5e60e9296a1aa90f6fe;
-            cf59733b3efb6ed29853746e1c7222745.GSTHeader1  = ce6f31f8b30bc92ed99f6712ee8dc51ab;
-            cf59733b3efb6ed29853746e1c7222745.GSTHeader2 = ce8067f3c8c077a720306b15bde572e22;
-            cf59733b3efb6ed29853746e1c7222745.GSTHeader3  = c757741a7df9e9472b61b5372c6a2519d;
-            cf59733b3efb6ed29853746e1c7222745.GSTHeader4  = c401c2fcb277c3eb566263220b1b2a3c0;
-            getHelperAmount(cf59733b3efb6ed29853746e1c7222745, exchangeCode, totalPayInPayout, strValue);
+            currentSummary.Exchange = string.Format("({1}% + SEBI {0}%)", ExchangeSEBITransactionChargeRate, TransactionCharercentage_Rate);
+            currentSummary.ServiceTaxLabel = serviceTaxLabel;
+            currentSummary.GSTHeader1  = gstHeader1;
+            currentSummary.GSTHeader2 = gstHeader2;
+            currentSummary.GSTHeader3  = gstHeader3;
+            currentSummary.GSTHeader4  = gstHeader4;
+            getHelperAmount(currentSummary, exchangeCode, totalPayInPayout, strValue);
             // The running total adds every row, including "By" rows that were excluded above. The
             // conversion throws on a value it cannot convert.
             c30fd0a9ad81669d8c884afc430e597c4 += Convert.ToDouble(GetCurrentColumnValue("TotalPayInPayoutAmt"));
@@ -130,7 +130,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             // Resets the running total and the summary for the next group.
             c30fd0a9ad81669d8c884afc430e597c4 = 0;
-            cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
+            currentSummary = new SummaryHelper();
         }
 
         /// <summary>
@@ -140,14 +140,14 @@ namespace SolvoRa.Report.Report.MainReport
         /// <param name="e">TextFormatEventArgs</param>
         private void MainReport_NCFM_StampDuty_Format(object sender, DevExpress.XtraReports.UI.TextFormatEventArgs e)
         {
-            SummaryHelper shelper = cf59733b3efb6ed29853746e1c7222745;
-            var payInpayout = cf59733b3efb6ed29853746e1c7222745.PayInPayout;
+            SummaryHelper shelper = currentSummary;
+            var payInpayout = currentSummary.PayInPayout;
             // Trims pay-in/payout to two decimals by formatting it and parsing it back, which
             // depends on the current culture's decimal separator.
             shelper.PayInPayout = Convert.ToDouble(payInpayout.ToString("#0.00"));
             // The same instance is added each time this event fires, so duplicates are expected
             // and removed later by Distinct.
-            ca4ae082606e4f9967c14d3ad9e7b901a.Add(cf59733b3efb6ed29853746e1c7222745);
+            summaryHelperList.Add(currentSummary);
         }
     }
 }

@@ -79,7 +79,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             InitializeComponent();
 
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            firmNo = vFirmNumber;
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             // BindReport runs before the data path parameter is set, so nothing in BindReport or
             // FormatUI can rely on that path.
@@ -94,7 +94,7 @@ namespace SolvoRa.Report.Report.MainReport
             // The caller's array is stored as is, not copied, so later changes to it by the caller
             // show up here.
             _ColumnTotalNoNeed = param;
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            firmNo = vFirmNumber;
 
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             BindReport();
@@ -104,7 +104,7 @@ namespace SolvoRa.Report.Report.MainReport
             if (param.Count() >= 5) _isebf = (param[4] == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(153142));
             // The extra section is shown only for these two firm numbers. Any other value,
             // including the default empty string, leaves its designer visibility unchanged.
-            if (c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(11300) || c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(11321))
+            if (firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(11300) || firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(11321))
             {
                 c4605937b7285b350d525e2b6ac7600d8.Visible = true;
             }
@@ -147,7 +147,7 @@ namespace SolvoRa.Report.Report.MainReport
                 c57e9a2d69c170cb8ee7c02b675440c95.Visible = false;
                 c6c5267c52db22ddfa8b9dbe4546edac3.Visible = false;
                 cc41f67371326dd816978abc565f7d443.Visible = false;
-                cd93d92e973db68f7d83c7e630ed6312b.Visible = false;
+                xrClientPan.Visible = false;
                 c8f0cc88198427c7f2f027afc25d94caa.Visible = false;
                 c267ef5061f7d96d1f8da4a8255315dcf.Visible = false;
                 cb125f45ae082b546da947108a7a2d7cf.Visible = false;

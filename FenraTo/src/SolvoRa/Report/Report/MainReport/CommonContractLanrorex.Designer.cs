@@ -50,11 +50,11 @@ namespace SolvoRa.Report.Report.MainReport
                 var strStampType = GetCurrentColumnValue("StampType").ToString();
                 var strImplyDuty = GetCurrentColumnValue("MarketType").ToString();
                 var strServiceCharge = GetCurrentColumnValue("ServiceCharge").ToString();
-                cf59733b3efb6ed29853746e1c7222745.Exchange = string.Format("{0} {1} {2}", strStampType, strImplyDuty, strServiceCharge);
-                cf59733b3efb6ed29853746e1c7222745.Exch_BT_Product = string.Format("{0} {1} {2}", strStampType, strImplyDuty, strServiceCharge);
-                cf59733b3efb6ed29853746e1c7222745.SettleDate = cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate;
-                cf59733b3efb6ed29853746e1c7222745.ServiceTaxLabel = ce5d42dbee276f5e60e9296a1aa90f6fe;
-                AddSummaryValue(cf59733b3efb6ed29853746e1c7222745, strValSym, number, strInsType);
+                currentSummary.Exchange = string.Format("{0} {1} {2}", strStampType, strImplyDuty, strServiceCharge);
+                currentSummary.Exch_BT_Product = string.Format("{0} {1} {2}", strStampType, strImplyDuty, strServiceCharge);
+                currentSummary.SettleDate = lstInfo[0].SettlementDate;
+                currentSummary.ServiceTaxLabel = serviceTaxLabel;
+                AddSummaryValue(currentSummary, strValSym, number, strInsType);
             }
             catch (Exception ex)
             {
@@ -66,7 +66,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             try
             {
-                cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
+                currentSummary = new SummaryHelper();
             }
             catch (Exception ex)
             {
@@ -78,7 +78,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             try
             {
-                ca4ae082606e4f9967c14d3ad9e7b901a.Add(cf59733b3efb6ed29853746e1c7222745);
+                summaryHelperList.Add(currentSummary);
             }
             catch (Exception ex)
             {
@@ -184,7 +184,7 @@ namespace SolvoRa.Report.Report.MainReport
             try
             {
                 double da = 0.0;
-                Boolean IS_VAL = double.TryParse(string.Format("{0:0.00}", ca759cc511185499ff37f9e49fa6c5957).Replace(",", ""), out da);
+                Boolean IS_VAL = double.TryParse(string.Format("{0:0.00}", netAmountTotal).Replace(",", ""), out da);
                 if (da > 0)
                 {
                     e.Result = string.Format(AppSchemaTable.AmountInWords, ExtendedMethods.GetNoInWords(da));

@@ -38,19 +38,19 @@ namespace SolvoRa.Report.Report.MainReport
 
         public event PDFGenerated PDFGenerates;
 
-        private string c07a7742a65442d70d6524e516812b207 = "";
-        private string[] c2adcb73f3edb7117ed16e8d5e04327fc;
-        private List<CpmmonContractEntity> cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<CpmmonContractEntity>();
+        private string firmNo = "";
+        private string[] reportArgs;
+        private List<CpmmonContractEntity> lstInfo = new List<CpmmonContractEntity>();
         private List<CpmmonContractEntity> lstContracrEntity = new List<CpmmonContractEntity>();
         private List<SummaryHelper> lstSummaryHelpers = new List<SummaryHelper>();
-        private List<SummaryHelper> ca4ae082606e4f9967c14d3ad9e7b901a = new List<SummaryHelper>();
+        private List<SummaryHelper> summaryHelperList = new List<SummaryHelper>();
         private SummaryHelper Trademcx = new SummaryHelper();
         private SummaryHelper Trademcx1 = new SummaryHelper();
-        private SummaryHelper cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
+        private SummaryHelper currentSummary = new SummaryHelper();
         private string StrClientCode = "";
-        private string ce5d42dbee276f5e60e9296a1aa90f6fe = "";
+        private string serviceTaxLabel = "";
         private string LogErrorMessage = "CommonContractLanrorex : ";
-        private double ca759cc511185499ff37f9e49fa6c5957;
+        private double netAmountTotal;
         private byte[] ComponyLogo;
         private byte[] SignLogo;
         private DetailBand Detail;
@@ -105,17 +105,17 @@ namespace SolvoRa.Report.Report.MainReport
         public CommonContractLanrorex(string Date, string[] param, string vFirmNumber)
         {
             InitializeComponent();
-            c2adcb73f3edb7117ed16e8d5e04327fc = param;
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            reportArgs = param;
+            firmNo = vFirmNumber;
             Parameters["printdate"].Value = Date;
         }
 
         /// <summary>Binds the client rows (ClientList, else none).</summary>
         public void AttachDatasource(string FilePath, List<CpmmonContractEntity> ClientList = null)
         {
-            cf9c2ba9951cd83287ab3340bd25bf6f0 = ClientList ?? new List<CpmmonContractEntity>();
-            lstContracrEntity = cf9c2ba9951cd83287ab3340bd25bf6f0;
-            DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+            lstInfo = ClientList ?? new List<CpmmonContractEntity>();
+            lstContracrEntity = lstInfo;
+            DataSource = lstInfo;
         }
 
         /// <summary>One PDF per data file (a serialized list of contract rows), all zipped; returns the zip name.</summary>

@@ -31,17 +31,17 @@ namespace SolvoRa.Report.Report.MainReport
 
         private void MaskAccountNumber_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (!string.IsNullOrWhiteSpace(this.cd93d92e973db68f7d83c7e630ed6312b.Text))
+            if (!string.IsNullOrWhiteSpace(this.xrClientPan.Text))
             {
-                string text = this.cd93d92e973db68f7d83c7e630ed6312b.Text.Trim();
+                string text = this.xrClientPan.Text.Trim();
                 // Keeps the last four characters. With 1234567890 the result is ******7890, and
                 // the total length is kept.
                 string lastDigits = text.Length >= 4 ? text.Substring(text.Length - 4, 4) : "";
                 // Text shorter than four characters is shown trimmed but not masked.
                 if (text.Length < 4)
-                    this.cd93d92e973db68f7d83c7e630ed6312b.Text = text;
+                    this.xrClientPan.Text = text;
                 else
-                    this.cd93d92e973db68f7d83c7e630ed6312b.Text = new string('*', text.Length - 4) + lastDigits;
+                    this.xrClientPan.Text = new string('*', text.Length - 4) + lastDigits;
             }
         }
 
@@ -106,7 +106,7 @@ namespace SolvoRa.Report.Report.MainReport
             List<Model.MainReport.CpmmonContractEntity> createReport_List_ara_detailTable = new List<Model.MainReport.CpmmonContractEntity>();
             // Picks the entity rows for the current invoice. Their distinct billing item codes
             // then choose which rows the subreport shows.
-            createReport_List_ara_detailTable = this.cf9c2ba9951cd83287ab3340bd25bf6f0.Select(x => x).Where(x => (x.BillingInvoiceNo == billingInvoiceNo)).ToList();
+            createReport_List_ara_detailTable = this.lstInfo.Select(x => x).Where(x => (x.BillingInvoiceNo == billingInvoiceNo)).ToList();
             var taxGrp = createReport_List_ara_detailTable.Select(s => s.BillingItemCod).Distinct().ToList();
             DataTable FinalTable = new DataTable();
             foreach (var t in taxGrp)
@@ -118,14 +118,14 @@ namespace SolvoRa.Report.Report.MainReport
                 if (query1 != null && (query1.Count() > 0))
                     FinalTable.Merge(query1.CopyToDataTable());
             }
-            ((DevExpress.XtraReports.UI.XtraReportBase)((DevExpress.XtraReports.UI.SubreportBase)this.c19f388f2f73055e5befa26f0632e41c8).ReportSource).DataSource = FinalTable;
+            ((DevExpress.XtraReports.UI.XtraReportBase)((DevExpress.XtraReports.UI.SubreportBase)this.xrContractExchangeSubreport).ReportSource).DataSource = FinalTable;
         }
 
         private void PenaltyGroupFooter_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
             this.c3173eb2c3e070281bd2653642ee7b190.Visible = false;
             // The footer is visible only when at least one entity matches the predicate.
-            if (this.cf9c2ba9951cd83287ab3340bd25bf6f0.Where(c1bb0e27ba9385656f05d7dc2b8775e9f).Count() > 0)
+            if (this.lstInfo.Where(hideSharingMarkFilter).Count() > 0)
                 this.c3173eb2c3e070281bd2653642ee7b190.Visible = true;
             else
                 this.c3173eb2c3e070281bd2653642ee7b190.Visible = false;

@@ -18,7 +18,7 @@ namespace SolvoRa.Report.Report.MainReport
         private DetailBand gapsDetail;
         private GroupHeaderBand gapsGroupHeader;
         private ReportFooterBand gapsReportFooter;
-        private XRSubreport ContractDetailsSub, ContractSummaryHelperSUBREPORT, c19f388f2f73055e5befa26f0632e41c8,
+        private XRSubreport ContractDetailsSub, ContractSummaryHelperSUBREPORT, xrContractExchangeSubreport,
             c8eea5889209249c10e5aa77ea6002d58, exchangeSubreport, xrSubreport1;
         private Parameter accountParameter, c199696b9f58217cf91eaef377a8b7ca2, c7ddf0de92368c40cdf09c40c077aec11,
             cc7f51ebc3dcf2afecd295e8ffd02a326, companyParameter1, companyParameter2, companyParameter3, companyParameter4,
@@ -34,20 +34,20 @@ namespace SolvoRa.Report.Report.MainReport
             c87831595188ee1c4913dad28050f735f, ca60811d28a03502bfe33003c75e1b203, cad7a114da34096b6c0740a837768ec95, captionCell1,
             captionCell2, captionCell3, cbc852c4d7d950f1364c70af44cc60b35, cbce1fedb762b50d7296109233e6f9ade,
             cc41f67371326dd816978abc565f7d443, cc8fc4e9ff31bb80e154a69f9959e97d8, cd233dbf12528f10f694059b6e82a39dc,
-            cd4fa34f5f9a8555018948c2899bdcb69, cd673b987edcf0eded803cfde401b2800, cd93d92e973db68f7d83c7e630ed6312b,
+            cd4fa34f5f9a8555018948c2899bdcb69, cd673b987edcf0eded803cfde401b2800, xrClientPan,
             ce41c76eca30a7bc5d8d8f610b0343053, cf2a921093c6caab8458f4acf84186286, companyLabel1, companyLabel2, companyLabel3,
             hiddenControl1, hiddenControl2, hiddenControl3, hiddenControl4, hiddenControl5, hiddenControl6, hiddenControl7,
             optionCaptionCell1, optionCaptionCell2, optionCaptionCell3, optionCell1, optionCell2, optionCell3, optionDetailControl1,
             optionDetailControl2, optionOffLabel, optionOnLabel, remarkLabel, xrTableCell24;
         private int c1a9bb0baef1bec082441b214f33f9faa, c242f301b6e7966ea1b266fbe6c2788ab, c3cf9e1df5d48753d5e90892e6045ea70,
-            cc897005ee3f3117335026063cc6751ea, cda74e56dcf06edf7f64a6bb058ac8abb, ceab3d46ed24f5a1b37abe8660902809f;
-        private Func<CpmmonContractEntity, bool> c1bb0e27ba9385656f05d7dc2b8775e9f;
+            sellCount, usePanAsPassword, ceab3d46ed24f5a1b37abe8660902809f;
+        private Func<CpmmonContractEntity, bool> hideSharingMarkFilter;
         private double c2cfec0f4d13c80443f50d4a9fd10add4, c45141edafc3a54b6847576e19063a431, c6b4774bff2dba830ca0c5235f1669d77,
-            c727f09eadab5f3de0401df38f8c95608, c97276ee184439033aefc5c186fc4ce8a, ca759cc511185499ff37f9e49fa6c5957,
-            ce102b62da3e0d9976b22311e1bd776ca;
-        private EventHandler<EventArgs> c3d157602bf77c91abccc6d30bea90e5f;
+            sumForAverage, amountSum, netAmountTotal,
+            amountTotal;
+        private EventHandler<EventArgs> OnDataSourceDemanded;
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32;
-        private Action<string, string> c6868fc0064aac664cacccaf428e450d1;
+        private Action<string, string> AppendLog;
         private DateTime c942a097e6d057841569bb835e2ffc98a, cf7cb99237034c68fd8dcf4e6978532ee;
         private short companyNumber1, companyNumber2;
         private LogoCell logoCell;
@@ -57,15 +57,15 @@ namespace SolvoRa.Report.Report.MainReport
         private string PrintUnder = "";
         private SummaryHelper SummaryCF = new SummaryHelper();
         private List<SummaryHelper> SummaryList = new List<SummaryHelper>();
-        private string c07a7742a65442d70d6524e516812b207 = "";
+        private string firmNo = "";
         private DataTable c1f873a68f610673aecfc630823be6e78 = new DataTable();
         private string c74247d7b1a041c7f919f59e76657be9f = "";
         private string c8ade9df384f518c8b93dc42a8ce00c31 = "";
-        private List<SummaryHelper> ca4ae082606e4f9967c14d3ad9e7b901a = new List<SummaryHelper>();
-        private List<Model.ReportStatus> cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
-        private string ce5d42dbee276f5e60e9296a1aa90f6fe = "";
-        private SummaryHelper cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
-        private List<CpmmonContractEntity> cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<CpmmonContractEntity>();
+        private List<SummaryHelper> summaryHelperList = new List<SummaryHelper>();
+        private List<Model.ReportStatus> reportStatusEntries = new List<Model.ReportStatus>();
+        private string serviceTaxLabel = "";
+        private SummaryHelper currentSummary = new SummaryHelper();
+        private List<CpmmonContractEntity> lstInfo = new List<CpmmonContractEntity>();
         private string companyText = "";
         private List<CpmmonContractEntity> contracts = new List<CpmmonContractEntity>();
         private string dkey = "";
@@ -100,9 +100,9 @@ namespace SolvoRa.Report.Report.MainReport
         /// <summary>Joins the hidden handlers to the pieces' own routines and the bands' events to their handlers.</summary>
         private void InitializeGaps()
         {
-            this.c3d157602bf77c91abccc6d30bea90e5f = this.CommonContract_DataSourceDemanded;
-            this.c1bb0e27ba9385656f05d7dc2b8775e9f = this.HideSharingMark;
-            this.c6868fc0064aac664cacccaf428e450d1 = (tcRoutine, tcText) => File.AppendAllText(string.Format("{0}log.txt", AppDomain.CurrentDomain.BaseDirectory), string.Format("{0} : {1}{2}", tcRoutine, tcText, Environment.NewLine));
+            this.OnDataSourceDemanded = this.CommonContract_DataSourceDemanded;
+            this.hideSharingMarkFilter = this.HideSharingMark;
+            this.AppendLog = (tcRoutine, tcText) => File.AppendAllText(string.Format("{0}log.txt", AppDomain.CurrentDomain.BaseDirectory), string.Format("{0} : {1}{2}", tcRoutine, tcText, Environment.NewLine));
             this.gapsGroupHeader.GroupFields.Add(new GroupField("TradingCode"));
             this.gapsReportFooter.BeforePrint += new BeforePrintEventHandler(this.ReportFooter_BeforePrint);
         }
@@ -110,7 +110,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// <summary>Binds the contract rows read by AttachDatasource to the report (and to the per-client split).</summary>
         private void BindContracts()
         {
-            cf9c2ba9951cd83287ab3340bd25bf6f0 = contracts;
+            lstInfo = contracts;
             lstContractDetailByIssue = contracts;
             DataSource = contracts;
         }
@@ -129,7 +129,7 @@ namespace SolvoRa.Report.Report.MainReport
         private void PrepareLayout()
         {
             c2cfec0f4d13c80443f50d4a9fd10add4 = c45141edafc3a54b6847576e19063a431 = c6b4774bff2dba830ca0c5235f1669d77 = 0;
-            ce102b62da3e0d9976b22311e1bd776ca = c727f09eadab5f3de0401df38f8c95608 = c97276ee184439033aefc5c186fc4ce8a = ca759cc511185499ff37f9e49fa6c5957 = 0;
+            amountTotal = sumForAverage = amountSum = netAmountTotal = 0;
         }
 
         /// <summary>The logo cell, whose size AttachDatasource sets in whole units.</summary>

@@ -39,16 +39,16 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     // One note per distinct TradingCode. Each code is exported once, in the order
                     // it first appears.
-                    var trades = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(x => x.TradingCode).Distinct().ToList();
+                    var trades = lstInfo.Select(x => x.TradingCode).Distinct().ToList();
 
                     List<CpmmonContractEntity> tradetData = new List<CpmmonContractEntity>();
-                    c6868fc0064aac664cacccaf428e450d1("GetDataToPrint", "Picking data to process- ( " + trades.Count().ToString() + " ) " + DateTime.Now);
+                    AppendLog("GetDataToPrint", "Picking data to process- ( " + trades.Count().ToString() + " ) " + DateTime.Now);
                     int j = 0;
-                    cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
+                    reportStatusEntries = new List<Model.ReportStatus>();
                     foreach (string cData in trades)
                     {
                         //Added TradingCode to get single trading code Records
-                        tradetData = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(x => x).Where(x => x.TradingCode == cData).ToList();
+                        tradetData = lstInfo.Select(x => x).Where(x => x.TradingCode == cData).ToList();
                         // A distinct code always has at least one row. The guard keeps
                         // ContractData[0] from being read on an empty list.
                         if (tradetData.Count == 0) continue;
@@ -60,21 +60,21 @@ namespace SolvoRa.Report.Report.MainReport
                         // list is restarted. This keeps each serialized batch bounded.
                         if (j % 100 == 0)
                         {
-                            PDFGenerates.Invoke(new ReportService.ReportStatusByre() { ClientDetails = Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-                            cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
+                            PDFGenerates.Invoke(new ReportService.ReportStatusByre() { ClientDetails = Server.Serialize(reportStatusEntries) });
+                            reportStatusEntries = new List<Model.ReportStatus>();
                         }
                     }
 
                     // Sends the last partial batch. When the count is an exact multiple of 100,
                     // the list is empty here and nothing more is sent.
-                    if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
-                        PDFGenerates.Invoke(new ReportService.ReportStatusByre() { ClientDetails = Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                    if (reportStatusEntries != null && reportStatusEntries.Count > 0)
+                        PDFGenerates.Invoke(new ReportService.ReportStatusByre() { ClientDetails = Server.Serialize(reportStatusEntries) });
                 }
                 else
                 {
                     // Outside per-client mode, the whole list is bound as one report and the
                     // header values are read from the current row.
-                    this.DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                    this.DataSource = lstInfo;
                     c74247d7b1a041c7f919f59e76657be9f = GetCurrentColumnValue("Exchange").ToString();
                     ceab3d46ed24f5a1b37abe8660902809f = Convert.ToInt32(GetCurrentColumnValue("ContactDetail"));
                     cf7cb99237034c68fd8dcf4e6978532ee = Convert.ToDateTime(GetCurrentColumnValue("TradeDate").ToString());
@@ -99,16 +99,16 @@ namespace SolvoRa.Report.Report.MainReport
                 // Detach the DataSourceDemanded handler while this client's rows are bound, so the
                 // handler cannot replace ContractData during export. It is attached again further
                 // down once the status is recorded.
-                this.DataSourceDemanded -= new System.EventHandler<System.EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
+                this.DataSourceDemanded -= new System.EventHandler<System.EventArgs>(this.OnDataSourceDemanded);
                 // The default name is CC_<code>_<settlement date as dd-MMM-yyyy>. The modes below
                 // add exchange, contract number and product code.
                 string FileName = string.Format("CC_{1}_{0}", Convert.ToDateTime(ContractData[0].SettlementDate).ToString("dd-MMM-yyyy"), TradingCode.Trim());
-                if (c07a7742a65442d70d6524e516812b207 == "forsc")
+                if (firmNo == "forsc")
                 {
                     FileName = string.Format("CC_{0}_{1}_{2}_{3}_{4}", ContractData[0].SettlementDate.ToString("dd-MMM-yyyy"), TradingCode.Trim(), ContractData[0].Exchange.Trim(), ContractData[0].ContractNumber, ContractData[0].ProductCode);
                 }
                 else
-                    if (c07a7742a65442d70d6524e516812b207 == "forscdate" || c07a7742a65442d70d6524e516812b207 == "forcommoscdate" || c07a7742a65442d70d6524e516812b207 == "forcurrscdate" || c07a7742a65442d70d6524e516812b207 == "forindexoptscdate")
+                    if (firmNo == "forscdate" || firmNo == "forcommoscdate" || firmNo == "forcurrscdate" || firmNo == "forindexoptscdate")
                 {
                     // The date-based modes take the date from the report parameter instead of the
                     // row's SettlementDate.
@@ -128,7 +128,7 @@ namespace SolvoRa.Report.Report.MainReport
                         PdfExportOptions options = new PdfExportOptions();
                         // The open password is the unmasked PAN when that option equals 1, and
                         // otherwise the trimmed trading code.
-                        options.PasswordSecurityOptions.OpenPassword = (this.cda74e56dcf06edf7f64a6bb058ac8abb == 1) ? ContractData[0].ClientPANUnMask : TradingCode.Trim();
+                        options.PasswordSecurityOptions.OpenPassword = (this.usePanAsPassword == 1) ? ContractData[0].ClientPANUnMask : TradingCode.Trim();
                         this.ExportToPdf(pdfPaths, options);
                     }
                     else
@@ -149,16 +149,16 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     msg = "File Already Exists";
                 }
-                this.DataSourceDemanded += new System.EventHandler<System.EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
-                cde91959e0667cb8e940601df99d21caf.Add(new Model.ReportStatus() { ClientID = TradingCode, OptionName = "Contract Note", Status = "", FileName = FileName, FileLocation = pdfPaths, TRDATE = ContractData[0].SettlementDate, ErrorDescription = msg });
+                this.DataSourceDemanded += new System.EventHandler<System.EventArgs>(this.OnDataSourceDemanded);
+                reportStatusEntries.Add(new Model.ReportStatus() { ClientID = TradingCode, OptionName = "Contract Note", Status = "", FileName = FileName, FileLocation = pdfPaths, TRDATE = ContractData[0].SettlementDate, ErrorDescription = msg });
             }
             catch (Exception ex)
             {
-                this.DataSourceDemanded -= new System.EventHandler<System.EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
-                this.DataSourceDemanded += new System.EventHandler<System.EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
+                this.DataSourceDemanded -= new System.EventHandler<System.EventArgs>(this.OnDataSourceDemanded);
+                this.DataSourceDemanded += new System.EventHandler<System.EventArgs>(this.OnDataSourceDemanded);
                 Pages.Clear();
                 // A failed client records an Error status and the loop goes on to the next client.
-                cde91959e0667cb8e940601df99d21caf.Add(new Model.ReportStatus() { ClientID = TradingCode, OptionName = "Contract Note", Status = "Error", ErrorDescription = ex.Message, TRDATE = ContractData[0].SettlementDate });
+                reportStatusEntries.Add(new Model.ReportStatus() { ClientID = TradingCode, OptionName = "Contract Note", Status = "Error", ErrorDescription = ex.Message, TRDATE = ContractData[0].SettlementDate });
             }
         }
 
@@ -237,17 +237,17 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     c1a9bb0baef1bec082441b214f33f9faa++;
                     c6b4774bff2dba830ca0c5235f1669d77 += Ttl;
-                    c97276ee184439033aefc5c186fc4ce8a += Amt;
+                    amountSum += Amt;
                 }
                 else if (Activity.ToString() == "SELL")
                 {
-                    cc897005ee3f3117335026063cc6751ea++;
+                    sellCount++;
                     c2cfec0f4d13c80443f50d4a9fd10add4 += BuyQty;
-                    ce102b62da3e0d9976b22311e1bd776ca += BuyAmt;
+                    amountTotal += BuyAmt;
                 }
                 // SellQty and SellAvgAmt are added for every row, whatever its Activity.
                 c45141edafc3a54b6847576e19063a431 += SellQty;
-                c727f09eadab5f3de0401df38f8c95608 += SellAmt;
+                sumForAverage += SellAmt;
             }
             catch (Exception ex)
             {
@@ -263,14 +263,14 @@ namespace SolvoRa.Report.Report.MainReport
             try
             {
                 c1a9bb0baef1bec082441b214f33f9faa = 0;
-                cc897005ee3f3117335026063cc6751ea = 0;
+                sellCount = 0;
                 c242f301b6e7966ea1b266fbe6c2788ab = 0;
                 c6b4774bff2dba830ca0c5235f1669d77 = 0;
                 c2cfec0f4d13c80443f50d4a9fd10add4 = 0;
                 c45141edafc3a54b6847576e19063a431 = 0;
-                c97276ee184439033aefc5c186fc4ce8a = 0;
-                ce102b62da3e0d9976b22311e1bd776ca = 0;
-                c727f09eadab5f3de0401df38f8c95608 = 0;
+                amountSum = 0;
+                amountTotal = 0;
+                sumForAverage = 0;
             }
             catch (Exception ex)
             {
@@ -284,7 +284,7 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // The signature image is chosen only when the running TO_NUMBER_1 total is above
                 // zero. Zero or a negative total gets the blank image.
-                if (ca759cc511185499ff37f9e49fa6c5957 > 0)
+                if (netAmountTotal > 0)
                 {
                     c38aff2a056ccd27e6a84059c8395f18a.Text = "WALL_BMR_sign-zalvitro.png";
                 }
@@ -307,7 +307,7 @@ namespace SolvoRa.Report.Report.MainReport
                 double Ttl;
                 // A value that cannot be parsed adds 0 to the running total.
                 bool BuyBool = Double.TryParse(Convert.ToString(GetCurrentColumnValue("TO_NUMBER_1")), out Ttl);
-                ca759cc511185499ff37f9e49fa6c5957 += Ttl;
+                netAmountTotal += Ttl;
             }
             catch (Exception ex)
             {
@@ -319,7 +319,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             try
             {
-                ca759cc511185499ff37f9e49fa6c5957 = 0;
+                netAmountTotal = 0;
             }
             catch (Exception ex)
             {
@@ -336,7 +336,7 @@ namespace SolvoRa.Report.Report.MainReport
                     // The average is the summed amount over the summed quantity, taken as an
                     // absolute value. For example, an amount of -5000 over a quantity of 50 gives
                     // 100. A zero quantity gives 0 instead of dividing by zero.
-                    e.Result = Math.Abs((c727f09eadab5f3de0401df38f8c95608) / (c45141edafc3a54b6847576e19063a431));
+                    e.Result = Math.Abs((sumForAverage) / (c45141edafc3a54b6847576e19063a431));
                 }
                 else
                 {
@@ -359,7 +359,7 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     // Buy-side average, following the same rule as the running total. For example,
                     // 2400 over 12 gives 200.
-                    e.Result = Math.Abs(ce102b62da3e0d9976b22311e1bd776ca / (c2cfec0f4d13c80443f50d4a9fd10add4));
+                    e.Result = Math.Abs(amountTotal / (c2cfec0f4d13c80443f50d4a9fd10add4));
                 }
                 else
                 {
@@ -381,7 +381,7 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     // Average of Amt over Ttl for BUY rows, as an absolute value. It is 0 when Ttl
                     // sums to zero.
-                    e.Result = Math.Abs((c97276ee184439033aefc5c186fc4ce8a) / (c6b4774bff2dba830ca0c5235f1669d77));
+                    e.Result = Math.Abs((amountSum) / (c6b4774bff2dba830ca0c5235f1669d77));
                 }
                 else
                 {

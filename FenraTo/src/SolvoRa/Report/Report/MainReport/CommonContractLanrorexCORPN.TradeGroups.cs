@@ -77,13 +77,13 @@ namespace SolvoRa.Report.Report.MainReport
                 string series = ((object)GetCurrentColumnValue("Series")).ToString();
                 // Exchange and Exch_BT_Product get the same text, for example "ABC-EQ-CNC", built
                 // from symbol, series and product.
-                cf59733b3efb6ed29853746e1c7222745.Exchange = string.Format("{0}-{1}-{2}", symbol, series, product);
-                cf59733b3efb6ed29853746e1c7222745.Exch_BT_Product = string.Format("{0}-{1}-{2}", symbol, series, product);
+                currentSummary.Exchange = string.Format("{0}-{1}-{2}", symbol, series, product);
+                currentSummary.Exch_BT_Product = string.Format("{0}-{1}-{2}", symbol, series, product);
                 // Uses the first element's SettlementDate. If that collection is empty this
                 // throws, and the row is never added.
-                cf59733b3efb6ed29853746e1c7222745.SettleDate = cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate;
-                cf59733b3efb6ed29853746e1c7222745.ServiceTaxLabel = ce5d42dbee276f5e60e9296a1aa90f6fe;
-                Add(cf59733b3efb6ed29853746e1c7222745, exch, exchangerate, seg);
+                currentSummary.SettleDate = lstInfo[0].SettlementDate;
+                currentSummary.ServiceTaxLabel = serviceTaxLabel;
+                Add(currentSummary, exch, exchangerate, seg);
             }
             catch (Exception ex)
             {
@@ -100,7 +100,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // A new SummaryHelper is made for each report run, so totals from an earlier print
                 // do not carry over. Every later handler uses this instance, so this must run
                 // before any group prints.
-                cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
+                currentSummary = new SummaryHelper();
             }
             catch (Exception ex)
             {
@@ -114,7 +114,7 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // Adds the shared summary object, not a copy. Later changes to its totals show up
                 // in the collection too.
-                ca4ae082606e4f9967c14d3ad9e7b901a.Add(cf59733b3efb6ed29853746e1c7222745);
+                summaryHelperList.Add(currentSummary);
             }
             catch (Exception ex)
             {
@@ -241,7 +241,7 @@ namespace SolvoRa.Report.Report.MainReport
                 double totalamount = 0.00;
                 // Commas are removed before parsing; the sign is kept, so a negative total such
                 // as "-1,234.50" gets the text for 0 or below.
-                Double.TryParse(string.Format("{0}", ca759cc511185499ff37f9e49fa6c5957).Replace(",", ""), out totalamount);
+                Double.TryParse(string.Format("{0}", netAmountTotal).Replace(",", ""), out totalamount);
                 // Anything 0 or below, or text that fails to parse, gives the fixed text ZEROPAY.
                 // The format string has no placeholder, so the words argument is never shown.
                 if (totalamount > 0)

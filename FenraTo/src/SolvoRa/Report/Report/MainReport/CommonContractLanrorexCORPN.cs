@@ -47,7 +47,7 @@ namespace SolvoRa.Report.Report.MainReport
         public CommonContractLanrorexCORPN(String Date, string DataPath, string vFirmNumber = "")
         {
             InitializeComponent();
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            firmNo = vFirmNumber;
 
             // The date is assigned before ReportFormating, which reads only other parameters.
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
@@ -63,7 +63,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             InitializeComponent();
             Param = param;
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            firmNo = vFirmNumber;
 
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             this.ReportFormating();
@@ -122,7 +122,7 @@ namespace SolvoRa.Report.Report.MainReport
                     this.c57e9a2d69c170cb8ee7c02b675440c95.Visible = false;
                     this.c6c5267c52db22ddfa8b9dbe4546edac3.Visible = false;
                     this.cc41f67371326dd816978abc565f7d443.Visible = false;
-                    this.cd93d92e973db68f7d83c7e630ed6312b.Visible = false;
+                    this.xrClientPan.Visible = false;
 
                     // A new handler is added on every call, so calling this method twice would
                     // attach the same cancel check twice. Rows whose F5 value is non-empty after

@@ -59,7 +59,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // leaves untouched.
                 if (Convert.ToInt64(Parameters[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252709)].Value) == 0)
                 {
-                    ccc8b9567d4e4472c7c8267bc8bc814bd.Visible = false;
+                    xrBranchTitle.Visible = false;
                     c23376f17b3028156f99b7f7716de831f.Visible = false;
                 }
                 cd36f9955d94a850df718f448e471bc37();
@@ -109,7 +109,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                     // The same rule applies here: the cell must be boxed as Int16, or the cast
                     // throws.
-                    cda74e56dcf06edf7f64a6bb058ac8abb = (Int16)dt[0][A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(253078)];
+                    usePanAsPassword = (Int16)dt[0][A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(253078)];
                     // The field is replaced, trimmed, only when the cell is not blank.
                     if (!string.IsNullOrWhiteSpace(dt[0][A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(253113)].ToString())) c8ade9df384f518c8b93dc42a8ce00c31 = System.Convert.ToString(dt[0][A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(253113)]).Trim();
 
@@ -122,15 +122,15 @@ namespace SolvoRa.Report.Report.MainReport
                 c88cceeb509bc1b3f2167ffbb57b0bd4d.Image = byteArrayToImage(SignLogo);
                 // These guards let the array be null or short. Element 1 is used only when it
                 // exists and is not blank.
-                if (c2adcb73f3edb7117ed16e8d5e04327fc != null && c2adcb73f3edb7117ed16e8d5e04327fc.Length > 1 && !string.IsNullOrWhiteSpace(c2adcb73f3edb7117ed16e8d5e04327fc[1]))
-                    cc348ffdabd77dc9ceeae6b5d6c78a47c.Text = c2adcb73f3edb7117ed16e8d5e04327fc[1];
+                if (reportArgs != null && reportArgs.Length > 1 && !string.IsNullOrWhiteSpace(reportArgs[1]))
+                    cc348ffdabd77dc9ceeae6b5d6c78a47c.Text = reportArgs[1];
 
                 // Element 2 is read as a file path and deserialized. If the bytes hold a different
                 // type, the as cast leaves the list null.
-                if (c2adcb73f3edb7117ed16e8d5e04327fc != null && c2adcb73f3edb7117ed16e8d5e04327fc.Length > 2 && !string.IsNullOrWhiteSpace(c2adcb73f3edb7117ed16e8d5e04327fc[2]))
+                if (reportArgs != null && reportArgs.Length > 2 && !string.IsNullOrWhiteSpace(reportArgs[2]))
                 {
                     c45c5f391cd5043cc125c4ddbae99c7f0 = new List<CpOpenPosition>();
-                    c45c5f391cd5043cc125c4ddbae99c7f0 = Serialization.Server.Deserialize(System.IO.File.ReadAllBytes(c2adcb73f3edb7117ed16e8d5e04327fc[2])) as List<CpOpenPosition>;
+                    c45c5f391cd5043cc125c4ddbae99c7f0 = Serialization.Server.Deserialize(System.IO.File.ReadAllBytes(reportArgs[2])) as List<CpOpenPosition>;
                 }
 
                 c1f873a68f610673aecfc630823be6e78 = ds.Tables[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(253280)];
@@ -146,16 +146,16 @@ namespace SolvoRa.Report.Report.MainReport
 
                 // The sub-report gets a fresh ContractExchangeHelper each time this runs, bound to
                 // the table read above.
-                c19f388f2f73055e5befa26f0632e41c8.ReportSource = new ContractExchangeHelper();
-                c19f388f2f73055e5befa26f0632e41c8.ReportSource.DataSource = c1f873a68f610673aecfc630823be6e78;
+                xrContractExchangeSubreport.ReportSource = new ContractExchangeHelper();
+                xrContractExchangeSubreport.ReportSource.DataSource = c1f873a68f610673aecfc630823be6e78;
 
                 // The caption format depends on the comparison below, and both read only the first
                 // row's value.
                 if (c1f873a68f610673aecfc630823be6e78 != null && c1f873a68f610673aecfc630823be6e78.Rows.Count > 0)
                 {
-                    ce5d42dbee276f5e60e9296a1aa90f6fe = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(268924), c1f873a68f610673aecfc630823be6e78.Rows[0][A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(253373)]);
+                    serviceTaxLabel = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(268924), c1f873a68f610673aecfc630823be6e78.Rows[0][A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(253373)]);
 
-                    if (c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(13298)) ce5d42dbee276f5e60e9296a1aa90f6fe = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(253448), c1f873a68f610673aecfc630823be6e78.Rows[0][A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(253373)]);
+                    if (firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(13298)) serviceTaxLabel = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(253448), c1f873a68f610673aecfc630823be6e78.Rows[0][A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(253373)]);
                     // Each row is rewritten in place before the sub-report reads it. The second
                     // comparison runs after the first assignment, so a value produced by the first
                     // rule can still be matched by the second.
@@ -177,7 +177,7 @@ namespace SolvoRa.Report.Report.MainReport
                         // When the first element matches, only the first row's two term columns
                         // are gathered and the loop stops. Otherwise every row contributes all
                         // four term columns.
-                        if (c2adcb73f3edb7117ed16e8d5e04327fc != null && c2adcb73f3edb7117ed16e8d5e04327fc.Length != 0 && c2adcb73f3edb7117ed16e8d5e04327fc[0] == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(153142))
+                        if (reportArgs != null && reportArgs.Length != 0 && reportArgs[0] == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(153142))
                         {
                             if(!string.IsNullOrWhiteSpace( BLL.bllBase.String(item.Field<string>(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(253559)))))
                                 lstTerms.Add(BLL.bllBase.String(item.Field<string>(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(253559))));
@@ -247,24 +247,24 @@ namespace SolvoRa.Report.Report.MainReport
                     c84c2de18c434843e8e4fbb88f71ce638.Visible = false;
                 }
 
-                c19f388f2f73055e5befa26f0632e41c8.Report.DataSource = ds.Tables[""];
+                xrContractExchangeSubreport.Report.DataSource = ds.Tables[""];
 
                 // This is an unboxing cast, so the parameter value must be a real bool. Saved
                 // entries load only when it is false.
                 if (!(bool)c1e85d6bfa52fcc59cf60d1105cc7ef89.Value)
                 {
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<CpmmonContractEntity>();
+                    lstInfo = new List<CpmmonContractEntity>();
                     // An explicitly passed list takes precedence over the file named in the
                     // parameter.
                     if (ClientList != null)
-                        cf9c2ba9951cd83287ab3340bd25bf6f0 = ClientList;
+                        lstInfo = ClientList;
                      else
-                        cf9c2ba9951cd83287ab3340bd25bf6f0 = Serialization.Server.Deserialize(System.IO.File.ReadAllBytes(GetDownloadFile(cc7f51ebc3dcf2afecd295e8ffd02a326.Value.ToString()))) as List<CpmmonContractEntity>;
+                        lstInfo = Serialization.Server.Deserialize(System.IO.File.ReadAllBytes(GetDownloadFile(cc7f51ebc3dcf2afecd295e8ffd02a326.Value.ToString()))) as List<CpmmonContractEntity>;
 
 
                     // The list needs at least one entry. An empty or null list throws here, and
                     // the exception is logged by the catch below.
-                    cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate).ToString(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(149767));
+                    cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(lstInfo[0].SettlementDate).ToString(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(149767));
                     c9fc3cdaab6d4cd61285c667a552e9fe7();
                 }
             }

@@ -18,8 +18,8 @@ namespace SolvoRa.Report.Report.MainReport
         /// </summary>
         private void AddToSummary(SummaryHelper summary, string chargeCategory, double amount, string chargeName)
         {
-            c8d8d3e7d2d6a0bd2a6602efa76616e6c matcher = new c8d8d3e7d2d6a0bd2a6602efa76616e6c();
-            matcher.cd55b7627f2f04206127aa783c161f3b4 = chargeName;
+            ChargeNameMatcher matcher = new ChargeNameMatcher();
+            matcher.ChargeName = chargeName;
             try
             {
                 // Any category other than this one goes straight to PayInPayout. No name matching
@@ -89,7 +89,7 @@ namespace SolvoRa.Report.Report.MainReport
                             summary.Other += amount;
                         }
                     }
-                    else if (matcher.cd55b7627f2f04206127aa783c161f3b4 == A.ccd1c3805b5781de7957985d36787f8bd(255436))
+                    else if (matcher.ChargeName == A.ccd1c3805b5781de7957985d36787f8bd(255436))
                     {
                         summary.SebiTurnoverChg += amount;
                         // Same rule as for the transfer charge: with the parameter at 1 or 2, this
@@ -201,7 +201,7 @@ namespace SolvoRa.Report.Report.MainReport
                 double amount = 0;
                 // The listed characters are removed before parsing. If parsing fails, amount stays
                 // 0 and the non-positive format is used.
-                bool parsed = double.TryParse(string.Format(A.ccd1c3805b5781de7957985d36787f8bd(5504), ca759cc511185499ff37f9e49fa6c5957).Replace(A.ccd1c3805b5781de7957985d36787f8bd(10271), A.ccd1c3805b5781de7957985d36787f8bd(2154)).Replace(A.ccd1c3805b5781de7957985d36787f8bd(150644), A.ccd1c3805b5781de7957985d36787f8bd(2154)), out amount);
+                bool parsed = double.TryParse(string.Format(A.ccd1c3805b5781de7957985d36787f8bd(5504), netAmountTotal).Replace(A.ccd1c3805b5781de7957985d36787f8bd(10271), A.ccd1c3805b5781de7957985d36787f8bd(2154)).Replace(A.ccd1c3805b5781de7957985d36787f8bd(150644), A.ccd1c3805b5781de7957985d36787f8bd(2154)), out amount);
                 // Zero and negative amounts both take the else branch.
                 if (amount > 0)
                 {
@@ -238,7 +238,7 @@ namespace SolvoRa.Report.Report.MainReport
         private void SplitAndExportByClient()
         {
             // Runs only for these two values of the field; otherwise nothing is exported.
-            if (c07a7742a65442d70d6524e516812b207 == A.ccd1c3805b5781de7957985d36787f8bd(12591) || c07a7742a65442d70d6524e516812b207 == A.ccd1c3805b5781de7957985d36787f8bd(12612))
+            if (firmNo == A.ccd1c3805b5781de7957985d36787f8bd(12591) || firmNo == A.ccd1c3805b5781de7957985d36787f8bd(12612))
             {
                 try
                 {
@@ -247,27 +247,27 @@ namespace SolvoRa.Report.Report.MainReport
                     List<DevExpress.XtraPrinting.BookmarkNode> bookmarks = base.Pages[0].Document.BookmarkNodes.Cast<BookmarkNode>().ToList();
                     DevExpress.XtraReports.UI.XtraReport merged = new DevExpress.XtraReports.UI.XtraReport();
                     bool hasBookmarks = false;
-                    List<CommonContractLanrorexCORPN01082024.c6038d4c8c38caae0c8a01ae2cfb155b9> clients = new List<CommonContractLanrorexCORPN01082024.c6038d4c8c38caae0c8a01ae2cfb155b9>();
+                    List<CommonContractLanrorexCORPN01082024.SectionClient> clients = new List<CommonContractLanrorexCORPN01082024.SectionClient>();
                     List<int> indices = Enumerable.Range(0, bookmarks.Count).ToList();
                     List<int> blankPagePositions = new List<int>();
                     foreach (var index in indices)
                     {
                         {
                             CommonContractLanrorexCORPN01082024.cb5f69fa422d598454f72aba28ba1b9ee section = new CommonContractLanrorexCORPN01082024.cb5f69fa422d598454f72aba28ba1b9ee();
-                            section.cc6e98c1e6be6b0f27c19cda544a73f4f = bookmarks[index];
-                            section.c0431549f11da1dc243c3a09d7727cca4 = section.cc6e98c1e6be6b0f27c19cda544a73f4f.PageIndex;
+                            section.Bookmark = bookmarks[index];
+                            section.FirstPageIndex = section.Bookmark.PageIndex;
                             // A section ends one page before the next bookmark starts, and the
                             // last section runs to the final page. With bookmarks on pages 0, 3
                             // and 4 of a 6-page document, the sections are 0–2, 3–3 and 4–5.
-                            section.c4047e77bc9d5bf8617c60cc504f4a439 = index == bookmarks.Count - 1 ? base.Pages.Count - 1 : bookmarks[index + 1].PageIndex - 1;
+                            section.lastPageIndex = index == bookmarks.Count - 1 ? base.Pages.Count - 1 : bookmarks[index + 1].PageIndex - 1;
                             // The client for this section is the first match from the client
                             // collection.
-                            section.c426aa94d840003e0ea72a0e6bb62fdaf = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(section.cbeb89dd26dd0a6e1e95d2d558c845c0d).Select(section.cbacae4348f8ed828da3b96ad7ea87ade).FirstOrDefault();
+                            section.c426aa94d840003e0ea72a0e6bb62fdaf = lstInfo.Where(section.MatchesSectionCode).Select(section.cbacae4348f8ed828da3b96ad7ea87ade).FirstOrDefault();
                             // The bookmark reference is dropped once its page index has been
                             // copied.
-                            section.cc6e98c1e6be6b0f27c19cda544a73f4f = null;
+                            section.Bookmark = null;
                             hasBookmarks = true;
-                            List<DevExpress.XtraPrinting.Page> sectionPages = base.Pages.Where(section.c4424f1f223345293ae1ea9af2fb6a6f1).Select(w.c210b9f784a8361a7ea3a5d99c1e17a28.cf5b4bb0b98b01ce3ae5e2798d5311dd0).ToList();
+                            List<DevExpress.XtraPrinting.Page> sectionPages = base.Pages.Where(section.ContainsPage).Select(w.c210b9f784a8361a7ea3a5d99c1e17a28.cf5b4bb0b98b01ce3ae5e2798d5311dd0).ToList();
                             // Pages are appended section by section, so the merged page order
                             // follows the bookmark order.
                             merged.Pages.AddRange(base.Pages.Where(section.ca01338457692577c1a62eadeee144326).Select(w.c210b9f784a8361a7ea3a5d99c1e17a28.cbad55aabc8a8c827ff02bdc26a79fad1).ToArray());
@@ -315,7 +315,7 @@ namespace SolvoRa.Report.Report.MainReport
                             string pdfPath = A.ccd1c3805b5781de7957985d36787f8bd(256265) + Guid.NewGuid();
                             pdfPath = string.Format(A.ccd1c3805b5781de7957985d36787f8bd(253750), AppDomain.CurrentDomain.BaseDirectory, pdfPath);
                             merged.ExportToPdf(pdfPath);
-                            c925a95a1b81359dcb10cb6b1c6aa9f14.Add(pdfPath);
+                            generatedFileList.Add(pdfPath);
                         }
                     }
 
@@ -330,7 +330,7 @@ namespace SolvoRa.Report.Report.MainReport
                             // exactly the original pages.
                             merged.Pages.AddRange(base.Pages);
                             merged.ExportToPdf(allPagesPath);
-                            c925a95a1b81359dcb10cb6b1c6aa9f14.Add(allPagesPath);
+                            generatedFileList.Add(allPagesPath);
                         }
                     }
 
@@ -341,7 +341,7 @@ namespace SolvoRa.Report.Report.MainReport
                         {
                             string listPath = string.Format(A.ccd1c3805b5781de7957985d36787f8bd(256097), AppDomain.CurrentDomain.BaseDirectory, Guid.NewGuid());
                             System.IO.File.AppendAllText(listPath, string.Format(A.ccd1c3805b5781de7957985d36787f8bd(256166), c7ddf0de92368c40cdf09c40c077aec11.Value));
-                            foreach (CommonContractLanrorexCORPN01082024.c6038d4c8c38caae0c8a01ae2cfb155b9 client in clients)
+                            foreach (CommonContractLanrorexCORPN01082024.SectionClient client in clients)
                             {
                                 // A substring in the address is replaced so each client stays on
                                 // one line of the list.
@@ -350,7 +350,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                             // The list path is added after the PDF paths, so the PDFs come first
                             // in the output list.
-                            c925a95a1b81359dcb10cb6b1c6aa9f14.Add(listPath);
+                            generatedFileList.Add(listPath);
                         }
                     }
                 }

@@ -80,7 +80,7 @@ namespace SolvoRa.Report.Report.MainReport
         public CommonContractLanrorexCORPN01082024(string Date, string DataPath, string vFirmNumber = "")
         {
             InitializeComponent();
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            firmNo = vFirmNumber;
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             AfterInitialze();
             // Set after AfterInitialze, so the section and buyer setup never sees this path value.
@@ -92,7 +92,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             InitializeComponent();
             paramPDFPath = param;
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            firmNo = vFirmNumber;
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             AfterInitialze();
             c199696b9f58217cf91eaef377a8b7ca2.Value = true;
@@ -146,7 +146,7 @@ namespace SolvoRa.Report.Report.MainReport
                     c57e9a2d69c170cb8ee7c02b675440c95.Visible = false;
                     c6c5267c52db22ddfa8b9dbe4546edac3.Visible = false;
                     cc41f67371326dd816978abc565f7d443.Visible = false;
-                    cd93d92e973db68f7d83c7e630ed6312b.Visible = false;
+                    xrClientPan.Visible = false;
                     // The handler is attached only on this path, so for other buyers every row
                     // prints.
                     c4b82b39e0ac4d80787e09667f6c66622.BeforePrint += XrlblLawyerOtherResent_BeforePrint;

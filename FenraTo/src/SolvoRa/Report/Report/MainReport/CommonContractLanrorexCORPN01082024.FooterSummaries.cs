@@ -69,16 +69,16 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     c1a9bb0baef1bec082441b214f33f9faa++;
                     c6b4774bff2dba830ca0c5235f1669d77 = c6b4774bff2dba830ca0c5235f1669d77 + buycount;
-                    c97276ee184439033aefc5c186fc4ce8a = c97276ee184439033aefc5c186fc4ce8a + buyContract;
+                    amountSum = amountSum + buyContract;
                 }
                 else if (DeliveryType.ToString() == "S")
                 {
-                    cc897005ee3f3117335026063cc6751ea++;
+                    sellCount++;
                     c2cfec0f4d13c80443f50d4a9fd10add4 = c2cfec0f4d13c80443f50d4a9fd10add4 + sellcount;
-                    ce102b62da3e0d9976b22311e1bd776ca = ce102b62da3e0d9976b22311e1bd776ca + sellContract;
+                    amountTotal = amountTotal + sellContract;
                 }
                 c45141edafc3a54b6847576e19063a431 = c45141edafc3a54b6847576e19063a431 + count;
-                c727f09eadab5f3de0401df38f8c95608 = c727f09eadab5f3de0401df38f8c95608 + quantity;
+                sumForAverage = sumForAverage + quantity;
             }
             catch (Exception ex)
             {
@@ -94,14 +94,14 @@ namespace SolvoRa.Report.Report.MainReport
                 // These totals must return to zero before the next group starts adding. Otherwise
                 // one trade's averages would carry over into the next.
                 c1a9bb0baef1bec082441b214f33f9faa = 0;
-                cc897005ee3f3117335026063cc6751ea = 0;
+                sellCount = 0;
                 c242f301b6e7966ea1b266fbe6c2788ab = 0;
                 c6b4774bff2dba830ca0c5235f1669d77 = 0;
                 c2cfec0f4d13c80443f50d4a9fd10add4 = 0;
                 c45141edafc3a54b6847576e19063a431 = 0;
-                c97276ee184439033aefc5c186fc4ce8a = 0;
-                ce102b62da3e0d9976b22311e1bd776ca = 0;
-                c727f09eadab5f3de0401df38f8c95608 = 0;
+                amountSum = 0;
+                amountTotal = 0;
+                sumForAverage = 0;
             }
             catch (Exception ex)
             {
@@ -116,7 +116,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // A positive running TotalWtAmt prints "You Paying". Zero or a negative value
                 // prints "You Receiving". The label is therefore only correct once
                 // StampPaidAmt_BeforePrint has added every row of the group.
-                if (ca759cc511185499ff37f9e49fa6c5957 > 0)
+                if (netAmountTotal > 0)
                 {
                     c38aff2a056ccd27e6a84059c8395f18a.Text = "You Paying";
                 }
@@ -139,7 +139,7 @@ namespace SolvoRa.Report.Report.MainReport
                 double TotalWtAmt;
                 // A missing or non-numeric TotalWtAmt parses to 0 and leaves the sum unchanged.
                 bool _TotalWtAmt = double.TryParse(Convert.ToString(GetCurrentColumnValue("TotalWtAmt")), out TotalWtAmt);
-                ca759cc511185499ff37f9e49fa6c5957 = ca759cc511185499ff37f9e49fa6c5957 + TotalWtAmt;
+                netAmountTotal = netAmountTotal + TotalWtAmt;
             }
             catch (Exception ex)
             {
@@ -154,7 +154,7 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // This clears the running TotalWtAmt sum so that the paying or receiving label
                 // only reflects the current group.
-                ca759cc511185499ff37f9e49fa6c5957 = 0;
+                netAmountTotal = 0;
             }
             catch (Exception ex)
             {
@@ -173,7 +173,7 @@ namespace SolvoRa.Report.Report.MainReport
                     // over every row whatever its DealType. Math.Abs makes the printed average
                     // non-negative. For example, Quantity totals of -300 over a Count of 4 print
                     // 75.
-                    e.Result = Math.Abs(c727f09eadab5f3de0401df38f8c95608 / c45141edafc3a54b6847576e19063a431);
+                    e.Result = Math.Abs(sumForAverage / c45141edafc3a54b6847576e19063a431);
                 }
                 else
                 {
@@ -197,7 +197,7 @@ namespace SolvoRa.Report.Report.MainReport
                     // This averages sell rows only, dividing the summed SellContract by the summed
                     // SellCount. A SellCount total of 0 would divide by zero, so that case prints
                     // 0 instead.
-                    e.Result = Math.Abs(ce102b62da3e0d9976b22311e1bd776ca / c2cfec0f4d13c80443f50d4a9fd10add4);
+                    e.Result = Math.Abs(amountTotal / c2cfec0f4d13c80443f50d4a9fd10add4);
                 }
                 else
                 {
@@ -219,7 +219,7 @@ namespace SolvoRa.Report.Report.MainReport
                     // This averages buy rows only, dividing the summed BuyContract by the summed
                     // BuyCount. For example, BuyContract totals of 1500 over a BuyCount of 3 print
                     // 500.
-                    e.Result = Math.Abs(c97276ee184439033aefc5c186fc4ce8a / c6b4774bff2dba830ca0c5235f1669d77);
+                    e.Result = Math.Abs(amountSum / c6b4774bff2dba830ca0c5235f1669d77);
                 }
                 else
                 {
@@ -283,15 +283,15 @@ namespace SolvoRa.Report.Report.MainReport
                 string Exchange = ((object)GetCurrentColumnValue("Exchange")).ToString();
                 string Product = ((object)GetCurrentColumnValue("Product")).ToString();
                 string ExpiryDate = ((object)GetCurrentColumnValue("ExpiryDate")).ToString();
-                cf59733b3efb6ed29853746e1c7222745.Exchange = string.Format("{0}-{1}-{2}", Product, ExpiryDate, Exchange);
-                cf59733b3efb6ed29853746e1c7222745.Exch_BT_Product = string.Format("{0}-{1}-{2}", Product, ExpiryDate, Exchange);
+                currentSummary.Exchange = string.Format("{0}-{1}-{2}", Product, ExpiryDate, Exchange);
+                currentSummary.Exch_BT_Product = string.Format("{0}-{1}-{2}", Product, ExpiryDate, Exchange);
                 // The settlement date always comes from the first element, so that collection must
                 // hold at least one entry. If it is empty, the exception is logged and this row
                 // adds nothing to the summary.
-                cf59733b3efb6ed29853746e1c7222745.SettleDate = cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate;
-                cf59733b3efb6ed29853746e1c7222745.ServiceTaxLabel = ce5d42dbee276f5e60e9296a1aa90f6fe;
+                currentSummary.SettleDate = lstInfo[0].SettlementDate;
+                currentSummary.ServiceTaxLabel = serviceTaxLabel;
 
-                AddToSummary(cf59733b3efb6ed29853746e1c7222745, LedgerName, QuantityRS, LegalIdType);
+                AddToSummary(currentSummary, LedgerName, QuantityRS, LegalIdType);
             }
             catch (Exception ex)
             {
@@ -305,7 +305,7 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // A new SummaryHelper is created for each summary row, so every row added to the
                 // list below is a separate object.
-                cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
+                currentSummary = new SummaryHelper();
             }
             catch (Exception ex)
             {
@@ -319,7 +319,7 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // This adds the helper filled in by charges_BeforePrint. If this handler runs
                 // first, the object added has not been filled in yet.
-                ca4ae082606e4f9967c14d3ad9e7b901a.Add(cf59733b3efb6ed29853746e1c7222745);
+                summaryHelperList.Add(currentSummary);
             }
             catch (Exception ex)
             {

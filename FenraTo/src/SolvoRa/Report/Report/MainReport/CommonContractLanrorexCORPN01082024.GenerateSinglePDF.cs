@@ -26,46 +26,46 @@ namespace SolvoRa.Report.Report.MainReport
         {
             try
             {
-                DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                DataSource = lstInfo;
                 string final = Constants.strDownloadFileFolder + Guid.NewGuid().ToString();
                 // DataSourceDemanded is detached while the loop sets DataSource itself, so the
                 // handler cannot replace each file's data. It is attached again at the end of the
                 // success path, or in the catch.
-                this.DataSourceDemanded -= new EventHandler<EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
+                this.DataSourceDemanded -= new EventHandler<EventArgs>(this.OnDataSourceDemanded);
                 foreach (var fileName in DataFile)
                 { 
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<Model.MainReport.CpmmonContractEntity>();
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = Serialization.Server.Deserialize(File.ReadAllBytes(fileName)) as List<Model.MainReport.CpmmonContractEntity>;
+                    lstInfo = new List<Model.MainReport.CpmmonContractEntity>();
+                    lstInfo = Serialization.Server.Deserialize(File.ReadAllBytes(fileName)) as List<Model.MainReport.CpmmonContractEntity>;
                     // Only the first record's settlement date is used for the date parameter. An
                     // empty or failed deserialize throws here, and the outer catch returns "".
-                    cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate).ToString("dd-MMM-yyyy");
-                    DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                    cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(lstInfo[0].SettlementDate).ToString("dd-MMM-yyyy");
+                    DataSource = lstInfo;
 
                     // Grouping on client code and BO id and keeping the first row gives the equity
                     // summary one row per client.
-                    List<CpmmonContractEntity> list = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(x => x).Where(x => x.tr_type == "001" || x.tr_type == "003" || x.tr_type == "005" || x.tr_type == "545").GroupBy(x => new { x.FDP_CODE, x.FDP_BO_ID }).Select(x => x.First()).ToList();
+                    List<CpmmonContractEntity> list = lstInfo.Select(x => x).Where(x => x.tr_type == "001" || x.tr_type == "003" || x.tr_type == "005" || x.tr_type == "545").GroupBy(x => new { x.FDP_CODE, x.FDP_BO_ID }).Select(x => x.First()).ToList();
                     if (list != null && list.Count() > 0)
                     {
-                        this.c8c584f0538480ca3b34a4942ea2e63e9.ReportSource = new ContractEquitySummary("", "");
-                        this.c8c584f0538480ca3b34a4942ea2e63e9.ParameterBindings.Add(new ParameterBinding("TradingCode", null, "FDP_BO_ID"));
-                        this.c8c584f0538480ca3b34a4942ea2e63e9.ParameterBindings.Add(new ParameterBinding("ClientCode", null, "FDP_CODE"));
-                        this.c8c584f0538480ca3b34a4942ea2e63e9.ReportSource.DataSource = list;
+                        this.xrEquitySummarySubreport.ReportSource = new ContractEquitySummary("", "");
+                        this.xrEquitySummarySubreport.ParameterBindings.Add(new ParameterBinding("TradingCode", null, "FDP_BO_ID"));
+                        this.xrEquitySummarySubreport.ParameterBindings.Add(new ParameterBinding("ClientCode", null, "FDP_CODE"));
+                        this.xrEquitySummarySubreport.ReportSource.DataSource = list;
                     }
 
                     // Derivative rows are grouped on five keys, so one client can have several
                     // rows that differ by price, company or ISIN type.
-                    List<CpmmonContractEntity> drlist = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(x => x).Where(x => x.tr_type == "009" || x.tr_type == "012" || x.tr_type == "544" || x.tr_type == "550" || x.tr_type == "551" || x.tr_type == "500" || x.tr_type == "508" || x.tr_type == "535" || x.tr_type == "511" || x.tr_type == "006" || x.tr_type == "045").GroupBy(x => new { x.FDP_CODE, x.FDP_BO_ID, x.Settlement_Price, x.CompanyName, x.ISIN_TYPE }).Select(x => x.First()).ToList();
+                    List<CpmmonContractEntity> drlist = lstInfo.Select(x => x).Where(x => x.tr_type == "009" || x.tr_type == "012" || x.tr_type == "544" || x.tr_type == "550" || x.tr_type == "551" || x.tr_type == "500" || x.tr_type == "508" || x.tr_type == "535" || x.tr_type == "511" || x.tr_type == "006" || x.tr_type == "045").GroupBy(x => new { x.FDP_CODE, x.FDP_BO_ID, x.Settlement_Price, x.CompanyName, x.ISIN_TYPE }).Select(x => x.First()).ToList();
                     if (drlist != null && drlist.Count() > 0)
                     {
-                        this.c4ddcc747087654ddc8ff4e91e7c0df27.ReportSource = new ContractDrevSummary("", "", "");
-                        this.c4ddcc747087654ddc8ff4e91e7c0df27.ParameterBindings.Add(new ParameterBinding("TradingCode", null, "FDP_BO_ID"));
-                        this.c4ddcc747087654ddc8ff4e91e7c0df27.ParameterBindings.Add(new ParameterBinding("ClientCode", null, "FDP_CODE"));
-                        this.c4ddcc747087654ddc8ff4e91e7c0df27.ReportSource.DataSource = drlist;
+                        this.xrDrevSummarySubreport.ReportSource = new ContractDrevSummary("", "", "");
+                        this.xrDrevSummarySubreport.ParameterBindings.Add(new ParameterBinding("TradingCode", null, "FDP_BO_ID"));
+                        this.xrDrevSummarySubreport.ParameterBindings.Add(new ParameterBinding("ClientCode", null, "FDP_CODE"));
+                        this.xrDrevSummarySubreport.ReportSource.DataSource = drlist;
                     }
 
                     // Certified modes export each file under a new GUID name. Every other mode
                     // also builds a new GUID path for each file.
-                    if (c07a7742a65442d70d6524e516812b207 == "Certified" || c07a7742a65442d70d6524e516812b207 == "CertifiedCopy")
+                    if (firmNo == "Certified" || firmNo == "CertifiedCopy")
                     {
                         this.CreateDocument();
 
@@ -84,29 +84,29 @@ namespace SolvoRa.Report.Report.MainReport
                         if (!File.Exists(FileName))
                             this.ExportToPdf(FileName);
 
-                        c925a95a1b81359dcb10cb6b1c6aa9f14.Add(FileName);
+                        generatedFileList.Add(FileName);
                     }
 
                     // Pages are cleared so the next input file's document starts empty instead of
                     // adding to the previous pages.
                     this.Pages.Clear();
                     // The list is reset so no stale records stay between files.
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = null;
+                    lstInfo = null;
                 }
-                c1e42415df0309e7d322239e0d61ed6b1.AddRange(c925a95a1b81359dcb10cb6b1c6aa9f14);
+                zipFileList.AddRange(generatedFileList);
                
                 // The archive is named after final, and the caller receives that same name.
-                clsZipFile zipFile = BLL.Compressor.createZip(final, c1e42415df0309e7d322239e0d61ed6b1.ToArray());
+                clsZipFile zipFile = BLL.Compressor.createZip(final, zipFileList.ToArray());
 
-                this.DataSourceDemanded += new EventHandler<EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
+                this.DataSourceDemanded += new EventHandler<EventArgs>(this.OnDataSourceDemanded);
 
                 return final;
             }
             catch (Exception ex)
             {
                 // Any failure is only logged and reported to the caller as an empty string.
-                this.DataSourceDemanded -= new EventHandler<EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
-                this.DataSourceDemanded += new EventHandler<EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
+                this.DataSourceDemanded -= new EventHandler<EventArgs>(this.OnDataSourceDemanded);
+                this.DataSourceDemanded += new EventHandler<EventArgs>(this.OnDataSourceDemanded);
                 File.AppendAllText(string.Format("{0}Errors.txt", string.Format("{0}LogFile\\", AppDomain.CurrentDomain.BaseDirectory)), "CoomonContractLANROREX- " + ex.Message);
                 return "";
             }
@@ -137,19 +137,19 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     // A client is keyed by its trading code. Each distinct key
                     // produces one client file.
-                    List<string> list = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(x => x.TradingCode).Distinct().ToList();
+                    List<string> list = lstInfo.Select(x => x.TradingCode).Distinct().ToList();
                     List<CpmmonContractEntity> _postings = new List<CpmmonContractEntity>();
 
                     SaveFiles("ReportGeneration", string.Format("Total Trading Account Count as on Date {0} {1}", list.Count(), DateTime.Now));
 
                     int strCounter = 0;
-                    cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                    reportStatusEntries = new List<ReportStatus>();
                     foreach (var item in list)
                     {
                         var custID = item;
                         // The key is copied to a local so the filter compares against this
                         // iteration's value.
-                        _postings = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(x => x).Where(x => x.TradingCode == custID).ToList();
+                        _postings = lstInfo.Select(x => x).Where(x => x.TradingCode == custID).ToList();
                         if (_postings.Count == 0)
                         {
                             continue;
@@ -163,20 +163,20 @@ namespace SolvoRa.Report.Report.MainReport
                         // 50 are sent after the loop.
                         if (strCounter % 100 == 0)
                         {
-                            ce31033bd53cd1185b9234a823b55687f(new ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-                            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                            ce31033bd53cd1185b9234a823b55687f(new ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
+                            reportStatusEntries = new List<ReportStatus>();
                         }
                     }
                     // This sends the final partial batch. Nothing is sent when the count is an
                     // exact multiple of 100 or there were no clients.
-                    if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
-                        ce31033bd53cd1185b9234a823b55687f(new ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                    if (reportStatusEntries != null && reportStatusEntries.Count > 0)
+                        ce31033bd53cd1185b9234a823b55687f(new ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
                 }
                 else
                 {
                     // In this branch the header values are read from the current row of the full
                     // data source.
-                    this.DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                    this.DataSource = lstInfo;
                     c74247d7b1a041c7f919f59e76657be9f = this.GetCurrentColumnValue("TradingCode").ToString();
                     ceab3d46ed24f5a1b37abe8660902809f = Convert.ToInt32(this.GetCurrentColumnValue("TotalClientCount"));
                     cf7cb99237034c68fd8dcf4e6978532ee = Convert.ToDateTime(this.GetCurrentColumnValue("BillStartDate").ToString());
@@ -198,17 +198,17 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 string strsts = string.Empty;
 
-                this.DataSourceDemanded -= new EventHandler<EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
+                this.DataSourceDemanded -= new EventHandler<EventArgs>(this.OnDataSourceDemanded);
                 // This is the default name, for example 05Mar2024_ABC123_Ind.pdf, built from
                 // settlement date and trimmed trading code.
                 string filename1 = string.Format("{0}_{1}_Ind.pdf", Convert.ToDateTime(_lstsingle[0].SettlementDate).ToString("ddMMMyyyy"), trdbyre_clientid.Trim());
-                if (c07a7742a65442d70d6524e516812b207 == "POP")
+                if (firmNo == "POP")
                 {
                     // POP names add exchange, contract number and product code, and take the date
                     // from the record.
                     filename1 = string.Format("{0}_{1}_{2}_Ind_{3}_{4}.pdf", _lstsingle[0].SettlementDate.ToString("ddMMMyyyy"), trdbyre_clientid.Trim(), _lstsingle[0].Exchange.Trim(), _lstsingle[0].ContractNumber, _lstsingle[0].ProductCode);
                 }
-                else if (c07a7742a65442d70d6524e516812b207 == "POP" || c07a7742a65442d70d6524e516812b207 == "CDSL" || c07a7742a65442d70d6524e516812b207 == "CAM" || c07a7742a65442d70d6524e516812b207 == "MFSS" || c07a7742a65442d70d6524e516812b207 == "KARV")
+                else if (firmNo == "POP" || firmNo == "CDSL" || firmNo == "CAM" || firmNo == "MFSS" || firmNo == "KARV")
                 {
                     // These modes use the date from the report parameter instead of the settlement
                     // date.
@@ -230,7 +230,7 @@ namespace SolvoRa.Report.Report.MainReport
                         var pdfExportOptions = new PdfExportOptions();
                         // The open password is the unmasked PAN when that flag is 1, and the
                         // trimmed trading code otherwise.
-                        pdfExportOptions.PasswordSecurityOptions.OpenPassword = cda74e56dcf06edf7f64a6bb058ac8abb == 1 ? _lstsingle[0].ClientPANUnMask : trdbyre_clientid.Trim();
+                        pdfExportOptions.PasswordSecurityOptions.OpenPassword = usePanAsPassword == 1 ? _lstsingle[0].ClientPANUnMask : trdbyre_clientid.Trim();
                         this.ExportToPdf(filename, pdfExportOptions);
                     }
                     else
@@ -252,19 +252,19 @@ namespace SolvoRa.Report.Report.MainReport
                     strsts = "Eodbijak";
                 }
                 // The handler detached at the start is attached again here on success.
-                this.DataSourceDemanded += new EventHandler<EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
+                this.DataSourceDemanded += new EventHandler<EventArgs>(this.OnDataSourceDemanded);
 
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { ClientID = trdbyre_clientid, OptionName = "IndividualTS", Status = "Generated", FileName = filename1, FileLocation = filename, TRDATE = _lstsingle[0].SettlementDate, ErrorDescription = strsts });
+                reportStatusEntries.Add(new ReportStatus { ClientID = trdbyre_clientid, OptionName = "IndividualTS", Status = "Generated", FileName = filename1, FileLocation = filename, TRDATE = _lstsingle[0].SettlementDate, ErrorDescription = strsts });
 
             }
             catch (Exception ex)
             {
                 // Pages are cleared so a partly built document does not carry into the next
                 // client.
-                this.DataSourceDemanded -= new EventHandler<EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
-                this.DataSourceDemanded += new EventHandler<EventArgs>(this.c3d157602bf77c91abccc6d30bea90e5f);
+                this.DataSourceDemanded -= new EventHandler<EventArgs>(this.OnDataSourceDemanded);
+                this.DataSourceDemanded += new EventHandler<EventArgs>(this.OnDataSourceDemanded);
                 this.Pages.Clear();
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { ClientID = trdbyre_clientid, OptionName = "IndividualTS", Status = "Error", ErrorDescription = ex.Message, TRDATE = _lstsingle[0].SettlementDate });
+                reportStatusEntries.Add(new ReportStatus { ClientID = trdbyre_clientid, OptionName = "IndividualTS", Status = "Error", ErrorDescription = ex.Message, TRDATE = _lstsingle[0].SettlementDate });
             }
         }
 

@@ -31,8 +31,8 @@ namespace SolvoRa.Report.Report.MainReport
             c9be709545d68f90b324abedf75bb58da, ca21fc2e7ea2d7bab2cae813a1460a67a, ca60811d28a03502bfe33003c75e1b203,
             cac241ac2384a6918c3c31742a1168274, cad7a114da34096b6c0740a837768ec95, cbce1fedb762b50d7296109233e6f9ade,
             cc14486ac6cd390815e0f21c23899ddf1, cc348ffdabd77dc9ceeae6b5d6c78a47c, cc41f67371326dd816978abc565f7d443,
-            cc868f79ab1c0cc18dc902a1a9386d5c8, ccc8b9567d4e4472c7c8267bc8bc814bd, cd4fa34f5f9a8555018948c2899bdcb69,
-            cd673b987edcf0eded803cfde401b2800, cd93d92e973db68f7d83c7e630ed6312b, ce00a919896baf719a5642e43cab25b5a,
+            cc868f79ab1c0cc18dc902a1a9386d5c8, xrBranchTitle, cd4fa34f5f9a8555018948c2899bdcb69,
+            cd673b987edcf0eded803cfde401b2800, xrClientPan, xrAmount,
             ce41c76eca30a7bc5d8d8f610b0343053, ce775f08bb39cc4bafd73e8533ef81c9d, cef202221fefdeb3e49ebcca467b6b2ff,
             cfaa086b27ddf52321bb689320d77504c, xrLabel2, xrLabel28, xrLabel3, xrLabel40, xrLabel9, xrTableCell7;
         private DateTime _runDate, c942a097e6d057841569bb835e2ffc98a, cf7cb99237034c68fd8dcf4e6978532ee;
@@ -42,15 +42,15 @@ namespace SolvoRa.Report.Report.MainReport
             ca9a5ee00c308f5ff8db92d4fa990ca35, cac057a53251b1e984776c09d3bbad6bd, cc7f51ebc3dcf2afecd295e8ffd02a326,
             cd910902cb7c9b5361d6420c8a7082dd6, cda7b57c6d2f7fb66839c5acff31d7dcc, cfdd32a9a731f223efff44ed7ac782fe9,
             cfef709b3fff7284d3dbb7ea3e812b08d;
-        private XRSubreport c19f388f2f73055e5befa26f0632e41c8, c4ddcc747087654ddc8ff4e91e7c0df27, c8c584f0538480ca3b34a4942ea2e63e9,
+        private XRSubreport xrContractExchangeSubreport, xrDrevSummarySubreport, xrEquitySummarySubreport,
             c8eea5889209249c10e5aa77ea6002d58, sum_common, sum_common_GST, xrSubreport1;
         private int c1a9bb0baef1bec082441b214f33f9faa, c242f301b6e7966ea1b266fbe6c2788ab, c3cf9e1df5d48753d5e90892e6045ea70,
-            cc897005ee3f3117335026063cc6751ea, cda74e56dcf06edf7f64a6bb058ac8abb, ceab3d46ed24f5a1b37abe8660902809f, releaseMode;
-        private string[] c2adcb73f3edb7117ed16e8d5e04327fc;
+            sellCount, usePanAsPassword, ceab3d46ed24f5a1b37abe8660902809f, releaseMode;
+        private string[] reportArgs;
         private double c2cfec0f4d13c80443f50d4a9fd10add4, c45141edafc3a54b6847576e19063a431, c6b4774bff2dba830ca0c5235f1669d77,
-            c727f09eadab5f3de0401df38f8c95608, c97276ee184439033aefc5c186fc4ce8a, ca759cc511185499ff37f9e49fa6c5957,
-            ce102b62da3e0d9976b22311e1bd776ca;
-        private EventHandler<EventArgs> c3d157602bf77c91abccc6d30bea90e5f;
+            sumForAverage, amountSum, netAmountTotal,
+            amountTotal;
+        private EventHandler<EventArgs> OnDataSourceDemanded;
         private LogoCell c74d1b2d77ca57f698d18a3557de8edae;
         private Action c7780d22117bdcb97497822b1c922fbf3, c9fc3cdaab6d4cd61285c667a552e9fe7, cd36f9955d94a850df718f448e471bc37;
         private XRPictureBox c88cceeb509bc1b3f2167ffbb57b0bd4d;
@@ -59,18 +59,18 @@ namespace SolvoRa.Report.Report.MainReport
         private List<CpmmonContractEntity> ContractDetail = new List<CpmmonContractEntity>();
         private DataTable _dt = new DataTable();
         private List<CpmmonContractEntity> _lstCpmmonContractEnitytiesmentData = new List<CpmmonContractEntity>();
-        private string c07a7742a65442d70d6524e516812b207 = "";
-        private List<string> c1e42415df0309e7d322239e0d61ed6b1 = new List<string>();
+        private string firmNo = "";
+        private List<string> zipFileList = new List<string>();
         private DataTable c1f873a68f610673aecfc630823be6e78 = new DataTable();
         private List<CpOpenPosition> c45c5f391cd5043cc125c4ddbae99c7f0 = new List<CpOpenPosition>();
         private string c74247d7b1a041c7f919f59e76657be9f = "";
         private string c8ade9df384f518c8b93dc42a8ce00c31 = "";
-        private List<string> c925a95a1b81359dcb10cb6b1c6aa9f14 = new List<string>();
-        private List<SummaryHelper> ca4ae082606e4f9967c14d3ad9e7b901a = new List<SummaryHelper>();
-        private List<Model.ReportStatus> cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
-        private string ce5d42dbee276f5e60e9296a1aa90f6fe = "";
-        private SummaryHelper cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
-        private List<CpmmonContractEntity> cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<CpmmonContractEntity>();
+        private List<string> generatedFileList = new List<string>();
+        private List<SummaryHelper> summaryHelperList = new List<SummaryHelper>();
+        private List<Model.ReportStatus> reportStatusEntries = new List<Model.ReportStatus>();
+        private string serviceTaxLabel = "";
+        private SummaryHelper currentSummary = new SummaryHelper();
+        private List<CpmmonContractEntity> lstInfo = new List<CpmmonContractEntity>();
         private SummaryHelper group = new SummaryHelper();
         private string groupValue = "";
         private SummaryHelper group_dv = new SummaryHelper();
@@ -94,7 +94,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// <summary>Joins the hidden handlers and routines to the pieces' own members and to the ones below.</summary>
         private void InitializeGaps()
         {
-            this.c3d157602bf77c91abccc6d30bea90e5f = this.XtraReport_DataSourceDemanded;
+            this.OnDataSourceDemanded = this.XtraReport_DataSourceDemanded;
             this.c7780d22117bdcb97497822b1c922fbf3 = this.SplitAndExportByClient;
             this.c9fc3cdaab6d4cd61285c667a552e9fe7 = this.BindContracts;
             this.cd36f9955d94a850df718f448e471bc37 = this.PrepareLayout;
@@ -104,15 +104,15 @@ namespace SolvoRa.Report.Report.MainReport
         /// <summary>Binds the contract rows AttachDatasource read to the report and to the per-clearing summary.</summary>
         private void BindContracts()
         {
-            ContractDetail = cf9c2ba9951cd83287ab3340bd25bf6f0;
-            DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+            ContractDetail = lstInfo;
+            DataSource = lstInfo;
         }
 
         /// <summary>Starts a note afresh: the running quantities and amounts of the previous note are cleared.</summary>
         private void PrepareLayout()
         {
             c2cfec0f4d13c80443f50d4a9fd10add4 = c45141edafc3a54b6847576e19063a431 = c6b4774bff2dba830ca0c5235f1669d77 = 0;
-            ce102b62da3e0d9976b22311e1bd776ca = c727f09eadab5f3de0401df38f8c95608 = c97276ee184439033aefc5c186fc4ce8a = ca759cc511185499ff37f9e49fa6c5957 = 0;
+            amountTotal = sumForAverage = amountSum = netAmountTotal = 0;
         }
 
         /// <summary>Decryption the pieces name REPORTHelper: the application's AES (key from the AesKey setting) or AES with the given key.</summary>
@@ -143,7 +143,7 @@ namespace SolvoRa.Report.Report.MainReport
         }
 
         /// <summary>A client of one bookmark section (name, address, code).</summary>
-        private sealed class c6038d4c8c38caae0c8a01ae2cfb155b9
+        private sealed class SectionClient
         {
             public string ClientName { get; set; }
             public string ClientAddress { get; set; }
@@ -153,25 +153,25 @@ namespace SolvoRa.Report.Report.MainReport
         /// <summary>One bookmark section of the document: its bookmark, first and last page and its client.</summary>
         private sealed class cb5f69fa422d598454f72aba28ba1b9ee
         {
-            public DevExpress.XtraPrinting.BookmarkNode cc6e98c1e6be6b0f27c19cda544a73f4f;
-            public int c0431549f11da1dc243c3a09d7727cca4;
-            public int c4047e77bc9d5bf8617c60cc504f4a439;
-            public c6038d4c8c38caae0c8a01ae2cfb155b9 c426aa94d840003e0ea72a0e6bb62fdaf;
+            public DevExpress.XtraPrinting.BookmarkNode Bookmark;
+            public int FirstPageIndex;
+            public int lastPageIndex;
+            public SectionClient c426aa94d840003e0ea72a0e6bb62fdaf;
             private string lcCode;
 
-            public bool cbeb89dd26dd0a6e1e95d2d558c845c0d(CpmmonContractEntity toRow)
+            public bool MatchesSectionCode(CpmmonContractEntity toRow)
             {
-                if (cc6e98c1e6be6b0f27c19cda544a73f4f != null) lcCode = Convert.ToString(cc6e98c1e6be6b0f27c19cda544a73f4f.Value);
+                if (Bookmark != null) lcCode = Convert.ToString(Bookmark.Value);
                 return toRow.TradingCode == lcCode;
             }
 
-            public c6038d4c8c38caae0c8a01ae2cfb155b9 cbacae4348f8ed828da3b96ad7ea87ade(CpmmonContractEntity toRow)
+            public SectionClient cbacae4348f8ed828da3b96ad7ea87ade(CpmmonContractEntity toRow)
             {
-                return new c6038d4c8c38caae0c8a01ae2cfb155b9 { ClientName = toRow.ClientName, ClientAddress = toRow.ClientAddress, Code = toRow.TradingCode };
+                return new SectionClient { ClientName = toRow.ClientName, ClientAddress = toRow.ClientAddress, Code = toRow.TradingCode };
             }
 
-            public bool c4424f1f223345293ae1ea9af2fb6a6f1(DevExpress.XtraPrinting.Page toPage) { return toPage.Index >= c0431549f11da1dc243c3a09d7727cca4 && toPage.Index <= c4047e77bc9d5bf8617c60cc504f4a439; }
-            public bool ca01338457692577c1a62eadeee144326(DevExpress.XtraPrinting.Page toPage) { return c4424f1f223345293ae1ea9af2fb6a6f1(toPage); }
+            public bool ContainsPage(DevExpress.XtraPrinting.Page toPage) { return toPage.Index >= FirstPageIndex && toPage.Index <= lastPageIndex; }
+            public bool ca01338457692577c1a62eadeee144326(DevExpress.XtraPrinting.Page toPage) { return ContainsPage(toPage); }
         }
 
         /// <summary>The page selector the section export uses (each page as it is).</summary>
@@ -183,10 +183,10 @@ namespace SolvoRa.Report.Report.MainReport
         }
 
         /// <summary>A charge name test: a listed name holds the row's charge name.</summary>
-        private sealed class c8d8d3e7d2d6a0bd2a6602efa76616e6c
+        private sealed class ChargeNameMatcher
         {
-            public string cd55b7627f2f04206127aa783c161f3b4;
-            private bool Holds(string tcName) { return tcName.Contains(cd55b7627f2f04206127aa783c161f3b4); }
+            public string ChargeName;
+            private bool Holds(string tcName) { return tcName.Contains(ChargeName); }
             public bool c7378c3e86893489497554496068b25f7(string tcName) { return Holds(tcName); }
             public bool c00d852ea80157e45bde33564ea88f1dd(string tcName) { return Holds(tcName); }
             public bool c35bae7c1a82285f89e09053b11ef0833(string tcName) { return Holds(tcName); }

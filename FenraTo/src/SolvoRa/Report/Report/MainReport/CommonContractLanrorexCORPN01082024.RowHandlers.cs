@@ -123,11 +123,11 @@ namespace SolvoRa.Report.Report.MainReport {
                 // and is logged.
                 if ((string.IsNullOrWhiteSpace(GetCurrentColumnValue("Number_VAT").ToString()) == true))
                 {
-                    ((DevExpress.XtraReports.UI.XRControl)(ce00a919896baf719a5642e43cab25b5a)).Text = Double2Dig(((DevExpress.XtraReports.UI.XRControl)(ce00a919896baf719a5642e43cab25b5a)).Text);
+                    ((DevExpress.XtraReports.UI.XRControl)(xrAmount)).Text = Double2Dig(((DevExpress.XtraReports.UI.XRControl)(xrAmount)).Text);
                 }
                 else
                 {
-                    ((DevExpress.XtraReports.UI.XRControl)(ce00a919896baf719a5642e43cab25b5a)).Text = string.Format("{0:0.00}", Convert.ToDouble(((DevExpress.XtraReports.UI.XRControl)(ce00a919896baf719a5642e43cab25b5a)).Text));
+                    ((DevExpress.XtraReports.UI.XRControl)(xrAmount)).Text = string.Format("{0:0.00}", Convert.ToDouble(((DevExpress.XtraReports.UI.XRControl)(xrAmount)).Text));
                 }
             }
             catch(Exception e)
@@ -144,31 +144,31 @@ namespace SolvoRa.Report.Report.MainReport {
                 // Only the first row of each SP_Name and PecentValue pair within the current
                 // Contract_ID goes to the product summary, so rows that differ only in other
                 // fields are dropped.
-                groupedBySpNamePecentValue = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(c => c).Where<CpmmonContractEntity>(w => (w.Contract_ID == ptTonKho)).GroupBy(g => new { g.SP_Name, g.PecentValue }).Select(s => s.First()).ToList();
+                groupedBySpNamePecentValue = lstInfo.Select(c => c).Where<CpmmonContractEntity>(w => (w.Contract_ID == ptTonKho)).GroupBy(g => new { g.SP_Name, g.PecentValue }).Select(s => s.First()).ToList();
                 // When no rows match, the subreport keeps whatever ReportSource and DataSource it
                 // was given last.
                 if (groupedBySpNamePecentValue != null&&groupedBySpNamePecentValue.Count>0)
                 {
                     // The empty strings are the constructor arguments the subreport receives. Its
                     // parameters are filled through the bindings below.
-                    this.c8c584f0538480ca3b34a4942ea2e63e9.ReportSource = new ContractEquitySummary("", "");
+                    this.xrEquitySummarySubreport.ReportSource = new ContractEquitySummary("", "");
                     // The bindings are added every time this handler runs and are never cleared,
                     // so each printed contract adds two more entries to ParameterBindings.
-                    this.c8c584f0538480ca3b34a4942ea2e63e9.ParameterBindings.Add(new DevExpress.XtraReports.UI.ParameterBinding("p_SP_Name", null, "NPP_Order.SP_Name"));
-                    this.c8c584f0538480ca3b34a4942ea2e63e9.ParameterBindings.Add(new DevExpress.XtraReports.UI.ParameterBinding("p_Contract_ID", null, "Contract_ID"));
-                    this.c8c584f0538480ca3b34a4942ea2e63e9.ReportSource.DataSource = groupedBySpNamePecentValue;
+                    this.xrEquitySummarySubreport.ParameterBindings.Add(new DevExpress.XtraReports.UI.ParameterBinding("p_SP_Name", null, "NPP_Order.SP_Name"));
+                    this.xrEquitySummarySubreport.ParameterBindings.Add(new DevExpress.XtraReports.UI.ParameterBinding("p_Contract_ID", null, "Contract_ID"));
+                    this.xrEquitySummarySubreport.ReportSource.DataSource = groupedBySpNamePecentValue;
                 }
                 List<CpmmonContractEntity> groupedByTotalRow;
                // This grouping filters on LogicValid alone and not on Contract_ID, so the supplier
                // and driver summary draws on every valid row in the source, not just the current
                // contract.
-               groupedByTotalRow = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(c => c).Where<CpmmonContractEntity>(w=>w.LogicValid==1).GroupBy(g => new { g.Spl_Name, g.Drev_Name, g.CDIV_VALUE, g.Number_VAT, g.TotalRow }).Select(s => s.First()).ToList();
+               groupedByTotalRow = lstInfo.Select(c => c).Where<CpmmonContractEntity>(w=>w.LogicValid==1).GroupBy(g => new { g.Spl_Name, g.Drev_Name, g.CDIV_VALUE, g.Number_VAT, g.TotalRow }).Select(s => s.First()).ToList();
                 if (groupedByTotalRow != null && groupedByTotalRow.Count > 0)
                 {
-                    this.c4ddcc747087654ddc8ff4e91e7c0df27.ReportSource = new ContractDrevSummary("", "", "");
-                    this.c4ddcc747087654ddc8ff4e91e7c0df27.ParameterBindings.Add(new DevExpress.XtraReports.UI.ParameterBinding("p_SP_Name", null, "NPP_Order.SP_Name"));
-                    this.c4ddcc747087654ddc8ff4e91e7c0df27.ParameterBindings.Add(new DevExpress.XtraReports.UI.ParameterBinding("p_Contract_ID", null, "Contract_ID"));
-                    this.c4ddcc747087654ddc8ff4e91e7c0df27.ReportSource.DataSource = groupedByTotalRow;
+                    this.xrDrevSummarySubreport.ReportSource = new ContractDrevSummary("", "", "");
+                    this.xrDrevSummarySubreport.ParameterBindings.Add(new DevExpress.XtraReports.UI.ParameterBinding("p_SP_Name", null, "NPP_Order.SP_Name"));
+                    this.xrDrevSummarySubreport.ParameterBindings.Add(new DevExpress.XtraReports.UI.ParameterBinding("p_Contract_ID", null, "Contract_ID"));
+                    this.xrDrevSummarySubreport.ReportSource.DataSource = groupedByTotalRow;
                 }
             }
             catch (Exception ev)

@@ -36,22 +36,22 @@ namespace SolvoRa.Report.Report.MainReport
 
         public event PDFGenerated PDFGenerates;
 
-        private string c07a7742a65442d70d6524e516812b207 = "";
-        private string[] c2adcb73f3edb7117ed16e8d5e04327fc;
-        private List<CpmmonContractEntity> cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<CpmmonContractEntity>();
-        private List<Model.ReportStatus> cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
+        private string firmNo = "";
+        private string[] reportArgs;
+        private List<CpmmonContractEntity> lstInfo = new List<CpmmonContractEntity>();
+        private List<Model.ReportStatus> reportStatusEntries = new List<Model.ReportStatus>();
         private PDFGenerated ce31033bd53cd1185b9234a823b55687f;
-        private List<string> c925a95a1b81359dcb10cb6b1c6aa9f14 = new List<string>();
-        private List<string> c1e42415df0309e7d322239e0d61ed6b1 = new List<string>();
-        private List<CpFinanceBalance> c2df4adf7d763dad7646f1774199f1539 = new List<CpFinanceBalance>();
+        private List<string> generatedFileList = new List<string>();
+        private List<string> zipFileList = new List<string>();
+        private List<CpFinanceBalance> cpFinanceBalances = new List<CpFinanceBalance>();
         private List<SummaryHelper> dtSummary = new List<SummaryHelper>();
         private SummaryHelper SummaryHelper = new SummaryHelper();
-        private bool c89390da3aa0774901e7429f1a0ab6054;
+        private bool duplexPrinting;
         private string c806089392f6f7b4229cf3e1ca1170e05 = "";
         private string c0645d60316ea7736aab7451be4dd2b5a = "";
         private double c30fd0a9ad81669d8c884afc430e597c4;
-        private double ca0809c0835f33006ef3ba30dd1c7c233;
-        private double ca759cc511185499ff37f9e49fa6c5957;
+        private double roundOffAmount;
+        private double netAmountTotal;
         private double c8fbbc0ebd505a2af3a20d435ea8eabb1;
         private double totalValueAccountCurr;
         private string TaxLabel = "", GSTHeader1 = "", GSTHeader2 = "", GSTHeader3 = "", GSTHeader4 = "";
@@ -60,7 +60,7 @@ namespace SolvoRa.Report.Report.MainReport
         private GroupHeaderBand groupHeaderBand1;
         private GroupFooterBand groupFooterBand1;
         private XRLabel xrLabel1, lblSummary, lblNetAmount;
-        private XRLabel ce00a919896baf719a5642e43cab25b5a, c00a70f0c5e728d4a8e646bc44af65710, c460f50605688035a36aec569ca5f5e7b;
+        private XRLabel xrAmount, xrRoundOff, xrFinanceBalance;
         private XRTableCell c38aff2a056ccd27e6a84059c8395f18a;
         private XRTableRow rowNetAmt, rowConCurrency, rowRateConversion, pagebreaktable;
 
@@ -72,9 +72,9 @@ namespace SolvoRa.Report.Report.MainReport
             this.xrLabel1 = new XRLabel();
             this.lblSummary = new XRLabel();
             this.lblNetAmount = new XRLabel();
-            this.ce00a919896baf719a5642e43cab25b5a = new XRLabel();
-            this.c00a70f0c5e728d4a8e646bc44af65710 = new XRLabel();
-            this.c460f50605688035a36aec569ca5f5e7b = new XRLabel();
+            this.xrAmount = new XRLabel();
+            this.xrRoundOff = new XRLabel();
+            this.xrFinanceBalance = new XRLabel();
             this.c38aff2a056ccd27e6a84059c8395f18a = new XRTableCell();
             XRTable loTable = new XRTable();
             foreach (XRTableRow loRow in new[] { this.rowNetAmt = new XRTableRow(), this.rowConCurrency = new XRTableRow(), this.rowRateConversion = new XRTableRow(), this.pagebreaktable = new XRTableRow() })
@@ -88,7 +88,7 @@ namespace SolvoRa.Report.Report.MainReport
             this.c7ddf0de92368c40cdf09c40c077aec11 = new Parameter { Name = "ExcludedBillNo", Value = "" };
             this.cb6a20250b92af95299947ec08dac916e = new Parameter { Name = "IsInlandLetterPage", Value = false };
             this.xrLabel1.DataBindings.Add(new XRBinding("Text", null, "TradingCode"));
-            this.ce00a919896baf719a5642e43cab25b5a.DataBindings.Add(new XRBinding("Text", null, "NPRINTNETVALUE"));
+            this.xrAmount.DataBindings.Add(new XRBinding("Text", null, "NPRINTNETVALUE"));
             this.lblSummary.Summary = new XRSummary { Running = SummaryRunning.Group, Func = SummaryFunc.Sum };
             this.lblSummary.SummaryCalculated += new TextFormatEventHandler(this.SummaryHelper_TextFormat);
             this.lblNetAmount.DataBindings.Add(new XRBinding("Text", null, "NPRINTNETVALUE"));
@@ -101,17 +101,17 @@ namespace SolvoRa.Report.Report.MainReport
             this.rowNetAmt.Cells.Add(this.c38aff2a056ccd27e6a84059c8395f18a);
             this.groupHeaderBand1.GroupFields.Add(new GroupField("TradingCode"));
             this.groupHeaderBand1.Controls.Add(this.xrLabel1);
-            this.Detail.Controls.AddRange(new XRControl[] { loTable, this.ce00a919896baf719a5642e43cab25b5a });
-            this.groupFooterBand1.Controls.AddRange(new XRControl[] { this.lblSummary, this.lblNetAmount, this.c00a70f0c5e728d4a8e646bc44af65710, this.c460f50605688035a36aec569ca5f5e7b });
+            this.Detail.Controls.AddRange(new XRControl[] { loTable, this.xrAmount });
+            this.groupFooterBand1.Controls.AddRange(new XRControl[] { this.lblSummary, this.lblNetAmount, this.xrRoundOff, this.xrFinanceBalance });
             this.groupHeaderBand1.BeforePrint += (s, e) => this.cnt_Customer_BeforePrint1(s, e);
             this.Detail.BeforePrint += (s, e) => this.cnt_Customer_BeforePrint(s, e);
             this.rowNetAmt.BeforePrint += new BeforePrintEventHandler(this.rowNetAmt_BeforePrint);
             this.rowConCurrency.BeforePrint += new BeforePrintEventHandler(this.rowConCurrency_BeforePrint);
             this.rowRateConversion.BeforePrint += new BeforePrintEventHandler(this.rowRateConversion_BeforePrint);
             this.pagebreaktable.BeforePrint += new BeforePrintEventHandler(this.pagebreaktable_BeforePrint);
-            this.ce00a919896baf719a5642e43cab25b5a.BeforePrint += new BeforePrintEventHandler(this.lblAmount_BeforePrint);
-            this.c00a70f0c5e728d4a8e646bc44af65710.BeforePrint += new BeforePrintEventHandler(this.exportcell_BeforePrint);
-            this.c460f50605688035a36aec569ca5f5e7b.BeforePrint += new BeforePrintEventHandler(this.lblPerMillion_BeforePrint);
+            this.xrAmount.BeforePrint += new BeforePrintEventHandler(this.lblAmount_BeforePrint);
+            this.xrRoundOff.BeforePrint += new BeforePrintEventHandler(this.exportcell_BeforePrint);
+            this.xrFinanceBalance.BeforePrint += new BeforePrintEventHandler(this.lblPerMillion_BeforePrint);
             this.BeforePrint += new BeforePrintEventHandler(this.CommonContractLordaVex_BeforePrint);
             this.Parameters.AddRange(new Parameter[] { this.c199696b9f58217cf91eaef377a8b7ca2, this.c1e85d6bfa52fcc59cf60d1105cc7ef89, this.c7ddf0de92368c40cdf09c40c077aec11, this.cb6a20250b92af95299947ec08dac916e });
             ReportDesignerGaps.AddParameters(this, "", "printdate", "SecDocFileName", "AlterNateColor", "tcExchange", "FinBalFileName", "pMCSBookName", "pMCSBotName");
@@ -123,8 +123,8 @@ namespace SolvoRa.Report.Report.MainReport
         public CommonContractLordaVex(string Date, string[] param, string vFirmNumber) : this()
         {
             InitializeComponent();
-            c2adcb73f3edb7117ed16e8d5e04327fc = param;
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            reportArgs = param;
+            firmNo = vFirmNumber;
             Parameters["printdate"].Value = Date;
         }
 
@@ -135,7 +135,7 @@ namespace SolvoRa.Report.Report.MainReport
             if (ClientList == null && File.Exists(FilePath))
                 ClientList = Serialization.Server.Deserialize(File.ReadAllBytes(FilePath)) as List<CpmmonContractEntity>;
             if (ClientList == null) return;
-            cf9c2ba9951cd83287ab3340bd25bf6f0 = ClientList;
+            lstInfo = ClientList;
             SetData();
         }
 
@@ -180,7 +180,7 @@ namespace SolvoRa.Report.Report.MainReport
                 loStatus.Status = "99";
                 loStatus.ErrorDescription = ex.Message;
             }
-            cde91959e0667cb8e940601df99d21caf.Add(loStatus);
+            reportStatusEntries.Add(loStatus);
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             string strMartFile = System.AppDomain.CurrentDomain.BaseDirectory + "Temp/" + Guid.NewGuid().ToString();
             System.IO.File.AppendAllText(strMartFile, "Excluded Bill No," + c7ddf0de92368c40cdf09c40c077aec11.Value);
-            var ddd = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(t => new { t.TradingCode, t.ClientAddress, t.ClientName }).Distinct().ToList();
+            var ddd = lstInfo.Select(t => new { t.TradingCode, t.ClientAddress, t.ClientName }).Distinct().ToList();
 
             foreach (var item in ddd)
             {
@@ -66,7 +66,7 @@ namespace SolvoRa.Report.Report.MainReport
                     // The bookmark value has to match a TradingCode in the data. If none matches,
                     // singleClient is null and the next line throws, which ends up in the catch
                     // below.
-                    Client singleClient = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(t => t.TradingCode == currentIBookmarkNode.Value).Select(t => new Client { ClientAddress = t.ClientAddress, ClientName = t.ClientName, Code = t.TradingCode, pbIsInLand = t.pbIsInland, StartIndex = pageIndexStart }).FirstOrDefault();
+                    Client singleClient = lstInfo.Where(t => t.TradingCode == currentIBookmarkNode.Value).Select(t => new Client { ClientAddress = t.ClientAddress, ClientName = t.ClientName, Code = t.TradingCode, pbIsInLand = t.pbIsInland, StartIndex = pageIndexStart }).FirstOrDefault();
                     currentIBookmarkNode = null;
                     #endregion
 
@@ -79,7 +79,7 @@ namespace SolvoRa.Report.Report.MainReport
                         var sss = Pages.Cast<Page>().Where(x => x.PageIndex == pageIndexStart || x.PageIndex == pageIndexEnd).ToList();
                         rptMart.Pages.AddRange(Pages.Cast<Page>().Where(t => t.PageIndex >= pageIndexStart && t.PageIndex <= pageIndexEnd).Select(x => x).ToList());
 
-                        if (c89390da3aa0774901e7429f1a0ab6054 && sss.Count % 2 != 0)
+                        if (duplexPrinting && sss.Count % 2 != 0)
                             lstBlankPage.Add(rptMart.Pages.Count);
 
                         counter.Add(singleClient);
@@ -112,7 +112,7 @@ namespace SolvoRa.Report.Report.MainReport
                     string totalName = "Mart_CTC" + Guid.NewGuid().ToString();
                     totalName = System.AppDomain.CurrentDomain.BaseDirectory + "Temp/" + totalName;
                     rptMart.ExportToPdf(totalName);
-                    c925a95a1b81359dcb10cb6b1c6aa9f14.Add(totalName);
+                    generatedFileList.Add(totalName);
                 }
 
                 // Second pass over the same bookmarks, this time collecting the inland clients.
@@ -124,7 +124,7 @@ namespace SolvoRa.Report.Report.MainReport
                     int pageIndexStart = currentIBookmarkNode.PageIndex;
 
                     int pageIndexEnd = (item == lst.Count - 1) ? Pages.Count - 1 : lst[item + 1].PageIndex - 1;
-                    Client singleClient = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(t => t.TradingCode == currentIBookmarkNode.Value).Select(t => new Client { ClientAddress = t.ClientAddress, ClientName = t.ClientName, Code = t.TradingCode, pbIsInLand = t.pbIsInland, StartIndex = pageIndexStart }).FirstOrDefault();
+                    Client singleClient = lstInfo.Where(t => t.TradingCode == currentIBookmarkNode.Value).Select(t => new Client { ClientAddress = t.ClientAddress, ClientName = t.ClientName, Code = t.TradingCode, pbIsInLand = t.pbIsInland, StartIndex = pageIndexStart }).FirstOrDefault();
                     currentIBookmarkNode = null;
                     #endregion
 
@@ -140,7 +140,7 @@ namespace SolvoRa.Report.Report.MainReport
                         if ((bool)cb6a20250b92af95299947ec08dac916e.Value)
                         {
 
-                            if (c89390da3aa0774901e7429f1a0ab6054)
+                            if (duplexPrinting)
                             {
 
                                 BlankRpt report1 = new BlankRpt();
@@ -173,7 +173,7 @@ namespace SolvoRa.Report.Report.MainReport
                             string totalName = "Inland_CTC" + Guid.NewGuid().ToString();
                             totalName = System.AppDomain.CurrentDomain.BaseDirectory + "Temp/" + totalName;
                             rptInland.ExportToPdf(totalName);
-                            c1e42415df0309e7d322239e0d61ed6b1.Add(totalName);
+                            zipFileList.Add(totalName);
                             rptInland = null;
                             rptInland = new XtraReport();
                         }
@@ -187,7 +187,7 @@ namespace SolvoRa.Report.Report.MainReport
                     string totalName = "Inland_CTC" + Guid.NewGuid().ToString();
                     totalName = System.AppDomain.CurrentDomain.BaseDirectory + "Temp/" + totalName;
                     rptInland.ExportToPdf(totalName);
-                    c1e42415df0309e7d322239e0d61ed6b1.Add(totalName);
+                    zipFileList.Add(totalName);
                 }
                 // If no bookmark produced either kind of batch, the whole document is exported as
                 // a single mart file.
@@ -197,7 +197,7 @@ namespace SolvoRa.Report.Report.MainReport
                     totalName = System.AppDomain.CurrentDomain.BaseDirectory + "Temp/" + totalName;
                     rptMart.Pages.AddRange(Pages);
                     rptMart.ExportToPdf(totalName);
-                    c925a95a1b81359dcb10cb6b1c6aa9f14.Add(totalName);
+                    generatedFileList.Add(totalName);
                 }
                 if (pbClients.Count > 0)
                 {
@@ -211,7 +211,7 @@ namespace SolvoRa.Report.Report.MainReport
                         System.IO.File.AppendAllText(strInlandFile, "\r\n" + currentItem.Code + "," + currentItem.ClientName + "," + (currentItem.ClientAddress ?? "").Replace(Environment.NewLine, "").Replace(",", ""));
 
                     }
-                    c1e42415df0309e7d322239e0d61ed6b1.Add(strInlandFile);
+                    zipFileList.Add(strInlandFile);
                 }
                 if (counter.Count > 0)
                 {
@@ -222,7 +222,7 @@ namespace SolvoRa.Report.Report.MainReport
                         var currentItem = item;
                         System.IO.File.AppendAllText(strMartFile, "\r\n" + currentItem.Code + "," + currentItem.ClientName + "," + (currentItem.ClientAddress ?? "").Replace(Environment.NewLine, "").Replace(",", ""));
                     }
-                    c925a95a1b81359dcb10cb6b1c6aa9f14.Add(strMartFile);
+                    generatedFileList.Add(strMartFile);
                 }
 
             }
@@ -309,9 +309,9 @@ namespace SolvoRa.Report.Report.MainReport
             // When ComAmtBase is blank, the amount is cut to two decimals. Otherwise it is only
             // reparsed and printed as a number.
             if (string.IsNullOrWhiteSpace(((object)GetCurrentColumnValue("ComAmtBase")).ToString()))
-                ce00a919896baf719a5642e43cab25b5a.Text = Double2Dig(ce00a919896baf719a5642e43cab25b5a.Text);
+                xrAmount.Text = Double2Dig(xrAmount.Text);
             else
-                ce00a919896baf719a5642e43cab25b5a.Text = (double)Convert.ToDouble(ce00a919896baf719a5642e43cab25b5a.Text) + "";
+                xrAmount.Text = (double)Convert.ToDouble(xrAmount.Text) + "";
 
         }
 
@@ -328,12 +328,12 @@ namespace SolvoRa.Report.Report.MainReport
 
                 // This is the difference needed to reach the nearest whole number, with halves
                 // rounded away from zero. For example, 100.4 gives -0.4 and 100.5 gives +0.5.
-                ca0809c0835f33006ef3ba30dd1c7c233 = Math.Round(xx, MidpointRounding.AwayFromZero) - xx;
-                if (ca0809c0835f33006ef3ba30dd1c7c233 != 0)
+                roundOffAmount = Math.Round(xx, MidpointRounding.AwayFromZero) - xx;
+                if (roundOffAmount != 0)
                 {
-                    c00a70f0c5e728d4a8e646bc44af65710.Text = ca0809c0835f33006ef3ba30dd1c7c233 + "";
+                    xrRoundOff.Text = roundOffAmount + "";
                     // Each non-zero difference is also added to a running total.
-                    ca759cc511185499ff37f9e49fa6c5957 += ca0809c0835f33006ef3ba30dd1c7c233;
+                    netAmountTotal += roundOffAmount;
                     e.Cancel = false;
                 }
                 else
@@ -348,7 +348,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             // The net amount is shown with the rounding difference added, so 100.4 plus -0.4
             // prints as 100.
-            e.Result = c30fd0a9ad81669d8c884afc430e597c4 + ca0809c0835f33006ef3ba30dd1c7c233;
+            e.Result = c30fd0a9ad81669d8c884afc430e597c4 + roundOffAmount;
             e.Handled = true;
 
         }
@@ -371,10 +371,10 @@ namespace SolvoRa.Report.Report.MainReport
                 e.Cancel = true;
 
             }
-            else if (!string.IsNullOrWhiteSpace(tradingCode) && c2df4adf7d763dad7646f1774199f1539 != null && c2df4adf7d763dad7646f1774199f1539.Count > 0)
+            else if (!string.IsNullOrWhiteSpace(tradingCode) && cpFinanceBalances != null && cpFinanceBalances.Count > 0)
             {
                 // Only the first balance entry matching the trading code is used.
-                t = c2df4adf7d763dad7646f1774199f1539.Where(x => x.TradingCode == tradingCode).ToList();
+                t = cpFinanceBalances.Where(x => x.TradingCode == tradingCode).ToList();
                 if (t.Count == 0)
                 {
                     e.Cancel = true;
@@ -383,7 +383,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // The balance is shown with thousands separators and one or two decimals:
                 // 1234567.5 prints as 1,234,567.5. A positive balance is marked Cr.; zero or
                 // negative is marked Dr.
-                c460f50605688035a36aec569ca5f5e7b.Text = "Per Million : " + string.Format("{0:#,###,###,###.0#}", Convert.ToDouble(t[0].FinanceBalance)) + "/=" + (Convert.ToDouble(t[0].FinanceBalance) > 0 ? " Cr." : " Dr.");
+                xrFinanceBalance.Text = "Per Million : " + string.Format("{0:#,###,###,###.0#}", Convert.ToDouble(t[0].FinanceBalance)) + "/=" + (Convert.ToDouble(t[0].FinanceBalance) > 0 ? " Cr." : " Dr.");
                 e.Cancel = false;
             }
             else

@@ -21,17 +21,17 @@ namespace SolvoRa.Report.Report.MainReport
                 if ((bool)c199696b9f58217cf91eaef377a8b7ca2.Value)
                 {
 
-                    List<string> idPr = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(it => it.Override_KY).Distinct().ToList();
+                    List<string> idPr = lstInfo.Select(it => it.Override_KY).Distinct().ToList();
                     List<CpmmonContractEntity> dr = new List<CpmmonContractEntity>();
 
                     AddLog("SetData", string.Format("รายการประมวล {0} สัญญา เริ่มต้น {1:D g}", idPr.Count(), DateTime.Now));
                     int i = 0;
-                    cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
+                    reportStatusEntries = new List<Model.ReportStatus>();
                     foreach (var item in idPr)
                     {
                         // Rows are matched by Override_KY, so each contract is rendered once with
                         // all of its rows, in the order of first appearance.
-                        dr = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(it => it).Where(it => it.Override_KY == item).ToList();
+                        dr = lstInfo.Select(it => it).Where(it => it.Override_KY == item).ToList();
                         if (dr.Count == 0) continue;
                         if (Convert.ToInt16(Parameters["pCtype"].Value) == (int)KeyReport.ReportType.วางเบิก) dr = planeReport(dr);
                         multipart(dr);
@@ -44,26 +44,26 @@ namespace SolvoRa.Report.Report.MainReport
                         {
                             ce31033bd53cd1185b9234a823b55687f.Invoke(new ReportService.ReportStatusByre()
                             {
-                                ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf)
+                                ClientDetails = Serialization.Server.Serialize(reportStatusEntries)
                             });
 
-                            cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
+                            reportStatusEntries = new List<Model.ReportStatus>();
                         }
                     }
 
                     // Sends what is left after the loop; skipped when the count is an exact
                     // multiple of ten, or zero, because the last send already cleared the list.
-                    if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
+                    if (reportStatusEntries != null && reportStatusEntries.Count > 0)
                         ce31033bd53cd1185b9234a823b55687f.Invoke(new ReportService.ReportStatusByre()
                         {
-                            ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf)
+                            ClientDetails = Serialization.Server.Serialize(reportStatusEntries)
                         });
                 }
                 else
                 {
                     // Reads the first row without a count check, so an empty list throws here and
                     // ends up in the catch below.
-                    if (cf9c2ba9951cd83287ab3340bd25bf6f0[0].INSTITUTE)
+                    if (lstInfo[0].INSTITUTE)
                     {
                         // Removing before adding keeps the handler attached once even if SetData
                         // runs more than once.
@@ -72,21 +72,21 @@ namespace SolvoRa.Report.Report.MainReport
                     }
 
                     if (Convert.ToInt16(Parameters["pCtype"].Value) != (int)KeyReport.ReportType.วางเบิก)
-                        this.DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                        this.DataSource = lstInfo;
                     else
                     {
                         // For the disbursement type only the reserve rows plus one reserve-history
                         // row per key and address are bound; other rows do not reach the data
                         // source.
-                        List<CpmmonContractEntity> dr = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(it => it.Is_from_planning == "V").ToList();
-                        List<CpmmonContractEntity> dr_notPlan = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(it => it.Is_from_planning != "V").ToList();
+                        List<CpmmonContractEntity> dr = lstInfo.Where(it => it.Is_from_planning == "V").ToList();
+                        List<CpmmonContractEntity> dr_notPlan = lstInfo.Where(it => it.Is_from_planning != "V").ToList();
 
-                        double tempSAMT = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(it => it.Is_from_planning != "V").Sum(it => it.SAMT);
-                        double tempTAMT = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(it => it.Is_from_planning != "V").Sum(it => it.TAMT);
+                        double tempSAMT = lstInfo.Where(it => it.Is_from_planning != "V").Sum(it => it.SAMT);
+                        double tempTAMT = lstInfo.Where(it => it.Is_from_planning != "V").Sum(it => it.TAMT);
 
-                        List<CpmmonContractEntity> dr_resereve = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(it => it.Override_KY == "__Offical_Reserve").ToList();
-                        List<CpmmonContractEntity> dr_resereve_history = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(it => it.Override_KY == "__Offical_Reserve_History").ToList();
-                        List<string> idPr = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(it => it.Override_KY).Distinct().ToList();
+                        List<CpmmonContractEntity> dr_resereve = lstInfo.Where(it => it.Override_KY == "__Offical_Reserve").ToList();
+                        List<CpmmonContractEntity> dr_resereve_history = lstInfo.Where(it => it.Override_KY == "__Offical_Reserve_History").ToList();
+                        List<string> idPr = lstInfo.Select(it => it.Override_KY).Distinct().ToList();
 
                         var cEntity = dr_resereve_history.GroupBy(it => new { it.Override_KY, it.ADDRESS })
                                             .Select(it => it.FirstOrDefault()).ToList();
@@ -130,14 +130,14 @@ namespace SolvoRa.Report.Report.MainReport
             }
             else
             {
-                temp1 = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(it => it.Is_from_planning == "V").ToList();
-                temp3 = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(it => it.Is_from_planning != "V").ToList();
-                tempSAMT = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(it => it.Is_from_planning != "V").Sum(it => it.SAMT);
-                tempTAMT = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(it => it.Is_from_planning != "V").Sum(it => it.TAMT);
+                temp1 = lstInfo.Where(it => it.Is_from_planning == "V").ToList();
+                temp3 = lstInfo.Where(it => it.Is_from_planning != "V").ToList();
+                tempSAMT = lstInfo.Where(it => it.Is_from_planning != "V").Sum(it => it.SAMT);
+                tempTAMT = lstInfo.Where(it => it.Is_from_planning != "V").Sum(it => it.TAMT);
 
-                temp4 = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(it => it.Override_KY == "__Offical_Reserve").ToList();
-                temp5 = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(it => it.Override_KY == "__Offical_Reserve_History").ToList();
-                temp6 = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(it => it.Override_KY).Distinct().ToList();
+                temp4 = lstInfo.Where(it => it.Override_KY == "__Offical_Reserve").ToList();
+                temp5 = lstInfo.Where(it => it.Override_KY == "__Offical_Reserve_History").ToList();
+                temp6 = lstInfo.Select(it => it.Override_KY).Distinct().ToList();
 
             }
             // Keeps the first row of each Override_KY and ADDRESS pair among the reserve-history
@@ -153,8 +153,8 @@ namespace SolvoRa.Report.Report.MainReport
         {
             // Any of these five names returns true at once; any other user is denied only when the
             // Denied_Report setting is "T".
-            if (c07a7742a65442d70d6524e516812b207 != "service-user-a" && c07a7742a65442d70d6524e516812b207 != "office-user-a" && c07a7742a65442d70d6524e516812b207 != "user-b"
-                && c07a7742a65442d70d6524e516812b207 != "user-c" && c07a7742a65442d70d6524e516812b207 != "user-d")
+            if (firmNo != "service-user-a" && firmNo != "office-user-a" && firmNo != "user-b"
+                && firmNo != "user-c" && firmNo != "user-d")
             {
                 if (BLL.bllBase.WebConfigVal(null, "Denied_Report") == "T")
                     return true;

@@ -12,9 +12,9 @@ namespace SolvoRa.Report.Report.MainReport
     // constructor, AttachDatasource and GenerateSinglePDF as its sibling CommonContractBritevan has them.
     public partial class CommonContractMCX
     {
-        private string c07a7742a65442d70d6524e516812b207 = "";
-        private string[] c2adcb73f3edb7117ed16e8d5e04327fc;
-        private List<CpmmonContractEntity> cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<CpmmonContractEntity>();
+        private string firmNo = "";
+        private string[] reportArgs;
+        private List<CpmmonContractEntity> lstInfo = new List<CpmmonContractEntity>();
         private DetailBand Detail;
         private GroupHeaderBand groupHeaderBand1;
         private GroupFooterBand groupFooterBand1;
@@ -44,16 +44,16 @@ namespace SolvoRa.Report.Report.MainReport
         public CommonContractMCX(string Date, string[] param, string vFirmNumber)
         {
             InitializeComponent();
-            c2adcb73f3edb7117ed16e8d5e04327fc = param;
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            reportArgs = param;
+            firmNo = vFirmNumber;
             Parameters["printdate"].Value = Date;
         }
 
         /// <summary>Binds the client rows (ClientList, else none).</summary>
         public void AttachDatasource(string FilePath, List<CpmmonContractEntity> ClientList = null)
         {
-            cf9c2ba9951cd83287ab3340bd25bf6f0 = ClientList ?? new List<CpmmonContractEntity>();
-            DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+            lstInfo = ClientList ?? new List<CpmmonContractEntity>();
+            DataSource = lstInfo;
         }
 
         /// <summary>One PDF per data file (a serialized list of contract rows), all zipped; returns the zip name.</summary>

@@ -11,9 +11,9 @@ public partial class CommonContractMasterNew : XtraReport
     /// </summary>
     private void AmountCell_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
     {
-        if (Convert.ToDouble(((XRControl)ce00a919896baf719a5642e43cab25b5a).Text) == 0.0)
+        if (Convert.ToDouble(((XRControl)xrAmount).Text) == 0.0)
         {
-            ((XRControl)ce00a919896baf719a5642e43cab25b5a).Text = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(174834), Convert.ToDouble(((XRControl)c6cdf9cd6d3c196f4e54f2e292302d7ba).Text));
+            ((XRControl)xrAmount).Text = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(174834), Convert.ToDouble(((XRControl)c6cdf9cd6d3c196f4e54f2e292302d7ba).Text));
             ((XRControl)c6cdf9cd6d3c196f4e54f2e292302d7ba).Text = "";
         }
     }

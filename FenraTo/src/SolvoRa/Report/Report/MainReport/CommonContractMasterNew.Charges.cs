@@ -161,11 +161,11 @@ namespace SolvoRa.Report.Report.MainReport
                 // Commas and opening parentheses are removed so a formatted amount such as
                 // "(1,234.50" still parses as 1234.50; if parsing fails, result stays 0 and the
                 // words are for zero.
-                bool isdouble = double.TryParse(string.Format("{0}", ca759cc511185499ff37f9e49fa6c5957).Replace(",", "").Replace("(", ""), out result);
+                bool isdouble = double.TryParse(string.Format("{0}", netAmountTotal).Replace(",", "").Replace("(", ""), out result);
 
                 // Both branches produce the same text, so the sign of the total does not change
                 // the output.
-                if (ca759cc511185499ff37f9e49fa6c5957 > 0)
+                if (netAmountTotal > 0)
                 {
                     e.Result = string.Format("({0})", ExtendedMethods.GetNoInWords(result));
                     e.Handled = true;
@@ -205,7 +205,7 @@ namespace SolvoRa.Report.Report.MainReport
             File.AppendAllText(path, string.Format("CONTRACT MASTER NEW START PROCESSING {0} \r\n", c7ddf0de92368c40cdf09c40c077aec11.Value));
             // Distinct works on the anonymous type's value equality, so a client listed on many
             // rows with the same code, name and address is written once.
-            var result = (from a in cf9c2ba9951cd83287ab3340bd25bf6f0 select new { a.TradingCode, a.ClientName, a.ClientAddress }).Distinct().ToList();
+            var result = (from a in lstInfo select new { a.TradingCode, a.ClientName, a.ClientAddress }).Distinct().ToList();
             foreach (var l in result)
             {
                 // Rows missing any of the three fields are skipped, because Replace on a null

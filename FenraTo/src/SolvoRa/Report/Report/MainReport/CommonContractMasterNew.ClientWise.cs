@@ -38,7 +38,7 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 if ((bool)c199696b9f58217cf91eaef377a8b7ca2.Value)
                 {
-                    List<string> newTradingCode = (from trd in cf9c2ba9951cd83287ab3340bd25bf6f0.AsEnumerable()
+                    List<string> newTradingCode = (from trd in lstInfo.AsEnumerable()
                                                    select trd.TradingCode).Distinct().ToList();
 
                     List<CpmmonContractEntity> CPM = new List<CpmmonContractEntity>();
@@ -47,14 +47,14 @@ namespace SolvoRa.Report.Report.MainReport
 
                     int totalRecordsPosted = 0;
 
-                    cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                    reportStatusEntries = new List<ReportStatus>();
 
                     foreach (string trdCode in newTradingCode)
                     {
                         string tradingCode = trdCode;
                         // Both sides are compared as strings, so only rows whose code equals this
                         // distinct value exactly end up in this client's list.
-                        CPM = (from a in cf9c2ba9951cd83287ab3340bd25bf6f0.AsEnumerable()
+                        CPM = (from a in lstInfo.AsEnumerable()
                                where Convert.ToString(a.TradingCode) == tradingCode
                                select a
                           ).ToList<CpmmonContractEntity>();
@@ -74,32 +74,32 @@ namespace SolvoRa.Report.Report.MainReport
                         {
                             ce31033bd53cd1185b9234a823b55687f.Invoke(new ReportStatusByre()
                             {
-                                ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf)
+                                ClientDetails = Serialization.Server.Serialize(reportStatusEntries)
                             });
-                            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                            reportStatusEntries = new List<ReportStatus>();
                         }
                     }
                     // Sends the entries left over after the last full batch of 50. Nothing is
                     // posted when the client count is an exact multiple of 50, because the list is
                     // then empty.
-                    if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
+                    if (reportStatusEntries != null && reportStatusEntries.Count > 0)
                         ce31033bd53cd1185b9234a823b55687f.Invoke(new ReportStatusByre()
                         {
-                            ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf)
+                            ClientDetails = Serialization.Server.Serialize(reportStatusEntries)
                         });
                 }
                 else
                 {
                     // The institute header is chosen from the first row only, which assumes the
                     // list holds at least one row.
-                    if (cf9c2ba9951cd83287ab3340bd25bf6f0[0].INSTITUTE == true)
+                    if (lstInfo[0].INSTITUTE == true)
                     {
                         // Removing the handler before adding it keeps a single subscription if
                         // this runs more than once on the same report instance.
                         c38aff2a056ccd27e6a84059c8395f18a.BeforePrint -= InstituteCommonReportPrintable_BeforePrint;
                         c38aff2a056ccd27e6a84059c8395f18a.BeforePrint += InstituteCommonReportPrintable_BeforePrint;
                     }
-                    base.DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                    base.DataSource = lstInfo;
                 }
             }
             catch (Exception ex)
@@ -113,9 +113,9 @@ namespace SolvoRa.Report.Report.MainReport
         {
             // These modes always regenerate the PDF. The config key "BypassPathForPdfGeneration"
             // set to "true" does the same for every mode.
-            if (this.c07a7742a65442d70d6524e516812b207 == "yes"
-                    || this.c07a7742a65442d70d6524e516812b207 == "no" || this.c07a7742a65442d70d6524e516812b207 == "yes & no" || this.c07a7742a65442d70d6524e516812b207 == "delayed"
-                    || this.c07a7742a65442d70d6524e516812b207 == "placeholder")
+            if (this.firmNo == "yes"
+                    || this.firmNo == "no" || this.firmNo == "yes & no" || this.firmNo == "delayed"
+                    || this.firmNo == "placeholder")
                 return true;
             else if (BLL.bllBase.WebConfigVal(null, "BypassPathForPdfGeneration") == "true")
                 return true;
@@ -130,12 +130,12 @@ namespace SolvoRa.Report.Report.MainReport
                 string sError = string.Empty;
                 // The data-source handler is detached while this client's list is bound directly,
                 // and attached again once the export finishes.
-                this.DataSourceDemanded -= new EventHandler<EventArgs>(c3d157602bf77c91abccc6d30bea90e5f);
+                this.DataSourceDemanded -= new EventHandler<EventArgs>(OnDataSourceDemanded);
                 string reportName = Resource.getResxVal("Report1_3");
                 string pdfReporyName;
                 DateTime dtSettleDate = Convert.ToDateTime(tempCommanContractList[0].SettlementDate);
                 pdfReporyName = String.Format(reportName, dtSettleDate.ToString("yyyyMMdd"), tradingCode.Trim());
-                if (this.c07a7742a65442d70d6524e516812b207 == "hkex" || this.c07a7742a65442d70d6524e516812b207 == "zalvitro" || this.c07a7742a65442d70d6524e516812b207 == "mse" || this.c07a7742a65442d70d6524e516812b207 == "ronin")
+                if (this.firmNo == "hkex" || this.firmNo == "zalvitro" || this.firmNo == "mse" || this.firmNo == "ronin")
                 {
                     // Characters 7-10, 4-5 and 1-2 of the parameter text are rearranged into year,
                     // month and day order. This assumes a day/month/year text layout with
@@ -162,7 +162,7 @@ namespace SolvoRa.Report.Report.MainReport
                         DevExpress.XtraPrinting.PdfExportOptions ExportOption = new DevExpress.XtraPrinting.PdfExportOptions();
                         // The open password is the unmasked PAN when that option is 1, and the
                         // trimmed trading code otherwise.
-                        ExportOption.PasswordSecurityOptions.OpenPassword = cda74e56dcf06edf7f64a6bb058ac8abb == 1 ? tempCommanContractList[0].ClientPANUnMask : tradingCode.Trim();
+                        ExportOption.PasswordSecurityOptions.OpenPassword = usePanAsPassword == 1 ? tempCommanContractList[0].ClientPANUnMask : tradingCode.Trim();
                         ExportToPdf(fullPdfPath, ExportOption);
                     }
                     else
@@ -186,7 +186,7 @@ namespace SolvoRa.Report.Report.MainReport
                         Model.modUser userObj = FenraTo.Web.AppUser.GetUserObj();
                         // Numbers longer than 10 characters are sent unchanged. Shorter ones get a
                         // "+91" prefix, so a 10-digit number becomes +91 followed by those digits.
-                        var WhatsAppMsgStatus = new BLL.bllWhatsapp(userObj).SendwhatsApp1(tempCommanContractList[0].ClientTelephone.Length > 10 ? tempCommanContractList[0].ClientTelephone : "+91" + tempCommanContractList[0].ClientTelephone, fullPdfPath, "tradecontract", tradingCode, cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettleDate, tempCommanContractList[0].ClientName);
+                        var WhatsAppMsgStatus = new BLL.bllWhatsapp(userObj).SendwhatsApp1(tempCommanContractList[0].ClientTelephone.Length > 10 ? tempCommanContractList[0].ClientTelephone : "+91" + tempCommanContractList[0].ClientTelephone, fullPdfPath, "tradecontract", tradingCode, lstInfo[0].SettleDate, tempCommanContractList[0].ClientName);
                     }
                     if (Directory.Exists(c8ade9df384f518c8b93dc42a8ce00c31))
                     {
@@ -199,8 +199,8 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     sError = string.Format("File Already Exists ");
                 }
-                this.DataSourceDemanded += new EventHandler<EventArgs>(c3d157602bf77c91abccc6d30bea90e5f);
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus()
+                this.DataSourceDemanded += new EventHandler<EventArgs>(OnDataSourceDemanded);
+                reportStatusEntries.Add(new ReportStatus()
                 {
                     ClientID = tradingCode,
                     OptionName = "CMD",
@@ -213,11 +213,11 @@ namespace SolvoRa.Report.Report.MainReport
             }
             catch (Exception ex)
             {
-                this.DataSourceDemanded -= new EventHandler<EventArgs>(c3d157602bf77c91abccc6d30bea90e5f);
-                this.DataSourceDemanded += new EventHandler<EventArgs>(c3d157602bf77c91abccc6d30bea90e5f);
+                this.DataSourceDemanded -= new EventHandler<EventArgs>(OnDataSourceDemanded);
+                this.DataSourceDemanded += new EventHandler<EventArgs>(OnDataSourceDemanded);
                 this.Pages.Clear();
                 WriteErrorLog(Resource.getResxVal("ReportFile2"), string.Format("Error Report of {0} is {1}", tradingCode.Trim(), ex.Message + " " + ex.StackTrace));
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus()
+                reportStatusEntries.Add(new ReportStatus()
                 {
                     ClientID = tradingCode,
                     OptionName = "CMD",
@@ -317,16 +317,16 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 c1a9bb0baef1bec082441b214f33f9faa++;
                 c6b4774bff2dba830ca0c5235f1669d77 += buyLot;
-                c97276ee184439033aefc5c186fc4ce8a += buyValue;
+                amountSum += buyValue;
             }
             else if (buySell.ToString() == "Sell")
             {
-                cc897005ee3f3117335026063cc6751ea++;
+                sellCount++;
                 c2cfec0f4d13c80443f50d4a9fd10add4 += sellLot;
-                ce102b62da3e0d9976b22311e1bd776ca += sellValue;
+                amountTotal += sellValue;
             }
             c45141edafc3a54b6847576e19063a431 += brokerageLot;
-            c727f09eadab5f3de0401df38f8c95608 += brokerageValue;
+            sumForAverage += brokerageValue;
         }
         /// <summary>
         /// Resets every running total at the end of each client block, so averages never mix
@@ -335,20 +335,20 @@ namespace SolvoRa.Report.Report.MainReport
         private void ClientDetailReportPrintable_AfterPrint(object sender, EventArgs e)
         {
             c1a9bb0baef1bec082441b214f33f9faa = 0;
-            cc897005ee3f3117335026063cc6751ea = 0;
+            sellCount = 0;
             c242f301b6e7966ea1b266fbe6c2788ab = 0;
             c6b4774bff2dba830ca0c5235f1669d77 = 0;
             c2cfec0f4d13c80443f50d4a9fd10add4 = 0;
             c45141edafc3a54b6847576e19063a431 = 0;
-            c97276ee184439033aefc5c186fc4ce8a = 0;
-            ce102b62da3e0d9976b22311e1bd776ca = 0;
-            c727f09eadab5f3de0401df38f8c95608 = 0;
+            amountSum = 0;
+            amountTotal = 0;
+            sumForAverage = 0;
         }
         private void InstituteCommonReportPrintable_BeforePrint(object sender, CancelEventArgs e)
         {
             // Any positive running AmountValue total selects the premium wording, while zero or a
             // negative total selects the non-premium wording.
-            if (ca759cc511185499ff37f9e49fa6c5957 > 0)
+            if (netAmountTotal > 0)
             {
                 c38aff2a056ccd27e6a84059c8395f18a.Text = Resource.getResxVal("TradeConfirmation_Instit_PremId");
 
@@ -364,12 +364,12 @@ namespace SolvoRa.Report.Report.MainReport
             double latestValue;
             // A value that fails to parse adds 0 to the total.
             bool isValDouble = double.TryParse(Convert.ToString(GetCurrentColumnValue("AmountValue")), out latestValue);
-            ca759cc511185499ff37f9e49fa6c5957 += latestValue;
+            netAmountTotal += latestValue;
         }
         private void BrokerageFooterLbl_AfterPrint(object sender, EventArgs e)
         {
             // The total restarts after each brokerage footer.
-            ca759cc511185499ff37f9e49fa6c5957 = 0;
+            netAmountTotal = 0;
         }
         private void BrokerageLot_SummaryCalculated(object sender, DevExpress.XtraReports.UI.SummaryGetResultEventArgs e)
         {
@@ -378,7 +378,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // Average brokerage per lot, for example a value of 500 over 10 lots gives 50. The
                 // result is made positive, so sell-side negative values still show as a rate, and
                 // zero lots give 0 instead of a division error.
-                e.Result = Math.Abs(c727f09eadab5f3de0401df38f8c95608 / c45141edafc3a54b6847576e19063a431);
+                e.Result = Math.Abs(sumForAverage / c45141edafc3a54b6847576e19063a431);
             }
             else
             {
@@ -393,7 +393,7 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // Average sell rate is total sell value over total sell lots, made positive, and 0
                 // when no sell lots were counted.
-                e.Result = Math.Abs(ce102b62da3e0d9976b22311e1bd776ca / c2cfec0f4d13c80443f50d4a9fd10add4);
+                e.Result = Math.Abs(amountTotal / c2cfec0f4d13c80443f50d4a9fd10add4);
             }
             else
             {
@@ -407,7 +407,7 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // Average buy rate is total buy value over total buy lots, for example 1000 over 4
                 // gives 250. It is 0 when no buy lots were counted.
-                e.Result = Math.Abs(c97276ee184439033aefc5c186fc4ce8a / c6b4774bff2dba830ca0c5235f1669d77);
+                e.Result = Math.Abs(amountSum / c6b4774bff2dba830ca0c5235f1669d77);
             }
             else
             {

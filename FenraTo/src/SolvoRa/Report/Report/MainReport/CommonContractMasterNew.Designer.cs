@@ -53,8 +53,8 @@ namespace SolvoRa.Report.Report.MainReport
                 System.Convert.ToString(GetCurrentColumnValue(
                     A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256628)));
 
-            if (cad80754dc922c07bd94f5efdccde931b == 1 && c6937d0996a0122c3e1fc720647c3a34c == 0)
-                c25eb733559af01fe5f2af69bd75d498b.ReportSource =
+            if (cad80754dc922c07bd94f5efdccde931b == 1 && dpRegulationFlag == 0)
+                xrRegulationSubreport.ReportSource =
                     new FenraTo.Web.Reports.CommonBSEregulation(firstText, secondText, thirdText, fourthText, created_by, sixthText, seventhText, clientCode,
                     contractColumn1,
                     branchCode,
@@ -71,8 +71,8 @@ namespace SolvoRa.Report.Report.MainReport
                     contractColumn9,
                     fieldValue,
                     contractColumn10, reportParameter, ComponyLogo, SignLogo,string.Empty,string.Empty);
-            if (c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 0)
-                c25eb733559af01fe5f2af69bd75d498b.ReportSource =
+            if (dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 0)
+                xrRegulationSubreport.ReportSource =
                     new FenraTo.Web.Reports.CommonDPregulation(firstText, secondText, thirdText, fourthText, created_by, sixthText, seventhText, clientCode,
                     contractColumn1,
                     branchCode,
@@ -90,9 +90,9 @@ namespace SolvoRa.Report.Report.MainReport
                     fieldValue,
                     contractColumn10, reportParameter, ComponyLogo, SignLogo,string.Empty,string.Empty);
 
-            if (c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
+            if (dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
             {
-                c25eb733559af01fe5f2af69bd75d498b.ReportSource =
+                xrRegulationSubreport.ReportSource =
                     new FenraTo.Web.Reports.CommonBSEregulation(firstText, secondText, thirdText, fourthText, created_by, sixthText, seventhText, clientCode,
                     contractColumn1,
                     branchCode,
@@ -110,7 +110,7 @@ namespace SolvoRa.Report.Report.MainReport
                     fieldValue,
                     contractColumn10, reportParameter, ComponyLogo, SignLogo,string.Empty,string.Empty);
 
-                c6af30aa5b6102f406ad4ffa49b22cc60.ReportSource =
+                xrDpRegulationSubreport.ReportSource =
                     new FenraTo.Web.Reports.CommonDPregulation(firstText, secondText, thirdText, fourthText, created_by, sixthText, seventhText, clientCode,
                     contractColumn1,
                     branchCode,
@@ -180,7 +180,7 @@ namespace SolvoRa.Report.Report.MainReport
                     A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256628)));
 
 
-            c6af30aa5b6102f406ad4ffa49b22cc60.ReportSource =
+            xrDpRegulationSubreport.ReportSource =
                 new FenraTo.Web.Reports.CommonDPregulation(firstText, secondText, thirdText, fourthText, created_by, sixthText, seventhText, clientCode,
                 contractColumn1,
                 branchCode,
@@ -265,14 +265,14 @@ namespace SolvoRa.Report.Report.MainReport
 #pragma warning restore CS0618 // Type or member is obsolete
         {
             if (System.Convert.ToInt64(Parameters[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252709)].Value) == 1)
-                ccba71a837bfafbca0ad42d13725c8a44.Text = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(257029) + System.Convert.ToString(((object)GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(257054))).ToString());
+                xrDpBranchName.Text = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(257029) + System.Convert.ToString(((object)GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(257054))).ToString());
         }
 
 #pragma warning disable CS0618 // Type or member is obsolete
         private void cfa38587686e4821c2d647b11df6c792d(object sender, System.ComponentModel.CancelEventArgs e)
 #pragma warning restore CS0618 // Type or member is obsolete
         {
-            if (c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(257087))
+            if (firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(257087))
             {
                 string dateText = cf84ab16e42252c3f0699665467b5f2ad.Text;
                 string sequenceValue =
@@ -307,10 +307,10 @@ namespace SolvoRa.Report.Report.MainReport
         private void c4a74c1868c0c5fa3d839b03bb498979d(object sender, System.ComponentModel.CancelEventArgs e)
 #pragma warning restore CS0618 // Type or member is obsolete
         {
-            if (c5c47aee0225eedb2b145ec6322cd4094 != null && c5c47aee0225eedb2b145ec6322cd4094.Count() > 0)
+            if (reportImages != null && reportImages.Count() > 0)
             {
-                c0b074c300b056780f0f3ad048994983e.Visible = c5dc69227f206c72d0ada0fb058a54265.Visible = false;
-                foreach (var image in c5c47aee0225eedb2b145ec6322cd4094)
+                c0b074c300b056780f0f3ad048994983e.Visible = xrSpecialMessage.Visible = false;
+                foreach (var image in reportImages)
                 {
                     if (!string.IsNullOrWhiteSpace(image.cstartbranchcode) &&
                         !string.IsNullOrWhiteSpace(image.cendbranchcode) &&
@@ -369,8 +369,8 @@ namespace SolvoRa.Report.Report.MainReport
                     }
                     if (!string.IsNullOrWhiteSpace(image.cspecialmessage))
                     {
-                        c5dc69227f206c72d0ada0fb058a54265.Visible = true;
-                        c5dc69227f206c72d0ada0fb058a54265.Text = image.cspecialmessage;
+                        xrSpecialMessage.Visible = true;
+                        xrSpecialMessage.Text = image.cspecialmessage;
                     }
                 }
             }
@@ -394,7 +394,7 @@ namespace SolvoRa.Report.Report.MainReport
             if (System.Convert.ToDouble(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(257155))) == 1)
                 cad80754dc922c07bd94f5efdccde931b = 1;
             if (System.Convert.ToDouble(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(257184))) == 1)
-                c6937d0996a0122c3e1fc720647c3a34c = 1;
+                dpRegulationFlag = 1;
             if (System.Convert.ToString(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(257201))).Contains(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(294350)))
                 e.Cancel = true;
         }
@@ -403,7 +403,7 @@ namespace SolvoRa.Report.Report.MainReport
         private void ce2c90510bb1dba9019eddb9dfb7c8b1e(object sender, System.ComponentModel.CancelEventArgs e)
 #pragma warning restore CS0618 // Type or member is obsolete
         {
-            cad80754dc922c07bd94f5efdccde931b = c6937d0996a0122c3e1fc720647c3a34c = 0;
+            cad80754dc922c07bd94f5efdccde931b = dpRegulationFlag = 0;
         }
 
 #pragma warning disable CS0618 // Type or member is obsolete
@@ -419,16 +419,16 @@ namespace SolvoRa.Report.Report.MainReport
         private void caa9ab6b40d27951839d8462ac574826d(object sender, System.ComponentModel.CancelEventArgs e)
 #pragma warning restore CS0618 // Type or member is obsolete
         {
-            if (!string.IsNullOrWhiteSpace(cd93d92e973db68f7d83c7e630ed6312b.Text))
+            if (!string.IsNullOrWhiteSpace(xrClientPan.Text))
             {
-                string text = cd93d92e973db68f7d83c7e630ed6312b.Text.Trim();
+                string text = xrClientPan.Text.Trim();
                 string lastFour = text.Length > 4 ? text.Substring(text.Length - 4, 4) : string.Empty;
-                cd93d92e973db68f7d83c7e630ed6312b.Text = new string('*', System.Math.Max(0, text.Length - 4)) + lastFour;
+                xrClientPan.Text = new string('*', System.Math.Max(0, text.Length - 4)) + lastFour;
             }
         }
 
 #pragma warning disable CS0618 // Type or member is obsolete
-        private void c755227e6fa877edb1f321b33c6fe3a93(object sender, System.ComponentModel.CancelEventArgs e)
+        private void MaskAccountNumber_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
 #pragma warning restore CS0618 // Type or member is obsolete
         {
             var accountText = cf2a921093c6caab8458f4acf84186286.Text;

@@ -23,32 +23,32 @@ namespace SolvoRa.Report.Report.MainReport
             logoSign, masterData, parDate, path, qSettlementDate, qertail, qfinanceBalance, settlementDate;
         private XRLabel Cell360, Cell366, Cell367, Cell369, Cell385, Cell387, Cell418, DetailReport, MLAdd, bottomIndicate,
             c028f25f00722827d09d1beb2758d3310, c0c98881384645f0577781c34e6a1f0cc, c113da7e12eb7132e4bf86f6ce9ccd24e,
-            c186ee280b57685800f3ddc6711f4bda9, c364327cef6050595793d329b81e19e92, c38aff2a056ccd27e6a84059c8395f18a,
-            c3f9f082adb76220247869595e66f2228, c402177aaf3b682f38e236835fa079889, c5dc69227f206c72d0ada0fb058a54265,
+            GroupFooterSecond, c364327cef6050595793d329b81e19e92, c38aff2a056ccd27e6a84059c8395f18a,
+            c3f9f082adb76220247869595e66f2228, c402177aaf3b682f38e236835fa079889, xrSpecialMessage,
             c646f5d50630e49a020634d09128b4cb6, c6cdf9cd6d3c196f4e54f2e292302d7ba, c6edd778d5dc1b1d24f1ac5e2f9613acf,
             c74070eff9e2d2f40d7bef69a0a099c22, c77c54fc84d93abe45d72783b75446a23, c7a0291db730dade24cdf2cfe1e129e63,
             c85d6570f1a4571547a1b9f2c67364e22, c876d81bc5ac69f1ba46c4f42aa8c11ec, c9743598347c0577148e16f4aad51b137,
             ca60811d28a03502bfe33003c75e1b203, cad7a114da34096b6c0740a837768ec95, cba4f3e87655b6e2cb489f815f99f8798,
-            cbce1fedb762b50d7296109233e6f9ade, cc8fc4e9ff31bb80e154a69f9959e97d8, ccba71a837bfafbca0ad42d13725c8a44,
-            cd93d92e973db68f7d83c7e630ed6312b, ce00a919896baf719a5642e43cab25b5a, cell317, cellCommon2, cf2a921093c6caab8458f4acf84186286,
+            cbce1fedb762b50d7296109233e6f9ade, cc8fc4e9ff31bb80e154a69f9959e97d8, xrDpBranchName,
+            xrClientPan, xrAmount, cell317, cellCommon2, cf2a921093c6caab8458f4acf84186286,
             cf84ab16e42252c3f0699665467b5f2ad, cf8ce7a00412265e6e03481c12e2574f5, dsXlogo, lblUMDsp, musharaka, txtCommon2, xrHeaderTable,
             xrLabel14, xrLabel181, xrLabel35, xrLabel53, xrLabel88, xrPageInfo7, xrRichText4, xrTable26, xrTable27, xrTable29, xrTable31,
             xrTable35, xrTable68;
-        private XRSubreport GSTTable, c25eb733559af01fe5f2af69bd75d498b, c39f529b6ea9fac148b76371c9d6e345c,
-            c6af30aa5b6102f406ad4ffa49b22cc60, c8eea5889209249c10e5aa77ea6002d58;
+        private XRSubreport GSTTable, xrRegulationSubreport, xrGstDetailsSubreport,
+            xrDpRegulationSubreport, c8eea5889209249c10e5aa77ea6002d58;
         private double RoundOffAmount, TaxRemainingAmount, TotalAmount, c2cfec0f4d13c80443f50d4a9fd10add4,
             c30fd0a9ad81669d8c884afc430e597c4, c45141edafc3a54b6847576e19063a431, c6b4774bff2dba830ca0c5235f1669d77,
-            c727f09eadab5f3de0401df38f8c95608, c8847c0bb889c35e0d8e6a119905e661b, c92fed5fd868dcdb8a21164b3ec05ffc8,
-            c97276ee184439033aefc5c186fc4ce8a, ca759cc511185499ff37f9e49fa6c5957, ce102b62da3e0d9976b22311e1bd776ca, exchange;
+            sumForAverage, c8847c0bb889c35e0d8e6a119905e661b, c92fed5fd868dcdb8a21164b3ec05ffc8,
+            amountSum, netAmountTotal, amountTotal, exchange;
         private bool ToBePrintIL, exportSingleDocument;
         private XRPictureBox c0b074c300b056780f0f3ad048994983e, pictureBox, pictureBox2;
         private int c1a9bb0baef1bec082441b214f33f9faa, c242f301b6e7966ea1b266fbe6c2788ab, c3cf9e1df5d48753d5e90892e6045ea70,
-            c6937d0996a0122c3e1fc720647c3a34c, cad80754dc922c07bd94f5efdccde931b, cc897005ee3f3117335026063cc6751ea,
-            cda74e56dcf06edf7f64a6bb058ac8abb;
-        private EventHandler<EventArgs> c3d157602bf77c91abccc6d30bea90e5f;
-        private Action<SummaryHelper, string, double, string, string> c453e1f6435dde6f933a7c8ee58cee9c6;
+            dpRegulationFlag, cad80754dc922c07bd94f5efdccde931b, sellCount,
+            usePanAsPassword;
+        private EventHandler<EventArgs> OnDataSourceDemanded;
+        private Action<SummaryHelper, string, double, string, string> AddSummaryAmount;
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32;
-        private List<AdsReportImage> c5c47aee0225eedb2b145ec6322cd4094;
+        private List<AdsReportImage> reportImages;
         private PDFGenerated ce31033bd53cd1185b9234a823b55687f;
         private List<CpFinanceBalance> financeBalance;
         private string[] multipleGSTNumber;
@@ -66,20 +66,20 @@ namespace SolvoRa.Report.Report.MainReport
         private string SellerRepresentative = "";
         private string TabCaption = "";
         private string c0645d60316ea7736aab7451be4dd2b5a = "";
-        private string c07a7742a65442d70d6524e516812b207 = "";
-        private string c401c2fcb277c3eb566263220b1b2a3c0 = "";
-        private string c757741a7df9e9472b61b5372c6a2519d = "";
+        private string firmNo = "";
+        private string gstHeader4 = "";
+        private string gstHeader3 = "";
         private string c8ade9df384f518c8b93dc42a8ce00c31 = "";
         private List<string> c98441b5f6ae96d4a3dc0f2f286f136c1 = new List<string>();
-        private List<SummaryHelper> ca4ae082606e4f9967c14d3ad9e7b901a = new List<SummaryHelper>();
-        private string cd02b111e549d55b0b303e8ac4eff0313 = "";
-        private List<Model.ReportStatus> cde91959e0667cb8e940601df99d21caf = new List<Model.ReportStatus>();
-        private string ce5d42dbee276f5e60e9296a1aa90f6fe = "";
-        private string ce6f31f8b30bc92ed99f6712ee8dc51ab = "";
-        private string ce8067f3c8c077a720306b15bde572e22 = "";
+        private List<SummaryHelper> summaryHelperList = new List<SummaryHelper>();
+        private string parameterValue = "";
+        private List<Model.ReportStatus> reportStatusEntries = new List<Model.ReportStatus>();
+        private string serviceTaxLabel = "";
+        private string gstHeader1 = "";
+        private string gstHeader2 = "";
         private string ce86742156e4a13b3ca5b6afb129c0131 = "";
-        private SummaryHelper cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
-        private List<CpmmonContractEntity> cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<CpmmonContractEntity>();
+        private SummaryHelper currentSummary = new SummaryHelper();
+        private List<CpmmonContractEntity> lstInfo = new List<CpmmonContractEntity>();
         private List<CpmmonContractEntity> cpmmonContractEntities = new List<CpmmonContractEntity>();
         private string currency = "";
         private string isApproveRequired = "";
@@ -154,15 +154,15 @@ namespace SolvoRa.Report.Report.MainReport
         /// <summary>Joins the hidden handlers and routines to the pieces' own members.</summary>
         private void InitializeGaps()
         {
-            this.c3d157602bf77c91abccc6d30bea90e5f = this.Xrlayout_Render;
-            this.c453e1f6435dde6f933a7c8ee58cee9c6 = this.StompPDFTotalAmountSummation;
+            this.OnDataSourceDemanded = this.Xrlayout_Render;
+            this.AddSummaryAmount = this.StompPDFTotalAmountSummation;
             this.gapsGroupHeader.GroupFields.Add(new GroupField("TradingCode"));
         }
 
         /// <summary>Binds the contract rows AttachDatasource read to the report.</summary>
         private void GetSettlementDatasource()
         {
-            cf9c2ba9951cd83287ab3340bd25bf6f0 = cpmmonContractEntities;
+            lstInfo = cpmmonContractEntities;
             DataSource = cpmmonContractEntities;
         }
 
@@ -214,7 +214,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             get
             {
-                return (cpmmonContractEntities ?? cf9c2ba9951cd83287ab3340bd25bf6f0 ?? new List<CpmmonContractEntity>()).GroupBy(x => x.TradingCode)
+                return (cpmmonContractEntities ?? lstInfo ?? new List<CpmmonContractEntity>()).GroupBy(x => x.TradingCode)
                     .Select(x => new ContractClientRow { Name = x.First().ClientName, ProcessCode = x.Key, Address = x.First().ClientAddress }).ToList();
             }
         }

@@ -21,8 +21,8 @@ namespace SolvoRa.Report.Report.MainReport
                         new SolvoRa.Report.Report.MainReport.ContractSummaryHelper_GST(Parameters[A.
                             c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(251985)].
                             Value.ToString(),
-                            cd02b111e549d55b0b303e8ac4eff0313,
-                            c07a7742a65442d70d6524e516812b207,
+                            parameterValue,
+                            firmNo,
                             "", A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2006));
                     // Second-parameter values 1 and 2 use the master GST-details helper, which
                     // takes three arguments. Every other value except 9 uses the plain GST-details
@@ -33,21 +33,21 @@ namespace SolvoRa.Report.Report.MainReport
                         Convert.ToInt16(Parameters[A.c93c9090fce146c51ea49e0e5f6e5008f
                                                     .ccd1c3805b5781de7957985d36787f8bd(251985)]
                                             .Value) == 2)
-                        c39f529b6ea9fac148b76371c9d6e345c.ReportSource =
+                        xrGstDetailsSubreport.ReportSource =
                             new SolvoRa.Report.Report.MainReport.ContractSummaryHelperMaster_NewGSTDetails(Parameters
                                 [A.c93c9090fce146c51ea49e0e5f6e5008f
                                   .ccd1c3805b5781de7957985d36787f8bd
                                   (251985)].Value
                                           .ToString(),
-                                           cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
+                                           parameterValue, firmNo);
                     else
-                        c39f529b6ea9fac148b76371c9d6e345c.ReportSource =
+                        xrGstDetailsSubreport.ReportSource =
                             new SolvoRa.Report.Report.MainReport.ContractSummaryHelper_GSTDetails(Parameters
                                 [A.c93c9090fce146c51ea49e0e5f6e5008f
                                   .ccd1c3805b5781de7957985d36787f8bd
                                   (251985)].Value
                                           .ToString(),
-                                           cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207,
+                                           parameterValue, firmNo,
                                            "", "");
                 }
             }
@@ -59,8 +59,8 @@ namespace SolvoRa.Report.Report.MainReport
                         c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(251985)]
                                                                                           .Value.ToString
                                                                                                (),
-                                                                                      cd02b111e549d55b0b303e8ac4eff0313,
-                                                                                      c07a7742a65442d70d6524e516812b207,
+                                                                                      parameterValue,
+                                                                                      firmNo,
                                                                                       A.c93c9090fce146c51ea49e0e5f6e5008f
                                                                                        .ccd1c3805b5781de7957985d36787f8bd(
                                                                                             2006));
@@ -68,10 +68,10 @@ namespace SolvoRa.Report.Report.MainReport
                 comparer = new ListComparerGroup();
             // The rows are collapsed with ListComparerGroup before the totals are worked out.
             // Without this step, a row added more than once would be totalled and printed twice.
-            ca4ae082606e4f9967c14d3ad9e7b901a =
-                System.Linq.Enumerable.ToList(System.Linq.Enumerable.Distinct(ca4ae082606e4f9967c14d3ad9e7b901a,
+            summaryHelperList =
+                System.Linq.Enumerable.ToList(System.Linq.Enumerable.Distinct(summaryHelperList,
                                                                                comparer));
-            foreach (var summary in ca4ae082606e4f9967c14d3ad9e7b901a)
+            foreach (var summary in summaryHelperList)
             {
                 // The sum includes NetTotal together with every charge and tax except the GST
                 // parts, which are only added into TotalPlusGST.
@@ -181,37 +181,37 @@ namespace SolvoRa.Report.Report.MainReport
                 if (Convert.ToInt64(Parameters[A.c93c9090fce146c51ea49e0e5f6e5008f
                                                 .ccd1c3805b5781de7957985d36787f8bd(252709)]
                                         .Value) == 1)
-                    ((DevExpress.XtraReports.UI.XRSubreport)c39f529b6ea9fac148b76371c9d6e345c).ReportSource
-                        .DataSource = ca4ae082606e4f9967c14d3ad9e7b901a;
+                    ((DevExpress.XtraReports.UI.XRSubreport)xrGstDetailsSubreport).ReportSource
+                        .DataSource = summaryHelperList;
 
             if (Convert.ToInt64(Parameters[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(251985)]
                                     .Value) != 9)
                 ((DevExpress.XtraReports.UI.XRSubreport)c8eea5889209249c10e5aa77ea6002d58).ReportSource
-                    .DataSource = ca4ae082606e4f9967c14d3ad9e7b901a;
+                    .DataSource = summaryHelperList;
 
             // The list and the running summary are cleared after binding. The subreports keep a
             // reference to the old list, so replacing the field here does not empty what they
             // print.
-            cf59733b3efb6ed29853746e1c7222745 =
+            currentSummary =
                 new Model.MainReport.SummaryHelper();
 
-            ca4ae082606e4f9967c14d3ad9e7b901a =
+            summaryHelperList =
                 new System.Collections.Generic.List<Model.MainReport.SummaryHelper>
                     ();
 
             c7a0291db730dade24cdf2cfe1e129e63.Visible = false;
 
-            c186ee280b57685800f3ddc6711f4bda9.Visible = false;
+            GroupFooterSecond.Visible = false;
             // The first control is shown when exactly one of the two flags is 1. Both controls are
             // shown when both flags are 1, and both stay hidden otherwise.
-            if ((c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 0) ||
-                (cad80754dc922c07bd94f5efdccde931b == 1 && c6937d0996a0122c3e1fc720647c3a34c == 0))
+            if ((dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 0) ||
+                (cad80754dc922c07bd94f5efdccde931b == 1 && dpRegulationFlag == 0))
                 c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
-            if (c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
+            if (dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
             {
                 c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
 
-                c186ee280b57685800f3ddc6711f4bda9.Visible = true;
+                GroupFooterSecond.Visible = true;
             }
         }
 
@@ -261,17 +261,17 @@ namespace SolvoRa.Report.Report.MainReport
                     .Trim();
             // The exchange label is taken from the current row, so the summary shows the last
             // printed row's exchange for the group.
-            cf59733b3efb6ed29853746e1c7222745.Exchange =
+            currentSummary.Exchange =
                 string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(254816),
                               exchangePart1, exchangePart2,
                               exchangePart3);
-            cf59733b3efb6ed29853746e1c7222745.ServiceTaxLabel = ce5d42dbee276f5e60e9296a1aa90f6fe;
-            cf59733b3efb6ed29853746e1c7222745.GSTHeader1 = ce6f31f8b30bc92ed99f6712ee8dc51ab;
-            cf59733b3efb6ed29853746e1c7222745.GSTHeader2 = ce8067f3c8c077a720306b15bde572e22;
-            cf59733b3efb6ed29853746e1c7222745.GSTHeader3 = c757741a7df9e9472b61b5372c6a2519d;
-            cf59733b3efb6ed29853746e1c7222745.GSTHeader4 = c401c2fcb277c3eb566263220b1b2a3c0;
-            c453e1f6435dde6f933a7c8ee58cee9c6
-                (cf59733b3efb6ed29853746e1c7222745, code, amount,
+            currentSummary.ServiceTaxLabel = serviceTaxLabel;
+            currentSummary.GSTHeader1 = gstHeader1;
+            currentSummary.GSTHeader2 = gstHeader2;
+            currentSummary.GSTHeader3 = gstHeader3;
+            currentSummary.GSTHeader4 = gstHeader4;
+            AddSummaryAmount
+                (currentSummary, code, amount,
                  description, remark);
             c30fd0a9ad81669d8c884afc430e597c4 +=
                 Convert.ToDouble(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f
@@ -284,19 +284,19 @@ namespace SolvoRa.Report.Report.MainReport
             // row of the new group prints, so that values do not carry over from one group to the
             // next.
             c30fd0a9ad81669d8c884afc430e597c4 = 0;
-            cf59733b3efb6ed29853746e1c7222745 =
+            currentSummary =
                 new Model.MainReport.SummaryHelper();
         }
 
         private void PayInPayout_TextFormat(object sender, TextFormatEventArgs e)
         {
-            cf59733b3efb6ed29853746e1c7222745.PayInPayout =
-                Convert.ToDouble(cf59733b3efb6ed29853746e1c7222745.PayInPayout.ToString(A.
+            currentSummary.PayInPayout =
+                Convert.ToDouble(currentSummary.PayInPayout.ToString(A.
                          c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2095)));
             // The running summary object goes into the list as a reference, not a copy.
             // GroupStart_Reset therefore has to swap in a new instance at each group start, or
             // every list entry would point to the same object.
-            ca4ae082606e4f9967c14d3ad9e7b901a.Add(cf59733b3efb6ed29853746e1c7222745);
+            summaryHelperList.Add(currentSummary);
         }
     }
 }

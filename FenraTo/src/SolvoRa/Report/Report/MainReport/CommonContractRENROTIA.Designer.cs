@@ -62,7 +62,7 @@ namespace SolvoRa.Report.Report.MainReport
         public CommonContractRENROTIA(string Date, string DataPath, string vFirmNumber = "")
         {
             InitializeComponent();
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            firmNo = vFirmNumber;
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             UpdateHeaderFooter();
             cc7f51ebc3dcf2afecd295e8ffd02a326.Value = DataPath;
@@ -74,7 +74,7 @@ namespace SolvoRa.Report.Report.MainReport
             InitializeComponent();
             this.CurrentUser = CurrentUser;
             cParam = param;            
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            firmNo = vFirmNumber;
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             _lstAdsImage = loAdsRpt;
             _lstWhatsApp = loWhatsApp;
@@ -85,7 +85,7 @@ namespace SolvoRa.Report.Report.MainReport
             if (param.Count() >= 5)
             { cAdsExist = param[4] == "Space"; }
 
-            if (c07a7742a65442d70d6524e516812b207 == "TELDAVAN")
+            if (firmNo == "TELDAVAN")
             {
                 c07a17986bec284dd3efbf8894f18419c.LocationF = new PointF(500, 2);
                 ce7002701277fcfd2d13769880e6ab70c.LocationF = new PointF(270, 42);
@@ -147,7 +147,7 @@ namespace SolvoRa.Report.Report.MainReport
                 c57e9a2d69c170cb8ee7c02b675440c95.Visible = false;
                 c6c5267c52db22ddfa8b9dbe4546edac3.Visible = false;
                 cc41f67371326dd816978abc565f7d443.Visible = false;
-                cd93d92e973db68f7d83c7e630ed6312b.Visible = false;
+                xrClientPan.Visible = false;
                 c8f0cc88198427c7f2f027afc25d94caa.Visible = false;
                 c267ef5061f7d96d1f8da4a8255315dcf.Visible = false;
                 cb125f45ae082b546da947108a7a2d7cf.Visible = false;
@@ -163,11 +163,11 @@ namespace SolvoRa.Report.Report.MainReport
                 c9b9990379486f664417555c579d1e665.Visible = true;
                 cd673b987edcf0eded803cfde401b2800.Visible = true;
                 c06403f7d10f001bc186c982dcbe802a4.Visible = false;
-                if (c07a7742a65442d70d6524e516812b207 == "PELDAZA" || c07a7742a65442d70d6524e516812b207 == "SMP")
+                if (firmNo == "PELDAZA" || firmNo == "SMP")
                 { cbd85dbd89257b1f67094c025b0171d24.Visible = true; }
-                else { c646f5d50630e49a020634d09128b4cb6.Visible = true; if (c07a7742a65442d70d6524e516812b207 != "RESI") { c646f5d50630e49a020634d09128b4cb6.Text = c646f5d50630e49a020634d09128b4cb6.Text.Replace("LANTEMEX", "CORPv2"); } }
-                c46f92fef175a44bf5b45933e1be935b8.Text = c46f92fef175a44bf5b45933e1be935b8.Text.Replace("BlankSpace", "");
-                c46f92fef175a44bf5b45933e1be935b8.Text = c46f92fef175a44bf5b45933e1be935b8.Text.Replace("UnitType", "DPPOJEK");
+                else { c646f5d50630e49a020634d09128b4cb6.Visible = true; if (firmNo != "RESI") { c646f5d50630e49a020634d09128b4cb6.Text = c646f5d50630e49a020634d09128b4cb6.Text.Replace("LANTEMEX", "CORPv2"); } }
+                xrTermsAndConditions.Text = xrTermsAndConditions.Text.Replace("BlankSpace", "");
+                xrTermsAndConditions.Text = xrTermsAndConditions.Text.Replace("UnitType", "DPPOJEK");
             }
         }
         private void DetailBand_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)

@@ -39,7 +39,7 @@ namespace SolvoRa.Report.Report.MainReport
 					var endIndex = (i == bookmarks.Count - 1) ? (Pages.Count - 1) : bookmarks[i + 1].PageIndex - 1;
 					// The contract entry is found by matching its StartIndex to the bookmark's
 					// first page, so the bookmark order and the entry start indexes must agree.
-					var fContractNo = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(a => a.StartIndex == startIndex).Select(a => new CpmmonContractEntity
+					var fContractNo = lstInfo.Where(a => a.StartIndex == startIndex).Select(a => new CpmmonContractEntity
 					{
 						StartIndex = startIndex,
 						EndIndex = endIndex,
@@ -73,7 +73,7 @@ namespace SolvoRa.Report.Report.MainReport
 						// When the flag is set and a contract has an odd page count, this records
 						// the position just after its pages, where a blank page will go to keep
 						// the next contract starting on an even boundary.
-						if (c89390da3aa0774901e7429f1a0ab6054 && pageSub.Count % 2 != 0)
+						if (duplexPrinting && pageSub.Count % 2 != 0)
 						{
 							lstIndex.Add(mainRpt.Pages.Count);
 						}
@@ -97,7 +97,7 @@ namespace SolvoRa.Report.Report.MainReport
 					}
 					string fileSaveTemp = string.Format(@"{0}TempMain_{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, Guid.NewGuid());
 					mainRpt.ExportToPdf(fileSaveTemp);
-					c925a95a1b81359dcb10cb6b1c6aa9f14.Add(fileSaveTemp);
+					generatedFileList.Add(fileSaveTemp);
 				}
 
 				// This second pass over the same bookmarks handles common contracts, which go to a
@@ -107,7 +107,7 @@ namespace SolvoRa.Report.Report.MainReport
 					var bookmark = bookmarks[i];
 					var startIndex = bookmark.PageIndex;
 					var endIndex = (i == bookmarks.Count - 1) ? (Pages.Count - 1) : bookmarks[i + 1].PageIndex - 1;
-					var fContractNo = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(a => a.StartIndex == startIndex).Select(a => new CpmmonContractEntity
+					var fContractNo = lstInfo.Where(a => a.StartIndex == startIndex).Select(a => new CpmmonContractEntity
 					{
 						StartIndex = startIndex,
 						EndIndex = endIndex,
@@ -140,7 +140,7 @@ namespace SolvoRa.Report.Report.MainReport
 						// letter built from this contract's own data, depending on the flag.
 						if ((bool)cb6a20250b92af95299947ec08dac916e.Value)
 						{
-							if (c89390da3aa0774901e7429f1a0ab6054)
+							if (duplexPrinting)
 							{
 								var blank = new BlankRpt();
 								blank.CreateDocument();
@@ -167,7 +167,7 @@ namespace SolvoRa.Report.Report.MainReport
 
 							string fileSaveTemp = string.Format(@"{0}TempCommonContractSingle_{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, Guid.NewGuid());
 							rpt.ExportToPdf(fileSaveTemp);
-							c1e42415df0309e7d322239e0d61ed6b1.Add(fileSaveTemp);
+							zipFileList.Add(fileSaveTemp);
 							rpt = null;
 							rpt = new XtraReport();
 						}
@@ -178,7 +178,7 @@ namespace SolvoRa.Report.Report.MainReport
 				{
 					string fileSaveTemp = string.Format(@"{0}TempCommonContractSingle_{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, Guid.NewGuid());
 					rpt.ExportToPdf(fileSaveTemp);
-					c1e42415df0309e7d322239e0d61ed6b1.Add(fileSaveTemp);
+					zipFileList.Add(fileSaveTemp);
 				}
 
 				// When no bookmark produced output, the whole document is exported as a single
@@ -188,7 +188,7 @@ namespace SolvoRa.Report.Report.MainReport
 					string fileSaveTemp = string.Format(@"{0}TempMain_{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, Guid.NewGuid());
 					mainRpt.Pages.AddRange(Pages);
 					mainRpt.ExportToPdf(fileSaveTemp);
-					c925a95a1b81359dcb10cb6b1c6aa9f14.Add(fileSaveTemp);
+					generatedFileList.Add(fileSaveTemp);
 				}
 
 				// The customer list for ordinary contracts is queued with the main PDFs, and the
@@ -206,7 +206,7 @@ namespace SolvoRa.Report.Report.MainReport
 							i.ClientName, (i.ClientAddress ?? "").Replace("TP HCM", "").Replace("Quận 9", "")
 							));
 					}
-					c925a95a1b81359dcb10cb6b1c6aa9f14.Add(dataPath);
+					generatedFileList.Add(dataPath);
 				}
 
 				if (lstContractNoSingle.Count > 0)
@@ -219,7 +219,7 @@ namespace SolvoRa.Report.Report.MainReport
 							i.ClientName, (i.ClientAddress ?? "").Replace("TP HCM", "").Replace("Quận 9", "")
 							));
 					}
-					c1e42415df0309e7d322239e0d61ed6b1.Add(dataPath);
+					zipFileList.Add(dataPath);
 				}
 			}
 			catch (Exception ec)
@@ -309,9 +309,9 @@ namespace SolvoRa.Report.Report.MainReport
 			// Rows with an empty Windows_count go through Double2Dig. Other rows are shown as
 			// whole numbers with group separators.
 			if (string.IsNullOrWhiteSpace(GetCurrentColumnValue("Windows_count").ToString()))
-				ce00a919896baf719a5642e43cab25b5a.Text = Double2Dig(ce00a919896baf719a5642e43cab25b5a.Text);
+				xrAmount.Text = Double2Dig(xrAmount.Text);
 			else
-				ce00a919896baf719a5642e43cab25b5a.Text = string.Format(@"{0:N0}", Convert.ToDouble(ce00a919896baf719a5642e43cab25b5a.Text));
+				xrAmount.Text = string.Format(@"{0:N0}", Convert.ToDouble(xrAmount.Text));
 		}
 		private void bd1_BeforePrint(object sender, CancelEventArgs e)
 		{
@@ -335,13 +335,13 @@ namespace SolvoRa.Report.Report.MainReport
 				var blReult = (double.TryParse(Convert.ToString(c30fd0a9ad81669d8c884afc430e597c4), out MoneyResult));
 				// This is the rounding difference. For example, 1234.5 rounds away from zero to
 				// 1235, giving 0.5.
-				ca0809c0835f33006ef3ba30dd1c7c233 = (Math.Round(MoneyResult, MidpointRounding.AwayFromZero) - MoneyResult);
-				if (ca0809c0835f33006ef3ba30dd1c7c233 != 0)
+				roundOffAmount = (Math.Round(MoneyResult, MidpointRounding.AwayFromZero) - MoneyResult);
+				if (roundOffAmount != 0)
 				{
-					c00a70f0c5e728d4a8e646bc44af65710.Text = string.Format(@"{0:N0}", ca0809c0835f33006ef3ba30dd1c7c233);
+					xrRoundOff.Text = string.Format(@"{0:N0}", roundOffAmount);
 					// The running total gathers every nonzero rounding difference across the rows
 					// printed.
-					ca759cc511185499ff37f9e49fa6c5957 += ca0809c0835f33006ef3ba30dd1c7c233;
+					netAmountTotal += roundOffAmount;
 					e.Cancel = false;
 				}
 				else
@@ -352,7 +352,7 @@ namespace SolvoRa.Report.Report.MainReport
 		{
 			// The page summary shows the amount plus the most recent rounding difference, not the
 			// summed one.
-			e.Result = c30fd0a9ad81669d8c884afc430e597c4 + ca0809c0835f33006ef3ba30dd1c7c233;
+			e.Result = c30fd0a9ad81669d8c884afc430e597c4 + roundOffAmount;
 			e.Handled = true;
 		}
 		private void bd2_BeforePrint(object sender, CancelEventArgs e)
@@ -370,11 +370,11 @@ namespace SolvoRa.Report.Report.MainReport
 					return;
 				}
 
-				if (!string.IsNullOrWhiteSpace(contractNo) && c2df4adf7d763dad7646f1774199f1539 != null && c2df4adf7d763dad7646f1774199f1539.Count > 0)
+				if (!string.IsNullOrWhiteSpace(contractNo) && cpFinanceBalances != null && cpFinanceBalances.Count > 0)
 				{
 					// Balances are matched by ClientCode against the row's ContractNo, and only
 					// the first match is shown.
-					lst = c2df4adf7d763dad7646f1774199f1539.Where(a => a.ClientCode == contractNo).ToList();
+					lst = cpFinanceBalances.Where(a => a.ClientCode == contractNo).ToList();
 
 					if (lst.Count == 0)
 					{
@@ -384,7 +384,7 @@ namespace SolvoRa.Report.Report.MainReport
 
 					// A positive balance is labelled "thừa", and zero or a negative balance is
 					// labelled "thiếu".
-					c460f50605688035a36aec569ca5f5e7b.Text = "Số dư hợp đồng: " + string.Format(@"{0:N0}", Convert.ToDouble(lst[0].FinanceBalance)) + ".VNĐ - " + (Convert.ToDouble(lst[0].FinanceBalance) > 0 ? "Hợp đồng thừa" : "Hợp đồng thiếu");
+					xrFinanceBalance.Text = "Số dư hợp đồng: " + string.Format(@"{0:N0}", Convert.ToDouble(lst[0].FinanceBalance)) + ".VNĐ - " + (Convert.ToDouble(lst[0].FinanceBalance) > 0 ? "Hợp đồng thừa" : "Hợp đồng thiếu");
 					e.Cancel = false;
 				}
 				else

@@ -14,9 +14,9 @@ namespace SolvoRa.Report.Report.MainReport
         private enum ContractTypeEnum { PO }
 
         // The client rows the report prints: one list under the names its pieces use.
-        private List<CpmmonContractEntity> ClientList { get { return cf9c2ba9951cd83287ab3340bd25bf6f0; } set { cf9c2ba9951cd83287ab3340bd25bf6f0 = value; } }
-        private List<CpmmonContractEntity> _CpmmonContractEntity { get { return cf9c2ba9951cd83287ab3340bd25bf6f0 ?? new List<CpmmonContractEntity>(); } }
-        private List<CpmmonContractEntity> _LstCpmmonContractEntity { get { return cf9c2ba9951cd83287ab3340bd25bf6f0 ?? new List<CpmmonContractEntity>(); } }
+        private List<CpmmonContractEntity> ClientList { get { return lstInfo; } set { lstInfo = value; } }
+        private List<CpmmonContractEntity> _CpmmonContractEntity { get { return lstInfo ?? new List<CpmmonContractEntity>(); } }
+        private List<CpmmonContractEntity> _LstCpmmonContractEntity { get { return lstInfo ?? new List<CpmmonContractEntity>(); } }
 
         // The pages of each separately exported document (PO / SeparateExport), kept in order.
         private readonly List<DevExpress.XtraPrinting.Page> loAppendedPages = new List<DevExpress.XtraPrinting.Page>();

@@ -80,7 +80,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                 if (!string.IsNullOrWhiteSpace(BLL.bllBase.getDownloadPath("") + this.CreditFilePath.Value.ToString()) &&
          System.IO.File.Exists(BLL.bllBase.getDownloadPath("") + this.CreditFilePath.Value.ToString()))
-                    c2df4adf7d763dad7646f1774199f1539 = Serialization.Server.Deserialize(System.IO.File.ReadAllBytes(BLL.bllBase.getDownloadPath("") + this.CreditFilePath.Value.ToString()))
+                    cpFinanceBalances = Serialization.Server.Deserialize(System.IO.File.ReadAllBytes(BLL.bllBase.getDownloadPath("") + this.CreditFilePath.Value.ToString()))
                             as List<CpFinanceBalance>;
 
                 TotalAmount = Convert.ToDouble(DataSet.Tables["Table17"].Rows[0]["TotalAmount"]);

@@ -77,7 +77,7 @@ namespace SolvoRa.Report.Report.MainReport
 
             // The firm number is stored before basicControlValue runs; the position changes in the
             // other constructor depend on it.
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            firmNo = vFirmNumber;
 
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
 
@@ -95,7 +95,7 @@ namespace SolvoRa.Report.Report.MainReport
             InitializeComponent();
 
             this.param = param;
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            firmNo = vFirmNumber;
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             aoAdsRpt = loAdsRpt;
             llstWhatsApp = loWhatsApp;
@@ -113,7 +113,7 @@ namespace SolvoRa.Report.Report.MainReport
 
             // For this firm the logo and QR code are given fixed positions in report units, and a
             // control that is normally hidden is shown.
-            if (c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(11300))
+            if (firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(11300))
             {
                 this.c07a17986bec284dd3efbf8894f18419c.LocationF = new System.Drawing.PointF(500, 2);
                 this.ce7002701277fcfd2d13769880e6ab70c.LocationF = new System.Drawing.PointF(270, 42);
@@ -169,7 +169,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                 c6c5267c52db22ddfa8b9dbe4546edac3.Visible = false;
                 cc41f67371326dd816978abc565f7d443.Visible = false;
-                cd93d92e973db68f7d83c7e630ed6312b.Visible = false;
+                xrClientPan.Visible = false;
                 c8f0cc88198427c7f2f027afc25d94caa.Visible = false;
                 c267ef5061f7d96d1f8da4a8255315dcf.Visible = false;
                 cb125f45ae082b546da947108a7a2d7cf.Visible = false;
@@ -195,8 +195,8 @@ namespace SolvoRa.Report.Report.MainReport
                 cee0e9cafdd0654a0b2ad5c9010c466b8.Text = cc8edca9455744c6f1c836b2e0f561c91.Text.Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252050), A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252282));
                 // These two Replace calls run in this order, so the second one sees text with the
                 // first pattern already taken out.
-                c46f92fef175a44bf5b45933e1be935b8.Text = c46f92fef175a44bf5b45933e1be935b8.Text.Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252418), "");
-                c46f92fef175a44bf5b45933e1be935b8.Text = c46f92fef175a44bf5b45933e1be935b8.Text.Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252451), A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252490));
+                xrTermsAndConditions.Text = xrTermsAndConditions.Text.Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252418), "");
+                xrTermsAndConditions.Text = xrTermsAndConditions.Text.Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252451), A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252490));
 
             }
         }

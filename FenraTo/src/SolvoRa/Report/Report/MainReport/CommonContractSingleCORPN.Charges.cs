@@ -272,10 +272,10 @@ namespace SolvoRa.Report.Report.MainReport
 				// The amount is formatted and then stripped of two substrings before parsing back,
 				// so the words come from the displayed rounded value rather than the raw double;
 				// if parsing fails amount stays 0 and the words describe zero.
-				double.TryParse(string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(5504), ca759cc511185499ff37f9e49fa6c5957).Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(10271), "").Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(150644), ""), out amount);
+				double.TryParse(string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(5504), netAmountTotal).Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(10271), "").Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(150644), ""), out amount);
 
 				// Zero falls into the second wording together with negative amounts.
-				if (ca759cc511185499ff37f9e49fa6c5957 > 0)
+				if (netAmountTotal > 0)
 				{
 					e.Result = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(255967), ExtendedMethods.GetNoInWords(amount));
 					e.Handled = true;
@@ -313,7 +313,7 @@ namespace SolvoRa.Report.Report.MainReport
 			// client qualifies.
 			File.AppendAllText(text, string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256166), c7ddf0de92368c40cdf09c40c077aec11.Value));
 
-			var customers = cf9c2ba9951cd83287ab3340bd25bf6f0;
+			var customers = lstInfo;
 
 			// Distinct on the anonymous type compares all three fields by value, so a client
 			// appears once per unique code, name and address combination, and the same code with

@@ -67,8 +67,8 @@ namespace SolvoRa.Report.Report.MainReport
         /// <summary>Keeps the contract's summary in the list the footer prints (once).</summary>
         private void SetSummaryHelperValue(SummaryHelper toSummary, string tcCreditAc, double tnCharge, string tcGSTN, string tcName, string tcContractNo)
         {
-            if (!ca4ae082606e4f9967c14d3ad9e7b901a.Contains(toSummary))
-                ca4ae082606e4f9967c14d3ad9e7b901a.Add(toSummary);
+            if (!summaryHelperList.Contains(toSummary))
+                summaryHelperList.Add(toSummary);
         }
 
         /// <summary>One contract's rows make one document (as GCrateContractAndInvoice makes it).</summary>
@@ -85,7 +85,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// <summary>The exported PDF (ReportFile\name.pdf) goes into the archive list.</summary>
         private void c7780d22117bdcb97497822b1c922fbf3(string tcPdfFile)
         {
-            c925a95a1b81359dcb10cb6b1c6aa9f14.Add(string.Format("{0}ReportFile/{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, tcPdfFile));
+            generatedFileList.Add(string.Format("{0}ReportFile/{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, tcPdfFile));
         }
 
         /// <summary>The client list file that goes with each exported PDF.</summary>

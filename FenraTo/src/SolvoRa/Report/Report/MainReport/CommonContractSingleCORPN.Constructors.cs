@@ -102,7 +102,7 @@ namespace SolvoRa.Report.Report.MainReport
         public CommonContractSingleCORPN(string Date, string DataPath, string vFirmNumber = "")
         {
             InitializeComponent();
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            firmNo = vFirmNumber;
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             // CommonValues reads report parameters, so it has to run after InitializeComponent and
             // after the firm number is set, because the firm checks inside it depend on that
@@ -116,7 +116,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             InitializeComponent();
             ArrReportParam = param;
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            firmNo = vFirmNumber;
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             loAdsReportImage = loAdsRpt;
             loWhatsAppList = loWhatsApp;
@@ -129,7 +129,7 @@ namespace SolvoRa.Report.Report.MainReport
                 lbPDFGenerateCompleted = param[4] == "!(153142)".DecryptWord();
             // For this one firm, two header controls are moved and an extra control is shown. The
             // move happens after CommonValues, so these positions win.
-            if (c07a7742a65442d70d6524e516812b207 == "!(301169)".DecryptWord())
+            if (firmNo == "!(301169)".DecryptWord())
             {
                 c07a17986bec284dd3efbf8894f18419c.LocationF = new PointF(500, 2);
                 ce7002701277fcfd2d13769880e6ab70c.LocationF = new PointF(270, 42);  
@@ -162,7 +162,7 @@ namespace SolvoRa.Report.Report.MainReport
                 this.c6d496b9c0a5c9e354e35f64f0a5dedce.BackColor = Color.FromArgb(189, 186, 243);
                 this.c6870e8c6a3edc7b4feb7f0a81cfd02b7.BackColor = Color.FromArgb(189, 186, 243);
 
-                if (c07a7742a65442d70d6524e516812b207 == "!(14441)".DecryptWord())
+                if (firmNo == "!(14441)".DecryptWord())
                 {
                     // Plan types 2 and 3 share one contact line and every other type gets the
                     // other one. Convert.ToInt64 throws if the parameter holds a value that is not
@@ -233,7 +233,7 @@ namespace SolvoRa.Report.Report.MainReport
                 c57e9a2d69c170cb8ee7c02b675440c95.Visible = false;
                 c6c5267c52db22ddfa8b9dbe4546edac3.Visible = false;
                 cc41f67371326dd816978abc565f7d443.Visible = false;
-                cd93d92e973db68f7d83c7e630ed6312b.Visible = false;
+                xrClientPan.Visible = false;
                 c8f0cc88198427c7f2f027afc25d94caa.Visible = false;
                 c267ef5061f7d96d1f8da4a8255315dcf.Visible = false;
                 cb125f45ae082b546da947108a7a2d7cf.Visible = false;
@@ -257,11 +257,11 @@ namespace SolvoRa.Report.Report.MainReport
                 // Swapping these two steps would carry the removed fragment into the new caption.
                 cee0e9cafdd0654a0b2ad5c9010c466b8.Text = cc8edca9455744c6f1c836b2e0f561c91.Text.Replace("!(252050)".DecryptWord(), "!(252282)".DecryptWord());
 
-                c46f92fef175a44bf5b45933e1be935b8.Text = c46f92fef175a44bf5b45933e1be935b8.Text.Replace("!(252418)".DecryptWord(), "");
+                xrTermsAndConditions.Text = xrTermsAndConditions.Text.Replace("!(252418)".DecryptWord(), "");
 
                 // This Replace works on the text the previous line just trimmed, so the order of
                 // the two calls decides what is matched.
-                c46f92fef175a44bf5b45933e1be935b8.Text = c46f92fef175a44bf5b45933e1be935b8.Text.Replace("!(252451)".DecryptWord(), "!(252490)".DecryptWord());
+                xrTermsAndConditions.Text = xrTermsAndConditions.Text.Replace("!(252451)".DecryptWord(), "!(252490)".DecryptWord());
             }
         }
 

@@ -41,7 +41,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // For these modes the file name also carries the exchange, contract number and
                 // product code, and uses the date from c7ddf0de92368c40cdf09c40c077aec11 rather
                 // than the settlement date. For example, "2024-01-05 C01 NSE 123 GLD.pdf".
-                if ((c07a7742a65442d70d6524e516812b207 == "daily") || (c07a7742a65442d70d6524e516812b207 == "ninetyDay") || (c07a7742a65442d70d6524e516812b207 == "BAscorpn") || (c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(13032)))
+                if ((firmNo == "daily") || (firmNo == "ninetyDay") || (firmNo == "BAscorpn") || (firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(13032)))
                 {
                     strPdfFileName = string.Format("{0} {1} {2} {3} {4}.pdf", Convert.ToDateTime(c7ddf0de92368c40cdf09c40c077aec11.Value).ToString("yyyy-MM-dd"), strClientTradingCode.Trim(), lstContractInvoice[0].Exchange.Trim(), lstContractInvoice[0].ContractNumber.Trim(), lstContractInvoice[0].ProductCode);
                 }
@@ -64,10 +64,10 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         PdfExportOptions pdfOptions2 = new PdfExportOptions();
                         // The open password is the unmasked PAN when
-                        // cda74e56dcf06edf7f64a6bb058ac8abb is 1, and the trimmed trading code
+                        // usePanAsPassword is 1, and the trimmed trading code
                         // otherwise. Only this branch sets a password, and the other exports pass
                         // null options.
-                        pdfOptions2.PasswordSecurityOptions.OpenPassword = cda74e56dcf06edf7f64a6bb058ac8abb == 1 ? lstContractInvoice[0].ClientPANUnMask : strClientTradingCode.Trim();
+                        pdfOptions2.PasswordSecurityOptions.OpenPassword = usePanAsPassword == 1 ? lstContractInvoice[0].ClientPANUnMask : strClientTradingCode.Trim();
                         this.ExportToPdf(strReportDestnationPath, pdfOptions2);
                     }
                     else
@@ -113,7 +113,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                 DataSourceDemanded += XRContractAndInvoice_DataSourceDemanded;
 
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus()
+                reportStatusEntries.Add(new ReportStatus()
                 {
                     ClientID = strClientTradingCode,
                     ClientName = strClientClientName,
@@ -134,7 +134,7 @@ namespace SolvoRa.Report.Report.MainReport
                 Pages.Clear();
                 WriteLog(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(254003), string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(254321), strClientTradingCode.Trim(), ex.Message));
 
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus()
+                reportStatusEntries.Add(new ReportStatus()
                 {
                     ClientID = strClientTradingCode,
                     ClientName = strClientClientName,
@@ -284,19 +284,19 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 c1a9bb0baef1bec082441b214f33f9faa++;
                 c6b4774bff2dba830ca0c5235f1669d77 += intQuantityBF1;
-                c97276ee184439033aefc5c186fc4ce8a += dblTradePrice;
+                amountSum += dblTradePrice;
             }
             else if (objTransactionValue.ToString() == "Inward")
             {
-                cc897005ee3f3117335026063cc6751ea++;
+                sellCount++;
                 c2cfec0f4d13c80443f50d4a9fd10add4 += intQuantityCF1;
-                ce102b62da3e0d9976b22311e1bd776ca += dblBuyingPrice;
+                amountTotal += dblBuyingPrice;
             }
 
             // The BO quantity and selling price are added for every row, whatever its transaction
             // type.
             c45141edafc3a54b6847576e19063a431 += intBoBF;
-            c727f09eadab5f3de0401df38f8c95608 += dblSellingPrice;
+            sumForAverage += dblSellingPrice;
         }
 
         /// <summary>
@@ -306,20 +306,20 @@ namespace SolvoRa.Report.Report.MainReport
         private void XRContractAndInvoice_BeforePrint(object sender, EventArgs e)
         {
             c1a9bb0baef1bec082441b214f33f9faa = 0;
-            cc897005ee3f3117335026063cc6751ea = 0;
+            sellCount = 0;
             c242f301b6e7966ea1b266fbe6c2788ab = 0;
             c6b4774bff2dba830ca0c5235f1669d77 = 0;
             c2cfec0f4d13c80443f50d4a9fd10add4 = 0;
             c45141edafc3a54b6847576e19063a431 = 0;
-            c97276ee184439033aefc5c186fc4ce8a = 0;
-            ce102b62da3e0d9976b22311e1bd776ca = 0;
-            c727f09eadab5f3de0401df38f8c95608 = 0;
+            amountSum = 0;
+            amountTotal = 0;
+            sumForAverage = 0;
         }
 
         private void xrLabel_TotalPLBeforePrint(object sender, CancelEventArgs e)
         {
             // A closing-balance sum of exactly zero or below gets the "Total2 P/L" caption.
-            if (ca759cc511185499ff37f9e49fa6c5957 > 0)
+            if (netAmountTotal > 0)
             {
                 c38aff2a056ccd27e6a84059c8395f18a.Text = "Total P/L";
             }
@@ -335,7 +335,7 @@ namespace SolvoRa.Report.Report.MainReport
 
             // The sum is never reset in BeforePrint, so it keeps accumulating across every report
             // printed by this instance.
-            ca759cc511185499ff37f9e49fa6c5957 += localClosingBalance;
+            netAmountTotal += localClosingBalance;
         }
     }
 }

@@ -33,10 +33,10 @@ namespace SolvoRa.Report.Report.MainReport
             if (Convert.ToDouble(GetCurrentColumnValue(ResourceText(257155))) == 1)
                 cad80754dc922c07bd94f5efdccde931b = 1;
             if (Convert.ToDouble(GetCurrentColumnValue(ResourceText(257184))) == 1)
-                c6937d0996a0122c3e1fc720647c3a34c = 1;
+                dpRegulationFlag = 1;
             // The pair of controls becomes visible only after both flags have been seen, possibly
             // on different rows, and nothing in this method hides them again.
-            if (cad80754dc922c07bd94f5efdccde931b == 1 && c6937d0996a0122c3e1fc720647c3a34c == 1)
+            if (cad80754dc922c07bd94f5efdccde931b == 1 && dpRegulationFlag == 1)
             {
                 c49dbd4e497642a2fe917567d6bbe18e7.Visible = c4fba9273c3a6ba28715e27097083a585.Visible = true;
             }
@@ -53,7 +53,7 @@ namespace SolvoRa.Report.Report.MainReport
             if (string.IsNullOrWhiteSpace(lcGalvetroContMsg1))
                 e.Cancel = true;
             else
-                cc91e112a0656b8b8c55aab806fc01d58.Text = lcGalvetroContMsg1;
+                xrContractMessage1.Text = lcGalvetroContMsg1;
         }
 
         private void galvetroContMsg2Cell_BeforePrint(object sender, CancelEventArgs e)
@@ -61,7 +61,7 @@ namespace SolvoRa.Report.Report.MainReport
             if (string.IsNullOrWhiteSpace(lcGalvetroContMsg2))
                 e.Cancel = true;
             else
-                cc45f67a21a9b8a4a5b0c5c013b679f89.Text = lcGalvetroContMsg2;
+                xrContractMessage2.Text = lcGalvetroContMsg2;
         }
 
         private void galvetroContMsg3Cell_BeforePrint(object sender, CancelEventArgs e)
@@ -85,14 +85,14 @@ namespace SolvoRa.Report.Report.MainReport
             if (string.IsNullOrWhiteSpace(lcGalvetroContMsg5))
                 e.Cancel = true;
             else
-                c3cba3f9cd457e8b6fb1738f5dc838fad.Text = lcGalvetroContMsg5;
+                xrContractMessage5.Text = lcGalvetroContMsg5;
         }
 
         private void clientTypeRow_BeforePrint(object sender, CancelEventArgs e)
         {
             // This row prints only for two client types and only when its column flag equals 1;
             // otherwise it is cancelled.
-            if (c07a7742a65442d70d6524e516812b207 == ResourceText(11300) || c07a7742a65442d70d6524e516812b207 == ResourceText(13137))
+            if (firmNo == ResourceText(11300) || firmNo == ResourceText(13137))
             {
                 if (Convert.ToDouble(GetCurrentColumnValue(ResourceText(254405))) == 1)
                 {
@@ -120,7 +120,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             // For this one client type the label text is replaced; for other types the designed
             // text remains.
-            if (c07a7742a65442d70d6524e516812b207 == ResourceText(14441))
+            if (firmNo == ResourceText(14441))
                 cd5949d32ba859156a054cc2aa6ecff96.Text = ResourceText(281339);
         }
 

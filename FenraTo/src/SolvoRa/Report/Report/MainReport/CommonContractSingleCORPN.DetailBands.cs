@@ -39,7 +39,7 @@ namespace SolvoRa.Report.Report.MainReport
                         bHasCheckPag = true;
                         var pages = Pages.Where(m => m.Index >= startIndex && m.Index <= endIndex).Select(p => p).ToList();
                         rptCheck.Pages.AddRange(Pages.Where(m => m.Index >= startIndex && m.Index <= endIndex).Select(p => p));
-                        if (c89390da3aa0774901e7429f1a0ab6054 && (pages.Count) % 2 != 0)
+                        if (duplexPrinting && (pages.Count) % 2 != 0)
                         {
                             // Records the page count right after this odd-length contract, so a
                             // blank page later goes in at that position and the next contract
@@ -67,7 +67,7 @@ namespace SolvoRa.Report.Report.MainReport
                     string aTemp = "ReportFiles\\AddendumCheck" + datetimeValue;
                     aTemp = string.Format(@"{0}\{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, aTemp);
                     rptCheck.ExportToPdf(aTemp);
-                    c925a95a1b81359dcb10cb6b1c6aa9f14.Add(aTemp);
+                    generatedFileList.Add(aTemp);
                 }
                 foreach (int i in addendumNum)
                 {
@@ -89,7 +89,7 @@ namespace SolvoRa.Report.Report.MainReport
                         // is set, otherwise a cover letter built from this one contract.
                         if (Convert.ToBoolean(cb6a20250b92af95299947ec08dac916e.Value))
                         {
-                            if (c89390da3aa0774901e7429f1a0ab6054)
+                            if (duplexPrinting)
                             {
                                 BlankRpt blankRpt = new BlankRpt();
                                 blankRpt.CreateDocument();
@@ -123,7 +123,7 @@ namespace SolvoRa.Report.Report.MainReport
                             batchNo++;
                             savefile = string.Format(@"{0}\{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, savefile);
                             rpt.ExportToPdf(savefile);
-                            c1e42415df0309e7d322239e0d61ed6b1.Add(savefile);
+                            zipFileList.Add(savefile);
                             rpt = null;
                             rpt = new XtraReport();
                         }
@@ -135,7 +135,7 @@ namespace SolvoRa.Report.Report.MainReport
                     string savefile = "ReportFiles\\Addendum" + datetimeValue + (batchNo > 0 ? "_" + batchNo : "");
                     savefile = string.Format(@"{0}\{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, savefile);
                     rpt.ExportToPdf(savefile);
-                    c1e42415df0309e7d322239e0d61ed6b1.Add(savefile);
+                    zipFileList.Add(savefile);
                 }
                 // Runs only when no contract fell into either batch. In that case all rendered
                 // pages are exported as one regular file.
@@ -145,7 +145,7 @@ namespace SolvoRa.Report.Report.MainReport
                     aTemp = string.Format(@"{0}\{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, aTemp);
                     rptCheck.Pages.AddRange(Pages);
                     rptCheck.ExportToPdf(aTemp);
-                    c925a95a1b81359dcb10cb6b1c6aa9f14.Add(aTemp);
+                    generatedFileList.Add(aTemp);
                 }
                 if (mCOOL_Contract.Count > 0)
                 {
@@ -159,7 +159,7 @@ namespace SolvoRa.Report.Report.MainReport
                         // one comma-separated line.
                         File.AppendAllText(fileTitle, string.Format(@"{0}，{1}，{2}" + Environment.NewLine, item.Code, item.ClientName, item.ClientAddress.Replace("<div align=\"right\">", "").Replace("<br>", " ")));
                     }
-                    c1e42415df0309e7d322239e0d61ed6b1.Add(fileTitle);
+                    zipFileList.Add(fileTitle);
                 }
                 if (mCOOL_Contract_Check.Count > 0)
                 {
@@ -169,7 +169,7 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         File.AppendAllText(aTemp, string.Format(@"{0}，{1}，{2}" + Environment.NewLine, item.Code, item.ClientName, item.ClientAddress.Replace("<div align=\"right\">", "").Replace("<br>", " ")));
                     }
-                    c925a95a1b81359dcb10cb6b1c6aa9f14.Add(aTemp);
+                    generatedFileList.Add(aTemp);
                 }
 
             }
@@ -184,8 +184,8 @@ namespace SolvoRa.Report.Report.MainReport
         private COOL_Contract mDataSource_Where(int bookmarkIndex, int startIndex, int endIndex, bool byPageCount)
         {
             if (byPageCount)
-                return cf9c2ba9951cd83287ab3340bd25bf6f0.Where(m => m.PageCount == endIndex - startIndex + 1).Select(m => { return new COOL_Contract(m, startIndex, endIndex); }).FirstOrDefault();
-            return cf9c2ba9951cd83287ab3340bd25bf6f0.Where(m => { return m.Code == ""; }).Select(m => { return new COOL_Contract(m, startIndex, endIndex); }).FirstOrDefault();
+                return lstInfo.Where(m => m.PageCount == endIndex - startIndex + 1).Select(m => { return new COOL_Contract(m, startIndex, endIndex); }).FirstOrDefault();
+            return lstInfo.Where(m => { return m.Code == ""; }).Select(m => { return new COOL_Contract(m, startIndex, endIndex); }).FirstOrDefault();
         }
 
         #region 格式
@@ -220,8 +220,8 @@ namespace SolvoRa.Report.Report.MainReport
         {
             // Picks truncation or normal two-decimal rounding depending on whether the current
             // column value is blank.
-            if (string.IsNullOrWhiteSpace(GetCurrentColumnValue("").ToString())) ce00a919896baf719a5642e43cab25b5a.Text = Double2Dig(ce00a919896baf719a5642e43cab25b5a.Text);
-            else ce00a919896baf719a5642e43cab25b5a.Text = string.Format("{0:f2}", Convert.ToDouble(ce00a919896baf719a5642e43cab25b5a.Text));
+            if (string.IsNullOrWhiteSpace(GetCurrentColumnValue("").ToString())) xrAmount.Text = Double2Dig(xrAmount.Text);
+            else xrAmount.Text = string.Format("{0:f2}", Convert.ToDouble(xrAmount.Text));
         }
         public static string Double2Dig(string ColumnValue)
         {
@@ -244,13 +244,13 @@ namespace SolvoRa.Report.Report.MainReport
                 bool isnum = double.TryParse(string.Format("{0:f2}", c30fd0a9ad81669d8c884afc430e597c4), out dbvalue);
                 // Rounds the two-decimal total to a whole number, half away from zero, and keeps
                 // the difference. For example, 123.45 becomes 123, so the difference is -0.45.
-                ca0809c0835f33006ef3ba30dd1c7c233 = Math.Round(dbvalue, MidpointRounding.AwayFromZero) - dbvalue;
-                if (ca0809c0835f33006ef3ba30dd1c7c233 != 0)
+                roundOffAmount = Math.Round(dbvalue, MidpointRounding.AwayFromZero) - dbvalue;
+                if (roundOffAmount != 0)
                 {
-                    c00a70f0c5e728d4a8e646bc44af65710.Text = string.Format("{0:f2}", ca0809c0835f33006ef3ba30dd1c7c233);
+                    xrRoundOff.Text = string.Format("{0:f2}", roundOffAmount);
                     // The difference is added to a running sum across rows, so it keeps growing
                     // for as long as the report instance is reused.
-                    ca759cc511185499ff37f9e49fa6c5957 += ca0809c0835f33006ef3ba30dd1c7c233;
+                    netAmountTotal += roundOffAmount;
                     e.Cancel = false;
                 }
                 else e.Cancel = true;
@@ -260,7 +260,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             // The printed total is the raw value plus the rounding difference, which makes it the
             // rounded whole amount shown above it.
-            e.Result = c30fd0a9ad81669d8c884afc430e597c4 + ca0809c0835f33006ef3ba30dd1c7c233;
+            e.Result = c30fd0a9ad81669d8c884afc430e597c4 + roundOffAmount;
             e.Handled = true;
         }
         #endregion
@@ -280,16 +280,16 @@ namespace SolvoRa.Report.Report.MainReport
                 List<CpFinanceBalance> itemFinanceBalance = new List<CpFinanceBalance>();
                 if (Convert.ToBoolean(GetCurrentColumnValue("IsSpecial")) || Convert.ToBoolean(GetCurrentColumnValue("IsEmptyMixing"))) { e.Cancel = true; return; }
                 //如果数据为空则隐藏
-                if (!string.IsNullOrWhiteSpace(label.CorpCode) && c2df4adf7d763dad7646f1774199f1539 != null && c2df4adf7d763dad7646f1774199f1539.Count > 0)
+                if (!string.IsNullOrWhiteSpace(label.CorpCode) && cpFinanceBalances != null && cpFinanceBalances.Count > 0)
                 {
                     // Only the first balance row matching this entity code is shown.
-                    itemFinanceBalance = c2df4adf7d763dad7646f1774199f1539.Where(m => { return label.CorpCode == m.Voucher_code; }).ToList();
+                    itemFinanceBalance = cpFinanceBalances.Where(m => { return label.CorpCode == m.Voucher_code; }).ToList();
                     if (itemFinanceBalance.Count == 0) { e.Cancel = true; return; }
                     else
                     {
                         // A positive balance is labelled Income. Zero and negative balances are
                         // both labelled Loss.
-                        c460f50605688035a36aec569ca5f5e7b.Text = "Mixture amount (FC) :" + string.Format("{0:f2}", Convert.ToDouble(itemFinanceBalance[0].FinanceBalance)) + "（" + (Convert.ToDouble(itemFinanceBalance[0].FinanceBalance) > 0 ? "Income" : "Loss");
+                        xrFinanceBalance.Text = "Mixture amount (FC) :" + string.Format("{0:f2}", Convert.ToDouble(itemFinanceBalance[0].FinanceBalance)) + "（" + (Convert.ToDouble(itemFinanceBalance[0].FinanceBalance) > 0 ? "Income" : "Loss");
                         e.Cancel = false;
                     }
                 }

@@ -46,7 +46,7 @@ namespace SolvoRa.Report.Report.MainReport
             try
             {
                 // 绑定数据源
-                DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                DataSource = lstInfo;
                 string pdfFile = Guid.NewGuid().ToString();
                 string downlaodFile = "" + pdfFile;
                 // The handler is detached for the batch so that a data-source demand does not
@@ -56,14 +56,14 @@ namespace SolvoRa.Report.Report.MainReport
                 foreach (string l in DataFile)
                 {
 
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<CpmmonContractEntity>();
+                    lstInfo = new List<CpmmonContractEntity>();
                     // The cast yields null if the file holds another type, and the indexing on the
                     // next line then throws into the catch block.
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = Serialization.Server.Deserialize(File.ReadAllBytes(l)) as List<CpmmonContractEntity>;
+                    lstInfo = Serialization.Server.Deserialize(File.ReadAllBytes(l)) as List<CpmmonContractEntity>;
                     // The date shown comes from the first record only. An empty list throws here,
                     // and the whole call returns "".
-                    cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate).ToString("yyyy年MM月dd日");
-                    DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                    cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(lstInfo[0].SettlementDate).ToString("yyyy年MM月dd日");
+                    DataSource = lstInfo;
                     if (Convert.ToString(Parameters["HtLeiXing"].Value) == "SPHT")
                     {
                         var subTableList = new List<CpmmonContractEntity>();
@@ -71,7 +71,7 @@ namespace SolvoRa.Report.Report.MainReport
                         {
                             // Only the "全部合同" rows feed the equity summary, keeping the first row
                             // for each English and Chinese name pair.
-                            subTableList = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(g => g).Where(g => g.CorporationChName == "全部合同")
+                            subTableList = lstInfo.Select(g => g).Where(g => g.CorporationChName == "全部合同")
                            .GroupBy(g => new
                            {
                                g.CorporationEnName,
@@ -82,7 +82,7 @@ namespace SolvoRa.Report.Report.MainReport
                         }
                         else
                         {
-                            subTableList = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(g => g).Where(g => g.CorporationChName == "全部合同")
+                            subTableList = lstInfo.Select(g => g).Where(g => g.CorporationChName == "全部合同")
                         .GroupBy(g => new
                         {
                             g.CorporationEnName,
@@ -96,23 +96,23 @@ namespace SolvoRa.Report.Report.MainReport
                         if (subTableList != null && subTableList.Count > 0)
                         {
 
-                            cbcd90c0c7109a1cdd0fcd0272dfb5286.Visible = true;
+                            xrEquitySummarySubreport.Visible = true;
                 
-                            cbcd90c0c7109a1cdd0fcd0272dfb5286.ReportSource = new ContractEquitySummary("", "");
-                            cbcd90c0c7109a1cdd0fcd0272dfb5286.ParameterBindings.Add(new ParameterBinding("SettlementDate", null, "SettlementDate"));
-                            cbcd90c0c7109a1cdd0fcd0272dfb5286.ParameterBindings.Add(new ParameterBinding("NumOnly", null, "NumOnly"));
-                            cbcd90c0c7109a1cdd0fcd0272dfb5286.ReportSource.DataSource = subTableList;
+                            xrEquitySummarySubreport.ReportSource = new ContractEquitySummary("", "");
+                            xrEquitySummarySubreport.ParameterBindings.Add(new ParameterBinding("SettlementDate", null, "SettlementDate"));
+                            xrEquitySummarySubreport.ParameterBindings.Add(new ParameterBinding("NumOnly", null, "NumOnly"));
+                            xrEquitySummarySubreport.ReportSource.DataSource = subTableList;
                         }
                         else
                         {
-                            cbcd90c0c7109a1cdd0fcd0272dfb5286.Visible = false;
+                            xrEquitySummarySubreport.Visible = false;
                         }
 
                         // The remaining rows feed the second summary, one row per name pair,
                         // Belly, Grade and IsPlantings combination.
                         var subTableList1 = new List<CpmmonContractEntity>();
                         if (Convert.ToString(Parameters["ContractType"].Value) == "SPHT")
-                            subTableList1 = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(g => g).Where(g => g.CorporationChName != "全部合同")
+                            subTableList1 = lstInfo.Select(g => g).Where(g => g.CorporationChName != "全部合同")
                        .GroupBy(g => new
                        {
                            g.CorporationEnName,
@@ -123,7 +123,7 @@ namespace SolvoRa.Report.Report.MainReport
                        })
                        .Select(g => g).Select(g => g.First()).ToList();
                         else
-                            subTableList1 = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(g => g).Where(g => g.CorporationChName != "全部合同")
+                            subTableList1 = lstInfo.Select(g => g).Where(g => g.CorporationChName != "全部合同")
                    .GroupBy(g => new
                    {
                        g.CorporationEnName,
@@ -135,23 +135,23 @@ namespace SolvoRa.Report.Report.MainReport
                    .Select(g => g).Select(g => g.First()).ToList();
                         if (subTableList1 != null && subTableList1.Count > 0)
                         {
-                            c1b47bb15b008bdfb0c633d4f3a2cf71a.Visible = true;
-                            c1b47bb15b008bdfb0c633d4f3a2cf71a.ReportSource = new ContractDrevSummary("", "", "");
-                            c1b47bb15b008bdfb0c633d4f3a2cf71a.ParameterBindings.Add(new ParameterBinding("SettlementDate", null, "SettlementDate"));
-                            c1b47bb15b008bdfb0c633d4f3a2cf71a.ParameterBindings.Add(new ParameterBinding("NumOnly", null, "NumOnly"));
-                            c1b47bb15b008bdfb0c633d4f3a2cf71a.ReportSource.DataSource = subTableList1;
+                            xrSummarySubreport.Visible = true;
+                            xrSummarySubreport.ReportSource = new ContractDrevSummary("", "", "");
+                            xrSummarySubreport.ParameterBindings.Add(new ParameterBinding("SettlementDate", null, "SettlementDate"));
+                            xrSummarySubreport.ParameterBindings.Add(new ParameterBinding("NumOnly", null, "NumOnly"));
+                            xrSummarySubreport.ReportSource.DataSource = subTableList1;
                         }
                         else
                         {
-                            c1b47bb15b008bdfb0c633d4f3a2cf71a.Visible = false;
+                            xrSummarySubreport.Visible = false;
                         }
 
                     }
                     // Once this branch runs it sets the flag, so every later file in the batch
                     // takes this branch too.
-                    if (c07a7742a65442d70d6524e516812b207 == "False" || c89390da3aa0774901e7429f1a0ab6054)
+                    if (firmNo == "False" || duplexPrinting)
                     {
-                        c89390da3aa0774901e7429f1a0ab6054 = true;
+                        duplexPrinting = true;
 
                         CreateDocument();
                         string SourceFile = "" + pdfFile;
@@ -169,9 +169,9 @@ namespace SolvoRa.Report.Report.MainReport
                         string SourceFile = string.Format("{0}ReportFile/{1}{2}.pdf", AppDomain.CurrentDomain.BaseDirectory, downlaodFile, c64a5fbf667b80bc3c6baca5d64f98434);
                         if (!File.Exists(SourceFile))
                             ExportToPdf(SourceFile);
-                        c925a95a1b81359dcb10cb6b1c6aa9f14.Add(SourceFile);
+                        generatedFileList.Add(SourceFile);
                         // Each exported PDF is listed with the extra path that the helper returns.
-                        c925a95a1b81359dcb10cb6b1c6aa9f14.Add(cc1fa0013343b208d22f0770ba5f99b34());
+                        generatedFileList.Add(cc1fa0013343b208d22f0770ba5f99b34());
                         
                     }
                     #region 清除System.ExecutionEngineException   
@@ -179,13 +179,13 @@ namespace SolvoRa.Report.Report.MainReport
                     // Pages and data are dropped before the next file, so each iteration renders
                     // from an empty document.
                     Pages.Clear();
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = null;
+                    lstInfo = null;
                     #endregion
                 }
                 // The archive is built from both lists, so it includes entries collected before
                 // this call.
-                c1e42415df0309e7d322239e0d61ed6b1.AddRange(c925a95a1b81359dcb10cb6b1c6aa9f14);
-               var fileName= BLL.Compressor.createZip(downlaodFile, c1e42415df0309e7d322239e0d61ed6b1.ToArray());
+                zipFileList.AddRange(generatedFileList);
+               var fileName= BLL.Compressor.createZip(downlaodFile, zipFileList.ToArray());
                 DataSourceDemanded += onDataSourceDemanded;
                 // The GUID name is returned, not the value that createZip gives back.
                 return downlaodFile;

@@ -16,7 +16,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             // This counter is reset at each group footer, so the value never carries from one
             // group into the next.
-            ca759cc511185499ff37f9e49fa6c5957 = 0;
+            netAmountTotal = 0;
         }
 
         private void SummaryRunning_Reset_1(object sender, SummaryGetResultEventArgs e)
@@ -24,7 +24,7 @@ namespace SolvoRa.Report.Report.MainReport
             // A zero divisor returns 0 instead of dividing by zero. The result is always reported
             // as a positive magnitude.
             if (c45141edafc3a54b6847576e19063a431 != 0)
-                e.Result = Math.Abs(c727f09eadab5f3de0401df38f8c95608 / c45141edafc3a54b6847576e19063a431);
+                e.Result = Math.Abs(sumForAverage / c45141edafc3a54b6847576e19063a431);
             else
                 e.Result = 0;
             e.Handled = true;
@@ -33,7 +33,7 @@ namespace SolvoRa.Report.Report.MainReport
         private void SummaryRunning_Reset_2(object sender, SummaryGetResultEventArgs e)
         {
             if (c2cfec0f4d13c80443f50d4a9fd10add4 != 0)
-                e.Result = Math.Abs(ce102b62da3e0d9976b22311e1bd776ca / c2cfec0f4d13c80443f50d4a9fd10add4);
+                e.Result = Math.Abs(amountTotal / c2cfec0f4d13c80443f50d4a9fd10add4);
             else
                 e.Result = 0;
             e.Handled = true;
@@ -42,7 +42,7 @@ namespace SolvoRa.Report.Report.MainReport
         private void SummaryRunning_Reset_3(object sender, SummaryGetResultEventArgs e)
         {
             if (c6b4774bff2dba830ca0c5235f1669d77 != 0)
-                e.Result = Math.Abs(c97276ee184439033aefc5c186fc4ce8a / c6b4774bff2dba830ca0c5235f1669d77);
+                e.Result = Math.Abs(amountSum / c6b4774bff2dba830ca0c5235f1669d77);
             else
                 e.Result = 0;
             e.Handled = true;
@@ -55,35 +55,35 @@ namespace SolvoRa.Report.Report.MainReport
             bool isMasterRecord = (c0645d60316ea7736aab7451be4dd2b5a == BLANK || string.IsNullOrWhiteSpace(Convert.ToString(GetCurrentColumnValue(AppConst.c_CPREMPLCODE))) || Convert.ToString(GetCurrentColumnValue(AppConst.c_CPREMPLCODE)) == BLANK);
             if(Convert.ToInt64(Parameters[AppConst.c_GST_Type_Parameter].Value)==(Int64)AppConst.GST_Type.GST )
             {
-                c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper_GST(Parameters[AppConst.c_ReportType].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, "", BLANK);
+                c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper_GST(Parameters[AppConst.c_ReportType].Value.ToString(), parameterValue, firmNo, "", BLANK);
 
 
                 if (Convert.ToInt16(Parameters[AppConst.c_ReportType].Value) == (Int16)AppConst.Contract_Report_Type.A_E_Contract || Convert.ToInt16(Parameters[AppConst.c_ReportType].Value) == (Int16)AppConst.Contract_Report_Type.K_E_Contract)
                 {
-                    c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(Parameters[AppConst.c_ReportType].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
+                    xrGstDetailsSubreport.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(Parameters[AppConst.c_ReportType].Value.ToString(), parameterValue, firmNo);
                 }
                 else
                 {
                     Model.modUser User = FenraTo.Web.AppUser.GetUserObj();
                     // The dummy branch code uses its own GST details helper. All other branches
                     // share the default one.
-                    if(c07a7742a65442d70d6524e516812b207== AppConst.CBBO_DUMMY_BRANCH_CODE)
-                        c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelper_GSTDetails_Galvetro(Parameters[AppConst.c_ReportType].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, "", caee3a97f832cc82e94c8d8e3d9cefcb4);
+                    if(firmNo== AppConst.CBBO_DUMMY_BRANCH_CODE)
+                        xrGstDetailsSubreport.ReportSource = new ContractSummaryHelper_GSTDetails_Galvetro(Parameters[AppConst.c_ReportType].Value.ToString(), parameterValue, firmNo, "", caee3a97f832cc82e94c8d8e3d9cefcb4);
                     else 
-                        c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelper_GSTDetails(Parameters[AppConst.c_ReportType].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, "", caee3a97f832cc82e94c8d8e3d9cefcb4);
+                        xrGstDetailsSubreport.ReportSource = new ContractSummaryHelper_GSTDetails(Parameters[AppConst.c_ReportType].Value.ToString(), parameterValue, firmNo, "", caee3a97f832cc82e94c8d8e3d9cefcb4);
                 }
             }
             else
             {
 
-                c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper(Parameters[AppConst.c_ReportType].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, BLANK);
+                c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper(Parameters[AppConst.c_ReportType].Value.ToString(), parameterValue, firmNo, BLANK);
             }
 
             IEqualityComparer<SummaryHelper> comparer = new ListComparerGroup();
             // Rows that ListComparerGroup counts as equal are collapsed before totals are worked
             // out, so the same group is not charged twice.
-            ca4ae082606e4f9967c14d3ad9e7b901a = ca4ae082606e4f9967c14d3ad9e7b901a.Distinct(comparer).ToList();
-            foreach (var item in ca4ae082606e4f9967c14d3ad9e7b901a)
+            summaryHelperList = summaryHelperList.Distinct(comparer).ToList();
+            foreach (var item in summaryHelperList)
             {
                 var _total = item.PayInPayout + item.IXVATO + item.CTT + item.ServiceTax + item.ExchangeTransferCharge + item.SebiTurnoverChg + item.StampDuty + item.NetTotal  + item.Other;
                 // Round_TotalAmt is the gap between the total rounded to whole units and the total
@@ -141,29 +141,29 @@ namespace SolvoRa.Report.Report.MainReport
 
                     // The GST details sub-report is given the list only for GST notes that are not
                     // MI manual contracts. Otherwise it keeps whatever data it had before.
-                    c39f529b6ea9fac148b76371c9d6e345c.ReportSource.DataSource = ca4ae082606e4f9967c14d3ad9e7b901a;
+                    xrGstDetailsSubreport.ReportSource.DataSource = summaryHelperList;
                 }
             }
 
             if (Convert.ToInt64(Parameters[AppConst.c_ReportType].Value) != (Int64)AppConst.Contract_Report_Type.MI_MANUAL_CONTRACT)
             {
-                c8eea5889209249c10e5aa77ea6002d58.ReportSource.DataSource = ca4ae082606e4f9967c14d3ad9e7b901a;
+                c8eea5889209249c10e5aa77ea6002d58.ReportSource.DataSource = summaryHelperList;
             }
 
             // The accumulator and the list are replaced only after both sub-reports hold a
             // reference to the current list, so the next group starts from empty without changing
             // the list already bound.
-            cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
-            ca4ae082606e4f9967c14d3ad9e7b901a = new List<SummaryHelper>();
+            currentSummary = new SummaryHelper();
+            summaryHelperList = new List<SummaryHelper>();
 
             // For the exchange copy, each footer is shown only if some row with a positive
             // exchange rate, NONDP info3 and CRPType 1 exists, one for a positive STAmt and one
             // for a zero STAmt.
-            if (c417b60730db3a8cb16b5f0fb690de0e7 == AppConst.CP_REPCHOICE_COPY_FOR_EXCHAGE_REPORT)
+            if (reportChoice == AppConst.CP_REPCHOICE_COPY_FOR_EXCHAGE_REPORT)
             {
                 c7a0291db730dade24cdf2cfe1e129e63.Visible = false;
 
-                if (cf9c2ba9951cd83287ab3340bd25bf6f0.Where(p => (p.Exchangerate > 0)
+                if (lstInfo.Where(p => (p.Exchangerate > 0)
                                              && p.info3 == AppConst.NONDP
                                              && p.CRPType == 1 && p.STAmt > 0).Count() > 0
                     )
@@ -172,15 +172,15 @@ namespace SolvoRa.Report.Report.MainReport
                     c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
                 }
 
-                c186ee280b57685800f3ddc6711f4bda9.Visible = false;
+                GroupFooterSecond.Visible = false;
 
-                if (cf9c2ba9951cd83287ab3340bd25bf6f0.Where(p => (p.Exchangerate > 0)
+                if (lstInfo.Where(p => (p.Exchangerate > 0)
                                            && p.info3 == AppConst.NONDP
                                            && p.CRPType == 1 && p.STAmt == 0).Count() > 0
                     )
                 {
 
-                    c186ee280b57685800f3ddc6711f4bda9.Visible = true;
+                    GroupFooterSecond.Visible = true;
                 }
             }
             else
@@ -190,17 +190,17 @@ namespace SolvoRa.Report.Report.MainReport
                 c5dcb2e3141097026b7d8d46bd54e935b.Visible = false;
                 // For other copies the footer shows when either flag is 1. The first control is
                 // visible in every case covered, and the second only when both flags are 1.
-                if (cad80754dc922c07bd94f5efdccde931b == 1 || this.c6937d0996a0122c3e1fc720647c3a34c == 1)
+                if (cad80754dc922c07bd94f5efdccde931b == 1 || this.dpRegulationFlag == 1)
                 {
                     c5dcb2e3141097026b7d8d46bd54e935b.Visible = true;
                     cd44a839754c85d02145103c7514c913b.Visible = c307f779560f9f1f9b841808e3f9984ca.Visible = false;
-                    if (cad80754dc922c07bd94f5efdccde931b == 1 && c6937d0996a0122c3e1fc720647c3a34c == 0)
+                    if (cad80754dc922c07bd94f5efdccde931b == 1 && dpRegulationFlag == 0)
 
                         cd44a839754c85d02145103c7514c913b.Visible = true;
-                    if (c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 0)
+                    if (dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 0)
 
                         cd44a839754c85d02145103c7514c913b.Visible = true;
-                    if (c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
+                    if (dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
                     {
                         cd44a839754c85d02145103c7514c913b.Visible = true;
                         c307f779560f9f1f9b841808e3f9984ca.Visible = true;
@@ -224,13 +224,13 @@ namespace SolvoRa.Report.Report.MainReport
             string City = (GetCurrentColumnValue(AppConst.c_CITSA)).ToString().Trim();
             string exchange = (GetCurrentColumnValue(AppConst.c_ExchangeSeg)).ToString();
             string ContractNo = (GetCurrentColumnValue(AppConst.c_COMMENTYPE)).ToString();
-            cf59733b3efb6ed29853746e1c7222745.Exchange = string.Format("{0},{1}:{2}", Name, City, exchange);
-            cf59733b3efb6ed29853746e1c7222745.ServiceTaxLabel = ce5d42dbee276f5e60e9296a1aa90f6fe;
-            cf59733b3efb6ed29853746e1c7222745.GSTHeader1 = ce6f31f8b30bc92ed99f6712ee8dc51ab;
-            cf59733b3efb6ed29853746e1c7222745.GSTHeader2 = ce8067f3c8c077a720306b15bde572e22;
-            cf59733b3efb6ed29853746e1c7222745.GSTHeader3 = c757741a7df9e9472b61b5372c6a2519d;
-            cf59733b3efb6ed29853746e1c7222745.GSTHeader4 = c401c2fcb277c3eb566263220b1b2a3c0;
-            SetSummaryHelperValue(cf59733b3efb6ed29853746e1c7222745, creditAc, charge, GSTN, Name, ContractNo);
+            currentSummary.Exchange = string.Format("{0},{1}:{2}", Name, City, exchange);
+            currentSummary.ServiceTaxLabel = serviceTaxLabel;
+            currentSummary.GSTHeader1 = gstHeader1;
+            currentSummary.GSTHeader2 = gstHeader2;
+            currentSummary.GSTHeader3 = gstHeader3;
+            currentSummary.GSTHeader4 = gstHeader4;
+            SetSummaryHelperValue(currentSummary, creditAc, charge, GSTN, Name, ContractNo);
             // This running GST total is reset to 0 in the count handler for each group.
             c30fd0a9ad81669d8c884afc430e597c4 = c30fd0a9ad81669d8c884afc430e597c4 + Convert.ToDouble(GetCurrentColumnValue(AppConst.c_TotalGST));
         }
@@ -239,20 +239,20 @@ namespace SolvoRa.Report.Report.MainReport
         {
             c30fd0a9ad81669d8c884afc430e597c4 = 0;
 
-            cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
+            currentSummary = new SummaryHelper();
         }
 
         private void CPEMAIL_Copy1_2_TextFormat(object sender, DevExpress.XtraReports.UI.TextFormatEventArgs e)
         {
-            SummaryHelper temp = cf59733b3efb6ed29853746e1c7222745;
+            SummaryHelper temp = currentSummary;
             double roundedPayInPayout;
             // Formatting with "##" rounds PayInPayout to a whole number, and a zero formats as
             // empty, so TryParse fails and stores 0.
-            double.TryParse(cf59733b3efb6ed29853746e1c7222745.PayInPayout.ToString("##"), out roundedPayInPayout);
+            double.TryParse(currentSummary.PayInPayout.ToString("##"), out roundedPayInPayout);
             temp.PayInPayout = roundedPayInPayout;
             // The same accumulator instance is appended each time, so repeated calls before a
             // reset add duplicate references. The Distinct step later removes duplicates.
-            ca4ae082606e4f9967c14d3ad9e7b901a.Add(cf59733b3efb6ed29853746e1c7222745);
+            summaryHelperList.Add(currentSummary);
         }
     }
 }

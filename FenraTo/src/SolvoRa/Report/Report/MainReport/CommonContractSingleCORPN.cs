@@ -15,7 +15,7 @@ namespace SolvoRa.Report.Report.MainReport {
         /// Integer arithmetic is unchecked by default and wraps silently: 2147483647 + 1 gives
         /// -2147483648. Use long or a checked block if a count could reach that range.
         /// </summary>
-        private int cc897005ee3f3117335026063cc6751ea;
+        private int sellCount;
         
         /// <summary>
         /// Dividing one int by another discards the remainder: 7 / 2 gives 3. Cast one side to
@@ -34,21 +34,21 @@ namespace SolvoRa.Report.Report.MainReport {
         /// 0.30000000000000004. Round before comparing or printing money amounts; decimal avoids
         /// this drift.
         /// </summary>
-        private double c97276ee184439033aefc5c186fc4ce8a;
+        private double amountSum;
         
         /// <summary>
         /// Math.Round without a MidpointRounding argument rounds halves to even, so Math.Round(2.5)
         /// is 2 and Math.Round(3.5) is 4. Pass MidpointRounding.AwayFromZero wherever 2.5 must
         /// become 3.
         /// </summary>
-        private double ce102b62da3e0d9976b22311e1bd776ca;
+        private double amountTotal;
         
         /// <summary>
         /// Floating-point division never throws. 5.0 / 0.0 gives Infinity and 0.0 / 0.0 gives NaN,
         /// and either value then spreads through every later sum. Integer division by zero throws
         /// DivideByZeroException instead.
         /// </summary>
-        private double c727f09eadab5f3de0401df38f8c95608;
+        private double sumForAverage;
         
         private double c30fd0a9ad81669d8c884afc430e597c4;
         
@@ -56,9 +56,9 @@ namespace SolvoRa.Report.Report.MainReport {
         /// A cast from double to int truncates toward zero, so (int)2.99 is 2 and (int)-2.99 is -2.
         /// Use Math.Round first where the nearest whole number is wanted.
         /// </summary>
-        private double ca0809c0835f33006ef3ba30dd1c7c233;
+        private double roundOffAmount;
         
-        private double ca759cc511185499ff37f9e49fa6c5957;
+        private double netAmountTotal;
         
         private double c8fbbc0ebd505a2af3a20d435ea8eabb1;
         
@@ -73,7 +73,7 @@ namespace SolvoRa.Report.Report.MainReport {
         /// A string field is null until it is assigned. Reading a member such as Length before then
         /// throws NullReferenceException.
         /// </summary>
-        private string c07a7742a65442d70d6524e516812b207;
+        private string firmNo;
         
         /// <summary>
         /// A report can hold only one detail band. It prints once per data row; it prints once when
@@ -195,7 +195,7 @@ namespace SolvoRa.Report.Report.MainReport {
         /// A subreport is generated every time the band holding it prints. In a detail band over 20
         /// rows it runs 20 times, each time against its own data source.
         /// </summary>
-        private DevExpress.XtraReports.UI.XRSubreport c19f388f2f73055e5befa26f0632e41c8;
+        private DevExpress.XtraReports.UI.XRSubreport xrContractExchangeSubreport;
         
         private DevExpress.XtraReports.UI.XRTable c8c8690484e2e665575e9aa5e3431a303;
         
@@ -470,7 +470,7 @@ namespace SolvoRa.Report.Report.MainReport {
         
         private DevExpress.XtraReports.UI.XRTableCell cbfc0a752f4c5935eacbde581e56761f9;
         
-        private DevExpress.XtraReports.UI.XRTableCell ceaed84588049d9454221c03a2b0c555e;
+        private DevExpress.XtraReports.UI.XRTableCell xrLocalCurrTariffAmt;
         
         private DevExpress.XtraReports.UI.XRTableCell c6a45bd38d03e03e8642442250d0332b8;
         
@@ -492,7 +492,7 @@ namespace SolvoRa.Report.Report.MainReport {
         
         private DevExpress.XtraReports.UI.XRTableCell cade221dac0d27d08a3a0e6ed3c212fd3;
         
-        private DevExpress.XtraReports.UI.XRTableCell c48440aaf8c5de07f936600bebf36315b;
+        private DevExpress.XtraReports.UI.XRTableCell xrMpFineAmt;
         
         private DevExpress.XtraReports.UI.XRTableCell c64cb8debee040f9047004a4f58e49065;
         
@@ -530,7 +530,7 @@ namespace SolvoRa.Report.Report.MainReport {
         
         private DevExpress.XtraReports.UI.XRTableCell c474d900af41b1803359e90227df9fe17;
         
-        private DevExpress.XtraReports.UI.XRTableCell cc70141cd142066482603b94b7b40c53f;
+        private DevExpress.XtraReports.UI.XRTableCell xrBalanceDrCr;
         
         private DevExpress.XtraReports.UI.XRTableCell c4a692b9f7146e02002e8ada2f4ac869a;
         
@@ -606,7 +606,7 @@ namespace SolvoRa.Report.Report.MainReport {
         
         private DevExpress.XtraReports.UI.XRTableCell cbcfeb554d2bdc724a91bf1bf7cba5ce5;
         
-        private DevExpress.XtraReports.UI.XRTableCell c55db14f0cdf29a3bfd251fc255626487;
+        private DevExpress.XtraReports.UI.XRTableCell xrPurchaseAmount;
         
         private DevExpress.XtraReports.UI.XRTableCell c9a33d926bdc1462525461a88658667ba;
         
@@ -618,7 +618,7 @@ namespace SolvoRa.Report.Report.MainReport {
         
         private DevExpress.XtraReports.UI.XRTableCell c64477801d5399dd7ade32037c5ecabee;
         
-        private DevExpress.XtraReports.UI.XRTableCell c7e1e6f4f9054f18cb626b9c6b77df483;
+        private DevExpress.XtraReports.UI.XRTableCell xrExcessFoundationFundCaption;
         
         private DevExpress.XtraReports.UI.XRTableCell c23376f17b3028156f99b7f7716de831f;
         
@@ -938,13 +938,13 @@ namespace SolvoRa.Report.Report.MainReport {
         
         private DevExpress.XtraReports.UI.XRTableCell c0ac9767e4b0fd4a79157f564670c8434;
         
-        private DevExpress.XtraReports.UI.XRTableCell c00a70f0c5e728d4a8e646bc44af65710;
+        private DevExpress.XtraReports.UI.XRTableCell xrRoundOff;
         
         private DevExpress.XtraReports.UI.XRTableCell cf91560b9256d749e62b5c120d1017e18;
         
         private DevExpress.XtraReports.UI.XRTableRow c1d3e2ee67f197512cd47075a607aca10;
         
-        private DevExpress.XtraReports.UI.XRTableCell c460f50605688035a36aec569ca5f5e7b;
+        private DevExpress.XtraReports.UI.XRTableCell xrFinanceBalance;
         
         private DevExpress.XtraReports.Parameters.Parameter c0d7f1801fd04e22f566a4dae29ce0bd9;
         
@@ -1034,17 +1034,17 @@ namespace SolvoRa.Report.Report.MainReport {
         /// A subreport grows downward to fit its generated content, and controls placed below it in
         /// the same band are pushed down by the same amount.
         /// </summary>
-        private DevExpress.XtraReports.UI.XRSubreport c25eb733559af01fe5f2af69bd75d498b;
+        private DevExpress.XtraReports.UI.XRSubreport xrRegulationSubreport;
         
         private DevExpress.XtraReports.UI.GroupFooterBand c7a0291db730dade24cdf2cfe1e129e63;
         
         private DevExpress.XtraReports.Parameters.Parameter cc5c665cce31d0407d39c07b2f90d8860;
         
-        private DevExpress.XtraReports.UI.GroupFooterBand c8c9bc1ee5ba64cbc2a52889466baadbf;
+        private DevExpress.XtraReports.UI.GroupFooterBand GroupFooterSummary;
         
         private DevExpress.XtraReports.UI.GroupFooterBand ca31f9dc542edd7c8aa88d53b2391e3a6;
         
-        private DevExpress.XtraReports.UI.XRSubreport c39f529b6ea9fac148b76371c9d6e345c;
+        private DevExpress.XtraReports.UI.XRSubreport xrGstDetailsSubreport;
         
         private DevExpress.XtraReports.Parameters.Parameter c02aee560d59e1104790c67a6a4f50b1b;
         
@@ -1052,7 +1052,7 @@ namespace SolvoRa.Report.Report.MainReport {
         
         private DevExpress.XtraReports.UI.XRTableCell c9b11a34a8307f2b7708915adcb651b6e;
         
-        private DevExpress.XtraReports.UI.XRTableCell c46f92fef175a44bf5b45933e1be935b8;
+        private DevExpress.XtraReports.UI.XRTableCell xrTermsAndConditions;
         
         private DevExpress.XtraReports.UI.XRTableCell c5e69ad9ab479ecb3722f227143e898ff;
         
@@ -1090,7 +1090,7 @@ namespace SolvoRa.Report.Report.MainReport {
         
         private DevExpress.XtraReports.UI.XRTableRow c5fd18c4afab81b7840076257f2b82d79;
         
-        private DevExpress.XtraReports.UI.XRTableCell cdaa9a1e0486dabebc6a160bb28ddacaf;
+        private DevExpress.XtraReports.UI.XRTableCell xrContractTitle;
         
         private DevExpress.XtraReports.Parameters.Parameter c5752f797e54b0cfce920083f04ae4196;
         
@@ -1098,7 +1098,7 @@ namespace SolvoRa.Report.Report.MainReport {
         
         private DevExpress.XtraReports.UI.XRTableCell c5c56ba4e17cb12a8c16f9fb6fdb23ad4;
         
-        private DevExpress.XtraReports.UI.XRTableCell ccba71a837bfafbca0ad42d13725c8a44;
+        private DevExpress.XtraReports.UI.XRTableCell xrDpBranchName;
         
         private DevExpress.XtraReports.UI.XRTableCell c1d7ca4f2630b8679d5308635bdb20ea6;
         
@@ -1217,9 +1217,9 @@ namespace SolvoRa.Report.Report.MainReport {
         /// <summary>
         /// A subreport in a group footer runs once per group, after that group's last detail row.
         /// </summary>
-        private DevExpress.XtraReports.UI.GroupFooterBand c186ee280b57685800f3ddc6711f4bda9;
+        private DevExpress.XtraReports.UI.GroupFooterBand GroupFooterSecond;
         
-        private DevExpress.XtraReports.UI.XRSubreport c6af30aa5b6102f406ad4ffa49b22cc60;
+        private DevExpress.XtraReports.UI.XRSubreport xrDpRegulationSubreport;
         
         private DevExpress.XtraReports.UI.XRTableRow c29058c7b528759378b59ad25bf3dfef9;
         
@@ -1285,7 +1285,7 @@ namespace SolvoRa.Report.Report.MainReport {
         
         private DevExpress.XtraReports.UI.XRTableRow c3f412e87c2bf30048143bf4ff8a4d5cf;
         
-        private DevExpress.XtraReports.UI.XRTableCell c5dc69227f206c72d0ada0fb058a54265;
+        private DevExpress.XtraReports.UI.XRTableCell xrSpecialMessage;
         
         private DevExpress.XtraReports.UI.GroupFooterBand c43b503d3b8513c9b836c9d3d1ae609ea;
         
@@ -1415,7 +1415,7 @@ namespace SolvoRa.Report.Report.MainReport {
         /// When page info has a RunningBand set to a group header, page numbers restart at each new
         /// group instead of running through the whole document.
         /// </summary>
-        private DevExpress.XtraReports.UI.XRPageInfo c7a3f61402480614edf35ba55600813f4;
+        private DevExpress.XtraReports.UI.XRPageInfo xrPrintDate;
         
         /// <summary>
         /// Rich text keeps the formatting stored in its RTF content. With CanGrow set, it can
@@ -1467,7 +1467,7 @@ namespace SolvoRa.Report.Report.MainReport {
 
         private DevExpress.XtraReports.UI.XRTableCell c04e04bebc1f2840dfa6eb75f2fbe2580;
         
-        private DevExpress.XtraReports.UI.XRTableCell cf8848f6408752a63cd83ad6866cc7293;
+        private DevExpress.XtraReports.UI.XRTableCell xrDebitCreditCaption;
         
         private DevExpress.XtraReports.UI.XRTableCell cd36b38c9295ae48bca0e102b556d3739;
         
@@ -1475,7 +1475,7 @@ namespace SolvoRa.Report.Report.MainReport {
         
         private DevExpress.XtraReports.UI.XRTableCell cba4f3e87655b6e2cb489f815f99f8798;
         
-        private DevExpress.XtraReports.UI.XRTableCell ce81b29df8da9275350889323da24e37b;
+        private DevExpress.XtraReports.UI.XRTableCell xrLotMarginTotal;
         
         private DevExpress.XtraReports.UI.XRTableCell ca6565635aa25388bf7ccdc32fed5eefa;
         
@@ -1483,7 +1483,7 @@ namespace SolvoRa.Report.Report.MainReport {
         
         private DevExpress.XtraReports.UI.XRTableCell cfad7ac47ff2bbad4600122a4b1e844ef;
         
-        private DevExpress.XtraReports.UI.XRTableCell ce00a919896baf719a5642e43cab25b5a;
+        private DevExpress.XtraReports.UI.XRTableCell xrAmount;
         
         private DevExpress.XtraReports.UI.XRTableCell c7f1654123c6780e5b500e1051a62ef3f;
         
@@ -1547,13 +1547,13 @@ namespace SolvoRa.Report.Report.MainReport {
         
         private DevExpress.XtraReports.UI.XRTableRow cfbe008578e8d002928dfaa53bff22102;
         
-        private DevExpress.XtraReports.UI.XRTableCell cc91e112a0656b8b8c55aab806fc01d58;
+        private DevExpress.XtraReports.UI.XRTableCell xrContractMessage1;
         
         private DevExpress.XtraReports.UI.XRTable c138197ff94157a4c9d12a1d8ec7a276c;
         
         private DevExpress.XtraReports.UI.XRTableRow cded1890505ecca62539407cdce255286;
         
-        private DevExpress.XtraReports.UI.XRTableCell c3cba3f9cd457e8b6fb1738f5dc838fad;
+        private DevExpress.XtraReports.UI.XRTableCell xrContractMessage5;
         
         private DevExpress.XtraReports.UI.XRTable c301d4507dee370356cd313bee6cd4f4c;
         
@@ -1571,7 +1571,7 @@ namespace SolvoRa.Report.Report.MainReport {
         
         private DevExpress.XtraReports.UI.XRTableRow c07d740e0b766bada1b134d0541a7c5f1;
         
-        private DevExpress.XtraReports.UI.XRTableCell cc45f67a21a9b8a4a5b0c5c013b679f89;
+        private DevExpress.XtraReports.UI.XRTableCell xrContractMessage2;
         
         private DevExpress.XtraReports.UI.XRLabel c49dbd4e497642a2fe917567d6bbe18e7;
         
@@ -1581,7 +1581,7 @@ namespace SolvoRa.Report.Report.MainReport {
         /// Subreports that share one report source also share its parameters and state, so bind
         /// their parameters separately when the values must differ.
         /// </summary>
-        private DevExpress.XtraReports.UI.XRSubreport cbcd90c0c7109a1cdd0fcd0272dfb5286;
+        private DevExpress.XtraReports.UI.XRSubreport xrEquitySummarySubreport;
         
         private DevExpress.XtraReports.Parameters.Parameter c26ae3fff9877314b31f4107279c551c8;
         
@@ -1607,7 +1607,7 @@ namespace SolvoRa.Report.Report.MainReport {
         
         private DevExpress.XtraReports.UI.XRTableRow c0aac32b717bd78fa5e1c7fc9f6e58fdb;
         
-        private DevExpress.XtraReports.UI.XRTableCell c04eaccabe0dccc5dc478381b8aec579b;
+        private DevExpress.XtraReports.UI.XRTableCell xrClientName;
 
         private DevExpress.XtraReports.UI.XRTableCell cfaa086b27ddf52321bb689320d77504c;
         
@@ -1615,9 +1615,9 @@ namespace SolvoRa.Report.Report.MainReport {
         
         private DevExpress.XtraReports.UI.XRTableCell c5404aa4f6389397dc3591f8b4f28511c;
         
-        private DevExpress.XtraReports.UI.XRTableCell c6eec162947604b4f8429863b5edfb011;
+        private DevExpress.XtraReports.UI.XRTableCell xrTraderCaption;
         
-        private DevExpress.XtraReports.UI.XRTableCell ccc8b9567d4e4472c7c8267bc8bc814bd;
+        private DevExpress.XtraReports.UI.XRTableCell xrBranchTitle;
         
         private DevExpress.XtraReports.UI.XRTableCell c03e985a9da56a368c1a5b0615dce223d;
         
@@ -1625,7 +1625,7 @@ namespace SolvoRa.Report.Report.MainReport {
         
         private DevExpress.XtraReports.UI.XRTableRow c03ddad24de9722223281fab2142d1954;
         
-        private DevExpress.XtraReports.UI.XRTableCell c6453b4c75181e460e144309683c57ae5;
+        private DevExpress.XtraReports.UI.XRTableCell xrTraderName;
         
         private DevExpress.XtraReports.UI.XRTableRow c681ee6b10762339f4449039815675312;
         
@@ -1645,7 +1645,7 @@ namespace SolvoRa.Report.Report.MainReport {
 
         private DevExpress.XtraReports.UI.XRTableCell cc41f67371326dd816978abc565f7d443;
         
-        private DevExpress.XtraReports.UI.XRTableCell cd93d92e973db68f7d83c7e630ed6312b;
+        private DevExpress.XtraReports.UI.XRTableCell xrClientPan;
         
         private DevExpress.XtraReports.UI.XRTableCell c2ab0b6b000a5373aaddc1ad765870608;
         
@@ -1850,7 +1850,7 @@ namespace SolvoRa.Report.Report.MainReport {
         
         private DevExpress.XtraReports.UI.XRTableRow ca2373a203f8d3cea724ab495e05e7133;
         
-        private DevExpress.XtraReports.UI.XRTableCell cedb8839154f958d3ed3e5558bb0674c2;
+        private DevExpress.XtraReports.UI.XRTableCell xrDrCrAmount;
         
         private DevExpress.XtraReports.UI.XRTableCell c013fa4be402703eb73bf3efd4493ec50;
         
@@ -1936,7 +1936,7 @@ namespace SolvoRa.Report.Report.MainReport {
         /// </summary>
         private DevExpress.XtraReports.UI.GroupHeaderBand c0d1c3dfda9b0a274850cef9796978c5b;
         
-        private DevExpress.XtraReports.UI.XRSubreport c1b47bb15b008bdfb0c633d4f3a2cf71a;
+        private DevExpress.XtraReports.UI.XRSubreport xrSummarySubreport;
         
         private DevExpress.XtraReports.Parameters.Parameter c59811659e4f2817eddaade65ad73a6c9;
         

@@ -40,7 +40,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // For these values the file name uses the report date parameter plus exchange,
                 // contract number and product code, so several notes for one client and day get
                 // distinct names.
-                if (this.c07a7742a65442d70d6524e516812b207 == "1" || this.c07a7742a65442d70d6524e516812b207 == "31" || this.c07a7742a65442d70d6524e516812b207 == "32" || this.c07a7742a65442d70d6524e516812b207 == "33")
+                if (this.firmNo == "1" || this.firmNo == "31" || this.firmNo == "32" || this.firmNo == "33")
                 {
                     fileName = string.Format(PDFNaming.Value<string>("NewPdfNaming1"), Convert.ToDateTime(this.c7ddf0de92368c40cdf09c40c077aec11.Value).ToString("dd-MM-yyyy"), ClientID.Trim(), _lstContract[0].Exchange.Trim(), _lstContract[0].ContractNumber.Trim(), _lstContract[0].ProductCode);
                 }
@@ -63,7 +63,7 @@ namespace SolvoRa.Report.Report.MainReport
                         PdfExportOptions pdfOptions = new PdfExportOptions();
                         // The open password is the unmasked PAN when that flag is 1, otherwise the
                         // trimmed trading code.
-                        pdfOptions.PasswordSecurityOptions.OpenPassword = this.cda74e56dcf06edf7f64a6bb058ac8abb == 1 ? _lstContract[0].ClientPANUnMask : ClientID.Trim();
+                        pdfOptions.PasswordSecurityOptions.OpenPassword = this.usePanAsPassword == 1 ? _lstContract[0].ClientPANUnMask : ClientID.Trim();
                         this.ExportToPdf(filepathWithName, pdfOptions);
                     }
                     else
@@ -110,7 +110,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                 // SUCCESS is also recorded for a skipped repeated file, with the reason in
                 // ErrorDescription.
-                this.cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { ClientID = ClientID, OptionName = "PDF", Status = "SUCCESS", FileName = fileName, FileLocation = filepathWithName, TRDATE = _lstContract[0].SettlementDate, ErrorDescription = ErrorDescription });
+                this.reportStatusEntries.Add(new ReportStatus { ClientID = ClientID, OptionName = "PDF", Status = "SUCCESS", FileName = fileName, FileLocation = filepathWithName, TRDATE = _lstContract[0].SettlementDate, ErrorDescription = ErrorDescription });
             }
             catch (Exception ex)
             {
@@ -119,7 +119,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // Pages are cleared on failure too so a half-built document does not carry over.
                 this.Pages.Clear();
                 InsertLogInMyFilesFolder("Error", string.Format("Client:{0}, Message:{1}", ClientID.Trim(), ex.Message));
-                this.cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { ClientID = ClientID, OptionName = "PDF", Status = "FAIL", ErrorDescription = ex.Message, TRDATE = _lstContract[0].SettlementDate });
+                this.reportStatusEntries.Add(new ReportStatus { ClientID = ClientID, OptionName = "PDF", Status = "FAIL", ErrorDescription = ex.Message, TRDATE = _lstContract[0].SettlementDate });
             }
         }
 
@@ -194,26 +194,26 @@ namespace SolvoRa.Report.Report.MainReport
             // ShowParts 1 uses the GST summary subreports, any other value the plain summary.
             if (Convert.ToInt64(this.Parameters["ShowParts"].Value) == 1)
             {
-                this.c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper_GST_Fast(this.Parameters["ShowParts"].Value.ToString(), this.cd02b111e549d55b0b303e8ac4eff0313, this.c07a7742a65442d70d6524e516812b207, string.Empty, "P");
+                this.c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper_GST_Fast(this.Parameters["ShowParts"].Value.ToString(), this.parameterValue, this.firmNo, string.Empty, "P");
 
                 // Only the value 1 reaches this check, since the enclosing branch requires
                 // ShowParts to be 1.
                 if (Convert.ToInt16(this.Parameters["ShowParts"].Value) == 1 || Convert.ToInt16(this.Parameters["ShowParts"].Value) == 2)
-                    this.c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(this.Parameters["ShowParts"].Value.ToString(), this.cd02b111e549d55b0b303e8ac4eff0313, this.c07a7742a65442d70d6524e516812b207);
+                    this.xrGstDetailsSubreport.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(this.Parameters["ShowParts"].Value.ToString(), this.parameterValue, this.firmNo);
                 else
-                    this.c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelper_GSTDetails_Fast(this.Parameters["ShowParts"].Value.ToString(), this.cd02b111e549d55b0b303e8ac4eff0313, this.c07a7742a65442d70d6524e516812b207, string.Empty);
+                    this.xrGstDetailsSubreport.ReportSource = new ContractSummaryHelper_GSTDetails_Fast(this.Parameters["ShowParts"].Value.ToString(), this.parameterValue, this.firmNo, string.Empty);
             }
             else
             {
-                this.c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper(this.Parameters["ShowParts"].Value.ToString(), this.cd02b111e549d55b0b303e8ac4eff0313, this.c07a7742a65442d70d6524e516812b207, "P");
+                this.c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper(this.Parameters["ShowParts"].Value.ToString(), this.parameterValue, this.firmNo, "P");
             }
             // One representative row per product code feeds the summary subreports.
-            var _lstContr = this.cf9c2ba9951cd83287ab3340bd25bf6f0.GroupBy(m => m.ProductCode).Select(_MainReport => _MainReport.FirstOrDefault()).ToList();
+            var _lstContr = this.lstInfo.GroupBy(m => m.ProductCode).Select(_MainReport => _MainReport.FirstOrDefault()).ToList();
 
             // ShowParts 9 leaves the subreports without a data source.
             if (Convert.ToInt64(this.Parameters["ShowParts"].Value) != 9)
                 if (Convert.ToInt64(this.Parameters["ShowParts"].Value) == 1)
-                    ((XtraReportBase)this.c39f529b6ea9fac148b76371c9d6e345c.ReportSource).DataSource = _lstContr;
+                    ((XtraReportBase)this.xrGstDetailsSubreport.ReportSource).DataSource = _lstContr;
 
             if (Convert.ToInt64(this.Parameters["ShowParts"].Value) != 9)
                 ((XtraReportBase)this.c8eea5889209249c10e5aa77ea6002d58.ReportSource).DataSource = _lstContr;
@@ -222,21 +222,21 @@ namespace SolvoRa.Report.Report.MainReport
             // below.
             this.c7a0291db730dade24cdf2cfe1e129e63.Visible = false;
 
-            if (this.cf9c2ba9951cd83287ab3340bd25bf6f0.Where(IncludeInFirstFooter).Count() > 0) this.c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
+            if (this.lstInfo.Where(IncludeInFirstFooter).Count() > 0) this.c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
 
-            this.c186ee280b57685800f3ddc6711f4bda9.Visible = false;
+            this.GroupFooterSecond.Visible = false;
 
-            if (this.cf9c2ba9951cd83287ab3340bd25bf6f0.Where(IncludeInSecondFooter).Count() > 0) this.c186ee280b57685800f3ddc6711f4bda9.Visible = true;
+            if (this.lstInfo.Where(IncludeInSecondFooter).Count() > 0) this.GroupFooterSecond.Visible = true;
 
             // Exactly one flag set shows the first footer; both set shows both footers.
-            if ((this.c6937d0996a0122c3e1fc720647c3a34c == 1 && this.cad80754dc922c07bd94f5efdccde931b == 0)
-                || (this.cad80754dc922c07bd94f5efdccde931b == 1 && this.c6937d0996a0122c3e1fc720647c3a34c == 0)) this.c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
+            if ((this.dpRegulationFlag == 1 && this.cad80754dc922c07bd94f5efdccde931b == 0)
+                || (this.cad80754dc922c07bd94f5efdccde931b == 1 && this.dpRegulationFlag == 0)) this.c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
 
 
-            if (this.c6937d0996a0122c3e1fc720647c3a34c == 1 && this.cad80754dc922c07bd94f5efdccde931b == 1)
+            if (this.dpRegulationFlag == 1 && this.cad80754dc922c07bd94f5efdccde931b == 1)
             {
                 this.c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
-                this.c186ee280b57685800f3ddc6711f4bda9.Visible = true;
+                this.GroupFooterSecond.Visible = true;
             }
         }
         #endregion
@@ -247,7 +247,7 @@ namespace SolvoRa.Report.Report.MainReport
             string strLocationPath = string.Format(PDFNaming.Value<string>("PdfErrorFileCreation"), AppDomain.CurrentDomain.BaseDirectory, Guid.NewGuid().ToString());
             File.AppendAllText(strLocationPath, string.Format(PDFNaming.Value<string>("CommonContractSingle_Error"), this.c7ddf0de92368c40cdf09c40c077aec11.Value));
 
-            var lstCode = this.cf9c2ba9951cd83287ab3340bd25bf6f0.Select(s => new
+            var lstCode = this.lstInfo.Select(s => new
             {
                 s.TradingCode,
                 s.ClientName,

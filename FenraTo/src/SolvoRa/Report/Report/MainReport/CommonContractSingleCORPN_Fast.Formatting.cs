@@ -45,13 +45,13 @@ namespace SolvoRa.Report.Report.MainReport
             // nform_flag is not. Both flags are set in GroupHeaderPin_Custom_BeforePrint and
             // cleared in Detail_BeforePrint, so this must run after those for the current client.
             // When neither flag is set, nothing is assigned here.
-            if (cad80754dc922c07bd94f5efdccde931b == 1 && c6937d0996a0122c3e1fc720647c3a34c == 0) c25eb733559af01fe5f2af69bd75d498b.ReportSource = new FenraTo.Web.Reports.CommonBSEregulation(c1, c3, c6, c9, c12, c14, c15, cclientcode, cmsg1, cbranchcode, ccontrycode, cext_full, cmachine_cat, cmachine_no, ntone_x, nton, "", "", "", "", nton_y, cext, cstreetrich, cstaffname, ComponyLogo, SignLogo, "", "");
-            if (c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 0) c25eb733559af01fe5f2af69bd75d498b.ReportSource = new FenraTo.Web.Reports.CommonDPregulation(c1, c3, c6, c9, c12, c14, c15, cclientcode, cmsg1, cbranchcode, ccontrycode, cext_full, cmachine_cat, cmachine_no, ntone_x, nton, "", "", "", "", nton_y, cext, cstreetrich, cstaffname, ComponyLogo, SignLogo, "", "");
+            if (cad80754dc922c07bd94f5efdccde931b == 1 && dpRegulationFlag == 0) xrRegulationSubreport.ReportSource = new FenraTo.Web.Reports.CommonBSEregulation(c1, c3, c6, c9, c12, c14, c15, cclientcode, cmsg1, cbranchcode, ccontrycode, cext_full, cmachine_cat, cmachine_no, ntone_x, nton, "", "", "", "", nton_y, cext, cstreetrich, cstaffname, ComponyLogo, SignLogo, "", "");
+            if (dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 0) xrRegulationSubreport.ReportSource = new FenraTo.Web.Reports.CommonDPregulation(c1, c3, c6, c9, c12, c14, c15, cclientcode, cmsg1, cbranchcode, ccontrycode, cext_full, cmachine_cat, cmachine_no, ntone_x, nton, "", "", "", "", nton_y, cext, cstreetrich, cstaffname, ComponyLogo, SignLogo, "", "");
             // When both flags are set, ZALVITRO goes into the first subreport and DP into the second.
-            if (c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
+            if (dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
             {
-                c25eb733559af01fe5f2af69bd75d498b.ReportSource = new FenraTo.Web.Reports.CommonBSEregulation(c1, c3, c6, c9, c12, c14, c15, cclientcode, cmsg1, cbranchcode, ccontrycode, cext_full, cmachine_cat, cmachine_no, ntone_x, nton, "", "", "", "", nton_y, cext, cstreetrich, cstaffname, ComponyLogo, SignLogo, "", "");
-                c6af30aa5b6102f406ad4ffa49b22cc60.ReportSource = new FenraTo.Web.Reports.CommonDPregulation(c1, c3, c6, c9, c12, c14, c15, cclientcode, cmsg1, cbranchcode, ccontrycode, cext_full, cmachine_cat, cmachine_no, ntone_x, nton, "", "", "", "", nton_y, cext, cstreetrich, cstaffname, ComponyLogo, SignLogo, "", "");
+                xrRegulationSubreport.ReportSource = new FenraTo.Web.Reports.CommonBSEregulation(c1, c3, c6, c9, c12, c14, c15, cclientcode, cmsg1, cbranchcode, ccontrycode, cext_full, cmachine_cat, cmachine_no, ntone_x, nton, "", "", "", "", nton_y, cext, cstreetrich, cstaffname, ComponyLogo, SignLogo, "", "");
+                xrDpRegulationSubreport.ReportSource = new FenraTo.Web.Reports.CommonDPregulation(c1, c3, c6, c9, c12, c14, c15, cclientcode, cmsg1, cbranchcode, ccontrycode, cext_full, cmachine_cat, cmachine_no, ntone_x, nton, "", "", "", "", nton_y, cext, cstreetrich, cstaffname, ComponyLogo, SignLogo, "", "");
             }
 
         }
@@ -82,7 +82,7 @@ namespace SolvoRa.Report.Report.MainReport
             var cext = ce86742156e4a13b3ca5b6afb129c0131;
             var cstreetrich = Convert.ToString(GetCurrentColumnValue("cstreetrich"));
 
-            c6af30aa5b6102f406ad4ffa49b22cc60.ReportSource = new FenraTo.Web.Reports.CommonDPregulation(c1, c3, c6, c9, c12, c14, c15, cclientcode, cmsg1, cbranchcode, ccontrycode, cext_full, cmachine_cat, cmachine_no, ntone_x, nton, "", "", "", "", nton_y, cext, cstreetrich, cstaffname, ComponyLogo, SignLogo, "", "");
+            xrDpRegulationSubreport.ReportSource = new FenraTo.Web.Reports.CommonDPregulation(c1, c3, c6, c9, c12, c14, c15, cclientcode, cmsg1, cbranchcode, ccontrycode, cext_full, cmachine_cat, cmachine_no, ntone_x, nton, "", "", "", "", nton_y, cext, cstreetrich, cstaffname, ComponyLogo, SignLogo, "", "");
         }
         #endregion
 
@@ -124,14 +124,14 @@ namespace SolvoRa.Report.Report.MainReport
         private void xrPictureBox1_BeforePrint(object sender, CancelEventArgs e)
         {
             // With a null or empty image list, both controls keep their designer visibility.
-            if (c5c47aee0225eedb2b145ec6322cd4094 != null && c5c47aee0225eedb2b145ec6322cd4094.Count() > 0)
+            if (reportImages != null && reportImages.Count() > 0)
             {
                 // Both controls are hidden first, so a client matching no entry shows neither
                 // image nor message.
-                c0b074c300b056780f0f3ad048994983e.Visible = c5dc69227f206c72d0ada0fb058a54265.Visible = false;
+                c0b074c300b056780f0f3ad048994983e.Visible = xrSpecialMessage.Visible = false;
                 // Every entry is checked. A later match overwrites ImageUrl, so the last matching
                 // entry wins. The message follows the same rule: the last non-blank one wins.
-                foreach (Model.MainReport.AdsReportImage i in c5c47aee0225eedb2b145ec6322cd4094)
+                foreach (Model.MainReport.AdsReportImage i in reportImages)
                 {
 
                     // The branch range needs both bounds non-blank. It is inclusive at both ends
@@ -187,8 +187,8 @@ namespace SolvoRa.Report.Report.MainReport
                     // The message is applied whether or not this entry matched any image rule.
                     if (!string.IsNullOrWhiteSpace(i.cspecialmessage))
                     {
-                        c5dc69227f206c72d0ada0fb058a54265.Visible = true;
-                        c5dc69227f206c72d0ada0fb058a54265.Text = i.cspecialmessage;
+                        xrSpecialMessage.Visible = true;
+                        xrSpecialMessage.Text = i.cspecialmessage;
                     }
                 }
             }
@@ -201,7 +201,7 @@ namespace SolvoRa.Report.Report.MainReport
             // Resets per client: both pin counters go back to 1 and both regulation flags to 0, so
             // flags from the previous client do not carry over. The key joins client and corp
             // code, e.g. "A100" and "C7" give "A100.C7".
-            c7386d4e41c0787012dfa9636edbc11a2 = cc0b71cad3c4a35212eee0f37e55e50b2 = 1; cad80754dc922c07bd94f5efdccde931b = c6937d0996a0122c3e1fc720647c3a34c = 0;
+            c7386d4e41c0787012dfa9636edbc11a2 = repeatHeaderCount = 1; cad80754dc922c07bd94f5efdccde931b = dpRegulationFlag = 0;
         }
 
         private void GroupHeaderPin_BeforePrint(object sender, CancelEventArgs e)
@@ -221,8 +221,8 @@ namespace SolvoRa.Report.Report.MainReport
                 // The counter starts at 1, so later headers reach 2, 3, 4 and so on. On even
                 // values the label is hidden, which is the 1st, 3rd and 5th later header. Nothing
                 // in this handler shows it again.
-                cc0b71cad3c4a35212eee0f37e55e50b2 = cc0b71cad3c4a35212eee0f37e55e50b2 + 1;
-                if ((cc0b71cad3c4a35212eee0f37e55e50b2 % 2) == 0)
+                repeatHeaderCount = repeatHeaderCount + 1;
+                if ((repeatHeaderCount % 2) == 0)
                 {
                     c70e3c0dfabdcb91712cc1ccd53c6eb04.Visible = false;
                 }
@@ -247,7 +247,7 @@ namespace SolvoRa.Report.Report.MainReport
                 cad80754dc922c07bd94f5efdccde931b = 1;
 
             if (Convert.ToDouble(GetCurrentColumnValue("nform_flag")) == 1)
-                c6937d0996a0122c3e1fc720647c3a34c = 1;
+                dpRegulationFlag = 1;
             // A row whose sixth cell reads "PRODUCT CODE" is a caption row and is not printed. The
             // row must have at least six cells.
             if (((XRTableRow)sender).Cells[5].Text == "PRODUCT CODE")

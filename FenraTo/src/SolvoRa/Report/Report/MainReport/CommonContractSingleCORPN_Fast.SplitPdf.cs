@@ -47,7 +47,7 @@ namespace SolvoRa.Report.Report.MainReport
                     // before the next bookmark. For example, bookmarks at pages 0, 3 and 7 in a
                     // 10-page report give the ranges 0–2, 3–6 and 7–9.
                     int endIndex = item3 == NsBookmarks.Count - 1 ? this.Pages.Count - 1 : NsBookmarks[item3 + 1].PageIndex - 1;
-                    CpmmonContractSS contract = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(_ => _.DOC_NO == bookmarkNode.Text).Select(_ => new CpmmonContractSS
+                    CpmmonContractSS contract = lstInfo.Where(_ => _.DOC_NO == bookmarkNode.Text).Select(_ => new CpmmonContractSS
                     {
                         Code = _.Code,
                         ClientName = _.ClientName,
@@ -63,7 +63,7 @@ namespace SolvoRa.Report.Report.MainReport
                         List<Page> pageSSS = Pages.Where(_ => _.PageIndex >= startIndex && _.PageIndex <= endIndex).Select(_ => _).ToList();
                         IL.Pages.AddRange(Pages.Where(_ => _.PageIndex >= startIndex && _.PageIndex <= endIndex).Select(_ => _).ToList());
 
-                        if (c89390da3aa0774901e7429f1a0ab6054 && pageSSS.Count % 2 != 0)
+                        if (duplexPrinting && pageSSS.Count % 2 != 0)
                         {
                             // This records IL's page count right after an odd-length contract,
                             // which is where its padding blank must go to keep the next contract
@@ -92,14 +92,14 @@ namespace SolvoRa.Report.Report.MainReport
                     string fileFullPath = @"NtSdTp" + Guid.NewGuid().ToString();
                     fileFullPath = string.Format(@"{0}{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, fileFullPath);
                     IL.ExportToPdf(fileFullPath);
-                    c925a95a1b81359dcb10cb6b1c6aa9f14.Add(fileFullPath);
+                    generatedFileList.Add(fileFullPath);
                 }
                 foreach (int item4 in pagelist)
                 {
                     BookmarkNode bookmarkNode = NsBookmarks[item4];
                     int startIndex = bookmarkNode.PageIndex;
                     int endIndex = item4 == NsBookmarks.Count - 1 ? this.Pages.Count - 1 : NsBookmarks[item4 + 1].PageIndex - 1;
-                    CpmmonContractSS contract = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(_ => _.DOC_NO == bookmarkNode.Text).Select(_ => new CpmmonContractSS
+                    CpmmonContractSS contract = lstInfo.Where(_ => _.DOC_NO == bookmarkNode.Text).Select(_ => new CpmmonContractSS
                     {
                         Code = _.Code,
                         ClientName = _.ClientName,
@@ -117,7 +117,7 @@ namespace SolvoRa.Report.Report.MainReport
                         resultList_PMT_PNS.Add(contract);
                         if ((bool)cb6a20250b92af95299947ec08dac916e.Value)
                         {
-                            if (c89390da3aa0774901e7429f1a0ab6054)
+                            if (duplexPrinting)
                             {
                                 BlankRpt r1 = new BlankRpt();
                                 r1.CreateDocument();
@@ -149,7 +149,7 @@ namespace SolvoRa.Report.Report.MainReport
                             string fileFullPath2 = @"PmTfQ" + Guid.NewGuid().ToString();
                             fileFullPath2 = string.Format(@"{0}{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, fileFullPath2);
                             xtraReport.ExportToPdf(fileFullPath2);
-                            c1e42415df0309e7d322239e0d61ed6b1.Add(fileFullPath2);
+                            zipFileList.Add(fileFullPath2);
                             xtraReport = null;
                             xtraReport = new XtraReport();
                         }
@@ -161,7 +161,7 @@ namespace SolvoRa.Report.Report.MainReport
                     string fileFullPath2 = @"PmTfQ" + Guid.NewGuid().ToString();
                     fileFullPath2 = string.Format(@"{0}{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, fileFullPath2);
                     xtraReport.ExportToPdf(fileFullPath2);
-                    c1e42415df0309e7d322239e0d61ed6b1.Add(fileFullPath2);
+                    zipFileList.Add(fileFullPath2);
                 }
                 // With no contract of either kind, for example when no bookmark matched, the whole
                 // report is exported as one non-PMT file.
@@ -171,7 +171,7 @@ namespace SolvoRa.Report.Report.MainReport
                     fileFullPath = string.Format(@"{0}{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, fileFullPath);
                     IL.Pages.AddRange(this.Pages);
                     IL.ExportToPdf(fileFullPath);
-                    c925a95a1b81359dcb10cb6b1c6aa9f14.Add(fileFullPath);
+                    generatedFileList.Add(fileFullPath);
                 }
                 if (resultList_PMT_PNS.Count > 0)
                 {
@@ -186,7 +186,7 @@ namespace SolvoRa.Report.Report.MainReport
                     }
                     // The PMT mailing list is added to the same collection as the PMT PDFs. The
                     // list for the other batch goes with the non-PMT files.
-                    c1e42415df0309e7d322239e0d61ed6b1.Add(flieSearch2);
+                    zipFileList.Add(flieSearch2);
                 }
                 if (resultList2_PMT_PNS.Count > 0)
                 {
@@ -196,7 +196,7 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         File.AppendAllText(flieSearch2, string.Format("{0} | {1} | {2} \r\n", item.Code, item.ClientName, (item.ClientAddress ?? "").Replace(@"\r\n", "").Replace("\r\n", "")));
                     }
-                    c925a95a1b81359dcb10cb6b1c6aa9f14.Add(flieSearch2);
+                    generatedFileList.Add(flieSearch2);
                 }
             }
             catch (Exception ex)
@@ -260,9 +260,9 @@ namespace SolvoRa.Report.Report.MainReport
             // Rows with no CONTR_TYPE are truncated. Typed rows are rounded to two decimals by the
             // format.
             if (string.IsNullOrWhiteSpace(GetCurrentColumnValue("CONTR_TYPE").ToString()))
-                ce00a919896baf719a5642e43cab25b5a.Text = Double2Dig(ce00a919896baf719a5642e43cab25b5a.Text);
+                xrAmount.Text = Double2Dig(xrAmount.Text);
             else
-                ce00a919896baf719a5642e43cab25b5a.Text = string.Format(@"{0:#,###.##}", Convert.ToDouble(ce00a919896baf719a5642e43cab25b5a.Text));
+                xrAmount.Text = string.Format(@"{0:#,###.##}", Convert.ToDouble(xrAmount.Text));
         }
 
         private void xrTableCellConfirmStr_BeforePrint(object sender, CancelEventArgs e)
@@ -274,7 +274,7 @@ namespace SolvoRa.Report.Report.MainReport
                 e.Cancel = true;
             else
             {
-                if (!string.IsNullOrEmpty(c00a70f0c5e728d4a8e646bc44af65710.Text))
+                if (!string.IsNullOrEmpty(xrRoundOff.Text))
                     e.Cancel = false;
                 else
                     e.Cancel = true;
@@ -299,9 +299,9 @@ namespace SolvoRa.Report.Report.MainReport
                 }
                 else
                 {
-                    if (!string.IsNullOrWhiteSpace(finCode) && c2df4adf7d763dad7646f1774199f1539 != null && c2df4adf7d763dad7646f1774199f1539.Count > 0)
+                    if (!string.IsNullOrWhiteSpace(finCode) && cpFinanceBalances != null && cpFinanceBalances.Count > 0)
                     {
-                        lineFinanceBalanceList = c2df4adf7d763dad7646f1774199f1539.Where(_ => _.Fin_Code == finCode).ToList();
+                        lineFinanceBalanceList = cpFinanceBalances.Where(_ => _.Fin_Code == finCode).ToList();
                         // With no balance entry for this Fin_code, the cell is hidden. Only the
                         // first matching entry is used.
                         if (lineFinanceBalanceList.Count == 0)
@@ -312,7 +312,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                         // The text starts with a full-width space to line up with the other cells
                         // in the column.
-                        c460f50605688035a36aec569ca5f5e7b.Text = "　待核金额:" + string.Format(@"{0:#,###.##}", Convert.ToDouble(lineFinanceBalanceList[0].FinanceBalance)) + "（" + (Convert.ToDouble(lineFinanceBalanceList[0].FinanceBalance) > 0 ? "应支付" : "应支付/应退回");
+                        xrFinanceBalance.Text = "　待核金额:" + string.Format(@"{0:#,###.##}", Convert.ToDouble(lineFinanceBalanceList[0].FinanceBalance)) + "（" + (Convert.ToDouble(lineFinanceBalanceList[0].FinanceBalance) > 0 ? "应支付" : "应支付/应退回");
                         e.Cancel = false;
                     }
                     else

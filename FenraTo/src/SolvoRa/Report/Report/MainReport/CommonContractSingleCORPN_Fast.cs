@@ -68,7 +68,7 @@ namespace SolvoRa.Report.Report.MainReport
             monIni();
          
           
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            firmNo = vFirmNumber;
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             bindDetails();
             cc7f51ebc3dcf2afecd295e8ffd02a326.Value = DataPath;
@@ -79,7 +79,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             monIni();
             this.param = param;
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            firmNo = vFirmNumber;
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             AdsReportImage = loAdsRpt;
             WhatsApp = loWhatsApp;
@@ -92,7 +92,7 @@ namespace SolvoRa.Report.Report.MainReport
                 chkbalanceModeEdit = param[4] == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(153142);
             // Moves two controls to fixed positions and shows a third for one specific firm
             // number. It runs after bindDetails, so it overrides any layout that bindDetails set.
-            if (c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(11300) )
+            if (firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(11300) )
             {
                 c07a17986bec284dd3efbf8894f18419c.LocationF = new PointF(500, 2);
                 ce7002701277fcfd2d13769880e6ab70c.LocationF = new PointF(270, 42f);
@@ -132,7 +132,7 @@ namespace SolvoRa.Report.Report.MainReport
                 c6d496b9c0a5c9e354e35f64f0a5dedce.BackColor = Color.FromArgb(189, 186, 243);
                 c6870e8c6a3edc7b4feb7f0a81cfd02b7.BackColor = Color.FromArgb(189, 186, 243);
 
-                if (c07a7742a65442d70d6524e516812b207 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(14441))
+                if (firmNo == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(14441))
                 {
                     cca2dc73463d680ae2157c3d23f5e3fce.Text = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(301190);
                     cad7a114da34096b6c0740a837768ec95.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
@@ -179,7 +179,7 @@ namespace SolvoRa.Report.Report.MainReport
                 c57e9a2d69c170cb8ee7c02b675440c95.Visible = false;
                 c6c5267c52db22ddfa8b9dbe4546edac3.Visible = false;
                 cc41f67371326dd816978abc565f7d443.Visible = false;
-                cd93d92e973db68f7d83c7e630ed6312b.Visible = false;
+                xrClientPan.Visible = false;
                 c8f0cc88198427c7f2f027afc25d94caa.Visible = false;
                 c267ef5061f7d96d1f8da4a8255315dcf.Visible = false;
                 cb125f45ae082b546da947108a7a2d7cf.Visible = false;
@@ -199,8 +199,8 @@ namespace SolvoRa.Report.Report.MainReport
                 // This text is taken from cc8edca9455744c6f1c836b2e0f561c91 after its first
                 // replacement above, so the two Replace calls depend on this order.
                 cee0e9cafdd0654a0b2ad5c9010c466b8.Text = cc8edca9455744c6f1c836b2e0f561c91.Text.Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252050), A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252282));
-                c46f92fef175a44bf5b45933e1be935b8.Text = c46f92fef175a44bf5b45933e1be935b8.Text.Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252418), "");
-                c46f92fef175a44bf5b45933e1be935b8.Text = c46f92fef175a44bf5b45933e1be935b8.Text.Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252451), A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252490));
+                xrTermsAndConditions.Text = xrTermsAndConditions.Text.Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252418), "");
+                xrTermsAndConditions.Text = xrTermsAndConditions.Text.Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252451), A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(252490));
             }
         }
 

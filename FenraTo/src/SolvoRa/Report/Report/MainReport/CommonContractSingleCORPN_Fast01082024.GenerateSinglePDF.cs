@@ -18,7 +18,7 @@ namespace SolvoRa.Report.Report.MainReport {
         
         public string GenerateSinglePDF(System.Collections.Generic.List< string> DataFile) {
             try {
-                this.DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                this.DataSource = lstInfo;
                 string exportFileName = "ContractData\\CommonContractSingleCORPN_Fast01082024\\" + System.Guid.NewGuid().ToString();
                 // The DataSourceDemanded handler is detached while the loop assigns data itself,
                 // so it cannot replace each file's list. It is attached again after the zip is
@@ -28,18 +28,18 @@ namespace SolvoRa.Report.Report.MainReport {
                     // This empty list is overwritten at once. If the bytes do not deserialize to
                     // List<CpmmonContractEntity>, "as" yields null and the next line throws into
                     // the catch.
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<CpmmonContractEntity>();
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = Serialization.Server.Deserialize(File.ReadAllBytes(_temp)) as List<CpmmonContractEntity>;
+                    lstInfo = new List<CpmmonContractEntity>();
+                    lstInfo = Serialization.Server.Deserialize(File.ReadAllBytes(_temp)) as List<CpmmonContractEntity>;
                     // The settlement date is read from the first row only, so an empty list throws
                     // here.
-                    cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate).ToString("dd/MM/yyyy");
+                    cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(lstInfo[0].SettlementDate).ToString("dd/MM/yyyy");
                     
-                    this.DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                    this.DataSource = lstInfo;
 
                     // The Select lambda mutates each row, filling the dd/MM/yyyy string fields and
                     // copying ContractTypeDesc into the Fixed or Estimated field. It runs when
                     // ToList enumerates, so the rows in DataSource change as well.
-                    var listDetail = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(r => {
+                    var listDetail = lstInfo.Select(r => {
                         r.ApprovePlanDateStart_String = r.ApprovePlanDateStart == null ? "" : (Convert.ToDateTime(r.ApprovePlanDateStart)).ToString("dd/MM/yyyy");
                         r.PlanDateToDNaBranch_String = r.PlanDateToDNaBranch == null ? "" : (Convert.ToDateTime(r.PlanDateToDNaBranch)).ToString("dd/MM/yyyy");
                         r.AdvancesDate_String = r.AdvancesDate == null ? "" : (Convert.ToDateTime(r.AdvancesDate)).ToString("dd/MM/yyyy");
@@ -63,22 +63,22 @@ namespace SolvoRa.Report.Report.MainReport {
                     // is cleared, though bindings an earlier file added stay on it.
                     if (listDetail != null && listDetail.Count() > 0)
                     {
-                        cbcd90c0c7109a1cdd0fcd0272dfb5286.ReportSource = new ContractEquitySummary("", "");
+                        xrEquitySummarySubreport.ReportSource = new ContractEquitySummary("", "");
 
                         // ParameterBindings.Add runs once per file, so the same binding
                         // accumulates on this subreport.
-                        cbcd90c0c7109a1cdd0fcd0272dfb5286.ParameterBindings.Add(new DevExpress.XtraReports.UI.ParameterBinding("DataSource", null, "Data[Value:0]"));
-                        ((DevExpress.XtraReports.UI.XtraReport)cbcd90c0c7109a1cdd0fcd0272dfb5286.ReportSource).DataSource = listDetail;
+                        xrEquitySummarySubreport.ParameterBindings.Add(new DevExpress.XtraReports.UI.ParameterBinding("DataSource", null, "Data[Value:0]"));
+                        ((DevExpress.XtraReports.UI.XtraReport)xrEquitySummarySubreport.ReportSource).DataSource = listDetail;
                     }
                     else
                     {
-                        cbcd90c0c7109a1cdd0fcd0272dfb5286.ReportSource = null;
+                        xrEquitySummarySubreport.ReportSource = null;
                     }
 
                     // Grouping by SumDrevAmountEstimateTot treats it as one value per coop. Result
                     // is that estimate minus the summed quotas, for example 1000 - (300 + 200) =
                     // 500.
-                    var ListV = (from r in cf9c2ba9951cd83287ab3340bd25bf6f0.Select(
+                    var ListV = (from r in lstInfo.Select(
                         x => {
                             // ApprovePlanDateEnd is rewritten in place as a dd/MM/yyyy string. A
                             // second pass over the same row would reparse the reformatted text.
@@ -101,20 +101,20 @@ namespace SolvoRa.Report.Report.MainReport {
 
                     if (ListV != null && ListV.Count > 0)
                     {
-                        c1b47bb15b008bdfb0c633d4f3a2cf71a.ReportSource = new ContractDrevSummary("", "", "N");
+                        xrSummarySubreport.ReportSource = new ContractDrevSummary("", "", "N");
 
-                        c1b47bb15b008bdfb0c633d4f3a2cf71a.ParameterBindings.Add(new DevExpress.XtraReports.UI.ParameterBinding("DataSource", null, "Data[Value:0]"));
-                        ((DevExpress.XtraReports.UI.XtraReport)c1b47bb15b008bdfb0c633d4f3a2cf71a.ReportSource).DataSource = ListV;
+                        xrSummarySubreport.ParameterBindings.Add(new DevExpress.XtraReports.UI.ParameterBinding("DataSource", null, "Data[Value:0]"));
+                        ((DevExpress.XtraReports.UI.XtraReport)xrSummarySubreport.ReportSource).DataSource = ListV;
                     }
                     else
                     {
-                        c1b47bb15b008bdfb0c633d4f3a2cf71a.ReportSource = null;
+                        xrSummarySubreport.ReportSource = null;
                     }
 
                     // Either branch emits output for this file. With the flag or type "F", the
                     // rendered report goes to a Temp PDF and MergeFilePDF runs. Otherwise the
                     // report and the createfile_PGS result are both queued for the archive.
-                    if (c07a7742a65442d70d6524e516812b207 == "F" || c89390da3aa0774901e7429f1a0ab6054)
+                    if (firmNo == "F" || duplexPrinting)
                     {
                         this.CreateDocument();
                         string exportFileNameChild = "ContractData\\CommonContractSingleCORPN_Fast01082024\\Temp\\" + System.Guid.NewGuid().ToString();
@@ -132,20 +132,20 @@ namespace SolvoRa.Report.Report.MainReport {
 
                         if (!System.IO.File.Exists((exportFileServer))) this.ExportToPdf(exportFileServer);
 
-                        c925a95a1b81359dcb10cb6b1c6aa9f14.Add(exportFileServer);
-                        c925a95a1b81359dcb10cb6b1c6aa9f14.Add(createfile_PGS());
+                        generatedFileList.Add(exportFileServer);
+                        generatedFileList.Add(createfile_PGS());
                     }
 
                     //Clear report
                     Pages.Clear();
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = null;
+                    lstInfo = null;
                 }
 
                 // Every queued path, both report PDFs and companion files, is zipped under
                 // exportFileName. The caller receives that name rather than filePath.
-                c1e42415df0309e7d322239e0d61ed6b1.AddRange(c925a95a1b81359dcb10cb6b1c6aa9f14);
+                zipFileList.AddRange(generatedFileList);
 
-                var filePath = BLL.Compressor.createZip(exportFileName, c1e42415df0309e7d322239e0d61ed6b1.ToArray());
+                var filePath = BLL.Compressor.createZip(exportFileName, zipFileList.ToArray());
 				DataSourceDemanded += CommonContractSingleCORPN_Fast01082024_DataSourceDemanded;
                 
                 return exportFileName;

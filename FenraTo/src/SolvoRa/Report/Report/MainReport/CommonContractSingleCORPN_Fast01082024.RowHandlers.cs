@@ -48,9 +48,9 @@ namespace SolvoRa.Report.Report.MainReport
         private void AmountCell_BeforePrint(object sender, CancelEventArgs e)
         {
             if (string.IsNullOrWhiteSpace(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256533)).ToString()))
-                this.ce00a919896baf719a5642e43cab25b5a.Text = Double2Dig(this.ce00a919896baf719a5642e43cab25b5a.Text);
+                this.xrAmount.Text = Double2Dig(this.xrAmount.Text);
             else
-                this.ce00a919896baf719a5642e43cab25b5a.Text = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(5504), Convert.ToDouble(this.ce00a919896baf719a5642e43cab25b5a.Text));
+                this.xrAmount.Text = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(5504), Convert.ToDouble(this.xrAmount.Text));
         }
 
         private void EmptyCell_BeforePrint(object sender, CancelEventArgs e)
@@ -117,7 +117,7 @@ namespace SolvoRa.Report.Report.MainReport
             // Distinct on the anonymous type compares code, name and address by value, so repeated
             // detail rows of one client collapse to a single line. Rows with any null field are
             // dropped after that.
-            foreach (var item in (from item in (from item in this.cf9c2ba9951cd83287ab3340bd25bf6f0
+            foreach (var item in (from item in (from item in this.lstInfo
                                                 select new
                                                 {
                                                     TradingCode = item.Code,
@@ -167,7 +167,7 @@ namespace SolvoRa.Report.Report.MainReport
                     };
                     // The bookmark text is matched to ClientName, and the first matching row wins.
                     // When no row matches, select is null and the bookmark goes into neither pass.
-                    var select = (from item in cf9c2ba9951cd83287ab3340bd25bf6f0
+                    var select = (from item in lstInfo
                                   where item.ClientName == objA17.Bookmark.Text
                                   select new c68092eb467965e5e5a751e62b1a39068
                                   {
@@ -190,7 +190,7 @@ namespace SolvoRa.Report.Report.MainReport
                         // Records the position just after an odd-length client block, so a blank
                         // page can be placed there. This keeps every client starting on a fresh
                         // sheet when printing double-sided.
-                        if (this.c89390da3aa0774901e7429f1a0ab6054 && ((listpage.Count%2) != 0))
+                        if (this.duplexPrinting && ((listpage.Count%2) != 0))
                         {
                             list4.Add(report2.Pages.Count);
                         }
@@ -218,7 +218,7 @@ namespace SolvoRa.Report.Report.MainReport
                     string str2 = "請求書_音声_" + Guid.NewGuid().ToString();
                     str2 = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(253750), AppDomain.CurrentDomain.BaseDirectory, str2);
                     report2.ExportToPdf(str2, null);
-                    this.c925a95a1b81359dcb10cb6b1c6aa9f14.Add(str2);
+                    this.generatedFileList.Add(str2);
                 }
                 // The second pass over the same bookmarks handles the flagged clients. Only the
                 // first page of each client's range is taken.
@@ -230,7 +230,7 @@ namespace SolvoRa.Report.Report.MainReport
                         PageStart = list[i81].PageIndex,
                         PageEnd = (i81 == (list.Count - 1)) ? (base.Pages.Count - 1) : (list[i81 + 1].PageIndex - 1)
                     };
-                    var select = (from item in cf9c2ba9951cd83287ab3340bd25bf6f0
+                    var select = (from item in lstInfo
                                   where item.ClientName == objA17.Bookmark.Text
                                   select new c68092eb467965e5e5a751e62b1a39068
                                   {
@@ -251,7 +251,7 @@ namespace SolvoRa.Report.Report.MainReport
                         // client's row otherwise.
                         if ((bool)this.cb6a20250b92af95299947ec08dac916e.Value)
                         {
-                            if (this.c89390da3aa0774901e7429f1a0ab6054)
+                            if (this.duplexPrinting)
                             {
                                 BlankRpt report4 = new BlankRpt();
                                 report4.CreateDocument();
@@ -281,7 +281,7 @@ namespace SolvoRa.Report.Report.MainReport
                             string str = "音像見積書_" + Guid.NewGuid().ToString();
                             str = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(253750), AppDomain.CurrentDomain.BaseDirectory, str);
                             report.ExportToPdf(str, null);
-                            this.c1e42415df0309e7d322239e0d61ed6b1.Add(str);
+                            this.zipFileList.Add(str);
                             report = null;
                             report = new XtraReport();
                         }
@@ -292,7 +292,7 @@ namespace SolvoRa.Report.Report.MainReport
                     string str3 = "音像見積書_" + Guid.NewGuid().ToString();
                     str3 = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(253750), AppDomain.CurrentDomain.BaseDirectory, str3);
                     report.ExportToPdf(str3, null);
-                    this.c1e42415df0309e7d322239e0d61ed6b1.Add(str3);
+                    this.zipFileList.Add(str3);
                 }
                 // If no bookmark produced a file in either pass and the document has pages, the
                 // whole document is exported as one PDF.
@@ -302,7 +302,7 @@ namespace SolvoRa.Report.Report.MainReport
                     str4 = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(253750), AppDomain.CurrentDomain.BaseDirectory, str4);
                     report2.Pages.AddRange(base.Pages);
                     report2.ExportToPdf(str4, null);
-                    this.c925a95a1b81359dcb10cb6b1c6aa9f14.Add(str4);
+                    this.generatedFileList.Add(str4);
                 }
                 // For the flagged clients, these address lines drop the marker text and the "、"
                 // character, and the file path is added to the same list as those PDFs.
@@ -314,7 +314,7 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         File.AppendAllText(str5, string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256225), item2.Code, item2.ClientName, (item2.ClientAddress ?? "").Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256422), "").Replace("、", "")));
                     }
-                    this.c1e42415df0309e7d322239e0d61ed6b1.Add(str5);
+                    this.zipFileList.Add(str5);
                 }
                 if (list3.Count > 0)
                 {
@@ -324,7 +324,7 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         File.AppendAllText(str6, string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256225), item3.Code, item3.ClientName, (item3.ClientAddress ?? "").Replace(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256422), "").Replace("、", "")));
                     }
-                    this.c925a95a1b81359dcb10cb6b1c6aa9f14.Add(str6);
+                    this.generatedFileList.Add(str6);
                 }
             }
 #pragma warning disable CA1031 // Do not catch general exception types

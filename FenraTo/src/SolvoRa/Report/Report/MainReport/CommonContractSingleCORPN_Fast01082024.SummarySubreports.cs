@@ -25,17 +25,17 @@ namespace SolvoRa.Report.Report.MainReport
             if (Convert.ToInt64(Parameters["cc7b68e978223db0266fdb2237546ef08"].Value) == 1)
             {
 
-                c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper_GST_Fast(Parameters["cbc4005b2ce40b0be2267acccb3183fa5"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, "", "");
+                c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper_GST_Fast(Parameters["cbc4005b2ce40b0be2267acccb3183fa5"].Value.ToString(), parameterValue, firmNo, "", "");
 
                 // Modes 1 and 2 use the master tax-detail helper; every other mode uses the fast
                 // one.
                 if (Convert.ToInt16(Parameters["cbc4005b2ce40b0be2267acccb3183fa5"].Value) == 1 || Convert.ToInt16(Parameters["cbc4005b2ce40b0be2267acccb3183fa5"].Value) == 2)
-                    c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(Parameters["cbc4005b2ce40b0be2267acccb3183fa5"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
-                else c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelper_GSTDetails_Fast(Parameters["cbc4005b2ce40b0be2267acccb3183fa5"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, "");
+                    xrGstDetailsSubreport.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(Parameters["cbc4005b2ce40b0be2267acccb3183fa5"].Value.ToString(), parameterValue, firmNo);
+                else xrGstDetailsSubreport.ReportSource = new ContractSummaryHelper_GSTDetails_Fast(Parameters["cbc4005b2ce40b0be2267acccb3183fa5"].Value.ToString(), parameterValue, firmNo, "");
             }
             else
 
-                c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper(Parameters["cbc4005b2ce40b0be2267acccb3183fa5"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, "");
+                c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper(Parameters["cbc4005b2ce40b0be2267acccb3183fa5"].Value.ToString(), parameterValue, firmNo, "");
 
 
 
@@ -43,12 +43,12 @@ namespace SolvoRa.Report.Report.MainReport
             // Keeps the first line for each key, in source order. An empty list gives empty
             // sections.
             var distinctContracts =
-            cf9c2ba9951cd83287ab3340bd25bf6f0.GroupBy(entity => entity.c13aeb6ffb8c81d385634dc693ed3cbb6)
+            lstInfo.GroupBy(entity => entity.c13aeb6ffb8c81d385634dc693ed3cbb6)
                     .Select((group) => group.First()).ToList();
             // Mode 9 keeps whatever data source each helper already has.
             if (!(Convert.ToInt64(Parameters["cbc4005b2ce40b0be2267acccb3183fa5"].Value) == 9))
                 if (Convert.ToInt64(Parameters["cc7b68e978223db0266fdb2237546ef08"].Value) == 1)
-                    c39f529b6ea9fac148b76371c9d6e345c.ReportSource.DataSource = distinctContracts;
+                    xrGstDetailsSubreport.ReportSource.DataSource = distinctContracts;
             if (!(Convert.ToInt64(Parameters["cbc4005b2ce40b0be2267acccb3183fa5"].Value) == 9))
                 c8eea5889209249c10e5aa77ea6002d58.ReportSource.DataSource = distinctContracts;
 
@@ -57,7 +57,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                 // Hidden by default and shown only when at least one line has the flag set.
                 c7a0291db730dade24cdf2cfe1e129e63.Visible = false;
-                if (cf9c2ba9951cd83287ab3340bd25bf6f0.Where((entity) => entity.c39c9a1a041b318257a14dd93dc1787b4).Count() > 0)
+                if (lstInfo.Where((entity) => entity.c39c9a1a041b318257a14dd93dc1787b4).Count() > 0)
                     c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
 
             }
@@ -66,24 +66,24 @@ namespace SolvoRa.Report.Report.MainReport
 
             {
 
-                c186ee280b57685800f3ddc6711f4bda9.Visible = false;
+                GroupFooterSecond.Visible = false;
 
-                if (cf9c2ba9951cd83287ab3340bd25bf6f0.Where((entity) => entity.ca5a1e1e8e9b562451e05c5a976eb96f7).Count() > 0)
-                    c186ee280b57685800f3ddc6711f4bda9.Visible = true;
+                if (lstInfo.Where((entity) => entity.ca5a1e1e8e9b562451e05c5a976eb96f7).Count() > 0)
+                    GroupFooterSecond.Visible = true;
 
             }
 
             // When exactly one of the two values is 1, only this footer is forced on, whatever the
             // line flags showed.
-            if ((c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 0) || (cad80754dc922c07bd94f5efdccde931b == 1 && c6937d0996a0122c3e1fc720647c3a34c == 0))
+            if ((dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 0) || (cad80754dc922c07bd94f5efdccde931b == 1 && dpRegulationFlag == 0))
                 c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
 
             // When both values are 1, both footers are forced on.
-            if (c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
+            if (dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
             {
 
                 c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
-                c186ee280b57685800f3ddc6711f4bda9.Visible = true;
+                GroupFooterSecond.Visible = true;
 
             }
 

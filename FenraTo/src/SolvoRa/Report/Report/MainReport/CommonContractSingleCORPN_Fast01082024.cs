@@ -57,7 +57,7 @@ namespace SolvoRa.Report.Report.MainReport {
         }
         public CommonContractSingleCORPN_Fast01082024(string Date, string DataPath, string vFirmNumber = "") {
             InitializeComponent();
-            this.c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            this.firmNo = vFirmNumber;
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             Pars();
             cc7f51ebc3dcf2afecd295e8ffd02a326.Value = DataPath;
@@ -66,7 +66,7 @@ namespace SolvoRa.Report.Report.MainReport {
         public CommonContractSingleCORPN_Fast01082024(string Date, string[] param, string vFirmNumber, List<Model.MainReport.AdsReportImage> loAdsRpt, List<Model.WhatsApp> loWhatsApp, string lcMultiFold) {
             InitializeComponent();
             this.lbolMasterAssign = param;
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            firmNo = vFirmNumber;
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             this.loAdsRpt = loAdsRpt;
             this.loWhatsApp = loWhatsApp;
@@ -81,7 +81,7 @@ namespace SolvoRa.Report.Report.MainReport {
                 SetEmailRead = param[4] == princeMain.getPrince(153142) ? true : false;
             // For this firm number only, the logo and header are moved to fixed positions and an
             // extra control is shown.
-            if (c07a7742a65442d70d6524e516812b207 == princeMain.getPrince(11300)) {
+            if (firmNo == princeMain.getPrince(11300)) {
                 c07a17986bec284dd3efbf8894f18419c.LocationF = new PointF(500f, 2f);
                 ce7002701277fcfd2d13769880e6ab70c.LocationF = new PointF(270f, 42f);
                 c4605937b7285b350d525e2b6ac7600d8.Visible = true;
@@ -120,7 +120,7 @@ namespace SolvoRa.Report.Report.MainReport {
                 this.c57e9a2d69c170cb8ee7c02b675440c95.Visible = false;
                 this.c6c5267c52db22ddfa8b9dbe4546edac3.Visible = false;
                 this.cc41f67371326dd816978abc565f7d443.Visible = false;
-                this.cd93d92e973db68f7d83c7e630ed6312b.Visible = false;
+                this.xrClientPan.Visible = false;
                 this.c8f0cc88198427c7f2f027afc25d94caa.Visible = false;
                 this.c267ef5061f7d96d1f8da4a8255315dcf.Visible = false;
                 this.cb125f45ae082b546da947108a7a2d7cf.Visible = false;
@@ -144,8 +144,8 @@ namespace SolvoRa.Report.Report.MainReport {
                 this.cee0e9cafdd0654a0b2ad5c9010c466b8.Text = this.cc8edca9455744c6f1c836b2e0f561c91.Text.Replace(princeMain.getPrince(252050), princeMain.getPrince(252282));
                 // The removal comes before the substitution. Swapping the two steps would change
                 // the result whenever the substituted text contains the removed marker.
-                this.c46f92fef175a44bf5b45933e1be935b8.Text = this.c46f92fef175a44bf5b45933e1be935b8.Text.Replace(princeMain.getPrince(252418), "");
-                this.c46f92fef175a44bf5b45933e1be935b8.Text = this.c46f92fef175a44bf5b45933e1be935b8.Text.Replace(princeMain.getPrince(252451), princeMain.getPrince(252490));
+                this.xrTermsAndConditions.Text = this.xrTermsAndConditions.Text.Replace(princeMain.getPrince(252418), "");
+                this.xrTermsAndConditions.Text = this.xrTermsAndConditions.Text.Replace(princeMain.getPrince(252451), princeMain.getPrince(252490));
             }
         }
         /// <summary>

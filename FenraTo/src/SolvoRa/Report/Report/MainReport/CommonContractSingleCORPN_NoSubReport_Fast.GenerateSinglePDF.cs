@@ -28,7 +28,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             try
             {
-                DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                DataSource = lstInfo;
                 string Zipfolder = "Download\\" + Guid.NewGuid().ToString();
                 // The DataSourceDemanded handler is detached while DataSource is set by hand, then
                 // reattached after the loop, or in the catch.
@@ -36,18 +36,18 @@ namespace SolvoRa.Report.Report.MainReport
                 foreach (string file in DataFile)
                 {
 
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<CpmmonContractEntity>();
+                    lstInfo = new List<CpmmonContractEntity>();
 
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = Serialization.Server.Deserialize(System.IO.File.ReadAllBytes(file)) as List<CpmmonContractEntity>;
+                    lstInfo = Serialization.Server.Deserialize(System.IO.File.ReadAllBytes(file)) as List<CpmmonContractEntity>;
                     // Only the first entity's settlement date is used for the whole file. An empty
                     // or null list throws and ends in the catch, which returns "".
-                    cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate).ToString("dd/MM/yyyy");
-                    DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                    cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(lstInfo[0].SettlementDate).ToString("dd/MM/yyyy");
+                    DataSource = lstInfo;
 
                     // In this branch each file becomes a separate PDF with a random name in the
                     // base directory, handed to SingleReportAdd(). Otherwise the PDF goes into the
                     // zip folder along with a key file.
-                    if (c07a7742a65442d70d6524e516812b207 == "02" || c89390da3aa0774901e7429f1a0ab6054 == true)
+                    if (firmNo == "02" || duplexPrinting == true)
                     {
                         CreateDocument();
                         string PDFnameZZZ = "ContractNote_" + Guid.NewGuid().ToString();
@@ -65,20 +65,20 @@ namespace SolvoRa.Report.Report.MainReport
                         string PDFnameZZZ2 = String.Format("{0}{1}\\{2}.pdf", System.AppDomain.CurrentDomain.BaseDirectory, Zipfolder, c64a5fbf667b80bc3c6baca5d64f98434);
                         if (!System.IO.File.Exists(PDFnameZZZ2))
                             this.ExportToPdf(PDFnameZZZ2);
-                        c925a95a1b81359dcb10cb6b1c6aa9f14.Add(PDFnameZZZ2);
-                        c925a95a1b81359dcb10cb6b1c6aa9f14.Add(writeDecryptionKey());
+                        generatedFileList.Add(PDFnameZZZ2);
+                        generatedFileList.Add(writeDecryptionKey());
                     }
                     // Clearing pages here keeps pages from the previous data file out of the next
                     // export.
                     this.Pages.Clear();
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = null;
+                    lstInfo = null;
 
 
                 }
-                c1e42415df0309e7d322239e0d61ed6b1.AddRange(c925a95a1b81359dcb10cb6b1c6aa9f14);
-                // The zip contains every path gathered in c1e42415df0309e7d322239e0d61ed6b1,
+                zipFileList.AddRange(generatedFileList);
+                // The zip contains every path gathered in zipFileList,
                 // including the earlier entries.
-                clsZipFile ZZZ = Compressor.createZip(Zipfolder, c1e42415df0309e7d322239e0d61ed6b1.ToArray());
+                clsZipFile ZZZ = Compressor.createZip(Zipfolder, zipFileList.ToArray());
                 this.DataSourceDemanded += new EventHandler<EventArgs>(ReportContract_DataSourceDemanded);
 
                 // The return value is the relative folder name, or "" when any step failed.
@@ -121,15 +121,15 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     // Each distinct trading code becomes one PDF, and all of that client's rows go
                     // into it.
-                    List<string> MasterTemplateENG = (from BD in cf9c2ba9951cd83287ab3340bd25bf6f0 select BD.TradingCode).Distinct().ToList();
+                    List<string> MasterTemplateENG = (from BD in lstInfo select BD.TradingCode).Distinct().ToList();
                     DecryptDownload("Y", String.Format("MASTER COUNT: {0} Generated on {1}", MasterTemplateENG.Count(), System.DateTime.Now));
                     List<CpmmonContractEntity> EntityLst = new List<CpmmonContractEntity>();
                     int i = 0;
-                    cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                    reportStatusEntries = new List<ReportStatus>();
                     foreach (var row in MasterTemplateENG)
                     {
                         string clientID = row;
-                        EntityLst = (from BD in cf9c2ba9951cd83287ab3340bd25bf6f0 where BD.TradingCode == clientID select BD).ToList();
+                        EntityLst = (from BD in lstInfo where BD.TradingCode == clientID select BD).ToList();
                         // A code that matches no rows is skipped without a status entry.
                         if (EntityLst.Count == 0)
                             continue;
@@ -143,23 +143,23 @@ namespace SolvoRa.Report.Report.MainReport
                         if (i % 50 == 0)
                         {
 
-                            ce31033bd53cd1185b9234a823b55687f?.Invoke(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-                            cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                            ce31033bd53cd1185b9234a823b55687f?.Invoke(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
+                            reportStatusEntries = new List<ReportStatus>();
                         }
                     }
 
                     // This sends the leftover partial batch. It is skipped when nothing remains or
                     // no callback is attached.
-                    if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0 && ce31033bd53cd1185b9234a823b55687f != null)
-                        ce31033bd53cd1185b9234a823b55687f?.Invoke(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                    if (reportStatusEntries != null && reportStatusEntries.Count > 0 && ce31033bd53cd1185b9234a823b55687f != null)
+                        ce31033bd53cd1185b9234a823b55687f?.Invoke(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
 
                 }
                 else
                 {
-                    if (cf9c2ba9951cd83287ab3340bd25bf6f0[0].INSTITUTE)
+                    if (lstInfo[0].INSTITUTE)
                     { }
 
-                    DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                    DataSource = lstInfo;
                 }
 
 
@@ -175,7 +175,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             // When this returns true, existing files are always regenerated. That happens for
             // these report codes, or when EXPORTWEB is "Locked".
-            if (c07a7742a65442d70d6524e516812b207 == "1.302.8.1" || c07a7742a65442d70d6524e516812b207 == "1.302.90.1" || c07a7742a65442d70d6524e516812b207 == "1.302.90.2" || c07a7742a65442d70d6524e516812b207 == "1.302.90.9" || c07a7742a65442d70d6524e516812b207 == "1.302.10.1" || BLL.bllBase.WebConfigVal(null, "EXPORTWEB") == "Locked")
+            if (firmNo == "1.302.8.1" || firmNo == "1.302.90.1" || firmNo == "1.302.90.2" || firmNo == "1.302.90.9" || firmNo == "1.302.10.1" || BLL.bllBase.WebConfigVal(null, "EXPORTWEB") == "Locked")
                 return true;
 
             else
@@ -195,11 +195,11 @@ namespace SolvoRa.Report.Report.MainReport
                 // trimmed trading code, so client "AB12 " yields "<date>_AB12.pdf". Two clients
                 // whose codes differ only by surrounding spaces map to the same name.
                 string NewPDFZZZ = String.Format("{0}_{1}.pdf", Convert.ToDateTime(_MainReport[0].SettlementDate).ToString("dd-MMM-yyyy"), TradingCode.Trim());
-                // For these four values of c07a7742a65442d70d6524e516812b207 the name also carries
+                // For these four values of firmNo the name also carries
                 // exchange, contract number and product code, so one client can get several files
                 // for one date. That date comes from the c7ddf0de92368c40cdf09c40c077aec11
                 // parameter, not from the row.
-                if (c07a7742a65442d70d6524e516812b207 == "1.305.1" || c07a7742a65442d70d6524e516812b207 == "1.305.2" || c07a7742a65442d70d6524e516812b207 == "1.305.3" || c07a7742a65442d70d6524e516812b207 == "1.305.4")
+                if (firmNo == "1.305.1" || firmNo == "1.305.2" || firmNo == "1.305.3" || firmNo == "1.305.4")
                 {
                     NewPDFZZZ = String.Format("{0}_{1}_{2}_{3}_{4}.pdf", Convert.ToDateTime(c7ddf0de92368c40cdf09c40c077aec11.Value).ToString("dd-MMM-yyyy"), TradingCode.Trim(), _MainReport[0].Exchange.Trim(), _MainReport[0].ContractNumber.Trim(), _MainReport[0].ProductCode);
                 }
@@ -222,9 +222,9 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         PdfExportOptions pdfOptions = new PdfExportOptions();
                         // The open password is the unmasked client PAN when
-                        // cda74e56dcf06edf7f64a6bb058ac8abb is 1, otherwise the trimmed trading
+                        // usePanAsPassword is 1, otherwise the trimmed trading
                         // code.
-                        pdfOptions.PasswordSecurityOptions.OpenPassword = cda74e56dcf06edf7f64a6bb058ac8abb == 1 ? _MainReport[0].ClientPANUnMask : TradingCode.Trim();
+                        pdfOptions.PasswordSecurityOptions.OpenPassword = usePanAsPassword == 1 ? _MainReport[0].ClientPANUnMask : TradingCode.Trim();
                         PdfStreamingExporter exporter = new PdfStreamingExporter(this, true);
                         exporter.Export(destinationPath, pdfOptions);
 
@@ -275,7 +275,7 @@ namespace SolvoRa.Report.Report.MainReport
                 }
                 // The handler is reattached on the success path, and by the catch below on failure.
                 this.DataSourceDemanded += new EventHandler<EventArgs>(ReportContract_DataSourceDemanded);
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { ClientID = TradingCode, OptionName = "CommonContract", Status = "Pass", FileName = NewPDFZZZ, FileLocation = destinationPath, TRDATE = _MainReport[0].SettlementDate, ErrorDescription = ErrorDescription });
+                reportStatusEntries.Add(new ReportStatus { ClientID = TradingCode, OptionName = "CommonContract", Status = "Pass", FileName = NewPDFZZZ, FileLocation = destinationPath, TRDATE = _MainReport[0].SettlementDate, ErrorDescription = ErrorDescription });
 
             }
             catch (Exception ex)
@@ -286,7 +286,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // A failure is logged to the "N" file and recorded as "Fail" with no file name or
                 // location.
                 DecryptDownload("N", string.Format("Failed UnitCode:{0} Reason:{1}", TradingCode.Trim(), ex.Message));
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus { ClientID = TradingCode, OptionName = "CommonContract", Status = "Fail", ErrorDescription = ex.Message, TRDATE = _MainReport[0].SettlementDate });
+                reportStatusEntries.Add(new ReportStatus { ClientID = TradingCode, OptionName = "CommonContract", Status = "Fail", ErrorDescription = ex.Message, TRDATE = _MainReport[0].SettlementDate });
 
             }
         }
@@ -381,20 +381,20 @@ namespace SolvoRa.Report.Report.MainReport
 
             // When both flags are 0, or hold other values, the visibility of both controls is left
             // as it was.
-            if (cad80754dc922c07bd94f5efdccde931b == 1 && c6937d0996a0122c3e1fc720647c3a34c == 0)
+            if (cad80754dc922c07bd94f5efdccde931b == 1 && dpRegulationFlag == 0)
             {
                 c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
-                c186ee280b57685800f3ddc6711f4bda9.Visible = false;
+                GroupFooterSecond.Visible = false;
             }
-            if (c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 0)
+            if (dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 0)
             {
                 c7a0291db730dade24cdf2cfe1e129e63.Visible = false;
-                c186ee280b57685800f3ddc6711f4bda9.Visible = true;
+                GroupFooterSecond.Visible = true;
             }
-            if (c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
+            if (dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
             {
                 c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
-                c186ee280b57685800f3ddc6711f4bda9.Visible = true;
+                GroupFooterSecond.Visible = true;
             }
 
         }
@@ -404,7 +404,7 @@ namespace SolvoRa.Report.Report.MainReport
             File.AppendAllText(pfx, $"Settlement Date: {c7ddf0de92368c40cdf09c40c077aec11.Value}");
             // Distinct compares code, name and address together, so a client with two addresses
             // appears twice.
-            var EntityLst = cf9c2ba9951cd83287ab3340bd25bf6f0
+            var EntityLst = lstInfo
                 .Select(BD => new
                 {
                     BD.TradingCode,

@@ -7,8 +7,8 @@ namespace SolvoRa.Report.Report.MainReport
             c706d68715008fcde74c206946a55add5 = System.Convert.ToString(GetCurrentColumnValue("IBP")) + "" + System.Convert.ToString(GetCurrentColumnValue("FSPLink"));
             // Both header counters restart at 1 on each print so the first-header logic fires
             // again.
-            c7386d4e41c0787012dfa9636edbc11a2 = this.cc0b71cad3c4a35212eee0f37e55e50b2 = 1;
-            cad80754dc922c07bd94f5efdccde931b = c6937d0996a0122c3e1fc720647c3a34c = 0; //default
+            c7386d4e41c0787012dfa9636edbc11a2 = this.repeatHeaderCount = 1;
+            cad80754dc922c07bd94f5efdccde931b = dpRegulationFlag = 0; //default
         }
 
         /// <summary>
@@ -31,8 +31,8 @@ namespace SolvoRa.Report.Report.MainReport
                 // Repeat headers advance a second counter that also starts at 1, so every second
                 // repeat (counter 2, 4, 6...) hides the first two controls; odd counts leave
                 // visibility as the previous header set it.
-                cc0b71cad3c4a35212eee0f37e55e50b2++;
-                if (cc0b71cad3c4a35212eee0f37e55e50b2 % 2 == 0)
+                repeatHeaderCount++;
+                if (repeatHeaderCount % 2 == 0)
                 {
                     c70e3c0dfabdcb91712cc1ccd53c6eb04.Visible = false;
                     cfdd77b789fefdf05da7a5f72ebfdf4a4.Visible = false;
@@ -48,7 +48,7 @@ namespace SolvoRa.Report.Report.MainReport
             if (System.Convert.ToDouble(GetCurrentColumnValue("ColorYellow")) == 1)
                 cad80754dc922c07bd94f5efdccde931b = 1;
             if (System.Convert.ToDouble(GetCurrentColumnValue("ColorRed")) == 1)
-                c6937d0996a0122c3e1fc720647c3a34c = 1;
+                dpRegulationFlag = 1;
         }
         protected override void Dispose(bool disposing)
         {

@@ -25,7 +25,7 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // This part is shown only when the collection has items. Nothing here hides it
                 // again.
-                if (c5c47aee0225eedb2b145ec6322cd4094 != null && c5c47aee0225eedb2b145ec6322cd4094.Count() > 0)
+                if (reportImages != null && reportImages.Count() > 0)
                 {
                     c5dcb2e3141097026b7d8d46bd54e935b.Visible = true;
                 }
@@ -39,7 +39,7 @@ namespace SolvoRa.Report.Report.MainReport
                 else
                 {
                     c402177aaf3b682f38e236835fa079889.Visible = false;
-                    c46f92fef175a44bf5b45933e1be935b8.Visible = false;
+                    xrTermsAndConditions.Visible = false;
                     c2e03dbd76285545cc481426e4c8ffc30.Visible = false;
                     c9b9990379486f664417555c579d1e665.Visible = true;
                     c633768996f10963cadc37f31551f5d99.Visible = false;
@@ -66,35 +66,35 @@ namespace SolvoRa.Report.Report.MainReport
                 // The balance list is loaded only when the file exists under the download path.
                 // Otherwise this field keeps its earlier value.
                 if (!string.IsNullOrWhiteSpace(BLL.bllBase.getDownloadPath("", false) + c0d7f1801fd04e22f566a4dae29ce0bd9.Value.ToString())&& File.Exists(BLL.bllBase.getDownloadPath("", false) + c0d7f1801fd04e22f566a4dae29ce0bd9.Value.ToString()))
-                    c2df4adf7d763dad7646f1774199f1539 = (Serialization.Server.Deserialize(File.ReadAllBytes(BLL.bllBase.getDownloadPath("", false) + c0d7f1801fd04e22f566a4dae29ce0bd9.Value.ToString())) as List<Model.MainReport.CpFinanceBalance>);
+                    cpFinanceBalances = (Serialization.Server.Deserialize(File.ReadAllBytes(BLL.bllBase.getDownloadPath("", false) + c0d7f1801fd04e22f566a4dae29ce0bd9.Value.ToString())) as List<Model.MainReport.CpFinanceBalance>);
                 c8fbbc0ebd505a2af3a20d435ea8eabb1 = Convert.ToDouble(ds.Tables["base"].Rows[0]["closingBalance"]);
 
                 c0645d60316ea7736aab7451be4dd2b5a = Convert.ToString(ds.Tables["base"].Rows[0]["sourceDetail"]);
                 cfdd32a9a731f223efff44ed7ac782fe9.Value = c7ddf0de92368c40cdf09c40c077aec11.Value;
-                c6de172d189ed1ace8ca3c81d834d553d = ds.Tables["flower"];
+                companyInfoTable = ds.Tables["flower"];
                 // A billing way set earlier is kept. The one from the file fills it only when it
                 // is blank.
-                if (string.IsNullOrWhiteSpace(c07a7742a65442d70d6524e516812b207))
-                    c07a7742a65442d70d6524e516812b207 = ds.Tables["flower"].Rows[0]["billingWay"].ToString();
+                if (string.IsNullOrWhiteSpace(firmNo))
+                    firmNo = ds.Tables["flower"].Rows[0]["billingWay"].ToString();
 
-                if (c6de172d189ed1ace8ca3c81d834d553d.Rows.Count > 0)
+                if (companyInfoTable.Rows.Count > 0)
                 {
-                    cfef709b3fff7284d3dbb7ea3e812b08d.Value = c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["name"].ToString().Trim();
-                    c8be319807f5d0e708173c79d9f6be457.Value = c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["Addr"].ToString();
-                    c69b4a17f4aa1379414f911977df8a538.Value = c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["HEAD"].ToString();
-                    cd910902cb7c9b5361d6420c8a7082dd6.Value = c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["Phone"].ToString();
-                    c63da21d577da6f68b449cb6a71b46781.Value = c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["email"].ToString();
-                    ComponyLogo = BLL.bllBase.Byte(c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["logo"]);
-                    SignLogo = BLL.bllBase.Byte(c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["stamp"]);
-                    c4a35be37bdd6d9da2bfda72d0f6efcde.Value = c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["name"].ToString();
-                    c0ca94ad1c78628cc4914bacb9d6bc90a.Value = "Адрес: " + c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["Addr"].ToString();
-                    ca9a5ee00c308f5ff8db92d4fa990ca35.Value = c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["title"].ToString();
+                    cfef709b3fff7284d3dbb7ea3e812b08d.Value = companyInfoTable.Rows[0]["name"].ToString().Trim();
+                    c8be319807f5d0e708173c79d9f6be457.Value = companyInfoTable.Rows[0]["Addr"].ToString();
+                    c69b4a17f4aa1379414f911977df8a538.Value = companyInfoTable.Rows[0]["HEAD"].ToString();
+                    cd910902cb7c9b5361d6420c8a7082dd6.Value = companyInfoTable.Rows[0]["Phone"].ToString();
+                    c63da21d577da6f68b449cb6a71b46781.Value = companyInfoTable.Rows[0]["email"].ToString();
+                    ComponyLogo = BLL.bllBase.Byte(companyInfoTable.Rows[0]["logo"]);
+                    SignLogo = BLL.bllBase.Byte(companyInfoTable.Rows[0]["stamp"]);
+                    c4a35be37bdd6d9da2bfda72d0f6efcde.Value = companyInfoTable.Rows[0]["name"].ToString();
+                    c0ca94ad1c78628cc4914bacb9d6bc90a.Value = "Адрес: " + companyInfoTable.Rows[0]["Addr"].ToString();
+                    ca9a5ee00c308f5ff8db92d4fa990ca35.Value = companyInfoTable.Rows[0]["title"].ToString();
                     // These are direct unboxing casts. They succeed only when the column holds
                     // Int16 values.
-                    c3cf9e1df5d48753d5e90892e6045ea70 = (Int16)c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["changeType"];
-                    cda74e56dcf06edf7f64a6bb058ac8abb = (Int16)c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["currency"];
-                    if (!string.IsNullOrWhiteSpace(c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["direction"].ToString())) 
-                        c8ade9df384f518c8b93dc42a8ce00c31 = c6de172d189ed1ace8ca3c81d834d553d.Rows[0]["direction"].ToString()+" ";
+                    c3cf9e1df5d48753d5e90892e6045ea70 = (Int16)companyInfoTable.Rows[0]["changeType"];
+                    usePanAsPassword = (Int16)companyInfoTable.Rows[0]["currency"];
+                    if (!string.IsNullOrWhiteSpace(companyInfoTable.Rows[0]["direction"].ToString())) 
+                        c8ade9df384f518c8b93dc42a8ce00c31 = companyInfoTable.Rows[0]["direction"].ToString()+" ";
                 }
                 // The stamp is applied even when the "flower" table has no rows. In that case
                 // SignLogo keeps whatever value it held before.
@@ -117,32 +117,32 @@ namespace SolvoRa.Report.Report.MainReport
                         dtTax = ds.Tables["tax"];
                 if(dtTax!=null && dtTax.Rows.Count>0)
                 {
-                   ce6f31f8b30bc92ed99f6712ee8dc51ab = Convert.ToString(dtTax.Rows[0]["code"])  ;
-                   ce8067f3c8c077a720306b15bde572e22 = Convert.ToString(dtTax.Rows[1]["code"]) ;
-                   c757741a7df9e9472b61b5372c6a2519d = Convert.ToString(dtTax.Rows[2]["code"]) ;
-                   c401c2fcb277c3eb566263220b1b2a3c0 = Convert.ToString(dtTax.Rows[3]["code"]);
+                   gstHeader1 = Convert.ToString(dtTax.Rows[0]["code"])  ;
+                   gstHeader2 = Convert.ToString(dtTax.Rows[1]["code"]) ;
+                   gstHeader3 = Convert.ToString(dtTax.Rows[2]["code"]) ;
+                   gstHeader4 = Convert.ToString(dtTax.Rows[3]["code"]);
                 }
                 if (c1f873a68f610673aecfc630823be6e78 != null && c1f873a68f610673aecfc630823be6e78.Rows.Count > 0)
                 {
                     // The total due is the sum of three columns from the first detail row,
                     // formatted with N2 in the current culture. For example, 10 + 100 + 1234.5
                     // gives "1,344.50" under an en-US culture.
-                    ce5d42dbee276f5e60e9296a1aa90f6fe = string.Format("{0:N2}", Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["taxAmount"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["taxBaseBalance"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["totalAmount"]));
-                    if (c07a7742a65442d70d6524e516812b207 == "Маалымат ыкма" || c07a7742a65442d70d6524e516812b207 == "Информационный метод")
+                    serviceTaxLabel = string.Format("{0:N2}", Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["taxAmount"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["taxBaseBalance"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["totalAmount"]));
+                    if (firmNo == "Маалымат ыкма" || firmNo == "Информационный метод")
                     {
                         c2baac41e60e5501ca4e9dc5d640459dc.Text = "ККСФ ( ИИ3)";
                     }
-                    if (c07a7742a65442d70d6524e516812b207 == "Агент аркылуу")
-                        ce5d42dbee276f5e60e9296a1aa90f6fe = string.Format("{0:N2}", Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["taxAmount"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["taxBaseBalance"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["totalAmount"]));
+                    if (firmNo == "Агент аркылуу")
+                        serviceTaxLabel = string.Format("{0:N2}", Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["taxAmount"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["taxBaseBalance"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["totalAmount"]));
 
                     foreach (DataRow itm in c1f873a68f610673aecfc630823be6e78.Rows)
                     {
                         // The first row with a non-blank bankKey sets the address. Later rows
                         // never overwrite it.
-                        if (string.IsNullOrWhiteSpace(ce4324a18046a5910a6851dd277ed2c6e))
+                        if (string.IsNullOrWhiteSpace(propertyAddress))
                         {
                             if (!string.IsNullOrWhiteSpace(BLL.bllBase.String(itm.Field<string>("bankKey"), true)))
-                                ce4324a18046a5910a6851dd277ed2c6e = BLL.bllBase.String(itm.Field<string>("bankKey"), true);
+                                propertyAddress = BLL.bllBase.String(itm.Field<string>("bankKey"), true);
                         }
                         // This runs on every row, so the last row's clientID is the one that is
                         // shown.
@@ -151,7 +151,7 @@ namespace SolvoRa.Report.Report.MainReport
                         // In this case only the first detail row is used, and only its taxType and
                         // taxSubType. The camera keys are skipped. The break ends the loop after
                         // that row.
-                        if(c2adcb73f3edb7117ed16e8d5e04327fc != null && c2adcb73f3edb7117ed16e8d5e04327fc.Length > 0 && c2adcb73f3edb7117ed16e8d5e04327fc[0] == "УКРАИНА" && c07a7742a65442d70d6524e516812b207 == "Маалымат ыкма")
+                        if(reportArgs != null && reportArgs.Length > 0 && reportArgs[0] == "УКРАИНА" && firmNo == "Маалымат ыкма")
                         {
                             if (!string.IsNullOrWhiteSpace(BLL.bllBase.String(itm.Field<string>("taxType"), true))) nameList.Add(BLL.bllBase.String(itm.Field<string>("taxType"), true));
                             if (!string.IsNullOrWhiteSpace(BLL.bllBase.String(itm.Field<string>("taxSubType"), true))) nameList.Add(BLL.bllBase.String(itm.Field<string>("taxSubType"), true));
@@ -169,7 +169,7 @@ namespace SolvoRa.Report.Report.MainReport
                     }
                 }
 
-                c03e985a9da56a368c1a5b0615dce223d.Text = "ТУУРА КЕЛГЕН АДРЕС: " + ce4324a18046a5910a6851dd277ed2c6e;
+                c03e985a9da56a368c1a5b0615dce223d.Text = "ТУУРА КЕЛГЕН АДРЕС: " + propertyAddress;
                 // Distinct runs before the labels are filled, so a type repeated across detail
                 // rows shows only once. The first match keeps its place in the order.
                 nameList = nameList.Distinct().ToList();
@@ -194,13 +194,13 @@ namespace SolvoRa.Report.Report.MainReport
                 // passed in by the caller takes priority over the file on disk.
                 if (!(Boolean)c1e85d6bfa52fcc59cf60d1105cc7ef89.Value)
                 {
-                    cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<Model.MainReport.CpmmonContractEntity>();
-                    if (ClientList != null) cf9c2ba9951cd83287ab3340bd25bf6f0 = ClientList;
-                    else cf9c2ba9951cd83287ab3340bd25bf6f0 = (Serialization.Server.Deserialize(File.ReadAllBytes(BLL.bllBase.getDownloadPath("", false) + cc7f51ebc3dcf2afecd295e8ffd02a326.Value.ToString())) as List<Model.MainReport.CpmmonContractEntity>);
+                    lstInfo = new List<Model.MainReport.CpmmonContractEntity>();
+                    if (ClientList != null) lstInfo = ClientList;
+                    else lstInfo = (Serialization.Server.Deserialize(File.ReadAllBytes(BLL.bllBase.getDownloadPath("", false) + cc7f51ebc3dcf2afecd295e8ffd02a326.Value.ToString())) as List<Model.MainReport.CpmmonContractEntity>);
                     // The report date comes from the first client's SettlementDate and is shown as
                     // a long date ("D") in the current culture. This replaces the value copied in
                     // earlier from the other parameter.
-                    this.cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate).ToString("D");
+                    this.cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(lstInfo[0].SettlementDate).ToString("D");
                     c9fc3cdaab6d4cd61285c667a552e9fe7();
                 }
             }

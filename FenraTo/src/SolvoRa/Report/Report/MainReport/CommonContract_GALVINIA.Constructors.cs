@@ -58,7 +58,7 @@ namespace SolvoRa.Report.Report.MainReport
             InitializeComponent();
             // The firm number is stored before InitCommonConfig runs, and the date parameter is
             // also set before it.
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            firmNo = vFirmNumber;
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             InitCommonConfig();
             cc7f51ebc3dcf2afecd295e8ffd02a326.Value = DataPath;
@@ -68,7 +68,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             InitializeComponent();
             _param = param;
-            c07a7742a65442d70d6524e516812b207 = vFirmNumber;
+            firmNo = vFirmNumber;
             c7ddf0de92368c40cdf09c40c077aec11.Value = Date;
             m_lstAdsRpt = loAdsRpt;
             m_lstWhatsApp = loWhatsApp;
@@ -83,9 +83,9 @@ namespace SolvoRa.Report.Report.MainReport
             // This compares the firm number passed in, not the parameter, and moves two controls
             // to fixed positions. It runs after InitCommonConfig, so these locations win over
             // anything set there.
-            if (c07a7742a65442d70d6524e516812b207 == "QUANENIX")
+            if (firmNo == "QUANENIX")
             {
-                cbf54657b4f7e917873b9ab6e112a09fc.LocationF = new PointF(500, 2);
+                xrCompanyLogo.LocationF = new PointF(500, 2);
                 ce7002701277fcfd2d13769880e6ab70c.LocationF = new PointF(270, 42);
             }
         }
@@ -145,8 +145,8 @@ namespace SolvoRa.Report.Report.MainReport
                 cd673b987edcf0eded803cfde401b2800.Visible = true;
                 // The heading text is removed first, then the wording is changed. Each Replace is
                 // case-sensitive and does nothing when the text is absent.
-                c46f92fef175a44bf5b45933e1be935b8.Text = c46f92fef175a44bf5b45933e1be935b8.Text.Replace("TERMS AND CONDITIONS", "");
-                c46f92fef175a44bf5b45933e1be935b8.Text = c46f92fef175a44bf5b45933e1be935b8.Text.Replace("Subject to the terms and condition", "Subject to terms and conditions");
+                xrTermsAndConditions.Text = xrTermsAndConditions.Text.Replace("TERMS AND CONDITIONS", "");
+                xrTermsAndConditions.Text = xrTermsAndConditions.Text.Replace("Subject to the terms and condition", "Subject to terms and conditions");
             }
             else if (Convert.ToInt16(this.Parameters["param_CompanyCode"].Value) == (int)StockCompanyCode.LORROLIA)
             {
@@ -162,8 +162,8 @@ namespace SolvoRa.Report.Report.MainReport
                 c62cbb6f1409fe37854ea97afb12005a3.Visible = false;
                 c1d3e2ee67f197512cd47075a607aca10.Visible = false;
                 c41892954203033d2657a6003d712080c.Visible = false;
-                c46f92fef175a44bf5b45933e1be935b8.Text = c46f92fef175a44bf5b45933e1be935b8.Text.Replace("TERMS AND CONDITIONS", "");
-                c46f92fef175a44bf5b45933e1be935b8.Text = c46f92fef175a44bf5b45933e1be935b8.Text.Replace("Subject to the terms and condition", "Subject to terms and conditions");
+                xrTermsAndConditions.Text = xrTermsAndConditions.Text.Replace("TERMS AND CONDITIONS", "");
+                xrTermsAndConditions.Text = xrTermsAndConditions.Text.Replace("Subject to the terms and condition", "Subject to terms and conditions");
             }
         }
         public byte[] ComponyLogo = null;

@@ -19,15 +19,15 @@ namespace SolvoRa.Report.Report.MainReport
             Color tableBorderColor  = Color.FromArgb(51, 28, 107);
             Color tableForeColor    = Color.White;
 
-            this.c204f5f52446b4777f28fd7348532a628 = Convert.ToString(GetCurrentColumnValue(StringLiteral.DBField.ClientUniqueValue)).Trim();
-            this.c5bb0eccd3b0df82a533de01cdb8e86df = ExtensionMethods.HelperMethods.ClientLogoUrl1(this.c07a7742a65442d70d6524e516812b207);
-            this.c35b0928d1fd0575c7f1093346e6cc61f = ExtensionMethods.HelperMethods.ClientLogoUrl2(this.c07a7742a65442d70d6524e516812b207);
-            this.ca16ecf1cc113a2d5107608faaae78518 = ExtensionMethods.HelperMethods.ClientLogoUrl3(this.c07a7742a65442d70d6524e516812b207);
-            cbf54657b4f7e917873b9ab6e112a09fc.ImageUrl = c35b0928d1fd0575c7f1093346e6cc61f;
-            cbf54657b4f7e917873b9ab6e112a09fc.Sizing = ImageSizeMode.ZoomImage;
+            this.currentColumnValue = Convert.ToString(GetCurrentColumnValue(StringLiteral.DBField.ClientUniqueValue)).Trim();
+            this.c5bb0eccd3b0df82a533de01cdb8e86df = ExtensionMethods.HelperMethods.ClientLogoUrl1(this.firmNo);
+            this.clientLogoUrl2 = ExtensionMethods.HelperMethods.ClientLogoUrl2(this.firmNo);
+            this.ca16ecf1cc113a2d5107608faaae78518 = ExtensionMethods.HelperMethods.ClientLogoUrl3(this.firmNo);
+            xrCompanyLogo.ImageUrl = clientLogoUrl2;
+            xrCompanyLogo.Sizing = ImageSizeMode.ZoomImage;
             c91acfe19b027334c617e07f27a7b80ee.ImageUrl = ca16ecf1cc113a2d5107608faaae78518;
             c91acfe19b027334c617e07f27a7b80ee.Sizing = DevExpress.XtraPrinting.ImageSizeMode.ZoomImage;
-            c2ba1406944dee48200de6fae988c06b1.ImageUrl = c35b0928d1fd0575c7f1093346e6cc61f;
+            c2ba1406944dee48200de6fae988c06b1.ImageUrl = clientLogoUrl2;
             c2ba1406944dee48200de6fae988c06b1.Sizing = ImageSizeMode.ZoomImage;
 
             if (clientCategory == StringLiteral.NEXUSGROUP)
@@ -39,15 +39,15 @@ namespace SolvoRa.Report.Report.MainReport
                 tableBackColor   = Color.FromArgb(79, 68, 208);
                 tableBorderColor = Color.FromArgb(98, 86, 234);
                 tableForeColor   = Color.White;
-                cbf54657b4f7e917873b9ab6e112a09fc.ImageUrl = c5bb0eccd3b0df82a533de01cdb8e86df;
-                cbf54657b4f7e917873b9ab6e112a09fc.Sizing = ImageSizeMode.ZoomImage;
+                xrCompanyLogo.ImageUrl = c5bb0eccd3b0df82a533de01cdb8e86df;
+                xrCompanyLogo.Sizing = ImageSizeMode.ZoomImage;
                 c2ba1406944dee48200de6fae988c06b1.ImageUrl = c5bb0eccd3b0df82a533de01cdb8e86df;
                 c2ba1406944dee48200de6fae988c06b1.Sizing = ImageSizeMode.ZoomImage;
             }
 
             
             // ReportHeader BackColor
-            cedb8839154f958d3ed3e5558bb0674c2.BackColor = headerBackColor;
+            xrDrCrAmount.BackColor = headerBackColor;
             c013fa4be402703eb73bf3efd4493ec50.BackColor = headerBackColor;
             cd7279ba37678f01dbfad230209a514d2.BackColor = headerBackColor;
             cce27be91616e4b42c68489dcefd0b907.BackColor = headerBackColor;
@@ -67,7 +67,7 @@ namespace SolvoRa.Report.Report.MainReport
             c6987d92fd0bcbc616448f7fe1ec6a948.BackColor = tableBackColor;
 
             // ReportHeader ForeColor
-            cedb8839154f958d3ed3e5558bb0674c2.ForeColor = tableForeColor;
+            xrDrCrAmount.ForeColor = tableForeColor;
             c013fa4be402703eb73bf3efd4493ec50.ForeColor = tableForeColor;
             cd7279ba37678f01dbfad230209a514d2.ForeColor = tableForeColor;
             cce27be91616e4b42c68489dcefd0b907.ForeColor = tableForeColor;
@@ -86,7 +86,7 @@ namespace SolvoRa.Report.Report.MainReport
             c81d1ce11cdb122353a0be93348700697.ForeColor = tableForeColor;
 
             // ReportHeader borderColor
-            cedb8839154f958d3ed3e5558bb0674c2.BorderColor = tableBorderColor;
+            xrDrCrAmount.BorderColor = tableBorderColor;
             c013fa4be402703eb73bf3efd4493ec50.BorderColor = tableBorderColor;
             cd7279ba37678f01dbfad230209a514d2.BorderColor = tableBorderColor;
             cce27be91616e4b42c68489dcefd0b907.BorderColor = tableBorderColor;
@@ -120,20 +120,20 @@ namespace SolvoRa.Report.Report.MainReport
 
         private void Header02_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            ccc8b9567d4e4472c7c8267bc8bc814bd.Text = (!string.IsNullOrWhiteSpace(ccc8b9567d4e4472c7c8267bc8bc814bd.Text)) ? UppercaseFirstEach(ccc8b9567d4e4472c7c8267bc8bc814bd.Text) : "";
-            ccc8b9567d4e4472c7c8267bc8bc814bd.Text = ccc8b9567d4e4472c7c8267bc8bc814bd.Text.Replace(StringLiteral.DBField.BrokerBranchTitle, StringLiteral.DBField.BranchTitle);
+            xrBranchTitle.Text = (!string.IsNullOrWhiteSpace(xrBranchTitle.Text)) ? UppercaseFirstEach(xrBranchTitle.Text) : "";
+            xrBranchTitle.Text = xrBranchTitle.Text.Replace(StringLiteral.DBField.BrokerBranchTitle, StringLiteral.DBField.BranchTitle);
         }
 
 
         private void Trader_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            c6453b4c75181e460e144309683c57ae5.Text = (!string.IsNullOrWhiteSpace(c6453b4c75181e460e144309683c57ae5.Text)) ? UppercaseFirstEach(c6453b4c75181e460e144309683c57ae5.Text) : "";
+            xrTraderName.Text = (!string.IsNullOrWhiteSpace(xrTraderName.Text)) ? UppercaseFirstEach(xrTraderName.Text) : "";
         }
 
         private void xrLabel38_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            this.c204f5f52446b4777f28fd7348532a628 = Convert.ToString(GetCurrentColumnValue(StringLiteral.DBField.ClientUniqueValue)).Trim();
-            if (c204f5f52446b4777f28fd7348532a628.ToUpper() == StringLiteral.NEXUSGROUP)
+            this.currentColumnValue = Convert.ToString(GetCurrentColumnValue(StringLiteral.DBField.ClientUniqueValue)).Trim();
+            if (currentColumnValue.ToUpper() == StringLiteral.NEXUSGROUP)
                 xrLabel38.Text = StringLiteral.XrLabel.traderLblDynamicGALVINIA;
             else
                 xrLabel38.Text = StringLiteral.XrLabel.traderLblDynamicLDS;
@@ -142,8 +142,8 @@ namespace SolvoRa.Report.Report.MainReport
 
         private void xrLabel40_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            this.c204f5f52446b4777f28fd7348532a628 = Convert.ToString(GetCurrentColumnValue(StringLiteral.DBField.ClientUniqueValue)).Trim();
-            if (c204f5f52446b4777f28fd7348532a628.ToUpper() == StringLiteral.NEXUSGROUP)
+            this.currentColumnValue = Convert.ToString(GetCurrentColumnValue(StringLiteral.DBField.ClientUniqueValue)).Trim();
+            if (currentColumnValue.ToUpper() == StringLiteral.NEXUSGROUP)
                 xrLabel40.Text = StringLiteral.XrLabel.contactName;
             else
                 xrLabel40.Text = StringLiteral.XrLabel.contactNameLDS;
@@ -152,8 +152,8 @@ namespace SolvoRa.Report.Report.MainReport
 
         private void xrLabel2_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            this.c204f5f52446b4777f28fd7348532a628 = Convert.ToString(GetCurrentColumnValue(StringLiteral.DBField.ClientUniqueValue)).Trim();
-            if (c204f5f52446b4777f28fd7348532a628.ToUpper() == StringLiteral.NEXUSGROUP)
+            this.currentColumnValue = Convert.ToString(GetCurrentColumnValue(StringLiteral.DBField.ClientUniqueValue)).Trim();
+            if (currentColumnValue.ToUpper() == StringLiteral.NEXUSGROUP)
                 c118d8733144608ede81bda4f4a389726.Text = String.Format(StringLiteral.XrLabel.Line1Txt1GalviNia);
             else
                 c118d8733144608ede81bda4f4a389726.Text = String.Format(StringLiteral.XrLabel.Line1Txt1);
@@ -162,17 +162,17 @@ namespace SolvoRa.Report.Report.MainReport
 
         private void xrRichText1_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            this.c204f5f52446b4777f28fd7348532a628 = Convert.ToString(GetCurrentColumnValue(StringLiteral.DBField.ClientUniqueValue)).Trim();
+            this.currentColumnValue = Convert.ToString(GetCurrentColumnValue(StringLiteral.DBField.ClientUniqueValue)).Trim();
             cb8851b1535a7ee43dd20b21bc167fd93.Text = StringLiteral.XrLabel.splTaxLine6;
-            if (c204f5f52446b4777f28fd7348532a628.ToUpper() == StringLiteral.NEXUSGROUP)
+            if (currentColumnValue.ToUpper() == StringLiteral.NEXUSGROUP)
             {
                 c5404aa4f6389397dc3591f8b4f28511c.Text = StringLiteral.XrLabel.splTaxLine7;
-                c6eec162947604b4f8429863b5edfb011.Text = StringLiteral.XrLabel.traderLblDynamicGALVINIA;
+                xrTraderCaption.Text = StringLiteral.XrLabel.traderLblDynamicGALVINIA;
             }
             else
             {
                 c5404aa4f6389397dc3591f8b4f28511c.Text = StringLiteral.XrLabel.splTaxLine8;
-                c6eec162947604b4f8429863b5edfb011.Text = StringLiteral.XrLabel.traderLblDynamicLDS;
+                xrTraderCaption.Text = StringLiteral.XrLabel.traderLblDynamicLDS;
             }
         }
 

@@ -21,7 +21,7 @@ namespace SolvoRa.Report.Report.MainReport
 
             try
             {
-                this.DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                this.DataSource = lstInfo;
                 string GeneratedFIleName = System.AppDomain.CurrentDomain.BaseDirectory + System.Configuration.ConfigurationManager.AppSettings["ReportPath"] + Guid.NewGuid().ToString();
                 // Data-source requests are unhooked during the batch so that the report is not
                 // rebound while it exports. The handler is attached again after the zip is built,
@@ -34,18 +34,18 @@ namespace SolvoRa.Report.Report.MainReport
                 foreach (var item in DataFile)
                 {
 
-                    if (this.c07a7742a65442d70d6524e516812b207 == "" || this.c07a7742a65442d70d6524e516812b207 == "TermOVsIndex")
+                    if (this.firmNo == "" || this.firmNo == "TermOVsIndex")
                     {
-                        cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<CpmmonContractEntity>();
-                        cf9c2ba9951cd83287ab3340bd25bf6f0 = Serialization.Server.Deserialize(File.ReadAllBytes(item)) as List<CpmmonContractEntity>;
+                        lstInfo = new List<CpmmonContractEntity>();
+                        lstInfo = Serialization.Server.Deserialize(File.ReadAllBytes(item)) as List<CpmmonContractEntity>;
                         // Rows are split on IsCorrected. Rows holding any value other than "Y" or
                         // "N" fall into neither list.
-                        List<CpmmonContractEntity> lToberegen = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(p => p.IsCorrected == "Y").ToList();
-                        List<CpmmonContractEntity> lOriginal = cf9c2ba9951cd83287ab3340bd25bf6f0.Where(p => p.IsCorrected == "N").ToList();
+                        List<CpmmonContractEntity> lToberegen = lstInfo.Where(p => p.IsCorrected == "Y").ToList();
+                        List<CpmmonContractEntity> lOriginal = lstInfo.Where(p => p.IsCorrected == "N").ToList();
 
                         // The settlement date is taken from the first row, so each data file must
                         // hold at least one row.
-                        cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate).ToString("dd-MM-yyyy");
+                        cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(lstInfo[0].SettlementDate).ToString("dd-MM-yyyy");
                         string fileName = "";
                         // Pass 1 exports the corrected rows and pass 2 the original rows. Each
                         // pass writes its own GUID-named file and adds that file to the list.
@@ -57,8 +57,8 @@ namespace SolvoRa.Report.Report.MainReport
                                 fileName = string.Format(@"{0}{1}", AppDomain.CurrentDomain.BaseDirectory, System.Configuration.ConfigurationManager.AppSettings["ReportPath"] + Guid.NewGuid().ToString());
                                 if (!File.Exists(fileName))
                                     ExportToPdf(fileName);
-                                c925a95a1b81359dcb10cb6b1c6aa9f14.Add(fileName);
-                                c925a95a1b81359dcb10cb6b1c6aa9f14.Add(UpdateEmailFlag(MainCommands.ContractReinu, lToberegen));
+                                generatedFileList.Add(fileName);
+                                generatedFileList.Add(UpdateEmailFlag(MainCommands.ContractReinu, lToberegen));
                             }
                             else
                             {
@@ -66,20 +66,20 @@ namespace SolvoRa.Report.Report.MainReport
                                 fileName = string.Format(@"{0}{1}", AppDomain.CurrentDomain.BaseDirectory, System.Configuration.ConfigurationManager.AppSettings["ReportPath"] + Guid.NewGuid().ToString());
                                 if (!File.Exists(fileName))
                                     ExportToPdf(fileName);
-                                c925a95a1b81359dcb10cb6b1c6aa9f14.Add(fileName);
-                                c925a95a1b81359dcb10cb6b1c6aa9f14.Add(UpdateEmailFlag(MainCommands.ContractReinu, lToberegen));
+                                generatedFileList.Add(fileName);
+                                generatedFileList.Add(UpdateEmailFlag(MainCommands.ContractReinu, lToberegen));
                             }
 
                         }
                     }
                     else
                     {
-                        cf9c2ba9951cd83287ab3340bd25bf6f0 = new List<CpmmonContractEntity>();
-                        cf9c2ba9951cd83287ab3340bd25bf6f0 = Serialization.Server.Deserialize(File.ReadAllBytes(item)) as List<CpmmonContractEntity>;
-                        cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettlementDate).ToString("dd-MM-yyyy");
-                        DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                        lstInfo = new List<CpmmonContractEntity>();
+                        lstInfo = Serialization.Server.Deserialize(File.ReadAllBytes(item)) as List<CpmmonContractEntity>;
+                        cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(lstInfo[0].SettlementDate).ToString("dd-MM-yyyy");
+                        DataSource = lstInfo;
 
-                        if (c07a7742a65442d70d6524e516812b207 == "FISRe" || c89390da3aa0774901e7429f1a0ab6054)
+                        if (firmNo == "FISRe" || duplexPrinting)
                         {
                             CreateDocument();
                             string strFilename = System.AppDomain.CurrentDomain.BaseDirectory + System.Configuration.ConfigurationManager.AppSettings["ReportPath"] + Guid.NewGuid().ToString();
@@ -93,20 +93,20 @@ namespace SolvoRa.Report.Report.MainReport
                             var fileName = GeneratedFIleName;
                             if (!File.Exists(fileName))
                                 ExportToPdf(fileName);
-                            c925a95a1b81359dcb10cb6b1c6aa9f14.Add(fileName);
-                            c925a95a1b81359dcb10cb6b1c6aa9f14.Add(UpdateEmailFlag());
+                            generatedFileList.Add(fileName);
+                            generatedFileList.Add(UpdateEmailFlag());
                         }
 
                         // Pages and data are cleared after each file, so rows from one file do not
                         // carry into the next.
                         Pages.Clear();
-                        cf9c2ba9951cd83287ab3340bd25bf6f0 = null;
+                        lstInfo = null;
                     }
                 }
                 // Every file collected for this call is added to the zip list. The zip is named by
                 // GeneratedFIleName, which is also the return value.
-                c1e42415df0309e7d322239e0d61ed6b1.AddRange(c925a95a1b81359dcb10cb6b1c6aa9f14);
-                clsZipFile zf = BLL.Compressor.createZip(GeneratedFIleName, c1e42415df0309e7d322239e0d61ed6b1.ToArray());
+                zipFileList.AddRange(generatedFileList);
+                clsZipFile zf = BLL.Compressor.createZip(GeneratedFIleName, zipFileList.ToArray());
                 DataSourceDemanded += new EventHandler<System.EventArgs>(this.CommonContract_GALVINIA_DataSourceDemanded);
                 return GeneratedFIleName;
             }
@@ -142,14 +142,14 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     // One PDF is produced per distinct trimmed BelowBranchLogo value, so clients
                     // sharing a logo value share one file.
-                    List<string> groupCode2 = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(p => p.BelowBranchLogo.ToString().Trim()).Distinct().ToList();
+                    List<string> groupCode2 = lstInfo.Select(p => p.BelowBranchLogo.ToString().Trim()).Distinct().ToList();
                     List<CpmmonContractEntity> clientData = new List<CpmmonContractEntity>();
                     WriteLog("ReportLog", string.Format("Groups: {0}, started at {1}", groupCode2.Count(), DateTime.Now));
                     int processed = 0;
-                    cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                    reportStatusEntries = new List<ReportStatus>();
                     foreach (string groupCode in groupCode2)
                     {
-                        clientData = cf9c2ba9951cd83287ab3340bd25bf6f0.Select(p => p).Where(p => p.BelowBranchLogo.ToString().Trim() == groupCode).ToList();
+                        clientData = lstInfo.Select(p => p).Where(p => p.BelowBranchLogo.ToString().Trim() == groupCode).ToList();
                         if (clientData.Count > 0)
                         {
                             SendProcesstoMail(clientData);
@@ -160,28 +160,28 @@ namespace SolvoRa.Report.Report.MainReport
                                 // is then replaced, so each flush carries at most 50 entries. For
                                 // example, 120 groups give flushes after groups 50 and 100, and
                                 // the last 20 go out after the loop.
-                                ce31033bd53cd1185b9234a823b55687f(new ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
-                                cde91959e0667cb8e940601df99d21caf = new List<ReportStatus>();
+                                ce31033bd53cd1185b9234a823b55687f(new ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
+                                reportStatusEntries = new List<ReportStatus>();
                             }
                         }
                     }
                     // Sends whatever is left after the last full batch of 50. If the group count
                     // is an exact multiple of 50, the list is empty here and nothing more is sent.
-                    if (cde91959e0667cb8e940601df99d21caf != null && cde91959e0667cb8e940601df99d21caf.Count > 0)
-                        ce31033bd53cd1185b9234a823b55687f(new ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(cde91959e0667cb8e940601df99d21caf) });
+                    if (reportStatusEntries != null && reportStatusEntries.Count > 0)
+                        ce31033bd53cd1185b9234a823b55687f(new ReportStatusByre() { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
                 }
                 else
                 {
                     // Only the first row's INSTITUTE flag is checked, and the list must hold at
                     // least one row.
-                    if (cf9c2ba9951cd83287ab3340bd25bf6f0[0].INSTITUTE)
+                    if (lstInfo[0].INSTITUTE)
                     {
                         // The handler is detached before it is attached, so repeated calls leave
                         // it attached only once.
                         c38aff2a056ccd27e6a84059c8395f18a.BeforePrint -= new BeforePrintEventHandler(xrTableCell6_BeforePrint);
                         c38aff2a056ccd27e6a84059c8395f18a.BeforePrint += new BeforePrintEventHandler(xrTableCell6_BeforePrint);
                     }
-                    DataSource = cf9c2ba9951cd83287ab3340bd25bf6f0;
+                    DataSource = lstInfo;
                 }
             }
             catch (Exception ex)
@@ -264,11 +264,11 @@ namespace SolvoRa.Report.Report.MainReport
             // Returns true when the EnableMultipleReport setting is "1" or the report group is one
             // of those listed. This lets an existing file be regenerated.
             return ((bllBase.WebConfigVal(null, "EnableMultipleReport") == "1")
-                || (this.c07a7742a65442d70d6524e516812b207 == ReportComparingGroup.Others
-                || c07a7742a65442d70d6524e516812b207 == ReportComparingGroup.DOMnBC
-                || c07a7742a65442d70d6524e516812b207 == ReportComparingGroup.iCore
-                || c07a7742a65442d70d6524e516812b207 == ReportComparingGroup.DOMnBCRe
-                || c07a7742a65442d70d6524e516812b207 == ReportComparingGroup.FISNewReports));
+                || (this.firmNo == ReportComparingGroup.Others
+                || firmNo == ReportComparingGroup.DOMnBC
+                || firmNo == ReportComparingGroup.iCore
+                || firmNo == ReportComparingGroup.DOMnBCRe
+                || firmNo == ReportComparingGroup.FISNewReports));
         }
 
         private void SendProcesstoMail(List<CpmmonContractEntity> clientData)
@@ -286,9 +286,9 @@ namespace SolvoRa.Report.Report.MainReport
                 // Default name is settlement date in yyyyMMdd plus the trimmed trading code, for
                 // example "20240105_ABC".
                 string C_FileName = string.Format(StrfileFormat, TT.ToString("yyyyMMdd"), nclientcode.Trim());
-                if (this.c07a7742a65442d70d6524e516812b207 == ReportComparingGroup.ZOMS || this.c07a7742a65442d70d6524e516812b207 == ReportComparingGroup.ZCommon
-                    || this.c07a7742a65442d70d6524e516812b207 == ReportComparingGroup.ZTmOv || c07a7742a65442d70d6524e516812b207 == ReportComparingGroup.ZProCli
-                    || this.c07a7742a65442d70d6524e516812b207 == ReportComparingGroup.ZIndex)
+                if (this.firmNo == ReportComparingGroup.ZOMS || this.firmNo == ReportComparingGroup.ZCommon
+                    || this.firmNo == ReportComparingGroup.ZTmOv || firmNo == ReportComparingGroup.ZProCli
+                    || this.firmNo == ReportComparingGroup.ZIndex)
                 {
                     // For these report groups the name becomes
                     // date_code_exchange_contract_product. The date is passed as a "yyyyMMdd"
@@ -322,7 +322,7 @@ namespace SolvoRa.Report.Report.MainReport
                         PdfExportOptions pdfOptions = new PdfExportOptions();
                         // The open password depends on a flag. When it is 1, the password is the
                         // client's unmasked PAN; otherwise it is the trimmed trading code.
-                        pdfOptions.PasswordSecurityOptions.OpenPassword = cda74e56dcf06edf7f64a6bb058ac8abb == 1 ? clientData[0].ClientPANUnMask : nclientcode.Trim();
+                        pdfOptions.PasswordSecurityOptions.OpenPassword = usePanAsPassword == 1 ? clientData[0].ClientPANUnMask : nclientcode.Trim();
                         ExportToPdf(fileName, pdfOptions);
                     }
                     else
@@ -356,7 +356,7 @@ namespace SolvoRa.Report.Report.MainReport
                             , fileName
                             , ""
                             , nclientcode
-                            , cf9c2ba9951cd83287ab3340bd25bf6f0[0].SettleDate
+                            , lstInfo[0].SettleDate
                             , clientData[0].ClientName
                         );
                     }
@@ -375,7 +375,7 @@ namespace SolvoRa.Report.Report.MainReport
                 DataSourceDemanded += new EventHandler<System.EventArgs>(this.CommonContract_GALVINIA_DataSourceDemanded);
                 // One status row is added per group on both paths: Status "2" when the export ran
                 // or the file already existed, and Status "3" from the catch block below.
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus
+                reportStatusEntries.Add(new ReportStatus
                 {
                     ClientID = nclientcode,
                     OptionName = "2",
@@ -394,7 +394,7 @@ namespace SolvoRa.Report.Report.MainReport
                 DataSourceDemanded += new EventHandler<System.EventArgs>(this.CommonContract_GALVINIA_DataSourceDemanded);
                 Pages.Clear();
                 WriteLog("ReportError", string.Format("mail notification failure client - {0} error due to - {1}", nclientcode.Trim(), ex.Message + " STRACE - " + ex.StackTrace));
-                cde91959e0667cb8e940601df99d21caf.Add(new ReportStatus
+                reportStatusEntries.Add(new ReportStatus
                 {
                     ClientID = nclientcode,
                     OptionName = "2",

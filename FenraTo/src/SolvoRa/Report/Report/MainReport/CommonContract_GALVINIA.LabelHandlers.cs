@@ -35,40 +35,40 @@ namespace SolvoRa.Report.Report.MainReport
             string cInstumentType = c7b75eff602becbeec4e9e8c50194f1c4.Text;
             string strIXVATO_CTT = c7b75eff602becbeec4e9e8c50194f1c4.Text;
             string xrLabel351Text = c03e985a9da56a368c1a5b0615dce223d.Text;
-            string xrLabel40Text = c6453b4c75181e460e144309683c57ae5.Text;
+            string xrLabel40Text = xrTraderName.Text;
             string xrLabel37Text = cb8851b1535a7ee43dd20b21bc167fd93.Text;
             string label11Text = cc41f67371326dd816978abc565f7d443.Text;
             string xrLabel28Text = c6c5267c52db22ddfa8b9dbe4546edac3.Text;
-            string xrLabel15Text = ccc8b9567d4e4472c7c8267bc8bc814bd.Text;
-            string cSpecialInstructions = c35b0928d1fd0575c7f1093346e6cc61f;
+            string xrLabel15Text = xrBranchTitle.Text;
+            string cSpecialInstructions = clientLogoUrl2;
             // This field is filled by GroupHeader3_BeforePrint_1, so that handler must run before
             // this one. The comparison is exact, so only an upper-case "C" picks the alternate
             // instructions.
-            if (c204f5f52446b4777f28fd7348532a628 == "C")
+            if (currentColumnValue == "C")
                 cSpecialInstructions = c5bb0eccd3b0df82a533de01cdb8e86df;
             string strClientAddress = ca16ecf1cc113a2d5107608faaae78518;
 
             // The image is stretched to the control's bounds, so its aspect ratio is not kept.
-            cbf54657b4f7e917873b9ab6e112a09fc.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
+            xrCompanyLogo.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
 
             // Subreports are chosen by the two flags set in GroupHeader3_BeforePrint. Only the
             // first flag set puts the exchange notes in the first subreport. Only the second flag
             // set puts the depository notes in that same first subreport. Both set puts exchange
             // notes in the first and depository notes in the second. Neither set leaves both
             // subreports as they were.
-            if (cad80754dc922c07bd94f5efdccde931b == 1 && c6937d0996a0122c3e1fc720647c3a34c == 0)
+            if (cad80754dc922c07bd94f5efdccde931b == 1 && dpRegulationFlag == 0)
             {
-                c25eb733559af01fe5f2af69bd75d498b.ReportSource = new CommonBSEregulation_Galvinia(ClientName, xrLabel40Text, cFirstHoldername, string.Empty, string.Empty, string.Empty, string.Empty, Clientcode, NameofClient, cBCmembercode, cIPVerfificationRef, cInstPhysical, cEntryBandCode, cEntryBandDesc, cCustodianType, cDematAccountYear, "", "", "", "", cPOPlusCMCAN, cTradeMediumValue, cPOPlusCMCNAME, pcClientcode, this.ComponyLogo, this.SignLogo, "", "");
+                xrRegulationSubreport.ReportSource = new CommonBSEregulation_Galvinia(ClientName, xrLabel40Text, cFirstHoldername, string.Empty, string.Empty, string.Empty, string.Empty, Clientcode, NameofClient, cBCmembercode, cIPVerfificationRef, cInstPhysical, cEntryBandCode, cEntryBandDesc, cCustodianType, cDematAccountYear, "", "", "", "", cPOPlusCMCAN, cTradeMediumValue, cPOPlusCMCNAME, pcClientcode, this.ComponyLogo, this.SignLogo, "", "");
             }
-            else if (c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 0)
+            else if (dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 0)
             {
-                c25eb733559af01fe5f2af69bd75d498b.ReportSource = new CommonDPregulation_Galvinia(ClientName, xrLabel40Text, cFirstHoldername, string.Empty, string.Empty, string.Empty, string.Empty, Clientcode, NameofClient, cBCmembercode, cIPVerfificationRef, cInstPhysical, cEntryBandCode, cEntryBandDesc, cCustodianType, cDematAccountYear, "", "", "", "", cPOPlusCMCAN, cTradeMediumValue, cPOPlusCMCNAME, pcClientcode, cSpecialInstructions, strClientAddress, this.SignLogo, cDPClientName, cDPName, cPCName, cInstumentType, strIXVATO_CTT, xrLabel351Text, xrLabel37Text, label11Text, xrLabel28Text, xrLabel15Text);
+                xrRegulationSubreport.ReportSource = new CommonDPregulation_Galvinia(ClientName, xrLabel40Text, cFirstHoldername, string.Empty, string.Empty, string.Empty, string.Empty, Clientcode, NameofClient, cBCmembercode, cIPVerfificationRef, cInstPhysical, cEntryBandCode, cEntryBandDesc, cCustodianType, cDematAccountYear, "", "", "", "", cPOPlusCMCAN, cTradeMediumValue, cPOPlusCMCNAME, pcClientcode, cSpecialInstructions, strClientAddress, this.SignLogo, cDPClientName, cDPName, cPCName, cInstumentType, strIXVATO_CTT, xrLabel351Text, xrLabel37Text, label11Text, xrLabel28Text, xrLabel15Text);
             }
-            else if (c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
+            else if (dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
             {
-                c25eb733559af01fe5f2af69bd75d498b.ReportSource = new CommonBSEregulation_Galvinia(ClientName, xrLabel40Text, cFirstHoldername, string.Empty, string.Empty, string.Empty, string.Empty, Clientcode, NameofClient, cBCmembercode, cIPVerfificationRef, cInstPhysical, cEntryBandCode, cEntryBandDesc, cCustodianType, cDematAccountYear, "", "", "", "", cPOPlusCMCAN, cTradeMediumValue, cPOPlusCMCNAME, pcClientcode, this.ComponyLogo, this.SignLogo, "", "");
+                xrRegulationSubreport.ReportSource = new CommonBSEregulation_Galvinia(ClientName, xrLabel40Text, cFirstHoldername, string.Empty, string.Empty, string.Empty, string.Empty, Clientcode, NameofClient, cBCmembercode, cIPVerfificationRef, cInstPhysical, cEntryBandCode, cEntryBandDesc, cCustodianType, cDematAccountYear, "", "", "", "", cPOPlusCMCAN, cTradeMediumValue, cPOPlusCMCNAME, pcClientcode, this.ComponyLogo, this.SignLogo, "", "");
 
-                c6af30aa5b6102f406ad4ffa49b22cc60.ReportSource = new CommonDPregulation_Galvinia(ClientName, xrLabel40Text, cFirstHoldername, string.Empty, string.Empty, string.Empty, string.Empty, Clientcode, NameofClient, cBCmembercode, cIPVerfificationRef, cInstPhysical, cEntryBandCode, cEntryBandDesc, cCustodianType, cDematAccountYear, "", "", "", "", cPOPlusCMCAN, cTradeMediumValue, cPOPlusCMCNAME, pcClientcode, cSpecialInstructions, strClientAddress, this.SignLogo, cDPClientName, cDPName, cPCName, cInstumentType, strIXVATO_CTT, xrLabel351Text, xrLabel37Text, label11Text, xrLabel28Text, xrLabel15Text);
+                xrDpRegulationSubreport.ReportSource = new CommonDPregulation_Galvinia(ClientName, xrLabel40Text, cFirstHoldername, string.Empty, string.Empty, string.Empty, string.Empty, Clientcode, NameofClient, cBCmembercode, cIPVerfificationRef, cInstPhysical, cEntryBandCode, cEntryBandDesc, cCustodianType, cDematAccountYear, "", "", "", "", cPOPlusCMCAN, cTradeMediumValue, cPOPlusCMCNAME, pcClientcode, cSpecialInstructions, strClientAddress, this.SignLogo, cDPClientName, cDPName, cPCName, cInstumentType, strIXVATO_CTT, xrLabel351Text, xrLabel37Text, label11Text, xrLabel28Text, xrLabel15Text);
             }
         }
 
@@ -99,22 +99,22 @@ namespace SolvoRa.Report.Report.MainReport
             string cInstumentType = c7b75eff602becbeec4e9e8c50194f1c4.Text;
             string strIXVATO_CTT = c7b75eff602becbeec4e9e8c50194f1c4.Text;
             string xrLabel351Text = c03e985a9da56a368c1a5b0615dce223d.Text;
-            string xrLabel40Text = c6453b4c75181e460e144309683c57ae5.Text;
+            string xrLabel40Text = xrTraderName.Text;
             string xrLabel37Text = cb8851b1535a7ee43dd20b21bc167fd93.Text;
             string label11Text = cc41f67371326dd816978abc565f7d443.Text;
             string xrLabel28Text = c6c5267c52db22ddfa8b9dbe4546edac3.Text;
-            string xrLabel15Text = ccc8b9567d4e4472c7c8267bc8bc814bd.Text;
-            string cSpecialInstructions = c35b0928d1fd0575c7f1093346e6cc61f;
-            if (c204f5f52446b4777f28fd7348532a628 == "C")
+            string xrLabel15Text = xrBranchTitle.Text;
+            string cSpecialInstructions = clientLogoUrl2;
+            if (currentColumnValue == "C")
                 cSpecialInstructions = c5bb0eccd3b0df82a533de01cdb8e86df;
             string strClientAddress = ca16ecf1cc113a2d5107608faaae78518;
 
-            cbf54657b4f7e917873b9ab6e112a09fc.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
+            xrCompanyLogo.Sizing = DevExpress.XtraPrinting.ImageSizeMode.StretchImage;
 
 
             // This takes the same arguments as the depository case in GroupHeader1, so both
             // headers print matching notes for a row.
-            c6af30aa5b6102f406ad4ffa49b22cc60.ReportSource = new CommonDPregulation_Galvinia(ClientName, xrLabel40Text, cFirstHoldername, string.Empty, string.Empty, string.Empty, string.Empty, Clientcode, NameofClient, cBCmembercode, cIPVerfificationRef, cInstPhysical, cEntryBandCode, cEntryBandDesc, cCustodianType, cDematAccountYear, "", "", "", "", cPOPlusCMCAN, cTradeMediumValue, cPOPlusCMCNAME, pcClientcode, cSpecialInstructions, strClientAddress, this.SignLogo, cDPClientName, cDPName, cPCName, cInstumentType, strIXVATO_CTT, xrLabel351Text, xrLabel37Text, label11Text, xrLabel28Text, xrLabel15Text);
+            xrDpRegulationSubreport.ReportSource = new CommonDPregulation_Galvinia(ClientName, xrLabel40Text, cFirstHoldername, string.Empty, string.Empty, string.Empty, string.Empty, Clientcode, NameofClient, cBCmembercode, cIPVerfificationRef, cInstPhysical, cEntryBandCode, cEntryBandDesc, cCustodianType, cDematAccountYear, "", "", "", "", cPOPlusCMCAN, cTradeMediumValue, cPOPlusCMCNAME, pcClientcode, cSpecialInstructions, strClientAddress, this.SignLogo, cDPClientName, cDPName, cPCName, cInstumentType, strIXVATO_CTT, xrLabel351Text, xrLabel37Text, label11Text, xrLabel28Text, xrLabel15Text);
 
         }
 
@@ -171,7 +171,7 @@ namespace SolvoRa.Report.Report.MainReport
 
         private void xrLabel25_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (c07a7742a65442d70d6524e516812b207 == "final")
+            if (firmNo == "final")
             {
             }
         }
@@ -195,11 +195,11 @@ namespace SolvoRa.Report.Report.MainReport
             // The image and the message are hidden first, and each matching entry then overwrites
             // them, so the last matching entry in the list decides the image. A null or empty list
             // leaves both controls as they are.
-            if (c5c47aee0225eedb2b145ec6322cd4094 != null && Enumerable.Count<AdsReportImage>(c5c47aee0225eedb2b145ec6322cd4094) > 0)
+            if (reportImages != null && Enumerable.Count<AdsReportImage>(reportImages) > 0)
             {
-                this.c0b074c300b056780f0f3ad048994983e.Visible = this.c5dc69227f206c72d0ada0fb058a54265.Visible = false;
+                this.c0b074c300b056780f0f3ad048994983e.Visible = this.xrSpecialMessage.Visible = false;
 
-                foreach (AdsReportImage objItem in c5c47aee0225eedb2b145ec6322cd4094)
+                foreach (AdsReportImage objItem in reportImages)
                 {
                     // Branch, family and client ranges are inclusive on both ends and compared as
                     // trimmed strings, not numbers. For example, "10" falls between "1" and "2".
@@ -238,8 +238,8 @@ namespace SolvoRa.Report.Report.MainReport
                     // message shows it. The last non-blank one wins.
                     if (!string.IsNullOrWhiteSpace(objItem.cspecialmessage))
                     {
-                        this.c5dc69227f206c72d0ada0fb058a54265.Visible = true;
-                        this.c5dc69227f206c72d0ada0fb058a54265.Text = objItem.cspecialmessage;
+                        this.xrSpecialMessage.Visible = true;
+                        this.xrSpecialMessage.Text = objItem.cspecialmessage;
                     }
 
                 }
@@ -254,17 +254,17 @@ namespace SolvoRa.Report.Report.MainReport
                 cad80754dc922c07bd94f5efdccde931b = 1;
 
             if (Convert.ToDouble(GetCurrentColumnValue("cBSEiSecureL")) == 1)
-                c6937d0996a0122c3e1fc720647c3a34c = 1;
+                dpRegulationFlag = 1;
         }
 
         private void GroupHeader3_BeforePrint_1(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // This field is stored for GroupHeader1 and GroupHeader2, which read it to choose
             // special instructions.
-            c204f5f52446b4777f28fd7348532a628 = Convert.ToString(GetCurrentColumnValue("cTradeMediumCode")).Trim();
+            currentColumnValue = Convert.ToString(GetCurrentColumnValue("cTradeMediumCode")).Trim();
             // Trade medium "C", in any case, selects the "C" signature. Every other code,
             // including an empty one, falls back to "ZALVITRO".
-            if (c204f5f52446b4777f28fd7348532a628.ToUpper() == "C")
+            if (currentColumnValue.ToUpper() == "C")
                 strf_CommonSignature(("C"));
             else
                 strf_CommonSignature(("ZALVITRO"));

@@ -57,7 +57,7 @@ namespace SolvoRa.Report.Report.MainReport
                         // When that flag is set, a contract with an odd page count needs a blank
                         // page after it, so its sheets end on a back side and the next contract
                         // starts on a fresh sheet.
-                        if (c89390da3aa0774901e7429f1a0ab6054 && tmp.Count % 2 != 0)
+                        if (duplexPrinting && tmp.Count % 2 != 0)
                         {
                             // This records the page count straight after this contract's pages,
                             // before any blank is inserted. The blank pages are inserted
@@ -85,7 +85,7 @@ namespace SolvoRa.Report.Report.MainReport
                     string fileName = @"\\Altri_" + Guid.NewGuid().ToString();
                     fileName = string.Format(@"{0}ReportExports\{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, fileName);
                     altriClienti_prevReport.ExportToPdf(fileName);
-                    c925a95a1b81359dcb10cb6b1c6aa9f14.Add(fileName);
+                    generatedFileList.Add(fileName);
                 }
                 foreach (int item in range)
                 {
@@ -107,10 +107,10 @@ namespace SolvoRa.Report.Report.MainReport
                         elencoCashFlow.Add(cx.thisContract);
                         // When the flag on this parameter is set, a cover letter follows each
                         // contract page. A blank page takes the letter's place when
-                        // c89390da3aa0774901e7429f1a0ab6054 is true.
+                        // duplexPrinting is true.
                         if ((bool)(cb6a20250b92af95299947ec08dac916e.Value))
                         {
-                            if (!c89390da3aa0774901e7429f1a0ab6054)
+                            if (!duplexPrinting)
                             {
                                 InlandLetter inland = new InlandLetter();
                                 List<CpmmonContractEntity> inlandList = new List<CpmmonContractEntity>();
@@ -142,7 +142,7 @@ namespace SolvoRa.Report.Report.MainReport
                             string partName = @"\\PrevReport_" + Guid.NewGuid().ToString();
                             partName = string.Format(@"{0}ReportExports\{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, partName);
                             prevReport.ExportToPdf(partName);
-                            c1e42415df0309e7d322239e0d61ed6b1.Add(partName);
+                            zipFileList.Add(partName);
                             prevReport = new XtraReport();
                         }
                     }
@@ -152,7 +152,7 @@ namespace SolvoRa.Report.Report.MainReport
                     string fileName = @"\\PrevReport_" + Guid.NewGuid().ToString();
                     fileName = string.Format(@"{0}ReportExports\{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, fileName);
                     prevReport.ExportToPdf(fileName);
-                    c1e42415df0309e7d322239e0d61ed6b1.Add(fileName);
+                    zipFileList.Add(fileName);
                 }
                 // No contract went into either output, for example because there were no
                 // bookmarks, so the whole generated document is exported as one "Altri" file.
@@ -162,7 +162,7 @@ namespace SolvoRa.Report.Report.MainReport
                     fileName = string.Format(@"{0}ReportExports\{1}.pdf", AppDomain.CurrentDomain.BaseDirectory, fileName);
                     altriClienti_prevReport.Pages.AddRange(Pages);
                     altriClienti_prevReport.ExportToPdf(fileName);
-                    c925a95a1b81359dcb10cb6b1c6aa9f14.Add(fileName);
+                    generatedFileList.Add(fileName);
                 }
                 if (intestazioneClienti.Count > 0)
                 { 
@@ -175,7 +175,7 @@ namespace SolvoRa.Report.Report.MainReport
                     {
                         File.AppendAllText(info, string.Format("\r\n{0};{1};{2}", c.Code, c.ClientName, (c.ClientAddress ?? "").Replace("\r", "").Replace("\n", " ")));
                     }
-                    c925a95a1b81359dcb10cb6b1c6aa9f14.Add(info);
+                    generatedFileList.Add(info);
                 }
                 // This writes the same list format for the contracts in the batched output, and
                 // the file is added to that output's list.
@@ -189,7 +189,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                         File.AppendAllText(info, string.Format("\r\n{0};{1};{2}", c.Code, c.ClientName, (c.ClientAddress ?? "").Replace("\r", "").Replace("\n", " ")));
                     }
-                    c1e42415df0309e7d322239e0d61ed6b1.Add(info);
+                    zipFileList.Add(info);
                 }
             }
             catch (Exception ex)
@@ -208,7 +208,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// </summary>
         private CpmmonContractEntity contractEntities_Select(string code)
         {
-            return cf9c2ba9951cd83287ab3340bd25bf6f0.Where(x => x.Code == code).Select(x => new CpmmonContractEntity
+            return lstInfo.Where(x => x.Code == code).Select(x => new CpmmonContractEntity
             {
                 Code = x.Code,
                 InvoiceDate = x.InvoiceDate,
@@ -348,9 +348,9 @@ namespace SolvoRa.Report.Report.MainReport
             // This chooses between the truncating Double2Dig path and plain two-decimal
             // formatting, depending on whether the current Amount is empty.
             if (String.IsNullOrWhiteSpace(((object)GetCurrentColumnValue("Amount")).ToString()))
-                ce00a919896baf719a5642e43cab25b5a.Text = Double2Dig(ce00a919896baf719a5642e43cab25b5a.Text);
+                xrAmount.Text = Double2Dig(xrAmount.Text);
             else
-                ce00a919896baf719a5642e43cab25b5a.Text = string.Format("{0:0.##}", Convert.ToDouble(ce00a919896baf719a5642e43cab25b5a.Text));
+                xrAmount.Text = string.Format("{0:0.##}", Convert.ToDouble(xrAmount.Text));
         }
 
         private void xrTableCell89_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
@@ -377,14 +377,14 @@ namespace SolvoRa.Report.Report.MainReport
                 // rounded to a whole number and the value itself. For example, 12.345 becomes
                 // 12.35, which rounds to 12, giving a correction of -0.35.
                 bool result = Double.TryParse(string.Format("{0:0.##}", c30fd0a9ad81669d8c884afc430e597c4), out flagIntContract);
-                ca0809c0835f33006ef3ba30dd1c7c233 = Math.Round(flagIntContract, MidpointRounding.AwayFromZero) - flagIntContract;
+                roundOffAmount = Math.Round(flagIntContract, MidpointRounding.AwayFromZero) - flagIntContract;
                 // A zero correction means the value was already whole, so the row is hidden.
-                if (ca0809c0835f33006ef3ba30dd1c7c233 != 0)
+                if (roundOffAmount != 0)
                 {
 
-                    c00a70f0c5e728d4a8e646bc44af65710.Text = String.Format("{0:0.##}", ca0809c0835f33006ef3ba30dd1c7c233);
+                    xrRoundOff.Text = String.Format("{0:0.##}", roundOffAmount);
                     // The corrections are summed across rows into this running total.
-                    ca759cc511185499ff37f9e49fa6c5957 += ca0809c0835f33006ef3ba30dd1c7c233;
+                    netAmountTotal += roundOffAmount;
                     e.Cancel = false;
 
                 }
@@ -398,7 +398,7 @@ namespace SolvoRa.Report.Report.MainReport
             // The footer shows the base value plus the last correction, which gives the
             // whole-number total when the base has no more than two decimals. For example, 12.35 +
             // (-0.35) = 12.
-            e.Result = c30fd0a9ad81669d8c884afc430e597c4 + ca0809c0835f33006ef3ba30dd1c7c233;
+            e.Result = c30fd0a9ad81669d8c884afc430e597c4 + roundOffAmount;
             e.Handled = true;
         }
 
@@ -418,11 +418,11 @@ namespace SolvoRa.Report.Report.MainReport
                 }
                 else
                 {
-                    if (!String.IsNullOrWhiteSpace(code) && c2df4adf7d763dad7646f1774199f1539 != null && c2df4adf7d763dad7646f1774199f1539.Count > 0)
+                    if (!String.IsNullOrWhiteSpace(code) && cpFinanceBalances != null && cpFinanceBalances.Count > 0)
                     {
                         // Only the first balance entry for the contract code is used for the note.
                         // With no entry for that code, the row is hidden.
-                        List<CpFinanceBalance> tmpElencoIntCompra = c2df4adf7d763dad7646f1774199f1539.Where(x => x.Code == code).ToList();
+                        List<CpFinanceBalance> tmpElencoIntCompra = cpFinanceBalances.Where(x => x.Code == code).ToList();
                         if (tmpElencoIntCompra.Count == 0)
                         {
                             e.Cancel = true;
@@ -436,7 +436,7 @@ namespace SolvoRa.Report.Report.MainReport
                         string z = CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol;
 
 
-                        c460f50605688035a36aec569ca5f5e7b.Text =
+                        xrFinanceBalance.Text =
                         "Interessi a credito di merito di: Euro " +
                         string.Format("{0:0.##}", Convert.ToDouble(tmpElencoIntCompra[0].FinanceBalance)) + " IVA ESCLUSA " +
                         (Convert.ToDouble(tmpElencoIntCompra[0].FinanceBalance) > 0 ? "(addebito)" : "(accredito)");

@@ -37,17 +37,17 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 c1a9bb0baef1bec082441b214f33f9faa += 1;
                 c6b4774bff2dba830ca0c5235f1669d77 += d;
-                c97276ee184439033aefc5c186fc4ce8a += j;
+                amountSum += j;
             }
             else if (obj.ToString() == "S")
             {
-                cc897005ee3f3117335026063cc6751ea += 1;
+                sellCount += 1;
                 c2cfec0f4d13c80443f50d4a9fd10add4 += i;
-                ce102b62da3e0d9976b22311e1bd776ca += l;
+                amountTotal += l;
             }
 
             c45141edafc3a54b6847576e19063a431 += k;
-            c727f09eadab5f3de0401df38f8c95608 += m;
+            sumForAverage += m;
 
             #endregion Calculate Total Qty
         }
@@ -58,20 +58,20 @@ namespace SolvoRa.Report.Report.MainReport
         private void xrTableCell10_SummaryReset(object sender, EventArgs e)
         {
             c1a9bb0baef1bec082441b214f33f9faa = 0;
-            cc897005ee3f3117335026063cc6751ea = 0;
+            sellCount = 0;
             c242f301b6e7966ea1b266fbe6c2788ab = 0;
             c6b4774bff2dba830ca0c5235f1669d77 = 0;
             c2cfec0f4d13c80443f50d4a9fd10add4 = 0;
             c45141edafc3a54b6847576e19063a431 = 0;
-            c97276ee184439033aefc5c186fc4ce8a = 0;
-            ce102b62da3e0d9976b22311e1bd776ca = 0;
-            c727f09eadab5f3de0401df38f8c95608 = 0.0;
+            amountSum = 0;
+            amountTotal = 0;
+            sumForAverage = 0.0;
         }
 
         private void xrTableCell34_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // A total of exactly 0 is labelled PayOut.
-            if (ca759cc511185499ff37f9e49fa6c5957 > 0)
+            if (netAmountTotal > 0)
             {
                 c38aff2a056ccd27e6a84059c8395f18a.Text = "PayIn :";
             }
@@ -86,12 +86,12 @@ namespace SolvoRa.Report.Report.MainReport
             double Payin;
             // A PAYIN value that does not parse adds 0.
             bool res = double.TryParse(Convert.ToString(GetCurrentColumnValue("PAYIN")), out Payin);
-            ca759cc511185499ff37f9e49fa6c5957 = ca759cc511185499ff37f9e49fa6c5957 + Payin;
+            netAmountTotal = netAmountTotal + Payin;
         }
 
         private void xrTableCell42_SummaryReset(object sender, EventArgs e)
         {
-            ca759cc511185499ff37f9e49fa6c5957 = 0.0;
+            netAmountTotal = 0.0;
         }
 
         private void xrTableCell64_SummaryGetResult(object sender, DevExpress.XtraReports.UI.SummaryGetResultEventArgs e)
@@ -101,7 +101,7 @@ namespace SolvoRa.Report.Report.MainReport
             // division by zero.
             if (c2cfec0f4d13c80443f50d4a9fd10add4 != 0)
             {
-                e.Result = Math.Abs(ce102b62da3e0d9976b22311e1bd776ca / c2cfec0f4d13c80443f50d4a9fd10add4);
+                e.Result = Math.Abs(amountTotal / c2cfec0f4d13c80443f50d4a9fd10add4);
             }
             else { e.Result = 0; }
             // Handled must be true so the report shows this Result instead of its own summary.
@@ -114,7 +114,7 @@ namespace SolvoRa.Report.Report.MainReport
             // unsigned. A zero quantity shows 0.
             if (c45141edafc3a54b6847576e19063a431 != 0)
             {
-                e.Result = Math.Abs(c727f09eadab5f3de0401df38f8c95608 / c45141edafc3a54b6847576e19063a431);
+                e.Result = Math.Abs(sumForAverage / c45141edafc3a54b6847576e19063a431);
             }
             else { e.Result = 0; }
             e.Handled = true;
@@ -125,7 +125,7 @@ namespace SolvoRa.Report.Report.MainReport
             // Average buy rate is the summed brokapp divided by the buy quantity. Example: -1200 /
             // 200 gives 6.
             if (c6b4774bff2dba830ca0c5235f1669d77 != 0) {
-                e.Result = Math.Abs(c97276ee184439033aefc5c186fc4ce8a / c6b4774bff2dba830ca0c5235f1669d77);
+                e.Result = Math.Abs(amountSum / c6b4774bff2dba830ca0c5235f1669d77);
             }
             else { e.Result = 0; }
             e.Handled = true;
@@ -135,8 +135,8 @@ namespace SolvoRa.Report.Report.MainReport
         {
             #region Sub Report Loading
 
-            c19f388f2f73055e5befa26f0632e41c8.ReportSource = new ContractExchangeHelper(c07a7742a65442d70d6524e516812b207, c204f5f52446b4777f28fd7348532a628);
-            (c19f388f2f73055e5befa26f0632e41c8.ReportSource as DevExpress.XtraReports.UI.XtraReport).DataSource = c1f873a68f610673aecfc630823be6e78;
+            xrContractExchangeSubreport.ReportSource = new ContractExchangeHelper(firmNo, currentColumnValue);
+            (xrContractExchangeSubreport.ReportSource as DevExpress.XtraReports.UI.XtraReport).DataSource = c1f873a68f610673aecfc630823be6e78;
 
             bool isEquity_tax;
             // When c0645d60316ea7736aab7451be4dd2b5a equals _FO, or the row has no SETT_TYPE, the
@@ -157,16 +157,16 @@ namespace SolvoRa.Report.Report.MainReport
                 // source that was not set.
                 if (Convert.ToInt64(Parameters["BranchId"].Value) != 9)
                 {
-                    c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper_GST(Parameters["BranchId"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, c204f5f52446b4777f28fd7348532a628, "");
+                    c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper_GST(Parameters["BranchId"].Value.ToString(), parameterValue, firmNo, currentColumnValue, "");
                     // Branches 1 and 2 use the master GST details helper, and every other branch
                     // uses the per-exchange one.
                     if (Convert.ToInt16(Parameters["BranchId"].Value) == 1 || Convert.ToInt16(Parameters["BranchId"].Value) == 2)
                     {
-                        c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(Parameters["BranchId"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207);
+                        xrGstDetailsSubreport.ReportSource = new ContractSummaryHelperMaster_NewGSTDetails(Parameters["BranchId"].Value.ToString(), parameterValue, firmNo);
                     }
                     else
                     {
-                        c39f529b6ea9fac148b76371c9d6e345c.ReportSource = new ContractSummaryHelper_GSTDetails(Parameters["BranchId"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, c204f5f52446b4777f28fd7348532a628, "");
+                        xrGstDetailsSubreport.ReportSource = new ContractSummaryHelper_GSTDetails(Parameters["BranchId"].Value.ToString(), parameterValue, firmNo, currentColumnValue, "");
                     }
 
                 }
@@ -175,7 +175,7 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 if (Convert.ToInt64(Parameters["BranchId"].Value) != 9)
                 {
-                    c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper(Parameters["BranchId"].Value.ToString(), cd02b111e549d55b0b303e8ac4eff0313, c07a7742a65442d70d6524e516812b207, "");
+                    c8eea5889209249c10e5aa77ea6002d58.ReportSource = new ContractSummaryHelper(Parameters["BranchId"].Value.ToString(), parameterValue, firmNo, "");
                 }
             }
 
@@ -183,8 +183,8 @@ namespace SolvoRa.Report.Report.MainReport
             // Duplicate summary rows are dropped with ListComparerGroup before the totals are
             // computed. Each row that remains is changed in place and then becomes the data source
             // of the summary subreports.
-            ca4ae082606e4f9967c14d3ad9e7b901a = ca4ae082606e4f9967c14d3ad9e7b901a.Distinct(objgrp).ToList();
-            foreach (var item in ca4ae082606e4f9967c14d3ad9e7b901a)
+            summaryHelperList = summaryHelperList.Distinct(objgrp).ToList();
+            foreach (var item in summaryHelperList)
             {
                 double totalcommchrg = (item.PayInPayout + item.IXVATO + item.CTT + item.ServiceTax + item.ExchangeTransferCharge + item.SebiTurnoverChg + item.StampDuty + item.NetTotal + item.Other);
 
@@ -236,31 +236,31 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 if (Convert.ToInt64(Parameters["IsGST"].Value) == 1)
                 {
-                    (c39f529b6ea9fac148b76371c9d6e345c.ReportSource as DevExpress.XtraReports.UI.XtraReport).DataSource = ca4ae082606e4f9967c14d3ad9e7b901a;
+                    (xrGstDetailsSubreport.ReportSource as DevExpress.XtraReports.UI.XtraReport).DataSource = summaryHelperList;
                 }
             }
             if (Convert.ToInt64(Parameters["BranchId"].Value) != 9)
             {
-                (c8eea5889209249c10e5aa77ea6002d58.ReportSource as DevExpress.XtraReports.UI.XtraReport).DataSource = ca4ae082606e4f9967c14d3ad9e7b901a;
+                (c8eea5889209249c10e5aa77ea6002d58.ReportSource as DevExpress.XtraReports.UI.XtraReport).DataSource = summaryHelperList;
             }
             // The collected summaries are cleared after the subreports have taken the list, so the
             // next group starts empty. The subreports hold the old list object and keep it.
-            cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
-            ca4ae082606e4f9967c14d3ad9e7b901a = new List<SummaryHelper>();
+            currentSummary = new SummaryHelper();
+            summaryHelperList = new List<SummaryHelper>();
             #endregion Sub Report Loading
             c7a0291db730dade24cdf2cfe1e129e63.Visible = false;
-            c186ee280b57685800f3ddc6711f4bda9.Visible = false;
+            GroupFooterSecond.Visible = false;
             // The first label shows when exactly one of the two flags is 1. Both labels show when
             // both flags are 1.
-            if ((c6937d0996a0122c3e1fc720647c3a34c == 1) && (cad80754dc922c07bd94f5efdccde931b == 0) || ((cad80754dc922c07bd94f5efdccde931b == 1) && (c6937d0996a0122c3e1fc720647c3a34c == 0)))
+            if ((dpRegulationFlag == 1) && (cad80754dc922c07bd94f5efdccde931b == 0) || ((cad80754dc922c07bd94f5efdccde931b == 1) && (dpRegulationFlag == 0)))
             {
                 c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
             }
 
-            if (c6937d0996a0122c3e1fc720647c3a34c == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
+            if (dpRegulationFlag == 1 && cad80754dc922c07bd94f5efdccde931b == 1)
             {
                 c7a0291db730dade24cdf2cfe1e129e63.Visible = true;
-                c186ee280b57685800f3ddc6711f4bda9.Visible = true;
+                GroupFooterSecond.Visible = true;
             }
 
 
@@ -286,13 +286,13 @@ namespace SolvoRa.Report.Report.MainReport
             string ExchangeType = ((GetCurrentColumnValue("disp_auction_part")).ToString());
             string ExchangesettNo = (Convert.ToString(GetCurrentColumnValue("SETT_NO")).Trim());
             // The label has the form scripCd-series-disp_auction_part.
-            cf59733b3efb6ed29853746e1c7222745.Exchange = string.Format("{0}-{1}-{2}", Exchangeseg, ExchangeSeries, ExchangeType);
-            cf59733b3efb6ed29853746e1c7222745.ServiceTaxLabel = ce5d42dbee276f5e60e9296a1aa90f6fe;
-            cf59733b3efb6ed29853746e1c7222745.GSTHeader1 = ce6f31f8b30bc92ed99f6712ee8dc51ab;
-            cf59733b3efb6ed29853746e1c7222745.GSTHeader2 = ce8067f3c8c077a720306b15bde572e22;
-            cf59733b3efb6ed29853746e1c7222745.GSTHeader3 = c757741a7df9e9472b61b5372c6a2519d;
-            cf59733b3efb6ed29853746e1c7222745.GSTHeader4 = c401c2fcb277c3eb566263220b1b2a3c0;
-            AddToTotals(cf59733b3efb6ed29853746e1c7222745, Exchange, Amount, NetAmount, ExchangesettNo);
+            currentSummary.Exchange = string.Format("{0}-{1}-{2}", Exchangeseg, ExchangeSeries, ExchangeType);
+            currentSummary.ServiceTaxLabel = serviceTaxLabel;
+            currentSummary.GSTHeader1 = gstHeader1;
+            currentSummary.GSTHeader2 = gstHeader2;
+            currentSummary.GSTHeader3 = gstHeader3;
+            currentSummary.GSTHeader4 = gstHeader4;
+            AddToTotals(currentSummary, Exchange, Amount, NetAmount, ExchangesettNo);
             double payIn;
             double.TryParse(Convert.ToString(GetCurrentColumnValue("PAYIN")), out payIn);
             c30fd0a9ad81669d8c884afc430e597c4 += payIn;
@@ -303,16 +303,16 @@ namespace SolvoRa.Report.Report.MainReport
             // A fresh SummaryHelper is made per detail table so rows do not share one object once
             // it has been added to the list.
             c30fd0a9ad81669d8c884afc430e597c4 = 0;
-            cf59733b3efb6ed29853746e1c7222745 = new SummaryHelper();
+            currentSummary = new SummaryHelper();
         }
 
         private void xrTableCell131_BeforePrint_GST(object sender, TextFormatEventArgs e)
         {
             // PayInPayout is rounded to two decimals before the object joins the list.
-            cf59733b3efb6ed29853746e1c7222745.PayInPayout = Convert.ToDouble(cf59733b3efb6ed29853746e1c7222745.PayInPayout.ToString("0.00"));
+            currentSummary.PayInPayout = Convert.ToDouble(currentSummary.PayInPayout.ToString("0.00"));
             // The same object is added each time this runs, so it appears in the list more than
             // once until Distinct removes the copies.
-            ca4ae082606e4f9967c14d3ad9e7b901a.Add(cf59733b3efb6ed29853746e1c7222745);
+            summaryHelperList.Add(currentSummary);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace SolvoRa.Report.Report.MainReport
         private DevExpress.XtraReports.UI.XRTableCell c264028115bd34f4b3c6d3704e5a0fdbf;
         private DevExpress.XtraReports.UI.XRTableCell c311d421b9b9dbf0356bd640d7affbdcb;
         private DevExpress.XtraReports.UI.XRTableCell c35a36cd23fa19880170efeb99ebb81d6;
-        private double c41d3e4885b4ddf39dd0416217560af4b;
+        private double amountForWords;
         private DevExpress.XtraReports.UI.XRTableCell c51e482411a90491ebeda51fc291abade;
         private DevExpress.XtraReports.UI.XRTableCell c52ccc7c5e0c20551cbb2d6e127a4474b;
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32;
@@ -19,7 +19,7 @@ namespace SolvoRa.Report.Report.MainReport
         private DevExpress.XtraReports.UI.XRTableCell c6d496b9c0a5c9e354e35f64f0a5dedce;
         private DevExpress.XtraReports.UI.XRTableCell c710254d80f9d4d4ed253bccd57145b39;
         private DevExpress.XtraReports.UI.XRTableCell c7bc341db2eb3f9441d861b704562cc22;
-        private string c905c7ccedfee721be6edbb618f7f7954;
+        private string currencyCode;
         private DevExpress.XtraReports.UI.XRTableCell ca7e3d60a0d30248a97283e12de5b2e84;
         private DevExpress.XtraReports.UI.XRTableCell cadc995edbe5b57fbb34b40cc6e25af75;
         private DevExpress.XtraReports.UI.XRTableCell cc41f67371326dd816978abc565f7d443;

@@ -13,13 +13,13 @@ namespace SolvoRa.Report.Report.MainReport
         /// </summary>
         private void AmountInWords_PrintOnPage(object sender, PrintOnPageEventArgs e)
         {
-            if (c41d3e4885b4ddf39dd0416217560af4b > 0d)
+            if (amountForWords > 0d)
             {
-                c58430640879c8d2c17a75177ab2590ee.Text = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(255967), ExtendedMethods.GetNoInWords(c41d3e4885b4ddf39dd0416217560af4b));
+                c58430640879c8d2c17a75177ab2590ee.Text = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(255967), ExtendedMethods.GetNoInWords(amountForWords));
             }
             else
             {
-                c58430640879c8d2c17a75177ab2590ee.Text = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256034), ExtendedMethods.GetNoInWords(c41d3e4885b4ddf39dd0416217560af4b));
+                c58430640879c8d2c17a75177ab2590ee.Text = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(256034), ExtendedMethods.GetNoInWords(amountForWords));
             }
         }
 
@@ -35,13 +35,13 @@ namespace SolvoRa.Report.Report.MainReport
         /// </summary>
         private void TaxCaptionCell_BeforePrint(object sender, CancelEventArgs e)
         {
-            if (c905c7ccedfee721be6edbb618f7f7954 != A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2217))
+            if (currencyCode != A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2217))
             {
                 // The value text is trimmed and upper-cased so the comparisons below ignore case
                 // and surrounding spaces. The caption on the next lines is normalised the same way
                 // before it is compared.
                 string valueText = !string.IsNullOrWhiteSpace(ccb5c4fe0ed36d27218752feed0ab35af.Text.Trim().ToUpper()) ? ccb5c4fe0ed36d27218752feed0ab35af.Text.Trim().ToUpper() : "";
-                if (c905c7ccedfee721be6edbb618f7f7954 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(317539) || c905c7ccedfee721be6edbb618f7f7954 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(271657))
+                if (currencyCode == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(317539) || currencyCode == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(271657))
                 {
                     string caption = c35a36cd23fa19880170efeb99ebb81d6.Text.Trim().ToUpper();
                     if (caption == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(177595) && valueText == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(320291))
@@ -73,7 +73,7 @@ namespace SolvoRa.Report.Report.MainReport
         private void FirstTaxRateCell_BeforePrint(object sender, CancelEventArgs e)
         {
             XRTableCell cell = c52ccc7c5e0c20551cbb2d6e127a4474b;
-            string prefix = c905c7ccedfee721be6edbb618f7f7954 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(210941) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(163392) : "";
+            string prefix = currencyCode == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(210941) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(163392) : "";
             string label = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(321569);
             // This test is written as "== 0" with the branches swapped, while the other three rate
             // cells use "!= 0". The outcome is the same for all four cells.
@@ -90,7 +90,7 @@ namespace SolvoRa.Report.Report.MainReport
         private void SecondTaxRateCell_BeforePrint(object sender, CancelEventArgs e)
         {
             XRTableCell cell = c6937483495cde0547abab66ca59c30a4;
-            string prefix = c905c7ccedfee721be6edbb618f7f7954 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(210941) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(163392) : "";
+            string prefix = currencyCode == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(210941) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(163392) : "";
             string label = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(321585);
             string rate = Convert.ToDouble(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(255561))) != 0d
                 ? Convert.ToString(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(255561))) + A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(163288)
@@ -105,7 +105,7 @@ namespace SolvoRa.Report.Report.MainReport
         private void ThirdTaxRateCell_BeforePrint(object sender, CancelEventArgs e)
         {
             XRTableCell cell = c710254d80f9d4d4ed253bccd57145b39;
-            string prefix = c905c7ccedfee721be6edbb618f7f7954 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(210941) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(163392) : "";
+            string prefix = currencyCode == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(210941) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(163392) : "";
             string label = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(321596);
             string rate = Convert.ToDouble(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(255584))) != 0d
                 ? Convert.ToString(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(255584))) + A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(163288)
@@ -120,7 +120,7 @@ namespace SolvoRa.Report.Report.MainReport
         private void FourthTaxRateCell_BeforePrint(object sender, CancelEventArgs e)
         {
             XRTableCell cell = c311d421b9b9dbf0356bd640d7affbdcb;
-            string prefix = c905c7ccedfee721be6edbb618f7f7954 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(210941) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(163392) : "";
+            string prefix = currencyCode == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(210941) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(163392) : "";
             string label = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(321607);
             string rate = Convert.ToDouble(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(255607))) != 0d
                 ? Convert.ToString(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(255607))) + A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(163288)
@@ -136,7 +136,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// </summary>
         private void TaxTotalCell_BeforePrint(object sender, CancelEventArgs e)
         {
-            if (c905c7ccedfee721be6edbb618f7f7954 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2212))
+            if (currencyCode == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2212))
             {
                 double first = Convert.ToDouble(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(255661)));
                 double second = Convert.ToDouble(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(255699)));
@@ -144,7 +144,7 @@ namespace SolvoRa.Report.Report.MainReport
                 double fourth = Convert.ToDouble(GetCurrentColumnValue(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(255741)));
                 cadc995edbe5b57fbb34b40cc6e25af75.Text = string.Format(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(174834), first + second + third + fourth);
             }
-            else if (c905c7ccedfee721be6edbb618f7f7954 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2217))
+            else if (currencyCode == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2217))
             {
                 double total = Convert.ToDouble(string.IsNullOrWhiteSpace(c23da66acbec437e2b9b641ba9eb3c0e5.Text) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) : c23da66acbec437e2b9b641ba9eb3c0e5.Text)
                     + Convert.ToDouble(string.IsNullOrWhiteSpace(cd2b00c3816dca2fb8c269ba6f7893e08.Text) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) : cd2b00c3816dca2fb8c269ba6f7893e08.Text)
@@ -185,7 +185,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// </summary>
         private void FirstTaxSumCell_BeforePrint(object sender, CancelEventArgs e)
         {
-            if (c905c7ccedfee721be6edbb618f7f7954 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2217))
+            if (currencyCode == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2217))
             {
                 double sum = Convert.ToDouble(string.IsNullOrWhiteSpace(c23da66acbec437e2b9b641ba9eb3c0e5.Text) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) : c23da66acbec437e2b9b641ba9eb3c0e5.Text)
                     + Convert.ToDouble(string.IsNullOrWhiteSpace(c264028115bd34f4b3c6d3704e5a0fdbf.Text) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) : c264028115bd34f4b3c6d3704e5a0fdbf.Text);
@@ -196,7 +196,7 @@ namespace SolvoRa.Report.Report.MainReport
 
         private void SecondTaxSumCell_BeforePrint(object sender, CancelEventArgs e)
         {
-            if (c905c7ccedfee721be6edbb618f7f7954 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2217))
+            if (currencyCode == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2217))
             {
                 double sum = Convert.ToDouble(string.IsNullOrWhiteSpace(cd2b00c3816dca2fb8c269ba6f7893e08.Text) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) : cd2b00c3816dca2fb8c269ba6f7893e08.Text)
                     + Convert.ToDouble(string.IsNullOrWhiteSpace(cf2a921093c6caab8458f4acf84186286.Text) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) : cf2a921093c6caab8458f4acf84186286.Text);
@@ -207,7 +207,7 @@ namespace SolvoRa.Report.Report.MainReport
 
         private void ThirdTaxSumCell_BeforePrint(object sender, CancelEventArgs e)
         {
-            if (c905c7ccedfee721be6edbb618f7f7954 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2217))
+            if (currencyCode == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2217))
             {
                 double sum = Convert.ToDouble(string.IsNullOrWhiteSpace(c6d496b9c0a5c9e354e35f64f0a5dedce.Text) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) : c6d496b9c0a5c9e354e35f64f0a5dedce.Text)
                     + Convert.ToDouble(string.IsNullOrWhiteSpace(c6c5267c52db22ddfa8b9dbe4546edac3.Text) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) : c6c5267c52db22ddfa8b9dbe4546edac3.Text);
@@ -218,7 +218,7 @@ namespace SolvoRa.Report.Report.MainReport
 
         private void FourthTaxSumCell_BeforePrint(object sender, CancelEventArgs e)
         {
-            if (c905c7ccedfee721be6edbb618f7f7954 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2217))
+            if (currencyCode == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2217))
             {
                 double sum = Convert.ToDouble(string.IsNullOrWhiteSpace(c7bc341db2eb3f9441d861b704562cc22.Text) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) : c7bc341db2eb3f9441d861b704562cc22.Text)
                     + Convert.ToDouble(string.IsNullOrWhiteSpace(cc41f67371326dd816978abc565f7d443.Text) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) : cc41f67371326dd816978abc565f7d443.Text);
@@ -234,7 +234,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// </summary>
         private void GrandTotalCell_BeforePrint(object sender, CancelEventArgs e)
         {
-            if (c905c7ccedfee721be6edbb618f7f7954 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2217))
+            if (currencyCode == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2217))
             {
                 double sum = Convert.ToDouble(string.IsNullOrWhiteSpace(cadc995edbe5b57fbb34b40cc6e25af75.Text) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) : cadc995edbe5b57fbb34b40cc6e25af75.Text)
                     + Convert.ToDouble(string.IsNullOrWhiteSpace(cc8fc4e9ff31bb80e154a69f9959e97d8.Text) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) : cc8fc4e9ff31bb80e154a69f9959e97d8.Text);
@@ -251,7 +251,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// </summary>
         private void SecondTaxTotalCell_BeforePrint(object sender, CancelEventArgs e)
         {
-            if (c905c7ccedfee721be6edbb618f7f7954 == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2217))
+            if (currencyCode == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(2217))
             {
                 double sum = Convert.ToDouble(string.IsNullOrWhiteSpace(c264028115bd34f4b3c6d3704e5a0fdbf.Text) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) : c264028115bd34f4b3c6d3704e5a0fdbf.Text)
                     + Convert.ToDouble(string.IsNullOrWhiteSpace(cf2a921093c6caab8458f4acf84186286.Text) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(8297) : cf2a921093c6caab8458f4acf84186286.Text)

@@ -15,7 +15,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             // The comparison is ordinal and case-sensitive. The field is not upper-cased, unlike
             // schemeName below.
-            if (c9fe04a9f546fcf730bc814988586ae8f == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(12089))
+            if (tcFirmNumber == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(12089))
             {
                 // Default palette, used unless the scheme test below matches. All three values are
                 // deep purples, with the accent and border stepping lighter than the back colour.

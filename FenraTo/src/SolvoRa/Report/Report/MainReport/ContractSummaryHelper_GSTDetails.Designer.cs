@@ -63,7 +63,7 @@ namespace SolvoRa.Report.Report.MainReport
         private DevExpress.XtraReports.UI.XRTableCell c311d421b9b9dbf0356bd640d7affbdcb = new DevExpress.XtraReports.UI.XRTableCell();
         private DevExpress.XtraReports.UI.XRTableCell c35a36cd23fa19880170efeb99ebb81d6 = new DevExpress.XtraReports.UI.XRTableCell();
         private DevExpress.XtraReports.UI.XRTableCell c40266170cc085a72060cc012000330b8 = new DevExpress.XtraReports.UI.XRTableCell();
-        private double c41d3e4885b4ddf39dd0416217560af4b;
+        private double amountForWords;
         private DevExpress.XtraReports.UI.XRTableCell c4fab0f85161d06eccbab8ace13b7b7de = new DevExpress.XtraReports.UI.XRTableCell();
         private DevExpress.XtraReports.UI.XRTableCell c52ccc7c5e0c20551cbb2d6e127a4474b = new DevExpress.XtraReports.UI.XRTableCell();
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32;
@@ -81,11 +81,11 @@ namespace SolvoRa.Report.Report.MainReport
         private DevExpress.XtraReports.UI.XRTableCell c82faacfb8e4a84a1e65d583de6bd3b92 = new DevExpress.XtraReports.UI.XRTableCell();
         private DevExpress.XtraReports.UI.XRTableCell c8429e6d595489210b9649562fc87ad6a = new DevExpress.XtraReports.UI.XRTableCell();
         private DevExpress.XtraReports.UI.XRTableCell c876d81bc5ac69f1ba46c4f42aa8c11ec = new DevExpress.XtraReports.UI.XRTableCell();
-        private string c905c7ccedfee721be6edbb618f7f7954;
+        private string currencyCode;
         private DevExpress.XtraReports.UI.XRTableCell c9742623b7e8b45683b6bd5a7f0a76d31 = new DevExpress.XtraReports.UI.XRTableCell();
         private DevExpress.XtraReports.UI.XRTableCell c9a7937e8d01e7500d6cea0aaf038f940 = new DevExpress.XtraReports.UI.XRTableCell();
         private DevExpress.XtraReports.UI.XRTableCell c9bd877b81f84710345834414d09b6c09 = new DevExpress.XtraReports.UI.XRTableCell();
-        private string c9fe04a9f546fcf730bc814988586ae8f;
+        private string tcFirmNumber;
         private DevExpress.XtraReports.UI.XRTableCell ca60811d28a03502bfe33003c75e1b203 = new DevExpress.XtraReports.UI.XRTableCell();
         private DevExpress.XtraReports.UI.XRTableCell cadc995edbe5b57fbb34b40cc6e25af75 = new DevExpress.XtraReports.UI.XRTableCell();
         private string caee3a97f832cc82e94c8d8e3d9cefcb4;

@@ -11,13 +11,13 @@ namespace SolvoRa.Report.Report.MainReport {
         /// the label is placed on the page.
         /// </summary>
         private void xrLabel52_PrintOnPage(object sender, PrintOnPageEventArgs e) {
-            if (c41d3e4885b4ddf39dd0416217560af4b > 0) {
+            if (amountForWords > 0) {
                 // The text is "Amount Chargeable : " followed by the currency field, the total
                 // spelled out by GetNoInWords, and "/-". For example, a total of 250 with INR
                 // gives "Amount Chargeable : INR <250 in words> /-".
-                this.c58430640879c8d2c17a75177ab2590ee.Text = string.Format("Amount Chargeable : {0} {1} /-", caee3a97f832cc82e94c8d8e3d9cefcb4, ExtendedMethods.GetNoInWords(c41d3e4885b4ddf39dd0416217560af4b));
+                this.c58430640879c8d2c17a75177ab2590ee.Text = string.Format("Amount Chargeable : {0} {1} /-", caee3a97f832cc82e94c8d8e3d9cefcb4, ExtendedMethods.GetNoInWords(amountForWords));
             } else {
-                this.c58430640879c8d2c17a75177ab2590ee.Text = string.Format("Amount Chargeable : {0} {1} /-", caee3a97f832cc82e94c8d8e3d9cefcb4, ExtendedMethods.GetNoInWords(c41d3e4885b4ddf39dd0416217560af4b));
+                this.c58430640879c8d2c17a75177ab2590ee.Text = string.Format("Amount Chargeable : {0} {1} /-", caee3a97f832cc82e94c8d8e3d9cefcb4, ExtendedMethods.GetNoInWords(amountForWords));
             }
         }
 
@@ -29,7 +29,7 @@ namespace SolvoRa.Report.Report.MainReport {
             string PriceType = (!string.IsNullOrWhiteSpace(this.ccb5c4fe0ed36d27218752feed0ab35af.Text.Trim().ToUpper())) ? this.ccb5c4fe0ed36d27218752feed0ab35af.Text.Trim().ToUpper() : "";
             // Relabelling happens only for SGD and GBP. For other currencies the designer heading
             // is printed unchanged.
-            if (c905c7ccedfee721be6edbb618f7f7954 == "SGD" || c905c7ccedfee721be6edbb618f7f7954 == "GBP")
+            if (currencyCode == "SGD" || currencyCode == "GBP")
             {
                 // Headings are matched after trimming and upper-casing. Once a heading is
                 // relabelled it no longer reads ITEM DETAILS or RENT DETAILS, so later footer
@@ -55,16 +55,16 @@ namespace SolvoRa.Report.Report.MainReport {
         }
         
         private void Header_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {
-            if((c905c7ccedfee721be6edbb618f7f7954 == "SGD" || c905c7ccedfee721be6edbb618f7f7954 == "GBP")){ 
+            if((currencyCode == "SGD" || currencyCode == "GBP")){ 
                 // The heading is built from the current row's TotalBuyingPrice. For example, 1500
                 // gives " Price 1500 " and 0 gives " Price ", so a zero total is hidden rather
                 // than printed.
-                this.c6937483495cde0547abab66ca59c30a4.Text = ((c905c7ccedfee721be6edbb618f7f7954 == "USD") ? "USD" : "") + " Price " + ((System.Convert.ToDouble(this.GetCurrentColumnValue("TotalBuyingPrice")) == 0) ? "" : System.Convert.ToString(this.GetCurrentColumnValue("TotalBuyingPrice")) + " ");
+                this.c6937483495cde0547abab66ca59c30a4.Text = ((currencyCode == "USD") ? "USD" : "") + " Price " + ((System.Convert.ToDouble(this.GetCurrentColumnValue("TotalBuyingPrice")) == 0) ? "" : System.Convert.ToString(this.GetCurrentColumnValue("TotalBuyingPrice")) + " ");
             } else {
                 // Outside SGD and GBP, a separate cell is made visible and gets only the amount,
                 // without the " Price " wording.
                 this.c40266170cc085a72060cc012000330b8.Visible = true;
-                this.c213a07108e8100f1a444eaf0eef908d0.Text = ((c905c7ccedfee721be6edbb618f7f7954 == "USD") ? "USD" : "") + ((System.Convert.ToDouble(this.GetCurrentColumnValue("TotalBuyingPrice")) == 0) ? "" : System.Convert.ToString(this.GetCurrentColumnValue("TotalBuyingPrice")) + " ");
+                this.c213a07108e8100f1a444eaf0eef908d0.Text = ((currencyCode == "USD") ? "USD" : "") + ((System.Convert.ToDouble(this.GetCurrentColumnValue("TotalBuyingPrice")) == 0) ? "" : System.Convert.ToString(this.GetCurrentColumnValue("TotalBuyingPrice")) + " ");
             }
         
         }
@@ -74,13 +74,13 @@ namespace SolvoRa.Report.Report.MainReport {
         /// column.
         /// </summary>
         private void xrTableCell12_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {
-            if((c905c7ccedfee721be6edbb618f7f7954 == "SGD" || c905c7ccedfee721be6edbb618f7f7954 == "GBP")) {
-                this.c710254d80f9d4d4ed253bccd57145b39.Text = ((c905c7ccedfee721be6edbb618f7f7954 == "USD") ? "USD" : "") + " Price " + ((System.Convert.ToDouble(this.GetCurrentColumnValue("AOTotalBuyingPrice")) == 0) ? "" : System.Convert.ToString(this.GetCurrentColumnValue("AOTotalBuyingPrice")) + " ");    
+            if((currencyCode == "SGD" || currencyCode == "GBP")) {
+                this.c710254d80f9d4d4ed253bccd57145b39.Text = ((currencyCode == "USD") ? "USD" : "") + " Price " + ((System.Convert.ToDouble(this.GetCurrentColumnValue("AOTotalBuyingPrice")) == 0) ? "" : System.Convert.ToString(this.GetCurrentColumnValue("AOTotalBuyingPrice")) + " ");    
             }
             else
             {
                 this.c8429e6d595489210b9649562fc87ad6a.Visible = true;
-                this.c7be2eb486ff0e1a9f68b73fe18dc53fd.Text = ((c905c7ccedfee721be6edbb618f7f7954 == "USD") ? "USD" : "") + ((System.Convert.ToDouble(this.GetCurrentColumnValue("AOTotalBuyingPrice")) == 0) ? "" : System.Convert.ToString(this.GetCurrentColumnValue("AOTotalBuyingPrice")) + " ");
+                this.c7be2eb486ff0e1a9f68b73fe18dc53fd.Text = ((currencyCode == "USD") ? "USD" : "") + ((System.Convert.ToDouble(this.GetCurrentColumnValue("AOTotalBuyingPrice")) == 0) ? "" : System.Convert.ToString(this.GetCurrentColumnValue("AOTotalBuyingPrice")) + " ");
             }
         }
         
@@ -88,13 +88,13 @@ namespace SolvoRa.Report.Report.MainReport {
         /// This follows the same pattern, using the ICTotalBuyingPrice column.
         /// </summary>
         private void xrTableCell21_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {
-            if((c905c7ccedfee721be6edbb618f7f7954 == "SGD" || c905c7ccedfee721be6edbb618f7f7954 == "GBP")) {
-                this.c311d421b9b9dbf0356bd640d7affbdcb.Text = ((c905c7ccedfee721be6edbb618f7f7954 == "USD") ? "USD" : "") + " Price " + ((System.Convert.ToDouble(this.GetCurrentColumnValue("ICTotalBuyingPrice")) == 0) ? "" : System.Convert.ToString(this.GetCurrentColumnValue("ICTotalBuyingPrice")) + " ");
+            if((currencyCode == "SGD" || currencyCode == "GBP")) {
+                this.c311d421b9b9dbf0356bd640d7affbdcb.Text = ((currencyCode == "USD") ? "USD" : "") + " Price " + ((System.Convert.ToDouble(this.GetCurrentColumnValue("ICTotalBuyingPrice")) == 0) ? "" : System.Convert.ToString(this.GetCurrentColumnValue("ICTotalBuyingPrice")) + " ");
             }
             else
             {
                 this.cf8624f5ba56c70af7bd1ee906754fa1f.Visible = true;
-                this.cbc852c4d7d950f1364c70af44cc60b35.Text = ((c905c7ccedfee721be6edbb618f7f7954 == "USD") ? "USD" : "") + ((System.Convert.ToDouble(this.GetCurrentColumnValue("ICTotalBuyingPrice")) == 0) ? "" : System.Convert.ToString(this.GetCurrentColumnValue("ICTotalBuyingPrice")) + " ");
+                this.cbc852c4d7d950f1364c70af44cc60b35.Text = ((currencyCode == "USD") ? "USD" : "") + ((System.Convert.ToDouble(this.GetCurrentColumnValue("ICTotalBuyingPrice")) == 0) ? "" : System.Convert.ToString(this.GetCurrentColumnValue("ICTotalBuyingPrice")) + " ");
             }
         }
         
@@ -102,13 +102,13 @@ namespace SolvoRa.Report.Report.MainReport {
         /// This follows the same pattern, using the RDTotalBuyingPrice column.
         /// </summary>
         private void xrTableCell30_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e) {
-            if((c905c7ccedfee721be6edbb618f7f7954 == "SGD" || c905c7ccedfee721be6edbb618f7f7954 == "GBP")) {
-                this.c9742623b7e8b45683b6bd5a7f0a76d31.Text = ((c905c7ccedfee721be6edbb618f7f7954 == "USD") ? "USD" : "") + " Price " + ((System.Convert.ToDouble(this.GetCurrentColumnValue("RDTotalBuyingPrice")) == 0) ? "" : System.Convert.ToString(this.GetCurrentColumnValue("RDTotalBuyingPrice")) + " ");
+            if((currencyCode == "SGD" || currencyCode == "GBP")) {
+                this.c9742623b7e8b45683b6bd5a7f0a76d31.Text = ((currencyCode == "USD") ? "USD" : "") + " Price " + ((System.Convert.ToDouble(this.GetCurrentColumnValue("RDTotalBuyingPrice")) == 0) ? "" : System.Convert.ToString(this.GetCurrentColumnValue("RDTotalBuyingPrice")) + " ");
             }
             else
             {
                 this.c0b9a56a510ac1cc25531abc697b5830c.Visible = true;
-                this.c82faacfb8e4a84a1e65d583de6bd3b92.Text = ((c905c7ccedfee721be6edbb618f7f7954 == "USD") ? "USD" : "") + ((System.Convert.ToDouble(this.GetCurrentColumnValue("RDTotalBuyingPrice")) == 0) ? "" : System.Convert.ToString(this.GetCurrentColumnValue("RDTotalBuyingPrice")) + " ");
+                this.c82faacfb8e4a84a1e65d583de6bd3b92.Text = ((currencyCode == "USD") ? "USD" : "") + ((System.Convert.ToDouble(this.GetCurrentColumnValue("RDTotalBuyingPrice")) == 0) ? "" : System.Convert.ToString(this.GetCurrentColumnValue("RDTotalBuyingPrice")) + " ");
             }
         }
     }

@@ -41,9 +41,9 @@ namespace SolvoRa.Report.Report.MainReport
         private XRRichText c8429e6d595489210b9649562fc87ad6a { get { return headerRichText4; } }
         private XRRichText cf8624f5ba56c70af7bd1ee906754fa1f { get { return headerRichText5; } }
         private XRRichText c0b9a56a510ac1cc25531abc697b5830c { get { return headerRichText6; } }
-        private string c905c7ccedfee721be6edbb618f7f7954 { get { return Format; } }
+        private string currencyCode { get { return Format; } }
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
-        private double c41d3e4885b4ddf39dd0416217560af4b;
+        private double amountForWords;
 
         private void detailCell1_BeforePrint(object sender, CancelEventArgs e) { xrTableCell_PrintOnPage(sender, e); }
         private void headerCell3_BeforePrint(object sender, CancelEventArgs e) { xrTableCell_BeforePrint(sender, e); }
@@ -54,7 +54,7 @@ namespace SolvoRa.Report.Report.MainReport
         private void recordCountCell_BeforePrint(object sender, CancelEventArgs e) { ContractSummaryHelper_GSTDetailsBritevan_PrintProgress(sender, e); }
         private void recordCountCell_SummaryGetResult(object sender, SummaryGetResultEventArgs e) { }
         // The total the amount-in-words line prints (as ContractSummaryHelper_GST_Fast keeps its total).
-        private void totalCell8_SummaryCalculated(object sender, TextFormatEventArgs e) { double.TryParse(Convert.ToString(e.Text), out c41d3e4885b4ddf39dd0416217560af4b); }
+        private void totalCell8_SummaryCalculated(object sender, TextFormatEventArgs e) { double.TryParse(Convert.ToString(e.Text), out amountForWords); }
         private void totalCell8_SummaryRowChanged(object sender, EventArgs e) { }
 
         /// <summary>The cells the constructor relabels and binds per format.</summary>

@@ -47,7 +47,7 @@ namespace SolvoRa.Report.Report.MainReport
         private XRRichText c8429e6d595489210b9649562fc87ad6a { get { return Header_InvoiceNoRichText; } }
         private XRRichText cf8624f5ba56c70af7bd1ee906754fa1f { get { return Header_BillingToRichText; } }
         private XRRichText c0b9a56a510ac1cc25531abc697b5830c { get { return Header_InvoiceReferenceNoRichText; } }
-        private string c905c7ccedfee721be6edbb618f7f7954 { get { return MCSFormat; } }
+        private string currencyCode { get { return MCSFormat; } }
         // The layout SetTableColor recolours for; nothing in the repository sets it.
         private string report = string.Empty;
 

@@ -9,7 +9,7 @@ namespace SolvoRa.Report.Report.MainReport {
         /// configured between BeginInit and EndInit, and only then are the bands added to the
         /// report. Layout and bindings are settled in one pass when EndInit runs.
         /// </summary>
-        private void c5845645691e21f008a7dd1580ae7b029() {
+        private void InitializeReportLayout() {
             // The resource manager is keyed to this report type. It supplies the serialized RTF
             // for the rich-text header captions. If the class is renamed or moved, the resource
             // lookup keys no longer resolve and those captions fail to load.
@@ -1052,7 +1052,7 @@ namespace SolvoRa.Report.Report.MainReport {
             // This is the only amount total with SummaryCalculated and SummaryRowChanged handlers.
             // Its value or text may be adjusted per row and after the sum, so it can differ from a
             // plain sum of the UST column.
-            this.c5ac0ab9460187c8c7e70ef36a7d2765a.SummaryCalculated += new DevExpress.XtraReports.UI.TextFormatEventHandler(this.c2979207b95dfb8fd7f3c1989c5c1b208);
+            this.c5ac0ab9460187c8c7e70ef36a7d2765a.SummaryCalculated += new DevExpress.XtraReports.UI.TextFormatEventHandler(this.xrTableCell11_TextFormatting);
             this.c5ac0ab9460187c8c7e70ef36a7d2765a.SummaryRowChanged += new System.EventHandler(this.cde13403a3bfb2cea5ecfbbb73874c015);
             // 
             // c264028115bd34f4b3c6d3704e5a0fdbf
@@ -1109,7 +1109,7 @@ namespace SolvoRa.Report.Report.MainReport {
             // BeforePrint runs before layout, and PrintOnPage runs once the page is known.
             // Removing one can leave the line empty or unformatted.
             this.c58430640879c8d2c17a75177ab2590ee.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.ce4bb0e68e9beab42eb91c346a2184571);
-            this.c58430640879c8d2c17a75177ab2590ee.PrintOnPage += new DevExpress.XtraReports.UI.PrintOnPageEventHandler(this.c9d1d5ffecc6f1324bdbad6ced5724202);
+            this.c58430640879c8d2c17a75177ab2590ee.PrintOnPage += new DevExpress.XtraReports.UI.PrintOnPageEventHandler(this.xrLblInWords_PrintOnPage);
             // 
             // cf2a921093c6caab8458f4acf84186286
             // 

@@ -39,14 +39,14 @@ namespace SolvoRa.Report.Report.MainReport
         private XRTableRow c41892954203033d2657a6003d712080c, c561ad99b226bb698947af92853b5d1da, c6c87a5044bb32bdd58260c6426f7687b,
             cb8a35686b0bae15b529a4fce04c31c32, cbd14d2aee9826d5bd6000d82739c72d5, cd47668a19500f6ecb020910f5a2dc140;
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 = null;
-        private string c9fe04a9f546fcf730bc814988586ae8f = "", c905c7ccedfee721be6edbb618f7f7954 = "";
+        private string tcFirmNumber = "", currencyCode = "";
         private double gdSumTotalNoM;
 
         public ContractSummaryHelper_GSTDetails_Fast(string pMCSFormat, string AlternateColors, string FirmNumber = "", string tcFINITYorGALVINIA = "")
         {
-            c5845645691e21f008a7dd1580ae7b029();
-            c9fe04a9f546fcf730bc814988586ae8f = FirmNumber;
-            c905c7ccedfee721be6edbb618f7f7954 = pMCSFormat;
+            InitializeReportLayout();
+            tcFirmNumber = FirmNumber;
+            currencyCode = pMCSFormat;
             ApplyInvoiceColorScheme(tcFINITYorGALVINIA);
         }
 
@@ -54,7 +54,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             try
             {
-                if (c905c7ccedfee721be6edbb618f7f7954 == "328092")
+                if (currencyCode == "328092")
                 {
                     if (c35a36cd23fa19880170efeb99ebb81d6.Text.Trim().ToUpper() == "INCVALUEINCPLUSPBDEDUCTIONES")
                         c35a36cd23fa19880170efeb99ebb81d6.Text = "Value after taper cut";
@@ -66,12 +66,12 @@ namespace SolvoRa.Report.Report.MainReport
             { }
         }
 
-        private void c2979207b95dfb8fd7f3c1989c5c1b208(object sender, TextFormatEventArgs e)
+        private void xrTableCell11_TextFormatting(object sender, TextFormatEventArgs e)
         {
             double.TryParse(Convert.ToString(e.Text), out gdSumTotalNoM);
         }
 
-        private void c9d1d5ffecc6f1324bdbad6ced5724202(object sender, PrintOnPageEventArgs e)
+        private void xrLblInWords_PrintOnPage(object sender, PrintOnPageEventArgs e)
         {
             try
             {

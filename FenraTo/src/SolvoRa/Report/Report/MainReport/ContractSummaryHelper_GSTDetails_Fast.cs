@@ -17,7 +17,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// </summary>
         private void ApplyInvoiceColorScheme(string documentTitle)
         {
-            if (c9fe04a9f546fcf730bc814988586ae8f == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(12089))
+            if (tcFirmNumber == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(12089))
             {
                 System.Drawing.Color xbackCol = System.Drawing.Color.FromArgb(51, 28, 107); //51, 28, 107)
                 System.Drawing.Color xLabxbackCol = System.Drawing.Color.FromArgb(75, 45, 143); //75, 45, 143)

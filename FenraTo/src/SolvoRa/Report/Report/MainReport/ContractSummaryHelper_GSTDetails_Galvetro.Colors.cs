@@ -11,7 +11,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // The theme field must equal this exact lowercase string, since the comparison is
                 // ordinal and case-sensitive. Any other value, including null, leaves every
                 // control with its designer colours and fonts, so the method then does nothing.
-                if(this.c9fe04a9f546fcf730bc814988586ae8f == "8058d0")
+                if(this.tcFirmNumber == "8058d0")
                 {
                     // Color.FromArgb with three arguments gives a fully opaque colour (alpha 255).
                     // These defaults are the darker purple shade, used whenever colrr does not

@@ -39,7 +39,7 @@ namespace SolvoRa.Report.Report.MainReport
             try
             {
                 // Only this contract gets readable labels; other contracts keep the raw row codes.
-                if (c905c7ccedfee721be6edbb618f7f7954 == "328092")
+                if (currencyCode == "328092")
                 {
                     // Comparison ignores surrounding spaces and letter case of the code.
                     if (c35a36cd23fa19880170efeb99ebb81d6.Text.Trim().ToUpper() == "INCVALUEINCPLUSPBDEDUCTIONES")

@@ -34,14 +34,12 @@ namespace SolvoRa.Report.Report.MainReport
         private XRTableRow c41892954203033d2657a6003d712080c, c561ad99b226bb698947af92853b5d1da, cb8a35686b0bae15b529a4fce04c31c32,
             cbd14d2aee9826d5bd6000d82739c72d5, cd47668a19500f6ecb020910f5a2dc140;
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
-        private string c905c7ccedfee721be6edbb618f7f7954 { get { return msMCSFormat; } }
+        private string currencyCode { get { return msMCSFormat; } }
         private void cf8cfd5b788d60770480ea4b504c94de1(object sender, System.ComponentModel.CancelEventArgs e) { xrTableCellTotalSumPlusDefAmnt_BeforePrint(sender, e); }
         private void c8cfc7d276e2e4589438f82e7970c1e9c(object sender, System.ComponentModel.CancelEventArgs e) { xrTableCell2_BeforePrint(sender, e); }
-        private void c2979207b95dfb8fd7f3c1989c5c1b208(object sender, TextFormatEventArgs e) { xrTableCell11_TextFormatting(sender, e); }
         private void cde13403a3bfb2cea5ecfbbb73874c015(object sender, EventArgs e) { xrLblInWords_BeforePrint(sender, e); }
         private void c22342d884136b6818d03bb621f8c0140(object sender, SummaryGetResultEventArgs e) { xrTableCell5_SummaryGetResult(sender, e); }
         private void ce4bb0e68e9beab42eb91c346a2184571(object sender, System.ComponentModel.CancelEventArgs e) { xrLabel42_BeforePrint(sender, e); }
-        private void c9d1d5ffecc6f1324bdbad6ced5724202(object sender, PrintOnPageEventArgs e) { xrLblInWords_PrintOnPage(sender, e); }
 
         /// <summary>
         /// Builds the layout (ContractSummaryHelper_GST_Fast.Layout.cs), then the controls under their designer names that the
@@ -49,7 +47,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// </summary>
         private void InitializeComponent()
         {
-            c5845645691e21f008a7dd1580ae7b029();
+            InitializeReportLayout();
             this.DetailBand1 = new DetailBand();
             this.TopMargin = new TopMarginBand();
             this.BottomMargin = new BottomMarginBand();

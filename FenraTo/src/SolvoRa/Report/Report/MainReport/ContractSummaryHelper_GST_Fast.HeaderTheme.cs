@@ -23,12 +23,12 @@ namespace SolvoRa.Report.Report.MainReport {
     using System.ServiceModel.Web;
 
     public partial class ContractSummaryHelper_GST_Fast : DevExpress.XtraReports.UI.XtraReport {
-        private void c694412534ab8aaa5d2b229b6dbf3fc51(string themeName) {
+        private void ApplyHeaderTheme(string themeName) {
             // Runs only when the field matches the looked-up layout value; for any other layout
             // the method returns without touching any cell, so the designer's styling stays in
             // place. When it does match, themeName must not be null, because ToUpper is called on
             // it.
-            if ((c9fe04a9f546fcf730bc814988586ae8f == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(12089))) {
+            if ((tcFirmNumber == A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(12089))) {
                 // Default header colours: a dark purple fill (51, 28, 107), a lighter purple
                 // border (87, 57, 152) and white text. These apply to every layout match whose
                 // theme does not match below.

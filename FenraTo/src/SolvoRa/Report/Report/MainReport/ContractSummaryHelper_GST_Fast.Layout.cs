@@ -15,7 +15,7 @@ namespace SolvoRa.Report.Report.MainReport
 /// Builds the whole band and control tree for this section. It must run before the report is bound
 /// or printed, because every event handler and data binding below is attached here.
 /// </summary>
-private void c5845645691e21f008a7dd1580ae7b029()
+private void InitializeReportLayout()
 {
 DevExpress.XtraReports.UI.XRSummary xrSummary1 = new DevExpress.XtraReports.UI.XRSummary();
 DevExpress.XtraReports.UI.XRSummary xrSummary2 = new DevExpress.XtraReports.UI.XRSummary();
@@ -1115,7 +1115,7 @@ this.c5ac0ab9460187c8c7e70ef36a7d2765a.TextFormatString = "{0:n1}";
 this.c5ac0ab9460187c8c7e70ef36a7d2765a.Weight = 0.11659226725642895D;
 // SummaryCalculated fires once the fQty1 group sum is ready, so the handler can reformat or
 // replace the printed text.
-this.c5ac0ab9460187c8c7e70ef36a7d2765a.SummaryCalculated += new DevExpress.XtraReports.UI.TextFormatEventHandler(this.c2979207b95dfb8fd7f3c1989c5c1b208);
+this.c5ac0ab9460187c8c7e70ef36a7d2765a.SummaryCalculated += new DevExpress.XtraReports.UI.TextFormatEventHandler(this.xrTableCell11_TextFormatting);
 // SummaryRowChanged fires for each row that feeds this sum, so the handler can track values row by
 // row as well as the final figure.
 this.c5ac0ab9460187c8c7e70ef36a7d2765a.SummaryRowChanged += new System.EventHandler(this.cde13403a3bfb2cea5ecfbbb73874c015);
@@ -1185,7 +1185,7 @@ this.c58430640879c8d2c17a75177ab2590ee.SummaryGetResult += new DevExpress.XtraRe
 // BeforePrint runs before layout, so the cell's text or visibility can still change at this point.
 this.c58430640879c8d2c17a75177ab2590ee.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.ce4bb0e68e9beab42eb91c346a2184571);
 // PrintOnPage runs once the page position is known, so page-dependent text can be set here.
-this.c58430640879c8d2c17a75177ab2590ee.PrintOnPage += new DevExpress.XtraReports.UI.PrintOnPageEventHandler(this.c9d1d5ffecc6f1324bdbad6ced5724202);
+this.c58430640879c8d2c17a75177ab2590ee.PrintOnPage += new DevExpress.XtraReports.UI.PrintOnPageEventHandler(this.xrLblInWords_PrintOnPage);
 // 
 // c73301239c9c29ae1839c7540a299728f
 // 

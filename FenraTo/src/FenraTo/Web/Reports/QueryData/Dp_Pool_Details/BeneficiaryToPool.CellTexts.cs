@@ -58,7 +58,7 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
         private void lblCompanyName_BeforePrint(object sender,
                                                 System.ComponentModel.CancelEventArgs e)
         {
-            c8a5099d067f7adba0e81510e25d7a456.Text = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyName;
+            xrCompanyName.Text = c4d0ff5ecbfc7bbf79a3dea8615a014f2.CompanyName;
         }
 
         private void xrTableCell14_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)

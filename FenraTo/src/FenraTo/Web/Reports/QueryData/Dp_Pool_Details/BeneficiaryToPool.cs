@@ -57,10 +57,10 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
             ///Group the data based on DPID Code 
             ///Checking if DPID code is not null or empty due to ignoring client account details
 
-            c25efb8ce1442d6eee5e908e12620f7ae = serialData;
+            beneficiaryToPoolList = serialData;
             // Only the distinct DPID values are taken here; each one is then handled on its own
             // below.
-            var sorteddata = from row in c25efb8ce1442d6eee5e908e12620f7ae
+            var sorteddata = from row in beneficiaryToPoolList
                              group row by new { row.DPID } into dataDetail
                              select dataDetail.Key;
 
@@ -82,7 +82,7 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
                 // details rather than pool rows.
                 if (!string.IsNullOrWhiteSpace(row.DPID))
                 {
-                    var sorteddata1 = c25efb8ce1442d6eee5e908e12620f7ae.Where(a => a.DPID == row.DPID).ToList();
+                    var sorteddata1 = beneficiaryToPoolList.Where(a => a.DPID == row.DPID).ToList();
                     // Each distinct combination of DPID, FetchFirstTime, MaxEntries and
                     // CNSDLLOCKINNO is one sub-group; maxStrtserial rises by one per sub-group,
                     // and countt adds up the rows already numbered for this DPID.
@@ -107,7 +107,7 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
                         int serialOffset = 0;
                         for (int i = 0; i < apmssdata.Count; i++)
                         {
-                            List<GetBeneficiaryToPool> cdetails = c25efb8ce1442d6eee5e908e12620f7ae.Where((GetBeneficiaryToPool d) => ReferenceEquals(d, apmssdata[i])).ToList();
+                            List<GetBeneficiaryToPool> cdetails = beneficiaryToPoolList.Where((GetBeneficiaryToPool d) => ReferenceEquals(d, apmssdata[i])).ToList();
 
                             if (cdetails.Count > 0)
                             {
@@ -137,7 +137,7 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
                                 }
                                 // This lookup finds the same row, apmssdata[i], that cdetails[0]
                                 // refers to.
-                                c25efb8ce1442d6eee5e908e12620f7ae.Where((GetBeneficiaryToPool o) => ReferenceEquals(o, apmssdata[i])).ToList().FirstOrDefault().NSERIAL = cdetails[0].NSERIAL;
+                                beneficiaryToPoolList.Where((GetBeneficiaryToPool o) => ReferenceEquals(o, apmssdata[i])).ToList().FirstOrDefault().NSERIAL = cdetails[0].NSERIAL;
                             }
                         }
                         maxStrtserial = maxStrtserial + 1;
@@ -153,7 +153,7 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
             }/////Sorteddata foreach
             // Rows without a CDPID are dropped only after numbering, so they still took part in
             // the counts above but are not printed.
-            c25efb8ce1442d6eee5e908e12620f7ae = c25efb8ce1442d6eee5e908e12620f7ae.Where<GetBeneficiaryToPool>((GetBeneficiaryToPool o) => !string.IsNullOrWhiteSpace(o.CDPID)).ToList();
+            beneficiaryToPoolList = beneficiaryToPoolList.Where<GetBeneficiaryToPool>((GetBeneficiaryToPool o) => !string.IsNullOrWhiteSpace(o.CDPID)).ToList();
 
 
 
@@ -162,95 +162,95 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
             #endregion
 
 
-            for (int i = 0; i < c25efb8ce1442d6eee5e908e12620f7ae.Count; i++)
+            for (int i = 0; i < beneficiaryToPoolList.Count; i++)
             {
-                if (c25efb8ce1442d6eee5e908e12620f7ae[i].CDepository == "SELVOTEC" && c25efb8ce1442d6eee5e908e12620f7ae[i].Criteria == "Only Balance at 1st IP's Close of Business (Prior to Pooling).")
+                if (beneficiaryToPoolList[i].CDepository == "SELVOTEC" && beneficiaryToPoolList[i].Criteria == "Only Balance at 1st IP's Close of Business (Prior to Pooling).")
                 {
                     XRTableCell ObjcellsBord = this.c0bf95d644e17c23a05a1ea565edc0253;
                     XRTableCell ObjcellsAoi = this.c35cc391b8fcb09705a169255d611a9e0;
                     // The chained assignment gives all three cells the same visibility.
                     this.cdb2df6deed1b372751f3afc7bdd89824.Visible = (ObjcellsAoi.Visible = (ObjcellsBord.Visible = true));
                     this.ce3b569907912db66dd78c5047ed2f157.Text = "Settlement number";
-                    this.c6f904255107553e1aaf76e16536e9459.Text = "NSE Member Id";
+                    this.xrMemberIdCaption.Text = "NSE Member Id";
                     this.c35cc391b8fcb09705a169255d611a9e0.Text = "ZALVITRO Member Id";
                     // For SELVOTEC, DPID becomes CDPID alone, while EXCHCODE also appends CDPCODE.
-                    c25efb8ce1442d6eee5e908e12620f7ae[i].DPID = c25efb8ce1442d6eee5e908e12620f7ae[i].CDPID;
-                    c25efb8ce1442d6eee5e908e12620f7ae[i].EXCHCODE = c25efb8ce1442d6eee5e908e12620f7ae[i].CDPID + c25efb8ce1442d6eee5e908e12620f7ae[i].CDPCODE;
+                    beneficiaryToPoolList[i].DPID = beneficiaryToPoolList[i].CDPID;
+                    beneficiaryToPoolList[i].EXCHCODE = beneficiaryToPoolList[i].CDPID + beneficiaryToPoolList[i].CDPCODE;
                 }
-                else if (c25efb8ce1442d6eee5e908e12620f7ae[i].CDepository == "CDSL"
-                    && (c25efb8ce1442d6eee5e908e12620f7ae[i].Criteria == "Only Balance at 1st IP's Close of Business (Prior to Pooling)."
-                        || c25efb8ce1442d6eee5e908e12620f7ae[i].Criteria == "Only Activity from 1st trading day of Settlement Period."
-                        || c25efb8ce1442d6eee5e908e12620f7ae[i].Criteria == "All Debits and Credits from Registration Date Till the date of giving files to Exchange."
-                        || c25efb8ce1442d6eee5e908e12620f7ae[i].Criteria == "Only Activity from Registration Date till 1st trading day of Settlement Period."))
+                else if (beneficiaryToPoolList[i].CDepository == "CDSL"
+                    && (beneficiaryToPoolList[i].Criteria == "Only Balance at 1st IP's Close of Business (Prior to Pooling)."
+                        || beneficiaryToPoolList[i].Criteria == "Only Activity from 1st trading day of Settlement Period."
+                        || beneficiaryToPoolList[i].Criteria == "All Debits and Credits from Registration Date Till the date of giving files to Exchange."
+                        || beneficiaryToPoolList[i].Criteria == "Only Activity from Registration Date till 1st trading day of Settlement Period."))
                 {
                     XRTableCell ObjcellsBord = this.c0bf95d644e17c23a05a1ea565edc0253;
                     XRTableCell ObjcellsAoi = this.c35cc391b8fcb09705a169255d611a9e0;
                     this.cdb2df6deed1b372751f3afc7bdd89824.Visible = (ObjcellsAoi.Visible = (ObjcellsBord.Visible = false));
-                    this.c6f904255107553e1aaf76e16536e9459.Text = "ZALVITRO Member Id";
-                    c25efb8ce1442d6eee5e908e12620f7ae[i].DPID = c25efb8ce1442d6eee5e908e12620f7ae[i].CDPID + c25efb8ce1442d6eee5e908e12620f7ae[i].CDPCODE;
-                    c25efb8ce1442d6eee5e908e12620f7ae[i].EXCHCODE = c25efb8ce1442d6eee5e908e12620f7ae[i].CDPID + c25efb8ce1442d6eee5e908e12620f7ae[i].CDPCODE;
+                    this.xrMemberIdCaption.Text = "ZALVITRO Member Id";
+                    beneficiaryToPoolList[i].DPID = beneficiaryToPoolList[i].CDPID + beneficiaryToPoolList[i].CDPCODE;
+                    beneficiaryToPoolList[i].EXCHCODE = beneficiaryToPoolList[i].CDPID + beneficiaryToPoolList[i].CDPCODE;
                     this.ce3b569907912db66dd78c5047ed2f157.Text = "DP Name/Id";
                 }
                 // Header texts are rewritten on every row, so the last row's depository and
                 // criteria decide the final captions.
                 this.c6c5267c52db22ddfa8b9dbe4546edac3.Text = "Exchange Id";
-                this.c5c58e04547d2106b5335a3c00f300d91.Text = "Beneficiary Account";
-                if (c25efb8ce1442d6eee5e908e12620f7ae[i].CDepository == "SELVOTEC")
+                this.xrBeneficiaryAccountCaption.Text = "Beneficiary Account";
+                if (beneficiaryToPoolList[i].CDepository == "SELVOTEC")
                 {
                     this.c2aa0d8fa19968b35cdba2d5b79fb7095.Text = "ECN";
 
                 }
-                else if (c25efb8ce1442d6eee5e908e12620f7ae[i].Criteria == "Only Activity from 1st trading day of Settlement Period.")
+                else if (beneficiaryToPoolList[i].Criteria == "Only Activity from 1st trading day of Settlement Period.")
                 {
                     this.c2aa0d8fa19968b35cdba2d5b79fb7095.Text = "AOI";
 
                 }
-                else if (c25efb8ce1442d6eee5e908e12620f7ae[i].Criteria == "Only Balance at 1st IP's Close of Business (Prior to Pooling).")
+                else if (beneficiaryToPoolList[i].Criteria == "Only Balance at 1st IP's Close of Business (Prior to Pooling).")
                 {
                     this.c2aa0d8fa19968b35cdba2d5b79fb7095.Text = "ECN";
 
                 }
-                else if (c25efb8ce1442d6eee5e908e12620f7ae[i].Criteria == "All Debits and Credits from Registration Date Till the date of giving files to Exchange.")
+                else if (beneficiaryToPoolList[i].Criteria == "All Debits and Credits from Registration Date Till the date of giving files to Exchange.")
                 {
                     this.c2aa0d8fa19968b35cdba2d5b79fb7095.Text = "AOI";
 
                 }
 
-                if (c25efb8ce1442d6eee5e908e12620f7ae[i].CDepository == "SELVOTEC")
+                if (beneficiaryToPoolList[i].CDepository == "SELVOTEC")
                 {
                     // Criteria is changed here after the header checks above, so those checks saw
                     // the incoming value; the new text is what the Criteria group prints.
-                    c25efb8ce1442d6eee5e908e12620f7ae[i].Criteria = "Only Balance at 1st IP's Close of Business (Prior to Pooling).";
+                    beneficiaryToPoolList[i].Criteria = "Only Balance at 1st IP's Close of Business (Prior to Pooling).";
                 }
                 else
                 {
-                    if (c25efb8ce1442d6eee5e908e12620f7ae[i].Criteria == "Only Activity from Registration Date till 1st trading day of Settlement Period.")
+                    if (beneficiaryToPoolList[i].Criteria == "Only Activity from Registration Date till 1st trading day of Settlement Period.")
                     {
                         XRTableCell ObjcellsBord = this.cded2483a65da11d47044999d3af81261;
                         XRTableCell ObjcellsAoi = this.c2aa0d8fa19968b35cdba2d5b79fb7095;
                         this.c537d518123606c11ea679aeb4d5b19e6.Visible = (ObjcellsAoi.Visible = (ObjcellsBord.Visible = false));
-                        c25efb8ce1442d6eee5e908e12620f7ae[i].Criteria = "Only Activity before 2nd IP's Close of Business (Prior to Pooling).";
+                        beneficiaryToPoolList[i].Criteria = "Only Activity before 2nd IP's Close of Business (Prior to Pooling).";
                     }
-                    else if (c25efb8ce1442d6eee5e908e12620f7ae[i].Criteria == "Only Activity from 1st trading day of Settlement Period.")
+                    else if (beneficiaryToPoolList[i].Criteria == "Only Activity from 1st trading day of Settlement Period.")
                     {
-                        c25efb8ce1442d6eee5e908e12620f7ae[i].Criteria = "Only Balance at 2nd IP's Close of Business (Prior to Pooling).";
+                        beneficiaryToPoolList[i].Criteria = "Only Balance at 2nd IP's Close of Business (Prior to Pooling).";
                     }
-                    else if (c25efb8ce1442d6eee5e908e12620f7ae[i].Criteria == "Only Balance at 1st IP's Close of Business (Prior to Pooling).")
+                    else if (beneficiaryToPoolList[i].Criteria == "Only Balance at 1st IP's Close of Business (Prior to Pooling).")
                     {
-                        c25efb8ce1442d6eee5e908e12620f7ae[i].Criteria = "Only Balance at 1st IP's Close of Business (Prior to Pooling).";
+                        beneficiaryToPoolList[i].Criteria = "Only Balance at 1st IP's Close of Business (Prior to Pooling).";
                     }
                     this.ce3b569907912db66dd78c5047ed2f157.Text = "DP Name/Id";
                 }
 
-                if (c25efb8ce1442d6eee5e908e12620f7ae[i].CDepository != "SELVOTEC")
+                if (beneficiaryToPoolList[i].CDepository != "SELVOTEC")
                 {
                     // For non-SELVOTEC rows, DEMPRINT takes the CDSL book value, and it is the first
                     // grouping key.
-                    c25efb8ce1442d6eee5e908e12620f7ae[i].DEMPRINT = c25efb8ce1442d6eee5e908e12620f7ae[i].CDSLBOOK;
+                    beneficiaryToPoolList[i].DEMPRINT = beneficiaryToPoolList[i].CDSLBOOK;
                 }
                 // A row whose CEXCHCODE is "A", CBOOKTYPE is "B" and NVALLAN is 5 gets the
                 // GROUPNAME "AB5".
-                c25efb8ce1442d6eee5e908e12620f7ae[i].GROUPNAME = c25efb8ce1442d6eee5e908e12620f7ae[i].CEXCHCODE + c25efb8ce1442d6eee5e908e12620f7ae[i].CBOOKTYPE + c25efb8ce1442d6eee5e908e12620f7ae[i].NVALLAN.ToString();
+                beneficiaryToPoolList[i].GROUPNAME = beneficiaryToPoolList[i].CEXCHCODE + beneficiaryToPoolList[i].CBOOKTYPE + beneficiaryToPoolList[i].NVALLAN.ToString();
 
             }
 
@@ -263,16 +263,16 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
             for (int i = 0; i < ss.Length - 1; i++)
             {
                 string[] seq = ss[i].Split(';');
-                for (int j = 0; j < c25efb8ce1442d6eee5e908e12620f7ae.Count; j++)
+                for (int j = 0; j < beneficiaryToPoolList.Count; j++)
                 {
                     // Rows are matched on CDPID + CDPCODE. This runs after serial numbering, so
                     // the StartSerial and MaxEntries set here do not change NSERIAL already
                     // computed.
-                    if (seq[0] == (c25efb8ce1442d6eee5e908e12620f7ae[j].CDPID + c25efb8ce1442d6eee5e908e12620f7ae[j].CDPCODE))
+                    if (seq[0] == (beneficiaryToPoolList[j].CDPID + beneficiaryToPoolList[j].CDPCODE))
                     {
-                        c25efb8ce1442d6eee5e908e12620f7ae[j].StartSerial = Convert.ToInt64(seq[1]);
-                        c25efb8ce1442d6eee5e908e12620f7ae[j].MaxEntries = Convert.ToInt32(seq[2]);
-                        c25efb8ce1442d6eee5e908e12620f7ae[j].CPREFIX = Convert.ToString(seq[3]);
+                        beneficiaryToPoolList[j].StartSerial = Convert.ToInt64(seq[1]);
+                        beneficiaryToPoolList[j].MaxEntries = Convert.ToInt32(seq[2]);
+                        beneficiaryToPoolList[j].CPREFIX = Convert.ToString(seq[3]);
 
                     }
                 }
@@ -280,13 +280,13 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
             }
             string Quantityword = string.Empty;
             RptLiquidationLetter objRptLiquidationLetter1 = new RptLiquidationLetter();
-            for (int i = 0; i < c25efb8ce1442d6eee5e908e12620f7ae.Count; i++)
+            for (int i = 0; i < beneficiaryToPoolList.Count; i++)
             {
 
                 // NMISMATCHQTY is turned into words once per row so the report can print it as
                 // text.
-                Quantityword = objRptLiquidationLetter1.GetNoInWords(c25efb8ce1442d6eee5e908e12620f7ae[i].NMISMATCHQTY);
-                c25efb8ce1442d6eee5e908e12620f7ae[i].QuantityWords = Quantityword;
+                Quantityword = objRptLiquidationLetter1.GetNoInWords(beneficiaryToPoolList[i].NMISMATCHQTY);
+                beneficiaryToPoolList[i].QuantityWords = Quantityword;
             }
 
 
@@ -310,7 +310,7 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
 
             // The data source is set last, so the report binds to rows that have already been
             // numbered, relabelled and grouped.
-            DataSource = c25efb8ce1442d6eee5e908e12620f7ae;
+            DataSource = beneficiaryToPoolList;
         }
 
         private void XrPictureBox1_BeforePrint_1(object sender, System.ComponentModel.CancelEventArgs e)

@@ -13,7 +13,7 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
             var obj = new bllSerialPrefix();
             // The label is goods type, then the looked-up prefix, then month, all read from the
             // current row.
-            c44ea8b1f205422ad535efbf82be82c53.Text = Convert.ToString(GetCurrentColumnValue("goods_type")) +
+            xrSerialNo.Text = Convert.ToString(GetCurrentColumnValue("goods_type")) +
                        obj.GetSerialPrefix(Convert.ToString(GetCurrentColumnValue("goods_type")),
                               Convert.ToString(GetCurrentColumnValue("district_letter")),
                               Convert.ToString(GetCurrentColumnValue("year"))) +

@@ -10,10 +10,10 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
     {
         public RPTDeliveryPosition()
         {
-            c5845645691e21f008a7dd1580ae7b029();
+            InitializeReportLayout();
         }
 
-        private void c9d788b154591ce0e8bd95f28deaef5af(object sender, EventArgs e)
+        private void Report_DataSourceDemanded(object sender, EventArgs e)
         {
             DataTable dtReport = new DataTable();
             string lcFile = BLL.bllBase.getDownloadPath() + Convert.ToString(FileName.Value);

@@ -18,16 +18,16 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
 		private DevExpress.XtraReports.UI.XRTableCell cc8badf510e09b30bc76f3cf8e24c377e;
 		private DevExpress.XtraReports.UI.XRTableCell cd0e24116deb7c888fab9703ad84037b2;
 		private DevExpress.XtraReports.UI.XRTableCell cc70810498ed7d1765b70efd4770085fc;
-		private DevExpress.XtraReports.UI.XRTableCell cf6d0428e249508961088da69c06fd994;
-		private DevExpress.XtraReports.UI.XRTableCell cddd9529085a81580bf8c3d75fe0fdd2d;
+		private DevExpress.XtraReports.UI.XRTableCell xrVisitedClient;
+		private DevExpress.XtraReports.UI.XRTableCell xrTransportName;
 		private DevExpress.XtraReports.UI.XRTableCell c2e647cf4bb7d257c339b076ae461bd0b;
-		private DevExpress.XtraReports.UI.XRTableCell c106328620d8e150d71153192ef8567ee;
-		private DevExpress.XtraReports.UI.XRTableCell c1df0cb706a12216c9ae192f5e4046fdd;
+		private DevExpress.XtraReports.UI.XRTableCell xrReportTimes;
+		private DevExpress.XtraReports.UI.XRTableCell xrAdjustTimes;
 		private DevExpress.XtraReports.UI.XRTableCell c0e1b8e1f913f10bf42874114bc18fb9f;
 		private DevExpress.XtraReports.UI.XRTableCell c55a74872897d18ba5a2bf58cbd34e8fd;
-		private DevExpress.XtraReports.UI.XRTableCell c39b039767443098c154e0a7cfa8b871d;
+		private DevExpress.XtraReports.UI.XRTableCell xrSchemeTimes;
 		private DevExpress.XtraReports.UI.XRTableCell c01f7f5347d59b7ad846fca08890fd6af;
-		private DevExpress.XtraReports.UI.XRTableCell c433f963f59bc7a72faccc6563d39dfa9;
+		private DevExpress.XtraReports.UI.XRTableCell xrAdvTimes;
 		private DevExpress.XtraReports.UI.XRTableCell c0c2cc38e94bea450ba0a81bb6870d52d;
 		private DevExpress.XtraReports.UI.TopMarginBand ccc11624532f7fa1c0fafb2e143a24bc9;
 		private DevExpress.XtraReports.UI.BottomMarginBand c7f4a597312cd0a66fba213b67bf8af57;
@@ -36,13 +36,13 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
 		public DevExpress.XtraReports.Parameters.Parameter ReportHeader;
 		private DevExpress.XtraReports.UI.XRLabel c26cb548325ae042ac81873e9172a515e;
 		private DevExpress.XtraReports.UI.XRLine c6e0072e53dadeafad89f2dfa1a554c66;
-		private DevExpress.XtraReports.UI.XRLabel cea2312d14e87790b7d8f05344a95fef2;
+		private DevExpress.XtraReports.UI.XRLabel xrAddress2;
 		public DevExpress.XtraReports.Parameters.Parameter Address2;
-		private DevExpress.XtraReports.UI.XRLabel ccecdd00b7adec0defe6f0cc140664eec;
+		private DevExpress.XtraReports.UI.XRLabel xrCompanyName;
 		public DevExpress.XtraReports.Parameters.Parameter CompanyName;
-		private DevExpress.XtraReports.UI.XRLabel c74166b62a9caecf9c43126d0d951c643;
+		private DevExpress.XtraReports.UI.XRLabel xrAddress1;
 		public DevExpress.XtraReports.Parameters.Parameter Address1;
-		private DevExpress.XtraReports.UI.XRPageInfo c7a3f61402480614edf35ba55600813f4;
+		private DevExpress.XtraReports.UI.XRPageInfo xrPrintDate;
 		private DevExpress.XtraReports.UI.XRLabel c646f5d50630e49a020634d09128b4cb6;
 		private DevExpress.XtraReports.UI.XRPageInfo ccc0f83c6646c7bf038123a4004ec92d4;
 		private DevExpress.XtraReports.UI.XRLabel cc5ce78cb74af5520e2e133e69e145dd3;
@@ -59,48 +59,48 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
 		private DevExpress.XtraReports.UI.XRTable cd57bc88a1ce2751c6ba6ecdf4ac37a29;
 		private DevExpress.XtraReports.UI.XRTableRow cd4fa34f5f9a8555018948c2899bdcb69;
 		private DevExpress.XtraReports.UI.XRTableCell cb35effec94a8f922e719d77725c7d4e7;
-		private DevExpress.XtraReports.UI.XRTableCell c19f907a0b6c6a87cd4bb1692bea54158;
+		private DevExpress.XtraReports.UI.XRTableCell xrDispatchNo;
 		private DevExpress.XtraReports.UI.XRTableCell c60e655c1485df56955ed75614525aaf1;
 		private DevExpress.XtraReports.UI.XRTableCell c54e8a49681366d252b6e1aeb11406360;
-		private DevExpress.XtraReports.UI.XRTableCell c138fd84712fb3c1b6671d3d13da1da94;
-		private DevExpress.XtraReports.UI.XRTableCell c50b635b2577d0867a6de39a1c1582720;
+		private DevExpress.XtraReports.UI.XRTableCell xrRemarksHeader;
+		private DevExpress.XtraReports.UI.XRTableCell xrCancelReason;
 		private DevExpress.XtraReports.UI.XRTableCell cd374da589d94770951cb87e0fc7a62a3;
 		private DevExpress.XtraReports.UI.XRTableCell c763fc2a050f82380cbf2bab379e24c4e;
 		private DevExpress.XtraReports.UI.GroupHeaderBand c9be709545d68f90b324abedf75bb58da;
 		private DevExpress.XtraReports.UI.XRLabel cc5d13990003759a309fbbf27a5ba75da;
-		private DevExpress.XtraReports.UI.XRLabel c213e031e6fbdbc5b7b9cb2b2b99a0e4c;
+		private DevExpress.XtraReports.UI.XRLabel xrOriginalToHeader;
 		private DevExpress.XtraReports.UI.XRLabel c792df3cc54ba4c931b29e1d2aa8ca366;
 		private DevExpress.XtraReports.UI.XRLabel ca8cfe2b2f1088c95080ac74093ae7c31;
 		private DevExpress.XtraReports.UI.XRLabel c6bf906f99b09a0b2ed6d8a80db52a237;
-		private DevExpress.XtraReports.UI.XRLabel cbe0847511f1007ea4f57e95ea8dbe924;
+		private DevExpress.XtraReports.UI.XRLabel xrFormNoCaption;
 		private DevExpress.XtraReports.UI.XRLabel c608501b82d8893ca39ecc25faca90ab7;
 		private DevExpress.XtraReports.UI.XRLabel c34d36efac4409fc95cec46b5714698b0;
-		private DevExpress.XtraReports.UI.XRLabel cc14be3192c523b4bc6a6d6bb84cf3ffa;
+		private DevExpress.XtraReports.UI.XRLabel xrChallanNoHeader;
 		private DevExpress.XtraReports.UI.XRLabel c0545612ec84e7e6901e10f09f7350883;
 		private DevExpress.XtraReports.UI.XRLabel c01102aa502e277562496d8e4cbf591b0;
-		private DevExpress.XtraReports.UI.XRLabel c539a0b4f69513fda92c92aff753847ad;
-		private DevExpress.XtraReports.UI.XRLabel ca632c4b21afc16d87a5f96e627d7ecc2;
-		private DevExpress.XtraReports.UI.XRLabel cd91d347ea5355a09e448f4e64818f0c0;
-		private DevExpress.XtraReports.UI.XRLabel cfade56afc5d8e9d260e16a462b8d891f;
+		private DevExpress.XtraReports.UI.XRLabel xrEwbDetailsCaption;
+		private DevExpress.XtraReports.UI.XRLabel xrRefDateHeader;
+		private DevExpress.XtraReports.UI.XRLabel xrRefferTimeHeader;
+		private DevExpress.XtraReports.UI.XRLabel xrActDisDateHeader;
 		private DevExpress.XtraReports.UI.XRLabel ca7ab205c6de43ade529576f5c38e69b3;
-		private DevExpress.XtraReports.UI.XRLabel cee64c0912655ee17acd2e883923b03e0;
-		private DevExpress.XtraReports.UI.XRLabel c67bd0dd4b388165200e301afa8677d33;
+		private DevExpress.XtraReports.UI.XRLabel xrFinalFormNoCaption;
+		private DevExpress.XtraReports.UI.XRLabel xrActDisDateCaption;
 		public DevExpress.XtraReports.Parameters.Parameter FileName;
 		private DevExpress.XtraReports.Parameters.Parameter c19eb0bdff3fb611409d63174a38acefc;
 		public DevExpress.XtraReports.Parameters.Parameter DeliveryStatus;
-		private DevExpress.XtraReports.Parameters.Parameter cf392f0deee09e3ef171e9e1c72081944;
+		private DevExpress.XtraReports.Parameters.Parameter SchCode;
 		private DevExpress.XtraReports.UI.GroupFooterBand c5ec88f829d83ac7df080b60fed976e2b;
 		private DevExpress.XtraReports.UI.XRLine c5b9259ff4ed4e568ac0a456f7bdb6e49;
-		private DevExpress.XtraReports.UI.XRControlStyle c6fc8c7a13687f12e0390ef058109a1b4;
-		private DevExpress.XtraReports.UI.XRControlStyle cf0793a2cc676861449ab66d0a3abbd8c;
-		private DevExpress.XtraReports.UI.XRControlStyle c7d4cbd52bd4ef9c28bcd073c813ad1e3;
+		private DevExpress.XtraReports.UI.XRControlStyle MainCaptionStyle;
+		private DevExpress.XtraReports.UI.XRControlStyle TitleCaptionStyle;
+		private DevExpress.XtraReports.UI.XRControlStyle BarcodeStyle;
 		private DevExpress.XtraReports.UI.XRControlStyle cc2b0aaf4ecca8ea7f75c25048025187e;
 		private DevExpress.XtraReports.UI.XRControlStyle c9c09168d2fa79a7335c53875ec48ee08;
-		private DevExpress.XtraReports.UI.XRControlStyle ccbf086207b865b0deeb555258eb01fe2;
+		private DevExpress.XtraReports.UI.XRControlStyle SubSectionCaption;
 		private DevExpress.XtraReports.UI.XRControlStyle c70459f691cf4429abc3c944f61e5afc1;
 		private DevExpress.XtraReports.UI.XRControlStyle cb742850fc53c82aa719993ec8fe6a0e9;
 		private DevExpress.XtraReports.UI.XRControlStyle c7223c0aed4aaf8c129ff93faf630efd6;
-		private DevExpress.XtraReports.UI.XRControlStyle c5cfc612629ab2618f7438093e94f77f5;
+		private DevExpress.XtraReports.UI.XRControlStyle DetailsStyle;
 		private DevExpress.XtraReports.UI.GroupFooterBand c07bdd37dd3fd40a3ab1412969e56a856;
 		private DevExpress.Drawing.DXMargins Margins;
 
@@ -112,7 +112,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
 		/// parent band or to the report, so no property assignment ever refers to an object that
 		/// does not yet exist.
 		/// </summary>
-		private void c5845645691e21f008a7dd1580ae7b029()
+		private void InitializeReportLayout()
 		{
             this.c84c2de18c434843e8e4fbb88f71ce638 = new DevExpress.XtraReports.UI.DetailBand();
             this.caec5721492dbc6fc725421799a431a60 = new DevExpress.XtraReports.UI.XRTable();
@@ -121,16 +121,16 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             this.cc8badf510e09b30bc76f3cf8e24c377e = new DevExpress.XtraReports.UI.XRTableCell();
             this.cd0e24116deb7c888fab9703ad84037b2 = new DevExpress.XtraReports.UI.XRTableCell();
             this.cc70810498ed7d1765b70efd4770085fc = new DevExpress.XtraReports.UI.XRTableCell();
-            this.cf6d0428e249508961088da69c06fd994 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.cddd9529085a81580bf8c3d75fe0fdd2d = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrVisitedClient = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTransportName = new DevExpress.XtraReports.UI.XRTableCell();
             this.c2e647cf4bb7d257c339b076ae461bd0b = new DevExpress.XtraReports.UI.XRTableCell();
-            this.c106328620d8e150d71153192ef8567ee = new DevExpress.XtraReports.UI.XRTableCell();
-            this.c1df0cb706a12216c9ae192f5e4046fdd = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrReportTimes = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrAdjustTimes = new DevExpress.XtraReports.UI.XRTableCell();
             this.c0e1b8e1f913f10bf42874114bc18fb9f = new DevExpress.XtraReports.UI.XRTableCell();
             this.c55a74872897d18ba5a2bf58cbd34e8fd = new DevExpress.XtraReports.UI.XRTableCell();
-            this.c39b039767443098c154e0a7cfa8b871d = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrSchemeTimes = new DevExpress.XtraReports.UI.XRTableCell();
             this.c01f7f5347d59b7ad846fca08890fd6af = new DevExpress.XtraReports.UI.XRTableCell();
-            this.c433f963f59bc7a72faccc6563d39dfa9 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrAdvTimes = new DevExpress.XtraReports.UI.XRTableCell();
             this.c0c2cc38e94bea450ba0a81bb6870d52d = new DevExpress.XtraReports.UI.XRTableCell();
             this.ccc11624532f7fa1c0fafb2e143a24bc9 = new DevExpress.XtraReports.UI.TopMarginBand();
             this.c7f4a597312cd0a66fba213b67bf8af57 = new DevExpress.XtraReports.UI.BottomMarginBand();
@@ -139,13 +139,13 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             this.ReportHeader = new DevExpress.XtraReports.Parameters.Parameter();
             this.c26cb548325ae042ac81873e9172a515e = new DevExpress.XtraReports.UI.XRLabel();
             this.c6e0072e53dadeafad89f2dfa1a554c66 = new DevExpress.XtraReports.UI.XRLine();
-            this.cea2312d14e87790b7d8f05344a95fef2 = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrAddress2 = new DevExpress.XtraReports.UI.XRLabel();
             this.Address2 = new DevExpress.XtraReports.Parameters.Parameter();
-            this.ccecdd00b7adec0defe6f0cc140664eec = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrCompanyName = new DevExpress.XtraReports.UI.XRLabel();
             this.CompanyName = new DevExpress.XtraReports.Parameters.Parameter();
-            this.c74166b62a9caecf9c43126d0d951c643 = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrAddress1 = new DevExpress.XtraReports.UI.XRLabel();
             this.Address1 = new DevExpress.XtraReports.Parameters.Parameter();
-            this.c7a3f61402480614edf35ba55600813f4 = new DevExpress.XtraReports.UI.XRPageInfo();
+            this.xrPrintDate = new DevExpress.XtraReports.UI.XRPageInfo();
             this.c646f5d50630e49a020634d09128b4cb6 = new DevExpress.XtraReports.UI.XRLabel();
             this.ccc0f83c6646c7bf038123a4004ec92d4 = new DevExpress.XtraReports.UI.XRPageInfo();
             this.cc5ce78cb74af5520e2e133e69e145dd3 = new DevExpress.XtraReports.UI.XRLabel();
@@ -162,48 +162,48 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             this.cd57bc88a1ce2751c6ba6ecdf4ac37a29 = new DevExpress.XtraReports.UI.XRTable();
             this.cd4fa34f5f9a8555018948c2899bdcb69 = new DevExpress.XtraReports.UI.XRTableRow();
             this.cb35effec94a8f922e719d77725c7d4e7 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.c19f907a0b6c6a87cd4bb1692bea54158 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrDispatchNo = new DevExpress.XtraReports.UI.XRTableCell();
             this.c60e655c1485df56955ed75614525aaf1 = new DevExpress.XtraReports.UI.XRTableCell();
             this.c54e8a49681366d252b6e1aeb11406360 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.c138fd84712fb3c1b6671d3d13da1da94 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.c50b635b2577d0867a6de39a1c1582720 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrRemarksHeader = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrCancelReason = new DevExpress.XtraReports.UI.XRTableCell();
             this.cd374da589d94770951cb87e0fc7a62a3 = new DevExpress.XtraReports.UI.XRTableCell();
             this.c763fc2a050f82380cbf2bab379e24c4e = new DevExpress.XtraReports.UI.XRTableCell();
             this.c9be709545d68f90b324abedf75bb58da = new DevExpress.XtraReports.UI.GroupHeaderBand();
             this.cc5d13990003759a309fbbf27a5ba75da = new DevExpress.XtraReports.UI.XRLabel();
-            this.c213e031e6fbdbc5b7b9cb2b2b99a0e4c = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrOriginalToHeader = new DevExpress.XtraReports.UI.XRLabel();
             this.c792df3cc54ba4c931b29e1d2aa8ca366 = new DevExpress.XtraReports.UI.XRLabel();
             this.ca8cfe2b2f1088c95080ac74093ae7c31 = new DevExpress.XtraReports.UI.XRLabel();
             this.c6bf906f99b09a0b2ed6d8a80db52a237 = new DevExpress.XtraReports.UI.XRLabel();
-            this.cbe0847511f1007ea4f57e95ea8dbe924 = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrFormNoCaption = new DevExpress.XtraReports.UI.XRLabel();
             this.c608501b82d8893ca39ecc25faca90ab7 = new DevExpress.XtraReports.UI.XRLabel();
             this.c34d36efac4409fc95cec46b5714698b0 = new DevExpress.XtraReports.UI.XRLabel();
-            this.cc14be3192c523b4bc6a6d6bb84cf3ffa = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrChallanNoHeader = new DevExpress.XtraReports.UI.XRLabel();
             this.c0545612ec84e7e6901e10f09f7350883 = new DevExpress.XtraReports.UI.XRLabel();
             this.c01102aa502e277562496d8e4cbf591b0 = new DevExpress.XtraReports.UI.XRLabel();
-            this.c539a0b4f69513fda92c92aff753847ad = new DevExpress.XtraReports.UI.XRLabel();
-            this.ca632c4b21afc16d87a5f96e627d7ecc2 = new DevExpress.XtraReports.UI.XRLabel();
-            this.cd91d347ea5355a09e448f4e64818f0c0 = new DevExpress.XtraReports.UI.XRLabel();
-            this.cfade56afc5d8e9d260e16a462b8d891f = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrEwbDetailsCaption = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrRefDateHeader = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrRefferTimeHeader = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrActDisDateHeader = new DevExpress.XtraReports.UI.XRLabel();
             this.ca7ab205c6de43ade529576f5c38e69b3 = new DevExpress.XtraReports.UI.XRLabel();
-            this.cee64c0912655ee17acd2e883923b03e0 = new DevExpress.XtraReports.UI.XRLabel();
-            this.c67bd0dd4b388165200e301afa8677d33 = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrFinalFormNoCaption = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrActDisDateCaption = new DevExpress.XtraReports.UI.XRLabel();
             this.FileName = new DevExpress.XtraReports.Parameters.Parameter();
             this.c19eb0bdff3fb611409d63174a38acefc = new DevExpress.XtraReports.Parameters.Parameter();
             this.DeliveryStatus = new DevExpress.XtraReports.Parameters.Parameter();
-            this.cf392f0deee09e3ef171e9e1c72081944 = new DevExpress.XtraReports.Parameters.Parameter();
+            this.SchCode = new DevExpress.XtraReports.Parameters.Parameter();
             this.c5ec88f829d83ac7df080b60fed976e2b = new DevExpress.XtraReports.UI.GroupFooterBand();
             this.c5b9259ff4ed4e568ac0a456f7bdb6e49 = new DevExpress.XtraReports.UI.XRLine();
-            this.c6fc8c7a13687f12e0390ef058109a1b4 = new DevExpress.XtraReports.UI.XRControlStyle();
-            this.cf0793a2cc676861449ab66d0a3abbd8c = new DevExpress.XtraReports.UI.XRControlStyle();
-            this.c7d4cbd52bd4ef9c28bcd073c813ad1e3 = new DevExpress.XtraReports.UI.XRControlStyle();
+            this.MainCaptionStyle = new DevExpress.XtraReports.UI.XRControlStyle();
+            this.TitleCaptionStyle = new DevExpress.XtraReports.UI.XRControlStyle();
+            this.BarcodeStyle = new DevExpress.XtraReports.UI.XRControlStyle();
             this.cc2b0aaf4ecca8ea7f75c25048025187e = new DevExpress.XtraReports.UI.XRControlStyle();
             this.c9c09168d2fa79a7335c53875ec48ee08 = new DevExpress.XtraReports.UI.XRControlStyle();
-            this.ccbf086207b865b0deeb555258eb01fe2 = new DevExpress.XtraReports.UI.XRControlStyle();
+            this.SubSectionCaption = new DevExpress.XtraReports.UI.XRControlStyle();
             this.c70459f691cf4429abc3c944f61e5afc1 = new DevExpress.XtraReports.UI.XRControlStyle();
             this.cb742850fc53c82aa719993ec8fe6a0e9 = new DevExpress.XtraReports.UI.XRControlStyle();
             this.c7223c0aed4aaf8c129ff93faf630efd6 = new DevExpress.XtraReports.UI.XRControlStyle();
-            this.c5cfc612629ab2618f7438093e94f77f5 = new DevExpress.XtraReports.UI.XRControlStyle();
+            this.DetailsStyle = new DevExpress.XtraReports.UI.XRControlStyle();
             this.c07bdd37dd3fd40a3ab1412969e56a856 = new DevExpress.XtraReports.UI.GroupFooterBand();
 
             ((System.ComponentModel.ISupportInitialize)(this.caec5721492dbc6fc725421799a431a60)).BeginInit();
@@ -269,16 +269,16 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             this.cc8badf510e09b30bc76f3cf8e24c377e,
             this.cd0e24116deb7c888fab9703ad84037b2,
             this.cc70810498ed7d1765b70efd4770085fc,
-            this.cf6d0428e249508961088da69c06fd994,
-            this.cddd9529085a81580bf8c3d75fe0fdd2d,
+            this.xrVisitedClient,
+            this.xrTransportName,
             this.c2e647cf4bb7d257c339b076ae461bd0b,
-            this.c106328620d8e150d71153192ef8567ee,
-            this.c1df0cb706a12216c9ae192f5e4046fdd,
+            this.xrReportTimes,
+            this.xrAdjustTimes,
             this.c0e1b8e1f913f10bf42874114bc18fb9f,
             this.c55a74872897d18ba5a2bf58cbd34e8fd,
-            this.c39b039767443098c154e0a7cfa8b871d,
+            this.xrSchemeTimes,
             this.c01f7f5347d59b7ad846fca08890fd6af,
-            this.c433f963f59bc7a72faccc6563d39dfa9,
+            this.xrAdvTimes,
             this.c0c2cc38e94bea450ba0a81bb6870d52d});
             this.cb8a35686b0bae15b529a4fce04c31c32.Name = "XRTableRow12";
             // A row weight of 1 with a single row gives that row the full 20-unit table height.
@@ -380,45 +380,45 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             // 
             // VisitedClient
             // 
-            this.cf6d0428e249508961088da69c06fd994.BorderColor = System.Drawing.Color.Black;
-            this.cf6d0428e249508961088da69c06fd994.Borders = DevExpress.XtraPrinting.BorderSide.Left;
-            this.cf6d0428e249508961088da69c06fd994.CanGrow = false;
-            this.cf6d0428e249508961088da69c06fd994.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            this.xrVisitedClient.BorderColor = System.Drawing.Color.Black;
+            this.xrVisitedClient.Borders = DevExpress.XtraPrinting.BorderSide.Left;
+            this.xrVisitedClient.CanGrow = false;
+            this.xrVisitedClient.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
             new DevExpress.XtraReports.UI.XRBinding(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3801), null, A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(186653))});
-            this.cf6d0428e249508961088da69c06fd994.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 6.3F);
-            this.cf6d0428e249508961088da69c06fd994.Name = "VisitedClient";
+            this.xrVisitedClient.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 6.3F);
+            this.xrVisitedClient.Name = "VisitedClient";
             // Padding goes on the right here because the text is right-aligned, and without it the
             // text would touch the next cell's border.
-            this.cf6d0428e249508961088da69c06fd994.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
-            this.cf6d0428e249508961088da69c06fd994.StylePriority.UseBorderColor = false;
-            this.cf6d0428e249508961088da69c06fd994.StylePriority.UseBorders = false;
-            this.cf6d0428e249508961088da69c06fd994.StylePriority.UseFont = false;
-            this.cf6d0428e249508961088da69c06fd994.StylePriority.UsePadding = false;
-            this.cf6d0428e249508961088da69c06fd994.StylePriority.UseTextAlignment = false;
-            this.cf6d0428e249508961088da69c06fd994.Text = "cd0e24116deb7c888fab9703ad84037b2";
-            this.cf6d0428e249508961088da69c06fd994.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrVisitedClient.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
+            this.xrVisitedClient.StylePriority.UseBorderColor = false;
+            this.xrVisitedClient.StylePriority.UseBorders = false;
+            this.xrVisitedClient.StylePriority.UseFont = false;
+            this.xrVisitedClient.StylePriority.UsePadding = false;
+            this.xrVisitedClient.StylePriority.UseTextAlignment = false;
+            this.xrVisitedClient.Text = "cd0e24116deb7c888fab9703ad84037b2";
+            this.xrVisitedClient.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             // Worked width: 0.40400 / 8.455 × 800.07 ≈ 38.2. This matches the 38.22-wide caption
             // that starts at x = 238.21.
-            this.cf6d0428e249508961088da69c06fd994.Weight = 0.4039988111859232D;
+            this.xrVisitedClient.Weight = 0.4039988111859232D;
             // 
             // TransportName
             // 
-            this.cddd9529085a81580bf8c3d75fe0fdd2d.BorderColor = System.Drawing.Color.Black;
-            this.cddd9529085a81580bf8c3d75fe0fdd2d.Borders = DevExpress.XtraPrinting.BorderSide.Left;
-            this.cddd9529085a81580bf8c3d75fe0fdd2d.CanGrow = false;
-            this.cddd9529085a81580bf8c3d75fe0fdd2d.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            this.xrTransportName.BorderColor = System.Drawing.Color.Black;
+            this.xrTransportName.Borders = DevExpress.XtraPrinting.BorderSide.Left;
+            this.xrTransportName.CanGrow = false;
+            this.xrTransportName.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
             new DevExpress.XtraReports.UI.XRBinding(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3801), null, A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(177767))});
-            this.cddd9529085a81580bf8c3d75fe0fdd2d.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 6.3F);
-            this.cddd9529085a81580bf8c3d75fe0fdd2d.Name = "TransportName";
-            this.cddd9529085a81580bf8c3d75fe0fdd2d.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 0, 0, 0, 100F);
-            this.cddd9529085a81580bf8c3d75fe0fdd2d.StylePriority.UseBorderColor = false;
-            this.cddd9529085a81580bf8c3d75fe0fdd2d.StylePriority.UseBorders = false;
-            this.cddd9529085a81580bf8c3d75fe0fdd2d.StylePriority.UseFont = false;
-            this.cddd9529085a81580bf8c3d75fe0fdd2d.StylePriority.UsePadding = false;
-            this.cddd9529085a81580bf8c3d75fe0fdd2d.StylePriority.UseTextAlignment = false;
-            this.cddd9529085a81580bf8c3d75fe0fdd2d.Text = "cd0e24116deb7c888fab9703ad84037b2";
-            this.cddd9529085a81580bf8c3d75fe0fdd2d.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            this.cddd9529085a81580bf8c3d75fe0fdd2d.Weight = 0.6764485675295044D;
+            this.xrTransportName.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 6.3F);
+            this.xrTransportName.Name = "TransportName";
+            this.xrTransportName.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 0, 0, 0, 100F);
+            this.xrTransportName.StylePriority.UseBorderColor = false;
+            this.xrTransportName.StylePriority.UseBorders = false;
+            this.xrTransportName.StylePriority.UseFont = false;
+            this.xrTransportName.StylePriority.UsePadding = false;
+            this.xrTransportName.StylePriority.UseTextAlignment = false;
+            this.xrTransportName.Text = "cd0e24116deb7c888fab9703ad84037b2";
+            this.xrTransportName.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTransportName.Weight = 0.6764485675295044D;
             // 
             // RemTimes
             // 
@@ -444,43 +444,43 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             // 
             // ReportTimes
             // 
-            this.c106328620d8e150d71153192ef8567ee.BorderColor = System.Drawing.Color.Black;
-            this.c106328620d8e150d71153192ef8567ee.Borders = DevExpress.XtraPrinting.BorderSide.Left;
-            this.c106328620d8e150d71153192ef8567ee.CanGrow = false;
-            this.c106328620d8e150d71153192ef8567ee.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            this.xrReportTimes.BorderColor = System.Drawing.Color.Black;
+            this.xrReportTimes.Borders = DevExpress.XtraPrinting.BorderSide.Left;
+            this.xrReportTimes.CanGrow = false;
+            this.xrReportTimes.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
             new DevExpress.XtraReports.UI.XRBinding(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3801), null, A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(186749), A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(171968))});
-            this.c106328620d8e150d71153192ef8567ee.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 6.3F);
-            this.c106328620d8e150d71153192ef8567ee.Name = "ReportTimes";
-            this.c106328620d8e150d71153192ef8567ee.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
-            this.c106328620d8e150d71153192ef8567ee.StylePriority.UseBorderColor = false;
-            this.c106328620d8e150d71153192ef8567ee.StylePriority.UseFont = false;
-            this.c106328620d8e150d71153192ef8567ee.StylePriority.UsePadding = false;
-            this.c106328620d8e150d71153192ef8567ee.StylePriority.UseTextAlignment = false;
-            this.c106328620d8e150d71153192ef8567ee.Text = "cd0e24116deb7c888fab9703ad84037b2";
-            this.c106328620d8e150d71153192ef8567ee.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrReportTimes.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 6.3F);
+            this.xrReportTimes.Name = "ReportTimes";
+            this.xrReportTimes.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
+            this.xrReportTimes.StylePriority.UseBorderColor = false;
+            this.xrReportTimes.StylePriority.UseFont = false;
+            this.xrReportTimes.StylePriority.UsePadding = false;
+            this.xrReportTimes.StylePriority.UseTextAlignment = false;
+            this.xrReportTimes.Text = "cd0e24116deb7c888fab9703ad84037b2";
+            this.xrReportTimes.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             // Worked width: 0.49677 / 8.455 × 800.07 ≈ 47.0. This matches the 47-wide sub-caption
             // at x = 404.43 inside the 200.49-wide caption group.
-            this.c106328620d8e150d71153192ef8567ee.Weight = 0.49676740355630733D;
+            this.xrReportTimes.Weight = 0.49676740355630733D;
             // 
             // AdjustTimes
             // 
-            this.c1df0cb706a12216c9ae192f5e4046fdd.BorderColor = System.Drawing.Color.Black;
-            this.c1df0cb706a12216c9ae192f5e4046fdd.Borders = DevExpress.XtraPrinting.BorderSide.Left;
-            this.c1df0cb706a12216c9ae192f5e4046fdd.CanGrow = false;
-            this.c1df0cb706a12216c9ae192f5e4046fdd.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            this.xrAdjustTimes.BorderColor = System.Drawing.Color.Black;
+            this.xrAdjustTimes.Borders = DevExpress.XtraPrinting.BorderSide.Left;
+            this.xrAdjustTimes.CanGrow = false;
+            this.xrAdjustTimes.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
             new DevExpress.XtraReports.UI.XRBinding(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3801), null, A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(186842), A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(171968))});
-            this.c1df0cb706a12216c9ae192f5e4046fdd.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 6.3F);
-            this.c1df0cb706a12216c9ae192f5e4046fdd.Name = "AdjustTimes";
-            this.c1df0cb706a12216c9ae192f5e4046fdd.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
-            this.c1df0cb706a12216c9ae192f5e4046fdd.StylePriority.UseBorderColor = false;
-            this.c1df0cb706a12216c9ae192f5e4046fdd.StylePriority.UseFont = false;
-            this.c1df0cb706a12216c9ae192f5e4046fdd.StylePriority.UsePadding = false;
-            this.c1df0cb706a12216c9ae192f5e4046fdd.StylePriority.UseTextAlignment = false;
-            this.c1df0cb706a12216c9ae192f5e4046fdd.Text = "cd0e24116deb7c888fab9703ad84037b2";
-            this.c1df0cb706a12216c9ae192f5e4046fdd.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrAdjustTimes.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 6.3F);
+            this.xrAdjustTimes.Name = "AdjustTimes";
+            this.xrAdjustTimes.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
+            this.xrAdjustTimes.StylePriority.UseBorderColor = false;
+            this.xrAdjustTimes.StylePriority.UseFont = false;
+            this.xrAdjustTimes.StylePriority.UsePadding = false;
+            this.xrAdjustTimes.StylePriority.UseTextAlignment = false;
+            this.xrAdjustTimes.Text = "cd0e24116deb7c888fab9703ad84037b2";
+            this.xrAdjustTimes.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             // Worked width: 0.52848 / 8.455 × 800.07 ≈ 50.0. This matches the 50-wide sub-caption
             // at x = 451.43.
-            this.c1df0cb706a12216c9ae192f5e4046fdd.Weight = 0.5284759791982219D;
+            this.xrAdjustTimes.Weight = 0.5284759791982219D;
             // 
             // SalesManTimes
             // 
@@ -525,23 +525,23 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             // 
             // MscTimes
             // 
-            this.c39b039767443098c154e0a7cfa8b871d.BorderColor = System.Drawing.Color.Black;
-            this.c39b039767443098c154e0a7cfa8b871d.Borders = DevExpress.XtraPrinting.BorderSide.Left;
-            this.c39b039767443098c154e0a7cfa8b871d.CanGrow = false;
-            this.c39b039767443098c154e0a7cfa8b871d.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            this.xrSchemeTimes.BorderColor = System.Drawing.Color.Black;
+            this.xrSchemeTimes.Borders = DevExpress.XtraPrinting.BorderSide.Left;
+            this.xrSchemeTimes.CanGrow = false;
+            this.xrSchemeTimes.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
             new DevExpress.XtraReports.UI.XRBinding(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3801), null, A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(186996), A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(171968))});
-            this.c39b039767443098c154e0a7cfa8b871d.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 6.3F);
-            this.c39b039767443098c154e0a7cfa8b871d.Name = "MscTimes";
-            this.c39b039767443098c154e0a7cfa8b871d.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
-            this.c39b039767443098c154e0a7cfa8b871d.StylePriority.UseBorderColor = false;
-            this.c39b039767443098c154e0a7cfa8b871d.StylePriority.UseFont = false;
-            this.c39b039767443098c154e0a7cfa8b871d.StylePriority.UsePadding = false;
-            this.c39b039767443098c154e0a7cfa8b871d.StylePriority.UseTextAlignment = false;
-            this.c39b039767443098c154e0a7cfa8b871d.Text = "SchemeTimes";
-            this.c39b039767443098c154e0a7cfa8b871d.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrSchemeTimes.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 6.3F);
+            this.xrSchemeTimes.Name = "MscTimes";
+            this.xrSchemeTimes.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
+            this.xrSchemeTimes.StylePriority.UseBorderColor = false;
+            this.xrSchemeTimes.StylePriority.UseFont = false;
+            this.xrSchemeTimes.StylePriority.UsePadding = false;
+            this.xrSchemeTimes.StylePriority.UseTextAlignment = false;
+            this.xrSchemeTimes.Text = "SchemeTimes";
+            this.xrSchemeTimes.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             // Worked width: 0.49677 / 8.455 × 800.07 ≈ 47.0. This matches the 47-wide sub-caption
             // at x = 604.92, which opens the right-hand caption group.
-            this.c39b039767443098c154e0a7cfa8b871d.Weight = 0.49676739087602256D;
+            this.xrSchemeTimes.Weight = 0.49676739087602256D;
             // 
             // SchemeTimes
             // 
@@ -565,23 +565,23 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             // 
             // AdvTimes
             // 
-            this.c433f963f59bc7a72faccc6563d39dfa9.BorderColor = System.Drawing.Color.Black;
-            this.c433f963f59bc7a72faccc6563d39dfa9.Borders = DevExpress.XtraPrinting.BorderSide.Left;
-            this.c433f963f59bc7a72faccc6563d39dfa9.CanGrow = false;
-            this.c433f963f59bc7a72faccc6563d39dfa9.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            this.xrAdvTimes.BorderColor = System.Drawing.Color.Black;
+            this.xrAdvTimes.Borders = DevExpress.XtraPrinting.BorderSide.Left;
+            this.xrAdvTimes.CanGrow = false;
+            this.xrAdvTimes.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
             new DevExpress.XtraReports.UI.XRBinding(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3801), null, A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(187120), A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(171968))});
-            this.c433f963f59bc7a72faccc6563d39dfa9.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 6.3F);
-            this.c433f963f59bc7a72faccc6563d39dfa9.Name = "AdvTimes";
-            this.c433f963f59bc7a72faccc6563d39dfa9.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
-            this.c433f963f59bc7a72faccc6563d39dfa9.StylePriority.UseBorderColor = false;
-            this.c433f963f59bc7a72faccc6563d39dfa9.StylePriority.UseFont = false;
-            this.c433f963f59bc7a72faccc6563d39dfa9.StylePriority.UsePadding = false;
-            this.c433f963f59bc7a72faccc6563d39dfa9.StylePriority.UseTextAlignment = false;
-            this.c433f963f59bc7a72faccc6563d39dfa9.Text = "ReportTimes";
-            this.c433f963f59bc7a72faccc6563d39dfa9.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrAdvTimes.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 6.3F);
+            this.xrAdvTimes.Name = "AdvTimes";
+            this.xrAdvTimes.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
+            this.xrAdvTimes.StylePriority.UseBorderColor = false;
+            this.xrAdvTimes.StylePriority.UseFont = false;
+            this.xrAdvTimes.StylePriority.UsePadding = false;
+            this.xrAdvTimes.StylePriority.UseTextAlignment = false;
+            this.xrAdvTimes.Text = "ReportTimes";
+            this.xrAdvTimes.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             // Worked width: 0.51636 / 8.455 × 800.07 ≈ 48.9. This matches the 48.85-wide
             // sub-caption at x = 700.92.
-            this.c433f963f59bc7a72faccc6563d39dfa9.Weight = 0.5163639912098973D;
+            this.xrAdvTimes.Weight = 0.5163639912098973D;
             // 
             // MrpTimes
             // 
@@ -629,10 +629,10 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
                 this.c6f1db9144c1d00f25cf36fd369ae7e92,
                 this.c26cb548325ae042ac81873e9172a515e,
                 this.c6e0072e53dadeafad89f2dfa1a554c66,
-                this.cea2312d14e87790b7d8f05344a95fef2,
-                this.ccecdd00b7adec0defe6f0cc140664eec,
-                this.c74166b62a9caecf9c43126d0d951c643,
-                this.c7a3f61402480614edf35ba55600813f4,
+                this.xrAddress2,
+                this.xrCompanyName,
+                this.xrAddress1,
+                this.xrPrintDate,
                 this.c646f5d50630e49a020634d09128b4cb6,
                 this.ccc0f83c6646c7bf038123a4004ec92d4,
                 this.cc5ce78cb74af5520e2e133e69e145dd3,
@@ -708,18 +708,18 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             // 
             // XRLabel5
             // 
-            this.cea2312d14e87790b7d8f05344a95fef2.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            this.xrAddress2.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
             new DevExpress.XtraReports.UI.XRBinding(this.Address2, A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3801), "")});
-            this.cea2312d14e87790b7d8f05344a95fef2.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 6F);
-            this.cea2312d14e87790b7d8f05344a95fef2.LocationFloat = new DevExpress.Utils.PointFloat(12F, 64.99999F);
-            this.cea2312d14e87790b7d8f05344a95fef2.Name = "XRLabel5";
-            this.cea2312d14e87790b7d8f05344a95fef2.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.cea2312d14e87790b7d8f05344a95fef2.SizeF = new System.Drawing.SizeF(452.9893F, 17F);
-            this.cea2312d14e87790b7d8f05344a95fef2.StyleName = "MainCaption";
-            this.cea2312d14e87790b7d8f05344a95fef2.StylePriority.UseFont = false;
-            this.cea2312d14e87790b7d8f05344a95fef2.StylePriority.UseTextAlignment = false;
-            this.cea2312d14e87790b7d8f05344a95fef2.Text = "XRLabel5";
-            this.cea2312d14e87790b7d8f05344a95fef2.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrAddress2.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 6F);
+            this.xrAddress2.LocationFloat = new DevExpress.Utils.PointFloat(12F, 64.99999F);
+            this.xrAddress2.Name = "XRLabel5";
+            this.xrAddress2.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            this.xrAddress2.SizeF = new System.Drawing.SizeF(452.9893F, 17F);
+            this.xrAddress2.StyleName = "MainCaption";
+            this.xrAddress2.StylePriority.UseFont = false;
+            this.xrAddress2.StylePriority.UseTextAlignment = false;
+            this.xrAddress2.Text = "XRLabel5";
+            this.xrAddress2.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
             // 
             // Address2
             // 
@@ -728,21 +728,21 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             // 
             // XRLabel4
             // 
-            this.ccecdd00b7adec0defe6f0cc140664eec.BorderColor = System.Drawing.Color.Black;
-            this.ccecdd00b7adec0defe6f0cc140664eec.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            this.xrCompanyName.BorderColor = System.Drawing.Color.Black;
+            this.xrCompanyName.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
             new DevExpress.XtraReports.UI.XRBinding(this.CompanyName, A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3801), "")});
-            this.ccecdd00b7adec0defe6f0cc140664eec.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 11.25F, DevExpress.Drawing.DXFontStyle.Bold);
-            this.ccecdd00b7adec0defe6f0cc140664eec.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(102)))), ((int)(((byte)(0)))));
-            this.ccecdd00b7adec0defe6f0cc140664eec.LocationFloat = new DevExpress.Utils.PointFloat(12F, 25F);
-            this.ccecdd00b7adec0defe6f0cc140664eec.Name = "XRLabel4";
-            this.ccecdd00b7adec0defe6f0cc140664eec.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.ccecdd00b7adec0defe6f0cc140664eec.SizeF = new System.Drawing.SizeF(452.9893F, 23F);
-            this.ccecdd00b7adec0defe6f0cc140664eec.StyleName = "MainCaption";
-            this.ccecdd00b7adec0defe6f0cc140664eec.StylePriority.UseBorderColor = false;
-            this.ccecdd00b7adec0defe6f0cc140664eec.StylePriority.UseFont = false;
-            this.ccecdd00b7adec0defe6f0cc140664eec.StylePriority.UseTextAlignment = false;
-            this.ccecdd00b7adec0defe6f0cc140664eec.Text = "XRLabel4";
-            this.ccecdd00b7adec0defe6f0cc140664eec.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrCompanyName.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 11.25F, DevExpress.Drawing.DXFontStyle.Bold);
+            this.xrCompanyName.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(102)))), ((int)(((byte)(0)))));
+            this.xrCompanyName.LocationFloat = new DevExpress.Utils.PointFloat(12F, 25F);
+            this.xrCompanyName.Name = "XRLabel4";
+            this.xrCompanyName.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            this.xrCompanyName.SizeF = new System.Drawing.SizeF(452.9893F, 23F);
+            this.xrCompanyName.StyleName = "MainCaption";
+            this.xrCompanyName.StylePriority.UseBorderColor = false;
+            this.xrCompanyName.StylePriority.UseFont = false;
+            this.xrCompanyName.StylePriority.UseTextAlignment = false;
+            this.xrCompanyName.Text = "XRLabel4";
+            this.xrCompanyName.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
             // 
             // CompanyName
             // 
@@ -751,21 +751,21 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             // 
             // XRLabel3
             // 
-            this.c74166b62a9caecf9c43126d0d951c643.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            this.xrAddress1.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
             new DevExpress.XtraReports.UI.XRBinding(this.Address1, A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3801), "")});
-            this.c74166b62a9caecf9c43126d0d951c643.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 6F);
-            this.c74166b62a9caecf9c43126d0d951c643.LocationFloat = new DevExpress.Utils.PointFloat(12F, 48F);
-            this.c74166b62a9caecf9c43126d0d951c643.Name = "XRLabel3";
-            this.c74166b62a9caecf9c43126d0d951c643.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.c74166b62a9caecf9c43126d0d951c643.SizeF = new System.Drawing.SizeF(452.9893F, 17F);
-            this.c74166b62a9caecf9c43126d0d951c643.StyleName = "MainCaption";
-            this.c74166b62a9caecf9c43126d0d951c643.StylePriority.UseFont = false;
-            this.c74166b62a9caecf9c43126d0d951c643.StylePriority.UseTextAlignment = false;
-            this.c74166b62a9caecf9c43126d0d951c643.Text = "XRLabel3";
-            this.c74166b62a9caecf9c43126d0d951c643.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrAddress1.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 6F);
+            this.xrAddress1.LocationFloat = new DevExpress.Utils.PointFloat(12F, 48F);
+            this.xrAddress1.Name = "XRLabel3";
+            this.xrAddress1.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            this.xrAddress1.SizeF = new System.Drawing.SizeF(452.9893F, 17F);
+            this.xrAddress1.StyleName = "MainCaption";
+            this.xrAddress1.StylePriority.UseFont = false;
+            this.xrAddress1.StylePriority.UseTextAlignment = false;
+            this.xrAddress1.Text = "XRLabel3";
+            this.xrAddress1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
             // WordWrap = false keeps address line 1 on a single line, so a long value is clipped
             // instead of running into the line below it.
-            this.c74166b62a9caecf9c43126d0d951c643.WordWrap = false;
+            this.xrAddress1.WordWrap = false;
             // 
             // Address1
             // 
@@ -774,19 +774,19 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             // 
             // XRPageInfo1
             // 
-            this.c7a3f61402480614edf35ba55600813f4.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 8.25F);
-            this.c7a3f61402480614edf35ba55600813f4.LocationFloat = new DevExpress.Utils.PointFloat(636.3459F, 0F);
-            this.c7a3f61402480614edf35ba55600813f4.Name = "XRPageInfo1";
-            this.c7a3f61402480614edf35ba55600813f4.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            this.xrPrintDate.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 8.25F);
+            this.xrPrintDate.LocationFloat = new DevExpress.Utils.PointFloat(636.3459F, 0F);
+            this.xrPrintDate.Name = "XRPageInfo1";
+            this.xrPrintDate.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             // PageInfo.DateTime prints the time the document is generated, not a value from the
             // data.
-            this.c7a3f61402480614edf35ba55600813f4.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
-            this.c7a3f61402480614edf35ba55600813f4.SizeF = new System.Drawing.SizeF(46.93307F, 17F);
-            this.c7a3f61402480614edf35ba55600813f4.StylePriority.UseFont = false;
-            this.c7a3f61402480614edf35ba55600813f4.StylePriority.UseTextAlignment = false;
-            this.c7a3f61402480614edf35ba55600813f4.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
+            this.xrPrintDate.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
+            this.xrPrintDate.SizeF = new System.Drawing.SizeF(46.93307F, 17F);
+            this.xrPrintDate.StylePriority.UseFont = false;
+            this.xrPrintDate.StylePriority.UseTextAlignment = false;
+            this.xrPrintDate.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // The format prints the day, month and year only, for example 05/03/2024.
-            this.c7a3f61402480614edf35ba55600813f4.TextFormatString = "{0:dd/MM/yyyy}";
+            this.xrPrintDate.TextFormatString = "{0:dd/MM/yyyy}";
             // 
             // XRLabel1
             // 
@@ -958,11 +958,11 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             // 
             this.cd4fa34f5f9a8555018948c2899bdcb69.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
             this.cb35effec94a8f922e719d77725c7d4e7,
-            this.c19f907a0b6c6a87cd4bb1692bea54158,
+            this.xrDispatchNo,
             this.c60e655c1485df56955ed75614525aaf1,
             this.c54e8a49681366d252b6e1aeb11406360,
-            this.c138fd84712fb3c1b6671d3d13da1da94,
-            this.c50b635b2577d0867a6de39a1c1582720,
+            this.xrRemarksHeader,
+            this.xrCancelReason,
             this.cd374da589d94770951cb87e0fc7a62a3,
             this.c763fc2a050f82380cbf2bab379e24c4e});
             this.cd4fa34f5f9a8555018948c2899bdcb69.Name = "cd4fa34f5f9a8555018948c2899bdcb69";
@@ -985,19 +985,19 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             // 
             // DispatchNo
             // 
-            this.c19f907a0b6c6a87cd4bb1692bea54158.BackColor = System.Drawing.Color.Transparent;
-            this.c19f907a0b6c6a87cd4bb1692bea54158.BorderColor = System.Drawing.Color.Black;
-            this.c19f907a0b6c6a87cd4bb1692bea54158.CanGrow = false;
-            this.c19f907a0b6c6a87cd4bb1692bea54158.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 9F, DevExpress.Drawing.DXFontStyle.Bold, DevExpress.Drawing.DXGraphicsUnit.Point, new DevExpress.Drawing.DXFontAdditionalProperty[] { new DevExpress.Drawing.DXFontAdditionalProperty("GdiCharSet", ((byte)(0))) });
-            this.c19f907a0b6c6a87cd4bb1692bea54158.Name = "DispatchNo";
-            this.c19f907a0b6c6a87cd4bb1692bea54158.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.c19f907a0b6c6a87cd4bb1692bea54158.StyleName = "XrControlStyle6";
-            this.c19f907a0b6c6a87cd4bb1692bea54158.StylePriority.UseBackColor = false;
-            this.c19f907a0b6c6a87cd4bb1692bea54158.StylePriority.UseBorderColor = false;
-            this.c19f907a0b6c6a87cd4bb1692bea54158.StylePriority.UseFont = false;
-            this.c19f907a0b6c6a87cd4bb1692bea54158.StylePriority.UsePadding = false;
-            this.c19f907a0b6c6a87cd4bb1692bea54158.Weight = 0.3985761376934991D;
-            this.c19f907a0b6c6a87cd4bb1692bea54158.WordWrap = false;
+            this.xrDispatchNo.BackColor = System.Drawing.Color.Transparent;
+            this.xrDispatchNo.BorderColor = System.Drawing.Color.Black;
+            this.xrDispatchNo.CanGrow = false;
+            this.xrDispatchNo.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 9F, DevExpress.Drawing.DXFontStyle.Bold, DevExpress.Drawing.DXGraphicsUnit.Point, new DevExpress.Drawing.DXFontAdditionalProperty[] { new DevExpress.Drawing.DXFontAdditionalProperty("GdiCharSet", ((byte)(0))) });
+            this.xrDispatchNo.Name = "DispatchNo";
+            this.xrDispatchNo.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            this.xrDispatchNo.StyleName = "XrControlStyle6";
+            this.xrDispatchNo.StylePriority.UseBackColor = false;
+            this.xrDispatchNo.StylePriority.UseBorderColor = false;
+            this.xrDispatchNo.StylePriority.UseFont = false;
+            this.xrDispatchNo.StylePriority.UsePadding = false;
+            this.xrDispatchNo.Weight = 0.3985761376934991D;
+            this.xrDispatchNo.WordWrap = false;
             // 
             // XRTableCell59
             // 
@@ -1034,31 +1034,31 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             // 
             // XRTableCell16
             // 
-            this.c138fd84712fb3c1b6671d3d13da1da94.BackColor = System.Drawing.Color.Transparent;
-            this.c138fd84712fb3c1b6671d3d13da1da94.ForeColor = System.Drawing.Color.Black;
-            this.c138fd84712fb3c1b6671d3d13da1da94.Name = "XRTableCell16";
-            this.c138fd84712fb3c1b6671d3d13da1da94.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F); this.c138fd84712fb3c1b6671d3d13da1da94.StyleName = "XrControlStyle4";
-            this.c138fd84712fb3c1b6671d3d13da1da94.StylePriority.UsePadding = false;
-            this.c138fd84712fb3c1b6671d3d13da1da94.Text = "Remarks";
+            this.xrRemarksHeader.BackColor = System.Drawing.Color.Transparent;
+            this.xrRemarksHeader.ForeColor = System.Drawing.Color.Black;
+            this.xrRemarksHeader.Name = "XRTableCell16";
+            this.xrRemarksHeader.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F); this.xrRemarksHeader.StyleName = "XrControlStyle4";
+            this.xrRemarksHeader.StylePriority.UsePadding = false;
+            this.xrRemarksHeader.Text = "Remarks";
             // Hidden cells keep their width in the row, so the visible cells do not move when
             // these are hidden.
-            this.c138fd84712fb3c1b6671d3d13da1da94.Visible = false;
-            this.c138fd84712fb3c1b6671d3d13da1da94.Weight = 0.19096931322658453D;
+            this.xrRemarksHeader.Visible = false;
+            this.xrRemarksHeader.Weight = 0.19096931322658453D;
             // 
             // CancelReason
             // 
-            this.c50b635b2577d0867a6de39a1c1582720.BackColor = System.Drawing.Color.Transparent;
-            this.c50b635b2577d0867a6de39a1c1582720.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 9F, DevExpress.Drawing.DXFontStyle.Bold, DevExpress.Drawing.DXGraphicsUnit.Point, new DevExpress.Drawing.DXFontAdditionalProperty[] { new DevExpress.Drawing.DXFontAdditionalProperty("GdiCharSet", ((byte)(0))) });
-            this.c50b635b2577d0867a6de39a1c1582720.ForeColor = System.Drawing.Color.Black;
-            this.c50b635b2577d0867a6de39a1c1582720.Name = "CancelReason";
-            this.c50b635b2577d0867a6de39a1c1582720.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.c50b635b2577d0867a6de39a1c1582720.StyleName = "XrControlStyle6";
-            this.c50b635b2577d0867a6de39a1c1582720.StylePriority.UseBackColor = false;
-            this.c50b635b2577d0867a6de39a1c1582720.StylePriority.UseFont = false;
-            this.c50b635b2577d0867a6de39a1c1582720.StylePriority.UsePadding = false;
+            this.xrCancelReason.BackColor = System.Drawing.Color.Transparent;
+            this.xrCancelReason.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 9F, DevExpress.Drawing.DXFontStyle.Bold, DevExpress.Drawing.DXGraphicsUnit.Point, new DevExpress.Drawing.DXFontAdditionalProperty[] { new DevExpress.Drawing.DXFontAdditionalProperty("GdiCharSet", ((byte)(0))) });
+            this.xrCancelReason.ForeColor = System.Drawing.Color.Black;
+            this.xrCancelReason.Name = "CancelReason";
+            this.xrCancelReason.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            this.xrCancelReason.StyleName = "XrControlStyle6";
+            this.xrCancelReason.StylePriority.UseBackColor = false;
+            this.xrCancelReason.StylePriority.UseFont = false;
+            this.xrCancelReason.StylePriority.UsePadding = false;
             // This cell is also hidden. Its weight still reserves space in the row.
-            this.c50b635b2577d0867a6de39a1c1582720.Visible = false;
-            this.c50b635b2577d0867a6de39a1c1582720.Weight = 0.2413924684017382D;
+            this.xrCancelReason.Visible = false;
+            this.xrCancelReason.Weight = 0.2413924684017382D;
             // 
             // XRTableCell36
             // 
@@ -1093,23 +1093,23 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             this.c9be709545d68f90b324abedf75bb58da.Borders = DevExpress.XtraPrinting.BorderSide.None;
             this.c9be709545d68f90b324abedf75bb58da.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
             this.cc5d13990003759a309fbbf27a5ba75da,
-            this.c213e031e6fbdbc5b7b9cb2b2b99a0e4c,
+            this.xrOriginalToHeader,
             this.c792df3cc54ba4c931b29e1d2aa8ca366,
             this.ca8cfe2b2f1088c95080ac74093ae7c31,
             this.c6bf906f99b09a0b2ed6d8a80db52a237,
-            this.cbe0847511f1007ea4f57e95ea8dbe924,
+            this.xrFormNoCaption,
             this.c608501b82d8893ca39ecc25faca90ab7,
             this.c34d36efac4409fc95cec46b5714698b0,
-            this.cc14be3192c523b4bc6a6d6bb84cf3ffa,
+            this.xrChallanNoHeader,
             this.c0545612ec84e7e6901e10f09f7350883,
             this.c01102aa502e277562496d8e4cbf591b0,
-            this.c539a0b4f69513fda92c92aff753847ad,
-            this.ca632c4b21afc16d87a5f96e627d7ecc2,
-            this.cd91d347ea5355a09e448f4e64818f0c0,
-            this.cfade56afc5d8e9d260e16a462b8d891f,
+            this.xrEwbDetailsCaption,
+            this.xrRefDateHeader,
+            this.xrRefferTimeHeader,
+            this.xrActDisDateHeader,
             this.ca7ab205c6de43ade529576f5c38e69b3,
-            this.cee64c0912655ee17acd2e883923b03e0,
-            this.c67bd0dd4b388165200e301afa8677d33});
+            this.xrFinalFormNoCaption,
+            this.xrActDisDateCaption});
             // Level 1 places this header outside the Level 0 header, so it prints above the group
             // header band. Its two-tier caption grid (two rows of 25 units) fills the 50-unit
             // height.
@@ -1150,26 +1150,26 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             // 
             // XRLabel14
             // 
-            this.c213e031e6fbdbc5b7b9cb2b2b99a0e4c.BackColor = System.Drawing.Color.CornflowerBlue;
-            this.c213e031e6fbdbc5b7b9cb2b2b99a0e4c.BorderColor = System.Drawing.Color.Black;
-            this.c213e031e6fbdbc5b7b9cb2b2b99a0e4c.Borders = DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Left;
-            this.c213e031e6fbdbc5b7b9cb2b2b99a0e4c.CanGrow = false;
-            this.c213e031e6fbdbc5b7b9cb2b2b99a0e4c.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 8F);
-            this.c213e031e6fbdbc5b7b9cb2b2b99a0e4c.ForeColor = System.Drawing.Color.White;
-            this.c213e031e6fbdbc5b7b9cb2b2b99a0e4c.LocationFloat = new DevExpress.Utils.PointFloat(171.2077F, 0F);
+            this.xrOriginalToHeader.BackColor = System.Drawing.Color.CornflowerBlue;
+            this.xrOriginalToHeader.BorderColor = System.Drawing.Color.Black;
+            this.xrOriginalToHeader.Borders = DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Left;
+            this.xrOriginalToHeader.CanGrow = false;
+            this.xrOriginalToHeader.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 8F);
+            this.xrOriginalToHeader.ForeColor = System.Drawing.Color.White;
+            this.xrOriginalToHeader.LocationFloat = new DevExpress.Utils.PointFloat(171.2077F, 0F);
             // Multiline lets a newline in the caption text break onto a second line inside the
             // 50-unit height.
-            this.c213e031e6fbdbc5b7b9cb2b2b99a0e4c.Multiline = true;
-            this.c213e031e6fbdbc5b7b9cb2b2b99a0e4c.Name = "XRLabel14";
-            this.c213e031e6fbdbc5b7b9cb2b2b99a0e4c.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.c213e031e6fbdbc5b7b9cb2b2b99a0e4c.SizeF = new System.Drawing.SizeF(66.99998F, 50F);
-            this.c213e031e6fbdbc5b7b9cb2b2b99a0e4c.StyleName = "XrControlStyle1";
-            this.c213e031e6fbdbc5b7b9cb2b2b99a0e4c.StylePriority.UseBorderColor = false;
-            this.c213e031e6fbdbc5b7b9cb2b2b99a0e4c.StylePriority.UseBorders = false;
-            this.c213e031e6fbdbc5b7b9cb2b2b99a0e4c.StylePriority.UseFont = false;
-            this.c213e031e6fbdbc5b7b9cb2b2b99a0e4c.StylePriority.UseTextAlignment = false;
-            this.c213e031e6fbdbc5b7b9cb2b2b99a0e4c.Text = "OriginalTo";
-            this.c213e031e6fbdbc5b7b9cb2b2b99a0e4c.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrOriginalToHeader.Multiline = true;
+            this.xrOriginalToHeader.Name = "XRLabel14";
+            this.xrOriginalToHeader.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            this.xrOriginalToHeader.SizeF = new System.Drawing.SizeF(66.99998F, 50F);
+            this.xrOriginalToHeader.StyleName = "XrControlStyle1";
+            this.xrOriginalToHeader.StylePriority.UseBorderColor = false;
+            this.xrOriginalToHeader.StylePriority.UseBorders = false;
+            this.xrOriginalToHeader.StylePriority.UseFont = false;
+            this.xrOriginalToHeader.StylePriority.UseTextAlignment = false;
+            this.xrOriginalToHeader.Text = "OriginalTo";
+            this.xrOriginalToHeader.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
 
             // 
             // XRLabel35
@@ -1240,23 +1240,23 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             // 
             // XRLabel28
             // 
-            this.cbe0847511f1007ea4f57e95ea8dbe924.BackColor = System.Drawing.Color.CornflowerBlue;
-            this.cbe0847511f1007ea4f57e95ea8dbe924.BorderColor = System.Drawing.Color.Black;
-            this.cbe0847511f1007ea4f57e95ea8dbe924.Borders = DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Right;
-            this.cbe0847511f1007ea4f57e95ea8dbe924.CanGrow = false;
-            this.cbe0847511f1007ea4f57e95ea8dbe924.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 8F);
-            this.cbe0847511f1007ea4f57e95ea8dbe924.ForeColor = System.Drawing.Color.White;
-            this.cbe0847511f1007ea4f57e95ea8dbe924.LocationFloat = new DevExpress.Utils.PointFloat(700.9236F, 25F);
-            this.cbe0847511f1007ea4f57e95ea8dbe924.Name = "XRLabel28";
-            this.cbe0847511f1007ea4f57e95ea8dbe924.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.cbe0847511f1007ea4f57e95ea8dbe924.SizeF = new System.Drawing.SizeF(48.85406F, 24.99999F);
-            this.cbe0847511f1007ea4f57e95ea8dbe924.StyleName = "XrControlStyle1";
-            this.cbe0847511f1007ea4f57e95ea8dbe924.StylePriority.UseBorderColor = false;
-            this.cbe0847511f1007ea4f57e95ea8dbe924.StylePriority.UseBorders = false;
-            this.cbe0847511f1007ea4f57e95ea8dbe924.StylePriority.UseFont = false;
-            this.cbe0847511f1007ea4f57e95ea8dbe924.StylePriority.UseTextAlignment = false;
-            this.cbe0847511f1007ea4f57e95ea8dbe924.Text = "FormNo";
-            this.cbe0847511f1007ea4f57e95ea8dbe924.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrFormNoCaption.BackColor = System.Drawing.Color.CornflowerBlue;
+            this.xrFormNoCaption.BorderColor = System.Drawing.Color.Black;
+            this.xrFormNoCaption.Borders = DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Right;
+            this.xrFormNoCaption.CanGrow = false;
+            this.xrFormNoCaption.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 8F);
+            this.xrFormNoCaption.ForeColor = System.Drawing.Color.White;
+            this.xrFormNoCaption.LocationFloat = new DevExpress.Utils.PointFloat(700.9236F, 25F);
+            this.xrFormNoCaption.Name = "XRLabel28";
+            this.xrFormNoCaption.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            this.xrFormNoCaption.SizeF = new System.Drawing.SizeF(48.85406F, 24.99999F);
+            this.xrFormNoCaption.StyleName = "XrControlStyle1";
+            this.xrFormNoCaption.StylePriority.UseBorderColor = false;
+            this.xrFormNoCaption.StylePriority.UseBorders = false;
+            this.xrFormNoCaption.StylePriority.UseFont = false;
+            this.xrFormNoCaption.StylePriority.UseTextAlignment = false;
+            this.xrFormNoCaption.Text = "FormNo";
+            this.xrFormNoCaption.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
 
             // 
             // XRLabel29
@@ -1304,23 +1304,23 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             // 
             // XRLabel32
             // 
-            this.cc14be3192c523b4bc6a6d6bb84cf3ffa.BackColor = System.Drawing.Color.CornflowerBlue;
-            this.cc14be3192c523b4bc6a6d6bb84cf3ffa.BorderColor = System.Drawing.Color.Black;
-            this.cc14be3192c523b4bc6a6d6bb84cf3ffa.Borders = DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Left;
-            this.cc14be3192c523b4bc6a6d6bb84cf3ffa.CanGrow = false;
-            this.cc14be3192c523b4bc6a6d6bb84cf3ffa.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 8F);
-            this.cc14be3192c523b4bc6a6d6bb84cf3ffa.ForeColor = System.Drawing.Color.White;
-            this.cc14be3192c523b4bc6a6d6bb84cf3ffa.LocationFloat = new DevExpress.Utils.PointFloat(47.55026F, 0F);
-            this.cc14be3192c523b4bc6a6d6bb84cf3ffa.Name = "XRLabel32";
-            this.cc14be3192c523b4bc6a6d6bb84cf3ffa.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.cc14be3192c523b4bc6a6d6bb84cf3ffa.SizeF = new System.Drawing.SizeF(95F, 50F);
-            this.cc14be3192c523b4bc6a6d6bb84cf3ffa.StyleName = "XrControlStyle1";
-            this.cc14be3192c523b4bc6a6d6bb84cf3ffa.StylePriority.UseBorderColor = false;
-            this.cc14be3192c523b4bc6a6d6bb84cf3ffa.StylePriority.UseBorders = false;
-            this.cc14be3192c523b4bc6a6d6bb84cf3ffa.StylePriority.UseFont = false;
-            this.cc14be3192c523b4bc6a6d6bb84cf3ffa.StylePriority.UseTextAlignment = false;
-            this.cc14be3192c523b4bc6a6d6bb84cf3ffa.Text = "ChallanNo";
-            this.cc14be3192c523b4bc6a6d6bb84cf3ffa.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrChallanNoHeader.BackColor = System.Drawing.Color.CornflowerBlue;
+            this.xrChallanNoHeader.BorderColor = System.Drawing.Color.Black;
+            this.xrChallanNoHeader.Borders = DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Left;
+            this.xrChallanNoHeader.CanGrow = false;
+            this.xrChallanNoHeader.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 8F);
+            this.xrChallanNoHeader.ForeColor = System.Drawing.Color.White;
+            this.xrChallanNoHeader.LocationFloat = new DevExpress.Utils.PointFloat(47.55026F, 0F);
+            this.xrChallanNoHeader.Name = "XRLabel32";
+            this.xrChallanNoHeader.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            this.xrChallanNoHeader.SizeF = new System.Drawing.SizeF(95F, 50F);
+            this.xrChallanNoHeader.StyleName = "XrControlStyle1";
+            this.xrChallanNoHeader.StylePriority.UseBorderColor = false;
+            this.xrChallanNoHeader.StylePriority.UseBorders = false;
+            this.xrChallanNoHeader.StylePriority.UseFont = false;
+            this.xrChallanNoHeader.StylePriority.UseTextAlignment = false;
+            this.xrChallanNoHeader.Text = "ChallanNo";
+            this.xrChallanNoHeader.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
 
             // 
             // XRLabel19
@@ -1368,87 +1368,87 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             // 
             // XRLabel36
             // 
-            this.c539a0b4f69513fda92c92aff753847ad.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(102)))), ((int)(((byte)(0)))));
-            this.c539a0b4f69513fda92c92aff753847ad.BorderColor = System.Drawing.Color.Black;
+            this.xrEwbDetailsCaption.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(102)))), ((int)(((byte)(0)))));
+            this.xrEwbDetailsCaption.BorderColor = System.Drawing.Color.Black;
             // Borders on all four sides close this caption group on the right, matching the right
             // border of the last data cell.
-            this.c539a0b4f69513fda92c92aff753847ad.Borders = DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Left;
-            this.c539a0b4f69513fda92c92aff753847ad.CanGrow = false;
-            this.c539a0b4f69513fda92c92aff753847ad.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 8F);
-            this.c539a0b4f69513fda92c92aff753847ad.ForeColor = System.Drawing.Color.White;
-            this.c539a0b4f69513fda92c92aff753847ad.LocationFloat = new DevExpress.Utils.PointFloat(604.9237F, 0F);
-            this.c539a0b4f69513fda92c92aff753847ad.Name = "XRLabel36";
-            this.c539a0b4f69513fda92c92aff753847ad.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            this.xrEwbDetailsCaption.Borders = DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Left;
+            this.xrEwbDetailsCaption.CanGrow = false;
+            this.xrEwbDetailsCaption.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 8F);
+            this.xrEwbDetailsCaption.ForeColor = System.Drawing.Color.White;
+            this.xrEwbDetailsCaption.LocationFloat = new DevExpress.Utils.PointFloat(604.9237F, 0F);
+            this.xrEwbDetailsCaption.Name = "XRLabel36";
+            this.xrEwbDetailsCaption.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             // Spans the four sub-captions beneath it: 47 + 49 + 48.85 + 53.84 ≈ 198.69, ending at
             // about 803.6.
-            this.c539a0b4f69513fda92c92aff753847ad.SizeF = new System.Drawing.SizeF(198.6946F, 25F);
-            this.c539a0b4f69513fda92c92aff753847ad.StyleName = "SubSectionCaption";
-            this.c539a0b4f69513fda92c92aff753847ad.StylePriority.UseBorderColor = false;
-            this.c539a0b4f69513fda92c92aff753847ad.StylePriority.UseBorders = false;
-            this.c539a0b4f69513fda92c92aff753847ad.StylePriority.UseFont = false;
-            this.c539a0b4f69513fda92c92aff753847ad.StylePriority.UseTextAlignment = false;
-            this.c539a0b4f69513fda92c92aff753847ad.Text = "EWBDetails";
-            this.c539a0b4f69513fda92c92aff753847ad.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrEwbDetailsCaption.SizeF = new System.Drawing.SizeF(198.6946F, 25F);
+            this.xrEwbDetailsCaption.StyleName = "SubSectionCaption";
+            this.xrEwbDetailsCaption.StylePriority.UseBorderColor = false;
+            this.xrEwbDetailsCaption.StylePriority.UseBorders = false;
+            this.xrEwbDetailsCaption.StylePriority.UseFont = false;
+            this.xrEwbDetailsCaption.StylePriority.UseTextAlignment = false;
+            this.xrEwbDetailsCaption.Text = "EWBDetails";
+            this.xrEwbDetailsCaption.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             // 
             // XRLabel20
             // 
-            this.ca632c4b21afc16d87a5f96e627d7ecc2.BackColor = System.Drawing.Color.CornflowerBlue;
-            this.ca632c4b21afc16d87a5f96e627d7ecc2.BorderColor = System.Drawing.Color.Black;
-            this.ca632c4b21afc16d87a5f96e627d7ecc2.Borders = DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Left;
-            this.ca632c4b21afc16d87a5f96e627d7ecc2.CanGrow = false;
-            this.ca632c4b21afc16d87a5f96e627d7ecc2.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 8F);
-            this.ca632c4b21afc16d87a5f96e627d7ecc2.ForeColor = System.Drawing.Color.White;
-            this.ca632c4b21afc16d87a5f96e627d7ecc2.LocationFloat = new DevExpress.Utils.PointFloat(276.4307F, 24.99999F);
-            this.ca632c4b21afc16d87a5f96e627d7ecc2.Name = "XRLabel20";
-            this.ca632c4b21afc16d87a5f96e627d7ecc2.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.ca632c4b21afc16d87a5f96e627d7ecc2.SizeF = new System.Drawing.SizeF(64F, 24.99999F);
-            this.ca632c4b21afc16d87a5f96e627d7ecc2.StyleName = "XrControlStyle1";
-            this.ca632c4b21afc16d87a5f96e627d7ecc2.StylePriority.UseBorderColor = false;
-            this.ca632c4b21afc16d87a5f96e627d7ecc2.StylePriority.UseBorders = false;
-            this.ca632c4b21afc16d87a5f96e627d7ecc2.StylePriority.UseFont = false;
-            this.ca632c4b21afc16d87a5f96e627d7ecc2.StylePriority.UseTextAlignment = false;
-            this.ca632c4b21afc16d87a5f96e627d7ecc2.Text = "ReffDate";
-            this.ca632c4b21afc16d87a5f96e627d7ecc2.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrRefDateHeader.BackColor = System.Drawing.Color.CornflowerBlue;
+            this.xrRefDateHeader.BorderColor = System.Drawing.Color.Black;
+            this.xrRefDateHeader.Borders = DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Left;
+            this.xrRefDateHeader.CanGrow = false;
+            this.xrRefDateHeader.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 8F);
+            this.xrRefDateHeader.ForeColor = System.Drawing.Color.White;
+            this.xrRefDateHeader.LocationFloat = new DevExpress.Utils.PointFloat(276.4307F, 24.99999F);
+            this.xrRefDateHeader.Name = "XRLabel20";
+            this.xrRefDateHeader.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            this.xrRefDateHeader.SizeF = new System.Drawing.SizeF(64F, 24.99999F);
+            this.xrRefDateHeader.StyleName = "XrControlStyle1";
+            this.xrRefDateHeader.StylePriority.UseBorderColor = false;
+            this.xrRefDateHeader.StylePriority.UseBorders = false;
+            this.xrRefDateHeader.StylePriority.UseFont = false;
+            this.xrRefDateHeader.StylePriority.UseTextAlignment = false;
+            this.xrRefDateHeader.Text = "ReffDate";
+            this.xrRefDateHeader.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             // 
             // XRLabel21
             // 
-            this.cd91d347ea5355a09e448f4e64818f0c0.BackColor = System.Drawing.Color.CornflowerBlue;
-            this.cd91d347ea5355a09e448f4e64818f0c0.BorderColor = System.Drawing.Color.Black;
-            this.cd91d347ea5355a09e448f4e64818f0c0.Borders = DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Left;
-            this.cd91d347ea5355a09e448f4e64818f0c0.CanGrow = false;
-            this.cd91d347ea5355a09e448f4e64818f0c0.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 8F);
-            this.cd91d347ea5355a09e448f4e64818f0c0.ForeColor = System.Drawing.Color.White;
-            this.cd91d347ea5355a09e448f4e64818f0c0.LocationFloat = new DevExpress.Utils.PointFloat(340.4307F, 25.00001F);
-            this.cd91d347ea5355a09e448f4e64818f0c0.Name = "XRLabel21";
+            this.xrRefferTimeHeader.BackColor = System.Drawing.Color.CornflowerBlue;
+            this.xrRefferTimeHeader.BorderColor = System.Drawing.Color.Black;
+            this.xrRefferTimeHeader.Borders = DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Left;
+            this.xrRefferTimeHeader.CanGrow = false;
+            this.xrRefferTimeHeader.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 8F);
+            this.xrRefferTimeHeader.ForeColor = System.Drawing.Color.White;
+            this.xrRefferTimeHeader.LocationFloat = new DevExpress.Utils.PointFloat(340.4307F, 25.00001F);
+            this.xrRefferTimeHeader.Name = "XRLabel21";
             // Two statements share this line. The size is set right after padding.
-            this.cd91d347ea5355a09e448f4e64818f0c0.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F); this.cd91d347ea5355a09e448f4e64818f0c0.SizeF = new System.Drawing.SizeF(64F, 25F);
-            this.cd91d347ea5355a09e448f4e64818f0c0.StyleName = "XrControlStyle1";
-            this.cd91d347ea5355a09e448f4e64818f0c0.StylePriority.UseBorderColor = false;
-            this.cd91d347ea5355a09e448f4e64818f0c0.StylePriority.UseBorders = false;
-            this.cd91d347ea5355a09e448f4e64818f0c0.StylePriority.UseFont = false;
-            this.cd91d347ea5355a09e448f4e64818f0c0.StylePriority.UseTextAlignment = false;
-            this.cd91d347ea5355a09e448f4e64818f0c0.Text = "RefferTime";
-            this.cd91d347ea5355a09e448f4e64818f0c0.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrRefferTimeHeader.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F); this.xrRefferTimeHeader.SizeF = new System.Drawing.SizeF(64F, 25F);
+            this.xrRefferTimeHeader.StyleName = "XrControlStyle1";
+            this.xrRefferTimeHeader.StylePriority.UseBorderColor = false;
+            this.xrRefferTimeHeader.StylePriority.UseBorders = false;
+            this.xrRefferTimeHeader.StylePriority.UseFont = false;
+            this.xrRefferTimeHeader.StylePriority.UseTextAlignment = false;
+            this.xrRefferTimeHeader.Text = "RefferTime";
+            this.xrRefferTimeHeader.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             // 
             // XRLabel22
             // 
-            this.cfade56afc5d8e9d260e16a462b8d891f.BackColor = System.Drawing.Color.CornflowerBlue;
-            this.cfade56afc5d8e9d260e16a462b8d891f.BorderColor = System.Drawing.Color.Black;
-            this.cfade56afc5d8e9d260e16a462b8d891f.Borders = DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Left;
-            this.cfade56afc5d8e9d260e16a462b8d891f.CanGrow = false;
-            this.cfade56afc5d8e9d260e16a462b8d891f.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 8F);
-            this.cfade56afc5d8e9d260e16a462b8d891f.ForeColor = System.Drawing.Color.White;
-            this.cfade56afc5d8e9d260e16a462b8d891f.LocationFloat = new DevExpress.Utils.PointFloat(404.4307F, 24.99999F);
-            this.cfade56afc5d8e9d260e16a462b8d891f.Name = "XRLabel22";
-            this.cfade56afc5d8e9d260e16a462b8d891f.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.cfade56afc5d8e9d260e16a462b8d891f.SizeF = new System.Drawing.SizeF(47F, 25.00001F);
-            this.cfade56afc5d8e9d260e16a462b8d891f.StyleName = "XrControlStyle1";
-            this.cfade56afc5d8e9d260e16a462b8d891f.StylePriority.UseBorderColor = false;
-            this.cfade56afc5d8e9d260e16a462b8d891f.StylePriority.UseBorders = false;
-            this.cfade56afc5d8e9d260e16a462b8d891f.StylePriority.UseFont = false;
-            this.cfade56afc5d8e9d260e16a462b8d891f.StylePriority.UseTextAlignment = false;
-            this.cfade56afc5d8e9d260e16a462b8d891f.Text = "ActDisDate";
-            this.cfade56afc5d8e9d260e16a462b8d891f.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrActDisDateHeader.BackColor = System.Drawing.Color.CornflowerBlue;
+            this.xrActDisDateHeader.BorderColor = System.Drawing.Color.Black;
+            this.xrActDisDateHeader.Borders = DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Left;
+            this.xrActDisDateHeader.CanGrow = false;
+            this.xrActDisDateHeader.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 8F);
+            this.xrActDisDateHeader.ForeColor = System.Drawing.Color.White;
+            this.xrActDisDateHeader.LocationFloat = new DevExpress.Utils.PointFloat(404.4307F, 24.99999F);
+            this.xrActDisDateHeader.Name = "XRLabel22";
+            this.xrActDisDateHeader.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            this.xrActDisDateHeader.SizeF = new System.Drawing.SizeF(47F, 25.00001F);
+            this.xrActDisDateHeader.StyleName = "XrControlStyle1";
+            this.xrActDisDateHeader.StylePriority.UseBorderColor = false;
+            this.xrActDisDateHeader.StylePriority.UseBorders = false;
+            this.xrActDisDateHeader.StylePriority.UseFont = false;
+            this.xrActDisDateHeader.StylePriority.UseTextAlignment = false;
+            this.xrActDisDateHeader.Text = "ActDisDate";
+            this.xrActDisDateHeader.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             // 
             // XRLabel23
             // 
@@ -1472,45 +1472,45 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             // 
             // XRLabel30
             // 
-            this.cee64c0912655ee17acd2e883923b03e0.BackColor = System.Drawing.Color.CornflowerBlue;
-            this.cee64c0912655ee17acd2e883923b03e0.BorderColor = System.Drawing.Color.Black;
+            this.xrFinalFormNoCaption.BackColor = System.Drawing.Color.CornflowerBlue;
+            this.xrFinalFormNoCaption.BorderColor = System.Drawing.Color.Black;
             // Only a bottom border is drawn here. The sub-captions on each side supply the
             // vertical lines.
-            this.cee64c0912655ee17acd2e883923b03e0.Borders = DevExpress.XtraPrinting.BorderSide.Bottom;
-            this.cee64c0912655ee17acd2e883923b03e0.CanGrow = false;
-            this.cee64c0912655ee17acd2e883923b03e0.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 8F);
-            this.cee64c0912655ee17acd2e883923b03e0.ForeColor = System.Drawing.Color.White;
-            this.cee64c0912655ee17acd2e883923b03e0.LocationFloat = new DevExpress.Utils.PointFloat(550.808F, 25F);
-            this.cee64c0912655ee17acd2e883923b03e0.Name = "XRLabel30";
-            this.cee64c0912655ee17acd2e883923b03e0.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.cee64c0912655ee17acd2e883923b03e0.SizeF = new System.Drawing.SizeF(54.11572F, 25F);
-            this.cee64c0912655ee17acd2e883923b03e0.StyleName = "XrControlStyle1";
-            this.cee64c0912655ee17acd2e883923b03e0.StylePriority.UseBorderColor = false;
-            this.cee64c0912655ee17acd2e883923b03e0.StylePriority.UseBorders = false;
-            this.cee64c0912655ee17acd2e883923b03e0.StylePriority.UseFont = false;
-            this.cee64c0912655ee17acd2e883923b03e0.StylePriority.UseTextAlignment = false;
-            this.cee64c0912655ee17acd2e883923b03e0.Text = "FinalFormNo";
-            this.cee64c0912655ee17acd2e883923b03e0.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrFinalFormNoCaption.Borders = DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrFinalFormNoCaption.CanGrow = false;
+            this.xrFinalFormNoCaption.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 8F);
+            this.xrFinalFormNoCaption.ForeColor = System.Drawing.Color.White;
+            this.xrFinalFormNoCaption.LocationFloat = new DevExpress.Utils.PointFloat(550.808F, 25F);
+            this.xrFinalFormNoCaption.Name = "XRLabel30";
+            this.xrFinalFormNoCaption.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            this.xrFinalFormNoCaption.SizeF = new System.Drawing.SizeF(54.11572F, 25F);
+            this.xrFinalFormNoCaption.StyleName = "XrControlStyle1";
+            this.xrFinalFormNoCaption.StylePriority.UseBorderColor = false;
+            this.xrFinalFormNoCaption.StylePriority.UseBorders = false;
+            this.xrFinalFormNoCaption.StylePriority.UseFont = false;
+            this.xrFinalFormNoCaption.StylePriority.UseTextAlignment = false;
+            this.xrFinalFormNoCaption.Text = "FinalFormNo";
+            this.xrFinalFormNoCaption.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             // 
             // XRLabel33
             // 
-            this.c67bd0dd4b388165200e301afa8677d33.BackColor = System.Drawing.Color.CornflowerBlue;
-            this.c67bd0dd4b388165200e301afa8677d33.BorderColor = System.Drawing.Color.Black;
-            this.c67bd0dd4b388165200e301afa8677d33.Borders = DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Left;
-            this.c67bd0dd4b388165200e301afa8677d33.CanGrow = false;
-            this.c67bd0dd4b388165200e301afa8677d33.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 8F);
-            this.c67bd0dd4b388165200e301afa8677d33.ForeColor = System.Drawing.Color.White;
-            this.c67bd0dd4b388165200e301afa8677d33.LocationFloat = new DevExpress.Utils.PointFloat(604.9237F, 24.99999F);
-            this.c67bd0dd4b388165200e301afa8677d33.Name = "XRLabel33";
-            this.c67bd0dd4b388165200e301afa8677d33.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
-            this.c67bd0dd4b388165200e301afa8677d33.SizeF = new System.Drawing.SizeF(46.99994F, 25F);
-            this.c67bd0dd4b388165200e301afa8677d33.StyleName = "XrControlStyle1";
-            this.c67bd0dd4b388165200e301afa8677d33.StylePriority.UseBorderColor = false;
-            this.c67bd0dd4b388165200e301afa8677d33.StylePriority.UseBorders = false;
-            this.c67bd0dd4b388165200e301afa8677d33.StylePriority.UseFont = false;
-            this.c67bd0dd4b388165200e301afa8677d33.StylePriority.UseTextAlignment = false;
-            this.c67bd0dd4b388165200e301afa8677d33.Text = "ActDisDate";
-            this.c67bd0dd4b388165200e301afa8677d33.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrActDisDateCaption.BackColor = System.Drawing.Color.CornflowerBlue;
+            this.xrActDisDateCaption.BorderColor = System.Drawing.Color.Black;
+            this.xrActDisDateCaption.Borders = DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Left;
+            this.xrActDisDateCaption.CanGrow = false;
+            this.xrActDisDateCaption.Font = new DevExpress.Drawing.DXFont(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(3069), 8F);
+            this.xrActDisDateCaption.ForeColor = System.Drawing.Color.White;
+            this.xrActDisDateCaption.LocationFloat = new DevExpress.Utils.PointFloat(604.9237F, 24.99999F);
+            this.xrActDisDateCaption.Name = "XRLabel33";
+            this.xrActDisDateCaption.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
+            this.xrActDisDateCaption.SizeF = new System.Drawing.SizeF(46.99994F, 25F);
+            this.xrActDisDateCaption.StyleName = "XrControlStyle1";
+            this.xrActDisDateCaption.StylePriority.UseBorderColor = false;
+            this.xrActDisDateCaption.StylePriority.UseBorders = false;
+            this.xrActDisDateCaption.StylePriority.UseFont = false;
+            this.xrActDisDateCaption.StylePriority.UseTextAlignment = false;
+            this.xrActDisDateCaption.Text = "ActDisDate";
+            this.xrActDisDateCaption.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             // 
             // FileName
             // 
@@ -1531,8 +1531,8 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             // 
             // SchCode
             // 
-            this.cf392f0deee09e3ef171e9e1c72081944.Name = "SchCode";
-            this.cf392f0deee09e3ef171e9e1c72081944.Visible = false;
+            this.SchCode.Name = "SchCode";
+            this.SchCode.Visible = false;
             // 
             // GroupFooterTen
             // 
@@ -1563,22 +1563,22 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             // 
             // MainCaption
             // 
-            this.c6fc8c7a13687f12e0390ef058109a1b4.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(68)))), ((int)(((byte)(110)))), ((int)(((byte)(162)))));
-            this.c6fc8c7a13687f12e0390ef058109a1b4.Name = "MainCaption";
+            this.MainCaptionStyle.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(68)))), ((int)(((byte)(110)))), ((int)(((byte)(162)))));
+            this.MainCaptionStyle.Name = "MainCaption";
 
             // 
             // TitleCaption
             // 
-            this.cf0793a2cc676861449ab66d0a3abbd8c.BackColor = System.Drawing.Color.White;
-            this.cf0793a2cc676861449ab66d0a3abbd8c.ForeColor = System.Drawing.Color.Black;
-            this.cf0793a2cc676861449ab66d0a3abbd8c.Name = "TitleCaption";
+            this.TitleCaptionStyle.BackColor = System.Drawing.Color.White;
+            this.TitleCaptionStyle.ForeColor = System.Drawing.Color.Black;
+            this.TitleCaptionStyle.Name = "TitleCaption";
 
             // 
             // Barcode
             // 
-            this.c7d4cbd52bd4ef9c28bcd073c813ad1e3.BackColor = System.Drawing.Color.White;
-            this.c7d4cbd52bd4ef9c28bcd073c813ad1e3.ForeColor = System.Drawing.Color.Black;
-            this.c7d4cbd52bd4ef9c28bcd073c813ad1e3.Name = "Barcode";
+            this.BarcodeStyle.BackColor = System.Drawing.Color.White;
+            this.BarcodeStyle.ForeColor = System.Drawing.Color.Black;
+            this.BarcodeStyle.Name = "Barcode";
 
             // 
             // XrControlStyle4
@@ -1597,9 +1597,9 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             // 
             // SubSectionCaption
             // 
-            this.ccbf086207b865b0deeb555258eb01fe2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(120)))), ((int)(((byte)(0)))));
-            this.ccbf086207b865b0deeb555258eb01fe2.ForeColor = System.Drawing.Color.Black;
-            this.ccbf086207b865b0deeb555258eb01fe2.Name = "SubSectionCaption";
+            this.SubSectionCaption.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(120)))), ((int)(((byte)(0)))));
+            this.SubSectionCaption.ForeColor = System.Drawing.Color.Black;
+            this.SubSectionCaption.Name = "SubSectionCaption";
 
             // 
             // XrControlStyle1
@@ -1625,9 +1625,9 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             // 
             // Details
             // 
-            this.c5cfc612629ab2618f7438093e94f77f5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(191)))), ((int)(((byte)(191)))), ((int)(((byte)(191)))));
-            this.c5cfc612629ab2618f7438093e94f77f5.ForeColor = System.Drawing.Color.Black;
-            this.c5cfc612629ab2618f7438093e94f77f5.Name = "Details";
+            this.DetailsStyle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(191)))), ((int)(((byte)(191)))), ((int)(((byte)(191)))));
+            this.DetailsStyle.ForeColor = System.Drawing.Color.Black;
+            this.DetailsStyle.Name = "Details";
 
             // 
             // GroupFooter1
@@ -1669,24 +1669,24 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails
             this.ExchBookType,
             this.c19eb0bdff3fb611409d63174a38acefc,
             this.DeliveryStatus,
-            this.cf392f0deee09e3ef171e9e1c72081944});
+            this.SchCode});
             // Styles must be in the style sheet before any control can use them by name. A name
             // that is not found leaves the control unstyled, without any error.
             this.StyleSheet.AddRange(new DevExpress.XtraReports.UI.XRControlStyle[] {
-            this.c6fc8c7a13687f12e0390ef058109a1b4,
-            this.cf0793a2cc676861449ab66d0a3abbd8c,
-            this.c7d4cbd52bd4ef9c28bcd073c813ad1e3,
+            this.MainCaptionStyle,
+            this.TitleCaptionStyle,
+            this.BarcodeStyle,
             this.cc2b0aaf4ecca8ea7f75c25048025187e,
             this.c9c09168d2fa79a7335c53875ec48ee08,
-            this.ccbf086207b865b0deeb555258eb01fe2,
+            this.SubSectionCaption,
             this.c70459f691cf4429abc3c944f61e5afc1,
             this.cb742850fc53c82aa719993ec8fe6a0e9,
             this.c7223c0aed4aaf8c129ff93faf630efd6,
-            this.c5cfc612629ab2618f7438093e94f77f5});
+            this.DetailsStyle});
             this.Version = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(9375);
             // The data source is attached only when the report asks for it, so the parameters must
             // be set before this event fires.
-            this.DataSourceDemanded += new System.EventHandler<System.EventArgs>(this.c9d788b154591ce0e8bd95f28deaef5af);
+            this.DataSourceDemanded += new System.EventHandler<System.EventArgs>(this.Report_DataSourceDemanded);
             ((System.ComponentModel.ISupportInitialize)(this.caec5721492dbc6fc725421799a431a60)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cd57bc88a1ce2751c6ba6ecdf4ac37a29)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();

@@ -55,21 +55,21 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition {
                 }
                 SCCashSegmentCostPriceSC = new BLL.bllCashSegmentCumulative(_currentUser).FillCashSegmentCostPrice(dtReportData);
                 }
-                // Only these three firm numbers can show c2f232d72b460f3f4e054fa371f9ae241, and
+                // Only these three firm numbers can show xrFundCaption, and
                 // only for the Interest and Transaction views. c5ec88f829d83ac7df080b60fed976e2b
                 // is never hidden here.
                 if (_currentUser.FirmNumber == "F00801002" || _currentUser.FirmNumber == "F00801007" || _currentUser.FirmNumber == "F00859021") {
                     if (tcOptionType.Value.ToString() == "Interest" || tcOptionType.Value.ToString() == "Transaction") {
                         this.c5ec88f829d83ac7df080b60fed976e2b.Visible = true;
-                        this.c2f232d72b460f3f4e054fa371f9ae241.Visible = true;
+                        this.xrFundCaption.Visible = true;
                     }
                     else {
-                        this.c2f232d72b460f3f4e054fa371f9ae241.Visible = false;
+                        this.xrFundCaption.Visible = false;
                     }
                 }
                 else
                 {
-                    this.c2f232d72b460f3f4e054fa371f9ae241.Visible = false;
+                    this.xrFundCaption.Visible = false;
                 }
                 // All three views get the same number format. Positives show up to eight decimals
                 // with thousands separators, negatives show in parentheses, and zero shows as a
@@ -103,9 +103,9 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition {
                     new DevExpress.XtraReports.UI.XRBinding("Text", null, "TransactionType")});
                     this.cb3fef57e95f40bf810a2fde4ba8a1bf2.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
                     new DevExpress.XtraReports.UI.XRBinding("Text", null, "Borrower")});
-                    this.c54072c2de51c9127591a69ef17a7a264.Text = "Trade Date";
-                    this.c54072c2de51c9127591a69ef17a7a264.WordWrap = false;
-                    this.c54072c2de51c9127591a69ef17a7a264.Font = new System.Drawing.Font("Times New Roman", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                    this.xrDateCaption.Text = "Trade Date";
+                    this.xrDateCaption.WordWrap = false;
+                    this.xrDateCaption.Font = new System.Drawing.Font("Times New Roman", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     this.c3f23be85acb69a327ebd3f61649338b2.Text = "Ex Date";
                     this.c3f23be85acb69a327ebd3f61649338b2.WordWrap = false;
                     this.c3f23be85acb69a327ebd3f61649338b2.Font = new System.Drawing.Font("Times New Roman", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -132,7 +132,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition {
                     {
                         this.Parameters["pShowExDate"].Value = "Payment Date";
                         this.Parameters["pCCY"].Value = "Pay CCY";
-                        this.c2f6d13e383f2c2fd06bb60617f6af852.Text = "Payment Date";
+                        this.xrPaymentDateCaption.Text = "Payment Date";
                     }
                     else
                     {
@@ -148,9 +148,9 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition {
                     new DevExpress.XtraReports.UI.XRBinding("Text", null, "ReportingEntity")});
                     this.cb3fef57e95f40bf810a2fde4ba8a1bf2.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
                     new DevExpress.XtraReports.UI.XRBinding("Text", null, "FundDescription")});
-                    this.c54072c2de51c9127591a69ef17a7a264.Text = "Ex Date";
-                    this.c54072c2de51c9127591a69ef17a7a264.WordWrap = false;
-                    this.c54072c2de51c9127591a69ef17a7a264.Font = new System.Drawing.Font("Times New Roman", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                    this.xrDateCaption.Text = "Ex Date";
+                    this.xrDateCaption.WordWrap = false;
+                    this.xrDateCaption.Font = new System.Drawing.Font("Times New Roman", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                     this.c3f23be85acb69a327ebd3f61649338b2.Text = "Trade Date";
                     this.c3f23be85acb69a327ebd3f61649338b2.WordWrap = false;
                     this.c3f23be85acb69a327ebd3f61649338b2.Font = new System.Drawing.Font("Times New Roman", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

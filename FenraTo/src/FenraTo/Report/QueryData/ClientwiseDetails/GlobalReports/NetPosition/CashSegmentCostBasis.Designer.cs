@@ -7,10 +7,10 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
     public partial class CashSegmentCostBasis
     {
         private XRLabel c5ec88f829d83ac7df080b60fed976e2b;
-        private XRLabel c2f232d72b460f3f4e054fa371f9ae241;
-        private XRLabel c54072c2de51c9127591a69ef17a7a264;
+        private XRLabel xrFundCaption;
+        private XRLabel xrDateCaption;
         private XRLabel c3f23be85acb69a327ebd3f61649338b2;
-        private XRLabel c2f6d13e383f2c2fd06bb60617f6af852;
+        private XRLabel xrPaymentDateCaption;
         private GroupHeaderBand cc868f79ab1c0cc18dc902a1a9386d5c8;
         private XRLabel cccca19f8fc21bec22a30192d03182978;
         private XRLabel cb3fef57e95f40bf810a2fde4ba8a1bf2;
@@ -40,13 +40,13 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
             this.ShowPrintedDate = new XRPageInfo { LocationFloat = new DevExpress.Utils.PointFloat(600F, 0F), SizeF = new System.Drawing.SizeF(90F, 16F), PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime, TextFormatString = "{0:dd/MM/yyyy}" };
             this.lblPrintedTime = NewLabel(560F, 16F, 40F, "Time :");
             this.ShowPrintedTime = new XRPageInfo { LocationFloat = new DevExpress.Utils.PointFloat(600F, 16F), SizeF = new System.Drawing.SizeF(90F, 16F), PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime, TextFormatString = "{0:HH:mm}" };
-            this.c54072c2de51c9127591a69ef17a7a264 = NewLabel(120F, 70F, 80F);
+            this.xrDateCaption = NewLabel(120F, 70F, 80F);
             this.c3f23be85acb69a327ebd3f61649338b2 = NewLabel(200F, 70F, 80F);
-            this.c2f6d13e383f2c2fd06bb60617f6af852 = NewLabel(280F, 70F, 80F);
+            this.xrPaymentDateCaption = NewLabel(280F, 70F, 80F);
             this.c5ec88f829d83ac7df080b60fed976e2b = NewLabel(360F, 70F, 90F, "Opening Cost");
-            this.c2f232d72b460f3f4e054fa371f9ae241 = NewLabel(450F, 70F, 90F, "Fund");
+            this.xrFundCaption = NewLabel(450F, 70F, 90F, "Fund");
             this.captionLabel1 = NewLabel(540F, 70F, 90F, "Quantity");
-            this.pageHeaderBand.Controls.AddRange(new XRControl[] { this.logoPictureBox, this.headerLabel1, this.headerLabel2, this.headerLabel3, this.lblPrintedDate, this.ShowPrintedDate, this.lblPrintedTime, this.ShowPrintedTime, this.c54072c2de51c9127591a69ef17a7a264, this.c3f23be85acb69a327ebd3f61649338b2, this.c2f6d13e383f2c2fd06bb60617f6af852, this.c5ec88f829d83ac7df080b60fed976e2b, this.c2f232d72b460f3f4e054fa371f9ae241, this.captionLabel1 });
+            this.pageHeaderBand.Controls.AddRange(new XRControl[] { this.logoPictureBox, this.headerLabel1, this.headerLabel2, this.headerLabel3, this.lblPrintedDate, this.ShowPrintedDate, this.lblPrintedTime, this.ShowPrintedTime, this.xrDateCaption, this.c3f23be85acb69a327ebd3f61649338b2, this.xrPaymentDateCaption, this.c5ec88f829d83ac7df080b60fed976e2b, this.xrFundCaption, this.captionLabel1 });
 
             this.cccca19f8fc21bec22a30192d03182978 = NewLabel(0F, 0F, 200F);
             this.cb3fef57e95f40bf810a2fde4ba8a1bf2 = NewLabel(200F, 0F, 300F);

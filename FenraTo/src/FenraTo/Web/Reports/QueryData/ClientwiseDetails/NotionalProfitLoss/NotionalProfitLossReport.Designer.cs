@@ -25,28 +25,28 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss
         // Members the code names by their generated names: the logo, the rows, the group bands
         // whose page breaks it sets, captions, bound client labels, running totals and counters.
         private XRPictureBox c1c37e8d1afac91ac8e6ce7a2f308af8e;
-        private DataTable c1758b525c4cdcaaaae4de1de246bfcff = new DataTable();
+        private DataTable reportTable = new DataTable();
         private GroupHeaderBand c9be709545d68f90b324abedf75bb58da, cc868f79ab1c0cc18dc902a1a9386d5c8, c84c2de18c434843e8e4fbb88f71ce638,
             c5ec88f829d83ac7df080b60fed976e2b, c07bdd37dd3fd40a3ab1412969e56a856;
         private GroupFooterBand c082bf5c395233ec6c465c8a5d9e199a9;
-        private XRLabel c73e3425b83d8dab5696b57d0765dfdb9, c2f232d72b460f3f4e054fa371f9ae241, c60e655c1485df56955ed75614525aaf1,
-            cb35effec94a8f922e719d77725c7d4e7, c34d36efac4409fc95cec46b5714698b0, c22ffb671d3cdded69d9d5eda4f8bb919,
+        private XRLabel c73e3425b83d8dab5696b57d0765dfdb9, xrFundCaption, c60e655c1485df56955ed75614525aaf1,
+            cb35effec94a8f922e719d77725c7d4e7, c34d36efac4409fc95cec46b5714698b0, xrLabel10,
             c3b16bc0273dcab82d461bea68d0ad7b9, c54e78cbcc48e2c6f6a71b38450723a93, c5df270e7d03b2c9ace3c7f9add1b5b89,
-            c0471acf59f4566b8ca5a9cacaa4b9a0b, c8ba47efef092f4ba1ee6aab314aa9b2f, c683d1ed376e4ec1b884fac4bcbdde80b,
-            c33526f3a4929d10340c81fdaf015d13c, c689e69cd9dd0bffefc34d344ac258390;
-        private int cc83a7bb3c80cffcceb953deab141e85d;
-        private bool ca1280b8b894bac1ff0dc7905c7bfc296, c48d45a2ab4d00d3ba79a186570e8badb;
-        private double c68a926cd926eaf09887d683cd249ff08, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0,
+            c0471acf59f4566b8ca5a9cacaa4b9a0b, xrCreditAmount, xrDebitAmount,
+            c33526f3a4929d10340c81fdaf015d13c, xrCreditTotal;
+        private int pageSkipPerClient;
+        private bool ca1280b8b894bac1ff0dc7905c7bfc296, needsPageBreak;
+        private double pageRowCount, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0,
             c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44, c45e4ed6c18eb9eb4f84e254c1f15b614,
-            c382c8417ffdd64aaa2f514f4a4cf6753, cb70958ac38c9b57bc6f945a35d51b324, c3a89378744d3a95f21e6fe9b14ad1e21,
-            c780bca1c61f970fa913597dfc01fb86d, c38eca0f81122b5769f71045dc8afe832;
+            c382c8417ffdd64aaa2f514f4a4cf6753, cb70958ac38c9b57bc6f945a35d51b324, positiveNotionalTotal,
+            debitTotal, creditTotal;
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 = null;
 
         /// <summary>ReportProgressDuplexService: the client's rows are given; filter and file come in the parameters.</summary>
         public NotionalProfitLossReport(DataTable loRows)
         {
             InitializeComponent();
-            if (loRows != null) c1758b525c4cdcaaaae4de1de246bfcff = loRows;
+            if (loRows != null) reportTable = loRows;
         }
 
         /// <summary>LDMobClientService: the rows and the session's user are given.</summary>
@@ -79,17 +79,17 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss
             this.lblCompanyName = new XRLabel { WidthF = 650F };
             this.lblAddress = new XRLabel { WidthF = 650F };
             XRLabel[] laCaptions = new XRLabel[] {
-                this.c34d36efac4409fc95cec46b5714698b0 = new XRLabel(), this.c22ffb671d3cdded69d9d5eda4f8bb919 = new XRLabel(),
+                this.c34d36efac4409fc95cec46b5714698b0 = new XRLabel(), this.xrLabel10 = new XRLabel(),
                 this.c60e655c1485df56955ed75614525aaf1 = new XRLabel(), this.cb35effec94a8f922e719d77725c7d4e7 = new XRLabel() };
             XRLabel[] laClient = new XRLabel[] {
                 this.c3b16bc0273dcab82d461bea68d0ad7b9 = new XRLabel(), this.c54e78cbcc48e2c6f6a71b38450723a93 = new XRLabel(),
                 this.c5df270e7d03b2c9ace3c7f9add1b5b89 = new XRLabel(), this.c0471acf59f4566b8ca5a9cacaa4b9a0b = new XRLabel() };
-            this.c683d1ed376e4ec1b884fac4bcbdde80b = new XRLabel();
-            this.c8ba47efef092f4ba1ee6aab314aa9b2f = new XRLabel();
+            this.xrDebitAmount = new XRLabel();
+            this.xrCreditAmount = new XRLabel();
             this.c33526f3a4929d10340c81fdaf015d13c = new XRLabel();
-            this.c689e69cd9dd0bffefc34d344ac258390 = new XRLabel();
+            this.xrCreditTotal = new XRLabel();
             this.c73e3425b83d8dab5696b57d0765dfdb9 = new XRLabel();
-            this.c2f232d72b460f3f4e054fa371f9ae241 = new XRLabel();
+            this.xrFundCaption = new XRLabel();
             this.CustomeParameter = new Parameter { Name = "CustomeParameter" };
             this.FileName = new Parameter { Name = "FileName" };
             this.CompanyName = new Parameter { Name = "CompanyName" };
@@ -111,9 +111,9 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss
             this.PageHeader.Controls.AddRange(new XRControl[] { this.c1c37e8d1afac91ac8e6ce7a2f308af8e, this.lblCompanyName, this.lblAddress, this.lblReportHeader });
             this.PageHeader.Controls.AddRange(laCaptions);
             this.cc868f79ab1c0cc18dc902a1a9386d5c8.Controls.AddRange(laClient);
-            this.Detail.Controls.AddRange(new XRControl[] { this.c683d1ed376e4ec1b884fac4bcbdde80b, this.c8ba47efef092f4ba1ee6aab314aa9b2f });
-            this.GroupFooterClientwise.Controls.AddRange(new XRControl[] { this.c33526f3a4929d10340c81fdaf015d13c, this.c689e69cd9dd0bffefc34d344ac258390 });
-            this.c082bf5c395233ec6c465c8a5d9e199a9.Controls.AddRange(new XRControl[] { this.c73e3425b83d8dab5696b57d0765dfdb9, this.c2f232d72b460f3f4e054fa371f9ae241 });
+            this.Detail.Controls.AddRange(new XRControl[] { this.xrDebitAmount, this.xrCreditAmount });
+            this.GroupFooterClientwise.Controls.AddRange(new XRControl[] { this.c33526f3a4929d10340c81fdaf015d13c, this.xrCreditTotal });
+            this.c082bf5c395233ec6c465c8a5d9e199a9.Controls.AddRange(new XRControl[] { this.c73e3425b83d8dab5696b57d0765dfdb9, this.xrFundCaption });
             this.Parameters.AddRange(new Parameter[] { this.CustomeParameter, this.FileName, this.CompanyName, this.FinYear, this.Address1, this.Address2, this.TxnDate });
             // Further parameters LDMobClientService and ReportProgressDuplexService fill.
             foreach (string lcName in new string[] { "pFromDateCaption", "pBranch", "pEntireExch", "pSettlements", "pFromDate", "pFilterCriteria", "FormType",

@@ -25,7 +25,7 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss
             var bytes_data = Convert.FromBase64String(Convert.ToString(CustomeParameter.Value));
             var filter_data = Serialization.Server.Deserialize(bytes_data);
             filter = (NotionalPrfLossFilterCriteria)filter_data;
-            cc83a7bb3c80cffcceb953deab141e85d = filter.PageSkipPerClient;
+            pageSkipPerClient = filter.PageSkipPerClient;
 
             string xmlPath = string.Empty;
             if (!string.IsNullOrEmpty(Convert.ToString(FileName.Value)))
@@ -34,7 +34,7 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss
 
                 if (File.Exists(xmlPath))
                 {
-                    var dataSet = c1758b525c4cdcaaaae4de1de246bfcff.ReadXml(xmlPath);
+                    var dataSet = reportTable.ReadXml(xmlPath);
                 }
             }
 
@@ -44,7 +44,7 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss
 
                 c082bf5c395233ec6c465c8a5d9e199a9.Visible = true;
                 c73e3425b83d8dab5696b57d0765dfdb9.Visible = true;
-                c2f232d72b460f3f4e054fa371f9ae241.Visible = false;
+                xrFundCaption.Visible = false;
             }
             else if (CurrentUser.FirmNumber == Strings.ccd1c3805b5781de7957985d36787f8bd(12969) ||
                 CurrentUser.FirmNumber == Strings.ccd1c3805b5781de7957985d36787f8bd(12990) ||
@@ -54,7 +54,7 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss
                 {
                     c082bf5c395233ec6c465c8a5d9e199a9.Visible = true;
                     c73e3425b83d8dab5696b57d0765dfdb9.Visible = false;
-                    c2f232d72b460f3f4e054fa371f9ae241.Visible = true;
+                    xrFundCaption.Visible = true;
                 }
                 else
                     c082bf5c395233ec6c465c8a5d9e199a9.Visible = false;
@@ -88,7 +88,7 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss
                 c9be709545d68f90b324abedf75bb58da.GroupFields.Add(group1);
 
                 c34d36efac4409fc95cec46b5714698b0.Text = Strings.ccd1c3805b5781de7957985d36787f8bd(159430);
-                c22ffb671d3cdded69d9d5eda4f8bb919.Text = Strings.ccd1c3805b5781de7957985d36787f8bd(177961);
+                xrLabel10.Text = Strings.ccd1c3805b5781de7957985d36787f8bd(177961);
                 c60e655c1485df56955ed75614525aaf1.Text = Strings.ccd1c3805b5781de7957985d36787f8bd(174372);
                 cb35effec94a8f922e719d77725c7d4e7.Text = Strings.ccd1c3805b5781de7957985d36787f8bd(178765);
 
@@ -103,8 +103,8 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss
             cc868f79ab1c0cc18dc902a1a9386d5c8.GroupFields.Add(group2);
             cc868f79ab1c0cc18dc902a1a9386d5c8.GroupFields.Add(group3);
             cc868f79ab1c0cc18dc902a1a9386d5c8.GroupFields.Add(group4);
-            c1758b525c4cdcaaaae4de1de246bfcff = c1758b525c4cdcaaaae4de1de246bfcff.DefaultView.ToTable();
-            base.DataSource = c1758b525c4cdcaaaae4de1de246bfcff;
+            reportTable = reportTable.DefaultView.ToTable();
+            base.DataSource = reportTable;
         }
         private void GroupSegment_GetGroupCount(
             object sender,
@@ -129,11 +129,11 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss
 
         private void DetailHeader_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            c68a926cd926eaf09887d683cd249ff08++;
+            pageRowCount++;
 
             ca1280b8b894bac1ff0dc7905c7bfc296 = false;
-            c48d45a2ab4d00d3ba79a186570e8badb = IsPageBreakNeeded(c68a926cd926eaf09887d683cd249ff08, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44);
-            if (c48d45a2ab4d00d3ba79a186570e8badb == true)
+            needsPageBreak = IsPageBreakNeeded(pageRowCount, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44);
+            if (needsPageBreak == true)
                 c84c2de18c434843e8e4fbb88f71ce638.PageBreak = PageBreak.BeforeBand;
             else
                 c84c2de18c434843e8e4fbb88f71ce638.PageBreak = PageBreak.None;
@@ -141,14 +141,14 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss
 
         private void GroupHeaderSegment_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (cc83a7bb3c80cffcceb953deab141e85d == 1)
+            if (pageSkipPerClient == 1)
             {
                 if (!ca1280b8b894bac1ff0dc7905c7bfc296)
                 {
                     c9be709545d68f90b324abedf75bb58da.PageBreak = PageBreak.BeforeBand;
 
 
-                    c68a926cd926eaf09887d683cd249ff08 = 0;
+                    pageRowCount = 0;
                     c8f49a40c282a7a88ee33c1a9b7ccebbc = 0;
                     c450ecd8f4ca9309029f628197635e2c0 = 0;
                     c6d0a3862016804e917ea82520ddfd4ad = 0;
@@ -159,8 +159,8 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss
             else
             {
                 c8f49a40c282a7a88ee33c1a9b7ccebbc++;
-                c48d45a2ab4d00d3ba79a186570e8badb = IsPageBreakNeeded(c68a926cd926eaf09887d683cd249ff08, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44);
-                if (c48d45a2ab4d00d3ba79a186570e8badb == true)
+                needsPageBreak = IsPageBreakNeeded(pageRowCount, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44);
+                if (needsPageBreak == true)
                     c9be709545d68f90b324abedf75bb58da.PageBreak = PageBreak.BeforeBand;
                 else
                     c9be709545d68f90b324abedf75bb58da.PageBreak = PageBreak.None;
@@ -173,8 +173,8 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss
             cb70958ac38c9b57bc6f945a35d51b324 = 0;
             c450ecd8f4ca9309029f628197635e2c0++;
 
-            c48d45a2ab4d00d3ba79a186570e8badb = IsPageBreakNeeded(c68a926cd926eaf09887d683cd249ff08, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44);
-            if (c48d45a2ab4d00d3ba79a186570e8badb == true)
+            needsPageBreak = IsPageBreakNeeded(pageRowCount, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44);
+            if (needsPageBreak == true)
                 cc868f79ab1c0cc18dc902a1a9386d5c8.PageBreak = PageBreak.BeforeBand;
             else
                 cc868f79ab1c0cc18dc902a1a9386d5c8.PageBreak = PageBreak.None;
@@ -185,8 +185,8 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss
         private void GroupByExchange_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
             c6d0a3862016804e917ea82520ddfd4ad++;
-            c48d45a2ab4d00d3ba79a186570e8badb = IsPageBreakNeeded(c68a926cd926eaf09887d683cd249ff08, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44);
-            if (c48d45a2ab4d00d3ba79a186570e8badb == true)
+            needsPageBreak = IsPageBreakNeeded(pageRowCount, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44);
+            if (needsPageBreak == true)
                 c5ec88f829d83ac7df080b60fed976e2b.PageBreak = PageBreak.BeforeBand;
             else
                 c5ec88f829d83ac7df080b60fed976e2b.PageBreak = PageBreak.None;
@@ -196,8 +196,8 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss
         System.ComponentModel.CancelEventArgs e)
         {
             cd6f698f60ff1e533d5a493d89fe85a44++;
-            c48d45a2ab4d00d3ba79a186570e8badb = IsPageBreakNeeded(c68a926cd926eaf09887d683cd249ff08, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44);
-            if (c48d45a2ab4d00d3ba79a186570e8badb == true)
+            needsPageBreak = IsPageBreakNeeded(pageRowCount, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44);
+            if (needsPageBreak == true)
                 c07bdd37dd3fd40a3ab1412969e56a856.PageBreak = PageBreak.BeforeBand;
             else
                 c07bdd37dd3fd40a3ab1412969e56a856.PageBreak = PageBreak.None;
@@ -205,7 +205,7 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss
         private bool IsPageBreakNeeded(double p_SegmentCount, double p_GrpCount, double p_SubGrpCoun, double p_SubGrpCount2, double p_SubGrpCount3)
         {
             bool pageBreakNeeded = false;
-            c45e4ed6c18eb9eb4f84e254c1f15b614 = c68a926cd926eaf09887d683cd249ff08 + c8f49a40c282a7a88ee33c1a9b7ccebbc + c450ecd8f4ca9309029f628197635e2c0 + c6d0a3862016804e917ea82520ddfd4ad + cd6f698f60ff1e533d5a493d89fe85a44;
+            c45e4ed6c18eb9eb4f84e254c1f15b614 = pageRowCount + c8f49a40c282a7a88ee33c1a9b7ccebbc + c450ecd8f4ca9309029f628197635e2c0 + c6d0a3862016804e917ea82520ddfd4ad + cd6f698f60ff1e533d5a493d89fe85a44;
 
             return pageBreakNeeded;
 
@@ -221,13 +221,13 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss
             double notional = Convert.ToDouble(GetCurrentColumnValue(Strings.ccd1c3805b5781de7957985d36787f8bd(393677)) == DBNull.Value ? 0 : GetCurrentColumnValue(Strings.ccd1c3805b5781de7957985d36787f8bd(393677)));
             c382c8417ffdd64aaa2f514f4a4cf6753 += notional;
             if (notional > 0)
-                c3a89378744d3a95f21e6fe9b14ad1e21 += notional;
+                positiveNotionalTotal += notional;
             else
             {
                 cb70958ac38c9b57bc6f945a35d51b324 += notional;
-                c8ba47efef092f4ba1ee6aab314aa9b2f.Text = string.Format(Strings.ccd1c3805b5781de7957985d36787f8bd(726675), cb70958ac38c9b57bc6f945a35d51b324);
+                xrCreditAmount.Text = string.Format(Strings.ccd1c3805b5781de7957985d36787f8bd(726675), cb70958ac38c9b57bc6f945a35d51b324);
             }
-            c683d1ed376e4ec1b884fac4bcbdde80b.Text = string.Format(Strings.ccd1c3805b5781de7957985d36787f8bd(726675), c382c8417ffdd64aaa2f514f4a4cf6753);
+            xrDebitAmount.Text = string.Format(Strings.ccd1c3805b5781de7957985d36787f8bd(726675), c382c8417ffdd64aaa2f514f4a4cf6753);
         }
         private void DetailClientWise_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
@@ -240,20 +240,20 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss
              object sender,
              System.ComponentModel.CancelEventArgs e)
         {
-            double debitamt = string.IsNullOrWhiteSpace(c683d1ed376e4ec1b884fac4bcbdde80b.Text) ? 0 : Convert.ToDouble(c683d1ed376e4ec1b884fac4bcbdde80b.Text);
-            c780bca1c61f970fa913597dfc01fb86d += debitamt;
-            double creditamt = string.IsNullOrWhiteSpace(c8ba47efef092f4ba1ee6aab314aa9b2f.Text) ? 0 : Convert.ToDouble(c8ba47efef092f4ba1ee6aab314aa9b2f.Text);
-            c38eca0f81122b5769f71045dc8afe832 += creditamt;
-            c33526f3a4929d10340c81fdaf015d13c.Text = string.Format(Strings.ccd1c3805b5781de7957985d36787f8bd(726675), c780bca1c61f970fa913597dfc01fb86d);
-            c689e69cd9dd0bffefc34d344ac258390.Text = string.Format(Strings.ccd1c3805b5781de7957985d36787f8bd(726675), c38eca0f81122b5769f71045dc8afe832);
+            double debitamt = string.IsNullOrWhiteSpace(xrDebitAmount.Text) ? 0 : Convert.ToDouble(xrDebitAmount.Text);
+            debitTotal += debitamt;
+            double creditamt = string.IsNullOrWhiteSpace(xrCreditAmount.Text) ? 0 : Convert.ToDouble(xrCreditAmount.Text);
+            creditTotal += creditamt;
+            c33526f3a4929d10340c81fdaf015d13c.Text = string.Format(Strings.ccd1c3805b5781de7957985d36787f8bd(726675), debitTotal);
+            xrCreditTotal.Text = string.Format(Strings.ccd1c3805b5781de7957985d36787f8bd(726675), creditTotal);
         }
         private void GroupFooterSegment_BeforePrint(
             object sender,
             System.EventArgs e)
         {
-            c3a89378744d3a95f21e6fe9b14ad1e21 = 0;
-            c38eca0f81122b5769f71045dc8afe832 = 0;
-            c780bca1c61f970fa913597dfc01fb86d = 0;
+            positiveNotionalTotal = 0;
+            creditTotal = 0;
+            debitTotal = 0;
         }
 
         protected override void Dispose(bool disposing)

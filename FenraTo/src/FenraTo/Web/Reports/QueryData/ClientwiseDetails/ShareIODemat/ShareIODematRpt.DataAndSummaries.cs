@@ -13,7 +13,7 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat
 {
     public partial class ShareIODematRpt : ReportBase
     {
-        private void c4330054883fcf91a8bcfc198766be4f0(object sender, EventArgs e)
+        private void ShareIODematRpt_DataSourceDemanded(object sender, EventArgs e)
         {
             if (CurrentUser.FirmNumber == "12402") c5ec88f829d83ac7df080b60fed976e2b.Visible = true;
 
@@ -25,7 +25,7 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat
             byte[] ays_cp1 = Convert.FromBase64String(Convert.ToString(CustomeParameter.Value));
             object obj_dyn = Serialization.Server.Deserialize(ays_cp1);
             obj_filcrit = (Model.NotionalPrfLossFilterCriteria)obj_dyn;
-            cc83a7bb3c80cffcceb953deab141e85d = obj_filcrit.PageSkipPerClient;
+            pageSkipPerClient = obj_filcrit.PageSkipPerClient;
 
             if(obj_filcrit.PageSkipPerClient == 0) c082bf5c395233ec6c465c8a5d9e199a9.PageBreak = DevExpress.XtraReports.UI.PageBreak.None;
             DataTable data = new DataTable();
@@ -58,7 +58,7 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat
                 GroupField clientGroup = new GroupField("NAME1", XRColumnSortOrder.Ascending);
                 cc868f79ab1c0cc18dc902a1a9386d5c8.GroupFields.Add(clientGroup);
 
-                c34d36efac4409fc95cec46b5714698b0.Text = "Issuer2"; c22ffb671d3cdded69d9d5eda4f8bb919.Text = "ISIN2";
+                c34d36efac4409fc95cec46b5714698b0.Text = "Issuer2"; xrLabel10.Text = "ISIN2";
                 c60e655c1485df56955ed75614525aaf1.Text = "Rec Qnt"; cb35effec94a8f922e719d77725c7d4e7.Text = "Del Qnt";
 
                 c3b16bc0273dcab82d461bea68d0ad7b9.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "CLIENTID") });
@@ -67,8 +67,8 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat
                 c0471acf59f4566b8ca5a9cacaa4b9a0b.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "CltCode") });
             }
 
-            c504c95d2b2cb79db467d90c3c4f28fa4.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "Issuer2") });
-            c8fa1b98d87625ccc8da5188d1f4f9351.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "ISIN2") });
+            xrIssuer2.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "Issuer2") });
+            xrIsin2.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "ISIN2") });
 
             issuerGroup = new GroupField("Issuer2");
             isinGroup = new GroupField("ISIN2");
@@ -108,7 +108,7 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat
                 double value = Convert.ToDouble(item);
                 if (value > 0) { sum += value; }
             }
-            if (list.Count > 0) c4335294219c6fa2cb70aa02a02a76de3 = sum;
+            if (list.Count > 0) positiveValuesTotal = sum;
         }
         private void cb1f1fea9e0913970d460934f7b2a479e(object sender, SummaryGetResultEventArgs e)
         {
@@ -125,11 +125,11 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat
         private bool c4ec59e2cda790ed7d08baef48023372d(double value1, double value2, double value3, double value4, double value5)
         {
             bool result = false;
-            c45e4ed6c18eb9eb4f84e254c1f15b614 = c68a926cd926eaf09887d683cd249ff08 + c8f49a40c282a7a88ee33c1a9b7ccebbc + c450ecd8f4ca9309029f628197635e2c0 + c6d0a3862016804e917ea82520ddfd4ad + cd6f698f60ff1e533d5a493d89fe85a44;
+            c45e4ed6c18eb9eb4f84e254c1f15b614 = pageRowCount + c8f49a40c282a7a88ee33c1a9b7ccebbc + c450ecd8f4ca9309029f628197635e2c0 + c6d0a3862016804e917ea82520ddfd4ad + cd6f698f60ff1e533d5a493d89fe85a44;
             if (c45e4ed6c18eb9eb4f84e254c1f15b614 == 51)
             {
                 result = true;
-                c68a926cd926eaf09887d683cd249ff08 = 0;
+                pageRowCount = 0;
                 c8f49a40c282a7a88ee33c1a9b7ccebbc = 0;
                 c450ecd8f4ca9309029f628197635e2c0 = 0;
                 c6d0a3862016804e917ea82520ddfd4ad = 0;
@@ -139,7 +139,7 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat
             else { result = false; }
             return result;
         }
-        private void c1d846ed3d52e9398a473a49585329b94(object sender, CancelEventArgs e)
+        private void Detail_BeforePrint(object sender, CancelEventArgs e)
         {
             string val = Convert.ToString(GetCurrentColumnValue("PrflPhy"));
             c2be408064126ecb30b7ce1f3c9dc37a2.Text = val == "netoff" ? "Sec" : "Phy";

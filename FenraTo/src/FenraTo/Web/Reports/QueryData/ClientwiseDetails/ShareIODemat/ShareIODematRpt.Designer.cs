@@ -11,7 +11,7 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat
         private XRLabel c60e655c1485df56955ed75614525aaf1;
         private XRLabel cb35effec94a8f922e719d77725c7d4e7;
         private XRLabel c34d36efac4409fc95cec46b5714698b0;
-        private XRLabel c22ffb671d3cdded69d9d5eda4f8bb919;
+        private XRLabel xrLabel10;
         private GroupHeaderBand cc868f79ab1c0cc18dc902a1a9386d5c8;
         private GroupHeaderBand c9be709545d68f90b324abedf75bb58da;
         private GroupFooterBand c082bf5c395233ec6c465c8a5d9e199a9;
@@ -19,15 +19,15 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat
         private XRLabel c54e78cbcc48e2c6f6a71b38450723a93;
         private XRLabel c5df270e7d03b2c9ace3c7f9add1b5b89;
         private XRLabel c0471acf59f4566b8ca5a9cacaa4b9a0b;
-        private XRLabel c504c95d2b2cb79db467d90c3c4f28fa4;
-        private XRLabel c8fa1b98d87625ccc8da5188d1f4f9351;
+        private XRLabel xrIssuer2;
+        private XRLabel xrIsin2;
         private XRLabel c33526f3a4929d10340c81fdaf015d13c;
         private XRLabel c2be408064126ecb30b7ce1f3c9dc37a2;
         private XRLabel c7b6b172e73bd87fb15295ca9ec22870a;
-        private int cc83a7bb3c80cffcceb953deab141e85d;
+        private int pageSkipPerClient;
         private double cd3af30004df55857c34ac7c1bf8325db;
-        private double c4335294219c6fa2cb70aa02a02a76de3;
-        private double c68a926cd926eaf09887d683cd249ff08;
+        private double positiveValuesTotal;
+        private double pageRowCount;
         private double c8f49a40c282a7a88ee33c1a9b7ccebbc;
         private double c450ecd8f4ca9309029f628197635e2c0;
         private double c6d0a3862016804e917ea82520ddfd4ad;
@@ -38,7 +38,7 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat
         /// <summary>The constructors subscribe this name; the loader stands under its generated name.</summary>
         private void onDataSourceDemanded(object sender, System.EventArgs e)
         {
-            c4330054883fcf91a8bcfc198766be4f0(sender, e);
+            ShareIODematRpt_DataSourceDemanded(sender, e);
         }
 
         /// <summary>
@@ -67,15 +67,15 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat
             this.pageInfoRunTime = new XRPageInfo { PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime };
             this.c5ec88f829d83ac7df080b60fed976e2b = new XRLabel { Visible = false };
             this.c34d36efac4409fc95cec46b5714698b0 = new XRLabel { Text = "Issuer" };
-            this.c22ffb671d3cdded69d9d5eda4f8bb919 = new XRLabel { Text = "ISIN" };
+            this.xrLabel10 = new XRLabel { Text = "ISIN" };
             this.c60e655c1485df56955ed75614525aaf1 = new XRLabel { Text = "Receipt" };
             this.cb35effec94a8f922e719d77725c7d4e7 = new XRLabel { Text = "Delivery" };
             this.c3b16bc0273dcab82d461bea68d0ad7b9 = new XRLabel();
             this.c54e78cbcc48e2c6f6a71b38450723a93 = new XRLabel();
             this.c5df270e7d03b2c9ace3c7f9add1b5b89 = new XRLabel();
             this.c0471acf59f4566b8ca5a9cacaa4b9a0b = new XRLabel();
-            this.c504c95d2b2cb79db467d90c3c4f28fa4 = new XRLabel();
-            this.c8fa1b98d87625ccc8da5188d1f4f9351 = new XRLabel();
+            this.xrIssuer2 = new XRLabel();
+            this.xrIsin2 = new XRLabel();
             this.txtEntryBy = new XRTableCell();
             this.c2be408064126ecb30b7ce1f3c9dc37a2 = new XRLabel();
             this.c7b6b172e73bd87fb15295ca9ec22870a = new XRLabel();
@@ -93,21 +93,21 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat
             this.FileName = new Parameter { Name = "FileName" };
             this.PickupLtp = new Parameter { Name = "PickupLtp" };
             this.label1.WidthF = this.label2.WidthF = this.label3.WidthF = 650F;
-            this.c3b16bc0273dcab82d461bea68d0ad7b9.WidthF = this.c5df270e7d03b2c9ace3c7f9add1b5b89.WidthF = this.c504c95d2b2cb79db467d90c3c4f28fa4.WidthF = this.c8fa1b98d87625ccc8da5188d1f4f9351.WidthF = 300F;
+            this.c3b16bc0273dcab82d461bea68d0ad7b9.WidthF = this.c5df270e7d03b2c9ace3c7f9add1b5b89.WidthF = this.xrIssuer2.WidthF = this.xrIsin2.WidthF = 300F;
             this.label1.DataBindings.Add(new XRBinding(this.CompanyName, "Text", ""));
             this.label2.DataBindings.Add(new XRBinding(this.Address1, "Text", ""));
             this.label3.DataBindings.Add(new XRBinding(this.Address2, "Text", ""));
             this.txtEntryBy.DataBindings.Add(new XRBinding("Text", null, "EntryBy"));
-            this.Detail.BeforePrint += new BeforePrintEventHandler(this.c1d846ed3d52e9398a473a49585329b94);
+            this.Detail.BeforePrint += new BeforePrintEventHandler(this.Detail_BeforePrint);
             this.PageHeader.Controls.AddRange(new XRControl[] {
                 this.xrPictureBox1, this.c1c37e8d1afac91ac8e6ce7a2f308af8e, this.label1, this.label2, this.label3,
                 this.lblRunDate, this.pageInfoRunDate, this.lblRunTime, this.pageInfoRunTime, this.c5ec88f829d83ac7df080b60fed976e2b,
-                this.c34d36efac4409fc95cec46b5714698b0, this.c22ffb671d3cdded69d9d5eda4f8bb919,
+                this.c34d36efac4409fc95cec46b5714698b0, this.xrLabel10,
                 this.c60e655c1485df56955ed75614525aaf1, this.cb35effec94a8f922e719d77725c7d4e7 });
             this.cc868f79ab1c0cc18dc902a1a9386d5c8.Controls.AddRange(new XRControl[] {
                 this.c3b16bc0273dcab82d461bea68d0ad7b9, this.c54e78cbcc48e2c6f6a71b38450723a93,
                 this.c5df270e7d03b2c9ace3c7f9add1b5b89, this.c0471acf59f4566b8ca5a9cacaa4b9a0b });
-            this.c9be709545d68f90b324abedf75bb58da.Controls.AddRange(new XRControl[] { this.c504c95d2b2cb79db467d90c3c4f28fa4, this.c8fa1b98d87625ccc8da5188d1f4f9351 });
+            this.c9be709545d68f90b324abedf75bb58da.Controls.AddRange(new XRControl[] { this.xrIssuer2, this.xrIsin2 });
             this.tableRow1.Cells.Add(this.txtEntryBy);
             this.table1.Rows.Add(this.tableRow1);
             this.Detail.Controls.AddRange(new XRControl[] { this.table1, this.c2be408064126ecb30b7ce1f3c9dc37a2, this.c7b6b172e73bd87fb15295ca9ec22870a });

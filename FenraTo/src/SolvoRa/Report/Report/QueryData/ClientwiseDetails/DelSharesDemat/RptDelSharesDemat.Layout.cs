@@ -1364,7 +1364,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.DelSharesDemat
             xrControlStyle9,
             xrControlStyle10});
         this.Version = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(9375);
-        this.DataSourceDemanded += new System.EventHandler<System.EventArgs>(this.c9d788b154591ce0e8bd95f28deaef5af);
+        this.DataSourceDemanded += new System.EventHandler<System.EventArgs>(this.Report_DataSourceDemanded);
         ((System.ComponentModel.ISupportInitialize)(xrTableDetail)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(xrTableGroup1)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(xrTableGroup2)).EndInit();

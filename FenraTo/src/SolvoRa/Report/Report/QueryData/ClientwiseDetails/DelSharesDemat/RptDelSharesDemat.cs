@@ -191,7 +191,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.DelSharesDemat
         }
 
         // Wired by the designer half; the data is loaded by RptDelSharesDemat_DataSourceDemanded.
-        private void c9d788b154591ce0e8bd95f28deaef5af(object sender, System.EventArgs e) { }
+        private void Report_DataSourceDemanded(object sender, System.EventArgs e) { }
 
         protected override void Dispose(bool disposing)
         {

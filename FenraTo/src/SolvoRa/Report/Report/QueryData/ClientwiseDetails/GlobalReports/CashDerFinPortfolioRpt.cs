@@ -81,8 +81,8 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
             string i = ExtensionMethods.HelperMethods.ClientLogoUrl(CurrentUser.FirmNumber);
             if (!string.IsNullOrWhiteSpace(i))
                 c0b074c300b056780f0f3ad048994983e.ImageUrl = i;
-            cb81450ab1282c682cae2e55e9c89c7f8.Text = CurrentUser.CompanyName;
-            c497cc7c2ae912fe11a4af1d50272d880.Text = CurrentUser.CompanyAddress1 + clsConstant.CrLf + CurrentUser.CompanyAddress2;
+            xrCompanyName.Text = CurrentUser.CompanyName;
+            xrCompanyAddress.Text = CurrentUser.CompanyAddress1 + clsConstant.CrLf + CurrentUser.CompanyAddress2;
             ce718d4b82f1b23bdd7b9ff750c4a66c6.Text = clsConstant.Money;
 
             dsnew = new DataSet();
@@ -158,31 +158,31 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
 
             if (ds.Tables[clsConstant.T_ELM] != null && ds.Tables[clsConstant.T_ELM].Rows.Count > 0)
             {
-                ((XtraReportBase)cd94dfa0ab44579cf1fa4f81ce9b46745).DataSource = ds.Tables[clsConstant.T_ELM];
-                ((XRControl)cd94dfa0ab44579cf1fa4f81ce9b46745).Visible = true;
+                ((XtraReportBase)DetailReportElm).DataSource = ds.Tables[clsConstant.T_ELM];
+                ((XRControl)DetailReportElm).Visible = true;
             }
 
             if (ds.Tables[clsConstant.T_BillAge] != null && ds.Tables[clsConstant.T_BillAge].Rows.Count > 0)
             {
-                ((XtraReportBase)cfee71e4155e923d38d628363d81ea606).DataSource = ds.Tables[clsConstant.T_BillAge];
-                ((XRControl)cfee71e4155e923d38d628363d81ea606).Visible = true;
+                ((XtraReportBase)DetailReportBillAge).DataSource = ds.Tables[clsConstant.T_BillAge];
+                ((XRControl)DetailReportBillAge).Visible = true;
             }
 
             // VAR, F&O bill, cash bill and open trade sections also require GroupByCP to be false,
             // even though their tables are renamed in both modes.
             if (ds.Tables[clsConstant.T_VAR] != null && ds.Tables[clsConstant.T_VAR].Rows.Count > 0 && Convert.ToBoolean(Parameters["GroupByCP"].Value) == false)
             {
-                ((XtraReportBase)c1a93cbbac05e3a5237d880f342e78cb2).DataSource = ds.Tables[clsConstant.T_VAR];
-                ((XRControl)c1a93cbbac05e3a5237d880f342e78cb2).Visible = true;
+                ((XtraReportBase)DetailReportVar).DataSource = ds.Tables[clsConstant.T_VAR];
+                ((XRControl)DetailReportVar).Visible = true;
             }
 
             if (ds.Tables[clsConstant.T_FOBill] != null && ds.Tables[clsConstant.T_FOBill].Rows.Count > 0 && Convert.ToBoolean(Parameters["GroupByCP"].Value) == false)
             {
-                cca89925b80e4f454626916b1ec467d3f.Visible = true;
+                xrFoBillChargeSubreport.Visible = true;
                 // A new subreport instance is created on each print so its data source is set on a
                 // fresh object.
-                cca89925b80e4f454626916b1ec467d3f.ReportSource = new FOBillChargeSubRpt();
-                ((XtraReportBase)cca89925b80e4f454626916b1ec467d3f.ReportSource).DataSource = ds.Tables[clsConstant.T_FOBill];
+                xrFoBillChargeSubreport.ReportSource = new FOBillChargeSubRpt();
+                ((XtraReportBase)xrFoBillChargeSubreport.ReportSource).DataSource = ds.Tables[clsConstant.T_FOBill];
             }
 
             if (ds.Tables[clsConstant.T_CashBill] != null && ds.Tables[clsConstant.T_CashBill].Rows.Count > 0 && Convert.ToBoolean(Parameters["GroupByCP"].Value) == false)
@@ -194,21 +194,21 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
 
             if (ds.Tables[clsConstant.T_OpTrade] != null && ds.Tables[clsConstant.T_OpTrade].Rows.Count > 0 && Convert.ToBoolean(Parameters["GroupByCP"].Value) == false)
             {
-                ((XtraReportBase)cf80195269714bdd37d668a0a0edde5e8).DataSource = ds.Tables[clsConstant.T_OpTrade];
-                ((XRControl)cf80195269714bdd37d668a0a0edde5e8).Visible = true;
+                ((XtraReportBase)DetailReportOpTrade).DataSource = ds.Tables[clsConstant.T_OpTrade];
+                ((XRControl)DetailReportOpTrade).Visible = true;
             }
 
 
             if (ds.Tables[clsConstant.T_Exwise] != null && ds.Tables[clsConstant.T_Exwise].Rows.Count > 0)
             {
-                ((XtraReportBase)c988866e2357e5c4e1a8c21492de226ee).DataSource = ds.Tables[clsConstant.T_Exwise];
-                ((XRControl)c988866e2357e5c4e1a8c21492de226ee).Visible = true;
+                ((XtraReportBase)DetailReportExwise).DataSource = ds.Tables[clsConstant.T_Exwise];
+                ((XRControl)DetailReportExwise).Visible = true;
             }
 
             if (ds.Tables[clsConstant.T_MTM] != null && ds.Tables[clsConstant.T_MTM].Rows.Count > 0)
             {
-                ((XtraReportBase)cd77e68ce8c9cf1cc453864d490a802c4).DataSource = ds.Tables[clsConstant.T_MTM];
-                ((XRControl)cd77e68ce8c9cf1cc453864d490a802c4).Visible = true;
+                ((XtraReportBase)DetailReportMtm).DataSource = ds.Tables[clsConstant.T_MTM];
+                ((XRControl)DetailReportMtm).Visible = true;
             }
 
             if (ds.Tables[clsConstant.T_Gross] != null && ds.Tables[clsConstant.T_Gross].Rows.Count > 0)
@@ -219,15 +219,15 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
                 cc14486ac6cd390815e0f21c23899ddf1.DataBindings.Add(new XRBinding(clsConstant.Text, null, clsConstant.Column3, clsConstant.AmountFormat));
                 c53fc7c9e6e6e073807bf294b12aff9ae.DataBindings.Add(new XRBinding(clsConstant.Text, null, clsConstant.Column4, clsConstant.AmountFormat));
                 cd885907bbcb911ea90345e55202cc1f4.DataBindings.Add(new XRBinding(clsConstant.Text, null, clsConstant.Column5, clsConstant.AmountFormat));
-                ((XtraReportBase)c8391a1231a441be6efd7c9e9b53c46dc).DataSource = ds.Tables[clsConstant.T_Gross];
-                ((XRControl)c8391a1231a441be6efd7c9e9b53c46dc).Visible = true;
+                ((XtraReportBase)DetailReportGross).DataSource = ds.Tables[clsConstant.T_Gross];
+                ((XRControl)DetailReportGross).Visible = true;
             }
 
             if (ds.Tables[clsConstant.T_Top5] != null && ds.Tables[clsConstant.T_Top5].Rows.Count > 0)
             {
                 cc06f48d2825b00cb0324c03985f346a2.DataBindings.Add(new XRBinding(clsConstant.Text, null, clsConstant.Column1));
-                ((XtraReportBase)c8ae928a3634fff1729d934226850bbc3).DataSource = ds.Tables[clsConstant.T_Top5];
-                ((XRControl)c8ae928a3634fff1729d934226850bbc3).Visible = true;
+                ((XtraReportBase)DetailReportTop5).DataSource = ds.Tables[clsConstant.T_Top5];
+                ((XRControl)DetailReportTop5).Visible = true;
             }
 
             // GetCurrentData reads CurBalance and Days from the ELM table, skipping rows where
@@ -239,16 +239,16 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
             {
                 // The filter only drops null balances; rows reaching here already hold converted
                 // values.
-                c7d56d78715381a08364b5b1c1aa463e5.DataSource = lstCurrentMargin.Where(x => x.CurBalance != null);
-                c7d56d78715381a08364b5b1c1aa463e5.Visible = true;
+                xrCurrentMarginChart.DataSource = lstCurrentMargin.Where(x => x.CurBalance != null);
+                xrCurrentMarginChart.Visible = true;
             }
             // The aging chart uses NPAAmount and Days from the bill-age table; a DBNull in either
             // column makes Convert throw.
             lstNonPerformingMargin = GetNonPerformingData(ds.Tables[clsConstant.T_BillAge]);
             if (lstNonPerformingMargin != null && lstNonPerformingMargin.Count > 0)
             {
-                cefa0e9659c7f9b095aae4fa24f693cfd.DataSource = lstNonPerformingMargin.Where(x => x.NPAAmount != null);
-                cefa0e9659c7f9b095aae4fa24f693cfd.Visible = true;
+                xrNpaChart.DataSource = lstNonPerformingMargin.Where(x => x.NPAAmount != null);
+                xrNpaChart.Visible = true;
             }
 
         }
@@ -262,10 +262,10 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
         /// </summary>
         private void Report5Topbbs_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            Color c = c8ae928a3634fff1729d934226850bbc3.GetEffectiveBackColor();
+            Color c = DetailReportTop5.GetEffectiveBackColor();
             // Convert.ToString turns a null or DBNull value into an empty string, so Trim never
             // runs on null here.
-            string chckadd = Convert.ToString(c8ae928a3634fff1729d934226850bbc3.GetCurrentColumnValue(clsConstant.Column));
+            string chckadd = Convert.ToString(DetailReportTop5.GetCurrentColumnValue(clsConstant.Column));
             if (chckadd.Trim().Equals(clsConstant.add))
                 c08ca16e44acb3b761736781e9610a3a7.BackColor = System.Drawing.Color.Yellow;
             else if (chckadd.Trim().Equals(clsConstant.minus))

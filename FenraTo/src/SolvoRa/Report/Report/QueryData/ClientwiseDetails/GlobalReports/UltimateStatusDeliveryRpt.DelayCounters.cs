@@ -13,8 +13,8 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
         private void GroupFooter1_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
             c450ecd8f4ca9309029f628197635e2c0 = c450ecd8f4ca9309029f628197635e2c0 + 1;
-            c48d45a2ab4d00d3ba79a186570e8badb = reset2ndpage(c68a926cd926eaf09887d683cd249ff08, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, LocalizationUtil.GetString(200563));
-            if (c48d45a2ab4d00d3ba79a186570e8badb == true)
+            needsPageBreak = reset2ndpage(pageRowCount, c8f49a40c282a7a88ee33c1a9b7ccebbc, c450ecd8f4ca9309029f628197635e2c0, LocalizationUtil.GetString(200563));
+            if (needsPageBreak == true)
             {
                 // The break is set on every footer print, so a footer that no longer meets the
                 // test must put it back to None.
@@ -35,7 +35,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
         private bool reset2ndpage(double intDly, double intNotDly, double intSubmittedDly, String strTotalDelay)
         {
             bool breset = false;
-            c45e4ed6c18eb9eb4f84e254c1f15b614 = c68a926cd926eaf09887d683cd249ff08 + c8f49a40c282a7a88ee33c1a9b7ccebbc + c450ecd8f4ca9309029f628197635e2c0;
+            c45e4ed6c18eb9eb4f84e254c1f15b614 = pageRowCount + c8f49a40c282a7a88ee33c1a9b7ccebbc + c450ecd8f4ca9309029f628197635e2c0;
             // Example: 12 + 10 + 8 = 30 gives a break; 12 + 10 + 9 = 31 does not.
             if (c45e4ed6c18eb9eb4f84e254c1f15b614 == 30)
             {
@@ -56,7 +56,7 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
 
         private void resetDelayCntr()
         {
-            c68a926cd926eaf09887d683cd249ff08 = 0;
+            pageRowCount = 0;
             c8f49a40c282a7a88ee33c1a9b7ccebbc = 0;
             c450ecd8f4ca9309029f628197635e2c0 = 0;
             c45e4ed6c18eb9eb4f84e254c1f15b614 = 0;
@@ -67,12 +67,12 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
         {
             // For MinutesInStage two cells are hidden and the neighbouring cells are widened to
             // fill the space.
-            if (c24f4d3d7e6f903ee599407700f41cf4e.FormType == Model.FormTypeName.MinutesInStage)
+            if (ProcessCriteria.FormType == Model.FormTypeName.MinutesInStage)
             {
                 this.c6edd778d5dc1b1d24f1ac5e2f9613acf.Visible = false;
                 this.cdec723a12234e737094f4970954cfa5a.Visible = false;
-                this.c22ffb671d3cdded69d9d5eda4f8bb919.Width = 190;
-                this.c1461c7999112d288073e9e76f9a405d4.Width = 190;
+                this.xrLabel10.Width = 190;
+                this.xrTableCell5.Width = 190;
                 this.c2494718b98fa97955ad776a2e84b2efb.Weight = 1.1060235521702653D;
             }
             else

@@ -5,18 +5,15 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
         // Names UltimateStatusDeliveryRpt.DelayCounters.cs uses for members the main piece declares (joined by
         // their uses: the same hide/widen steps stand in both pieces) and its own line counters.
         private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 => components;
-        private Model.UltimateStatusDeliveryCriteria c24f4d3d7e6f903ee599407700f41cf4e => ProcessCriteria;
         private DevExpress.XtraReports.UI.XRLabel c6edd778d5dc1b1d24f1ac5e2f9613acf => xrLabel7;
         private DevExpress.XtraReports.UI.XRTableCell cdec723a12234e737094f4970954cfa5a => xrTableCell37;
-        private DevExpress.XtraReports.UI.XRLabel c22ffb671d3cdded69d9d5eda4f8bb919 => xrLabel10;
-        private DevExpress.XtraReports.UI.XRTableCell c1461c7999112d288073e9e76f9a405d4 => xrTableCell5;
         private DevExpress.XtraReports.UI.XRTableCell c2494718b98fa97955ad776a2e84b2efb => xrTableCell2;
         private DevExpress.XtraReports.UI.GroupFooterBand c5ec88f829d83ac7df080b60fed976e2b => groupFooterBand1;
-        private double c68a926cd926eaf09887d683cd249ff08;
+        private double pageRowCount;
         private double c8f49a40c282a7a88ee33c1a9b7ccebbc;
         private double c450ecd8f4ca9309029f628197635e2c0;
         private double c45e4ed6c18eb9eb4f84e254c1f15b614;
-        private bool c48d45a2ab4d00d3ba79a186570e8badb;
+        private bool needsPageBreak;
 
         /// <summary>
         /// Designer half in its plainest form: the bands and the controls the report's code sets or
