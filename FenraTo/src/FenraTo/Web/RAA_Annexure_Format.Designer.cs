@@ -1,6 +1,6 @@
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
-using static FenraTo.Web.Reports.ReportsMDesignerFill;
+using static FenraTo.Web.Reports.ReportLayoutFill;
 
 namespace FenraTo.Web
 {

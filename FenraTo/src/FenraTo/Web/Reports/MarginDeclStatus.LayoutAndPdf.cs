@@ -90,8 +90,8 @@ namespace FenraTo.Web.Reports
 
         private void InitializeComponent()
         {
-            ReportsMDesignerFill.CreateControls(this);
-            ReportsMDesignerFill.AddServiceParameters(this, new string[] { "tcClient", "companyName" }, "Format_Option", "VPSubTotal", "VPshowCreditDebit", "VPShowDetail");
+            ReportLayoutFill.CreateControls(this);
+            ReportLayoutFill.AddServiceParameters(this, new string[] { "tcClient", "companyName" }, "Format_Option", "VPSubTotal", "VPshowCreditDebit", "VPShowDetail");
             this.ctxtCompanyName.WidthF = this.ctxtReportHeading.WidthF = this.ctxtClientCodeName.WidthF = 600F;
             this.pageHeaderBand1.Controls.AddRange(new XRControl[] { ctxtCompanyName, ctxtReportHeading });
             this.xrPanel1.Controls.AddRange(new XRControl[] { ctxtClientCodeName, XrtblCompanyCode, XrLabel38, ctxtClientAddress3, xrLabel31, XrLabel32 });

@@ -39,13 +39,13 @@ namespace FenraTo.Web.Reports
 
         private void InitializeReportLayout()
         {
-            ReportsMDesignerFill.CreateControls(this);
+            ReportLayoutFill.CreateControls(this);
             MarginDeclPath.Name = "tcClient";
             CompName.Name = "companyName";
             MarginDeclPath.Value = CompName.Value = ProductCode.Value = "";
             this.Parameters.AddRange(new Parameter[] { MarginDeclPath, CompName, ProductCode });
             // The other parameters the service sets and the code reads by name.
-            ReportsMDesignerFill.AddServiceParameters(this, new string[0], "EncRefCode", "PrdLogo", "S_CLTYPE", "WaterMarkText", "SetCustCode", "p_otherserialprint");
+            ReportLayoutFill.AddServiceParameters(this, new string[0], "EncRefCode", "PrdLogo", "S_CLTYPE", "WaterMarkText", "SetCustCode", "p_otherserialprint");
             this.Parameters["EncRefCode"].Value = 0;
             this.ctxtReportHeading.WidthF = this.ctxtClientCodeName.WidthF = 600F;
             this.pageHeaderBand1.Controls.AddRange(new XRControl[] { picClientLogo, picClientLogoWide, ctxtCompanyName, ctxtRegOff, ctxtCorrAdd,

@@ -67,13 +67,13 @@ namespace FenraTo.Web.Reports
 
         private void InitializeComponent()
         {
-            ReportsMDesignerFill.CreateControls(this);
+            ReportLayoutFill.CreateControls(this);
             ReportName.Name = "tcClient";
             ReportName.Value = "";
             this.Parameters.Add(ReportName);
             foreach (Parameter loParameter in new Parameter[] { h_whatIf, TRACOLLECT_LOG_DETAIL_CUSTOMER, pHeaderCaption })
                 this.Parameters.Add(loParameter);
-            ReportsMDesignerFill.AddServiceParameters(this, new string[] { "companyName" }, "mfudarr");
+            ReportLayoutFill.AddServiceParameters(this, new string[] { "companyName" }, "mfudarr");
             this.PageHeader.Controls.AddRange(new XRControl[] { xrPictureBoxCompanyLogo, ctxtCompAddress, xrLabelTitle1, xrLabelSubtitle1 });
             this.xrPanel1.Controls.AddRange(new XRControl[] { lblNameLine1, lblNameLine2, lblAddressLine, lblMaskedLine });
             this.Detail.Controls.AddRange(new XRControl[] { xrPanel1 });

@@ -57,7 +57,7 @@ namespace FenraTo.Web.Reports
 
         private void InitializeComponent()
         {
-            ReportsMDesignerFill.CreateControls(this);
+            ReportLayoutFill.CreateControls(this);
             this.PageHeader.Controls.AddRange(new XRControl[] { xrCompanyLogo, picQrCode, ctxtRegOff, ctxtCorrAdd, ctxtCompEmail, ctxtCompWebSite,
                 ctxtCompCIN, ctxtCOPANNo, ctxtEmailIds, ctxtReportHeading, ctxtSplMsg });
             this.xrTableRow2.Cells.AddRange(new XRTableCell[] { c9a7937e8d01e7500d6cea0aaf038f940, xrDrCrAmount });
@@ -91,7 +91,7 @@ namespace FenraTo.Web.Reports
             CustomTextValue.Name = "companyName";
             DataFileValue.Value = CustomTextValue.Value = ExportTargetValue.Value = "";
             this.Parameters.AddRange(new Parameter[] { DataFileValue, CustomTextValue, ExportTargetValue });
-            ReportsMDesignerFill.AddServiceParameters(this, new string[0], "AccNo", "FilterString", "FilterType");
+            ReportLayoutFill.AddServiceParameters(this, new string[0], "AccNo", "FilterString", "FilterType");
         }
     }
 }

@@ -110,7 +110,7 @@ namespace FenraTo.Web.Reports
 
         private void InitializeComponent()
         {
-            ReportsMDesignerFill.CreateControls(this);
+            ReportLayoutFill.CreateControls(this);
             c7bb78d19c512dc3aa26a3d910342b0f8.Name = "tcClient";
             c7bb78d19c512dc3aa26a3d910342b0f8.Value = "";
             this.Parameters.Add(c7bb78d19c512dc3aa26a3d910342b0f8);
@@ -119,7 +119,7 @@ namespace FenraTo.Web.Reports
                 loParameter.Value = "";
                 this.Parameters.Add(loParameter);
             }
-            ReportsMDesignerFill.AddServiceParameters(this, new string[] { "companyName" }, "_L_ProdCode", "_P_RemitCurr");
+            ReportLayoutFill.AddServiceParameters(this, new string[] { "companyName" }, "_L_ProdCode", "_P_RemitCurr");
             this.PageHeader.Controls.AddRange(new XRControl[] { xrPictureBox1, ctxtRegOff, ctxtCorrAdd, ctxtCompEmail, ctxtCompWebSite, ctxtCompCIN,
                 ctxtCOPANNo, ctxtCoHeadOff, ctxtSplMsg });
             this.xrPanel1.Controls.AddRange(new XRControl[] { ctxtMobileNo, xrLabel146, xrLabel147 });

@@ -1459,7 +1459,7 @@ namespace FenraTo.Web.Reports
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
             // The run-date and run-time labels ShowUserSettings shows or hides are declared but created in no designer half.
-            SolvoRa.Report.Report.MainReport.ReportDesignerGaps.CreateDeclared(this);
+            SolvoRa.Report.Report.MainReport.ReportDesignerSupport.CreateDeclared(this);
 
         }
 

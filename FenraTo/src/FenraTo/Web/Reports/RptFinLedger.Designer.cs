@@ -167,7 +167,7 @@ namespace FenraTo.Web.Reports {
 				this.picBrandLogo, this.imgLogo, this.picSwachBharat, this.picICAILogo, this.xrAddPicture_1, this.xrSpecialMsg, this.closeBalHeading, this.closeBalNoHeading,
 				this.SummaryClosingBalance, this.LedgerClosingBalance, this.Statement_cls_Bal, this.Statement_cls_Bal_1, this.lblVoucherCreatedBy, this.lblRunningCreditTotal, this.lblRunningDebitTotal, this.txtDrAmount,
 				this.txtCrAmount, this.CashHeading, this.xrLine15 });
-			ReportsMDesignerFill.StackControls(this.ReportHeader);
+			ReportLayoutFill.StackControls(this.ReportHeader);
 			this.GroupFooter1.Controls.Add(this.tblCloseBalance);
 			this.GroupReferenceSummary.Controls.Add(this.SubreportSummary);
 			this.GroupFooter2.Controls.Add(this.subreport);

@@ -155,7 +155,7 @@ namespace FenraTo.Web.Reports {
 				this.xrLabel29, this.xrLabel24, this.xrLabel47, this.xrPageInfo4, this.ctxtMobileNo, this.ctxtEmailID,
 				this.xrLabel122, this.xrLabel73, this.xrLabel71, this.xrPictureBox1, this.TopMarginLine, this.BottomMarginLine,
 				this.xrPbTopClientLogo, this.xrPbImage, this.AccountCode, this.xrLabel98, this.xrTotalDr, this.xrPageBreak2 });
-			ReportsMDesignerFill.StackControls(loHeader);
+			ReportLayoutFill.StackControls(loHeader);
 			loHeader.Controls.AddRange(new XRControl[] { this.xrSubreport2, this.xrSUB_RgStatemen });
 			foreach (DetailReportBand loBand in new[] { this.xrSUBLActSummary, this.xrSUB_RgScripSumm, this.cbGroupCharge })
 				loBand.Bands.Add(new DetailBand());

@@ -222,7 +222,7 @@ namespace FenraTo.Web.Reports
                 this.xrLine3, this.lblNetBalance, loTotals, this.xrLine6, this.DynamicImageText, this.ctxtQwery, this.ctxtCompliancePerson, this.xrPictureBox3,
                 this.ctxtComplianceEmail_Tele, this.ctxtFooterLine1, this.ctxtFooterLine2, this.ctxtFooterLine3, this.ctxtFooterLine4, this.ctxtFooterLine5 });
             this.PageFooter.Controls.AddRange(new XRControl[] { this.xrLabel42, this.xrPageInfo8, this.xrLabel40, this.xrPageInfo9, this.xrLabel50, this.xrPageInfo7 });
-            ReportsMDesignerFill.StackControls(this.PageHeader, this.GroupHeader1, this.GroupFooter1, this.PageFooter);
+            ReportLayoutFill.StackControls(this.PageHeader, this.GroupHeader1, this.GroupFooter1, this.PageFooter);
             float lnLeft = 0F;
             foreach (XRControl loControl in loLedgerLines.Controls)
             {

@@ -114,7 +114,7 @@ namespace FenraTo.Web.Reports
             this.groupFooter1.Controls.AddRange(new XRControl[] { this.xrPictureBox1, this.xrPictureBox2 });
             this.pageFooter1.Controls.AddRange(new XRControl[] { this.xrLabel46, this.xrPageInfo6, this.xrLabel47, this.xrPageInfo5, this.xrLabel48, this.xrPageInfo4,
                 this.xrLabel22, this.xrLabel23, this.TextBottomPageCount });
-            ReportsMDesignerFill.StackControls(this.detail, this.groupFooter1, this.pageFooter1);
+            ReportLayoutFill.StackControls(this.detail, this.groupFooter1, this.pageFooter1);
             this.XmlFileName = new Parameter { Name = "XMLFileName", Value = "" };
             this.ClientCode = new Parameter { Name = "Parameter3", Value = "" };
             this.ShowDPDetail = new Parameter { Name = "ShowDPDetail", Value = true };

@@ -122,7 +122,7 @@ namespace FenraTo.Web.Reports
             this.GroupFooter2.BeforePrint += new BeforePrintEventHandler(this.subRep2_BeforePrint);
             this.PageFooter.Controls.AddRange(new XRControl[] { this.ctxtComplianceOfficer, this.ctxtComplianceContact, this.ctxtComplianceEmail });
             this.PageFooter.BeforePrint += new BeforePrintEventHandler(this.PageFooter_BeforePrint);
-            ReportsMDesignerFill.StackControls(this.GroupHeader1, this.GroupFooter1, this.GroupFooter2, this.PageFooter);
+            ReportLayoutFill.StackControls(this.GroupHeader1, this.GroupFooter1, this.GroupFooter2, this.PageFooter);
             this.AfterPrint += new System.EventHandler(this._XtraReport_BeforePrint);
             for (int lnParam = 1; lnParam <= 18; lnParam++)
                 this.Parameters.Add(new Parameter { Name = "Parameter" + lnParam, Value = "" });

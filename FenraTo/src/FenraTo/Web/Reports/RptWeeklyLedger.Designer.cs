@@ -203,7 +203,7 @@ namespace FenraTo.Web.Reports {
 				this.xrPictureBox2, this.xrPictureBox3, this.c88cceeb509bc1b3f2167ffbb57b0bd4d, this.Client, this.Firm, this.ctxtFooter9,
 				this.xrcWeeklyLedger, this.c92de5cf04e72e5fa7491ba4884eb7ed3, this.cd6b786fa970c9e0a906dcc7e2072fa66, this.cc173b3097dc464c9ca52384dcff95a5f, this.c1c1250afd712c0b3b4e9b4d9457272d7, this.c52e4ae5ccaedad62525b1d1efb2733e1,
 				this.c8c3e68caa5d556776f74448d2fd06e98, this.ca59b5a1ea899e5d9e9a35c8191ed04c5, this.ccb43f057ce1072df24070ac47f6e9af8 });
-			ReportsMDesignerFill.StackControls(this.reportHeader);
+			ReportLayoutFill.StackControls(this.reportHeader);
 			this.reportHeader.Controls.AddRange(new XRControl[] { this.xrSubreport1, this.xrSubreport2 });
 			this.detailReport1.Bands.Add(new DetailBand());
 			this.DetailReportSummary.Bands.Add(new DetailBand());

@@ -264,7 +264,7 @@ namespace FenraTo.Web.Reports
                 this.xrLabel6, this.xrLabel60, this.xrLabel62, this.xrLabel68, this.xrLabel7, this.xrLabel71, this.xrLabel73, this.xrLabel8,
                 this.xrLabel87, this.xrLabel9, this.xrLabel91, this.xrLabel93, this.xrLabel95, this.xrLabel99, this.xrLabelDefaultHeader, this.xrLabelWrap,
                 this.xrTxtFromDate });
-            ReportsMDesignerFill.StackControls(this.GroupHeader2);
+            ReportLayoutFill.StackControls(this.GroupHeader2);
             XRTableRow loRow = new XRTableRow();
             loRow.Cells.AddRange(new XRTableCell[] { this.xrTableCell6, this.xrTableCell39, this.xrTableCell42, this.xrTableCell50, this.xrTableCell64, this.xrTableCell66, this.xrTableCell166, this.xrTableCellCrBalance2 });
             this.xrTable1.Rows.Add(loRow);

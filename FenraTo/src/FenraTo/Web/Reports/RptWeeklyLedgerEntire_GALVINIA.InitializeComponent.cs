@@ -489,7 +489,7 @@ namespace FenraTo.Web.Reports
             this.xrPBR1C9, this.xrPBR2C1, this.xrPBR2C9, this.xrPBR3C1, this.xrPBR3C9, this.xrPBR4C1,
             this.xrPictureBox1, this.xrPictureBox10, this.xrPictureBox19, this.xrPictureBox20, this.xrPictureBox6, this.xrPictureBox9,
             this.xrPictureBoxEmail, this.GroupFooter11 });
-            ReportsMDesignerFill.StackControls(this.GroupHeader1);
+            ReportLayoutFill.StackControls(this.GroupHeader1);
             XRTable loTable = new XRTable();
             XRTableRow loRow = new XRTableRow();
             loRow.Cells.AddRange(new XRTableCell[] {

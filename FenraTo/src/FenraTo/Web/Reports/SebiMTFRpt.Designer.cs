@@ -149,7 +149,7 @@ namespace FenraTo.Web.Reports {
 				this.xrF_F1, this.xrF_F2, this.xrF_F3, this.xrF_F4, this.xrF_F5, this.xrF_F6, this.xrLabel115, this.xrLabel116,
 				this.xrLabel118, this.xrLabel119, this.xrLabel121, this.xrLabel123, this.xrLabel125, this.xrLabel127, this.xrLabel129, this.xrLabel131,
 				this.xrLabel133, this.Rpfilename, this.xrPageInfo2 });
-			float lnTop = ReportsMDesignerFill.StackControls(this.PageHeader);
+			float lnTop = ReportLayoutFill.StackControls(this.PageHeader);
 			this.PageHeader.Controls.Add(loTable);
 			loTable.LocationFloat = new DevExpress.Utils.PointFloat(0F, lnTop);
 			foreach (DetailReportBand loBand in new[] { this.DetailReport, this.DetailReport1, this.DetailReport2, this.DetailReport3 })

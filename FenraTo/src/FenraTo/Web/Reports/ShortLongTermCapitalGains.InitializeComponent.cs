@@ -131,7 +131,7 @@ namespace FenraTo.Web.Reports
             this.GroupFooter1.Controls.AddRange(new XRControl[] { this.lblShortTermProfit, this.lblShortTermLoss, this.lblLongTermProfit, this.lblLongTermLoss, this.lblShortTermProfitPer,
                 this.cd673b987edcf0eded803cfde401b2800, this.c4f582a998fdf8f5d13d7c723beeeeed0, this.ceb36cdc991e1c2265b7238be1901f5af, this.c1f8ef1aa7ba442ca76ff122dccbc1ff7,
                 this.c6d496b9c0a5c9e354e35f64f0a5dedce, this.c5ac0ab9460187c8c7e70ef36a7d2765a, this.xrlShortTermOldFormat, this.xrSubreportCashSeg });
-            ReportsMDesignerFill.StackControls(this.PageHeader, this.GroupFooter1);
+            ReportLayoutFill.StackControls(this.PageHeader, this.GroupFooter1);
             this.tcBookType = new Parameter { Name = "tcBookType" };
             this.tcExchange = new Parameter { Name = "tcExchange" };
             this.tdTodate = new Parameter { Name = "tdTodate" };

@@ -378,13 +378,13 @@ namespace SolvoRa.Report.Report.MainReport
             this.xrLblTEL.Name = "xrLblTEL";
             this.xrLblTEL.Value = "";
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] { this.PostalCode, this.Prefecture, this.SettlementDate, this.SignLogoFileName, this.SignOrmark4, this.c199696b9f58217cf91eaef377a8b7ca2, this.c7ddf0de92368c40cdf09c40c077aec11, this.cc7f51ebc3dcf2afecd295e8ffd02a326, this.contractParametersFileName, this.isSecondTime, this.oddBalanceCT4, this.reportFileFullNamePath, this.xlProfession, this.xrLblAddress1, this.xrLblBusinessLocation, this.xrLblCompany, this.xrLblFAX, this.xrLblTEL });
-            ReportDesignerGaps.AddParameters(this, "", "ReportType", "TipRemarks", "LocalPDF", "MainDataParameter", "FileParameter", "FinalClient");
-            ReportDesignerGaps.AddParameters(this, 0, "PerformanceUnit", "UseAdjustmentItems", "AdditionalItem", "Branch_GST", "cmbsegment", "Report", "Language",
+            ReportDesignerSupport.AddParameters(this, "", "ReportType", "TipRemarks", "LocalPDF", "MainDataParameter", "FileParameter", "FinalClient");
+            ReportDesignerSupport.AddParameters(this, 0, "PerformanceUnit", "UseAdjustmentItems", "AdditionalItem", "Branch_GST", "cmbsegment", "Report", "Language",
                 "OnlyD", "MailType", "clientCount");
-            ReportDesignerGaps.AddParameters(this, false, "PrintToPdf", "PrintToPrinter");
-            ReportDesignerGaps.AddEntirePdfParameters(this);
-            ReportDesignerGaps.AddParameters(this, "", "LD_DB", "FILECLASSCODE", "VersionNo", "FromDate", "FILETYPE1", "CurrentDateTime", "Attachmentpath", "Userid");
-            ReportDesignerGaps.AddParameters(this, false, "IsClassCode", "IsMasterDelae", "PDFBackGroud", "IsPageNoVisible");
+            ReportDesignerSupport.AddParameters(this, false, "PrintToPdf", "PrintToPrinter");
+            ReportDesignerSupport.AddEntirePdfParameters(this);
+            ReportDesignerSupport.AddParameters(this, "", "LD_DB", "FILECLASSCODE", "VersionNo", "FromDate", "FILETYPE1", "CurrentDateTime", "Attachmentpath", "Userid");
+            ReportDesignerSupport.AddParameters(this, false, "IsClassCode", "IsMasterDelae", "PDFBackGroud", "IsPageNoVisible");
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.TopMargin, this.ReportHeader, this.GroupHeader1, this.Detail, this.ReportFooter, this.BottomMargin, this.groupFooter, this.groupFooterMaster });
             this.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.CommonContract_BeforePrint);
         }

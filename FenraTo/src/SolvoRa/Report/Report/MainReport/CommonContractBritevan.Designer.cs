@@ -61,11 +61,11 @@ namespace SolvoRa.Report.Report.MainReport
             this.groupFooterBand1.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.CommonContractBritevan_DataSourceDemanded);
             this.groupFooterBand1.BeforePrint += new DevExpress.XtraReports.UI.BeforePrintEventHandler(this.CommonContractBritevan_BeforePrint);
             this.BeforePrint += (s, e) => this.CommonContractBritevan_BeforePrint(s, (System.EventArgs)e);
-            ReportDesignerGaps.AddParameters(this, "", "UCC", "sReportID", "FileName", "SB", "pInvoiceType", "pPlSell", "ModelPreFix", "GSTType", "printdate",
+            ReportDesignerSupport.AddParameters(this, "", "UCC", "sReportID", "FileName", "SB", "pInvoiceType", "pPlSell", "ModelPreFix", "GSTType", "printdate",
                 "SecDocFileName", "AlterNateColor", "tcExchange");
-            ReportDesignerGaps.AddParameters(this, 0, "GST", "DispClientSumAmt", "CompanyCodeValue", "pColorCode", "FinancialYear", "pMCSFormat", "tnGSTContract",
+            ReportDesignerSupport.AddParameters(this, 0, "GST", "DispClientSumAmt", "CompanyCodeValue", "pColorCode", "FinancialYear", "pMCSFormat", "tnGSTContract",
                 "tnOriginalCopy");
-            ReportDesignerGaps.AddParameters(this, false, "IsSaveFile", "HasFooter", "IsAboveAdv", "isCustomerCopy", "printInlandletter");
+            ReportDesignerSupport.AddParameters(this, false, "IsSaveFile", "HasFooter", "IsAboveAdv", "isCustomerCopy", "printInlandletter");
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.groupHeaderBand1, this.Detail, this.groupFooterBand1 });
         }
     }

@@ -341,10 +341,10 @@ namespace SolvoRa.Report.Report.MainReport
             this.xrlabelTemplate.Name = "xrlabelTemplate";
             this.xrlabelTemplate.Value = false;
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] { this.ContractCollection, this.CpfinanceParameters, this.FListCollectionPath, this.adress, this.c199696b9f58217cf91eaef377a8b7ca2, this.c480b94c4c69775d7f10f3cf5dced0abb, this.c7db45d62a90fa67be62ce1a83e67fde2, this.c7ddf0de92368c40cdf09c40c077aec11, this.c933405fd82487f633b297b09c3a5332b, this.cc7f51ebc3dcf2afecd295e8ffd02a326, this.cfdd32a9a731f223efff44ed7ac782fe9, this.companytitle, this.cpmmoncontractSubjectName, this.email, this.guozhongruzhi, this.leader, this.longcompanyname, this.subjectName, this.tel, this.telandemail, this.xrlabelTemplate });
-            ReportDesignerGaps.AddEntirePdfParameters(this);
-            ReportDesignerGaps.AddParameters(this, "", "MCXCloseOut", "CONSOL", "sgstcgst", "ExSegment", "IsShowItemCode", "OneStop", "idCollection",
+            ReportDesignerSupport.AddEntirePdfParameters(this);
+            ReportDesignerSupport.AddParameters(this, "", "MCXCloseOut", "CONSOL", "sgstcgst", "ExSegment", "IsShowItemCode", "OneStop", "idCollection",
                 "isMoneyHaveUpperOne", "pIsNotForManual", "pMarkedforManual", "path");
-            ReportDesignerGaps.AddParameters(this, 0, "CONTRACTYEAR", "IsAR", "IsGSTON", "IsUpPrintPrice", "Norbrk", "SendEmail", "companyId", "thirdPartyReport");
+            ReportDesignerSupport.AddParameters(this, 0, "CONTRACTYEAR", "IsAR", "IsGSTON", "IsUpPrintPrice", "Norbrk", "SendEmail", "companyId", "thirdPartyReport");
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.TopMargin, this.ReportHeader, this.Detail, this.cb75a61a2561cf2ecebe4050a21762714, this.BottomMargin });
         }
     }

@@ -436,11 +436,11 @@ namespace SolvoRa.Report.Report.MainReport
             this.xrV1.Name = "xrV1";
             this.xrV1.Value = "";
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] { this.ClientId, this.ClientInternalId, this.ComponyAddress, this.ComponyAddress2, this.ComponyName, this.Date, this.IsOnlySummaryOnly, this.SignName, this.SignTitle, this.bool_Multy, this.c199696b9f58217cf91eaef377a8b7ca2, this.c480b94c4c69775d7f10f3cf5dced0abb, this.c7db45d62a90fa67be62ce1a83e67fde2, this.c7ddf0de92368c40cdf09c40c077aec11, this.c933405fd82487f633b297b09c3a5332b, this.cb6a20250b92af95299947ec08dac916e, this.cc7f51ebc3dcf2afecd295e8ffd02a326, this.cfdd32a9a731f223efff44ed7ac782fe9, this.margsn, this.rptEmailTo, this.txtclientAlternetNo, this.xrData, this.xrData1, this.xrV1 });
-            ReportDesignerGaps.AddEntirePdfParameters(this);
-            ReportDesignerGaps.AddParameters(this, "", "MCXCloseOut", "Format2024", "FastFormat", "ClientInterbranchYN", "ClientLogo", "FullOrSchedule",
+            ReportDesignerSupport.AddEntirePdfParameters(this);
+            ReportDesignerSupport.AddParameters(this, "", "MCXCloseOut", "Format2024", "FastFormat", "ClientInterbranchYN", "ClientLogo", "FullOrSchedule",
                 "IsContractForAMCReview", "IsContractForAdminPurpose", "IsDirect", "IsDivided", "IsSeperate", "SONPVALUE", "ShowDebt", "brcd1", "xrp121", "DateWise",
                 "DesktopPath", "ExchangeSegmentWise", "GenerateOption", "WriteToDesktop", "IsContractDate", "IsContractline", "ProductTypeSign", "isReportFilter");
-            ReportDesignerGaps.AddParameters(this, 0, "ConsignType", "IsRenewalDetails", "RptReportMode", "cotclientid", "csemanager", "gst_flag");
+            ReportDesignerSupport.AddParameters(this, 0, "ConsignType", "IsRenewalDetails", "RptReportMode", "cotclientid", "csemanager", "gst_flag");
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.TopMargin, this.ReportHeader, this.Detail, this.GroupFooter1, this.ReportFooter1, this.groupFooter9, this.BottomMargin });
         }
     }

@@ -359,10 +359,10 @@ namespace SolvoRa.Report.Report.MainReport
             this.paramSeparateFiles.Name = "paramSeparateFiles";
             this.paramSeparateFiles.Value = false;
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] { this.BankAccount, this.CCFromMailId, this.CEmailFlag, this.CFromDate, this.ClientFile, this.CompanyAddress, this.CompanyEmail, this.CompanyName, this.CompanyNip, this.CompanyPhone, this.CompanyRegistration, this.CompanyWebsite, this.ExchangeRateDate, this.ExchangeRateDate2, this.FooterDataFile, this.IsMailSent, this.IsNewApp, this.XmlDataFile, this._Cost0, this.c199696b9f58217cf91eaef377a8b7ca2, this.c7ddf0de92368c40cdf09c40c077aec11, this.cb6a20250b92af95299947ec08dac916e, this.cc7f51ebc3dcf2afecd295e8ffd02a326, this.cfdd32a9a731f223efff44ed7ac782fe9, this.paramSeparateFiles });
-            ReportDesignerGaps.AddEntirePdfParameters(this);
-            ReportDesignerGaps.AddParameters(this, "", "MCXCloseOut", "CONSOL", "sgstcgst", "Format2024", "FastFormat", "DateType", "CFilePath", "ContInvoice",
+            ReportDesignerSupport.AddEntirePdfParameters(this);
+            ReportDesignerSupport.AddParameters(this, "", "MCXCloseOut", "CONSOL", "sgstcgst", "Format2024", "FastFormat", "DateType", "CFilePath", "ContInvoice",
                 "IncludeDemat", "ReportType", "Sumarize", "UCCFlag", "language");
-            ReportDesignerGaps.AddParameters(this, 0, "GST", "InvoicePL", "PrintSetting", "XMLFlag", "ZALVITRO");
+            ReportDesignerSupport.AddParameters(this, 0, "GST", "InvoicePL", "PrintSetting", "XMLFlag", "ZALVITRO");
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.TopMargin, this.ReportHeader, this.Detail, this.BottomMargin });
         }
     }

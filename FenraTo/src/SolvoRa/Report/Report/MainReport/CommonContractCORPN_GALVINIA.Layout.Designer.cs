@@ -220,9 +220,9 @@ namespace SolvoRa.Report.Report.MainReport
             this.txtHtmlPath.Name = "txtHtmlPath";
             this.txtHtmlPath.Value = "";
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] { this.IsFinanceReportNeeded, this.ReportLicense, this.paramFileName, this.txtHtmlPath });
-            ReportDesignerGaps.AddEntirePdfParameters(this);
-            ReportDesignerGaps.AddParameters(this, 0, "CFId", "IsTranslated", "SHOW_COMMON_SIGNATURE", "iREPNO", "prIsMasking");
-            ReportDesignerGaps.AddParameters(this, "", "ContractLevel", "IsPerpetualInheritanceAcquisition", "IsStorageAcquisition", "IsSummary", "PreBillContractLevel",
+            ReportDesignerSupport.AddEntirePdfParameters(this);
+            ReportDesignerSupport.AddParameters(this, 0, "CFId", "IsTranslated", "SHOW_COMMON_SIGNATURE", "iREPNO", "prIsMasking");
+            ReportDesignerSupport.AddParameters(this, "", "ContractLevel", "IsPerpetualInheritanceAcquisition", "IsStorageAcquisition", "IsSummary", "PreBillContractLevel",
                 "Scource", "SetDate", "isContractType", "sFilePassword");
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.TopMargin, this.ReportHeader, this.Detail, this.BottomMargin });
         }

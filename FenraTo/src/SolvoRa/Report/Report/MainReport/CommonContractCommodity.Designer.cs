@@ -215,9 +215,9 @@ namespace SolvoRa.Report.Report.MainReport
             this.c199696b9f58217cf91eaef377a8b7ca2.Name = "c199696b9f58217cf91eaef377a8b7ca2";
             this.c199696b9f58217cf91eaef377a8b7ca2.Value = false;
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] { this.par, this.c0d7f1801fd04e22f566a4dae29ce0bd9, this.cfdd32a9a731f223efff44ed7ac782fe9, this.c7ddf0de92368c40cdf09c40c077aec11, this.cfef709b3fff7284d3dbb7ea3e812b08d, this.c8be319807f5d0e708173c79d9f6be457, this.c69b4a17f4aa1379414f911977df8a538, this.cd910902cb7c9b5361d6420c8a7082dd6, this.c63da21d577da6f68b449cb6a71b46781, this.c4a35be37bdd6d9da2bfda72d0f6efcde, this.c0ca94ad1c78628cc4914bacb9d6bc90a, this.ca9a5ee00c308f5ff8db92d4fa990ca35, this.cda7b57c6d2f7fb66839c5acff31d7dcc, this.c1e85d6bfa52fcc59cf60d1105cc7ef89, this.cc7f51ebc3dcf2afecd295e8ffd02a326, this.c91f75730363828451b72c15574e10220, this.c199696b9f58217cf91eaef377a8b7ca2 });
-            ReportDesignerGaps.AddParameters(this, "", "BrokerID", "_filepath", "contructiontype");
-            ReportDesignerGaps.AddParameters(this, 0, "PurchType", "redeemContract");
-            ReportDesignerGaps.AddParameters(this, false, "_istest", "isSubreport");
+            ReportDesignerSupport.AddParameters(this, "", "BrokerID", "_filepath", "contructiontype");
+            ReportDesignerSupport.AddParameters(this, 0, "PurchType", "redeemContract");
+            ReportDesignerSupport.AddParameters(this, false, "_istest", "isSubreport");
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.c7a0291db730dade24cdf2cfe1e129e63, this.c84c2de18c434843e8e4fbb88f71ce638 });
         }
 

@@ -95,10 +95,10 @@ namespace SolvoRa.Report.Report.MainReport
             this.Detail.BeforePrint += (s, e) => this.Detail_BeforePrintt(s, e);
             this.groupFooterBand1.BeforePrint += new BeforePrintEventHandler(this.Detail_BeforePrint);
             this.BeforePrint += (s, e) => this.Report_BeforePrint(s, e);
-            ReportDesignerGaps.AddParameters(this, "", "printdate", "SecDocFileName", "AlterNateColor", "tcExchange", "ClientCodeText");
-            ReportDesignerGaps.AddParameters(this, 0, AppSchemaTable.FileFolder_Parameter, "tnGSTContract", "tnOriginalCopy", "SEXAppend", "IsTest",
+            ReportDesignerSupport.AddParameters(this, "", "printdate", "SecDocFileName", "AlterNateColor", "tcExchange", "ClientCodeText");
+            ReportDesignerSupport.AddParameters(this, 0, AppSchemaTable.FileFolder_Parameter, "tnGSTContract", "tnOriginalCopy", "SEXAppend", "IsTest",
                 AppSchemaTable.Parameter_BSHS);
-            ReportDesignerGaps.AddParameters(this, false, "IsAboveAdv", "isCustomerCopy", "printInlandletter");
+            ReportDesignerSupport.AddParameters(this, false, "IsAboveAdv", "isCustomerCopy", "printInlandletter");
             this.Bands.AddRange(new Band[] { this.groupHeaderBand1, this.Detail, this.groupFooterBand1 });
         }
 
@@ -121,7 +121,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// <summary>One PDF per data file (a serialized list of contract rows), all zipped; returns the zip name.</summary>
         public string GenerateSinglePDF(List<string> DataFile)
         {
-            return ReportDesignerGaps.PdfPerDataFileLogged(this, DataFile, AttachDatasource);
+            return ReportDesignerSupport.PdfPerDataFileLogged(this, DataFile, AttachDatasource);
         }
     }
 }

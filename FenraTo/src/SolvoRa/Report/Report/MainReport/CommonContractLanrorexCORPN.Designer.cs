@@ -10,14 +10,14 @@ using Model.MainReport;
 namespace SolvoRa.Report.Report.MainReport
 {
     // Designer half of CommonContractLanrorexCORPN that no piece holds, in the plainest form: the fields its pieces use and
-    // no piece declares (typed from their uses), the controls, bands and parameters created by ReportDesignerGaps (labels and
+    // no piece declares (typed from their uses), the controls, bands and parameters created by ReportDesignerSupport (labels and
     // tables in the detail, sub-reports in the footer), every parameter the pieces read, and below the members written from
     // their calls.
     public partial class CommonContractLanrorexCORPN
     {
-        private DetailBand gapsDetail;
-        private GroupHeaderBand gapsGroupHeader;
-        private ReportFooterBand gapsReportFooter;
+        private DetailBand contractDetailBand;
+        private GroupHeaderBand tradingCodeGroupHeader;
+        private ReportFooterBand reportFooterBand;
         private XRSubreport ContractDetailsSub, ContractSummaryHelperSUBREPORT, xrContractExchangeSubreport,
             c8eea5889209249c10e5aa77ea6002d58, exchangeSubreport, xrSubreport1;
         private Parameter accountParameter, c199696b9f58217cf91eaef377a8b7ca2, c7ddf0de92368c40cdf09c40c077aec11,
@@ -85,26 +85,26 @@ namespace SolvoRa.Report.Report.MainReport
             this.c199696b9f58217cf91eaef377a8b7ca2 = new Parameter { Name = "c199696b9f58217cf91eaef377a8b7ca2", Value = false };
             this.singleFileParameter = new Parameter { Name = "singleFileParameter", Value = false };
 
-            ReportDesignerGaps.CreateDeclared(this);
-            ReportDesignerGaps.Place(this, this.gapsDetail, this.gapsReportFooter);
-            ReportDesignerGaps.AddEntirePdfParameters(this);
-            ReportDesignerGaps.AddParameters(this, 0, "FormatType", "Sumby", "prmGstApplicable", "prmPrintParams", "showCompInfo");
-            ReportDesignerGaps.AddParameters(this, "", "p_TypeOfReport", "par_dkey", "par_dpart", "prmPrintUnderName");
-            InitializeGaps();
-            this.Bands.AddRange(new Band[] { this.gapsGroupHeader, this.gapsDetail, this.gapsReportFooter });
+            ReportDesignerSupport.CreateDeclared(this);
+            ReportDesignerSupport.Place(this, this.contractDetailBand, this.reportFooterBand);
+            ReportDesignerSupport.AddEntirePdfParameters(this);
+            ReportDesignerSupport.AddParameters(this, 0, "FormatType", "Sumby", "prmGstApplicable", "prmPrintParams", "showCompInfo");
+            ReportDesignerSupport.AddParameters(this, "", "p_TypeOfReport", "par_dkey", "par_dpart", "prmPrintUnderName");
+            JoinHandlers();
+            this.Bands.AddRange(new Band[] { this.tradingCodeGroupHeader, this.contractDetailBand, this.reportFooterBand });
         }
 
         // The per-exchange summary the footer fills (hides XtraReport.Summary, as the pieces mean it).
         private new SummaryHelper Summary = new SummaryHelper();
 
         /// <summary>Joins the hidden handlers to the pieces' own routines and the bands' events to their handlers.</summary>
-        private void InitializeGaps()
+        private void JoinHandlers()
         {
             this.OnDataSourceDemanded = this.CommonContract_DataSourceDemanded;
             this.hideSharingMarkFilter = this.HideSharingMark;
             this.AppendLog = (tcRoutine, tcText) => File.AppendAllText(string.Format("{0}log.txt", AppDomain.CurrentDomain.BaseDirectory), string.Format("{0} : {1}{2}", tcRoutine, tcText, Environment.NewLine));
-            this.gapsGroupHeader.GroupFields.Add(new GroupField("TradingCode"));
-            this.gapsReportFooter.BeforePrint += new BeforePrintEventHandler(this.ReportFooter_BeforePrint);
+            this.tradingCodeGroupHeader.GroupFields.Add(new GroupField("TradingCode"));
+            this.reportFooterBand.BeforePrint += new BeforePrintEventHandler(this.ReportFooter_BeforePrint);
         }
 
         /// <summary>Binds the contract rows read by AttachDatasource to the report (and to the per-client split).</summary>

@@ -10,14 +10,14 @@ using Model.MainReport;
 namespace SolvoRa.Report.Report.MainReport
 {
     // Designer half of CommonContractLanrorexCORPN01082024 that no piece holds, in the plainest form: the fields its pieces use and
-    // no piece declares (typed from their uses), the controls, bands and parameters created by ReportDesignerGaps (labels and
+    // no piece declares (typed from their uses), the controls, bands and parameters created by ReportDesignerSupport (labels and
     // tables in the detail, sub-reports in the footer), every parameter the pieces read, and below the members written from
     // their calls.
     public partial class CommonContractLanrorexCORPN01082024
     {
-        private DetailBand gapsDetail;
-        private GroupHeaderBand gapsGroupHeader;
-        private ReportFooterBand gapsReportFooter;
+        private DetailBand contractDetailBand;
+        private GroupHeaderBand tradingCodeGroupHeader;
+        private ReportFooterBand reportFooterBand;
         private XRLabel GroupFooter1, Pensioner, PensionerTitle, XrLabel30, c028f25f00722827d09d1beb2758d3310,
             c06403f7d10f001bc186c982dcbe802a4, c07bdd37dd3fd40a3ab1412969e56a856, c082bf5c395233ec6c465c8a5d9e199a9,
             c0cee9e8e48ac04c38054813a1838e2c0, c113da7e12eb7132e4bf86f6ce9ccd24e, c1ab192255e9bc0a886982a8af9d368a6,
@@ -82,23 +82,23 @@ namespace SolvoRa.Report.Report.MainReport
             this.c199696b9f58217cf91eaef377a8b7ca2 = new Parameter { Name = "c199696b9f58217cf91eaef377a8b7ca2", Value = false };
             this.c1e85d6bfa52fcc59cf60d1105cc7ef89 = new Parameter { Name = "c1e85d6bfa52fcc59cf60d1105cc7ef89", Value = false };
 
-            ReportDesignerGaps.CreateDeclared(this);
-            ReportDesignerGaps.Place(this, this.Detail, this.gapsReportFooter);
-            ReportDesignerGaps.AddEntirePdfParameters(this);
-            ReportDesignerGaps.AddParameters(this, 0, "Buyer");
-            ReportDesignerGaps.AddParameters(this, "", "Co_BranchID", "DEPOSITORY", "REPORTFORMAT", "SEGMENTTYPE", "Section");
-            InitializeGaps();
-            this.Bands.AddRange(new Band[] { this.gapsGroupHeader, this.Detail, this.gapsReportFooter, this.TopMargin, this.BottomMargin, this.PageFooter, this.PageHeader });
+            ReportDesignerSupport.CreateDeclared(this);
+            ReportDesignerSupport.Place(this, this.Detail, this.reportFooterBand);
+            ReportDesignerSupport.AddEntirePdfParameters(this);
+            ReportDesignerSupport.AddParameters(this, 0, "Buyer");
+            ReportDesignerSupport.AddParameters(this, "", "Co_BranchID", "DEPOSITORY", "REPORTFORMAT", "SEGMENTTYPE", "Section");
+            JoinHandlers();
+            this.Bands.AddRange(new Band[] { this.tradingCodeGroupHeader, this.Detail, this.reportFooterBand, this.TopMargin, this.BottomMargin, this.PageFooter, this.PageHeader });
         }
 
         /// <summary>Joins the hidden handlers and routines to the pieces' own members and to the ones below.</summary>
-        private void InitializeGaps()
+        private void JoinHandlers()
         {
             this.OnDataSourceDemanded = this.XtraReport_DataSourceDemanded;
             this.c7780d22117bdcb97497822b1c922fbf3 = this.SplitAndExportByClient;
             this.c9fc3cdaab6d4cd61285c667a552e9fe7 = this.BindContracts;
             this.cd36f9955d94a850df718f448e471bc37 = this.PrepareLayout;
-            this.gapsGroupHeader.GroupFields.Add(new GroupField("TradingCode"));
+            this.tradingCodeGroupHeader.GroupFields.Add(new GroupField("TradingCode"));
         }
 
         /// <summary>Binds the contract rows AttachDatasource read to the report and to the per-clearing summary.</summary>

@@ -114,9 +114,9 @@ namespace SolvoRa.Report.Report.MainReport
             this.xrFinanceBalance.BeforePrint += new BeforePrintEventHandler(this.lblPerMillion_BeforePrint);
             this.BeforePrint += new BeforePrintEventHandler(this.CommonContractLordaVex_BeforePrint);
             this.Parameters.AddRange(new Parameter[] { this.c199696b9f58217cf91eaef377a8b7ca2, this.c1e85d6bfa52fcc59cf60d1105cc7ef89, this.c7ddf0de92368c40cdf09c40c077aec11, this.cb6a20250b92af95299947ec08dac916e });
-            ReportDesignerGaps.AddParameters(this, "", "printdate", "SecDocFileName", "AlterNateColor", "tcExchange", "FinBalFileName", "pMCSBookName", "pMCSBotName");
-            ReportDesignerGaps.AddParameters(this, 0, "pMCSFormat", "tnGSTContract", "tnOriginalCopy", "pCtype");
-            ReportDesignerGaps.AddParameters(this, false, "IsAboveAdv", "isCustomerCopy", "printInlandletter");
+            ReportDesignerSupport.AddParameters(this, "", "printdate", "SecDocFileName", "AlterNateColor", "tcExchange", "FinBalFileName", "pMCSBookName", "pMCSBotName");
+            ReportDesignerSupport.AddParameters(this, 0, "pMCSFormat", "tnGSTContract", "tnOriginalCopy", "pCtype");
+            ReportDesignerSupport.AddParameters(this, false, "IsAboveAdv", "isCustomerCopy", "printInlandletter");
             this.Bands.AddRange(new Band[] { this.groupHeaderBand1, this.Detail, this.groupFooterBand1 });
         }
 
@@ -144,7 +144,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             try
             {
-                return ReportDesignerGaps.PdfPerDataFile(this, DataFile, AttachDatasource);
+                return ReportDesignerSupport.PdfPerDataFile(this, DataFile, AttachDatasource);
             }
             catch (Exception ex)
             {

@@ -30,14 +30,14 @@ namespace SolvoRa.Report.Report.MainReport
             this.lblClient.DataBindings.Add(new XRBinding("Text", null, "ClientName"));
             this.lblNetTotal.DataBindings.Add(new XRBinding("Text", null, "NPRINTNETVALUE"));
             this.lblNetTotal.Summary = new XRSummary { Running = SummaryRunning.Group, Func = SummaryFunc.Sum };
-            XRTable loTable = ReportDesignerGaps.FieldTable("ContractNumber", "ScripName", "Quantity", "NPRINTNETVALUE");
+            XRTable loTable = ReportDesignerSupport.FieldTable("ContractNumber", "ScripName", "Quantity", "NPRINTNETVALUE");
             this.groupHeaderBand1.GroupFields.Add(new GroupField("TradingCode"));
             this.groupHeaderBand1.Controls.Add(this.lblClient);
             this.Detail.Controls.Add(loTable);
             this.groupFooterBand1.Controls.Add(this.lblNetTotal);
-            ReportDesignerGaps.AddParameters(this, "", "printdate", "SecDocFileName", "AlterNateColor", "tcExchange");
-            ReportDesignerGaps.AddParameters(this, 0, "pMCSFormat", "tnGSTContract", "tnOriginalCopy");
-            ReportDesignerGaps.AddParameters(this, false, "IsAboveAdv", "isCustomerCopy", "printInlandletter");
+            ReportDesignerSupport.AddParameters(this, "", "printdate", "SecDocFileName", "AlterNateColor", "tcExchange");
+            ReportDesignerSupport.AddParameters(this, 0, "pMCSFormat", "tnGSTContract", "tnOriginalCopy");
+            ReportDesignerSupport.AddParameters(this, false, "IsAboveAdv", "isCustomerCopy", "printInlandletter");
             this.Bands.AddRange(new Band[] { this.groupHeaderBand1, this.Detail, this.groupFooterBand1 });
         }
 
@@ -59,7 +59,7 @@ namespace SolvoRa.Report.Report.MainReport
         /// <summary>One PDF per data file (a serialized list of contract rows), all zipped; returns the zip name.</summary>
         public string GenerateSinglePDF(List<string> DataFile)
         {
-            return ReportDesignerGaps.PdfPerDataFileLogged(this, DataFile, AttachDatasource);
+            return ReportDesignerSupport.PdfPerDataFileLogged(this, DataFile, AttachDatasource);
         }
     }
 }

@@ -10,14 +10,14 @@ using Model.MainReport;
 namespace SolvoRa.Report.Report.MainReport
 {
     // Designer half of CommonContractMasterNew that no piece holds, in the plainest form: the fields its pieces use and
-    // no piece declares (typed from their uses), the controls, bands and parameters created by ReportDesignerGaps (labels and
+    // no piece declares (typed from their uses), the controls, bands and parameters created by ReportDesignerSupport (labels and
     // tables in the detail, sub-reports in the footer), every parameter the pieces read, and below the members written from
     // their calls.
     public partial class CommonContractMasterNew
     {
-        private DetailBand gapsDetail;
-        private GroupHeaderBand gapsGroupHeader;
-        private ReportFooterBand gapsReportFooter;
+        private DetailBand contractDetailBand;
+        private GroupHeaderBand tradingCodeGroupHeader;
+        private ReportFooterBand reportFooterBand;
         private Parameter CURR2, Compony, Date, Edi, Email, Fax, Phone, TaxIDNo, c199696b9f58217cf91eaef377a8b7ca2,
             c7ddf0de92368c40cdf09c40c077aec11, cc7f51ebc3dcf2afecd295e8ffd02a326, chkAsPerClientList, chkFy1, downloadFileNo, footer,
             logoSign, masterData, parDate, path, qSettlementDate, qertail, qfinanceBalance, settlementDate;
@@ -96,14 +96,14 @@ namespace SolvoRa.Report.Report.MainReport
             this.chkAsPerClientList = new Parameter { Name = "chkAsPerClientList", Value = false };
             this.masterData = new Parameter { Name = "masterData", Value = false };
 
-            ReportDesignerGaps.CreateDeclared(this);
-            ReportDesignerGaps.Place(this, this.Detail, this.gapsReportFooter);
-            ReportDesignerGaps.AddEntirePdfParameters(this);
-            ReportDesignerGaps.AddParameters(this, "", "AdmittedPayment", "AdmittedPaymentRev", "CurrentBillAmount", "Deduction", "FIRMTYPE", "FTPPath", "GovtTax",
+            ReportDesignerSupport.CreateDeclared(this);
+            ReportDesignerSupport.Place(this, this.Detail, this.reportFooterBand);
+            ReportDesignerSupport.AddEntirePdfParameters(this);
+            ReportDesignerSupport.AddParameters(this, "", "AdmittedPayment", "AdmittedPaymentRev", "CurrentBillAmount", "Deduction", "FIRMTYPE", "FTPPath", "GovtTax",
                 "PayableRevised", "Sponsor_Flag", "TotalPayable", "TotalPayablePrevious", "TotalPayableRevised", "tracenoRemarks");
-            ReportDesignerGaps.AddParameters(this, 0, "IsTaxReport", "Printingtype", "RemotePrintMode", "contchks_sgnnb1");
-            InitializeGaps();
-            this.Bands.AddRange(new Band[] { this.gapsGroupHeader, this.Detail, this.gapsReportFooter, this.TopMargin, this.BottomMargin, this.PageFooter });
+            ReportDesignerSupport.AddParameters(this, 0, "IsTaxReport", "Printingtype", "RemotePrintMode", "contchks_sgnnb1");
+            JoinHandlers();
+            this.Bands.AddRange(new Band[] { this.tradingCodeGroupHeader, this.Detail, this.reportFooterBand, this.TopMargin, this.BottomMargin, this.PageFooter });
         }
 
         // Voucher, module, bank and column codes the pieces compare with: they stand nowhere, so each holds its own name.
@@ -152,11 +152,11 @@ namespace SolvoRa.Report.Report.MainReport
         }
 
         /// <summary>Joins the hidden handlers and routines to the pieces' own members.</summary>
-        private void InitializeGaps()
+        private void JoinHandlers()
         {
             this.OnDataSourceDemanded = this.Xrlayout_Render;
             this.AddSummaryAmount = this.StompPDFTotalAmountSummation;
-            this.gapsGroupHeader.GroupFields.Add(new GroupField("TradingCode"));
+            this.tradingCodeGroupHeader.GroupFields.Add(new GroupField("TradingCode"));
         }
 
         /// <summary>Binds the contract rows AttachDatasource read to the report.</summary>

@@ -284,9 +284,9 @@ namespace SolvoRa.Report.Report.MainReport
             this.xrInstrument1.Name = "xrInstrument1";
             this.xrInstrument1.Value = "";
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] { this.BuyerCName, this.BuyerName, this.BuyerPhone, this.ContractName, this.CreditFilePath, this.CurrencyName, this.CurrencyType, this.DataFile, this.ExchangeRate, this.IncludePriceValue, this.Seller, this.SettlementDate, this.SupplierCompanyAddress, this.XmlDataFile, this.c199696b9f58217cf91eaef377a8b7ca2, this.c7ddf0de92368c40cdf09c40c077aec11, this.cb6a20250b92af95299947ec08dac916e, this.cc7f51ebc3dcf2afecd295e8ffd02a326, this.factBillno, this.xrInstrument1 });
-            ReportDesignerGaps.AddEntirePdfParameters(this);
-            ReportDesignerGaps.AddParameters(this, 0, "BranchCode", "Condition", "GST", "Sign_Copy");
-            ReportDesignerGaps.AddParameters(this, "", "SupplierRemark");
+            ReportDesignerSupport.AddEntirePdfParameters(this);
+            ReportDesignerSupport.AddParameters(this, 0, "BranchCode", "Condition", "GST", "Sign_Copy");
+            ReportDesignerSupport.AddParameters(this, "", "SupplierRemark");
             this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.TopMargin, this.ReportHeader, this.Detail, this.SummaryHelperSe_GroupFooter, this.SummaryHelper_GroupFooter, this.BottomMargin });
         }
     }

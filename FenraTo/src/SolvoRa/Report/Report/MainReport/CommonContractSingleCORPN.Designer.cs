@@ -177,14 +177,14 @@ namespace SolvoRa.Report.Report.MainReport
             párametro1 = new Parameter { Name = nameof(párametro1), Value = false };
             cb6a20250b92af95299947ec08dac916e = new Parameter { Name = nameof(cb6a20250b92af95299947ec08dac916e), Value = false };
             Parameters.AddRange(new[] { ValidLogo, párametro1, cb6a20250b92af95299947ec08dac916e });
-            ReportDesignerGaps.CreateDeclared(this);
+            ReportDesignerSupport.CreateDeclared(this);
             // Parameters read by name; the hidden names read as "" and take a number.
             Parameters.Add(new Parameter { Name = "", Value = 0 });
-            ReportDesignerGaps.AddParameters(this, 0, "AgremntType", "IsCustomised", "IsTestPrint", "PAGE_REPEAT", "PrintOption", "WE_ServerCD", "YearMode", "TransFlag");
-            ReportDesignerGaps.AddParameters(this, "", "CORPODARE", "ContractType", "HtLeiXing", "PrintFileEndorse", "PrintFile_SUMMARY", "ServiceEmail",
+            ReportDesignerSupport.AddParameters(this, 0, "AgremntType", "IsCustomised", "IsTestPrint", "PAGE_REPEAT", "PrintOption", "WE_ServerCD", "YearMode", "TransFlag");
+            ReportDesignerSupport.AddParameters(this, "", "CORPODARE", "ContractType", "HtLeiXing", "PrintFileEndorse", "PrintFile_SUMMARY", "ServiceEmail",
                 "TestDirectory", "UserName", "WW_ReportDate", "TaxSavingScheme", "name", "context", "commonfieldjson", "OldFileName", "Subject", "DPRemarks",
                 "PdfPassword", "AttachSummary", "EmailSubjectClientName", "RenderFlag", "PrintFlag", "SpecialMessage");
-            ReportDesignerGaps.AddParameters(this, false, "IsCommGroup", "ismhtc");
+            ReportDesignerSupport.AddParameters(this, false, "IsCommGroup", "ismhtc");
 
             XRTableRow loRow = new XRTableRow();
             loRow.Cells.AddRange(new XRTableCell[] { c38aff2a056ccd27e6a84059c8395f18a });

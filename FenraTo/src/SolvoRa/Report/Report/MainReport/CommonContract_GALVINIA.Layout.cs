@@ -10,14 +10,14 @@ using Model.MainReport;
 namespace SolvoRa.Report.Report.MainReport
 {
     // Designer half of CommonContract_GALVINIA that no piece holds, in the plainest form: the fields its pieces use and
-    // no piece declares (typed from their uses), the controls, bands and parameters created by ReportDesignerGaps (labels and
+    // no piece declares (typed from their uses), the controls, bands and parameters created by ReportDesignerSupport (labels and
     // tables in the detail, sub-reports in the footer), every parameter the pieces read, and below the members written from
     // their calls.
     public partial class CommonContract_GALVINIA
     {
-        private DetailBand gapsDetail;
-        private GroupHeaderBand gapsGroupHeader;
-        private ReportFooterBand gapsReportFooter;
+        private DetailBand contractDetailBand;
+        private GroupHeaderBand tradingCodeGroupHeader;
+        private ReportFooterBand reportFooterBand;
         private XRLabel xrRoundOff, c013fa4be402703eb73bf3efd4493ec50, c03e985a9da56a368c1a5b0615dce223d,
             c0ffadf7cb516adc7d1badfa4206146ec, c118d8733144608ede81bda4f4a389726, GroupFooterSecond,
             c1d3e2ee67f197512cd47075a607aca10, c2652c04bd530db2c273430a9941c7096, c267c1e34709545937844aa63a45e8df9,
@@ -101,15 +101,15 @@ namespace SolvoRa.Report.Report.MainReport
             this.c199696b9f58217cf91eaef377a8b7ca2 = new Parameter { Name = "c199696b9f58217cf91eaef377a8b7ca2", Value = false };
             this.c1e85d6bfa52fcc59cf60d1105cc7ef89 = new Parameter { Name = "c1e85d6bfa52fcc59cf60d1105cc7ef89", Value = false };
 
-            ReportDesignerGaps.CreateDeclared(this);
-            ReportDesignerGaps.Place(this, this.detail, this.reportFooter);
-            ReportDesignerGaps.AddEntirePdfParameters(this);
-            ReportDesignerGaps.AddParameters(this, 0, "BranchId", "IsGST", "Type", "param_CompanyCode", "pc_clientcode", "pi_ReportSource", "trtype");
-            ReportDesignerGaps.AddParameters(this, "", "cliName", "p_FirmNumber");
-            ReportDesignerGaps.AddParameters(this, "", "LD_DB", "FILECLASSCODE", "VersionNo", "FromDate", "FILETYPE1", "CurrentDateTime", "Attachmentpath", "Userid");
-            ReportDesignerGaps.AddParameters(this, false, "IsClassCode", "IsMasterDelae", "PDFBackGroud", "IsPageNoVisible");
-            InitializeGaps();
-            this.Bands.AddRange(new Band[] { this.gapsGroupHeader, this.detail, this.reportFooter, this.topMargin, this.bottomMargin, this.pageFooter });
+            ReportDesignerSupport.CreateDeclared(this);
+            ReportDesignerSupport.Place(this, this.detail, this.reportFooter);
+            ReportDesignerSupport.AddEntirePdfParameters(this);
+            ReportDesignerSupport.AddParameters(this, 0, "BranchId", "IsGST", "Type", "param_CompanyCode", "pc_clientcode", "pi_ReportSource", "trtype");
+            ReportDesignerSupport.AddParameters(this, "", "cliName", "p_FirmNumber");
+            ReportDesignerSupport.AddParameters(this, "", "LD_DB", "FILECLASSCODE", "VersionNo", "FromDate", "FILETYPE1", "CurrentDateTime", "Attachmentpath", "Userid");
+            ReportDesignerSupport.AddParameters(this, false, "IsClassCode", "IsMasterDelae", "PDFBackGroud", "IsPageNoVisible");
+            JoinHandlers();
+            this.Bands.AddRange(new Band[] { this.tradingCodeGroupHeader, this.detail, this.reportFooter, this.topMargin, this.bottomMargin, this.pageFooter });
         }
 
         // Codes, group names and field/caption names the pieces compare with or read: they stand nowhere, so each holds its own name.
@@ -132,15 +132,15 @@ namespace SolvoRa.Report.Report.MainReport
         private XRPictureBox picCommonSignature;
 
         /// <summary>Joins the hidden routines to the ones below and creates the signature picture.</summary>
-        private void InitializeGaps()
+        private void JoinHandlers()
         {
             this.c9fc3cdaab6d4cd61285c667a552e9fe7 = this.GetReportTokenBinding;
             this.cd36f9955d94a850df718f448e471bc37 = this.PrepareLayout;
             this.Parameters.Add(new Parameter { Name = eParam.pramScheduledGen.ToString(), Value = 0 });
             this.Parameters.Add(new Parameter { Name = eParam.pramSelvotecPath.ToString(), Value = "" });
             this.picCommonSignature = new XRPictureBox();
-            this.gapsReportFooter.Controls.Add(this.picCommonSignature);
-            this.gapsGroupHeader.GroupFields.Add(new GroupField("TradingCode"));
+            this.reportFooterBand.Controls.Add(this.picCommonSignature);
+            this.tradingCodeGroupHeader.GroupFields.Add(new GroupField("TradingCode"));
         }
 
         /// <summary>Starts a note afresh: the running round-off of the previous note is cleared, and the client data file is the

@@ -14,7 +14,7 @@ namespace SolvoRa.Report.Report.MainReport
             ReportHeaderBand loHeader = new ReportHeaderBand();
             DetailBand loDetail = new DetailBand();
             loHeader.Controls.Add(new XRLabel { Text = tcKey + " " + tcParticular, WidthF = 650F });
-            XRTable loTable = ReportDesignerGaps.FieldTable("ContractNumber", "ScripName", "Quantity", "NPRINTNETVALUE");
+            XRTable loTable = ReportDesignerSupport.FieldTable("ContractNumber", "ScripName", "Quantity", "NPRINTNETVALUE");
             loDetail.Controls.Add(loTable);
             Bands.AddRange(new Band[] { loHeader, loDetail });
             DataSource = toRows;

@@ -1,7 +1,7 @@
 using System.Data;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
-using static FenraTo.Web.Reports.ReportsMDesignerFill;
+using static FenraTo.Web.Reports.ReportLayoutFill;
 
 namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
 {

@@ -3,7 +3,7 @@ using System.Linq;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
 using Model;
-using static FenraTo.Web.Reports.ReportsMDesignerFill;
+using static FenraTo.Web.Reports.ReportLayoutFill;
 
 namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
 {

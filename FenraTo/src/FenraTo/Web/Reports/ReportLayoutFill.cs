@@ -11,7 +11,7 @@ namespace FenraTo.Web.Reports
     /// <summary>
     /// For the designer halves written where a report's layout is not in the repository.
     /// </summary>
-    internal static class ReportsMDesignerFill
+    internal static class ReportLayoutFill
     {
         /// <summary>
         /// For the margin-declaration reports: creates every control, band, style and parameter field of the report
