@@ -9,7 +9,6 @@ namespace FenraTo.Web
         // The label whose text names the column each PDF is called after (the client's PAN), and the
         // container the generated Dispose names.
         private XRLabel tPanNumber;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
 
         /// <summary>
         /// Designer half in its plainest form: company heading, run date/time, the client's name and

@@ -30,8 +30,8 @@ namespace FenraTo.Web {
 
         protected override void Dispose(bool disposing) {
             // Components are released only on an explicit dispose, not from a finalizer.
-            if (disposing && (c575a65a29a6a4af780203eef8ee99f32 != null)) {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+            if (disposing && (components != null)) {
+                components.Dispose();
             }
             // The base must still run so ReportBase releases its own resources.
             base.Dispose(disposing);

@@ -40,9 +40,9 @@ namespace FenraTo.Web
         protected override void Dispose(bool disposing)
         {
             // The component is disposed only when disposing is true and the object exists.
-            if (disposing && c575a65a29a6a4af780203eef8ee99f32 != null)
+            if (disposing && components != null)
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -10,7 +10,6 @@ namespace FenraTo.Web
         // handler reads, the two balance cells it writes, and the container Dispose names.
         private XRLabel c2e51e71d9eebcb52ffd1b79aae1f4798, c62bf1f019f82166ceeb31d143a2e38ea, c68cf0b366ec2f6cacf2caeaa26b482e4,
             c6a7b3589d764716acb7aa1be19bc0ad4, ccd82d08226ab6165fc77f33980c7c4f4, xrTotalBalance;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
 
         /// <summary>
         /// Designer half in its plainest form: company heading, run date/time, one line per firm row,

@@ -62,9 +62,9 @@ namespace FenraTo.Web
         {
             // Releases the held component only on explicit disposal, then always lets the base
             // report release its own resources.
-            if (disposing && (c575a65a29a6a4af780203eef8ee99f32 != null))
+            if (disposing && (components != null))
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
 
             base.Dispose(disposing);

@@ -67,9 +67,9 @@ namespace FenraTo.Web
         {
             // The field is released only when disposing is true and it is not null. When the call
             // comes from a finalizer, managed objects are not touched.
-            if (disposing && c575a65a29a6a4af780203eef8ee99f32 != null)
+            if (disposing && components != null)
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
             // base.Dispose always runs, even when the field is null, so the base report still
             // cleans up its own resources.

@@ -11,7 +11,6 @@ namespace ZendaDor.Reports
         private Parameter paramCorrAddress, paramPerAddress, paramBank,
             paramDemat, paramEmailFamily, paramMobileFamily,
             paramEConfirmation, paramOtherDetails;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
 
         /// <summary>One value cell under the last one of its band.</summary>
         private static XRLabel Cell(Band toBand)

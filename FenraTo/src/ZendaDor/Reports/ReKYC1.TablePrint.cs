@@ -234,9 +234,9 @@ namespace ZendaDor.Reports
     {
       // The field is released only on an explicit Dispose, not from a finalizer; the base class is
       // disposed in both cases.
-      if (disposing && (c575a65a29a6a4af780203eef8ee99f32 != null))
+      if (disposing && (components != null))
       {
-        c575a65a29a6a4af780203eef8ee99f32.Dispose();
+        components.Dispose();
       }
       base.Dispose(disposing);
     }

@@ -108,9 +108,9 @@ namespace FenraTo.Web.Reports
         {
             // When disposing is false this is the finalizer path, so managed members are left
             // alone.
-            if (disposing && c575a65a29a6a4af780203eef8ee99f32 != null)
+            if (disposing && components != null)
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -87,9 +87,9 @@ namespace FenraTo.Web.Reports
         }
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (c575a65a29a6a4af780203eef8ee99f32 != null))
+            if (disposing && (components != null))
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -11,7 +11,6 @@ namespace FenraTo.Web.Reports
         private XRLabel xrLabel49;
         private string lcRespName = "", lcCompanyName = "";
         private bool isRevBack, cf06b8fd850a434f5eef8f8125998bb15;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
 
         /// <summary>
         /// Designer half in its plainest form: the header (logo, run date and time), one line per

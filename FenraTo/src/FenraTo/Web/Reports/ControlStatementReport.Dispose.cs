@@ -17,8 +17,8 @@ namespace FenraTo.Web.Reports {
         protected override void Dispose(bool disposing) {
             // Components are disposed only on an explicit Dispose call, not during finalization,
             // where other managed objects may already be gone.
-            if ((disposing && (this.c575a65a29a6a4af780203eef8ee99f32 != null))) {
-                this.c575a65a29a6a4af780203eef8ee99f32.Dispose();
+            if ((disposing && (this.components != null))) {
+                this.components.Dispose();
             }
             // Base disposal must always run so the report releases its own resources.
             base.Dispose(disposing);

@@ -340,9 +340,9 @@ namespace FenraTo.Web.Reports
         {
             // The field is disposed only on an explicit Dispose, and the base class is disposed
             // after it.
-            if (disposing && (c575a65a29a6a4af780203eef8ee99f32 != null))
+            if (disposing && (components != null))
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

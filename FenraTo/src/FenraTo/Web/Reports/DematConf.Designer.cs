@@ -12,7 +12,6 @@ namespace FenraTo.Web.Reports
         // the logo stream and picture box the constructors fill, the header helper and the container, under their other names
         private MemoryStream cfbc68893ebf378e7f135321f30562eb7 => logoms;
         private XRPictureBox c1c37e8d1afac91ac8e6ce7a2f308af8e => xrPictureBox1;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 => components;
 
         /// <summary>
         /// Designer half in its plainest form: the firm header, the two detail reports the data

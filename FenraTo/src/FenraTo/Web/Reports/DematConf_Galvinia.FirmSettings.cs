@@ -142,9 +142,9 @@ namespace FenraTo.Web.Reports
         {
             // The component is released only on an explicit dispose, never from the finalizer
             // path, and only when it exists.
-            if (disposing && (c575a65a29a6a4af780203eef8ee99f32 != null))
+            if (disposing && (components != null))
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -77,8 +77,8 @@ namespace FenraTo.Web.Reports {
         protected override void Dispose(bool disposing) {
             // This field is released only when disposing is true, not on a finalizer path. Then
             // the base report cleans up the rest.
-            if (disposing && c575a65a29a6a4af780203eef8ee99f32 != null) {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+            if (disposing && components != null) {
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

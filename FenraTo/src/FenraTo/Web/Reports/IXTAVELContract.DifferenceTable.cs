@@ -155,9 +155,9 @@ namespace FenraTo.Web.Reports
         protected override void Dispose(bool disposing)
         {
             // Disposal happens only on the managed path and only if the field was created.
-            if (disposing && (this.c575a65a29a6a4af780203eef8ee99f32 != null))
+            if (disposing && (this.components != null))
             {
-                this.c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -170,7 +170,6 @@ namespace FenraTo.Web.Reports
         private DevExpress.XtraReports.UI.XRTableCell ccb43f057ce1072df24070ac47f6e9af8, c6f33678354cacf5a69a3c9678fbbb2cc, cbc7a331071c11a81f4f9a3de2c760e8c, cbba278825a2f3819f369029234d99dc8, ca59b5a1ea899e5d9e9a35c8191ed04c5;
         private DevExpress.XtraReports.UI.XRTableCell c05ad50b18283245b2e3af9b5ed58d8f4, c6628f48f0026b3bc2b4d238380a9272b, c92872db99585ac020d80a8fa712a4c92, c7274ce5ac512ed8ed59c9538f571538f, cfa196ddb8d0b53b6c5a267c1efe237a3, cf6bd0c7d56e06a7453b02832256d4647;
         private Double ccdbd0534f292038f7dee348fd735fdef, c3ffc63de519260f261d7c931a9743819, c2f87a7ffc52fa0c8e9f355ada9931756, cebdbd7399ac68656b557efef25e67044, cbb2663fad3e9fcca8ceca254f583e561, c3aba34fcc36293bece2352bc2712d6eb, c9df3e2e03ca034da052b58356c0cdea1;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 => components;
 
         // The cell text as it is shown; the callers parse it as the amount.
         private string PassThroughText(string tcText)

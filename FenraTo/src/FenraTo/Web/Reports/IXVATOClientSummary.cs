@@ -67,12 +67,12 @@ namespace FenraTo.Web.Reports {
         }
 
         /// <summary>
-        /// Disposes c575a65a29a6a4af780203eef8ee99f32 only when called from Dispose() and the field
+        /// Disposes components only when called from Dispose() and the field
         /// is set.
         /// </summary>
         protected override void Dispose(bool disposing) {
-            if (disposing && this.c575a65a29a6a4af780203eef8ee99f32 != null)
-                this.c575a65a29a6a4af780203eef8ee99f32.Dispose();
+            if (disposing && this.components != null)
+                this.components.Dispose();
             base.Dispose(disposing);
         }
     }

@@ -6,7 +6,6 @@ namespace FenraTo.Web.Reports
     public partial class InterestCalcDPC5050
     {
         private double c83f3b077ee17034a1843f2a09a1d23f8, c4e7bb54dcf8877150d1e7d1046da2b05;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32;
         private XRLabel c4649459b20b3473d4b0a1849bb8b5198;
         private Parameter c25fd1131218d87233e058ac3e227a274, cab1d8b21fe4298914a343ede269dabf6;
         private XRTableCell cd6b786fa970c9e0a906dcc7e2072fa66, cc173b3097dc464c9ca52384dcff95a5f, c1c1250afd712c0b3b4e9b4d9457272d7, c52e4ae5ccaedad62525b1d1efb2733e1,

@@ -6,7 +6,6 @@ namespace FenraTo.Web.Reports
     public partial class JournalPrint
     {
         private XRTableCell voucherTitleCell;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32;
 
         /// <summary>
         /// Designer half in its plainest form: firm header, one voucher group with its title cell,

@@ -46,9 +46,9 @@ namespace FenraTo.Web.Reports
         {
             // Managed components are released only on an explicit dispose, not from the finalizer
             // path.
-            if (disposing && c575a65a29a6a4af780203eef8ee99f32 != null)
+            if (disposing && components != null)
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

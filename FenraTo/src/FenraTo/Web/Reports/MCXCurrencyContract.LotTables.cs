@@ -387,9 +387,9 @@ namespace FenraTo.Web.Reports
         {
             // Releases the owned component first, then lets the base report free its own
             // resources.
-            if (disposing && (c575a65a29a6a4af780203eef8ee99f32 != null))
+            if (disposing && (components != null))
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -279,9 +279,9 @@ namespace FenraTo.Web.Reports
         {
             // Managed components are released only on an explicit Dispose, not from the finalizer
             // path.
-            if (disposing && (this.c575a65a29a6a4af780203eef8ee99f32 != null))
+            if (disposing && (this.components != null))
             {
-                this.c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -257,9 +257,9 @@ namespace FenraTo.Web.Reports
         protected override void Dispose(bool disposing)
         {
             // Base disposal still runs when the field is null or when disposing is false.
-            if (disposing && (c575a65a29a6a4af780203eef8ee99f32 != null))
+            if (disposing && (components != null))
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

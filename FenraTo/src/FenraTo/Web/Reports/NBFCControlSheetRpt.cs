@@ -206,7 +206,7 @@ namespace FenraTo.Web.Reports
         private XRControlStyle cb742850fc53c82aa719993ec8fe6a0e9;
         private XRControlStyle c7223c0aed4aaf8c129ff93faf630efd6;
         private XRControlStyle DetailsStyle;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 = null;
+        private System.ComponentModel.IContainer components = null;
 
         public NBFCControlSheetRpt()
         {
@@ -302,9 +302,9 @@ namespace FenraTo.Web.Reports
         {
             // Only the designer component container is released here, and only on an explicit
             // Dispose call. It is not released from a finalizer, and a null container is skipped.
-            if (disposing && c575a65a29a6a4af780203eef8ee99f32 != null)
+            if (disposing && components != null)
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
             // The base call always runs, whether or not the container existed, so the report's own
             // resources are freed either way.

@@ -295,9 +295,9 @@ namespace FenraTo.Web.Reports
         {
             // Only the disposing path releases the component container; finalization leaves it to
             // the base class.
-            if (disposing && c575a65a29a6a4af780203eef8ee99f32 != null)
+            if (disposing && components != null)
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

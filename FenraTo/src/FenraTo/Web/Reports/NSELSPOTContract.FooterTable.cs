@@ -235,9 +235,9 @@ namespace FenraTo.Web.Reports
         #endregion
         protected override void Dispose(System.Boolean disposing)
         {
-            if (disposing && c575a65a29a6a4af780203eef8ee99f32 != null)
+            if (disposing && components != null)
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

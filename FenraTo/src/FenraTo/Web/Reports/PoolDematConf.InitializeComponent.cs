@@ -17,7 +17,6 @@ namespace FenraTo.Web.Reports
         private DetailReportBand cf49403adbff186e337169e9a4f2f37b8;
         private DetailReportBand c6f26446da851b90a5b98a79873f2c24b;
         private Model.modUser c4d0ff5ecbfc7bbf79a3dea8615a014f2 { get { return oSetting; } }
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
 
         /// <summary>
         /// Designer half in its plainest form: the bands, the controls the code sets and the

@@ -16,7 +16,6 @@ namespace FenraTo.Web.Reports
             ca16ecf1cc113a2d5107608faaae78518, companyDetails;
         private Model.modUser c4d0ff5ecbfc7bbf79a3dea8615a014f2 { get { return CurrentUser; } }
         private System.IO.MemoryStream cfbc68893ebf378e7f135321f30562eb7 { get { return Sr_Signature; } }
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
 
         /// <summary>
         /// Designer half in its plainest form: the bands, the controls the code sets or reads, the handlers

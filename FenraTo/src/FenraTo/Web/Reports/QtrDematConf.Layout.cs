@@ -20,7 +20,6 @@ namespace FenraTo.Web.Reports
         private XRPictureBox c1c37e8d1afac91ac8e6ce7a2f308af8e;
         private Parameter ccece819277272959676005d525cfbe8b, c6c6aa017fe386c1ca269733daa6fc8cf, c4007bb623318eac17d3df9441ab217be, c1c5cf8257af8b82728a270a73dc2cdf7, c377c45b01fba439a7b147be0178681d2;
         private XRLabel cc41f67371326dd816978abc565f7d443, c51c1f58c87c5d56acdaf7508893aab7e;
-        private IContainer c575a65a29a6a4af780203eef8ee99f32;
 
         private static readonly string[] maParameters = { "paramFileName", "paramAlertRegionalHeader", "paramExchange", "p_stmthist", "p_stmtcurr", "CompanyName", "FinancialYear",
             "FromDate", "ToDate", "CompanyAddr1", "CompanyAddr2", "Filter", "ReportDate", "P_INVESTOR", "CIN", "CmpyLev", "reptpreparedby_name", "reptpreparedby_email", "reptpreparedby_phone" };

@@ -10,7 +10,6 @@ namespace FenraTo.Web.Reports
         // details text and the account parameter are declared here.
         private Model.modUser c4d0ff5ecbfc7bbf79a3dea8615a014f2 { get { return CurrentUser; } }
         private PDFGenerated ce31033bd53cd1185b9234a823b55687f { get { return PDFGenerates; } }
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
         private System.Collections.Generic.List<Model.ReportStatus> reportStatusEntries;
         private XRLabel c646f5d50630e49a020634d09128b4cb6, c264028115bd34f4b3c6d3704e5a0fdbf, cf2a921093c6caab8458f4acf84186286,
             c6d496b9c0a5c9e354e35f64f0a5dedce, cadc995edbe5b57fbb34b40cc6e25af75, c6c5267c52db22ddfa8b9dbe4546edac3, ca60811d28a03502bfe33003c75e1b203;

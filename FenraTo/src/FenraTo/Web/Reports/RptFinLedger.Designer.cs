@@ -12,7 +12,6 @@ namespace FenraTo.Web.Reports {
 		private modUser c4d0ff5ecbfc7bbf79a3dea8615a014f2 => loLogin;
 		private List<ReportStatus> reportStatusEntries { get => lstReportStatus; set => lstReportStatus = value; }
 		private PDFGenerated ce31033bd53cd1185b9234a823b55687f => PDFGenerates;
-		private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 => components;
 		private List<Model.MainReport.AdsReportImage> grouping_params { get => loAdsRptImg; set => loAdsRptImg = value; }
 		private MemoryStream firmLogo => memLogo;
 		private Image modifiedFirmLogo => ImageReport;

@@ -239,9 +239,9 @@ namespace FenraTo.Web.Reports
         {
             // The designer-held component is released only on an explicit dispose, and before the
             // base report releases its own resources.
-            if (disposing && c575a65a29a6a4af780203eef8ee99f32 != null)
+            if (disposing && components != null)
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

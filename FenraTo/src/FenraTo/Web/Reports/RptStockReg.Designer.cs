@@ -16,7 +16,6 @@ namespace FenraTo.Web.Reports
             c49a443ac233bf6ec5f7139e5b90386df, c0ffadf7cb516adc7d1badfa4206146ec, c0fd129243fcbd24cc1daef300ca56d83,
             cb95f43a406af091f9aca7cf8cd17322d, ca2333022a3e1c7bf68be83d3eb641678, c7ec532922590e1f8b316699e28ffc288;
         private Parameter c9fce3b0ba2b377250cacb9ed31b88aa0, paramCompanyAddress1, companyAddress2, paramCompanyAddress3;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
 
         /// <summary>
         /// Designer half in its plainest form: the bands (office/type group, detail), the company

@@ -21,7 +21,6 @@ namespace FenraTo.Web.Reports {
 		// Names the other pieces use for fields RptWeeklyLedger.cs / RptWeeklyLedger.Setup.cs hold.
 		private Model.modUser moUser => mocurrentUser;
 		private DataTable moRptLogo => tblLogo;
-		private IContainer c575a65a29a6a4af780203eef8ee99f32 => components;
 		private PageHeaderBand PageHeader => pageHeader;
 		private ReportHeaderBand ReportHeader => reportHeader;
 		private PageFooterBand PageFooter => pageFooter;

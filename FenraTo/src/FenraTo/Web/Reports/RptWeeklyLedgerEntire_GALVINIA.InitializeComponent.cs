@@ -16,7 +16,6 @@ namespace FenraTo.Web.Reports
         private Model.modUser Details { get { return CurrentUser; } }
         private Model.modUser _dcEntireSelect { get { return CurrentUser; } }
         private Model.modUser c4d0ff5ecbfc7bbf79a3dea8615a014f2 { get { return CurrentUser; } }
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
         private DataTable dtFirmLogo { get { return tblLogo; } }
         private byte[] _ByteFirmLogo1, _ByteFirmLogo2;
         private XRLabel

@@ -95,7 +95,7 @@ namespace FenraTo.Web.Reports
 
         #region strip
 
-        protected override void Dispose(bool disposing) { if (disposing && (c575a65a29a6a4af780203eef8ee99f32 != null)) { c575a65a29a6a4af780203eef8ee99f32.Dispose(); } base.Dispose(disposing); }
+        protected override void Dispose(bool disposing) { if (disposing && (components != null)) { components.Dispose(); } base.Dispose(disposing); }
 
         #endregion
 

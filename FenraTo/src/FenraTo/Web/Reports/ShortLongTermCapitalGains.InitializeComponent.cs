@@ -13,7 +13,6 @@ namespace FenraTo.Web.Reports
         // Names the other pieces use for the report's own fields: the cost-price rows the
         // constructors take, the container, the company code parameter.
         private List<CashSegmentCostPriceSC> items { get { return mloCostdet; } set { mloCostdet = value; } }
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
         private string CompanyCode { get { return Convert.ToString(Parameters["CompanyCode"].Value); } }
         private List<CashSegmentCostPriceSC> itemsCashSegmentShortTerm;
         private DataTable dt;

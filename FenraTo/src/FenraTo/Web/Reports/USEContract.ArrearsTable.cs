@@ -329,8 +329,8 @@ namespace FenraTo.Web.Reports {
 		/// Clean up any resources being used.
 		/// </summary>
 		protected override void Dispose(bool disposing) {
-			if (disposing && (c575a65a29a6a4af780203eef8ee99f32 != null)) {
-				c575a65a29a6a4af780203eef8ee99f32.Dispose();
+			if (disposing && (components != null)) {
+				components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -35,7 +35,7 @@ namespace SolvoRa.Report.Report
         private List<ReportStatus> _ReStatus;
         private List<ClientAGTSReportSC> objClientSC;
         private MemoryStream fileData;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 = null;
+        private System.ComponentModel.IContainer components = null;
 
         // The exchange/segment rows of the header grid: five lists filled together under one index j,
         // which crossTabContainer_BeforePrint reads back as rowCount.

@@ -32,9 +32,9 @@ namespace SolvoRa.Report.Report
 		{
 			// Only managed disposal releases the field; the null check covers a designer that
 			// never created it.
-			if (disposing && c575a65a29a6a4af780203eef8ee99f32 != null)
+			if (disposing && components != null)
 			{
-				c575a65a29a6a4af780203eef8ee99f32.Dispose();
+				components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

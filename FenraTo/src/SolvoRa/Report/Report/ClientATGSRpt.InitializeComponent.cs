@@ -17,7 +17,6 @@ namespace SolvoRa.Report.Report
         private MemoryStream cfbc68893ebf378e7f135321f30562eb7 { get { return _mslogo; } }
         private List<ReportStatus> reportStatusEntries { get { return _ReportStatus; } set { _ReportStatus = value; } }
         private PDFGenerated ce31033bd53cd1185b9234a823b55687f { get { return PDFGenerates; } }
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
         private int rowCount { get { return invoiceRowVisibleAd; } set { invoiceRowVisibleAd = value; } }
         private string[] c1a9a10a479588f1185790cf95e8e624b { get { return casePrice; } }
         private string[] cc2969cf025c6f7edee77c900f1525ae6 { get { return escPercent; } }

@@ -12,7 +12,6 @@ namespace SolvoRa.Report.Report
         // mobile and total labels and the tax-rule band are declared here.
         private List<ReportStatus> reportStatusEntries;
         private PDFGenerated ce31033bd53cd1185b9234a823b55687f { get { return PDFGenerates; } }
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
         private int rowCount { get { return iRuleCount; } }
         private List<string> c1a9a10a479588f1185790cf95e8e624b { get { return lstTaxType; } }
         private List<string> cc2969cf025c6f7edee77c900f1525ae6 { get { return lstKey; } }

@@ -342,9 +342,9 @@ namespace SolvoRa.Report.Report
         {
             // The field is disposed only on an explicit dispose and only when it has been set. The
             // base class is called after that in every case.
-            if (disposing && c575a65a29a6a4af780203eef8ee99f32 != null)
+            if (disposing && components != null)
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }    }

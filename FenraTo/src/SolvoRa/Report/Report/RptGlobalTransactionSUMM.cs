@@ -8,7 +8,7 @@ namespace SolvoRa.Report.Report
     // balance handlers; the parameters its callers set.
     public partial class RptGlobalTransactionSUMM : XtraReport
     {
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 = null;
+        private System.ComponentModel.IContainer components = null;
         private double cumulativeBalance;
         private DetailBand Detail;
         private XRLabel c06403f7d10f001bc186c982dcbe802a4;

@@ -31,7 +31,7 @@ namespace FenraTo.Web.Reports.DayToDay
         private Parameter paramRequestType, cac6c87f30b4e3bca0948f35ecdb89f17, cb587b8d0e12b3d7890ad4bbec564de34, cd9849c731d67ada0e7345e1b87034d3d,
             ce0fdb915b4249c8b75b209a4d69c9d3c, c3faa65e4ac46e6ffd68e794094ee56fa, paramCompanyAddress1, companyAddress2,
             paramCompanyAddress3, c9fce3b0ba2b377250cacb9ed31b88aa0;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 = null;
+        private System.ComponentModel.IContainer components = null;
         MemoryStream moLogo;
         string msLetterHead;
         DataTable mdtExchangeParameter;

@@ -183,9 +183,9 @@ namespace FenraTo.Web.Reports.DayToDay
         {
             // The extra component is released only on explicit disposal, and then the base cleanup
             // runs.
-            if (disposing && c575a65a29a6a4af780203eef8ee99f32 != null)
+            if (disposing && components != null)
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -16,7 +16,7 @@ namespace FenraTo.Web.Reports.MISReports
         private XRLabel xrClientCode;
         private XRLabel lblClientId;
         private int rowCount;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 = null;
+        private System.ComponentModel.IContainer components = null;
         MemoryStream moLogo;
         string msLetterHead;
         DataTable mdtExchangeParameter;

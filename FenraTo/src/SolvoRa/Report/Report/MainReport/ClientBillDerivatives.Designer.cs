@@ -7,7 +7,6 @@ namespace SolvoRa.Report.Report.MainReport
     public partial class ClientBillDerivatives
     {
         // Generated names the pieces use, declared with the types their uses need.
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 = null;
         private List<Model.GetAccountlists> accountList;
         private List<Model.GetClientBill> clientBills;
         private List<Model.GetSebiRegJurisdiction> sebiJurisdictions;

@@ -305,9 +305,9 @@ namespace SolvoRa.Report.Report.MainReport
         {
             // The field is released only when disposing from code, and before the base class
             // cleans up.
-            if (disposing && c575a65a29a6a4af780203eef8ee99f32 != null)
+            if (disposing && components != null)
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -30,7 +30,7 @@ namespace SolvoRa.Report.Report.MainReport
         private string gstHeader4 = "";
         private int c45141edafc3a54b6847576e19063a431;
         private Model.modUser c4d0ff5ecbfc7bbf79a3dea8615a014f2;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32;
+        private System.ComponentModel.IContainer components;
         private string c64a5fbf667b80bc3c6baca5d64f98434 = "";
         private int dpRegulationFlag;
         private int c6b4774bff2dba830ca0c5235f1669d77;

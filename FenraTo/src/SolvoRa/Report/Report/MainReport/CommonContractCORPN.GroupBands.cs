@@ -133,8 +133,8 @@ namespace SolvoRa.Report.Report.MainReport {
 
 		protected override void Dispose(bool disposing) {
 			// The null check allows Dispose to run more than once or before this field is set.
-			if (disposing && c575a65a29a6a4af780203eef8ee99f32 != null) {
-				c575a65a29a6a4af780203eef8ee99f32.Dispose();
+			if (disposing && components != null) {
+				components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

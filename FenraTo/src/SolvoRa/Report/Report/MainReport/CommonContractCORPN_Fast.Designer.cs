@@ -42,7 +42,6 @@ namespace SolvoRa.Report.Report.MainReport
         private string firmNo = "";
         private List<string> zipFileList = new List<string>();
         private List<CpFinanceBalance> cpFinanceBalances = new List<CpFinanceBalance>();
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32;
         private List<AdsReportImage> reportImages = new List<AdsReportImage>();
         private string c64a5fbf667b80bc3c6baca5d64f98434 = "";
         private int dpRegulationFlag;

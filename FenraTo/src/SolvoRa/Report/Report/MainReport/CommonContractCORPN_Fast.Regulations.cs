@@ -237,8 +237,8 @@ namespace SolvoRa.Report.Report.MainReport {
         protected override void Dispose(bool disposing) {
             // The owned component is disposed only on an explicit dispose, not from a finalizer.
             // The base call must still run in both cases.
-            if (disposing && c575a65a29a6a4af780203eef8ee99f32 != null) {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+            if (disposing && components != null) {
+                components.Dispose();
             }
 
             base.Dispose(disposing);

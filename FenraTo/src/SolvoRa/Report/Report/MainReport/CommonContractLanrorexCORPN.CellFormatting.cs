@@ -170,9 +170,9 @@ namespace SolvoRa.Report.Report.MainReport
         protected override void Dispose(bool disposing)
         {
             // The field is released before the base class disposes the report's own components.
-            if (disposing && this.c575a65a29a6a4af780203eef8ee99f32 != null)
+            if (disposing && this.components != null)
             {
-                this.c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -46,7 +46,6 @@ namespace SolvoRa.Report.Report.MainReport
             sumForAverage, amountSum, netAmountTotal,
             amountTotal;
         private EventHandler<EventArgs> OnDataSourceDemanded;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32;
         private Action<string, string> AppendLog;
         private DateTime c942a097e6d057841569bb835e2ffc98a, cf7cb99237034c68fd8dcf4e6978532ee;
         private short companyNumber1, companyNumber2;

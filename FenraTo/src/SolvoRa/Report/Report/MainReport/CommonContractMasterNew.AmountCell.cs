@@ -28,9 +28,9 @@ public partial class CommonContractMasterNew : XtraReport
     protected override void Dispose(bool disposing)
     {
         // The field is disposed only on an explicit Dispose, not from a finalizer.
-        if (disposing && c575a65a29a6a4af780203eef8ee99f32 != null)
+        if (disposing && components != null)
         {
-            c575a65a29a6a4af780203eef8ee99f32.Dispose();
+            components.Dispose();
         }
         base.Dispose(disposing);
     }

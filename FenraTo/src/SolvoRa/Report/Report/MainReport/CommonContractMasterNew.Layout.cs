@@ -47,7 +47,6 @@ namespace SolvoRa.Report.Report.MainReport
             usePanAsPassword;
         private EventHandler<EventArgs> OnDataSourceDemanded;
         private Action<SummaryHelper, string, double, string, string> AddSummaryAmount;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32;
         private List<AdsReportImage> reportImages;
         private PDFGenerated ce31033bd53cd1185b9234a823b55687f;
         private List<CpFinanceBalance> financeBalance;

@@ -63,7 +63,6 @@ namespace SolvoRa.Report.Report.MainReport
             amountSum, roundOffAmount, netAmountTotal,
             amountTotal;
         private List<CpFinanceBalance> cpFinanceBalances;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32;
         private List<AdsReportImage> reportImages;
         private BeforePrintEventHandler c74e67a49d24d62d6cf693c0a5f60aba4;
         private bool duplexPrinting;

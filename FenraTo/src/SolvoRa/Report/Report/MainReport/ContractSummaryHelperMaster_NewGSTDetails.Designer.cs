@@ -12,7 +12,6 @@ namespace SolvoRa.Report.Report.MainReport
         private double amountForWords;
         private DevExpress.XtraReports.UI.XRTableCell c51e482411a90491ebeda51fc291abade;
         private DevExpress.XtraReports.UI.XRTableCell c52ccc7c5e0c20551cbb2d6e127a4474b;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32;
         private DevExpress.XtraReports.UI.XRTableCell c58430640879c8d2c17a75177ab2590ee;
         private DevExpress.XtraReports.UI.XRTableCell c6937483495cde0547abab66ca59c30a4;
         private DevExpress.XtraReports.UI.XRTableCell c6c5267c52db22ddfa8b9dbe4546edac3;

@@ -66,7 +66,6 @@ namespace SolvoRa.Report.Report.MainReport
         private double amountForWords;
         private DevExpress.XtraReports.UI.XRTableCell c4fab0f85161d06eccbab8ace13b7b7de = new DevExpress.XtraReports.UI.XRTableCell();
         private DevExpress.XtraReports.UI.XRTableCell c52ccc7c5e0c20551cbb2d6e127a4474b = new DevExpress.XtraReports.UI.XRTableCell();
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32;
         private DevExpress.XtraReports.UI.XRTableCell c58430640879c8d2c17a75177ab2590ee = new DevExpress.XtraReports.UI.XRTableCell();
         private DevExpress.XtraReports.UI.XRTableCell c5ac0ab9460187c8c7e70ef36a7d2765a = new DevExpress.XtraReports.UI.XRTableCell();
         private DevExpress.XtraReports.UI.XRTableCell c5cb986a8ba116d0f5ec5dbdfd93045fe = new DevExpress.XtraReports.UI.XRTableCell();

@@ -42,7 +42,6 @@ namespace SolvoRa.Report.Report.MainReport
         private XRRichText cf8624f5ba56c70af7bd1ee906754fa1f { get { return headerRichText5; } }
         private XRRichText c0b9a56a510ac1cc25531abc697b5830c { get { return headerRichText6; } }
         private string currencyCode { get { return Format; } }
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
         private double amountForWords;
 
         private void detailCell1_BeforePrint(object sender, CancelEventArgs e) { xrTableCell_PrintOnPage(sender, e); }

@@ -189,9 +189,9 @@ namespace SolvoRa.Report.Report.MainReport
         {
             // The components are disposed only on an explicit Dispose call, not from a finalizer,
             // and only if they were created.
-            if (disposing && c575a65a29a6a4af780203eef8ee99f32 != null)
+            if (disposing && components != null)
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
             // The base report is always disposed, whatever happens to the components.
             base.Dispose(disposing);

@@ -178,9 +178,9 @@ namespace SolvoRa.Report.Report.MainReport
         {
             // Releases the component container only on an explicit Dispose, not from the
             // finaliser, then lets the base report release its own resources.
-            if (disposing && (this.c575a65a29a6a4af780203eef8ee99f32 != null))
+            if (disposing && (this.components != null))
             {
-                this.c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                this.components.Dispose();
             }
             // Must run even when the container is null so the XtraReport base class still cleans
             // up its bands and controls.

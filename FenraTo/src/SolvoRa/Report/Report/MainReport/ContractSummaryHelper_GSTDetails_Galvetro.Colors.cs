@@ -163,9 +163,9 @@ namespace SolvoRa.Report.Report.MainReport
             // Owned components are released only on an explicit Dispose, when disposing is true.
             // During finalization other managed objects may already be collected, so they must not
             // be touched then.
-            if (disposing && (c575a65a29a6a4af780203eef8ee99f32 != null))
+            if (disposing && (components != null))
             {
-                c575a65a29a6a4af780203eef8ee99f32.Dispose();
+                components.Dispose();
             }
             // The base call always runs, whatever the value of disposing, so the report's own
             // resources are released even when the container is null.

@@ -17,7 +17,6 @@ namespace SolvoRa.Report.Report.MainReport
             c876d81bc5ac69f1ba46c4f42aa8c11ec, c9742623b7e8b45683b6bd5a7f0a76d31, c9a7937e8d01e7500d6cea0aaf038f940, c9bd877b81f84710345834414d09b6c09,
             ca60811d28a03502bfe33003c75e1b203, cadc995edbe5b57fbb34b40cc6e25af75, cbc852c4d7d950f1364c70af44cc60b35, cbce1fedb762b50d7296109233e6f9ade,
             ccad5b6bb7faa6ef40487bba2e7f367fc, cd2b00c3816dca2fb8c269ba6f7893e08, cdcdbf37888357673bccdef4a191b09c7, cf8624f5ba56c70af7bd1ee906754fa1f;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
 
         /// <summary>
         /// Designer half in its plainest form: the bands, the amount table in the detail band, the

@@ -33,7 +33,6 @@ namespace SolvoRa.Report.Report.MainReport
             cef6b6e3fd02610bb242d8765f3ab14a7, cf2a921093c6caab8458f4acf84186286;
         private XRTableRow c41892954203033d2657a6003d712080c, c561ad99b226bb698947af92853b5d1da, cb8a35686b0bae15b529a4fce04c31c32,
             cbd14d2aee9826d5bd6000d82739c72d5, cd47668a19500f6ecb020910f5a2dc140;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
         private string currencyCode { get { return msMCSFormat; } }
         private void cf8cfd5b788d60770480ea4b504c94de1(object sender, System.ComponentModel.CancelEventArgs e) { xrTableCellTotalSumPlusDefAmnt_BeforePrint(sender, e); }
         private void c8cfc7d276e2e4589438f82e7970c1e9c(object sender, System.ComponentModel.CancelEventArgs e) { xrTableCell2_BeforePrint(sender, e); }

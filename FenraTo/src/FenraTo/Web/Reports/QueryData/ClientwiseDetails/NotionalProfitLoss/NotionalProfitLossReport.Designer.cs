@@ -40,7 +40,7 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.NotionalProfitLoss
             c6d0a3862016804e917ea82520ddfd4ad, cd6f698f60ff1e533d5a493d89fe85a44, c45e4ed6c18eb9eb4f84e254c1f15b614,
             c382c8417ffdd64aaa2f514f4a4cf6753, cb70958ac38c9b57bc6f945a35d51b324, positiveNotionalTotal,
             debitTotal, creditTotal;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 = null;
+        private System.ComponentModel.IContainer components = null;
 
         /// <summary>ReportProgressDuplexService: the client's rows are given; filter and file come in the parameters.</summary>
         public NotionalProfitLossReport(DataTable loRows)

@@ -33,7 +33,6 @@ namespace FenraTo.Web.Reports.QueryData.ClientwiseDetails.ShareIODemat
         private double c6d0a3862016804e917ea82520ddfd4ad;
         private double cd6f698f60ff1e533d5a493d89fe85a44;
         private double c45e4ed6c18eb9eb4f84e254c1f15b614;
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 { get { return components; } }
 
         /// <summary>The constructors subscribe this name; the loader stands under its generated name.</summary>
         private void onDataSourceDemanded(object sender, System.EventArgs e)

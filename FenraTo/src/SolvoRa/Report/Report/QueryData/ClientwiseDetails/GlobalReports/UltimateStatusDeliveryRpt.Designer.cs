@@ -4,7 +4,6 @@ namespace SolvoRa.Report.Report.QueryData.ClientwiseDetails.GlobalReports
     {
         // Names UltimateStatusDeliveryRpt.DelayCounters.cs uses for members the main piece declares (joined by
         // their uses: the same hide/widen steps stand in both pieces) and its own line counters.
-        private System.ComponentModel.IContainer c575a65a29a6a4af780203eef8ee99f32 => components;
         private DevExpress.XtraReports.UI.XRLabel c6edd778d5dc1b1d24f1ac5e2f9613acf => xrLabel7;
         private DevExpress.XtraReports.UI.XRTableCell cdec723a12234e737094f4970954cfa5a => xrTableCell37;
         private DevExpress.XtraReports.UI.XRTableCell c2494718b98fa97955ad776a2e84b2efb => xrTableCell2;
