@@ -75,14 +75,14 @@ namespace TelraVio
                 StringBuilderSQLString.AppendLine(" and tblclmast.cClientBoId = tblcldetails.cClientBoId  ");
                 // AppendFormat does not add a newline. The next fragment starts with a space, so
                 // the SQL text still joins correctly.
-                StringBuilderSQLString.AppendFormat(" and tblclmast.nfirmnumber = {0} ", (object)lnFirmNumber);
+                StringBuilderSQLString.AppendFormat(" and tblclmast.nfirmnumber = {0} ", lnFirmNumber);
                 // The send timestamp is turned into text and back again, which removes the time of
                 // day. Without this, SMS sent later on the to-date would fall outside the <=
                 // bound.
-                StringBuilderSQLString.AppendLine(string.Format(" and to_date(to_char(tblsmsdetail.DSENDONDATE,'dd/mm/yyyy'),'dd/mm/yyyy') >= to_date('{0}','dd/mm/yyyy') ", (object)ldFromDate.ToString("dd/MM/yyyy")));
-                StringBuilderSQLString.AppendLine(string.Format(" and to_date(to_char(tblsmsdetail.DSENDONDATE,'dd/mm/yyyy'),'dd/mm/yyyy') <= to_date('{0}','dd/mm/yyyy') ", (object)ldToDate.ToString("dd/MM/yyyy")));
+                StringBuilderSQLString.AppendLine(string.Format(" and to_date(to_char(tblsmsdetail.DSENDONDATE,'dd/mm/yyyy'),'dd/mm/yyyy') >= to_date('{0}','dd/mm/yyyy') ", ldFromDate.ToString("dd/MM/yyyy")));
+                StringBuilderSQLString.AppendLine(string.Format(" and to_date(to_char(tblsmsdetail.DSENDONDATE,'dd/mm/yyyy'),'dd/mm/yyyy') <= to_date('{0}','dd/mm/yyyy') ", ldToDate.ToString("dd/MM/yyyy")));
                 if (!string.IsNullOrWhiteSpace(lcclientboid))
-                    StringBuilderSQLString.AppendLine(string.Format(" and  tblclmast.cClientBoId = '{0}' ", (object)QuoteSqlText(lcclientboid)));
+                    StringBuilderSQLString.AppendLine(string.Format(" and  tblclmast.cClientBoId = '{0}' ", QuoteSqlText(lcclientboid)));
                 // DISTINCT collapses the many SMS rows per client into one row, and the result is
                 // ordered by BO id.
                 StringBuilderSQLString.AppendLine(" order by tblclmast.cclientboid");
@@ -94,7 +94,7 @@ namespace TelraVio
             catch (Exception ex)
             {
                 lcErrorMessage = ex.StackTrace.ToString();
-                return (DataTable)null;
+                return null;
             }
         }
 
@@ -154,29 +154,29 @@ namespace TelraVio
                 // The first filter assigns with = rather than +=, so it has to stay first or the
                 // filters added before it would be lost.
                 if (!string.IsNullOrWhiteSpace(vBranchcode))
-                    lcFilter = string.Format(" and tblclmast.cbranchcode = '{0}' ", (object)QuoteSqlText(vBranchcode));
+                    lcFilter = string.Format(" and tblclmast.cbranchcode = '{0}' ", QuoteSqlText(vBranchcode));
                 // A range filter applies only when both bounds are non-blank; a single bound is
                 // ignored. Bounds are compared as strings and are inclusive.
                 if (!string.IsNullOrWhiteSpace(vFamilyFromcode) && !string.IsNullOrWhiteSpace(vFamilyTocode))
-                    lcFilter += string.Format(" and (tblclmast.cfamilycode >= '{0}' and tblclmast.cfamilycode <= '{1}' )  ", (object)QuoteSqlText(vFamilyFromcode), (object)QuoteSqlText(vFamilyTocode));
+                    lcFilter += string.Format(" and (tblclmast.cfamilycode >= '{0}' and tblclmast.cfamilycode <= '{1}' )  ", QuoteSqlText(vFamilyFromcode), QuoteSqlText(vFamilyTocode));
                 // Iscode, IsAlpha and IsNone act as switches. A filter value has no effect unless
                 // its flag is also true.
                 if (!string.IsNullOrWhiteSpace(vClientCodeFrom) && !string.IsNullOrWhiteSpace(vClientCodeTo) && Iscode)
-                    lcFilter += string.Format(" and (tblclmast.cclientboid >= '{0}' and tblclmast.cclientboid <= '{1}' )", (object)QuoteSqlText(vClientCodeFrom), (object)QuoteSqlText(vClientCodeTo));
+                    lcFilter += string.Format(" and (tblclmast.cclientboid >= '{0}' and tblclmast.cclientboid <= '{1}' )", QuoteSqlText(vClientCodeFrom), QuoteSqlText(vClientCodeTo));
                 if (!string.IsNullOrWhiteSpace(vClientNameFrom) && !string.IsNullOrWhiteSpace(vClientNameTo) && IsAlpha)
-                    lcFilter += string.Format(" and (tblclmast.cclientname >= '{0}' and tblclmast.cclientname <= '{1}' )", (object)QuoteSqlText(vClientNameFrom), (object)QuoteSqlText(vClientNameTo));
+                    lcFilter += string.Format(" and (tblclmast.cclientname >= '{0}' and tblclmast.cclientname <= '{1}' )", QuoteSqlText(vClientNameFrom), QuoteSqlText(vClientNameTo));
                 // vClientUds must be a comma list of BO ids, with or without quotes or
                 // parentheses. QuoteSqlTextList rewrites it as a quoted IN list.
                 if (!string.IsNullOrWhiteSpace(vClientUds) && IsNone)
-                    lcFilter += string.Format(" And  Tblclmast.Cclientboid in {0} ", (object)QuoteSqlTextList(vClientUds));
+                    lcFilter += string.Format(" And  Tblclmast.Cclientboid in {0} ", QuoteSqlTextList(vClientUds));
                 if (!string.IsNullOrWhiteSpace(vCLIENTSTATUS))
-                    lcFilter += string.Format(" and tblclmast.cclientstatus='{0}' ", (object)QuoteSqlText(vCLIENTSTATUS));
+                    lcFilter += string.Format(" and tblclmast.cclientstatus='{0}' ", QuoteSqlText(vCLIENTSTATUS));
                 stringBuilder.AppendLine("select tblmailer.NFIRMNUMBER,tblmailer.DMAILERDATE,tblmailer.DTRANSACTIONDATE, ");
                 stringBuilder.AppendLine("       tblmailer.CSENDER,tblmailer.CCLIENTBOID,tblmailer.NREPORTCODE,  ");
                 stringBuilder.AppendLine("       tblmailer.CREPORTNAME,tblmailer.CFILENAME,tblmailer.CENTRYID,  ");
                 stringBuilder.AppendLine("       tblclmast.cclientname,tblbrmast.cbranchname,tblclmast.cbranchcode  ");
                 stringBuilder.AppendLine("  from tblmailer tblmailer, tblclmast tblclmast, tblbrmast  ");
-                stringBuilder.AppendLine(string.Format(" where tblmailer.nfirmnumber =   {0} ", (object)vFirmnumber));
+                stringBuilder.AppendLine(string.Format(" where tblmailer.nfirmnumber =   {0} ", vFirmnumber));
                 stringBuilder.AppendLine("   and tblmailer.nfirmnumber = tblclmast.nfirmnumber  ");
                 stringBuilder.AppendLine("   and tblmailer.cclientboid = tblclmast.cclientboid  ");
                 stringBuilder.AppendLine("   and tblclmast.cbranchcode = tblbrmast.cbranchcode  ");
@@ -184,12 +184,12 @@ namespace TelraVio
                 // dmailerdate is compared directly with midnight of each bound. A row stamped
                 // after midnight on vTodate is therefore excluded if the column carries a time of
                 // day.
-                stringBuilder.AppendLine(string.Format(" and tblmailer.dmailerdate >= to_date('{0}','dd/mm/yyyy') ", (object)vFromdate.ToString("dd/MM/yyyy")));
-                stringBuilder.AppendLine(string.Format(" and tblmailer.dmailerdate <= to_date('{0}','dd/mm/yyyy')  ", (object)vTodate.ToString("dd/MM/yyyy")));
+                stringBuilder.AppendLine(string.Format(" and tblmailer.dmailerdate >= to_date('{0}','dd/mm/yyyy') ", vFromdate.ToString("dd/MM/yyyy")));
+                stringBuilder.AppendLine(string.Format(" and tblmailer.dmailerdate <= to_date('{0}','dd/mm/yyyy')  ", vTodate.ToString("dd/MM/yyyy")));
                 if (!string.IsNullOrWhiteSpace(lcFilter))
-                    stringBuilder.AppendLine(string.Format("{0}", (object)lcFilter));
+                    stringBuilder.AppendLine(string.Format("{0}", lcFilter));
                 // The ORDER BY must be appended last, after every filter.
-                stringBuilder.AppendLine(string.Format("{0}", (object)lcOrderBy));
+                stringBuilder.AppendLine(string.Format("{0}", lcOrderBy));
                 lcErrorMessage = "OK";
                 dataTable = ExecuteDataTable(stringBuilder.ToString());
             }
@@ -216,7 +216,7 @@ namespace TelraVio
             string lcclientboid,
             ref string lcErrorMessage)
         {
-            StringBuilder stringBuilder = (StringBuilder)null;
+            StringBuilder stringBuilder = null;
             try
             {
                 stringBuilder = new StringBuilder();
@@ -230,13 +230,13 @@ namespace TelraVio
                 stringBuilder.AppendLine(" and tblmailer.cClientBoId = tblclmast.cClientBoId ");
                 stringBuilder.AppendLine(" and tblclmast.nfirmnumber = tblcldetails.nfirmnumber ");
                 stringBuilder.AppendLine(" and tblclmast.cClientBoId = tblcldetails.cClientBoId ");
-                stringBuilder.AppendFormat(" and tblclmast.nfirmnumber = {0} ", (object)lnFirmNumber);
-                stringBuilder.AppendLine(string.Format(" and tblmailer.dmailerdate >= to_date('{0}','dd/mm/yyyy') ", (object)ldFromDate.ToString("dd/MM/yyyy")));
-                stringBuilder.AppendLine(string.Format(" and tblmailer.dmailerdate <= to_date('{0}','dd/mm/yyyy')  ", (object)ldToDate.ToString("dd/MM/yyyy")));
+                stringBuilder.AppendFormat(" and tblclmast.nfirmnumber = {0} ", lnFirmNumber);
+                stringBuilder.AppendLine(string.Format(" and tblmailer.dmailerdate >= to_date('{0}','dd/mm/yyyy') ", ldFromDate.ToString("dd/MM/yyyy")));
+                stringBuilder.AppendLine(string.Format(" and tblmailer.dmailerdate <= to_date('{0}','dd/mm/yyyy')  ", ldToDate.ToString("dd/MM/yyyy")));
                 if (!string.IsNullOrWhiteSpace(lcclientboid))
-                    stringBuilder.AppendLine(string.Format(" and  tblclmast.cClientBoId = '{0}' ", (object)QuoteSqlText(lcclientboid)));
+                    stringBuilder.AppendLine(string.Format(" and  tblclmast.cClientBoId = '{0}' ", QuoteSqlText(lcclientboid)));
                 if (!string.IsNullOrWhiteSpace(vCLIENTSTATUS))
-                    stringBuilder.AppendLine(string.Format(" and tblclmast.cclientstatus='{0}' ", (object)QuoteSqlText(vCLIENTSTATUS)));
+                    stringBuilder.AppendLine(string.Format(" and tblclmast.cclientstatus='{0}' ", QuoteSqlText(vCLIENTSTATUS)));
                 stringBuilder.AppendLine(" order by tblclmast.cclientboid");
                 lcErrorMessage = "OK";
                 return ExecuteDataTable(stringBuilder.ToString());
@@ -244,7 +244,7 @@ namespace TelraVio
             catch (Exception ex)
             {
                 lcErrorMessage = ex.StackTrace.ToString();
-                return (DataTable)null;
+                return null;
             }
         }
     }
