@@ -91,7 +91,7 @@ namespace sydaRio.Class.Reports
                 }
                 else
                 {
-                    if ((bool)EntireClient == false)
+                    if (EntireClient == false)
                     {
                         QueryReport = "";
                         QueryReport = QueryReport + StringTable.GetMessage(288152);
