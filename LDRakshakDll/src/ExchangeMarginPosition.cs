@@ -141,27 +141,27 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
                 if (Operators.CompareString(SpanErrorMessage.Trim(), "", false) != 0)
                 {
                     ExchangeMarginPositionErrorMessage += SpanErrorMessage;
-                    ayRet = (DataTable)null;
+                    ayRet = null;
                     return ayRet;
                 }
 
                 if (Operators.CompareString(mcPremiumErrorMessage.Trim(), "", false) != 0)
                 {
                     ExchangeMarginPositionErrorMessage += mcPremiumErrorMessage;
-                    ayRet = (DataTable)null;
+                    ayRet = null;
                     return ayRet;
                 }
 
                 if (Operators.CompareString(mcSpanErrorMessage.Trim(), "", false) != 0)
                 {
                     ExchangeMarginPositionErrorMessage += mcSpanErrorMessage;
-                    ayRet = (DataTable)null;
+                    ayRet = null;
                     return ayRet;
                 }
 
                 if (Operators.CompareString(ExchangeMarginPositionErrorMessage.Trim(), "", false) != 0)
                 {
-                    ayRet = (DataTable)null;
+                    ayRet = null;
                     return ayRet;
                 }
 
@@ -207,17 +207,17 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
             }
             catch (Exception Ex)
             {
-                ProjectData.SetProjectError((Exception)Ex);
+                ProjectData.SetProjectError(Ex);
                 Exception Ex1 = Ex;
                 // The "01" prefix marks failure. The exception message follows, then
                 // Information.Erl() on its own line.
                 ExchangeMarginPositionErrorMessage = string.Format("01{0}{1}{2}", new object[3]
                 {
-          (object) Ex1.Message,
-          (object) Environment.NewLine,
-          (object) Information.Erl()
+          Ex1.Message,
+          Environment.NewLine,
+          Information.Erl()
                 });
-                ayRet = (DataTable)null;
+                ayRet = null;
                 ProjectData.ClearProjectError();
             }
 
@@ -332,13 +332,13 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
                 }
                 catch (Exception Exep)
                 {
-                    ProjectData.SetProjectError((Exception)Exep);
+                    ProjectData.SetProjectError(Exep);
                     Exception Ex = Exep;
                     StackTrace stackTrace = new StackTrace(Ex, true);
                     // The last frame of the exception's trace is the frame that caught it, which
                     // is this method. Its line number is 0 when no symbol file is available.
                     int fiLineNO = stackTrace.GetFrame(checked(stackTrace.FrameCount - 1)).GetFileLineNumber();
-                    ExchangeMarginPositionErrorMessage = string.Format("{0}{1}Method : {2}{1}Line No : {3}", (object)Ex.Message, (object)"\r\n", (object)MethodBase.GetCurrentMethod().Name, (object)fiLineNO);
+                    ExchangeMarginPositionErrorMessage = string.Format("{0}{1}Method : {2}{1}Line No : {3}", Ex.Message, "\r\n", MethodBase.GetCurrentMethod().Name, fiLineNO);
                     ProjectData.ClearProjectError();
                 }
             }

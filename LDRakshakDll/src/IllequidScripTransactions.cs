@@ -189,17 +189,17 @@ namespace LDRakshakDll.Apex.LDRakshak.Dll
                     // Unlike in ExchangeMarginPosition, the full text is kept, including its
                     // two-character status.
                     this.IllequidScripTransactionsReportErrorMessage = text;
-                    IllequidScripTransactionsReportRet = (DataTable)null;
+                    IllequidScripTransactionsReportRet = null;
                     return IllequidScripTransactionsReportRet;
                 }
             }
             catch (Exception ex)
             {
-                ProjectData.SetProjectError((Exception)ex);
+                ProjectData.SetProjectError(ex);
                 Exception Ex = ex;
                 // Only the exception message is kept, with no status prefix.
                 this.IllequidScripTransactionsReportErrorMessage = Ex.Message;
-                IllequidScripTransactionsReportRet = (DataTable)null;
+                IllequidScripTransactionsReportRet = null;
                 ProjectData.ClearProjectError();
                 return IllequidScripTransactionsReportRet;
             }
