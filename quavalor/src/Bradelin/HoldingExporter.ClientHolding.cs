@@ -16,7 +16,7 @@ namespace Bradelin
 
     {
       OracleCommand oracleCommand = new OracleCommand();
-      OracleTransaction oracleTransaction = (OracleTransaction) null;
+      OracleTransaction oracleTransaction = null;
       try
       {
         lcFirstGenericFile = string.Empty;

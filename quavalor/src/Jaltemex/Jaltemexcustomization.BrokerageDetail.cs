@@ -35,7 +35,7 @@ namespace Jaltemex
                 if (loVelmera.gcConn.State != ConnectionState.Open)
                 {
                     loVelmera.gcErrormessage = StringTable.GetString(1);
-                    return (DataTable)null;
+                    return null;
                 }
                 if (Environment.Is64BitOperatingSystem)
                 {
@@ -44,7 +44,7 @@ namespace Jaltemex
                         loVelmera.gcErrormessage = StringTable.GetString(205);
                         if (loVelmera.gcConn.State == ConnectionState.Open)
                             loVelmera.gcConn.Close();
-                        return (DataTable)null;
+                        return null;
                     }
                 }
                 tcExchangecode = tcExchangecode?.Replace("'", "''");
@@ -979,7 +979,7 @@ namespace Jaltemex
                 if (loVelmera.gcConn.State == ConnectionState.Open)
                     loVelmera.gcConn.Close();
                 loVelmera.WriteToErrorLog(StringTable.GetString(287611), ex.StackTrace, loVelmera.gcErrormessage, loVelmera.gcFirmnumber, loVelmera.gcUserid + loVelmera.gcLoginipaddress, lcMainSql);
-                return (DataTable)null;
+                return null;
             }
         }
     }
