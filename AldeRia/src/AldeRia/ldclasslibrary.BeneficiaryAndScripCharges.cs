@@ -77,8 +77,7 @@ namespace AldeRia
                     Velmera.gcConn.Close();
                 }
                 Velmera.WriteToErrorLog("getBenmaster", exception.StackTrace, Velmera.gcErrormessage, Velmera.gcFirmnumber, Velmera.gcUserid + Velmera.gcLoginipaddress, selectCommand);
-                DataTable result = null;
-                return result;
+                return null;
             }
         }
 
@@ -126,8 +125,7 @@ namespace AldeRia
                     Velmera.gcConn.Close();
                 }
                 Velmera.WriteToErrorLog("getScripchgException", exception.StackTrace, Velmera.gcErrormessage, Velmera.gcFirmnumber, Velmera.gcUserid + Velmera.gcLoginipaddress, selectCommand);
-                DataTable result = null;
-                return result;
+                return null;
             }
         }
     }

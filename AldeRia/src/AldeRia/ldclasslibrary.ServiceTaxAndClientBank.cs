@@ -313,7 +313,7 @@ namespace AldeRia
                 {
                     if (System.Text.RegularExpressions.Regex.Match(e.StackTrace, ":line").Index > 0)
                     {
-                        lcLine = Convert.ToString(e.StackTrace.Substring(e.StackTrace.IndexOf(":line ", (int)0) + 6));
+                        lcLine = Convert.ToString(e.StackTrace.Substring(e.StackTrace.IndexOf(":line ", 0) + 6));
                     }
                 }
                 loVelmera.gcErrormessage = "01~Error Description : " + e.Message + Environment.NewLine + "Method : " + MethodBase.GetCurrentMethod().Name + "Line No : " + lcLine;
@@ -492,7 +492,7 @@ namespace AldeRia
                 {
                     if (Conversion.Val(System.Text.RegularExpressions.Regex.Match(e.StackTrace, ":line").Index) > 0)
                     {
-                        int.TryParse(System.Text.RegularExpressions.Regex.Match(e.StackTrace.Substring(e.StackTrace.IndexOf(":line ", (int)0) + 6), @"^\d+").Value, out lnLine);
+                        int.TryParse(System.Text.RegularExpressions.Regex.Match(e.StackTrace.Substring(e.StackTrace.IndexOf(":line ", 0) + 6), @"^\d+").Value, out lnLine);
                     }
                 }
                 loVelmera.gcErrormessage = "01~Error Description : " + e.Message + Environment.NewLine + "Method : " + MethodBase.GetCurrentMethod().Name + "Line : " + lnLine;
