@@ -123,7 +123,7 @@ namespace Albezo
                 sql = sql + " (a.ifstru='1' and a.ifmulticlass='1'  and a.ifmain='0'))";
                 // The adapter is stored on the library object and replaced at each step, so it
                 // ends up holding the last query's adapter.
-                loldclasslibrary.moDataadapter = new OracleDataAdapter(sql, (OracleConnection)loldclasslibrary.gcConn);
+                loldclasslibrary.moDataadapter = new OracleDataAdapter(sql, loldclasslibrary.gcConn);
                 returnvalue = loldclasslibrary.moDataadapter.Fill(Fund);
 
                 #endregion
@@ -181,7 +181,7 @@ namespace Albezo
                 // This v1 is a new alias in the outer query and is separate from the registration
                 // subquery v1 inside.
                 sql = sql + " left join lpvalitd v1 on v.validid=v1.valitype and v.certificateno = v1.idno and v.certitype=v1.idtype";
-                OracleCommand custCommand = new OracleCommand(sql, (OracleConnection)loldclasslibrary.gcConn);
+                OracleCommand custCommand = new OracleCommand(sql, loldclasslibrary.gcConn);
                 // :firmnumber appears six times in the text. Binding by name lets the single
                 // parameter fill all of them; positional binding would need one parameter per
                 // occurrence.
@@ -333,7 +333,7 @@ namespace Albezo
 
                 // All three branches go through one adapter into one table, so Buy holds their
                 // combined, de-duplicated rows.
-                loldclasslibrary.moDataadapter = new OracleDataAdapter(sql, (OracleConnection)loldclasslibrary.gcConn);
+                loldclasslibrary.moDataadapter = new OracleDataAdapter(sql, loldclasslibrary.gcConn);
                 returnvalue = loldclasslibrary.moDataadapter.Fill(Buy);
                 #endregion
 
@@ -380,7 +380,7 @@ namespace Albezo
                 // Only confirmed fee entries (024 with ConfirmFlag 1) are read here.
                 sql = sql + " where BusinFlag='024' and ConfirmFlag='1' ";
                 sql = sql + " and (tbusreqjournal.ifstru='0' or (tbusreqjournal.ifstru='1' and tbusreqjournal.custid in (select custid from tbusregdinfo where prdid=tbusreqjournal.custacco and prdid=ifmain)))";
-                loldclasslibrary.moDataadapter = new OracleDataAdapter(sql, (OracleConnection)loldclasslibrary.gcConn);
+                loldclasslibrary.moDataadapter = new OracleDataAdapter(sql, loldclasslibrary.gcConn);
                 returnvalue = loldclasslibrary.moDataadapter.Fill(PurAppend);
                 #endregion
 
