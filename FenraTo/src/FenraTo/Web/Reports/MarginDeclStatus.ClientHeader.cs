@@ -48,8 +48,8 @@ namespace FenraTo.Web.Reports
 
                 if (!string.IsNullOrWhiteSpace(System.Convert.ToString(GetCurrentColumnValue("BOID"))))
                 {
-                    boid = ((object)GetCurrentColumnValue("BOID")).ToString();
-                    ctz_no = ((object)GetCurrentColumnValue("CTZ_NO")).ToString().Trim();
+                    boid = GetCurrentColumnValue("BOID").ToString();
+                    ctz_no = GetCurrentColumnValue("CTZ_NO").ToString().Trim();
                     // Check if the value is not empty, then mask the middle part with asterisks
                     if (!string.IsNullOrWhiteSpace(ctz_no) && ctz_no.Length >= 4)
                     {
@@ -61,22 +61,22 @@ namespace FenraTo.Web.Reports
                     // When AddStr1 is blank the address lines move up by one field. Each line
                     // takes its own field, or the next field when that one is blank, so the block
                     // does not open with an empty line.
-                    if (((object)GetCurrentColumnValue("AddStr1")).ToString().Trim() == "")
+                    if (GetCurrentColumnValue("AddStr1").ToString().Trim() == "")
                     {
-                        XrtblCompanyCode.Text = ((object)GetCurrentColumnValue("Addstr2")).ToString().Trim() == "" ? ((object)GetCurrentColumnValue("AddStr3")).ToString().Trim() : ((object)GetCurrentColumnValue("Addstr2")).ToString().Trim();
-                        XrLabel38.Text = ((object)GetCurrentColumnValue("AddStr3")).ToString().Trim() == "" ? ((object)GetCurrentColumnValue("Addstr4")).ToString().Trim() : ((object)GetCurrentColumnValue("AddStr3")).ToString().Trim();
-                        ctxtClientAddress3.Text = ((object)GetCurrentColumnValue("Addstr4")).ToString().Trim() == "" ? ((object)GetCurrentColumnValue("Addstr5")).ToString().Trim() + ", " + ((object)GetCurrentColumnValue("Addstr6")).ToString().Trim() + ", " + ((object)GetCurrentColumnValue("Country")).ToString().Trim() : ((object)GetCurrentColumnValue("Addstr4")).ToString().Trim();
-                        xrLabel31.Text = ((object)GetCurrentColumnValue("Addstr4")).ToString().Trim() == "" ? "BOID No: " + ctz_no : (((object)GetCurrentColumnValue("Addstr5")).ToString().Trim() == "" ? "" : ((object)GetCurrentColumnValue("Addstr5")).ToString().Trim() + ", ") + ((object)GetCurrentColumnValue("Addstr6")).ToString().Trim() + " - " + ((object)GetCurrentColumnValue("Addstr7")).ToString().Trim() + " - " + ((object)GetCurrentColumnValue("Country")).ToString().Trim();
+                        XrtblCompanyCode.Text = GetCurrentColumnValue("Addstr2").ToString().Trim() == "" ? GetCurrentColumnValue("AddStr3").ToString().Trim() : GetCurrentColumnValue("Addstr2").ToString().Trim();
+                        XrLabel38.Text = GetCurrentColumnValue("AddStr3").ToString().Trim() == "" ? GetCurrentColumnValue("Addstr4").ToString().Trim() : GetCurrentColumnValue("AddStr3").ToString().Trim();
+                        ctxtClientAddress3.Text = GetCurrentColumnValue("Addstr4").ToString().Trim() == "" ? GetCurrentColumnValue("Addstr5").ToString().Trim() + ", " + GetCurrentColumnValue("Addstr6").ToString().Trim() + ", " + GetCurrentColumnValue("Country").ToString().Trim() : GetCurrentColumnValue("Addstr4").ToString().Trim();
+                        xrLabel31.Text = GetCurrentColumnValue("Addstr4").ToString().Trim() == "" ? "BOID No: " + ctz_no : (GetCurrentColumnValue("Addstr5").ToString().Trim() == "" ? "" : GetCurrentColumnValue("Addstr5").ToString().Trim() + ", ") + GetCurrentColumnValue("Addstr6").ToString().Trim() + " - " + GetCurrentColumnValue("Addstr7").ToString().Trim() + " - " + GetCurrentColumnValue("Country").ToString().Trim();
                         // The masked ID goes on a second line unless the line above starts with ",
                         // -".
                         XrLabel32.Text = xrLabel31.Text.ToString().Trim().Substring(0, 3) == ", -" ? "" : "BOID No: " + ctz_no;
                     }
                     else
                     {
-                        XrtblCompanyCode.Text = ((object)GetCurrentColumnValue("AddStr1")).ToString().Trim() == "" ? ((object)GetCurrentColumnValue("AddStr2")).ToString().Trim() : ((object)GetCurrentColumnValue("AddStr1")).ToString().Trim();
-                        XrLabel38.Text = ((object)GetCurrentColumnValue("AddStr2")).ToString().Trim() == "" ? ((object)GetCurrentColumnValue("AddStr3")).ToString().Trim() : ((object)GetCurrentColumnValue("AddStr2")).ToString().Trim();
-                        ctxtClientAddress3.Text = ((object)GetCurrentColumnValue("AddStr3")).ToString().Trim() == "" ? ((object)GetCurrentColumnValue("AddStr4")).ToString().Trim() + ", " + ((object)GetCurrentColumnValue("AddStr5")).ToString().Trim() + ", " + ((object)GetCurrentColumnValue("AddStr6")).ToString().Trim() : ((object)GetCurrentColumnValue("AddStr3")).ToString().Trim();
-                        xrLabel31.Text = ((object)GetCurrentColumnValue("AddStr3")).ToString().Trim() == "" ? "BOID No: " + ctz_no : (((object)GetCurrentColumnValue("AddStr4")).ToString().Trim() == "" ? "" : ((object)GetCurrentColumnValue("AddStr4")).ToString().Trim() + ", ") + ((object)GetCurrentColumnValue("AddStr5")).ToString().Trim() + " - " + ((object)GetCurrentColumnValue("AddStr7")).ToString().Trim() + " - " + ((object)GetCurrentColumnValue("AddStr6")).ToString().Trim();
+                        XrtblCompanyCode.Text = GetCurrentColumnValue("AddStr1").ToString().Trim() == "" ? GetCurrentColumnValue("AddStr2").ToString().Trim() : GetCurrentColumnValue("AddStr1").ToString().Trim();
+                        XrLabel38.Text = GetCurrentColumnValue("AddStr2").ToString().Trim() == "" ? GetCurrentColumnValue("AddStr3").ToString().Trim() : GetCurrentColumnValue("AddStr2").ToString().Trim();
+                        ctxtClientAddress3.Text = GetCurrentColumnValue("AddStr3").ToString().Trim() == "" ? GetCurrentColumnValue("AddStr4").ToString().Trim() + ", " + GetCurrentColumnValue("AddStr5").ToString().Trim() + ", " + GetCurrentColumnValue("AddStr6").ToString().Trim() : GetCurrentColumnValue("AddStr3").ToString().Trim();
+                        xrLabel31.Text = GetCurrentColumnValue("AddStr3").ToString().Trim() == "" ? "BOID No: " + ctz_no : (GetCurrentColumnValue("AddStr4").ToString().Trim() == "" ? "" : GetCurrentColumnValue("AddStr4").ToString().Trim() + ", ") + GetCurrentColumnValue("AddStr5").ToString().Trim() + " - " + GetCurrentColumnValue("AddStr7").ToString().Trim() + " - " + GetCurrentColumnValue("AddStr6").ToString().Trim();
                         XrLabel32.Text = xrLabel31.Text.ToString().Trim().Substring(0, 3) == ", -" ? "" : "BOID No: " + ctz_no;
                     }
 
@@ -111,7 +111,7 @@ namespace FenraTo.Web.Reports
 
                     // For "Accrued_N_Settled" nothing in this block runs, and visibility and page
                     // breaks stay as they were already set.
-                    if (((object)Parameters["Format_Option"].Value).ToString().Trim() != "Accrued_N_Settled")
+                    if (Parameters["Format_Option"].Value.ToString().Trim() != "Accrued_N_Settled")
                     {
                         // Each section heading is shown only when its table has rows for this
                         // BOID.
