@@ -121,14 +121,14 @@ namespace FenraTo.Web.Reports
         {
             // The flag parameters are compared as objects, so only the string "1" hides the date,
             // and an int 1 would not. A null value here throws.
-            if (((object)Parameters9.Value).Equals("1"))
+            if (Parameters9.Value.Equals("1"))
             {
                 xrPageInfo2.Visible = false;
                 xrLabel14.Visible = false;
             }
             // Parameters15 hides the time field and its caption in the same way that Parameters9
             // hides the date.
-            if (((object)Parameters15.Value).Equals("1"))
+            if (Parameters15.Value.Equals("1"))
             {
                 xrPageInfo3.Visible = false;
                 xrLabel12.Visible = false;

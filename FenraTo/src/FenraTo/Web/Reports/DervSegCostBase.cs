@@ -222,12 +222,12 @@ namespace FenraTo.Web.Reports {
 			System.Data.XmlReadMode sn = (ldt.ReadXml(BLL.bllBase.getDownloadPath("", false) + this.Parameters["xmlFilename"].Value + ".xml"));
 			// The plain variant renames source columns to the names the shared bindings below
 			// expect (Cmp, Code, Description). Columns that are absent are left alone.
-			if (((object)Parameter7.Value).ToString() == "DervSegVarCost") {
+			if (Parameter7.Value.ToString() == "DervSegVarCost") {
 				if (ldt.Columns.Contains("Company")) { ldt.Columns["Company"].ColumnName = "Cmp"; }
 				if (ldt.Columns.Contains("code")) { ldt.Columns["code"].ColumnName = "Code"; }
 				if (ldt.Columns.Contains("name")) { ldt.Columns["name"].ColumnName = "Description"; }
 			}
-			if (((object)Parameter7.Value).ToString() == "DervSegGrpVarCost") {
+			if (Parameter7.Value.ToString() == "DervSegGrpVarCost") {
 				// Groups by AcctSort, so the file must contain that column. Rows are sorted
 				// ascending within the group header.
 				DevExpress.XtraReports.UI.GroupField gffi; gffi = new DevExpress.XtraReports.UI.GroupField("AcctSort", DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending);
@@ -245,9 +245,9 @@ namespace FenraTo.Web.Reports {
 			// The aggregated and plain variants share this branch. The plain variant is also
 			// renamed by the earlier block, so its Cmp and Description columns exist by this
 			// point.
-			if (((object)Parameter7.Value).ToString() == "DervSegAgrVarCost" || ((object)Parameter7.Value).ToString() == "DervSegVarCost") {
+			if (Parameter7.Value.ToString() == "DervSegAgrVarCost" || Parameter7.Value.ToString() == "DervSegVarCost") {
 				this.repDesc.Text = "Derived Segment Variance (AGGREGATED) - Cost " + "- " + CurrentUser.FinancialYear;
-				if (((object)Parameter7.Value).ToString() == "DervSegVarCost")
+				if (Parameter7.Value.ToString() == "DervSegVarCost")
 				{
 					// This overwrites the aggregated title set just above, so the plain variant
 					// shows its own heading.

@@ -147,7 +147,7 @@ namespace FenraTo.Web.Reports
 
         private void ctxtCompanyName_BeforePrint(object sender, CancelEventArgs e)
         {
-            if (((object)c6c6aa017fe386c1ca269733daa6fc8cf.Value) != null)
+            if (c6c6aa017fe386c1ca269733daa6fc8cf.Value != null)
             {
                 ctxtCompanyName.Text = c6c6aa017fe386c1ca269733daa6fc8cf.Value.ToString();
             }
@@ -155,19 +155,19 @@ namespace FenraTo.Web.Reports
 
         private void ctxtExchange_BeforePrint(object sender, CancelEventArgs e)
         {
-            if (((object)this.Parameters["paramExchange"]).ToString().Trim() != string.Empty)
+            if (this.Parameters["paramExchange"].ToString().Trim() != string.Empty)
             {
-                ctxtExchange.Text = ((object)this.Parameters["paramExchange"].Value).ToString().Trim();
+                ctxtExchange.Text = this.Parameters["paramExchange"].Value.ToString().Trim();
             }
 
         }
         private void ctxtFromToDate_BeforePrint(object sender, CancelEventArgs e)
         {
-            if (((object)c4007bb623318eac17d3df9441ab217be.Value) != null && ((object)c1c5cf8257af8b82728a270a73dc2cdf7.Value) != null)
+            if (c4007bb623318eac17d3df9441ab217be.Value != null && c1c5cf8257af8b82728a270a73dc2cdf7.Value != null)
             {
                 DateTime lcFromdt = Convert.ToDateTime(c4007bb623318eac17d3df9441ab217be.Value);
                 DateTime lcTodt = Convert.ToDateTime(c1c5cf8257af8b82728a270a73dc2cdf7.Value);
-                ctxtFromToDate.Text = "Period " + lcFromdt.ToString("dd/MM/yyyy") + " to " + lcTodt.ToString("dd/MM/yyyy") + " " + ((object)c377c45b01fba439a7b147be0178681d2.Value).ToString().Trim();
+                ctxtFromToDate.Text = "Period " + lcFromdt.ToString("dd/MM/yyyy") + " to " + lcTodt.ToString("dd/MM/yyyy") + " " + c377c45b01fba439a7b147be0178681d2.Value.ToString().Trim();
             }
         }
 

@@ -68,7 +68,7 @@ namespace FenraTo.Web.Reports {
 			if( moRpt == null && !string.IsNullOrWhiteSpace( Convert.ToString( drpTempLedgerFileList .Value  )))
 			{
 				moRpt = new System.Data.DataSet();
-				var lnRes = moRpt.ReadXml( BLL.bllBase.getDownloadPath("" ) + Path.GetFileName(((object)drpTempLedgerFileList .Value  ).ToString() ));
+				var lnRes = moRpt.ReadXml( BLL.bllBase.getDownloadPath("" ) + Path.GetFileName(drpTempLedgerFileList.Value.ToString() ));
 			}
 
 			// When the opening balance option is off, its caption and value labels are hidden.

@@ -133,7 +133,7 @@ namespace FenraTo.Web.Reports
                     DataSource = items;
                 }
 
-                if (((object)Parameters["IsClientPDFWiseRequired"].Value).Equals("Yes"))
+                if (Parameters["IsClientPDFWiseRequired"].Value.Equals("Yes"))
                 {
                     // The export uses the same base name as the XML data file, with a .pdf
                     // extension.

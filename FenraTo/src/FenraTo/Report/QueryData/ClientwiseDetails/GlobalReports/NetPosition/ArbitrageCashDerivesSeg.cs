@@ -157,8 +157,8 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
 
             // lcFileName is a comma-separated list; only its first entry names the file read here.
             // CustomeParameter is also comma-separated, and only its first entry is checked below.
-            string[] filenames = ((object)this.lcFileName.Value).ToString().Split(',');
-            string[] variables = ((object)this.CustomeParameter.Value).ToString().Split(',');
+            string[] filenames = this.lcFileName.Value.ToString().Split(',');
+            string[] variables = this.CustomeParameter.Value.ToString().Split(',');
 
 
             string DownloadFolder = BLL.bllBase.getDownloadPath(string.Empty, false);
@@ -187,7 +187,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
             dt = ds.Tables[1];
             List<getArbitrageCashDerivative> lstgetArbitrageCashDerivative = new bllCashSegmentCumulative(CurrentUser).FillArbiCashDerSegment(dt);
 
-            if (((object)variables.GetValue(0)).ToString() == "Client")
+            if (variables.GetValue(0).ToString() == "Client")
             {
                 foreach (var item in lstgetArbitrageCashDerivative)
                 {
@@ -207,7 +207,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
             // This block is checked separately from the join above, but the condition is the same,
             // so both run together or not at all. Any other first variable leaves the report
             // ungrouped and the name, code and branch labels unbound.
-            if (((object)variables.GetValue(0)).ToString() == "Client") {
+            if (variables.GetValue(0).ToString() == "Client") {
                 
                 Parameters["Parameter6"].Value = "CCLIENTID";
                 Parameters["Parameter5"].Value = "Client Code";
