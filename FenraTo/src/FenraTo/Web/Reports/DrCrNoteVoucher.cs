@@ -423,10 +423,10 @@ namespace FenraTo.Web.Reports
             try
             {
                 // A null month throws here. The catch then leaves the label as it was.
-                double UtilityMonth = Convert.ToDouble(((object)base.GetCurrentColumnValue("utilitymonth")).ToString());
+                double UtilityMonth = Convert.ToDouble(base.GetCurrentColumnValue("utilitymonth").ToString());
                 // A month of 0 prints nothing after "For Month Of".
                 string sUtilityMonth = UtilityMonth.ToString().Trim() == "0" ? "" : UtilityMonth.ToString().Trim();
-                xrLabel12.Text = ((object)base.GetCurrentColumnValue("utilityname")).ToString() + " " + "For Month Of " + sUtilityMonth;
+                xrLabel12.Text = base.GetCurrentColumnValue("utilityname").ToString() + " " + "For Month Of " + sUtilityMonth;
             }
             catch (Exception)
             {
@@ -441,7 +441,7 @@ namespace FenraTo.Web.Reports
             #region
             try
             {
-                xrLabel20.Text = System.Convert.ToString(((object)base.GetCurrentColumnValue("vchname")).ToString());
+                xrLabel20.Text = System.Convert.ToString(base.GetCurrentColumnValue("vchname").ToString());
             }
             catch (Exception)
             {
@@ -455,7 +455,7 @@ namespace FenraTo.Web.Reports
         {
             try
             {
-                xrLabel18.Text = System.Convert.ToString(((object)base.GetCurrentColumnValue("vchnumber")).ToString());
+                xrLabel18.Text = System.Convert.ToString(base.GetCurrentColumnValue("vchnumber").ToString());
             }
             catch (Exception)
             {

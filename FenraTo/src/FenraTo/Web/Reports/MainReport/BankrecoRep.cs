@@ -295,22 +295,22 @@ namespace FenraTo.Web.Reports.MainReport
             // Keeps the running summary result as text for the closing-balance formula. Summary
             // results usually arrive only after this cell's summary has been evaluated, so the
             // closing balance is right only if its cell prints after all four summary cells.
-            _OpenBAl = ((object)xrTableCell11.Summary.GetResult()).ToString();
+            _OpenBAl = xrTableCell11.Summary.GetResult().ToString();
 		}
 
 		private void xrLblDebit_SummaryRowChanged(object sender, TextFormatEventArgs e)
 		{
-			_DrRep = ((object)xrTableCell20.Summary.GetResult()).ToString();
+			_DrRep = xrTableCell20.Summary.GetResult().ToString();
 		}
 
 		private void xrLblCredit_SummaryRowChanged(object sender, TextFormatEventArgs e)
 		{
-            _CrRep = ((object)xrTableCell49.Summary.GetResult()).ToString();
+            _CrRep = xrTableCell49.Summary.GetResult().ToString();
         }
 
         private void xrTableCell39_SummaryRowChanged(object sender, TextFormatEventArgs e)
         {
-            _ClsBal = ((object)xrTableCell39.Summary.GetResult()).ToString();
+            _ClsBal = xrTableCell39.Summary.GetResult().ToString();
         }
 		protected override void Dispose(bool disposing)
 		{
