@@ -176,14 +176,14 @@ namespace FenraTo.Web.Reports.MainReport
             // exactly zero. In every other case the amended figure is shown, even when it is zero.
             if (a1 > 0 & a2 == 0)
             {
-                XrLabel163.Text = string.Format(Resource.GetValue("MyResource", "varvalue1"), (object)a1);
+                XrLabel163.Text = string.Format(Resource.GetValue("MyResource", "varvalue1"), a1);
                 XrLabel178.Text = Resource.GetValue("MyResource", "statutoryLabel");
 
 
             }
             else
             {
-                XrLabel163.Text = string.Format(Resource.GetValue("MyResource", "varvalue1"), (object)a2);
+                XrLabel163.Text = string.Format(Resource.GetValue("MyResource", "varvalue1"), a2);
                 XrLabel178.Text = Resource.GetValue("MyResource", "amendmentLabel");
 
 
@@ -358,17 +358,17 @@ namespace FenraTo.Web.Reports.MainReport
             // choice even if their own values would go the other way.
             if (a1 > 0 & a2 == 0)
             {
-                XrLabel173.Text = string.Format(Resource.GetValue("MyResource", "varvalue1"), (object)a1);
+                XrLabel173.Text = string.Format(Resource.GetValue("MyResource", "varvalue1"), a1);
                 XrLabel179.Text = Resource.GetValue("MyResource", "statutoryLabel");
-                XrLabel171.Text = string.Format(Resource.GetValue("MyResource", "varvalue1"), (object)x1);
-                XrLabel177.Text = string.Format(Resource.GetValue("MyResource", "varvalue1"), (object)y1);
+                XrLabel171.Text = string.Format(Resource.GetValue("MyResource", "varvalue1"), x1);
+                XrLabel177.Text = string.Format(Resource.GetValue("MyResource", "varvalue1"), y1);
             }
             else
             {
-                XrLabel173.Text = string.Format(Resource.GetValue("MyResource", "varvalue1"), (object)a2);
+                XrLabel173.Text = string.Format(Resource.GetValue("MyResource", "varvalue1"), a2);
                 XrLabel179.Text = Resource.GetValue("MyResource", "amendmentLabel");
-                XrLabel171.Text = string.Format(Resource.GetValue("MyResource", "varvalue1"), (object)x2);
-                XrLabel177.Text = string.Format(Resource.GetValue("MyResource", "varvalue1"), (object)y2);
+                XrLabel171.Text = string.Format(Resource.GetValue("MyResource", "varvalue1"), x2);
+                XrLabel177.Text = string.Format(Resource.GetValue("MyResource", "varvalue1"), y2);
             }
         }
 
