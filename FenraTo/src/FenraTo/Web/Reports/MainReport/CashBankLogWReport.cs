@@ -18,7 +18,7 @@ namespace FenraTo.Web.Reports.MainReport
     private double debitamount = 0.0;
     private double creditamount = 0.0;
     private double diff = 0.0;
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
     private double debitamount1;
     private double creditamount1;
     private DetailBand Detail;
@@ -146,7 +146,7 @@ namespace FenraTo.Web.Reports.MainReport
       // download folder.
       dataSet.ReadXml(CashBankLogWReport.ResolveInputPath(BLL.bllBase.getDownloadPath("", false), this.Parameters["p_xmlinput"].Value?.ToString()));
       // Only the ACCTrnTran table is bound. Other tables in the file are ignored.
-      this.DataSource = (object) dataSet.Tables["ACCTrnTran"];
+      this.DataSource = dataSet.Tables["ACCTrnTran"];
     }
 
     private static string ResolveInputPath(string basePath, string fileName)
@@ -176,22 +176,22 @@ namespace FenraTo.Web.Reports.MainReport
       // The running total and the new row amount are each rounded to two decimals before they are
       // added, so the total grows in whole cents. For example, 10.005 and 2.344 become 10.01 and
       // 2.34, giving 12.35.
-      double num1 = Convert.ToDouble(this.debitamount.ToString("0.00", (IFormatProvider) CultureInfo.InvariantCulture), (IFormatProvider) CultureInfo.InvariantCulture);
-      double num2 = Convert.ToDouble(this.debitamount1.ToString("0.00", (IFormatProvider) CultureInfo.InvariantCulture), (IFormatProvider) CultureInfo.InvariantCulture);
+      double num1 = Convert.ToDouble(this.debitamount.ToString("0.00", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
+      double num2 = Convert.ToDouble(this.debitamount1.ToString("0.00", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
       this.debitamount = num1 + num2;
-      double num3 = Convert.ToDouble(this.creditamount.ToString("0.00", (IFormatProvider) CultureInfo.InvariantCulture), (IFormatProvider) CultureInfo.InvariantCulture);
-      double num4 = Convert.ToDouble(this.creditamount1.ToString("0.00", (IFormatProvider) CultureInfo.InvariantCulture), (IFormatProvider) CultureInfo.InvariantCulture);
+      double num3 = Convert.ToDouble(this.creditamount.ToString("0.00", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
+      double num4 = Convert.ToDouble(this.creditamount1.ToString("0.00", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
       this.creditamount = num3 + num4;
       // A positive difference is shown as a debit balance and a negative one as a credit balance.
       // For example, debits of 150.00 and credits of 200.00 give "50.00 Cr".
       this.diff = this.debitamount - this.creditamount;
       // When the difference is exactly zero, the balance is shown as 0.00.
       if (this.diff > 0.0)
-        this.loDrCrTotal = Math.Abs(Convert.ToDouble(this.diff)).ToString("0.00", (IFormatProvider) CultureInfo.InvariantCulture) + " Dr";
+        this.loDrCrTotal = Math.Abs(Convert.ToDouble(this.diff)).ToString("0.00", CultureInfo.InvariantCulture) + " Dr";
       else if (this.diff < 0.0)
-        this.loDrCrTotal = Math.Abs(Convert.ToDouble(this.diff * -1.0)).ToString("0.00", (IFormatProvider) CultureInfo.InvariantCulture) + " Cr";
+        this.loDrCrTotal = Math.Abs(Convert.ToDouble(this.diff * -1.0)).ToString("0.00", CultureInfo.InvariantCulture) + " Cr";
       else
-        this.loDrCrTotal = 0.0.ToString("0.00", (IFormatProvider) CultureInfo.InvariantCulture);
+        this.loDrCrTotal = 0.0.ToString("0.00", CultureInfo.InvariantCulture);
     }
 
     /// <summary>
@@ -200,7 +200,7 @@ namespace FenraTo.Web.Reports.MainReport
     /// </summary>
     private void c_Balance_SummaryGetResult(object sender, SummaryGetResultEventArgs e)
     {
-      e.Result = (object) this.loDrCrTotal;
+      e.Result = this.loDrCrTotal;
       this.xrTableCell4.Text = e.Result.ToString();
       e.Handled = true;
     }
