@@ -120,7 +120,7 @@ namespace FenraTo.Web.Reports
                 // The data is reloaded whenever MarginDeclPath has a value, even if CozDataSource
                 // already holds tables, so a non-empty path always replaces the current DataSet
                 // with a fresh one read from XML.
-                if (((DataSet)CozDataSource) == null || ((DataSet)CozDataSource).Tables.Count < 1 || (MarginDeclPath.Value) != "")
+                if (CozDataSource == null || CozDataSource.Tables.Count < 1 || (MarginDeclPath.Value) != "")
                 {
                     CozDataSource = new DataSet();
 
@@ -566,13 +566,13 @@ namespace FenraTo.Web.Reports
                         String cdslMail = "";
                         // For these firms, the CDSL address is the first non-blank EXCINFO value
                         // in XObject, not part 12 of the company string.
-                        if (((DataSet)CozDataSource) != null && ((DataSet)CozDataSource).Tables.Contains("XObject"))
+                        if (CozDataSource != null && CozDataSource.Tables.Contains("XObject"))
                         {
-                            for (int i = 0; i < ((DataSet)CozDataSource).Tables["XObject"].Rows.Count; i++)
+                            for (int i = 0; i < CozDataSource.Tables["XObject"].Rows.Count; i++)
                             {
-                                if (!string.IsNullOrWhiteSpace(Convert.ToString(((DataSet)CozDataSource).Tables["XObject"].Rows[i]["EXCINFO"])))
+                                if (!string.IsNullOrWhiteSpace(Convert.ToString(CozDataSource.Tables["XObject"].Rows[i]["EXCINFO"])))
                                 {
-                                    cdslMail = Convert.ToString(((DataSet)CozDataSource).Tables["XObject"].Rows[i]["EXCINFO"]);
+                                    cdslMail = Convert.ToString(CozDataSource.Tables["XObject"].Rows[i]["EXCINFO"]);
                                     break;
                                 }
                             }
@@ -637,32 +637,32 @@ namespace FenraTo.Web.Reports
                 // can use the same column name in every table. Only the presence of BANKNAME in
                 // CMS_BankMandate_Detail is checked, and the other tables are then renamed on the
                 // assumption that they follow the same layout.
-                if (((DataSet)CozDataSource).Tables["CMS_BankMandate_Detail"].Columns.Contains("BANKNAME"))
+                if (CozDataSource.Tables["CMS_BankMandate_Detail"].Columns.Contains("BANKNAME"))
                 {
-                    ((DataSet)CozDataSource).Tables["CMS_BankMandate_Detail"].Columns["BANKNAME"].ColumnName = "BANK_NAME";
-                    ((DataSet)CozDataSource).Tables["CMS_BankMandate_Detail"].Columns["ACCTYPE"].ColumnName = "BANK_CODE";
-                    ((DataSet)CozDataSource).Tables["Table1"].Columns["BANKNAME"].ColumnName = "BANK_NAME";
-                    ((DataSet)CozDataSource).Tables["CBSL_BankMandate_Detail"].Columns["3"].ColumnName = "BANK_NAME";
-                    ((DataSet)CozDataSource).Tables["CBSL_BankMandate_Detail1"].Columns["3"].ColumnName = "BANK_NAME";
-                    ((DataSet)CozDataSource).Tables["CBSL_BankMandate_Detail1"].Columns["ACCTYPE"].ColumnName = "BANK_CODE";
-                    ((DataSet)CozDataSource).Tables["Table2"].Columns["BANKNAME"].ColumnName = "BANK_NAME";
-                    ((DataSet)CozDataSource).Tables["Table2"].Columns["BANK_CODE"].ColumnName = "BANK_CODE";
+                    CozDataSource.Tables["CMS_BankMandate_Detail"].Columns["BANKNAME"].ColumnName = "BANK_NAME";
+                    CozDataSource.Tables["CMS_BankMandate_Detail"].Columns["ACCTYPE"].ColumnName = "BANK_CODE";
+                    CozDataSource.Tables["Table1"].Columns["BANKNAME"].ColumnName = "BANK_NAME";
+                    CozDataSource.Tables["CBSL_BankMandate_Detail"].Columns["3"].ColumnName = "BANK_NAME";
+                    CozDataSource.Tables["CBSL_BankMandate_Detail1"].Columns["3"].ColumnName = "BANK_NAME";
+                    CozDataSource.Tables["CBSL_BankMandate_Detail1"].Columns["ACCTYPE"].ColumnName = "BANK_CODE";
+                    CozDataSource.Tables["Table2"].Columns["BANKNAME"].ColumnName = "BANK_NAME";
+                    CozDataSource.Tables["Table2"].Columns["BANK_CODE"].ColumnName = "BANK_CODE";
                 }
 
                 // Table6 is checked on its own because its column "3" can be present whether or
                 // not the other tables were renamed above.
-                if (((DataSet)CozDataSource).Tables["Table6"].Columns.Contains("3"))
+                if (CozDataSource.Tables["Table6"].Columns.Contains("3"))
                 {
-                    ((DataSet)CozDataSource).Tables["Table6"].Columns["3"].ColumnName = "BANK_NAME";
+                    CozDataSource.Tables["Table6"].Columns["3"].ColumnName = "BANK_NAME";
                 }
                 // DataRelation requires the parent and child tables to share a Locale, and the
                 // relations below all use BANK as the parent. Setting every table to en-US keeps
                 // them consistent. This is forced for the listed firms, and for any data set whose
                 // BANK table was read with another culture.
                 if (clientInfo.FirmNumber == "522269" || clientInfo.FirmNumber == "10206" || clientInfo.FirmNumber == "10227"
-                    || clientInfo.FirmNumber == "12402" || ((DataSet)CozDataSource).Tables["BANK"].Locale.IetfLanguageTag != "en-US")
+                    || clientInfo.FirmNumber == "12402" || CozDataSource.Tables["BANK"].Locale.IetfLanguageTag != "en-US")
                 {
-                    foreach (DataTable tab in ((DataSet)CozDataSource).Tables)
+                    foreach (DataTable tab in CozDataSource.Tables)
                         tab.Locale = CultureInfo.GetCultureInfo("en-US");
                 }
 
@@ -675,70 +675,70 @@ namespace FenraTo.Web.Reports
                 // relation name must match its band's DataMember string exactly, or the band binds
                 // to nothing.
                 DataRelation relation1 = new DataRelation(Relationiship_Str_1,
-                                     ((DataSet)CozDataSource).Tables["BANK"].Columns["BANK_NAME"],
-                                     ((DataSet)CozDataSource).Tables["CMS_BankMandate_Detail1"].Columns["BANK_NAME"]);
+                                     CozDataSource.Tables["BANK"].Columns["BANK_NAME"],
+                                     CozDataSource.Tables["CMS_BankMandate_Detail1"].Columns["BANK_NAME"]);
                 String Relationiship_Str_2 = "xrSubreport2";
                 DataRelation relation2 = new DataRelation(Relationiship_Str_2,
-                                        ((DataSet)CozDataSource).Tables["BANK"].Columns["BANK_NAME"],
-                                        ((DataSet)CozDataSource).Tables["Table5"].Columns["BANK_NAME"]);
+                                        CozDataSource.Tables["BANK"].Columns["BANK_NAME"],
+                                        CozDataSource.Tables["Table5"].Columns["BANK_NAME"]);
 
                 DataRelation relation3 = null;
                 // The optional relations are built only when the child table has rows. When it is
                 // empty, the variable stays null.
-                if (((DataSet)CozDataSource).Tables["CBSL_BankMandate_Detail"].Rows.Count > 0)
+                if (CozDataSource.Tables["CBSL_BankMandate_Detail"].Rows.Count > 0)
                 {
                     String Relationiship_Str_3 = "xrSubReportCMS_BankMandate";
                     relation3 = new DataRelation(Relationiship_Str_3,
-                                                                        ((DataSet)CozDataSource).Tables["BANK"].Columns["BANK_NAME"],
-                                                                        ((DataSet)CozDataSource).Tables["CBSL_BankMandate_Detail"].Columns["BANK_NAME"]);
+                                                                        CozDataSource.Tables["BANK"].Columns["BANK_NAME"],
+                                                                        CozDataSource.Tables["CBSL_BankMandate_Detail"].Columns["BANK_NAME"]);
                 }
                 DataRelation relation4 = null;
-                if (((DataSet)CozDataSource).Tables["CBSL_BankMandate_Detail1"].Rows.Count > 0)
+                if (CozDataSource.Tables["CBSL_BankMandate_Detail1"].Rows.Count > 0)
                 {
                     String Relationiship_Str_4 = "xrSubReportCMS_BankMandate1";
                     relation4 = new DataRelation(Relationiship_Str_4,
-                                                                        ((DataSet)CozDataSource).Tables["BANK"].Columns["BANK_NAME"],
-                                                                        ((DataSet)CozDataSource).Tables["CBSL_BankMandate_Detail1"].Columns["BANK_NAME"]);
+                                                                        CozDataSource.Tables["BANK"].Columns["BANK_NAME"],
+                                                                        CozDataSource.Tables["CBSL_BankMandate_Detail1"].Columns["BANK_NAME"]);
                 }
 
                 DataRelation relation5 = null;
-                if (((DataSet)CozDataSource).Tables["CMS_BankMandate_Detail"].Rows.Count > 0)
+                if (CozDataSource.Tables["CMS_BankMandate_Detail"].Rows.Count > 0)
                 {
                     String Relationiship_Str_5 = "xrSubReportCMS_BankMandate2";
                     relation5 = new DataRelation(Relationiship_Str_5,
-                                                                        ((DataSet)CozDataSource).Tables["BANK"].Columns["BANK_NAME"],
-                                                                        ((DataSet)CozDataSource).Tables["CMS_BankMandate_Detail"].Columns["BANK_NAME"]);
+                                                                        CozDataSource.Tables["BANK"].Columns["BANK_NAME"],
+                                                                        CozDataSource.Tables["CMS_BankMandate_Detail"].Columns["BANK_NAME"]);
                 }
 
                 DataRelation relation6 = null;
-                if (((DataSet)CozDataSource).Tables["Table3"].Rows.Count > 0)
+                if (CozDataSource.Tables["Table3"].Rows.Count > 0)
                 {
                     String Relationiship_Str_6 = "xrSubReportCBSL_BankMandate1";
 
                     relation6 = new DataRelation(Relationiship_Str_6,
-                                                                         ((DataSet)CozDataSource).Tables["BANK"].Columns["BANK_NAME"],
-                                                                         ((DataSet)CozDataSource).Tables["Table3"].Columns["BANK_NAME"]);
+                                                                         CozDataSource.Tables["BANK"].Columns["BANK_NAME"],
+                                                                         CozDataSource.Tables["Table3"].Columns["BANK_NAME"]);
                 }
 
                 DataRelation relation7 = null;
-                if (((DataSet)CozDataSource).Tables["Table6"].Rows.Count > 0)
+                if (CozDataSource.Tables["Table6"].Rows.Count > 0)
                 {
                     String Relationiship_Str_7 = "xrSubReportCBSL_BankMandate2";
                     // The trailing false tells the relation not to create constraints, so rows in
                     // Table6 do not have to match a BANK_NAME in BANK. The other relations use the
                     // default, which creates the constraints.
                     relation7 = new DataRelation(Relationiship_Str_7,
-                                                                        ((DataSet)CozDataSource).Tables["BANK"].Columns["BANK_NAME"],
-                                                                        ((DataSet)CozDataSource).Tables["Table6"].Columns["BANK_NAME"], false);
+                                                                        CozDataSource.Tables["BANK"].Columns["BANK_NAME"],
+                                                                        CozDataSource.Tables["Table6"].Columns["BANK_NAME"], false);
                 }
 
-                ((DataSet)CozDataSource).Relations.Add(relation1);
-                ((DataSet)CozDataSource).Relations.Add(relation2);
-                if (relation3 != null) ((DataSet)CozDataSource).Relations.Add(relation3);
-                if (relation4 != null) ((DataSet)CozDataSource).Relations.Add(relation4);
-                if (relation5 != null) ((DataSet)CozDataSource).Relations.Add(relation5);
-                if (relation6 != null) ((DataSet)CozDataSource).Relations.Add(relation6);
-                if (relation7 != null) ((DataSet)CozDataSource).Relations.Add(relation7);
+                CozDataSource.Relations.Add(relation1);
+                CozDataSource.Relations.Add(relation2);
+                if (relation3 != null) CozDataSource.Relations.Add(relation3);
+                if (relation4 != null) CozDataSource.Relations.Add(relation4);
+                if (relation5 != null) CozDataSource.Relations.Add(relation5);
+                if (relation6 != null) CozDataSource.Relations.Add(relation6);
+                if (relation7 != null) CozDataSource.Relations.Add(relation7);
 
                 // The report and every detail band share the same DataSet instance. Each band's
                 // DataMember then follows one relation from BANK to its child table.
@@ -767,9 +767,9 @@ namespace FenraTo.Web.Reports
                 #region DP-trans lic details
 
                 ////*******TRANS/DP LIC Details*******////////
-                detailText1 = ((((DataSet)CozDataSource).Tables["XObject"].Rows[0])["BPSEBILICNO"]).ToString().Trim();
-                detailText2 = ((((DataSet)CozDataSource).Tables["XObject"].Rows[0])["BPSEBIOFFICE"]).ToString().Trim();
-                detailText3 = ((((DataSet)CozDataSource).Tables["XObject"].Rows[0])["BPEMAILID"]).ToString().Trim();
+                detailText1 = ((CozDataSource.Tables["XObject"].Rows[0])["BPSEBILICNO"]).ToString().Trim();
+                detailText2 = ((CozDataSource.Tables["XObject"].Rows[0])["BPSEBIOFFICE"]).ToString().Trim();
+                detailText3 = ((CozDataSource.Tables["XObject"].Rows[0])["BPEMAILID"]).ToString().Trim();
 
                 if (Parameters["S_CLTYPE"].Value.ToString().Trim() == "CMSM")
                 {
@@ -799,9 +799,9 @@ namespace FenraTo.Web.Reports
                 // Text from XObject is added to the instance fields exchangeText, sebiRegnText and
                 // the others with +=. These fields are not cleared in this method, so calling it
                 // twice on the same instance adds the same text twice.
-                for (int i = 0; i < ((DataSet)CozDataSource).Tables["XObject"].Rows.Count; i++)
+                for (int i = 0; i < CozDataSource.Tables["XObject"].Rows.Count; i++)
                 {
-                    DataRow infoRow = ((DataSet)CozDataSource).Tables["XObject"].Rows[i];
+                    DataRow infoRow = CozDataSource.Tables["XObject"].Rows[i];
 
                     String excInfo = infoRow["EXCINFO"].ToString();
                     // Only the first 12 characters of EXCINFO are used to test whether the row has

@@ -8,7 +8,7 @@ namespace FenraTo.Web.Reports {
 			 double amount = Convert.ToDouble(string.IsNullOrWhiteSpace(xrDrCrAmount.Text) ? @"0" + xrDrCrAmount.Text : xrDrCrAmount.Text );
 
 			// Zero amounts are shown as an empty cell.
-			if (amount==(double) 0) {
+			if (amount==0) {
 				xrDrCrAmount.Text = @"";
 			}
 			else {
