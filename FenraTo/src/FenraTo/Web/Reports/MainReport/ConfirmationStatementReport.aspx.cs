@@ -224,7 +224,7 @@ namespace FenraTo.Web.Reports.MainReport
             }
             // pCntType must hold an integer string. Otherwise Convert.ToInt32 throws. The value 1
             // turns on the sales subreport and its relation.
-            if (Convert.ToInt32(((Object)this.Parameters["pCntType"].Value).ToString().Trim()) == 1)
+            if (Convert.ToInt32(this.Parameters["pCntType"].Value.ToString().Trim()) == 1)
             {
                 this.subReport1.Visible = true;
             }
@@ -235,7 +235,7 @@ namespace FenraTo.Web.Reports.MainReport
 
             // pTotalCurrBalance must read "True" or "False" (any case), or Convert.ToBoolean
             // throws.
-            if (!(Convert.ToBoolean(((Object)this.Parameters["pTotalCurrBalance"].Value).ToString().Trim())))
+            if (!(Convert.ToBoolean(this.Parameters["pTotalCurrBalance"].Value.ToString().Trim())))
             {
                 this.trxtPageTotTitle.Visible = false;
                 this.TotalAmt.Visible = false;
@@ -302,7 +302,7 @@ namespace FenraTo.Web.Reports.MainReport
                             DataTable)(this.ds.Tables["result"])).Columns["ACCOUNT_NO"], ((DataTable)(this.ds.Tables["PdfSAFEXLoc"])).Columns["cn_number"]);
                     this.ds.Relations.Add(drel);
                 }
-                if (Convert.ToInt32(((Object)this.Parameters["pCntType"].Value).ToString().Trim()) == 1)
+                if (Convert.ToInt32(this.Parameters["pCntType"].Value.ToString().Trim()) == 1)
                 {
                     if (!this.ds.Relations.Contains("SalesRelation"))
                     {
@@ -350,7 +350,7 @@ namespace FenraTo.Web.Reports.MainReport
             // then by order line.
             ds.Tables[0].DefaultView.Sort = "ACCOUNT_NO, ORDLINE";
             this.DataSource = ds;
-            if (Convert.ToInt32(((Object)this.Parameters["pCntType"].Value).ToString().Trim()) == 1)
+            if (Convert.ToInt32(this.Parameters["pCntType"].Value.ToString().Trim()) == 1)
             {
                 this.subReport1.DataMember = "SalesRelation";
                 this.subReport1.DataSource = this.DataSource;

@@ -120,7 +120,7 @@ namespace FenraTo.Web.Reports.SystemSuppport
             // to Column10. Any other column is not shown.
             dt.TableName = "Table1"; 
 
-            DataSource = (object)dt;
+            DataSource = dt;
         }
 
         protected override void Dispose(bool disposing)
