@@ -35,9 +35,9 @@ namespace SolvoRa.Report.Report
 
                 // When lcFileName is blank, clentId stays empty and the file read below is
                 // skipped.
-                if (((object)this.lcFileName.Value).ToString().Trim() != string.Empty)
+                if (this.lcFileName.Value.ToString().Trim() != string.Empty)
                 {
-                    String fileName = ((object)this.lcFileName.Value).ToString();
+                    String fileName = this.lcFileName.Value.ToString();
                     clentId = BLL.bllBase.getDownloadPath("") + @"/" + Convert.ToString(fileName);
                 }
 

@@ -312,7 +312,7 @@ namespace SolvoRa.Report.Report {
             }
             System.Data.DataTable dtable = new System.Data.DataTable();
             // props = File Name on the server , File Name of the report
-            string[] props = ((object)(this.lcFileName.Value)).ToString().Split(',');
+            string[] props = this.lcFileName.Value.ToString().Split(',');
             // props[0] is the file name on the server, read from the download folder. The XML must
             // carry a schema or data that ReadXml can turn into columns, because later steps look
             // columns up by name. If the comma-separated parameter is empty, props[0] is an empty
@@ -350,8 +350,8 @@ namespace SolvoRa.Report.Report {
             // The settlement labels show, and the panel and header grow, only when both settlement
             // parameters are non-empty. If just one end is given, the default heights from above
             // stay.
-            if ((((object)(this.hdSettlement.Value)).ToString() != string.Empty)
-                        && (((object)(this.hdSettlementTo.Value)).ToString() != string.Empty)) {
+            if ((this.hdSettlement.Value.ToString() != string.Empty)
+                        && (this.hdSettlementTo.Value.ToString() != string.Empty)) {
                 this.xrLabel21.Visible = true;
                 this.xrLabel13.Visible = true;
                 this.xrLabel16.Visible = true;
