@@ -216,7 +216,7 @@ namespace SolvoRa.Report.Report.MainReport
 
                 List<string> EmailList = new List<string>();
 
-                string ClientList1 = ((Object)Parameters["xrp121"].Value).ToString().Trim();
+                string ClientList1 = Parameters["xrp121"].Value.ToString().Trim();
 
                 if (string.IsNullOrWhiteSpace(ClientList1))
                     xrp121.Visible = false;

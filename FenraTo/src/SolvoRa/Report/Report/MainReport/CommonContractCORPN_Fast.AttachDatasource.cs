@@ -141,7 +141,7 @@ namespace SolvoRa.Report.Report.MainReport
                 DataTable footerTable = docFile.Tables["Footer"];
                 var testlist = new List<string>();
 
-                string language = ((object)Parameters["language"].Value).ToString().Trim();
+                string language = Parameters["language"].Value.ToString().Trim();
 
                 if (string.IsNullOrWhiteSpace(language)) Footer.Visible = false;
 

@@ -156,11 +156,11 @@ namespace SolvoRa.Report.Report.MainReport
                     double.TryParse(Convert.ToString(GetCurrentColumnValue("MaxBrok")), out conRef);
                 }
 
-                var marketType = ((object)GetCurrentColumnValue("MarketType")).ToString();
-                var contractNo = ((object)GetCurrentColumnValue("ContractNo")).ToString().Trim();
-                var securityName = ((object)GetCurrentColumnValue("SecurityName")).ToString().Trim();
-                var securityType = ((object)GetCurrentColumnValue("SecurityType")).ToString().Trim();
-                var exchangeTran = ((object)GetCurrentColumnValue("ExchangeTran")).ToString();                
+                var marketType = GetCurrentColumnValue("MarketType").ToString();
+                var contractNo = GetCurrentColumnValue("ContractNo").ToString().Trim();
+                var securityName = GetCurrentColumnValue("SecurityName").ToString().Trim();
+                var securityType = GetCurrentColumnValue("SecurityType").ToString().Trim();
+                var exchangeTran = GetCurrentColumnValue("ExchangeTran").ToString();                
                 var clientId = Convert.ToString(GetCurrentColumnValue("CLTDPId")).Trim();
 
                 currentSummary.Exchange = $"{securityType} | {securityName} | {exchangeTran}";

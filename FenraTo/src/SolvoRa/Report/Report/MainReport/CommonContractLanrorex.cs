@@ -165,7 +165,7 @@ namespace SolvoRa.Report.Report.MainReport {
                     lstSummaryHelpers.Add(Trademcx);
                 }
                 string ParameterValue = Convert.ToString(Parameters["SEXAppend"].Value);
-                StrClientCode = ((object)Parameters["ClientCodeText"].Value).ToString().Trim();
+                StrClientCode = Parameters["ClientCodeText"].Value.ToString().Trim();
                 // Test mode uses the GST summary and also fills the GST details subreport;
                 // otherwise only the plain summary is shown.
                 if (Convert.ToInt64(Parameters["IsTest"].Value) == 1) {

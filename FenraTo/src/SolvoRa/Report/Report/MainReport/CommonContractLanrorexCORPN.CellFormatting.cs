@@ -65,9 +65,9 @@ namespace SolvoRa.Report.Report.MainReport
 
         private void SetInvoiceDetails_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            this.c74247d7b1a041c7f919f59e76657be9f = ((object)base.GetCurrentColumnValue("BillingInvoiceNo")).ToString();
-            this.ceab3d46ed24f5a1b37abe8660902809f = System.Convert.ToInt32((object)base.GetCurrentColumnValue("BillingInvoicePrintingId"));
-            this.cf7cb99237034c68fd8dcf4e6978532ee = System.Convert.ToDateTime(((object)base.GetCurrentColumnValue("BillingInvoiceDate")).ToString());
+            this.c74247d7b1a041c7f919f59e76657be9f = base.GetCurrentColumnValue("BillingInvoiceNo").ToString();
+            this.ceab3d46ed24f5a1b37abe8660902809f = System.Convert.ToInt32(base.GetCurrentColumnValue("BillingInvoicePrintingId"));
+            this.cf7cb99237034c68fd8dcf4e6978532ee = System.Convert.ToDateTime(base.GetCurrentColumnValue("BillingInvoiceDate").ToString());
         }
 
         private void Detail_CON_PR_PrintRow(object sender, System.ComponentModel.CancelEventArgs e)
@@ -76,7 +76,7 @@ namespace SolvoRa.Report.Report.MainReport
             {
                 // Penalty labels are shown only when PenalAmount equals exactly 1.0. Their band
                 // resets them to hidden, and this handler only ever turns them on.
-                if (System.Convert.ToDouble((object)base.GetCurrentColumnValue("PenalAmount")) == 1.0)
+                if (System.Convert.ToDouble(base.GetCurrentColumnValue("PenalAmount")) == 1.0)
                 {
                     this.c211fa316a41eaa4b258a2816dbd1d4d2.Visible = this.c26517784e1c9720c46469b850fb48500.Visible = true;
                 }
@@ -102,7 +102,7 @@ namespace SolvoRa.Report.Report.MainReport
 
         private void InvoiceTable_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            string billingInvoiceNo = ((object)base.GetCurrentColumnValue("BillingInvoiceNo")).ToString();
+            string billingInvoiceNo = base.GetCurrentColumnValue("BillingInvoiceNo").ToString();
             List<Model.MainReport.CpmmonContractEntity> createReport_List_ara_detailTable = new List<Model.MainReport.CpmmonContractEntity>();
             // Picks the entity rows for the current invoice. Their distinct billing item codes
             // then choose which rows the subreport shows.
@@ -143,28 +143,28 @@ namespace SolvoRa.Report.Report.MainReport
         {
             // Branch details print only when the showCompInfo parameter is 1. Otherwise the
             // designer text stays as it is.
-            if (System.Convert.ToInt64((object)base.Parameters["showCompInfo"].Value) == 1L)
-                this.cc8fc4e9ff31bb80e154a69f9959e97d8.Text = "Main Branch: " + ((object)base.GetCurrentColumnValue("CompanyName")).ToString();
+            if (System.Convert.ToInt64(base.Parameters["showCompInfo"].Value) == 1L)
+                this.cc8fc4e9ff31bb80e154a69f9959e97d8.Text = "Main Branch: " + base.GetCurrentColumnValue("CompanyName").ToString();
         }
 
         private void CompanyMobile_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (System.Convert.ToInt64((object)base.Parameters["showCompInfo"].Value) == 1L)
+            if (System.Convert.ToInt64(base.Parameters["showCompInfo"].Value) == 1L)
             {
                 // Going through a double drops leading zeros. A value that is zero or not numeric
                 // is blank or throws.
-                double mobile = System.Convert.ToDouble(((object)base.GetCurrentColumnValue("Mobile")).ToString());
+                double mobile = System.Convert.ToDouble(base.GetCurrentColumnValue("Mobile").ToString());
                 // A Mobile value of 0 prints nothing after the comma, but the comma and space are
                 // still written.
                 string mobileText = mobile.ToString().Trim() == "0" ? "" : mobile.ToString().Trim();
-                this.cd233dbf12528f10f694059b6e82a39dc.Text = "Mob No: " + ((object)base.GetCurrentColumnValue("MobileNo")).ToString() + ", " + mobileText;
+                this.cd233dbf12528f10f694059b6e82a39dc.Text = "Mob No: " + base.GetCurrentColumnValue("MobileNo").ToString() + ", " + mobileText;
             }
         }
 
         private void CompanyEmail_BeforePrint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (System.Convert.ToInt64((object)base.Parameters["showCompInfo"].Value) == 1L)
-                this.c0ffadf7cb516adc7d1badfa4206146ec.Text = "Email: " + System.Convert.ToString(((object)base.GetCurrentColumnValue("Email")).ToString());
+            if (System.Convert.ToInt64(base.Parameters["showCompInfo"].Value) == 1L)
+                this.c0ffadf7cb516adc7d1badfa4206146ec.Text = "Email: " + System.Convert.ToString(base.GetCurrentColumnValue("Email").ToString());
         }
 
         protected override void Dispose(bool disposing)

@@ -70,11 +70,11 @@ namespace SolvoRa.Report.Report.MainReport
                 {
                     Double.TryParse(Convert.ToString(GetCurrentColumnValue("ExchangeRate")), out exchangerate);
                 }
-                string exch = ((object)GetCurrentColumnValue("Bourse")).ToString();
-                string seg = ((object)GetCurrentColumnValue("Segment")).ToString();
-                string product = ((object)GetCurrentColumnValue("Product")).ToString();
-                string symbol = ((object)GetCurrentColumnValue("Symbol")).ToString();
-                string series = ((object)GetCurrentColumnValue("Series")).ToString();
+                string exch = GetCurrentColumnValue("Bourse").ToString();
+                string seg = GetCurrentColumnValue("Segment").ToString();
+                string product = GetCurrentColumnValue("Product").ToString();
+                string symbol = GetCurrentColumnValue("Symbol").ToString();
+                string series = GetCurrentColumnValue("Series").ToString();
                 // Exchange and Exch_BT_Product get the same text, for example "ABC-EQ-CNC", built
                 // from symbol, series and product.
                 currentSummary.Exchange = string.Format("{0}-{1}-{2}", symbol, series, product);

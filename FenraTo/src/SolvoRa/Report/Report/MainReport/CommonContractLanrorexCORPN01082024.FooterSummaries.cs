@@ -274,15 +274,15 @@ namespace SolvoRa.Report.Report.MainReport
                 double QuantityRS = 0;
                 // Quantity is read only when DealType has no "N" in it. Otherwise QuantityRS stays
                 // 0 when it goes to Summary_Calculation.
-                if (!((object)GetCurrentColumnValue("DealType")).ToString().Contains("N"))
+                if (!GetCurrentColumnValue("DealType").ToString().Contains("N"))
                 {
                     bool _SumQuantityRS = double.TryParse(Convert.ToString(GetCurrentColumnValue("Quantity")), out QuantityRS);
                 }
-                string LedgerName = ((object)GetCurrentColumnValue("LedgerName")).ToString();
-                string LegalIdType = ((object)GetCurrentColumnValue("LedgerStampCode")).ToString();
-                string Exchange = ((object)GetCurrentColumnValue("Exchange")).ToString();
-                string Product = ((object)GetCurrentColumnValue("Product")).ToString();
-                string ExpiryDate = ((object)GetCurrentColumnValue("ExpiryDate")).ToString();
+                string LedgerName = GetCurrentColumnValue("LedgerName").ToString();
+                string LegalIdType = GetCurrentColumnValue("LedgerStampCode").ToString();
+                string Exchange = GetCurrentColumnValue("Exchange").ToString();
+                string Product = GetCurrentColumnValue("Product").ToString();
+                string ExpiryDate = GetCurrentColumnValue("ExpiryDate").ToString();
                 currentSummary.Exchange = string.Format("{0}-{1}-{2}", Product, ExpiryDate, Exchange);
                 currentSummary.Exch_BT_Product = string.Format("{0}-{1}-{2}", Product, ExpiryDate, Exchange);
                 // The settlement date always comes from the first element, so that collection must

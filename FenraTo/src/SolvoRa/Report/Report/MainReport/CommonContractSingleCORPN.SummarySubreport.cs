@@ -85,13 +85,13 @@ namespace SolvoRa.Report.Report.MainReport
             // Labels are set only when the PAGE_REPEAT parameter is exactly 1; any other value
             // leaves the cell text unchanged.
             if (Convert.ToInt64(base.Parameters["PAGE_REPEAT"].Value) == 1)
-                cellPAGEREP.Text = "ฟอร์มที่ " + Convert.ToString(((object)base.GetCurrentColumnValue("PAGE_REPEAT")).ToString());
+                cellPAGEREP.Text = "ฟอร์มที่ " + Convert.ToString(base.GetCurrentColumnValue("PAGE_REPEAT").ToString());
 
         }
         private void Inven_BeforePrint(object sender, CancelEventArgs e)
         {
             if (Convert.ToInt64(base.Parameters["PAGE_REPEAT"].Value) == 1)
-                cellPAGErep_2.Text = "1/" + Convert.ToString(((object)base.GetCurrentColumnValue("PAGE_REPEAT")).ToString());
+                cellPAGErep_2.Text = "1/" + Convert.ToString(base.GetCurrentColumnValue("PAGE_REPEAT").ToString());
         }
         /// <summary>
         /// Clean up any resources being used.

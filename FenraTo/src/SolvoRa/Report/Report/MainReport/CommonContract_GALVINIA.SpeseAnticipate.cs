@@ -347,7 +347,7 @@ namespace SolvoRa.Report.Report.MainReport
         {
             // This chooses between the truncating Double2Dig path and plain two-decimal
             // formatting, depending on whether the current Amount is empty.
-            if (String.IsNullOrWhiteSpace(((object)GetCurrentColumnValue("Amount")).ToString()))
+            if (String.IsNullOrWhiteSpace(GetCurrentColumnValue("Amount").ToString()))
                 xrAmount.Text = Double2Dig(xrAmount.Text);
             else
                 xrAmount.Text = string.Format("{0:0.##}", Convert.ToDouble(xrAmount.Text));
