@@ -298,20 +298,20 @@ namespace SolvoRa.Report.Report.MainReport
         {
             // The value is cut to two decimals, not rounded: "12.3456" gives 12.34. The input
             // may be a whole number or have any number of decimal digits.
-            string ColumnValueAsString = ((double)Convert.ToDouble(ColumnValue)).ToString().Replace(",", "");
+            string ColumnValueAsString = Convert.ToDouble(ColumnValue).ToString().Replace(",", "");
             if (ColumnValueAsString.IndexOf(".") < 0)
                 ColumnValueAsString += ".";
             ColumnValueAsString += "00";
-            return ((double)Convert.ToDouble(ColumnValueAsString.Substring(0, ColumnValueAsString.LastIndexOf(".") + 3)) + "");
+            return (Convert.ToDouble(ColumnValueAsString.Substring(0, ColumnValueAsString.LastIndexOf(".") + 3)) + "");
         }
         private void lblAmount_BeforePrint(object sender, CancelEventArgs e)
         {
             // When ComAmtBase is blank, the amount is cut to two decimals. Otherwise it is only
             // reparsed and printed as a number.
-            if (string.IsNullOrWhiteSpace(((object)GetCurrentColumnValue("ComAmtBase")).ToString()))
+            if (string.IsNullOrWhiteSpace(GetCurrentColumnValue("ComAmtBase").ToString()))
                 xrAmount.Text = Double2Dig(xrAmount.Text);
             else
-                xrAmount.Text = (double)Convert.ToDouble(xrAmount.Text) + "";
+                xrAmount.Text = Convert.ToDouble(xrAmount.Text) + "";
 
         }
 
