@@ -98,7 +98,7 @@ public partial class CommonContractMasterNew : XtraReport
 
             if (dt2.Rows.Count > 0)
             {
-                Edi.Value = (object)dt2.Rows[0]["Version"].ToString();
+                Edi.Value = dt2.Rows[0]["Version"].ToString();
                 logoSign.Value = dt2.Rows[0]["Logo"].ToString();
                 Compony.Value = dt2.Rows[0]["CompanyName"].ToString();
                 footer.Value = dt2.Rows[0]["Footer"].ToString();
@@ -109,7 +109,7 @@ public partial class CommonContractMasterNew : XtraReport
                 SignLogo = bllBase.Byte(dt2.Rows[0]["Sign"]);
 
                 Phone.Value = dt2.Rows[0]["Phone"].ToString();
-                Fax.Value = (object)("Fax " + dt2.Rows[0]["Fax"].ToString());
+                Fax.Value = "Fax " + dt2.Rows[0]["Fax"].ToString();
                 Email.Value = dt2.Rows[0]["Email"].ToString();
                 pageWidth = (short)dt2.Rows[0]["PageWidth"];
                 pageHeight = (short)dt2.Rows[0]["PageHeight"];
