@@ -35,7 +35,7 @@ namespace SolvoRa.Report.ReportService
         /// pcIsAccountingBreakup is not used here. Decmialval is passed through to the data call as
         /// a named argument.
         /// </summary>
-        private ShortLongTermCapitalGains _getShortLongTermCapitalGainsRpt(Model.ModTurnoverSC lodbParam, string pcEntityname, bool pcIsAccountingBreakup, out string tcDownloadfilename, int Decmialval = (int)1)
+        private ShortLongTermCapitalGains _getShortLongTermCapitalGainsRpt(Model.ModTurnoverSC lodbParam, string pcEntityname, bool pcIsAccountingBreakup, out string tcDownloadfilename, int Decmialval = 1)
 
         {
             Guid atGuid;
@@ -131,7 +131,7 @@ namespace SolvoRa.Report.ReportService
                                                                  string pcEntityname,
                                                                  bool pcIsAccountingBreakup,
                                                                  out string tcDownloadfilename,
-                                                                 int Decmialval = (int)1)
+                                                                 int Decmialval = 1)
         {
             Guid atGuid;
             string fileId;

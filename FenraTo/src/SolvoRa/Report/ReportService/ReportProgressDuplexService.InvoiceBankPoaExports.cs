@@ -292,7 +292,7 @@ namespace SolvoRa.Report.ReportService
             if (vFile != null)
             {
                 bllBase.WriteLog("MachineName ", "process completed " + System.DateTime.Now.ToString(), "", true, true);
-                reportStatusEntries.Add(new ReportStatus { Status = "" as string, FileName = bllBase.getDownloadPath("", false) + "" + vFile.ZipName.Replace(@".zip", @"") });
+                reportStatusEntries.Add(new ReportStatus { Status = "", FileName = bllBase.getDownloadPath("", false) + "" + vFile.ZipName.Replace(@".zip", @"") });
                 CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
             }
             CurrentUser.Dispose();
@@ -340,7 +340,7 @@ namespace SolvoRa.Report.ReportService
             aTimer.Stop();
             if (vFile != null)
             {
-                reportStatusEntries.Add(new ReportStatus { Status = "" as string, FileName = bllBase.getDownloadPath("", false) + "" + vFile.ZipName.Replace(@".zip", @""), lcList = lcList });
+                reportStatusEntries.Add(new ReportStatus { Status = "", FileName = bllBase.getDownloadPath("", false) + "" + vFile.ZipName.Replace(@".zip", @""), lcList = lcList });
                 CallVack(new ReportStatusByre { ClientDetails = Serialization.Server.Serialize(reportStatusEntries) });
             }
             _bllReportProgress.Dispose();

@@ -65,7 +65,7 @@ namespace SolvoRa.Report.ReportService
                     DataTable _dtcompanyPan = new bllLDClassLibrary(User).LD_DataTable(lcCompanySql);
                     if (_dtcompanyPan != null && _dtcompanyPan.Rows.Count > 0 && !string.IsNullOrWhiteSpace(_dtcompanyPan.Rows[0][0].ToString()))
                         lcPanNo = _dtcompanyPan.Rows[0][0].ToString();
-                    loLogoStream = new bllContracts(User).GetContractLogo((string)User.FirmNumber, User.FinancialYear, out lcFileName);
+                    loLogoStream = new bllContracts(User).GetContractLogo(User.FirmNumber, User.FinancialYear, out lcFileName);
                 }
                 DataSet XmlDataSet = new DataSet();
                 XmlDataSet.ReadXml(String.Concat(bllBase.getDownloadPath("", false), System.IO.Path.GetFileName(lcMasterPath)));

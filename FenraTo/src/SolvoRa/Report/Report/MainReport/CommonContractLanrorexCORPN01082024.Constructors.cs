@@ -28,7 +28,7 @@ namespace SolvoRa.Report.Report.MainReport
         private List<CpmmonContractEntity> olstCalcValue = null;
         private List<CpOpenPosition> olstPosition = null;
         short vFinalPageIndex = 0;
-        private short vGraphNo = (short)0;
+        private short vGraphNo = 0;
         string CBuyer = SolvoRa.BindReport.Instance.GetDisplayText(268250);
         #endregion
         #region Delegate
