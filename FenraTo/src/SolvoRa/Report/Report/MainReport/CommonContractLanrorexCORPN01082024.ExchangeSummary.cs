@@ -23,7 +23,7 @@ public partial class CommonContractLanrorexCORPN01082024 : XtraReport
         {
             #region"Globlal Declarations***********"
             listSummaryHelper = new List<SummaryHelper>();
-            segmentType = ((DevExpress.XtraReports.Parameters.Parameter)Parameters["SEGMENTTYPE"]).Value.ToString().Trim();
+            segmentType = Parameters["SEGMENTTYPE"].Value.ToString().Trim();
             #endregion
             string refno = this.GetCurrentColumnValue("CCLEARREFNO").ToString();
             List<Model.MainReport.CpmmonContractEntity> refDetails = new List<Model.MainReport.CpmmonContractEntity>();
@@ -103,7 +103,7 @@ public partial class CommonContractLanrorexCORPN01082024 : XtraReport
                             // With DEPOSITORY 1 or 2, exchange transfer charges are counted a
                             // second time in Other; the same rule applies to the RF and stamp duty
                             // branches below.
-                            if (Convert.ToInt16(((DevExpress.XtraReports.Parameters.Parameter)Parameters["DEPOSITORY"]).Value) == 1 || Convert.ToInt16(((DevExpress.XtraReports.Parameters.Parameter)Parameters["DEPOSITORY"]).Value) == 2)
+                            if (Convert.ToInt16(Parameters["DEPOSITORY"].Value) == 1 || Convert.ToInt16(Parameters["DEPOSITORY"].Value) == 2)
                             {
                                 group.Other = group.Other + rec.NetTotsl;
                             }
@@ -115,7 +115,7 @@ public partial class CommonContractLanrorexCORPN01082024 : XtraReport
                             // both.
                             group.FOOtherChrgs = group.FOOtherChrgs + rec.NetTotsl;
                             group.SebiTurnoverChg = group.SebiTurnoverChg + rec.NetTotsl;
-                            if (Convert.ToInt16(((DevExpress.XtraReports.Parameters.Parameter)Parameters["DEPOSITORY"]).Value) == 1 || Convert.ToInt16(((DevExpress.XtraReports.Parameters.Parameter)Parameters["DEPOSITORY"]).Value) == 2)
+                            if (Convert.ToInt16(Parameters["DEPOSITORY"].Value) == 1 || Convert.ToInt16(Parameters["DEPOSITORY"].Value) == 2)
                             {
                                 group.Other = group.Other + rec.NetTotsl;
                             }
@@ -124,7 +124,7 @@ public partial class CommonContractLanrorexCORPN01082024 : XtraReport
                         else if (new string[] { "DP01", "DP02", "DP03", "DP04", "DP05" }.Any(t => rec.CHARGECODE.Contains(t)))
                         {
                             group.StampDuty = group.StampDuty + rec.NetTotsl;
-                            if (Convert.ToInt16(((DevExpress.XtraReports.Parameters.Parameter)Parameters["DEPOSITORY"]).Value) == 1 || Convert.ToInt16(((DevExpress.XtraReports.Parameters.Parameter)Parameters["DEPOSITORY"]).Value) == 2)
+                            if (Convert.ToInt16(Parameters["DEPOSITORY"].Value) == 1 || Convert.ToInt16(Parameters["DEPOSITORY"].Value) == 2)
                             {
                                 group.Other = group.Other + rec.NetTotsl;
                             }
@@ -228,10 +228,10 @@ public partial class CommonContractLanrorexCORPN01082024 : XtraReport
 
             // DEPOSITORY is passed to the sub-report constructors under the name userName.
             string userName = Convert.ToString(Parameters["DEPOSITORY"].Value);
-            segmentType = ((DevExpress.XtraReports.Parameters.Parameter)Parameters["SEGMENTTYPE"]).Value.ToString().Trim();
+            segmentType = Parameters["SEGMENTTYPE"].Value.ToString().Trim();
             // REPORTFORMAT 1 selects the GST summary plus the GST details sub-report; any other
             // value uses the plain summary only.
-            if (Convert.ToInt64(((DevExpress.XtraReports.Parameters.Parameter)Parameters["REPORTFORMAT"]).Value) == 1)
+            if (Convert.ToInt64(Parameters["REPORTFORMAT"].Value) == 1)
             {
                 sum_common.ReportSource = new ContractSummaryHelperLanrorex_GST(userName, segmentType);
                 sum_common_GST.ReportSource = new ContractSummaryHelperLanrorex_GSTDetails(userName, segmentType, "");
@@ -242,7 +242,7 @@ public partial class CommonContractLanrorexCORPN01082024 : XtraReport
             // Data is bound only when at least one exchange was found; otherwise the fresh
             // sub-reports keep their default data source.
             if (listSummaryHelper.Count() > 0)
-                if (Convert.ToInt64(((DevExpress.XtraReports.Parameters.Parameter)Parameters["REPORTFORMAT"]).Value) == 1)
+                if (Convert.ToInt64(Parameters["REPORTFORMAT"].Value) == 1)
                 {
                     ((ContractSummaryHelperLanrorex_GST)this.sum_common.ReportSource).DataSource = listSummaryHelper;
                     ((ContractSummaryHelperLanrorex_GSTDetails)this.sum_common_GST.ReportSource).DataSource = listSummaryHelper;
