@@ -37,7 +37,7 @@ namespace SolvoRa.Report.Report.MainReport
                 foreach (var File in DataFile)
                 {
                     lstInfo = new List<CpmmonContractEntity>();
-                    lstInfo = Server.Deserialize((byte[])System.IO.File.ReadAllBytes(File)) as List<CpmmonContractEntity>;
+                    lstInfo = Server.Deserialize(System.IO.File.ReadAllBytes(File)) as List<CpmmonContractEntity>;
                     // The report date comes from the first row only. An empty list throws here,
                     // the catch logs it, and the method returns "" with nothing zipped.
                     cfdd32a9a731f223efff44ed7ac782fe9.Value = Convert.ToDateTime(lstInfo[0].SettlementDate).ToString("dd/MM/yyyy");

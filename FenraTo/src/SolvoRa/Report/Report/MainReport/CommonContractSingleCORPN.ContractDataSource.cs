@@ -121,7 +121,7 @@ namespace SolvoRa.Report.Report.MainReport
                 // the parent's Contract_Id and Product fields.
                 subreport1.ParameterBindings.Add(new ParameterBinding("ContractId", null, "Contract_Id"));
                 subreport1.ParameterBindings.Add(new ParameterBinding("Act_Prod", null, "Product"));
-                ((XtraReport)subreport1.ReportSource).DataSource = lstInstituteSummary1;
+                subreport1.ReportSource.DataSource = lstInstituteSummary1;
               }
               else
               {
@@ -169,7 +169,7 @@ namespace SolvoRa.Report.Report.MainReport
                 subreport2.ReportSource = new ContractDrevSummary("", "", "PT1");
                 subreport2.ParameterBindings.Add(new ParameterBinding("ContractId", null, "Contract_Id"));
                 subreport2.ParameterBindings.Add(new ParameterBinding("Act_Prod", null, "Product"));
-                ((XtraReport)subreport2.ReportSource).DataSource = lstInstituteSummary;
+                subreport2.ReportSource.DataSource = lstInstituteSummary;
               }
               else
               {
