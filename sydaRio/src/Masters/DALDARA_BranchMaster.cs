@@ -92,7 +92,7 @@ namespace sydaRio.Class.Masters
                 }
 
                 if (!String.IsNullOrEmpty(ConditionString))
-                    strMessage = strMessage + string.Format(StringTable.GetMessage(19204), ConditionFiled, ConditionString, ConditionValue);
+                    strMessage = strMessage + string.Format(StringTable.GetMessage(19204), ConditionFiled, ConditionString, ConditionValue?.Replace("'", "''"));
 
                 dtBranchMasterData = ExecuteQuery(strMessage, ref sXMLResponse);
 
