@@ -64,7 +64,7 @@ namespace sydaRio.Class.Masters
                 }
                 if (!string.IsNullOrEmpty(ConditionString))
                 {
-                    Final_MessageRequest += string.Format(StringTable.GetMessage(19204), ConditionFiled, ConditionString, ConditionValue);
+                    Final_MessageRequest += string.Format(StringTable.GetMessage(19204), ConditionFiled, ConditionString, ConditionValue?.Replace("'", "''"));
                 }
                 dt = ExecuteQuery(Final_MessageRequest, ref FamilyMaster_ResultXml);
                 if (string.Compare(FamilyMaster_ResultXml.Substring(EmbeddedResourceReader.GetConstant(13356), EmbeddedResourceReader.GetConstant(13360)), StringTable.GetMessage(205), EmbeddedResourceReader.GetConstant(13364) != 0) != EmbeddedResourceReader.GetConstant(13368))
