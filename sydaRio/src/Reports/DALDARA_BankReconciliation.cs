@@ -28,7 +28,7 @@ namespace sydaRio.Class.Reports
             {
                 LoomHolder.ValidateUserName(this, UserName); DahliaHolder.ValidatePassword(this, Password);
                 SingletonHolder087.ValidateDataString(this, DataString);
-                this.FirmNumber = FirmNumber; this.BankCode = BankCode; this.AsonDate = AsonDate; this.FinancialYear = FinancialYear;
+                this.FirmNumber = FirmNumber; this.BankCode = (BankCode ?? string.Empty).Replace("'", "''"); this.AsonDate = AsonDate; this.FinancialYear = (FinancialYear ?? string.Empty).Replace("'", "''");
                 bool LoadData = InventoryLedger.Authenticate(this, FiredFrom, ref BankReconciliation_ErrorMessage);
                 if (!LoadData) return DataSetHolder.DataSet;
                 Task[] taskArray = new Task[]{
