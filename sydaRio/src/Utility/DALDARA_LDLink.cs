@@ -738,7 +738,7 @@ namespace sydaRio.Class.Utility
                     sqlCmd = sqlCmd + StringTable.ReadString(646480);
                     sqlCmd = NotificationHub.AppendFirmNumber(sqlCmd, StringTable.ReadString(11213), WarrantyClaims.GetFirmNumber(this));
                     sqlCmd = sqlCmd + StringTable.ReadString(646517);
-                    sqlCmd = sqlCmd + InstanceHolder142.FormatParameter(StringTable.ReadString(134518), Financialyear);
+                    sqlCmd = sqlCmd + InstanceHolder142.FormatParameter(StringTable.ReadString(134518), (Financialyear ?? string.Empty).Replace("'", "''"));
                     dtResult = ExecuteQuery(sqlCmd, ref ErrorMsg);
 
                     DigestBuilder.LogInfo(dtResult, StringTable.ReadString(646570));
