@@ -19,13 +19,13 @@ namespace sydaRio.Class.Masters
                 ls_Statement = InstanceHolder073.Append(ls_Statement, StringTable.GetMessage(36808));
                 ls_Statement = NotificationHub.AppendFirmNumber(ls_Statement, StringTable.GetMessage(11213), ClientId);
                 if (!InstanceHolder103.IsBlank(Email))
-                    ls_Statement = InstanceHolder073.Append(ls_Statement, InstanceHolder142.FormatParameter(StringTable.GetMessage(31719), Email));
+                    ls_Statement = InstanceHolder073.Append(ls_Statement, InstanceHolder142.FormatParameter(StringTable.GetMessage(31719), EscapeSqlLiteral(Email)));
                 if (!InstanceHolder103.IsBlank(Notes))
-                    ls_Statement = InstanceHolder073.Append(ls_Statement, InstanceHolder142.FormatParameter(StringTable.GetMessage(31920), Notes));
+                    ls_Statement = InstanceHolder073.Append(ls_Statement, InstanceHolder142.FormatParameter(StringTable.GetMessage(31920), EscapeSqlLiteral(Notes)));
                 if (!InstanceHolder103.IsBlank(Status))
-                    ls_Statement = InstanceHolder073.Append(ls_Statement, InstanceHolder142.FormatParameter(StringTable.GetMessage(31979), Status));
+                    ls_Statement = InstanceHolder073.Append(ls_Statement, InstanceHolder142.FormatParameter(StringTable.GetMessage(31979), EscapeSqlLiteral(Status)));
                 if (!InstanceHolder103.IsBlank(Filter))
-                    ls_Statement = InstanceHolder073.Append(ls_Statement, VoucherBook.FormatExceptionMessage(StringTable.GetMessage(19204), FilterField, Filter, FilterOperator));
+                    ls_Statement = InstanceHolder073.Append(ls_Statement, VoucherBook.FormatExceptionMessage(StringTable.GetMessage(19204), FilterField, Filter, EscapeSqlLiteral(FilterOperator)));
 
                 bool lb_SkipDates = InstanceHolder100.HasValue(ref StartDate)
                     ? EmbeddedResourceReader.GetConstant(4764) != 0
@@ -73,13 +73,13 @@ namespace sydaRio.Class.Masters
                 ls_Statement = InstanceHolder073.Append(ls_Statement, StringTable.GetMessage(35813));
                 ls_Statement = NotificationHub.AppendFirmNumber(ls_Statement, StringTable.GetMessage(10702), ClientId);
                 if (!InstanceHolder103.IsBlank(Email))
-                    ls_Statement = InstanceHolder073.Append(ls_Statement, InstanceHolder142.FormatParameter(StringTable.GetMessage(31719), Email));
+                    ls_Statement = InstanceHolder073.Append(ls_Statement, InstanceHolder142.FormatParameter(StringTable.GetMessage(31719), EscapeSqlLiteral(Email)));
                 if (!InstanceHolder103.IsBlank(Notes))
-                    ls_Statement = InstanceHolder073.Append(ls_Statement, InstanceHolder142.FormatParameter(StringTable.GetMessage(31920), Notes));
+                    ls_Statement = InstanceHolder073.Append(ls_Statement, InstanceHolder142.FormatParameter(StringTable.GetMessage(31920), EscapeSqlLiteral(Notes)));
                 if (!InstanceHolder103.IsBlank(Status))
-                    ls_Statement = InstanceHolder073.Append(ls_Statement, InstanceHolder142.FormatParameter(StringTable.GetMessage(31979), Status));
+                    ls_Statement = InstanceHolder073.Append(ls_Statement, InstanceHolder142.FormatParameter(StringTable.GetMessage(31979), EscapeSqlLiteral(Status)));
                 if (!InstanceHolder103.IsBlank(Filter))
-                    ls_Statement = InstanceHolder073.Append(ls_Statement, VoucherBook.FormatExceptionMessage(StringTable.GetMessage(19204), FilterField, Filter, FilterOperator));
+                    ls_Statement = InstanceHolder073.Append(ls_Statement, VoucherBook.FormatExceptionMessage(StringTable.GetMessage(19204), FilterField, Filter, EscapeSqlLiteral(FilterOperator)));
 
                 bool lb_SkipDates = InstanceHolder100.HasValue(ref StartDate)
                     ? EmbeddedResourceReader.GetConstant(4700) != 0
@@ -123,11 +123,11 @@ namespace sydaRio.Class.Masters
                 ls_Statement = InstanceHolder073.Append(ls_Statement, StringTable.GetMessage(36506));
                 ls_Statement = InstanceHolder073.Append(ls_Statement, StringTable.GetMessage(36627));
                 if (!InstanceHolder103.IsBlank(Email))
-                    ls_Statement = InstanceHolder073.Append(ls_Statement, InstanceHolder142.FormatParameter(StringTable.GetMessage(31719), Email));
+                    ls_Statement = InstanceHolder073.Append(ls_Statement, InstanceHolder142.FormatParameter(StringTable.GetMessage(31719), EscapeSqlLiteral(Email)));
                 if (!InstanceHolder103.IsBlank(Notes))
-                    ls_Statement = InstanceHolder073.Append(ls_Statement, InstanceHolder142.FormatParameter(StringTable.GetMessage(31920), Notes));
+                    ls_Statement = InstanceHolder073.Append(ls_Statement, InstanceHolder142.FormatParameter(StringTable.GetMessage(31920), EscapeSqlLiteral(Notes)));
                 if (!InstanceHolder103.IsBlank(Status))
-                    ls_Statement = InstanceHolder073.Append(ls_Statement, InstanceHolder142.FormatParameter(StringTable.GetMessage(31979), Status));
+                    ls_Statement = InstanceHolder073.Append(ls_Statement, InstanceHolder142.FormatParameter(StringTable.GetMessage(31979), EscapeSqlLiteral(Status)));
 
                 bool lb_SkipDates = InstanceHolder100.HasValue(ref StartDate)
                     ? EmbeddedResourceReader.GetConstant(4732) != 0

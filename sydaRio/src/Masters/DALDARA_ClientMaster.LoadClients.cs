@@ -19,19 +19,19 @@ namespace sydaRio.Class.Masters
                 vSql = NotificationHub.AppendFirmNumber(vSql, StringTable.ReadString(32515), ClientId);
                 if (!InstanceHolder103.IsNullOrEmpty(Email))
                 {
-                    vSql = InstanceHolder073.Append(vSql, InstanceHolder142.FormatParameter(StringTable.ReadString(31719), Email));
+                    vSql = InstanceHolder073.Append(vSql, InstanceHolder142.FormatParameter(StringTable.ReadString(31719), EscapeSqlLiteral(Email)));
                 }
                 if (!InstanceHolder103.IsNullOrEmpty(Notes))
                 {
-                    vSql = InstanceHolder073.Append(vSql, InstanceHolder142.FormatParameter(StringTable.ReadString(31920), Notes));
+                    vSql = InstanceHolder073.Append(vSql, InstanceHolder142.FormatParameter(StringTable.ReadString(31920), EscapeSqlLiteral(Notes)));
                 }
                 if (!InstanceHolder103.IsNullOrEmpty(Status))
                 {
-                    vSql = InstanceHolder073.Append(vSql, InstanceHolder142.FormatParameter(StringTable.ReadString(31979), Status));
+                    vSql = InstanceHolder073.Append(vSql, InstanceHolder142.FormatParameter(StringTable.ReadString(31979), EscapeSqlLiteral(Status)));
                 }
                 if (!InstanceHolder103.IsNullOrEmpty(Filter))
                 {
-                    vSql = InstanceHolder073.Append(vSql, VoucherBook.FormatExceptionMessage(StringTable.ReadString(19204), FilterField, Filter, FilterOperator));
+                    vSql = InstanceHolder073.Append(vSql, VoucherBook.FormatExceptionMessage(StringTable.ReadString(19204), FilterField, Filter, EscapeSqlLiteral(FilterOperator)));
                 }
 
                 bool skipDates = InstanceHolder100.HasValue(ref StartDate)
@@ -90,19 +90,19 @@ namespace sydaRio.Class.Masters
                 vSql = NotificationHub.AppendFirmNumber(vSql, StringTable.ReadString(33445), ClientId);
                 if (!InstanceHolder103.IsNullOrEmpty(Email))
                 {
-                    vSql = InstanceHolder073.Append(vSql, InstanceHolder142.FormatParameter(StringTable.ReadString(33512), Email));
+                    vSql = InstanceHolder073.Append(vSql, InstanceHolder142.FormatParameter(StringTable.ReadString(33512), EscapeSqlLiteral(Email)));
                 }
                 if (!InstanceHolder103.IsNullOrEmpty(Notes))
                 {
-                    vSql = InstanceHolder073.Append(vSql, InstanceHolder142.FormatParameter(StringTable.ReadString(33593), Notes));
+                    vSql = InstanceHolder073.Append(vSql, InstanceHolder142.FormatParameter(StringTable.ReadString(33593), EscapeSqlLiteral(Notes)));
                 }
                 if (!InstanceHolder103.IsNullOrEmpty(Status))
                 {
-                    vSql = InstanceHolder073.Append(vSql, InstanceHolder142.FormatParameter(StringTable.ReadString(33674), Status));
+                    vSql = InstanceHolder073.Append(vSql, InstanceHolder142.FormatParameter(StringTable.ReadString(33674), EscapeSqlLiteral(Status)));
                 }
                 if (!InstanceHolder103.IsNullOrEmpty(Filter))
                 {
-                    vSql = InstanceHolder073.Append(vSql, VoucherBook.FormatExceptionMessage(StringTable.ReadString(19204), FilterField, Filter, FilterOperator));
+                    vSql = InstanceHolder073.Append(vSql, VoucherBook.FormatExceptionMessage(StringTable.ReadString(19204), FilterField, Filter, EscapeSqlLiteral(FilterOperator)));
                 }
 
                 bool skipDates = InstanceHolder100.HasValue(ref StartDate)
@@ -162,19 +162,19 @@ namespace sydaRio.Class.Masters
                 vSql = NotificationHub.AppendFirmNumber(vSql, StringTable.ReadString(34463), ClientId);
                 if (!InstanceHolder103.IsNullOrEmpty(Email))
                 {
-                    vSql = InstanceHolder073.Append(vSql, InstanceHolder142.FormatParameter(StringTable.ReadString(31719), Email));
+                    vSql = InstanceHolder073.Append(vSql, InstanceHolder142.FormatParameter(StringTable.ReadString(31719), EscapeSqlLiteral(Email)));
                 }
                 if (!InstanceHolder103.IsNullOrEmpty(Notes))
                 {
-                    vSql = InstanceHolder073.Append(vSql, InstanceHolder142.FormatParameter(StringTable.ReadString(31920), Notes));
+                    vSql = InstanceHolder073.Append(vSql, InstanceHolder142.FormatParameter(StringTable.ReadString(31920), EscapeSqlLiteral(Notes)));
                 }
                 if (!InstanceHolder103.IsNullOrEmpty(Status))
                 {
-                    vSql = InstanceHolder073.Append(vSql, InstanceHolder142.FormatParameter(StringTable.ReadString(31979), Status));
+                    vSql = InstanceHolder073.Append(vSql, InstanceHolder142.FormatParameter(StringTable.ReadString(31979), EscapeSqlLiteral(Status)));
                 }
                 if (!InstanceHolder103.IsNullOrEmpty(Filter))
                 {
-                    vSql = InstanceHolder073.Append(vSql, VoucherBook.FormatExceptionMessage(StringTable.ReadString(19204), FilterField, Filter, FilterOperator));
+                    vSql = InstanceHolder073.Append(vSql, VoucherBook.FormatExceptionMessage(StringTable.ReadString(19204), FilterField, Filter, EscapeSqlLiteral(FilterOperator)));
                 }
 
                 bool skipDates = InstanceHolder100.HasValue(ref StartDate)

@@ -59,7 +59,7 @@ namespace sydaRio.Class.Masters
                 if (!isSkipped) query = InstanceHolder073.Append(query, InstanceHolder142.FormatParameter(StringTable.GetMessage(32137), (object)EndDate));
 
                 isSkipped = InstanceHolder103.IsBlank(Filter);
-                if (!isSkipped) query = InstanceHolder073.Append(query, VoucherBook.FormatExceptionMessage(StringTable.GetMessage(32236), FilterField, EscapeSqlLiteral(Filter), FilterOperator));
+                if (!isSkipped) query = InstanceHolder073.Append(query, VoucherBook.FormatExceptionMessage(StringTable.GetMessage(32236), FilterField, EscapeSqlLiteral(Filter), EscapeSqlLiteral(FilterOperator)));
 
                 ClientTable = ExecuteQuery(query, ref LastError);
 
