@@ -75,7 +75,7 @@ namespace sydaRio.Class.Reports
                     MySqlStr += InstanceHolder142.FormatParameter(StringTable.GetMessage(18757), BranchList.Replace(StringTable.GetMessage(18780), StringTable.GetMessage(134473)));
                 }
 
-                MySqlStr += InstanceHolder142.FormatParameter(StringTable.GetMessage(134518), FinancialYear);
+                MySqlStr += InstanceHolder142.FormatParameter(StringTable.GetMessage(134518), FinancialYear?.Replace("'", "''"));
                 MySqlStr += InstanceHolder142.FormatParameter(StringTable.GetMessage(134581), FromPLDate);
                 MySqlStr += InstanceHolder142.FormatParameter(StringTable.GetMessage(134664), ToPLDate);
 
