@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Text.RegularExpressions;
 using System.Net.Sockets;
@@ -9,6 +10,7 @@ using System.Data.Common;
 using System.Runtime.CompilerServices;
 using System.Data.Sql;
 using Velmera;
+using Oracle.ManagedDataAccess.Client;
 
 public partial class BrokerageReport
 {
@@ -30,6 +32,7 @@ public partial class BrokerageReport
         string lccjoin7 = "";
         string lccjoin8 = "";
         string lccjoin9 = "";
+        List<OracleParameter> loParameters = new List<OracleParameter>();
 
         try
         {
@@ -71,23 +74,26 @@ public partial class BrokerageReport
 
             if (tcFirmfilter.Trim() != string.Empty)
             {
-                lccjoin1 += " AND A.DPCLIENTCODE IN (" + tcFirmfilter.Replace("'", "''") + ")";
-                lccjoin2 += " AND A.DPCLIENTCODE IN (" + tcFirmfilter.Replace("'", "''") + ")";
-                lccjoin3 += " AND A.DPCLIENTCODE IN (" + tcFirmfilter.Replace("'", "''") + ")";
-                lcNewJoin += " AND A.DPCLIENTCODE IN (" + tcFirmfilter.Replace("'", "''") + ")";
+                string lcFirmList = BindFilterList(tcFirmfilter, "firm", loParameters);
+                lccjoin1 += " AND A.DPCLIENTCODE IN (" + lcFirmList + ")";
+                lccjoin2 += " AND A.DPCLIENTCODE IN (" + lcFirmList + ")";
+                lccjoin3 += " AND A.DPCLIENTCODE IN (" + lcFirmList + ")";
+                lcNewJoin += " AND A.DPCLIENTCODE IN (" + lcFirmList + ")";
             }
             if (tcBranchFilter.Trim() != string.Empty)
             {
-                lccjoin4 += " AND A.DPCLIENTCODE IN (SELECT DPCLIENTCODE FROM LBDPCLIENTS INNER JOIN GBPARTIES ON( LBDPCLIENTS.LBDPCLIENTS_PARTY_CD = GBPARTIES.GBPARTIES_PARTY_CD) WHERE  GBPARTIES.GBPARTIES_GRP_CD IN (" + tcBranchFilter.Replace("'", "''") + "))";
-                lccjoin5 += " AND A.DPCLIENTCODE IN (SELECT DPCLIENTCODE FROM LBDPCLIENTS INNER JOIN GBPARTIES ON( LBDPCLIENTS.LBDPCLIENTS_PARTY_CD = GBPARTIES.GBPARTIES_PARTY_CD) WHERE  GBPARTIES.GBPARTIES_GRP_CD IN (" + tcBranchFilter.Replace("'", "''") + "))";
-                lccjoin6 += " AND A.DPCLIENTCODE IN (SELECT DPCLIENTCODE FROM LBDPCLIENTS INNER JOIN GBPARTIES ON( LBDPCLIENTS.LBDPCLIENTS_PARTY_CD = GBPARTIES.GBPARTIES_PARTY_CD) WHERE  GBPARTIES.GBPARTIES_GRP_CD IN (" + tcBranchFilter.Replace("'", "''") + "))";
+                string lcBranchList = BindFilterList(tcBranchFilter, "branch", loParameters);
+                lccjoin4 += " AND A.DPCLIENTCODE IN (SELECT DPCLIENTCODE FROM LBDPCLIENTS INNER JOIN GBPARTIES ON( LBDPCLIENTS.LBDPCLIENTS_PARTY_CD = GBPARTIES.GBPARTIES_PARTY_CD) WHERE  GBPARTIES.GBPARTIES_GRP_CD IN (" + lcBranchList + "))";
+                lccjoin5 += " AND A.DPCLIENTCODE IN (SELECT DPCLIENTCODE FROM LBDPCLIENTS INNER JOIN GBPARTIES ON( LBDPCLIENTS.LBDPCLIENTS_PARTY_CD = GBPARTIES.GBPARTIES_PARTY_CD) WHERE  GBPARTIES.GBPARTIES_GRP_CD IN (" + lcBranchList + "))";
+                lccjoin6 += " AND A.DPCLIENTCODE IN (SELECT DPCLIENTCODE FROM LBDPCLIENTS INNER JOIN GBPARTIES ON( LBDPCLIENTS.LBDPCLIENTS_PARTY_CD = GBPARTIES.GBPARTIES_PARTY_CD) WHERE  GBPARTIES.GBPARTIES_GRP_CD IN (" + lcBranchList + "))";
             }
             if (tcProductFilter.Trim() != string.Empty)
             {
                 //------ By Product Name
-                lccjoin7 += " AND A.DPCLIENTCODE IN ( SELECT DPCLIENTCODE FROM LBDPCLIENTS WHERE LBDPCLIENTS_CL_CODE IN ( SELECT ACCODE FROM VW_MAINPARTICULARS WHERE COEXCODE1 IN ( " + tcProductFilter.Replace("'", "''") + ") ) ) ";
-                lccjoin8 += " AND A.DPCLIENTCODE IN ( SELECT DPCLIENTCODE FROM LBDPCLIENTS WHERE LBDPCLIENTS_CL_CODE IN ( SELECT ACCODE FROM VW_MAINPARTICULARS WHERE COEXCODE1 IN ( " + tcProductFilter.Replace("'", "''") + ") ) ) ";
-                lccjoin9 += " AND substr(A.DPCLIENTCODE,1,8) IN ( SELECT distinct BOID FROM VW_MAINPARTICULARS WHERE COEXCODE1 IN ( " + tcProductFilter.Replace("'", "''") + ") ) ";
+                string lcProductList = BindFilterList(tcProductFilter, "product", loParameters);
+                lccjoin7 += " AND A.DPCLIENTCODE IN ( SELECT DPCLIENTCODE FROM LBDPCLIENTS WHERE LBDPCLIENTS_CL_CODE IN ( SELECT ACCODE FROM VW_MAINPARTICULARS WHERE COEXCODE1 IN ( " + lcProductList + ") ) ) ";
+                lccjoin8 += " AND A.DPCLIENTCODE IN ( SELECT DPCLIENTCODE FROM LBDPCLIENTS WHERE LBDPCLIENTS_CL_CODE IN ( SELECT ACCODE FROM VW_MAINPARTICULARS WHERE COEXCODE1 IN ( " + lcProductList + ") ) ) ";
+                lccjoin9 += " AND substr(A.DPCLIENTCODE,1,8) IN ( SELECT distinct BOID FROM VW_MAINPARTICULARS WHERE COEXCODE1 IN ( " + lcProductList + ") ) ";
             }
             lcSqlstr = "";
             lcSqlstr = lcSqlstr + "                         SELECT ROUND(ROUND(SUM(INTROOPENBROKTRANS.INTROOPENCOM_BOT_PRICE)-SUM(INTROCLOSEBROKTRAN.INTROCLOSECOM_BOS_PRICE),2)-(SUM(INTROOPENBROKAMC.INTROOPENCOM_BOT_AMOUNT)),2) AS Net_AMt,   ";
@@ -171,6 +177,8 @@ public partial class BrokerageReport
             lcSqlstr = lcSqlstr + "                                              LBDPCLIENTS.LBDPCLIENTS_CL_CODE,gbparties_chk_user_field, LDMARGINATTACH  ,GBPARTIES_SECURITY_DEP  , gbparties_party_client_gl_cd " + System.Environment.NewLine;
 
             loldclasslibrary.moDataadapter = new Oracle.ManagedDataAccess.Client.OracleDataAdapter(lcSqlstr, loldclasslibrary.gcConn);
+            loldclasslibrary.moDataadapter.SelectCommand.BindByName = true;
+            loldclasslibrary.moDataadapter.SelectCommand.Parameters.AddRange(loParameters.ToArray());
             int i = loldclasslibrary.moDataadapter.Fill(resultTable);
             resultTable.TableName = "Table";
             loldclasslibrary.gcErrormessage = "Regular Record(s)- " + resultTable.Rows.Count.ToString();

@@ -264,7 +264,8 @@ public partial class BrokerageReport
     /// <summary>
     /// Turns a comma list into numbered bind placeholders, one parameter per entry. For example,
     /// "A1,B2" with name "firm" adds firm0="A1" and firm1="B2" and returns ":firm0,:firm1". Entries
-    /// are not trimmed, so spaces and empty entries are bound as they are.
+    /// are not trimmed, so spaces and empty entries are bound as they are. An entry in quotes, as in
+    /// the list 'A1', 'O''B2', is bound as the code it quotes: A1 and O'B2.
     /// </summary>
     private static string BindFilterList(string tcFilter, string tcName, List<OracleParameter> toParameters)
     {
@@ -273,7 +274,8 @@ public partial class BrokerageReport
         for (int lnIndex = 0; lnIndex < laValues.Length; lnIndex++)
         {
             string lcParamName = tcName + lnIndex;
-            toParameters.Add(new OracleParameter(lcParamName, laValues[lnIndex]));
+            string lcValue = laValues[lnIndex].Trim();
+            toParameters.Add(new OracleParameter(lcParamName, lcValue.Length > 1 && lcValue.StartsWith("'") && lcValue.EndsWith("'") ? lcValue.Substring(1, lcValue.Length - 2).Replace("''", "'") : laValues[lnIndex]));
             lcList = lcList + (lnIndex == 0 ? "" : ",") + ":" + lcParamName;
         }
         return lcList;

@@ -13,6 +13,7 @@ public partial class BrokerageReport
         int j1;
         string lcBranchWhere2 = "";
         int j2;
+        System.Collections.Generic.List<Oracle.ManagedDataAccess.Client.OracleParameter> loParameters = new System.Collections.Generic.List<Oracle.ManagedDataAccess.Client.OracleParameter>();
 
         try
         {
@@ -38,23 +39,26 @@ public partial class BrokerageReport
 
             if (tcFirmfilter.Trim() != string.Empty)
             {
-                lcWhere1 = lcWhere1 + " and initial.code in (" + tcFirmfilter.Replace("*", "%") + ")";
-                lcWhere2 = lcWhere2 + " and bxbirf.d_e_l_e_t_e_d = 'N' and bxbirf.orderfor in (" + tcFirmfilter.Replace("*", "%") + ")";
-                lcWhere3 = lcWhere3 + " And U_e_r.code In (" + tcFirmfilter.Replace("*", "%") + ")";
-                lcWhere11 = lcWhere11 + " and ronft.product in (" + tcFirmfilter.Replace("*", "%") + ")";
+                string lcFirmList = BindFilterList(tcFirmfilter.Replace("*", "%"), "firm", loParameters);
+                lcWhere1 = lcWhere1 + " and initial.code in (" + lcFirmList + ")";
+                lcWhere2 = lcWhere2 + " and bxbirf.d_e_l_e_t_e_d = 'N' and bxbirf.orderfor in (" + lcFirmList + ")";
+                lcWhere3 = lcWhere3 + " And U_e_r.code In (" + lcFirmList + ")";
+                lcWhere11 = lcWhere11 + " and ronft.product in (" + lcFirmList + ")";
             }
             if (tcBranchFilter.Trim() != string.Empty)
             {
-                lcWhere22 = lcWhere22 + " and bxbirf.branch in (" + tcBranchFilter.Replace("*", "%") + ")";
-                lcWhere33 = lcWhere33 + " and bxsetfir.branch in (" + tcBranchFilter.Replace("*", "%") + ")";
-                lcWhere4 = lcWhere4 + " And bxbirf.branch In (" + tcBranchFilter.Replace("*", "%") + ")";
+                string lcBranchList = BindFilterList(tcBranchFilter.Replace("*", "%"), "branch", loParameters);
+                lcWhere22 = lcWhere22 + " and bxbirf.branch in (" + lcBranchList + ")";
+                lcWhere33 = lcWhere33 + " and bxsetfir.branch in (" + lcBranchList + ")";
+                lcWhere4 = lcWhere4 + " And bxbirf.branch In (" + lcBranchList + ")";
             }
 
             if (tcProductFilter.Trim() != string.Empty)
             {
-                lcWhere44 = lcWhere44 + " and bxsetfir.exchange in (" + tcProductFilter.Replace("*", "%") + ")";
-                lcProduct = lcProduct + " and bxbirf.commodity in (" + tcProductFilter.Replace("*", "%") + ")";
-                lcProducto = lcProducto + " and bxbirf.commodity in (" + tcProductFilter.Replace("*", "%") + ")";
+                string lcProductList = BindFilterList(tcProductFilter.Replace("*", "%"), "product", loParameters);
+                lcWhere44 = lcWhere44 + " and bxsetfir.exchange in (" + lcProductList + ")";
+                lcProduct = lcProduct + " and bxbirf.commodity in (" + lcProductList + ")";
+                lcProducto = lcProducto + " and bxbirf.commodity in (" + lcProductList + ")";
             }
 
             lcSqlstr = "";
@@ -494,6 +498,8 @@ public partial class BrokerageReport
             lcSqlstr = lcSqlstr + Resources.StringTable.Get(388723);
 
             loldclasslibrary.moDataadapter = new Oracle.ManagedDataAccess.Client.OracleDataAdapter(lcSqlstr, loldclasslibrary.gcConn);
+            loldclasslibrary.moDataadapter.SelectCommand.BindByName = true;
+            loldclasslibrary.moDataadapter.SelectCommand.Parameters.AddRange(loParameters.ToArray());
             loldclasslibrary.moDataadapter.Fill(ldatable);
             ldatable.TableName = Resources.StringTable.Get(388782);
             loldclasslibrary.gcErrormessage = Resources.StringTable.Get(21730) + ldatable.Rows.Count.ToString();
