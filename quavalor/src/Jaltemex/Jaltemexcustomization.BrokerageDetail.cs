@@ -52,6 +52,8 @@ namespace Jaltemex
                 tcZonefilter = tcZonefilter?.Replace("'", "''");
                 tcRegionfilter = tcRegionfilter?.Replace("'", "''");
                 tcBranchfilter = tcBranchfilter?.Replace("'", "''");
+                tcBooktypecode = tcBooktypecode?.Replace("'", "''");
+                tcProductfilter = tcProductfilter?.Replace("'", "''");
                 lcExchangeFilter = lcBooktypeFilter = lcSettlementFilter = lcDateFilter = lcFirmFilter = string.Empty;
                 loDt = new DataTable();
                 lcBranchJoin = string.Empty;

@@ -42,6 +42,7 @@ namespace Jaltemex
                     }
                 }
 
+                tcClientfilter = tcClientfilter?.Replace("'", "''");
                 DataTable loSubbranchhotaxable = new DataTable();
 
                 lcsqlstring = StringTable.Get(200785);
