@@ -584,7 +584,7 @@ namespace Velrevel
         {
             for (int lnExchange = 0; lnExchange < taExchanges.Length; lnExchange++)
             {
-                tcText = tcText + GlpnSql(lnExchange == 0 ? tnFirstprefixid : tnPrefixid) + taExchanges[lnExchange] + GlpnSql(621711);
+                tcText = tcText + GlpnSql(lnExchange == 0 ? tnFirstprefixid : tnPrefixid) + taExchanges[lnExchange]?.Replace("'", "''") + GlpnSql(621711);
                 tcText = GlpnAppend(tcText, taInnerids);
                 tcText += GlpnSql(taColumnids[lnExchange]);
                 tcText += GlpnSql(lnExchange < taExchanges.Length - 1 ? tnSeparatorid : tnLastid);

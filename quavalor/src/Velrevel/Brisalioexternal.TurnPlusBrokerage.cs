@@ -71,6 +71,8 @@ namespace Velrevel
                 tcZonefilter = tcZonefilter?.Replace("'", "''");
                 tcRegionfilter = tcRegionfilter?.Replace("'", "''");
                 tcBranchfilter = tcBranchfilter?.Replace("'", "''");
+                tcBooktypecode = tcBooktypecode?.Replace("'", "''");
+                tcProductfilter = tcProductfilter?.Replace("'", "''");
 
                 lcProductstring = string.Empty;
                 lcBooktypestring = string.Empty;
