@@ -40,7 +40,7 @@ namespace TelraVio
                 {
                     if (lbNone)
                     {
-                        lcWhereCndtn += string.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcWhereCndtn += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
 
@@ -155,7 +155,7 @@ namespace TelraVio
                 {
                     if (lbNone)
                     {
-                        lcWhereCndtn += string.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcWhereCndtn += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
 
