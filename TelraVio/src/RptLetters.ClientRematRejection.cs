@@ -116,7 +116,7 @@ namespace TelraVio
                 {
                     if (lbNone)
                     {
-                        lcUserWhereCluse += string.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcUserWhereCluse += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
 

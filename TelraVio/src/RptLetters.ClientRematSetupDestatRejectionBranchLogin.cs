@@ -52,7 +52,7 @@ namespace TelraVio
                     if (lbNone)
                     {
                         lcClientFilter = lcClientFilter + string.Format(" And  Tblclmast.Cclientboid in {0} ",
-                                                                        lcUdsClients);
+                                                                        SqlInList(lcUdsClients));
                     }
                 }
                 if ((!string.IsNullOrWhiteSpace(lcRNNNoFrom) & !string.IsNullOrWhiteSpace(lcRNNNoTo)) && Convert.ToDouble(lcRNNNoFrom) > 0 && Convert.ToDouble(lcRNNNoTo) > 0)
@@ -190,7 +190,7 @@ namespace TelraVio
                     if (lbNone)
                     {
                         lcClientFilter = lcClientFilter + string.Format(" And  Tblclmast.Cclientboid in {0} ",
-                                                                        lcUdsClients);
+                                                                        SqlInList(lcUdsClients));
                     }
                 }
                 if ((!string.IsNullOrWhiteSpace(lcRNNNoFrom) & !string.IsNullOrWhiteSpace(lcRNNNoTo)) && Convert.ToDouble(lcRNNNoFrom) > 0 && Convert.ToDouble(lcRNNNoTo) > 0)

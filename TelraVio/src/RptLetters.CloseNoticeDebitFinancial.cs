@@ -113,7 +113,7 @@ namespace TelraVio
                 {
                     if (vIsNONE == true)
                     {
-                        lcCondition = lcCondition + string.Format(" And  Tblclmast.Cclientboid in {0} ", vUDSClients.ToString());
+                        lcCondition = lcCondition + string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(vUDSClients.ToString()));
 
                     }
                 }

@@ -80,7 +80,7 @@ namespace TelraVio
                 {
                     if (lbNone)
                     {
-                        lcReportCondition += String.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcReportCondition += String.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
                 if (lnSortOn == 1)
@@ -300,7 +300,7 @@ namespace TelraVio
                 {
                     if (lbNone)
                     {
-                        lcReportCondition += String.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcReportCondition += String.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
                 if (lnSortOn == 1)

@@ -44,7 +44,7 @@ namespace TelraVio
                 {
                     if (lbNone)
                     {
-                        lcWhere += string.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcWhere += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
                 if (lnSortOn == 0)
@@ -242,7 +242,7 @@ namespace TelraVio
                 {
                     if (lbNone)
                     {
-                        lcWhere += string.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcWhere += string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
                 if (lnSortOn == 1)

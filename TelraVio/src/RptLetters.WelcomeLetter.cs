@@ -51,7 +51,7 @@ namespace TelraVio
                 {
                     if (lbNone)
                     {
-                        lcWhereCond = lcWhereCond + string.Format(" And  Tblclmast.Cclientboid in {0} ", lcUdsClients);
+                        lcWhereCond = lcWhereCond + string.Format(" And  Tblclmast.Cclientboid in {0} ", SqlInList(lcUdsClients));
                     }
                 }
 

@@ -43,6 +43,31 @@ namespace TelraVio.Tests
         }
 
         [Fact]
+        public void LetterData_ClientListOfTwoQuotedCodesGivesBothClients()
+        {
+            Db.Clear("tblcompany", "tblclmast", "tblcldetails", "tblbrmast", "tblclmastreject", "tblledger");
+            Db.Exec("insert into tblcompany (nfirmnumber, ndpid) values (:p0, 12060)", Db.Firm);
+            Db.Exec("insert into tblbrmast (nfirmnumber, cbranchcode, cbranchname) values (:p0, 'B1', 'Head Office')", Db.Firm);
+            foreach (string lcBoId in new[] { "1206060000000001", "1206060000000002", "1206060000000003" })
+            {
+                Db.Client(lcBoId, "Client " + lcBoId.Substring(15), "B1");
+                Db.Exec("insert into tblcldetails (nfirmnumber, cclientboid, cclientcity, daccountopeningdate) values (:p0, :p1, 'PUNE', :p2)", Db.Firm, lcBoId, Db.Day);
+                Db.Exec("insert into tblclmastreject (nfirmnumber, cclientboid, cremarks, drejectdate) values (:p0, :p1, 'PAN missing', :p2)", Db.Firm, lcBoId, Db.Day);
+                Db.Exec("insert into tblledger (nfirmnumber, caccountcode, cfinancialyear, dledgerdate, nentrycode, nledgerdebitamt, nledgercreditamt) values (:p0, :p1, '2024', :p2, 2, 500, 0)", Db.Firm, lcBoId, Db.Day);
+            }
+            const string lcList = "'1206060000000001','1206060000000002'";
+            string[] laBoIds = { "1206060000000001", "1206060000000002" };
+
+            DataSet loWelcome = Db.Open<RptLetters>().GetReportDataForWelcomeLetterData(Db.Firm, lcList, false, "", "", false, "", "", true, Db.Day, Db.Day, 1, ref lcError);
+            DataSet loRejection = Db.Open<RptLetters>().GetDataForInternalRejectionClientLetterData(Db.Firm, 1, false, "", "", false, "", "", true, lcList, "", "", Db.Day, Db.Day, 0, ref lcError);
+            DataSet loDebit = Db.Open<RptLetters>().GetDataForRptClientHavingDebitFinancialLetter(Db.Firm, Db.Day, Db.Day, "", "", false, "", "", false, lcList, true, "2024", true, 0, 1, ref lcError);
+
+            Assert.Equal(laBoIds, loWelcome.Tables["TblMain"].Rows.Cast<DataRow>().Select(r => (string)r["cclientboid"]));
+            Assert.Equal(laBoIds, loRejection.Tables["TblMain"].Rows.Cast<DataRow>().Select(r => (string)r["cclientboid"]));
+            Assert.Equal(laBoIds, loDebit.Tables["TblLedger"].Rows.Cast<DataRow>().Select(r => (string)r["caccountcode"]).OrderBy(c => c));
+        }
+
+        [Fact]
         public void PledgeSingleSrNo_GivesOnlyPledgesNotUnpledged()
         {
             Db.Clear("tblclmast", "tblpledgedtl");
