@@ -26,6 +26,29 @@ namespace Serialization
             using (MemoryStream ms = new MemoryStream(data))
                 return new BinaryFormatter().Deserialize(ms);
         }
+
+        // The same for bytes that come from a caller: only the given types (and the values they hold) are read.
+        public static object Deserialize(byte[] data, params Type[] types)
+        {
+            if (data == null || data.Length == 0)
+                return null;
+            using (MemoryStream ms = new MemoryStream(data))
+                return new BinaryFormatter { Binder = new TypesBinder(types) }.Deserialize(ms);
+        }
+
+        private sealed class TypesBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            private readonly Type[] types;
+            public TypesBinder(Type[] types) { this.types = types; }
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Array.Find(types, t => t.FullName == typeName);
+                if (type == null)
+                    throw new System.Runtime.Serialization.SerializationException("Type not read: " + typeName);
+                return type;
+            }
+        }
     }
 }
 

@@ -37,7 +37,7 @@ namespace FenraTo.Web
                         Model.ListContainer mUserList = new Model.ListContainer();
                         mUserList = headers.GetHeader<Model.ListContainer>(miscFunscs.EvlaroToken, miscFunscs.cEvlaRoNameSpace);
 
-                        return (Model.modUser)Serialization.Server.Deserialize(BLL.Compressor.getUncompressByteArray(mUserList.ListItem, ""));// deserialize the session
+                        return (Model.modUser)Serialization.Server.Deserialize(BLL.Compressor.getUncompressByteArray(mUserList.ListItem, ""), typeof(Model.modUser), typeof(Model.Login.ReportSetting));// deserialize the session: a user and nothing else
                     }
                     catch (Exception ex)
                     {
@@ -72,7 +72,7 @@ namespace FenraTo.Web
             MessageHeaders headers = OperationContext.Current.IncomingMessageHeaders;
             Model.ListContainer mUserList = new Model.ListContainer();
             mUserList = headers.GetHeader<Model.ListContainer>(miscFunscs.EvlaroToken, miscFunscs.cEvlaRoNameSpace);
-            Model.modUser mUser = (Model.modUser)Serialization.Server.Deserialize(BLL.Compressor.getUncompressByteArray(mUserList.ListItem, ""));
+            Model.modUser mUser = (Model.modUser)Serialization.Server.Deserialize(BLL.Compressor.getUncompressByteArray(mUserList.ListItem, ""), typeof(Model.modUser), typeof(Model.Login.ReportSetting));
             if (mUser != null)
                 return true;
             else return false;
