@@ -107,6 +107,17 @@ namespace FenraTo.Tests
             Assert.Contains("_x003C_Records_x003E_k__BackingField>2<", Soap("MyService.svc", "urn:MyService/GetDosFamilyMaster", lcBody));
         }
 
+        // The mobile service refuses (401) a request that names a client by a long (encrypted) code without the client's request token (header cRequestToken);
+        // under Mono the forms module turns the 401 into a redirect to login.aspx, which the site lacks.
+        [Fact]
+        public void MobClientService_refuses_a_client_without_a_request_token()
+        {
+            var loError = Assert.Throws<WebException>(() => new WebClient().DownloadString(WebHost.Url + "ReportService/LDMobClientService.svc/getGlobalReport?tcExchangeCode=&tcBooktypeCode="
+                + "&tnStartsettlement=1&tnEndsettlement=9999999&tcProduct=&tcClientcode=C1ENCRYPTED00&tcStartdate=01/04/2024&tcEnddate=30/04/2024&OptionType=Ocashbrok&IncludeCharges=false"
+                + "&p_UserName=ldbo&p_Password=ldbo&p_DataString=LD&p_FirmNumber=" + cFirm + "&p_FinancialYear=2024-25&lcBranchId=&tcFOStartdate=&tcFOEnddate=&tlGlobal=false&FileExt=PDF&tlPickUpLTP=true"));
+            Assert.Equal("/login.aspx", loError.Response.ResponseUri.AbsolutePath);
+        }
+
         // WhatsApp span margin without tcDefaultFileName (its default): the job writes its PDF into the web root's temp folder, the
         // one Temp is on the Windows host (a link to it here), and answers it; the heading is the caller's firm's, not the other's.
         [Fact]

@@ -109,9 +109,11 @@ namespace SolvoRa.Report.ReportService
         internal bool VerifyRequestToken(Model.modUser cmodUser, string SoftwareType, string FirmNumber, string ClientCode)
         {
             bool isVerified = true;
+            // A request that names a client by its encrypted code must carry the client's token; a call from this process (no request) has none to check.
             if (!string.IsNullOrWhiteSpace(ClientCode) && ClientCode.Length > 10 &&
-                this.cModReportToken != null)
+                System.ServiceModel.Web.WebOperationContext.Current != null)
             {
+                cModReportToken = cModReportToken ?? new Model.modReportToken();
                 cModReportToken.cSoftwareType = SoftwareType;
                 cModReportToken.cFirmNumber = FirmNumber;
 
