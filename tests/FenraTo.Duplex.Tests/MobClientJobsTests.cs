@@ -146,5 +146,19 @@ namespace FenraTo.Duplex.Tests
             Assert.StartsWith("~CashSegment-", lcAnswer);
             Assert.Contains("(Global Broking)", File.ReadAllText(BLL.bllBase.getDownloadPath() + lcAnswer.Substring(1)));
         }
+
+        // A firm number shorter than ten characters: the report is the firm's, headed with its company name.
+        [Fact]
+        public void GlobalReport_of_a_short_firm_number_is_made()
+        {
+            string lcFirm = "GS" + Math.Abs(Environment.TickCount % 100000);
+            DuplexServiceTests.Exec("insert into sauda (firmnumber, oowncode, dtoftran, exchcode, compcode, buysell, quantity, final_rat1, vallan) values (:f, 'S01', date '2024-05-02', 'NSE', 'INFY', 'B', 10, 100, '2024002')", "f", lcFirm);
+            DuplexServiceTests.Exec("insert into a_clientmaster (companycode, companyname, address1, address2, tradingflag) values (:f, 'Short Broking', '1 Main Rd', 'Pune', 1)", "f", lcFirm);
+
+            string lcAnswer = new LDMobClientService().getGlobalReport("", "", 1, 9999999, "", "", "01/05/2024", "31/05/2024", "Ocashbrok", false, "ldbo", "ldbo", "LDBO", lcFirm, "2024-2025", "", "", "", false, "PDF");
+
+            Assert.StartsWith("~CashSegment-", lcAnswer);
+            Assert.Contains("(Short Broking)", File.ReadAllText(BLL.bllBase.getDownloadPath() + lcAnswer.Substring(1)));
+        }
     }
 }

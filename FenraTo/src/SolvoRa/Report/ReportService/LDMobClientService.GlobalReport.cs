@@ -59,11 +59,11 @@ namespace SolvoRa.Report.ReportService
                 string lcPassword = HttpUtility.UrlDecode(p_Password);
                 string ld_Data = CommonDecrypt(p_DataString);
 
-                mod_User = this.BuildModUser(lcUserName, lcPassword, ld_Data, p_FirmNumber.Substring(0, 10), p_FinancialYear, lcBranchId);
+                mod_User = this.BuildModUser(lcUserName, lcPassword, ld_Data, p_FirmNumber.Substring(0, Math.Min(10, p_FirmNumber.Length)), p_FinancialYear, lcBranchId);
 
                 bool tlNeedPayment = this.getNeedPayment(mod_User, nAccessFrom.ToString(), p_FirmNumber, tcClientCodes);
                
-                System.Data.DataTable tcCompanyDetails = new BLL.bllLDClassLibrary(mod_User).LD_DataTable("Select  CompanyName, Address1, Address2 from a_Clientmaster Where Companycode ='" + p_FirmNumber.Substring(0, 10).Replace("'", "''") + "' and TradingFlag = 1");
+                System.Data.DataTable tcCompanyDetails = new BLL.bllLDClassLibrary(mod_User).LD_DataTable("Select  CompanyName, Address1, Address2 from a_Clientmaster Where Companycode ='" + p_FirmNumber.Substring(0, Math.Min(10, p_FirmNumber.Length)).Replace("'", "''") + "' and TradingFlag = 1");
                 if(tcCompanyDetails != null && tcCompanyDetails.Rows.Count > 0)
                 {
                    this.mod_User.CompanyName = Convert.ToString(tcCompanyDetails.Rows[0][0]);

@@ -52,9 +52,11 @@ namespace SolvoRa.Report.ReportService
                         lcTempFileNameCr = System.Guid.NewGuid().ToString();
                         BLL.XmlFileWriter.DataTableToXml(dt.DefaultView.ToTable(), lcTempFileNameCr, true);
                         string lcTempFilePathCr = lcTempFileNameCr;
-                        DataTable dtUserDt = new BLL.bllLDClassLibrary(c4d0ff5ecbfc7bbf79a3dea8615a014f2).LD_DataTable("Select SUBSTRING(cr_detl_1 , 19 ,12) as CompanyName," +
+                        // The firm's table takes at most ten characters of the firm number, and only a name: no other text reaches the SQL.
+                        string lcFirmTable = p_FirmNumber.Substring(0, Math.Min(10, p_FirmNumber.Length));
+                        DataTable dtUserDt = !System.Text.RegularExpressions.Regex.IsMatch(lcFirmTable, @"^\w+$") ? null : new BLL.bllLDClassLibrary(c4d0ff5ecbfc7bbf79a3dea8615a014f2).LD_DataTable("Select SUBSTRING(cr_detl_1 , 19 ,12) as CompanyName," +
                                                 "SUBSTRING(cr_detl_2 , 25 ,100) as CompanyAddress1, " +
-                                "SUBSTRING(cr_detl_3 , 25, 100) as CompanyAddress2 From SADMIN_TABLE_BIT_B1_" + p_FirmNumber.Substring(0, 10) + " WITH (NOLOCK) where Rights_Type ='CR_NOTE_HD' AND sprt_idnt = '0'");
+                                "SUBSTRING(cr_detl_3 , 25, 100) as CompanyAddress2 From SADMIN_TABLE_BIT_B1_" + lcFirmTable + " WITH (NOLOCK) where Rights_Type ='CR_NOTE_HD' AND sprt_idnt = '0'");
                         MemoryStream toLogoStream = new BLL.bllLDClassLibrary(c4d0ff5ecbfc7bbf79a3dea8615a014f2).GetCompanyLogo(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber, c4d0ff5ecbfc7bbf79a3dea8615a014f2.FinancialYear);
                         string lcFileNamedt = ((tcOptionType == "1" || tcOptionType == "2") ? "_JournalVoucher_" : "_PaymentReceipt_") + tcClientcode.Trim() + "_" + "_" + DateTime.Now.ToString("ddMMyyyy") + "_" + "_" + BLL.bllBase.getFileName() + "_" + "_" + tcFileExt;
                         if (lcFileNamedt.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
@@ -166,7 +168,8 @@ namespace SolvoRa.Report.ReportService
                 string lcTempFileName = string.Format("SMP{0}", Guid.NewGuid().ToString());
                 string lcDownPath = string.Format(@"{0}", bllBase.getDownloadPath("",false));
                 lcTable.WriteXml(bllBase.getDownloadPath(lcTempFileName) + @"GetMargins.xml", XmlWriteMode.WriteSchema);
-                DataTable CompanyDT = (new BLL.bllLDClassLibrary(c4d0ff5ecbfc7bbf79a3dea8615a014f2)).LD_DataTable("SELECT * FROM SETUP_TABLE_BIT_B1_" + c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber + " WITH (NOLOCK)");
+                // The firm's table is read only when the firm number is a name: no other text reaches the SQL.
+                DataTable CompanyDT = !System.Text.RegularExpressions.Regex.IsMatch(c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber ?? "", @"^\w+$") ? null : (new BLL.bllLDClassLibrary(c4d0ff5ecbfc7bbf79a3dea8615a014f2)).LD_DataTable("SELECT * FROM SETUP_TABLE_BIT_B1_" + c4d0ff5ecbfc7bbf79a3dea8615a014f2.FirmNumber + " WITH (NOLOCK)");
 
                 if (CompanyDT != null && CompanyDT.Rows.Count > 0)
                 {
