@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Runtime.Serialization;
-using System.Runtime.Serialization.Formatters.Binary;
 using DevExpress.XtraReports.UI;
 using FenraTo.Web;
 using BLL;
@@ -31,7 +29,7 @@ namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.PoolToPoolTransfer
             // transfer rows, binding no other types.
             string FilePath = System.Convert.ToString(CURENCY.Value);
             byte[] arr = BLL.Compressor.ConvertFileToByteArr(BLL.bllBase.getDownloadPath() + System.IO.Path.GetFileName(FilePath));
-            var notionalTransferSCs = arr == null || arr.Length == 0 ? null : new BinaryFormatter { Binder = new TransferRowsBinder() }.Deserialize(new System.IO.MemoryStream(arr)) as List<Model.NotionalTransferSC>;
+            var notionalTransferSCs = Serialization.Server.Deserialize(arr, typeof(List<Model.NotionalTransferSC>), typeof(Model.NotionalTransferSC), typeof(Model.NotionalTransferSC[])) as List<Model.NotionalTransferSC>;
 
             // The group field is added on each data request, so the group header resets the custom
             // running summary in the first detail cell.
@@ -55,18 +53,6 @@ namespace SolvoRa.Report.Report.QueryData.Dp_Pool_Details.PoolToPoolTransfer
             this.xrTableCell55.Text = branchNo;
             this.xrTableCell89.Text = postalCode;
             this.DataSource = notionalTransferSCs;
-        }
-
-        // Binds the list of transfer rows and its row type only; any other type in the file throws.
-        private sealed class TransferRowsBinder : SerializationBinder
-        {
-            public override Type BindToType(string assemblyName, string typeName)
-            {
-                foreach (Type type in new[] { typeof(List<Model.NotionalTransferSC>), typeof(Model.NotionalTransferSC), typeof(Model.NotionalTransferSC[]) })
-                    if (type.FullName == typeName)
-                        return type;
-                throw new SerializationException("Type " + typeName + " is not a transfer row.");
-            }
         }
 
         private void xrTableCell147_BeforePrint(object sender, CancelEventArgs e)
