@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using sydaRio.Class.Utility;
+using Oracle.ManagedDataAccess.Client;
 
 namespace sydaRio.Class.Reports
 {
@@ -24,6 +26,7 @@ namespace sydaRio.Class.Reports
         {
             string strQuery;
             DataTable dtbl;
+            List<OracleParameter> loParameters = new List<OracleParameter>();
             try 
 	        {
                 this.UserName = UserName;
@@ -68,10 +71,10 @@ namespace sydaRio.Class.Reports
 
                     strQuery = strQuery + string.Format(" AND CAMaster.RecordDate <= '{0}'", dtbl.Rows[0]["RecordDate"]);
 
-                    if (!string.IsNullOrWhiteSpace(BranchCode)) strQuery = strQuery + string.Format(" and BO.Branch_code in {0}", BranchCode);
-                    if (!string.IsNullOrWhiteSpace(FromFamilyCode)) strQuery = strQuery + string.Format(" and HOLDING.FAMILY_CODE >= {0}", FromFamilyCode);
-                    if (!string.IsNullOrWhiteSpace(ToFamilyCode)) strQuery = strQuery + string.Format(" and HOLDING.FAMILY_CODE <= {0}", ToFamilyCode);
-                    if (!string.IsNullOrWhiteSpace(GroupCode)) strQuery = strQuery + string.Format(" and HOLDING.GROUP_CODE  = {0}", GroupCode);
+                    if (!string.IsNullOrWhiteSpace(BranchCode)) strQuery = strQuery + string.Format(" and BO.Branch_code in ({0})", string.Join(",", Array.ConvertAll(BranchCode.Trim().TrimStart('(').TrimEnd(')').Split(','), lcCode => BindCode(lcCode, loParameters))));
+                    if (!string.IsNullOrWhiteSpace(FromFamilyCode)) strQuery = strQuery + string.Format(" and HOLDING.FAMILY_CODE >= {0}", BindCode(FromFamilyCode, loParameters));
+                    if (!string.IsNullOrWhiteSpace(ToFamilyCode)) strQuery = strQuery + string.Format(" and HOLDING.FAMILY_CODE <= {0}", BindCode(ToFamilyCode, loParameters));
+                    if (!string.IsNullOrWhiteSpace(GroupCode)) strQuery = strQuery + string.Format(" and HOLDING.GROUP_CODE  = {0}", BindCode(GroupCode, loParameters));
 
                     strQuery = strQuery + " UNION ALL";
                 }
@@ -92,17 +95,17 @@ namespace sydaRio.Class.Reports
                 strQuery = strQuery + string.Format(" AND c.TransactionDate >= '{0}'", FromTransactionDate);
                 strQuery = strQuery + string.Format(" AND c.TransactionDate <= '{0}'", ToTransactionDate);
 
-                if (!string.IsNullOrWhiteSpace(BranchCode)) strQuery = strQuery + string.Format(" and BO.Branch_code in {0}", BranchCode);
-                if (!string.IsNullOrWhiteSpace(FromFamilyCode)) strQuery = strQuery + string.Format(" and HOLDING.FAMILY_CODE >= {0}", FromFamilyCode);
-                if (!string.IsNullOrWhiteSpace(ToFamilyCode)) strQuery = strQuery + string.Format(" and HOLDING.FAMILY_CODE <= {0}", ToFamilyCode);
-                if (!string.IsNullOrWhiteSpace(GroupCode)) strQuery = strQuery + string.Format(" and HOLDING.GROUP_CODE  = {0}", GroupCode);
+                if (!string.IsNullOrWhiteSpace(BranchCode)) strQuery = strQuery + string.Format(" and BO.Branch_code in ({0})", string.Join(",", Array.ConvertAll(BranchCode.Trim().TrimStart('(').TrimEnd(')').Split(','), lcCode => BindCode(lcCode, loParameters))));
+                if (!string.IsNullOrWhiteSpace(FromFamilyCode)) strQuery = strQuery + string.Format(" and HOLDING.FAMILY_CODE >= {0}", BindCode(FromFamilyCode, loParameters));
+                if (!string.IsNullOrWhiteSpace(ToFamilyCode)) strQuery = strQuery + string.Format(" and HOLDING.FAMILY_CODE <= {0}", BindCode(ToFamilyCode, loParameters));
+                if (!string.IsNullOrWhiteSpace(GroupCode)) strQuery = strQuery + string.Format(" and HOLDING.GROUP_CODE  = {0}", BindCode(GroupCode, loParameters));
 
                 if (SortOrder == 1) strQuery = strQuery + " ORDER BY BO_ID";
                 else if (SortOrder == 2) strQuery = strQuery + " ORDER BY Si_ISIN";
                 else if (SortOrder == 3) strQuery = strQuery + " ORDER BY BO_Name";
                 else if (SortOrder == 4) strQuery = strQuery + " ORDER BY family_code";
 
-                dtbl = ExecuteQuery(strQuery, ref ErrorMessage);
+                dtbl = ExecuteQuery(strQuery, ref ErrorMessage, loParameters.ToArray());
 
                 if (string.Compare(ErrorMessage.Substring(0, 7), "Success", true) != 0) return new DataTable();
 
@@ -113,6 +116,17 @@ namespace sydaRio.Class.Reports
                 ErrorMessage = string.Format("Error: {0}; Time: {1}; Method: {2}; At: {3}", new object[] { ex.Message, DateTime.Now, System.Reflection.MethodBase.GetCurrentMethod().Name, new System.Diagnostics.StackTrace(ex, true).GetFrame(new System.Diagnostics.StackTrace(ex, true).FrameCount - 1) });
                 return new DataTable();
 	        }
+        }
+
+        /// <summary>
+        /// Binds a code that the caller sends as SQL text as the next parameter and returns its placeholder; a quoted
+        /// code ('F01', 'O''B') is bound as the code it quotes.
+        /// </summary>
+        private static string BindCode(string Code, List<OracleParameter> Parameters)
+        {
+            string lcCode = Code.Trim();
+            Parameters.Add(new OracleParameter("code" + Parameters.Count, lcCode.Length > 1 && lcCode.StartsWith("'") && lcCode.EndsWith("'") ? lcCode.Substring(1, lcCode.Length - 2).Replace("''", "'") : lcCode));
+            return ":code" + (Parameters.Count - 1);
         }
     }
 }

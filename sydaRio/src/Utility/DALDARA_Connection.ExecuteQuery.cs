@@ -16,9 +16,9 @@ namespace sydaRio.Class.Utility
         /// <summary>
         /// Never throws: errors are caught and reported through IsErrorMessage, and the caller
         /// always gets a DataTable, empty on failure. On success the message holds the row count
-        /// and DbUserId.
+        /// and DbUserId. Parameters, if any, are bound to mySQL's placeholders in their order.
         /// </summary>
-        internal DataTable ExecuteQuery(string mySQL, ref string IsErrorMessage)
+        internal DataTable ExecuteQuery(string mySQL, ref string IsErrorMessage, params OracleParameter[] Parameters)
         {
             System.Data.DataTable myData_Table = new DataTable();
             OracleDataAdapter myReader;
@@ -32,6 +32,7 @@ namespace sydaRio.Class.Utility
                     EnsureConfigEntry(mySQL);
                     myReader = null;
                     myReader = new OracleDataAdapter(mySQL, string.Format("Data Source={0};User Id={1};Password={2};", OraDataString, OraUserName, OraPassword));
+                    myReader.SelectCommand.Parameters.AddRange(Parameters);
                     // Fill opens and closes the connection itself, so no explicit Open is needed.
                     myReader.Fill(myData_Table);
                     IsErrorMessage = string.Format("Get_DataTable({0}) {1}", (Object)myData_Table.Rows.Count, OraUserName);
@@ -51,6 +52,7 @@ namespace sydaRio.Class.Utility
                     EnsureConfigEntry(mySQL);
                     DataSet myDataSet = new DataSet();
                     DbCommand myCmd = (DbCommand)OraConnection.Set_Cmd(mySQL);
+                    myCmd.Parameters.AddRange(Parameters);
                     myDataSet = (DataSet)OraConnection.Get_DataSet(myCmd);
                     // Only the first result table is kept; a copy is taken so the caller's table
                     // is detached from the returned DataSet.
