@@ -238,6 +238,25 @@ namespace FenraTo.Web.Tests
             Assert.Contains("(Test Broking)", lcText);
         }
 
+        // The StoreWise type heads each store's group with the store's name, ahead of its clients.
+        [Fact]
+        public void CashSegGlobalReport_heads_store_groups_with_the_store_name()
+        {
+            DataSet loDs = new DataSet();
+            DataTable loRows = loDs.Tables.Add("Rows");
+            foreach (string lcCol in new[] { "SM_NAME", "SPU_CLTCODE", "TOCLSCASH" }) loRows.Columns.Add(lcCol);
+            loRows.Rows.Add("STORE1", "C01", "1500.5");
+            loRows.Rows.Add("STORE1", "C02", "20");
+
+            CashSegGlobalReport report = new CashSegGlobalReport(loDs, "", null, "2024-2025", new modUser { FirmNumber = "F1" });
+            report.CustomeParameter.Value = "StoreWise";
+            string lcPdf = bllBase.getDownloadPath("", false) + Guid.NewGuid() + ".pdf";
+            report.ExportToPdf(lcPdf);
+
+            string lcText = ReadPdf(lcPdf);
+            Assert.True(lcText.IndexOf("(STORE1)") >= 0 && lcText.IndexOf("(STORE1)") < lcText.IndexOf("(C01)"));
+        }
+
         // MyService (running balance, angle 3): the ledger rows from <download>\<name>_XMDATA are summed
         // to one interest line per branch.
         [Fact]

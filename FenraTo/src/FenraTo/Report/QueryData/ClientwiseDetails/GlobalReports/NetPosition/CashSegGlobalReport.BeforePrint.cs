@@ -194,7 +194,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
 
                 this.xrLabel131.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "SM_NAME") });
                 this.XrLabel18.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "SPU_CLTCODE") });
-                this.xrLabel131.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "SPU_CLTCODE") });
+                this.xrLabel130.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "SPU_CLTCODE") });
                 this.xrLabel132.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "SM_NAME") });
                 // The leading spaces push the total captions to the right inside the label.
                 this.xrLabel122.Text = "                                       " + lblHeader3.Text;
@@ -295,7 +295,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
 
                     this.xrLabel131.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "SPU_GROUPCODE") });
                     this.XrLabel18.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "SPU_CLTCODE") });
-                    this.xrLabel131.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "SPU_CLTCODE") });
+                    this.xrLabel130.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "SPU_CLTCODE") });
                     this.xrLabel132.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "SPU_GROUPCODE") });
                     this.xrLabel118.Text = "";
                     // These captions replace the total labels for the cash-segment type only.
@@ -320,7 +320,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition
 
                     this.xrLabel131.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "SPU_GROUPCODE") });
                     this.XrLabel18.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "SPU_CLTCODE") });
-                    this.xrLabel131.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "SPU_CLTCODE") });
+                    this.xrLabel130.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "SPU_CLTCODE") });
                     this.xrLabel132.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "SPU_GROUPCODE") });
                     this.xrLabel118.Text = this.xrLabel130.Text = "";
                     this.xrLabel122.Text = "                            Total Cash along with OPNMTM of scrip";
