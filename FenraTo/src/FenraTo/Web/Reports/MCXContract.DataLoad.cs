@@ -61,16 +61,14 @@ namespace FenraTo.Web.Reports
                     // all share the column name PRowID used by the relations below.
                     dataSet.Tables["Table3"].Columns["RowID"].ColumnName = "PRowID";
                     dataSet.Tables["Table4"].Columns["InvID"].ColumnName = "PRowID";
-                    // Table3 is renamed to "Detail" here, so later lookups of "Table3" no longer
-                    // find it. Those lookups fail and the catch ends the method, so the CIN,
-                    // place, tax and PAN fields, the data source and the grouping are never set.
+                    // Table3 is renamed to "Detail" here, so the lookups below name it "Detail".
                     dataSet.Tables["Table3"].TableName = "Detail";
 
                     // "InvoiceRoot" and "InvoiceBank" are the data members bound to the
                     // sub-reports below. DataRelation.Add needs the parent PRowID values in Table2
                     // to be unique.
                     DataRelation relation = new DataRelation("InvoiceRoot", dataSet.Tables["Table2"].Columns["PRowID"], dataSet.Tables["Table"].Columns["PRowID"]);
-                    DataRelation relationDetail = new DataRelation("InvoiceDetail", dataSet.Tables["Table2"].Columns["PRowID"], dataSet.Tables["Table3"].Columns["PRowID"]);
+                    DataRelation relationDetail = new DataRelation("InvoiceDetail", dataSet.Tables["Table2"].Columns["PRowID"], dataSet.Tables["Detail"].Columns["PRowID"]);
                     DataRelation relationBank = new DataRelation("InvoiceBank", dataSet.Tables["Table2"].Columns["PRowID"], dataSet.Tables["Table4"].Columns["PRowID"]);
 
                     dataSet.Relations.Add(relation);
@@ -109,7 +107,7 @@ namespace FenraTo.Web.Reports
                     TAN_No = "TAN: " + dataSet.Tables["Table1"].Rows[0]["TAN_Number"].ToString().Trim();
 
                     if (dataSet.Tables["Table1"].Columns.Contains("FMCRegistrationNo")) FMCRegistrationNo = dataSet.Tables["Table1"].Rows[0]["FMCRegistrationNo"].ToString().Trim();
-                    CIN = "CIN: " + dataSet.Tables["Table3"].Rows[0]["CIN"].ToString().Trim();
+                    CIN = "CIN: " + dataSet.Tables["Detail"].Rows[0]["CIN"].ToString().Trim();
 
                     // Joins CIN, PAN and FMC number with tab separators on one line, for example
                     // "CIN: X \t PAN: Y \t Z".
@@ -117,14 +115,14 @@ namespace FenraTo.Web.Reports
 
                     ctxtFMCRegistrationNo.Text = FMCRegistrationNo;
 
-                    PlaceInstalled = dataSet.Tables["Table3"].Rows[0]["PlaceInstalled"].ToString().Trim();
+                    PlaceInstalled = dataSet.Tables["Detail"].Rows[0]["PlaceInstalled"].ToString().Trim();
                     ctxtPlaceInstalled.Text = PlaceInstalled;
                     // The service tax line is filled from the PAN_Number column, not from a
                     // separate tax column.
                     STaxNo = dataSet.Tables["Table1"].Rows[0]["PAN_Number"].ToString().Trim();
                     ctxtSTaxRegn.Text = "Service Tax Regn. No. :- " + STaxNo;
 
-                    PAN_Number = dataSet.Tables["Table3"].Rows[0]["PAN_Number"].ToString().Trim();
+                    PAN_Number = dataSet.Tables["Detail"].Rows[0]["PAN_Number"].ToString().Trim();
                     this.ctxtCompanyPANNo.Text = "Company PAN No. :- " + PAN_Number;
 
                     this.ctxtForCompanyName.Text = "For " + this.Parameters["xSystemComapny"].Value.ToString().Trim();
