@@ -144,7 +144,7 @@ namespace FenraTo.Web.Reports
                 // branch and give 0.00.
                 if ((c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8) > buyAmountGrandTotal)
                 {
-                    ((XRControl)c6937483495cde0547abab66ca59c30a4).Text = String.Format("{0:###,###,##0.00}", (buyAmountGrandTotal - (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8)));
+                    ((XRControl)c6937483495cde0547abab66ca59c30a4).Text = String.Format("{0:###,###,##0.00}", ((c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8) - buyAmountGrandTotal));
                     ((XRControl)c8794298baaefb8f7a63c0240759ec044).Text = "";
                     // The words line is filled only for a non-zero net, using its absolute value.
                     // A zero net leaves it blank.
@@ -159,7 +159,7 @@ namespace FenraTo.Web.Reports
                 }
                 else
                 {
-                    ((XRControl)c6937483495cde0547abab66ca59c30a4).Text = String.Format("{0:###,###,##0.00}", ((c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8) - buyAmountGrandTotal));
+                    ((XRControl)c6937483495cde0547abab66ca59c30a4).Text = String.Format("{0:###,###,##0.00}", (buyAmountGrandTotal - (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8)));
                     ((XRControl)c8794298baaefb8f7a63c0240759ec044).Text = "";
                     if (Math.Abs(Convert.ToDouble(((c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8) - buyAmountGrandTotal))) > 0)
                     {
