@@ -221,11 +221,11 @@ namespace FenraTo.Web.Reports
             // either way.
             if (buyAmountGrandTotal > c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8)
             {
-                c6937483495cde0547abab66ca59c30a4.Text = string.Format("{0:N2}", (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8 - buyAmountGrandTotal));
+                c6937483495cde0547abab66ca59c30a4.Text = string.Format("{0:N2}", (buyAmountGrandTotal - (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8)));
             }
             else
             {
-                c6937483495cde0547abab66ca59c30a4.Text = string.Format("{0:N2}", (buyAmountGrandTotal - (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8)));
+                c6937483495cde0547abab66ca59c30a4.Text = string.Format("{0:N2}", (c2d4a5454d462e142fd492af7b4ae8b37 + c820ad5d688f9487f91910a83fea9f4e8 - buyAmountGrandTotal));
             }
 
         }
