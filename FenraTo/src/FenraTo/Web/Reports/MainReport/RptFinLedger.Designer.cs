@@ -322,7 +322,7 @@ namespace FenraTo.Web.Reports.MainReport
             // colDesc
             // 
             this.colDesc.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "[calcBalDebit]", "{0:0.00}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "[Narration]")});
             this.colDesc.Name = "colDesc";
             this.colDesc.StylePriority.UseTextAlignment = false;
             this.colDesc.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
@@ -331,7 +331,7 @@ namespace FenraTo.Web.Reports.MainReport
             // colDrAmt
             // 
             this.colDrAmt.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "[calcBalCredit]", "{0:0.00}")});
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "[DrAmtMC]", "{0:0.00}")});
             this.colDrAmt.Name = "colDrAmt";
             this.colDrAmt.StylePriority.UseTextAlignment = false;
             this.colDrAmt.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
