@@ -425,12 +425,12 @@ private XRTableCell xrTableCell18;
         /// reached through "this."; without the prefix the assignment would target the argument.
         /// </summary>
         public NCDXCommodities(int _UserID, string P_ReportName) {
+            InitializeComponent();
             this.P_ReportName.Value = P_ReportName;
             // UserID must be stored before setDataSource runs, because every lookup there reads
             // this field. Moving this line after the call would query with the default value of 0.
             UserID = _UserID;
             setDataSource();
-            InitializeComponent();
         }
 
         #endregion Constructor
