@@ -93,6 +93,12 @@ namespace FenraTo.Web.Reports{
 			amount= string.Format("{0:#,##0.00}",Convert.ToDouble(amount));
 			// Every row has a fixed height of 15, which matches the footer heights set above.
 			row.HeightF =15;
+			// The cells span 1140: a blank indent, the term, its percent in the Dr or the Cr column by side, and the amount.
+			row.Cells.Add(CreateCell(278f, DevExpress.XtraPrinting.TextAlignment.MiddleLeft, ""));
+			row.Cells.Add(CreateCell(205f, DevExpress.XtraPrinting.TextAlignment.MiddleLeft, text));
+			row.Cells.Add(CreateCell(63f, DevExpress.XtraPrinting.TextAlignment.MiddleRight, side=="Dr"?percent:""));
+			row.Cells.Add(CreateCell(59f, DevExpress.XtraPrinting.TextAlignment.MiddleRight, side=="Cr"?percent:""));
+			row.Cells.Add(CreateCell(535f, DevExpress.XtraPrinting.TextAlignment.MiddleRight, amount));
 			return  row;
 		}
 		
