@@ -48,6 +48,29 @@ namespace FenraTo.SolvoRaReports.Tests
             Directory.Delete(lcDir, true);
         }
 
+        // A client whose PDF cannot be copied to the download folder (here one that does not exist)
+        // is reported as failed with the error, not as successful.
+        [Fact]
+        public void ClientPledgeRPT_reports_a_client_whose_copy_fails_as_failed()
+        {
+            ClientPledgeRPT loRpt = new ClientPledgeRPT(goUser);
+            loRpt.DataSource = new List<ClientPledgeRptSC> {
+                new ClientPledgeRptSC { CCLIENTCODE = "C01", CCLIENTNAME = "Asha Rao", CADDRESS1 = "12 Hill Road", CADDRESS2 = "", CADDRESS3 = "", Yearly_Mutual_Fund = "1" } };
+            loRpt.tcCompanyName.Value = goUser.CompanyName;
+            List<ReportStatus> laStatus = new List<ReportStatus>();
+            loRpt.PDFGenerates += s => laStatus.AddRange((List<ReportStatus>)Serialization.Server.Deserialize(s.ClientDetails));
+            string lcDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(lcDir, "tempPDF"));
+            Directory.CreateDirectory(Path.Combine(lcDir, "ClientReport"));
+            List<string> laFiles;
+            loRpt.ExportSinglePdf(lcDir + Path.DirectorySeparatorChar + @"tempPDF\pledge.pdf", Path.Combine(lcDir, "NoSuchFolder"), "DefaultReport", new DateTime(2025, 3, 31), out laFiles);
+
+            Assert.Equal("C01", laStatus.Single().ClientID);
+            Assert.Equal("Failed", laStatus.Single().Status);
+            Assert.NotEqual("", laStatus.Single().ErrorDescription);
+            Directory.Delete(lcDir, true);
+        }
+
         // Service (ATGS per client) without a client list: the rows, the exchange parameters
         // ("Table1") and the setup row come as one XML file in the download folder; the header
         // joins the CIN with the GST number and the rows group by client.

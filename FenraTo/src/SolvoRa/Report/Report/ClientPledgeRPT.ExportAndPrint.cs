@@ -107,11 +107,11 @@ namespace SolvoRa.Report.Report
                     }
                     catch (Exception ex)
                     {
-                        // Export and copy failures are not rethrown. Only the message is kept, and
-                        // the loop goes on to the next client.
+                        // Export and copy failures are not rethrown. The client is reported as
+                        // failed with the message, and the loop goes on to the next client.
                         reportErrorDescription = ex.Message;
                     }
-                    reportStatusEntries.Add(new ReportStatus { ClientID = bookmarkNode.Text, Status = "Successful", FileName = Document, FileLocation = Document, ErrorDescription = reportErrorDescription });
+                    reportStatusEntries.Add(new ReportStatus { ClientID = bookmarkNode.Text, Status = string.IsNullOrEmpty(reportErrorDescription) ? "Successful" : "Failed", FileName = Document, FileLocation = Document, ErrorDescription = reportErrorDescription });
                     // loopCount is still 0 when this test first runs, so the first client is sent
                     // on its own. After that a batch goes out on every 100th iteration (counts
                     // 100, 200 and so on), so each of those batches holds 100 entries.
