@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using Model.MainReport;
 using SolvoRa.Report.Report.MainReport;
@@ -44,6 +45,32 @@ namespace FenraTo.SolvoRaContracts.Tests
             Assert.Contains("(777)", lcText);
             Assert.DoesNotContain("CF-777", lcText);
             Assert.DoesNotContain("(888)", lcText);
+        }
+
+        // Commodity note whose contract gives the buyer way "是": the exchange row's fees go into the
+        // service-tax label without the label's format asking for a value that is not given.
+        [Fact]
+        public void Commodity_attaches_the_exchange_row_for_its_buyer_way()
+        {
+            DataSet loDs = new DataSet("Contract");
+            loDs.Tables.Add("REPORT_SIGNER_DATE").Columns.Add("TOTAL_SETTLEPRICE");
+            loDs.Tables["REPORT_SIGNER_DATE"].Rows.Add("1000");
+            loDs.Tables.Add("REPORT_CONTRACT_EXRATE").Columns.Add("EXRATE");
+            loDs.Tables["REPORT_CONTRACT_EXRATE"].Rows.Add("1");
+            loDs.Tables.Add("REPORT_PARTY_EXCHANGE").Columns.Add("CONTRACT_NO");
+            loDs.Tables.Add("VIEW_CONTRACT").Columns.Add("BUYER_WAY");
+            loDs.Tables["VIEW_CONTRACT"].Rows.Add("是");
+            DataTable loExchange = loDs.Tables.Add("CPNS_SEC_REPORT_CONSTRUCTION");
+            foreach (string lcCol in new[] { "TON_SIZE", "TOTAL_FEE", "UNACCRUED_FEE", "GOODS_PARAMS_REDEEM_FIX", "GOODS_PARAMS", "GOODS_PARAMS_RESULT", "ADDITIONAL_CHARGES", "WAREHOUSE_STANDARD" }) loExchange.Columns.Add(lcCol);
+            loExchange.Rows.Add("100", "5", "2", "", "Grade A", "", "", "");
+            string lcXml = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            loDs.WriteXml(lcXml, XmlWriteMode.WriteSchema);
+
+            CommonContractCommodity loRpt = new CommonContractCommodity();
+            Exception loError = Record.Exception(() => loRpt.AttachDatasource(lcXml, new List<CpmmonContractEntity> { new CpmmonContractEntity { TradingCode = "C01", SettlementDate = new DateTime(2025, 3, 31) } }));
+
+            Assert.Null(loError);
+            File.Delete(lcXml);
         }
     }
 }

@@ -187,7 +187,7 @@ namespace SolvoRa.Report.Report.MainReport
                 this.serviceTaxLabel = string.Format("^{0}", (Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["TON_SIZE"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["TOTAL_FEE"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["UNACCRUED_FEE"])));
 
                 if (firmNo == "是")
-                    serviceTaxLabel = string.Format("$<b>{0:N0}</b>-<br style='font-size:0.2mm'/> ¥<b>{1:N0}</b>", ((Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["TON_SIZE"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["TOTAL_FEE"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["UNACCRUED_FEE"]))));
+                    serviceTaxLabel = string.Format("$<b>{0:N0}</b>-<br style='font-size:0.2mm'/> ¥<b>{0:N0}</b>", ((Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["TON_SIZE"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["TOTAL_FEE"]) + Convert.ToDouble(c1f873a68f610673aecfc630823be6e78.Rows[0]["UNACCRUED_FEE"]))));
 
                 // Each row adds its non-blank goods texts to the list. Repeats are removed after
                 // the loop.
