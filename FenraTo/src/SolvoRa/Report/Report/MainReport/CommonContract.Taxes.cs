@@ -101,22 +101,14 @@ namespace SolvoRa.Report.Report.MainReport
             if (Convert.ToDouble(GetCurrentColumnValue("UGST_PER")) != 0)
                 myCustomSummary.UGSTPERCENT = Convert.ToDouble(GetCurrentColumnValue("UGST_PER"));
 
-            // TOTSERVICE_TAX is read and added three times, so each row adds three times its value
-            // to ServiceTax. For example, 10.00 on a row adds 30.00.
             if (Convert.ToDouble(GetCurrentColumnValue("TOTSERVICE_TAX")) != 0)
                 myCustomSummary.ServiceTax += Convert.ToDouble(GetCurrentColumnValue("TOTSERVICE_TAX"));
 
             if (Convert.ToDouble(GetCurrentColumnValue("TOTCGST_AMOUNT")) != 0)
                 myCustomSummary.NINSTCGST += Convert.ToDouble(GetCurrentColumnValue("TOTCGST_AMOUNT"));
 
-            if (Convert.ToDouble(GetCurrentColumnValue("TOTSERVICE_TAX")) != 0)
-                myCustomSummary.ServiceTax += Convert.ToDouble(GetCurrentColumnValue("TOTSERVICE_TAX"));
-
             if (Convert.ToDouble(GetCurrentColumnValue("TOTSGST_AMOUNT")) != 0)
                 myCustomSummary.NINSTSGST += Convert.ToDouble(GetCurrentColumnValue("TOTSGST_AMOUNT"));
-
-            if (Convert.ToDouble(GetCurrentColumnValue("TOTSERVICE_TAX")) != 0)
-                myCustomSummary.ServiceTax += Convert.ToDouble(GetCurrentColumnValue("TOTSERVICE_TAX"));
 
             if (Convert.ToDouble(GetCurrentColumnValue("TOTUGST_AMOUNT")) != 0)
                 myCustomSummary.NINSTUGST += Convert.ToDouble(GetCurrentColumnValue("TOTUGST_AMOUNT"));
