@@ -253,8 +253,10 @@ namespace SolvoRa.Report.Report.MainReport
 
         private void xrSubreport2_BeforePrint_2(object sender, CancelEventArgs e)
         {
-            // Set the flags from the current row. The regulation subreport handler reads these
-            // same fields to choose its pages, so this handler must run before that one.
+            // Set the flags from the current row, cleared first so that an earlier client's flags
+            // do not carry over. The regulation subreport handler reads these same fields to
+            // choose its pages, so this handler must run before that one.
+            cad80754dc922c07bd94f5efdccde931b = dpRegulationFlag = 0;
             if (Convert.ToDouble(GetCurrentColumnValue("isZalviTroProject")) == 1)
                 cad80754dc922c07bd94f5efdccde931b = 1;
 
