@@ -285,6 +285,35 @@ namespace FenraTo.ReportsNZ.Tests
             Assert.Contains("Confirmation of Account or " + lcEnd + "-Debit(Receipt", lcXls);
             Assert.Contains("Confirmation of Account or " + lcEnd + "-Credit(Delivery", lcXls);
         }
+        // POA to NBFC beneficiary letter (rows saved in the download folder): the header's Name row gives the
+        // beneficiary's name. The report reads the session user from CacheControls/UserData.bin, as RPTBulkDeal's test does.
+        [Fact]
+        public void RptPOAtoNBFCBeneficiary_names_the_beneficiary_in_the_header()
+        {
+            string lcName = "poa" + Guid.NewGuid().ToString("N") + ".xml";
+            string lcXml = BLL.bllBase.getDownloadPath("", false) + lcName;
+            Table("Rows", new[] { "SERIAL", "DPID", "CLIENTID", "CINTADDRESS1", "CINTADDRESS2", "CINTSTATE", "Field2", "Field3", "Field5", "TRATRX", "Field7" },
+                new object[] { "1", "IN300123", "1201", "12 MG Road", "Camp", "Maharashtra", "C001", "INFOSYS", "Meera Shah", "10", "" }).WriteXml(lcXml, XmlWriteMode.WriteSchema);
+            string lcSession = AppDomain.CurrentDomain.BaseDirectory + "/CacheControls/UserData.bin";
+            byte[] laOld = File.Exists(lcSession) ? File.ReadAllBytes(lcSession) : null;
+            Directory.CreateDirectory(Path.GetDirectoryName(lcSession));
+            File.WriteAllBytes(lcSession, Serialization.Server.Serialize(goUser));
+            string lcXls;
+            try
+            {
+                var loReport = new FenraTo.Web.Reports.QueryData.Dp_Pool_Details.RptPOAtoNBFCBeneficiary();
+                loReport.Parameters["parMemberCode"].Value = lcName;
+                lcXls = Export(loReport, true);
+            }
+            finally
+            {
+                if (laOld != null) File.WriteAllBytes(lcSession, laOld);
+                else File.Delete(lcSession);
+                File.Delete(lcXml);
+            }
+            Assert.Contains(">Name</Data></Cell><Cell><Data ss:Type=\"String\">:</Data></Cell><Cell><Data ss:Type=\"String\">Meera Shah<", lcXls);
+        }
+
         // MyService (actual profit/loss by transaction segment, MyService.RunningBalanceArbitrage.cs/MyService.WAGlobalProfitLoss.cs): the rows the service wrote to
         // <download>/<name>.xml.gz are read back; the heading carries the user's company and financial year.
         [Fact]

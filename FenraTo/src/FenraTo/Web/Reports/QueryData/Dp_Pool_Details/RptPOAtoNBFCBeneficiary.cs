@@ -229,7 +229,7 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
         {
 			// The two address lines are trimmed and joined with no space between them.
 			XRTableCell10.Text=System.Convert.ToString(base.GetCurrentColumnValue(ExtensionMethods.HelperMethods.Input_CintAddress1)).Trim()+System.Convert.ToString(base.GetCurrentColumnValue(ExtensionMethods.HelperMethods.Input_CintAddress2)).Trim();
-            XRTableCell9.Text = System.Convert.ToString(base.GetCurrentColumnValue(ExtensionMethods.HelperMethods.Input_CintAddress1));
+            XRTableCell9.Text = System.Convert.ToString(base.GetCurrentColumnValue("Field5"));
             // The "Date" row always shows the server's current date in ShowDateFormat, not the
             // parDate value.
             XRTableCell35.Text = DateTime.Now.Date.ToString(ExtensionMethods.HelperMethods.ShowDateFormat);
@@ -1222,7 +1222,9 @@ namespace FenraTo.Web.Reports.QueryData.Dp_Pool_Details
             this.XRTableCell10.StylePriority.UseFont = false;
             this.XRTableCell10.StylePriority.UsePadding = false;
             this.XRTableCell10.Weight = 0.24095342052161012D;
-            this.XRTableCell10.BeforePrint += new BeforePrintEventHandler(this.BeforePrint_XRTableCell56);
+            // Raised by the band, before its controls print: the handler also fills the Date and
+            // Name rows, which the band prints ahead of the Address row.
+            this.GroupHeader2.BeforePrint += new BeforePrintEventHandler(this.BeforePrint_XRTableCell56);
             // 
             // XRTable_Reference
             // 
