@@ -314,6 +314,22 @@ namespace FenraTo.ReportsNZ.Tests
             Assert.Contains(">Name</Data></Cell><Cell><Data ss:Type=\"String\">:</Data></Cell><Cell><Data ss:Type=\"String\">Meera Shah<", lcXls);
         }
 
+        // ReportProgressDuplexService (ledger PDF per client, RptFinLedgerDTLS.ExportSinglePdf): a client whose PDF cannot be
+        // written (its folder is missing) is reported as failed. The client's bookmark is put on the detail band.
+        [Fact]
+        public void RptFinLedgerDTLS_reports_a_client_whose_pdf_is_not_written_as_failed()
+        {
+            RptFinLedgerDTLS loReport = new RptFinLedgerDTLS(new DataSet(), goUser, null, "18");
+            System.Linq.Enumerable.First(System.Linq.Enumerable.OfType<DevExpress.XtraReports.UI.DetailBand>(loReport.Bands)).Bookmark = "C001";
+            loReport.Parameters["ToDate"].Value = new DateTime(2024, 3, 31);
+            System.Collections.Generic.List<ReportStatus> loStatus = null;
+            loReport.PDFGenerates += toStatus => loStatus = (System.Collections.Generic.List<ReportStatus>)Serialization.Server.Deserialize(toStatus.ClientDetails);
+            System.Collections.Generic.List<string> loFiles;
+            string lcFile;
+            loReport.ExportSinglePdf(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "led.pdf"), "", out loFiles, out lcFile);
+            Assert.Equal("Failed", loStatus[0].Status);
+        }
+
         // MyService (actual profit/loss by transaction segment, MyService.RunningBalanceArbitrage.cs/MyService.WAGlobalProfitLoss.cs): the rows the service wrote to
         // <download>/<name>.xml.gz are read back; the heading carries the user's company and financial year.
         [Fact]

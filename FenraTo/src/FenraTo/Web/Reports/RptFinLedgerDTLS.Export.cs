@@ -130,7 +130,7 @@ namespace FenraTo.Web.Reports
 				{
 					ClientID = page.Text,
 					OptionName = "RptFinLedgerDTLS",
-					Status = "Success",
+					Status = string.IsNullOrEmpty(errDescription) ? "Success" : "Failed",
 					FileName = fileName,
 					FileLocation = fileName,
 					ErrorDescription = errDescription

@@ -106,7 +106,7 @@ namespace FenraTo.Web.Reports
 
                 // A status entry is added for every bookmark, whether it failed or not;
                 // ErrorDescription stays empty on success.
-                reportStatusEntries.Add(new ReportStatus { ClientID = oBookmarkNode.Text, OptionName = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(413723), Status = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(156675), FileName = ClientPDF, FileLocation = ClientPDF, ErrorDescription = errormsg });
+                reportStatusEntries.Add(new ReportStatus { ClientID = oBookmarkNode.Text, OptionName = A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(413723), Status = string.IsNullOrEmpty(errormsg) ? A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(156675) : A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(378626), FileName = ClientPDF, FileLocation = ClientPDF, ErrorDescription = errormsg });
                 // The first status goes out on its own when inc is 0; after that a batch goes out
                 // every 100 bookmarks. Each batch starts a new list, so no entry is sent twice.
                 if (inc % 100 == 0 && ce31033bd53cd1185b9234a823b55687f != null)
