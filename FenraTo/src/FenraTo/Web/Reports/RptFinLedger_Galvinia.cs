@@ -59,7 +59,7 @@ namespace FenraTo.Web.Reports
                     // the password column; any other case exports the file without a password.
                     if (_PDFPass == 1 && moRpt.Tables[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(220942)].Columns.Contains(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(156697)))
                     {
-                        var lcPassword = moRpt.Tables[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(220942)].AsEnumerable().Where(c => c.Field<string>(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(156697)).Equals(oBookmarkNodenew)).Select(c => c.Field<string>(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(156697))).FirstOrDefault();
+                        var lcPassword = moRpt.Tables[A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(220942)].AsEnumerable().Where(c => c.Field<string>(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(184727)).Equals(oBookmarkNodenew)).Select(c => c.Field<string>(A.c93c9090fce146c51ea49e0e5f6e5008f.ccd1c3805b5781de7957985d36787f8bd(156697))).FirstOrDefault();
 
                         // When no matching row is found, nothing is exported for this bookmark,
                         // its path is not added to _client or copied, and the error ends up in
