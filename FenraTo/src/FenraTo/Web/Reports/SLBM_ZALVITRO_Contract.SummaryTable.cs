@@ -28,7 +28,7 @@ namespace FenraTo.Web.Reports {
                     // "BO ID: " plus sourceName. Otherwise BOName carries the
                     // Address4/PinCode/City line.
                     ctxtClientAddress1.Text = GetCurrentColumnValue("Address1").ToString().Trim() == string.Empty ? GetCurrentColumnValue("Address2").ToString().Trim() : GetCurrentColumnValue("Address1").ToString().Trim(); ctxtClientAddress2.Text = GetCurrentColumnValue("Address2").ToString().Trim() == string.Empty ? GetCurrentColumnValue("Address3").ToString().Trim() : GetCurrentColumnValue("Address2").ToString().Trim(); ctxtClientAddress3.Text = GetCurrentColumnValue("Address3").ToString().Trim() == string.Empty ? GetCurrentColumnValue("Address4").ToString().Trim() + " - " + GetCurrentColumnValue("PinCode").ToString().Trim() + " " + GetCurrentColumnValue("City").ToString().Trim() : GetCurrentColumnValue("Address3").ToString().Trim(); BOName.Text = GetCurrentColumnValue("Address3").ToString().Trim() == string.Empty ? "BO ID: " + sourceName : (GetCurrentColumnValue("Address4").ToString().Trim() == string.Empty ? "" : GetCurrentColumnValue("Address4").ToString().Trim() + " - ") + GetCurrentColumnValue("PinCode").ToString().Trim() + " " + GetCurrentColumnValue("City").ToString().Trim();
-                    ctxtPANNo.Text = BOName.Text.ToString().Trim().Substring(0, 3) == "BO ID" ? "" : "PAN No: " + sourceName;
+                    ctxtPANNo.Text = BOName.Text.ToString().Trim().StartsWith("BO ID") ? "" : "PAN No: " + sourceName;
                 }
                 else
                 {
@@ -40,7 +40,7 @@ namespace FenraTo.Web.Reports {
                     // control.
                     ctxtClientAddress3.Text = GetCurrentColumnValue("FirstHolderAddress2").ToString().Trim() == string.Empty ? GetCurrentColumnValue("FirstHolderAddress3").ToString().Trim() + "\n" + GetCurrentColumnValue("FirstHolderAddress4").ToString().Trim() + " - " + GetCurrentColumnValue("FirstHolderPinCode").ToString().Trim() : GetCurrentColumnValue("FirstHolderAddress2").ToString().Trim();
                     BOName.Text = GetCurrentColumnValue("FirstHolderAddress2").ToString().Trim() == string.Empty ? "BO ID: " + sourceName : (GetCurrentColumnValue("FirstHolderAddress3").ToString().Trim() == string.Empty ? "" : GetCurrentColumnValue("FirstHolderAddress3").ToString().Trim() + "\n") + GetCurrentColumnValue("FirstHolderAddress4").ToString().Trim() + " - " + GetCurrentColumnValue("FirstHolderPinCode").ToString().Trim();
-                    ctxtPANNo.Text = BOName.Text.ToString().Trim().Substring(0, 3) == "BO ID" ? "" : "PAN No: " + sourceName;
+                    ctxtPANNo.Text = BOName.Text.ToString().Trim().StartsWith("BO ID") ? "" : "PAN No: " + sourceName;
                 }
             }
             catch (Exception ex) { }
