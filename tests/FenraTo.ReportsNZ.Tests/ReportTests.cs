@@ -285,6 +285,7 @@ namespace FenraTo.ReportsNZ.Tests
             Assert.Contains("Confirmation of Account or " + lcEnd + "-Debit(Receipt", lcXls);
             Assert.Contains("Confirmation of Account or " + lcEnd + "-Credit(Delivery", lcXls);
         }
+
         // POA to NBFC beneficiary letter (rows saved in the download folder): the header's Name row gives the
         // beneficiary's name. The report reads the session user from CacheControls/UserData.bin, as RPTBulkDeal's test does.
         [Fact]
