@@ -209,7 +209,7 @@ namespace TelraVio
             StringBuilder loQuery = new StringBuilder();
             try
             {
-                if (!IsMarketrate)
+                if (IsMarketrate)
                 {
                 loQuery.AppendLine("select tblpledgedtl.cisincode,  ");
                 loQuery.AppendLine(" tblisin.cisinshortname,  ");
