@@ -394,10 +394,10 @@ namespace TelraVio
                 lcSQLStrading.AppendLine(" tblphysicaltodestatdet.nnoofcertificates,  ");
                 lcSQLStrading.AppendLine(" tblphysicaltodestat.cmaker, ");
                 lcSQLStrading.AppendLine(" tblphysicaltodestat.cchecker    ");
-                // The header-to-detail join condition is not in the WHERE clause built here, so
-                // the FROM list pairs header and detail rows only through the filters that follow.
                 lcSQLStrading.AppendLine(" From tblphysicaltodestat, tblclmast, tblrtamast ,tblphysicaltodestatdet,tblisin,tblphytodemrejectioncode ");
                 lcSQLStrading.AppendFormat(" Where tblphysicaltodestat.nfirmnumber = {0} ", vFirmnumber);
+                lcSQLStrading.AppendFormat(" And tblphysicaltodestat.nfirmnumber = tblphysicaltodestatdet.nfirmnumber ");
+                lcSQLStrading.AppendFormat(" And tblphysicaltodestat.cdrfnumber = tblphysicaltodestatdet.cdrfnumber ");
                 lcSQLStrading.AppendFormat(" And tblphysicaltodestat.nfirmnumber = tblclmast.nfirmnumber(+) ");
                 lcSQLStrading.AppendFormat(" And tblphysicaltodestat.cclientboid = tblclmast.cclientboid(+) ");
                 // This strict upper bound applies to every status. It is combined with the
