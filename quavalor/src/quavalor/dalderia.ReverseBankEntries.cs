@@ -615,7 +615,7 @@ namespace quavalor
                 {
                     if(Regex.Match(err.StackTrace, "line \\d+").Index > 0)
                     {
-                        long.TryParse(Regex.Match(err.StackTrace.Substring(err.StackTrace.IndexOf("line ", 0) + 6), @"^\d+").Value, out xnLinenumber);
+                        long.TryParse(Regex.Match(err.StackTrace.Substring(err.StackTrace.IndexOf("line ", 0) + 5), @"^\d+").Value, out xnLinenumber);
                     }
                 }
                 loVelmera.gcErrormessage = "Not able to process the details" + err.Message + System.Environment.NewLine + "Function Name: " + System.Reflection.MethodBase.GetCurrentMethod().Name + "- Line Number: " + xnLinenumber;
