@@ -114,10 +114,11 @@ namespace Bradelin
             if (tlMarginacrosscompanies || tlPoastockacrosscompanies)
             {
               int lnItem = 1;
+              string[] laSelectedFirmnumbers = tcSelectedFirmnumber.Split(',');
               do
               {
-                if (tcSelectedFirmnumber.Trim() != null)
-                  tcSelectedFirmnumber1 = tcSelectedFirmnumber1 + "," + "'" + tcSelectedFirmnumber.Replace("'", "''") + "'";
+                if (laSelectedFirmnumbers[lnItem - 1].Trim() != "")
+                  tcSelectedFirmnumber1 = tcSelectedFirmnumber1 + "," + "'" + laSelectedFirmnumbers[lnItem - 1].Trim().Replace("'", "''") + "'";
                 if (tnProductcontrol == 1)
                 {
                   if (tlIgnoreprodr)
@@ -129,7 +130,7 @@ namespace Bradelin
                   tnAngleselection = 5;
                 else
                   tnAngleselection = 4;
-                string lcFirmNumber = tcSelectedFirmnumber;
+                string lcFirmNumber = laSelectedFirmnumbers[lnItem - 1].Trim();
                 lnSettlementNo = 0;
                 lnPoaWith = 0;
                 ArrayList alFirmParameters = new ArrayList();
