@@ -348,7 +348,7 @@ namespace Sydalia
                     sCommandText = sCommandText + "               where transactiontype in ('DCI','DCW','DCR') group by item_count_) CT_INFO ";
                     sCommandText = sCommandText + "     on (CT_INFI_ooo__ITEM_COUNT = CT.ITEM_COUNT_ ";
                     sCommandText = sCommandText + "         and (CT.CT_SALESAMOUNT = CT_INFO.CT_SALESAMOUNT or CT.CT_SALESAMOUNT = (CT_INFO.price + CT.PRECC_FINAMOUNT))  ";
-                    sCommandText = sCommandText + "        and CT.ITEMGTIN  = CT_INFO.cr_ct_barcode or (CT_INFO.pricesystem   in ('EQ1','EQ2','EQ3') and ct.itemgtin = CT_INFO.itemcodeexternal))) ";
+                    sCommandText = sCommandText + "        and (CT.ITEMGTIN  = CT_INFO.cr_ct_barcode or (CT_INFO.pricesystem   in ('EQ1','EQ2','EQ3') and ct.itemgtin = CT_INFO.itemcodeexternal))) ";
 
                     sCommandText = sCommandText + "    and CT.TRANSACTIONTYPE IN ('DCI','DCW','DCR') ";
 
