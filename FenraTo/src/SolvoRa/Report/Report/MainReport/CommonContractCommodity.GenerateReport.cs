@@ -245,9 +245,9 @@ namespace SolvoRa.Report.Report.MainReport
                 e.Cancel = true;
             else
             {
-                // In a spread row the side in column 4 is flipped from BUY to SELL. A row without
-                // SPREAD keeps its incoming Cancel value.
-                if (((XRTableRow)sender).Cells[10].Text.Contains("SPREAD"))
+                // In a row whose column 10 amount is negative the side in column 4 is flipped from
+                // BUY to SELL. Any other row keeps its incoming Cancel value.
+                if (((XRTableRow)sender).Cells[10].Text.Contains("-"))
                 {
                     ((XRTableRow)sender).Cells[4].Text = ((XRTableRow)sender).Cells[4].Text.Replace("BUY","SELL");
                     e.Cancel = false;
