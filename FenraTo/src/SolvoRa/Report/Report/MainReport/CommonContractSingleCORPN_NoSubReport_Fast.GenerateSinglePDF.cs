@@ -204,9 +204,9 @@ namespace SolvoRa.Report.Report.MainReport
                     NewPDFZZZ = String.Format("{0}_{1}_{2}_{3}_{4}.pdf", Convert.ToDateTime(c7ddf0de92368c40cdf09c40c077aec11.Value).ToString("dd-MMM-yyyy"), TradingCode.Trim(), _MainReport[0].Exchange.Trim(), _MainReport[0].ContractNumber.Trim(), _MainReport[0].ProductCode);
                 }
 
-                // The path is the base directory, then NewPDFZZZ used as a folder, then
-                // c64a5fbf667b80bc3c6baca5d64f98434 as the file name.
-                string destinationPath = String.Format("{0}{1}\\{2}", System.AppDomain.CurrentDomain.BaseDirectory, NewPDFZZZ, c64a5fbf667b80bc3c6baca5d64f98434);
+                // The path is the base directory, then c64a5fbf667b80bc3c6baca5d64f98434 as a
+                // folder, then NewPDFZZZ as the file name, the name the status and the copy carry.
+                string destinationPath = String.Format("{0}{2}\\{1}", System.AppDomain.CurrentDomain.BaseDirectory, NewPDFZZZ, c64a5fbf667b80bc3c6baca5d64f98434);
                 // An existing file is skipped unless SaveReports() is true, in which case it is
                 // regenerated and overwritten.
                 if (!System.IO.File.Exists(destinationPath) || SaveReports())
