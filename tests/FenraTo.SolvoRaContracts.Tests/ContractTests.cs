@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.IO.Compression;
 using Model.MainReport;
 using SolvoRa.Report.Report.MainReport;
 using Xunit;
@@ -45,6 +46,32 @@ namespace FenraTo.SolvoRaContracts.Tests
             Assert.Contains("(777)", lcText);
             Assert.DoesNotContain("CF-777", lcText);
             Assert.DoesNotContain("(888)", lcText);
+        }
+
+        // GALVINIA note of a data file holding corrected and original rows: each pass's PDF goes into the zip
+        // with the list of the clients it holds, the corrected clients after the first, the original after the second.
+        [Fact]
+        public void Galvinia_lists_the_original_rows_clients_after_their_pass()
+        {
+            List<CpmmonContractEntity> loRows = new List<CpmmonContractEntity>
+            {
+                new CpmmonContractEntity { TradingCode = "CORR01", ClientName = "Corrected", IsCorrected = "Y", SettlementDate = new DateTime(2025, 3, 31) },
+                new CpmmonContractEntity { TradingCode = "ORIG01", ClientName = "Original", IsCorrected = "N", SettlementDate = new DateTime(2025, 3, 31) },
+            };
+            CommonContract_GALVINIA loRpt = new CommonContract_GALVINIA("31/03/2025", "");
+            string lcZip = loRpt.GenerateSinglePDF(new List<string> { Save(loRows) }) + ".zip";
+
+            List<string> loLists = new List<string>();
+            using (ZipArchive loArchive = ZipFile.OpenRead(lcZip))
+                foreach (ZipArchiveEntry loEntry in loArchive.Entries)
+                    if (loEntry.Name.EndsWith(".txt"))
+                        using (StreamReader loReader = new StreamReader(loEntry.Open())) loLists.Add(loReader.ReadToEnd());
+
+            Assert.Equal(2, loLists.Count);
+            Assert.Contains("CORR01", loLists[0]);
+            Assert.Contains("ORIG01", loLists[1]);
+            Assert.DoesNotContain("CORR01", loLists[1]);
+            File.Delete(lcZip);
         }
 
         // Commodity note whose contract gives the buyer way "是": the exchange row's fees go into the

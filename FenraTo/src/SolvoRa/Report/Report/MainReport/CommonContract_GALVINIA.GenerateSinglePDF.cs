@@ -67,7 +67,7 @@ namespace SolvoRa.Report.Report.MainReport
                                 if (!File.Exists(fileName))
                                     ExportToPdf(fileName);
                                 generatedFileList.Add(fileName);
-                                generatedFileList.Add(UpdateEmailFlag(MainCommands.ContractReinu, lToberegen));
+                                generatedFileList.Add(UpdateEmailFlag(MainCommands.ContractReinu, lOriginal));
                             }
 
                         }
