@@ -74,6 +74,20 @@ namespace FenraTo.SolvoRaContracts.Tests
             File.Delete(lcZip);
         }
 
+        // GALVINIA note of a firm that mails each data file's note: the note is written in the report folder and the run ends
+        // with its zip, not an error.
+        [Fact]
+        public void Galvinia_mailing_firm_writes_its_note_and_returns_the_zip()
+        {
+            List<CpmmonContractEntity> loRows = new List<CpmmonContractEntity> { new CpmmonContractEntity { TradingCode = "C01", SettlementDate = new DateTime(2025, 3, 31) } };
+            CommonContract_GALVINIA loRpt = new CommonContract_GALVINIA("31/03/2025", "", "FISRe");
+
+            string lcZip = loRpt.GenerateSinglePDF(new List<string> { Save(loRows) });
+
+            Assert.NotEqual("", lcZip);
+            File.Delete(lcZip + ".zip");
+        }
+
         // Commodity note whose contract gives the buyer way "是": the exchange row's fees go into the
         // service-tax label without the label's format asking for a value that is not given.
         [Fact]

@@ -82,7 +82,7 @@ namespace SolvoRa.Report.Report.MainReport
                         if (firmNo == "FISRe" || duplexPrinting)
                         {
                             CreateDocument();
-                            string strFilename = System.AppDomain.CurrentDomain.BaseDirectory + System.Configuration.ConfigurationManager.AppSettings["ReportPath"] + Guid.NewGuid().ToString();
+                            string strFilename = System.Configuration.ConfigurationManager.AppSettings["ReportPath"] + Guid.NewGuid().ToString();
                             var fileName = string.Format(@"{0}{1}", AppDomain.CurrentDomain.BaseDirectory, strFilename);
                             if (!File.Exists(fileName))
                                 ExportToPdf(fileName);
