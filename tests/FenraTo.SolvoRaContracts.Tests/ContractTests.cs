@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using Model.MainReport;
 using SolvoRa.Report.Report.MainReport;
 using Xunit;
@@ -86,6 +87,21 @@ namespace FenraTo.SolvoRaContracts.Tests
 
             Assert.NotEqual("", lcZip);
             File.Delete(lcZip + ".zip");
+        }
+
+        // GALVINIA note of two data files: each file's note is its own PDF in the zip.
+        [Fact]
+        public void Galvinia_puts_each_data_files_note_in_the_zip()
+        {
+            List<string> loFiles = new List<string>();
+            foreach (string lcClient in new[] { "C01", "C02" })
+                loFiles.Add(Save(new List<CpmmonContractEntity> { new CpmmonContractEntity { TradingCode = lcClient, SettlementDate = new DateTime(2025, 3, 31) } }));
+            CommonContract_GALVINIA loRpt = new CommonContract_GALVINIA("31/03/2025", "", "GALVINIA");
+            string lcZip = loRpt.GenerateSinglePDF(loFiles) + ".zip";
+
+            using (ZipArchive loArchive = ZipFile.OpenRead(lcZip))
+                Assert.Equal(2, loArchive.Entries.Where(e => !e.Name.EndsWith(".txt")).Select(e => e.Name).Distinct().Count());
+            File.Delete(lcZip);
         }
 
         // Commodity note whose contract gives the buyer way "是": the exchange row's fees go into the

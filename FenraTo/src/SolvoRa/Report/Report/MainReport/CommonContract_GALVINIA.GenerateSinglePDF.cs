@@ -90,7 +90,7 @@ namespace SolvoRa.Report.Report.MainReport
                         }
                         else
                         {
-                            var fileName = GeneratedFIleName;
+                            var fileName = string.Format(@"{0}{1}", AppDomain.CurrentDomain.BaseDirectory, System.Configuration.ConfigurationManager.AppSettings["ReportPath"] + Guid.NewGuid().ToString());
                             if (!File.Exists(fileName))
                                 ExportToPdf(fileName);
                             generatedFileList.Add(fileName);
