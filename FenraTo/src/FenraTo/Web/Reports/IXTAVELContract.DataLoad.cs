@@ -19,8 +19,8 @@ namespace FenraTo.Web.Reports
     {
         /// <summary>
         /// Fills the whole report from the XML named by gvReportXML before printing. Any exception
-        /// is swallowed, so a missing table or column stops the fill at that step and the report
-        /// prints with whatever was set so far.
+        /// is passed on to the caller, so a missing table or column stops the fill at that step
+        /// and the caller learns of it.
         /// </summary>
         private void IXTAVELReport_BeforePrint(object sender, System.EventArgs e)
         {
@@ -38,7 +38,7 @@ namespace FenraTo.Web.Reports
                 // no tables is the file name retried under the download folder.
                 XmlReadMode xx = XmlDataset.ReadXml(Convert.ToString(gvReportXML.Value.ToString()));
                 // The retry is skipped for an empty parameter, so an empty value leaves an empty
-                // DataSet and the NVC_Company lookup below throws into the catch.
+                // DataSet and the NVC_Company lookup below throws.
                 if (XmlDataset.Tables.Count < 1 && gvReportXML.Value.ToString() != "")
                 {
                     XmlDataset = new DataSet();
@@ -199,6 +199,7 @@ namespace FenraTo.Web.Reports
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
