@@ -30,8 +30,7 @@ namespace FenraTo.Web.Reports
                     XmlReadMode readMode = dsStudyReport.ReadXml(BLL.bllBase.getDownloadPath("", false) + Path.GetFileName(Convert.ToString(xrtblStudyReport.Value).ToString()));
                 }
                 // Assumes the dataset holds a "studyreport" table; if the XML lacked it, the
-                // indexer returns null and the exception is swallowed by the empty catch, leaving
-                // the report unfilled.
+                // indexer returns null and the exception is passed on to the caller.
                 if (dsStudyReport.Tables["studyreport"].Rows.Count > 0)
                 {
                     byte[] imgLogo = null;
@@ -182,6 +181,7 @@ namespace FenraTo.Web.Reports
             }
             catch (Exception)
             {
+                throw;
             }
         }
         /// <summary>
