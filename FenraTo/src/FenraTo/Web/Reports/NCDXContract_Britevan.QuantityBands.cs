@@ -33,9 +33,8 @@ namespace FenraTo.Web.Reports
                 xrSecondAmount.Text = System.String.Format(StringTable.Get(562677), secondAmount);
                 xrThirdQuantity.Text = thirdQuantity.ToString();
                 xrThirdAmount.Text = System.String.Format(StringTable.Get(174834), thirdAmount);
-                // Keeps only the last 8 characters. Shorter text throws here, and the catch below
-                // then skips the totals for this row.
-                cgColPosting.Text = cgColPosting.Text.Substring(cgColPosting.Text.Length - 8);
+                // Keeps only the last 8 characters; shorter text is kept whole.
+                cgColPosting.Text = cgColPosting.Text.Substring(Math.Max(0, cgColPosting.Text.Length - 8));
 
                 // The totals are only added if every parse above succeeded; any failure earlier in
                 // the try leaves this row out of all three sums.
