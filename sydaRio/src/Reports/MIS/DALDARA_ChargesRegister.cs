@@ -81,6 +81,7 @@ namespace sydaRio.Class.Reports.MIS
                         break;
                     case ChargesRegisterType.MC:
                         spName = spName + ", " + Utility.DALDARA_Connection.addSingleQuotes("AC") + ","; //Flag
+                        spName = spName + "NULL, "; //Type
                         break;
                     case ChargesRegisterType.CC:
                         spName = spName + ", " + Utility.DALDARA_Connection.addSingleQuotes("AC") + ","; //Flag
@@ -92,12 +93,15 @@ namespace sydaRio.Class.Reports.MIS
                         break;
                     case ChargesRegisterType.SeR:
                         spName = spName + ", " + Utility.DALDARA_Connection.addSingleQuotes("AC") + ","; //Flag
+                        spName = spName + "NULL, "; //Type
                         break;
                     case ChargesRegisterType.SB:
                         spName = spName + ", " + Utility.DALDARA_Connection.addSingleQuotes("BS") + ","; //Flag
+                        spName = spName + "NULL, "; //Type
                         break;
                     case ChargesRegisterType.PC:
                         spName = spName + ", " + Utility.DALDARA_Connection.addSingleQuotes("DEFCH") + ","; //Flag
+                        spName = spName + "NULL, "; //Type
                         break;
                     case ChargesRegisterType.PCC:
                         spName = spName + ", " + Utility.DALDARA_Connection.addSingleQuotes("OTH") + ","; //Flag
