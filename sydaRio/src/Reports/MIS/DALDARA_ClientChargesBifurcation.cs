@@ -65,12 +65,12 @@ namespace sydaRio.Class.Reports.MIS
                       ,isnull(Sum(Case When Settm_Type = 'UNB' Then Isnull(Convert(numeric(18,4),Replace(Lgr_Amc_SelvotecAmt,'-Dr' , '-') ),0) + Isnull(Convert(numeric(18,4),Replace(ADBDRT_SelvotecAmt,'-Dr' , '-') ),0) 
                                                 Else 0 
                                                 End),0) TotalUnbBillClient  
-                      ,Isnull((Case When  Settm_Type = 'AMC' Then sum(convert(numeric(21,4) , Replace (Isnull(Lgr_Amc_SelvotecAmt,'0') ,'-Dr' , '-')))  Else 0 End),0) as 'SelvotecAmcAmtDebitCreditIn'
-                      ,Isnull((Case When  Settm_Type = 'AMC' Then sum(convert(numeric(21,4) , Replace (  Isnull( ADBDRT_SelvotecAmt , '0' ),'-Dr' , '-') ))  Else 0 End),0) as 'SelvotecAmcAmtAdbDrtDebitCreditIn'
-                      ,Isnull((Case When  Settm_Type = 'FSR' Then sum(convert(numeric(21,4) , Replace (Isnull(Lgr_Amc_SelvotecAmt,'0') ,'-Dr' , '-')))  Else 0 End),0) as 'SelvotecFsrAmtDebitCreditIn'
-                      ,Isnull((Case When  Settm_Type = 'FSR' Then sum(convert(numeric(21,4) , Replace (  Isnull( ADBDRT_SelvotecAmt , '0' ),'-Dr' , '-') ))  Else 0 End),0) as 'SelvotecFsrAmtAdbDrtDebitCreditIn'
-                      ,Isnull((Case When  Settm_Type = 'UNB' Then sum(convert(numeric(21,4) , Replace (Isnull(Lgr_Amc_SelvotecAmt,'0') ,'-Dr' , '-')))  Else 0 End),0) as 'SelvotecUnbAmtDebitCreditIn'
-                      ,Isnull((Case When  Settm_Type = 'UNB' Then sum(convert(numeric(21,4) , Replace (Isnull(ADBDRT_SelvotecAmt,'0') ,'-Dr' , '-')))  Else 0 End),0) as 'SelvotecUnbAmtAdbDrtDebitCreditIn'
+                      ,Isnull(Sum(Case When  Settm_Type = 'AMC' Then convert(numeric(21,4) , Replace (Isnull(Lgr_Amc_SelvotecAmt,'0') ,'-Dr' , '-'))  Else 0 End),0) as 'SelvotecAmcAmtDebitCreditIn'
+                      ,Isnull(Sum(Case When  Settm_Type = 'AMC' Then convert(numeric(21,4) , Replace (  Isnull( ADBDRT_SelvotecAmt , '0' ),'-Dr' , '-') )  Else 0 End),0) as 'SelvotecAmcAmtAdbDrtDebitCreditIn'
+                      ,Isnull(Sum(Case When  Settm_Type = 'FSR' Then convert(numeric(21,4) , Replace (Isnull(Lgr_Amc_SelvotecAmt,'0') ,'-Dr' , '-'))  Else 0 End),0) as 'SelvotecFsrAmtDebitCreditIn'
+                      ,Isnull(Sum(Case When  Settm_Type = 'FSR' Then convert(numeric(21,4) , Replace (  Isnull( ADBDRT_SelvotecAmt , '0' ),'-Dr' , '-') )  Else 0 End),0) as 'SelvotecFsrAmtAdbDrtDebitCreditIn'
+                      ,Isnull(Sum(Case When  Settm_Type = 'UNB' Then convert(numeric(21,4) , Replace (Isnull(Lgr_Amc_SelvotecAmt,'0') ,'-Dr' , '-'))  Else 0 End),0) as 'SelvotecUnbAmtDebitCreditIn'
+                      ,Isnull(Sum(Case When  Settm_Type = 'UNB' Then convert(numeric(21,4) , Replace (Isnull(ADBDRT_SelvotecAmt,'0') ,'-Dr' , '-'))  Else 0 End),0) as 'SelvotecUnbAmtAdbDrtDebitCreditIn'
                   from 
                      Udv_ClientBill 
                   Where 
