@@ -201,7 +201,7 @@ namespace sydaRio.Class.Reports
 
                 if (!(string.Compare(sErrString.Substring(EmbeddedResourceReader.ReadInt32(9788), EmbeddedResourceReader.ReadInt32(9792)), StringTable.ReadString(205), EmbeddedResourceReader.ReadInt32(9796) != 0) == EmbeddedResourceReader.ReadInt32(9800)))
                 {
-                    sErrString = string.Format(StringTable.ReadString(237483), sErrString, SingletonHolder128.GetCurrentTime());
+                    TotalsError = string.Format(StringTable.ReadString(237483), sErrString, SingletonHolder128.GetCurrentTime());
                     return;
                 }
 
@@ -209,7 +209,7 @@ namespace sydaRio.Class.Reports
             }
             catch (System.Exception ex)
             {
-                sErrString = string.Format(StringTable.ReadString(135028), InstanceHolder049.GetExceptionDetail(ex), SingletonHolder128.GetCurrentTime(), SharedHolder015.FormatStackTrace(InstanceHolder0952.GetCallStack()));
+                TotalsError = string.Format(StringTable.ReadString(135028), InstanceHolder049.GetExceptionDetail(ex), SingletonHolder128.GetCurrentTime(), SharedHolder015.FormatStackTrace(InstanceHolder0952.GetCallStack()));
             }
         }
 

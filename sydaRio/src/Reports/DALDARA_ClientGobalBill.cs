@@ -649,6 +649,7 @@ namespace sydaRio.Class.Reports
                 ClientGobalBill_ErrorMessage = ClientGobalBill_ErrorMessage + errorMessage;
                 ClientGobalBill_ErrorMessage = ClientGobalBill_ErrorMessage + ErrorMessage;
                 ClientGobalBill_ErrorMessage = ClientGobalBill_ErrorMessage + SummaryError;
+                ClientGobalBill_ErrorMessage = ClientGobalBill_ErrorMessage + TotalsError;
                 ClientGobalBill_ErrorMessage = ClientGobalBill_ErrorMessage + addressLine;
                 ClientGobalBill_ErrorMessage = ClientGobalBill_ErrorMessage + HoldingsError;
                 ClientGobalBill_ErrorMessage = ClientGobalBill_ErrorMessage + billErrorMessage;

@@ -56,6 +56,7 @@ namespace sydaRio.Class.Reports
         private string HoldingsError = string.Empty;
         private string DetailError = string.Empty;
         private string SummaryError = string.Empty;
+        private string TotalsError = string.Empty;
 
         /// <summary>
         /// Nothing is set here: dates default to DateTime.MinValue, flags to false and clientId to
