@@ -290,7 +290,7 @@ namespace sydaRio.Class.Masters
                 arrayListData.Add(StringTable.GetMessage(79372) + YardHolder.GetValue(Parametres));
                 arrayListData.Add(StringTable.GetMessage(79403) + DefaultHolder145.GetValue(Parametres));
                 arrayListData.Add(StringTable.GetMessage(79440) + DefaultHolder026.GetValue(Parametres));
-                arrayListData.Add(StringTable.GetMessage(79471) + SharedHolder063.GetValue(Parametres));
+                arrayListData.Add(StringTable.GetMessage(79471) + Parametres.Thirdemail);
                 arrayListData.Add(StringTable.GetMessage(79506) + UmberHolder.GetValue(Parametres));
                 arrayListData.Add(StringTable.GetMessage(79539) + MeadowHolder.GetValue(Parametres));
                 arrayListData.Add(StringTable.GetMessage(79572) + StatusBoard.GetValue(Parametres));
