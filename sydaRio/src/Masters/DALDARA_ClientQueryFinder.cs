@@ -117,8 +117,7 @@ namespace sydaRio.Class.Masters
                                                          LEFT OUTER JOIN LEAD_SELVOTEC_CLIENT_BANK_DTLS CDSL_ClientBankDtls 
                                                                         ON  LEAD_SELVOTEC_CLIENT_MST_DTLS.CD_BANK_CDSL = CDSL_ClientBankDtls.CD_BANK  
                                                                         AND LEAD_SELVOTEC_CLIENT_MST_DTLS.ACC_NO_BANK_CDSL = CDSL_ClientBankDtls.ACCOUNT_NO 
-                                                              WHERE UPPER(LEAD_SELVOTEC_CLIENT_MST_DTLS.CD_CLNT) LIKE UPPER( '%' || :DALDARA_Data ||'%' ) 
-                                                              AND LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
+                                                              WHERE LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
 
                         // Adding this makes the search return only rows whose FLG_DPM_ACTIVE is
                         // exactly 'Y'. Rows that are null or hold any other value are dropped.
@@ -170,10 +169,7 @@ namespace sydaRio.Class.Masters
                                                                       LEAD_SELVOTEC_CLIENT_MST_DTLS.CD_BANK_CDSL = CDSL_ClientBankDtls.CD_BANK  
                                                       AND LEAD_SELVOTEC_CLIENT_MST_DTLS.ACC_NO_BANK_CDSL = 
                                                                                  CDSL_ClientBankDtls.ACCOUNT_NO 
-                                                              WHERE 
-                                                                 UPPER(LEAD_SELVOTEC_CLIENTADDRESS_DTLS.CD_COUNTRY) LIKE 
-                                                                                               UPPER( '%' || :DALDARA_Data ||'%' ) 
-                                                              AND LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
+                                                              WHERE LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
 
                         if (Negation != false)
                             SqlSelectStatement = SqlSelectStatement + @" AND (UPPER(LEAD_SELVOTEC_CLIENTADDRESS_DTLS.CD_COUNTRY) 
@@ -218,10 +214,7 @@ namespace sydaRio.Class.Masters
                                                                 LEAD_SELVOTEC_CLIENT_MST_DTLS.CD_BANK_CDSL = CDSL_ClientBankDtls.CD_BANK  
                                                                 AND LEAD_SELVOTEC_CLIENT_MST_DTLS.ACC_NO_BANK_CDSL = 
                                                                                     CDSL_ClientBankDtls.ACCOUNT_NO 
-                                                              WHERE 
-                                                                 UPPER(LEAD_SELVOTEC_CLIENTADDRESS_DTLS.CD_TRD_EXEC) 
-                                                                        LIKE UPPER( '%' || :DALDARA_Data ||'%' ) 
-                                                              AND LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
+                                                              WHERE LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
 
                         if(ActiveClientsOnly!=false)
                             SqlSelectStatement = SqlSelectStatement + @" And LEAD_SELVOTEC_CLIENT_MST_DTLS.FLG_DPM_ACTIVE = 'Y' ";
@@ -270,9 +263,7 @@ namespace sydaRio.Class.Masters
                                                                 LEAD_SELVOTEC_CLIENT_MST_DTLS.CD_BANK_CDSL = CDSL_ClientBankDtls.CD_BANK  
                                                                 AND LEAD_SELVOTEC_CLIENT_MST_DTLS.ACC_NO_BANK_CDSL = 
                                                                          CDSL_ClientBankDtls.ACCOUNT_NO 
-                                                              WHERE 
-                                                                UPPER(LEAD_SELVOTEC_CLIENTADDRESS_DTLS.CD_CRS) LIKE UPPER( '%' || :DALDARA_Data ||'%' ) 
-                                                              AND LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
+                                                              WHERE LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
 
                         if(ActiveClientsOnly!=false)
                             SqlSelectStatement = SqlSelectStatement + @" And LEAD_SELVOTEC_CLIENT_MST_DTLS.FLG_DPM_ACTIVE = 'Y' ";
@@ -320,10 +311,7 @@ namespace sydaRio.Class.Masters
                                                                  LEAD_SELVOTEC_CLIENT_MST_DTLS.CD_BANK_CDSL = CDSL_ClientBankDtls.CD_BANK  
                                                                  AND LEAD_SELVOTEC_CLIENT_MST_DTLS.ACC_NO_BANK_CDSL = 
                                                                                 CDSL_ClientBankDtls.ACCOUNT_NO 
-                                                              WHERE 
-                                                                UPPER(LEAD_SELVOTEC_CLIENTADDRESS_DTLS.CD_MARG_TRADR_NAME) 
-                                                                            LIKE UPPER( '%' || :DALDARA_Data ||'%' ) 
-                                                              AND LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
+                                                              WHERE LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
 
                         if(ActiveClientsOnly!=false)
                             SqlSelectStatement = SqlSelectStatement + @" And LEAD_SELVOTEC_CLIENT_MST_DTLS.FLG_DPM_ACTIVE = 'Y' ";
@@ -374,9 +362,7 @@ namespace sydaRio.Class.Masters
                                                                  LEAD_SELVOTEC_CLIENT_MST_DTLS.CD_BANK_CDSL = CDSL_ClientBankDtls.CD_BANK  
                                                                         AND LEAD_SELVOTEC_CLIENT_MST_DTLS.ACC_NO_BANK_CDSL = 
                                                                                          CDSL_ClientBankDtls.ACCOUNT_NO 
-                                                              WHERE 
-                                                                UPPER(LEAD_SELVOTEC_CLIENTADDRESS_DTLS.PAN_NO) LIKE UPPER( '%' || :DALDARA_Data ||'%' ) 
-                                                              AND LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
+                                                              WHERE LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
 
                         if(ActiveClientsOnly!=false)
                             SqlSelectStatement = SqlSelectStatement + @" And LEAD_SELVOTEC_CLIENT_MST_DTLS.FLG_DPM_ACTIVE = 'Y' ";
@@ -423,9 +409,7 @@ namespace sydaRio.Class.Masters
                                                                 LEAD_SELVOTEC_CLIENT_MST_DTLS.CD_BANK_CDSL = CDSL_ClientBankDtls.CD_BANK  
                                                                     AND LEAD_SELVOTEC_CLIENT_MST_DTLS.ACC_NO_BANK_CDSL = 
                                                                                     CDSL_ClientBankDtls.ACCOUNT_NO 
-                                                              WHERE 
-                                                                UPPER(LEAD_SELVOTEC_CLIENTADDRESS_DTLS.PR_BNFY_NAME) LIKE UPPER( '%' || :DALDARA_Data ||'%' ) 
-                                                              AND LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
+                                                              WHERE LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
 
                         if(ActiveClientsOnly!=false)
                             SqlSelectStatement = SqlSelectStatement + @" And LEAD_SELVOTEC_CLIENT_MST_DTLS.FLG_DPM_ACTIVE = 'Y' ";
@@ -474,13 +458,7 @@ namespace sydaRio.Class.Masters
                                                                  LEAD_SELVOTEC_CLIENT_MST_DTLS.CD_BANK_CDSL = CDSL_ClientBankDtls.CD_BANK  
                                                                         AND LEAD_SELVOTEC_CLIENT_MST_DTLS.ACC_NO_BANK_CDSL = 
                                                                                 CDSL_ClientBankDtls.ACCOUNT_NO 
-                                                              WHERE 
-                                                                (UPPER(LEAD_SELVOTEC_CLIENT_MST_DTLS.CD_BNK) LIKE UPPER('%' || :DALDARA_Data ||'%')
-                                                              OR  UPPER(LDAS_ClientBankDtls.BANK_NAME) LIKE UPPER('%' || :DALDARA_Data ||'%')
-                                                              OR  UPPER(LDAS_ClientBankDtls.BRANCH) LIKE UPPER('%' || :DALDARA_Data ||'%')
-                                                              OR  UPPER(CDSL_ClientBankDtls.BANK_NAME) LIKE UPPER('%' || :DALDARA_Data ||'%')
-                                                              OR  UPPER(CDSL_ClientBankDtls.BRANCH) LIKE UPPER('%' || :DALDARA_Data ||'%'))
-                                                              AND LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
+                                                              WHERE LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
 
                         if(ActiveClientsOnly!=false)
                             SqlSelectStatement = SqlSelectStatement + @" And LEAD_SELVOTEC_CLIENT_MST_DTLS.FLG_DPM_ACTIVE = 'Y' ";
@@ -545,9 +523,7 @@ namespace sydaRio.Class.Masters
                                                                  LEAD_SELVOTEC_CLIENT_MST_DTLS.CD_BANK_CDSL = CDSL_ClientBankDtls.CD_BANK  
                                                            AND LEAD_SELVOTEC_CLIENT_MST_DTLS.ACC_NO_BANK_CDSL = 
                                                                         CDSL_ClientBankDtls.ACCOUNT_NO 
-                                                              WHERE 
-                                                                UPPER(LEAD_SELVOTEC_CLIENT_MST_DTLS.CD_GRP) LIKE UPPER( '%' || :DALDARA_Data ||'%' ) 
-                                                              AND LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
+                                                              WHERE LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
 
                         if(ActiveClientsOnly!=false)
                             SqlSelectStatement = SqlSelectStatement + @" And LEAD_SELVOTEC_CLIENT_MST_DTLS.FLG_DPM_ACTIVE = 'Y' ";
@@ -595,12 +571,7 @@ namespace sydaRio.Class.Masters
                                                                  LEAD_SELVOTEC_CLIENT_MST_DTLS.CD_BANK_CDSL = CDSL_ClientBankDtls.CD_BANK  
                                                                 AND LEAD_SELVOTEC_CLIENT_MST_DTLS.ACC_NO_BANK_CDSL = 
                                                                                 CDSL_ClientBankDtls.ACCOUNT_NO 
-                                                              WHERE 
-                                                                (UPPER(LEAD_SELVOTEC_CLIENTADDRESS_DTLS.PR_C_ADR_1) LIKE UPPER( '%' || :DALDARA_Data ||'%' ) 
-                                                              OR  UPPER(LEAD_SELVOTEC_CLIENTADDRESS_DTLS.PR_C_ADR_2) LIKE UPPER( '%' || :DALDARA_Data ||'%' )
-                                                              OR  UPPER(LEAD_SELVOTEC_CLIENTADDRESS_DTLS.PR_C_ADR_3) LIKE UPPER( '%' || :DALDARA_Data ||'%' )
-                                                              OR  UPPER(LEAD_SELVOTEC_CLIENTADDRESS_DTLS.PR_C_CITY_DC) LIKE UPPER( '%' || :DALDARA_Data ||'%' )) 
-                                                              AND LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
+                                                              WHERE LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
 
                         if(ActiveClientsOnly!=false)
                             SqlSelectStatement = SqlSelectStatement + @" And LEAD_SELVOTEC_CLIENT_MST_DTLS.FLG_DPM_ACTIVE = 'Y' ";
@@ -661,9 +632,7 @@ namespace sydaRio.Class.Masters
                                                                                 CDSL_ClientBankDtls.CD_BANK  
                                                                 AND LEAD_SELVOTEC_CLIENT_MST_DTLS.ACC_NO_BANK_CDSL = 
                                                                             CDSL_ClientBankDtls.ACCOUNT_NO 
-                                                              WHERE 
-                                                                UPPER(LEAD_SELVOTEC_CLIENT_MST_DTLS.CD_CLNT_QS) LIKE UPPER( '%' || :DALDARA_Data ||'%' ) 
-                                                              AND LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
+                                                              WHERE LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
 
                         if(ActiveClientsOnly!=false)
                             SqlSelectStatement = SqlSelectStatement + @" And LEAD_SELVOTEC_CLIENT_MST_DTLS.FLG_DPM_ACTIVE = 'Y' ";
@@ -710,10 +679,7 @@ namespace sydaRio.Class.Masters
                                                                             ON  
                                                                  LEAD_SELVOTEC_CLIENT_MST_DTLS.CD_BANK_CDSL = CDSL_ClientBankDtls.CD_BANK  
                                                         AND LEAD_SELVOTEC_CLIENT_MST_DTLS.ACC_NO_BANK_CDSL = CDSL_ClientBankDtls.ACCOUNT_NO 
-                                                              WHERE 
-                                                                (UPPER(LDAS_ClientBankDtls.ACCOUNT_NO) LIKE UPPER( '%' || :DALDARA_Data ||'%' ) 
-                                                        OR UPPER(CDSL_ClientBankDtls.ACCOUNT_NO) LIKE UPPER( '%' || :DALDARA_Data ||'%' )) 
-                                                              AND LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
+                                                              WHERE LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
 
                         if(ActiveClientsOnly!=false)
                             SqlSelectStatement = SqlSelectStatement + @" And LEAD_SELVOTEC_CLIENT_MST_DTLS.FLG_DPM_ACTIVE = 'Y' ";
@@ -760,10 +726,7 @@ namespace sydaRio.Class.Masters
                                                                                                 ON  
                                                                  LEAD_SELVOTEC_CLIENT_MST_DTLS.CD_BANK_CDSL = CDSL_ClientBankDtls.CD_BANK  
                                                 AND LEAD_SELVOTEC_CLIENT_MST_DTLS.ACC_NO_BANK_CDSL = CDSL_ClientBankDtls.ACCOUNT_NO 
-                                                              WHERE 
-                                                                (UPPER(LDAS_ClientBankDtls.ACCOUNT_NO) LIKE UPPER( '%' || :DALDARA_Data ||'%' ) 
-                                                        OR UPPER(CDSL_ClientBankDtls.ACCOUNT_NO) LIKE UPPER( '%' || :DALDARA_Data ||'%' )) 
-                                                              AND LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
+                                                              WHERE LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
 
                         if(ActiveClientsOnly!=false)
                             SqlSelectStatement = SqlSelectStatement + @" And LEAD_SELVOTEC_CLIENT_MST_DTLS.FLG_DPM_ACTIVE = 'Y' ";
