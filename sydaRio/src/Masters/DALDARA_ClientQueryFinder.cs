@@ -171,6 +171,9 @@ namespace sydaRio.Class.Masters
                                                                                  CDSL_ClientBankDtls.ACCOUNT_NO 
                                                               WHERE LEAD_SELVOTEC_CLIENT_MST_DTLS.IDN_FIRM = " + FirmNumber;
 
+                        if(ActiveClientsOnly!=false)
+                            SqlSelectStatement = SqlSelectStatement + @" And LEAD_SELVOTEC_CLIENT_MST_DTLS.FLG_DPM_ACTIVE = 'Y' ";
+
                         if (Negation != false)
                             SqlSelectStatement = SqlSelectStatement + @" AND (UPPER(LEAD_SELVOTEC_CLIENTADDRESS_DTLS.CD_COUNTRY) 
                                                                                                     NOT LIKE UPPER('%' ||:DALDARA_Data ||'%')
