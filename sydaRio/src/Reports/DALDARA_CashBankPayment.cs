@@ -15,7 +15,7 @@ namespace sydaRio.Class.Reports
 			{
 				DALDARA_CashBankReceipt Me = new DALDARA_CashBankReceipt
 				{
-					ReceiptSelector = "DALDARA_CashBankPayment"
+					ReceiptSelector = "P"
 				};
 				Me.UserBranch = this.UserBranch;
 				CashBankPayment = Me.CashBankReceipt(UserName, Password, DataString, FirmNumber, FromCBDate, ToCBDate, FromAccountNumber, ToAccountNumber, FromAccountName, ToAccountName, FromVoucherNumber, ToVoucherNumber, UDSAccountNumber, FinancialYear, FiredFrom, ref CashBankPayment_ErrorMessage);
