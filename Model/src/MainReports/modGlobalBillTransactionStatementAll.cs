@@ -89,12 +89,11 @@ namespace Model.MainReports
         }
 
         /// <summary>
-        /// Typed as DateTime, though the charged row with the same name holds a nullable quantity.
-        /// Mapping must follow these types, not the name.
+        /// A nullable quantity, as in the charged row with the same name.
         /// </summary>
-        private DateTime _DRNQUANTITY;
+        private double? _DRNQUANTITY;
         [Display(Name = "drnquantity")]
-        public DateTime DRNQUANTITY
+        public double? DRNQUANTITY
         {
             get { return _DRNQUANTITY; }
             set { this.SetValue(ref _DRNQUANTITY, value, "DRNQUANTITY"); }
