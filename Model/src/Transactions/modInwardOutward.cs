@@ -58,11 +58,7 @@ namespace Model.Transactions
         }
 
         
-        /// <summary>
-        /// Although named document date, this column carries the "Rec/given Date" caption, while
-        /// DRECGIVDATE below carries the "ddocumentdate" name and stays hidden.
-        /// </summary>
-        [Display(Name = "Rec/given Date", AutoGenerateField = true)]
+        [Display(Name = "ddocumentdate", AutoGenerateField = false)]
         public DateTime DDOCUMENTDATE
         {
             // A non-nullable DateTime, so an unset date reads as DateTime.MinValue.
@@ -71,7 +67,7 @@ namespace Model.Transactions
         }
                
         
-        [Display(Name = "ddocumentdate", AutoGenerateField = false)]
+        [Display(Name = "Rec/given Date", AutoGenerateField = true)]
         public DateTime DRECGIVDATE
         {
             get { return _DRECGIVDATE; }
