@@ -251,6 +251,17 @@ namespace AldeRia.Tests
         }
 
         [Fact]
+        public void getAccountlisttable_filters_a_branch_login_on_the_table_of_the_selection()
+        {
+            Rows("T8ACR", "delete from cldetail where firmnumber = 'T8ACR'", "delete from fodbill where firmnumber = 'T8ACR'",
+                 "insert into cldetail (firmnumber, oowncode) values (@F, 'C1'), (@F, 'C2')", "insert into fodbill (firmnumber, oowncode, brcode) values (@F, 'C1', 'B01'), (@F, 'C2', 'B02')");
+            var loVelmera = Db.Login("T8ACR");
+            loVelmera.gcBranchid = "T01";
+            loVelmera.gcBranchcode = "B01";
+            Assert.Equal("C1", Assert.Single(new AldeRia.ldclasslibrary().getAccountlisttable(53, 1, "", "", "", "", loVelmera).Select())["Oowncode"]);
+        }
+
+        [Fact]
         public void getBillsummaryInformation_filters_a_branch_login_by_its_branches()
         {
             Rows("T8BSB", cBill, cGroup, "insert into ldfibs (firmnumber, oowncode, fibsacct, subcode, brcode) values (@F, 'C1', 'Client One', 'SB1', 'B01')");

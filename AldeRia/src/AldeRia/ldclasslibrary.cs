@@ -49,6 +49,13 @@ namespace AldeRia
                                 case 1:
                                 case 3:
                                 case 27: //Client Ladger
+                                case 21:
+                                case 23:
+                                case 25:
+                                case 31:
+                                case 38:
+                                case 45:
+                                case 58:
                                     lcBranchcodefilter = lcBranchcodefilter + " Sauda.Brcode='" + Velmera.gaSubbranchho[i] + "' ";
                                     break;
 
@@ -63,6 +70,14 @@ namespace AldeRia
                                 // Onetime
                                 case 17:
                                     lcBranchcodefilter = lcBranchcodefilter + " Ldfibs.Brcode='" + Velmera.gaSubbranchho[i] + "' ";
+                                    break;
+
+                                case 53:
+                                    lcBranchcodefilter = lcBranchcodefilter + " Fodbill.Brcode='" + Velmera.gaSubbranchho[i] + "' ";
+                                    break;
+
+                                case 54:
+                                    lcBranchcodefilter = lcBranchcodefilter + " Focbill.Brcode='" + Velmera.gaSubbranchho[i] + "' ";
                                     break;
 
                                 default:
@@ -99,6 +114,13 @@ namespace AldeRia
                                     case 1:
                                     case 3:
                                     case 27:
+                                    case 21:
+                                    case 23:
+                                    case 25:
+                                    case 31:
+                                    case 38:
+                                    case 45:
+                                    case 58:
                                         lcBranchcodefilter = lcBranchcodefilter + " Sauda.Oowncode='" + Velmera.gaSubbranchclient[i] + "' ";
                                         break;
 
@@ -106,7 +128,16 @@ namespace AldeRia
                                     case 6:
                                     case 7:
                                     case 47:
+                                    case 17:
                                         lcBranchcodefilter = lcBranchcodefilter + " Ldfibs.Oowncode='" + Velmera.gaSubbranchclient[i] + "' ";
+                                        break;
+
+                                    case 53:
+                                        lcBranchcodefilter = lcBranchcodefilter + " Fodbill.Oowncode='" + Velmera.gaSubbranchclient[i] + "' ";
+                                        break;
+
+                                    case 54:
+                                        lcBranchcodefilter = lcBranchcodefilter + " Focbill.Oowncode='" + Velmera.gaSubbranchclient[i] + "' ";
                                         break;
 
                                     default:
@@ -141,6 +172,13 @@ namespace AldeRia
                             case 1:
                             case 3:
                             case 27: //Client Ladger
+                            case 21:
+                            case 23:
+                            case 25:
+                            case 31:
+                            case 38:
+                            case 45:
+                            case 58:
                                 lcBranchcodefilter = " and Sauda.Brcode='" + Velmera.gcBranchcode + "'";
                                 break;
 
@@ -149,7 +187,16 @@ namespace AldeRia
                             case 6:
                             case 7:
                             case 47:
+                            case 17:
                                 lcBranchcodefilter = " and Ldfibs.Brcode='" + Velmera.gcBranchcode + "' ";
+                                break;
+
+                            case 53:
+                                lcBranchcodefilter = " and Fodbill.Brcode='" + Velmera.gcBranchcode + "'";
+                                break;
+
+                            case 54:
+                                lcBranchcodefilter = " and Focbill.Brcode='" + Velmera.gcBranchcode + "'";
                                 break;
 
                             default:
