@@ -158,6 +158,26 @@ namespace FenraTo.Web.Tests
             Assert.Contains("(Trade Date)", lcText);
         }
 
+        // Cost basis with no serialized list: the XML saved under the option-type and extension prefix is read.
+        [Fact]
+        public void CashSegmentCostBasis_reads_the_prefixed_xml()
+        {
+            DataTable loRows = new DataTable("CostBasis");
+            foreach (string lcCol in new[] { "ReportingEntity", "TransactionType", "OpeningCost" }) loRows.Columns.Add(lcCol);
+            loRows.Rows.Add("Entity P", "SELL", "10");
+            string lcName = bllBase.getFileNameWithoutExt();
+            loRows.WriteXml(bllBase.getDownloadPath("", false) + "Interest_PDF" + lcName + ".xml", XmlWriteMode.WriteSchema);
+
+            CashSegmentCostBasis report = new CashSegmentCostBasis(new modUser { FirmNumber = "F1" });
+            report.CustomeParameter.Value = report.tcOptionType.Value = "Interest";
+            report.tcFileExt.Value = "PDF";
+            report.tcFileName.Value = lcName;
+            string lcPdf = bllBase.getDownloadPath("", false) + Guid.NewGuid() + ".pdf";
+            report.ExportToPdf(lcPdf);
+
+            Assert.Contains("(Entity P)", ReadPdf(lcPdf));
+        }
+
         // ReportProgressDuplexService (bulk annexure): Attachmentg writes each client's annexure letter
         // into the folder, with the UCC line built from the depository parameters.
         [Fact]

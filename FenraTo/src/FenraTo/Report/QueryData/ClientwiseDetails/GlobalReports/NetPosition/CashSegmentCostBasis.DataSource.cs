@@ -36,7 +36,7 @@ namespace FenraTo.Report.QueryData.ClientwiseDetails.GlobalReports.NetPosition {
                                    .Deserialize(File.ReadAllBytes(FileNamepath)); 
                 } else { 
                 DataTable dtReportData = new DataTable();
-                string DocuruFileNamepath = PathInFolder(BLL.bllBase.getDownloadPath("", false), String.Format(@"{0}{1}{2}{3}{4}", BLL.bllBase.getDownloadPath("", false) ,tcOptionType.Value?.ToString(),"_", tcFileExt.Value?.ToString(), tcFileName.Value));
+                string DocuruFileNamepath = PathInFolder(BLL.bllBase.getDownloadPath("", false), String.Format(@"{0}{1}{2}{3}{4}.xml", BLL.bllBase.getDownloadPath("", false) ,tcOptionType.Value?.ToString(),"_", tcFileExt.Value?.ToString(), tcFileName.Value));
                 // Falls back to the bare file name without the option-type and extension prefix
                 // when the prefixed XML file is missing.
                 if (!File.Exists(DocuruFileNamepath))
