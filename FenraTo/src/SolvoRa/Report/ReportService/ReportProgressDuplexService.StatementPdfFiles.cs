@@ -19,8 +19,8 @@ namespace SolvoRa.Report.ReportService
         private List<string> GeneratePdfFiles(DataTable pStatementLists, DataSet dataSet1, DataSet DataSetForPrimaryData, DataTable BrokrageTable, DataSet TempDataSetForBrokerage1, DateTime FromDateTimeParam, DateTime ToDateTimeParam, string TempDataSetForBrokerageDescrip, List<PDFAnnexure> pReportLists, List<PDFqfoFin> QFOFin, List<PDFqfoDemat> QFODemat, string PdpiPath, string QFOPath, string MOFSUPath, string PathAnnx, string TransactionPath, string ppath, int pNoOfBatches, string SpAuthenticationPwd)
         {
             // Holds the status rows of the current outer batch only; it is reset after each
-            // successful hand-off, so a batch whose hand-off throws has its rows carried into the
-            // next batch's hand-off.
+            // hand-off, and a hand-off that throws is logged, so no batch's rows are carried into
+            // the next batch's hand-off.
             List<ReportStatus> ReportStatusCollection1 = new List<ReportStatus>();
             string ProcessPassWord = "";
             List<string> UlternateproPass = new List<string>();
@@ -178,18 +178,20 @@ namespace SolvoRa.Report.ReportService
                                 if (!string.IsNullOrWhiteSpace(bllBase.WebConfigDirectVal("urlImageAccess")))
                                 {
                                     // The request ID is the text before the first "_" in PathAnnx;
-                                    // a null PathAnnx throws here and is swallowed by the catch
+                                    // a null PathAnnx throws here and is logged by the catch
                                     // below.
                                     string RequestID = PathAnnx.Split('_')[0];
                                     UpdateToServerRLSDBFilePath(RequestID, FromDateTimeParam.ToString("yyyyMMdd"), ppath, pNoOfBatches, "STMT");
                                 }
                             }
-                            // Reset only on success so the final block below does not resend
-                            // statuses already delivered.
+                            // Reset here and on error so no later hand-off resends statuses
+                            // already delivered.
                             ReportStatusCollection1 = new List<ReportStatus>();
                         }
                         catch (Exception ex)
                         {
+                            bllBase.WriteLog("Demat Services Report Processing CS Main Catch2nd", ex.Message + "  " + ex.StackTrace + "" + System.DateTime.Now.ToString(), "ddMMyyyyhhmmsstt", true, true);
+                            ReportStatusCollection1 = new List<ReportStatus>();
                         }
                     }
                 }
@@ -197,8 +199,8 @@ namespace SolvoRa.Report.ReportService
                 //Final Generation
                 if (null != ReportStatusCollection1 && ReportStatusCollection1.Count > 0)
                 {
-                    // After the loop the list is normally empty; this block only runs if the last
-                    // batch's hand-off threw before the reset.
+                    // After the loop the list is empty, as every batch's hand-off resets it, also
+                    // when it throws.
                     try
                     {
                         if (!string.IsNullOrWhiteSpace(PathAnnx) && pdfGeneratedHandlers == null && progressClient == null)
@@ -222,6 +224,7 @@ namespace SolvoRa.Report.ReportService
                     }
                     catch (Exception ex)
                     {
+                        bllBase.WriteLog("Demat Services Report Processing CS Main Catch2nd", ex.Message + "  " + ex.StackTrace + "" + System.DateTime.Now.ToString(), "ddMMyyyyhhmmsstt", true, true);
                     }
                 }
                 try
