@@ -104,6 +104,21 @@ namespace FenraTo.SolvoRaContracts.Tests
             File.Delete(lcZip);
         }
 
+        // The attach step of a note whose data file is missing: the failure is written to an error log in the
+        // download folder, not dropped.
+        private static int Logs(string tcPattern)
+        {
+            return Directory.GetFiles(BLL.bllBase.getDownloadPath("", false), tcPattern).Length;
+        }
+
+        [Fact]
+        public void Galvinia_corpn_attach_logs_its_failure()
+        {
+            int lnLogs = Logs("*errolog.txt");
+            new CommonContractCORPN_GALVINIA().AttachDatasource("");
+            Assert.Equal(lnLogs + 1, Logs("*errolog.txt"));
+        }
+
         // Commodity note whose contract gives the buyer way "是": the exchange row's fees go into the
         // service-tax label without the label's format asking for a value that is not given.
         [Fact]

@@ -16,8 +16,8 @@ namespace SolvoRa.Report.Report.MainReport
         /// <summary>
         /// Fills the report from the contract data file at FilePath. When ClientList is null and
         /// the contract-list branch runs, the list is read from the download path instead. Any
-        /// exception in the body is caught and dropped, so a failing step leaves the report partly
-        /// filled.
+        /// exception in the body is caught and written to an error log in the download folder, so a
+        /// failing step leaves the report partly filled.
         /// </summary>
         public void AttachDatasource(string FilePath, List<CpmmonContractEntity> ClientList = null)
         {
@@ -243,9 +243,9 @@ namespace SolvoRa.Report.Report.MainReport
             }
 
 
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                File.WriteAllText(string.Format("{0}{1}errolog.txt", bllBase.getDownloadPath("", false), bllBase.getFileName()), ex.Message + Environment.NewLine + ex.StackTrace);
             }
         }
 

@@ -206,6 +206,7 @@ namespace SolvoRa.Report.Report.MainReport
             }
             catch (Exception ex)
             {
+                File.WriteAllText(string.Format(@"{0}{1}.txt", BLL.bllBase.getDownloadPath("", false), BLL.bllBase.getFileName()), ex.Message);
             }
 
         }
