@@ -119,6 +119,14 @@ namespace FenraTo.SolvoRaContracts.Tests
             Assert.Equal(lnLogs + 1, Logs("*errolog.txt"));
         }
 
+        [Fact]
+        public void Master_attach_logs_its_failure()
+        {
+            int lnLogs = Logs("*_????????.txt");
+            new CommonContractMasterNew("31/03/2025", "").AttachDatasource("");
+            Assert.Equal(lnLogs + 1, Logs("*_????????.txt"));
+        }
+
         // Commodity note whose contract gives the buyer way "是": the exchange row's fees go into the
         // service-tax label without the label's format asking for a value that is not given.
         [Fact]

@@ -229,8 +229,8 @@ public partial class CommonContractMasterNew : XtraReport
 
 
             // The contract list is loaded a second time because its first entry supplies the
-            // settlement date. An empty list throws at index 0, and the empty catch swallows the
-            // error.
+            // settlement date. An empty list throws at index 0, and the catch writes the error to a
+            // file in the download folder.
             if (!(bool)masterData.Value)
             {
                 cpmmonContractEntities = new List<CpmmonContractEntity>();
@@ -240,8 +240,8 @@ public partial class CommonContractMasterNew : XtraReport
                 GetSettlementDatasource();
             }
         }
-        catch (Exception)
-        { }
+        catch (Exception ex)
+        { System.IO.File.WriteAllText(String.Format(@"{0}/{1}.txt", BLL.bllBase.getDownloadPath("", false), (BLL.bllBase.getFileName())), ex.Message); }
     }
 
     private void Xrlayout_Render(object sender, EventArgs e)
