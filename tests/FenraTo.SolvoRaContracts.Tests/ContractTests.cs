@@ -127,6 +127,14 @@ namespace FenraTo.SolvoRaContracts.Tests
             Assert.Equal(lnLogs + 1, Logs("*_????????.txt"));
         }
 
+        [Fact]
+        public void Single_corpn_attach_logs_its_failure()
+        {
+            int lnLogs = Logs("*log.txt");
+            new CommonContractSingleCORPN("31/03/2025", "").AttachDatasource("");
+            Assert.Equal(lnLogs + 1, Logs("*log.txt"));
+        }
+
         // Commodity note whose contract gives the buyer way "是": the exchange row's fees go into the
         // service-tax label without the label's format asking for a value that is not given.
         [Fact]

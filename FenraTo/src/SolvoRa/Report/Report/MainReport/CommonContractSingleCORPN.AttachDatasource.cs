@@ -18,8 +18,8 @@ namespace SolvoRa.Report.Report.MainReport
     {
         /// <summary>
         /// Fills the contract report from the XML file at FilePath. ClientList, when given, is used
-        /// instead of the serialized client list on disk. Any exception is swallowed, so a failure
-        /// part-way leaves the report with only the fields set before it.
+        /// instead of the serialized client list on disk. Any exception is written to a log in the
+        /// download folder, so a failure part-way leaves the report with only the fields set before it.
         /// </summary>
         public void AttachDatasource(string FilePath, List<CpmmonContractEntity> ClientList = null)
         {
@@ -279,8 +279,9 @@ namespace SolvoRa.Report.Report.MainReport
                     BindUsaSettingData();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.IO.File.WriteAllText(string.Format(@"{0}\{1}log.txt", BLL.bllBase.getDownloadPath(), BLL.bllBase.getFileName()), ex.Message + "\r\n" + ex.StackTrace);
             }
         }
 
