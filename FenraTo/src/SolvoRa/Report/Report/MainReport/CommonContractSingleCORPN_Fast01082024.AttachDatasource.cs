@@ -16,8 +16,8 @@ namespace SolvoRa.Report.Report.MainReport
         /// <summary>
         /// Loads the saved XML export at FilePath and fills every label, image and parameter of the
         /// confirmation from it. ClientList, when given, is used instead of reading the serialized
-        /// client file. Any exception is swallowed, so a missing table or column leaves the report
-        /// only partly filled, with no error raised.
+        /// client file. Any exception is written to an error log in the download folder, so a
+        /// missing table or column leaves the report only partly filled.
         /// </summary>
         public void AttachDatasource(string FilePath, List<CpmmonContractEntity> ClientList = null)
         {
@@ -268,7 +268,7 @@ namespace SolvoRa.Report.Report.MainReport
             }
             catch (Exception ex)
             {
-
+                System.IO.File.WriteAllText(string.Format(@"{0}\{1}_ErrLog.txt", BLL.bllBase.getDownloadPath("", false), BLL.bllBase.getFileName()), ex.Message);
             }
         }
 

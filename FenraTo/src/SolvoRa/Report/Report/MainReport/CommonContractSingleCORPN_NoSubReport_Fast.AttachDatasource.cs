@@ -368,8 +368,9 @@ namespace SolvoRa.Report.Report.MainReport
                     SetGroupContent();
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                File.WriteAllText(string.Format("{0}{1}", BLL.bllBase.getDownloadPath("", false), BLL.bllBase.getFileName()), ex.Message);
             }
         }
 
